@@ -1,0 +1,104 @@
+using System;
+using System.Runtime.Serialization;
+using System.Runtime.CompilerServices;
+using javax.swing;
+using java.awt;
+using IKVM.Attributes;
+namespace de.melsavan.pleditor.generator.codegen.diff.dialog
+{
+	[Implements(new [] {"de.melsavan.pleditor.generator.codegen.diff.dialog.DiffConfigComponent"})]
+	[Modifiers(Modifiers.Super, true)]
+	[Serializable]
+	internal class DiffConfigPanel : JPanel, DiffConfigComponent
+	{
+		public DiffConfigPanel()
+		{
+			this.init();
+		}
+		// Swing does not pass enabling on to child components, so only this panel itself changes
+		// state.
+		[HideFromJava]
+		void DiffConfigComponent.setEnabled(bool bln)
+		{
+			((Component)this).setEnabled(bln);
+		}
+		// Forwards the same config to each child in list order.
+		public virtual void setDataFromDiffConfig(DiffConfig diffConfig)
+		{
+			int num = 0;
+			while (true)
+			{
+				if (num >= ((java.util.List)(object)this.diffConfigComponents).size())
+				{
+					return;
+				}
+				((DiffConfigComponent)((java.util.List)(object)this.diffConfigComponents).get(num)).setDataFromDiffConfig(diffConfig);
+				num++;
+			}
+		}
+		public virtual void setDataToDiffConfig(DiffConfig diffConfig)
+		{
+			int num = 0;
+			while (true)
+			{
+				if (num >= ((java.util.List)(object)this.diffConfigComponents).size())
+				{
+					return;
+				}
+				((DiffConfigComponent)((java.util.List)(object)this.diffConfigComponents).get(num)).setDataToDiffConfig(diffConfig);
+				num++;
+			}
+		}
+		// Every child that reads or writes settings is registered in diffConfigComponents, check
+		// panel first and elements panel second. The loops below visit them in that order.
+		private void init()
+		{
+			diffConfigComponents = new java.util.ArrayList();
+			((Container)this).setLayout((LayoutManager)new BorderLayout());
+			DiffConfigCheckPanel diffConfigCheckPanel = new DiffConfigCheckPanel();
+			((java.util.List)(object)diffConfigComponents).add((object)diffConfigCheckPanel);
+			javax.swing.border.Border emptyBorder = BorderFactory.createEmptyBorder(5, 5, 5, 5);
+			DiffConfigElementsPanel diffConfigElementsPanel = new DiffConfigElementsPanel();
+			JPanel panel = new JPanel((LayoutManager)new BorderLayout());
+			((Container)panel).add((Component)(object)diffConfigElementsPanel, (object)"West");
+			JScrollPane scrollPane = new JScrollPane((Component)(object)panel);
+			((JComponent)scrollPane).setBorder(BorderFactory.createEmptyBorder(5, 5, 5, 5));
+			((java.util.List)(object)diffConfigComponents).add((object)diffConfigElementsPanel);
+			JPanel panel2 = new JPanel((LayoutManager)new BorderLayout());
+			((JComponent)panel2).setBorder(BorderFactory.createEmptyBorder(0, 0, 0, 0));
+			((Container)panel2).add((Component)(object)diffConfigCheckPanel, (object)"West");
+			JPanel panel3 = new JPanel((LayoutManager)new BorderLayout());
+			((Container)panel3).add((Component)(object)panel2, (object)"North");
+			((JComponent)panel3).setBorder(emptyBorder);
+			JTabbedPane jTabbedPane = new JTabbedPane();
+			jTabbedPane.addTab("Vergleich", (Component)(object)panel3);
+			jTabbedPane.addTab("Unterschiede ausblenden", (Component)(object)scrollPane);
+			((Container)this).add((Component)(object)jTabbedPane, (object)"Center");
+		}
+		// Stops at the first changed child. With no children it returns false.
+		public virtual bool isDataChanged()
+		{
+			bool result = false;
+			int num = 0;
+			while (num < ((java.util.List)(object)diffConfigComponents).size())
+			{
+				if (((DiffConfigComponent)((java.util.List)(object)diffConfigComponents).get(num)).isDataChanged())
+				{
+					result = true;
+					break;
+				}
+				num++;
+			}
+			return result;
+		}
+
+		[HideFromJava]
+		protected DiffConfigPanel(SerializationInfo arg_00_0, StreamingContext arg_00_1) : base(arg_00_0, arg_00_1)
+		{
+		}
+
+		private java.util.List diffConfigComponents;
+
+		private const long serialVersionUID = 5899005845776410850L;
+	}
+}

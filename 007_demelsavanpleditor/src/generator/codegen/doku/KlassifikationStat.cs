@@ -1,0 +1,68 @@
+using java.util;
+using System.Collections.Generic;
+using de.melsavan.pleditor.generator.meta.generated;
+
+
+namespace de.melsavan.pleditor.generator.codegen.doku
+ 
+{
+    internal class KlassifikationStat : BaseStat 
+    {
+        private Hashtable idAccessedByTable;
+        private Hashtable statVarClassificationTable;
+
+        /// <summary>
+        /// Unknown statistical variable IDs are skipped. The set merges a classification used by
+        /// several variables into one entry, and the result order is unspecified.
+        /// </summary>
+        public virtual ArrayList resolveStatVarIds(Collection ids)
+        {
+            HashSet hashSet = new HashSet();
+            Iterator iterator = ids.iterator();
+            while (iterator.hasNext())
+            {
+                string id;
+                if ((id = (string) this.statVarClassificationTable.get(iterator.next())) != null)
+                    hashSet.add((object) this.idElementTable.get((object) id));
+            }
+            return new ArrayList((Collection) hashSet);
+        }
+
+        /// <summary>
+        /// Returns the stored set itself, so changes to it are kept, and null for an unknown ID.
+        /// </summary>
+        public virtual HashSet getFromIdAccessedByTable(string id) => (HashSet) this.idAccessedByTable.get((object) id);
+
+        public virtual void add(MetaAuspraegungsgruppe ag)
+        {
+            // The first group added under an ID wins and later ones are ignored.
+            if (this.idElementTable.containsKey((object) ag.getId()))
+                return;
+            DokuElement dokuElement = new DokuElement(ag.getId(), ag.getName());
+            dokuElement.setElement(ag);
+            this.idElementTable.put((object) ag.getId(), (object) dokuElement);
+            // An existing access set is kept so earlier recorded variables are not lost.
+            if (this.idAccessedByTable.get((object) ag.getId()) != null)
+                return;
+            this.idAccessedByTable.put((object) ag.getId(), (object) new HashSet());
+        }
+
+        public KlassifikationStat()
+        {
+            this.idAccessedByTable = new Hashtable();
+            this.statVarClassificationTable = new Hashtable();
+        }
+
+        public virtual void addStatVarAccess(MetaAuspraegungsgruppe ag, string idStatVar)
+        {
+            // Adding first guarantees an access set exists for the cast below.
+            if (this.idElementTable.get((object) ag.getId()) == null)
+                this.add(ag);
+            // Each variable maps to one classification, and a later call overwrites it.
+            this.statVarClassificationTable.put((object) idStatVar, (object) ag.getId());
+            ((HashSet) this.idAccessedByTable.get((object) ag.getId())).add((object) idStatVar);
+        }
+
+        public virtual HashSet getFromStatVarClassificationTable(string id) => (HashSet) this.idAccessedByTable.get((object) id);
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+
+using javax.swing.tree;
+
+namespace de.melsavan.pleditor.generator.compare.ui
+{
+	/// <summary>
+	/// Extends the Swing TreeModel with table columns, so each tree node is shown as one row.
+	/// </summary>
+	[IKVM.Attributes.Implements(new string[]{"javax.swing.tree.TreeModel"})]
+	interface TreeTableModel : TreeModel
+	{
+		// Column indexes passed to the methods below range from zero to this count minus one.
+		int getColumnCount();
+		string getColumnName(int column);
+		java.lang.Class getColumnClass(int column);
+		// Node is a tree node from the TreeModel, and column selects the cell within its row.
+		System.Object getValueAt(System.Object node, int column);
+		bool isCellEditable(System.Object node, int column);
+		// Only called for cells where isCellEditable returned true.
+		void  setValueAt(System.Object aValue, System.Object node, int column);
+	}
+}

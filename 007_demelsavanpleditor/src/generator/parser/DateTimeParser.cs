@@ -1,0 +1,191 @@
+using System;
+using System.Runtime.CompilerServices;
+namespace de.melsavan.pleditor.generator.parser
+{
+	using MetaElement = de.melsavan.pleditor.generator.meta.MetaElement;
+	using AbstractMessage = de.melsavan.pleditor.generator.common.AbstractMessage;
+	using IKVM.Attributes;
+	using Modifiers = IKVM.Attributes.Modifiers;
+	
+	/// <summary>
+	/// Collects a date/time value from the children of one configured element into buf and hands it
+	/// on through the parser chain; setTag must be called before parsing starts.
+	/// </summary>
+	[ImplementsAttribute(new System.String[]{ "de.melsavan.pleditor.generator.parser.SuperParser" }), Modifiers(Modifiers.Super)]
+	internal class DateTimeParser:SubParser, SuperParser
+	{
+		
+		private MetaElement currentElement;
+		private ParserChain parserChain;
+		private TimeParser timeParser;
+		
+		private System.String tag;
+		internal java.lang.StringBuffer buf;
+		
+		[LineNumberTable(new byte[]{32, 234, 48, 135, 107, 103, 135, 231, 76, 141, 147}), MethodImpl(MethodImplOptions.NoInlining)]
+		public DateTimeParser(SuperParser b, Resolver c):base(b, c)
+		{
+			{
+				currentElement = null;
+				parserChain = new ParserChain();
+				timeParser = null;
+				tag = null;
+				buf = null;
+			}
+			// The time sub-parser gets this instance as its superparser, so it reports back
+			// through notifyObjectAvailable, where its hours, minutes and seconds are added to
+			// buf.
+			timeParser = new TimeParser(this, c);
+			parserChain.addParser(timeParser);
+		}
+		
+		public virtual void  setTag(System.String b)
+		{
+			tag = b;
+		}
+		
+		[LineNumberTable(315), MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual System.String gibDateTimeValue()
+		{
+			// buf is null until the configured tag has been opened, so calling this earlier
+			// throws.
+			return buf.toString();
+		}
+		
+		[LineNumberTable(new byte[]{160, 140, 103, 115}), MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual void  setCurrentElement(MetaElement b)
+		{
+			currentElement = b;
+			// Keeps the time sub-parser on the same element, so both parsers report against one
+			// object.
+			timeParser.setCurrentElement(currentElement);
+		}
+		
+		[LineNumberTable(new byte[]{160, 115, 112, 112, 112, 112, 112, 109, 109, 109, 109, 109, 109, 109, 141, 162}), MethodImpl(MethodImplOptions.NoInlining)]
+		private bool canHandleTag(System.String b, System.String c)
+		{
+			// The names are matched without regard to case and must stay the same as the list in
+			// handleTag; a name only accepted here is let through on open but rejected on close.
+			if (java.lang.String.instancehelper_equalsIgnoreCase("year", c) || java.lang.String.instancehelper_equalsIgnoreCase("halfOfYear", c) || java.lang.String.instancehelper_equalsIgnoreCase("quarterOfYear", c) || java.lang.String.instancehelper_equalsIgnoreCase("month", c) || java.lang.String.instancehelper_equalsIgnoreCase("day", c) || java.lang.String.instancehelper_equalsIgnoreCase("UTCTime", c) || java.lang.String.instancehelper_equalsIgnoreCase("dayOfYear", c) || java.lang.String.instancehelper_equalsIgnoreCase("weekOfYear", c) || java.lang.String.instancehelper_equalsIgnoreCase("dayOfWeek", c) || java.lang.String.instancehelper_equalsIgnoreCase("hours", c) || java.lang.String.instancehelper_equalsIgnoreCase("minutes", c) || java.lang.String.instancehelper_equalsIgnoreCase("seconds", c) || java.lang.String.instancehelper_equalsIgnoreCase("fractionSeconds", c))
+			{
+				return true;
+			}
+			return false;
+		}
+		
+		[LineNumberTable(new byte[]{160, 153, 150, 237, 70, 109, 130, 112, 112, 112, 112, 109, 109, 109, 109, 109, 109, 109, 141, 109, 130}), MethodImpl(MethodImplOptions.NoInlining)]
+		private bool handleTag(System.String b, System.String c, System.String d)
+		{
+			// The trimmed character data of the element that is closing; every accepted part is
+			// added directly after the previous one, with no separator.
+			System.String b1 = java.lang.String.instancehelper_trim(superParser().charData().toString());
+			if (java.lang.String.instancehelper_equalsIgnoreCase("year", c))
+			{
+				buf.append(b1);
+				return true;
+			}
+			else if (java.lang.String.instancehelper_equalsIgnoreCase("halfOfYear", c) || java.lang.String.instancehelper_equalsIgnoreCase("quarterOfYear", c) || java.lang.String.instancehelper_equalsIgnoreCase("month", c) || java.lang.String.instancehelper_equalsIgnoreCase("day", c) || java.lang.String.instancehelper_equalsIgnoreCase("UTCTime", c) || java.lang.String.instancehelper_equalsIgnoreCase("dayOfYear", c) || java.lang.String.instancehelper_equalsIgnoreCase("weekOfYear", c) || java.lang.String.instancehelper_equalsIgnoreCase("dayOfWeek", c) || java.lang.String.instancehelper_equalsIgnoreCase("hours", c) || java.lang.String.instancehelper_equalsIgnoreCase("minutes", c) || java.lang.String.instancehelper_equalsIgnoreCase("seconds", c) || java.lang.String.instancehelper_equalsIgnoreCase("fractionSeconds", c))
+			{
+				buf.append(b1);
+				return true;
+			}
+			
+			return false;
+		}
+		
+		[LineNumberTable(new byte[]{47, 117, 142, 162}), MethodImpl(MethodImplOptions.NoInlining)]
+		public override bool canHandleOpenTag(System.String b, System.String c)
+		{
+			// The configured tag is claimed here even before this parser is enabled, but only in
+			// this namespace and only once setTag has been called.
+			if (tag != null && java.lang.String.instancehelper_equalsIgnoreCase("http://www.destatis.de/schema/datml-ssp/1.0", b) && java.lang.String.instancehelper_equalsIgnoreCase(c, tag))
+			{
+				return true;
+			}
+			return isEnabled();
+		}
+		
+		[LineNumberTable(112), MethodImpl(MethodImplOptions.NoInlining)]
+		public override bool canHandleClosedTag(System.String b, System.String c)
+		{
+			return isEnabled();
+		}
+		
+		[Throws(new System.String[]{ "org.xml.sax.SAXException" }), LineNumberTable(new byte[]{76, 136, 176, 142, 102, 107, 162, 146, 138, 236, 69}), MethodImpl(MethodImplOptions.NoInlining)]
+		public override void  startElement(System.String b, System.String c, System.String d, org.xml.sax.Attributes i)
+		{
+			// Without a tag nothing could mark where the value starts or ends, so parsing stops
+			// here.
+			if (tag == null)
+			{
+				System.String l = "Es ist nicht angegeben was fuer Tag geparst werden soll.";
+				throw new ILParseException(l);
+			}
+			if (java.lang.String.instancehelper_equalsIgnoreCase(tag, c))
+			{
+				enable();
+				// A fresh buffer per opening of the tag, so values from earlier elements do not
+				// carry over.
+				buf = new java.lang.StringBuffer();
+			}
+			else if (!parserChain.startElement(b, c, d, i) && !canHandleTag(b, c))
+			{
+				throw ILParseException.unknownTagException(c);
+			}
+		}
+		
+		[Throws(new System.String[]{ "org.xml.sax.SAXException" }), LineNumberTable(new byte[]{108, 142, 102, 162, 144, 139, 204}), MethodImpl(MethodImplOptions.NoInlining)]
+		public override void  endElement(System.String b, System.String c, System.String d)
+		{
+			if (java.lang.String.instancehelper_equalsIgnoreCase(tag, c))
+			{
+				// Closing the configured tag ends collection and lets the superparser read the
+				// value through gibDateTimeValue.
+				disableAndNotify();
+			}
+			else if (!parserChain.endElement(b, c, d) && !handleTag(b, c, d))
+			{
+				throw ILParseException.unkownClosingTagException(c);
+			}
+		}
+		
+		[LineNumberTable(181), MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual java.lang.StringBuffer charData()
+		{
+			return superParser().charData();
+		}
+		
+		public  override MetaElement  @object()
+		{
+			return currentElement;
+		}
+		
+		[LineNumberTable(new byte[]{160, 87, 137, 127, 11, 122, 31, 0, 198}), MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual void  notifyObjectAvailable(SubParser b)
+		{
+			if ((System.Object) timeParser == (System.Object) b)
+			{
+				// Each field ends with a colon, including the last one; for 8, 5 and 30 this adds
+				// "8:5:30:".
+				buf.append("" + timeParser.getHours() + ":" + timeParser.getMinutes() + ":" + timeParser.getSeconds() + ":");
+			}
+		}
+		
+		[LineNumberTable(216), MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual System.String parentElement()
+		{
+			return superParser().parentElement();
+		}
+		
+		public virtual System.String getTag()
+		{
+			return tag;
+		}
+		
+		[LineNumberTable(new byte[]{160, 209, 110}), MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual void  error(AbstractMessage b)
+		{
+			superParser().error(b);
+		}
+}
+}

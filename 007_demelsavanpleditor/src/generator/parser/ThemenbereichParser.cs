@@ -1,0 +1,239 @@
+using System;
+using de.melsavan.pleditor.generator.util;
+using org.xml.sax;
+using de.melsavan.pleditor.generator.meta;
+using de.melsavan.pleditor.generator.meta.generated;
+using de.melsavan.pleditor.generator.common;
+
+namespace de.melsavan.pleditor.generator.parser
+{
+	internal class ThemenbereichParser : SubParser, SuperParser
+	{
+		private MetaCustomThemenbereich currentTb;
+		private ParserChain parserChain;
+		private FeldParser feldParser;
+		private PruefungParser pruefungParser;
+		private VariablenParser variablenParser;
+		private InitwerteParser initwerteParser;
+		private AblaufParser ablaufParser;
+		private FunctionParser functionParser;
+		private PropertiesParser propertiesParser;
+		private ObjectContextParser objectContextParser;
+		private MaterialLinkParser materialLinkParser;
+
+		public ThemenbereichParser(SuperParser b, Resolver c) : 
+			base(b, c)
+		{
+			currentTb = null;
+			parserChain = new ParserChain();
+			propertiesParser = new PropertiesParser(this, c);
+			parserChain.addParser(propertiesParser);
+			objectContextParser = new ObjectContextParser(this, c);
+			parserChain.addParser(objectContextParser);
+			feldParser = new FeldParser(this, c);
+			parserChain.addParser(feldParser);
+			pruefungParser = new PruefungParser(this, c);
+			parserChain.addParser(pruefungParser);
+			variablenParser = new VariablenParser(this, c);
+			parserChain.addParser(variablenParser);
+			initwerteParser = new InitwerteParser(this, c);
+			parserChain.addParser(initwerteParser);
+			ablaufParser = new AblaufParser(this, c);
+			parserChain.addParser(ablaufParser);
+			functionParser = new FunctionParser(this, c);
+			parserChain.addParser(functionParser);
+			materialLinkParser = new MaterialLinkParser(this, c);
+			parserChain.addParser(materialLinkParser);
+		}
+
+		private void  setContextInfos(MetaProgram b, MessageContextInterface c)
+		{
+			if (b != null)
+			{
+				b.setContextInfos(c);
+			}
+		}
+
+		private void  handleAttributes(string b, string c, string d, Attributes i)
+		{
+			if (java.lang.String.instancehelper_equalsIgnoreCase("topic", c))
+			{
+				System.String l = i.getValue("name");
+				if (l == null)
+				{
+					System.String x = "Fuer den Themenbereich ist kein Name definiert!";
+					throw new ILParseException(x);
+				}
+				currentTb.setName(l.Trim());
+				System.String m = i.getValue("id");
+				if (m != null && java.lang.String.instancehelper_length(m.Trim()) > 0 && resolver().isUseIDasRef())
+				{
+					currentTb.setId(m.Trim());
+				}
+				else
+				{
+					currentTb.setId(l);
+				}
+				//set freigabe - status to 1 if freigegeben
+				System.String t = i.getValue("state");
+				if (t != null && java.lang.String.instancehelper_equals(t.Trim(), "approved"))
+				{
+					currentTb.setFreigabeStatus(1);
+				}
+			}
+		}
+		
+		public override bool  canHandleOpenTag(System.String b, System.String c)
+		{
+			if (java.lang.String.instancehelper_equalsIgnoreCase("http://www.almetix.de/pl-editor", b))
+			{
+				if (java.lang.String.instancehelper_equalsIgnoreCase("topic", c))
+				{
+					return true;
+				}
+			}
+			return isEnabled();
+		}
+		
+		public override bool  canHandleClosedTag(System.String b, System.String c)
+		{
+			return isEnabled();
+		}
+		
+		public override void  startElement(System.String b, System.String c, System.String d, Attributes i)
+		{
+			if (java.lang.String.instancehelper_equalsIgnoreCase("topic", c))
+			{
+				enable();
+				currentTb = new MetaCustomThemenbereich();
+				propertiesParser.setCurrentElement(currentTb);
+				objectContextParser.setCurrentElement(currentTb);
+			}
+			else if (!parserChain.startElement(b, c, d, i))
+			{
+				throw ILParseException.unknownTagException(c);
+			}
+			handleAttributes(b, c, d, i);
+		}
+		
+		private bool  handleTag(System.String b, System.String c, System.String d)
+		{
+			return false;
+		}
+		
+		public override void  endElement(System.String b, System.String c, System.String d)
+		{
+			if (java.lang.String.instancehelper_equalsIgnoreCase("topic", c))
+			{
+				disableAndNotify();
+			}
+			else if (!parserChain.endElement(b, c, d) && !handleTag(b, c, d))
+			{
+				throw ILParseException.unknownTagException(c);
+			}
+		}
+		
+		public override MetaElement @object()
+		{
+			return currentTb;
+		}
+		
+		public virtual void  notifyObjectAvailable(SubParser b)
+		{
+			if ((System.Object) b == (System.Object) feldParser)
+			{
+				MetaTBFeld c = (MetaTBFeld) feldParser.@object();
+				currentTb.addToFelder(c);
+				((MetaCustomTBFeld) c).setThemenbereich(currentTb);
+			}
+			else
+			{
+				
+				if ((System.Object) b == (System.Object) pruefungParser)
+				{
+					MetaCustomPruefung d = (MetaCustomPruefung) pruefungParser.@object();
+					currentTb.addToPruefungen(d);
+					d.setThemenbereich(currentTb);
+					setContextInfos(d.getMetaSpezifikation(), new ElementMessageContext(MessageContexts.__Fields.Pruefung, d.getId(), d.getPruefschluessel(), MessageContexts.__Fields.Themenbereich, currentTb.getId(), currentTb.getName()));
+				}
+				else
+				{
+					if ((System.Object) b == (System.Object) variablenParser)
+					{
+						MetaCustomVariable i = (MetaCustomVariable) variablenParser.@object();
+						currentTb.addToVariablen(i);
+						i.setThemenbereich(currentTb);
+						setContextInfos(i.getMetaBelegung(), new ElementMessageContext(MessageContexts.__Fields.Themenbereich, currentTb.getId(), currentTb.getName(), new System.Text.StringBuilder().Append("(Variable ").Append(i.getName()).Append(")").ToString()));
+					}
+					else
+					{
+						if ((System.Object) b == (System.Object) initwerteParser)
+						{
+							MetaPLInitwert l = (MetaPLInitwert) initwerteParser.@object();
+							currentTb.addToInitialisierungswerte(l);
+							((MetaCustomInitwert) l).setThemenbereich(currentTb);
+						}
+						else
+						{
+							if ((System.Object) b == (System.Object) ablaufParser)
+							{
+								MetaCustomAblauf m = (MetaCustomAblauf) ablaufParser.@object();
+								currentTb.addToAblaeufe(m);
+								m.setThemenbereich(currentTb);
+								setContextInfos(m.getMetaSpezifikation(), new ElementMessageContext(MessageContexts.__Fields.Ablauf, m.getId(), m.getName(), MessageContexts.__Fields.Themenbereich, currentTb.getId(), currentTb.getName()));
+							}
+							else
+							{
+								if ((System.Object) b == (System.Object) functionParser)
+								{
+									MetaCustomFunktion t = (MetaCustomFunktion) functionParser.@object();
+									currentTb.addToFunktionen(t);
+									t.setThemenbereich(currentTb);
+									int x = MessageContexts.__Fields.MetaProgramUv;
+									if (t.getFunctionType() == 1)
+									{
+										x = MessageContexts.__Fields.MetaProgramUv_GE;
+									}
+									setContextInfos(t.getMetaSpezifikation(), new ElementMessageContext(x, t.getId(), t.getName(), MessageContexts.__Fields.Themenbereich, currentTb.getId(), currentTb.getName()));
+								}
+								else
+								{
+									if ((System.Object) b == (System.Object) materialLinkParser)
+									{
+										MetaTBMaterialReferenz y = (MetaTBMaterialReferenz) materialLinkParser.@object();
+										currentTb.addToMaterialreferenzen(y);
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+		
+		public virtual java.lang.StringBuffer charData()
+		{
+			return superParser().charData();
+		}
+		
+		public virtual System.String parentElement()
+		{
+			return superParser().parentElement();
+		}
+		
+		public virtual void  error(de.melsavan.pleditor.generator.common.AbstractMessage b)
+		{
+			superParser().error(b);
+		}
+		
+		public override System.String getKontextPath()
+		{
+			System.String b = base.getKontextPath();
+			if (currentTb != null && currentTb.getName() != null)
+			{
+				b = new System.Text.StringBuilder().Append(java.lang.String.valueOf((System.Object) b)).Append((b == null || java.lang.String.instancehelper_length(b.Trim()) <= 0)?"":",").Append("Themenbereich ").Append(currentTb.getName()).ToString();
+			}
+			return b;
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung;
+using de.draremex.obtalix.kernpruefung.deuev.basis.model;
+using de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen;
+using de.draremex.obtalix.kernpruefung.deuev.model.fehler;
+using de.draremex.obtalix.kernpruefung.deuev.model.feld;
+
+namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbbf
+{
+	public class PruefungReserve : AbstractFeldPruefung<FeldNameDBBF, FehlerNummerDBBF>
+	{
+		public PruefungReserve(Feld feld)
+			: base(feld)
+		{
+		}
+
+		public override void initialisierePruefungen()
+		{
+			// A required length of 0 means the reserve field must stay empty. Any character in it
+			// records agb.
+			PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
+			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDBBF.agb));
+		}
+	}
+}

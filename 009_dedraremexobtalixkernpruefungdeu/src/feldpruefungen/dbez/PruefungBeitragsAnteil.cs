@@ -1,0 +1,103 @@
+using de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung;
+using de.draremex.obtalix.kernpruefung.deuev.basis.model;
+using de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen;
+using de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten;
+using de.draremex.obtalix.kernpruefung.deuev.feldpruefungen;
+using de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils;
+using de.draremex.obtalix.kernpruefung.deuev.model.feld;
+using de.draremex.obtalix.kernpruefung.deuev.model.fehler;
+using de.draremex.obtalix.kernpruefung.deuev.model.wertelisten;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DateUtils = de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils;
+
+namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
+{
+    /// <summary>
+    /// Checks the contribution share: numeric format, zero for certain service types, an upper
+    /// bound for periods after 1991, and a currency code whenever the share is non-zero.
+    /// </summary>
+    public class PruefungBeitragsAnteil : AbstractFeldPruefung<FeldNameDBEZ, FehlerNummerDBEZ>
+    {
+
+        private static List<string> LEAT_GRUNDSTELLUNG = Arrays.AsList("02", "03", "06", "09", "21", "22", "23", "25", "26", "27", "28", "29", "30", "31", "32", "33", "40", "41", "42", "43", "44", "50");
+        private const int NACHKOMMASTELLEN = 2;
+
+        private Feld<FeldNameDBEZ> feldLeistungsart;
+        private Feld<FeldNameDBEZ> feldWaehrungskennzeichen;
+        private Feld<FeldNameDBEZ> feldZeitraumBeginn;
+        private Feld<FeldNameDBEZ> feldZeitraumEnde;
+        private Feld<FeldNameDBEZ> feldEntgelt;
+        /// <summary>
+        /// Java GregorianCalendar months are zero-based, so 11 is December and this is 31 Dec 1991;
+        /// only periods starting strictly after it get the maximum check.
+        /// </summary>
+        private static Java.Util.Date ENDE_1991 = new Java.Util.GregorianCalendar(1991, 11, 31).GetTime();
+
+        public PruefungBeitragsAnteil(Feld<FeldNameDBEZ> feld, Feld<FeldNameDBEZ> feldLeistungsart, Feld<FeldNameDBEZ> feldWaehrungskennzeichen, Feld<FeldNameDBEZ> feldZeitraumBeginn, Feld<FeldNameDBEZ> feldZeitraumEnde, Feld<FeldNameDBEZ> feldEntgelt) : base(feld)
+        {
+            this.feldLeistungsart = feldLeistungsart;
+            this.feldWaehrungskennzeichen = feldWaehrungskennzeichen;
+            this.feldZeitraumBeginn = feldZeitraumBeginn;
+            this.feldZeitraumEnde = feldZeitraumEnde;
+            this.feldEntgelt = feldEntgelt;
+        }
+
+        /// <summary>
+        /// Init Pruefungen
+        /// </summary>
+        /// <exception cref="UngueltigeDatenException"> </exception>
+        public override void InitialisierePruefungen()
+        {
+            PruefungNumerisch<FeldNameDBEZ> pNumerisch = new PruefungNumerisch<FeldNameDBEZ>(Feld, true);
+            AddPruefung(pNumerisch, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afk));
+
+        }
+
+
+        /// <summary>
+        /// Init Feldubergreifende Pruefungen
+        /// </summary>
+        /// <exception cref="UngueltigeDatenException"> </exception>
+        public override void InitialisiereFeldUebergreifendePruefungen()
+        {
+            // For the service types in LEAT_GRUNDSTELLUNG the share must be exactly "0000000"; any
+            // other value records afl.
+            if (IsPruefbar(FehlerNummerDBEZ.afl, feldLeistungsart) && LEAT_GRUNDSTELLUNG.Contains(feldLeistungsart.TrimmedValue))
+            {
+                PruefungInList<FeldNameDBEZ> pLeistungException = new PruefungInList<FeldNameDBEZ>(Arrays.AsList("0000000"), Feld);
+                AddPruefungFeldUebergreifend(pLeistungException, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afl));
+            }
+
+            // Parsed before IsPruefbar runs, so the begin field is read even when the afm check is
+            // then skipped.
+            Java.Util.Date zeitraumBegin = DateUtils.ParseDate(feldZeitraumBeginn);
+            if (IsPruefbar(FehlerNummerDBEZ.afm, feldZeitraumBeginn, feldZeitraumEnde, feldWaehrungskennzeichen, feldEntgelt) && zeitraumBegin.After(ENDE_1991))
+            {
+                int ausgefuellterBeitrag;
+                try
+                {
+                    // The permitted maximum depends on the period and the currency code; it is
+                    // compared with two decimal places via NACHKOMMASTELLEN.
+                    ausgefuellterBeitrag = EntgeltUtil.Instance.GetBeitragsanteil(feldZeitraumBeginn, feldZeitraumEnde, feldWaehrungskennzeichen);
+                    PruefungKleinerGleich<FeldNameDBEZ> pKleinerGleich = new PruefungKleinerGleich<FeldNameDBEZ>(Feld, (double?)ausgefuellterBeitrag, NACHKOMMASTELLEN);
+                    AddPruefungFeldUebergreifend(pKleinerGleich, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afm));
+                }
+                catch (WertelistenException e)
+                {
+                    PruefungFuegeFehlerHinzu<FeldNameDBEZ> feuegeFehlerHinzu = new PruefungFuegeFehlerHinzu<FeldNameDBEZ>(Feld);
+                    AddPruefungFeldUebergreifend(feuegeFehlerHinzu, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afm));
+                }
+            }
+            // A share of "0000000" needs no currency code; any other share requires one or afn is
+            // recorded.
+            if (!"0000000".Equals(Feld.TrimmedValue) && IsPruefbar(FehlerNummerDBEZ.afn, feldWaehrungskennzeichen))
+            {
+                PruefungNichtLeer<FeldNameDBEZ> pNichtLeer = new PruefungNichtLeer<FeldNameDBEZ>(feldWaehrungskennzeichen);
+                AddPruefungFeldUebergreifend(pNichtLeer, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afn));
+            }
+        }
+    }
+
+} //end namespace

@@ -1,0 +1,41 @@
+using de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung;
+using de.draremex.obtalix.kernpruefung.deuev.basis.model;
+using de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen;
+using de.draremex.obtalix.kernpruefung.deuev.feldpruefungen;
+using de.draremex.obtalix.kernpruefung.deuev.model.feld;
+using de.draremex.obtalix.kernpruefung.deuev.model.fehler;
+using System.Collections.Generic;
+
+namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
+{
+    /// <summary>
+    /// Validates the reintegration flag, which is mandatory and limited to "N" or "J".
+    /// </summary>
+    public class PruefungKennzeichenWiedereingliederung : AbstractFeldPruefung<FeldNameDBEZ, FehlerNummerDBEZ>
+    {
+
+        private static List<string> ZULAESSIGE_WERTE = Arrays.AsList("N", "J");
+
+        public PruefungKennzeichenWiedereingliederung(Feld<FeldNameDBEZ> feld) : base(feld)
+        {
+        }
+
+        /// <summary>
+        /// Init Pruefungen
+        /// </summary>
+        /// <exception cref="UngueltigeDatenException"> </exception>
+        public override void InitialisierePruefungen()
+        {
+            // Both checks report afr, so an empty field and a wrong value yield the same error
+            // number.
+            PruefungNichtLeer<FeldNameDBEZ> pNichtLeer = new PruefungNichtLeer<FeldNameDBEZ>(Feld);
+            AddPruefung(pNichtLeer, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afr));
+
+            // Runs even when the field is empty; an empty value then fails both checks.
+            PruefungInList<FeldNameDBEZ> pInList = new PruefungInList<FeldNameDBEZ>(ZULAESSIGE_WERTE, Feld, true);
+            AddPruefung(pInList, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afr));
+        }
+
+    }
+
+} //end namespace

@@ -1,0 +1,77 @@
+using de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung;
+using de.draremex.obtalix.kernpruefung.deuev.basis.model;
+using de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen;
+using de.draremex.obtalix.kernpruefung.deuev.basis.utils;
+using de.draremex.obtalix.kernpruefung.deuev.feldpruefungen;
+using de.draremex.obtalix.kernpruefung.deuev.model.feld;
+using de.draremex.obtalix.kernpruefung.deuev.model.fehler;
+using System;
+using System.Collections.Generic;
+
+namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
+{
+    /// <summary>
+    /// Validates the currency code: only "D" or "E", each bound to its side of the 2001/2002
+    /// boundary of the period begin.
+    /// </summary>
+    public class PruefungWaehrungskennzeichen : AbstractFeldPruefung<FeldNameDBEZ, FehlerNummerDBEZ>
+    {
+        /// <summary>
+        /// Month 0 is January in GregorianCalendar, so this is 1 Jan 2002; DEZ_2001 below uses 11
+        /// for December.
+        /// </summary>
+        private static readonly Java.Util.Date JAN_2002 = new Java.Util.GregorianCalendar(2002, 0, 1).GetTime();
+        private static readonly Java.Util.Date DEZ_2001 = new Java.Util.GregorianCalendar(2001, 11, 31).GetTime();
+        private static List<string> ZULAESSIGE_WERTE = Arrays.AsList("D", "E");
+
+        private Feld<FeldNameDBEZ> feldZeitraumBeginn;
+
+        public PruefungWaehrungskennzeichen(Feld<FeldNameDBEZ> feld, Feld<FeldNameDBEZ> feldZeitraumBeginn) : base(feld)
+        {
+            this.feldZeitraumBeginn = feldZeitraumBeginn;
+        }
+
+        /// <summary>
+        /// Init Pruefungen
+        /// </summary>
+        /// <exception cref="UngueltigeDatenException"> </exception>
+        public override void InitialisierePruefungen()
+        {
+
+            // An empty code is not checked against D/E here; whether it must be present is decided
+            // by the contribution-share check.
+            if (StringUtils.IsNotBlank(Feld.TrimmedValue))
+            {
+                PruefungInList<FeldNameDBEZ> pInList = new PruefungInList<FeldNameDBEZ>(ZULAESSIGE_WERTE, Feld, true);
+                AddPruefung(pInList, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afb));
+            }
+
+        }
+
+        /// <summary>
+        /// Init Feldubergreifende Pruefungen
+        /// </summary>
+        /// <exception cref="UngueltigeDatenException"> </exception>
+        public override void InitialisiereFeldUebergreifendePruefungen()
+        {
+            // Both date checks share one IsPruefbar gate on the period begin; values other than
+            // "E" or "D" get no date check.
+            if (IsPruefbar(Arrays.AsList(FehlerNummerDBEZ.afc, FehlerNummerDBEZ.afd), feldZeitraumBeginn))
+            {
+                // Euro ("E") is tied to a period begin relative to 1 Jan 2002 (afc).
+                if ("E".Equals(Feld.TrimmedValue))
+                {
+                    PruefungDatumNachDatum<FeldNameDBEZ> pNachDatum = new PruefungDatumNachDatum<FeldNameDBEZ>(feldZeitraumBeginn, JAN_2002);
+                    AddPruefungFeldUebergreifend(pNachDatum, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afc));
+                }
+                else if ("D".Equals(Feld.TrimmedValue))
+                {
+                    PruefungDatumVorDatum<FeldNameDBEZ> pNachDatum = new PruefungDatumVorDatum<FeldNameDBEZ>(feldZeitraumBeginn, DEZ_2001);
+                    AddPruefungFeldUebergreifend(pNachDatum, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afd));
+                }
+            }
+        }
+
+    }
+
+} //end namespace

@@ -1,0 +1,61 @@
+using IKVM.Attributes;
+using java.lang;
+using java.util;
+using de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung;
+using de.draremex.obtalix.kernpruefung.deuev.basis.model;
+using de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen;
+using de.draremex.obtalix.kernpruefung.deuev.basis.utils;
+using de.draremex.obtalix.kernpruefung.deuev.model.feld;
+using de.draremex.obtalix.kernpruefung.deuev.model.fehler;
+
+namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbka
+{
+
+	/// <summary>
+	/// Town checks always run, since an empty value must be reported as error 1800 instead of being
+	/// skipped.
+	/// </summary>
+	public class PruefungOrt : AbstractFeldPruefung<FeldNameDBKA, FehlerNummerDBKA>
+	{
+		/// <summary>
+		/// Unlike the street set, this list leaves out space and the other umlaut the street set
+		/// has, so the town set is narrower.
+		/// </summary>
+		private static List ERLAUBTE_ZEICHEN = Arrays.asList(new Character[] {Sonderzeichen.PUNKT, Sonderzeichen.DOPPELTE_ANFUEHRUNGSZEICHEN, Sonderzeichen.BINDESTRICH, Sonderzeichen.ESCAPE, Sonderzeichen.UMLAUT_AE, Sonderzeichen.UMLAUT_UE, Sonderzeichen.UMLAUT_SZ});
+
+		/// <summary>
+		/// A town may end in a letter or one of these two characters; digits and spaces at the end
+		/// give error 1807.
+		/// </summary>
+		private static List ENDET_MIT = Arrays.asList(new Character[] {Sonderzeichen.PUNKT, Sonderzeichen.UMLAUT_SZ});
+
+		public PruefungOrt(Feld<FeldNameDBKA> feld) : base(feld)
+		{
+		}
+
+		public override void initialisierePruefungen()
+		{
+			// Registered first, before the content checks, which operate on the same possibly
+			// empty value.
+			PruefungNichtLeer pruefungNotEmpty = new PruefungNichtLeer(Feld);
+			addPruefung(pruefungNotEmpty, new Fehler(FehlerNummerDBKA.FEHLER_NO_1800));
+			PruefungMehrfachGleichesSonderOderLeerzeichen pruefungMehrfachGleichesSonderOderLeerzeichen = new PruefungMehrfachGleichesSonderOderLeerzeichen(Feld);
+			addPruefung(pruefungMehrfachGleichesSonderOderLeerzeichen, new Fehler(FehlerNummerDBKA.FEHLER_NO_1801));
+			PruefungDreiGleicheAnfangsBuchstaben pruefungBuchstabeGleichZweimal = new PruefungDreiGleicheAnfangsBuchstaben(Feld);
+			addPruefung(pruefungBuchstabeGleichZweimal, new Fehler(FehlerNummerDBKA.FEHLER_NO_1802));
+			PruefungBeginntMitBuchstabe pruefungErstesZeichenGrossbuchstabeOderUmlaut = new PruefungBeginntMitBuchstabe(Feld);
+			addPruefung(pruefungErstesZeichenGrossbuchstabeOderUmlaut, new Fehler(FehlerNummerDBKA.FEHLER_NO_1803));
+			PruefungMindestensZweiBuchstaben pruefungAnzahlBuchstaben = new PruefungMindestensZweiBuchstaben(Feld);
+			addPruefung(pruefungAnzahlBuchstaben, new Fehler(FehlerNummerDBKA.FEHLER_NO_1804));
+			// Letters plus this list only, with no digits, so a town such as "Berlin 10" fails
+			// with 1805.
+			PruefungBuchstabenZeichen pruefungIst42Buchstabe = new PruefungBuchstabenZeichen(ERLAUBTE_ZEICHEN, Feld);
+			addPruefung(pruefungIst42Buchstabe, new Fehler(FehlerNummerDBKA.FEHLER_NO_1805));
+			PruefungVorPunktBuchstabeZiffer pruefungVorPunktBuchstabeZiffer = new PruefungVorPunktBuchstabeZiffer(Feld);
+			addPruefung(pruefungVorPunktBuchstabeZiffer, new Fehler(FehlerNummerDBKA.FEHLER_NO_1806));
+			PruefungEndetMitBuchstabeZeichen pruefungEndetMitBuchstabe = new PruefungEndetMitBuchstabeZeichen(Feld, ENDET_MIT);
+			addPruefung(pruefungEndetMitBuchstabe, new Fehler(FehlerNummerDBKA.FEHLER_NO_1807));
+		}
+	}
+
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using de.draremex.obtalix.kernpruefung.deuev.basis.model;
+using de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen;
+using de.draremex.obtalix.kernpruefung.deuev.model.fehler;
+using de.draremex.obtalix.kernpruefung.deuev.model.feld;
+using de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung;
+
+namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
+{
+    /// <summary>
+    /// Checks the addition-care flag: it must be filled, numeric and one of the allowed digits. A
+    /// further rule depends on the DSME feldDSMEPersgr value.
+    /// </summary>
+    public class PruefungKennzeichenAdditionspflege : AbstractFeldPruefung<FeldNameDBME, FehlerNummerDBME>
+    {
+        private static List<string> MELD_177 = new List<string>() { "207", "208" };
+        /// <summary>
+        /// "1" is deliberately missing, so a value of 1 fails with bbt even though it is numeric.
+        /// </summary>
+        private static List<string> ZULAESSIGE_WERTE = new List<string>() { "0", "2", "3", "4", "5", "6", "7", "8", "9" };
+
+        [NonSerialized]
+        private Feld<FeldNameDSME> feldDSMEPersgr;
+
+        public PruefungKennzeichenAdditionspflege(Feld<FeldNameDBME> feld, Baustein<FeldNameDSME> bausteinDSME) : base(feld)
+        {
+            if (bausteinDSME != null)
+            {
+                feldDSMEPersgr = bausteinDSME.getFeld(FeldNameDSME.bjt);
+            }
+        }
+
+        public override void initialisiereBausteinUebergreifendePruefungen()
+        {
+            // The empty-or-numeric check is added only when feldDSMEPersgr is neither "207" nor
+            // "208".
+            if (isPruefbar(new List<FehlerNummerDBME>() { FehlerNummerDBME.bbu }, feldDSMEPersgr) && !MELD_177.Contains(feldDSMEPersgr.getTrimmedValue()))
+            {
+                PruefungLeerNumerisch leerNumerisch = new PruefungLeerNumerisch(getFeld());
+                addPruefungBausteinUebergreifend(leerNumerisch, new Fehler(FehlerNummerDBME.bbu));
+            }
+        }
+
+        public override void initialisierePruefungen()
+        {
+            PruefungNichtLeer nichtLeer = new PruefungNichtLeer(getFeld());
+            // All three checks report bbt, so the error alone does not show which rule failed.
+            addPruefung(nichtLeer, new Fehler(FehlerNummerDBME.bbt));
+
+            PruefungNumerisch numerisch = new PruefungNumerisch(getFeld(), true);
+            addPruefung(numerisch, new Fehler(FehlerNummerDBME.bbt));
+
+            PruefungInList inList = new PruefungInList(ZULAESSIGE_WERTE, getFeld());
+            addPruefung(inList, new Fehler(FehlerNummerDBME.bbt));
+        }
+    }
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using de.draremex.obtalix.kernpruefung.deuev.basis.model;
+using de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen;
+using de.draremex.obtalix.kernpruefung.deuev.model.fehler;
+using de.draremex.obtalix.kernpruefung.deuev.model.feld;
+using de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung;
+
+namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
+{
+	/// <summary>
+	/// Checks the field against its own format and, when a DSME record is given, against values
+	/// that depend on that record.
+	/// </summary>
+	public class PruefungZahlTage : AbstractFeldPruefung<FeldNameDBME, FehlerNummerDBME>
+	{
+		private static List<string> MELD_072 = new List<string>() { "92" };
+		private static List<string> MELD_074 = new List<string>() { "01", "02", "03", "04", "05", "06" };
+
+		private const String KRZBESCH = "202";
+
+		[NonSerialized]
+		private Feld<FeldNameDSME> feldDSMEGd;
+		[NonSerialized]
+		private Feld<FeldNameDSME> feldDSMEPersgr;
+
+		/// <summary>
+		/// bausteinDSME may be null. The DSME fields then stay null, and only the record-internal
+		/// checks have data to work on.
+		/// </summary>
+		public PruefungZahlTage(Feld<FeldNameDBME> feld, Baustein<FeldNameDSME> bausteinDSME) : base(feld)
+		{
+			if (bausteinDSME != null)
+			{
+				feldDSMEGd = bausteinDSME.getFeld(FeldNameDSME.bju);
+				feldDSMEPersgr = bausteinDSME.getFeld(FeldNameDSME.bjt);
+			}
+		}
+
+		public override void initialisiereBausteinUebergreifendePruefungen()
+		{
+			// Cross-record checks are added only when isPruefbar accepts both DSME fields for
+			// these error numbers.
+			if (isPruefbar(new List<FehlerNummerDBME>() { FehlerNummerDBME.azb, FehlerNummerDBME.azc }, feldDSMEPersgr, feldDSMEGd))
+			{
+				// The comparison uses the trimmed value, so padding around "202" still selects
+				// this branch.
+				if (KRZBESCH.Equals(feldDSMEPersgr.getTrimmedValue()))
+				{
+					// With feldDSMEPersgr equal to "202", the field must be one of "01" to "06". A
+					// leading zero is needed, so "1" fails with azc.
+					PruefungInList pruefungInList = new PruefungInList(MELD_074, getFeld());
+					addPruefungBausteinUebergreifend(pruefungInList, new Fehler(FehlerNummerDBME.azc));
+				}
+				else if (!KRZBESCH.Equals(feldDSMEPersgr.getTrimmedValue()) || MELD_072.Contains(feldDSMEGd.getTrimmedValue()))
+				{
+					// Reached whenever the trimmed feldDSMEPersgr value is not "202".
+					PruefungLeerNumerisch leerNumerisch = new PruefungLeerNumerisch(getFeld());
+					addPruefungBausteinUebergreifend(leerNumerisch, new Fehler(FehlerNummerDBME.azb));
+				}
+			}
+		}
+
+		public override void initialisierePruefungen()
+		{
+			// Both format checks report ayz, so an empty field and a non-numeric field give the
+			// same error.
+			PruefungNichtLeer nichtLeer = new PruefungNichtLeer(getFeld());
+			addPruefung(nichtLeer, new Fehler(FehlerNummerDBME.ayz));
+
+			PruefungNumerisch numerisch = new PruefungNumerisch(getFeld(), true);
+			addPruefung(numerisch, new Fehler(FehlerNummerDBME.ayz));
+		}
+	}
+}

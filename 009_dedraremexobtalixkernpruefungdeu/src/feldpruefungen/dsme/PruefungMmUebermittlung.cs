@@ -1,0 +1,107 @@
+using System;
+using java.lang;
+using java.util;
+using de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung;
+using de.draremex.obtalix.kernpruefung.deuev.basis.model;
+using de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen;
+using de.draremex.obtalix.kernpruefung.deuev.model.feld;
+using de.draremex.obtalix.kernpruefung.deuev.model.fehler;
+
+namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
+{
+
+	/// <summary>
+	/// Prüfung für das Feld MMÜ.
+	/// 
+	/// </summary>
+	public class PruefungMmUebermittlung : AbstractFeldPruefung<FeldNameDSME, FehlerNummerDSME>
+	{
+
+		/// <summary>
+		/// Any value outside this list fails with error auz. An empty value is not checked against
+		/// the list.
+		/// </summary>
+		private static readonly List ERLAUBTE_WERTE = Arrays.asList(new string[] { "1", "2", "4", "5", "6", "9" });
+
+		private const string STORNIERUNG = "2";
+
+		private static readonly List VFMM_4 = Arrays.asList(new string[] { "KVTRV", "KVTWL", "WLTKV", "RVTKV", "DSTBF" });
+
+		private static readonly List VFMM_GRUNDSTELLUNG = Arrays.asList(new string[] { "BATRV", "KTTRV", "BWTRV", "BZTRV", "ZFTRV", "PVTRV" });
+
+		private FeldPruefungErgebnis<FehlerNummerDSME> pruefungErgebnis;
+
+		private Baustein<FeldNameDBME> bausteinDbme;
+		private Baustein<FeldNameDBSO> bausteinDbso;
+		private Baustein<FeldNameDBKV> bausteinDbkv;
+		private string vfmm;
+
+		/// <summary>
+		/// Konstruktor.
+		/// 
+		/// </summary>
+		public PruefungMmUebermittlung(Feld<FeldNameDSME> feld, Baustein<FeldNameDBME> bausteinDbme, Baustein<FeldNameDBSO> bausteinDbso, Baustein<FeldNameDBKV> bausteinDbkv, string vfmm) : base(feld)
+		{
+			this.bausteinDbme = bausteinDbme;
+			this.bausteinDbso = bausteinDbso;
+			this.bausteinDbkv = bausteinDbkv;
+			this.vfmm = vfmm;
+		}
+
+		/// <summary>
+		/// verabeitet die Prüfungen für das Feld MMÜ.
+		/// 
+		/// </summary>
+		public override void initialisierePruefungen()
+		{
+			// A fresh result on each initialisation. Errors found directly here are kept apart
+			// from the registered checks; pruefe reads them back.
+			pruefungErgebnis = new FeldPruefungErgebnis<FehlerNummerDSME>();
+			// Wraps vfmm in a field so it can go through the same list check as a record field.
+			Feld<FeldNameDSME> feldVfmm = new Feld<FeldNameDSME>(vfmm);
+
+			if (getFeld().getTrimmedValue().Length > 0)
+			{
+				PruefungInList listePruefung = new PruefungInList(ERLAUBTE_WERTE, getFeld());
+				addPruefung(listePruefung, new Fehler(FehlerNummerDSME.auz));
+			}
+
+			// A cancellation ("2") needs at least one of DBME blb, DBSO bhr or DBKV bhw to be "J".
+			// A block that is null counts as not "J". For example, "2" with all three blocks null
+			// gives error avd.
+			if (getFeld().getTrimmedValue().CompareTo(STORNIERUNG) == 0 && ((bausteinDbme == null || bausteinDbme.getFeld(FeldNameDBME.blb).getTrimmedValue().CompareTo("J") != 0) && (bausteinDbso == null || bausteinDbso.getFeld(FeldNameDBSO.bhr).getTrimmedValue().CompareTo("J") != 0) && (bausteinDbkv == null || bausteinDbkv.getFeld(FeldNameDBKV.bhw).getTrimmedValue().CompareTo("J") != 0)))
+			{
+				pruefungErgebnis.addFehler(new Fehler(FehlerNummerDSME.avd));
+			}
+
+			if (getFeld().getTrimmedValue().CompareTo("4") == 0)
+			{
+				PruefungInList listePruefung = new PruefungInList(VFMM_4, feldVfmm, true);
+				addPruefung(listePruefung, new Fehler(FehlerNummerDSME.avb));
+			}
+
+			// For these vfmm values the field must stay empty, whatever its content.
+			if (VFMM_GRUNDSTELLUNG.contains(vfmm))
+			{
+				PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
+				addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSME.ava));
+			}
+		}
+
+		/// <summary>
+		/// verabeitet die Prüfungen für das Feld MMÜ.
+		/// 
+		/// </summary>
+		public override FeldPruefungErgebnis<FehlerNummerDSME> pruefe()
+		{
+			// An error found during initialisation, currently only avd, is returned alone. In that
+			// case none of the registered checks run.
+			if (!pruefungErgebnis.getFehlerListe().isEmpty())
+			{
+				return pruefungErgebnis;
+			}
+			return pruefeMitAbbruch();
+		}
+	}
+
+}

@@ -1,0 +1,54 @@
+using System;
+using de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung;
+using de.draremex.obtalix.kernpruefung.deuev.basis.model;
+using de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen;
+using de.draremex.obtalix.kernpruefung.deuev.model.feld;
+using de.draremex.obtalix.kernpruefung.deuev.model.fehler;
+
+namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
+{
+
+	/// <summary>
+	/// Prüfung für das Feld Mutterschutz/Kindererziehungszeiten MMKV.
+	/// 
+	/// </summary>
+	public class PruefungMmkv : AbstractPruefungSchalterleisteFeld<FeldNameDSME, FehlerNummerDSME>
+	{
+
+		private Baustein<FeldNameDBME> bausteinDbme;
+		private Baustein<FeldNameDBSO> bausteinDbso;
+
+		/// <summary>
+		/// Konstruktor.
+		/// 
+		/// </summary>
+		public PruefungMmkv(Feld<FeldNameDSME> feld, Baustein<FeldNameDBME> bausteinDbme, Baustein<FeldNameDBSO> bausteinDbso, Datensatz datensatz) : base(feld, datensatz)
+		{
+			this.bausteinDbme = bausteinDbme;
+			this.bausteinDbso = bausteinDbso;
+		}
+
+		/// <summary>
+		/// verabeitet die Prüfungen für das Feld MMKV.
+		/// 
+		/// </summary>
+		public override void initialisierePruefungen()
+		{
+			// An empty marker is given the default "N" when the DBME field blb or the DBSO field
+			// bhr holds "J". This happens before the checks are registered, so those checks see
+			// the defaulted value.
+			if (getFeld().getTrimmedValue().Length == 0)
+			{
+				// && binds tighter than ||, so each null check guards only its own block's
+				// comparison. A missing block simply never triggers the default.
+				if (bausteinDbme != null && bausteinDbme.getFeld(FeldNameDBME.blb).getTrimmedValue().CompareTo("J") == 0 || bausteinDbso != null && bausteinDbso.getFeld(FeldNameDBSO.bhr).getTrimmedValue().CompareTo("J") == 0)
+				{
+					getFeld().setValue("N");
+				}
+			}
+			// Registered on every call, whether or not the value was defaulted above.
+			addPruefungenOptional(FehlerNummerDSME.avp, FehlerNummerDSME.awq, BausteinName.bb);
+		}
+	}
+
+}

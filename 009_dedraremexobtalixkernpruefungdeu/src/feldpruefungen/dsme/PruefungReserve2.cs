@@ -1,0 +1,36 @@
+using de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung;
+using de.draremex.obtalix.kernpruefung.deuev.basis.model;
+using de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen;
+using de.draremex.obtalix.kernpruefung.deuev.model.feld;
+using de.draremex.obtalix.kernpruefung.deuev.model.fehler;
+
+namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
+{
+	/// <summary>
+	/// Prüfung für das Feld RES.
+	/// 
+	/// </summary>
+	public class PruefungReserve2 : AbstractFeldPruefung<FeldNameDSME, FehlerNummerDSME>
+	{
+
+		/// <summary>
+		/// Konstruktor.
+		/// 
+		/// </summary>
+		public PruefungReserve2(Feld<FeldNameDSME> feld) : base(feld)
+		{
+		}
+
+		/// <summary>
+		/// verabeitet die Prüfungen für das Feld RES
+		/// 
+		/// </summary>
+		public override void initialisierePruefungen()
+		{
+			// The reserved field has to be empty. Any content fails with avx.
+			PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
+			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSME.avx));
+		}
+	}
+
+}

@@ -1,0 +1,73 @@
+using System;
+using System.Runtime.CompilerServices;
+using de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung;
+using de.draremex.obtalix.kernpruefung.deuev.basis.model;
+using de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen;
+using de.draremex.obtalix.kernpruefung.deuev.model.fehler;
+using de.draremex.obtalix.kernpruefung.deuev.model.feld;
+
+namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
+{
+
+
+	/// <summary>
+	/// The creation timestamp has 20 digits. The first 8 hold the date and the next 6 the time. The
+	/// last 6 are covered only by the numeric and length checks.
+	/// </summary>
+	public class PruefungDatumErstellung : AbstractFeldPruefung<FeldNameDSVV, FehlerNummerDSVV>
+	{
+	  private const int LAENGE = 20;
+	  private const int INDEX_DATUM_START = 0;
+	  private const int INDEX_DATUM_ENDE = 8;
+	  private const int INDEX_UHRZEIT_START = 8;
+	  private const int INDEX_UHRZEIT_ENDE = 14;
+	  /// <summary>
+	  /// Reference date: the creation date must not lie after it.
+	  /// </summary>
+	  private DateTime verarbeitungsDatum;
+
+	  /// <summary>
+	  /// Konstruktor
+	  /// </summary>
+	  /// <param name="feld"> Zu prüfendes <seealso cref="Feld"/> </param>
+	  public PruefungDatumErstellung(Feld<FeldNameDSVV> feld, DateTime verarbeitungsDatum) : base(feld)
+	  {
+		  this.verarbeitungsDatum = verarbeitungsDatum;
+	  }
+
+
+	  /// <seealso cref= FeldPruefung#initialisierePruefungen() </seealso>
+	  public override void initialisierePruefungen()
+	  {
+	    // muss numerisch sein
+	    PruefungNumerisch<FeldNameDSVV, FehlerNummerDSVV> pruefungNumerisch = new PruefungNumerisch<FeldNameDSVV, FehlerNummerDSVV>(getFeld(), true);
+	    addPruefung(pruefungNumerisch, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.akp));
+
+	    // Ist Länge 20?
+	    PruefungLaenge<FeldNameDSVV, FehlerNummerDSVV> pruefungLaenge = new PruefungLaenge<FeldNameDSVV, FehlerNummerDSVV>(LAENGE, getFeld());
+	    addPruefung(pruefungLaenge, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.akp));
+
+	    // The substrings below need exactly 20 characters. Shorter values would throw, so for
+	    // other lengths only errors from the two checks above can appear.
+	    if (getFeld().getTrimmedValue() != null && getFeld().getTrimmedValue().Length == LAENGE)
+	    {
+	      // Datum muss logisch richtig sein
+	      Feld<FeldNameDSVV> datumsFeld = new Feld<FeldNameDSVV>(getFeld().getTrimmedValue().Substring(INDEX_DATUM_START, INDEX_DATUM_ENDE - INDEX_DATUM_START));
+	      PruefungDatumLogischRichtig<FeldNameDSVV, FehlerNummerDSVV> pruefungDatumLogischRichtig = new PruefungDatumLogischRichtig<FeldNameDSVV, FehlerNummerDSVV>(datumsFeld);
+	      addPruefung(pruefungDatumLogischRichtig, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.akp));
+
+	      // Datum darf nicht in der Zukunft liegen
+	      PruefungDatumVorDatum<FeldNameDSVV, FehlerNummerDSVV> pruefungDatumVorDatum = new PruefungDatumVorDatum<FeldNameDSVV, FehlerNummerDSVV>(datumsFeld, verarbeitungsDatum);
+	      addPruefung(pruefungDatumVorDatum, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.akq));
+
+	      // Uhrzeit muss logisch richtig sein
+	      Feld<FeldNameDSVV> uhrzeitsFeld = new Feld<FeldNameDSVV>(getFeld().getTrimmedValue().Substring(INDEX_UHRZEIT_START, INDEX_UHRZEIT_ENDE - INDEX_UHRZEIT_START));
+	      PruefungUhrzeitLogischRichtig<FeldNameDSVV, FehlerNummerDSVV> pruefungUhrzeitLogischRichtig = new PruefungUhrzeitLogischRichtig<FeldNameDSVV, FehlerNummerDSVV>(uhrzeitsFeld);
+	      addPruefung(pruefungUhrzeitLogischRichtig, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.akr));
+	    }
+	  }
+
+	}
+
+
+}

@@ -1,0 +1,53 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung;
+using de.draremex.obtalix.kernpruefung.deuev.basis.model;
+using de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen;
+using de.draremex.obtalix.kernpruefung.deuev.model.fehler;
+using de.draremex.obtalix.kernpruefung.deuev.model.feld;
+
+namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
+{
+
+
+    /// <summary>
+    /// Feedback indicator. It is checked only for the procedure codes AGTRV and ZSTRV and must then
+    /// be "0".
+    /// </summary>
+    public class PruefungKennzeichenRueckmeldung : AbstractFeldPruefung<FeldNameDSVV, FehlerNummerDSVV>
+    {
+        private static readonly List<String> VFMM = new List<String>(new String[] { "AGTRV", "ZSTRV" });
+        /// <summary>
+        /// Only the trimmed value "0" is allowed.
+        /// </summary>
+        private static readonly List<String> GRUNDSTELLUNG = new List<String>(new String[] { "0" });
+        private String vfmm;
+
+
+        /// <summary>
+        /// Konstruktor
+        /// </summary>
+        /// <param name="feld"> Zu prüfendes <seealso cref="Feld"/> </param>
+        public PruefungKennzeichenRueckmeldung(Feld<FeldNameDSVV> feld, String vfmm)
+            : base(feld)
+        {
+            this.vfmm = vfmm;
+        }
+
+
+        /// <seealso cref= FeldPruefung#initialisierePruefungen() </seealso>
+        public override void initialisierePruefungen()
+        {
+            // Prüfung des Kennzeichens Grundstellung für VFMM AGTRV oder ZSTRV
+            if (VFMM.Contains(vfmm))
+            {
+                // Leerzeichen entfernen
+                Feld<FeldNameDSVV> grundstellung = new Feld<FeldNameDSVV>(getFeld().getTrimmedValue());
+                // muss gleich "0" sein
+                PruefungInList<FeldNameDSVV, FehlerNummerDSVV> pruefungInListGrundstellung = new PruefungInList<FeldNameDSVV, FehlerNummerDSVV>(GRUNDSTELLUNG, grundstellung, true);
+                addPruefung(pruefungInListGrundstellung, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.akw));
+            }
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung;
+using de.draremex.obtalix.kernpruefung.deuev.basis.model;
+using de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen;
+using de.draremex.obtalix.kernpruefung.deuev.model.fehler;
+using de.draremex.obtalix.kernpruefung.deuev.model.feld;
+
+namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
+{
+
+
+    /// <summary>
+    /// Checks the field against the values "1" and "5", but only when it has content.
+    /// </summary>
+    public class PruefungMmUebermittlung : AbstractFeldPruefung<FeldNameDSVV, FehlerNummerDSVV>
+    {
+        private static readonly List<String> ERLAUBTE_WERTE = new List<String>(new String[] { "1", "5" });
+
+
+        /// <summary>
+        /// Konstruktor
+        /// </summary>
+        /// <param name="feld"> Zu prüfendes <seealso cref="Feld"/> </param>
+        public PruefungMmUebermittlung(Feld<FeldNameDSVV> feld)
+            : base(feld)
+        {
+        }
+
+
+        /// <seealso cref= FeldPruefung#initialisierePruefungen() </seealso>
+        public override void initialisierePruefungen()
+        {
+            // An empty or all-blank field is allowed, so no check is registered and error alc
+            // cannot occur.
+            if (getFeld().getTrimmedValue().Length > 0)
+            {
+                // Prüfung auf erlaubte Werte aus Liste
+                PruefungInList<FeldNameDSVV, FehlerNummerDSVV> pruefungInErlaubteWerte = new PruefungInList<FeldNameDSVV, FehlerNummerDSVV>(ERLAUBTE_WERTE, getFeld());
+                // Any other trimmed content is reported as error alc.
+                addPruefung(pruefungInErlaubteWerte, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.alc));
+            }
+        }
+    }
+}

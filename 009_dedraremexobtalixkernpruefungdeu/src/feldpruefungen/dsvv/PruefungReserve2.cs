@@ -1,0 +1,34 @@
+using System.Runtime.CompilerServices;
+using de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung;
+using de.draremex.obtalix.kernpruefung.deuev.basis.model;
+using de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen;
+using de.draremex.obtalix.kernpruefung.deuev.model.fehler;
+using de.draremex.obtalix.kernpruefung.deuev.model.feld;
+
+namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
+{
+    /// <summary>
+    /// Reserve field that must stay empty.
+    /// </summary>
+    public class PruefungReserve2 : AbstractFeldPruefung<FeldNameDSVV, FehlerNummerDSVV>
+    {
+        /// <summary>
+        /// Konstruktor
+        /// </summary>
+        /// <param name="feld"> Zu prüfendes <seealso cref="Feld"/> </param>
+        public PruefungReserve2(Feld<FeldNameDSVV> feld)
+            : base(feld)
+        {
+        }
+
+
+        /// <seealso cref= FeldPruefung#initialisierePruefungen() </seealso>
+        public override void initialisierePruefungen()
+        {
+            // Prüfung der maximalen Länge
+            PruefungLaenge<FeldNameDSVV, FehlerNummerDSVV> pruefungLaenge = new PruefungLaenge<FeldNameDSVV, FehlerNummerDSVV>(0, getFeld());
+            // Content in this reserve field is reported as error alb.
+            addPruefung(pruefungLaenge, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.alb));
+        }
+    }
+}

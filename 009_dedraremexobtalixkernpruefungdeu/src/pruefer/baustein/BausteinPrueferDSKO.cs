@@ -1,0 +1,119 @@
+using System;
+using System.Runtime.CompilerServices;
+namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
+{
+	/// <summary>
+	/// Block checker for DSKO blocks. It needs the processing date for the creation-date check and
+	/// the procedure setting vfmm for the identifier check, and both are kept unchanged for every
+	/// call of getPruefungen.
+	/// </summary>
+	[global::IKVM.Attributes.Signature("Lde/draremex/obtalix/kernpruefung/deuev/basis/pruefer/AbstractBausteinPruefer<Lde/draremex/" +
+		"obtalix/kernpruefung/deuev/model/feld/FeldNameDSKO;Lde/draremex/obtalix/kernpruefung/deuev/" +
+		"model/fehler/FehlerNummerDSKO;>;")]
+	public class BausteinPrueferDSKO : de.draremex.obtalix.kernpruefung.deuev.basis.pruefer.AbstractBausteinPruefer
+	{
+		/// <summary>
+		/// Neither value is checked for null here. Any null is passed on to the checks that receive
+		/// it.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.Signature("(Lde/draremex/obtalix/kernpruefung/deuev/basis/model/Baustein<Lde/draremex/obtalix/kernpruefun" +
+			"g/deuev/model/feld/FeldNameDSKO;>;Ljava/util/Date;Ljava/lang/String;)V")]
+		[global::IKVM.Attributes.LineNumberTable(new byte[]
+			{
+				159, 190, 137, 103, 103
+			})]
+		public BausteinPrueferDSKO(de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein baustein, java.util.Date verarbeitungsDatum, string vfmm) : base(baustein)
+		{
+			this.verarbeitungsDatum = verarbeitungsDatum;
+			this.vfmm = vfmm;
+		}
+		
+		/// <summary>
+		/// Builds a new list on every call with one check per DSKO field, in field order. All
+		/// thirteen fields are fetched before any check is built, so a missing field aborts the
+		/// whole block rather than leaving a partial list.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.Throws(typeof(de.draremex.obtalix.kernpruefung.deuev.basis.pruefer.UngueltigePrueferDatenException))]
+		[global::IKVM.Attributes.Signature("()Ljava/util/List<Lde/draremex/obtalix/kernpruefung/deuev/basis/feldpruefung/FeldPruef" +
+			"ung<Lde/draremex/obtalix/kernpruefung/deuev/model/feld/FeldNameDSKO;Lde/draremex/obtalix/kernpr" +
+			"uefung/deuev/model/fehler/FehlerNummerDSKO;>;>;")]
+		[global::IKVM.Attributes.LineNumberTable(new byte[]
+			{
+				7, 102, 135, 108, 108, 
+				109, 109, 109, 109, 109, 
+				109, 109, 109, 109, 109, 
+				141, 106, 108, 108, 108, 
+				100, 117, 53, 203, 120, 
+				109, 121, 110, 112, 110, 
+				110, 110, 110, 110, 110, 
+				110, 142
+			})]
+		public override java.util.List getPruefungen()
+		{
+			java.util.ArrayList arrayList = new java.util.ArrayList();
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein baustein = this.getBaustein();
+			// A field the block does not hold comes back as null and is caught by the check below.
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqd);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld2 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqg);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld3 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqh);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld4 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqi);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld5 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqj);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld6 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqn);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld7 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqq);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld8 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqr);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld9 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqu);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld10 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqv);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld11 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqw);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld12 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqy);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld13 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqz);
+			// One missing field is enough to reject the block. The message names the block and
+			// appends the whole block, so the log shows which field is absent.
+			if (
+				(object) feld == null || 
+				(object) feld2 == null || 
+				(object) feld3 == null || 
+				(object) feld4 == null || 
+				(object) feld5 == null || 
+				(object) feld6 == null || 
+				(object) feld7 == null || 
+				(object) feld8 == null || 
+				(object) feld9 == null || 
+				(object) feld10 == null || 
+				(object) feld11 == null || 
+				(object) feld12 == null || 
+				(object) feld13 == null)
+			{
+				string s = new java.lang.StringBuilder("Pruefung fuer den Baustein ").append(baustein.getName()).append(" kann nicht initalisiert werden, eines der Felder ist nicht vorhanden: ").append(baustein).toString();
+				throw new de.draremex.obtalix.kernpruefung.deuev.basis.pruefer.UngueltigePrueferDatenException(s);
+			}
+			((java.util.List) arrayList).add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsko.PruefungKennung(feld, this.vfmm));
+			((java.util.List) arrayList).add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsko.PruefungVersionsnummer(feld2));
+			((java.util.List) arrayList).add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsko.PruefungDatumErstellung(feld3, this.verarbeitungsDatum));
+			((java.util.List) arrayList).add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsko.PruefungFehlerkennzeichnung(feld4));
+			((java.util.List) arrayList).add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsko.PruefungFehleranzahl(feld5, feld4));
+			((java.util.List) arrayList).add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsko.PruefungNameAbsender1(feld6));
+			((java.util.List) arrayList).add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsko.PruefungPlzBetrieb(feld7));
+			((java.util.List) arrayList).add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsko.PruefungOrtBetrieb(feld8));
+			((java.util.List) arrayList).add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsko.PruefungAnredeAnsprechpartner(feld9));
+			((java.util.List) arrayList).add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsko.PruefungNameAnsprechpartner(feld10));
+			((java.util.List) arrayList).add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsko.PruefungTelefonAnsprechpartner(feld11));
+			((java.util.List) arrayList).add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsko.PruefungEmailEmpfaengerProtokolle(feld12));
+			((java.util.List) arrayList).add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsko.PruefungReserve(feld13));
+			return (java.util.List) arrayList;
+		}
+		
+		/// <summary>
+		/// Processing date, used only by the creation-date check.
+		/// </summary>
+		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
+		private java.util.Date verarbeitungsDatum;
+		
+		/// <summary>
+		/// Procedure setting, used here only by the identifier check.
+		/// </summary>
+		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
+		private string vfmm;
+	}
+}

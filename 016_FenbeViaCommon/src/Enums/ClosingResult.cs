@@ -1,0 +1,16 @@
+namespace FenbeVia.Common.Enums
+{
+    /// <summary>
+    /// Setup-ClosingResult
+    /// </summary>
+    public enum ClosingResult
+    {
+        /// <summary>
+        /// How the setup ended.
+        /// </summary>
+        Successful = 0,
+        CanceledByUser = 1,
+        CanceledByError = 2,
+        CanceledByCriticalProcess = 3
+    }
+}

@@ -1,0 +1,1503 @@
+#pragma warning disable 1591
+namespace de.ralvavik.svcheck
+{
+	public partial class EelError : global::java.lang.Object
+	{public const int PFD_SVCHK_EEL_VOSZV01 = 0;
+		/// <summary>
+		/// Every constant here is a public const int, so the C# compiler copies its value into each
+		/// assembly that uses it. Renumbering a code changes nothing in callers until they are
+		/// rebuilt, and callers built against old numbers keep them. The codes run from 0 on the
+		/// first declaration to 1320 on the last, with no gap and no duplicate. This first VOSZ
+		/// block holds 0 to 13, fourteen codes.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_VOSZV10 = 1;
+		public const int PFD_SVCHK_EEL_VOSZV20 = 2;
+		public const int PFD_SVCHK_EEL_VOSZV25 = 3;
+		public const int PFD_SVCHK_EEL_VOSZV30 = 4;
+		public const int PFD_SVCHK_EEL_VOSZV35 = 5;
+		public const int PFD_SVCHK_EEL_VOSZV37 = 6;
+		public const int PFD_SVCHK_EEL_VOSZV40 = 7;
+		public const int PFD_SVCHK_EEL_VOSZV44 = 8;
+		public const int PFD_SVCHK_EEL_VOSZV50 = 9;
+		public const int PFD_SVCHK_EEL_VOSZV52 = 10;
+		public const int PFD_SVCHK_EEL_VOSZV70 = 11;
+		public const int PFD_SVCHK_EEL_VOSZV72 = 12;
+		public const int PFD_SVCHK_EEL_VOSZV99 = 13;
+		/// <summary>
+		/// The DSKO block covers 14 to 49, thirty-six codes. Every block takes one unbroken range,
+		/// and blocks never interleave, so the value range alone tells which block a code belongs
+		/// to.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DSKO004 = 14;
+		public const int PFD_SVCHK_EEL_DSKO040 = 15;
+		public const int PFD_SVCHK_EEL_DSKO042 = 16;
+		public const int PFD_SVCHK_EEL_DSKO050 = 17;
+		public const int PFD_SVCHK_EEL_DSKO052 = 18;
+		public const int PFD_SVCHK_EEL_DSKO054 = 19;
+		public const int PFD_SVCHK_EEL_DSKO056 = 20;
+		public const int PFD_SVCHK_EEL_DSKO060 = 21;
+		public const int PFD_SVCHK_EEL_DSKO062 = 22;
+		public const int PFD_SVCHK_EEL_DSKO070 = 23;
+		public const int PFD_SVCHK_EEL_DSKO072 = 24;
+		public const int PFD_SVCHK_EEL_DSKO074 = 25;
+		public const int PFD_SVCHK_EEL_DSKO500 = 26;
+		public const int PFD_SVCHK_EEL_DSKO530 = 27;
+		public const int PFD_SVCHK_EEL_DSKO540 = 28;
+		public const int PFD_SVCHK_EEL_DSKO570 = 29;
+		public const int PFD_SVCHK_EEL_DSKO580 = 30;
+		public const int PFD_SVCHK_EEL_DSKO590 = 31;
+		public const int PFD_SVCHK_EEL_DSKO605 = 32;
+		public const int PFD_SVCHK_EEL_DSKO610 = 33;
+		public const int PFD_SVCHK_EEL_DSKO612 = 34;
+		public const int PFD_SVCHK_EEL_DSKO620 = 35;
+		public const int PFD_SVCHK_EEL_DSKO630 = 36;
+		public const int PFD_SVCHK_EEL_DSKO900 = 37;
+		public const int PFD_SVCHK_EEL_DSKO910 = 38;
+		/// <summary>
+		/// DSKOE40 = 39 and the DSKOV codes from 40 to 49 come after DSKO910 = 38, so 910 is not
+		/// the last code of the DSKO block.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DSKOE40 = 39;
+		public const int PFD_SVCHK_EEL_DSKOV01 = 40;
+		public const int PFD_SVCHK_EEL_DSKOV05 = 41;
+		public const int PFD_SVCHK_EEL_DSKOV15 = 42;
+		public const int PFD_SVCHK_EEL_DSKOV20 = 43;
+		public const int PFD_SVCHK_EEL_DSKOV50 = 44;
+		public const int PFD_SVCHK_EEL_DSKOV52 = 45;
+		public const int PFD_SVCHK_EEL_DSKOV80 = 46;
+		public const int PFD_SVCHK_EEL_DSKOV82 = 47;
+		public const int PFD_SVCHK_EEL_DSKOV84 = 48;
+		public const int PFD_SVCHK_EEL_DSKOV86 = 49;
+		/// <summary>
+		/// The DSLW block covers 50 to 301, 252 codes, the largest block. Its DSLWV codes close it
+		/// at 287 to 301, after DSLW910 = 286.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DSLW010 = 50;
+		public const int PFD_SVCHK_EEL_DSLW020 = 51;
+		public const int PFD_SVCHK_EEL_DSLW024 = 52;
+		public const int PFD_SVCHK_EEL_DSLW030 = 53;
+		public const int PFD_SVCHK_EEL_DSLW031 = 54;
+		public const int PFD_SVCHK_EEL_DSLW032 = 55;
+		public const int PFD_SVCHK_EEL_DSLW033 = 56;
+		public const int PFD_SVCHK_EEL_DSLW034 = 57;
+		public const int PFD_SVCHK_EEL_DSLW040 = 58;
+		public const int PFD_SVCHK_EEL_DSLW041 = 59;
+		public const int PFD_SVCHK_EEL_DSLW050 = 60;
+		public const int PFD_SVCHK_EEL_DSLW051 = 61;
+		public const int PFD_SVCHK_EEL_DSLW052 = 62;
+		public const int PFD_SVCHK_EEL_DSLW053 = 63;
+		public const int PFD_SVCHK_EEL_DSLW060 = 64;
+		public const int PFD_SVCHK_EEL_DSLW061 = 65;
+		public const int PFD_SVCHK_EEL_DSLW063 = 66;
+		public const int PFD_SVCHK_EEL_DSLW070 = 67;
+		public const int PFD_SVCHK_EEL_DSLW071 = 68;
+		public const int PFD_SVCHK_EEL_DSLW072 = 69;
+		public const int PFD_SVCHK_EEL_DSLW073 = 70;
+		public const int PFD_SVCHK_EEL_DSLW080 = 71;
+		public const int PFD_SVCHK_EEL_DSLW081 = 72;
+		public const int PFD_SVCHK_EEL_DSLW082 = 73;
+		public const int PFD_SVCHK_EEL_DSLW083 = 74;
+		public const int PFD_SVCHK_EEL_DSLW084 = 75;
+		public const int PFD_SVCHK_EEL_DSLW085 = 76;
+		public const int PFD_SVCHK_EEL_DSLW090 = 77;
+		public const int PFD_SVCHK_EEL_DSLW091 = 78;
+		public const int PFD_SVCHK_EEL_DSLW092 = 79;
+		public const int PFD_SVCHK_EEL_DSLW093 = 80;
+		public const int PFD_SVCHK_EEL_DSLW094 = 81;
+		public const int PFD_SVCHK_EEL_DSLW100 = 82;
+		public const int PFD_SVCHK_EEL_DSLW102 = 83;
+		public const int PFD_SVCHK_EEL_DSLW104 = 84;
+		public const int PFD_SVCHK_EEL_DSLW105 = 85;
+		/// <summary>
+		/// A suffix _V6 to _V9 marks a variant of the same check number. Each variant has its own
+		/// value, here DSLW105 = 85 and DSLW105_V8 = 86, and no value is shared between twins.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DSLW105_V8 = 86;
+		public const int PFD_SVCHK_EEL_DSLW106 = 87;
+		public const int PFD_SVCHK_EEL_DSLW107 = 88;
+		public const int PFD_SVCHK_EEL_DSLW108 = 89;
+		public const int PFD_SVCHK_EEL_DSLW109 = 90;
+		public const int PFD_SVCHK_EEL_DSLW109_V9 = 91;
+		public const int PFD_SVCHK_EEL_DSLW110 = 92;
+		public const int PFD_SVCHK_EEL_DSLW111 = 93;
+		public const int PFD_SVCHK_EEL_DSLW112 = 94;
+		public const int PFD_SVCHK_EEL_DSLW120 = 95;
+		public const int PFD_SVCHK_EEL_DSLW130 = 96;
+		public const int PFD_SVCHK_EEL_DSLW130_V6 = 97;
+		public const int PFD_SVCHK_EEL_DSLW140 = 98;
+		public const int PFD_SVCHK_EEL_DSLW140_V6 = 99;
+		public const int PFD_SVCHK_EEL_DSLW150 = 100;
+		public const int PFD_SVCHK_EEL_DSLW150_V6 = 101;
+		public const int PFD_SVCHK_EEL_DSLW160 = 102;
+		public const int PFD_SVCHK_EEL_DSLW160_V6 = 103;
+		public const int PFD_SVCHK_EEL_DSLW161 = 104;
+		public const int PFD_SVCHK_EEL_DSLW170 = 105;
+		public const int PFD_SVCHK_EEL_DSLW170_V6 = 106;
+		public const int PFD_SVCHK_EEL_DSLW171_V6 = 107;
+		public const int PFD_SVCHK_EEL_DSLW172_V6 = 108;
+		public const int PFD_SVCHK_EEL_DSLW180 = 109;
+		public const int PFD_SVCHK_EEL_DSLW180_V6 = 110;
+		public const int PFD_SVCHK_EEL_DSLW181 = 111;
+		public const int PFD_SVCHK_EEL_DSLW190 = 112;
+		public const int PFD_SVCHK_EEL_DSLW190_V6 = 113;
+		public const int PFD_SVCHK_EEL_DSLW190_V9 = 114;
+		public const int PFD_SVCHK_EEL_DSLW191 = 115;
+		public const int PFD_SVCHK_EEL_DSLW191_V6 = 116;
+		public const int PFD_SVCHK_EEL_DSLW191_V9 = 117;
+		/// <summary>
+		/// DSLW192_V6 = 118 is numbered before DSLW192 = 119, while DSLW191 just above has its bare
+		/// code first. The same _V6-first order comes back for DSLW193 and DSLW264.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DSLW192_V6 = 118;
+		public const int PFD_SVCHK_EEL_DSLW192 = 119;
+		public const int PFD_SVCHK_EEL_DSLW193_V6 = 120;
+		public const int PFD_SVCHK_EEL_DSLW193 = 121;
+		public const int PFD_SVCHK_EEL_DSLW193_V8 = 122;
+		public const int PFD_SVCHK_EEL_DSLW195 = 123;
+		public const int PFD_SVCHK_EEL_DSLW200 = 124;
+		public const int PFD_SVCHK_EEL_DSLW200_V6 = 125;
+		public const int PFD_SVCHK_EEL_DSLW201 = 126;
+		public const int PFD_SVCHK_EEL_DSLW201_V6 = 127;
+		public const int PFD_SVCHK_EEL_DSLW202 = 128;
+		public const int PFD_SVCHK_EEL_DSLW210 = 129;
+		public const int PFD_SVCHK_EEL_DSLW210_V6 = 130;
+		public const int PFD_SVCHK_EEL_DSLW210_V8 = 131;
+		public const int PFD_SVCHK_EEL_DSLW211 = 132;
+		public const int PFD_SVCHK_EEL_DSLW211_V6 = 133;
+		public const int PFD_SVCHK_EEL_DSLW212 = 134;
+		public const int PFD_SVCHK_EEL_DSLW212_V6 = 135;
+		public const int PFD_SVCHK_EEL_DSLW213_V6 = 136;
+		public const int PFD_SVCHK_EEL_DSLW220 = 137;
+		public const int PFD_SVCHK_EEL_DSLW220_V6 = 138;
+		public const int PFD_SVCHK_EEL_DSLW220_V8 = 139;
+		public const int PFD_SVCHK_EEL_DSLW221 = 140;
+		public const int PFD_SVCHK_EEL_DSLW221_V6 = 141;
+		public const int PFD_SVCHK_EEL_DSLW222 = 142;
+		public const int PFD_SVCHK_EEL_DSLW222_V6 = 143;
+		public const int PFD_SVCHK_EEL_DSLW223 = 144;
+		public const int PFD_SVCHK_EEL_DSLW223_V6 = 145;
+		public const int PFD_SVCHK_EEL_DSLW230 = 146;
+		public const int PFD_SVCHK_EEL_DSLW230_V6 = 147;
+		public const int PFD_SVCHK_EEL_DSLW231 = 148;
+		public const int PFD_SVCHK_EEL_DSLW231_V6 = 149;
+		public const int PFD_SVCHK_EEL_DSLW232 = 150;
+		public const int PFD_SVCHK_EEL_DSLW232_V6 = 151;
+		public const int PFD_SVCHK_EEL_DSLW233 = 152;
+		public const int PFD_SVCHK_EEL_DSLW233_V6 = 153;
+		public const int PFD_SVCHK_EEL_DSLW234_V6 = 154;
+		public const int PFD_SVCHK_EEL_DSLW240 = 155;
+		public const int PFD_SVCHK_EEL_DSLW240_V6 = 156;
+		public const int PFD_SVCHK_EEL_DSLW241 = 157;
+		public const int PFD_SVCHK_EEL_DSLW241_V6 = 158;
+		public const int PFD_SVCHK_EEL_DSLW242 = 159;
+		public const int PFD_SVCHK_EEL_DSLW242_V6 = 160;
+		public const int PFD_SVCHK_EEL_DSLW243_V6 = 161;
+		public const int PFD_SVCHK_EEL_DSLW244_V6 = 162;
+		public const int PFD_SVCHK_EEL_DSLW245_V6 = 163;
+		public const int PFD_SVCHK_EEL_DSLW246_V6 = 164;
+		public const int PFD_SVCHK_EEL_DSLW250 = 165;
+		public const int PFD_SVCHK_EEL_DSLW250_V6 = 166;
+		public const int PFD_SVCHK_EEL_DSLW251 = 167;
+		public const int PFD_SVCHK_EEL_DSLW251_V6 = 168;
+		public const int PFD_SVCHK_EEL_DSLW252 = 169;
+		public const int PFD_SVCHK_EEL_DSLW252_V6 = 170;
+		public const int PFD_SVCHK_EEL_DSLW253 = 171;
+		public const int PFD_SVCHK_EEL_DSLW253_V6 = 172;
+		public const int PFD_SVCHK_EEL_DSLW254_V6 = 173;
+		public const int PFD_SVCHK_EEL_DSLW260 = 174;
+		public const int PFD_SVCHK_EEL_DSLW260_V6 = 175;
+		public const int PFD_SVCHK_EEL_DSLW260_V8 = 176;
+		public const int PFD_SVCHK_EEL_DSLW261 = 177;
+		public const int PFD_SVCHK_EEL_DSLW261_V6 = 178;
+		public const int PFD_SVCHK_EEL_DSLW261_V8 = 179;
+		public const int PFD_SVCHK_EEL_DSLW262 = 180;
+		public const int PFD_SVCHK_EEL_DSLW262_V6 = 181;
+		public const int PFD_SVCHK_EEL_DSLW262_V8 = 182;
+		public const int PFD_SVCHK_EEL_DSLW263_V6 = 183;
+		public const int PFD_SVCHK_EEL_DSLW263_V8 = 184;
+		public const int PFD_SVCHK_EEL_DSLW264_V6 = 185;
+		public const int PFD_SVCHK_EEL_DSLW264 = 186;
+		public const int PFD_SVCHK_EEL_DSLW270 = 187;
+		public const int PFD_SVCHK_EEL_DSLW270_V6 = 188;
+		public const int PFD_SVCHK_EEL_DSLW271 = 189;
+		public const int PFD_SVCHK_EEL_DSLW271_V6 = 190;
+		public const int PFD_SVCHK_EEL_DSLW272 = 191;
+		public const int PFD_SVCHK_EEL_DSLW272_V6 = 192;
+		public const int PFD_SVCHK_EEL_DSLW273 = 193;
+		public const int PFD_SVCHK_EEL_DSLW273_V6 = 194;
+		public const int PFD_SVCHK_EEL_DSLW274_V6 = 195;
+		public const int PFD_SVCHK_EEL_DSLW280 = 196;
+		public const int PFD_SVCHK_EEL_DSLW280_V6 = 197;
+		public const int PFD_SVCHK_EEL_DSLW281 = 198;
+		public const int PFD_SVCHK_EEL_DSLW281_V6 = 199;
+		public const int PFD_SVCHK_EEL_DSLW282 = 200;
+		public const int PFD_SVCHK_EEL_DSLW282_V6 = 201;
+		public const int PFD_SVCHK_EEL_DSLW283_V6 = 202;
+		public const int PFD_SVCHK_EEL_DSLW284_V6 = 203;
+		public const int PFD_SVCHK_EEL_DSLW290 = 204;
+		public const int PFD_SVCHK_EEL_DSLW290_V6 = 205;
+		public const int PFD_SVCHK_EEL_DSLW291 = 206;
+		public const int PFD_SVCHK_EEL_DSLW291_V6 = 207;
+		public const int PFD_SVCHK_EEL_DSLW292 = 208;
+		public const int PFD_SVCHK_EEL_DSLW292_V6 = 209;
+		public const int PFD_SVCHK_EEL_DSLW293_V6 = 210;
+		public const int PFD_SVCHK_EEL_DSLW294_V6 = 211;
+		/// <summary>
+		/// DSLW294 = 212 comes before DSLW293 = 213, and both follow their _V6 twins at 210 and
+		/// 211. Values follow the order of the lines, not the order of the names, so a code's value
+		/// cannot be worked out from its name anywhere in this type.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DSLW294 = 212;
+		public const int PFD_SVCHK_EEL_DSLW293 = 213;
+		public const int PFD_SVCHK_EEL_DSLW295 = 214;
+		public const int PFD_SVCHK_EEL_DSLW297 = 215;
+		public const int PFD_SVCHK_EEL_DSLW300 = 216;
+		public const int PFD_SVCHK_EEL_DSLW300_V6 = 217;
+		public const int PFD_SVCHK_EEL_DSLW301 = 218;
+		public const int PFD_SVCHK_EEL_DSLW301_V6 = 219;
+		public const int PFD_SVCHK_EEL_DSLW302 = 220;
+		public const int PFD_SVCHK_EEL_DSLW302_V6 = 221;
+		public const int PFD_SVCHK_EEL_DSLW303 = 222;
+		public const int PFD_SVCHK_EEL_DSLW303_V6 = 223;
+		public const int PFD_SVCHK_EEL_DSLW304_V6 = 224;
+		public const int PFD_SVCHK_EEL_DSLW310 = 225;
+		public const int PFD_SVCHK_EEL_DSLW310_V6 = 226;
+		public const int PFD_SVCHK_EEL_DSLW311 = 227;
+		public const int PFD_SVCHK_EEL_DSLW311_V6 = 228;
+		public const int PFD_SVCHK_EEL_DSLW312 = 229;
+		public const int PFD_SVCHK_EEL_DSLW312_V6 = 230;
+		public const int PFD_SVCHK_EEL_DSLW313 = 231;
+		/// <summary>
+		/// DSLW314_V6 = 232 comes before DSLW313_V6 = 233, so even within one version the check
+		/// number in a name does not rise with the value.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DSLW314_V6 = 232;
+		public const int PFD_SVCHK_EEL_DSLW313_V6 = 233;
+		public const int PFD_SVCHK_EEL_DSLW320 = 234;
+		public const int PFD_SVCHK_EEL_DSLW320_V6 = 235;
+		public const int PFD_SVCHK_EEL_DSLW321 = 236;
+		public const int PFD_SVCHK_EEL_DSLW321_V6 = 237;
+		public const int PFD_SVCHK_EEL_DSLW322 = 238;
+		public const int PFD_SVCHK_EEL_DSLW322_V6 = 239;
+		public const int PFD_SVCHK_EEL_DSLW323 = 240;
+		public const int PFD_SVCHK_EEL_DSLW324_V6 = 241;
+		public const int PFD_SVCHK_EEL_DSLW330 = 242;
+		public const int PFD_SVCHK_EEL_DSLW330_V6 = 243;
+		public const int PFD_SVCHK_EEL_DSLW331 = 244;
+		public const int PFD_SVCHK_EEL_DSLW331_V6 = 245;
+		public const int PFD_SVCHK_EEL_DSLW332 = 246;
+		public const int PFD_SVCHK_EEL_DSLW332_V6 = 247;
+		public const int PFD_SVCHK_EEL_DSLW333 = 248;
+		public const int PFD_SVCHK_EEL_DSLW333_V6 = 249;
+		public const int PFD_SVCHK_EEL_DSLW334_V6 = 250;
+		public const int PFD_SVCHK_EEL_DSLW340 = 251;
+		public const int PFD_SVCHK_EEL_DSLW340_V6 = 252;
+		public const int PFD_SVCHK_EEL_DSLW341 = 253;
+		public const int PFD_SVCHK_EEL_DSLW341_V6 = 254;
+		public const int PFD_SVCHK_EEL_DSLW342 = 255;
+		public const int PFD_SVCHK_EEL_DSLW342_V6 = 256;
+		public const int PFD_SVCHK_EEL_DSLW343 = 257;
+		public const int PFD_SVCHK_EEL_DSLW343_V6 = 258;
+		public const int PFD_SVCHK_EEL_DSLW344_V6 = 259;
+		public const int PFD_SVCHK_EEL_DSLW350 = 260;
+		public const int PFD_SVCHK_EEL_DSLW350_V6 = 261;
+		public const int PFD_SVCHK_EEL_DSLW351 = 262;
+		public const int PFD_SVCHK_EEL_DSLW351_V6 = 263;
+		public const int PFD_SVCHK_EEL_DSLW352 = 264;
+		public const int PFD_SVCHK_EEL_DSLW352_V6 = 265;
+		public const int PFD_SVCHK_EEL_DSLW353_V6 = 266;
+		public const int PFD_SVCHK_EEL_DSLW354_V6 = 267;
+		public const int PFD_SVCHK_EEL_DSLW360_V6 = 268;
+		public const int PFD_SVCHK_EEL_DSLW361_V6 = 269;
+		public const int PFD_SVCHK_EEL_DSLW362_V6 = 270;
+		public const int PFD_SVCHK_EEL_DSLW363_V6 = 271;
+		public const int PFD_SVCHK_EEL_DSLW370_V6 = 272;
+		public const int PFD_SVCHK_EEL_DSLW371_V6 = 273;
+		public const int PFD_SVCHK_EEL_DSLW372_V6 = 274;
+		public const int PFD_SVCHK_EEL_DSLW373_V6 = 275;
+		/// <summary>
+		/// DSLW375_V6 = 276 comes before DSLW374_V6 = 277, another place where name order and value
+		/// order part.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DSLW375_V6 = 276;
+		public const int PFD_SVCHK_EEL_DSLW374_V6 = 277;
+		public const int PFD_SVCHK_EEL_DSLW380 = 278;
+		public const int PFD_SVCHK_EEL_DSLW380_V8 = 279;
+		public const int PFD_SVCHK_EEL_DSLW382 = 280;
+		public const int PFD_SVCHK_EEL_DSLW384 = 281;
+		public const int PFD_SVCHK_EEL_DSLW384_V9 = 282;
+		public const int PFD_SVCHK_EEL_DSLW390 = 283;
+		public const int PFD_SVCHK_EEL_DSLW392 = 284;
+		public const int PFD_SVCHK_EEL_DSLW394 = 285;
+		public const int PFD_SVCHK_EEL_DSLW910 = 286;
+		public const int PFD_SVCHK_EEL_DSLWV01 = 287;
+		public const int PFD_SVCHK_EEL_DSLWV05 = 288;
+		public const int PFD_SVCHK_EEL_DSLWV10 = 289;
+		public const int PFD_SVCHK_EEL_DSLWV12 = 290;
+		public const int PFD_SVCHK_EEL_DSLWV15 = 291;
+		public const int PFD_SVCHK_EEL_DSLWV20 = 292;
+		public const int PFD_SVCHK_EEL_DSLWV21 = 293;
+		public const int PFD_SVCHK_EEL_DSLWV21_V8 = 294;
+		public const int PFD_SVCHK_EEL_DSLWV22 = 295;
+		public const int PFD_SVCHK_EEL_DSLWV23 = 296;
+		public const int PFD_SVCHK_EEL_DSLWV24 = 297;
+		public const int PFD_SVCHK_EEL_DSLWV35 = 298;
+		public const int PFD_SVCHK_EEL_DSLWV50 = 299;
+		public const int PFD_SVCHK_EEL_DSLWV52 = 300;
+		public const int PFD_SVCHK_EEL_DSLWV70 = 301;
+		/// <summary>
+		/// The DBNA block covers 302 to 345, forty-four codes, ending with DBNA910 = 345.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBNA001 = 302;
+		public const int PFD_SVCHK_EEL_DBNA005 = 303;
+		public const int PFD_SVCHK_EEL_DBNA007 = 304;
+		public const int PFD_SVCHK_EEL_DBNA010 = 305;
+		public const int PFD_SVCHK_EEL_DBNA011 = 306;
+		public const int PFD_SVCHK_EEL_DBNA012 = 307;
+		public const int PFD_SVCHK_EEL_DBNA014 = 308;
+		public const int PFD_SVCHK_EEL_DBNA015 = 309;
+		public const int PFD_SVCHK_EEL_DBNA016 = 310;
+		public const int PFD_SVCHK_EEL_DBNA018 = 311;
+		public const int PFD_SVCHK_EEL_DBNA020 = 312;
+		public const int PFD_SVCHK_EEL_DBNA021 = 313;
+		public const int PFD_SVCHK_EEL_DBNA022 = 314;
+		public const int PFD_SVCHK_EEL_DBNA028 = 315;
+		public const int PFD_SVCHK_EEL_DBNA029 = 316;
+		public const int PFD_SVCHK_EEL_DBNA030 = 317;
+		public const int PFD_SVCHK_EEL_DBNA031 = 318;
+		public const int PFD_SVCHK_EEL_DBNA032 = 319;
+		public const int PFD_SVCHK_EEL_DBNA034 = 320;
+		public const int PFD_SVCHK_EEL_DBNA035 = 321;
+		public const int PFD_SVCHK_EEL_DBNA036 = 322;
+		public const int PFD_SVCHK_EEL_DBNA037 = 323;
+		public const int PFD_SVCHK_EEL_DBNA038 = 324;
+		public const int PFD_SVCHK_EEL_DBNA039 = 325;
+		public const int PFD_SVCHK_EEL_DBNA040 = 326;
+		public const int PFD_SVCHK_EEL_DBNA044 = 327;
+		public const int PFD_SVCHK_EEL_DBNA046 = 328;
+		public const int PFD_SVCHK_EEL_DBNA048 = 329;
+		public const int PFD_SVCHK_EEL_DBNA050 = 330;
+		public const int PFD_SVCHK_EEL_DBNA060 = 331;
+		public const int PFD_SVCHK_EEL_DBNA064 = 332;
+		public const int PFD_SVCHK_EEL_DBNA066 = 333;
+		public const int PFD_SVCHK_EEL_DBNA068 = 334;
+		public const int PFD_SVCHK_EEL_DBNA070 = 335;
+		public const int PFD_SVCHK_EEL_DBNA080 = 336;
+		public const int PFD_SVCHK_EEL_DBNA081 = 337;
+		public const int PFD_SVCHK_EEL_DBNA082 = 338;
+		public const int PFD_SVCHK_EEL_DBNA084 = 339;
+		public const int PFD_SVCHK_EEL_DBNA086 = 340;
+		public const int PFD_SVCHK_EEL_DBNA088 = 341;
+		public const int PFD_SVCHK_EEL_DBNA089 = 342;
+		public const int PFD_SVCHK_EEL_DBNA090 = 343;
+		public const int PFD_SVCHK_EEL_DBNA092 = 344;
+		public const int PFD_SVCHK_EEL_DBNA910 = 345;
+		/// <summary>
+		/// The DBAN block covers 346 to 391, forty-six codes. The DBANE codes at 384 to 391 follow
+		/// DBAN910 = 383.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBAN001 = 346;
+		public const int PFD_SVCHK_EEL_DBAN012 = 347;
+		public const int PFD_SVCHK_EEL_DBAN013 = 348;
+		public const int PFD_SVCHK_EEL_DBAN014 = 349;
+		public const int PFD_SVCHK_EEL_DBAN018 = 350;
+		public const int PFD_SVCHK_EEL_DBAN020 = 351;
+		public const int PFD_SVCHK_EEL_DBAN022 = 352;
+		public const int PFD_SVCHK_EEL_DBAN024 = 353;
+		public const int PFD_SVCHK_EEL_DBAN026 = 354;
+		public const int PFD_SVCHK_EEL_DBAN118 = 355;
+		public const int PFD_SVCHK_EEL_DBAN120 = 356;
+		public const int PFD_SVCHK_EEL_DBAN121 = 357;
+		public const int PFD_SVCHK_EEL_DBAN124 = 358;
+		public const int PFD_SVCHK_EEL_DBAN126 = 359;
+		public const int PFD_SVCHK_EEL_DBAN128 = 360;
+		public const int PFD_SVCHK_EEL_DBAN130 = 361;
+		public const int PFD_SVCHK_EEL_DBAN132 = 362;
+		public const int PFD_SVCHK_EEL_DBAN140 = 363;
+		public const int PFD_SVCHK_EEL_DBAN144 = 364;
+		public const int PFD_SVCHK_EEL_DBAN150 = 365;
+		public const int PFD_SVCHK_EEL_DBAN151 = 366;
+		public const int PFD_SVCHK_EEL_DBAN154 = 367;
+		public const int PFD_SVCHK_EEL_DBAN156 = 368;
+		public const int PFD_SVCHK_EEL_DBAN158 = 369;
+		public const int PFD_SVCHK_EEL_DBAN160 = 370;
+		public const int PFD_SVCHK_EEL_DBAN162 = 371;
+		public const int PFD_SVCHK_EEL_DBAN164 = 372;
+		public const int PFD_SVCHK_EEL_DBAN166 = 373;
+		public const int PFD_SVCHK_EEL_DBAN168 = 374;
+		public const int PFD_SVCHK_EEL_DBAN170 = 375;
+		public const int PFD_SVCHK_EEL_DBAN174 = 376;
+		public const int PFD_SVCHK_EEL_DBAN176 = 377;
+		public const int PFD_SVCHK_EEL_DBAN180 = 378;
+		public const int PFD_SVCHK_EEL_DBAN181 = 379;
+		public const int PFD_SVCHK_EEL_DBAN184 = 380;
+		public const int PFD_SVCHK_EEL_DBAN185 = 381;
+		public const int PFD_SVCHK_EEL_DBAN188 = 382;
+		public const int PFD_SVCHK_EEL_DBAN910 = 383;
+		public const int PFD_SVCHK_EEL_DBANE10 = 384;
+		public const int PFD_SVCHK_EEL_DBANE11 = 385;
+		public const int PFD_SVCHK_EEL_DBANE12 = 386;
+		public const int PFD_SVCHK_EEL_DBANE13 = 387;
+		public const int PFD_SVCHK_EEL_DBANE14 = 388;
+		public const int PFD_SVCHK_EEL_DBANE15 = 389;
+		public const int PFD_SVCHK_EEL_DBANE16 = 390;
+		public const int PFD_SVCHK_EEL_DBANE17 = 391;
+		/// <summary>
+		/// The DBAL block covers 392 to 468, seventy-seven codes, ending with DBAL910 = 467 and
+		/// DBAL910_V7 = 468.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBAL010 = 392;
+		public const int PFD_SVCHK_EEL_DBAL020 = 393;
+		public const int PFD_SVCHK_EEL_DBAL021 = 394;
+		public const int PFD_SVCHK_EEL_DBAL022 = 395;
+		public const int PFD_SVCHK_EEL_DBAL030 = 396;
+		public const int PFD_SVCHK_EEL_DBAL031 = 397;
+		/// <summary>
+		/// DBAL030_V7 = 398 and DBAL031_V7 = 399 come after DBAL031 = 397, not next to their bare
+		/// twins. A few lines down, DBAL041_V7 = 402 comes before DBAL041 = 403.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBAL030_V7 = 398;
+		public const int PFD_SVCHK_EEL_DBAL031_V7 = 399;
+		public const int PFD_SVCHK_EEL_DBAL032 = 400;
+		public const int PFD_SVCHK_EEL_DBAL040 = 401;
+		public const int PFD_SVCHK_EEL_DBAL041_V7 = 402;
+		public const int PFD_SVCHK_EEL_DBAL041 = 403;
+		public const int PFD_SVCHK_EEL_DBAL050 = 404;
+		public const int PFD_SVCHK_EEL_DBAL051 = 405;
+		public const int PFD_SVCHK_EEL_DBAL060 = 406;
+		public const int PFD_SVCHK_EEL_DBAL061 = 407;
+		public const int PFD_SVCHK_EEL_DBAL062 = 408;
+		public const int PFD_SVCHK_EEL_DBAL070 = 409;
+		public const int PFD_SVCHK_EEL_DBAL071 = 410;
+		public const int PFD_SVCHK_EEL_DBAL072 = 411;
+		public const int PFD_SVCHK_EEL_DBAL080 = 412;
+		public const int PFD_SVCHK_EEL_DBAL081 = 413;
+		public const int PFD_SVCHK_EEL_DBAL082 = 414;
+		public const int PFD_SVCHK_EEL_DBAL083 = 415;
+		public const int PFD_SVCHK_EEL_DBAL090 = 416;
+		public const int PFD_SVCHK_EEL_DBAL090_V7 = 417;
+		public const int PFD_SVCHK_EEL_DBAL090_V8 = 418;
+		public const int PFD_SVCHK_EEL_DBAL091 = 419;
+		public const int PFD_SVCHK_EEL_DBAL092 = 420;
+		public const int PFD_SVCHK_EEL_DBAL100 = 421;
+		public const int PFD_SVCHK_EEL_DBAL110 = 422;
+		public const int PFD_SVCHK_EEL_DBAL120 = 423;
+		public const int PFD_SVCHK_EEL_DBAL120_V6 = 424;
+		public const int PFD_SVCHK_EEL_DBAL121 = 425;
+		public const int PFD_SVCHK_EEL_DBAL122 = 426;
+		public const int PFD_SVCHK_EEL_DBAL130 = 427;
+		public const int PFD_SVCHK_EEL_DBAL130_V6 = 428;
+		public const int PFD_SVCHK_EEL_DBAL131_V6 = 429;
+		public const int PFD_SVCHK_EEL_DBAL132_V6 = 430;
+		public const int PFD_SVCHK_EEL_DBAL140 = 431;
+		public const int PFD_SVCHK_EEL_DBAL140_V6 = 432;
+		public const int PFD_SVCHK_EEL_DBAL141_V6 = 433;
+		public const int PFD_SVCHK_EEL_DBAL142_V6 = 434;
+		public const int PFD_SVCHK_EEL_DBAL143_V6 = 435;
+		public const int PFD_SVCHK_EEL_DBAL150 = 436;
+		public const int PFD_SVCHK_EEL_DBAL150_V6 = 437;
+		public const int PFD_SVCHK_EEL_DBAL151 = 438;
+		public const int PFD_SVCHK_EEL_DBAL152 = 439;
+		public const int PFD_SVCHK_EEL_DBAL153 = 440;
+		public const int PFD_SVCHK_EEL_DBAL154 = 441;
+		public const int PFD_SVCHK_EEL_DBAL160 = 442;
+		public const int PFD_SVCHK_EEL_DBAL160_V6 = 443;
+		public const int PFD_SVCHK_EEL_DBAL170 = 444;
+		public const int PFD_SVCHK_EEL_DBAL170_V6 = 445;
+		public const int PFD_SVCHK_EEL_DBAL171 = 446;
+		public const int PFD_SVCHK_EEL_DBAL171_V6 = 447;
+		public const int PFD_SVCHK_EEL_DBAL172 = 448;
+		public const int PFD_SVCHK_EEL_DBAL172_V6 = 449;
+		public const int PFD_SVCHK_EEL_DBAL173 = 450;
+		public const int PFD_SVCHK_EEL_DBAL173_V6 = 451;
+		public const int PFD_SVCHK_EEL_DBAL174 = 452;
+		public const int PFD_SVCHK_EEL_DBAL180 = 453;
+		public const int PFD_SVCHK_EEL_DBAL180_V6 = 454;
+		public const int PFD_SVCHK_EEL_DBAL181 = 455;
+		public const int PFD_SVCHK_EEL_DBAL181_V6 = 456;
+		public const int PFD_SVCHK_EEL_DBAL182 = 457;
+		public const int PFD_SVCHK_EEL_DBAL183 = 458;
+		public const int PFD_SVCHK_EEL_DBAL190 = 459;
+		public const int PFD_SVCHK_EEL_DBAL191 = 460;
+		public const int PFD_SVCHK_EEL_DBAL192 = 461;
+		public const int PFD_SVCHK_EEL_DBAL193 = 462;
+		public const int PFD_SVCHK_EEL_DBAL200 = 463;
+		public const int PFD_SVCHK_EEL_DBAL201 = 464;
+		public const int PFD_SVCHK_EEL_DBAL202 = 465;
+		public const int PFD_SVCHK_EEL_DBAL203 = 466;
+		public const int PFD_SVCHK_EEL_DBAL910 = 467;
+		public const int PFD_SVCHK_EEL_DBAL910_V7 = 468;
+		/// <summary>
+		/// The DBAE block covers 469 to 552, eighty-four codes, ending with DBAE910 = 551 and
+		/// DBAE910_V7 = 552.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBAE010 = 469;
+		public const int PFD_SVCHK_EEL_DBAE020 = 470;
+		public const int PFD_SVCHK_EEL_DBAE021 = 471;
+		public const int PFD_SVCHK_EEL_DBAE030 = 472;
+		public const int PFD_SVCHK_EEL_DBAE031 = 473;
+		public const int PFD_SVCHK_EEL_DBAE032 = 474;
+		public const int PFD_SVCHK_EEL_DBAE040 = 475;
+		public const int PFD_SVCHK_EEL_DBAE041 = 476;
+		public const int PFD_SVCHK_EEL_DBAE042 = 477;
+		public const int PFD_SVCHK_EEL_DBAE045 = 478;
+		public const int PFD_SVCHK_EEL_DBAE046 = 479;
+		public const int PFD_SVCHK_EEL_DBAE047 = 480;
+		public const int PFD_SVCHK_EEL_DBAE048 = 481;
+		public const int PFD_SVCHK_EEL_DBAE050 = 482;
+		public const int PFD_SVCHK_EEL_DBAE060 = 483;
+		public const int PFD_SVCHK_EEL_DBAE061 = 484;
+		public const int PFD_SVCHK_EEL_DBAE062 = 485;
+		public const int PFD_SVCHK_EEL_DBAE070 = 486;
+		public const int PFD_SVCHK_EEL_DBAE071 = 487;
+		public const int PFD_SVCHK_EEL_DBAE072 = 488;
+		public const int PFD_SVCHK_EEL_DBAE080 = 489;
+		public const int PFD_SVCHK_EEL_DBAE081 = 490;
+		public const int PFD_SVCHK_EEL_DBAE082 = 491;
+		public const int PFD_SVCHK_EEL_DBAE083 = 492;
+		public const int PFD_SVCHK_EEL_DBAE090 = 493;
+		public const int PFD_SVCHK_EEL_DBAE091 = 494;
+		public const int PFD_SVCHK_EEL_DBAE100 = 495;
+		public const int PFD_SVCHK_EEL_DBAE101 = 496;
+		public const int PFD_SVCHK_EEL_DBAE102 = 497;
+		public const int PFD_SVCHK_EEL_DBAE110 = 498;
+		public const int PFD_SVCHK_EEL_DBAE111 = 499;
+		public const int PFD_SVCHK_EEL_DBAE112 = 500;
+		public const int PFD_SVCHK_EEL_DBAE112_V7 = 501;
+		public const int PFD_SVCHK_EEL_DBAE113_V7 = 502;
+		public const int PFD_SVCHK_EEL_DBAE113_V8 = 503;
+		public const int PFD_SVCHK_EEL_DBAE120 = 504;
+		public const int PFD_SVCHK_EEL_DBAE121 = 505;
+		public const int PFD_SVCHK_EEL_DBAE122 = 506;
+		public const int PFD_SVCHK_EEL_DBAE123 = 507;
+		public const int PFD_SVCHK_EEL_DBAE130 = 508;
+		public const int PFD_SVCHK_EEL_DBAE131 = 509;
+		public const int PFD_SVCHK_EEL_DBAE140 = 510;
+		public const int PFD_SVCHK_EEL_DBAE141 = 511;
+		public const int PFD_SVCHK_EEL_DBAE142 = 512;
+		public const int PFD_SVCHK_EEL_DBAE143 = 513;
+		public const int PFD_SVCHK_EEL_DBAE144 = 514;
+		public const int PFD_SVCHK_EEL_DBAE145 = 515;
+		public const int PFD_SVCHK_EEL_DBAE150 = 516;
+		public const int PFD_SVCHK_EEL_DBAE151 = 517;
+		public const int PFD_SVCHK_EEL_DBAE152 = 518;
+		public const int PFD_SVCHK_EEL_DBAE153 = 519;
+		public const int PFD_SVCHK_EEL_DBAE160 = 520;
+		public const int PFD_SVCHK_EEL_DBAE161 = 521;
+		public const int PFD_SVCHK_EEL_DBAE162 = 522;
+		public const int PFD_SVCHK_EEL_DBAE163 = 523;
+		public const int PFD_SVCHK_EEL_DBAE170 = 524;
+		public const int PFD_SVCHK_EEL_DBAE171 = 525;
+		public const int PFD_SVCHK_EEL_DBAE172 = 526;
+		public const int PFD_SVCHK_EEL_DBAE180 = 527;
+		public const int PFD_SVCHK_EEL_DBAE181 = 528;
+		public const int PFD_SVCHK_EEL_DBAE182 = 529;
+		public const int PFD_SVCHK_EEL_DBAE183 = 530;
+		public const int PFD_SVCHK_EEL_DBAE184 = 531;
+		public const int PFD_SVCHK_EEL_DBAE185 = 532;
+		public const int PFD_SVCHK_EEL_DBAE190 = 533;
+		public const int PFD_SVCHK_EEL_DBAE191 = 534;
+		public const int PFD_SVCHK_EEL_DBAE192 = 535;
+		public const int PFD_SVCHK_EEL_DBAE193 = 536;
+		public const int PFD_SVCHK_EEL_DBAE200 = 537;
+		public const int PFD_SVCHK_EEL_DBAE201 = 538;
+		public const int PFD_SVCHK_EEL_DBAE202 = 539;
+		public const int PFD_SVCHK_EEL_DBAE203 = 540;
+		public const int PFD_SVCHK_EEL_DBAE210 = 541;
+		public const int PFD_SVCHK_EEL_DBAE211 = 542;
+		public const int PFD_SVCHK_EEL_DBAE220 = 543;
+		public const int PFD_SVCHK_EEL_DBAE221 = 544;
+		public const int PFD_SVCHK_EEL_DBAE222 = 545;
+		public const int PFD_SVCHK_EEL_DBAE230 = 546;
+		public const int PFD_SVCHK_EEL_DBAE231 = 547;
+		public const int PFD_SVCHK_EEL_DBAE232 = 548;
+		public const int PFD_SVCHK_EEL_DBAE240 = 549;
+		public const int PFD_SVCHK_EEL_DBAE241 = 550;
+		public const int PFD_SVCHK_EEL_DBAE910 = 551;
+		public const int PFD_SVCHK_EEL_DBAE910_V7 = 552;
+		/// <summary>
+		/// The DBEE block covers 553 to 570, eighteen codes, ending with DBEE910 = 570. DBEE050_V9
+		/// = 566 is its only variant.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBEE010 = 553;
+		public const int PFD_SVCHK_EEL_DBEE020 = 554;
+		public const int PFD_SVCHK_EEL_DBEE022 = 555;
+		public const int PFD_SVCHK_EEL_DBEE030 = 556;
+		public const int PFD_SVCHK_EEL_DBEE032 = 557;
+		public const int PFD_SVCHK_EEL_DBEE034 = 558;
+		public const int PFD_SVCHK_EEL_DBEE040 = 559;
+		public const int PFD_SVCHK_EEL_DBEE041 = 560;
+		public const int PFD_SVCHK_EEL_DBEE042 = 561;
+		public const int PFD_SVCHK_EEL_DBEE044 = 562;
+		public const int PFD_SVCHK_EEL_DBEE046 = 563;
+		public const int PFD_SVCHK_EEL_DBEE048 = 564;
+		public const int PFD_SVCHK_EEL_DBEE050 = 565;
+		public const int PFD_SVCHK_EEL_DBEE050_V9 = 566;
+		public const int PFD_SVCHK_EEL_DBEE052 = 567;
+		public const int PFD_SVCHK_EEL_DBEE054 = 568;
+		public const int PFD_SVCHK_EEL_DBEE056 = 569;
+		public const int PFD_SVCHK_EEL_DBEE910 = 570;
+		/// <summary>
+		/// The DBZA block covers 571 to 607, thirty-seven codes, ending with DBZA910 = 606 and
+		/// DBZA910_V7 = 607.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBZA010 = 571;
+		public const int PFD_SVCHK_EEL_DBZA020 = 572;
+		public const int PFD_SVCHK_EEL_DBZA020_V9 = 573;
+		public const int PFD_SVCHK_EEL_DBZA030 = 574;
+		public const int PFD_SVCHK_EEL_DBZA040 = 575;
+		public const int PFD_SVCHK_EEL_DBZA041 = 576;
+		public const int PFD_SVCHK_EEL_DBZA042 = 577;
+		public const int PFD_SVCHK_EEL_DBZA050 = 578;
+		public const int PFD_SVCHK_EEL_DBZA051 = 579;
+		public const int PFD_SVCHK_EEL_DBZA052 = 580;
+		public const int PFD_SVCHK_EEL_DBZA060 = 581;
+		public const int PFD_SVCHK_EEL_DBZA061 = 582;
+		public const int PFD_SVCHK_EEL_DBZA062 = 583;
+		public const int PFD_SVCHK_EEL_DBZA070 = 584;
+		public const int PFD_SVCHK_EEL_DBZA071 = 585;
+		public const int PFD_SVCHK_EEL_DBZA072 = 586;
+		public const int PFD_SVCHK_EEL_DBZA080 = 587;
+		public const int PFD_SVCHK_EEL_DBZA081 = 588;
+		public const int PFD_SVCHK_EEL_DBZA082 = 589;
+		public const int PFD_SVCHK_EEL_DBZA082_V7 = 590;
+		public const int PFD_SVCHK_EEL_DBZA083_V7 = 591;
+		public const int PFD_SVCHK_EEL_DBZA090 = 592;
+		public const int PFD_SVCHK_EEL_DBZA091 = 593;
+		public const int PFD_SVCHK_EEL_DBZA092 = 594;
+		public const int PFD_SVCHK_EEL_DBZA100 = 595;
+		public const int PFD_SVCHK_EEL_DBZA101 = 596;
+		public const int PFD_SVCHK_EEL_DBZA102 = 597;
+		public const int PFD_SVCHK_EEL_DBZA110 = 598;
+		public const int PFD_SVCHK_EEL_DBZA111 = 599;
+		public const int PFD_SVCHK_EEL_DBZA112 = 600;
+		public const int PFD_SVCHK_EEL_DBZA112_V7 = 601;
+		public const int PFD_SVCHK_EEL_DBZA113_V7 = 602;
+		public const int PFD_SVCHK_EEL_DBZA120 = 603;
+		public const int PFD_SVCHK_EEL_DBZA121 = 604;
+		public const int PFD_SVCHK_EEL_DBZA122 = 605;
+		public const int PFD_SVCHK_EEL_DBZA910 = 606;
+		public const int PFD_SVCHK_EEL_DBZA910_V7 = 607;
+		/// <summary>
+		/// The DBZE block covers 608 to 651, forty-four codes, ending with DBZE910 = 650 and
+		/// DBZE910_V7 = 651.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBZE010 = 608;
+		public const int PFD_SVCHK_EEL_DBZE020 = 609;
+		public const int PFD_SVCHK_EEL_DBZE030 = 610;
+		public const int PFD_SVCHK_EEL_DBZE031 = 611;
+		public const int PFD_SVCHK_EEL_DBZE040 = 612;
+		public const int PFD_SVCHK_EEL_DBZE041 = 613;
+		public const int PFD_SVCHK_EEL_DBZE042 = 614;
+		public const int PFD_SVCHK_EEL_DBZE050 = 615;
+		public const int PFD_SVCHK_EEL_DBZE051 = 616;
+		public const int PFD_SVCHK_EEL_DBZE052 = 617;
+		public const int PFD_SVCHK_EEL_DBZE060 = 618;
+		public const int PFD_SVCHK_EEL_DBZE061 = 619;
+		public const int PFD_SVCHK_EEL_DBZE062 = 620;
+		public const int PFD_SVCHK_EEL_DBZE063 = 621;
+		public const int PFD_SVCHK_EEL_DBZE070 = 622;
+		public const int PFD_SVCHK_EEL_DBZE071 = 623;
+		public const int PFD_SVCHK_EEL_DBZE072 = 624;
+		public const int PFD_SVCHK_EEL_DBZE080 = 625;
+		public const int PFD_SVCHK_EEL_DBZE081 = 626;
+		public const int PFD_SVCHK_EEL_DBZE082 = 627;
+		public const int PFD_SVCHK_EEL_DBZE090 = 628;
+		public const int PFD_SVCHK_EEL_DBZE091 = 629;
+		public const int PFD_SVCHK_EEL_DBZE092 = 630;
+		public const int PFD_SVCHK_EEL_DBZE093 = 631;
+		public const int PFD_SVCHK_EEL_DBZE094_V7 = 632;
+		public const int PFD_SVCHK_EEL_DBZE100 = 633;
+		public const int PFD_SVCHK_EEL_DBZE101 = 634;
+		public const int PFD_SVCHK_EEL_DBZE102 = 635;
+		public const int PFD_SVCHK_EEL_DBZE110 = 636;
+		public const int PFD_SVCHK_EEL_DBZE111 = 637;
+		public const int PFD_SVCHK_EEL_DBZE112 = 638;
+		public const int PFD_SVCHK_EEL_DBZE120 = 639;
+		public const int PFD_SVCHK_EEL_DBZE121 = 640;
+		public const int PFD_SVCHK_EEL_DBZE122 = 641;
+		public const int PFD_SVCHK_EEL_DBZE123 = 642;
+		public const int PFD_SVCHK_EEL_DBZE124_V7 = 643;
+		public const int PFD_SVCHK_EEL_DBZE130 = 644;
+		public const int PFD_SVCHK_EEL_DBZE140 = 645;
+		/// <summary>
+		/// DBZE140_V7 = 646 follows its bare twin DBZE140 = 645, but DBZE141_V7 = 647 comes before
+		/// DBZE141 = 648.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBZE140_V7 = 646;
+		public const int PFD_SVCHK_EEL_DBZE141_V7 = 647;
+		public const int PFD_SVCHK_EEL_DBZE141 = 648;
+		public const int PFD_SVCHK_EEL_DBZE142 = 649;
+		public const int PFD_SVCHK_EEL_DBZE910 = 650;
+		public const int PFD_SVCHK_EEL_DBZE910_V7 = 651;
+		/// <summary>
+		/// The DBAW block covers 652 to 669, eighteen codes, ending with DBAW910 = 668 and
+		/// DBAW910_V7 = 669.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBAW010 = 652;
+		public const int PFD_SVCHK_EEL_DBAW020 = 653;
+		public const int PFD_SVCHK_EEL_DBAW021 = 654;
+		public const int PFD_SVCHK_EEL_DBAW030 = 655;
+		public const int PFD_SVCHK_EEL_DBAW031 = 656;
+		public const int PFD_SVCHK_EEL_DBAW040 = 657;
+		public const int PFD_SVCHK_EEL_DBAW050 = 658;
+		public const int PFD_SVCHK_EEL_DBAW060 = 659;
+		public const int PFD_SVCHK_EEL_DBAW070 = 660;
+		public const int PFD_SVCHK_EEL_DBAW071_V7 = 661;
+		public const int PFD_SVCHK_EEL_DBAW072_V7 = 662;
+		public const int PFD_SVCHK_EEL_DBAW080 = 663;
+		public const int PFD_SVCHK_EEL_DBAW090 = 664;
+		public const int PFD_SVCHK_EEL_DBAW100 = 665;
+		public const int PFD_SVCHK_EEL_DBAW101_V7 = 666;
+		public const int PFD_SVCHK_EEL_DBAW102_V7 = 667;
+		public const int PFD_SVCHK_EEL_DBAW910 = 668;
+		public const int PFD_SVCHK_EEL_DBAW910_V7 = 669;
+		/// <summary>
+		/// The DBFZ block covers 670 to 686, seventeen codes, ending with DBFZ910 = 686.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBFZ010 = 670;
+		public const int PFD_SVCHK_EEL_DBFZ020 = 671;
+		public const int PFD_SVCHK_EEL_DBFZ021 = 672;
+		public const int PFD_SVCHK_EEL_DBFZ030 = 673;
+		public const int PFD_SVCHK_EEL_DBFZ031 = 674;
+		public const int PFD_SVCHK_EEL_DBFZ040 = 675;
+		public const int PFD_SVCHK_EEL_DBFZ050 = 676;
+		public const int PFD_SVCHK_EEL_DBFZ051 = 677;
+		public const int PFD_SVCHK_EEL_DBFZ060 = 678;
+		public const int PFD_SVCHK_EEL_DBFZ061 = 679;
+		public const int PFD_SVCHK_EEL_DBFZ070 = 680;
+		public const int PFD_SVCHK_EEL_DBFZ080 = 681;
+		public const int PFD_SVCHK_EEL_DBFZ081 = 682;
+		public const int PFD_SVCHK_EEL_DBFZ090 = 683;
+		public const int PFD_SVCHK_EEL_DBFZ091 = 684;
+		public const int PFD_SVCHK_EEL_DBFZ100 = 685;
+		public const int PFD_SVCHK_EEL_DBFZ910 = 686;
+		/// <summary>
+		/// The DBFR block covers 687 to 798, 112 codes, ending with DBFR910 = 797 and DBFR910_V7 =
+		/// 798.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBFR010 = 687;
+		public const int PFD_SVCHK_EEL_DBFR020 = 688;
+		/// <summary>
+		/// The _V7 codes from DBFR020_V7 to DBFR060_V7 take one unbroken run, 689 to 695, between
+		/// DBFR020 = 688 and DBFR020_V8 = 696. The bare and _V8 codes then start again at DBFR021 =
+		/// 697, so here numbering groups by version before check number.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBFR020_V7 = 689;
+		public const int PFD_SVCHK_EEL_DBFR030_V7 = 690;
+		public const int PFD_SVCHK_EEL_DBFR040_V7 = 691;
+		public const int PFD_SVCHK_EEL_DBFR041_V7 = 692;
+		public const int PFD_SVCHK_EEL_DBFR042_V7 = 693;
+		public const int PFD_SVCHK_EEL_DBFR050_V7 = 694;
+		public const int PFD_SVCHK_EEL_DBFR060_V7 = 695;
+		public const int PFD_SVCHK_EEL_DBFR020_V8 = 696;
+		public const int PFD_SVCHK_EEL_DBFR021 = 697;
+		public const int PFD_SVCHK_EEL_DBFR030 = 698;
+		public const int PFD_SVCHK_EEL_DBFR030_V8 = 699;
+		public const int PFD_SVCHK_EEL_DBFR031 = 700;
+		public const int PFD_SVCHK_EEL_DBFR040 = 701;
+		public const int PFD_SVCHK_EEL_DBFR040_V8 = 702;
+		public const int PFD_SVCHK_EEL_DBFR041 = 703;
+		public const int PFD_SVCHK_EEL_DBFR042 = 704;
+		public const int PFD_SVCHK_EEL_DBFR042_V8 = 705;
+		public const int PFD_SVCHK_EEL_DBFR050 = 706;
+		public const int PFD_SVCHK_EEL_DBFR050_V8 = 707;
+		public const int PFD_SVCHK_EEL_DBFR051 = 708;
+		public const int PFD_SVCHK_EEL_DBFR052 = 709;
+		public const int PFD_SVCHK_EEL_DBFR060 = 710;
+		public const int PFD_SVCHK_EEL_DBFR060_V8 = 711;
+		public const int PFD_SVCHK_EEL_DBFR061 = 712;
+		public const int PFD_SVCHK_EEL_DBFR062 = 713;
+		public const int PFD_SVCHK_EEL_DBFR070 = 714;
+		public const int PFD_SVCHK_EEL_DBFR070_V8 = 715;
+		public const int PFD_SVCHK_EEL_DBFR071 = 716;
+		public const int PFD_SVCHK_EEL_DBFR072 = 717;
+		public const int PFD_SVCHK_EEL_DBFR080 = 718;
+		public const int PFD_SVCHK_EEL_DBFR080_V8 = 719;
+		public const int PFD_SVCHK_EEL_DBFR081 = 720;
+		public const int PFD_SVCHK_EEL_DBFR082 = 721;
+		public const int PFD_SVCHK_EEL_DBFR082_V8 = 722;
+		public const int PFD_SVCHK_EEL_DBFR084 = 723;
+		public const int PFD_SVCHK_EEL_DBFR090 = 724;
+		public const int PFD_SVCHK_EEL_DBFR090_V8 = 725;
+		public const int PFD_SVCHK_EEL_DBFR091 = 726;
+		public const int PFD_SVCHK_EEL_DBFR092 = 727;
+		public const int PFD_SVCHK_EEL_DBFR094_V8 = 728;
+		public const int PFD_SVCHK_EEL_DBFR096 = 729;
+		public const int PFD_SVCHK_EEL_DBFR100 = 730;
+		public const int PFD_SVCHK_EEL_DBFR100_V8 = 731;
+		public const int PFD_SVCHK_EEL_DBFR101 = 732;
+		public const int PFD_SVCHK_EEL_DBFR102 = 733;
+		public const int PFD_SVCHK_EEL_DBFR102_V8 = 734;
+		public const int PFD_SVCHK_EEL_DBFR104_V8 = 735;
+		public const int PFD_SVCHK_EEL_DBFR110 = 736;
+		public const int PFD_SVCHK_EEL_DBFR110_V8 = 737;
+		public const int PFD_SVCHK_EEL_DBFR111 = 738;
+		public const int PFD_SVCHK_EEL_DBFR112 = 739;
+		public const int PFD_SVCHK_EEL_DBFR120 = 740;
+		public const int PFD_SVCHK_EEL_DBFR120_V8 = 741;
+		public const int PFD_SVCHK_EEL_DBFR121 = 742;
+		public const int PFD_SVCHK_EEL_DBFR122 = 743;
+		public const int PFD_SVCHK_EEL_DBFR130 = 744;
+		public const int PFD_SVCHK_EEL_DBFR130_V8 = 745;
+		public const int PFD_SVCHK_EEL_DBFR131 = 746;
+		public const int PFD_SVCHK_EEL_DBFR132 = 747;
+		public const int PFD_SVCHK_EEL_DBFR132_V8 = 748;
+		public const int PFD_SVCHK_EEL_DBFR140 = 749;
+		public const int PFD_SVCHK_EEL_DBFR140_V8 = 750;
+		public const int PFD_SVCHK_EEL_DBFR141 = 751;
+		public const int PFD_SVCHK_EEL_DBFR142 = 752;
+		public const int PFD_SVCHK_EEL_DBFR150 = 753;
+		public const int PFD_SVCHK_EEL_DBFR151 = 754;
+		public const int PFD_SVCHK_EEL_DBFR152 = 755;
+		public const int PFD_SVCHK_EEL_DBFR160 = 756;
+		public const int PFD_SVCHK_EEL_DBFR161 = 757;
+		public const int PFD_SVCHK_EEL_DBFR162 = 758;
+		public const int PFD_SVCHK_EEL_DBFR170 = 759;
+		public const int PFD_SVCHK_EEL_DBFR171 = 760;
+		public const int PFD_SVCHK_EEL_DBFR172 = 761;
+		public const int PFD_SVCHK_EEL_DBFR180 = 762;
+		public const int PFD_SVCHK_EEL_DBFR181 = 763;
+		public const int PFD_SVCHK_EEL_DBFR182 = 764;
+		public const int PFD_SVCHK_EEL_DBFR190 = 765;
+		public const int PFD_SVCHK_EEL_DBFR191 = 766;
+		public const int PFD_SVCHK_EEL_DBFR192 = 767;
+		public const int PFD_SVCHK_EEL_DBFR200 = 768;
+		public const int PFD_SVCHK_EEL_DBFR201 = 769;
+		public const int PFD_SVCHK_EEL_DBFR202 = 770;
+		public const int PFD_SVCHK_EEL_DBFR210 = 771;
+		public const int PFD_SVCHK_EEL_DBFR211 = 772;
+		public const int PFD_SVCHK_EEL_DBFR212 = 773;
+		public const int PFD_SVCHK_EEL_DBFR220 = 774;
+		public const int PFD_SVCHK_EEL_DBFR230 = 775;
+		public const int PFD_SVCHK_EEL_DBFR231 = 776;
+		public const int PFD_SVCHK_EEL_DBFR232 = 777;
+		public const int PFD_SVCHK_EEL_DBFR233 = 778;
+		public const int PFD_SVCHK_EEL_DBFR234 = 779;
+		public const int PFD_SVCHK_EEL_DBFR240 = 780;
+		public const int PFD_SVCHK_EEL_DBFR241 = 781;
+		public const int PFD_SVCHK_EEL_DBFR242 = 782;
+		public const int PFD_SVCHK_EEL_DBFR250 = 783;
+		public const int PFD_SVCHK_EEL_DBFR251 = 784;
+		public const int PFD_SVCHK_EEL_DBFR260 = 785;
+		public const int PFD_SVCHK_EEL_DBFR261 = 786;
+		public const int PFD_SVCHK_EEL_DBFR262 = 787;
+		public const int PFD_SVCHK_EEL_DBFR263 = 788;
+		public const int PFD_SVCHK_EEL_DBFR264 = 789;
+		public const int PFD_SVCHK_EEL_DBFR270 = 790;
+		public const int PFD_SVCHK_EEL_DBFR271 = 791;
+		public const int PFD_SVCHK_EEL_DBFR272 = 792;
+		public const int PFD_SVCHK_EEL_DBFR280 = 793;
+		public const int PFD_SVCHK_EEL_DBFR290 = 794;
+		public const int PFD_SVCHK_EEL_DBFR291 = 795;
+		public const int PFD_SVCHK_EEL_DBFR292 = 796;
+		public const int PFD_SVCHK_EEL_DBFR910 = 797;
+		public const int PFD_SVCHK_EEL_DBFR910_V7 = 798;
+		/// <summary>
+		/// The DBUN block covers 799 to 852, fifty-four codes. It ends with DBUNV10 = 852, placed
+		/// after both 910 codes.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBUN010 = 799;
+		public const int PFD_SVCHK_EEL_DBUN011 = 800;
+		public const int PFD_SVCHK_EEL_DBUN020 = 801;
+		public const int PFD_SVCHK_EEL_DBUN021 = 802;
+		public const int PFD_SVCHK_EEL_DBUN030 = 803;
+		/// <summary>
+		/// DBUN030_V7 = 804 takes a lower value than DBUN030_V6 = 805, so a higher version suffix
+		/// does not mean a higher value.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBUN030_V7 = 804;
+		public const int PFD_SVCHK_EEL_DBUN030_V6 = 805;
+		public const int PFD_SVCHK_EEL_DBUN031 = 806;
+		public const int PFD_SVCHK_EEL_DBUN031_V7 = 807;
+		/// <summary>
+		/// DBUN040_V7 to DBUN070_V7 take 808 to 811, ahead of the bare DBUN040 = 812. Further down,
+		/// DBUN051_V7, DBUN052_V7, DBUN061_V7 and DBUN062_V7 sit among the bare codes. Both layouts
+		/// occur in the same block, so neither can be assumed.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBUN040_V7 = 808;
+		public const int PFD_SVCHK_EEL_DBUN050_V7 = 809;
+		public const int PFD_SVCHK_EEL_DBUN060_V7 = 810;
+		public const int PFD_SVCHK_EEL_DBUN070_V7 = 811;
+		public const int PFD_SVCHK_EEL_DBUN040 = 812;
+		public const int PFD_SVCHK_EEL_DBUN042 = 813;
+		public const int PFD_SVCHK_EEL_DBUN050 = 814;
+		public const int PFD_SVCHK_EEL_DBUN051 = 815;
+		public const int PFD_SVCHK_EEL_DBUN051_V7 = 816;
+		public const int PFD_SVCHK_EEL_DBUN052_V7 = 817;
+		public const int PFD_SVCHK_EEL_DBUN053 = 818;
+		public const int PFD_SVCHK_EEL_DBUN060 = 819;
+		public const int PFD_SVCHK_EEL_DBUN061 = 820;
+		public const int PFD_SVCHK_EEL_DBUN062 = 821;
+		public const int PFD_SVCHK_EEL_DBUN061_V7 = 822;
+		public const int PFD_SVCHK_EEL_DBUN062_V7 = 823;
+		public const int PFD_SVCHK_EEL_DBUN063 = 824;
+		public const int PFD_SVCHK_EEL_DBUN070 = 825;
+		public const int PFD_SVCHK_EEL_DBUN070_V8 = 826;
+		public const int PFD_SVCHK_EEL_DBUN071 = 827;
+		public const int PFD_SVCHK_EEL_DBUN072 = 828;
+		public const int PFD_SVCHK_EEL_DBUN072_V8 = 829;
+		public const int PFD_SVCHK_EEL_DBUN073 = 830;
+		public const int PFD_SVCHK_EEL_DBUN080 = 831;
+		public const int PFD_SVCHK_EEL_DBUN080_V8 = 832;
+		public const int PFD_SVCHK_EEL_DBUN081 = 833;
+		public const int PFD_SVCHK_EEL_DBUN082 = 834;
+		public const int PFD_SVCHK_EEL_DBUN084 = 835;
+		public const int PFD_SVCHK_EEL_DBUN090 = 836;
+		public const int PFD_SVCHK_EEL_DBUN091 = 837;
+		public const int PFD_SVCHK_EEL_DBUN092 = 838;
+		public const int PFD_SVCHK_EEL_DBUN100 = 839;
+		public const int PFD_SVCHK_EEL_DBUN101 = 840;
+		public const int PFD_SVCHK_EEL_DBUN102 = 841;
+		public const int PFD_SVCHK_EEL_DBUN110 = 842;
+		public const int PFD_SVCHK_EEL_DBUN111 = 843;
+		public const int PFD_SVCHK_EEL_DBUN120 = 844;
+		public const int PFD_SVCHK_EEL_DBUN121 = 845;
+		public const int PFD_SVCHK_EEL_DBUN122 = 846;
+		public const int PFD_SVCHK_EEL_DBUN130 = 847;
+		public const int PFD_SVCHK_EEL_DBUN131 = 848;
+		public const int PFD_SVCHK_EEL_DBUN132 = 849;
+		public const int PFD_SVCHK_EEL_DBUN910 = 850;
+		public const int PFD_SVCHK_EEL_DBUN910_V7 = 851;
+		public const int PFD_SVCHK_EEL_DBUNV10 = 852;
+		/// <summary>
+		/// The DBMU block covers 853 to 965, 113 codes, ending with DBMU910 = 964 and DBMU910_V7 =
+		/// 965.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBMU010 = 853;
+		public const int PFD_SVCHK_EEL_DBMU020 = 854;
+		public const int PFD_SVCHK_EEL_DBMU030 = 855;
+		public const int PFD_SVCHK_EEL_DBMU040 = 856;
+		public const int PFD_SVCHK_EEL_DBMU040_V6 = 857;
+		public const int PFD_SVCHK_EEL_DBMU041 = 858;
+		public const int PFD_SVCHK_EEL_DBMU041_V6 = 859;
+		public const int PFD_SVCHK_EEL_DBMU050 = 860;
+		public const int PFD_SVCHK_EEL_DBMU051 = 861;
+		/// <summary>
+		/// The order of _V6 and _V7 twins changes from check to check. DBMU051 puts _V7 first (862,
+		/// 863), DBMU052 puts _V6 first (864, 865), and DBMU063 again puts _V7 first (870, 871).
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBMU051_V7 = 862;
+		public const int PFD_SVCHK_EEL_DBMU051_V6 = 863;
+		public const int PFD_SVCHK_EEL_DBMU052_V6 = 864;
+		public const int PFD_SVCHK_EEL_DBMU052_V7 = 865;
+		public const int PFD_SVCHK_EEL_DBMU060 = 866;
+		public const int PFD_SVCHK_EEL_DBMU061 = 867;
+		public const int PFD_SVCHK_EEL_DBMU062 = 868;
+		public const int PFD_SVCHK_EEL_DBMU063 = 869;
+		public const int PFD_SVCHK_EEL_DBMU063_V7 = 870;
+		public const int PFD_SVCHK_EEL_DBMU063_V6 = 871;
+		public const int PFD_SVCHK_EEL_DBMU064 = 872;
+		public const int PFD_SVCHK_EEL_DBMU070 = 873;
+		public const int PFD_SVCHK_EEL_DBMU071 = 874;
+		public const int PFD_SVCHK_EEL_DBMU071_V7 = 875;
+		public const int PFD_SVCHK_EEL_DBMU080 = 876;
+		public const int PFD_SVCHK_EEL_DBMU081 = 877;
+		public const int PFD_SVCHK_EEL_DBMU090 = 878;
+		public const int PFD_SVCHK_EEL_DBMU091 = 879;
+		public const int PFD_SVCHK_EEL_DBMU092 = 880;
+		public const int PFD_SVCHK_EEL_DBMU100 = 881;
+		public const int PFD_SVCHK_EEL_DBMU100_V9 = 882;
+		public const int PFD_SVCHK_EEL_DBMU101 = 883;
+		public const int PFD_SVCHK_EEL_DBMU101_V9 = 884;
+		public const int PFD_SVCHK_EEL_DBMU102 = 885;
+		public const int PFD_SVCHK_EEL_DBMU102_V9 = 886;
+		public const int PFD_SVCHK_EEL_DBMU103_V9 = 887;
+		public const int PFD_SVCHK_EEL_DBMU110 = 888;
+		public const int PFD_SVCHK_EEL_DBMU120 = 889;
+		public const int PFD_SVCHK_EEL_DBMU130 = 890;
+		public const int PFD_SVCHK_EEL_DBMU140 = 891;
+		public const int PFD_SVCHK_EEL_DBMU141 = 892;
+		public const int PFD_SVCHK_EEL_DBMU142 = 893;
+		public const int PFD_SVCHK_EEL_DBMU143 = 894;
+		public const int PFD_SVCHK_EEL_DBMU143_V9 = 895;
+		public const int PFD_SVCHK_EEL_DBMU150 = 896;
+		public const int PFD_SVCHK_EEL_DBMU151 = 897;
+		public const int PFD_SVCHK_EEL_DBMU152 = 898;
+		public const int PFD_SVCHK_EEL_DBMU153 = 899;
+		public const int PFD_SVCHK_EEL_DBMU160 = 900;
+		public const int PFD_SVCHK_EEL_DBMU161 = 901;
+		public const int PFD_SVCHK_EEL_DBMU170 = 902;
+		public const int PFD_SVCHK_EEL_DBMU171 = 903;
+		public const int PFD_SVCHK_EEL_DBMU180 = 904;
+		public const int PFD_SVCHK_EEL_DBMU180_V7 = 905;
+		public const int PFD_SVCHK_EEL_DBMU181_V7 = 906;
+		public const int PFD_SVCHK_EEL_DBMU182_V7 = 907;
+		public const int PFD_SVCHK_EEL_DBMU183_V7 = 908;
+		public const int PFD_SVCHK_EEL_DBMU190 = 909;
+		public const int PFD_SVCHK_EEL_DBMU190_V7 = 910;
+		public const int PFD_SVCHK_EEL_DBMU191_V7 = 911;
+		public const int PFD_SVCHK_EEL_DBMU192_V7 = 912;
+		public const int PFD_SVCHK_EEL_DBMU193_V7 = 913;
+		public const int PFD_SVCHK_EEL_DBMU200 = 914;
+		public const int PFD_SVCHK_EEL_DBMU210 = 915;
+		public const int PFD_SVCHK_EEL_DBMU211 = 916;
+		public const int PFD_SVCHK_EEL_DBMU212 = 917;
+		public const int PFD_SVCHK_EEL_DBMU220 = 918;
+		public const int PFD_SVCHK_EEL_DBMU221 = 919;
+		public const int PFD_SVCHK_EEL_DBMU222 = 920;
+		public const int PFD_SVCHK_EEL_DBMU223 = 921;
+		public const int PFD_SVCHK_EEL_DBMU224 = 922;
+		public const int PFD_SVCHK_EEL_DBMU230 = 923;
+		public const int PFD_SVCHK_EEL_DBMU231 = 924;
+		public const int PFD_SVCHK_EEL_DBMU240 = 925;
+		public const int PFD_SVCHK_EEL_DBMU241 = 926;
+		public const int PFD_SVCHK_EEL_DBMU250 = 927;
+		public const int PFD_SVCHK_EEL_DBMU250_V7 = 928;
+		public const int PFD_SVCHK_EEL_DBMU251_V7 = 929;
+		public const int PFD_SVCHK_EEL_DBMU252_V7 = 930;
+		public const int PFD_SVCHK_EEL_DBMU253_V7 = 931;
+		public const int PFD_SVCHK_EEL_DBMU260 = 932;
+		public const int PFD_SVCHK_EEL_DBMU260_V7 = 933;
+		public const int PFD_SVCHK_EEL_DBMU261_V7 = 934;
+		public const int PFD_SVCHK_EEL_DBMU262_V7 = 935;
+		public const int PFD_SVCHK_EEL_DBMU263_V7 = 936;
+		public const int PFD_SVCHK_EEL_DBMU270 = 937;
+		public const int PFD_SVCHK_EEL_DBMU280 = 938;
+		public const int PFD_SVCHK_EEL_DBMU281 = 939;
+		public const int PFD_SVCHK_EEL_DBMU282 = 940;
+		public const int PFD_SVCHK_EEL_DBMU290 = 941;
+		public const int PFD_SVCHK_EEL_DBMU291 = 942;
+		public const int PFD_SVCHK_EEL_DBMU292 = 943;
+		public const int PFD_SVCHK_EEL_DBMU293 = 944;
+		public const int PFD_SVCHK_EEL_DBMU294 = 945;
+		public const int PFD_SVCHK_EEL_DBMU300 = 946;
+		public const int PFD_SVCHK_EEL_DBMU301 = 947;
+		public const int PFD_SVCHK_EEL_DBMU310 = 948;
+		public const int PFD_SVCHK_EEL_DBMU311 = 949;
+		public const int PFD_SVCHK_EEL_DBMU320 = 950;
+		public const int PFD_SVCHK_EEL_DBMU320_V7 = 951;
+		public const int PFD_SVCHK_EEL_DBMU321_V7 = 952;
+		public const int PFD_SVCHK_EEL_DBMU322_V7 = 953;
+		public const int PFD_SVCHK_EEL_DBMU323_V7 = 954;
+		public const int PFD_SVCHK_EEL_DBMU330 = 955;
+		public const int PFD_SVCHK_EEL_DBMU330_V7 = 956;
+		public const int PFD_SVCHK_EEL_DBMU331_V7 = 957;
+		public const int PFD_SVCHK_EEL_DBMU332_V7 = 958;
+		public const int PFD_SVCHK_EEL_DBMU333_V7 = 959;
+		public const int PFD_SVCHK_EEL_DBMU340 = 960;
+		public const int PFD_SVCHK_EEL_DBMU350 = 961;
+		public const int PFD_SVCHK_EEL_DBMU351 = 962;
+		public const int PFD_SVCHK_EEL_DBMU360 = 963;
+		public const int PFD_SVCHK_EEL_DBMU910 = 964;
+		public const int PFD_SVCHK_EEL_DBMU910_V7 = 965;
+		/// <summary>
+		/// The DBAV block covers 966 to 970, five codes, ending with DBAV910 = 970.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBAV010 = 966;
+		public const int PFD_SVCHK_EEL_DBAV020 = 967;
+		public const int PFD_SVCHK_EEL_DBAV020_V6 = 968;
+		public const int PFD_SVCHK_EEL_DBAV030_V6 = 969;
+		public const int PFD_SVCHK_EEL_DBAV910 = 970;
+		/// <summary>
+		/// The DBVO block covers 971 to 1131, 161 codes, ending with DBVO910 = 1130 and DBVO910_V7
+		/// = 1131. Many checks here have bare, _V7 and _V9 codes side by side, for example DBVO090
+		/// = 1018, DBVO090_V7 = 1019 and DBVO090_V9 = 1020.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBVO010 = 971;
+		public const int PFD_SVCHK_EEL_DBVO020 = 972;
+		public const int PFD_SVCHK_EEL_DBVO020_V7 = 973;
+		public const int PFD_SVCHK_EEL_DBVO030 = 974;
+		public const int PFD_SVCHK_EEL_DBVO030_V7 = 975;
+		public const int PFD_SVCHK_EEL_DBVO031 = 976;
+		public const int PFD_SVCHK_EEL_DBVO040 = 977;
+		public const int PFD_SVCHK_EEL_DBVO040_V7 = 978;
+		public const int PFD_SVCHK_EEL_DBVO041 = 979;
+		public const int PFD_SVCHK_EEL_DBVO041_V7 = 980;
+		public const int PFD_SVCHK_EEL_DBVO042_V7 = 981;
+		public const int PFD_SVCHK_EEL_DBVO043_V7 = 982;
+		public const int PFD_SVCHK_EEL_DBVO050 = 983;
+		public const int PFD_SVCHK_EEL_DBVO050_V7 = 984;
+		public const int PFD_SVCHK_EEL_DBVO051 = 985;
+		public const int PFD_SVCHK_EEL_DBVO051_V7 = 986;
+		public const int PFD_SVCHK_EEL_DBVO052 = 987;
+		public const int PFD_SVCHK_EEL_DBVO053 = 988;
+		public const int PFD_SVCHK_EEL_DBVO060 = 989;
+		public const int PFD_SVCHK_EEL_DBVO060_V7 = 990;
+		public const int PFD_SVCHK_EEL_DBVO061 = 991;
+		public const int PFD_SVCHK_EEL_DBVO061_V7 = 992;
+		public const int PFD_SVCHK_EEL_DBVO070 = 993;
+		public const int PFD_SVCHK_EEL_DBVO070_V7 = 994;
+		public const int PFD_SVCHK_EEL_DBVO071 = 995;
+		public const int PFD_SVCHK_EEL_DBVO071_V7 = 996;
+		public const int PFD_SVCHK_EEL_DBVO072 = 997;
+		public const int PFD_SVCHK_EEL_DBVO072_V7 = 998;
+		public const int PFD_SVCHK_EEL_DBVO073 = 999;
+		public const int PFD_SVCHK_EEL_DBVO074 = 1000;
+		public const int PFD_SVCHK_EEL_DBVO074_V9 = 1001;
+		public const int PFD_SVCHK_EEL_DBVO076_V9 = 1002;
+		public const int PFD_SVCHK_EEL_DBVO078_V9 = 1003;
+		public const int PFD_SVCHK_EEL_DBVO079_V9 = 1004;
+		public const int PFD_SVCHK_EEL_DBVO080 = 1005;
+		public const int PFD_SVCHK_EEL_DBVO080_V7 = 1006;
+		public const int PFD_SVCHK_EEL_DBVO080_V9 = 1007;
+		public const int PFD_SVCHK_EEL_DBVO081 = 1008;
+		public const int PFD_SVCHK_EEL_DBVO081_V7 = 1009;
+		public const int PFD_SVCHK_EEL_DBVO082_V7 = 1010;
+		public const int PFD_SVCHK_EEL_DBVO082_V9 = 1011;
+		public const int PFD_SVCHK_EEL_DBVO083_V7 = 1012;
+		public const int PFD_SVCHK_EEL_DBVO084_V9 = 1013;
+		public const int PFD_SVCHK_EEL_DBVO086_V9 = 1014;
+		public const int PFD_SVCHK_EEL_DBVO087_V9 = 1015;
+		public const int PFD_SVCHK_EEL_DBVO088_V9 = 1016;
+		public const int PFD_SVCHK_EEL_DBVO089_V9 = 1017;
+		public const int PFD_SVCHK_EEL_DBVO090 = 1018;
+		public const int PFD_SVCHK_EEL_DBVO090_V7 = 1019;
+		public const int PFD_SVCHK_EEL_DBVO090_V9 = 1020;
+		public const int PFD_SVCHK_EEL_DBVO091 = 1021;
+		public const int PFD_SVCHK_EEL_DBVO091_V7 = 1022;
+		public const int PFD_SVCHK_EEL_DBVO091_V9 = 1023;
+		public const int PFD_SVCHK_EEL_DBVO092 = 1024;
+		public const int PFD_SVCHK_EEL_DBVO092_V7 = 1025;
+		public const int PFD_SVCHK_EEL_DBVO092_V9 = 1026;
+		public const int PFD_SVCHK_EEL_DBVO093 = 1027;
+		public const int PFD_SVCHK_EEL_DBVO093_V9 = 1028;
+		public const int PFD_SVCHK_EEL_DBVO094 = 1029;
+		public const int PFD_SVCHK_EEL_DBVO094_V8 = 1030;
+		public const int PFD_SVCHK_EEL_DBVO094_V9 = 1031;
+		public const int PFD_SVCHK_EEL_DBVO095_V9 = 1032;
+		public const int PFD_SVCHK_EEL_DBVO096_V9 = 1033;
+		public const int PFD_SVCHK_EEL_DBVO097_V9 = 1034;
+		public const int PFD_SVCHK_EEL_DBVO100 = 1035;
+		public const int PFD_SVCHK_EEL_DBVO100_V7 = 1036;
+		public const int PFD_SVCHK_EEL_DBVO101 = 1037;
+		public const int PFD_SVCHK_EEL_DBVO101_V7 = 1038;
+		public const int PFD_SVCHK_EEL_DBVO101_V9 = 1039;
+		public const int PFD_SVCHK_EEL_DBVO102_V7 = 1040;
+		public const int PFD_SVCHK_EEL_DBVO102_V9 = 1041;
+		public const int PFD_SVCHK_EEL_DBVO103_V7 = 1042;
+		public const int PFD_SVCHK_EEL_DBVO103_V9 = 1043;
+		public const int PFD_SVCHK_EEL_DBVO110 = 1044;
+		public const int PFD_SVCHK_EEL_DBVO110_V7 = 1045;
+		public const int PFD_SVCHK_EEL_DBVO111 = 1046;
+		public const int PFD_SVCHK_EEL_DBVO111_V7 = 1047;
+		public const int PFD_SVCHK_EEL_DBVO112 = 1048;
+		public const int PFD_SVCHK_EEL_DBVO112_V7 = 1049;
+		public const int PFD_SVCHK_EEL_DBVO113 = 1050;
+		public const int PFD_SVCHK_EEL_DBVO113_V7 = 1051;
+		public const int PFD_SVCHK_EEL_DBVO114 = 1052;
+		public const int PFD_SVCHK_EEL_DBVO120 = 1053;
+		public const int PFD_SVCHK_EEL_DBVO121 = 1054;
+		public const int PFD_SVCHK_EEL_DBVO130 = 1055;
+		public const int PFD_SVCHK_EEL_DBVO131 = 1056;
+		public const int PFD_SVCHK_EEL_DBVO132 = 1057;
+		public const int PFD_SVCHK_EEL_DBVO133 = 1058;
+		public const int PFD_SVCHK_EEL_DBVO134 = 1059;
+		public const int PFD_SVCHK_EEL_DBVO140 = 1060;
+		public const int PFD_SVCHK_EEL_DBVO141 = 1061;
+		public const int PFD_SVCHK_EEL_DBVO150 = 1062;
+		public const int PFD_SVCHK_EEL_DBVO151 = 1063;
+		public const int PFD_SVCHK_EEL_DBVO152 = 1064;
+		public const int PFD_SVCHK_EEL_DBVO153 = 1065;
+		public const int PFD_SVCHK_EEL_DBVO154 = 1066;
+		public const int PFD_SVCHK_EEL_DBVO160 = 1067;
+		public const int PFD_SVCHK_EEL_DBVO161 = 1068;
+		public const int PFD_SVCHK_EEL_DBVO170 = 1069;
+		public const int PFD_SVCHK_EEL_DBVO171 = 1070;
+		public const int PFD_SVCHK_EEL_DBVO172 = 1071;
+		public const int PFD_SVCHK_EEL_DBVO173 = 1072;
+		public const int PFD_SVCHK_EEL_DBVO174 = 1073;
+		public const int PFD_SVCHK_EEL_DBVO180 = 1074;
+		public const int PFD_SVCHK_EEL_DBVO181 = 1075;
+		public const int PFD_SVCHK_EEL_DBVO190 = 1076;
+		public const int PFD_SVCHK_EEL_DBVO191 = 1077;
+		public const int PFD_SVCHK_EEL_DBVO192 = 1078;
+		public const int PFD_SVCHK_EEL_DBVO193 = 1079;
+		public const int PFD_SVCHK_EEL_DBVO194 = 1080;
+		public const int PFD_SVCHK_EEL_DBVO200 = 1081;
+		public const int PFD_SVCHK_EEL_DBVO201 = 1082;
+		public const int PFD_SVCHK_EEL_DBVO210 = 1083;
+		public const int PFD_SVCHK_EEL_DBVO211 = 1084;
+		public const int PFD_SVCHK_EEL_DBVO212 = 1085;
+		public const int PFD_SVCHK_EEL_DBVO213 = 1086;
+		public const int PFD_SVCHK_EEL_DBVO214 = 1087;
+		public const int PFD_SVCHK_EEL_DBVO220 = 1088;
+		public const int PFD_SVCHK_EEL_DBVO221 = 1089;
+		public const int PFD_SVCHK_EEL_DBVO230 = 1090;
+		public const int PFD_SVCHK_EEL_DBVO231 = 1091;
+		public const int PFD_SVCHK_EEL_DBVO232 = 1092;
+		public const int PFD_SVCHK_EEL_DBVO233 = 1093;
+		public const int PFD_SVCHK_EEL_DBVO234 = 1094;
+		public const int PFD_SVCHK_EEL_DBVO240 = 1095;
+		public const int PFD_SVCHK_EEL_DBVO241 = 1096;
+		public const int PFD_SVCHK_EEL_DBVO250 = 1097;
+		public const int PFD_SVCHK_EEL_DBVO251 = 1098;
+		public const int PFD_SVCHK_EEL_DBVO252 = 1099;
+		public const int PFD_SVCHK_EEL_DBVO253 = 1100;
+		public const int PFD_SVCHK_EEL_DBVO254 = 1101;
+		public const int PFD_SVCHK_EEL_DBVO260 = 1102;
+		public const int PFD_SVCHK_EEL_DBVO261 = 1103;
+		public const int PFD_SVCHK_EEL_DBVO270 = 1104;
+		public const int PFD_SVCHK_EEL_DBVO271 = 1105;
+		public const int PFD_SVCHK_EEL_DBVO272 = 1106;
+		public const int PFD_SVCHK_EEL_DBVO273 = 1107;
+		public const int PFD_SVCHK_EEL_DBVO274 = 1108;
+		public const int PFD_SVCHK_EEL_DBVO280 = 1109;
+		public const int PFD_SVCHK_EEL_DBVO281 = 1110;
+		public const int PFD_SVCHK_EEL_DBVO290 = 1111;
+		public const int PFD_SVCHK_EEL_DBVO291 = 1112;
+		public const int PFD_SVCHK_EEL_DBVO292 = 1113;
+		public const int PFD_SVCHK_EEL_DBVO293 = 1114;
+		public const int PFD_SVCHK_EEL_DBVO294 = 1115;
+		public const int PFD_SVCHK_EEL_DBVO300 = 1116;
+		public const int PFD_SVCHK_EEL_DBVO301 = 1117;
+		public const int PFD_SVCHK_EEL_DBVO310 = 1118;
+		public const int PFD_SVCHK_EEL_DBVO311 = 1119;
+		public const int PFD_SVCHK_EEL_DBVO312 = 1120;
+		public const int PFD_SVCHK_EEL_DBVO313 = 1121;
+		public const int PFD_SVCHK_EEL_DBVO314 = 1122;
+		public const int PFD_SVCHK_EEL_DBVO320 = 1123;
+		public const int PFD_SVCHK_EEL_DBVO321 = 1124;
+		public const int PFD_SVCHK_EEL_DBVO330 = 1125;
+		public const int PFD_SVCHK_EEL_DBVO331 = 1126;
+		public const int PFD_SVCHK_EEL_DBVO332 = 1127;
+		public const int PFD_SVCHK_EEL_DBVO333 = 1128;
+		public const int PFD_SVCHK_EEL_DBVO334 = 1129;
+		public const int PFD_SVCHK_EEL_DBVO910 = 1130;
+		public const int PFD_SVCHK_EEL_DBVO910_V7 = 1131;
+		/// <summary>
+		/// The DBHE block covers 1132 to 1143, twelve codes, ending with DBHE910 = 1143.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBHE010 = 1132;
+		public const int PFD_SVCHK_EEL_DBHE020 = 1133;
+		public const int PFD_SVCHK_EEL_DBHE030 = 1134;
+		public const int PFD_SVCHK_EEL_DBHE030_V6 = 1135;
+		public const int PFD_SVCHK_EEL_DBHE040 = 1136;
+		public const int PFD_SVCHK_EEL_DBHE040_V6 = 1137;
+		public const int PFD_SVCHK_EEL_DBHE041 = 1138;
+		public const int PFD_SVCHK_EEL_DBHE042 = 1139;
+		public const int PFD_SVCHK_EEL_DBHE044 = 1140;
+		public const int PFD_SVCHK_EEL_DBHE050_V6 = 1141;
+		public const int PFD_SVCHK_EEL_DBHE051_V6 = 1142;
+		public const int PFD_SVCHK_EEL_DBHE910 = 1143;
+		/// <summary>
+		/// The DBBE block covers 1144 to 1149, six codes, ending with DBBE910 = 1149.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBBE010 = 1144;
+		public const int PFD_SVCHK_EEL_DBBE020 = 1145;
+		public const int PFD_SVCHK_EEL_DBBE030 = 1146;
+		public const int PFD_SVCHK_EEL_DBBE040 = 1147;
+		public const int PFD_SVCHK_EEL_DBBE041 = 1148;
+		public const int PFD_SVCHK_EEL_DBBE910 = 1149;
+		/// <summary>
+		/// The DBLT block covers 1150 to 1244, ninety-five codes, ending with DBLT910 = 1243 and
+		/// DBLT910_V7 = 1244.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBLT010 = 1150;
+		public const int PFD_SVCHK_EEL_DBLT020 = 1151;
+		public const int PFD_SVCHK_EEL_DBLT021_V7 = 1152;
+		public const int PFD_SVCHK_EEL_DBLT022_V7 = 1153;
+		public const int PFD_SVCHK_EEL_DBLT030 = 1154;
+		public const int PFD_SVCHK_EEL_DBLT031_V7 = 1155;
+		/// <summary>
+		/// DBLT035 exists only as _V7 = 1156 and _V8 = 1157, with no bare code. A bare name is not
+		/// present for every check; DSLW171_V6 and DSLW172_V6 likewise have no bare twin.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBLT035_V7 = 1156;
+		public const int PFD_SVCHK_EEL_DBLT035_V8 = 1157;
+		public const int PFD_SVCHK_EEL_DBLT036_V7 = 1158;
+		public const int PFD_SVCHK_EEL_DBLT040 = 1159;
+		public const int PFD_SVCHK_EEL_DBLT050 = 1160;
+		public const int PFD_SVCHK_EEL_DBLT050_V7 = 1161;
+		public const int PFD_SVCHK_EEL_DBLT051 = 1162;
+		public const int PFD_SVCHK_EEL_DBLT052_V7 = 1163;
+		public const int PFD_SVCHK_EEL_DBLT054_V7 = 1164;
+		public const int PFD_SVCHK_EEL_DBLT060 = 1165;
+		public const int PFD_SVCHK_EEL_DBLT061 = 1166;
+		public const int PFD_SVCHK_EEL_DBLT062 = 1167;
+		public const int PFD_SVCHK_EEL_DBLT063_V7 = 1168;
+		public const int PFD_SVCHK_EEL_DBLT070 = 1169;
+		public const int PFD_SVCHK_EEL_DBLT071 = 1170;
+		public const int PFD_SVCHK_EEL_DBLT072 = 1171;
+		public const int PFD_SVCHK_EEL_DBLT073 = 1172;
+		public const int PFD_SVCHK_EEL_DBLT080 = 1173;
+		public const int PFD_SVCHK_EEL_DBLT081 = 1174;
+		public const int PFD_SVCHK_EEL_DBLT090 = 1175;
+		public const int PFD_SVCHK_EEL_DBLT091 = 1176;
+		public const int PFD_SVCHK_EEL_DBLT092 = 1177;
+		public const int PFD_SVCHK_EEL_DBLT093 = 1178;
+		public const int PFD_SVCHK_EEL_DBLT094 = 1179;
+		public const int PFD_SVCHK_EEL_DBLT100 = 1180;
+		public const int PFD_SVCHK_EEL_DBLT101_V7 = 1181;
+		public const int PFD_SVCHK_EEL_DBLT103 = 1182;
+		public const int PFD_SVCHK_EEL_DBLT110 = 1183;
+		public const int PFD_SVCHK_EEL_DBLT111_V7 = 1184;
+		public const int PFD_SVCHK_EEL_DBLT113 = 1185;
+		public const int PFD_SVCHK_EEL_DBLT120 = 1186;
+		public const int PFD_SVCHK_EEL_DBLT121 = 1187;
+		public const int PFD_SVCHK_EEL_DBLT122 = 1188;
+		public const int PFD_SVCHK_EEL_DBLT125 = 1189;
+		public const int PFD_SVCHK_EEL_DBLT130 = 1190;
+		public const int PFD_SVCHK_EEL_DBLT131_V7 = 1191;
+		public const int PFD_SVCHK_EEL_DBLT133 = 1192;
+		public const int PFD_SVCHK_EEL_DBLT140 = 1193;
+		public const int PFD_SVCHK_EEL_DBLT141 = 1194;
+		public const int PFD_SVCHK_EEL_DBLT143 = 1195;
+		public const int PFD_SVCHK_EEL_DBLT150 = 1196;
+		public const int PFD_SVCHK_EEL_DBLT150_V7 = 1197;
+		public const int PFD_SVCHK_EEL_DBLT151_V7 = 1198;
+		public const int PFD_SVCHK_EEL_DBLT152_V7 = 1199;
+		public const int PFD_SVCHK_EEL_DBLT154 = 1200;
+		public const int PFD_SVCHK_EEL_DBLT160 = 1201;
+		public const int PFD_SVCHK_EEL_DBLT161 = 1202;
+		public const int PFD_SVCHK_EEL_DBLT162 = 1203;
+		public const int PFD_SVCHK_EEL_DBLT163_V7 = 1204;
+		public const int PFD_SVCHK_EEL_DBLT165 = 1205;
+		public const int PFD_SVCHK_EEL_DBLT170 = 1206;
+		public const int PFD_SVCHK_EEL_DBLT171_V7 = 1207;
+		public const int PFD_SVCHK_EEL_DBLT173 = 1208;
+		public const int PFD_SVCHK_EEL_DBLT180 = 1209;
+		public const int PFD_SVCHK_EEL_DBLT181_V7 = 1210;
+		public const int PFD_SVCHK_EEL_DBLT183 = 1211;
+		public const int PFD_SVCHK_EEL_DBLT190 = 1212;
+		public const int PFD_SVCHK_EEL_DBLT200 = 1213;
+		public const int PFD_SVCHK_EEL_DBLT210 = 1214;
+		public const int PFD_SVCHK_EEL_DBLT211 = 1215;
+		public const int PFD_SVCHK_EEL_DBLT212 = 1216;
+		public const int PFD_SVCHK_EEL_DBLT212_V7 = 1217;
+		public const int PFD_SVCHK_EEL_DBLT220 = 1218;
+		public const int PFD_SVCHK_EEL_DBLT220_V7 = 1219;
+		public const int PFD_SVCHK_EEL_DBLT221_V7 = 1220;
+		public const int PFD_SVCHK_EEL_DBLT222_V7 = 1221;
+		public const int PFD_SVCHK_EEL_DBLT230 = 1222;
+		public const int PFD_SVCHK_EEL_DBLT230_V7 = 1223;
+		public const int PFD_SVCHK_EEL_DBLT231_V7 = 1224;
+		public const int PFD_SVCHK_EEL_DBLT231_V9 = 1225;
+		public const int PFD_SVCHK_EEL_DBLT232_V7 = 1226;
+		public const int PFD_SVCHK_EEL_DBLT232_V9 = 1227;
+		public const int PFD_SVCHK_EEL_DBLT240 = 1228;
+		public const int PFD_SVCHK_EEL_DBLT240_V7 = 1229;
+		public const int PFD_SVCHK_EEL_DBLT241_V7 = 1230;
+		public const int PFD_SVCHK_EEL_DBLT242_V7 = 1231;
+		public const int PFD_SVCHK_EEL_DBLT250 = 1232;
+		public const int PFD_SVCHK_EEL_DBLT250_V7 = 1233;
+		public const int PFD_SVCHK_EEL_DBLT251_V7 = 1234;
+		public const int PFD_SVCHK_EEL_DBLT252_V7 = 1235;
+		public const int PFD_SVCHK_EEL_DBLT260 = 1236;
+		public const int PFD_SVCHK_EEL_DBLT260_V7 = 1237;
+		public const int PFD_SVCHK_EEL_DBLT261_V7 = 1238;
+		public const int PFD_SVCHK_EEL_DBLT262_V7 = 1239;
+		public const int PFD_SVCHK_EEL_DBLT265 = 1240;
+		public const int PFD_SVCHK_EEL_DBLT270 = 1241;
+		/// <summary>
+		/// DBLTV10 = 1242 comes before DBLT910 = 1243, while in the DBUN block DBUNV10 = 852 comes
+		/// after DBUN910_V7 = 851. The V and 910 codes have no fixed place at the end of a block.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBLTV10 = 1242;
+		public const int PFD_SVCHK_EEL_DBLT910 = 1243;
+		public const int PFD_SVCHK_EEL_DBLT910_V7 = 1244;
+		/// <summary>
+		/// The DBSE block covers 1245 to 1256, twelve codes, ending with DBSE910 = 1256.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBSE010 = 1245;
+		public const int PFD_SVCHK_EEL_DBSE020 = 1246;
+		public const int PFD_SVCHK_EEL_DBSE030 = 1247;
+		public const int PFD_SVCHK_EEL_DBSE040 = 1248;
+		public const int PFD_SVCHK_EEL_DBSE050 = 1249;
+		public const int PFD_SVCHK_EEL_DBSE060 = 1250;
+		public const int PFD_SVCHK_EEL_DBSE070 = 1251;
+		public const int PFD_SVCHK_EEL_DBSE080 = 1252;
+		public const int PFD_SVCHK_EEL_DBSE090 = 1253;
+		public const int PFD_SVCHK_EEL_DBSE100 = 1254;
+		public const int PFD_SVCHK_EEL_DBSE110 = 1255;
+		public const int PFD_SVCHK_EEL_DBSE910 = 1256;
+		/// <summary>
+		/// The DBSF block covers 1257 to 1280, twenty-four codes, ending with DBSF910 = 1279 and
+		/// DBSF910_V7 = 1280.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBSF010 = 1257;
+		public const int PFD_SVCHK_EEL_DBSF020 = 1258;
+		public const int PFD_SVCHK_EEL_DBSF030 = 1259;
+		public const int PFD_SVCHK_EEL_DBSF040 = 1260;
+		public const int PFD_SVCHK_EEL_DBSF050 = 1261;
+		public const int PFD_SVCHK_EEL_DBSF060 = 1262;
+		public const int PFD_SVCHK_EEL_DBSF070 = 1263;
+		public const int PFD_SVCHK_EEL_DBSF080 = 1264;
+		public const int PFD_SVCHK_EEL_DBSF090 = 1265;
+		public const int PFD_SVCHK_EEL_DBSF091 = 1266;
+		public const int PFD_SVCHK_EEL_DBSF091_V9 = 1267;
+		public const int PFD_SVCHK_EEL_DBSF092 = 1268;
+		public const int PFD_SVCHK_EEL_DBSF093 = 1269;
+		public const int PFD_SVCHK_EEL_DBSF094 = 1270;
+		public const int PFD_SVCHK_EEL_DBSF095 = 1271;
+		public const int PFD_SVCHK_EEL_DBSF096 = 1272;
+		public const int PFD_SVCHK_EEL_DBSF100 = 1273;
+		public const int PFD_SVCHK_EEL_DBSF101 = 1274;
+		public const int PFD_SVCHK_EEL_DBSF102 = 1275;
+		public const int PFD_SVCHK_EEL_DBSF110 = 1276;
+		public const int PFD_SVCHK_EEL_DBSF111 = 1277;
+		public const int PFD_SVCHK_EEL_DBSF112 = 1278;
+		public const int PFD_SVCHK_EEL_DBSF910 = 1279;
+		public const int PFD_SVCHK_EEL_DBSF910_V7 = 1280;
+		/// <summary>
+		/// The DBTK block covers 1281 to 1292, twelve codes, ending with DBTK910 = 1291 and
+		/// DBTK910_V7 = 1292.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBTK010 = 1281;
+		public const int PFD_SVCHK_EEL_DBTK020 = 1282;
+		public const int PFD_SVCHK_EEL_DBTK030 = 1283;
+		public const int PFD_SVCHK_EEL_DBTK031 = 1284;
+		public const int PFD_SVCHK_EEL_DBTK032 = 1285;
+		public const int PFD_SVCHK_EEL_DBTK040 = 1286;
+		public const int PFD_SVCHK_EEL_DBTK050 = 1287;
+		public const int PFD_SVCHK_EEL_DBTK060 = 1288;
+		public const int PFD_SVCHK_EEL_DBTK061 = 1289;
+		public const int PFD_SVCHK_EEL_DBTK070_V7 = 1290;
+		public const int PFD_SVCHK_EEL_DBTK910 = 1291;
+		public const int PFD_SVCHK_EEL_DBTK910_V7 = 1292;
+		/// <summary>
+		/// The DBAP block covers 1293 to 1303, eleven codes, ending with DBAP910 = 1303.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBAP010 = 1293;
+		public const int PFD_SVCHK_EEL_DBAP020 = 1294;
+		public const int PFD_SVCHK_EEL_DBAP030 = 1295;
+		public const int PFD_SVCHK_EEL_DBAP040 = 1296;
+		public const int PFD_SVCHK_EEL_DBAP050 = 1297;
+		public const int PFD_SVCHK_EEL_DBAP052 = 1298;
+		public const int PFD_SVCHK_EEL_DBAP054 = 1299;
+		public const int PFD_SVCHK_EEL_DBAP060 = 1300;
+		public const int PFD_SVCHK_EEL_DBAP070 = 1301;
+		public const int PFD_SVCHK_EEL_DBAP080 = 1302;
+		public const int PFD_SVCHK_EEL_DBAP910 = 1303;
+		/// <summary>
+		/// The DBID block holds two codes, 1304 and 1305.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBID010 = 1304;
+		public const int PFD_SVCHK_EEL_DBID910 = 1305;
+		/// <summary>
+		/// DBFE910 takes the lower value, 1306, and DBFE001 the higher, 1307, the reverse of their
+		/// name order. This two-code DBFE block covers 1306 to 1307.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_DBFE910 = 1306;
+		public const int PFD_SVCHK_EEL_DBFE001 = 1307;
+		/// <summary>
+		/// The NCSZ block covers 1308 to 1320, thirteen codes, and closes the table.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_NCSZV01 = 1308;
+		public const int PFD_SVCHK_EEL_NCSZV10 = 1309;
+		public const int PFD_SVCHK_EEL_NCSZV20 = 1310;
+		public const int PFD_SVCHK_EEL_NCSZV30 = 1311;
+		public const int PFD_SVCHK_EEL_NCSZV40 = 1312;
+		public const int PFD_SVCHK_EEL_NCSZV45 = 1313;
+		public const int PFD_SVCHK_EEL_NCSZV50 = 1314;
+		public const int PFD_SVCHK_EEL_NCSZV55 = 1315;
+		public const int PFD_SVCHK_EEL_NCSZV60 = 1316;
+		public const int PFD_SVCHK_EEL_NCSZV65 = 1317;
+		public const int PFD_SVCHK_EEL_NCSZV70 = 1318;
+		public const int PFD_SVCHK_EEL_NCSZV75 = 1319;
+		/// <summary>
+		/// This is the highest code in the type. A new code needs a value not used above, and the
+		/// next free one is 1321. Reusing a value already taken would make two codes equal and
+		/// impossible to tell apart by value.
+		/// </summary>
+		public const int PFD_SVCHK_EEL_NCSZV99 = 1320;
+		/// <summary>
+		/// The other parts of this partial type supply the message texts. The field is internal,
+		/// static and not readonly, so any code in this assembly can replace the array. Nothing at
+		/// compile time ties its length or order to the constants above. An array holding one text
+		/// per code needs 1321 entries to reach the highest code, 1320, and adding a code without
+		/// adding its text is not caught by the compiler.
+		/// </summary>
+		internal static string[] ErrorMessages;
+}}
+#pragma warning restore 1591
