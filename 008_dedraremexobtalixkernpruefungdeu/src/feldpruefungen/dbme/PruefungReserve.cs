@@ -10,13 +10,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
     /// <summary>
     /// Checks the reserve field, which must always be empty.
     /// </summary>
-    public class PruefungReserve : AbstractFeldPruefung<FeldNameDBME, FehlerNummerDBME>
+    public class PruefungReserve : AbstractFeldPruefung
     {
         /// <summary>
         /// Konstruktor
         /// </summary>
         /// <param name="feld"> the feld </param>
-        public PruefungReserve(Feld<FeldNameDBME> feld) : base(feld)
+        public PruefungReserve(Feld feld) : base(feld)
         {
         }
 

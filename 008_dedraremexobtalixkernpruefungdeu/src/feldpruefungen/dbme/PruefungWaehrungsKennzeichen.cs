@@ -16,7 +16,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
     /// Checks the currency flag: the value must be empty, D or E. E is allowed only for periods
     /// from 1 January 1999, and D only up to 31 December 2001.
     /// </summary>
-    public class PruefungWaehrungsKennzeichen : AbstractFeldPruefung<FeldNameDBME, FehlerNummerDBME>
+    public class PruefungWaehrungsKennzeichen : AbstractFeldPruefung
     {
         private const string EURO = "E";
         private const string DMARK = "D";
@@ -24,16 +24,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
         private static java.util.Date DAT_084;
         private static java.util.Date DAT_086;
         [NonSerialized]
-        private Feld<FeldNameDBME> feldDBMEZrbg;
+        private Feld feldDBMEZrbg;
         [NonSerialized]
-        private Feld<FeldNameDBME> feldDBMEZren;
+        private Feld feldDBMEZren;
         /// <summary>
         /// Konstruktor
         /// </summary>
         /// <param name="feld">      the feld </param>
         /// <param name="feldDBMEZrbg"> DBME-Feld 'ZRBG' </param>
         /// <param name="feldDBMEZren"> DBME-Feld 'ZREBM' </param>
-        public PruefungWaehrungsKennzeichen(Feld<FeldNameDBME> feld, Feld<FeldNameDBME> feldDBMEZrbg, Feld<FeldNameDBME> feldDBMEZren) : base(feld)
+        public PruefungWaehrungsKennzeichen(Feld feld, Feld feldDBMEZrbg, Feld feldDBMEZren) : base(feld)
         {
             this.feldDBMEZrbg = feldDBMEZrbg;
             this.feldDBMEZren = feldDBMEZren;
@@ -85,14 +85,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
             }
         }
 
-        private void addPruefungFeldUebergreifend084(Feld<FeldNameDBME> feldCheck)
+        private void addPruefungFeldUebergreifend084(Feld feldCheck)
         {
             // For E, the chosen date must come after DAT_084, which is 1 January 1999.
             PruefungDatumNachDatum pruefungDatumNachDatum = new PruefungDatumNachDatum(feldCheck, DAT_084);
             addPruefungFeldUebergreifend(pruefungDatumNachDatum, new Fehler(FehlerNummerDBME.bbo));
         }
 
-        private void addPruefungFeldUebergreifend086(Feld<FeldNameDBME> feldCheck)
+        private void addPruefungFeldUebergreifend086(Feld feldCheck)
         {
             // For D, the chosen date must come before DAT_086, which is 31 December 2001.
             PruefungDatumVorDatum pruefungDatumVorDatum = new PruefungDatumVorDatum(feldCheck, DAT_086);

@@ -12,7 +12,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
     /**
      * Prüfung des Felds Strasse der DBAN Sektion.
      */
-    public class PruefungStrasse : AbstractFeldPruefung<FeldNameDBAN, FehlerNummerDBAN>
+    public class PruefungStrasse : AbstractFeldPruefung
     {
         /// <summary>
         /// Character runs listed here are exempt from the rule against three equal leading letters
@@ -56,12 +56,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
         private const string LDKZ_D = "D";
         private const string LDKZ_OFW = "OFW";
 
-        private readonly Feld<FeldNameDBAN> feldLdkz;
+        private readonly Feld feldLdkz;
 
         /// <summary>
         /// feldLdkz is the country code field; it is read only by the cross-field checks.
         /// </summary>
-        public PruefungStrasse(Feld<FeldNameDBAN> feld, Feld<FeldNameDBAN> feldLdkz) : base(feld) {
+        public PruefungStrasse(Feld feld, Feld feldLdkz) : base(feld) {
             this.feldLdkz = feldLdkz;
         }
 
@@ -72,24 +72,24 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
             if(StringUtils.isNotBlank(getFeld().getTrimmedValue())) {
                 //Mehr als ein aufeinanderfolgendes Sonder- oder Leerzeichen ist unzulässig(DB-AN-64)
                 PruefungMehrfachGleichesSonderOderLeerzeichen pruefungMehrfachGleichesSonderUndLeerzeichen = new PruefungMehrfachGleichesSonderOderLeerzeichen(getFeld());
-                addPruefung(pruefungMehrfachGleichesSonderUndLeerzeichen, new Fehler<FehlerNummerDBAN>(FehlerNummerDBAN.amg));
+                addPruefung(pruefungMehrfachGleichesSonderUndLeerzeichen, new Fehler(FehlerNummerDBAN.amg));
 
                 //Drei aufeinanderfolgende gleiche Anfangsbuchstaben oder bestimmte Zeichenfolgen sind unzulässig(DB-AN-65)
                 PruefungDreiGleicheAnfangsBuchstabenOderZeichenfolge pruefungDreiGleicheAnfangsBuchstabenOderZeichenfolge = new PruefungDreiGleicheAnfangsBuchstabenOderZeichenfolge(ZULAESSIGE_ZEICHENFOLGE_AN151, getFeld());
-                addPruefung(pruefungDreiGleicheAnfangsBuchstabenOderZeichenfolge, new Fehler<FehlerNummerDBAN>(FehlerNummerDBAN.amh));
+                addPruefung(pruefungDreiGleicheAnfangsBuchstabenOderZeichenfolge, new Fehler(FehlerNummerDBAN.amh));
 
                 //Der Wert darf nur Buchstaben, Ziffern und folgende Sonderzeichen enthalten(DB-AN-66):
                 PruefungBuchstabenZiffernZeichen pruefungBuchstabenZiffernZeichen = new PruefungBuchstabenZiffernZeichen(ERLAUBTE_ZEICHEN, getFeld());
-                addPruefung(pruefungBuchstabenZiffernZeichen, new Fehler<FehlerNummerDBAN>(FehlerNummerDBAN.amj));
+                addPruefung(pruefungBuchstabenZiffernZeichen, new Fehler(FehlerNummerDBAN.amj));
 
                 //Es wird mindestens ein Grossbuchstabe bzw. mindestens zwei Buchstaben, Ziffern, Zeichen erwartet(DB-AN-67)
                 PruefungGrossbuchstabeOderMinZweiBuchstabenZiffernZeichen pruefungGrossbuchstabeOderMinZweiBuchstabenZiffernZeichen = new PruefungGrossbuchstabeOderMinZweiBuchstabenZiffernZeichen(ERLAUBTE_ZEICHEN, MIN_LAENGE, getFeld());
                 // Uses the same allowed characters as the error amj check, so a change to that
                 // list affects both errors.
-                addPruefung(pruefungGrossbuchstabeOderMinZweiBuchstabenZiffernZeichen, new Fehler<FehlerNummerDBAN>(FehlerNummerDBAN.amk));
+                addPruefung(pruefungGrossbuchstabeOderMinZweiBuchstabenZiffernZeichen, new Fehler(FehlerNummerDBAN.amk));
                 //Der Wert muss mit einem Grossbuchstaben, einer Ziffer oder einer zugelassenen Zeichenfolge beginnen(DB-AN-68)
                 PruefungBeginntMitBuchstabeZifferZeichen pruefungBeginntMitBuchstabeZifferZeichen = new PruefungBeginntMitBuchstabeZifferZeichen(ERLAUBTE_ZEICHEN_START, getFeld());
-                addPruefung(pruefungBeginntMitBuchstabeZifferZeichen, new Fehler<FehlerNummerDBAN>(FehlerNummerDBAN.aml));
+                addPruefung(pruefungBeginntMitBuchstabeZifferZeichen, new Fehler(FehlerNummerDBAN.aml));
 
                 //			 * Vor der ersten Ziffernfolge muss ein Grossbuchstabe,
                 //			 * Leerzeichen, oder Zeichen oder ein '-' oder ',' stehen
@@ -97,15 +97,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
                 PruefungBuchstabeZeichenVorErsterZiffer pruefungBuchstabeZeichenVorErsterZiffer = new PruefungBuchstabeZeichenVorErsterZiffer(ERLAUBTE_ZEICHEN_VOR_ZIFFERNFOLGE, getFeld());
                 // Only comma and hyphen are passed as the special characters allowed directly
                 // before the first digit run.
-                addPruefung(pruefungBuchstabeZeichenVorErsterZiffer, new Fehler<FehlerNummerDBAN>(FehlerNummerDBAN.amn));
+                addPruefung(pruefungBuchstabeZeichenVorErsterZiffer, new Fehler(FehlerNummerDBAN.amn));
 
                 // Reports error amo for the character in front of a full stop.
                 PruefungVorPunktBuchstabeZiffer pruefungVorPunktBuchstabeZiffer = new PruefungVorPunktBuchstabeZiffer(getFeld());
-                addPruefung(pruefungVorPunktBuchstabeZiffer, new Fehler<FehlerNummerDBAN>(FehlerNummerDBAN.amo));
+                addPruefung(pruefungVorPunktBuchstabeZiffer, new Fehler(FehlerNummerDBAN.amo));
 
                 //Der Wert muss mit einem Buchstaben, einer Ziffer oder einem zugelassenen Zeichen enden
                 PruefungEndetMitBuchstabeZifferZeichen pruefungEndeMitBuchstabeZifferZeichen = new PruefungEndetMitBuchstabeZifferZeichen(getFeld(), ERLAUBTE_ZEICHEN_ENDE);
-                addPruefung(pruefungEndeMitBuchstabeZifferZeichen, new Fehler<FehlerNummerDBAN>(FehlerNummerDBAN.amp));
+                addPruefung(pruefungEndeMitBuchstabeZifferZeichen, new Fehler(FehlerNummerDBAN.amp));
             }
         }
 
@@ -127,7 +127,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
                         && !this.feldLdkz.getTrimmedValue().Equals(LDKZ_D) && !this.feldLdkz.getTrimmedValue().Equals(LDKZ_OFW) )
                     {
                         PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(this.getFeld());
-                        this.addPruefungFeldUebergreifend(pruefungNichtLeer, new Fehler<FehlerNummerDBAN>(FehlerNummerDBAN.ami));
+                        this.addPruefungFeldUebergreifend(pruefungNichtLeer, new Fehler(FehlerNummerDBAN.ami));
                     }
                 }
             } else {
@@ -137,7 +137,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
                 // This check runs only for a non-blank street and uses the wider foreign set of
                 // characters after a leading digit run, which also allows apostrophe and
                 // underscore.
-                this.addPruefungFeldUebergreifend(pruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen, new Fehler<FehlerNummerDBAN>(FehlerNummerDBAN.amm));
+                this.addPruefungFeldUebergreifend(pruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen, new Fehler(FehlerNummerDBAN.amm));
             }
         }
 

@@ -10,7 +10,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbbf
 	/// Checks the count field of a DBBF record. Both checks report the same error number, so a
 	/// non-numeric value and an out-of-range value cannot be told apart.
 	/// </summary>
-	public class PruefungAnzahlBf : AbstractFeldPruefung<FeldNameDBBF, FehlerNummerDBBF>
+	public class PruefungAnzahlBf : AbstractFeldPruefung
 	{
 		private const int INTERVAL_MIN = 1;
 		private const int INTERVAL_MAX = 9;

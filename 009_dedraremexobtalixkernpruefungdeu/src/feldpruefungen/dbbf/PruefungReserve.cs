@@ -6,7 +6,7 @@ using de.draremex.obtalix.kernpruefung.deuev.model.feld;
 
 namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbbf
 {
-	public class PruefungReserve : AbstractFeldPruefung<FeldNameDBBF, FehlerNummerDBBF>
+	public class PruefungReserve : AbstractFeldPruefung
 	{
 		public PruefungReserve(Feld feld)
 			: base(feld)

@@ -9,7 +9,7 @@ using java.util;
 
 namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbeu
 {
-	public class PruefungGeburtsland : AbstractFeldPruefung<FeldNameDBEU, FehlerNummerDBEU>
+	public class PruefungGeburtsland : AbstractFeldPruefung
 	{
 		[NonSerialized]
 		private readonly List schlsslgueltig;

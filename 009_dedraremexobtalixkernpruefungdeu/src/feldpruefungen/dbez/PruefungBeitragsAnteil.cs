@@ -18,24 +18,24 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
     /// Checks the contribution share: numeric format, zero for certain service types, an upper
     /// bound for periods after 1991, and a currency code whenever the share is non-zero.
     /// </summary>
-    public class PruefungBeitragsAnteil : AbstractFeldPruefung<FeldNameDBEZ, FehlerNummerDBEZ>
+    public class PruefungBeitragsAnteil : AbstractFeldPruefung
     {
 
         private static List<string> LEAT_GRUNDSTELLUNG = Arrays.AsList("02", "03", "06", "09", "21", "22", "23", "25", "26", "27", "28", "29", "30", "31", "32", "33", "40", "41", "42", "43", "44", "50");
         private const int NACHKOMMASTELLEN = 2;
 
-        private Feld<FeldNameDBEZ> feldLeistungsart;
-        private Feld<FeldNameDBEZ> feldWaehrungskennzeichen;
-        private Feld<FeldNameDBEZ> feldZeitraumBeginn;
-        private Feld<FeldNameDBEZ> feldZeitraumEnde;
-        private Feld<FeldNameDBEZ> feldEntgelt;
+        private Feld feldLeistungsart;
+        private Feld feldWaehrungskennzeichen;
+        private Feld feldZeitraumBeginn;
+        private Feld feldZeitraumEnde;
+        private Feld feldEntgelt;
         /// <summary>
         /// Java GregorianCalendar months are zero-based, so 11 is December and this is 31 Dec 1991;
         /// only periods starting strictly after it get the maximum check.
         /// </summary>
         private static Java.Util.Date ENDE_1991 = new Java.Util.GregorianCalendar(1991, 11, 31).GetTime();
 
-        public PruefungBeitragsAnteil(Feld<FeldNameDBEZ> feld, Feld<FeldNameDBEZ> feldLeistungsart, Feld<FeldNameDBEZ> feldWaehrungskennzeichen, Feld<FeldNameDBEZ> feldZeitraumBeginn, Feld<FeldNameDBEZ> feldZeitraumEnde, Feld<FeldNameDBEZ> feldEntgelt) : base(feld)
+        public PruefungBeitragsAnteil(Feld feld, Feld feldLeistungsart, Feld feldWaehrungskennzeichen, Feld feldZeitraumBeginn, Feld feldZeitraumEnde, Feld feldEntgelt) : base(feld)
         {
             this.feldLeistungsart = feldLeistungsart;
             this.feldWaehrungskennzeichen = feldWaehrungskennzeichen;
@@ -50,8 +50,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
         /// <exception cref="UngueltigeDatenException"> </exception>
         public override void InitialisierePruefungen()
         {
-            PruefungNumerisch<FeldNameDBEZ> pNumerisch = new PruefungNumerisch<FeldNameDBEZ>(Feld, true);
-            AddPruefung(pNumerisch, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afk));
+            PruefungNumerisch pNumerisch = new PruefungNumerisch(Feld, true);
+            AddPruefung(pNumerisch, new Fehler(FehlerNummerDBEZ.afk));
 
         }
 
@@ -66,8 +66,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
             // other value records afl.
             if (IsPruefbar(FehlerNummerDBEZ.afl, feldLeistungsart) && LEAT_GRUNDSTELLUNG.Contains(feldLeistungsart.TrimmedValue))
             {
-                PruefungInList<FeldNameDBEZ> pLeistungException = new PruefungInList<FeldNameDBEZ>(Arrays.AsList("0000000"), Feld);
-                AddPruefungFeldUebergreifend(pLeistungException, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afl));
+                PruefungInList pLeistungException = new PruefungInList(Arrays.AsList("0000000"), Feld);
+                AddPruefungFeldUebergreifend(pLeistungException, new Fehler(FehlerNummerDBEZ.afl));
             }
 
             // Parsed before IsPruefbar runs, so the begin field is read even when the afm check is
@@ -81,21 +81,21 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
                     // The permitted maximum depends on the period and the currency code; it is
                     // compared with two decimal places via NACHKOMMASTELLEN.
                     ausgefuellterBeitrag = EntgeltUtil.Instance.GetBeitragsanteil(feldZeitraumBeginn, feldZeitraumEnde, feldWaehrungskennzeichen);
-                    PruefungKleinerGleich<FeldNameDBEZ> pKleinerGleich = new PruefungKleinerGleich<FeldNameDBEZ>(Feld, (double?)ausgefuellterBeitrag, NACHKOMMASTELLEN);
-                    AddPruefungFeldUebergreifend(pKleinerGleich, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afm));
+                    PruefungKleinerGleich pKleinerGleich = new PruefungKleinerGleich(Feld, (double?)ausgefuellterBeitrag, NACHKOMMASTELLEN);
+                    AddPruefungFeldUebergreifend(pKleinerGleich, new Fehler(FehlerNummerDBEZ.afm));
                 }
                 catch (WertelistenException e)
                 {
-                    PruefungFuegeFehlerHinzu<FeldNameDBEZ> feuegeFehlerHinzu = new PruefungFuegeFehlerHinzu<FeldNameDBEZ>(Feld);
-                    AddPruefungFeldUebergreifend(feuegeFehlerHinzu, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afm));
+                    PruefungFuegeFehlerHinzu feuegeFehlerHinzu = new PruefungFuegeFehlerHinzu(Feld);
+                    AddPruefungFeldUebergreifend(feuegeFehlerHinzu, new Fehler(FehlerNummerDBEZ.afm));
                 }
             }
             // A share of "0000000" needs no currency code; any other share requires one or afn is
             // recorded.
             if (!"0000000".Equals(Feld.TrimmedValue) && IsPruefbar(FehlerNummerDBEZ.afn, feldWaehrungskennzeichen))
             {
-                PruefungNichtLeer<FeldNameDBEZ> pNichtLeer = new PruefungNichtLeer<FeldNameDBEZ>(feldWaehrungskennzeichen);
-                AddPruefungFeldUebergreifend(pNichtLeer, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afn));
+                PruefungNichtLeer pNichtLeer = new PruefungNichtLeer(feldWaehrungskennzeichen);
+                AddPruefungFeldUebergreifend(pNichtLeer, new Fehler(FehlerNummerDBEZ.afn));
             }
         }
     }

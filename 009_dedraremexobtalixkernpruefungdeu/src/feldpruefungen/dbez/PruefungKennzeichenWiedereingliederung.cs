@@ -11,12 +11,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
     /// <summary>
     /// Validates the reintegration flag, which is mandatory and limited to "N" or "J".
     /// </summary>
-    public class PruefungKennzeichenWiedereingliederung : AbstractFeldPruefung<FeldNameDBEZ, FehlerNummerDBEZ>
+    public class PruefungKennzeichenWiedereingliederung : AbstractFeldPruefung
     {
 
         private static List<string> ZULAESSIGE_WERTE = Arrays.AsList("N", "J");
 
-        public PruefungKennzeichenWiedereingliederung(Feld<FeldNameDBEZ> feld) : base(feld)
+        public PruefungKennzeichenWiedereingliederung(Feld feld) : base(feld)
         {
         }
 
@@ -28,12 +28,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
         {
             // Both checks report afr, so an empty field and a wrong value yield the same error
             // number.
-            PruefungNichtLeer<FeldNameDBEZ> pNichtLeer = new PruefungNichtLeer<FeldNameDBEZ>(Feld);
-            AddPruefung(pNichtLeer, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afr));
+            PruefungNichtLeer pNichtLeer = new PruefungNichtLeer(Feld);
+            AddPruefung(pNichtLeer, new Fehler(FehlerNummerDBEZ.afr));
 
             // Runs even when the field is empty; an empty value then fails both checks.
-            PruefungInList<FeldNameDBEZ> pInList = new PruefungInList<FeldNameDBEZ>(ZULAESSIGE_WERTE, Feld, true);
-            AddPruefung(pInList, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afr));
+            PruefungInList pInList = new PruefungInList(ZULAESSIGE_WERTE, Feld, true);
+            AddPruefung(pInList, new Fehler(FehlerNummerDBEZ.afr));
         }
 
     }

@@ -14,7 +14,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
     /// Validates the currency code: only "D" or "E", each bound to its side of the 2001/2002
     /// boundary of the period begin.
     /// </summary>
-    public class PruefungWaehrungskennzeichen : AbstractFeldPruefung<FeldNameDBEZ, FehlerNummerDBEZ>
+    public class PruefungWaehrungskennzeichen : AbstractFeldPruefung
     {
         /// <summary>
         /// Month 0 is January in GregorianCalendar, so this is 1 Jan 2002; DEZ_2001 below uses 11
@@ -24,9 +24,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
         private static readonly Java.Util.Date DEZ_2001 = new Java.Util.GregorianCalendar(2001, 11, 31).GetTime();
         private static List<string> ZULAESSIGE_WERTE = Arrays.AsList("D", "E");
 
-        private Feld<FeldNameDBEZ> feldZeitraumBeginn;
+        private Feld feldZeitraumBeginn;
 
-        public PruefungWaehrungskennzeichen(Feld<FeldNameDBEZ> feld, Feld<FeldNameDBEZ> feldZeitraumBeginn) : base(feld)
+        public PruefungWaehrungskennzeichen(Feld feld, Feld feldZeitraumBeginn) : base(feld)
         {
             this.feldZeitraumBeginn = feldZeitraumBeginn;
         }
@@ -42,8 +42,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
             // by the contribution-share check.
             if (StringUtils.IsNotBlank(Feld.TrimmedValue))
             {
-                PruefungInList<FeldNameDBEZ> pInList = new PruefungInList<FeldNameDBEZ>(ZULAESSIGE_WERTE, Feld, true);
-                AddPruefung(pInList, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afb));
+                PruefungInList pInList = new PruefungInList(ZULAESSIGE_WERTE, Feld, true);
+                AddPruefung(pInList, new Fehler(FehlerNummerDBEZ.afb));
             }
 
         }
@@ -61,13 +61,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
                 // Euro ("E") is tied to a period begin relative to 1 Jan 2002 (afc).
                 if ("E".Equals(Feld.TrimmedValue))
                 {
-                    PruefungDatumNachDatum<FeldNameDBEZ> pNachDatum = new PruefungDatumNachDatum<FeldNameDBEZ>(feldZeitraumBeginn, JAN_2002);
-                    AddPruefungFeldUebergreifend(pNachDatum, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afc));
+                    PruefungDatumNachDatum pNachDatum = new PruefungDatumNachDatum(feldZeitraumBeginn, JAN_2002);
+                    AddPruefungFeldUebergreifend(pNachDatum, new Fehler(FehlerNummerDBEZ.afc));
                 }
                 else if ("D".Equals(Feld.TrimmedValue))
                 {
-                    PruefungDatumVorDatum<FeldNameDBEZ> pNachDatum = new PruefungDatumVorDatum<FeldNameDBEZ>(feldZeitraumBeginn, DEZ_2001);
-                    AddPruefungFeldUebergreifend(pNachDatum, new Fehler<FehlerNummerDBEZ>(FehlerNummerDBEZ.afd));
+                    PruefungDatumVorDatum pNachDatum = new PruefungDatumVorDatum(feldZeitraumBeginn, DEZ_2001);
+                    AddPruefungFeldUebergreifend(pNachDatum, new Fehler(FehlerNummerDBEZ.afd));
                 }
             }
         }

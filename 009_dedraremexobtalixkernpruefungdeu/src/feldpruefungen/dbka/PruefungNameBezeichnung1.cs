@@ -12,9 +12,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbka
 	/// <summary>
 	/// Only presence is checked for this name; characters and form are not checked here.
 	/// </summary>
-	public class PruefungNameBezeichnung1 : AbstractFeldPruefung<FeldNameDBKA, FehlerNummerDBKA>
+	public class PruefungNameBezeichnung1 : AbstractFeldPruefung
 	{
-		public PruefungNameBezeichnung1(Feld<FeldNameDBKA> feld) : base(feld)
+		public PruefungNameBezeichnung1(Feld feld) : base(feld)
 		{
 		}
 

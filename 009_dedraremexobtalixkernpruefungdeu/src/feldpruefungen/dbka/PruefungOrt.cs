@@ -15,7 +15,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbka
 	/// Town checks always run, since an empty value must be reported as error 1800 instead of being
 	/// skipped.
 	/// </summary>
-	public class PruefungOrt : AbstractFeldPruefung<FeldNameDBKA, FehlerNummerDBKA>
+	public class PruefungOrt : AbstractFeldPruefung
 	{
 		/// <summary>
 		/// Unlike the street set, this list leaves out space and the other umlaut the street set
@@ -29,7 +29,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbka
 		/// </summary>
 		private static List ENDET_MIT = Arrays.asList(new Character[] {Sonderzeichen.PUNKT, Sonderzeichen.UMLAUT_SZ});
 
-		public PruefungOrt(Feld<FeldNameDBKA> feld) : base(feld)
+		public PruefungOrt(Feld feld) : base(feld)
 		{
 		}
 

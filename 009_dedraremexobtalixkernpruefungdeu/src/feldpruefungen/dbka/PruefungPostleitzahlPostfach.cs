@@ -10,7 +10,7 @@ using de.draremex.obtalix.kernpruefung.deuev.model.fehler;
 namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbka
 {
 
-	public class PruefungPostleitzahlPostfach : AbstractFeldPruefung<FeldNameDBKA, FehlerNummerDBKA>
+	public class PruefungPostleitzahlPostfach : AbstractFeldPruefung
 	{
 		private const int PLZ_MIN = 1000;
 
@@ -18,7 +18,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbka
 
 		private const int LAENGE_PLZ = 5;
 
-		public PruefungPostleitzahlPostfach(Feld<FeldNameDBKA> feld) : base(feld)
+		public PruefungPostleitzahlPostfach(Feld feld) : base(feld)
 		{
 		}
 

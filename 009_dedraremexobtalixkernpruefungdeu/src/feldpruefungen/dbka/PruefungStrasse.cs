@@ -15,7 +15,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbka
 	/// Field checks for a street value; nothing is registered when the trimmed value is blank, so
 	/// an empty street produces no error here.
 	/// </summary>
-	public class PruefungStrasse : AbstractFeldPruefung<FeldNameDBKA, FehlerNummerDBKA>
+	public class PruefungStrasse : AbstractFeldPruefung
 	{
 		/// <summary>
 		/// Openings that the three-equal-leading-characters check accepts even though they repeat a
@@ -37,7 +37,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbka
 		/// </summary>
 		private static List ENDET_MIT = Arrays.asList(new Character[] {Sonderzeichen.PUNKT, Sonderzeichen.UMLAUT_SZ, Sonderzeichen.LEERZEICHEN});
 
-		public PruefungStrasse(Feld<FeldNameDBKA> feld) : base(feld)
+		public PruefungStrasse(Feld feld) : base(feld)
 		{
 		}
 

@@ -12,7 +12,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
     /// Checks the addition-care flag: it must be filled, numeric and one of the allowed digits. A
     /// further rule depends on the DSME feldDSMEPersgr value.
     /// </summary>
-    public class PruefungKennzeichenAdditionspflege : AbstractFeldPruefung<FeldNameDBME, FehlerNummerDBME>
+    public class PruefungKennzeichenAdditionspflege : AbstractFeldPruefung
     {
         private static List<string> MELD_177 = new List<string>() { "207", "208" };
         /// <summary>
@@ -21,9 +21,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
         private static List<string> ZULAESSIGE_WERTE = new List<string>() { "0", "2", "3", "4", "5", "6", "7", "8", "9" };
 
         [NonSerialized]
-        private Feld<FeldNameDSME> feldDSMEPersgr;
+        private Feld feldDSMEPersgr;
 
-        public PruefungKennzeichenAdditionspflege(Feld<FeldNameDBME> feld, Baustein<FeldNameDSME> bausteinDSME) : base(feld)
+        public PruefungKennzeichenAdditionspflege(Feld feld, Baustein bausteinDSME) : base(feld)
         {
             if (bausteinDSME != null)
             {

@@ -12,7 +12,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 	/// Checks the field against its own format and, when a DSME record is given, against values
 	/// that depend on that record.
 	/// </summary>
-	public class PruefungZahlTage : AbstractFeldPruefung<FeldNameDBME, FehlerNummerDBME>
+	public class PruefungZahlTage : AbstractFeldPruefung
 	{
 		private static List<string> MELD_072 = new List<string>() { "92" };
 		private static List<string> MELD_074 = new List<string>() { "01", "02", "03", "04", "05", "06" };
@@ -20,15 +20,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		private const String KRZBESCH = "202";
 
 		[NonSerialized]
-		private Feld<FeldNameDSME> feldDSMEGd;
+		private Feld feldDSMEGd;
 		[NonSerialized]
-		private Feld<FeldNameDSME> feldDSMEPersgr;
+		private Feld feldDSMEPersgr;
 
 		/// <summary>
 		/// bausteinDSME may be null. The DSME fields then stay null, and only the record-internal
 		/// checks have data to work on.
 		/// </summary>
-		public PruefungZahlTage(Feld<FeldNameDBME> feld, Baustein<FeldNameDSME> bausteinDSME) : base(feld)
+		public PruefungZahlTage(Feld feld, Baustein bausteinDSME) : base(feld)
 		{
 			if (bausteinDSME != null)
 			{

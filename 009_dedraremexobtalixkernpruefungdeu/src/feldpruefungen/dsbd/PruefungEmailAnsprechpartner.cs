@@ -18,7 +18,7 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 	/// <summary>
 	/// Atomare Prüfung des Feldes <seealso cref="FeldNameDSBD"/>. Das enthaltene Feld muss diesem Feldnamen entsprechen.
 	/// </summary>
-	public class PruefungEmailAnsprechpartner : AbstractFeldPruefung<FeldNameDSBD, FehlerNummerDSBD>
+	public class PruefungEmailAnsprechpartner : AbstractFeldPruefung
 	{
 
 		private static readonly List ZULAESSIGE_ZEICHEN;
@@ -33,7 +33,7 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 		/// <summary>
 		/// Erzeugt eine neue Prüfung für das Feld E-Mail des Ansprechpartners. </summary>
 		/// <param name="feld"> das Feld, mit dem die Prüfung ausgeführt werden soll. </param>
-		public PruefungEmailAnsprechpartner(Feld<FeldNameDSBD> feld) : base(feld)
+		public PruefungEmailAnsprechpartner(Feld feld) : base(feld)
 		{
 		}
 
@@ -51,9 +51,9 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 				PruefungPatternZeichen pruefungZeichen = new PruefungPatternZeichen(FeldGet, "[A-Z" + Zeichen.GROSS_AE + Zeichen.GROSS_OE + Zeichen.GROSS_UE + "a-z" + Zeichen.KLEIN_AE + Zeichen.KLEIN_OE + Zeichen.KLEIN_UE + "0-9]", ZULAESSIGE_ZEICHEN);
 				// Character check and format check are registered separately, so one value can
 				// raise both AID and AIE.
-				AddPruefung(pruefungZeichen, new Fehler<FehlerNummerDSBD>(FehlerNummerDSBD.AID));
+				AddPruefung(pruefungZeichen, new Fehler(FehlerNummerDSBD.AID));
 				PruefungEmail pruefung = new PruefungEmail(FeldGet);
-				AddPruefung(pruefung, new Fehler<FehlerNummerDSBD>(FehlerNummerDSBD.AIE));
+				AddPruefung(pruefung, new Fehler(FehlerNummerDSBD.AIE));
 			}
 		}
 	}

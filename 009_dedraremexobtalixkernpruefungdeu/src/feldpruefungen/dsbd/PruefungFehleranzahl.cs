@@ -11,17 +11,17 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 	/// <summary>
 	/// Atomare Prüfung des Feldes <seealso cref="FeldNameDSBD"/>. Das enthaltene Feld muss diesem Feldnamen entsprechen.
 	/// </summary>
-	public class PruefungFehleranzahl : AbstractFeldPruefung<FeldNameDSBD, FehlerNummerDSBD>
+	public class PruefungFehleranzahl : AbstractFeldPruefung
 	{
 
-		private readonly Feld<FeldNameDSBD> feldFehlerkennzeichnung;
+		private readonly Feld feldFehlerkennzeichnung;
 
 		/// <summary>
 		/// Erzeugt eine neue Prüfung für das Feld Fehleranzahl.
 		/// Hat das Feld Fehlerkennzeichnung genau den Wert
 		/// "0", muss auch die Fehleranzahl "0" sein. </summary>
 		/// <param name="feld"> das Feld </param>
-		public PruefungFehleranzahl(Feld<FeldNameDSBD> feld, Feld<FeldNameDSBD> feldFehlerkennzeichnung) : base(feld)
+		public PruefungFehleranzahl(Feld feld, Feld feldFehlerkennzeichnung) : base(feld)
 		{
 			this.feldFehlerkennzeichnung = feldFehlerkennzeichnung;
 		}
@@ -31,7 +31,7 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 			// The numeric check runs regardless of the error-marking field.
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(FeldGet, true);
 
-			AddPruefung(pruefungNumerisch, new Fehler<FehlerNummerDSBD>(FehlerNummerDSBD.AGQ));
+			AddPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSBD.AGQ));
 
 			// Ordinal comparison after trimming, so only an exact "0" in the error-marking field
 			// adds the extra rule; " 0 " qualifies, "00" does not.
@@ -40,7 +40,7 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 				// With error marking "0" the count must be exactly the string "0", so "00" fails
 				// here even though it passes the numeric check.
 				PruefungInList pruefungInList = new PruefungInList(Arrays.asList("0"), FeldGet);
-				AddPruefung(pruefungInList, new Fehler<FehlerNummerDSBD>(FehlerNummerDSBD.AGR));
+				AddPruefung(pruefungInList, new Fehler(FehlerNummerDSBD.AGR));
 			}
 		}
 	}

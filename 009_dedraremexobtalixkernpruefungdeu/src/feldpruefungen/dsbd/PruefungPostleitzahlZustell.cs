@@ -11,7 +11,7 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 	/// <summary>
 	/// Atomare Prüfung des Feldes <seealso cref="FeldNameDSBD"/>. Das enthaltene Feld muss diesem Feldnamen entsprechen.
 	/// </summary>
-	public class PruefungPostleitzahlZustell : AbstractFeldPruefung<FeldNameDSBD, FehlerNummerDSBD>
+	public class PruefungPostleitzahlZustell : AbstractFeldPruefung
 	{
 
 		/// <summary>
@@ -23,7 +23,7 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 		private const int LAENGE_PLZ = 5;
 
 		/// <param name="feld"> das zu pruefende Feld </param>
-		public PruefungPostleitzahlZustell(Feld<FeldNameDSBD> feld) : base(feld)
+		public PruefungPostleitzahlZustell(Feld feld) : base(feld)
 		{
 		}
 
@@ -32,15 +32,15 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 			// All three checks report AHE, so callers cannot tell an empty, short or out-of-range
 			// postcode apart by number.
 			PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(FeldGet);
-			AddPruefung(pruefungNichtLeer, new Fehler<FehlerNummerDSBD>(FehlerNummerDSBD.AHE));
+			AddPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSBD.AHE));
 
 			PruefungLaenge pruefungLaenge = new PruefungLaenge(LAENGE_PLZ, FeldGet);
-			AddPruefung(pruefungLaenge, new Fehler<FehlerNummerDSBD>(FehlerNummerDSBD.AHE));
+			AddPruefung(pruefungLaenge, new Fehler(FehlerNummerDSBD.AHE));
 
 			// Range 1000 to 99999 inclusive; for example 00999 has five characters yet falls below
 			// the minimum.
 			PruefungInterval pruefungInterval = new PruefungInterval(PLZ_MIN, PLZ_MAX, FeldGet);
-			AddPruefung(pruefungInterval, new Fehler<FehlerNummerDSBD>(FehlerNummerDSBD.AHE));
+			AddPruefung(pruefungInterval, new Fehler(FehlerNummerDSBD.AHE));
 		}
 	}
 

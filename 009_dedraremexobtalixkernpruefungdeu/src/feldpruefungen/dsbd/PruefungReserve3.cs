@@ -9,14 +9,14 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 	/// <summary>
 	/// Atomare Prüfung des Feldes <seealso cref="FeldNameDSBD"/>. Das enthaltene Feld muss diesem Feldnamen entsprechen.
 	/// </summary>
-	public class PruefungReserve3 : AbstractFeldPruefung<FeldNameDSBD, FehlerNummerDSBD>
+	public class PruefungReserve3 : AbstractFeldPruefung
 	{
 
 		/// <summary>
 		/// Erzeugt eine neue Prüfung für das Feld Reserve3.,
 		/// da dieses Feld leer sein muss </summary>
 		/// <param name="feld"> das Feld </param>
-		public PruefungReserve3(Feld<FeldNameDSBD> feld) : base(feld)
+		public PruefungReserve3(Feld feld) : base(feld)
 		{
 		}
 
@@ -25,7 +25,7 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 			// Expected length 0 means the reserve field must stay empty; any content reports AIK.
 			PruefungLaenge pruefungLaenge = new PruefungLaenge(0, FeldGet);
 
-			AddPruefung(pruefungLaenge, new Fehler<FehlerNummerDSBD>(FehlerNummerDSBD.AIK));
+			AddPruefung(pruefungLaenge, new Fehler(FehlerNummerDSBD.AIK));
 		}
 	}
 

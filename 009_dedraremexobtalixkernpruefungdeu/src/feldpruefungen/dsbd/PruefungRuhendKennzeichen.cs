@@ -12,7 +12,7 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 	/// <summary>
 	/// Atomare Prüfung des Feldes <seealso cref="FeldNameDSBD"/>. Das enthaltene Feld muss diesem Feldnamen entsprechen.
 	/// </summary>
-	public class PruefungRuhendKennzeichen : AbstractFeldPruefung<FeldNameDSBD, FehlerNummerDSBD>
+	public class PruefungRuhendKennzeichen : AbstractFeldPruefung
 	{
 
 		private static readonly List ERLAUBTE_WERTE;
@@ -27,7 +27,7 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 		/// <summary>
 		/// Erzeugt eine neue Prüfung für das Feld Ruhend-Kennzeichen. </summary>
 		/// <param name="feld"> das Feld </param>
-		public PruefungRuhendKennzeichen(Feld<FeldNameDSBD> feld) : base(feld)
+		public PruefungRuhendKennzeichen(Feld feld) : base(feld)
 		{
 		}
 
@@ -38,13 +38,13 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 
 			// Empty and non-listed values both report AIA, so the error number alone does not tell
 			// which rule failed.
-			AddPruefung(pruefungNichtLeer, new Fehler<FehlerNummerDSBD>(FehlerNummerDSBD.AIA));
+			AddPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSBD.AIA));
 
 			// The third argument is passed as true in the same way as for the salutation, whose
 			// comment says the list check applies only to a non-empty value; emptiness is caught
 			// by the check above.
 			PruefungInList pruefungInList = new PruefungInList(ERLAUBTE_WERTE, FeldGet, true);
-			AddPruefung(pruefungInList, new Fehler<FehlerNummerDSBD>(FehlerNummerDSBD.AIA));
+			AddPruefung(pruefungInList, new Fehler(FehlerNummerDSBD.AIA));
 		}
 	}
 

@@ -12,7 +12,7 @@ using FeldNameDSKO = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 	/// <summary>
 	/// Atomare Prüfung des Feldes <seealso cref="FeldNameDSKO"/>. Das enthaltene Feld muss diesem Feldnamen entsprechen.
 	/// </summary>
-	public class PruefungAnredeAnsprechpartner : AbstractFeldPruefung<FeldNameDSKO, FehlerNummerDSKO>
+	public class PruefungAnredeAnsprechpartner : AbstractFeldPruefung
 	{
 
 		private static readonly List ZULAESSIGE_WERTE;
@@ -26,7 +26,7 @@ using FeldNameDSKO = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 		/// <summary>
 		/// Erzeugt eine neue Prüfung für das Feld Anrede des Ansprechpartners. </summary>
 		/// <param name="feld"> das Feld, mit dem die Prüfung ausgeführt werden soll. </param>
-		public PruefungAnredeAnsprechpartner(Feld<FeldNameDSKO> feld) : base(feld)
+		public PruefungAnredeAnsprechpartner(Feld feld) : base(feld)
 		{
 		}
 
@@ -34,12 +34,12 @@ using FeldNameDSKO = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 		{
 
 			PruefungNichtLeer pruefungLeer = new PruefungNichtLeer(FeldGet);
-			AddPruefung(pruefungLeer, new Fehler<FehlerNummerDSKO>(FehlerNummerDSKO.AAW));
+			AddPruefung(pruefungLeer, new Fehler(FehlerNummerDSKO.AAW));
 
 			// Nur wenn Das Kennzeichen nicht leer ist, muss es in der Liste vorhanden sein.
 			PruefungInList pruefung = new PruefungInList(ZULAESSIGE_WERTE, FeldGet, true);
 			// Both the empty check and the list check report AAW.
-			AddPruefung(pruefung, new Fehler<FehlerNummerDSKO>(FehlerNummerDSKO.AAW));
+			AddPruefung(pruefung, new Fehler(FehlerNummerDSKO.AAW));
 		}
 	}
 

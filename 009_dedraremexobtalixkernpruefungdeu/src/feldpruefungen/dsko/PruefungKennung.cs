@@ -12,7 +12,7 @@ using FeldNameDSKO = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 	/// <summary>
 	/// Atomare Prüfung des Feldes <seealso cref="FeldNameDSKO"/>. Das enthaltene Feld muss diesem Feldnamen entsprechen.
 	/// </summary>
-	public class PruefungKennung : AbstractFeldPruefung<FeldNameDSKO, FehlerNummerDSKO>
+	public class PruefungKennung : AbstractFeldPruefung
 	{
 
 		private static readonly List ZULAESSIGE_VFMM;
@@ -38,7 +38,7 @@ using FeldNameDSKO = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 		/// Erzeugt eine neue Prüfung für das Feld Kennung. </summary>
 		/// <param name="feld"> das Feld, mit dem die Prüfung ausgeführt werden soll. </param>
 		/// <param name="vfmm"> der aktuelle Inhalt des Feldes Verfahrenskennung des Feldes <seealso cref="FeldNameDSKO"/> </param>
-		public PruefungKennung(Feld<FeldNameDSKO> feld, string vfmm) : base(feld)
+		public PruefungKennung(Feld feld, string vfmm) : base(feld)
 		{
 			this.vfmm = vfmm;
 		}
@@ -52,12 +52,12 @@ using FeldNameDSKO = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 			{
 
 				// Verfahrenskennung
-				Feld<FeldNameDSKO> feldVFMM = new Feld<FeldNameDSKO>(vfmm);
+				Feld feldVFMM = new Feld(vfmm);
 
 				PruefungInList pruefungList = new PruefungInList(ZULAESSIGE_VFMM, feldVFMM, true);
 				// The error is raised against the procedure identifier even though this check
 				// belongs to the Kennung field.
-				AddPruefung(pruefungList, new Fehler<FehlerNummerDSKO>(FehlerNummerDSKO.AAI));
+				AddPruefung(pruefungList, new Fehler(FehlerNummerDSKO.AAI));
 
 			}
 		}

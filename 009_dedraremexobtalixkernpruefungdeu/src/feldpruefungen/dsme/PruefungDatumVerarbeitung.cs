@@ -10,7 +10,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 	/// Prüfung für das Feld DAV.
 	/// 
 	/// </summary>
-	public class PruefungDatumVerarbeitung : AbstractFeldPruefung<FeldNameDSME, FehlerNummerDSME>
+	public class PruefungDatumVerarbeitung : AbstractFeldPruefung
 	{
 		/// <summary>
 		/// Expected layout of 20 digits: chars 0–7 hold the date, chars 8–13 the time, and chars
@@ -22,13 +22,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		private const int INDEX_UHRZEIT_START = 8;
 		private const int INDEX_UHRZEIT_ENDE = 14;
 
-		private Feld<FeldNameDSME> feldDatumErstellung;
+		private Feld feldDatumErstellung;
 
 		/// <summary>
 		/// Konstruktor.
 		/// 
 		/// </summary>
-		public PruefungDatumVerarbeitung(Feld<FeldNameDSME> feld, Feld<FeldNameDSME> feldDatumErstellung) : base(feld)
+		public PruefungDatumVerarbeitung(Feld feld, Feld feldDatumErstellung) : base(feld)
 		{
 			this.feldDatumErstellung = feldDatumErstellung;
 		}
@@ -51,7 +51,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			if (getFeld().getTrimmedValue() != null && getFeld().getTrimmedValue().Length == LAENGE)
 			{
 				// Substring takes a start and a length, so (0, 8) gives the 8-character date.
-				Feld<FeldNameDSME> feldDatum = new Feld<FeldNameDSME>(getFeld().getTrimmedValue().Substring(INDEX_DATUM_START, INDEX_DATUM_ENDE));
+				Feld feldDatum = new Feld(getFeld().getTrimmedValue().Substring(INDEX_DATUM_START, INDEX_DATUM_ENDE));
 
 				PruefungLeerNumerisch pruefungLeerNumerisch = new PruefungLeerNumerisch(getFeld());
 
@@ -68,7 +68,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				if (!pruefungLeerNumerisch.pruefe())
 				{
 					// Start 8 with length 14 − 8 = 6 gives the time portion.
-					Feld<FeldNameDSME> feldUhrzeit = new Feld<FeldNameDSME>(getFeld().getTrimmedValue().Substring(INDEX_UHRZEIT_START, INDEX_UHRZEIT_ENDE - INDEX_UHRZEIT_START));
+					Feld feldUhrzeit = new Feld(getFeld().getTrimmedValue().Substring(INDEX_UHRZEIT_START, INDEX_UHRZEIT_ENDE - INDEX_UHRZEIT_START));
 
 					PruefungUhrzeitLogischRichtig pruefungUhrzeitLogischRichtig = new PruefungUhrzeitLogischRichtig(feldUhrzeit);
 					addPruefung(pruefungUhrzeitLogischRichtig, new Fehler(FehlerNummerDSME.avt));
@@ -78,7 +78,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 					// creation date.
 					if (isPruefbar(FehlerNummerDSME.avs, feldDatumErstellung))
 					{
-						Feld<FeldNameDSME> feldDatumDav = new Feld<FeldNameDSME>(feldDatumErstellung.getTrimmedValue().Substring(INDEX_DATUM_START, INDEX_DATUM_ENDE));
+						Feld feldDatumDav = new Feld(feldDatumErstellung.getTrimmedValue().Substring(INDEX_DATUM_START, INDEX_DATUM_ENDE));
 
 						PruefungDatumNachDatum pruefungDatumNachDatum = new PruefungDatumNachDatum(feldDatum, feldDatumDav);
 						addPruefung(pruefungDatumNachDatum, new Fehler(FehlerNummerDSME.avs));

@@ -14,7 +14,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 	/// Prüfung für das Feld MMÜ.
 	/// 
 	/// </summary>
-	public class PruefungMmUebermittlung : AbstractFeldPruefung<FeldNameDSME, FehlerNummerDSME>
+	public class PruefungMmUebermittlung : AbstractFeldPruefung
 	{
 
 		/// <summary>
@@ -29,18 +29,18 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 
 		private static readonly List VFMM_GRUNDSTELLUNG = Arrays.asList(new string[] { "BATRV", "KTTRV", "BWTRV", "BZTRV", "ZFTRV", "PVTRV" });
 
-		private FeldPruefungErgebnis<FehlerNummerDSME> pruefungErgebnis;
+		private FeldPruefungErgebnis pruefungErgebnis;
 
-		private Baustein<FeldNameDBME> bausteinDbme;
-		private Baustein<FeldNameDBSO> bausteinDbso;
-		private Baustein<FeldNameDBKV> bausteinDbkv;
+		private Baustein bausteinDbme;
+		private Baustein bausteinDbso;
+		private Baustein bausteinDbkv;
 		private string vfmm;
 
 		/// <summary>
 		/// Konstruktor.
 		/// 
 		/// </summary>
-		public PruefungMmUebermittlung(Feld<FeldNameDSME> feld, Baustein<FeldNameDBME> bausteinDbme, Baustein<FeldNameDBSO> bausteinDbso, Baustein<FeldNameDBKV> bausteinDbkv, string vfmm) : base(feld)
+		public PruefungMmUebermittlung(Feld feld, Baustein bausteinDbme, Baustein bausteinDbso, Baustein bausteinDbkv, string vfmm) : base(feld)
 		{
 			this.bausteinDbme = bausteinDbme;
 			this.bausteinDbso = bausteinDbso;
@@ -56,9 +56,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		{
 			// A fresh result on each initialisation. Errors found directly here are kept apart
 			// from the registered checks; pruefe reads them back.
-			pruefungErgebnis = new FeldPruefungErgebnis<FehlerNummerDSME>();
+			pruefungErgebnis = new FeldPruefungErgebnis();
 			// Wraps vfmm in a field so it can go through the same list check as a record field.
-			Feld<FeldNameDSME> feldVfmm = new Feld<FeldNameDSME>(vfmm);
+			Feld feldVfmm = new Feld(vfmm);
 
 			if (getFeld().getTrimmedValue().Length > 0)
 			{
@@ -92,7 +92,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		/// verabeitet die Prüfungen für das Feld MMÜ.
 		/// 
 		/// </summary>
-		public override FeldPruefungErgebnis<FehlerNummerDSME> pruefe()
+		public override FeldPruefungErgebnis pruefe()
 		{
 			// An error found during initialisation, currently only avd, is returned alone. In that
 			// case none of the registered checks run.

@@ -12,17 +12,17 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 	/// Prüfung für das Feld Mutterschutz/Kindererziehungszeiten MMKV.
 	/// 
 	/// </summary>
-	public class PruefungMmkv : AbstractPruefungSchalterleisteFeld<FeldNameDSME, FehlerNummerDSME>
+	public class PruefungMmkv : AbstractPruefungSchalterleisteFeld
 	{
 
-		private Baustein<FeldNameDBME> bausteinDbme;
-		private Baustein<FeldNameDBSO> bausteinDbso;
+		private Baustein bausteinDbme;
+		private Baustein bausteinDbso;
 
 		/// <summary>
 		/// Konstruktor.
 		/// 
 		/// </summary>
-		public PruefungMmkv(Feld<FeldNameDSME> feld, Baustein<FeldNameDBME> bausteinDbme, Baustein<FeldNameDBSO> bausteinDbso, Datensatz datensatz) : base(feld, datensatz)
+		public PruefungMmkv(Feld feld, Baustein bausteinDbme, Baustein bausteinDbso, Datensatz datensatz) : base(feld, datensatz)
 		{
 			this.bausteinDbme = bausteinDbme;
 			this.bausteinDbso = bausteinDbso;

@@ -10,14 +10,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 	/// Prüfung für das Feld RES.
 	/// 
 	/// </summary>
-	public class PruefungReserve2 : AbstractFeldPruefung<FeldNameDSME, FehlerNummerDSME>
+	public class PruefungReserve2 : AbstractFeldPruefung
 	{
 
 		/// <summary>
 		/// Konstruktor.
 		/// 
 		/// </summary>
-		public PruefungReserve2(Feld<FeldNameDSME> feld) : base(feld)
+		public PruefungReserve2(Feld feld) : base(feld)
 		{
 		}
 

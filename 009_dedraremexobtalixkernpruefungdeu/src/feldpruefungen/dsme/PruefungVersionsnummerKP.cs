@@ -13,7 +13,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 	/// Prüfung für das Feld VRE.
 	/// 
 	/// </summary>
-	public class PruefungVersionsnummerKP : AbstractFeldPruefung<FeldNameDSME, FehlerNummerDSME>
+	public class PruefungVersionsnummerKP : AbstractFeldPruefung
 	{
 		/// <summary>
 		/// Characters 2–4 of a five-character vfmm, for example "KVTRV" → "TRV".
@@ -28,7 +28,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		/// Konstruktor.
 		/// 
 		/// </summary>
-		public PruefungVersionsnummerKP(Feld<FeldNameDSME> feld, string vfmm) : base(feld)
+		public PruefungVersionsnummerKP(Feld feld, string vfmm) : base(feld)
 		{
 			this.vfmm = vfmm;
 		}

@@ -11,9 +11,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
     /// <summary>
     /// Basisklasse für Pruefung "Schalterleiste"
     /// </summary>
-    public abstract class AbstractPruefungSchalterleisteFeld<T, E> : AbstractFeldPruefung<T, E>
-        where T : FeldName
-        where E : FehlerNummer
+    public abstract class AbstractPruefungSchalterleisteFeld : AbstractFeldPruefung
     {
 
 
@@ -38,7 +36,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
         /// Konstruktor
         /// </summary>
         /// <param name="feld"> Zu prüfendes <seealso cref="Feld"/> </param>
-        public AbstractPruefungSchalterleisteFeld(Feld<T> feld, Datensatz datensatz)
+        public AbstractPruefungSchalterleisteFeld(Feld feld, Datensatz datensatz)
             : base(feld)
         {
             this.datensatz = datensatz;
@@ -50,12 +48,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
         /// </summary>
         /// <param name="unzulaessigerWert"> der unzulässige Wert, der später als Fehlermeldung dem Prüfungslauf hinzugefügt
         /// wird </param>
-        protected internal virtual void addPruefungenOptional(E unzulaessigerWert)
+        protected internal virtual void addPruefungenOptional(FehlerNummer unzulaessigerWert)
         {
             // Prüfung: Inhalt nur in ZULAESSIGE_WERTE_J
-            PruefungInList<T, E> pruefungInlist = new PruefungInList<T, E>(ZULAESSIGE_WERTE_J, getFeld(), true);
+            PruefungInList pruefungInlist = new PruefungInList(ZULAESSIGE_WERTE_J, getFeld(), true);
             // The failing list check is reported with the caller's error number.
-            addPruefung(pruefungInlist, new Fehler<E>(unzulaessigerWert));
+            addPruefung(pruefungInlist, new Fehler(unzulaessigerWert));
         }
     }
 }

@@ -15,7 +15,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
     /// <summary>
     /// Sender company numbers starting with 106, 107 or 108 skip the company-number check.
     /// </summary>
-    public class PruefungBetriebsnummerAbsender : AbstractFeldPruefung<FeldNameDSVV, FehlerNummerDSVV>
+    public class PruefungBetriebsnummerAbsender : AbstractFeldPruefung
     {
         private static readonly List<String> ERLAUBTE_ERSTE_DREI_ZEICHEN = new List<String>(new String[] { "106", "107", "108" });
         private const int INDEX_ERSTENDREI_START = 0;
@@ -26,7 +26,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
         /// Konstruktor
         /// </summary>
         /// <param name="feld"> Zu prüfendes <seealso cref="Feld"/> </param>
-        public PruefungBetriebsnummerAbsender(Feld<FeldNameDSVV> feld)
+        public PruefungBetriebsnummerAbsender(Feld feld)
             : base(feld)
         {
         }
@@ -59,7 +59,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
             {
                 // Prüfung auf korrekter Betriebsnummer
                 PruefungBetriebsnummer pruefungBetriebsnummer = new PruefungBetriebsnummer(getFeld());
-                addPruefung(pruefungBetriebsnummer, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.akl));
+                addPruefung(pruefungBetriebsnummer, new Fehler(FehlerNummerDSVV.akl));
             }
         }
     }

@@ -14,7 +14,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
 	/// The creation timestamp has 20 digits. The first 8 hold the date and the next 6 the time. The
 	/// last 6 are covered only by the numeric and length checks.
 	/// </summary>
-	public class PruefungDatumErstellung : AbstractFeldPruefung<FeldNameDSVV, FehlerNummerDSVV>
+	public class PruefungDatumErstellung : AbstractFeldPruefung
 	{
 	  private const int LAENGE = 20;
 	  private const int INDEX_DATUM_START = 0;
@@ -30,7 +30,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
 	  /// Konstruktor
 	  /// </summary>
 	  /// <param name="feld"> Zu prüfendes <seealso cref="Feld"/> </param>
-	  public PruefungDatumErstellung(Feld<FeldNameDSVV> feld, DateTime verarbeitungsDatum) : base(feld)
+	  public PruefungDatumErstellung(Feld feld, DateTime verarbeitungsDatum) : base(feld)
 	  {
 		  this.verarbeitungsDatum = verarbeitungsDatum;
 	  }
@@ -40,30 +40,30 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
 	  public override void initialisierePruefungen()
 	  {
 	    // muss numerisch sein
-	    PruefungNumerisch<FeldNameDSVV, FehlerNummerDSVV> pruefungNumerisch = new PruefungNumerisch<FeldNameDSVV, FehlerNummerDSVV>(getFeld(), true);
-	    addPruefung(pruefungNumerisch, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.akp));
+	    PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
+	    addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSVV.akp));
 
 	    // Ist Länge 20?
-	    PruefungLaenge<FeldNameDSVV, FehlerNummerDSVV> pruefungLaenge = new PruefungLaenge<FeldNameDSVV, FehlerNummerDSVV>(LAENGE, getFeld());
-	    addPruefung(pruefungLaenge, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.akp));
+	    PruefungLaenge pruefungLaenge = new PruefungLaenge(LAENGE, getFeld());
+	    addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSVV.akp));
 
 	    // The substrings below need exactly 20 characters. Shorter values would throw, so for
 	    // other lengths only errors from the two checks above can appear.
 	    if (getFeld().getTrimmedValue() != null && getFeld().getTrimmedValue().Length == LAENGE)
 	    {
 	      // Datum muss logisch richtig sein
-	      Feld<FeldNameDSVV> datumsFeld = new Feld<FeldNameDSVV>(getFeld().getTrimmedValue().Substring(INDEX_DATUM_START, INDEX_DATUM_ENDE - INDEX_DATUM_START));
-	      PruefungDatumLogischRichtig<FeldNameDSVV, FehlerNummerDSVV> pruefungDatumLogischRichtig = new PruefungDatumLogischRichtig<FeldNameDSVV, FehlerNummerDSVV>(datumsFeld);
-	      addPruefung(pruefungDatumLogischRichtig, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.akp));
+	      Feld datumsFeld = new Feld(getFeld().getTrimmedValue().Substring(INDEX_DATUM_START, INDEX_DATUM_ENDE - INDEX_DATUM_START));
+	      PruefungDatumLogischRichtig pruefungDatumLogischRichtig = new PruefungDatumLogischRichtig(datumsFeld);
+	      addPruefung(pruefungDatumLogischRichtig, new Fehler(FehlerNummerDSVV.akp));
 
 	      // Datum darf nicht in der Zukunft liegen
-	      PruefungDatumVorDatum<FeldNameDSVV, FehlerNummerDSVV> pruefungDatumVorDatum = new PruefungDatumVorDatum<FeldNameDSVV, FehlerNummerDSVV>(datumsFeld, verarbeitungsDatum);
-	      addPruefung(pruefungDatumVorDatum, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.akq));
+	      PruefungDatumVorDatum pruefungDatumVorDatum = new PruefungDatumVorDatum(datumsFeld, verarbeitungsDatum);
+	      addPruefung(pruefungDatumVorDatum, new Fehler(FehlerNummerDSVV.akq));
 
 	      // Uhrzeit muss logisch richtig sein
-	      Feld<FeldNameDSVV> uhrzeitsFeld = new Feld<FeldNameDSVV>(getFeld().getTrimmedValue().Substring(INDEX_UHRZEIT_START, INDEX_UHRZEIT_ENDE - INDEX_UHRZEIT_START));
-	      PruefungUhrzeitLogischRichtig<FeldNameDSVV, FehlerNummerDSVV> pruefungUhrzeitLogischRichtig = new PruefungUhrzeitLogischRichtig<FeldNameDSVV, FehlerNummerDSVV>(uhrzeitsFeld);
-	      addPruefung(pruefungUhrzeitLogischRichtig, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.akr));
+	      Feld uhrzeitsFeld = new Feld(getFeld().getTrimmedValue().Substring(INDEX_UHRZEIT_START, INDEX_UHRZEIT_ENDE - INDEX_UHRZEIT_START));
+	      PruefungUhrzeitLogischRichtig pruefungUhrzeitLogischRichtig = new PruefungUhrzeitLogischRichtig(uhrzeitsFeld);
+	      addPruefung(pruefungUhrzeitLogischRichtig, new Fehler(FehlerNummerDSVV.akr));
 	    }
 	  }
 

@@ -14,7 +14,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
     /// <summary>
     /// Error flag must be 0 or 1. For the procedure codes AGTRV and ZSTRV it must be exactly 0.
     /// </summary>
-    public class PruefungFehlerkennzeichnung : AbstractFeldPruefung<FeldNameDSVV, FehlerNummerDSVV>
+    public class PruefungFehlerkennzeichnung : AbstractFeldPruefung
     {
         private const int MIN_WERT = 0;
         private const int MAX_WERT = 1;
@@ -29,7 +29,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
         /// Konstruktor
         /// </summary>
         /// <param name="feld"> Zu prüfendes <seealso cref="Feld"/> </param>
-        public PruefungFehlerkennzeichnung(Feld<FeldNameDSVV> feld, String vfmm)
+        public PruefungFehlerkennzeichnung(Feld feld, String vfmm)
             : base(feld)
         {
             this.vfmm = vfmm;
@@ -40,16 +40,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
         public override void initialisierePruefungen()
         {
             // Prüfung der Fehlerkennzeichnung für alle Meldungen
-            PruefungInterval<FeldNameDSVV, FehlerNummerDSVV> pruefungIntervallFehlerkennzeichnung = new PruefungInterval<FeldNameDSVV, FehlerNummerDSVV>(MIN_WERT, MAX_WERT, getFeld());
-            addPruefung(pruefungIntervallFehlerkennzeichnung, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.aks));
+            PruefungInterval pruefungIntervallFehlerkennzeichnung = new PruefungInterval(MIN_WERT, MAX_WERT, getFeld());
+            addPruefung(pruefungIntervallFehlerkennzeichnung, new Fehler(FehlerNummerDSVV.aks));
 
             // Prüfung der Fehlerkennzeichnung für Meldungen mit VFMM AGTRV oder ZSTRV
             if (VFMM.Contains(vfmm))
             {
                 // An interval from MIN_WERT to MIN_WERT allows only 0. A value of 1 therefore
                 // passes the first check and fails only this one with error akt.
-                PruefungInterval<FeldNameDSVV, FehlerNummerDSVV> pruefungIntervallFehlerkennzeichnungVorlaeufig = new PruefungInterval<FeldNameDSVV, FehlerNummerDSVV>(MIN_WERT, MIN_WERT, getFeld());
-                addPruefung(pruefungIntervallFehlerkennzeichnungVorlaeufig, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.akt));
+                PruefungInterval pruefungIntervallFehlerkennzeichnungVorlaeufig = new PruefungInterval(MIN_WERT, MIN_WERT, getFeld());
+                addPruefung(pruefungIntervallFehlerkennzeichnungVorlaeufig, new Fehler(FehlerNummerDSVV.akt));
             }
         }
     }

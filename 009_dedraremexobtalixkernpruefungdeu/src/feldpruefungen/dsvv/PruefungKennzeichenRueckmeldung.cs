@@ -15,7 +15,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
     /// Feedback indicator. It is checked only for the procedure codes AGTRV and ZSTRV and must then
     /// be "0".
     /// </summary>
-    public class PruefungKennzeichenRueckmeldung : AbstractFeldPruefung<FeldNameDSVV, FehlerNummerDSVV>
+    public class PruefungKennzeichenRueckmeldung : AbstractFeldPruefung
     {
         private static readonly List<String> VFMM = new List<String>(new String[] { "AGTRV", "ZSTRV" });
         /// <summary>
@@ -29,7 +29,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
         /// Konstruktor
         /// </summary>
         /// <param name="feld"> Zu prüfendes <seealso cref="Feld"/> </param>
-        public PruefungKennzeichenRueckmeldung(Feld<FeldNameDSVV> feld, String vfmm)
+        public PruefungKennzeichenRueckmeldung(Feld feld, String vfmm)
             : base(feld)
         {
             this.vfmm = vfmm;
@@ -43,10 +43,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
             if (VFMM.Contains(vfmm))
             {
                 // Leerzeichen entfernen
-                Feld<FeldNameDSVV> grundstellung = new Feld<FeldNameDSVV>(getFeld().getTrimmedValue());
+                Feld grundstellung = new Feld(getFeld().getTrimmedValue());
                 // muss gleich "0" sein
-                PruefungInList<FeldNameDSVV, FehlerNummerDSVV> pruefungInListGrundstellung = new PruefungInList<FeldNameDSVV, FehlerNummerDSVV>(GRUNDSTELLUNG, grundstellung, true);
-                addPruefung(pruefungInListGrundstellung, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.akw));
+                PruefungInList pruefungInListGrundstellung = new PruefungInList(GRUNDSTELLUNG, grundstellung, true);
+                addPruefung(pruefungInListGrundstellung, new Fehler(FehlerNummerDSVV.akw));
             }
         }
     }

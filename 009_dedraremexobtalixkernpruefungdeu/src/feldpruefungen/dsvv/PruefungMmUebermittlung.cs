@@ -14,7 +14,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
     /// <summary>
     /// Checks the field against the values "1" and "5", but only when it has content.
     /// </summary>
-    public class PruefungMmUebermittlung : AbstractFeldPruefung<FeldNameDSVV, FehlerNummerDSVV>
+    public class PruefungMmUebermittlung : AbstractFeldPruefung
     {
         private static readonly List<String> ERLAUBTE_WERTE = new List<String>(new String[] { "1", "5" });
 
@@ -23,7 +23,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
         /// Konstruktor
         /// </summary>
         /// <param name="feld"> Zu prüfendes <seealso cref="Feld"/> </param>
-        public PruefungMmUebermittlung(Feld<FeldNameDSVV> feld)
+        public PruefungMmUebermittlung(Feld feld)
             : base(feld)
         {
         }
@@ -37,9 +37,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
             if (getFeld().getTrimmedValue().Length > 0)
             {
                 // Prüfung auf erlaubte Werte aus Liste
-                PruefungInList<FeldNameDSVV, FehlerNummerDSVV> pruefungInErlaubteWerte = new PruefungInList<FeldNameDSVV, FehlerNummerDSVV>(ERLAUBTE_WERTE, getFeld());
+                PruefungInList pruefungInErlaubteWerte = new PruefungInList(ERLAUBTE_WERTE, getFeld());
                 // Any other trimmed content is reported as error alc.
-                addPruefung(pruefungInErlaubteWerte, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.alc));
+                addPruefung(pruefungInErlaubteWerte, new Fehler(FehlerNummerDSVV.alc));
             }
         }
     }

@@ -10,13 +10,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
     /// <summary>
     /// Reserve field that must stay empty.
     /// </summary>
-    public class PruefungReserve2 : AbstractFeldPruefung<FeldNameDSVV, FehlerNummerDSVV>
+    public class PruefungReserve2 : AbstractFeldPruefung
     {
         /// <summary>
         /// Konstruktor
         /// </summary>
         /// <param name="feld"> Zu prüfendes <seealso cref="Feld"/> </param>
-        public PruefungReserve2(Feld<FeldNameDSVV> feld)
+        public PruefungReserve2(Feld feld)
             : base(feld)
         {
         }
@@ -26,9 +26,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
         public override void initialisierePruefungen()
         {
             // Prüfung der maximalen Länge
-            PruefungLaenge<FeldNameDSVV, FehlerNummerDSVV> pruefungLaenge = new PruefungLaenge<FeldNameDSVV, FehlerNummerDSVV>(0, getFeld());
+            PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
             // Content in this reserve field is reported as error alb.
-            addPruefung(pruefungLaenge, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.alb));
+            addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSVV.alb));
         }
     }
 }

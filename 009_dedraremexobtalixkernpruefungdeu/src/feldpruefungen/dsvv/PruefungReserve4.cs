@@ -10,13 +10,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
     /// <summary>
     /// Reserve field that must stay empty.
     /// </summary>
-    public class PruefungReserve4 : AbstractFeldPruefung<FeldNameDSVV, FehlerNummerDSVV>
+    public class PruefungReserve4 : AbstractFeldPruefung
     {
         /// <summary>
         /// Konstruktor
         /// </summary>
         /// <param name="feld"> Zu prüfendes <seealso cref="Feld"/> </param>
-        public PruefungReserve4(Feld<FeldNameDSVV> feld)
+        public PruefungReserve4(Feld feld)
             : base(feld)
         {
         }
@@ -26,9 +26,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
         public override void initialisierePruefungen()
         {
             // Prüfung der maximalen Länge
-            PruefungLaenge<FeldNameDSVV, FehlerNummerDSVV> pruefungLaenge = new PruefungLaenge<FeldNameDSVV, FehlerNummerDSVV>(0, getFeld());
+            PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
             // Content in this reserve field is reported as error alh.
-            addPruefung(pruefungLaenge, new Fehler<FehlerNummerDSVV>(FehlerNummerDSVV.alh));
+            addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSVV.alh));
         }
     }
 }
