@@ -8,9 +8,9 @@ namespace de.ralvavik.svcheck
 		/// bytes: 4 id, 6 version, 3 type, 2 blank, 8+7 sender, 8+7 receiver, 20 date/time, 6
 		/// number. A 100-byte reserve follows, so the full width is 71 + 100 = 171.
 		/// </summary>
-		internal static int a1_vosx(Misc.ErrorRecord rec, Misc.Return_evlatra_svchk_vosz ret, byte[] data, string dateText)
+		internal static int a1_vosx(Misc.ErrorRecord rec, Misc.Return_pfd_svchk_vosz ret, byte[] data, string dateText)
 		{
-			Misc.Return_evlatra_svchk_get_verarbdate date = Misc.evlatra_svchk_get_verarbdate(dateText);
+			Misc.Return_pfd_svchk_get_verarbdate date = Misc.pfd_svchk_get_verarbdate(dateText);
 			// Reset first, so an early return leaves no type from an earlier call in ret.
 			ret.m_iVFMM = 0;
 			int pos = 0;
@@ -25,7 +25,7 @@ namespace de.ralvavik.svcheck
 				// abort, because the 71 header bytes are read directly.
 				if (length < A1Check.A1_VOSZ_LENGTH && ((rec.m_iFlags & 1) == 0 || length < A1Check.A1_VOSZ_MIN_LENGTH))
 				{
-					return Misc.evlatra_svchk_add_error(rec, 11);
+					return Misc.pfd_svchk_add_error(rec, 11);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.VosxTable, 0, 4) != 0)
@@ -34,7 +34,7 @@ namespace de.ralvavik.svcheck
 			}
 			pos += 4;
 			// The version field must read 10000 as six digits; this type accepts no other version.
-			if (Misc.evlatra_svchk_get_int(data, pos, 6) != 10000)
+			if (Misc.pfd_svchk_get_int(data, pos, 6) != 10000)
 			{
 				A1Check.A1_ADD_ERROR(rec, 3);
 			}
@@ -56,69 +56,69 @@ namespace de.ralvavik.svcheck
 			}
 			pos += 3;
 			// The two bytes after the type are filler and must be blank.
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 2))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 2))
 			{
 				A1Check.A1_ADD_ERROR(rec, 4);
 			}
 			ret.m_iVFMM = vfmm;
 			pos += 2;
 			// get_bbnr returns -1 when the 8 bytes do not form a company number at all.
-			int senderNumber = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int senderNumber = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (senderNumber == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 5);
 			}
 			else if (data[pos] == 65)
 			{
-				if (Misc.evlatra_svchk_special_betrnr(senderNumber, 0) != 0)
+				if (Misc.pfd_svchk_special_betrnr(senderNumber, 0) != 0)
 				{
 					A1Check.A1_ADD_ERROR(rec, 6);
 				}
 			}
-			else if (Misc.evlatra_svchk_betrnr(senderNumber, 1L, 0) != 0)
+			else if (Misc.pfd_svchk_betrnr(senderNumber, 1L, 0) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 5);
 			}
 			pos += 8;
 			// The 7 bytes after each 8-byte company number are filler and must be blank. A
 			// non-blank filler counts as the same error as a bad number.
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				A1Check.A1_ADD_ERROR(rec, 5);
 			}
 			pos += 7;
-			int receiverNumber = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int receiverNumber = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (receiverNumber == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 7);
 			}
 			else if (data[pos] == 65)
 			{
-				if (Misc.evlatra_svchk_special_betrnr(receiverNumber, 0) != 0)
+				if (Misc.pfd_svchk_special_betrnr(receiverNumber, 0) != 0)
 				{
 					A1Check.A1_ADD_ERROR(rec, 8);
 				}
 			}
-			else if (Misc.evlatra_svchk_betrnr(receiverNumber, 1L, 0) != 0)
+			else if (Misc.pfd_svchk_betrnr(receiverNumber, 1L, 0) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 7);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				A1Check.A1_ADD_ERROR(rec, 7);
 			}
 			pos += 7;
 			// All 20 date/time bytes must be digits before they are parsed. If they are not, pos
 			// is advanced here, because the else branch below is what normally moves past them.
-			if (!Misc.evlatra_svchk_is_num(data, pos, 20))
+			if (!Misc.pfd_svchk_is_num(data, pos, 20))
 			{
 				pos += 20;
 				A1Check.A1_ADD_ERROR(rec, 9);
 			}
 			else
 			{
-				int createdDate = Misc.evlatra_svchk_get_date(data, pos, 1);
+				int createdDate = Misc.pfd_svchk_get_date(data, pos, 1);
 				if (createdDate == -1)
 				{
 					A1Check.A1_ADD_ERROR(rec, 9);
@@ -127,12 +127,12 @@ namespace de.ralvavik.svcheck
 				{
 					A1Check.A1_ADD_ERROR(rec, 9);
 				}
-				else if (createdDate < Misc.evlatra_svchk_sub_6months(date.m_iVerarbDate))
+				else if (createdDate < Misc.pfd_svchk_sub_6months(date.m_iVerarbDate))
 				{
 					A1Check.A1_ADD_ERROR(rec, 9);
 				}
 				pos += 8;
-				if (Misc.evlatra_svchk_get_time(data, pos) == -1)
+				if (Misc.pfd_svchk_get_time(data, pos) == -1)
 				{
 					A1Check.A1_ADD_ERROR(rec, 9);
 				}
@@ -141,7 +141,7 @@ namespace de.ralvavik.svcheck
 				pos += 6;
 				pos += 6;
 			}
-			if (!Misc.evlatra_svchk_is_num(data, pos, 6))
+			if (!Misc.pfd_svchk_is_num(data, pos, 6))
 			{
 				A1Check.A1_ADD_ERROR(rec, 10);
 			}
@@ -152,7 +152,7 @@ namespace de.ralvavik.svcheck
 			// On a shortened record the reserve is copied into a buffer of the full 100-byte
 			// width, so the emptiness check never reads past the end of data.
 			byte[] buffer = (length < 100) ? Misc.CopySegment(data, pos, length, 100) : null;
-			if (!Misc.evlatra_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 100))
+			if (!Misc.pfd_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 100))
 			{
 				A1Check.A1_ADD_ERROR(rec, 1);
 			}
@@ -166,13 +166,13 @@ namespace de.ralvavik.svcheck
 				// is an ASCII space. Either failure aborts with error 11.
 				if ((rec.m_iFlags & 2) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(rec, 11);
+					return Misc.pfd_svchk_add_error(rec, 11);
 				}
 				while (length > 0)
 				{
 					if (data[pos] != 32)
 					{
-						return Misc.evlatra_svchk_add_error(rec, 11);
+						return Misc.pfd_svchk_add_error(rec, 11);
 					}
 					length--;
 					pos++;
@@ -183,11 +183,11 @@ namespace de.ralvavik.svcheck
 
 		/// <summary>
 		/// Records an error code. Any limit on the number of errors is enforced inside add_error:
-		/// the public wrappers catch EvlatraMaxErrorException from it.
+		/// the public wrappers catch PfdMaxErrorException from it.
 		/// </summary>
 		internal static void A1_ADD_ERROR(Misc.ErrorRecord rec, int code)
 		{
-			Misc.evlatra_svchk_add_error(rec, code);
+			Misc.pfd_svchk_add_error(rec, code);
 		}
 
 		/// <summary>
@@ -196,7 +196,7 @@ namespace de.ralvavik.svcheck
 		/// part is 272 bytes, then a 70-byte e-mail field and a 100-byte reserve: 272 + 70 + 100 =
 		/// 442.
 		/// </summary>
-		internal static int a1_dxko(Misc.ErrorRecord rec, Misc.Return_evlatra_svchk_ds_ncsz ret, byte[] data, int number, byte[] extra, string dateText)
+		internal static int a1_dxko(Misc.ErrorRecord rec, Misc.Return_pfd_svchk_ds_ncsz ret, byte[] data, int number, byte[] extra, string dateText)
 		{
 			int length = data.Length;
 			int pos = 0;
@@ -207,7 +207,7 @@ namespace de.ralvavik.svcheck
 				// reserve, which may be cut off, are padded before they are checked.
 				if (length < A1Check.A1_DSKO_LENGTH && ((rec.m_iFlags & 1) == 0 || length < A1Check.A1_DSKO_MIN_LENGTH))
 				{
-					return Misc.evlatra_svchk_add_error(rec, 36);
+					return Misc.pfd_svchk_add_error(rec, 36);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.DxkoTable, 0, 4) != 0)
@@ -215,37 +215,37 @@ namespace de.ralvavik.svcheck
 				A1Check.A1_ADD_ERROR(rec, 12);
 			}
 			pos += 4;
-			if (Misc.evlatra_svchk_get_int(data, pos, 6) != 10000)
+			if (Misc.pfd_svchk_get_int(data, pos, 6) != 10000)
 			{
 				A1Check.A1_ADD_ERROR(rec, 13);
 			}
 			pos += 6;
 			// These two identifier fields may not contain spaces.
-			if (!Misc.evlatra_svchk_is_without_space(data, pos, 7))
+			if (!Misc.pfd_svchk_is_without_space(data, pos, 7))
 			{
 				A1Check.A1_ADD_ERROR(rec, 24);
 			}
 			pos += 7;
-			if (!Misc.evlatra_svchk_is_without_space(data, pos, 8))
+			if (!Misc.pfd_svchk_is_without_space(data, pos, 8))
 			{
 				A1Check.A1_ADD_ERROR(rec, 25);
 			}
 			pos += 8;
 			// Only the first of the three 30-byte name lines is required; the other two are
 			// skipped unchecked.
-			if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+			if (Misc.pfd_svchk_is_empty(data, pos, 30))
 			{
 				A1Check.A1_ADD_ERROR(rec, 27);
 			}
 			pos += 30;
 			pos += 30;
 			pos += 30;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 10))
+			if (Misc.pfd_svchk_is_empty(data, pos, 10))
 			{
 				A1Check.A1_ADD_ERROR(rec, 28);
 			}
 			pos += 10;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 34))
+			if (Misc.pfd_svchk_is_empty(data, pos, 34))
 			{
 				A1Check.A1_ADD_ERROR(rec, 29);
 			}
@@ -259,12 +259,12 @@ namespace de.ralvavik.svcheck
 				A1Check.A1_ADD_ERROR(rec, 30);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+			if (Misc.pfd_svchk_is_empty(data, pos, 30))
 			{
 				A1Check.A1_ADD_ERROR(rec, 31);
 			}
 			pos += 30;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 20))
+			if (Misc.pfd_svchk_is_empty(data, pos, 20))
 			{
 				A1Check.A1_ADD_ERROR(rec, 32);
 			}
@@ -278,7 +278,7 @@ namespace de.ralvavik.svcheck
 			byte[] buffer = (length < 70) ? Misc.CopySegment(data, pos, length, 70) : null;
 			// email returns -1, -2 or -3 for its distinct failures, each mapped to its own code;
 			// any other value is accepted.
-			int email = Misc.evlatra_svchk_email((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 70, rec.m_iCharset);
+			int email = Misc.pfd_svchk_email((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 70, rec.m_iCharset);
 			if (email == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 33);
@@ -296,7 +296,7 @@ namespace de.ralvavik.svcheck
 			// pos on.
 			length += -70;
 			buffer = (length < 100) ? Misc.CopySegment(data, pos, length, 100) : null;
-			if (!Misc.evlatra_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 100))
+			if (!Misc.pfd_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 100))
 			{
 				A1Check.A1_ADD_ERROR(rec, 14);
 			}
@@ -308,13 +308,13 @@ namespace de.ralvavik.svcheck
 			{
 				if ((rec.m_iFlags & 2) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(rec, 36);
+					return Misc.pfd_svchk_add_error(rec, 36);
 				}
 				while (length > 0)
 				{
 					if (data[pos] != 32)
 					{
-						return Misc.evlatra_svchk_add_error(rec, 36);
+						return Misc.pfd_svchk_add_error(rec, 36);
 					}
 					length--;
 					pos++;
@@ -328,7 +328,7 @@ namespace de.ralvavik.svcheck
 		/// unusable. The layout is 4 id, 6 version and 6 count, which makes 16 bytes, plus a
 		/// 100-byte reserve, so 116 in all.
 		/// </summary>
-		internal static int a1_ncsx(Misc.ErrorRecord rec, Misc.Return_evlatra_svchk_ds_ncsz ret, byte[] data, byte[] extra, int expectedNumber)
+		internal static int a1_ncsx(Misc.ErrorRecord rec, Misc.Return_pfd_svchk_ds_ncsz ret, byte[] data, byte[] extra, int expectedNumber)
 		{
 			int pos = 0;
 			int length = data.Length;
@@ -337,7 +337,7 @@ namespace de.ralvavik.svcheck
 				ret.m_iDataLength = A1Check.A1_NCSZ_LENGTH;
 				if (length < A1Check.A1_NCSZ_LENGTH && ((rec.m_iFlags & 1) == 0 || length < A1Check.A1_NCSZ_MIN_LENGTH))
 				{
-					return Misc.evlatra_svchk_add_error(rec, 900);
+					return Misc.pfd_svchk_add_error(rec, 900);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.NcsxTable, 0, 4) != 0)
@@ -345,16 +345,16 @@ namespace de.ralvavik.svcheck
 				A1Check.A1_ADD_ERROR(rec, 895);
 			}
 			pos += 4;
-			if (Misc.evlatra_svchk_get_int(data, pos, 6) != 10000)
+			if (Misc.pfd_svchk_get_int(data, pos, 6) != 10000)
 			{
 				A1Check.A1_ADD_ERROR(rec, 896);
 			}
 			pos += 6;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 6))
+			if (!Misc.pfd_svchk_is_num(data, pos, 6))
 			{
 				A1Check.A1_ADD_ERROR(rec, 897);
 			}
-			else if (expectedNumber != 0 && Misc.evlatra_svchk_get_int(data, pos, 6) != expectedNumber)
+			else if (expectedNumber != 0 && Misc.pfd_svchk_get_int(data, pos, 6) != expectedNumber)
 			{
 				A1Check.A1_ADD_ERROR(rec, 898);
 			}
@@ -362,7 +362,7 @@ namespace de.ralvavik.svcheck
 			// Leaves the number of bytes after the 16-byte header, which is 100 on a full record.
 			length += -A1Check.A1_NCSZ_MIN_LENGTH;
 			byte[] buffer = (length < 100) ? Misc.CopySegment(data, pos, length, 100) : null;
-			if (!Misc.evlatra_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 100))
+			if (!Misc.pfd_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 100))
 			{
 				A1Check.A1_ADD_ERROR(rec, 899);
 			}
@@ -372,13 +372,13 @@ namespace de.ralvavik.svcheck
 			{
 				if ((rec.m_iFlags & 2) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(rec, 900);
+					return Misc.pfd_svchk_add_error(rec, 900);
 				}
 				while (length > 0)
 				{
 					if (data[pos] != 32)
 					{
-						return Misc.evlatra_svchk_add_error(rec, 900);
+						return Misc.pfd_svchk_add_error(rec, 900);
 					}
 					length--;
 					pos++;
@@ -394,9 +394,9 @@ namespace de.ralvavik.svcheck
 		/// m_iDataLength and taken off length, so the final trailing-byte check sees only true
 		/// excess. Error 446 means the length is unusable.
 		/// </summary>
-		internal static int a1_dxa1(Misc.ErrorRecord rec, Misc.Return_evlatra_svchk_ds_ncsz ret, byte[] data, int number, byte[] extra, string dateText)
+		internal static int a1_dxa1(Misc.ErrorRecord rec, Misc.Return_pfd_svchk_ds_ncsz ret, byte[] data, int number, byte[] extra, string dateText)
 		{
-			Misc.Return_evlatra_svchk_get_verarbdate date = Misc.evlatra_svchk_get_verarbdate(dateText);
+			Misc.Return_pfd_svchk_get_verarbdate date = Misc.pfd_svchk_get_verarbdate(dateText);
 			int pos = 0;
 			int length = data.Length;
 			if (length != A1Check.A1_DXA1_LENGTH)
@@ -406,7 +406,7 @@ namespace de.ralvavik.svcheck
 				ret.m_iDataLength = A1Check.A1_DXA1_LENGTH;
 				if (length < A1Check.A1_DXA1_LENGTH && ((rec.m_iFlags & 1) == 0 || length < A1Check.A1_DXA1_MIN_LENGTH))
 				{
-					return Misc.evlatra_svchk_add_error(rec, 446);
+					return Misc.pfd_svchk_add_error(rec, 446);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.Dxa1Table, 0, 4) != 0)
@@ -414,7 +414,7 @@ namespace de.ralvavik.svcheck
 				A1Check.A1_ADD_ERROR(rec, 37);
 			}
 			pos += 4;
-			int version = Misc.evlatra_svchk_get_int(data, pos, 6);
+			int version = Misc.pfd_svchk_get_int(data, pos, 6);
 			// Each version is valid only within a window of processing dates, with the cut-over
 			// values shown. A version outside its window, or an unknown version, gives error 108.
 			if (version == 10100)
@@ -447,29 +447,29 @@ namespace de.ralvavik.svcheck
 				A1Check.A1_ADD_ERROR(rec, 108);
 			}
 			pos += 6;
-			int senderNumber = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int senderNumber = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (senderNumber == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 109);
 			}
 			else if (data[pos] == 65)
 			{
-				if (Misc.evlatra_svchk_special_betrnr(senderNumber, 0) != 0)
+				if (Misc.pfd_svchk_special_betrnr(senderNumber, 0) != 0)
 				{
 					A1Check.A1_ADD_ERROR(rec, 110);
 				}
 			}
-			else if (Misc.evlatra_svchk_betrnr(senderNumber, 1L, 0) != 0)
+			else if (Misc.pfd_svchk_betrnr(senderNumber, 1L, 0) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 109);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				A1Check.A1_ADD_ERROR(rec, 109);
 			}
 			pos += 7;
-			int receiverNumber = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int receiverNumber = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (receiverNumber == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 111);
@@ -478,12 +478,12 @@ namespace de.ralvavik.svcheck
 			{
 				if (data[pos] == 65)
 				{
-					if (Misc.evlatra_svchk_special_betrnr(receiverNumber, 0) != 0)
+					if (Misc.pfd_svchk_special_betrnr(receiverNumber, 0) != 0)
 					{
 						A1Check.A1_ADD_ERROR(rec, 112);
 					}
 				}
-				else if (Misc.evlatra_svchk_betrnr(receiverNumber, 1L, 0) != 0)
+				else if (Misc.pfd_svchk_betrnr(receiverNumber, 1L, 0) != 0)
 				{
 					A1Check.A1_ADD_ERROR(rec, 111);
 				}
@@ -495,48 +495,48 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				A1Check.A1_ADD_ERROR(rec, 111);
 			}
 			pos += 7;
-			if (Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+			if (Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 38);
 			}
 			pos += 8;
-			if (Misc.evlatra_svchk_get_time(data, pos) == -1)
+			if (Misc.pfd_svchk_get_time(data, pos) == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 38);
 			}
 			pos += 6;
 			pos += 6;
-			if (!Misc.evlatra_svchk_is_without_space(data, pos, 7))
+			if (!Misc.pfd_svchk_is_without_space(data, pos, 7))
 			{
 				A1Check.A1_ADD_ERROR(rec, 39);
 			}
 			pos += 7;
-			if (!Misc.evlatra_svchk_is_without_space(data, pos, 8))
+			if (!Misc.pfd_svchk_is_without_space(data, pos, 8))
 			{
 				A1Check.A1_ADD_ERROR(rec, 40);
 			}
 			pos += 8;
 			// azvu is checked first and the emptiness check runs only if it passes, so a field
 			// never gets both codes.
-			if (Misc.evlatra_svchk_azvu(data, pos, 32, rec.m_iCharset) != 0)
+			if (Misc.pfd_svchk_azvu(data, pos, 32, rec.m_iCharset) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 114);
 			}
-			else if (Misc.evlatra_svchk_is_empty(data, pos, 32))
+			else if (Misc.pfd_svchk_is_empty(data, pos, 32))
 			{
 				A1Check.A1_ADD_ERROR(rec, 41);
 			}
 			pos += 32;
-			if (Misc.evlatra_svchk_azvu(data, pos, 20, rec.m_iCharset) != 0)
+			if (Misc.pfd_svchk_azvu(data, pos, 20, rec.m_iCharset) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 115);
 			}
-			else if (Misc.evlatra_svchk_is_empty(data, pos, 20))
+			else if (Misc.pfd_svchk_is_empty(data, pos, 20))
 			{
 				A1Check.A1_ADD_ERROR(rec, 42);
 			}
@@ -556,7 +556,7 @@ namespace de.ralvavik.svcheck
 			// The compare tells vona whether the next 30-byte field repeats the first name. A
 			// result of 1 means the names are the same, and that is reported only once the second
 			// field has been checked.
-			switch (Misc.evlatra_svchk_vona(data, pos, 30, Misc.CompareBytes(data, pos + 30, data, pos, 30) == 0, rec.m_iCharset, date.m_iVerarbDate, 14))
+			switch (Misc.pfd_svchk_vona(data, pos, 30, Misc.CompareBytes(data, pos + 30, data, pos, 30) == 0, rec.m_iCharset, date.m_iVerarbDate, 14))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 43);
@@ -633,7 +633,7 @@ namespace de.ralvavik.svcheck
 					break;
 			}
 			pos += 30;
-			switch (Misc.evlatra_svchk_vosa(data, pos, 20, rec.m_iCharset))
+			switch (Misc.pfd_svchk_vosa(data, pos, 20, rec.m_iCharset))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 136);
@@ -671,7 +671,7 @@ namespace de.ralvavik.svcheck
 					break;
 			}
 			pos += 20;
-			switch (Misc.evlatra_svchk_titel(data, pos, 20, rec.m_iCharset))
+			switch (Misc.pfd_svchk_titel(data, pos, 20, rec.m_iCharset))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 146);
@@ -741,7 +741,7 @@ namespace de.ralvavik.svcheck
 					break;
 			}
 			pos += 30;
-			if (Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+			if (Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 47);
 			}
@@ -753,9 +753,9 @@ namespace de.ralvavik.svcheck
 			// The insurance number is optional; it is checked only when the 12 bytes are not
 			// blank. Codes -2 to -4 have their own errors, and any other non-zero result becomes
 			// 171.
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 12))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 12))
 			{
-				switch (Misc.evlatra_svchk_svnr(data, pos, 0, 0).m_iReturn)
+				switch (Misc.pfd_svchk_svnr(data, pos, 0, 0).m_iReturn)
 				{
 					case 0:
 						break;
@@ -774,17 +774,17 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			pos += 12;
-			int countryKey = Misc.evlatra_svchk_get_int(data, pos, 3);
+			int countryKey = Misc.pfd_svchk_get_int(data, pos, 3);
 			if (countryKey == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 177);
 			}
-			else if (Misc.evlatra_svchk_ldkz_key(countryKey, date.m_iVerarbDate) == 1)
+			else if (Misc.pfd_svchk_ldkz_key(countryKey, date.m_iVerarbDate) == 1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 177);
 			}
 			pos += 3;
-			switch (Misc.evlatra_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
+			switch (Misc.pfd_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
 			{
 				case -2:
 					A1Check.A1_ADD_ERROR(rec, 163);
@@ -824,7 +824,7 @@ namespace de.ralvavik.svcheck
 				ret.m_iDataLength += A1Check.A1_DXA1_BLOCK_ANSCHRIFT;
 			}
 			int zipPos;
-			Misc.Return_evlatra_svchk_sasc_ldkz country;
+			Misc.Return_pfd_svchk_sasc_ldkz country;
 			for (int index = 1; index <= addressCount; index++)
 			{
 				// The address type must be ASCII '1' or '2'.
@@ -833,7 +833,7 @@ namespace de.ralvavik.svcheck
 					A1Check.A1_ADD_ERROR_IDX(rec, 178, index);
 				}
 				pos++;
-				switch (Misc.evlatra_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
 				{
 					case -2:
 						A1Check.A1_ADD_ERROR_IDX(rec, 182, index);
@@ -864,7 +864,7 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				pos += 33;
-				switch (Misc.evlatra_svchk_hausnr(data, pos, 9, rec.m_iCharset))
+				switch (Misc.pfd_svchk_hausnr(data, pos, 9, rec.m_iCharset))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR_IDX(rec, 188, index);
@@ -887,14 +887,14 @@ namespace de.ralvavik.svcheck
 				pos += 34;
 				// Both the country code and the key derived from it are read together. A failing
 				// code still leaves m_iSasc to be passed on to the zip and city checks.
-				country = Misc.evlatra_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
+				country = Misc.pfd_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
 				countryKey = country.m_iSasc;
 				if (country.m_iReturn != 0)
 				{
 					A1Check.A1_ADD_ERROR_IDX(rec, 198, index);
 				}
 				pos += 3;
-				switch (Misc.evlatra_svchk_plz2(data, zipPos, 10, countryKey, rec.m_iCharset, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_plz2(data, zipPos, 10, countryKey, rec.m_iCharset, date.m_iVerarbDate))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR_IDX(rec, 50, index);
@@ -909,7 +909,7 @@ namespace de.ralvavik.svcheck
 						A1Check.A1_ADD_ERROR_IDX(rec, 193, index);
 						break;
 				}
-				switch (Misc.evlatra_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
 				{
 					case -2:
 						A1Check.A1_ADD_ERROR_IDX(rec, 194, index);
@@ -925,7 +925,7 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				// Each block ends with a 100-byte reserve that must be blank.
-				if (!Misc.evlatra_svchk_is_empty(data, pos, 100))
+				if (!Misc.pfd_svchk_is_empty(data, pos, 100))
 				{
 					A1Check.A1_ADD_ERROR_IDX(rec, 52, index);
 				}
@@ -960,7 +960,7 @@ namespace de.ralvavik.svcheck
 				}
 				pos++;
 				sameName = false;
-				switch (Misc.evlatra_svchk_vona(data, pos, 30, Misc.CompareBytes(data, pos + 30, data, pos, 30) == 0, rec.m_iCharset, date.m_iVerarbDate, 14))
+				switch (Misc.pfd_svchk_vona(data, pos, 30, Misc.CompareBytes(data, pos + 30, data, pos, 30) == 0, rec.m_iCharset, date.m_iVerarbDate, 14))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR(rec, 56);
@@ -1035,7 +1035,7 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				pos += 30;
-				switch (Misc.evlatra_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
 				{
 					case -2:
 						A1Check.A1_ADD_ERROR(rec, 221);
@@ -1066,7 +1066,7 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				pos += 33;
-				switch (Misc.evlatra_svchk_hausnr(data, pos, 9, rec.m_iCharset))
+				switch (Misc.pfd_svchk_hausnr(data, pos, 9, rec.m_iCharset))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR(rec, 227);
@@ -1085,14 +1085,14 @@ namespace de.ralvavik.svcheck
 				pos += 10;
 				cityPos = pos;
 				pos += 34;
-				country = Misc.evlatra_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
+				country = Misc.pfd_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
 				countryKey = country.m_iSasc;
 				if (country.m_iReturn != 0)
 				{
 					A1Check.A1_ADD_ERROR(rec, 60);
 				}
 				pos += 3;
-				switch (Misc.evlatra_svchk_plz2(data, zipPos, 10, countryKey, rec.m_iCharset, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_plz2(data, zipPos, 10, countryKey, rec.m_iCharset, date.m_iVerarbDate))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR(rec, 59);
@@ -1107,7 +1107,7 @@ namespace de.ralvavik.svcheck
 						A1Check.A1_ADD_ERROR(rec, 232);
 						break;
 				}
-				switch (Misc.evlatra_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
 				{
 					case -2:
 						A1Check.A1_ADD_ERROR(rec, 233);
@@ -1122,7 +1122,7 @@ namespace de.ralvavik.svcheck
 						A1Check.A1_ADD_ERROR(rec, 236);
 						break;
 				}
-				if (!Misc.evlatra_svchk_is_empty(data, pos, 100))
+				if (!Misc.pfd_svchk_is_empty(data, pos, 100))
 				{
 					A1Check.A1_ADD_ERROR(rec, 61);
 				}
@@ -1144,7 +1144,7 @@ namespace de.ralvavik.svcheck
 				// and an address instead.
 				if (responsibleCount == 2 && version < 10200)
 				{
-					if (!Misc.evlatra_svchk_is_empty(data, pos, A1Check.A1_NCSZ_LENGTH))
+					if (!Misc.pfd_svchk_is_empty(data, pos, A1Check.A1_NCSZ_LENGTH))
 					{
 						A1Check.A1_ADD_ERROR(rec, 104);
 					}
@@ -1152,12 +1152,12 @@ namespace de.ralvavik.svcheck
 				}
 				else
 				{
-					if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+					if (Misc.pfd_svchk_is_empty(data, pos, 30))
 					{
 						A1Check.A1_ADD_ERROR(rec, 105);
 					}
 					pos += 30;
-					switch (Misc.evlatra_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
+					switch (Misc.pfd_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
 					{
 						case -2:
 							A1Check.A1_ADD_ERROR(rec, 294);
@@ -1188,7 +1188,7 @@ namespace de.ralvavik.svcheck
 							break;
 					}
 					pos += 33;
-					switch (Misc.evlatra_svchk_hausnr(data, pos, 9, rec.m_iCharset))
+					switch (Misc.pfd_svchk_hausnr(data, pos, 9, rec.m_iCharset))
 					{
 						case -1:
 							A1Check.A1_ADD_ERROR(rec, 300);
@@ -1203,7 +1203,7 @@ namespace de.ralvavik.svcheck
 					}
 					pos += 9;
 					// Country key 0 is passed, so zip and city are checked as domestic.
-					switch (Misc.evlatra_svchk_plz2(data, pos, 10, 0, rec.m_iCharset, date.m_iVerarbDate))
+					switch (Misc.pfd_svchk_plz2(data, pos, 10, 0, rec.m_iCharset, date.m_iVerarbDate))
 					{
 						case -1:
 							A1Check.A1_ADD_ERROR(rec, 106);
@@ -1213,7 +1213,7 @@ namespace de.ralvavik.svcheck
 							break;
 					}
 					pos += 10;
-					switch (Misc.evlatra_svchk_ort2(data, pos, 34, rec.m_iCharset, 0, date.m_iVerarbDate))
+					switch (Misc.pfd_svchk_ort2(data, pos, 34, rec.m_iCharset, 0, date.m_iVerarbDate))
 					{
 						case -2:
 							A1Check.A1_ADD_ERROR(rec, 304);
@@ -1230,12 +1230,12 @@ namespace de.ralvavik.svcheck
 					}
 					pos += 34;
 				}
-				if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+				if (Misc.pfd_svchk_is_empty(data, pos, 30))
 				{
 					A1Check.A1_ADD_ERROR(rec, 67);
 				}
 				pos += 30;
-				switch (Misc.evlatra_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
 				{
 					case -2:
 						A1Check.A1_ADD_ERROR(rec, 311);
@@ -1266,7 +1266,7 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				pos += 33;
-				switch (Misc.evlatra_svchk_hausnr(data, pos, 9, rec.m_iCharset))
+				switch (Misc.pfd_svchk_hausnr(data, pos, 9, rec.m_iCharset))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR(rec, 317);
@@ -1280,7 +1280,7 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				pos += 9;
-				switch (Misc.evlatra_svchk_plz2(data, pos, 10, 0, rec.m_iCharset, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_plz2(data, pos, 10, 0, rec.m_iCharset, date.m_iVerarbDate))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR(rec, 68);
@@ -1290,7 +1290,7 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				pos += 10;
-				switch (Misc.evlatra_svchk_ort2(data, pos, 34, rec.m_iCharset, 0, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_ort2(data, pos, 34, rec.m_iCharset, 0, date.m_iVerarbDate))
 				{
 					case -2:
 						A1Check.A1_ADD_ERROR(rec, 321);
@@ -1310,12 +1310,12 @@ namespace de.ralvavik.svcheck
 				// member number. With one, the same 133 bytes (30+33+9+10+34+17) must be blank.
 				if (responsibleCount == 2)
 				{
-					if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+					if (Misc.pfd_svchk_is_empty(data, pos, 30))
 					{
 						A1Check.A1_ADD_ERROR(rec, 64);
 					}
 					pos += 30;
-					switch (Misc.evlatra_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
+					switch (Misc.pfd_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
 					{
 						case -2:
 							A1Check.A1_ADD_ERROR(rec, 274);
@@ -1346,7 +1346,7 @@ namespace de.ralvavik.svcheck
 							break;
 					}
 					pos += 33;
-					switch (Misc.evlatra_svchk_hausnr(data, pos, 9, rec.m_iCharset))
+					switch (Misc.pfd_svchk_hausnr(data, pos, 9, rec.m_iCharset))
 					{
 						case -1:
 							A1Check.A1_ADD_ERROR(rec, 280);
@@ -1360,7 +1360,7 @@ namespace de.ralvavik.svcheck
 							break;
 					}
 					pos += 9;
-					switch (Misc.evlatra_svchk_plz2(data, pos, 10, 0, rec.m_iCharset, date.m_iVerarbDate))
+					switch (Misc.pfd_svchk_plz2(data, pos, 10, 0, rec.m_iCharset, date.m_iVerarbDate))
 					{
 						case -1:
 							A1Check.A1_ADD_ERROR(rec, 65);
@@ -1370,7 +1370,7 @@ namespace de.ralvavik.svcheck
 							break;
 					}
 					pos += 10;
-					switch (Misc.evlatra_svchk_ort2(data, pos, 34, rec.m_iCharset, 0, date.m_iVerarbDate))
+					switch (Misc.pfd_svchk_ort2(data, pos, 34, rec.m_iCharset, 0, date.m_iVerarbDate))
 					{
 						case -2:
 							A1Check.A1_ADD_ERROR(rec, 284);
@@ -1387,13 +1387,13 @@ namespace de.ralvavik.svcheck
 					}
 					pos += 34;
 					// An empty member number is its own error; otherwise mnrbv decides.
-					if (Misc.evlatra_svchk_is_empty(data, pos, 17))
+					if (Misc.pfd_svchk_is_empty(data, pos, 17))
 					{
 						A1Check.A1_ADD_ERROR(rec, 288);
 					}
 					else
 					{
-						switch (Misc.evlatra_svchk_mnrbv(data, pos).m_iReturn)
+						switch (Misc.pfd_svchk_mnrbv(data, pos).m_iReturn)
 						{
 							case -1:
 								A1Check.A1_ADD_ERROR(rec, 289);
@@ -1407,19 +1407,19 @@ namespace de.ralvavik.svcheck
 				}
 				else
 				{
-					if (!Misc.evlatra_svchk_is_empty(data, pos, 133))
+					if (!Misc.pfd_svchk_is_empty(data, pos, 133))
 					{
 						A1Check.A1_ADD_ERROR(rec, 66);
 					}
 					pos += 133;
 				}
-				if (!Misc.evlatra_svchk_is_empty(data, pos, 100))
+				if (!Misc.pfd_svchk_is_empty(data, pos, 100))
 				{
 					A1Check.A1_ADD_ERROR(rec, 69);
 				}
 				pos += 100;
 			}
-			country = Misc.evlatra_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
+			country = Misc.pfd_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
 			if (country.m_iReturn != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 70);
@@ -1447,14 +1447,14 @@ namespace de.ralvavik.svcheck
 			// must be positive, and the end is then compared against it.
 			if (version < 10200)
 			{
-				if (exception == 1 && Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+				if (exception == 1 && Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 				{
 					A1Check.A1_ADD_ERROR(rec, 326);
 				}
 			}
 			else if (exception == 1)
 			{
-				startValue = Misc.evlatra_svchk_get_int(data, pos, 8);
+				startValue = Misc.pfd_svchk_get_int(data, pos, 8);
 				if (startValue <= 0)
 				{
 					A1Check.A1_ADD_ERROR(rec, 328);
@@ -1465,7 +1465,7 @@ namespace de.ralvavik.svcheck
 			{
 				// get_date2 can return 0 as well as -1; the two are kept apart only from version
 				// 10200 on.
-				int endDate = Misc.evlatra_svchk_get_date2(data, pos, 1);
+				int endDate = Misc.pfd_svchk_get_date2(data, pos, 1);
 				if (version < 10200)
 				{
 					if (endDate <= 0)
@@ -1488,7 +1488,7 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			pos += 8;
-			if (Misc.evlatra_svchk_get_int(data, pos, 5) <= 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 5) <= 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 71);
 			}
@@ -1504,12 +1504,12 @@ namespace de.ralvavik.svcheck
 			ret.m_iDataLength += workplaceCount * A1Check.A1_DXA1_BLOCK_BESCHAEFTIGUNGSTELLE;
 			for (int index = 1; index <= workplaceCount; index++)
 			{
-				if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+				if (Misc.pfd_svchk_is_empty(data, pos, 30))
 				{
 					A1Check.A1_ADD_ERROR_IDX(rec, 74, index);
 				}
 				pos += 30;
-				switch (Misc.evlatra_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
 				{
 					case -3:
 						A1Check.A1_ADD_ERROR_IDX(rec, 330, index);
@@ -1540,7 +1540,7 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				pos += 33;
-				switch (Misc.evlatra_svchk_hausnr(data, pos, 9, rec.m_iCharset))
+				switch (Misc.pfd_svchk_hausnr(data, pos, 9, rec.m_iCharset))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR_IDX(rec, 339, index);
@@ -1559,14 +1559,14 @@ namespace de.ralvavik.svcheck
 				pos += 10;
 				cityPos = pos;
 				pos += 34;
-				country = Misc.evlatra_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
+				country = Misc.pfd_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
 				countryKey = country.m_iSasc;
 				if (country.m_iReturn != 0)
 				{
 					A1Check.A1_ADD_ERROR_IDX(rec, 76, index);
 				}
 				pos += 3;
-				switch (Misc.evlatra_svchk_plz2(data, zipPos, 10, countryKey, rec.m_iCharset, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_plz2(data, zipPos, 10, countryKey, rec.m_iCharset, date.m_iVerarbDate))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR_IDX(rec, 75, index);
@@ -1581,7 +1581,7 @@ namespace de.ralvavik.svcheck
 						A1Check.A1_ADD_ERROR_IDX(rec, 344, index);
 						break;
 				}
-				switch (Misc.evlatra_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
 				{
 					case -2:
 						A1Check.A1_ADD_ERROR_IDX(rec, 345, index);
@@ -1596,7 +1596,7 @@ namespace de.ralvavik.svcheck
 						A1Check.A1_ADD_ERROR_IDX(rec, 348, index);
 						break;
 				}
-				if (!Misc.evlatra_svchk_is_empty(data, pos, 100))
+				if (!Misc.pfd_svchk_is_empty(data, pos, 100))
 				{
 					A1Check.A1_ADD_ERROR_IDX(rec, 77, index);
 				}
@@ -1643,12 +1643,12 @@ namespace de.ralvavik.svcheck
 			ret.m_iDataLength += periodCount * A1Check.A1_DXA1_BLOCK_ENTSENDUNG;
 			for (int index = 1; index <= periodCount; index++)
 			{
-				if (Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+				if (Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 				{
 					A1Check.A1_ADD_ERROR_IDX(rec, 79, index);
 				}
 				pos += 8;
-				if (Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+				if (Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 				{
 					A1Check.A1_ADD_ERROR_IDX(rec, 80, index);
 				}
@@ -1675,7 +1675,7 @@ namespace de.ralvavik.svcheck
 				}
 				pos++;
 				sameName = false;
-				switch (Misc.evlatra_svchk_vona(data, pos, 30, Misc.CompareBytes(data, pos + 30, data, pos, 30) == 0, rec.m_iCharset, date.m_iVerarbDate, 14))
+				switch (Misc.pfd_svchk_vona(data, pos, 30, Misc.CompareBytes(data, pos + 30, data, pos, 30) == 0, rec.m_iCharset, date.m_iVerarbDate, 14))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR(rec, 84);
@@ -1750,7 +1750,7 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				pos += 30;
-				switch (Misc.evlatra_svchk_vosa(data, pos, 20, rec.m_iCharset))
+				switch (Misc.pfd_svchk_vosa(data, pos, 20, rec.m_iCharset))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR(rec, 372);
@@ -1788,7 +1788,7 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				pos += 20;
-				switch (Misc.evlatra_svchk_titel(data, pos, 20, rec.m_iCharset))
+				switch (Misc.pfd_svchk_titel(data, pos, 20, rec.m_iCharset))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR(rec, 382);
@@ -1813,27 +1813,27 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				pos += 20;
-				if (Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+				if (Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 				{
 					A1Check.A1_ADD_ERROR(rec, 87);
 				}
 				pos += 8;
-				if (Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+				if (Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 				{
 					A1Check.A1_ADD_ERROR(rec, 88);
 				}
 				pos += 8;
-				if (Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+				if (Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 				{
 					A1Check.A1_ADD_ERROR(rec, 89);
 				}
 				pos += 8;
-				if (Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+				if (Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 				{
 					A1Check.A1_ADD_ERROR(rec, 90);
 				}
 				pos += 8;
-				if (Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+				if (Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 				{
 					A1Check.A1_ADD_ERROR(rec, 91);
 				}
@@ -1844,18 +1844,18 @@ namespace de.ralvavik.svcheck
 					A1Check.A1_ADD_ERROR(rec, 389);
 				}
 				pos++;
-				if (!Misc.evlatra_svchk_is_empty(data, pos, 100))
+				if (!Misc.pfd_svchk_is_empty(data, pos, 100))
 				{
 					A1Check.A1_ADD_ERROR(rec, 92);
 				}
 				pos += 100;
 			}
-			if (Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+			if (Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 93);
 			}
 			pos += 8;
-			if (Misc.evlatra_svchk_get_int(data, pos, 5) <= 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 5) <= 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 94);
 			}
@@ -1899,14 +1899,14 @@ namespace de.ralvavik.svcheck
 				A1Check.A1_ADD_ERROR(rec, 396);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+			if (Misc.pfd_svchk_is_empty(data, pos, 30))
 			{
 				A1Check.A1_ADD_ERROR(rec, 95);
 			}
 			pos += 30;
 			// 10 bytes between the name and the street are skipped unchecked.
 			pos += 10;
-			switch (Misc.evlatra_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
+			switch (Misc.pfd_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
 			{
 				case -3:
 					A1Check.A1_ADD_ERROR(rec, 397);
@@ -1937,7 +1937,7 @@ namespace de.ralvavik.svcheck
 					break;
 			}
 			pos += 33;
-			switch (Misc.evlatra_svchk_hausnr(data, pos, 9, rec.m_iCharset))
+			switch (Misc.pfd_svchk_hausnr(data, pos, 9, rec.m_iCharset))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 406);
@@ -1956,7 +1956,7 @@ namespace de.ralvavik.svcheck
 			pos += 10;
 			cityPos = pos;
 			pos += 34;
-			country = Misc.evlatra_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
+			country = Misc.pfd_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
 			countryKey = country.m_iSasc;
 			// This address must carry country key 0; any other key is an error. The key is still
 			// passed on, so zip and city are checked for that country.
@@ -1965,7 +1965,7 @@ namespace de.ralvavik.svcheck
 				A1Check.A1_ADD_ERROR(rec, 414);
 			}
 			pos += 3;
-			switch (Misc.evlatra_svchk_plz2(data, zipPos, 10, countryKey, rec.m_iCharset, date.m_iVerarbDate))
+			switch (Misc.pfd_svchk_plz2(data, zipPos, 10, countryKey, rec.m_iCharset, date.m_iVerarbDate))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 96);
@@ -1974,7 +1974,7 @@ namespace de.ralvavik.svcheck
 					A1Check.A1_ADD_ERROR(rec, 409);
 					break;
 			}
-			switch (Misc.evlatra_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
+			switch (Misc.pfd_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
 			{
 				case -2:
 					A1Check.A1_ADD_ERROR(rec, 410);
@@ -1989,7 +1989,7 @@ namespace de.ralvavik.svcheck
 					A1Check.A1_ADD_ERROR(rec, 413);
 					break;
 			}
-			if (Misc.evlatra_svchk_is_empty(data, pos, 20))
+			if (Misc.pfd_svchk_is_empty(data, pos, 20))
 			{
 				A1Check.A1_ADD_ERROR(rec, 97);
 			}
@@ -1997,7 +1997,7 @@ namespace de.ralvavik.svcheck
 			pos += 20;
 			// Only -2 and -3 are reported for this e-mail. Unlike the contact record, -1
 			// (presumably an empty field) is tolerated here.
-			switch (Misc.evlatra_svchk_email(data, pos, 70, rec.m_iCharset))
+			switch (Misc.pfd_svchk_email(data, pos, 70, rec.m_iCharset))
 			{
 				case -2:
 					A1Check.A1_ADD_ERROR(rec, 415);
@@ -2013,17 +2013,17 @@ namespace de.ralvavik.svcheck
 			}
 			pos++;
 			// The employer number allows no special 'A' variant.
-			int employerNumber = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int employerNumber = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (employerNumber == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 418);
 			}
-			else if (Misc.evlatra_svchk_betrnr(employerNumber, 1L, 0) != 0)
+			else if (Misc.pfd_svchk_betrnr(employerNumber, 1L, 0) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 418);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				A1Check.A1_ADD_ERROR(rec, 418);
 			}
@@ -2044,7 +2044,7 @@ namespace de.ralvavik.svcheck
 				}
 				pos++;
 				sameName = false;
-				switch (Misc.evlatra_svchk_vona(data, pos, 30, Misc.CompareBytes(data, pos + 30, data, pos, 30) == 0, rec.m_iCharset, date.m_iVerarbDate, 14))
+				switch (Misc.pfd_svchk_vona(data, pos, 30, Misc.CompareBytes(data, pos + 30, data, pos, 30) == 0, rec.m_iCharset, date.m_iVerarbDate, 14))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR(rec, 100);
@@ -2119,7 +2119,7 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				pos += 30;
-				if (!Misc.evlatra_svchk_is_empty(data, pos, 100))
+				if (!Misc.pfd_svchk_is_empty(data, pos, 100))
 				{
 					A1Check.A1_ADD_ERROR(rec, 103);
 				}
@@ -2136,7 +2136,7 @@ namespace de.ralvavik.svcheck
 			}
 			pos++;
 			// Two digits in 1..22; non-digits give -1 and fail the range.
-			int articleNumber = Misc.evlatra_svchk_get_int(data, pos, 2);
+			int articleNumber = Misc.pfd_svchk_get_int(data, pos, 2);
 			if (articleNumber < 1 || articleNumber > 22)
 			{
 				A1Check.A1_ADD_ERROR(rec, 440);
@@ -2176,7 +2176,7 @@ namespace de.ralvavik.svcheck
 			if (version < 10300)
 			{
 				buffer = (length < 500) ? Misc.CopySegment(data, pos, length, 500) : null;
-				if (!Misc.evlatra_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 500))
+				if (!Misc.pfd_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 500))
 				{
 					A1Check.A1_ADD_ERROR(rec, 107);
 				}
@@ -2187,19 +2187,19 @@ namespace de.ralvavik.svcheck
 			{
 				// Pads a cut-off country key to 3 bytes before parsing.
 				buffer = (length < 3) ? Misc.CopySegment(data, pos, length, 3) : null;
-				int stateKey = Misc.evlatra_svchk_get_int((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 3);
+				int stateKey = Misc.pfd_svchk_get_int((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 3);
 				if (stateKey == -1)
 				{
 					A1Check.A1_ADD_ERROR(rec, 170);
 				}
-				else if (Misc.evlatra_svchk_ldkz_key(stateKey, date.m_iVerarbDate) == 1)
+				else if (Misc.pfd_svchk_ldkz_key(stateKey, date.m_iVerarbDate) == 1)
 				{
 					A1Check.A1_ADD_ERROR(rec, 170);
 				}
 				pos += 3;
 				length += -3;
 				buffer = (length < 497) ? Misc.CopySegment(data, pos, length, 497) : null;
-				if (!Misc.evlatra_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 497))
+				if (!Misc.pfd_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 497))
 				{
 					A1Check.A1_ADD_ERROR(rec, 107);
 				}
@@ -2210,13 +2210,13 @@ namespace de.ralvavik.svcheck
 			{
 				if ((rec.m_iFlags & 2) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(rec, 446);
+					return Misc.pfd_svchk_add_error(rec, 446);
 				}
 				while (length > 0)
 				{
 					if (data[pos] != 32)
 					{
-						return Misc.evlatra_svchk_add_error(rec, 446);
+						return Misc.pfd_svchk_add_error(rec, 446);
 					}
 					length--;
 					pos++;
@@ -2230,7 +2230,7 @@ namespace de.ralvavik.svcheck
 		/// </summary>
 		internal static void A1_ADD_ERROR_IDX(Misc.ErrorRecord rec, int code, int index)
 		{
-			Misc.evlatra_svchk_add_error(rec, code);
+			Misc.pfd_svchk_add_error(rec, code);
 		}
 
 		/// <summary>
@@ -2238,9 +2238,9 @@ namespace de.ralvavik.svcheck
 		/// final excess is computed from the full length with its own sum. Error 774 means the
 		/// length is unusable.
 		/// </summary>
-		internal static int a1_dxav(Misc.ErrorRecord rec, Misc.Return_evlatra_svchk_ds_ncsz ret, byte[] data, int number, byte[] extra, string dateText)
+		internal static int a1_dxav(Misc.ErrorRecord rec, Misc.Return_pfd_svchk_ds_ncsz ret, byte[] data, int number, byte[] extra, string dateText)
 		{
-			Misc.Return_evlatra_svchk_get_verarbdate date = Misc.evlatra_svchk_get_verarbdate(dateText);
+			Misc.Return_pfd_svchk_get_verarbdate date = Misc.pfd_svchk_get_verarbdate(dateText);
 			int pos = 0;
 			int length = data.Length;
 			// remaining feeds the padded tail checks; length is used only for the trailing-byte
@@ -2251,7 +2251,7 @@ namespace de.ralvavik.svcheck
 				ret.m_iDataLength = A1Check.A1_DXAV_LENGTH;
 				if (length < A1Check.A1_DXAV_LENGTH && ((rec.m_iFlags & 1) == 0 || length < A1Check.A1_DXAV_MIN_LENGTH))
 				{
-					return Misc.evlatra_svchk_add_error(rec, 774);
+					return Misc.pfd_svchk_add_error(rec, 774);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.DxavTable, 0, 4) != 0)
@@ -2259,7 +2259,7 @@ namespace de.ralvavik.svcheck
 				A1Check.A1_ADD_ERROR(rec, 447);
 			}
 			pos += 4;
-			int version = Misc.evlatra_svchk_get_int(data, pos, 6);
+			int version = Misc.pfd_svchk_get_int(data, pos, 6);
 			// Two versions, each valid only on its side of the cut-over processing date.
 			if (version == 10100)
 			{
@@ -2280,29 +2280,29 @@ namespace de.ralvavik.svcheck
 				A1Check.A1_ADD_ERROR(rec, 504);
 			}
 			pos += 6;
-			int senderNumber = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int senderNumber = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (senderNumber == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 505);
 			}
 			else if (data[pos] == 65)
 			{
-				if (Misc.evlatra_svchk_special_betrnr(senderNumber, 0) != 0)
+				if (Misc.pfd_svchk_special_betrnr(senderNumber, 0) != 0)
 				{
 					A1Check.A1_ADD_ERROR(rec, 506);
 				}
 			}
-			else if (Misc.evlatra_svchk_betrnr(senderNumber, 1L, 0) != 0)
+			else if (Misc.pfd_svchk_betrnr(senderNumber, 1L, 0) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 505);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				A1Check.A1_ADD_ERROR(rec, 505);
 			}
 			pos += 7;
-			int receiverNumber = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int receiverNumber = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (receiverNumber == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 507);
@@ -2311,12 +2311,12 @@ namespace de.ralvavik.svcheck
 			{
 				if (data[pos] == 65)
 				{
-					if (Misc.evlatra_svchk_special_betrnr(receiverNumber, 0) != 0)
+					if (Misc.pfd_svchk_special_betrnr(receiverNumber, 0) != 0)
 					{
 						A1Check.A1_ADD_ERROR(rec, 508);
 					}
 				}
-				else if (Misc.evlatra_svchk_betrnr(receiverNumber, 1L, 0) != 0)
+				else if (Misc.pfd_svchk_betrnr(receiverNumber, 1L, 0) != 0)
 				{
 					A1Check.A1_ADD_ERROR(rec, 507);
 				}
@@ -2327,43 +2327,43 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				A1Check.A1_ADD_ERROR(rec, 507);
 			}
 			pos += 7;
-			if (Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+			if (Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 448);
 			}
 			pos += 8;
-			if (Misc.evlatra_svchk_get_time(data, pos) == -1)
+			if (Misc.pfd_svchk_get_time(data, pos) == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 448);
 			}
 			pos += 6;
 			pos += 6;
-			if (!Misc.evlatra_svchk_is_without_space(data, pos, 7))
+			if (!Misc.pfd_svchk_is_without_space(data, pos, 7))
 			{
 				A1Check.A1_ADD_ERROR(rec, 450);
 			}
 			pos += 7;
-			if (!Misc.evlatra_svchk_is_without_space(data, pos, 8))
+			if (!Misc.pfd_svchk_is_without_space(data, pos, 8))
 			{
 				A1Check.A1_ADD_ERROR(rec, 452);
 			}
 			pos += 8;
-			if (Misc.evlatra_svchk_azvu(data, pos, 32, rec.m_iCharset) != 0)
+			if (Misc.pfd_svchk_azvu(data, pos, 32, rec.m_iCharset) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 510);
 			}
-			else if (Misc.evlatra_svchk_is_empty(data, pos, 32))
+			else if (Misc.pfd_svchk_is_empty(data, pos, 32))
 			{
 				A1Check.A1_ADD_ERROR(rec, 449);
 			}
 			pos += 32;
 			// This second identifier may be empty; only its characters are checked.
-			if (Misc.evlatra_svchk_azvu(data, pos, 20, rec.m_iCharset) != 0)
+			if (Misc.pfd_svchk_azvu(data, pos, 20, rec.m_iCharset) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 511);
 			}
@@ -2379,7 +2379,7 @@ namespace de.ralvavik.svcheck
 			}
 			pos++;
 			bool sameName = false;
-			switch (Misc.evlatra_svchk_vona(data, pos, 30, Misc.CompareBytes(data, pos + 30, data, pos, 30) == 0, rec.m_iCharset, date.m_iVerarbDate, 14))
+			switch (Misc.pfd_svchk_vona(data, pos, 30, Misc.CompareBytes(data, pos + 30, data, pos, 30) == 0, rec.m_iCharset, date.m_iVerarbDate, 14))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 451);
@@ -2454,7 +2454,7 @@ namespace de.ralvavik.svcheck
 					break;
 			}
 			pos += 30;
-			switch (Misc.evlatra_svchk_vosa(data, pos, 20, rec.m_iCharset))
+			switch (Misc.pfd_svchk_vosa(data, pos, 20, rec.m_iCharset))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 532);
@@ -2492,7 +2492,7 @@ namespace de.ralvavik.svcheck
 					break;
 			}
 			pos += 20;
-			switch (Misc.evlatra_svchk_titel(data, pos, 20, rec.m_iCharset))
+			switch (Misc.pfd_svchk_titel(data, pos, 20, rec.m_iCharset))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 542);
@@ -2561,16 +2561,16 @@ namespace de.ralvavik.svcheck
 					break;
 			}
 			pos += 30;
-			if (Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+			if (Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 456);
 			}
 			pos += 8;
 			int cityPos = pos;
 			pos += 34;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 12))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 12))
 			{
-				switch (Misc.evlatra_svchk_svnr(data, pos, 0, 0).m_iReturn)
+				switch (Misc.pfd_svchk_svnr(data, pos, 0, 0).m_iReturn)
 				{
 					case 0:
 						break;
@@ -2589,17 +2589,17 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			pos += 12;
-			int countryKey = Misc.evlatra_svchk_get_int(data, pos, 3);
+			int countryKey = Misc.pfd_svchk_get_int(data, pos, 3);
 			if (countryKey == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 571);
 			}
-			else if (Misc.evlatra_svchk_ldkz_key(countryKey, date.m_iVerarbDate) == 1)
+			else if (Misc.pfd_svchk_ldkz_key(countryKey, date.m_iVerarbDate) == 1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 571);
 			}
 			pos += 3;
-			switch (Misc.evlatra_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
+			switch (Misc.pfd_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
 			{
 				case -2:
 					A1Check.A1_ADD_ERROR(rec, 559);
@@ -2635,7 +2635,7 @@ namespace de.ralvavik.svcheck
 				ret.m_iDataLength += A1Check.A1_DXAV_BLOCK_ANSCHRIFT;
 			}
 			int zipPos;
-			Misc.Return_evlatra_svchk_sasc_ldkz country;
+			Misc.Return_pfd_svchk_sasc_ldkz country;
 			for (int index = 1; index <= addressCount; index++)
 			{
 				if (data[pos] != 49 && data[pos] != 50)
@@ -2643,7 +2643,7 @@ namespace de.ralvavik.svcheck
 					A1Check.A1_ADD_ERROR_IDX(rec, 572, index);
 				}
 				pos++;
-				switch (Misc.evlatra_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
 				{
 					case -2:
 						A1Check.A1_ADD_ERROR_IDX(rec, 576, index);
@@ -2674,7 +2674,7 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				pos += 33;
-				switch (Misc.evlatra_svchk_hausnr(data, pos, 9, rec.m_iCharset))
+				switch (Misc.pfd_svchk_hausnr(data, pos, 9, rec.m_iCharset))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR_IDX(rec, 582, index);
@@ -2693,14 +2693,14 @@ namespace de.ralvavik.svcheck
 				pos += 10;
 				cityPos = pos;
 				pos += 34;
-				country = Misc.evlatra_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
+				country = Misc.pfd_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
 				countryKey = country.m_iSasc;
 				if (country.m_iReturn != 0)
 				{
 					A1Check.A1_ADD_ERROR_IDX(rec, 592, index);
 				}
 				pos += 3;
-				switch (Misc.evlatra_svchk_plz2(data, zipPos, 10, countryKey, rec.m_iCharset, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_plz2(data, zipPos, 10, countryKey, rec.m_iCharset, date.m_iVerarbDate))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR_IDX(rec, 458, index);
@@ -2715,7 +2715,7 @@ namespace de.ralvavik.svcheck
 						A1Check.A1_ADD_ERROR_IDX(rec, 587, index);
 						break;
 				}
-				switch (Misc.evlatra_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
 				{
 					case -2:
 						A1Check.A1_ADD_ERROR_IDX(rec, 588, index);
@@ -2730,7 +2730,7 @@ namespace de.ralvavik.svcheck
 						A1Check.A1_ADD_ERROR_IDX(rec, 591, index);
 						break;
 				}
-				if (!Misc.evlatra_svchk_is_empty(data, pos, 100))
+				if (!Misc.pfd_svchk_is_empty(data, pos, 100))
 				{
 					A1Check.A1_ADD_ERROR_IDX(rec, 496, index);
 				}
@@ -2764,7 +2764,7 @@ namespace de.ralvavik.svcheck
 				}
 				pos++;
 				sameName = false;
-				switch (Misc.evlatra_svchk_vona(data, pos, 30, Misc.CompareBytes(data, pos + 30, data, pos, 30) == 0, rec.m_iCharset, date.m_iVerarbDate, 14))
+				switch (Misc.pfd_svchk_vona(data, pos, 30, Misc.CompareBytes(data, pos + 30, data, pos, 30) == 0, rec.m_iCharset, date.m_iVerarbDate, 14))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR(rec, 461);
@@ -2839,7 +2839,7 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				pos += 30;
-				switch (Misc.evlatra_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
 				{
 					case -2:
 						A1Check.A1_ADD_ERROR(rec, 615);
@@ -2870,7 +2870,7 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				pos += 33;
-				switch (Misc.evlatra_svchk_hausnr(data, pos, 9, rec.m_iCharset))
+				switch (Misc.pfd_svchk_hausnr(data, pos, 9, rec.m_iCharset))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR(rec, 621);
@@ -2889,14 +2889,14 @@ namespace de.ralvavik.svcheck
 				pos += 10;
 				cityPos = pos;
 				pos += 34;
-				country = Misc.evlatra_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
+				country = Misc.pfd_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
 				countryKey = country.m_iSasc;
 				if (country.m_iReturn != 0)
 				{
 					A1Check.A1_ADD_ERROR(rec, 631);
 				}
 				pos += 3;
-				switch (Misc.evlatra_svchk_plz2(data, zipPos, 10, countryKey, rec.m_iCharset, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_plz2(data, zipPos, 10, countryKey, rec.m_iCharset, date.m_iVerarbDate))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR(rec, 464);
@@ -2911,7 +2911,7 @@ namespace de.ralvavik.svcheck
 						A1Check.A1_ADD_ERROR(rec, 626);
 						break;
 				}
-				switch (Misc.evlatra_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
 				{
 					case -2:
 						A1Check.A1_ADD_ERROR(rec, 627);
@@ -2926,18 +2926,18 @@ namespace de.ralvavik.svcheck
 						A1Check.A1_ADD_ERROR(rec, 630);
 						break;
 				}
-				if (!Misc.evlatra_svchk_is_empty(data, pos, 100))
+				if (!Misc.pfd_svchk_is_empty(data, pos, 100))
 				{
 					A1Check.A1_ADD_ERROR(rec, 498);
 				}
 				pos += 100;
 			}
-			if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+			if (Misc.pfd_svchk_is_empty(data, pos, 30))
 			{
 				A1Check.A1_ADD_ERROR(rec, 465);
 			}
 			pos += 30;
-			switch (Misc.evlatra_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
+			switch (Misc.pfd_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
 			{
 				case -2:
 					A1Check.A1_ADD_ERROR(rec, 635);
@@ -2968,7 +2968,7 @@ namespace de.ralvavik.svcheck
 					break;
 			}
 			pos += 33;
-			switch (Misc.evlatra_svchk_hausnr(data, pos, 9, rec.m_iCharset))
+			switch (Misc.pfd_svchk_hausnr(data, pos, 9, rec.m_iCharset))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 641);
@@ -2987,14 +2987,14 @@ namespace de.ralvavik.svcheck
 			pos += 10;
 			cityPos = pos;
 			pos += 34;
-			country = Misc.evlatra_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
+			country = Misc.pfd_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
 			countryKey = country.m_iSasc;
 			if (country.m_iReturn != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 649);
 			}
 			pos += 3;
-			switch (Misc.evlatra_svchk_plz2(data, zipPos, 10, countryKey, rec.m_iCharset, date.m_iVerarbDate))
+			switch (Misc.pfd_svchk_plz2(data, zipPos, 10, countryKey, rec.m_iCharset, date.m_iVerarbDate))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 466);
@@ -3003,7 +3003,7 @@ namespace de.ralvavik.svcheck
 					A1Check.A1_ADD_ERROR(rec, 644);
 					break;
 			}
-			switch (Misc.evlatra_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
+			switch (Misc.pfd_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
 			{
 				case -2:
 					A1Check.A1_ADD_ERROR(rec, 645);
@@ -3018,13 +3018,13 @@ namespace de.ralvavik.svcheck
 					A1Check.A1_ADD_ERROR(rec, 648);
 					break;
 			}
-			if (Misc.evlatra_svchk_is_empty(data, pos, 20))
+			if (Misc.pfd_svchk_is_empty(data, pos, 20))
 			{
 				A1Check.A1_ADD_ERROR(rec, 467);
 			}
 			pos += 20;
 			pos += 20;
-			switch (Misc.evlatra_svchk_email(data, pos, 70, rec.m_iCharset))
+			switch (Misc.pfd_svchk_email(data, pos, 70, rec.m_iCharset))
 			{
 				case -2:
 					A1Check.A1_ADD_ERROR(rec, 650);
@@ -3039,17 +3039,17 @@ namespace de.ralvavik.svcheck
 				A1Check.A1_ADD_ERROR(rec, 652);
 			}
 			pos++;
-			int employerNumber = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int employerNumber = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (employerNumber == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 653);
 			}
-			else if (Misc.evlatra_svchk_betrnr(employerNumber, 1L, 0) != 0)
+			else if (Misc.pfd_svchk_betrnr(employerNumber, 1L, 0) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 653);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				A1Check.A1_ADD_ERROR(rec, 653);
 			}
@@ -3064,18 +3064,18 @@ namespace de.ralvavik.svcheck
 				A1Check.A1_ADD_ERROR(rec, 655);
 			}
 			pos++;
-			int articleNumber = Misc.evlatra_svchk_get_int(data, pos, 2);
+			int articleNumber = Misc.pfd_svchk_get_int(data, pos, 2);
 			if (articleNumber < 1 || articleNumber > 22)
 			{
 				A1Check.A1_ADD_ERROR(rec, 656);
 			}
 			pos += 2;
-			if (Misc.evlatra_svchk_get_int(data, pos, 8) <= 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 8) <= 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 468);
 			}
 			pos += 8;
-			if (Misc.evlatra_svchk_get_int(data, pos, 5) <= 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 5) <= 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 469);
 			}
@@ -3110,26 +3110,26 @@ namespace de.ralvavik.svcheck
 			pos++;
 			// Any non-negative 8-digit value passes here; the date rule above applies only to kind
 			// 5.
-			if (Misc.evlatra_svchk_get_int(data, pos, 8) < 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 8) < 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 470);
 			}
-			if (kind == 5 && Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+			if (kind == 5 && Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 662);
 			}
 			pos += 8;
-			if (Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+			if (Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 471);
 			}
 			pos += 8;
-			if (Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+			if (Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 472);
 			}
 			pos += 8;
-			if (Misc.evlatra_svchk_get_int(data, pos, 5) <= 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 5) <= 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 473);
 			}
@@ -3167,7 +3167,7 @@ namespace de.ralvavik.svcheck
 			}
 			pos++;
 			// A 'J' remark flag requires the 1000-byte remark text to be non-blank.
-			if (remarkFlag == 1 && Misc.evlatra_svchk_is_empty(data, pos, 1000))
+			if (remarkFlag == 1 && Misc.pfd_svchk_is_empty(data, pos, 1000))
 			{
 				A1Check.A1_ADD_ERROR(rec, 666);
 			}
@@ -3187,31 +3187,31 @@ namespace de.ralvavik.svcheck
 			ret.m_iDataLength += abroadCount * A1Check.A1_DXAV_BLOCK_AUSLANDSBESCHAEFTIGUNG;
 			for (int index = 1; index <= abroadCount; index++)
 			{
-				if (Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+				if (Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 				{
 					A1Check.A1_ADD_ERROR_IDX(rec, 476, index);
 				}
 				pos += 8;
-				if (Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+				if (Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 				{
 					A1Check.A1_ADD_ERROR_IDX(rec, 477, index);
 				}
 				pos += 8;
-				if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+				if (Misc.pfd_svchk_is_empty(data, pos, 30))
 				{
 					A1Check.A1_ADD_ERROR_IDX(rec, 478, index);
 				}
 				pos += 30;
 				cityPos = pos;
 				pos += 34;
-				country = Misc.evlatra_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
+				country = Misc.pfd_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
 				countryKey = country.m_iSasc;
 				if (country.m_iReturn != 0)
 				{
 					A1Check.A1_ADD_ERROR_IDX(rec, 479, index);
 				}
 				pos += 3;
-				switch (Misc.evlatra_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
 				{
 					case -2:
 						A1Check.A1_ADD_ERROR_IDX(rec, 667, index);
@@ -3226,7 +3226,7 @@ namespace de.ralvavik.svcheck
 						A1Check.A1_ADD_ERROR_IDX(rec, 670, index);
 						break;
 				}
-				if (!Misc.evlatra_svchk_is_empty(data, pos, 100))
+				if (!Misc.pfd_svchk_is_empty(data, pos, 100))
 				{
 					A1Check.A1_ADD_ERROR_IDX(rec, 500, index);
 				}
@@ -3243,12 +3243,12 @@ namespace de.ralvavik.svcheck
 			ret.m_iDataLength += workplaceCount * A1Check.A1_DXAV_BLOCK_EINSATZORT;
 			for (int index = 1; index <= workplaceCount; index++)
 			{
-				if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+				if (Misc.pfd_svchk_is_empty(data, pos, 30))
 				{
 					A1Check.A1_ADD_ERROR_IDX(rec, 481, index);
 				}
 				pos += 30;
-				switch (Misc.evlatra_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_str(data, pos, 33, 0, rec.m_iCharset, date.m_iVerarbDate))
 				{
 					case -3:
 						A1Check.A1_ADD_ERROR_IDX(rec, 671, index);
@@ -3279,7 +3279,7 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				pos += 33;
-				switch (Misc.evlatra_svchk_hausnr(data, pos, 9, rec.m_iCharset))
+				switch (Misc.pfd_svchk_hausnr(data, pos, 9, rec.m_iCharset))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR_IDX(rec, 680, index);
@@ -3298,14 +3298,14 @@ namespace de.ralvavik.svcheck
 				pos += 10;
 				cityPos = pos;
 				pos += 34;
-				country = Misc.evlatra_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
+				country = Misc.pfd_svchk_sasc_n_ldkz(data, pos, date.m_iVerarbDate);
 				countryKey = country.m_iSasc;
 				if (country.m_iReturn != 0)
 				{
 					A1Check.A1_ADD_ERROR_IDX(rec, 690, index);
 				}
 				pos += 3;
-				switch (Misc.evlatra_svchk_plz2(data, zipPos, 10, countryKey, rec.m_iCharset, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_plz2(data, zipPos, 10, countryKey, rec.m_iCharset, date.m_iVerarbDate))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR_IDX(rec, 482, index);
@@ -3320,7 +3320,7 @@ namespace de.ralvavik.svcheck
 						A1Check.A1_ADD_ERROR_IDX(rec, 685, index);
 						break;
 				}
-				switch (Misc.evlatra_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
+				switch (Misc.pfd_svchk_ort2(data, cityPos, 34, rec.m_iCharset, countryKey, date.m_iVerarbDate))
 				{
 					case -2:
 						A1Check.A1_ADD_ERROR_IDX(rec, 686, index);
@@ -3335,7 +3335,7 @@ namespace de.ralvavik.svcheck
 						A1Check.A1_ADD_ERROR_IDX(rec, 689, index);
 						break;
 				}
-				if (!Misc.evlatra_svchk_is_empty(data, pos, 100))
+				if (!Misc.pfd_svchk_is_empty(data, pos, 100))
 				{
 					A1Check.A1_ADD_ERROR_IDX(rec, 502, index);
 				}
@@ -3351,14 +3351,14 @@ namespace de.ralvavik.svcheck
 				A1Check.A1_ADD_ERROR(rec, 692);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+			if (Misc.pfd_svchk_is_empty(data, pos, 30))
 			{
 				A1Check.A1_ADD_ERROR(rec, 483);
 			}
 			pos += 30;
 			// Mode 2 is passed to str here, in contrast to 0 elsewhere, so different street rules
 			// apply.
-			switch (Misc.evlatra_svchk_str(data, pos, 33, 2, rec.m_iCharset, date.m_iVerarbDate))
+			switch (Misc.pfd_svchk_str(data, pos, 33, 2, rec.m_iCharset, date.m_iVerarbDate))
 			{
 				case -3:
 					A1Check.A1_ADD_ERROR(rec, 693);
@@ -3389,7 +3389,7 @@ namespace de.ralvavik.svcheck
 					break;
 			}
 			pos += 33;
-			switch (Misc.evlatra_svchk_hausnr(data, pos, 9, rec.m_iCharset))
+			switch (Misc.pfd_svchk_hausnr(data, pos, 9, rec.m_iCharset))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 702);
@@ -3404,7 +3404,7 @@ namespace de.ralvavik.svcheck
 			}
 			pos += 9;
 			pos += 40;
-			switch (Misc.evlatra_svchk_plz2(data, pos, 10, 0, rec.m_iCharset, date.m_iVerarbDate))
+			switch (Misc.pfd_svchk_plz2(data, pos, 10, 0, rec.m_iCharset, date.m_iVerarbDate))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 484);
@@ -3420,7 +3420,7 @@ namespace de.ralvavik.svcheck
 					break;
 			}
 			pos += 10;
-			switch (Misc.evlatra_svchk_ort2(data, pos, 34, rec.m_iCharset, 0, date.m_iVerarbDate))
+			switch (Misc.pfd_svchk_ort2(data, pos, 34, rec.m_iCharset, 0, date.m_iVerarbDate))
 			{
 				case -2:
 					A1Check.A1_ADD_ERROR(rec, 708);
@@ -3453,7 +3453,7 @@ namespace de.ralvavik.svcheck
 				}
 				pos++;
 				sameName = false;
-				switch (Misc.evlatra_svchk_vona(data, pos, 30, Misc.CompareBytes(data, pos + 30, data, pos, 30) == 0, rec.m_iCharset, date.m_iVerarbDate, 14))
+				switch (Misc.pfd_svchk_vona(data, pos, 30, Misc.CompareBytes(data, pos + 30, data, pos, 30) == 0, rec.m_iCharset, date.m_iVerarbDate, 14))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR(rec, 486);
@@ -3528,7 +3528,7 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				pos += 30;
-				switch (Misc.evlatra_svchk_vosa(data, pos, 20, rec.m_iCharset))
+				switch (Misc.pfd_svchk_vosa(data, pos, 20, rec.m_iCharset))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR(rec, 731);
@@ -3566,7 +3566,7 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				pos += 20;
-				switch (Misc.evlatra_svchk_titel(data, pos, 20, rec.m_iCharset))
+				switch (Misc.pfd_svchk_titel(data, pos, 20, rec.m_iCharset))
 				{
 					case -1:
 						A1Check.A1_ADD_ERROR(rec, 741);
@@ -3591,13 +3591,13 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				pos += 20;
-				if (Misc.evlatra_svchk_is_empty(data, pos, 20))
+				if (Misc.pfd_svchk_is_empty(data, pos, 20))
 				{
 					A1Check.A1_ADD_ERROR(rec, 489);
 				}
 				pos += 20;
 				pos += 20;
-				switch (Misc.evlatra_svchk_email(data, pos, 70, rec.m_iCharset))
+				switch (Misc.pfd_svchk_email(data, pos, 70, rec.m_iCharset))
 				{
 					case -2:
 						A1Check.A1_ADD_ERROR(rec, 748);
@@ -3607,27 +3607,27 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 				pos += 70;
-				if (Misc.evlatra_svchk_azvu(data, pos, 32, rec.m_iCharset) != 0)
+				if (Misc.pfd_svchk_azvu(data, pos, 32, rec.m_iCharset) != 0)
 				{
 					A1Check.A1_ADD_ERROR(rec, 750);
 				}
-				else if (Misc.evlatra_svchk_is_empty(data, pos, 32))
+				else if (Misc.pfd_svchk_is_empty(data, pos, 32))
 				{
 					A1Check.A1_ADD_ERROR(rec, 490);
 				}
 				pos += 32;
-				if (!Misc.evlatra_svchk_is_empty(data, pos, 100))
+				if (!Misc.pfd_svchk_is_empty(data, pos, 100))
 				{
 					A1Check.A1_ADD_ERROR(rec, 491);
 				}
 				pos += 100;
 			}
-			if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+			if (Misc.pfd_svchk_is_empty(data, pos, 30))
 			{
 				A1Check.A1_ADD_ERROR(rec, 492);
 			}
 			pos += 30;
-			switch (Misc.evlatra_svchk_str(data, pos, 33, 2, rec.m_iCharset, date.m_iVerarbDate))
+			switch (Misc.pfd_svchk_str(data, pos, 33, 2, rec.m_iCharset, date.m_iVerarbDate))
 			{
 				case -3:
 					A1Check.A1_ADD_ERROR(rec, 751);
@@ -3658,7 +3658,7 @@ namespace de.ralvavik.svcheck
 					break;
 			}
 			pos += 33;
-			switch (Misc.evlatra_svchk_hausnr(data, pos, 9, rec.m_iCharset))
+			switch (Misc.pfd_svchk_hausnr(data, pos, 9, rec.m_iCharset))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 760);
@@ -3672,7 +3672,7 @@ namespace de.ralvavik.svcheck
 					break;
 			}
 			pos += 9;
-			switch (Misc.evlatra_svchk_plz2(data, pos, 10, 0, rec.m_iCharset, date.m_iVerarbDate))
+			switch (Misc.pfd_svchk_plz2(data, pos, 10, 0, rec.m_iCharset, date.m_iVerarbDate))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 493);
@@ -3682,7 +3682,7 @@ namespace de.ralvavik.svcheck
 					break;
 			}
 			pos += 10;
-			switch (Misc.evlatra_svchk_ort2(data, pos, 34, rec.m_iCharset, 0, date.m_iVerarbDate))
+			switch (Misc.pfd_svchk_ort2(data, pos, 34, rec.m_iCharset, 0, date.m_iVerarbDate))
 			{
 				case -2:
 					A1Check.A1_ADD_ERROR(rec, 764);
@@ -3736,7 +3736,7 @@ namespace de.ralvavik.svcheck
 			if (version < 10200)
 			{
 				buffer = (remaining < 500) ? Misc.CopySegment(data, pos, remaining, 500) : null;
-				if (!Misc.evlatra_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 500))
+				if (!Misc.pfd_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 500))
 				{
 					A1Check.A1_ADD_ERROR(rec, 494);
 				}
@@ -3746,19 +3746,19 @@ namespace de.ralvavik.svcheck
 			else
 			{
 				buffer = (remaining < 3) ? Misc.CopySegment(data, pos, remaining, 3) : null;
-				int stateKey = Misc.evlatra_svchk_get_int((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 3);
+				int stateKey = Misc.pfd_svchk_get_int((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 3);
 				if (stateKey == -1)
 				{
 					A1Check.A1_ADD_ERROR(rec, 566);
 				}
-				else if (Misc.evlatra_svchk_ldkz_key(stateKey, date.m_iVerarbDate) == 1)
+				else if (Misc.pfd_svchk_ldkz_key(stateKey, date.m_iVerarbDate) == 1)
 				{
 					A1Check.A1_ADD_ERROR(rec, 566);
 				}
 				pos += 3;
 				remaining += -3;
 				buffer = (remaining < 497) ? Misc.CopySegment(data, pos, remaining, 497) : null;
-				if (!Misc.evlatra_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 497))
+				if (!Misc.pfd_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 497))
 				{
 					A1Check.A1_ADD_ERROR(rec, 107);
 				}
@@ -3772,13 +3772,13 @@ namespace de.ralvavik.svcheck
 			{
 				if ((rec.m_iFlags & 2) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(rec, 774);
+					return Misc.pfd_svchk_add_error(rec, 774);
 				}
 				while (length > 0)
 				{
 					if (data[pos] != 32)
 					{
-						return Misc.evlatra_svchk_add_error(rec, 774);
+						return Misc.pfd_svchk_add_error(rec, 774);
 					}
 					length--;
 					pos++;
@@ -3791,9 +3791,9 @@ namespace de.ralvavik.svcheck
 		/// Checks the cancellation record; error 833 means the length is unusable. After a 293-byte
 		/// fixed part come a required 1500-byte text, 64 skipped bytes and a 500-byte reserve.
 		/// </summary>
-		internal static int a1_dxab(Misc.ErrorRecord rec, Misc.Return_evlatra_svchk_ds_ncsz ret, byte[] data, int number, byte[] extra, string dateText)
+		internal static int a1_dxab(Misc.ErrorRecord rec, Misc.Return_pfd_svchk_ds_ncsz ret, byte[] data, int number, byte[] extra, string dateText)
 		{
-			Misc.Return_evlatra_svchk_get_verarbdate date = Misc.evlatra_svchk_get_verarbdate(dateText);
+			Misc.Return_pfd_svchk_get_verarbdate date = Misc.pfd_svchk_get_verarbdate(dateText);
 			int pos = 0;
 			int length = data.Length;
 			if (length != A1Check.A1_DXAB_LENGTH)
@@ -3801,7 +3801,7 @@ namespace de.ralvavik.svcheck
 				ret.m_iDataLength = A1Check.A1_DXAB_LENGTH;
 				if (length < A1Check.A1_DXAB_LENGTH && ((rec.m_iFlags & 1) == 0 || length < A1Check.A1_DXAB_MIN_LENGTH))
 				{
-					return Misc.evlatra_svchk_add_error(rec, 833);
+					return Misc.pfd_svchk_add_error(rec, 833);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.DxabTable, 0, 4) != 0)
@@ -3809,7 +3809,7 @@ namespace de.ralvavik.svcheck
 				A1Check.A1_ADD_ERROR(rec, 775);
 			}
 			pos += 4;
-			int version = Misc.evlatra_svchk_get_int(data, pos, 6);
+			int version = Misc.pfd_svchk_get_int(data, pos, 6);
 			// Versions 10000 and 10100 split at the cut-over processing date.
 			if (version == 10000)
 			{
@@ -3830,62 +3830,62 @@ namespace de.ralvavik.svcheck
 				A1Check.A1_ADD_ERROR(rec, 776);
 			}
 			pos += 6;
-			int senderNumber = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int senderNumber = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (senderNumber == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 785);
 			}
 			else if (data[pos] == 65)
 			{
-				if (Misc.evlatra_svchk_special_betrnr(senderNumber, 0) != 0)
+				if (Misc.pfd_svchk_special_betrnr(senderNumber, 0) != 0)
 				{
 					A1Check.A1_ADD_ERROR(rec, 786);
 				}
 			}
-			else if (Misc.evlatra_svchk_betrnr(senderNumber, 1L, 0) != 0)
+			else if (Misc.pfd_svchk_betrnr(senderNumber, 1L, 0) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 785);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				A1Check.A1_ADD_ERROR(rec, 785);
 			}
 			pos += 7;
-			int receiverNumber = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int receiverNumber = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (receiverNumber == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 787);
 			}
 			else if (data[pos] == 65)
 			{
-				if (Misc.evlatra_svchk_special_betrnr(receiverNumber, 0) != 0)
+				if (Misc.pfd_svchk_special_betrnr(receiverNumber, 0) != 0)
 				{
 					A1Check.A1_ADD_ERROR(rec, 788);
 				}
 			}
-			else if (Misc.evlatra_svchk_betrnr(receiverNumber, 1L, 0) != 0)
+			else if (Misc.pfd_svchk_betrnr(receiverNumber, 1L, 0) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 787);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				A1Check.A1_ADD_ERROR(rec, 787);
 			}
 			pos += 7;
-			if (Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+			if (Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 777);
 			}
 			pos += 8;
-			if (Misc.evlatra_svchk_get_time(data, pos) == -1)
+			if (Misc.pfd_svchk_get_time(data, pos) == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 777);
 			}
 			pos += 6;
 			pos += 6;
-			if (Misc.evlatra_svchk_azvu(data, pos, 32, rec.m_iCharset) != 0)
+			if (Misc.pfd_svchk_azvu(data, pos, 32, rec.m_iCharset) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 789);
 			}
@@ -3901,7 +3901,7 @@ namespace de.ralvavik.svcheck
 			}
 			pos++;
 			bool sameName = false;
-			switch (Misc.evlatra_svchk_vona(data, pos, 30, Misc.CompareBytes(data, pos + 30, data, pos, 30) == 0, rec.m_iCharset, date.m_iVerarbDate, 14))
+			switch (Misc.pfd_svchk_vona(data, pos, 30, Misc.CompareBytes(data, pos + 30, data, pos, 30) == 0, rec.m_iCharset, date.m_iVerarbDate, 14))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 778);
@@ -3976,7 +3976,7 @@ namespace de.ralvavik.svcheck
 					break;
 			}
 			pos += 30;
-			switch (Misc.evlatra_svchk_vosa(data, pos, 20, rec.m_iCharset))
+			switch (Misc.pfd_svchk_vosa(data, pos, 20, rec.m_iCharset))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 810);
@@ -4014,7 +4014,7 @@ namespace de.ralvavik.svcheck
 					break;
 			}
 			pos += 20;
-			switch (Misc.evlatra_svchk_titel(data, pos, 20, rec.m_iCharset))
+			switch (Misc.pfd_svchk_titel(data, pos, 20, rec.m_iCharset))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 820);
@@ -4041,7 +4041,7 @@ namespace de.ralvavik.svcheck
 			pos += 20;
 			// Before version 10100 the insurance number is required; later it may be blank. An
 			// invalid non-blank value falls back to code 781 for any result other than -2 to -4.
-			if (Misc.evlatra_svchk_is_empty(data, pos, 12))
+			if (Misc.pfd_svchk_is_empty(data, pos, 12))
 			{
 				if (version < 10100)
 				{
@@ -4050,7 +4050,7 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				switch (Misc.evlatra_svchk_svnr(data, pos, 0, 0).m_iReturn)
+				switch (Misc.pfd_svchk_svnr(data, pos, 0, 0).m_iReturn)
 				{
 					case 0:
 						break;
@@ -4069,31 +4069,31 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			pos += 12;
-			if (Misc.evlatra_svchk_azvu(data, pos, 32, rec.m_iCharset) != 0)
+			if (Misc.pfd_svchk_azvu(data, pos, 32, rec.m_iCharset) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 830);
 			}
-			else if (Misc.evlatra_svchk_is_empty(data, pos, 32))
+			else if (Misc.pfd_svchk_is_empty(data, pos, 32))
 			{
 				A1Check.A1_ADD_ERROR(rec, 782);
 			}
 			pos += 32;
-			if (Misc.evlatra_svchk_azvu(data, pos, 20, rec.m_iCharset) != 0)
+			if (Misc.pfd_svchk_azvu(data, pos, 20, rec.m_iCharset) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 830);
 			}
 			pos += 20;
-			int employerNumber = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int employerNumber = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (employerNumber == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 832);
 			}
-			else if (Misc.evlatra_svchk_betrnr(employerNumber, 1L, 0) != 0)
+			else if (Misc.pfd_svchk_betrnr(employerNumber, 1L, 0) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 832);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				A1Check.A1_ADD_ERROR(rec, 832);
 			}
@@ -4102,7 +4102,7 @@ namespace de.ralvavik.svcheck
 			length += -293;
 			byte[] buffer = (length < 1500) ? Misc.CopySegment(data, pos, length, 1500) : null;
 			// Reversed test: the text must not be blank.
-			if (Misc.evlatra_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 1500))
+			if (Misc.pfd_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 1500))
 			{
 				A1Check.A1_ADD_ERROR(rec, 783);
 			}
@@ -4113,7 +4113,7 @@ namespace de.ralvavik.svcheck
 			pos += 64;
 			length += -64;
 			buffer = (length < 500) ? Misc.CopySegment(data, pos, length, 500) : null;
-			if (!Misc.evlatra_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 500))
+			if (!Misc.pfd_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 500))
 			{
 				A1Check.A1_ADD_ERROR(rec, 784);
 			}
@@ -4123,13 +4123,13 @@ namespace de.ralvavik.svcheck
 			{
 				if ((rec.m_iFlags & 2) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(rec, 833);
+					return Misc.pfd_svchk_add_error(rec, 833);
 				}
 				while (length > 0)
 				{
 					if (data[pos] != 32)
 					{
-						return Misc.evlatra_svchk_add_error(rec, 833);
+						return Misc.pfd_svchk_add_error(rec, 833);
 					}
 					length--;
 					pos++;
@@ -4142,9 +4142,9 @@ namespace de.ralvavik.svcheck
 		/// Checks the reply record; error 894 means the length is unusable. After a 1295-byte fixed
 		/// part come a required 1500-byte text and a 500-byte reserve.
 		/// </summary>
-		internal static int a1_dxaa(Misc.ErrorRecord rec, Misc.Return_evlatra_svchk_ds_ncsz ret, byte[] data, int number, byte[] extra, string dateText)
+		internal static int a1_dxaa(Misc.ErrorRecord rec, Misc.Return_pfd_svchk_ds_ncsz ret, byte[] data, int number, byte[] extra, string dateText)
 		{
-			Misc.Return_evlatra_svchk_get_verarbdate date = Misc.evlatra_svchk_get_verarbdate(dateText);
+			Misc.Return_pfd_svchk_get_verarbdate date = Misc.pfd_svchk_get_verarbdate(dateText);
 			int pos = 0;
 			int length = data.Length;
 			if (length != A1Check.A1_DXAA_LENGTH)
@@ -4152,7 +4152,7 @@ namespace de.ralvavik.svcheck
 				ret.m_iDataLength = A1Check.A1_DXAA_LENGTH;
 				if (length < A1Check.A1_DXAA_LENGTH && ((rec.m_iFlags & 1) == 0 || length < A1Check.A1_DXAA_MIN_LENGTH))
 				{
-					return Misc.evlatra_svchk_add_error(rec, 894);
+					return Misc.pfd_svchk_add_error(rec, 894);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.DxaaTable, 0, 4) != 0)
@@ -4160,7 +4160,7 @@ namespace de.ralvavik.svcheck
 				A1Check.A1_ADD_ERROR(rec, 834);
 			}
 			pos += 4;
-			int version = Misc.evlatra_svchk_get_int(data, pos, 6);
+			int version = Misc.pfd_svchk_get_int(data, pos, 6);
 			if (version == 10000)
 			{
 				// Strictly greater here, so a processing date equal to the cut-over still accepts
@@ -4182,62 +4182,62 @@ namespace de.ralvavik.svcheck
 				A1Check.A1_ADD_ERROR(rec, 835);
 			}
 			pos += 6;
-			int senderNumber = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int senderNumber = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (senderNumber == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 845);
 			}
 			else if (data[pos] == 65)
 			{
-				if (Misc.evlatra_svchk_special_betrnr(senderNumber, 0) != 0)
+				if (Misc.pfd_svchk_special_betrnr(senderNumber, 0) != 0)
 				{
 					A1Check.A1_ADD_ERROR(rec, 846);
 				}
 			}
-			else if (Misc.evlatra_svchk_betrnr(senderNumber, 1L, 0) != 0)
+			else if (Misc.pfd_svchk_betrnr(senderNumber, 1L, 0) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 845);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				A1Check.A1_ADD_ERROR(rec, 845);
 			}
 			pos += 7;
-			int receiverNumber = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int receiverNumber = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (receiverNumber == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 847);
 			}
 			else if (data[pos] == 65)
 			{
-				if (Misc.evlatra_svchk_special_betrnr(receiverNumber, 0) != 0)
+				if (Misc.pfd_svchk_special_betrnr(receiverNumber, 0) != 0)
 				{
 					A1Check.A1_ADD_ERROR(rec, 848);
 				}
 			}
-			else if (Misc.evlatra_svchk_betrnr(receiverNumber, 1L, 0) != 0)
+			else if (Misc.pfd_svchk_betrnr(receiverNumber, 1L, 0) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 847);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				A1Check.A1_ADD_ERROR(rec, 847);
 			}
 			pos += 7;
-			if (Misc.evlatra_svchk_get_date(data, pos, 1) == -1)
+			if (Misc.pfd_svchk_get_date(data, pos, 1) == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 836);
 			}
 			pos += 8;
-			if (Misc.evlatra_svchk_get_time(data, pos) == -1)
+			if (Misc.pfd_svchk_get_time(data, pos) == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 836);
 			}
 			pos += 6;
 			pos += 6;
-			if (Misc.evlatra_svchk_azvu(data, pos, 32, rec.m_iCharset) != 0)
+			if (Misc.pfd_svchk_azvu(data, pos, 32, rec.m_iCharset) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 849);
 			}
@@ -4253,7 +4253,7 @@ namespace de.ralvavik.svcheck
 			}
 			pos++;
 			bool sameName = false;
-			switch (Misc.evlatra_svchk_vona(data, pos, 30, Misc.CompareBytes(data, pos + 30, data, pos, 30) == 0, rec.m_iCharset, date.m_iVerarbDate, 14))
+			switch (Misc.pfd_svchk_vona(data, pos, 30, Misc.CompareBytes(data, pos + 30, data, pos, 30) == 0, rec.m_iCharset, date.m_iVerarbDate, 14))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 837);
@@ -4328,7 +4328,7 @@ namespace de.ralvavik.svcheck
 					break;
 			}
 			pos += 30;
-			switch (Misc.evlatra_svchk_vosa(data, pos, 20, rec.m_iCharset))
+			switch (Misc.pfd_svchk_vosa(data, pos, 20, rec.m_iCharset))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 870);
@@ -4366,7 +4366,7 @@ namespace de.ralvavik.svcheck
 					break;
 			}
 			pos += 20;
-			switch (Misc.evlatra_svchk_titel(data, pos, 20, rec.m_iCharset))
+			switch (Misc.pfd_svchk_titel(data, pos, 20, rec.m_iCharset))
 			{
 				case -1:
 					A1Check.A1_ADD_ERROR(rec, 880);
@@ -4391,7 +4391,7 @@ namespace de.ralvavik.svcheck
 					break;
 			}
 			pos += 20;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 12))
+			if (Misc.pfd_svchk_is_empty(data, pos, 12))
 			{
 				if (version < 10100)
 				{
@@ -4400,7 +4400,7 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				switch (Misc.evlatra_svchk_svnr(data, pos, 0, 0).m_iReturn)
+				switch (Misc.pfd_svchk_svnr(data, pos, 0, 0).m_iReturn)
 				{
 					case 0:
 						break;
@@ -4419,37 +4419,37 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			pos += 12;
-			if (Misc.evlatra_svchk_azvu(data, pos, 32, rec.m_iCharset) != 0)
+			if (Misc.pfd_svchk_azvu(data, pos, 32, rec.m_iCharset) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 891);
 			}
-			else if (Misc.evlatra_svchk_is_empty(data, pos, 32))
+			else if (Misc.pfd_svchk_is_empty(data, pos, 32))
 			{
 				A1Check.A1_ADD_ERROR(rec, 841);
 			}
 			pos += 32;
-			if (Misc.evlatra_svchk_azvu(data, pos, 20, rec.m_iCharset) != 0)
+			if (Misc.pfd_svchk_azvu(data, pos, 20, rec.m_iCharset) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 890);
 			}
 			pos += 20;
-			int employerNumber = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int employerNumber = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (employerNumber == -1)
 			{
 				A1Check.A1_ADD_ERROR(rec, 892);
 			}
-			else if (Misc.evlatra_svchk_betrnr(employerNumber, 1L, 0) != 0)
+			else if (Misc.pfd_svchk_betrnr(employerNumber, 1L, 0) != 0)
 			{
 				A1Check.A1_ADD_ERROR(rec, 892);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				A1Check.A1_ADD_ERROR(rec, 892);
 			}
 			pos += 7;
 			// Reason codes 1..15 up to version 10000, and 1..16 from 10100 on.
-			int reason = Misc.evlatra_svchk_get_int(data, pos, 2);
+			int reason = Misc.pfd_svchk_get_int(data, pos, 2);
 			if (version < 10100)
 			{
 				if (reason < 1 || reason > 15)
@@ -4463,7 +4463,7 @@ namespace de.ralvavik.svcheck
 			}
 			pos += 2;
 			// The 1000-byte text is required.
-			if (Misc.evlatra_svchk_is_empty(data, pos, 1000))
+			if (Misc.pfd_svchk_is_empty(data, pos, 1000))
 			{
 				A1Check.A1_ADD_ERROR(rec, 842);
 			}
@@ -4471,14 +4471,14 @@ namespace de.ralvavik.svcheck
 			// 1295 = 293 + 2 + 1000, the fixed part before the 1500-byte text.
 			length += -1295;
 			byte[] buffer = (length < 1500) ? Misc.CopySegment(data, pos, length, 1500) : null;
-			if (Misc.evlatra_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 1500))
+			if (Misc.pfd_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 1500))
 			{
 				A1Check.A1_ADD_ERROR(rec, 843);
 			}
 			pos += 1500;
 			length += -1500;
 			buffer = (length < 500) ? Misc.CopySegment(data, pos, length, 500) : null;
-			if (!Misc.evlatra_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 500))
+			if (!Misc.pfd_svchk_is_empty((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, 500))
 			{
 				A1Check.A1_ADD_ERROR(rec, 844);
 			}
@@ -4488,13 +4488,13 @@ namespace de.ralvavik.svcheck
 			{
 				if ((rec.m_iFlags & 2) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(rec, 894);
+					return Misc.pfd_svchk_add_error(rec, 894);
 				}
 				while (length > 0)
 				{
 					if (data[pos] != 32)
 					{
-						return Misc.evlatra_svchk_add_error(rec, 894);
+						return Misc.pfd_svchk_add_error(rec, 894);
 					}
 					length--;
 					pos++;
@@ -4512,13 +4512,13 @@ namespace de.ralvavik.svcheck
 		/// bit 1 allowing shortened records and bit 2 allowing trailing spaces. barr is the record
 		/// and str the processing date text.
 		/// </summary>
-		public static Misc.Return_evlatra_svchk_vosz evlatra_svchk_a1_vosx(int i1, int i2, byte[] barr, string str)
+		public static Misc.Return_pfd_svchk_vosz pfd_svchk_a1_vosx(int i1, int i2, byte[] barr, string str)
 		{
 			Misc.ErrorRecord rec = new Misc.ErrorRecord();
-			Misc.Return_evlatra_svchk_vosz result = new Misc.Return_evlatra_svchk_vosz();
+			Misc.Return_pfd_svchk_vosz result = new Misc.Return_pfd_svchk_vosz();
 			// A non-null result means the character set was rejected. That is returned as a single
 			// error without running the checks.
-			result.m_strarrayDbfe = Misc.evlatra_svchk_charset(i1, Misc.VoszTable, A1Check.EVLATRA_SVCHK_A1_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.VoszTable, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -4530,7 +4530,7 @@ namespace de.ralvavik.svcheck
 			{
 				result.m_iErrorCount = A1Check.a1_vosx(rec, result, barr, str);
 			}
-			catch (Misc.EvlatraMaxErrorException)
+			catch (Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
@@ -4538,16 +4538,16 @@ namespace de.ralvavik.svcheck
 			// m_strarrayDbfe stays null.
 			if (result.m_iErrorCount != 0)
 			{
-				result.m_strarrayDbfe = Misc.evlatra_svchk_write_error(rec, A1Error.ErrorMessages, A1Check.EVLATRA_SVCHK_A1_DBFE_LENGTH);
+				result.m_strarrayDbfe = Misc.pfd_svchk_write_error(rec, A1Error.ErrorMessages, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			}
 			return result;
 		}
 
-		public static Misc.Return_evlatra_svchk_ds_ncsz evlatra_svchk_a1_dxko(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_a1_dxko(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
 		{
 			Misc.ErrorRecord rec = new Misc.ErrorRecord();
-			Misc.Return_evlatra_svchk_ds_ncsz result = new Misc.Return_evlatra_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.evlatra_svchk_charset(i1, Misc.hu, A1Check.EVLATRA_SVCHK_A1_DBFE_LENGTH);
+			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.hu, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -4559,22 +4559,22 @@ namespace de.ralvavik.svcheck
 			{
 				result.m_iErrorCount = A1Check.a1_dxko(rec, result, barr1, i3, barr2, str);
 			}
-			catch (Misc.EvlatraMaxErrorException)
+			catch (Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
 			if (result.m_iErrorCount != 0)
 			{
-				result.m_strarrayDbfe = Misc.evlatra_svchk_write_error(rec, A1Error.ErrorMessages, A1Check.EVLATRA_SVCHK_A1_DBFE_LENGTH);
+				result.m_strarrayDbfe = Misc.pfd_svchk_write_error(rec, A1Error.ErrorMessages, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			}
 			return result;
 		}
 
-		public static Misc.Return_evlatra_svchk_ds_ncsz evlatra_svchk_a1_ncsx(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str, int i4)
+		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_a1_ncsx(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str, int i4)
 		{
 			Misc.ErrorRecord rec = new Misc.ErrorRecord();
-			Misc.Return_evlatra_svchk_ds_ncsz result = new Misc.Return_evlatra_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.evlatra_svchk_charset(i1, Misc.jq, A1Check.EVLATRA_SVCHK_A1_DBFE_LENGTH);
+			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.jq, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -4588,22 +4588,22 @@ namespace de.ralvavik.svcheck
 				// expected record count, and 0 means none is expected.
 				result.m_iErrorCount = A1Check.a1_ncsx(rec, result, barr1, barr2, i4);
 			}
-			catch (Misc.EvlatraMaxErrorException)
+			catch (Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
 			if (result.m_iErrorCount != 0)
 			{
-				result.m_strarrayDbfe = Misc.evlatra_svchk_write_error(rec, A1Error.ErrorMessages, A1Check.EVLATRA_SVCHK_A1_DBFE_LENGTH);
+				result.m_strarrayDbfe = Misc.pfd_svchk_write_error(rec, A1Error.ErrorMessages, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			}
 			return result;
 		}
 
-		public static Misc.Return_evlatra_svchk_ds_ncsz evlatra_svchk_a1_dxa1(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_a1_dxa1(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
 		{
 			Misc.ErrorRecord rec = new Misc.ErrorRecord();
-			Misc.Return_evlatra_svchk_ds_ncsz result = new Misc.Return_evlatra_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.evlatra_svchk_charset(i1, Misc.Dxa1Table, A1Check.EVLATRA_SVCHK_A1_DBFE_LENGTH);
+			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.Dxa1Table, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -4615,22 +4615,22 @@ namespace de.ralvavik.svcheck
 			{
 				result.m_iErrorCount = A1Check.a1_dxa1(rec, result, barr1, i3, barr2, str);
 			}
-			catch (Misc.EvlatraMaxErrorException)
+			catch (Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
 			if (result.m_iErrorCount != 0)
 			{
-				result.m_strarrayDbfe = Misc.evlatra_svchk_write_error(rec, A1Error.ErrorMessages, A1Check.EVLATRA_SVCHK_A1_DBFE_LENGTH);
+				result.m_strarrayDbfe = Misc.pfd_svchk_write_error(rec, A1Error.ErrorMessages, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			}
 			return result;
 		}
 
-		public static Misc.Return_evlatra_svchk_ds_ncsz evlatra_svchk_a1_dxav(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_a1_dxav(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
 		{
 			Misc.ErrorRecord rec = new Misc.ErrorRecord();
-			Misc.Return_evlatra_svchk_ds_ncsz result = new Misc.Return_evlatra_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.evlatra_svchk_charset(i1, Misc.DxavTable, A1Check.EVLATRA_SVCHK_A1_DBFE_LENGTH);
+			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.DxavTable, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -4642,22 +4642,22 @@ namespace de.ralvavik.svcheck
 			{
 				result.m_iErrorCount = A1Check.a1_dxav(rec, result, barr1, i3, barr2, str);
 			}
-			catch (Misc.EvlatraMaxErrorException)
+			catch (Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
 			if (result.m_iErrorCount != 0)
 			{
-				result.m_strarrayDbfe = Misc.evlatra_svchk_write_error(rec, A1Error.ErrorMessages, A1Check.EVLATRA_SVCHK_A1_DBFE_LENGTH);
+				result.m_strarrayDbfe = Misc.pfd_svchk_write_error(rec, A1Error.ErrorMessages, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			}
 			return result;
 		}
 
-		public static Misc.Return_evlatra_svchk_ds_ncsz evlatra_svchk_a1_dxab(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_a1_dxab(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
 		{
 			Misc.ErrorRecord rec = new Misc.ErrorRecord();
-			Misc.Return_evlatra_svchk_ds_ncsz result = new Misc.Return_evlatra_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.evlatra_svchk_charset(i1, Misc.DxabTable, A1Check.EVLATRA_SVCHK_A1_DBFE_LENGTH);
+			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.DxabTable, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -4669,22 +4669,22 @@ namespace de.ralvavik.svcheck
 			{
 				result.m_iErrorCount = A1Check.a1_dxab(rec, result, barr1, i3, barr2, str);
 			}
-			catch (Misc.EvlatraMaxErrorException)
+			catch (Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
 			if (result.m_iErrorCount != 0)
 			{
-				result.m_strarrayDbfe = Misc.evlatra_svchk_write_error(rec, A1Error.ErrorMessages, A1Check.EVLATRA_SVCHK_A1_DBFE_LENGTH);
+				result.m_strarrayDbfe = Misc.pfd_svchk_write_error(rec, A1Error.ErrorMessages, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			}
 			return result;
 		}
 
-		public static Misc.Return_evlatra_svchk_ds_ncsz evlatra_svchk_a1_dxaa(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_a1_dxaa(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
 		{
 			Misc.ErrorRecord rec = new Misc.ErrorRecord();
-			Misc.Return_evlatra_svchk_ds_ncsz result = new Misc.Return_evlatra_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.evlatra_svchk_charset(i1, Misc.DxaaTable, A1Check.EVLATRA_SVCHK_A1_DBFE_LENGTH);
+			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.DxaaTable, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -4696,13 +4696,13 @@ namespace de.ralvavik.svcheck
 			{
 				result.m_iErrorCount = A1Check.a1_dxaa(rec, result, barr1, i3, barr2, str);
 			}
-			catch (Misc.EvlatraMaxErrorException)
+			catch (Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
 			if (result.m_iErrorCount != 0)
 			{
-				result.m_strarrayDbfe = Misc.evlatra_svchk_write_error(rec, A1Error.ErrorMessages, A1Check.EVLATRA_SVCHK_A1_DBFE_LENGTH);
+				result.m_strarrayDbfe = Misc.pfd_svchk_write_error(rec, A1Error.ErrorMessages, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			}
 			return result;
 		}
@@ -4777,6 +4777,6 @@ namespace de.ralvavik.svcheck
 
 		public const int A1_DXAA_MIN_LENGTH = 1296;
 
-		public const int EVLATRA_SVCHK_A1_DBFE_LENGTH = 76;
+		public const int PFD_SVCHK_A1_DBFE_LENGTH = 76;
 	}
 }

@@ -4,7 +4,7 @@ namespace de.ralvavik.svcheck
 
 	public partial class AlgCheck : java.lang.Object
 	{
-		internal static int ValidateNameRecord(Misc.ErrorRecord state, byte[] data, int offset, int length, int variant, Misc.Return_evlatra_svchk_get_verarbdate dateInfo)
+		internal static int ValidateNameRecord(Misc.ErrorRecord state, byte[] data, int offset, int length, int variant, Misc.Return_pfd_svchk_get_verarbdate dateInfo)
 		{
 	
 			// byte verification 
@@ -18,12 +18,12 @@ namespace de.ralvavik.svcheck
 				{
 					if (length < ALG_DBNA_MIN_LENGTH)
 					{
-						return Misc.evlatra_svchk_add_error(state, 185);
+						return Misc.pfd_svchk_add_error(state, 185);
 					}
 				}
 				else
 				{
-					return Misc.evlatra_svchk_add_error(state, 185);
+					return Misc.pfd_svchk_add_error(state, 185);
 				}
 			}
 	
@@ -32,7 +32,7 @@ namespace de.ralvavik.svcheck
 			{
 				// A wrong 4-byte tag stops the check before any field is read, so only error 152
 				// is recorded.
-				return Misc.evlatra_svchk_add_error(state, 152);
+				return Misc.pfd_svchk_add_error(state, 152);
 			}
 	
 			int nacheinander = 0;
@@ -119,7 +119,7 @@ namespace de.ralvavik.svcheck
 				case 67:
 					// For these variants a surname shorter than 2 characters is an error only
 					// before 20140601, and it reuses number 154.
-					if (Misc.evlatra_svchk_string_length(data, offset, 30) < 2 && dateInfo.m_iVerarbDate < 20140601)
+					if (Misc.pfd_svchk_string_length(data, offset, 30) < 2 && dateInfo.m_iVerarbDate < 20140601)
 					{
 						ALG_ADD_ERROR(state, 154);
 					}
@@ -146,7 +146,7 @@ namespace de.ralvavik.svcheck
 			// remaining bytes padded to 30; otherwise it is read in place from data. The flag
 			// argument is true when the first name has the same 30 bytes as the surname just
 			// before it.
-			switch (Misc.evlatra_svchk_vona(temp != null ? temp : data, temp != null ? 0 : offset, 30, Misc.CompareBytes(data, offset - 30, temp != null ? temp : data, temp != null ? 0 : offset, 30) == 0, state.m_iCharset, dateInfo.m_iVerarbDate, 9))
+			switch (Misc.pfd_svchk_vona(temp != null ? temp : data, temp != null ? 0 : offset, 30, Misc.CompareBytes(data, offset - 30, temp != null ? temp : data, temp != null ? 0 : offset, 30) == 0, state.m_iCharset, dateInfo.m_iVerarbDate, 9))
 			{
 				case -1:
 					if (dateInfo.m_iVerarbDate < 20150101)
@@ -217,7 +217,7 @@ namespace de.ralvavik.svcheck
 				case 67:
 					// Unlike the surname, a first name shorter than 2 characters is flagged for
 					// these variants on every date, with the date-dependent 166/165 pair.
-					if (Misc.evlatra_svchk_string_length(data, offset, 30) < 2)
+					if (Misc.pfd_svchk_string_length(data, offset, 30) < 2)
 					{
 						if (dateInfo.m_iVerarbDate < 20150101)
 						{
@@ -242,7 +242,7 @@ namespace de.ralvavik.svcheck
 			{
 				temp = null;
 			}
-			switch (Misc.evlatra_svchk_vosa(temp != null ? temp : data, temp != null ? 0 : offset, 20, state.m_iCharset))
+			switch (Misc.pfd_svchk_vosa(temp != null ? temp : data, temp != null ? 0 : offset, 20, state.m_iCharset))
 			{
 				// Every negative result from 1 to 5 gives the same error 176, so the cause is not
 				// told apart.
@@ -289,7 +289,7 @@ namespace de.ralvavik.svcheck
 			{
 				temp = null;
 			}
-			switch (Misc.evlatra_svchk_titel(temp != null ? temp : data, temp != null ? 0 : offset, 20, state.m_iCharset))
+			switch (Misc.pfd_svchk_titel(temp != null ? temp : data, temp != null ? 0 : offset, 20, state.m_iCharset))
 			{
 				case -1:
 					ALG_ADD_ERROR(state, 178);
@@ -325,7 +325,7 @@ namespace de.ralvavik.svcheck
 			return state.m_iErrorCount;
 
 		}
-		internal static int alg_dban(Misc.ErrorRecord state, byte[] data, int offset, int length, int variant, Misc.Return_evlatra_svchk_get_verarbdate dateInfo)
+		internal static int alg_dban(Misc.ErrorRecord state, byte[] data, int offset, int length, int variant, Misc.Return_pfd_svchk_get_verarbdate dateInfo)
 		{
 			// byte verification 
 			if (length < ALG_DBAN_LENGTH)
@@ -336,19 +336,19 @@ namespace de.ralvavik.svcheck
 				{
 					if (length < 4)
 					{
-						return Misc.evlatra_svchk_add_error(state, 222);
+						return Misc.pfd_svchk_add_error(state, 222);
 					}
 				}
 				else
 				{
-					return Misc.evlatra_svchk_add_error(state, 222);
+					return Misc.pfd_svchk_add_error(state, 222);
 				}
 			}
 	
 			// verify algorithm 
 			if (Misc.CompareBytes(data, offset, Misc.RecordTagDz, 0, 4) != 0)
 			{
-				return Misc.evlatra_svchk_add_error(state, 186);
+				return Misc.pfd_svchk_add_error(state, 186);
 			}
 	
 			// set starting values 
@@ -370,7 +370,7 @@ namespace de.ralvavik.svcheck
 			// it later, after offset has moved past this field.
 			byte[] ldkz = Misc.CopySegment(temp != null ? temp : data, temp != null ? 0 : offset, sschl, sschl);
 			
-			Misc.Return_evlatra_svchk_ldkz io = Misc.LookupKennzeichen(temp != null ? temp : data, temp != null ? 0 : offset, sschl, dateInfo.m_iVerarbDate);
+			Misc.Return_pfd_svchk_ldkz io = Misc.LookupKennzeichen(temp != null ? temp : data, temp != null ? 0 : offset, sschl, dateInfo.m_iVerarbDate);
 			
 			// -2 means the country code was not found (error 187). The extra checks for listed
 			// prefixes run only when it was found, and the SudTable prefix is checked only from
@@ -529,7 +529,7 @@ namespace de.ralvavik.svcheck
 			{
 				temp = null;
 			}
-			switch (Misc.evlatra_svchk_str(temp != null ? temp : data, temp != null ? 0 : offset, 33, io.m_iAddressType, state.m_iCharset, dateInfo.m_iVerarbDate))
+			switch (Misc.pfd_svchk_str(temp != null ? temp : data, temp != null ? 0 : offset, 33, io.m_iAddressType, state.m_iCharset, dateInfo.m_iVerarbDate))
 			{
 				case -1:
 					ALG_ADD_ERROR(state, 206);
@@ -584,7 +584,7 @@ namespace de.ralvavik.svcheck
 			{
 				temp = null;
 			}
-			switch (Misc.evlatra_svchk_hausnr(temp != null ? temp : data, temp != null ? 0 : offset, 9, state.m_iCharset))
+			switch (Misc.pfd_svchk_hausnr(temp != null ? temp : data, temp != null ? 0 : offset, 9, state.m_iCharset))
 			{
 				case -1:
 				{
@@ -664,7 +664,7 @@ namespace de.ralvavik.svcheck
 		/// before it, then two 60-byte, two 25-byte and two 70-byte contact fields. Error numbers
 		/// are 223 to 265.
 		/// </summary>
-		internal static int alg_dbag(Misc.ErrorRecord state, byte[] data, int offset, int length, int variant, Misc.Return_evlatra_svchk_get_verarbdate dateInfo)
+		internal static int alg_dbag(Misc.ErrorRecord state, byte[] data, int offset, int length, int variant, Misc.Return_pfd_svchk_get_verarbdate dateInfo)
 		{
 			// byte verification 
 			if (length < ALG_DBAG_LENGTH)
@@ -673,19 +673,19 @@ namespace de.ralvavik.svcheck
 				{
 					if (length < 4)
 					{
-						return Misc.evlatra_svchk_add_error(state, 265);
+						return Misc.pfd_svchk_add_error(state, 265);
 					}
 				}
 				else
 				{
-					return Misc.evlatra_svchk_add_error(state, 265);
+					return Misc.pfd_svchk_add_error(state, 265);
 				}
 			}
 	
 			// verify algorithm 
 			if (Misc.CompareBytes(data, offset, Misc.dq, 0, 4) != 0)
 			{
-				return Misc.evlatra_svchk_add_error(state, 223);
+				return Misc.pfd_svchk_add_error(state, 223);
 			}
 	
 			// set starting values 
@@ -703,7 +703,7 @@ namespace de.ralvavik.svcheck
 				temp = null;
 			}
 			// versicherter name
-			if (Misc.evlatra_svchk_is_empty(temp != null ? temp : data, temp != null ? 0 : offset, 30))
+			if (Misc.pfd_svchk_is_empty(temp != null ? temp : data, temp != null ? 0 : offset, 30))
 			{
 				ALG_ADD_ERROR(state, 224);
 			}
@@ -729,7 +729,7 @@ namespace de.ralvavik.svcheck
 			int sschl = 3;
 			byte[] ldkz = Misc.CopySegment(temp != null ? temp : data, temp != null ? 0 : offset, sschl, sschl);
 			
-			Misc.Return_evlatra_svchk_ldkz io = Misc.LookupKennzeichen(temp != null ? temp : data, temp != null ? 0 : offset, sschl, dateInfo.m_iVerarbDate);
+			Misc.Return_pfd_svchk_ldkz io = Misc.LookupKennzeichen(temp != null ? temp : data, temp != null ? 0 : offset, sschl, dateInfo.m_iVerarbDate);
 			
 			if (io.m_iReturn != -2)
 			{
@@ -840,7 +840,7 @@ namespace de.ralvavik.svcheck
 			{
 				temp = null;
 			}
-			switch (Misc.evlatra_svchk_str(temp != null ? temp : data, temp != null ? 0 : offset, 33, io.m_iAddressType, state.m_iCharset, dateInfo.m_iVerarbDate))
+			switch (Misc.pfd_svchk_str(temp != null ? temp : data, temp != null ? 0 : offset, 33, io.m_iAddressType, state.m_iCharset, dateInfo.m_iVerarbDate))
 			{
 				case -3:
 				case -1:
@@ -892,7 +892,7 @@ namespace de.ralvavik.svcheck
 			{
 				temp = null;
 			}
-			switch (Misc.evlatra_svchk_hausnr(temp != null ? temp : data, temp != null ? 0 : offset, 9, state.m_iCharset))
+			switch (Misc.pfd_svchk_hausnr(temp != null ? temp : data, temp != null ? 0 : offset, 9, state.m_iCharset))
 			{
 				case -1:
 				{
@@ -976,7 +976,7 @@ namespace de.ralvavik.svcheck
 			// and tenind do the same for the two 25-byte fields. The pairing rules below depend on
 			// these flags.
 			int teind;
-			if (Misc.evlatra_svchk_is_empty(temp != null ? temp : data, temp != null ? 0 : offset, 60))
+			if (Misc.pfd_svchk_is_empty(temp != null ? temp : data, temp != null ? 0 : offset, 60))
 			{
 				teind = 1;
 			}
@@ -997,7 +997,7 @@ namespace de.ralvavik.svcheck
 				temp = null;
 			}
 			int teind02;
-			if (Misc.evlatra_svchk_is_empty(temp != null ? temp : data, temp != null ? 0 : offset, 60))
+			if (Misc.pfd_svchk_is_empty(temp != null ? temp : data, temp != null ? 0 : offset, 60))
 			{
 				teind02 = 1;
 			}
@@ -1031,7 +1031,7 @@ namespace de.ralvavik.svcheck
 				temp = null;
 			}
 			int telind;
-			if (Misc.evlatra_svchk_is_empty(temp != null ? temp : data, temp != null ? 0 : offset, 25))
+			if (Misc.pfd_svchk_is_empty(temp != null ? temp : data, temp != null ? 0 : offset, 25))
 			{
 				telind = 1;
 			}
@@ -1062,7 +1062,7 @@ namespace de.ralvavik.svcheck
 				temp = null;
 			}
 			int tenind;
-			if (Misc.evlatra_svchk_is_empty(temp != null ? temp : data, temp != null ? 0 : offset, 25))
+			if (Misc.pfd_svchk_is_empty(temp != null ? temp : data, temp != null ? 0 : offset, 25))
 			{
 				tenind = 1;
 			}
@@ -1099,7 +1099,7 @@ namespace de.ralvavik.svcheck
 			{
 				temp = null;
 			}
-			switch (Misc.evlatra_svchk_email(temp != null ? temp : data, temp != null ? 0 : offset, 70, state.m_iCharset))
+			switch (Misc.pfd_svchk_email(temp != null ? temp : data, temp != null ? 0 : offset, 70, state.m_iCharset))
 			{
 				// -1 adds no error here, while 0 means the mail field passed its own check. From
 				// 20150101 on, a 0 result with an empty matching 60-byte field gives error 262.
@@ -1145,7 +1145,7 @@ namespace de.ralvavik.svcheck
 			{
 				temp = null;
 			}
-			switch (Misc.evlatra_svchk_email(temp != null ? temp : data, temp != null ? 0 : offset, 70, state.m_iCharset))
+			switch (Misc.pfd_svchk_email(temp != null ? temp : data, temp != null ? 0 : offset, 70, state.m_iCharset))
 			{
 				case -1:
 				{

@@ -12,9 +12,9 @@ namespace de.ralvavik.svcheck
     /// short block or a wrong marker returns early.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-		internal static AlgCheck.evlatra_svchk_dbez_return alg_dbez(Misc.ErrorRecord errors, byte[] data, int pos, int length, int unused, int azaegrIndex, int azduwoechIndex, int atduwoeIndex, Misc.Return_evlatra_svchk_get_verarbdate processingDate, int version)
+		internal static AlgCheck.pfd_svchk_dbez_return alg_dbez(Misc.ErrorRecord errors, byte[] data, int pos, int length, int unused, int azaegrIndex, int azduwoechIndex, int atduwoeIndex, Misc.Return_pfd_svchk_get_verarbdate processingDate, int version)
 		{
-			AlgCheck.evlatra_svchk_dbez_return returnValue = new AlgCheck.evlatra_svchk_dbez_return();
+			AlgCheck.pfd_svchk_dbez_return returnValue = new AlgCheck.pfd_svchk_dbez_return();
 			// The minimum length is 23 before 20150101 and 25 from then on, because the last field
 			// grows from 1 to 3 bytes. Checking it here keeps every later fixed-offset read inside
 			// the block.
@@ -22,25 +22,25 @@ namespace de.ralvavik.svcheck
 			{
 				if (length < 23)
 				{
-					returnValue.m_iErrorCount = Misc.evlatra_svchk_add_error(errors, 434);
+					returnValue.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 434);
 					return returnValue;
 				}
 			}
 			else if (length < 25)
 			{
-				returnValue.m_iErrorCount = Misc.evlatra_svchk_add_error(errors, 434);
+				returnValue.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 434);
 				return returnValue;
 			}
 			// A marker mismatch returns at once, since the offsets that follow only hold for this
 			// block kind.
 			if (Misc.CompareBytes(data, pos, Misc.ep, 0, 4) != 0)
 			{
-				returnValue.m_iErrorCount = Misc.evlatra_svchk_add_error(errors, 419);
+				returnValue.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 419);
 				return returnValue;
 			}
 			pos += 4;
 			int number;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 4))
+			if (!Misc.pfd_svchk_is_num(data, pos, 4))
 			{
 				// -1 marks the number as unusable so the date check further down treats it like a
 				// non-positive number.
@@ -49,7 +49,7 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				number = Misc.evlatra_svchk_get_int(data, pos, 4);
+				number = Misc.pfd_svchk_get_int(data, pos, 4);
 				if (number <= 0)
 				{
 					ALG_ADD_ERROR(errors, 420);
@@ -57,7 +57,7 @@ namespace de.ralvavik.svcheck
 			}
 			pos += 4;
 			int azaegr;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+			if (!Misc.pfd_svchk_is_num(data, pos, 2))
 			{
 				// -1 keeps azaegr from reading as zero, so an unparsable count neither sets the
 				// empty marker nor counts as "no count" in the date check.
@@ -73,7 +73,7 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				azaegr = Misc.evlatra_svchk_get_int(data, pos, 2);
+				azaegr = Misc.pfd_svchk_get_int(data, pos, 2);
 				// Zero passes every range check and means the count is absent. The allowed range
 				// is 1..9 before 20150101, 1..11 after that for version below 3, and 1..12 for
 				// version 3 and up.
@@ -108,7 +108,7 @@ namespace de.ralvavik.svcheck
 			}
 			pos += 2;
 			int date;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+			if (!Misc.pfd_svchk_is_num(data, pos, 8))
 			{
 				ALG_ADD_ERROR(errors, 422);
 			}
@@ -116,7 +116,7 @@ namespace de.ralvavik.svcheck
 			{
 				// A result of -1 means an invalid date and 0 means an all-zero (empty) date. Any
 				// other value is a real date.
-				date = Misc.evlatra_svchk_get_date2(data, pos, 1);
+				date = Misc.pfd_svchk_get_date2(data, pos, 1);
 				if (date == -1)
 				{
 					if (processingDate.m_iVerarbDate < 20150101)
@@ -143,7 +143,7 @@ namespace de.ralvavik.svcheck
 			}
 			pos += 8;
 			int azduwoech;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 4))
+			if (!Misc.pfd_svchk_is_num(data, pos, 4))
 			{
 				azduwoech = -1;
 				if (processingDate.m_iVerarbDate < 20150101)
@@ -157,7 +157,7 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				azduwoech = Misc.evlatra_svchk_get_int(data, pos, 4);
+				azduwoech = Misc.pfd_svchk_get_int(data, pos, 4);
 				// Before 20150101 the value must be positive. From then on zero is allowed and
 				// only a negative value is rejected.
 				if (processingDate.m_iVerarbDate < 20150101)
@@ -183,7 +183,7 @@ namespace de.ralvavik.svcheck
 			pos += 4;
 			if (processingDate.m_iVerarbDate < 20150101)
 			{
-				if (!Misc.evlatra_svchk_is_num(data, pos, 1))
+				if (!Misc.pfd_svchk_is_num(data, pos, 1))
 				{
 					ALG_ADD_ERROR(errors, 426);
 				}
@@ -195,14 +195,14 @@ namespace de.ralvavik.svcheck
 			else
 			{
 				int atduwoe;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 3))
+				if (!Misc.pfd_svchk_is_num(data, pos, 3))
 				{
 					atduwoe = -1;
 					ALG_ADD_ERROR(errors, 432);
 				}
 				else
 				{
-					atduwoe = Misc.evlatra_svchk_get_int(data, pos, 3);
+					atduwoe = Misc.pfd_svchk_get_int(data, pos, 3);
 					// Accepted range is 0..700. The negative branch guards the result of get_int,
 					// because is_num has already passed.
 					if (atduwoe > 700)
@@ -230,33 +230,33 @@ namespace de.ralvavik.svcheck
     /// result fields stay at -1.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-		internal static AlgCheck.evlatra_svchk_dbee_return alg_dbee(Misc.ErrorRecord errors, byte[] data, int pos, int length, int unused, int referenceDate, Misc.Return_evlatra_svchk_get_verarbdate processingDate)
+		internal static AlgCheck.pfd_svchk_dbee_return alg_dbee(Misc.ErrorRecord errors, byte[] data, int pos, int length, int unused, int referenceDate, Misc.Return_pfd_svchk_get_verarbdate processingDate)
 		{
-			AlgCheck.evlatra_svchk_dbee_return returnValue = new AlgCheck.evlatra_svchk_dbee_return();
+			AlgCheck.pfd_svchk_dbee_return returnValue = new AlgCheck.pfd_svchk_dbee_return();
 			returnValue.m_iMeldemonatBeginn = -1;
 			returnValue.m_iMeldemonatEnde = -1;
 			returnValue.m_iSTBREGLFEmpty = -1;
 			returnValue.m_iSTBREGSOEmpty = -1;
 			if (length < 71)
 			{
-				returnValue.m_iErrorCount = Misc.evlatra_svchk_add_error(errors, 452);
+				returnValue.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 452);
 				return returnValue;
 			}
 			if (Misc.CompareBytes(data, pos, Misc.el, 0, 4) != 0)
 			{
-				returnValue.m_iErrorCount = Misc.evlatra_svchk_add_error(errors, 435);
+				returnValue.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 435);
 				return returnValue;
 			}
 			pos += 4;
 			int beginDate;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+			if (!Misc.pfd_svchk_is_num(data, pos, 8))
 			{
 				beginDate = -1;
 				ALG_ADD_ERROR(errors, 443);
 			}
 			else
 			{
-				beginDate = Misc.evlatra_svchk_get_date(data, pos, 1);
+				beginDate = Misc.pfd_svchk_get_date(data, pos, 1);
 				if (beginDate == -1)
 				{
 					ALG_ADD_ERROR(errors, 443);
@@ -274,14 +274,14 @@ namespace de.ralvavik.svcheck
 			}
 			pos += 8;
 			int endDate;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+			if (!Misc.pfd_svchk_is_num(data, pos, 8))
 			{
 				endDate = -1;
 				ALG_ADD_ERROR(errors, 447);
 			}
 			else
 			{
-				endDate = Misc.evlatra_svchk_get_date(data, pos, 1);
+				endDate = Misc.pfd_svchk_get_date(data, pos, 1);
 				if (endDate == -1)
 				{
 					ALG_ADD_ERROR(errors, 447);
@@ -308,7 +308,7 @@ namespace de.ralvavik.svcheck
 								ALG_ADD_ERROR(errors, 446);
 							}
 						}
-						else if (processingDate.m_iVerarbDate >= 20150101 && endDate > Misc.evlatra_svchk_add_1month(beginDate))
+						else if (processingDate.m_iVerarbDate >= 20150101 && endDate > Misc.pfd_svchk_add_1month(beginDate))
 						{
 							ALG_ADD_ERROR(errors, 450);
 						}
@@ -320,14 +320,14 @@ namespace de.ralvavik.svcheck
 			{
 				// This segment is checked only before 20150101, but the 9 bytes are skipped in
 				// every case so the later offsets stay fixed.
-				int ttscResult = Misc.evlatra_svchk_ttsc_anl5(data, pos, beginDate, endDate, 30, 101);
+				int ttscResult = Misc.pfd_svchk_ttsc_anl5(data, pos, beginDate, endDate, 30, 101);
 				if (ttscResult != 0 && ttscResult != 1)
 				{
 					ALG_ADD_ERROR(errors, 436);
 				}
 			}
 			pos += 9;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 10))
+			if (!Misc.pfd_svchk_is_num(data, pos, 10))
 			{
 				ALG_ADD_ERROR(errors, 440);
 			}
@@ -336,7 +336,7 @@ namespace de.ralvavik.svcheck
 				returnValue.m_iSTBREGLFEmpty = 1;
 			}
 			pos += 10;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 10))
+			if (!Misc.pfd_svchk_is_num(data, pos, 10))
 			{
 				ALG_ADD_ERROR(errors, 441);
 			}
@@ -350,21 +350,21 @@ namespace de.ralvavik.svcheck
 			{
 				pos += 10;
 				int kind;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+				if (!Misc.pfd_svchk_is_num(data, pos, 2))
 				{
 					kind = -1;
 					ALG_ADD_ERROR(errors, 442);
 				}
 				else
 				{
-					kind = Misc.evlatra_svchk_get_int(data, pos, 2);
+					kind = Misc.pfd_svchk_get_int(data, pos, 2);
 					if (kind < 0 || kind > 2)
 					{
 						ALG_ADD_ERROR(errors, 442);
 					}
 				}
 				pos += 2;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 10))
+				if (!Misc.pfd_svchk_is_num(data, pos, 10))
 				{
 					ALG_ADD_ERROR(errors, 437);
 				}
@@ -376,7 +376,7 @@ namespace de.ralvavik.svcheck
 					}
 				}
 				pos += 10;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 10))
+				if (!Misc.pfd_svchk_is_num(data, pos, 10))
 				{
 					ALG_ADD_ERROR(errors, 439);
 				}
@@ -390,7 +390,7 @@ namespace de.ralvavik.svcheck
     /// return value is the total error count.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int alg_dbku(Misc.ErrorRecord errors, byte[] data, int pos, int length, int unused, AlgCheck.evlatra_svchk_dbke dbke, int mode, Misc.Return_evlatra_svchk_get_verarbdate processingDate, int version)
+		internal static int alg_dbku(Misc.ErrorRecord errors, byte[] data, int pos, int length, int unused, AlgCheck.pfd_svchk_dbke dbke, int mode, Misc.Return_pfd_svchk_get_verarbdate processingDate, int version)
 		{
 			// This first length check repeats the version-independent minimum, and the next one
 			// tightens it to 103 for version 3 and up, whose layout adds a 2-digit field.
@@ -398,45 +398,45 @@ namespace de.ralvavik.svcheck
 			{
 				if (length < 62)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 523);
+					return Misc.pfd_svchk_add_error(errors, 523);
 				}
 			}
 			else if (length < 101)
 			{
-				return Misc.evlatra_svchk_add_error(errors, 523);
+				return Misc.pfd_svchk_add_error(errors, 523);
 			}
 			if (processingDate.m_iVerarbDate < 20150101)
 			{
 				if (length < 62)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 523);
+					return Misc.pfd_svchk_add_error(errors, 523);
 				}
 			}
 			else if (version < 3)
 			{
 				if (length < 101)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 523);
+					return Misc.pfd_svchk_add_error(errors, 523);
 				}
 			}
 			else if (length < 103)
 			{
-				return Misc.evlatra_svchk_add_error(errors, 523);
+				return Misc.pfd_svchk_add_error(errors, 523);
 			}
 			if (Misc.CompareBytes(data, pos, Misc.fg, 0, 4) != 0)
 			{
-				return Misc.evlatra_svchk_add_error(errors, 472);
+				return Misc.pfd_svchk_add_error(errors, 472);
 			}
 			pos += 4;
 			// These dates are read without a digit check, so get_date2 alone decides whether they
 			// are valid (-1) or empty (0).
-			int beginDate = Misc.evlatra_svchk_get_date2(data, pos, 1);
+			int beginDate = Misc.pfd_svchk_get_date2(data, pos, 1);
 			if (beginDate == -1)
 			{
 				ALG_ADD_ERROR(errors, 477);
 			}
 			pos += 8;
-			int endDate = Misc.evlatra_svchk_get_date(data, pos, 1);
+			int endDate = Misc.pfd_svchk_get_date(data, pos, 1);
 			if (endDate == -1)
 			{
 				ALG_ADD_ERROR(errors, 479);
@@ -465,13 +465,13 @@ namespace de.ralvavik.svcheck
 			int statusDate;
 			if (processingDate.m_iVerarbDate >= 20150101)
 			{
-				if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+				if (!Misc.pfd_svchk_is_num(data, pos, 8))
 				{
 					ALG_ADD_ERROR(errors, 475);
 				}
 				else
 				{
-					statusDate = Misc.evlatra_svchk_get_date2(data, pos, 1);
+					statusDate = Misc.pfd_svchk_get_date2(data, pos, 1);
 					if (statusDate == -1)
 					{
 						ALG_ADD_ERROR(errors, 475);
@@ -505,7 +505,7 @@ namespace de.ralvavik.svcheck
 				secondFlag = -1;
 			}
 			pos++;
-			int checkDate = Misc.evlatra_svchk_get_date2(data, pos, 1);
+			int checkDate = Misc.pfd_svchk_get_date2(data, pos, 1);
 			if (checkDate == -1)
 			{
 				ALG_ADD_ERROR(errors, 481);
@@ -532,13 +532,13 @@ namespace de.ralvavik.svcheck
 			int extraDate = -1;
 			if (processingDate.m_iVerarbDate >= 20150101)
 			{
-				if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+				if (!Misc.pfd_svchk_is_num(data, pos, 8))
 				{
 					ALG_ADD_ERROR(errors, 483);
 				}
 				else
 				{
-					extraDate = Misc.evlatra_svchk_get_date2(data, pos, 1);
+					extraDate = Misc.pfd_svchk_get_date2(data, pos, 1);
 					if (extraDate == -1)
 					{
 						ALG_ADD_ERROR(errors, 483);
@@ -643,13 +643,13 @@ namespace de.ralvavik.svcheck
 			}
 			pos++;
 			int code = -1;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+			if (!Misc.pfd_svchk_is_num(data, pos, 2))
 			{
 				ALG_ADD_ERROR(errors, 496);
 			}
 			else
 			{
-				code = Misc.evlatra_svchk_get_int(data, pos, 2);
+				code = Misc.pfd_svchk_get_int(data, pos, 2);
 				if (code < 0 || code > 4)
 				{
 					code = -1;
@@ -676,7 +676,7 @@ namespace de.ralvavik.svcheck
 				ALG_ADD_ERROR(errors, 498);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_is_num(data, pos, 10))
+			if (Misc.pfd_svchk_is_num(data, pos, 10))
 			{
 				if (Misc.CompareBytes(data, pos, Misc.ar, 0, 10) == 0)
 				{
@@ -697,11 +697,11 @@ namespace de.ralvavik.svcheck
 			pos += 10;
 			if (version >= 3)
 			{
-				if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+				if (!Misc.pfd_svchk_is_num(data, pos, 2))
 				{
 					ALG_ADD_ERROR(errors, 495);
 				}
-				else if (Misc.evlatra_svchk_get_int(data, pos, 2) == 0 && fourthFlag == 1)
+				else if (Misc.pfd_svchk_get_int(data, pos, 2) == 0 && fourthFlag == 1)
 				{
 					ALG_ADD_ERROR(errors, 499);
 				}
@@ -728,7 +728,7 @@ namespace de.ralvavik.svcheck
 			pos++;
 			// checkDate is reused here for a later field, so its earlier value is lost from this
 			// point on.
-			checkDate = Misc.evlatra_svchk_get_date2(data, pos, 1);
+			checkDate = Misc.pfd_svchk_get_date2(data, pos, 1);
 			if (checkDate == -1)
 			{
 				ALG_ADD_ERROR(errors, 506);
@@ -779,11 +779,11 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 3))
+			if (!Misc.pfd_svchk_is_num(data, pos, 3))
 			{
 				ALG_ADD_ERROR(errors, 512);
 			}
-			else if (sixthFlag == 1 && Misc.evlatra_svchk_get_int(data, pos, 3) <= 0)
+			else if (sixthFlag == 1 && Misc.pfd_svchk_get_int(data, pos, 3) <= 0)
 			{
 				ALG_ADD_ERROR(errors, 512);
 			}
@@ -792,13 +792,13 @@ namespace de.ralvavik.svcheck
 			// older layout has a single digit '0'..'3' at this position.
 			if (processingDate.m_iVerarbDate >= 20150101)
 			{
-				if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+				if (!Misc.pfd_svchk_is_num(data, pos, 8))
 				{
 					ALG_ADD_ERROR(errors, 507);
 				}
 				else
 				{
-					checkDate = Misc.evlatra_svchk_get_date2(data, pos, 1);
+					checkDate = Misc.pfd_svchk_get_date2(data, pos, 1);
 					if (checkDate == -1)
 					{
 						ALG_ADD_ERROR(errors, 507);
@@ -816,7 +816,7 @@ namespace de.ralvavik.svcheck
 					}
 				}
 				pos += 8;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 10))
+				if (!Misc.pfd_svchk_is_num(data, pos, 10))
 				{
 					ALG_ADD_ERROR(errors, 516);
 				}
@@ -831,14 +831,14 @@ namespace de.ralvavik.svcheck
 				}
 				pos++;
 				int amount;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 3))
+				if (!Misc.pfd_svchk_is_num(data, pos, 3))
 				{
 					amount = -1;
 					ALG_ADD_ERROR(errors, 517);
 				}
 				else
 				{
-					amount = Misc.evlatra_svchk_get_int(data, pos, 3);
+					amount = Misc.pfd_svchk_get_int(data, pos, 3);
 					if (amount < 0)
 					{
 						amount = -1;

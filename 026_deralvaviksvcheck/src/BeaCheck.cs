@@ -6,7 +6,7 @@ namespace de.ralvavik.svcheck {
  /// <summary>
  /// Each public entry point checks the charset first, then validates one record type. A charset
  /// failure returns 1 with its own error text. When the error limit is hit, the
- /// EvlatraMaxErrorException from the error collector is caught and turned into the count 9.
+ /// PfdMaxErrorException from the error collector is caught and turned into the count 9.
  /// </summary>
  public  class BeaCheck : java.lang.Object
   {
@@ -24,18 +24,18 @@ namespace de.ralvavik.svcheck {
     public const int BEA_DBBF_BLOCK_LENGTH = 72;
 
     public const int BEA_DBFE_MIN_LENGTH = 11;
-    public const int EVLATRA_SVCHK_BEA_DBFE_LENGTH = 76;
-    public const int EVLATRA_SVCHK_BEA_DSKO_FEKZ_POS = 62;
-    public const int EVLATRA_SVCHK_BEA_DSKO_FEAN_POS = 63;
-    public const int EVLATRA_SVCHK_BEA_DSBE_FEKZ_POS = 64;
-    public const int EVLATRA_SVCHK_BEA_DSBE_FEAN_POS = 65;
+    public const int PFD_SVCHK_BEA_DBFE_LENGTH = 76;
+    public const int PFD_SVCHK_BEA_DSKO_FEKZ_POS = 62;
+    public const int PFD_SVCHK_BEA_DSKO_FEAN_POS = 63;
+    public const int PFD_SVCHK_BEA_DSBE_FEKZ_POS = 64;
+    public const int PFD_SVCHK_BEA_DSBE_FEAN_POS = 65;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static Misc.Return_evlatra_svchk_vosz evlatra_svchk_bea_vosz(int i1, int i2, byte[] barr, string str)
+    public static Misc.Return_pfd_svchk_vosz pfd_svchk_bea_vosz(int i1, int i2, byte[] barr, string str)
     {
-      Misc.Return_evlatra_svchk_vosz @return = new Misc.Return_evlatra_svchk_vosz();
+      Misc.Return_pfd_svchk_vosz @return = new Misc.Return_pfd_svchk_vosz();
       Misc.ErrorRecord record = new Misc.ErrorRecord();
-      @return.m_strarrayDbfe = Misc.evlatra_svchk_charset(i1, Misc.VoszTable, EVLATRA_SVCHK_BEA_DBFE_LENGTH);
+      @return.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.VoszTable, PFD_SVCHK_BEA_DBFE_LENGTH);
       if (@return.m_strarrayDbfe != null)
       {
         @return.m_iErrorCount = 1;
@@ -47,7 +47,7 @@ namespace de.ralvavik.svcheck {
       {
         @return.m_iErrorCount = bea_vosz(record, @return, barr, str);
       }
-      catch (Misc.EvlatraMaxErrorException)
+      catch (Misc.PfdMaxErrorException)
       {
         // Nine is the code for "too many errors". Callers and the sub-block checks treat a return
         // of 9 as a signal to stop.
@@ -55,17 +55,17 @@ namespace de.ralvavik.svcheck {
       }
       if (@return.m_iErrorCount != 0)
       {
-        @return.m_strarrayDbfe = Misc.evlatra_svchk_write_error(record, BeaError.ErrorMessageTable, EVLATRA_SVCHK_BEA_DBFE_LENGTH);
+        @return.m_strarrayDbfe = Misc.pfd_svchk_write_error(record, BeaError.ErrorMessageTable, PFD_SVCHK_BEA_DBFE_LENGTH);
       }
       return @return;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static Misc.Return_evlatra_svchk_ds_ncsz evlatra_svchk_bea_ncsz(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str, int i4)
+    public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_bea_ncsz(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str, int i4)
     {
-      Misc.Return_evlatra_svchk_ds_ncsz @return = new Misc.Return_evlatra_svchk_ds_ncsz();
+      Misc.Return_pfd_svchk_ds_ncsz @return = new Misc.Return_pfd_svchk_ds_ncsz();
       Misc.ErrorRecord record = new Misc.ErrorRecord();
-      @return.m_strarrayDbfe = Misc.evlatra_svchk_charset(i1, Misc.jq, EVLATRA_SVCHK_BEA_DBFE_LENGTH);
+      @return.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.jq, PFD_SVCHK_BEA_DBFE_LENGTH);
       if (@return.m_strarrayDbfe != null)
       {
         @return.m_iErrorCount = 1;
@@ -77,23 +77,23 @@ namespace de.ralvavik.svcheck {
       {
         @return.m_iErrorCount = bea_ncsz(record, @return, barr1, barr2, i4);
       }
-      catch (Misc.EvlatraMaxErrorException)
+      catch (Misc.PfdMaxErrorException)
       {
         @return.m_iErrorCount = 9;
       }
       if (@return.m_iErrorCount != 0)
       {
-        @return.m_strarrayDbfe = Misc.evlatra_svchk_write_error(record, BeaError.ErrorMessageTable, EVLATRA_SVCHK_BEA_DBFE_LENGTH);
+        @return.m_strarrayDbfe = Misc.pfd_svchk_write_error(record, BeaError.ErrorMessageTable, PFD_SVCHK_BEA_DBFE_LENGTH);
       }
       return @return;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static Misc.Return_evlatra_svchk_ds_ncsz evlatra_svchk_bea_dsko(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+    public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_bea_dsko(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
     {
       Misc.ErrorRecord record = new Misc.ErrorRecord();
-      Misc.Return_evlatra_svchk_ds_ncsz @return = new Misc.Return_evlatra_svchk_ds_ncsz();
-      @return.m_strarrayDbfe = Misc.evlatra_svchk_charset(i1, Misc.hu, EVLATRA_SVCHK_BEA_DBFE_LENGTH);
+      Misc.Return_pfd_svchk_ds_ncsz @return = new Misc.Return_pfd_svchk_ds_ncsz();
+      @return.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.hu, PFD_SVCHK_BEA_DBFE_LENGTH);
       if (@return.m_strarrayDbfe != null)
       {
         @return.m_iErrorCount = 1;
@@ -105,23 +105,23 @@ namespace de.ralvavik.svcheck {
       {
         @return.m_iErrorCount = bea_dsko(record, @return, barr1, i3, barr2, str);
       }
-      catch (Misc.EvlatraMaxErrorException)
+      catch (Misc.PfdMaxErrorException)
       {
         @return.m_iErrorCount = 9;
       }
       if (@return.m_iErrorCount != 0)
       {
-        @return.m_strarrayDbfe = Misc.evlatra_svchk_write_error(record, BeaError.ErrorMessageTable, EVLATRA_SVCHK_BEA_DBFE_LENGTH);
+        @return.m_strarrayDbfe = Misc.pfd_svchk_write_error(record, BeaError.ErrorMessageTable, PFD_SVCHK_BEA_DBFE_LENGTH);
       }
       return @return;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static Misc.Return_evlatra_svchk_ds_ncsz evlatra_svchk_bea_dsbe(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+    public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_bea_dsbe(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
     {
       Misc.ErrorRecord record = new Misc.ErrorRecord();
-      Misc.Return_evlatra_svchk_ds_ncsz @return = new Misc.Return_evlatra_svchk_ds_ncsz();
-      @return.m_strarrayDbfe = Misc.evlatra_svchk_charset(i1, Misc.hm, EVLATRA_SVCHK_BEA_DBFE_LENGTH);
+      Misc.Return_pfd_svchk_ds_ncsz @return = new Misc.Return_pfd_svchk_ds_ncsz();
+      @return.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.hm, PFD_SVCHK_BEA_DBFE_LENGTH);
       if (@return.m_strarrayDbfe != null)
       {
         @return.m_iErrorCount = 1;
@@ -133,13 +133,13 @@ namespace de.ralvavik.svcheck {
       {
         @return.m_iErrorCount = bea_dsbe(record, @return, barr1, i3, barr2, str);
       }
-      catch (Misc.EvlatraMaxErrorException)
+      catch (Misc.PfdMaxErrorException)
       {
         @return.m_iErrorCount = 9;
       }
       if (@return.m_iErrorCount != 0)
       {
-        @return.m_strarrayDbfe = Misc.evlatra_svchk_write_error(record, BeaError.ErrorMessageTable, EVLATRA_SVCHK_BEA_DBFE_LENGTH);
+        @return.m_strarrayDbfe = Misc.pfd_svchk_write_error(record, BeaError.ErrorMessageTable, PFD_SVCHK_BEA_DBFE_LENGTH);
       }
       return @return;
     }
@@ -147,15 +147,15 @@ namespace de.ralvavik.svcheck {
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void BEA_ADD_ERROR(Misc.ErrorRecord record, int errorCode)
     {
-      Misc.evlatra_svchk_add_error(record, errorCode);
+      Misc.pfd_svchk_add_error(record, errorCode);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static int bea_vosz(Misc.ErrorRecord record, Misc.Return_evlatra_svchk_vosz result, byte[] data, string fileTime)
+    internal static int bea_vosz(Misc.ErrorRecord record, Misc.Return_pfd_svchk_vosz result, byte[] data, string fileTime)
     {
       // The procedure code is reset first, so an early length failure leaves it at 0.
       result.m_iVFMM = 0;
-      Misc.Return_evlatra_svchk_get_verarbdate return_VarbDate = Misc.evlatra_svchk_get_verarbdate(fileTime);
+      Misc.Return_pfd_svchk_get_verarbdate return_VarbDate = Misc.pfd_svchk_get_verarbdate(fileTime);
       int position_2 = 0;
       int length = data.Length;
       if (length != BEA_VOSZ_LENGTH)
@@ -165,7 +165,7 @@ namespace de.ralvavik.svcheck {
         // always rejected, before any fixed offset is read.
         if (length <= BEA_VOSZ_LENGTH || (record.m_iFlags & 2) == 0)
         {
-          return Misc.evlatra_svchk_add_error(record, 10);
+          return Misc.pfd_svchk_add_error(record, 10);
         }
       }
 
@@ -217,7 +217,7 @@ namespace de.ralvavik.svcheck {
       }
 
       position_2 += 5;
-      int companyNumber = Misc.evlatra_svchk_get_bbnr(data, position_2, 8);
+      int companyNumber = Misc.pfd_svchk_get_bbnr(data, position_2, 8);
       if (companyNumber == -1)
       {
         BEA_ADD_ERROR(record, 2);
@@ -226,7 +226,7 @@ namespace de.ralvavik.svcheck {
       {
         if (dataStream == 54)
         {
-          if (!Misc.evlatra_svchk_is_evpt_bbnr(companyNumber))
+          if (!Misc.pfd_svchk_is_evpt_bbnr(companyNumber))
           {
             BEA_ADD_ERROR(record, 2);
           }
@@ -242,24 +242,24 @@ namespace de.ralvavik.svcheck {
       }
       else if (return_VarbDate.m_iVerarbDate >= 20180101 && data[position_2] == 65)
       {
-        if (Misc.evlatra_svchk_special_betrnr(companyNumber, 0) != 0)
+        if (Misc.pfd_svchk_special_betrnr(companyNumber, 0) != 0)
         {
           BEA_ADD_ERROR(record, 3);
         }
       }
-      else if (Misc.evlatra_svchk_betrnr(companyNumber, 1L, 0) != 0)
+      else if (Misc.pfd_svchk_betrnr(companyNumber, 1L, 0) != 0)
       {
         BEA_ADD_ERROR(record, 2);
       }
 
       position_2 += 8;
-      if (!Misc.evlatra_svchk_is_empty(data, position_2, 7))
+      if (!Misc.pfd_svchk_is_empty(data, position_2, 7))
       {
         BEA_ADD_ERROR(record, 2);
       }
 
       position_2 += 7;
-      companyNumber = Misc.evlatra_svchk_get_bbnr(data, position_2, 8);
+      companyNumber = Misc.pfd_svchk_get_bbnr(data, position_2, 8);
       if (companyNumber == -1)
       {
         BEA_ADD_ERROR(record, 4);
@@ -278,7 +278,7 @@ namespace de.ralvavik.svcheck {
               break;
           }
         }
-        else if (dataStream == 56 && !Misc.evlatra_svchk_is_evpt_bbnr(companyNumber))
+        else if (dataStream == 56 && !Misc.pfd_svchk_is_evpt_bbnr(companyNumber))
         {
           BEA_ADD_ERROR(record, 4);
         }
@@ -289,31 +289,31 @@ namespace de.ralvavik.svcheck {
       }
 
       position_2 += 8;
-      if (!Misc.evlatra_svchk_is_empty(data, position_2, 7))
+      if (!Misc.pfd_svchk_is_empty(data, position_2, 7))
       {
         BEA_ADD_ERROR(record, 4);
       }
 
       position_2 += 7;
-      if (!Misc.evlatra_svchk_is_num(data, position_2, 8))
+      if (!Misc.pfd_svchk_is_num(data, position_2, 8))
       {
         BEA_ADD_ERROR(record, 5);
       }
       else
       {
-        int creationDate = Misc.evlatra_svchk_get_date(data, position_2, 1);
+        int creationDate = Misc.pfd_svchk_get_date(data, position_2, 1);
         if (creationDate == -1)
         {
           BEA_ADD_ERROR(record, 6);
         }
-        else if (return_VarbDate.m_iVerarbDate != -1 && (creationDate > return_VarbDate.m_iVerarbDate || creationDate < Misc.evlatra_svchk_sub_3months(return_VarbDate.m_iVerarbDate)))
+        else if (return_VarbDate.m_iVerarbDate != -1 && (creationDate > return_VarbDate.m_iVerarbDate || creationDate < Misc.pfd_svchk_sub_3months(return_VarbDate.m_iVerarbDate)))
         {
           BEA_ADD_ERROR(record, 6);
         }
       }
 
       position_2 += 8;
-      if (!Misc.evlatra_svchk_is_num(data, position_2, 6))
+      if (!Misc.pfd_svchk_is_num(data, position_2, 6))
       {
         BEA_ADD_ERROR(record, 7);
       }
@@ -321,7 +321,7 @@ namespace de.ralvavik.svcheck {
       position_2 += 6;
       // Skips the 50-byte field that has no check.
       position_2 += 50;
-      if (!Misc.evlatra_svchk_is_num(data, position_2, 2))
+      if (!Misc.pfd_svchk_is_num(data, position_2, 2))
       {
         BEA_ADD_ERROR(record, 9);
       }
@@ -338,7 +338,7 @@ namespace de.ralvavik.svcheck {
         {
           if (data[position_2] != 32)
           {
-            return Misc.evlatra_svchk_add_error(record, 10);
+            return Misc.pfd_svchk_add_error(record, 10);
           }
 
           position_2++;
@@ -349,7 +349,7 @@ namespace de.ralvavik.svcheck {
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static int bea_ncsz(Misc.ErrorRecord record, Misc.Return_evlatra_svchk_ds_ncsz result, byte[] data, byte[] reference, int expectedNumber)
+    internal static int bea_ncsz(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, byte[] reference, int expectedNumber)
     {
       int position_2 = 0;
       int length = data.Length;
@@ -358,7 +358,7 @@ namespace de.ralvavik.svcheck {
         result.m_iDataLength = 63;
         if (length <= 63 || (record.m_iFlags & 2) == 0)
         {
-          return Misc.evlatra_svchk_add_error(record, 184);
+          return Misc.pfd_svchk_add_error(record, 184);
         }
       }
 
@@ -412,7 +412,7 @@ namespace de.ralvavik.svcheck {
         position_2 += 6;
       }
 
-      int number = Misc.evlatra_svchk_get_int(data, position_2, 8);
+      int number = Misc.pfd_svchk_get_int(data, position_2, 8);
       if (number == -1)
       {
         BEA_ADD_ERROR(record, 182);
@@ -436,7 +436,7 @@ namespace de.ralvavik.svcheck {
         {
           if (data[position_2] != 32)
           {
-            return Misc.evlatra_svchk_add_error(record, 184);
+            return Misc.pfd_svchk_add_error(record, 184);
           }
 
           position_2++;
@@ -447,9 +447,9 @@ namespace de.ralvavik.svcheck {
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static int bea_dsko(Misc.ErrorRecord record, Misc.Return_evlatra_svchk_ds_ncsz result, byte[] data, int procedure, byte[] ncszData, string fileTime)
+    internal static int bea_dsko(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, int procedure, byte[] ncszData, string fileTime)
     {
-      Misc.Return_evlatra_svchk_get_verarbdate return_VarbDate = Misc.evlatra_svchk_get_verarbdate(fileTime);
+      Misc.Return_pfd_svchk_get_verarbdate return_VarbDate = Misc.pfd_svchk_get_verarbdate(fileTime);
       int remaining = data.Length;
       int available = data.Length;
       int position_2 = 0;
@@ -461,7 +461,7 @@ namespace de.ralvavik.svcheck {
         // Otherwise the record is rejected at once with error 31, before any field is read.
         if ((remaining >= BEA_DSKO_LENGTH || (record.m_iFlags & 1) == 0 || remaining < BEA_DSKO_MIN_LENGTH_V2) && (remaining < BEA_DSKO_LENGTH || (record.m_iFlags & 2) == 0))
         {
-          return Misc.evlatra_svchk_add_error(record, 31);
+          return Misc.pfd_svchk_add_error(record, 31);
         }
       }
 
@@ -489,7 +489,7 @@ namespace de.ralvavik.svcheck {
       }
 
       position_2 += 15;
-      int version = Misc.evlatra_svchk_get_int(data, position_2, 2);
+      int version = Misc.pfd_svchk_get_int(data, position_2, 2);
       if (version == 2)
       {
         if (return_VarbDate.m_iVerarbDate > 20160331)
@@ -514,12 +514,12 @@ namespace de.ralvavik.svcheck {
       // minimum of 341.
       if (version < 4 && remaining < BEA_DSKO_MIN_LENGTH)
       {
-        return Misc.evlatra_svchk_add_error(record, 31);
+        return Misc.pfd_svchk_add_error(record, 31);
       }
 
       int creationDate;
       int faultCount;
-      if (!Misc.evlatra_svchk_is_num(data, position_2, 20))
+      if (!Misc.pfd_svchk_is_num(data, position_2, 20))
       {
         BEA_ADD_ERROR(record, 13);
         position_2 += 20;
@@ -527,7 +527,7 @@ namespace de.ralvavik.svcheck {
       }
       else
       {
-        creationDate = Misc.evlatra_svchk_get_date(data, position_2, 1);
+        creationDate = Misc.pfd_svchk_get_date(data, position_2, 1);
         if (creationDate == -1)
         {
           BEA_ADD_ERROR(record, 14);
@@ -539,7 +539,7 @@ namespace de.ralvavik.svcheck {
 
         if (ncszData != null)
         {
-          int referenceDate = Misc.evlatra_svchk_get_date(ncszData, 35, 1);
+          int referenceDate = Misc.pfd_svchk_get_date(ncszData, 35, 1);
           // The creation date must not be later than the date in the reference record, read at
           // offset 35.
           if (referenceDate != -1 && creationDate > referenceDate)
@@ -549,7 +549,7 @@ namespace de.ralvavik.svcheck {
         }
 
         position_2 += 8;
-        int creationTime = Misc.evlatra_svchk_get_time(data, position_2);
+        int creationTime = Misc.pfd_svchk_get_time(data, position_2);
         if (creationTime == -1)
         {
           BEA_ADD_ERROR(record, 16);
@@ -564,7 +564,7 @@ namespace de.ralvavik.svcheck {
       }
 
       int faultFlag;
-      if (!Misc.evlatra_svchk_is_num(data, position_2, 1))
+      if (!Misc.pfd_svchk_is_num(data, position_2, 1))
       {
         faultFlag = 0;
         BEA_ADD_ERROR(record, 17);
@@ -586,7 +586,7 @@ namespace de.ralvavik.svcheck {
       }
 
       position_2++;
-      if (!Misc.evlatra_svchk_is_num(data, position_2, 1))
+      if (!Misc.pfd_svchk_is_num(data, position_2, 1))
       {
         faultCount = 0;
         BEA_ADD_ERROR(record, 18);
@@ -609,7 +609,7 @@ namespace de.ralvavik.svcheck {
       position_2 += 15;
       position_2 += 7;
       position_2 += 8;
-      if (Misc.evlatra_svchk_is_empty(data, position_2, 30))
+      if (Misc.pfd_svchk_is_empty(data, position_2, 30))
       {
         BEA_ADD_ERROR(record, 19);
       }
@@ -617,13 +617,13 @@ namespace de.ralvavik.svcheck {
       position_2 += 30;
       position_2 += 30;
       position_2 += 30;
-      if (Misc.evlatra_svchk_is_empty(data, position_2, 10))
+      if (Misc.pfd_svchk_is_empty(data, position_2, 10))
       {
         BEA_ADD_ERROR(record, 20);
       }
 
       position_2 += 10;
-      if (Misc.evlatra_svchk_is_empty(data, position_2, 34))
+      if (Misc.pfd_svchk_is_empty(data, position_2, 34))
       {
         BEA_ADD_ERROR(record, 21);
       }
@@ -638,13 +638,13 @@ namespace de.ralvavik.svcheck {
       }
 
       position_2++;
-      if (Misc.evlatra_svchk_is_empty(data, position_2, 30))
+      if (Misc.pfd_svchk_is_empty(data, position_2, 30))
       {
         BEA_ADD_ERROR(record, 23);
       }
 
       position_2 += 30;
-      if (Misc.evlatra_svchk_is_empty(data, position_2, 20))
+      if (Misc.pfd_svchk_is_empty(data, position_2, 20))
       {
         BEA_ADD_ERROR(record, 24);
       }
@@ -671,7 +671,7 @@ namespace de.ralvavik.svcheck {
         padded = null;
       }
 
-      switch (Misc.evlatra_svchk_email(padded != null ? padded : data, (padded != null) ? 0 : position_2, 70, record.m_iCharset))
+      switch (Misc.pfd_svchk_email(padded != null ? padded : data, (padded != null) ? 0 : position_2, 70, record.m_iCharset))
       {
         case -1:
           BEA_ADD_ERROR(record, 25);
@@ -748,7 +748,7 @@ namespace de.ralvavik.svcheck {
           padded = null;
         }
 
-        if (!Misc.evlatra_svchk_is_empty(padded != null ? padded : data, (padded != null) ? 0 : position_2, 2))
+        if (!Misc.pfd_svchk_is_empty(padded != null ? padded : data, (padded != null) ? 0 : position_2, 2))
         {
           BEA_ADD_ERROR(record, 30);
         }
@@ -766,7 +766,7 @@ namespace de.ralvavik.svcheck {
         padded = null;
       }
 
-      if (!Misc.evlatra_svchk_is_empty(padded != null ? padded : data, (padded != null) ? 0 : position_2, 3))
+      if (!Misc.pfd_svchk_is_empty(padded != null ? padded : data, (padded != null) ? 0 : position_2, 3))
       {
         BEA_ADD_ERROR(record, 30);
       }
@@ -785,9 +785,9 @@ namespace de.ralvavik.svcheck {
           // padding.
           while (faultCount > 0)
           {
-            if (Misc.evlatra_svchk_isdb(Misc.eq, 0, data, position_2, remaining) == 0)
+            if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, position_2, remaining) == 0)
             {
-              return Misc.evlatra_svchk_add_error(record, 31);
+              return Misc.pfd_svchk_add_error(record, 31);
             }
 
             if (bea_dbfe(record, data, position_2, remaining) == 9)
@@ -804,7 +804,7 @@ namespace de.ralvavik.svcheck {
       }
       else if (faultFlag > 0)
       {
-        return Misc.evlatra_svchk_add_error(record, 31);
+        return Misc.pfd_svchk_add_error(record, 31);
       }
 
       if (remaining > 0)
@@ -815,7 +815,7 @@ namespace de.ralvavik.svcheck {
           {
             if (data[position_2] != 32)
             {
-              return Misc.evlatra_svchk_add_error(record, 31);
+              return Misc.pfd_svchk_add_error(record, 31);
             }
 
             remaining--;
@@ -824,7 +824,7 @@ namespace de.ralvavik.svcheck {
         }
         else
         {
-          return Misc.evlatra_svchk_add_error(record, 31);
+          return Misc.pfd_svchk_add_error(record, 31);
         }
       }
 
@@ -832,9 +832,9 @@ namespace de.ralvavik.svcheck {
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static int bea_dsbe(Misc.ErrorRecord record, Misc.Return_evlatra_svchk_ds_ncsz result, byte[] data, int procedure, byte[] ncszData, string fileTime)
+    internal static int bea_dsbe(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, int procedure, byte[] ncszData, string fileTime)
     {
-      Misc.Return_evlatra_svchk_get_verarbdate return_VarbDate = Misc.evlatra_svchk_get_verarbdate(fileTime);
+      Misc.Return_pfd_svchk_get_verarbdate return_VarbDate = Misc.pfd_svchk_get_verarbdate(fileTime);
       int position = 0;
       int hasBfRecord = 0;
       int length = data.Length;
@@ -874,7 +874,7 @@ namespace de.ralvavik.svcheck {
           result.m_iDataLength = 377;
           if (length < 377)
           {
-            return Misc.evlatra_svchk_add_error(record, 109);
+            return Misc.pfd_svchk_add_error(record, 109);
           }
         }
       }
@@ -883,7 +883,7 @@ namespace de.ralvavik.svcheck {
         result.m_iDataLength = 447;
         if (length < 447)
         {
-          return Misc.evlatra_svchk_add_error(record, 109);
+          return Misc.pfd_svchk_add_error(record, 109);
         }
       }
 
@@ -896,14 +896,14 @@ namespace de.ralvavik.svcheck {
         }
 
         position += 5;
-        int senderNumber = Misc.evlatra_svchk_get_int(data, position, 8);
+        int senderNumber = Misc.pfd_svchk_get_int(data, position, 8);
         if (senderNumber == -1)
         {
           BEA_ADD_ERROR(record, 45);
         }
         else
         {
-          if (Misc.evlatra_svchk_betrnr(senderNumber, 2L, 0) != 0)
+          if (Misc.pfd_svchk_betrnr(senderNumber, 2L, 0) != 0)
           {
             BEA_ADD_ERROR(record, 45);
           }
@@ -915,29 +915,29 @@ namespace de.ralvavik.svcheck {
         }
 
         position += 8;
-        if (!Misc.evlatra_svchk_is_empty(data, position, 7))
+        if (!Misc.pfd_svchk_is_empty(data, position, 7))
         {
           BEA_ADD_ERROR(record, 45);
         }
 
         position += 7;
-        receiverNumber = Misc.evlatra_svchk_get_int(data, position, 8);
+        receiverNumber = Misc.pfd_svchk_get_int(data, position, 8);
         if (receiverNumber == -1)
         {
           BEA_ADD_ERROR(record, 47);
           receiverNumber = 0;
         }
-        else if (Misc.evlatra_svchk_betrnr(receiverNumber, 2L, 0) != 0)
+        else if (Misc.pfd_svchk_betrnr(receiverNumber, 2L, 0) != 0)
         {
           BEA_ADD_ERROR(record, 47);
         }
-        else if (Misc.evlatra_bv_get_bvn(receiverNumber) == -1)
+        else if (Misc.pfd_bv_get_bvn(receiverNumber) == -1)
         {
           BEA_ADD_ERROR(record, 119);
         }
 
         position += 8;
-        if (!Misc.evlatra_svchk_is_empty(data, position, 7))
+        if (!Misc.pfd_svchk_is_empty(data, position, 7))
         {
           BEA_ADD_ERROR(record, 47);
         }
@@ -945,10 +945,10 @@ namespace de.ralvavik.svcheck {
         position += 7;
         // In the old layout the version field must read 1. A mismatch ends the check immediately,
         // because later offsets would not line up.
-        version = Misc.evlatra_svchk_get_int(data, position, 2);
+        version = Misc.pfd_svchk_get_int(data, position, 2);
         if (version != 1)
         {
-          return Misc.evlatra_svchk_add_error(record, 49);
+          return Misc.pfd_svchk_add_error(record, 49);
         }
 
         position += 2;
@@ -971,43 +971,43 @@ namespace de.ralvavik.svcheck {
         // 2018-03-31. Version 3 is allowed from 2018-01-01 until 2019-09-30. Version 4 is allowed
         // from 2019-07-01. Before 2018 only version 2 is accepted. Any mismatch aborts, since the
         // field offsets differ between versions.
-        version = Misc.evlatra_svchk_get_int(data, position, 2);
+        version = Misc.pfd_svchk_get_int(data, position, 2);
         if (return_VarbDate.m_iVerarbDate < 20180101)
         {
           if (version != 2)
           {
-            return Misc.evlatra_svchk_add_error(record, 49);
+            return Misc.pfd_svchk_add_error(record, 49);
           }
         }
         else if (version == 2)
         {
           if (return_VarbDate.m_iVerarbDate > 20180331)
           {
-            return Misc.evlatra_svchk_add_error(record, 49);
+            return Misc.pfd_svchk_add_error(record, 49);
           }
         }
         else if (version == 3)
         {
           if (return_VarbDate.m_iVerarbDate < 20180101)
           {
-            return Misc.evlatra_svchk_add_error(record, 49);
+            return Misc.pfd_svchk_add_error(record, 49);
           }
 
           if (return_VarbDate.m_iVerarbDate >= 20191001)
           {
-            return Misc.evlatra_svchk_add_error(record, 49);
+            return Misc.pfd_svchk_add_error(record, 49);
           }
         }
         else
         {
           if (version != 4)
           {
-            return Misc.evlatra_svchk_add_error(record, 49);
+            return Misc.pfd_svchk_add_error(record, 49);
           }
 
           if (return_VarbDate.m_iVerarbDate < 20190701)
           {
-            return Misc.evlatra_svchk_add_error(record, 49);
+            return Misc.pfd_svchk_add_error(record, 49);
           }
         }
 
@@ -1021,7 +1021,7 @@ namespace de.ralvavik.svcheck {
             BEA_ADD_ERROR(record, 103);
           }
         }
-        else if (!Misc.evlatra_svchk_is_empty(data, position, 2))
+        else if (!Misc.pfd_svchk_is_empty(data, position, 2))
         {
           BEA_ADD_ERROR(record, 104);
         }
@@ -1045,7 +1045,7 @@ namespace de.ralvavik.svcheck {
         }
 
         position += 5;
-        int senderNumber = Misc.evlatra_svchk_get_bbnr(data, position, 8);
+        int senderNumber = Misc.pfd_svchk_get_bbnr(data, position, 8);
         if (senderNumber == -1)
         {
           BEA_ADD_ERROR(record, 45);
@@ -1057,12 +1057,12 @@ namespace de.ralvavik.svcheck {
           // normal check-digit routine.
           if (version >= 3 && data[position] == 65)
           {
-            if (Misc.evlatra_svchk_special_betrnr(senderNumber, 0) != 0)
+            if (Misc.pfd_svchk_special_betrnr(senderNumber, 0) != 0)
             {
               BEA_ADD_ERROR(record, 46);
             }
           }
-          else if (Misc.evlatra_svchk_betrnr(senderNumber, 2L, 0) != 0)
+          else if (Misc.pfd_svchk_betrnr(senderNumber, 2L, 0) != 0)
           {
             BEA_ADD_ERROR(record, 45);
           }
@@ -1074,13 +1074,13 @@ namespace de.ralvavik.svcheck {
         }
 
         position += 8;
-        if (!Misc.evlatra_svchk_is_empty(data, position, 7))
+        if (!Misc.pfd_svchk_is_empty(data, position, 7))
         {
           BEA_ADD_ERROR(record, 45);
         }
 
         position += 7;
-        receiverNumber = Misc.evlatra_svchk_get_bbnr(data, position, 8);
+        receiverNumber = Misc.pfd_svchk_get_bbnr(data, position, 8);
         if (receiverNumber == -1)
         {
           receiverNumber = 0;
@@ -1088,7 +1088,7 @@ namespace de.ralvavik.svcheck {
         }
         else if (procedure == 54)
         {
-          if (Misc.evlatra_bv_get_bvn(receiverNumber) == -1)
+          if (Misc.pfd_bv_get_bvn(receiverNumber) == -1)
           {
             BEA_ADD_ERROR(record, 119);
           }
@@ -1097,19 +1097,19 @@ namespace de.ralvavik.svcheck {
         {
           if (version >= 3 && data[position] == 65)
           {
-            if (Misc.evlatra_svchk_special_betrnr(receiverNumber, 0) != 0)
+            if (Misc.pfd_svchk_special_betrnr(receiverNumber, 0) != 0)
             {
               BEA_ADD_ERROR(record, 48);
             }
           }
-          else if (Misc.evlatra_svchk_betrnr(receiverNumber, 2L, 0) != 0)
+          else if (Misc.pfd_svchk_betrnr(receiverNumber, 2L, 0) != 0)
           {
             BEA_ADD_ERROR(record, 47);
           }
         }
 
         position += 8;
-        if (!Misc.evlatra_svchk_is_empty(data, position, 7))
+        if (!Misc.pfd_svchk_is_empty(data, position, 7))
         {
           BEA_ADD_ERROR(record, 47);
         }
@@ -1117,14 +1117,14 @@ namespace de.ralvavik.svcheck {
         position += 7;
       }
 
-      if (!Misc.evlatra_svchk_is_num(data, position, 20))
+      if (!Misc.pfd_svchk_is_num(data, position, 20))
       {
         BEA_ADD_ERROR(record, 50);
         position += 20;
       }
       else
       {
-        creationDate = Misc.evlatra_svchk_get_date(data, position, 1);
+        creationDate = Misc.pfd_svchk_get_date(data, position, 1);
         if (creationDate == -1)
         {
           BEA_ADD_ERROR(record, 51);
@@ -1136,7 +1136,7 @@ namespace de.ralvavik.svcheck {
 
         if (ncszData != null)
         {
-          int referenceDate = Misc.evlatra_svchk_get_date(ncszData, 35, 1);
+          int referenceDate = Misc.pfd_svchk_get_date(ncszData, 35, 1);
           // The creation date must not be later than the date in the reference record.
           if (referenceDate != -1 && referenceDate < creationDate)
           {
@@ -1145,7 +1145,7 @@ namespace de.ralvavik.svcheck {
         }
 
         position += 8;
-        int creationTime = Misc.evlatra_svchk_get_time(data, position);
+        int creationTime = Misc.pfd_svchk_get_time(data, position);
         if (creationTime == -1)
         {
           BEA_ADD_ERROR(record, 53);
@@ -1160,7 +1160,7 @@ namespace de.ralvavik.svcheck {
       }
 
       int faultFlag;
-      if (!Misc.evlatra_svchk_is_num(data, position, 1))
+      if (!Misc.pfd_svchk_is_num(data, position, 1))
       {
         faultFlag = 0;
         BEA_ADD_ERROR(record, 54);
@@ -1180,7 +1180,7 @@ namespace de.ralvavik.svcheck {
 
       position++;
       int faultCount;
-      if (!Misc.evlatra_svchk_is_num(data, position, 1))
+      if (!Misc.pfd_svchk_is_num(data, position, 1))
       {
         faultCount = 0;
         BEA_ADD_ERROR(record, 55);
@@ -1232,32 +1232,32 @@ namespace de.ralvavik.svcheck {
         }
 
         position++;
-        if (procedure == 54 && Misc.evlatra_svchk_is_empty(data, position, 7))
+        if (procedure == 54 && Misc.pfd_svchk_is_empty(data, position, 7))
         {
           BEA_ADD_ERROR(record, 106);
         }
 
         position += 7;
-        if (procedure == 54 && Misc.evlatra_svchk_is_empty(data, position, 8))
+        if (procedure == 54 && Misc.pfd_svchk_is_empty(data, position, 8))
         {
           BEA_ADD_ERROR(record, 107);
         }
 
         position += 8;
-        if (Misc.evlatra_svchk_azvu(data, position, 32, record.m_iCharset) != 0 && procedure == 54)
+        if (Misc.pfd_svchk_azvu(data, position, 32, record.m_iCharset) != 0 && procedure == 54)
         {
           BEA_ADD_ERROR(record, 108);
         }
 
         position += 32;
-        if (!Misc.evlatra_svchk_is_num(data, position, 20))
+        if (!Misc.pfd_svchk_is_num(data, position, 20))
         {
           BEA_ADD_ERROR(record, 100);
           position += 20;
         }
         else
         {
-          int responseDate = Misc.evlatra_svchk_get_date2(data, position, 1);
+          int responseDate = Misc.pfd_svchk_get_date2(data, position, 1);
           if (responseDate == -1)
           {
             BEA_ADD_ERROR(record, 100);
@@ -1268,7 +1268,7 @@ namespace de.ralvavik.svcheck {
           }
 
           position += 8;
-          int responseTime = Misc.evlatra_svchk_get_time(data, position);
+          int responseTime = Misc.pfd_svchk_get_time(data, position);
           if (responseTime == -1)
           {
             BEA_ADD_ERROR(record, 102);
@@ -1280,7 +1280,7 @@ namespace de.ralvavik.svcheck {
         }
       }
 
-      if (Misc.evlatra_svchk_is_empty(data, position, 30))
+      if (Misc.pfd_svchk_is_empty(data, position, 30))
       {
         BEA_ADD_ERROR(record, 57);
       }
@@ -1290,13 +1290,13 @@ namespace de.ralvavik.svcheck {
       position += 30;
       position += 33;
       position += 9;
-      if (!Misc.evlatra_svchk_is_num(data, position, 5))
+      if (!Misc.pfd_svchk_is_num(data, position, 5))
       {
         BEA_ADD_ERROR(record, 58);
       }
 
       position += 5;
-      if (Misc.evlatra_svchk_is_empty(data, position, 34))
+      if (Misc.pfd_svchk_is_empty(data, position, 34))
       {
         BEA_ADD_ERROR(record, 59);
       }
@@ -1305,18 +1305,18 @@ namespace de.ralvavik.svcheck {
       position += 20;
       if (procedure == 54)
       {
-        int payerNumber = Misc.evlatra_svchk_get_int(data, position, 8);
+        int payerNumber = Misc.pfd_svchk_get_int(data, position, 8);
         if (payerNumber == -1)
         {
           BEA_ADD_ERROR(record, 60);
         }
-        else if (Misc.evlatra_svchk_betrnr(payerNumber, 2L, 0) != 0)
+        else if (Misc.pfd_svchk_betrnr(payerNumber, 2L, 0) != 0)
         {
           BEA_ADD_ERROR(record, 60);
         }
 
         position += 8;
-        if (!Misc.evlatra_svchk_is_empty(data, position, 7))
+        if (!Misc.pfd_svchk_is_empty(data, position, 7))
         {
           BEA_ADD_ERROR(record, 60);
         }
@@ -1331,20 +1331,20 @@ namespace de.ralvavik.svcheck {
       int insurerNumber;
       // The 15-byte insurer field is optional. When it is blank, the insurer number is 0, and
       // category 3 then fails from 2011 on.
-      if (!Misc.evlatra_svchk_is_empty(data, position, 15))
+      if (!Misc.pfd_svchk_is_empty(data, position, 15))
       {
-        insurerNumber = Misc.evlatra_svchk_get_int(data, position, 8);
+        insurerNumber = Misc.pfd_svchk_get_int(data, position, 8);
         if (insurerNumber == -1)
         {
           BEA_ADD_ERROR(record, 65);
         }
-        else if (Misc.evlatra_svchk_betrnr(insurerNumber, 2L, 0) != 0)
+        else if (Misc.pfd_svchk_betrnr(insurerNumber, 2L, 0) != 0)
         {
           BEA_ADD_ERROR(record, 65);
         }
 
         position += 8;
-        if (!Misc.evlatra_svchk_is_empty(data, position, 7))
+        if (!Misc.pfd_svchk_is_empty(data, position, 7))
         {
           BEA_ADD_ERROR(record, 65);
         }
@@ -1359,7 +1359,7 @@ namespace de.ralvavik.svcheck {
 
       if (procedure == 54)
       {
-        int registeredNumber = Misc.evlatra_svchk_get_int(data, position, 8);
+        int registeredNumber = Misc.pfd_svchk_get_int(data, position, 8);
         // For procedure 54, a registered number that parses must match the receiver number. An
         // unreadable receiver number was reset to 0 earlier, so it always mismatches a readable
         // number here.
@@ -1370,13 +1370,13 @@ namespace de.ralvavik.svcheck {
       }
 
       position += 15;
-      if (Misc.evlatra_svchk_is_empty(data, position, 17))
+      if (Misc.pfd_svchk_is_empty(data, position, 17))
       {
         BEA_ADD_ERROR(record, 62);
       }
       else
       {
-        Misc.Return_evlatra_svchk_mnrbv return_MnrVb = Misc.evlatra_svchk_mnrbv(data, position);
+        Misc.Return_pfd_svchk_mnrbv return_MnrVb = Misc.pfd_svchk_mnrbv(data, position);
         switch (return_MnrVb.m_iReturn)
         {
           case -1:
@@ -1388,7 +1388,7 @@ namespace de.ralvavik.svcheck {
         }
 
         // For procedure 54, the insurer derived from the membership number must be the receiver.
-        if (procedure == 54 && Misc.evlatra_bv_get_betrnr(return_MnrVb.m_iBVN) != receiverNumber)
+        if (procedure == 54 && Misc.pfd_bv_get_betrnr(return_MnrVb.m_iBVN) != receiverNumber)
         {
           BEA_ADD_ERROR(record, 118);
         }
@@ -1396,14 +1396,14 @@ namespace de.ralvavik.svcheck {
 
       position += 17;
       int startMonth;
-      if (!Misc.evlatra_svchk_is_num(data, position, 6))
+      if (!Misc.pfd_svchk_is_num(data, position, 6))
       {
         startMonth = -1;
         BEA_ADD_ERROR(record, 66);
       }
       else
       {
-        startMonth = Misc.evlatra_svchk_get_date(data, position, 3);
+        startMonth = Misc.pfd_svchk_get_date(data, position, 3);
         if (startMonth == -1)
         {
           BEA_ADD_ERROR(record, 66);
@@ -1411,13 +1411,13 @@ namespace de.ralvavik.svcheck {
       }
 
       position += 6;
-      if (!Misc.evlatra_svchk_is_num(data, position, 6))
+      if (!Misc.pfd_svchk_is_num(data, position, 6))
       {
         BEA_ADD_ERROR(record, 68);
       }
       else
       {
-        int endMonth = Misc.evlatra_svchk_get_date(data, position, 3);
+        int endMonth = Misc.pfd_svchk_get_date(data, position, 3);
         if (endMonth == -1)
         {
           BEA_ADD_ERROR(record, 68);
@@ -1429,12 +1429,12 @@ namespace de.ralvavik.svcheck {
           // The start month may be at most 10 years back.
           if ((record.m_iFlags & 4) == 0)
           {
-            if (Misc.evlatra_svchk_sub_2months(return_VarbDate.m_iVerarbDate) / 100 > endMonth / 100)
+            if (Misc.pfd_svchk_sub_2months(return_VarbDate.m_iVerarbDate) / 100 > endMonth / 100)
             {
               BEA_ADD_ERROR(record, 70);
             }
 
-            if (Misc.evlatra_svchk_sub_1month(endMonth) / 100 > return_VarbDate.m_iVerarbDate / 100)
+            if (Misc.pfd_svchk_sub_1month(endMonth) / 100 > return_VarbDate.m_iVerarbDate / 100)
             {
               BEA_ADD_ERROR(record, 69);
             }
@@ -1447,7 +1447,7 @@ namespace de.ralvavik.svcheck {
               BEA_ADD_ERROR(record, 67);
             }
 
-            if (Misc.evlatra_svchk_sub_10years(return_VarbDate.m_iVerarbDate) / 100 > startMonth / 100)
+            if (Misc.pfd_svchk_sub_10years(return_VarbDate.m_iVerarbDate) / 100 > startMonth / 100)
             {
               BEA_ADD_ERROR(record, 67);
             }
@@ -1482,14 +1482,14 @@ namespace de.ralvavik.svcheck {
 
       position++;
       int days;
-      if (!Misc.evlatra_svchk_is_num(data, position, 2))
+      if (!Misc.pfd_svchk_is_num(data, position, 2))
       {
         BEA_ADD_ERROR(record, 74);
         days = -1;
       }
       else
       {
-        days = Misc.evlatra_svchk_get_int(data, position, 2);
+        days = Misc.pfd_svchk_get_int(data, position, 2);
         if (days < 0 || days > 31)
         {
           BEA_ADD_ERROR(record, 74);
@@ -1508,14 +1508,14 @@ namespace de.ralvavik.svcheck {
 
       position++;
       long firstAmount;
-      if (!Misc.evlatra_svchk_is_num(data, position, 8))
+      if (!Misc.pfd_svchk_is_num(data, position, 8))
       {
         firstAmount = 0L;
         BEA_ADD_ERROR(record, 77);
       }
       else
       {
-        firstAmount = Misc.evlatra_svchk_get_int(data, position, 8);
+        firstAmount = Misc.pfd_svchk_get_int(data, position, 8);
       }
 
       position += 8;
@@ -1553,14 +1553,14 @@ namespace de.ralvavik.svcheck {
 
       position++;
       long secondAmount;
-      if (!Misc.evlatra_svchk_is_num(data, position, 9))
+      if (!Misc.pfd_svchk_is_num(data, position, 9))
       {
         BEA_ADD_ERROR(record, 81);
         secondAmount = 0L;
       }
       else
       {
-        secondAmount = Misc.evlatra_svchk_get_int(data, position, 9);
+        secondAmount = Misc.pfd_svchk_get_int(data, position, 9);
       }
 
       position += 9;
@@ -1575,14 +1575,14 @@ namespace de.ralvavik.svcheck {
 
       position++;
       long thirdAmount;
-      if (!Misc.evlatra_svchk_is_num(data, position, 8))
+      if (!Misc.pfd_svchk_is_num(data, position, 8))
       {
         BEA_ADD_ERROR(record, 84);
         thirdAmount = 0L;
       }
       else
       {
-        thirdAmount = Misc.evlatra_svchk_get_int(data, position, 8);
+        thirdAmount = Misc.pfd_svchk_get_int(data, position, 8);
         if (recordKind == 71 && thirdAmount > secondAmount)
         {
           BEA_ADD_ERROR(record, 85);
@@ -1591,7 +1591,7 @@ namespace de.ralvavik.svcheck {
 
       position += 8;
       int category;
-      if (!Misc.evlatra_svchk_is_num(data, position, 1))
+      if (!Misc.pfd_svchk_is_num(data, position, 1))
       {
         category = -1;
         BEA_ADD_ERROR(record, 86);
@@ -1620,11 +1620,11 @@ namespace de.ralvavik.svcheck {
       }
 
       position++;
-      if (!Misc.evlatra_svchk_is_num(data, position, 8))
+      if (!Misc.pfd_svchk_is_num(data, position, 8))
       {
         BEA_ADD_ERROR(record, 90);
       }
-      else if (Misc.evlatra_svchk_get_int(data, position, 8) == 0L && recordKind == 71)
+      else if (Misc.pfd_svchk_get_int(data, position, 8) == 0L && recordKind == 71)
       {
         if (return_VarbDate.m_iVerarbDate >= 20100201 && return_VarbDate.m_iVerarbDate < 20110101)
         {
@@ -1693,7 +1693,7 @@ namespace de.ralvavik.svcheck {
         {
           if (hasDbmi != 0 || hasDbhb != 0)
           {
-            return Misc.evlatra_svchk_add_error(record, 109);
+            return Misc.pfd_svchk_add_error(record, 109);
           }
 
           return record.m_iErrorCount;
@@ -1703,7 +1703,7 @@ namespace de.ralvavik.svcheck {
       {
         if (hasDbmi != 0 || hasDbhb != 0)
         {
-          return Misc.evlatra_svchk_add_error(record, 109);
+          return Misc.pfd_svchk_add_error(record, 109);
         }
 
         return record.m_iErrorCount;
@@ -1711,7 +1711,7 @@ namespace de.ralvavik.svcheck {
 
       // These two reserved bytes must be blank. They end the base part of the record, so the
       // sub-blocks start right after them.
-      if (!Misc.evlatra_svchk_is_empty(data, position, 2))
+      if (!Misc.pfd_svchk_is_empty(data, position, 2))
       {
         BEA_ADD_ERROR(record, 98);
       }
@@ -1731,9 +1731,9 @@ namespace de.ralvavik.svcheck {
       // data length the caller sees.
       if (hasDbmi == 1)
       {
-        if (Misc.evlatra_svchk_isdb(Misc.fm, 0, data, position, length) == 0)
+        if (Misc.pfd_svchk_isdb(Misc.fm, 0, data, position, length) == 0)
         {
-          return Misc.evlatra_svchk_add_error(record, 94);
+          return Misc.pfd_svchk_add_error(record, 94);
         }
 
         if (bea_dbmi(record, data, position, length, return_VarbDate) == 9)
@@ -1748,9 +1748,9 @@ namespace de.ralvavik.svcheck {
 
       if (hasDbhb == 1)
       {
-        if (Misc.evlatra_svchk_isdb(Misc.ex, 0, data, position, length) == 0)
+        if (Misc.pfd_svchk_isdb(Misc.ex, 0, data, position, length) == 0)
         {
-          return Misc.evlatra_svchk_add_error(record, 97);
+          return Misc.pfd_svchk_add_error(record, 97);
         }
 
         if (bea_dbhb(record, data, position, length, (byte)recordKind) == 9)
@@ -1767,9 +1767,9 @@ namespace de.ralvavik.svcheck {
       {
         while (faultCount > 0)
         {
-          if (Misc.evlatra_svchk_isdb(Misc.eq, 0, data, position, length) == 0)
+          if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, position, length) == 0)
           {
-            return Misc.evlatra_svchk_add_error(record, 109);
+            return Misc.pfd_svchk_add_error(record, 109);
           }
 
           if (bea_dbfe(record, data, position, length) == 9)
@@ -1783,22 +1783,22 @@ namespace de.ralvavik.svcheck {
           faultCount += -1;
         }
       }
-      else if (Misc.evlatra_svchk_isdb(Misc.eq, 0, data, position, length) != 0)
+      else if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, position, length) != 0)
       {
-        return Misc.evlatra_svchk_add_error(record, 109);
+        return Misc.pfd_svchk_add_error(record, 109);
       }
 
       if (hasBfRecord == 1)
       {
-        if (Misc.evlatra_svchk_isdb(Misc.eg, 0, data, position, length) == 0)
+        if (Misc.pfd_svchk_isdb(Misc.eg, 0, data, position, length) == 0)
         {
-          return Misc.evlatra_svchk_add_error(record, 109);
+          return Misc.pfd_svchk_add_error(record, 109);
         }
 
         // bea_dbbf returns early with a count of 0 when the block is too short or its code does
         // not match. So the offset arithmetic below must rely on the returned count, never on the
         // raw digit.
-        evlatra_svchk_bea_return bfResult = bea_dbbf(record, data, position, length, return_VarbDate);
+        pfd_svchk_bea_return bfResult = bea_dbbf(record, data, position, length, return_VarbDate);
         if (bfResult.m_iErrorCount == 9)
         {
           return 9;
@@ -1818,14 +1818,14 @@ namespace de.ralvavik.svcheck {
       {
         if ((record.m_iFlags & 2) == 0)
         {
-          return Misc.evlatra_svchk_add_error(record, 109);
+          return Misc.pfd_svchk_add_error(record, 109);
         }
 
         while (length > 0)
         {
           if (data[position] != 32)
           {
-            return Misc.evlatra_svchk_add_error(record, 109);
+            return Misc.pfd_svchk_add_error(record, 109);
           }
 
           length += -1;
@@ -1843,13 +1843,13 @@ namespace de.ralvavik.svcheck {
       // present.
       if (length < 76 && ((record.m_iFlags & 1) == 0 || length < 11))
       {
-        return Misc.evlatra_svchk_add_error(record, 166);
+        return Misc.pfd_svchk_add_error(record, 166);
       }
 
       if (Misc.CompareBytes(data, position, Misc.eq, 0, 4) != 0)
       {
         int errorCount;
-        errorCount = Misc.evlatra_svchk_add_error(record, 167);
+        errorCount = Misc.pfd_svchk_add_error(record, 167);
         if (errorCount == 9)
         {
           return 9;
@@ -1860,11 +1860,11 @@ namespace de.ralvavik.svcheck {
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static int bea_dbmi(Misc.ErrorRecord record, byte[] data, int position, int length, Misc.Return_evlatra_svchk_get_verarbdate processing)
+    internal static int bea_dbmi(Misc.ErrorRecord record, byte[] data, int position, int length, Misc.Return_pfd_svchk_get_verarbdate processing)
     {
       if (length < 153)
       {
-        return Misc.evlatra_svchk_add_error(record, 160);
+        return Misc.pfd_svchk_add_error(record, 160);
       }
 
       int nameFlag = 0;
@@ -1874,7 +1874,7 @@ namespace de.ralvavik.svcheck {
       }
 
       position += 4;
-      if (Misc.evlatra_svchk_is_empty(data, position, 20))
+      if (Misc.pfd_svchk_is_empty(data, position, 20))
       {
         BEA_ADD_ERROR(record, 123);
       }
@@ -1936,7 +1936,7 @@ namespace de.ralvavik.svcheck {
       position += 30;
       // The last argument tells the first-name check whether the first-name field repeats the
       // surname field byte for byte.
-      switch (Misc.evlatra_svchk_vona(data, position, 30, Misc.CompareBytes(data, position - 30, data, position, 30) == 0, record.m_iCharset, processing.m_iVerarbDate, 1))
+      switch (Misc.pfd_svchk_vona(data, position, 30, Misc.CompareBytes(data, position - 30, data, position, 30) == 0, record.m_iCharset, processing.m_iVerarbDate, 1))
       {
         case -1:
           BEA_ADD_ERROR(record, 135);
@@ -1982,7 +1982,7 @@ namespace de.ralvavik.svcheck {
       }
 
       position += 30;
-      if (Misc.evlatra_svchk_vosa(data, position, 20, record.m_iCharset) != 0)
+      if (Misc.pfd_svchk_vosa(data, position, 20, record.m_iCharset) != 0)
       {
         BEA_ADD_ERROR(record, 145);
       }
@@ -1994,7 +1994,7 @@ namespace de.ralvavik.svcheck {
       }
 
       position += 20;
-      switch (Misc.evlatra_svchk_titel(data, position, 20, record.m_iCharset))
+      switch (Misc.pfd_svchk_titel(data, position, 20, record.m_iCharset))
       {
         case -1:
           BEA_ADD_ERROR(record, 147);
@@ -2026,13 +2026,13 @@ namespace de.ralvavik.svcheck {
       }
 
       position++;
-      if (!Misc.evlatra_svchk_is_num(data, position, 8))
+      if (!Misc.pfd_svchk_is_num(data, position, 8))
       {
         BEA_ADD_ERROR(record, 154);
       }
       else
       {
-        int birthDate = Misc.evlatra_svchk_get_gebdat(data, position, 1);
+        int birthDate = Misc.pfd_svchk_get_gebdat(data, position, 1);
         if (birthDate == -1)
         {
           // An invalid birth date is accepted only when the month and day parts match the
@@ -2059,7 +2059,7 @@ namespace de.ralvavik.svcheck {
         {
           BEA_ADD_ERROR(record, 158);
         }
-        else if (birthDate < Misc.evlatra_svchk_sub_150years(processing.m_iVerarbDate))
+        else if (birthDate < Misc.pfd_svchk_sub_150years(processing.m_iVerarbDate))
         {
           BEA_ADD_ERROR(record, 157);
         }
@@ -2076,7 +2076,7 @@ namespace de.ralvavik.svcheck {
       int recordKind = (sbyte)kind;
       if (length < 13)
       {
-        return Misc.evlatra_svchk_add_error(record, 165);
+        return Misc.pfd_svchk_add_error(record, 165);
       }
 
       if (Misc.CompareBytes(data, position, Misc.ex, 0, 4) != 0)
@@ -2095,7 +2095,7 @@ namespace de.ralvavik.svcheck {
       }
 
       position++;
-      if (!Misc.evlatra_svchk_is_num(data, position, 8))
+      if (!Misc.pfd_svchk_is_num(data, position, 8))
       {
         BEA_ADD_ERROR(record, 164);
       }
@@ -2104,18 +2104,18 @@ namespace de.ralvavik.svcheck {
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static evlatra_svchk_bea_return bea_dbbf(Misc.ErrorRecord record, byte[] data, int position, int length, Misc.Return_evlatra_svchk_get_verarbdate processing)
+    internal static pfd_svchk_bea_return bea_dbbf(Misc.ErrorRecord record, byte[] data, int position, int length, Misc.Return_pfd_svchk_get_verarbdate processing)
     {
-      evlatra_svchk_bea_return result = new evlatra_svchk_bea_return();
+      pfd_svchk_bea_return result = new pfd_svchk_bea_return();
       if (length < 92)
       {
-        result.m_iErrorCount = Misc.evlatra_svchk_add_error(record, 172);
+        result.m_iErrorCount = Misc.pfd_svchk_add_error(record, 172);
         return result;
       }
 
       if (Misc.CompareBytes(data, position, Misc.eg, 0, 4) != 0)
       {
-        result.m_iErrorCount = Misc.evlatra_svchk_add_error(record, 173);
+        result.m_iErrorCount = Misc.pfd_svchk_add_error(record, 173);
         return result;
       }
 
@@ -2141,7 +2141,7 @@ namespace de.ralvavik.svcheck {
     /// This is the result of bea_dbbf: the error count and the number of 72-byte sub-blocks found.
     /// m_iStorno is never set in this class.
     /// </summary>
-    public class evlatra_svchk_bea_return : java.lang.Object
+    public class pfd_svchk_bea_return : java.lang.Object
     {
       public int m_iErrorCount;
       public int m_iStorno;

@@ -1,9 +1,9 @@
 namespace de.ralvavik.svcheck {
 	public class BnzCheck : java.lang.Object {
-		internal static int ValidateVoszV5(Misc.ErrorRecord state, Misc.Return_evlatra_svchk_vosz result, byte[] data, string processingDate)
+		internal static int ValidateVoszV5(Misc.ErrorRecord state, Misc.Return_pfd_svchk_vosz result, byte[] data, string processingDate)
 		{
 			result.m_iVFMM = 0;
-			Misc.Return_evlatra_svchk_get_verarbdate processing = Misc.evlatra_svchk_get_verarbdate(processingDate);
+			Misc.Return_pfd_svchk_get_verarbdate processing = Misc.pfd_svchk_get_verarbdate(processingDate);
 			int pos = 0;
 			int length = data.Length;
 			// Before 2012 only the 550-byte layout exists. From 20120101 on, any record of at
@@ -21,7 +21,7 @@ namespace de.ralvavik.svcheck {
 				// (checked at the end). Any other length stops the check at once.
 				if ((length < 550 && ((state.m_iFlags & 1) == 0 || length < 549)) || (length > 550 && (state.m_iFlags & 2) == 0))
 				{
-					return Misc.evlatra_svchk_add_error(state, 13);
+					return Misc.pfd_svchk_add_error(state, 13);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.VoszTable, 0, 4) != 0)
@@ -51,31 +51,31 @@ namespace de.ralvavik.svcheck {
 			pos += 5;
 			// A negative result means the eight bytes are not a plain number. Such a value is
 			// reported without calling the employer-number check.
-			int betrnr = Misc.evlatra_svchk_get_int(data, pos, 8);
-			if (betrnr == -1 || Misc.evlatra_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
+			int betrnr = Misc.pfd_svchk_get_int(data, pos, 8);
+			if (betrnr == -1 || Misc.pfd_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 2);
 			}
 			pos += 8;
 			// The seven bytes after each 8-digit number must be blank. A filled tail counts
 			// against the same number's error code.
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 2);
 			}
 			pos += 7;
-			betrnr = Misc.evlatra_svchk_get_int(data, pos, 8);
-			if (betrnr == -1 || Misc.evlatra_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
+			betrnr = Misc.pfd_svchk_get_int(data, pos, 8);
+			if (betrnr == -1 || Misc.pfd_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 3);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 3);
 			}
 			pos += 7;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+			if (!Misc.pfd_svchk_is_num(data, pos, 8))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 5);
 			}
@@ -84,7 +84,7 @@ namespace de.ralvavik.svcheck {
 				// A date that is not in the range of six months before the processing date up to
 				// the processing date is rejected. The range test is skipped when the processing
 				// date cannot be read.
-				int sentDate = Misc.evlatra_svchk_get_date(data, pos, 2);
+				int sentDate = Misc.pfd_svchk_get_date(data, pos, 2);
 				if (sentDate == -1)
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 6);
@@ -93,7 +93,7 @@ namespace de.ralvavik.svcheck {
 				{
 					if (processing.m_iVerarbDate != -1)
 					{
-						if (sentDate > processing.m_iVerarbDate || sentDate < Misc.evlatra_svchk_sub_6months(processing.m_iVerarbDate))
+						if (sentDate > processing.m_iVerarbDate || sentDate < Misc.pfd_svchk_sub_6months(processing.m_iVerarbDate))
 						{
 							BnzCheck.BNZ_ADD_ERROR(state, 6);
 						}
@@ -101,19 +101,19 @@ namespace de.ralvavik.svcheck {
 				}
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 6))
+			if (!Misc.pfd_svchk_is_num(data, pos, 6))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 7);
 			}
 			pos += 6;
 			// These 41 bytes are skipped without any check.
 			pos += 41;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 453))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 453))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 9);
 			}
 			pos += 453;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+			if (!Misc.pfd_svchk_is_num(data, pos, 2))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 10);
 			}
@@ -146,7 +146,7 @@ namespace de.ralvavik.svcheck {
 					{
 						if ((sbyte)data[pos] != 32)
 						{
-							return Misc.evlatra_svchk_add_error(state, 13);
+							return Misc.pfd_svchk_add_error(state, 13);
 						}
 						remaining--;
 						pos++;
@@ -158,10 +158,10 @@ namespace de.ralvavik.svcheck {
 		/// <summary>
 		/// The 105-byte layout used from 2012 on. Unlike V5, it has no short-record tolerance.
 		/// </summary>
-		internal static int ValidateVoszV6(Misc.ErrorRecord state, Misc.Return_evlatra_svchk_vosz result, byte[] data, string processingDate)
+		internal static int ValidateVoszV6(Misc.ErrorRecord state, Misc.Return_pfd_svchk_vosz result, byte[] data, string processingDate)
 		{
 			result.m_iVFMM = 0;
-			Misc.Return_evlatra_svchk_get_verarbdate processing = Misc.evlatra_svchk_get_verarbdate(processingDate);
+			Misc.Return_pfd_svchk_get_verarbdate processing = Misc.pfd_svchk_get_verarbdate(processingDate);
 			int pos = 0;
 			int length = data.Length;
 			// Short records are always rejected. Longer records pass only with flag 2, and only if
@@ -171,11 +171,11 @@ namespace de.ralvavik.svcheck {
 				result.m_iDataLength = 105;
 				if (length < 105)
 				{
-					return Misc.evlatra_svchk_add_error(state, 13);
+					return Misc.pfd_svchk_add_error(state, 13);
 				}
 				if ((state.m_iFlags & 2) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(state, 13);
+					return Misc.pfd_svchk_add_error(state, 13);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.VoszTable, 0, 4) != 0)
@@ -212,7 +212,7 @@ namespace de.ralvavik.svcheck {
 			pos += 5;
 			// From 2018, a number whose first byte is 'A' goes through the special-number check
 			// instead of the regular one.
-			int betrnr = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int betrnr = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (betrnr == -1)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 2);
@@ -223,40 +223,40 @@ namespace de.ralvavik.svcheck {
 				{
 					if (processing.m_iVerarbDate >= 20180101 && (sbyte)data[pos] == 65)
 					{
-						if (Misc.evlatra_svchk_special_betrnr(betrnr, 0) != 0)
+						if (Misc.pfd_svchk_special_betrnr(betrnr, 0) != 0)
 						{
 							BnzCheck.BNZ_ADD_ERROR(state, 2);
 						}
 					}
 					else
 					{
-						if (Misc.evlatra_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
+						if (Misc.pfd_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
 						{
 							BnzCheck.BNZ_ADD_ERROR(state, 2);
 						}
 					}
 					// With flag 4, procedure 49 also requires the sender number to pass the
 					// sender-list check.
-					if ((state.m_iFlags & 4) != 0 && !Misc.evlatra_svchk_is_evpt_bbnr(betrnr))
+					if ((state.m_iFlags & 4) != 0 && !Misc.pfd_svchk_is_evpt_bbnr(betrnr))
 					{
 						BnzCheck.BNZ_ADD_ERROR(state, 2);
 					}
 				}
 				else
 				{
-					if (vfmm == 60 && !Misc.evlatra_svchk_is_anl17bbnr(betrnr, processing.m_iVerarbDate, state.m_iFlags))
+					if (vfmm == 60 && !Misc.pfd_svchk_is_anl17bbnr(betrnr, processing.m_iVerarbDate, state.m_iFlags))
 					{
 						BnzCheck.BNZ_ADD_ERROR(state, 2);
 					}
 				}
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 2);
 			}
 			pos += 7;
-			betrnr = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			betrnr = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (betrnr == -1)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 3);
@@ -265,14 +265,14 @@ namespace de.ralvavik.svcheck {
 			{
 				if (processing.m_iVerarbDate >= 20180101 && (sbyte)data[pos] == 65)
 				{
-					if (Misc.evlatra_svchk_special_betrnr(betrnr, 0) != 0)
+					if (Misc.pfd_svchk_special_betrnr(betrnr, 0) != 0)
 					{
 						BnzCheck.BNZ_ADD_ERROR(state, 3);
 					}
 				}
 				else
 				{
-					if (Misc.evlatra_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
+					if (Misc.pfd_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
 					{
 						BnzCheck.BNZ_ADD_ERROR(state, 3);
 					}
@@ -291,7 +291,7 @@ namespace de.ralvavik.svcheck {
 					}
 					else
 					{
-						if (vfmm == 60 && !Misc.evlatra_svchk_is_evpt_bbnr(betrnr))
+						if (vfmm == 60 && !Misc.pfd_svchk_is_evpt_bbnr(betrnr))
 						{
 							BnzCheck.BNZ_ADD_ERROR(state, 4);
 						}
@@ -299,25 +299,25 @@ namespace de.ralvavik.svcheck {
 				}
 				else
 				{
-					if (vfmm == 49 && !Misc.evlatra_svchk_is_anl17bbnr(betrnr, processing.m_iVerarbDate, state.m_iFlags))
+					if (vfmm == 49 && !Misc.pfd_svchk_is_anl17bbnr(betrnr, processing.m_iVerarbDate, state.m_iFlags))
 					{
 						BnzCheck.BNZ_ADD_ERROR(state, 4);
 					}
 				}
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 3);
 			}
 			pos += 7;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+			if (!Misc.pfd_svchk_is_num(data, pos, 8))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 5);
 			}
 			else
 			{
-				int sentDate = Misc.evlatra_svchk_get_date(data, pos, 1);
+				int sentDate = Misc.pfd_svchk_get_date(data, pos, 1);
 				if (sentDate == -1)
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 6);
@@ -326,7 +326,7 @@ namespace de.ralvavik.svcheck {
 				{
 					if (processing.m_iVerarbDate != -1)
 					{
-						if (sentDate > processing.m_iVerarbDate || sentDate < Misc.evlatra_svchk_sub_6months(processing.m_iVerarbDate))
+						if (sentDate > processing.m_iVerarbDate || sentDate < Misc.pfd_svchk_sub_6months(processing.m_iVerarbDate))
 						{
 							BnzCheck.BNZ_ADD_ERROR(state, 6);
 						}
@@ -334,39 +334,39 @@ namespace de.ralvavik.svcheck {
 				}
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 6))
+			if (!Misc.pfd_svchk_is_num(data, pos, 6))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 7);
 			}
 			pos += 6;
 			// The 50 bytes between the time field and the version are not checked.
 			pos += 50;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+			if (!Misc.pfd_svchk_is_num(data, pos, 2))
 			{
-				return Misc.evlatra_svchk_add_error(state, 10);
+				return Misc.pfd_svchk_add_error(state, 10);
 			}
 			// Version "01" is valid from 20160101 on. Version "06" is valid up to 20170331. Any
 			// version error ends the check before the trailing-byte test.
-			int version = Misc.evlatra_svchk_get_int(data, pos, 2);
+			int version = Misc.pfd_svchk_get_int(data, pos, 2);
 			if (version != 1)
 			{
 				if (version == 6)
 				{
 					if (processing.m_iVerarbDate > 20170331)
 					{
-						return Misc.evlatra_svchk_add_error(state, 11);
+						return Misc.pfd_svchk_add_error(state, 11);
 					}
 				}
 				else
 				{
-					return Misc.evlatra_svchk_add_error(state, 11);
+					return Misc.pfd_svchk_add_error(state, 11);
 				}
 			}
 			else
 			{
 				if (processing.m_iVerarbDate < 20160101)
 				{
-					return Misc.evlatra_svchk_add_error(state, 11);
+					return Misc.pfd_svchk_add_error(state, 11);
 				}
 			}
 			pos += 2;
@@ -379,7 +379,7 @@ namespace de.ralvavik.svcheck {
 					// for extra data.
 					if ((sbyte)data[pos] != 32)
 					{
-						return Misc.evlatra_svchk_add_error(state, 13);
+						return Misc.pfd_svchk_add_error(state, 13);
 					}
 					remaining--;
 					pos++;
@@ -389,20 +389,20 @@ namespace de.ralvavik.svcheck {
 		}
 		/// <summary>
 		/// This adds the code to the error record and discards the result, so a caller cannot see a
-		/// limit reached here. The limit surfaces as EvlatraMaxErrorException, which the public
+		/// limit reached here. The limit surfaces as PfdMaxErrorException, which the public
 		/// wrappers catch.
 		/// </summary>
 		internal static void BNZ_ADD_ERROR(Misc.ErrorRecord state, int code)
 		{
-			Misc.evlatra_svchk_add_error(state, code);
+			Misc.pfd_svchk_add_error(state, code);
 		}
 		/// <summary>
 		/// totalAmount is the caller's signed total of the data records. It is compared only in the
 		/// 550-byte layout.
 		/// </summary>
-		internal static int ValidateNcszV5(Misc.ErrorRecord state, Misc.Return_evlatra_svchk_ds_ncsz result, byte[] data, byte[] voszData, int recordCount, double totalAmount, string processingDate)
+		internal static int ValidateNcszV5(Misc.ErrorRecord state, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, byte[] voszData, int recordCount, double totalAmount, string processingDate)
 		{
-			Misc.Return_evlatra_svchk_get_verarbdate processing = Misc.evlatra_svchk_get_verarbdate(processingDate);
+			Misc.Return_pfd_svchk_get_verarbdate processing = Misc.pfd_svchk_get_verarbdate(processingDate);
 			int length = data.Length;
 			// The same dispatch rule as the header: from 2012 any record of at least 63 bytes goes
 			// to the 63-byte layout, and the total amount is no longer checked.
@@ -417,7 +417,7 @@ namespace de.ralvavik.svcheck {
 				result.m_iDataLength = 550;
 				if ((length < 550 && ((state.m_iFlags & 1) == 0 || length < 549)) || (length > 550 && (state.m_iFlags & 2) == 0))
 				{
-					return Misc.evlatra_svchk_add_error(state, 278);
+					return Misc.pfd_svchk_add_error(state, 278);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.jq, 0, 4) != 0)
@@ -445,7 +445,7 @@ namespace de.ralvavik.svcheck {
 					BnzCheck.BNZ_ADD_ERROR(state, 260);
 				}
 				pos += 15;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+				if (!Misc.pfd_svchk_is_num(data, pos, 8))
 				{
 					// The numeric check and the comparison with the header are separate. A
 					// non-numeric value that still matches the header reports only the format
@@ -457,7 +457,7 @@ namespace de.ralvavik.svcheck {
 					BnzCheck.BNZ_ADD_ERROR(state, 261);
 				}
 				pos += 8;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 6))
+				if (!Misc.pfd_svchk_is_num(data, pos, 6))
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 264);
 				}
@@ -472,18 +472,18 @@ namespace de.ralvavik.svcheck {
 				pos += 5;
 				pos += 15;
 				pos += 15;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+				if (!Misc.pfd_svchk_is_num(data, pos, 8))
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 262);
 				}
 				pos += 8;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 6))
+				if (!Misc.pfd_svchk_is_num(data, pos, 6))
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 264);
 				}
 				pos += 6;
 			}
-			int count = Misc.evlatra_svchk_get_int(data, pos, 8);
+			int count = Misc.pfd_svchk_get_int(data, pos, 8);
 			if (count == -1)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 266);
@@ -502,7 +502,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 267);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 13))
+			if (!Misc.pfd_svchk_is_num(data, pos, 13))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 270);
 			}
@@ -518,19 +518,19 @@ namespace de.ralvavik.svcheck {
 				}
 				// Both sides are rounded the same way before the exact double comparison, so
 				// binary fraction noise does not cause a mismatch.
-				totalAmount = Misc.evlatra_svchk_rnd254(totalAmount);
-				if (totalAmount < 0.0 || Misc.evlatra_svchk_rnd254(Misc.evlatra_svchk_get_double(data, pos, 13, 2)) != totalAmount)
+				totalAmount = Misc.pfd_svchk_rnd254(totalAmount);
+				if (totalAmount < 0.0 || Misc.pfd_svchk_rnd254(Misc.pfd_svchk_get_double(data, pos, 13, 2)) != totalAmount)
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 271);
 				}
 			}
 			pos += 13;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 472))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 472))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 274);
 			}
 			pos += 472;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+			if (!Misc.pfd_svchk_is_num(data, pos, 2))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 276);
 			}
@@ -558,7 +558,7 @@ namespace de.ralvavik.svcheck {
 					{
 						if ((sbyte)data[pos] != 32)
 						{
-							return Misc.evlatra_svchk_add_error(state, 278);
+							return Misc.pfd_svchk_add_error(state, 278);
 						}
 						remaining--;
 						pos++;
@@ -571,9 +571,9 @@ namespace de.ralvavik.svcheck {
 		/// The 63-byte trailer. The count field must be purely numeric here, where V5 only needed a
 		/// readable integer.
 		/// </summary>
-		internal static int ValidateNcszV6(Misc.ErrorRecord state, Misc.Return_evlatra_svchk_ds_ncsz result, byte[] data, byte[] voszData, int recordCount, string processingDate)
+		internal static int ValidateNcszV6(Misc.ErrorRecord state, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, byte[] voszData, int recordCount, string processingDate)
 		{
-			Misc.Return_evlatra_svchk_get_verarbdate processing = Misc.evlatra_svchk_get_verarbdate(processingDate);
+			Misc.Return_pfd_svchk_get_verarbdate processing = Misc.pfd_svchk_get_verarbdate(processingDate);
 			int pos = 0;
 			int length = data.Length;
 			if (length != 63)
@@ -581,11 +581,11 @@ namespace de.ralvavik.svcheck {
 				result.m_iDataLength = 63;
 				if (length < 63)
 				{
-					return Misc.evlatra_svchk_add_error(state, 278);
+					return Misc.pfd_svchk_add_error(state, 278);
 				}
 				if ((state.m_iFlags & 2) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(state, 278);
+					return Misc.pfd_svchk_add_error(state, 278);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.jq, 0, 4) != 0)
@@ -610,7 +610,7 @@ namespace de.ralvavik.svcheck {
 					BnzCheck.BNZ_ADD_ERROR(state, 260);
 				}
 				pos += 15;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+				if (!Misc.pfd_svchk_is_num(data, pos, 8))
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 262);
 				}
@@ -619,7 +619,7 @@ namespace de.ralvavik.svcheck {
 					BnzCheck.BNZ_ADD_ERROR(state, 261);
 				}
 				pos += 8;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 6))
+				if (!Misc.pfd_svchk_is_num(data, pos, 6))
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 264);
 				}
@@ -634,31 +634,31 @@ namespace de.ralvavik.svcheck {
 				pos += 5;
 				pos += 15;
 				pos += 15;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+				if (!Misc.pfd_svchk_is_num(data, pos, 8))
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 262);
 				}
 				pos += 8;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 6))
+				if (!Misc.pfd_svchk_is_num(data, pos, 6))
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 264);
 				}
 				pos += 6;
 			}
-			if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+			if (!Misc.pfd_svchk_is_num(data, pos, 8))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 266);
 			}
 			else
 			{
-				int count = Misc.evlatra_svchk_get_int(data, pos, 8);
+				int count = Misc.pfd_svchk_get_int(data, pos, 8);
 				if (recordCount != 0 && count != recordCount)
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 265);
 				}
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+			if (!Misc.pfd_svchk_is_num(data, pos, 2))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 273);
 			}
@@ -666,7 +666,7 @@ namespace de.ralvavik.svcheck {
 			{
 				// The version windows match the 105-byte header: "01" from 2016, "06" up to
 				// 20170331. Here, though, a bad version is recorded and checking continues.
-				int version = Misc.evlatra_svchk_get_int(data, pos, 2);
+				int version = Misc.pfd_svchk_get_int(data, pos, 2);
 				if (version != 1)
 				{
 					if (version == 6)
@@ -697,7 +697,7 @@ namespace de.ralvavik.svcheck {
 				{
 					if ((sbyte)data[pos] != 32)
 					{
-						return Misc.evlatra_svchk_add_error(state, 278);
+						return Misc.pfd_svchk_add_error(state, 278);
 					}
 					remaining--;
 					pos++;
@@ -709,9 +709,9 @@ namespace de.ralvavik.svcheck {
 		/// This checks a data-supply record of nominally 415 bytes, optionally followed by 76-byte
 		/// error blocks. vfmm is the procedure code taken from the header.
 		/// </summary>
-		internal static int bnz_dsko(Misc.ErrorRecord state, Misc.Return_evlatra_svchk_ds_ncsz result, byte[] data, int vfmm, byte[] voszData, string processingDate)
+		internal static int bnz_dsko(Misc.ErrorRecord state, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, int vfmm, byte[] voszData, string processingDate)
 		{
-			Misc.Return_evlatra_svchk_get_verarbdate processing = Misc.evlatra_svchk_get_verarbdate(processingDate);
+			Misc.Return_pfd_svchk_get_verarbdate processing = Misc.pfd_svchk_get_verarbdate(processingDate);
 			int version = 0;
 			int remaining = data.Length;
 			int rest = data.Length;
@@ -725,7 +725,7 @@ namespace de.ralvavik.svcheck {
 				// version check and by padded reads.
 				if ((rest >= 415 || (state.m_iFlags & 1) == 0 || rest < 341) && (state.m_iFlags & 2) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(state, 39);
+					return Misc.pfd_svchk_add_error(state, 39);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.hu, 0, 4) != 0)
@@ -756,7 +756,7 @@ namespace de.ralvavik.svcheck {
 			}
 			else
 			{
-				int senderBetrnr = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+				int senderBetrnr = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 				if (senderBetrnr == -1)
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 42);
@@ -765,14 +765,14 @@ namespace de.ralvavik.svcheck {
 				{
 					if (processing.m_iVerarbDate >= 20180101 && (sbyte)data[pos] == 65)
 					{
-						if (Misc.evlatra_svchk_special_betrnr(senderBetrnr, 0) != 0)
+						if (Misc.pfd_svchk_special_betrnr(senderBetrnr, 0) != 0)
 						{
 							BnzCheck.BNZ_ADD_ERROR(state, 42);
 						}
 					}
 					else
 					{
-						if (Misc.evlatra_svchk_betrnr(senderBetrnr, 1L, processing.m_iVerarbDate) != 0)
+						if (Misc.pfd_svchk_betrnr(senderBetrnr, 1L, processing.m_iVerarbDate) != 0)
 						{
 							BnzCheck.BNZ_ADD_ERROR(state, 42);
 						}
@@ -781,7 +781,7 @@ namespace de.ralvavik.svcheck {
 					{
 						if (vfmm == 49)
 						{
-							if (!Misc.evlatra_svchk_is_evpt_bbnr(senderBetrnr))
+							if (!Misc.pfd_svchk_is_evpt_bbnr(senderBetrnr))
 							{
 								BnzCheck.BNZ_ADD_ERROR(state, 42);
 							}
@@ -798,13 +798,13 @@ namespace de.ralvavik.svcheck {
 					}
 				}
 				pos += 8;
-				if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+				if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 42);
 				}
 				pos += 7;
 			}
-			int betrnr = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int betrnr = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (betrnr == -1)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 43);
@@ -813,14 +813,14 @@ namespace de.ralvavik.svcheck {
 			{
 				if (processing.m_iVerarbDate >= 20180101 && (sbyte)data[pos] == 65)
 				{
-					if (Misc.evlatra_svchk_special_betrnr(betrnr, 0) != 0)
+					if (Misc.pfd_svchk_special_betrnr(betrnr, 0) != 0)
 					{
 						BnzCheck.BNZ_ADD_ERROR(state, 43);
 					}
 				}
 				else
 				{
-					if (Misc.evlatra_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
+					if (Misc.pfd_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
 					{
 						BnzCheck.BNZ_ADD_ERROR(state, 43);
 					}
@@ -836,7 +836,7 @@ namespace de.ralvavik.svcheck {
 					}
 					else
 					{
-						if (vfmm == 60 && !Misc.evlatra_svchk_is_evpt_bbnr(betrnr))
+						if (vfmm == 60 && !Misc.pfd_svchk_is_evpt_bbnr(betrnr))
 						{
 							BnzCheck.BNZ_ADD_ERROR(state, 43);
 						}
@@ -844,18 +844,18 @@ namespace de.ralvavik.svcheck {
 				}
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 43);
 			}
 			pos += 7;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+			if (!Misc.pfd_svchk_is_num(data, pos, 2))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 15);
 			}
 			else
 			{
-				version = Misc.evlatra_svchk_get_int(data, pos, 2);
+				version = Misc.pfd_svchk_get_int(data, pos, 2);
 				// Version "04" is valid from 2016 on, and version "02" only up to 20160331. The
 				// version value also selects the tail layout further down, so a rejected version
 				// still steers the parsing.
@@ -886,19 +886,19 @@ namespace de.ralvavik.svcheck {
 			// accepted together with version 4.
 			if (version < 4 && rest < 412)
 			{
-				return Misc.evlatra_svchk_add_error(state, 39);
+				return Misc.pfd_svchk_add_error(state, 39);
 			}
 			int createdDate;
 			// These 20 bytes hold an 8-byte date, a 6-byte time and 6 unchecked bytes. A
 			// non-numeric block skips all three at once.
-			if (!Misc.evlatra_svchk_is_num(data, pos, 20))
+			if (!Misc.pfd_svchk_is_num(data, pos, 20))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 17);
 				pos += 20;
 			}
 			else
 			{
-				createdDate = Misc.evlatra_svchk_get_date(data, pos, 1);
+				createdDate = Misc.pfd_svchk_get_date(data, pos, 1);
 				if (createdDate == -1)
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 18);
@@ -911,7 +911,7 @@ namespace de.ralvavik.svcheck {
 					}
 				}
 				pos += 8;
-				int createdTime = Misc.evlatra_svchk_get_time(data, pos);
+				int createdTime = Misc.pfd_svchk_get_time(data, pos);
 				if (createdTime == -1)
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 20);
@@ -929,7 +929,7 @@ namespace de.ralvavik.svcheck {
 				pos += 6;
 			}
 			int errorFlag;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 1))
+			if (!Misc.pfd_svchk_is_num(data, pos, 1))
 			{
 				errorFlag = 0;
 				BnzCheck.BNZ_ADD_ERROR(state, 21);
@@ -956,7 +956,7 @@ namespace de.ralvavik.svcheck {
 			}
 			pos++;
 			int errorCount;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 1))
+			if (!Misc.pfd_svchk_is_num(data, pos, 1))
 			{
 				errorCount = 0;
 				BnzCheck.BNZ_ADD_ERROR(state, 23);
@@ -982,7 +982,7 @@ namespace de.ralvavik.svcheck {
 				}
 			}
 			pos++;
-			betrnr = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			betrnr = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (betrnr == -1)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 46);
@@ -991,21 +991,21 @@ namespace de.ralvavik.svcheck {
 			{
 				if (processing.m_iVerarbDate >= 20180101 && (sbyte)data[pos] == 65)
 				{
-					if (Misc.evlatra_svchk_special_betrnr(betrnr, 0) != 0)
+					if (Misc.pfd_svchk_special_betrnr(betrnr, 0) != 0)
 					{
 						BnzCheck.BNZ_ADD_ERROR(state, 46);
 					}
 				}
 				else
 				{
-					if (Misc.evlatra_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
+					if (Misc.pfd_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
 					{
 						BnzCheck.BNZ_ADD_ERROR(state, 46);
 					}
 				}
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 46);
 			}
@@ -1013,19 +1013,19 @@ namespace de.ralvavik.svcheck {
 			// These 15 bytes are skipped without checks.
 			pos += 7;
 			pos += 8;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+			if (Misc.pfd_svchk_is_empty(data, pos, 30))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 25);
 			}
 			pos += 30;
 			pos += 30;
 			pos += 30;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 10))
+			if (Misc.pfd_svchk_is_empty(data, pos, 10))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 26);
 			}
 			pos += 10;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 34))
+			if (Misc.pfd_svchk_is_empty(data, pos, 34))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 27);
 			}
@@ -1037,12 +1037,12 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 28);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+			if (Misc.pfd_svchk_is_empty(data, pos, 30))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 29);
 			}
 			pos += 30;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 20))
+			if (Misc.pfd_svchk_is_empty(data, pos, 20))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 30);
 			}
@@ -1063,7 +1063,7 @@ namespace de.ralvavik.svcheck {
 			{
 				padded = null;
 			}
-			switch (Misc.evlatra_svchk_email((padded != null) ? padded : data, (padded != null) ? 0 : pos, 70, state.m_iCharset))
+			switch (Misc.pfd_svchk_email((padded != null) ? padded : data, (padded != null) ? 0 : pos, 70, state.m_iCharset))
 			{
 			case -1:
 				BnzCheck.BNZ_ADD_ERROR(state, 31);
@@ -1131,7 +1131,7 @@ namespace de.ralvavik.svcheck {
 				{
 					padded = null;
 				}
-				if (!Misc.evlatra_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 2))
+				if (!Misc.pfd_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 2))
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 38);
 				}
@@ -1146,7 +1146,7 @@ namespace de.ralvavik.svcheck {
 			{
 				padded = null;
 			}
-			if (!Misc.evlatra_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 3))
+			if (!Misc.pfd_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 3))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 38);
 			}
@@ -1163,9 +1163,9 @@ namespace de.ralvavik.svcheck {
 				{
 					while (errorCount > 0)
 					{
-						if (Misc.evlatra_svchk_isdb(Misc.eq, 0, data, pos, remaining) == 0)
+						if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) == 0)
 						{
-							return Misc.evlatra_svchk_add_error(state, 39);
+							return Misc.pfd_svchk_add_error(state, 39);
 						}
 						int dbfeResult = BnzCheck.bnz_dbfe(state, data, pos, remaining);
 						// 9 signals that the error limit was reached, so it is passed straight up
@@ -1188,7 +1188,7 @@ namespace de.ralvavik.svcheck {
 				// A non-zero error flag with no bytes after the record is a length error.
 				if (errorFlag > 0)
 				{
-					return Misc.evlatra_svchk_add_error(state, 39);
+					return Misc.pfd_svchk_add_error(state, 39);
 				}
 			}
 			// Bytes left after the announced blocks must be spaces, and are tolerated only under
@@ -1201,7 +1201,7 @@ namespace de.ralvavik.svcheck {
 					{
 						if ((sbyte)data[pos] != 32)
 						{
-							return Misc.evlatra_svchk_add_error(state, 39);
+							return Misc.pfd_svchk_add_error(state, 39);
 						}
 						remaining--;
 						pos++;
@@ -1209,7 +1209,7 @@ namespace de.ralvavik.svcheck {
 				}
 				else
 				{
-					return Misc.evlatra_svchk_add_error(state, 39);
+					return Misc.pfd_svchk_add_error(state, 39);
 				}
 			}
 			return state.m_iErrorCount;
@@ -1226,17 +1226,17 @@ namespace de.ralvavik.svcheck {
 				{
 					if (remaining < 11)
 					{
-						return Misc.evlatra_svchk_add_error(state, 255);
+						return Misc.pfd_svchk_add_error(state, 255);
 					}
 				}
 				else
 				{
-					return Misc.evlatra_svchk_add_error(state, 255);
+					return Misc.pfd_svchk_add_error(state, 255);
 				}
 			}
 			// The second condition runs only after a mismatch. It returns 9 only when adding this
 			// error reaches the error limit.
-			if (Misc.CompareBytes(data, pos, Misc.eq, 0, 4) != 0 && Misc.evlatra_svchk_add_error(state, 256) == 9)
+			if (Misc.CompareBytes(data, pos, Misc.eq, 0, 4) != 0 && Misc.pfd_svchk_add_error(state, 256) == 9)
 			{
 				return 9;
 			}
@@ -1246,9 +1246,9 @@ namespace de.ralvavik.svcheck {
 		/// The 582-byte contribution statement used before 2012. From 2012 every record goes to V9,
 		/// whatever its length.
 		/// </summary>
-		internal static int ValidateBw03V8(Misc.ErrorRecord state, Misc.Return_evlatra_svchk_bnw result, byte[] data, int vfmm, byte[] voszData, string processingDate)
+		internal static int ValidateBw03V8(Misc.ErrorRecord state, Misc.Return_pfd_svchk_bnw result, byte[] data, int vfmm, byte[] voszData, string processingDate)
 		{
-			Misc.Return_evlatra_svchk_get_verarbdate processing = Misc.evlatra_svchk_get_verarbdate(processingDate);
+			Misc.Return_pfd_svchk_get_verarbdate processing = Misc.pfd_svchk_get_verarbdate(processingDate);
 			double sum = 0.0;
 			int pos = 0;
 			int length = data.Length;
@@ -1263,7 +1263,7 @@ namespace de.ralvavik.svcheck {
 				// and the final marker. Flag 2 allows space-padded longer records.
 				if ((length < 582 && ((state.m_iFlags & 1) == 0 || length < 561)) || (length > 582 && (state.m_iFlags & 2) == 0))
 				{
-					return Misc.evlatra_svchk_add_error(state, 50);
+					return Misc.pfd_svchk_add_error(state, 50);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.dg, 0, 4) != 0)
@@ -1276,24 +1276,24 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 52);
 			}
 			pos += 5;
-			int betrnr = Misc.evlatra_svchk_get_int(data, pos, 8);
-			if (betrnr == -1 || Misc.evlatra_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
+			int betrnr = Misc.pfd_svchk_get_int(data, pos, 8);
+			if (betrnr == -1 || Misc.pfd_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 53);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 53);
 			}
 			pos += 7;
-			betrnr = Misc.evlatra_svchk_get_int(data, pos, 8);
-			if (betrnr == -1 || Misc.evlatra_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
+			betrnr = Misc.pfd_svchk_get_int(data, pos, 8);
+			if (betrnr == -1 || Misc.pfd_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 55);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 55);
 			}
@@ -1319,26 +1319,26 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 67);
 			}
 			pos++;
-			betrnr = Misc.evlatra_svchk_get_int(data, pos, 8);
-			if (betrnr == -1 || Misc.evlatra_svchk_betrnr(betrnr, 4L, processing.m_iVerarbDate) != 0)
+			betrnr = Misc.pfd_svchk_get_int(data, pos, 8);
+			if (betrnr == -1 || Misc.pfd_svchk_betrnr(betrnr, 4L, processing.m_iVerarbDate) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 71);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 71);
 			}
 			pos += 7;
 			int beginDate;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+			if (!Misc.pfd_svchk_is_num(data, pos, 8))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 75);
 				beginDate = -1;
 			}
 			else
 			{
-				beginDate = Misc.evlatra_svchk_get_gebdat(data, pos, 2);
+				beginDate = Misc.pfd_svchk_get_gebdat(data, pos, 2);
 				if (beginDate == -1)
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 77);
@@ -1364,13 +1364,13 @@ namespace de.ralvavik.svcheck {
 				}
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+			if (!Misc.pfd_svchk_is_num(data, pos, 8))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 80);
 			}
 			else
 			{
-				int endDate = Misc.evlatra_svchk_get_gebdat(data, pos, 2);
+				int endDate = Misc.pfd_svchk_get_gebdat(data, pos, 2);
 				if (endDate == -1)
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 84);
@@ -1418,7 +1418,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 86);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 88);
 			}
@@ -1430,7 +1430,7 @@ namespace de.ralvavik.svcheck {
 			pos++;
 			// Most amount fields in this layout must be zero. A non-number also yields a non-zero
 			// result here and is reported the same way.
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 98);
 			}
@@ -1440,7 +1440,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 109);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 111);
 			}
@@ -1450,7 +1450,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 113);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 115);
 			}
@@ -1460,7 +1460,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 117);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 119);
 			}
@@ -1470,7 +1470,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 121);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 123);
 			}
@@ -1480,7 +1480,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 125);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 127);
 			}
@@ -1490,7 +1490,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 129);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 131);
 			}
@@ -1500,7 +1500,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 135);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 137);
 			}
@@ -1510,7 +1510,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 139);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 141);
 			}
@@ -1520,7 +1520,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 143);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 145);
 			}
@@ -1530,7 +1530,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 147);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 149);
 			}
@@ -1540,7 +1540,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 151);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 153);
 			}
@@ -1550,7 +1550,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 155);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 157);
 			}
@@ -1560,7 +1560,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 159);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 161);
 			}
@@ -1570,7 +1570,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 163);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 165);
 			}
@@ -1580,7 +1580,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 167);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 169);
 			}
@@ -1590,7 +1590,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 171);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 173);
 			}
@@ -1600,7 +1600,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 175);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 177);
 			}
@@ -1610,7 +1610,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 179);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 181);
 			}
@@ -1620,7 +1620,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 183);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 185);
 			}
@@ -1630,7 +1630,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 187);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 190);
 			}
@@ -1640,7 +1640,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 191);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 193);
 			}
@@ -1650,15 +1650,15 @@ namespace de.ralvavik.svcheck {
 				// caller's trailer total.
 				if ((sbyte)data[pos - 1] == 45)
 				{
-					sum = Misc.evlatra_svchk_get_double(data, pos, 11, 2) * -1.0;
+					sum = Misc.pfd_svchk_get_double(data, pos, 11, 2) * -1.0;
 				}
 				else
 				{
-					sum = Misc.evlatra_svchk_get_double(data, pos, 11, 2);
+					sum = Misc.pfd_svchk_get_double(data, pos, 11, 2);
 				}
 			}
 			pos += 11;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+			if (Misc.pfd_svchk_is_empty(data, pos, 30))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 195);
 			}
@@ -1666,12 +1666,12 @@ namespace de.ralvavik.svcheck {
 			pos += 30;
 			pos += 30;
 			pos += 3;
-			if (Misc.evlatra_svchk_get_int(data, pos, 5) <= 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 5) <= 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 197);
 			}
 			pos += 5;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 25))
+			if (Misc.pfd_svchk_is_empty(data, pos, 25))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 199);
 			}
@@ -1684,17 +1684,17 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 201);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 4))
+			if (!Misc.pfd_svchk_is_num(data, pos, 4))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 204);
 			}
 			pos += 4;
-			if (Misc.evlatra_svchk_get_int(data, pos, 4) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 4) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 207);
 			}
 			pos += 4;
-			if (Misc.evlatra_svchk_get_int(data, pos, 4) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 4) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 214);
 			}
@@ -1709,13 +1709,13 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 217);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+			if (!Misc.pfd_svchk_is_num(data, pos, 8))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 219);
 			}
 			else
 			{
-				int periodDate = Misc.evlatra_svchk_get_date(data, pos, 2);
+				int periodDate = Misc.pfd_svchk_get_date(data, pos, 2);
 				if (periodDate == -1)
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 221);
@@ -1725,7 +1725,7 @@ namespace de.ralvavik.svcheck {
 					// Dividing by 100 reduces a yyyymmdd date to yyyymm. The start month may be at
 					// most one month after the period month. Example: period 20111015 allows a
 					// start of up to 201111.
-					int limit = Misc.evlatra_svchk_add_1month(periodDate) / 100;
+					int limit = Misc.pfd_svchk_add_1month(periodDate) / 100;
 					if (beginDate != -1 && beginDate / 100 > limit)
 					{
 						BnzCheck.BNZ_ADD_ERROR(state, 78);
@@ -1733,12 +1733,12 @@ namespace de.ralvavik.svcheck {
 				}
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 1))
+			if (!Misc.pfd_svchk_is_num(data, pos, 1))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 222);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+			if (!Misc.pfd_svchk_is_num(data, pos, 2))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 224);
 			}
@@ -1761,7 +1761,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 232);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_get_int(data, pos, 11) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 234);
 			}
@@ -1783,7 +1783,7 @@ namespace de.ralvavik.svcheck {
 					{
 						if ((sbyte)data[pos] != 32)
 						{
-							return Misc.evlatra_svchk_add_error(state, 50);
+							return Misc.pfd_svchk_add_error(state, 50);
 						}
 						remaining--;
 						pos++;
@@ -1797,13 +1797,13 @@ namespace de.ralvavik.svcheck {
 		/// The 678-byte statement used from 2012 on. With flag 64 and no earlier errors, it also
 		/// cross-checks two groups of signed amounts against their totals.
 		/// </summary>
-		internal static int ValidateBw03V9(Misc.ErrorRecord state, Misc.Return_evlatra_svchk_bnw result, byte[] data, int vfmm, byte[] voszData, string processingDate)
+		internal static int ValidateBw03V9(Misc.ErrorRecord state, Misc.Return_pfd_svchk_bnw result, byte[] data, int vfmm, byte[] voszData, string processingDate)
 		{
 			long sum1 = 0L;
 			long total1 = 0L;
 			long sum2 = 0L;
 			long total2 = 0L;
-			Misc.Return_evlatra_svchk_get_verarbdate processing = Misc.evlatra_svchk_get_verarbdate(processingDate);
+			Misc.Return_pfd_svchk_get_verarbdate processing = Misc.pfd_svchk_get_verarbdate(processingDate);
 			int pos = 0;
 			int length = data.Length;
 			if (length != 678)
@@ -1811,7 +1811,7 @@ namespace de.ralvavik.svcheck {
 				result.m_iDataLength = 678;
 				if ((length < 678 && ((state.m_iFlags & 1) == 0 || length < 658)) || (length > 678 && (state.m_iFlags & 2) == 0))
 				{
-					return Misc.evlatra_svchk_add_error(state, 50);
+					return Misc.pfd_svchk_add_error(state, 50);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.dg, 0, 4) != 0)
@@ -1824,7 +1824,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 250);
 			}
 			pos += 5;
-			int betrnr = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int betrnr = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (betrnr == -1)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 251);
@@ -1833,7 +1833,7 @@ namespace de.ralvavik.svcheck {
 			{
 				if (processing.m_iVerarbDate >= 20180101 && (sbyte)data[pos] == 65)
 				{
-					if (Misc.evlatra_svchk_special_betrnr(betrnr, 0) != 0)
+					if (Misc.pfd_svchk_special_betrnr(betrnr, 0) != 0)
 					{
 						BnzCheck.BNZ_ADD_ERROR(state, 251);
 					}
@@ -1849,7 +1849,7 @@ namespace de.ralvavik.svcheck {
 				}
 				else
 				{
-					if (Misc.evlatra_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
+					if (Misc.pfd_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
 					{
 						BnzCheck.BNZ_ADD_ERROR(state, 251);
 					}
@@ -1863,12 +1863,12 @@ namespace de.ralvavik.svcheck {
 				}
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 53);
 			}
 			pos += 7;
-			betrnr = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			betrnr = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (betrnr == -1)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 55);
@@ -1877,38 +1877,38 @@ namespace de.ralvavik.svcheck {
 			{
 				if (processing.m_iVerarbDate >= 20180101 && (sbyte)data[pos] == 65)
 				{
-					if (Misc.evlatra_svchk_special_betrnr(betrnr, 0) != 0)
+					if (Misc.pfd_svchk_special_betrnr(betrnr, 0) != 0)
 					{
 						BnzCheck.BNZ_ADD_ERROR(state, 55);
 					}
 				}
 				else
 				{
-					if (Misc.evlatra_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
+					if (Misc.pfd_svchk_betrnr(betrnr, 1L, processing.m_iVerarbDate) != 0)
 					{
 						BnzCheck.BNZ_ADD_ERROR(state, 55);
 					}
 				}
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 55);
 			}
 			pos += 7;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+			if (!Misc.pfd_svchk_is_num(data, pos, 2))
 			{
-				return Misc.evlatra_svchk_add_error(state, 57);
+				return Misc.pfd_svchk_add_error(state, 57);
 			}
 			// Each version has a processing-date window: 09 before 20140301, 10 from 20131201 to
 			// 20150228, 11 from 20141201 to 20180331, and 12 from 20180101 on. An unknown version
 			// picks its error code from the date. A version error ends the check.
-			int version = Misc.evlatra_svchk_get_int(data, pos, 2);
+			int version = Misc.pfd_svchk_get_int(data, pos, 2);
 			if (version == 9)
 			{
 				if (processing.m_iVerarbDate >= 20140301)
 				{
-					return Misc.evlatra_svchk_add_error(state, 60);
+					return Misc.pfd_svchk_add_error(state, 60);
 				}
 			}
 			else
@@ -1917,11 +1917,11 @@ namespace de.ralvavik.svcheck {
 				{
 					if (processing.m_iVerarbDate < 20131201)
 					{
-						return Misc.evlatra_svchk_add_error(state, 59);
+						return Misc.pfd_svchk_add_error(state, 59);
 					}
 					if (processing.m_iVerarbDate > 20150228)
 					{
-						return Misc.evlatra_svchk_add_error(state, 59);
+						return Misc.pfd_svchk_add_error(state, 59);
 					}
 				}
 				else
@@ -1930,11 +1930,11 @@ namespace de.ralvavik.svcheck {
 					{
 						if (processing.m_iVerarbDate < 20141201)
 						{
-							return Misc.evlatra_svchk_add_error(state, 59);
+							return Misc.pfd_svchk_add_error(state, 59);
 						}
 						if (processing.m_iVerarbDate > 20180331)
 						{
-							return Misc.evlatra_svchk_add_error(state, 58);
+							return Misc.pfd_svchk_add_error(state, 58);
 						}
 					}
 					else
@@ -1943,31 +1943,31 @@ namespace de.ralvavik.svcheck {
 						{
 							if (processing.m_iVerarbDate < 20180101)
 							{
-								return Misc.evlatra_svchk_add_error(state, 59);
+								return Misc.pfd_svchk_add_error(state, 59);
 							}
 						}
 						else
 						{
 							if (processing.m_iVerarbDate >= 20180101)
 							{
-								return Misc.evlatra_svchk_add_error(state, 58);
+								return Misc.pfd_svchk_add_error(state, 58);
 							}
 							if (processing.m_iVerarbDate >= 20150101)
 							{
-								return Misc.evlatra_svchk_add_error(state, 59);
+								return Misc.pfd_svchk_add_error(state, 59);
 							}
 							if (processing.m_iVerarbDate >= 20140101)
 							{
-								return Misc.evlatra_svchk_add_error(state, 60);
+								return Misc.pfd_svchk_add_error(state, 60);
 							}
-							return Misc.evlatra_svchk_add_error(state, 59);
+							return Misc.pfd_svchk_add_error(state, 59);
 						}
 					}
 				}
 			}
 			pos += 2;
 			int createdDate;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 20))
+			if (!Misc.pfd_svchk_is_num(data, pos, 20))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 62);
 				createdDate = -1;
@@ -1975,7 +1975,7 @@ namespace de.ralvavik.svcheck {
 			}
 			else
 			{
-				createdDate = Misc.evlatra_svchk_get_date(data, pos, 1);
+				createdDate = Misc.pfd_svchk_get_date(data, pos, 1);
 				if (createdDate == -1)
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 63);
@@ -1988,7 +1988,7 @@ namespace de.ralvavik.svcheck {
 					}
 				}
 				pos += 8;
-				int createdTime = Misc.evlatra_svchk_get_time(data, pos);
+				int createdTime = Misc.pfd_svchk_get_time(data, pos);
 				if (createdTime == -1)
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 65);
@@ -1997,7 +1997,7 @@ namespace de.ralvavik.svcheck {
 				pos += 6;
 			}
 			int errorFlag;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 1))
+			if (!Misc.pfd_svchk_is_num(data, pos, 1))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 68);
 				errorFlag = -1;
@@ -2019,7 +2019,7 @@ namespace de.ralvavik.svcheck {
 			}
 			pos++;
 			int errorCount;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 1))
+			if (!Misc.pfd_svchk_is_num(data, pos, 1))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 72);
 			}
@@ -2068,19 +2068,19 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 87);
 			}
 			pos++;
-			betrnr = Misc.evlatra_svchk_get_int(data, pos, 8);
-			if (betrnr == -1 || Misc.evlatra_svchk_betrnr(betrnr, 4L, processing.m_iVerarbDate) != 0)
+			betrnr = Misc.pfd_svchk_get_int(data, pos, 8);
+			if (betrnr == -1 || Misc.pfd_svchk_betrnr(betrnr, 4L, processing.m_iVerarbDate) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 89);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 89);
 			}
 			pos += 7;
 			int beginDate;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+			if (!Misc.pfd_svchk_is_num(data, pos, 8))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 92);
 				beginDate = -1;
@@ -2089,7 +2089,7 @@ namespace de.ralvavik.svcheck {
 			{
 				// Before 2014 the start date is read leniently, allowing 0000 for month and day.
 				// From 2014 it must be a full date, and from mid-2015 it must not be before 1900.
-				beginDate = Misc.evlatra_svchk_get_gebdat(data, pos, 1);
+				beginDate = Misc.pfd_svchk_get_gebdat(data, pos, 1);
 				if (processing.m_iVerarbDate < 20140101)
 				{
 					if (beginDate == -1)
@@ -2114,7 +2114,7 @@ namespace de.ralvavik.svcheck {
 						}
 						// The start month must be no later than three months after the creation
 						// month, compared as yyyymm.
-						if (createdDate != -1 && beginDate / 100 > Misc.evlatra_svchk_add_3months(createdDate) / 100)
+						if (createdDate != -1 && beginDate / 100 > Misc.pfd_svchk_add_3months(createdDate) / 100)
 						{
 							BnzCheck.BNZ_ADD_ERROR(state, 96);
 						}
@@ -2122,14 +2122,14 @@ namespace de.ralvavik.svcheck {
 				}
 				else
 				{
-					beginDate = Misc.evlatra_svchk_get_date(data, pos, 1);
+					beginDate = Misc.pfd_svchk_get_date(data, pos, 1);
 					if (beginDate == -1)
 					{
 						BnzCheck.BNZ_ADD_ERROR(state, 94);
 					}
 					else
 					{
-						if (createdDate != -1 && beginDate / 100 > Misc.evlatra_svchk_add_3months(createdDate) / 100)
+						if (createdDate != -1 && beginDate / 100 > Misc.pfd_svchk_add_3months(createdDate) / 100)
 						{
 							BnzCheck.BNZ_ADD_ERROR(state, 96);
 						}
@@ -2145,13 +2145,13 @@ namespace de.ralvavik.svcheck {
 			}
 			pos += 8;
 			int endDate;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+			if (!Misc.pfd_svchk_is_num(data, pos, 8))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 99);
 			}
 			else
 			{
-				endDate = Misc.evlatra_svchk_get_gebdat(data, pos, 1);
+				endDate = Misc.pfd_svchk_get_gebdat(data, pos, 1);
 				if (processing.m_iVerarbDate < 20130101)
 				{
 					if (endDate == -1)
@@ -2237,7 +2237,7 @@ namespace de.ralvavik.svcheck {
 					{
 						// From 2014 the end date must also be a full date. From version 11 on,
 						// start and end must fall in the same month.
-						endDate = Misc.evlatra_svchk_get_date(data, pos, 1);
+						endDate = Misc.pfd_svchk_get_date(data, pos, 1);
 						if (endDate == -1)
 						{
 							BnzCheck.BNZ_ADD_ERROR(state, 108);
@@ -2265,7 +2265,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 110);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 112);
 			}
@@ -2300,7 +2300,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 122);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 124);
 			}
@@ -2342,7 +2342,7 @@ namespace de.ralvavik.svcheck {
 				}
 				else
 				{
-					if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+					if (!Misc.pfd_svchk_is_num(data, pos, 11))
 					{
 						BnzCheck.BNZ_ADD_ERROR(state, 133);
 					}
@@ -2454,7 +2454,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 172);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 174);
 			}
@@ -2537,7 +2537,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 200);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 202);
 			}
@@ -2568,7 +2568,7 @@ namespace de.ralvavik.svcheck {
 				pos++;
 				if (version < 11)
 				{
-					if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+					if (!Misc.pfd_svchk_is_num(data, pos, 11))
 					{
 						BnzCheck.BNZ_ADD_ERROR(state, 208);
 					}
@@ -2635,18 +2635,18 @@ namespace de.ralvavik.svcheck {
 			{
 				// Version 12 replaces three 12-byte sign-and-amount fields (36 bytes) with a
 				// 32-byte text field and a 4-digit field, so later offsets stay the same.
-				if (Misc.evlatra_svchk_azvu(data, pos, 32, state.m_iCharset) != 0)
+				if (Misc.pfd_svchk_azvu(data, pos, 32, state.m_iCharset) != 0)
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 206);
 				}
 				pos += 32;
-				if (Misc.evlatra_svchk_get_int(data, pos, 4) != 0)
+				if (Misc.pfd_svchk_get_int(data, pos, 4) != 0)
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 220);
 				}
 				pos += 4;
 			}
-			if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+			if (Misc.pfd_svchk_is_empty(data, pos, 30))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 223);
 			}
@@ -2657,7 +2657,7 @@ namespace de.ralvavik.svcheck {
 			// A separate 3-byte copy of the country code is passed to the postal-code check, which
 			// needs the code as its own array.
 			byte[] countryCode = Misc.CopySegment(data, pos, 3, 3);
-			Misc.Return_evlatra_svchk_ldkz country = Misc.LookupKennzeichen(data, pos, count, processing.m_iVerarbDate);
+			Misc.Return_pfd_svchk_ldkz country = Misc.LookupKennzeichen(data, pos, count, processing.m_iVerarbDate);
 			if (country.m_iReturn == -2)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 225);
@@ -2679,7 +2679,7 @@ namespace de.ralvavik.svcheck {
 				break;
 			}
 			pos += 10;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 25))
+			if (Misc.pfd_svchk_is_empty(data, pos, 25))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 233);
 			}
@@ -2722,17 +2722,17 @@ namespace de.ralvavik.svcheck {
 				}
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 4))
+			if (!Misc.pfd_svchk_is_num(data, pos, 4))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 239);
 			}
 			pos += 4;
-			if (Misc.evlatra_svchk_get_int(data, pos, 4) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 4) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 240);
 			}
 			pos += 4;
-			if (Misc.evlatra_svchk_get_int(data, pos, 4) != 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 4) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 241);
 			}
@@ -2747,7 +2747,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 243);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 3))
+			if (!Misc.pfd_svchk_is_num(data, pos, 3))
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 244);
 			}
@@ -2781,7 +2781,7 @@ namespace de.ralvavik.svcheck {
 				{
 					padded = null;
 				}
-				if (!Misc.evlatra_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 20))
+				if (!Misc.pfd_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 20))
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 248);
 				}
@@ -2795,7 +2795,7 @@ namespace de.ralvavik.svcheck {
 					{
 						if ((sbyte)data[pos] != 32)
 						{
-							return Misc.evlatra_svchk_add_error(state, 51);
+							return Misc.pfd_svchk_add_error(state, 51);
 						}
 						length--;
 						pos++;
@@ -2812,7 +2812,7 @@ namespace de.ralvavik.svcheck {
 		{
 			if (state.m_iErrorCount == 0 && (state.m_iFlags & 64) != 0)
 			{
-				sum += Misc.evlatra_svchk_get_bnw_value(data, pos - 1, 12);
+				sum += Misc.pfd_svchk_get_bnw_value(data, pos - 1, 12);
 			}
 			return sum;
 		}
@@ -2825,11 +2825,11 @@ namespace de.ralvavik.svcheck {
 		/// unsupported charset returns one error without validating. Reaching the error limit maps
 		/// to 9, and any errors are rendered as 76-byte error blocks.
 		/// </summary>
-		public static Misc.Return_evlatra_svchk_vosz CheckVosz(int charset, int flags, byte[] data, string processingDate)
+		public static Misc.Return_pfd_svchk_vosz CheckVosz(int charset, int flags, byte[] data, string processingDate)
 		{
-			Misc.Return_evlatra_svchk_vosz result = new Misc.Return_evlatra_svchk_vosz();
+			Misc.Return_pfd_svchk_vosz result = new Misc.Return_pfd_svchk_vosz();
 			Misc.ErrorRecord state = new Misc.ErrorRecord();
-			result.m_strarrayDbfe = Misc.evlatra_svchk_charset(charset, Misc.VoszTable, 76);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.VoszTable, 76);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -2841,21 +2841,21 @@ namespace de.ralvavik.svcheck {
 			{
 				result.m_iErrorCount = BnzCheck.ValidateVoszV5(state, result, data, processingDate);
 			}
-			catch (Misc.EvlatraMaxErrorException)
+			catch (Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
 			if (result.m_iErrorCount != 0)
 			{
-				result.m_strarrayDbfe = Misc.evlatra_svchk_write_error(state, BnzError.r, 76);
+				result.m_strarrayDbfe = Misc.pfd_svchk_write_error(state, BnzError.r, 76);
 			}
 			return result;
 		}
-		public static Misc.Return_evlatra_svchk_ds_ncsz CheckNcsz(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate, int recordCount, double totalAmount)
+		public static Misc.Return_pfd_svchk_ds_ncsz CheckNcsz(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate, int recordCount, double totalAmount)
 		{
-			Misc.Return_evlatra_svchk_ds_ncsz result = new Misc.Return_evlatra_svchk_ds_ncsz();
+			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
 			Misc.ErrorRecord state = new Misc.ErrorRecord();
-			result.m_strarrayDbfe = Misc.evlatra_svchk_charset(charset, Misc.jq, 76);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.jq, 76);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -2867,21 +2867,21 @@ namespace de.ralvavik.svcheck {
 			{
 				result.m_iErrorCount = BnzCheck.ValidateNcszV5(state, result, data, voszData, recordCount, totalAmount, processingDate);
 			}
-			catch (Misc.EvlatraMaxErrorException)
+			catch (Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
 			if (result.m_iErrorCount != 0)
 			{
-				result.m_strarrayDbfe = Misc.evlatra_svchk_write_error(state, BnzError.r, 76);
+				result.m_strarrayDbfe = Misc.pfd_svchk_write_error(state, BnzError.r, 76);
 			}
 			return result;
 		}
-		public static Misc.Return_evlatra_svchk_ds_ncsz evlatra_svchk_bnz_dsko(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
+		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_bnz_dsko(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
 		{
 			Misc.ErrorRecord state = new Misc.ErrorRecord();
-			Misc.Return_evlatra_svchk_ds_ncsz result = new Misc.Return_evlatra_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.evlatra_svchk_charset(charset, Misc.hu, 76);
+			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hu, 76);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -2893,21 +2893,21 @@ namespace de.ralvavik.svcheck {
 			{
 				result.m_iErrorCount = BnzCheck.bnz_dsko(state, result, data, vfmm, voszData, processingDate);
 			}
-			catch (Misc.EvlatraMaxErrorException)
+			catch (Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
 			if (result.m_iErrorCount != 0)
 			{
-				result.m_strarrayDbfe = Misc.evlatra_svchk_write_error(state, BnzError.r, 76);
+				result.m_strarrayDbfe = Misc.pfd_svchk_write_error(state, BnzError.r, 76);
 			}
 			return result;
 		}
-		public static Misc.Return_evlatra_svchk_bnw CheckBw03(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
+		public static Misc.Return_pfd_svchk_bnw CheckBw03(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
 		{
 			Misc.ErrorRecord state = new Misc.ErrorRecord();
-			Misc.Return_evlatra_svchk_bnw result = new Misc.Return_evlatra_svchk_bnw();
-			result.m_strarrayDbfe = Misc.evlatra_svchk_charset(charset, Misc.dg, 76);
+			Misc.Return_pfd_svchk_bnw result = new Misc.Return_pfd_svchk_bnw();
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.dg, 76);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -2919,13 +2919,13 @@ namespace de.ralvavik.svcheck {
 			{
 				result.m_iErrorCount = BnzCheck.ValidateBw03V8(state, result, data, vfmm, voszData, processingDate);
 			}
-			catch (Misc.EvlatraMaxErrorException)
+			catch (Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
 			if (result.m_iErrorCount != 0)
 			{
-				result.m_strarrayDbfe = Misc.evlatra_svchk_write_error(state, BnzError.r, 76);
+				result.m_strarrayDbfe = Misc.pfd_svchk_write_error(state, BnzError.r, 76);
 			}
 			return result;
 		}
@@ -2962,10 +2962,10 @@ namespace de.ralvavik.svcheck {
 
 		public const int BNZ_DBFE_MIN_LENGTH = 11;
 
-		public const int EVLATRA_SVCHK_BNZ_DBFE_LENGTH = 76;
+		public const int PFD_SVCHK_BNZ_DBFE_LENGTH = 76;
 
-		public const int EVLATRA_SVCHK_BNZ_DSKO_FEKZ_POS = 62;
+		public const int PFD_SVCHK_BNZ_DSKO_FEKZ_POS = 62;
 
-		public const int EVLATRA_SVCHK_BNZ_DSKO_FEAN_POS = 63;
+		public const int PFD_SVCHK_BNZ_DSKO_FEAN_POS = 63;
 	}
 }

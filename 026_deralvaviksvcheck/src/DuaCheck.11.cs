@@ -8,12 +8,12 @@ namespace de.ralvavik.svcheck {
 	/// numbered error and checking goes on, so one record can yield many errors. A length shortfall
 	/// is the only early return.
 	/// </summary>
-	[global::IKVM.Attributes.Throws(new String[] { "de.ralvavik.svcheck.Misc$EvlatraMaxErrorException" })]
-	internal static int ValidateDuaRecordAz(Misc.ErrorRecord errors, byte[] data, int offset, int length, int reasonCode, byte[] relatedRecord, byte[] statusField, Misc.Return_evlatra_svchk_get_verarbdate processingDate, Misc.Return_evlatra_svchk_svnr insuranceNumber) {
+	[global::IKVM.Attributes.Throws(new String[] { "de.ralvavik.svcheck.Misc$PfdMaxErrorException" })]
+	internal static int ValidateDuaRecordAz(Misc.ErrorRecord errors, byte[] data, int offset, int length, int reasonCode, byte[] relatedRecord, byte[] statusField, Misc.Return_pfd_svchk_get_verarbdate processingDate, Misc.Return_pfd_svchk_svnr insuranceNumber) {
 		// Too short to hold every field, so no field is read at all; the only error reported is
 		// 834.
 		if (length < DUA_DBAZ_LENGTH) {
-			return Misc.evlatra_svchk_add_error(errors, 834);
+			return Misc.pfd_svchk_add_error(errors, 834);
 		}
 		if (Misc.CompareBytes(data, offset, Misc.ee, 0, 4) != 0) {
 			de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 809);
@@ -38,14 +38,14 @@ namespace de.ralvavik.svcheck {
 
 		offset++;
 		int kind;
-		if (!Misc.evlatra_svchk_is_num(data, offset, 2)) {
+		if (!Misc.pfd_svchk_is_num(data, offset, 2)) {
 			// Kind 0 lies outside every range tested later, so a non-numeric kind cannot also
 			// trigger the kind-specific date checks.
 			kind = 0;
 			de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 811);
 		}
 		else {
-			kind = Misc.evlatra_svchk_get_int(data, offset, 2);
+			kind = Misc.pfd_svchk_get_int(data, offset, 2);
 
 			// Accepted kinds are 40 through DUA_DBME_LENGTH plus 51 to 54. Inside that set, some
 			// values are still rejected depending on the processing date or reason code.
@@ -78,7 +78,7 @@ namespace de.ralvavik.svcheck {
 
 				// relatedRecord[0] == 0 means no related record, and then this check is skipped.
 				// Otherwise the 2-digit number at positions 9 and 10 of relatedRecord is compared.
-				if ((kind == 52 && (sbyte) relatedRecord[0] != 0) && Misc.evlatra_svchk_get_int(relatedRecord, 9, 2) < DUA_DBKV_MIN_LENGTH) {
+				if ((kind == 52 && (sbyte) relatedRecord[0] != 0) && Misc.pfd_svchk_get_int(relatedRecord, 9, 2) < DUA_DBKV_MIN_LENGTH) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 813);
 				}
 			}
@@ -89,7 +89,7 @@ namespace de.ralvavik.svcheck {
 
 		offset += 2;
 		int startDate;
-		if (!Misc.evlatra_svchk_is_num(data, offset, 8)) {
+		if (!Misc.pfd_svchk_is_num(data, offset, 8)) {
 			// A start date of 0 keeps the end-date ordering and year checks from failing a second
 			// time because of this field alone.
 			startDate = 0;
@@ -98,7 +98,7 @@ namespace de.ralvavik.svcheck {
 		else {
 			// get_date returns -1 for a numeric but invalid date. The date is compared as a
 			// yyyymmdd integer, so 20110601 means 1 June 2011.
-			startDate = Misc.evlatra_svchk_get_date(data, offset, 1);
+			startDate = Misc.pfd_svchk_get_date(data, offset, 1);
 			if (startDate == -1) {
 				de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 819);
 			}
@@ -115,12 +115,12 @@ namespace de.ralvavik.svcheck {
 					if (processingDate.m_iVerarbDate < 20110601) {
 						// The age rule compares dates: if start date minus 16 (later 17) years is
 						// before the birth date, the person was younger than that at the start.
-						if (Misc.evlatra_svchk_sub_16years(startDate) < insuranceNumber.m_iGebDat) {
+						if (Misc.pfd_svchk_sub_16years(startDate) < insuranceNumber.m_iGebDat) {
 							de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 821);
 						}
 					}
 					else {
-						if (Misc.evlatra_svchk_sub_17years(startDate) < insuranceNumber.m_iGebDat) {
+						if (Misc.pfd_svchk_sub_17years(startDate) < insuranceNumber.m_iGebDat) {
 							de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 821);
 						}
 					}
@@ -134,15 +134,15 @@ namespace de.ralvavik.svcheck {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 822);
 				}
 
-				if (kind == 42 && Misc.evlatra_svchk_sub_58years(startDate) < insuranceNumber.m_iGebDat) {
+				if (kind == 42 && Misc.pfd_svchk_sub_58years(startDate) < insuranceNumber.m_iGebDat) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 823);
 				}
 
-				if (kind == 43 && Misc.evlatra_svchk_sub_14years(startDate) < insuranceNumber.m_iGebDat) {
+				if (kind == 43 && Misc.pfd_svchk_sub_14years(startDate) < insuranceNumber.m_iGebDat) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 824);
 				}
 
-				if (yesNoFlag == 0 && kind == 54 && Misc.evlatra_svchk_sub_17years(startDate) < insuranceNumber.m_iGebDat) {
+				if (yesNoFlag == 0 && kind == 54 && Misc.pfd_svchk_sub_17years(startDate) < insuranceNumber.m_iGebDat) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 826);
 				}
 
@@ -161,11 +161,11 @@ namespace de.ralvavik.svcheck {
 		offset += 8;
 		// The end date is not stored when it is non-numeric, but startDate may still be 0 or -1
 		// from above, and the comparisons below use it as it stands.
-		if (!Misc.evlatra_svchk_is_num(data, offset, 8)) {
+		if (!Misc.pfd_svchk_is_num(data, offset, 8)) {
 			de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 827);
 		}
 		else {
-			int endDate = Misc.evlatra_svchk_get_date(data, offset, 1);
+			int endDate = Misc.pfd_svchk_get_date(data, offset, 1);
 			if (endDate == -1) {
 				de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 829);
 			}
@@ -188,17 +188,17 @@ namespace de.ralvavik.svcheck {
 				}
 			}
 			else if (processingDate.m_iVerarbDate < 20140601) {
-				if (endDate > Misc.evlatra_svchk_add_3months_to_end(processingDate.m_iVerarbDate)) {
+				if (endDate > Misc.pfd_svchk_add_3months_to_end(processingDate.m_iVerarbDate)) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 832);
 				}
 			}
 			else if (kind == 52) {
-				if (endDate > Misc.evlatra_svchk_add_5months_to_end(processingDate.m_iVerarbDate)) {
+				if (endDate > Misc.pfd_svchk_add_5months_to_end(processingDate.m_iVerarbDate)) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 833);
 				}
 				
 			}
-			else if (endDate > Misc.evlatra_svchk_add_3months_to_end(processingDate.m_iVerarbDate)) {
+			else if (endDate > Misc.pfd_svchk_add_3months_to_end(processingDate.m_iVerarbDate)) {
 				de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 832);
 			}
 		}
@@ -210,18 +210,18 @@ namespace de.ralvavik.svcheck {
 	/// Validates one record of the second kind, returns the error count, and tracks the remaining
 	/// length so the trailing one-byte fields can be read even when they are absent.
 	/// </summary>
-	[global::IKVM.Attributes.Throws(new String[] { "de.ralvavik.svcheck.Misc$EvlatraMaxErrorException" })]
-	internal static int ValidateDuaRecordEz(Misc.ErrorRecord errors, byte[] data, int offset, int length, int reasonCode, byte[] statusField, Misc.Return_evlatra_svchk_get_verarbdate processingDate, Misc.Return_evlatra_svchk_svnr insuranceNumber, int rateFlag) {
+	[global::IKVM.Attributes.Throws(new String[] { "de.ralvavik.svcheck.Misc$PfdMaxErrorException" })]
+	internal static int ValidateDuaRecordEz(Misc.ErrorRecord errors, byte[] data, int offset, int length, int reasonCode, byte[] statusField, Misc.Return_pfd_svchk_get_verarbdate processingDate, Misc.Return_pfd_svchk_svnr insuranceNumber, int rateFlag) {
 		// When bit 1 of m_iFlags is set, a shorter record is accepted down to DUA_DBEZ_MIN_LENGTH;
 		// otherwise at least 41 bytes are required.
 		if (length < 41) {
 			if ((errors.m_iFlags & 1) != 0) {
 				if (length < DUA_DBEZ_MIN_LENGTH) {
-					return Misc.evlatra_svchk_add_error(errors, 888);
+					return Misc.pfd_svchk_add_error(errors, 888);
 				}
 			}
 			else {
-				return Misc.evlatra_svchk_add_error(errors, 888);
+				return Misc.pfd_svchk_add_error(errors, 888);
 			}
 		}
 		if (Misc.CompareBytes(data, offset, Misc.ep, 0, 4) != 0) {
@@ -247,14 +247,14 @@ namespace de.ralvavik.svcheck {
 		offset++;
 		length += -1;
 		int kind;
-		if (!Misc.evlatra_svchk_is_num(data, offset, 2)) {
+		if (!Misc.pfd_svchk_is_num(data, offset, 2)) {
 			// Kind -1 matches no case label or equality test below, so a non-numeric kind does not
 			// trigger the kind-specific checks.
 			kind = -1;
 			de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 839);
 		}
 		else {
-			kind = Misc.evlatra_svchk_get_int(data, offset, 2);
+			kind = Misc.pfd_svchk_get_int(data, offset, 2);
 			// The allowed kind sets differ only in kind 5, which is rejected before July 2016 and
 			// accepted from then on.
 			if (processingDate.m_iVerarbDate < 20160701) {
@@ -373,12 +373,12 @@ namespace de.ralvavik.svcheck {
 		offset += 2;
 		length += -2;
 		int category;
-		if (!Misc.evlatra_svchk_is_num(data, offset, 2)) {
+		if (!Misc.pfd_svchk_is_num(data, offset, 2)) {
 			category = 0;
 			de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 847);
 		}
 		else {
-			category = Misc.evlatra_svchk_get_int(data, offset, 2);
+			category = Misc.pfd_svchk_get_int(data, offset, 2);
 			if (category < 2 || category > 4) {
 				de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 848);
 			}
@@ -387,12 +387,12 @@ namespace de.ralvavik.svcheck {
 		offset += 2;
 		length += -2;
 		int startDate;
-		if (!Misc.evlatra_svchk_is_num(data, offset, 8)) {
+		if (!Misc.pfd_svchk_is_num(data, offset, 8)) {
 			startDate = 0;
 			de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 852);
 		}
 		else {
-			startDate = Misc.evlatra_svchk_get_date(data, offset, 1);
+			startDate = Misc.pfd_svchk_get_date(data, offset, 1);
 			if (startDate == -1) {
 				de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 854);
 			}
@@ -406,7 +406,7 @@ namespace de.ralvavik.svcheck {
 						de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 856);
 					}
 				}
-				if ((kind == 43 || kind == 44) && Misc.evlatra_svchk_sub_15years(startDate) < insuranceNumber.m_iGebDat) {
+				if ((kind == 43 || kind == 44) && Misc.pfd_svchk_sub_15years(startDate) < insuranceNumber.m_iGebDat) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 857);
 				}
 
@@ -418,7 +418,7 @@ namespace de.ralvavik.svcheck {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 860);
 				}
 
-				if (kind == DUA_DBKV_MIN_LENGTH && Misc.evlatra_svchk_sub_50years(startDate) < insuranceNumber.m_iGebDat) {
+				if (kind == DUA_DBKV_MIN_LENGTH && Misc.pfd_svchk_sub_50years(startDate) < insuranceNumber.m_iGebDat) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 861);
 				}
 
@@ -450,12 +450,12 @@ namespace de.ralvavik.svcheck {
 		offset += 8;
 		length += -8;
 		int endDate;
-		if (!Misc.evlatra_svchk_is_num(data, offset, 8)) {
+		if (!Misc.pfd_svchk_is_num(data, offset, 8)) {
 			endDate = 0;
 			de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 862);
 		}
 		else {
-			endDate = Misc.evlatra_svchk_get_date(data, offset, 1);
+			endDate = Misc.pfd_svchk_get_date(data, offset, 1);
 			if (endDate == -1) {
 				de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 863);
 			}
@@ -478,7 +478,7 @@ namespace de.ralvavik.svcheck {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 865);
 				}
 
-				if (endDate > Misc.evlatra_svchk_add_1month_to_end(processingDate.m_iVerarbDate)) {
+				if (endDate > Misc.pfd_svchk_add_1month_to_end(processingDate.m_iVerarbDate)) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 866);
 				}
 
@@ -502,11 +502,11 @@ namespace de.ralvavik.svcheck {
 				}
 
 				if (processingDate.m_iVerarbDate < 20111201) {
-					if ((kind == 43 || kind == 44) && Misc.evlatra_svchk_sub_65years(endDate) > insuranceNumber.m_iGebDat) {
+					if ((kind == 43 || kind == 44) && Misc.pfd_svchk_sub_65years(endDate) > insuranceNumber.m_iGebDat) {
 						de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 870);
 					}
 				}
-				else if ((kind == 43 || kind == 44) && Misc.evlatra_svchk_sub_67years(endDate) > insuranceNumber.m_iGebDat) {
+				else if ((kind == 43 || kind == 44) && Misc.pfd_svchk_sub_67years(endDate) > insuranceNumber.m_iGebDat) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 870);
 				}
 			}
@@ -530,14 +530,14 @@ namespace de.ralvavik.svcheck {
 		offset++;
 		length += -1;
 		int wage;
-		if (!Misc.evlatra_svchk_is_num(data, offset, 6)) {
+		if (!Misc.pfd_svchk_is_num(data, offset, 6)) {
 			wage = 0;
 			de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 874);
 		}
 		else {
 			// The six-digit value is scaled by 100. For example, 000205 becomes 20500, which is
 			// exactly the limit for kinds 43 and 44 from 2007.
-			wage = Misc.evlatra_svchk_get_int(data, offset, 6) * 100;
+			wage = Misc.pfd_svchk_get_int(data, offset, 6) * 100;
 			if (wage == 0 && kind != 43 && kind != 44) {
 				de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 875);
 			}
@@ -560,12 +560,12 @@ namespace de.ralvavik.svcheck {
 		offset += 6;
 		length += -6;
 		int extraAmount;
-		if (!Misc.evlatra_svchk_is_num(data, offset, 7)) {
+		if (!Misc.pfd_svchk_is_num(data, offset, 7)) {
 			extraAmount = 0;
 			de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 880);
 		}
 		else {
-			extraAmount = Misc.evlatra_svchk_get_int(data, offset, 7);
+			extraAmount = Misc.pfd_svchk_get_int(data, offset, 7);
 			// For the listed kinds, the extra amount must be zero. Any kind not listed allows a
 			// non-zero amount here.
 			switch (kind) {
@@ -647,11 +647,11 @@ namespace de.ralvavik.svcheck {
 				// payDays is computed from the start and end dates; both amount checks below use
 				// the same value.
 				int payDays = comp_zahltage(startDate, endDate, 0);
-				if (wage != 0 && Misc.evlatra_svchk_rvbbg(wage, payDays, endDate / 10000, (padding != null ? (sbyte) padding[0] : (sbyte) data[offset]) == DUA_DBBM_MIN_LENGTH, currencyFlag == 69, 0, rateFlag, processingDate.m_iVerarbDate) != 0) {
+				if (wage != 0 && Misc.pfd_svchk_rvbbg(wage, payDays, endDate / 10000, (padding != null ? (sbyte) padding[0] : (sbyte) data[offset]) == DUA_DBBM_MIN_LENGTH, currencyFlag == 69, 0, rateFlag, processingDate.m_iVerarbDate) != 0) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 877);
 				}
 
-				if (Misc.evlatra_svchk_rvbei(extraAmount, payDays, endDate / 10000, (padding != null ? (sbyte) padding[0] : (sbyte) data[offset]) == DUA_DBBM_MIN_LENGTH, currencyFlag == 69) != 0) {
+				if (Misc.pfd_svchk_rvbei(extraAmount, payDays, endDate / 10000, (padding != null ? (sbyte) padding[0] : (sbyte) data[offset]) == DUA_DBBM_MIN_LENGTH, currencyFlag == 69) != 0) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 882);
 				}
 			}

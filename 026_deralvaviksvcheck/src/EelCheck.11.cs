@@ -8,11 +8,11 @@ namespace de.ralvavik.svcheck
         /// Checks one fixed-width record: a 4-byte header, a 1-byte kind digit, then 31 date fields
         /// of 8 bytes each, so the fields span 4 + 1 + 31 * 8 = 253 bytes from i. Errors are
         /// collected rather than thrown, so one call can report many codes. The Throws attribute
-        /// declares that a Misc.EvlatraMaxErrorException may propagate out of the error helpers.
+        /// declares that a Misc.PfdMaxErrorException may propagate out of the error helpers.
         /// The return value is the error count of the record.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.ThrowsAttribute(new string[] { "de.ralvavik.svcheck.Misc$EvlatraMaxErrorException" })]
+        [IKVM.Attributes.ThrowsAttribute(new string[] { "de.ralvavik.svcheck.Misc$PfdMaxErrorException" })]
 		internal static int ValidateDbvoRecord(Misc.ErrorRecord record, byte[] data, int i, int length, int version)
 		{
 			// 01. Header und Blocklänge prüfen
@@ -20,13 +20,13 @@ namespace de.ralvavik.svcheck
 			{
 				// Return before any field is read, so that a short block never causes reads past
 				// its end. Only the length error is reported in this case.
-				return Misc.evlatra_svchk_add_error(record, 1130);
+				return Misc.pfd_svchk_add_error(record, 1130);
 			}
 			// If the block tag does not match, stop here. The later offsets would be meaningless
 			// for any other kind of block.
 			if (Misc.CompareBytes(data, i, Misc.gt, 0, 4) != 0)
 			{
-				return Misc.evlatra_svchk_add_error(record, 971);
+				return Misc.pfd_svchk_add_error(record, 971);
 			}
 
 			// 02. Art prüfen
@@ -50,13 +50,13 @@ namespace de.ralvavik.svcheck
 			// 03. Inkrafttreten
 			i++;
 			int _iVOS_VON;
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				EEL_ADD_ERROR(record, 974); // nicht numerisch
 			}
 			else
 			{
-				_iVOS_VON = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_VON = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_VON == -1)
 				{
 					EEL_ADD_ERROR(record, 974); // ungültiges Datum
@@ -72,7 +72,7 @@ namespace de.ralvavik.svcheck
 
 			// 04. Ablösung
 			int _iVOE_BIS_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				// Setting -1 here keeps later fields from checking their order against a value
 				// that was never read. Any comparison guarded by "!= -1" is then skipped.
@@ -81,7 +81,7 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				_iVOE_BIS_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOE_BIS_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOE_BIS_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 977);
@@ -95,13 +95,13 @@ namespace de.ralvavik.svcheck
 
 			// 05. jVOE
 			int _iVOE_BIS_idee_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				EEL_ADD_ERROR(record, 983);
 			}
 			else
 			{
-				_iVOE_BIS_idee_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOE_BIS_idee_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOE_BIS_idee_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 983); // ungültiges Datum
@@ -129,14 +129,14 @@ namespace de.ralvavik.svcheck
 
 			// 06. Gültigkeit am
 			int _iGV_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				_iGV_DB_NULL = -1;
 				EEL_ADD_ERROR(record, 989);
 			}
 			else
 			{
-				_iGV_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iGV_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iGV_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 989); // ungültiges Datum
@@ -150,13 +150,13 @@ namespace de.ralvavik.svcheck
 
 			// 07. dGVBIS
 			int _iGV_BIS_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				EEL_ADD_ERROR(record, 993);
 			}
 			else
 			{
-				_iGV_BIS_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iGV_BIS_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iGV_BIS_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 993); // ungültiges Datum
@@ -188,14 +188,14 @@ namespace de.ralvavik.svcheck
 
 			// 08. dLGVAM
 			int _iLGV_VON_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				_iLGV_VON_DB_NULL = -1;
 				EEL_ADD_ERROR(record, 1005);
 			}
 			else
 			{
-				_iLGV_VON_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iLGV_VON_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iLGV_VON_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1005); // ungültiges Datum
@@ -209,13 +209,13 @@ namespace de.ralvavik.svcheck
 
 			// 09. dLGVBIS
 			int _iLGV_BIS_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				EEL_ADD_ERROR(record, 1018);
 			}
 			else
 			{
-				_iLGV_BIS_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iLGV_BIS_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iLGV_BIS_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1018); // ungültiges Datum
@@ -247,14 +247,14 @@ namespace de.ralvavik.svcheck
 
 			// 10. erste jVOE
 			int _iVOE_FHB_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				_iVOE_FHB_DB_NULL = -1;
 				EEL_ADD_ERROR(record, 1035);
 			}
 			else
 			{
-				_iVOE_FHB_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOE_FHB_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOE_FHB_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1035); // ungültiges Datum
@@ -268,13 +268,13 @@ namespace de.ralvavik.svcheck
 
 			//11. älteste sBEA/sSEL
 			int _iVOE_FHB_BIS_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				EEL_ADD_ERROR(record, 1044);
 			}
 			else
 			{
-				_iVOE_FHB_BIS_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOE_FHB_BIS_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOE_FHB_BIS_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1044); // ungültiges Datum
@@ -307,14 +307,14 @@ namespace de.ralvavik.svcheck
 
 			// 12. älteste uSMA
 			int _iSMA_VON_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				_iSMA_VON_DB_NULL = -1;
 				EEL_ADD_ERROR(record, 1053); // nicht numerisch
 			}
 			else
 			{
-				_iSMA_VON_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iSMA_VON_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iSMA_VON_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1053); // ungültiges Datum
@@ -328,13 +328,13 @@ namespace de.ralvavik.svcheck
 
 			// 13. dSMABIS
 			int _iSMA_BIS_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				EEL_ADD_ERROR(record, 1055); // nicht numerisch
 			}
 			else
 			{
-				_iSMA_BIS_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iSMA_BIS_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iSMA_BIS_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1055); // ungültiges Datum
@@ -366,14 +366,14 @@ namespace de.ralvavik.svcheck
 
 			// 14. Meldungsverlust sBEA
 			int _iVOS_VON_1_DB_NULL;
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				_iVOS_VON_1_DB_NULL = -1;
 				EEL_ADD_ERROR(record, 1060);
 			}
 			else
 			{
-				_iVOS_VON_1_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_VON_1_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_VON_1_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1060); // ungültiges Datum
@@ -387,13 +387,13 @@ namespace de.ralvavik.svcheck
 
 			// 15. Meldungsende sBEA
 			int _iVOS_BIS_1_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				EEL_ADD_ERROR(record, 1062); // nicht numerisch
 			}
 			else
 			{
-				_iVOS_BIS_1_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_BIS_1_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_BIS_1_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1062); // ungültiges Datum
@@ -425,14 +425,14 @@ namespace de.ralvavik.svcheck
 
 			//16. sBEA-Start
 			int _iVOS_VON_2_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				_iVOS_VON_2_DB_NULL = -1;
 				EEL_ADD_ERROR(record, 1067); // nicht numerisch
 			}
 			else
 			{
-				_iVOS_VON_2_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_VON_2_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_VON_2_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1067); // ungültiges Datum
@@ -446,13 +446,13 @@ namespace de.ralvavik.svcheck
 
 			// 17. sBEA-Ende
 			int _iVOS_BIS_2_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				EEL_ADD_ERROR(record, 1069); // nicht numerisch
 			}
 			else
 			{
-				_iVOS_BIS_2_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_BIS_2_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_BIS_2_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1069); // ungültiges Datum
@@ -484,14 +484,14 @@ namespace de.ralvavik.svcheck
 
 			// 18. Meldungsverlust sMBA
 			int _iVOS_VON_3_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				_iVOS_VON_3_DB_NULL = -1;
 				EEL_ADD_ERROR(record, 1074); // nicht numerisch
 			}
 			else
 			{
-				_iVOS_VON_3_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_VON_3_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_VON_3_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1074); // ungültiges Datum
@@ -505,13 +505,13 @@ namespace de.ralvavik.svcheck
 
 			// 19. Meldungsende sMBA
 			int _iVOS_BIS_3_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				EEL_ADD_ERROR(record, 1076); // nicht numerisch
 			}
 			else
 			{
-				_iVOS_BIS_3_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_BIS_3_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_BIS_3_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1076); // ungültiges Datum
@@ -543,14 +543,14 @@ namespace de.ralvavik.svcheck
 
 			// 20. sMBA-Start
 			int _iVOS_VON_4_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				_iVOS_VON_4_DB_NULL = -1;
 				EEL_ADD_ERROR(record, 1081); // nicht numerisch
 			}
 			else
 			{
-				_iVOS_VON_4_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_VON_4_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_VON_4_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1081); // ungültiges Datum
@@ -564,13 +564,13 @@ namespace de.ralvavik.svcheck
 
 			// 21. sMBA-Ende
 			int _iVOS_BIS_4_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				EEL_ADD_ERROR(record, 1083); // nicht numerisch
 			}
 			else
 			{
-				_iVOS_BIS_4_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_BIS_4_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_BIS_4_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1083); // ungültiges Datum
@@ -602,14 +602,14 @@ namespace de.ralvavik.svcheck
 
 			// 22. Meldungsverlust sRAO
 			int _iVOS_VON_5_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				_iVOS_VON_5_DB_NULL = -1;
 				EEL_ADD_ERROR(record, 1088); // nicht numerisch
 			}
 			else
 			{
-				_iVOS_VON_5_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_VON_5_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_VON_5_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1088); // ungültiges Datum
@@ -623,13 +623,13 @@ namespace de.ralvavik.svcheck
 
 			// 23. Meldungsende sRAO
 			int _iVOS_BIS_5_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				EEL_ADD_ERROR(record, 1090); // nicht numerisch
 			}
 			else
 			{
-				_iVOS_BIS_5_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_BIS_5_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_BIS_5_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1090); // ungültiges Datum
@@ -661,14 +661,14 @@ namespace de.ralvavik.svcheck
 
 			// 24. sRAO-Start
 			int _iVOS_VON_6_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				_iVOS_VON_6_DB_NULL = -1;
 				EEL_ADD_ERROR(record, 1095); // nicht numerisch
 			}
 			else
 			{
-				_iVOS_VON_6_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_VON_6_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_VON_6_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1095); // ungültiges Datum
@@ -682,13 +682,13 @@ namespace de.ralvavik.svcheck
 
 			// 25. sRAO-Ende
 			int _iVOS_BIS_6_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				EEL_ADD_ERROR(record, 1097); // nicht numerisch
 			}
 			else
 			{
-				_iVOS_BIS_6_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_BIS_6_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_BIS_6_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1097); // ungültiges Datum
@@ -720,14 +720,14 @@ namespace de.ralvavik.svcheck
 
 			// 26. Meldungsverlust cLRA
 			int _iVOS_VON_7_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				_iVOS_VON_7_DB_NULL = -1;
 				EEL_ADD_ERROR(record, 1102); // nicht numerisch
 			}
 			else
 			{
-				_iVOS_VON_7_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_VON_7_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_VON_7_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1102); // ungültiges Datum
@@ -741,13 +741,13 @@ namespace de.ralvavik.svcheck
 
 			// 27. Meldungsende cLRA
 			int _iVOS_BIS_7_DB_NULL;
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				EEL_ADD_ERROR(record, 1104); // nicht numerisch
 			}
 			else
 			{
-				_iVOS_BIS_7_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_BIS_7_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_BIS_7_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1104); // ungültiges Datum
@@ -779,14 +779,14 @@ namespace de.ralvavik.svcheck
 
 			// 28. Meldungsverlust cVDA/cVDR
 			int _iVOS_VON_8_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				_iVOS_VON_8_DB_NULL = -1;
 				EEL_ADD_ERROR(record, 1109); // nicht numerisch
 			}
 			else
 			{
-				_iVOS_VON_8_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_VON_8_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_VON_8_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1109); // ungültiges Datum
@@ -800,13 +800,13 @@ namespace de.ralvavik.svcheck
 
 			// 29. Meldungsende cVDA/cVDR
 			int _iVOS_BIS_8_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				EEL_ADD_ERROR(record, 1111); // nicht numerisch
 			}
 			else
 			{
-				_iVOS_BIS_8_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_BIS_8_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_BIS_8_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1111); // ungültiges Datum
@@ -838,14 +838,14 @@ namespace de.ralvavik.svcheck
 
 			// 30. Meldungsverlust cGM/cGR
 			int _iVOS_VON_9_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				_iVOS_VON_9_DB_NULL = -1;
 				EEL_ADD_ERROR(record, 1116); // nicht numerisch
 			}
 			else
 			{
-				_iVOS_VON_9_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_VON_9_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_VON_9_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1116); // ungültiges Datum
@@ -859,13 +859,13 @@ namespace de.ralvavik.svcheck
 
 			// 31. Meldungsende cGM/cGR
 			int _iVOS_BIS_9_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				EEL_ADD_ERROR(record, 1118); // nicht numerisch
 			}
 			else
 			{
-				_iVOS_BIS_9_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_BIS_9_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_BIS_9_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1118); // ungültiges Datum
@@ -897,14 +897,14 @@ namespace de.ralvavik.svcheck
 
 			// 32. Meldungsverlust cVL
 			int _iVOS_VON_10_DB_NULL; // -1: DB-NULL, 0: Maxdatum, > 0: Datum
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				_iVOS_VON_10_DB_NULL = -1;
 				EEL_ADD_ERROR(record, 1123); // nicht numerisch
 			}
 			else
 			{
-				_iVOS_VON_10_DB_NULL = Misc.evlatra_svchk_get_date2(data, i, 1);
+				_iVOS_VON_10_DB_NULL = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_VON_10_DB_NULL == -1)
 				{
 					EEL_ADD_ERROR(record, 1123); // ungültiges Datum
@@ -917,7 +917,7 @@ namespace de.ralvavik.svcheck
 			i += 8;
 
 			// 33. Meldungsende cVL
-			if (!Misc.evlatra_svchk_is_num(data, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				EEL_ADD_ERROR(record, 1125); // nicht numerisch
 			}
@@ -925,7 +925,7 @@ namespace de.ralvavik.svcheck
 			{
 				// This last end value is used only within its own block, since no later field is
 				// compared with it.
-				int _iVOS_BIS_10 = Misc.evlatra_svchk_get_date2(data, i, 1);
+				int _iVOS_BIS_10 = Misc.pfd_svchk_get_date2(data, i, 1);
 				if (_iVOS_BIS_10 == -1)
 				{
 					EEL_ADD_ERROR(record, 1125); // ungültiges Datum
@@ -965,7 +965,7 @@ namespace de.ralvavik.svcheck
         /// version 8 and later, whether the first amount may be zero is decided by kind.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.ThrowsAttribute(new string[] { "de.ralvavik.svcheck.Misc$EvlatraMaxErrorException" })]
+        [IKVM.Attributes.ThrowsAttribute(new string[] { "de.ralvavik.svcheck.Misc$PfdMaxErrorException" })]
         internal static int eel_dbhe(Misc.ErrorRecord record, byte[] data, int i, int length, int version, int kind)
 		{
 			// 01. Header und Blocklänge prüfen
@@ -989,17 +989,17 @@ namespace de.ralvavik.svcheck
 			if (length < _iReqLen)
 			{
 				// An early return here prevents reads past the block for too-short input.
-				return Misc.evlatra_svchk_add_error(record, 1143);
+				return Misc.pfd_svchk_add_error(record, 1143);
 			}
 			if (Misc.CompareBytes(data, i, Misc.ez, 0, 4) != 0)
 			{
-				return Misc.evlatra_svchk_add_error(record, 1132);
+				return Misc.pfd_svchk_add_error(record, 1132);
 			}
 
 			// 02. Inkrafttreten
 			i += 4;
             int _iInkraft;
-            if (!Misc.evlatra_svchk_is_num(data, i, 8))
+            if (!Misc.pfd_svchk_is_num(data, i, 8))
 			{
 				EEL_ADD_ERROR(record, 1133); // nicht numerisch
 			}
@@ -1007,7 +1007,7 @@ namespace de.ralvavik.svcheck
 			{
 				// This field uses get_date, not get_date2 as in the other record. Only -1 is
 				// treated as invalid, and no maximum-date rule applies.
-				_iInkraft = Misc.evlatra_svchk_get_date(data, i, 1);
+				_iInkraft = Misc.pfd_svchk_get_date(data, i, 1);
 				if (_iInkraft == -1)
 				{
 					EEL_ADD_ERROR(record, 1133); // ungültiges Datum
@@ -1024,7 +1024,7 @@ namespace de.ralvavik.svcheck
 			if (version == 5)
 			{
 				int lNULL;
-				if (!Misc.evlatra_svchk_is_num(data, i, 8))
+				if (!Misc.pfd_svchk_is_num(data, i, 8))
 				{
 					// Setting 0 here means the first amount counts as missing for the comparison
 					// at 1021.
@@ -1033,7 +1033,7 @@ namespace de.ralvavik.svcheck
 				}
 				else
 				{
-					lNULL = Misc.evlatra_svchk_get_int(data, i, 8);
+					lNULL = Misc.pfd_svchk_get_int(data, i, 8);
 					// In version 5, both amounts must be strictly positive.
 					if (lNULL <= 0)
 					{
@@ -1043,13 +1043,13 @@ namespace de.ralvavik.svcheck
 				i += 8;
 
 				int _lU0_BETRAG;
-				if (!Misc.evlatra_svchk_is_num(data, i, 8))
+				if (!Misc.pfd_svchk_is_num(data, i, 8))
 				{
 					EEL_ADD_ERROR(record, 1136); // nicht numerisch
 				}
 				else
 				{
-					_lU0_BETRAG = Misc.evlatra_svchk_get_int(data, i, 8);
+					_lU0_BETRAG = Misc.pfd_svchk_get_int(data, i, 8);
 					if (_lU0_BETRAG <= 0)
 					{
 						EEL_ADD_ERROR(record, 1136);
@@ -1076,7 +1076,7 @@ namespace de.ralvavik.svcheck
 				}
 
 				int lNULL;
-				if (!Misc.evlatra_svchk_is_num(data, i, 8))
+				if (!Misc.pfd_svchk_is_num(data, i, 8))
 				{
 					// A fallback of 0 switches off the upper-bound check at 1081 for versions 6
 					// and 7.
@@ -1085,7 +1085,7 @@ namespace de.ralvavik.svcheck
 				}
 				else
 				{
-					lNULL = Misc.evlatra_svchk_get_int(data, i, 8);
+					lNULL = Misc.pfd_svchk_get_int(data, i, 8);
 					// Versions 6 and 7 require a positive first amount, whatever the kind.
 					if (version < 8)
 					{
@@ -1109,13 +1109,13 @@ namespace de.ralvavik.svcheck
 				i += 8;
 
 				int _lU0_BETRAG;
-				if (!Misc.evlatra_svchk_is_num(data, i, 8))
+				if (!Misc.pfd_svchk_is_num(data, i, 8))
 				{
 					EEL_ADD_ERROR(record, 1141); // nicht numerisch
 				}
 				else
 				{
-					_lU0_BETRAG = Misc.evlatra_svchk_get_int(data, i, 8);
+					_lU0_BETRAG = Misc.pfd_svchk_get_int(data, i, 8);
 					if (version < 8)
 					{
 						if (_lU0_BETRAG <= 0)

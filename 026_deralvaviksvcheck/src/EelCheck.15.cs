@@ -10,25 +10,25 @@ namespace de.ralvavik.svcheck
         /// pre-9 and 9+ sub-block layouts. Faults are added to b; m_iAnVo holds the sub-block count
         /// only once the length check for n blocks has passed.
         /// </summary>
-        internal static evlatra_svchk_eel_dbvo_return eel_dbvo_v7(ErrorRecord b, byte[]  d, int i, int l, int f, int bankcode_present, Return_evlatra_svchk_get_verarbdate verarbdate, int eel_version)
+        internal static pfd_svchk_eel_dbvo_return eel_dbvo_v7(ErrorRecord b, byte[]  d, int i, int l, int f, int bankcode_present, Return_pfd_svchk_get_verarbdate verarbdate, int eel_version)
         {
             int n = 0;
             int j;
             int k;
             int m = 0;
-            evlatra_svchk_eel_dbvo_return v_dbvo = new evlatra_svchk_eel_dbvo_return();
+            pfd_svchk_eel_dbvo_return v_dbvo = new pfd_svchk_eel_dbvo_return();
 
             k = 0;
 
             if (l < EEL_DBVO_V7_MIN_LENGTH)
             {
-                v_dbvo.m_iErrorCount = evlatra_svchk_add_error(b, 1131);
+                v_dbvo.m_iErrorCount = pfd_svchk_add_error(b, 1131);
                 return v_dbvo;
             }
 
             if (CompareBytes(d, i, gt, 0, 4) != 0)
             {
-                v_dbvo.m_iErrorCount = evlatra_svchk_add_error(b, 971);
+                v_dbvo.m_iErrorCount = pfd_svchk_add_error(b, 971);
                 return v_dbvo;
             }
 
@@ -41,14 +41,14 @@ namespace de.ralvavik.svcheck
 
             i += 1;
 
-            if (!evlatra_svchk_is_num(d, i, 8))
+            if (!pfd_svchk_is_num(d, i, 8))
             {
                 j = -1;
                 EEL_ADD_ERROR(b, 975);
             }
             else
             {
-                j = evlatra_svchk_get_date(d, i, 1);
+                j = pfd_svchk_get_date(d, i, 1);
                 if (j == -1)
                 {
                     EEL_ADD_ERROR(b, 975);
@@ -57,14 +57,14 @@ namespace de.ralvavik.svcheck
 
             i += 8;
 
-            if (!evlatra_svchk_is_num(d, i, 8))
+            if (!pfd_svchk_is_num(d, i, 8))
             {
                 k = -1;
                 EEL_ADD_ERROR(b, 978);
             }
             else
             {
-                k = evlatra_svchk_get_date2(d, i, 1);
+                k = pfd_svchk_get_date2(d, i, 1);
                 if (k == -1)
                 {
                     EEL_ADD_ERROR(b, 978);
@@ -122,17 +122,17 @@ namespace de.ralvavik.svcheck
             i++;
             v_dbvo.m_iAnVo = 0;
 
-            if (!evlatra_svchk_is_num(d, i, 2))
+            if (!pfd_svchk_is_num(d, i, 2))
             {
-                v_dbvo.m_iErrorCount = evlatra_svchk_add_error(b, 990);
+                v_dbvo.m_iErrorCount = pfd_svchk_add_error(b, 990);
                 return v_dbvo;
             }
             else
             {
-                n = evlatra_svchk_get_int(d, i, 2);
+                n = pfd_svchk_get_int(d, i, 2);
                 if (n < 0)
                 {
-                    v_dbvo.m_iErrorCount = evlatra_svchk_add_error(b, 990);
+                    v_dbvo.m_iErrorCount = pfd_svchk_add_error(b, 990);
                     return v_dbvo;
                 }
             }
@@ -141,7 +141,7 @@ namespace de.ralvavik.svcheck
             // stops here.
             if (bankcode_present == 0 && n == 0)
             {
-                v_dbvo.m_iErrorCount = evlatra_svchk_add_error(b, 992);
+                v_dbvo.m_iErrorCount = pfd_svchk_add_error(b, 992);
                 return v_dbvo;
             }
 
@@ -152,13 +152,13 @@ namespace de.ralvavik.svcheck
                 // EEL_DBVO_V7_BLOCK_LENGTH + EEL_DBVO_V7_MIN_LENGTH.
                 if (l < (n * EEL_DBVO_V7_BLOCK_LENGTH + EEL_DBVO_V7_MIN_LENGTH))
                 {
-                    v_dbvo.m_iErrorCount = evlatra_svchk_add_error(b, 1131);
+                    v_dbvo.m_iErrorCount = pfd_svchk_add_error(b, 1131);
                     return v_dbvo;
                 }
             }
             else if (l < (n * EEL_DBVO_V9_BLOCK_LENGTH + EEL_DBVO_V7_MIN_LENGTH))
             {
-                v_dbvo.m_iErrorCount = evlatra_svchk_add_error(b, 1131);
+                v_dbvo.m_iErrorCount = pfd_svchk_add_error(b, 1131);
                 return v_dbvo;
             }
 
@@ -173,14 +173,14 @@ namespace de.ralvavik.svcheck
                 int lgueltvon;
                 int lgueltbis;
 
-                if (!evlatra_svchk_is_num(d, i, 8))
+                if (!pfd_svchk_is_num(d, i, 8))
                 {
                     lgueltvon = -1;
                     EEL_ADD_ERROR(b, 994);
                 }
                 else
                 {
-                    lgueltvon = evlatra_svchk_get_date2(d, i, 1);
+                    lgueltvon = pfd_svchk_get_date2(d, i, 1);
                     if (lgueltvon == -1)
                     {
                         EEL_ADD_ERROR(b, 994);
@@ -209,7 +209,7 @@ namespace de.ralvavik.svcheck
 
                 i += 8;
 
-                if (!evlatra_svchk_is_num(d, i, 8))
+                if (!pfd_svchk_is_num(d, i, 8))
                 {
                     if (eel_version < 9)
                     {
@@ -222,7 +222,7 @@ namespace de.ralvavik.svcheck
                 }
                 else
                 {
-                    lgueltbis = evlatra_svchk_get_date2(d, i, 1);
+                    lgueltbis = pfd_svchk_get_date2(d, i, 1);
                     if (lgueltbis == -1)
                     {
                         if (eel_version < 9)
@@ -286,7 +286,7 @@ namespace de.ralvavik.svcheck
                     int lnrkon;
                     int lverf;
 
-                    if (!evlatra_svchk_is_num(d, i, 1))
+                    if (!pfd_svchk_is_num(d, i, 1))
                     {
                         k = -1;
                         EEL_ADD_ERROR(b, 1007);
@@ -325,14 +325,14 @@ namespace de.ralvavik.svcheck
 
                     i += 1;
 
-                    if (!evlatra_svchk_is_num(d, i, 8))
+                    if (!pfd_svchk_is_num(d, i, 8))
                     {
                         lnrkon = -1;
                         EEL_ADD_ERROR(b, 1014);
                     }
                     else
                     {
-                        lnrkon = evlatra_svchk_get_date2(d, i, 1);
+                        lnrkon = pfd_svchk_get_date2(d, i, 1);
                         if (lnrkon == -1)
                         {
                             EEL_ADD_ERROR(b, 1014);
@@ -361,13 +361,13 @@ namespace de.ralvavik.svcheck
 
                     i += 8;
 
-                    if (!evlatra_svchk_is_num(d, i, 8))
+                    if (!pfd_svchk_is_num(d, i, 8))
                     {
                         EEL_ADD_ERROR(b, 1020);
                     }
                     else
                     {
-                        lverf = evlatra_svchk_get_date2(d, i, 1);
+                        lverf = pfd_svchk_get_date2(d, i, 1);
                         if (lverf == -1)
                         {
                             EEL_ADD_ERROR(b, 1020);
@@ -399,7 +399,7 @@ namespace de.ralvavik.svcheck
                 }
 
                 int lvfzw;
-                if (!evlatra_svchk_is_num(d, i, 1))
+                if (!pfd_svchk_is_num(d, i, 1))
                 {
                     lvfzw = -1;
 
@@ -499,7 +499,7 @@ namespace de.ralvavik.svcheck
 
                 i += 1;
 
-                if (!evlatra_svchk_is_num(d, i, 8))
+                if (!pfd_svchk_is_num(d, i, 8))
                 {
                     lgueltvon = -1;
                     EEL_ADD_ERROR(b, 1036);
@@ -508,7 +508,7 @@ namespace de.ralvavik.svcheck
                 {
                     // This reuses lgueltvon for the second date pair of the sub-block; the first
                     // pair's value is no longer needed.
-                    lgueltvon = evlatra_svchk_get_date2(d, i, 1);
+                    lgueltvon = pfd_svchk_get_date2(d, i, 1);
 
                     if (lgueltvon == -1)
                     {
@@ -586,13 +586,13 @@ namespace de.ralvavik.svcheck
 
                 i += 8;
 
-                if (!evlatra_svchk_is_num(d, i, 8))
+                if (!pfd_svchk_is_num(d, i, 8))
                 {
                     EEL_ADD_ERROR(b, 1045);
                 }
                 else
                 {
-                    lgueltbis = evlatra_svchk_get_date2(d, i, 1);
+                    lgueltbis = pfd_svchk_get_date2(d, i, 1);
 
                     if (lgueltbis == -1)
                     {
@@ -640,18 +640,18 @@ namespace de.ralvavik.svcheck
                 {
                     if (l < EEL_DBAP_MIN_LENGTH)
                     {
-                        return evlatra_svchk_add_error(b, 1303);
+                        return pfd_svchk_add_error(b, 1303);
                     }
                 }
                 else
                 {
-                    return evlatra_svchk_add_error(b, 1303);
+                    return pfd_svchk_add_error(b, 1303);
                 }
             }
 
             if (CompareBytes(d, i, dt, 0, 4) != 0)
             {
-                return evlatra_svchk_add_error(b, 1293);
+                return pfd_svchk_add_error(b, 1293);
             }
 
             i += 4;
@@ -663,14 +663,14 @@ namespace de.ralvavik.svcheck
 
             i += 1;
 
-            if (evlatra_svchk_is_empty(d, i, EEL_DBEE_LENGTH))
+            if (pfd_svchk_is_empty(d, i, EEL_DBEE_LENGTH))
             {
                 EEL_ADD_ERROR(b, 1295);
             }
 
             i += EEL_DBEE_LENGTH;
 
-            if (evlatra_svchk_is_empty(d, i, 20))
+            if (pfd_svchk_is_empty(d, i, 20))
             {
                 EEL_ADD_ERROR(b, 1296);
             }
@@ -682,7 +682,7 @@ namespace de.ralvavik.svcheck
             {
                 int h;
                 // Result -2 and -3 map to different errors; any other result raises none.
-                h = evlatra_svchk_email(d, i, 70, b.m_iCharset);
+                h = pfd_svchk_email(d, i, 70, b.m_iCharset);
                 if (h == -2)
                 {
                     EEL_ADD_ERROR(b, 1298);
@@ -695,7 +695,7 @@ namespace de.ralvavik.svcheck
 
             i += 70;
 
-            if (evlatra_svchk_is_empty(d, i, EEL_DBEE_LENGTH))
+            if (pfd_svchk_is_empty(d, i, EEL_DBEE_LENGTH))
             {
                 EEL_ADD_ERROR(b, 1300);
             }
@@ -705,14 +705,14 @@ namespace de.ralvavik.svcheck
             i += EEL_DBEE_LENGTH;
             i += EEL_DBEE_LENGTH;
 
-            if (evlatra_svchk_is_empty(d, i, 10))
+            if (pfd_svchk_is_empty(d, i, 10))
             {
                 EEL_ADD_ERROR(b, 1301);
             }
 
             i += 10;
 
-            if (evlatra_svchk_is_empty(d, i, 34))
+            if (pfd_svchk_is_empty(d, i, 34))
             {
                 EEL_ADD_ERROR(b, 1302);
             }
@@ -734,18 +734,18 @@ namespace de.ralvavik.svcheck
                 {
                     if (l < 4)
                     {
-                        return evlatra_svchk_add_error(b, 1305);
+                        return pfd_svchk_add_error(b, 1305);
                     }
                 }
                 else
                 {
-                    return evlatra_svchk_add_error(b, 1305);
+                    return pfd_svchk_add_error(b, 1305);
                 }
             }
 
             if (CompareBytes(d, i, fa, 0, 4) != 0)
             {
-                return evlatra_svchk_add_error(b, 1304);
+                return pfd_svchk_add_error(b, 1304);
             }
 
             i += 4;
@@ -758,30 +758,30 @@ namespace de.ralvavik.svcheck
         /// Validates the header record; f and formatversion select the rule set, verarbdate is the
         /// processing date used for range checks.
         /// </summary>
-        internal static int eel_dbee(ErrorRecord b, byte[] d, int i, int l, int f, int eel_version, int formatversion, int reserved, Return_evlatra_svchk_get_verarbdate verarbdate)
+        internal static int eel_dbee(ErrorRecord b, byte[] d, int i, int l, int f, int eel_version, int formatversion, int reserved, Return_pfd_svchk_get_verarbdate verarbdate)
         {
             if (l < EEL_DBEE_LENGTH)
             {
-                return evlatra_svchk_add_error(b, 570);
+                return pfd_svchk_add_error(b, 570);
             }
 
             if (CompareBytes(d, i, el, 0, 4) != 0)
             {
-                return evlatra_svchk_add_error(b, 553);
+                return pfd_svchk_add_error(b, 553);
             }
 
             i += 4;
 
             int j;
 
-            if (!evlatra_svchk_is_num(d, i, 8))
+            if (!pfd_svchk_is_num(d, i, 8))
             {
                 j = -1;
                 EEL_ADD_ERROR(b, 554);
             }
             else
             {
-                j = evlatra_svchk_get_date2(d, i, 1);
+                j = pfd_svchk_get_date2(d, i, 1);
                 if (j == -1)
                 {
                     EEL_ADD_ERROR(b, 554);
@@ -803,14 +803,14 @@ namespace de.ralvavik.svcheck
 
             int k;
 
-            if (!evlatra_svchk_is_num(d, i, 8))
+            if (!pfd_svchk_is_num(d, i, 8))
             {
                 k = -1;
                 EEL_ADD_ERROR(b, 556);
             }
             else
             {
-                k = evlatra_svchk_get_date2(d, i, 1);
+                k = pfd_svchk_get_date2(d, i, 1);
                 if (k == -1)
                 {
                     EEL_ADD_ERROR(b, 556);
@@ -829,14 +829,14 @@ namespace de.ralvavik.svcheck
 
             int l_;
 
-            if (!evlatra_svchk_is_num(d, i, 8))
+            if (!pfd_svchk_is_num(d, i, 8))
             {
                 l_ = -1;
                 EEL_ADD_ERROR(b, 559);
             }
             else
             {
-                l_ = evlatra_svchk_get_date2(d, i, 1);
+                l_ = pfd_svchk_get_date2(d, i, 1);
                 // A field that matches ValueBt is treated as the marker value 1, distinct from 0
                 // (empty) and from real dates greater than 1.
                 if (CompareBytes(d, i, ValueBt, 0, 8) == 0)
@@ -853,7 +853,7 @@ namespace de.ralvavik.svcheck
                     {
                         // A real date must lie within five years either side of the processing
                         // date.
-                        if (l_ < evlatra_svchk_sub_5years(verarbdate.m_iVerarbDate) || l_ > evlatra_svchk_add_5years(verarbdate.m_iVerarbDate))
+                        if (l_ < pfd_svchk_sub_5years(verarbdate.m_iVerarbDate) || l_ > pfd_svchk_add_5years(verarbdate.m_iVerarbDate))
                         {
                             EEL_ADD_ERROR(b, 560);
                         }
@@ -874,7 +874,7 @@ namespace de.ralvavik.svcheck
 
             int m;
 
-            if (!evlatra_svchk_is_num(d, i, 2))
+            if (!pfd_svchk_is_num(d, i, 2))
             {
                 if (eel_version < 9)
                 {
@@ -887,7 +887,7 @@ namespace de.ralvavik.svcheck
             }
             else
             {
-                m = evlatra_svchk_get_int(d, i, 2);
+                m = pfd_svchk_get_int(d, i, 2);
                 if (m == -1)
                 {
                     if (eel_version < 9)

@@ -4,13 +4,13 @@ namespace de.ralvavik.svcheck
 	{
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.ThrowsAttribute(new string[]{"de.ralvavik.svcheck.Misc$EvlatraMaxErrorException"})]
-		internal static int ValidateRecordV6(Misc.ErrorRecord errors, Misc.Return_evlatra_svchk_ds_ncsz result, byte[] data, int offset, int mode, byte[] additionalData, Misc.Return_evlatra_svchk_get_verarbdate processingDate, int receiverNumber)
+		[IKVM.Attributes.ThrowsAttribute(new string[]{"de.ralvavik.svcheck.Misc$PfdMaxErrorException"})]
+		internal static int ValidateRecordV6(Misc.ErrorRecord errors, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, int offset, int mode, byte[] additionalData, Misc.Return_pfd_svchk_get_verarbdate processingDate, int receiverNumber)
 		{
-			evlatra_svchk_eel_dbal_return dbalResult = new evlatra_svchk_eel_dbal_return();
-			evlatra_svchk_eel_dbae_return dbaeResult = new evlatra_svchk_eel_dbae_return();
-			evlatra_svchk_eel_dbmu_return dbmuResult = new evlatra_svchk_eel_dbmu_return();
-			evlatra_svchk_eel_dbza_return dbzaResult = new evlatra_svchk_eel_dbza_return();
+			pfd_svchk_eel_dbal_return dbalResult = new pfd_svchk_eel_dbal_return();
+			pfd_svchk_eel_dbae_return dbaeResult = new pfd_svchk_eel_dbae_return();
+			pfd_svchk_eel_dbmu_return dbmuResult = new pfd_svchk_eel_dbmu_return();
+			pfd_svchk_eel_dbza_return dbzaResult = new pfd_svchk_eel_dbza_return();
 			int len = data.Length;
 			int createTime, hasErrorBlocks, errorBlockCount, birthDate, senderNumber, employerNumber, insurerNumber, forwardNumber, specialFlag, reasonCode, correctionFlag, hasDbna, hasDban, hasDbal, hasDbae, hasDbza, hasDbze, hasDbaw, hasDbfr, hasDbun, hasDbmu, hasDbav, hasDbvo, hasDbhe, hasDbbe, hasDblt, hasDbsf, hasDbtk, createDate;
 			// A record of the wrong length stores the expected length in result.m_iDataLength. The
@@ -28,19 +28,19 @@ namespace de.ralvavik.svcheck
 					{
 						if (len < EEL_DSLW_MIN_LENGTH_V6)
 						{
-							return Misc.evlatra_svchk_add_error(errors, 286);
+							return Misc.pfd_svchk_add_error(errors, 286);
 						}
 					}
 					else
 					{
-						return Misc.evlatra_svchk_add_error(errors, 286);
+						return Misc.pfd_svchk_add_error(errors, 286);
 					}
 				}
 			}
 			// The 20 bytes hold a date (8), a time (6) and 6 more digits that are not checked.
 			// When the field is not numeric, the whole 20 are skipped at once, so the offset stays
 			// aligned either way.
-			if (!Misc.evlatra_svchk_is_num(data, offset, 20))
+			if (!Misc.pfd_svchk_is_num(data, offset, 20))
 			{
 				// -1 marks an unknown creation date. It is passed on to the DBAL and DBUN checks.
 				createDate = - 1;
@@ -49,7 +49,7 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				createDate = Misc.evlatra_svchk_get_date(data, offset, 1);
+				createDate = Misc.pfd_svchk_get_date(data, offset, 1);
 				if (createDate == - 1)
 				{
 					EEL_ADD_ERROR(errors, 61);
@@ -59,7 +59,7 @@ namespace de.ralvavik.svcheck
 					EEL_ADD_ERROR(errors, 62);
 				}
 				offset += 8;
-				createTime = Misc.evlatra_svchk_get_time(data, offset);
+				createTime = Misc.pfd_svchk_get_time(data, offset);
 				if (createTime == - 1)
 				{
 					EEL_ADD_ERROR(errors, EEL_NCSZ_LENGTH);
@@ -71,7 +71,7 @@ namespace de.ralvavik.svcheck
 				offset += 6;
 				offset += 6;
 			}
-			if (!Misc.evlatra_svchk_is_num(data, offset, 1))
+			if (!Misc.pfd_svchk_is_num(data, offset, 1))
 			{
 				hasErrorBlocks = 0;
 				EEL_ADD_ERROR(errors, EEL_DBZE_LENGTH);
@@ -96,7 +96,7 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			offset++;
-			if (!Misc.evlatra_svchk_is_num(data, offset, 1))
+			if (!Misc.pfd_svchk_is_num(data, offset, 1))
 			{
 				EEL_ADD_ERROR(errors, 67);
 				errorBlockCount = 0;
@@ -121,9 +121,9 @@ namespace de.ralvavik.svcheck
 			offset++;
 			// A blank insurance number is not checked at all. The number is checked only when
 			// something is entered.
-			if (!Misc.evlatra_svchk_is_empty(data, offset, EEL_DBAV_LENGTH_V5))
+			if (!Misc.pfd_svchk_is_empty(data, offset, EEL_DBAV_LENGTH_V5))
 			{
-				Misc.Return_evlatra_svchk_svnr svnrResult = Misc.evlatra_svchk_svnr(data, offset, mode, 0);
+				Misc.Return_pfd_svchk_svnr svnrResult = Misc.pfd_svchk_svnr(data, offset, mode, 0);
 				switch (svnrResult.m_iReturn)
 				{
 					
@@ -158,13 +158,13 @@ namespace de.ralvavik.svcheck
 			}
 			// The field is skipped by its full width whether or not it was checked.
 			offset += EEL_DBAV_LENGTH_V5;
-			if (!Misc.evlatra_svchk_is_num(data, offset, 8))
+			if (!Misc.pfd_svchk_is_num(data, offset, 8))
 			{
 				EEL_ADD_ERROR(errors, 77);
 			}
 			else
 			{
-				birthDate = Misc.evlatra_svchk_get_gebdat(data, offset, 1);
+				birthDate = Misc.pfd_svchk_get_gebdat(data, offset, 1);
 				if (birthDate == - 1)
 				{
 					EEL_ADD_ERROR(errors, EEL_DBUN_LENGTH_V7);
@@ -173,7 +173,7 @@ namespace de.ralvavik.svcheck
 				{
 					// Example: with a processing date of 20130101, a birth date before about
 					// 18630101 gives error 80, and one after 20130101 gives error 81.
-					if (birthDate < Misc.evlatra_svchk_sub_150years(processingDate.m_iVerarbDate))
+					if (birthDate < Misc.pfd_svchk_sub_150years(processingDate.m_iVerarbDate))
 					{
 						EEL_ADD_ERROR(errors, 80);
 					}
@@ -184,26 +184,26 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			offset += 8;
-			senderNumber = Misc.evlatra_svchk_get_int(data, offset, 8);
+			senderNumber = Misc.pfd_svchk_get_int(data, offset, 8);
 			// The sender's company number is kept as employerNumber and handed to the DBAL and
 			// DBAE checks.
 			employerNumber = senderNumber;
-			if (Misc.evlatra_svchk_betrnr(senderNumber, 2L, 0) != 0)
+			if (Misc.pfd_svchk_betrnr(senderNumber, 2L, 0) != 0)
 			{
 				EEL_ADD_ERROR(errors, 82);
 			}
 			offset += 8;
 			// The 8-digit company number is followed by 7 bytes that must be blank. The same 8+7
 			// pattern repeats for the insurer and forward numbers.
-			if (!Misc.evlatra_svchk_is_empty(data, offset, 7))
+			if (!Misc.pfd_svchk_is_empty(data, offset, 7))
 			{
 				EEL_ADD_ERROR(errors, 82);
 			}
 			offset += 7;
 			offset += 20;
 			offset += 20;
-			insurerNumber = Misc.evlatra_svchk_get_int(data, offset, 8);
-			if (insurerNumber == - 1 || Misc.evlatra_svchk_betrnr(insurerNumber, 2L, 0) != 0)
+			insurerNumber = Misc.pfd_svchk_get_int(data, offset, 8);
+			if (insurerNumber == - 1 || Misc.pfd_svchk_betrnr(insurerNumber, 2L, 0) != 0)
 			{
 				EEL_ADD_ERROR(errors, EEL_DBAL_LENGTH_V5);
 			}
@@ -224,7 +224,7 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			offset += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, offset, 7))
+			if (!Misc.pfd_svchk_is_empty(data, offset, 7))
 			{
 				EEL_ADD_ERROR(errors, EEL_DBAL_LENGTH_V5);
 			}
@@ -232,15 +232,15 @@ namespace de.ralvavik.svcheck
 			offset += 20;
 			// The forward-number field is optional. When it is blank, all 15 bytes are skipped.
 			// Otherwise it is checked as 8 digits plus 7 blanks.
-			if (!Misc.evlatra_svchk_is_empty(data, offset, 15))
+			if (!Misc.pfd_svchk_is_empty(data, offset, 15))
 			{
-				forwardNumber = Misc.evlatra_svchk_get_int(data, offset, 8);
-				if (forwardNumber == - 1 || Misc.evlatra_svchk_betrnr(forwardNumber, 2L, 0) != 0)
+				forwardNumber = Misc.pfd_svchk_get_int(data, offset, 8);
+				if (forwardNumber == - 1 || Misc.pfd_svchk_betrnr(forwardNumber, 2L, 0) != 0)
 				{
 					EEL_ADD_ERROR(errors, 95);
 				}
 				offset += 8;
-				if (!Misc.evlatra_svchk_is_empty(data, offset, 7))
+				if (!Misc.pfd_svchk_is_empty(data, offset, 7))
 				{
 					EEL_ADD_ERROR(errors, 95);
 				}
@@ -250,7 +250,7 @@ namespace de.ralvavik.svcheck
 			{
 				offset += 15;
 			}
-			if (!Misc.evlatra_svchk_is_empty(data, offset, 11))
+			if (!Misc.pfd_svchk_is_empty(data, offset, 11))
 			{
 				EEL_ADD_ERROR(errors, 97);
 			}
@@ -262,12 +262,12 @@ namespace de.ralvavik.svcheck
 				EEL_ADD_ERROR(errors, EEL_DBAL_LENGTH_V8);
 			}
 			offset += 1;
-			if (Misc.evlatra_svchk_is_empty(data, offset, EEL_DBEE_LENGTH))
+			if (Misc.pfd_svchk_is_empty(data, offset, EEL_DBEE_LENGTH))
 			{
 				EEL_ADD_ERROR(errors, 101);
 			}
 			offset += EEL_DBEE_LENGTH;
-			if (Misc.evlatra_svchk_is_empty(data, offset, 20))
+			if (Misc.pfd_svchk_is_empty(data, offset, 20))
 			{
 				EEL_ADD_ERROR(errors, 103);
 			}
@@ -302,7 +302,7 @@ namespace de.ralvavik.svcheck
 				EEL_ADD_ERROR(errors, 110);
 			}
 			offset += 1;
-			if (!Misc.evlatra_svchk_is_num(data, offset, 2))
+			if (!Misc.pfd_svchk_is_num(data, offset, 2))
 			{
 				// An unreadable reason code becomes 0. Zero matches no case in the later reason
 				// switches, so all per-reason flag rules are skipped.
@@ -311,7 +311,7 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				reasonCode = Misc.evlatra_svchk_get_int(data, offset, 2);
+				reasonCode = Misc.pfd_svchk_get_int(data, offset, 2);
 				switch (reasonCode)
 				{
 					
@@ -1130,7 +1130,7 @@ namespace de.ralvavik.svcheck
 			{
 				if (hasDbna != 0 || hasDban != 0 || hasDbal != 0 || hasDbae != 0 || hasDbza != 0 || hasDbze != 0 || hasDbaw != 0 || hasDbfr != 0 || hasDbun != 0 || hasDbmu != 0 || hasDbav != 0 || hasDbvo != 0 || hasDbhe != 0 || hasDbbe != 0 || hasDblt != 0 || hasDbsf != 0 || hasDbtk != 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 286);
+					return Misc.pfd_svchk_add_error(errors, 286);
 				}
 				// The + 0 leaves the error count unchanged. A short record with all flags set to N
 				// ends here with the errors found so far.
@@ -1145,9 +1145,9 @@ namespace de.ralvavik.svcheck
 			// order or unannounced.
 			if (hasDbna == 1)
 			{
-				if (Misc.evlatra_svchk_isdb(Misc.RecordTagFr, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.RecordTagFr, 0, data, offset, len) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 135);
+					return Misc.pfd_svchk_add_error(errors, 135);
 				}
 				// A sub-check returning 9 aborts the whole record and passes 9 straight up,
 				// without adding error 286.
@@ -1161,9 +1161,9 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDban == 1)
 			{
-				if (Misc.evlatra_svchk_isdb(Misc.RecordTagDz, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.RecordTagDz, 0, data, offset, len) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 143);
+					return Misc.pfd_svchk_add_error(errors, 143);
 				}
 				if (eel_dban(errors, data, offset, len, mode, processingDate) == 9)
 				{
@@ -1176,9 +1176,9 @@ namespace de.ralvavik.svcheck
 			int verglNetto, lastDayDate;
 			if (hasDbal == 1)
 			{
-				if (Misc.evlatra_svchk_isdb(Misc.RecordTagDr, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.RecordTagDr, 0, data, offset, len) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 149);
+					return Misc.pfd_svchk_add_error(errors, 149);
 				}
 				dbalResult = eel_dbal_v6(errors, data, offset, len, createDate, reasonCode, employerNumber, hasDbza, hasDbtk, specialFlag, correctionFlag, processingDate, 6);
 				if (dbalResult.m_iErrorCount == 9)
@@ -1200,9 +1200,9 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbae == 1)
 			{
-				if (Misc.evlatra_svchk_isdb(Misc.dp, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.dp, 0, data, offset, len) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 158);
+					return Misc.pfd_svchk_add_error(errors, 158);
 				}
 				// dbalResult.MmkugFlag is read even without DBAL. In that case it comes from the
 				// freshly constructed default result.
@@ -1237,16 +1237,16 @@ namespace de.ralvavik.svcheck
 				dbaeResult.m_iEZALV = 0;
 				dbaeResult.m_iUMGEWAE = 0;
 				dbaeResult.m_iBrutto1 = 0;
-				if (Misc.evlatra_svchk_isdb(Misc.dp, 0, data, offset, len) != 0)
+				if (Misc.pfd_svchk_isdb(Misc.dp, 0, data, offset, len) != 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 164);
+					return Misc.pfd_svchk_add_error(errors, 164);
 				}
 			}
 			if (hasDbza == 1)
 			{
-				if (Misc.evlatra_svchk_isdb(Misc.hb, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.hb, 0, data, offset, len) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 168);
+					return Misc.pfd_svchk_add_error(errors, 168);
 				}
 				dbzaResult = ValidateDbzaRecord(errors, data, offset, len, dbaeResult, 6);
 				if (dbzaResult.m_iErrorCount == 9)
@@ -1257,15 +1257,15 @@ namespace de.ralvavik.svcheck
 				len += - 76;
 				result.m_iDataLength += 76;
 			}
-			else if (Misc.evlatra_svchk_isdb(Misc.hb, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.hb, 0, data, offset, len) != 0)
 			{
-				return Misc.evlatra_svchk_add_error(errors, 172);
+				return Misc.pfd_svchk_add_error(errors, 172);
 			}
 			if (hasDbze == 1)
 			{
-				if (Misc.evlatra_svchk_isdb(Misc.hd, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.hd, 0, data, offset, len) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 178);
+					return Misc.pfd_svchk_add_error(errors, 178);
 				}
 				if (CheckZeRecord(errors, data, offset, len, mode, dbaeResult, 6, correctionFlag, processingDate) == 9)
 				{
@@ -1275,15 +1275,15 @@ namespace de.ralvavik.svcheck
 				len += - 64;
 				result.m_iDataLength += EEL_DBZE_LENGTH;
 			}
-			else if (Misc.evlatra_svchk_isdb(Misc.hd, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.hd, 0, data, offset, len) != 0)
 			{
-				return Misc.evlatra_svchk_add_error(errors, 185);
+				return Misc.pfd_svchk_add_error(errors, 185);
 			}
 			if (hasDbaw == 1)
 			{
-				if (Misc.evlatra_svchk_isdb(Misc.ed, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.ed, 0, data, offset, len) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 190);
+					return Misc.pfd_svchk_add_error(errors, 190);
 				}
 				if (eel_dbaw(errors, data, offset, len, dbaeResult, 0, 0, 6) == 9)
 				{
@@ -1293,15 +1293,15 @@ namespace de.ralvavik.svcheck
 				len += - 58;
 				result.m_iDataLength += 58;
 			}
-			else if (Misc.evlatra_svchk_isdb(Misc.ed, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.ed, 0, data, offset, len) != 0)
 			{
-				return Misc.evlatra_svchk_add_error(errors, 194);
+				return Misc.pfd_svchk_add_error(errors, 194);
 			}
 			if (hasDbfr == 1)
 			{
-				if (Misc.evlatra_svchk_isdb(Misc.er, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.er, 0, data, offset, len) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 199);
+					return Misc.pfd_svchk_add_error(errors, 199);
 				}
 				if (ValidateEelRecord(errors, data, offset, len, lastDayDate) == 9)
 				{
@@ -1311,15 +1311,15 @@ namespace de.ralvavik.svcheck
 				len += - 203;
 				result.m_iDataLength += 203;
 			}
-			else if (Misc.evlatra_svchk_isdb(Misc.er, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.er, 0, data, offset, len) != 0)
 			{
-				return Misc.evlatra_svchk_add_error(errors, 203);
+				return Misc.pfd_svchk_add_error(errors, 203);
 			}
 			if (hasDbun == 1)
 			{
-				if (Misc.evlatra_svchk_isdb(Misc.gp, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.gp, 0, data, offset, len) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 207);
+					return Misc.pfd_svchk_add_error(errors, 207);
 				}
 				if (eel_dbun(errors, data, offset, len, createDate, dbaeResult, receiverNumber, 6, reasonCode, correctionFlag, processingDate, 0, 0) == 9)
 				{
@@ -1329,15 +1329,15 @@ namespace de.ralvavik.svcheck
 				len += - 127;
 				result.m_iDataLength += EEL_DBUN_LENGTH;
 			}
-			else if (Misc.evlatra_svchk_isdb(Misc.gp, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.gp, 0, data, offset, len) != 0)
 			{
-				return Misc.evlatra_svchk_add_error(errors, 210);
+				return Misc.pfd_svchk_add_error(errors, 210);
 			}
 			if (hasDbmu == 1)
 			{
-				if (Misc.evlatra_svchk_isdb(Misc.fp, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.fp, 0, data, offset, len) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 219);
+					return Misc.pfd_svchk_add_error(errors, 219);
 				}
 				dbmuResult = eel_dbmu(errors, data, offset, len, mode, reasonCode, hasDbae, 6, processingDate, correctionFlag);
 				if (dbmuResult.m_iErrorCount == 9)
@@ -1406,15 +1406,15 @@ namespace de.ralvavik.svcheck
 					}
 				}
 			}
-			else if (Misc.evlatra_svchk_isdb(Misc.fp, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.fp, 0, data, offset, len) != 0)
 			{
-				return Misc.evlatra_svchk_add_error(errors, 224);
+				return Misc.pfd_svchk_add_error(errors, 224);
 			}
 			if (hasDbav == 1)
 			{
-				if (Misc.evlatra_svchk_isdb(Misc.ec, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.ec, 0, data, offset, len) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 228);
+					return Misc.pfd_svchk_add_error(errors, 228);
 				}
 				if (eel_dbav(errors, data, offset, len, 6) == 9)
 				{
@@ -1424,15 +1424,15 @@ namespace de.ralvavik.svcheck
 				len += - 13;
 				result.m_iDataLength += EEL_DBAV_LENGTH_V6;
 			}
-			else if (Misc.evlatra_svchk_isdb(Misc.ec, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.ec, 0, data, offset, len) != 0)
 			{
-				return Misc.evlatra_svchk_add_error(errors, 232);
+				return Misc.pfd_svchk_add_error(errors, 232);
 			}
 			if (hasDbvo == 1)
 			{
-				if (Misc.evlatra_svchk_isdb(Misc.gt, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.gt, 0, data, offset, len) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 237);
+					return Misc.pfd_svchk_add_error(errors, 237);
 				}
 				if (ValidateDbvoRecord(errors, data, offset, len, 6) == 9)
 				{
@@ -1442,15 +1442,15 @@ namespace de.ralvavik.svcheck
 				len += - 253;
 				result.m_iDataLength += EEL_DBVO_LENGTH;
 			}
-			else if (Misc.evlatra_svchk_isdb(Misc.gt, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.gt, 0, data, offset, len) != 0)
 			{
-				return Misc.evlatra_svchk_add_error(errors, 241);
+				return Misc.pfd_svchk_add_error(errors, 241);
 			}
 			if (hasDbhe == 1)
 			{
-				if (Misc.evlatra_svchk_isdb(Misc.ez, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.ez, 0, data, offset, len) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, EEL_DBAP_MIN_LENGTH);
+					return Misc.pfd_svchk_add_error(errors, EEL_DBAP_MIN_LENGTH);
 				}
 				if (eel_dbhe(errors, data, offset, len, 6, reasonCode) == 9)
 				{
@@ -1460,15 +1460,15 @@ namespace de.ralvavik.svcheck
 				len += - 29;
 				result.m_iDataLength += EEL_DBHE_LENGTH_V6;
 			}
-			else if (Misc.evlatra_svchk_isdb(Misc.ez, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.ez, 0, data, offset, len) != 0)
 			{
-				return Misc.evlatra_svchk_add_error(errors, 250);
+				return Misc.pfd_svchk_add_error(errors, 250);
 			}
 			if (hasDbbe == 1)
 			{
-				if (Misc.evlatra_svchk_isdb(Misc.ef, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.ef, 0, data, offset, len) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 254);
+					return Misc.pfd_svchk_add_error(errors, 254);
 				}
 				if (eel_dbbe(errors, data, offset, len, 6) == 9)
 				{
@@ -1478,15 +1478,15 @@ namespace de.ralvavik.svcheck
 				len += - 28;
 				result.m_iDataLength += 28;
 			}
-			else if (Misc.evlatra_svchk_isdb(Misc.ef, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.ef, 0, data, offset, len) != 0)
 			{
-				return Misc.evlatra_svchk_add_error(errors, 259);
+				return Misc.pfd_svchk_add_error(errors, 259);
 			}
 			if (hasDblt == 1)
 			{
-				if (Misc.evlatra_svchk_isdb(Misc.fk, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.fk, 0, data, offset, len) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 263);
+					return Misc.pfd_svchk_add_error(errors, 263);
 				}
 				if (eel_dblt(errors, data, offset, len, reasonCode, correctionFlag, 6, 0) == 9)
 				{
@@ -1496,15 +1496,15 @@ namespace de.ralvavik.svcheck
 				len += - 212;
 				result.m_iDataLength += EEL_DBLT_LENGTH;
 			}
-			else if (Misc.evlatra_svchk_isdb(Misc.fk, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.fk, 0, data, offset, len) != 0)
 			{
-				return Misc.evlatra_svchk_add_error(errors, 267);
+				return Misc.pfd_svchk_add_error(errors, 267);
 			}
 			if (hasDbsf == 1)
 			{
-				if (Misc.evlatra_svchk_isdb(Misc.gk, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.gk, 0, data, offset, len) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 269);
+					return Misc.pfd_svchk_add_error(errors, 269);
 				}
 				if (eel_dbsf(errors, data, offset, len, dbaeResult, verglNetto, correctionFlag, processingDate, 6) == 9)
 				{
@@ -1514,15 +1514,15 @@ namespace de.ralvavik.svcheck
 				len += - 61;
 				result.m_iDataLength += 61;
 			}
-			else if (Misc.evlatra_svchk_isdb(Misc.gk, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.gk, 0, data, offset, len) != 0)
 			{
-				return Misc.evlatra_svchk_add_error(errors, 271);
+				return Misc.pfd_svchk_add_error(errors, 271);
 			}
 			if (hasDbtk == 1)
 			{
-				if (Misc.evlatra_svchk_isdb(Misc.gn, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.gn, 0, data, offset, len) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 273);
+					return Misc.pfd_svchk_add_error(errors, 273);
 				}
 				if (eel_dbtk(errors, data, offset, len, dbaeResult.m_iEZKV, 6) == 9)
 				{
@@ -1532,9 +1532,9 @@ namespace de.ralvavik.svcheck
 				len += - 44;
 				result.m_iDataLength += 44;
 			}
-			else if (Misc.evlatra_svchk_isdb(Misc.gn, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.gn, 0, data, offset, len) != 0)
 			{
-				return Misc.evlatra_svchk_add_error(errors, 277);
+				return Misc.pfd_svchk_add_error(errors, 277);
 			}
 			// Exactly errorBlockCount error blocks must follow, each 76 bytes long. A missing tag
 			// ends the check with error 286.
@@ -1546,9 +1546,9 @@ namespace de.ralvavik.svcheck
 					{
 						break;
 					}
-					if (Misc.evlatra_svchk_isdb(Misc.eq, 0, data, offset, len) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, offset, len) == 0)
 					{
-						return Misc.evlatra_svchk_add_error(errors, 286);
+						return Misc.pfd_svchk_add_error(errors, 286);
 					}
 					if (eel_dbfe(errors, data, offset, len) == 9)
 					{
@@ -1560,9 +1560,9 @@ namespace de.ralvavik.svcheck
 					errorBlockCount += - 1;
 				}
 			}
-			else if (Misc.evlatra_svchk_isdb(Misc.eq, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, offset, len) != 0)
 			{
-				return Misc.evlatra_svchk_add_error(errors, 286);
+				return Misc.pfd_svchk_add_error(errors, 286);
 			}
 			// Leftover bytes are allowed only when flag bit 2 is set, and then they must all be
 			// blanks.
@@ -1570,7 +1570,7 @@ namespace de.ralvavik.svcheck
 			{
 				if ((errors.m_iFlags & 2) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(errors, 286);
+					return Misc.pfd_svchk_add_error(errors, 286);
 				}
 				while (true)
 				{
@@ -1580,7 +1580,7 @@ namespace de.ralvavik.svcheck
 					}
 					if (data[offset] != ' ')
 					{
-						return Misc.evlatra_svchk_add_error(errors, 286);
+						return Misc.pfd_svchk_add_error(errors, 286);
 					}
 					len += - 1;
 					offset += 1;

@@ -12,12 +12,12 @@ namespace de.ralvavik.svcheck
         /// <summary>
         /// Checks one fixed-width record segment and returns the error count held in errors after
         /// the checks. That count includes anything recorded before this call. The declared
-        /// Misc$EvlatraMaxErrorException can leave this method partway through, so later fields
+        /// Misc$PfdMaxErrorException can leave this method partway through, so later fields
         /// may go unchecked. previousDate is the date from the preceding record, or -1 when there
         /// is none.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [Throws(new string[] { "de.ralvavik.svcheck.Misc$EvlatraMaxErrorException" })]
+        [Throws(new string[] { "de.ralvavik.svcheck.Misc$PfdMaxErrorException" })]
         [LineNumberTable(new byte[]
         {
             208, 47, 139, 104, 174, 112, 142, 165, 138, 98, 205, 137, 100, 173, 106,
@@ -53,19 +53,19 @@ namespace de.ralvavik.svcheck
             // the segment.
             if (length < 203)
             {
-                return Misc.evlatra_svchk_add_error(errors, 797);
+                return Misc.pfd_svchk_add_error(errors, 797);
             }
             // A wrong marker also returns at once, because the rest of the layout cannot be
             // trusted.
             if (Misc.CompareBytes(data, pos, Misc.er, 0, 4) != 0)
             {
-                return Misc.evlatra_svchk_add_error(errors, 687);
+                return Misc.pfd_svchk_add_error(errors, 687);
             }
             // Every field advances pos by its fixed width whether or not it passed its check, so
             // one bad field never shifts the offsets of the fields after it.
             pos += 4;
             int recordDate;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 recordDate = -1;
                 EEL_ADD_ERROR(errors, 688);
@@ -74,7 +74,7 @@ namespace de.ralvavik.svcheck
             {
                 // The record date is parsed with get_date, while every later date uses get_date2.
                 // Only the later dates treat 0 as an empty field in the checks below.
-                recordDate = Misc.evlatra_svchk_get_date(data, pos, 1);
+                recordDate = Misc.pfd_svchk_get_date(data, pos, 1);
                 if (recordDate == -1)
                 {
                     EEL_ADD_ERROR(errors, 688);
@@ -86,14 +86,14 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int date1;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 date1 = -1;
                 EEL_ADD_ERROR(errors, 698);
             }
             else
             {
-                date1 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                date1 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (date1 == -1)
                 {
                     // A date that is numeric but not valid is reset to 0 after its error is
@@ -109,14 +109,14 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int date2;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 date2 = -1;
                 EEL_ADD_ERROR(errors, 701);
             }
             else
             {
-                date2 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                date2 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (date2 == -1)
                 {
                     date2 = 0;
@@ -136,14 +136,14 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int date3;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 date3 = -1;
                 EEL_ADD_ERROR(errors, 706);
             }
             else
             {
-                date3 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                date3 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (date3 == -1)
                 {
                     date3 = 0;
@@ -163,14 +163,14 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int date4;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 date4 = -1;
                 EEL_ADD_ERROR(errors, 710);
             }
             else
             {
-                date4 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                date4 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (date4 == -1)
                 {
                     date4 = 0;
@@ -190,14 +190,14 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int date5;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 date5 = -1;
                 EEL_ADD_ERROR(errors, 714);
             }
             else
             {
-                date5 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                date5 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (date5 == -1)
                 {
                     date5 = 0;
@@ -217,14 +217,14 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int date6;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 date6 = -1;
                 EEL_ADD_ERROR(errors, 718);
             }
             else
             {
-                date6 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                date6 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (date6 == -1)
                 {
                     date6 = 0;
@@ -244,14 +244,14 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int date7;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 date7 = -1;
                 EEL_ADD_ERROR(errors, 724);
             }
             else
             {
-                date7 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                date7 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (date7 == -1)
                 {
                     date7 = 0;
@@ -271,14 +271,14 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int date8;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 date8 = -1;
                 EEL_ADD_ERROR(errors, 730);
             }
             else
             {
-                date8 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                date8 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (date8 == -1)
                 {
                     date8 = 0;
@@ -298,14 +298,14 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int date9;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 date9 = -1;
                 EEL_ADD_ERROR(errors, 736);
             }
             else
             {
-                date9 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                date9 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (date9 == -1)
                 {
                     date9 = 0;
@@ -325,14 +325,14 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int date10;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 date10 = -1;
                 EEL_ADD_ERROR(errors, 740);
             }
             else
             {
-                date10 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                date10 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (date10 == -1)
                 {
                     date10 = 0;
@@ -352,14 +352,14 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int date11;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 date11 = -1;
                 EEL_ADD_ERROR(errors, 744);
             }
             else
             {
-                date11 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                date11 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (date11 == -1)
                 {
                     date11 = 0;
@@ -379,14 +379,14 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int date12;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 date12 = -1;
                 EEL_ADD_ERROR(errors, 749);
             }
             else
             {
-                date12 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                date12 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (date12 == -1)
                 {
                     date12 = 0;
@@ -406,14 +406,14 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int date13;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 date13 = -1;
                 EEL_ADD_ERROR(errors, 753);
             }
             else
             {
-                date13 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                date13 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (date13 == -1)
                 {
                     date13 = 0;
@@ -433,14 +433,14 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int date14;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 date14 = -1;
                 EEL_ADD_ERROR(errors, 756);
             }
             else
             {
-                date14 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                date14 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (date14 == -1)
                 {
                     date14 = 0;
@@ -460,14 +460,14 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int date15;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 date15 = -1;
                 EEL_ADD_ERROR(errors, 759);
             }
             else
             {
-                date15 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                date15 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (date15 == -1)
                 {
                     date15 = 0;
@@ -487,14 +487,14 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int date16;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 date16 = -1;
                 EEL_ADD_ERROR(errors, 762);
             }
             else
             {
-                date16 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                date16 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (date16 == -1)
                 {
                     date16 = 0;
@@ -514,14 +514,14 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int date17;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 date17 = -1;
                 EEL_ADD_ERROR(errors, 765);
             }
             else
             {
-                date17 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                date17 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (date17 == -1)
                 {
                     date17 = 0;
@@ -541,14 +541,14 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int date18;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 date18 = -1;
                 EEL_ADD_ERROR(errors, 768);
             }
             else
             {
-                date18 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                date18 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (date18 == -1)
                 {
                     date18 = 0;
@@ -568,7 +568,7 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int date19;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 EEL_ADD_ERROR(errors, 771);
             }
@@ -576,7 +576,7 @@ namespace de.ralvavik.svcheck
             {
                 // The last date of the chain is only checked against its predecessor. Nothing
                 // later compares against it, so no value is kept in the unreadable branches.
-                date19 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                date19 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (date19 == -1)
                 {
                     EEL_ADD_ERROR(errors, 771);
@@ -595,7 +595,7 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int periodStart1;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 // Unlike the dates in the chain, an unreadable period start stays -1 rather than
                 // becoming 0. The period checks below test != -1 so they stay silent about a start
@@ -606,7 +606,7 @@ namespace de.ralvavik.svcheck
             }
             else
             {
-                periodStart1 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                periodStart1 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (periodStart1 == -1)
                 {
                     EEL_ADD_ERROR(errors, 774);
@@ -614,13 +614,13 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int periodEnd1;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 EEL_ADD_ERROR(errors, 775);
             }
             else
             {
-                periodEnd1 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                periodEnd1 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (periodEnd1 == -1)
                 {
                     EEL_ADD_ERROR(errors, 775);
@@ -652,13 +652,13 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int periodCount1;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+            if (!Misc.pfd_svchk_is_num(data, pos, 2))
             {
                 EEL_ADD_ERROR(errors, 780);
             }
             else
             {
-                periodCount1 = Misc.evlatra_svchk_get_int(data, pos, 2);
+                periodCount1 = Misc.pfd_svchk_get_int(data, pos, 2);
                 // The 2-digit count of the first period must be 0 exactly when the period is
                 // empty, and non-zero when it has a readable start. Its size is not compared with
                 // the span between start and end.
@@ -676,14 +676,14 @@ namespace de.ralvavik.svcheck
             }
             pos += 2;
             int periodStart2;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 periodStart2 = -1;
                 EEL_ADD_ERROR(errors, 783);
             }
             else
             {
-                periodStart2 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                periodStart2 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (periodStart2 == -1)
                 {
                     EEL_ADD_ERROR(errors, 783);
@@ -695,13 +695,13 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int periodEnd2;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+            if (!Misc.pfd_svchk_is_num(data, pos, 8))
             {
                 EEL_ADD_ERROR(errors, 785);
             }
             else
             {
-                periodEnd2 = Misc.evlatra_svchk_get_date2(data, pos, 1);
+                periodEnd2 = Misc.pfd_svchk_get_date2(data, pos, 1);
                 if (periodEnd2 == -1)
                 {
                     EEL_ADD_ERROR(errors, 785);
@@ -731,13 +731,13 @@ namespace de.ralvavik.svcheck
             }
             pos += 8;
             int periodCount2;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+            if (!Misc.pfd_svchk_is_num(data, pos, 2))
             {
                 EEL_ADD_ERROR(errors, 790);
             }
             else
             {
-                periodCount2 = Misc.evlatra_svchk_get_int(data, pos, 2);
+                periodCount2 = Misc.pfd_svchk_get_int(data, pos, 2);
                 // Same rule as for the first count: 0 if and only if the second period is empty.
                 if (periodStart2 == 0)
                 {
@@ -765,13 +765,13 @@ namespace de.ralvavik.svcheck
                 indicator = data[pos] - 48;
             }
             pos++;
-            if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+            if (!Misc.pfd_svchk_is_num(data, pos, 2))
             {
                 EEL_ADD_ERROR(errors, 794);
             }
             else
             {
-                int extraCount = Misc.evlatra_svchk_get_int(data, pos, 2);
+                int extraCount = Misc.pfd_svchk_get_int(data, pos, 2);
                 // The trailing count must lie between 0 and 20 inclusive. The value parsed from
                 // two digits can reach 99, so 21 and above are rejected here with the same code as
                 // a non-numeric field.

@@ -30,7 +30,7 @@ namespace de.ralvavik.svcheck
             118, 139, 166, 117, 139, 165, 118, 139, 166, 117, 139, 165, 107, 139, 166, 117, 
             139, 165, 107, 139, 166, 106, 139, 133, 133, 202, 200, 100, 140, 130, 118, 139
         })]
-        [ThrowsAttribute(new string[] { "de.ralvavik.svcheck.Misc$EvlatraMaxErrorException" })]
+        [ThrowsAttribute(new string[] { "de.ralvavik.svcheck.Misc$PfdMaxErrorException" })]
         internal static int eubp_dbos(Misc.ErrorRecord b, byte[] d, int i, int l, int @as)
         {
             // Records before version 4 are 416 bytes long. From version 4 on, they are 438 bytes,
@@ -47,7 +47,7 @@ namespace de.ralvavik.svcheck
                     {
                         if (l < 413)
                         {
-                            return Misc.evlatra_svchk_add_error(b, 1260);
+                            return Misc.pfd_svchk_add_error(b, 1260);
                         }
                     }
 
@@ -55,7 +55,7 @@ namespace de.ralvavik.svcheck
                     {
                         // A length error ends the check at once. The field offsets below assume
                         // the full record, so reading on would run past the data.
-                        return Misc.evlatra_svchk_add_error(b, 1260);
+                        return Misc.pfd_svchk_add_error(b, 1260);
                     }
                 }
             }
@@ -68,13 +68,13 @@ namespace de.ralvavik.svcheck
                 {
                     if (l < 435)
                     {
-                        return Misc.evlatra_svchk_add_error(b, 1260);
+                        return Misc.pfd_svchk_add_error(b, 1260);
                     }
                 }
 
                 else
                 {
-                    return Misc.evlatra_svchk_add_error(b, 1260);
+                    return Misc.pfd_svchk_add_error(b, 1260);
                 }
             }
 
@@ -82,7 +82,7 @@ namespace de.ralvavik.svcheck
             // for this record type.
             if (Misc.CompareBytes(d, i, Misc.dv, 0, 4) != 0)
             {
-                return Misc.evlatra_svchk_add_error(b, 1176);
+                return Misc.pfd_svchk_add_error(b, 1176);
             }
 
             // From here on, i moves field by field, and every step must match the record layout.
@@ -104,8 +104,8 @@ namespace de.ralvavik.svcheck
 
             i++;
             // This amount must be digits only, with no blank form. Some later amounts also accept
-            // an all-blank field, and those checks call evlatra_svchk_is_empty as well.
-            if (!Misc.evlatra_svchk_is_num(d, i, 10))
+            // an all-blank field, and those checks call pfd_svchk_is_empty as well.
+            if (!Misc.pfd_svchk_is_num(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1179);
             }
@@ -117,7 +117,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1181);
             }
@@ -130,7 +130,7 @@ namespace de.ralvavik.svcheck
 
             i++;
             // This amount is optional. It may be all digits or all blanks, but not a mix.
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1183);
             }
@@ -142,7 +142,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1185);
             }
@@ -154,7 +154,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1187);
             }
@@ -166,7 +166,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1189);
             }
@@ -178,7 +178,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1191);
             }
@@ -190,7 +190,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1193);
             }
@@ -206,7 +206,7 @@ namespace de.ralvavik.svcheck
                 }
 
                 i++;
-                if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+                if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
                 {
                     EUBP_ADD_ERROR(b, 1195);
                 }
@@ -220,7 +220,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1197);
             }
@@ -232,7 +232,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1199);
             }
@@ -244,7 +244,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1201);
             }
@@ -256,7 +256,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1203);
             }
@@ -268,7 +268,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1205);
             }
@@ -284,7 +284,7 @@ namespace de.ralvavik.svcheck
                 }
 
                 i++;
-                if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+                if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
                 {
                     EUBP_ADD_ERROR(b, 1207);
                 }
@@ -298,7 +298,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1209);
             }
@@ -310,7 +310,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1211);
             }
@@ -322,7 +322,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1213);
             }
@@ -334,7 +334,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1215);
             }
@@ -346,7 +346,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1217);
             }
@@ -358,7 +358,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1219);
             }
@@ -370,7 +370,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1221);
             }
@@ -384,7 +384,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1224);
             }
@@ -396,7 +396,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1227);
             }
@@ -408,7 +408,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1229);
             }
@@ -420,7 +420,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1231);
             }
@@ -432,7 +432,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1233);
             }
@@ -444,7 +444,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1235);
             }
@@ -456,7 +456,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1237);
             }
@@ -468,7 +468,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1239);
             }
@@ -480,7 +480,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1241);
             }
@@ -492,7 +492,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1243);
             }
@@ -504,7 +504,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1245);
             }
@@ -516,7 +516,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1247);
             }
@@ -528,7 +528,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1249);
             }
@@ -540,7 +540,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1251);
             }
@@ -552,7 +552,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10) && !Misc.evlatra_svchk_is_empty(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10) && !Misc.pfd_svchk_is_empty(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1253);
             }
@@ -564,7 +564,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1255);
             }
@@ -576,7 +576,7 @@ namespace de.ralvavik.svcheck
             }
 
             i++;
-            if (!Misc.evlatra_svchk_is_num(d, i, 10))
+            if (!Misc.pfd_svchk_is_num(d, i, 10))
             {
                 EUBP_ADD_ERROR(b, 1257);
             }
@@ -584,7 +584,7 @@ namespace de.ralvavik.svcheck
             i += 10;
             // This is a single digit that closes the amount block. It sits at offset 412, so the
             // 3-byte trailing field starts at 413 before version 4 and at 435 from version 4 on.
-            if (!Misc.evlatra_svchk_is_num(d, i, 1))
+            if (!Misc.pfd_svchk_is_num(d, i, 1))
             {
                 EUBP_ADD_ERROR(b, 1258);
             }
@@ -619,7 +619,7 @@ namespace de.ralvavik.svcheck
 
             // The trailing field must be blank. It is checked either in the padded copy at offset
             // 0 or in place in d at i.
-            if (!Misc.evlatra_svchk_is_empty(rest != null ? rest : d, rest != null ? 0 : i, 3))
+            if (!Misc.pfd_svchk_is_empty(rest != null ? rest : d, rest != null ? 0 : i, 3))
             {
                 EUBP_ADD_ERROR(b, 1259);
             }

@@ -13,11 +13,11 @@ namespace de.ralvavik.svcheck {
                 if ((length < 220)) {
                     if ((record.m_iFlags & 1) != 0) {
                         if ((length < 184)) {
-                            return Misc.evlatra_svchk_add_error(record, 416);
+                            return Misc.pfd_svchk_add_error(record, 416);
                         }
                     }
                     else {
-                        return Misc.evlatra_svchk_add_error(record, 416);
+                        return Misc.pfd_svchk_add_error(record, 416);
                     }
                 }
             }
@@ -27,18 +27,18 @@ namespace de.ralvavik.svcheck {
                 if ((length < 256)) {
                     if ((record.m_iFlags & 1) != 0) {
                         if ((length < 220)) {
-                            return Misc.evlatra_svchk_add_error(record, 416);
+                            return Misc.pfd_svchk_add_error(record, 416);
                         }
                     }
                     else {
-                        return Misc.evlatra_svchk_add_error(record, 416);
+                        return Misc.pfd_svchk_add_error(record, 416);
                     }
                 }
             }
             // The first 4 bytes must equal Misc.gi exactly; a mismatch aborts before any field is
             // read.
             if ((Misc.CompareBytes(data, offset, Misc.gi, 0, 4) != 0)) {
-                return Misc.evlatra_svchk_add_error(record, 372);
+                return Misc.pfd_svchk_add_error(record, 372);
             }
             offset += 4;
             // Each amount is a one-byte sign (32 space, 43 '+', 45 '-') followed by
@@ -47,31 +47,31 @@ namespace de.ralvavik.svcheck {
             if ((data[offset] != 32) && (data[offset] != 43) && (data[offset] != 45))
                 EUBP_ADD_ERROR(record, 373);
             offset++;
-            if (!Misc.evlatra_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.evlatra_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
+            if (!Misc.pfd_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
                 EUBP_ADD_ERROR(record, 374);
             offset += EUBP_DBFE_MIN_LENGTH;
             if ((data[offset] != 32) && (data[offset] != 43) && (data[offset] != 45))
                 EUBP_ADD_ERROR(record, 375);
             offset++;
-            if (!Misc.evlatra_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.evlatra_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
+            if (!Misc.pfd_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
                 EUBP_ADD_ERROR(record, 376);
             offset += EUBP_DBFE_MIN_LENGTH;
             if ((data[offset] != 32) && (data[offset] != 43) && (data[offset] != 45))
                 EUBP_ADD_ERROR(record, 377);
             offset++;
-            if (!Misc.evlatra_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.evlatra_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
+            if (!Misc.pfd_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
                 EUBP_ADD_ERROR(record, 378);
             offset += EUBP_DBFE_MIN_LENGTH;
             if ((data[offset] != 32) && (data[offset] != 43) && (data[offset] != 45))
                 EUBP_ADD_ERROR(record, 379);
             offset++;
-            if (!Misc.evlatra_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.evlatra_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
+            if (!Misc.pfd_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
                 EUBP_ADD_ERROR(record, 380);
             offset += EUBP_DBFE_MIN_LENGTH;
             if ((data[offset] != 32) && (data[offset] != 43) && (data[offset] != 45))
                 EUBP_ADD_ERROR(record, 381);
             offset++;
-            if (!Misc.evlatra_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.evlatra_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
+            if (!Misc.pfd_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
                 EUBP_ADD_ERROR(record, 382);
             offset += EUBP_DBFE_MIN_LENGTH;
             if ((data[offset] != 32) && (data[offset] != 43) && (data[offset] != 45))
@@ -85,56 +85,56 @@ namespace de.ralvavik.svcheck {
                 }
             }
             else {
-                if (!Misc.evlatra_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH))
+                if (!Misc.pfd_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH))
                     EUBP_ADD_ERROR(record, 385);
             }
             offset += EUBP_DBFE_MIN_LENGTH;
             if ((data[offset] != 32) && (data[offset] != 43) && (data[offset] != 45))
                 EUBP_ADD_ERROR(record, 386);
             offset++;
-            if (!Misc.evlatra_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.evlatra_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
+            if (!Misc.pfd_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
                 EUBP_ADD_ERROR(record, 387);
             offset += EUBP_DBFE_MIN_LENGTH;
             if ((data[offset] != 32) && (data[offset] != 43) && (data[offset] != 45))
                 EUBP_ADD_ERROR(record, 388);
             offset++;
-            if (!Misc.evlatra_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.evlatra_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
+            if (!Misc.pfd_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
                 EUBP_ADD_ERROR(record, 389);
             offset += EUBP_DBFE_MIN_LENGTH;
             if ((data[offset] != 32) && (data[offset] != 43) && (data[offset] != 45))
                 EUBP_ADD_ERROR(record, 390);
             offset++;
-            if (!Misc.evlatra_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.evlatra_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
+            if (!Misc.pfd_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
                 EUBP_ADD_ERROR(record, 391);
             offset += EUBP_DBFE_MIN_LENGTH;
             if ((data[offset] != 32) && (data[offset] != 43) && (data[offset] != 45))
                 EUBP_ADD_ERROR(record, 392);
             offset++;
-            if (!Misc.evlatra_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.evlatra_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
+            if (!Misc.pfd_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
                 EUBP_ADD_ERROR(record, 393);
             offset += EUBP_DBFE_MIN_LENGTH;
             if ((data[offset] != 32) && (data[offset] != 43) && (data[offset] != 45))
                 EUBP_ADD_ERROR(record, 394);
             offset++;
-            if (!Misc.evlatra_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.evlatra_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
+            if (!Misc.pfd_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
                 EUBP_ADD_ERROR(record, 395);
             offset += EUBP_DBFE_MIN_LENGTH;
             if ((data[offset] != 32) && (data[offset] != 43) && (data[offset] != 45))
                 EUBP_ADD_ERROR(record, 396);
             offset++;
-            if (!Misc.evlatra_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.evlatra_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
+            if (!Misc.pfd_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
                 EUBP_ADD_ERROR(record, 397);
             offset += EUBP_DBFE_MIN_LENGTH;
             if ((data[offset] != 32) && (data[offset] != 43) && (data[offset] != 45))
                 EUBP_ADD_ERROR(record, 398);
             offset++;
-            if (!Misc.evlatra_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.evlatra_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
+            if (!Misc.pfd_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
                 EUBP_ADD_ERROR(record, 399);
             offset += EUBP_DBFE_MIN_LENGTH;
             if ((data[offset] != 32) && (data[offset] != 43) && (data[offset] != 45))
                 EUBP_ADD_ERROR(record, 400);
             offset++;
-            if (!Misc.evlatra_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.evlatra_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
+            if (!Misc.pfd_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH))
                 EUBP_ADD_ERROR(record, 401);
             offset += EUBP_DBFE_MIN_LENGTH;
             if ((data[offset] != 32) && (data[offset] != 43) && (data[offset] != 45))
@@ -176,7 +176,7 @@ namespace de.ralvavik.svcheck {
                     o = null;
                 // Checking o at 0 or data at offset keeps one test for both the padded and the
                 // in-record case.
-                if (!Misc.evlatra_svchk_is_num(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH) && !Misc.evlatra_svchk_is_empty(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH)) {
+                if (!Misc.pfd_svchk_is_num(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH)) {
                     EUBP_ADD_ERROR(record, 405);
                 }
                 offset += EUBP_DBFE_MIN_LENGTH;
@@ -199,7 +199,7 @@ namespace de.ralvavik.svcheck {
             }
             else
                 o = null;
-            if (!Misc.evlatra_svchk_is_num(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH) && !Misc.evlatra_svchk_is_empty(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH)) {
+            if (!Misc.pfd_svchk_is_num(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH)) {
                 EUBP_ADD_ERROR(record, 407);
             }
             offset += EUBP_DBFE_MIN_LENGTH;
@@ -219,7 +219,7 @@ namespace de.ralvavik.svcheck {
             }
             else
                 o = null;
-            if (!Misc.evlatra_svchk_is_num(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH) && !Misc.evlatra_svchk_is_empty(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH)) {
+            if (!Misc.pfd_svchk_is_num(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH)) {
                 EUBP_ADD_ERROR(record, 409);
             }
             offset += EUBP_DBFE_MIN_LENGTH;
@@ -232,7 +232,7 @@ namespace de.ralvavik.svcheck {
                 offset++;
                 copy_size = (copy_size - 1);
                 // Like 385, this amount must be numeric and may not be empty.
-                if (!Misc.evlatra_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH))
+                if (!Misc.pfd_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH))
                     EUBP_ADD_ERROR(record, 411);
                 offset += EUBP_DBFE_MIN_LENGTH;
                 copy_size = (copy_size - EUBP_DBFE_MIN_LENGTH);
@@ -249,7 +249,7 @@ namespace de.ralvavik.svcheck {
                 if ((copy_size < EUBP_DBFE_MIN_LENGTH)) {
                     Misc.CopySegment(data, offset, copy_size, EUBP_DBFE_MIN_LENGTH);
                 }
-                if (!Misc.evlatra_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.evlatra_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH)) {
+                if (!Misc.pfd_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH)) {
                     EUBP_ADD_ERROR(record, 413);
                 }
                 offset += EUBP_DBFE_MIN_LENGTH;
@@ -271,7 +271,7 @@ namespace de.ralvavik.svcheck {
                 }
                 else
                     o = null;
-                if (!Misc.evlatra_svchk_is_num(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH) && !Misc.evlatra_svchk_is_empty(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH)) {
+                if (!Misc.pfd_svchk_is_num(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH)) {
                     EUBP_ADD_ERROR(record, 415);
                 }
                 offset += EUBP_DBFE_MIN_LENGTH;
@@ -293,7 +293,7 @@ namespace de.ralvavik.svcheck {
                 }
                 else
                     o = null;
-                if (!Misc.evlatra_svchk_is_num(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH) && !Misc.evlatra_svchk_is_empty(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH)) {
+                if (!Misc.pfd_svchk_is_num(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH)) {
                     EUBP_ADD_ERROR(record, 405);
                 }
             }

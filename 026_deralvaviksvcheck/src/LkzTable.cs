@@ -21,51 +21,51 @@ namespace de.ralvavik.svcheck
 		/// read-only. Writing into one changes every later check for that version.
 		/// </summary>
 		[Modifiers(IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final)]
-		internal static byte[][] m_bytearrayEvlatraSvchkLkz_239Table_ISO8859_1;
+		internal static byte[][] m_bytearrayPfdSvchkLkz_239Table_ISO8859_1;
 		/// <summary>
 		/// The key list for this version. Values run from 0 up to 999 and many repeat, so a key
 		/// does not identify a single code. 0 is a real entry here, so it cannot also serve as a
 		/// "no match" result without ambiguity.
 		/// </summary>
 		[Modifiers(IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final)]
-		internal static int[] m_iEvlatraSvchkLkz_239KeyTable;
+		internal static int[] m_iPfdSvchkLkz_239KeyTable;
 		[Modifiers(IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final)]
-		internal static byte[][] m_bytearrayEvlatraSvchkLkz_240Table_ISO8859_1;
+		internal static byte[][] m_bytearrayPfdSvchkLkz_240Table_ISO8859_1;
 		[Modifiers(IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final)]
-		internal static int[] m_iEvlatraSvchkLkz_240KeyTable;
+		internal static int[] m_iPfdSvchkLkz_240KeyTable;
 		[Modifiers(IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final)]
-		internal static byte[][] m_bytearrayEvlatraSvchkLkz_247Table_ISO8859_1;
+		internal static byte[][] m_bytearrayPfdSvchkLkz_247Table_ISO8859_1;
 		[Modifiers(IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final)]
-		internal static int[] m_iEvlatraSvchkLkz_247KeyTable;
+		internal static int[] m_iPfdSvchkLkz_247KeyTable;
 		[Modifiers(IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final)]
-		internal static byte[][] m_bytearrayEvlatraSvchkLkz_250Table_ISO8859_1;
+		internal static byte[][] m_bytearrayPfdSvchkLkz_250Table_ISO8859_1;
 		[Modifiers(IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final)]
-		internal static int[] m_iEvlatraSvchkLkz_250KeyTable;
+		internal static int[] m_iPfdSvchkLkz_250KeyTable;
 		/// <summary>
 		/// The code list for this version. It differs from the version before only by a few
 		/// entries, which is why each version keeps its own arrays rather than sharing one.
 		/// </summary>
 		[Modifiers(IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final)]
-		internal static byte[][] m_bytearrayEvlatraSvchkLkz_256Table_ISO8859_1;
+		internal static byte[][] m_bytearrayPfdSvchkLkz_256Table_ISO8859_1;
 		/// <summary>
 		/// The key list for this version. It ends like the earlier versions' lists, with one extra
 		/// value appended after them.
 		/// </summary>
 		[Modifiers(IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final)]
-		internal static int[] m_iEvlatraSvchkLkz_256KeyTable;
+		internal static int[] m_iPfdSvchkLkz_256KeyTable;
 		/// <summary>
 		/// The code list for this version. It is reordered and extended against the earlier lists
 		/// rather than appended to, so an index that is right in one version is not right in
 		/// another.
 		/// </summary>
 		[Modifiers(IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final)]
-		internal static byte[][] m_bytearrayEvlatraSvchkLkz_400Table_ISO8859_1;
+		internal static byte[][] m_bytearrayPfdSvchkLkz_400Table_ISO8859_1;
 		/// <summary>
 		/// The key list for this version. Unlike the earlier lists, it ends at 999 and has no
 		/// values after the 996 to 999 run.
 		/// </summary>
 		[Modifiers(IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final)]
-		internal static int[] m_iEvlatraSvchkLkz_400KeyTable;
+		internal static int[] m_iPfdSvchkLkz_400KeyTable;
 		/// <summary>
 		/// The euro payments area list. It has no key list, so it can answer membership only. Every
 		/// entry here is exactly two bytes, while the versioned lists mix one- to three-byte
@@ -74,7 +74,7 @@ namespace de.ralvavik.svcheck
 		/// distinct countries.
 		/// </summary>
 		[Modifiers(IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final)]
-		internal static byte[][] m_bytearrayEvlatraSvchkSepa_LkzTable_ISO8859_1;
+		internal static byte[][] m_bytearrayPfdSvchkSepa_LkzTable_ISO8859_1;
 		
 		// Methods
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -109,7 +109,7 @@ namespace de.ralvavik.svcheck
 			// lowercase input byte never equals any entry. Entries are one to three bytes long, so
 			// a match must compare lengths as well. Otherwise a one-byte entry would match the
 			// first byte of a longer input.
-			m_bytearrayEvlatraSvchkLkz_239Table_ISO8859_1 = new byte[][] {
+			m_bytearrayPfdSvchkLkz_239Table_ISO8859_1 = new byte[][] {
 				new byte[] { 65, 70, 71 }, new byte[] { 69, 84 }, new byte[] { 65, 76 }, new byte[] { 68, 90 }, new byte[] { 65, 74 },
 				new byte[] { 65, 83 }, new byte[] { 65, 78, 68 }, new byte[] { 65, 71, 79 }, new byte[] { 65, 78, 71 }, new byte[] { 65, 84 },
 				new byte[] { 65, 78, 84 }, new byte[] { 65, 81, 85 }, new byte[] { 82, 65 }, new byte[] { 65, 82, 77 }, new byte[] { 65, 83, 69 },
@@ -161,7 +161,7 @@ namespace de.ralvavik.svcheck
 			// This list is not the same length as the code list above it, and its tail holds a run
 			// of values ending in 996, 997, 998, 999 and 133. Check both lists together before
 			// inserting or removing an entry in either.
-			m_iEvlatraSvchkLkz_239KeyTable = new int[] {
+			m_iPfdSvchkLkz_239KeyTable = new int[] {
 				423, 287, 121, 221, 399, 599, 123, 223, 395, 395, 320, 274, 323, 422, 425, 225, 523, 324, 424, 460,
 				322, 124, 330, 229, 395, 426, 326, 122, 227, 327, 395, 429, 125, 258, 291, 599, 332, 479, 527, 334,
 				231, 126, 0, 333, 335, 230, 336, 337, 224, 127, 395, 126, 526, 128, 129, 399, 599, 236, 237, 430,
@@ -179,7 +179,7 @@ namespace de.ralvavik.svcheck
 			// This list is built from the previous version's by dropping a few entries, not by
 			// appending. Every later entry therefore sits at a lower index than in the previous
 			// list.
-			m_bytearrayEvlatraSvchkLkz_240Table_ISO8859_1 = new byte[][] {
+			m_bytearrayPfdSvchkLkz_240Table_ISO8859_1 = new byte[][] {
 				new byte[] { 65, 70, 71 }, new byte[] { 69, 84 }, new byte[] { 65, 76 }, new byte[] { 68, 90 }, new byte[] { 65, 74 },
 				new byte[] { 65, 83 }, new byte[] { 65, 78, 68 }, new byte[] { 65, 71, 79 }, new byte[] { 65, 78, 71 }, new byte[] { 65, 78, 84 },
 				new byte[] { 65, 81, 85 }, new byte[] { 82, 65 }, new byte[] { 65, 82, 77 }, new byte[] { 65, 83, 69 }, new byte[] { 69, 84, 72 },
@@ -230,7 +230,7 @@ namespace de.ralvavik.svcheck
 			};
 			// Same values as the previous key list, minus the entries that went with the codes
 			// removed above.
-			m_iEvlatraSvchkLkz_240KeyTable = new int[] {
+			m_iPfdSvchkLkz_240KeyTable = new int[] {
 				423, 287, 121, 221, 399, 599, 123, 223, 395, 320, 274, 323, 422, 425, 225, 523, 324, 424, 460, 322,
 				124, 330, 229, 395, 426, 326, 122, 227, 327, 395, 429, 125, 258, 291, 332, 479, 527, 334, 231, 126,
 				0, 333, 335, 230, 336, 337, 224, 127, 395, 126, 526, 128, 129, 399, 599, 236, 237, 430, 238, 195,
@@ -247,7 +247,7 @@ namespace de.ralvavik.svcheck
 			};
 			// Two entries are inserted in the middle of this list, so all entries after them move
 			// up by two positions compared with the previous version.
-			m_bytearrayEvlatraSvchkLkz_247Table_ISO8859_1 = new byte[][] {
+			m_bytearrayPfdSvchkLkz_247Table_ISO8859_1 = new byte[][] {
 				new byte[] { 65, 70, 71 }, new byte[] { 69, 84 }, new byte[] { 65, 76 }, new byte[] { 68, 90 }, new byte[] { 65, 74 },
 				new byte[] { 65, 83 }, new byte[] { 65, 78, 68 }, new byte[] { 65, 71, 79 }, new byte[] { 65, 78, 71 }, new byte[] { 65, 78, 84 },
 				new byte[] { 65, 81, 85 }, new byte[] { 82, 65 }, new byte[] { 65, 82, 77 }, new byte[] { 65, 83, 69 }, new byte[] { 69, 84, 72 },
@@ -298,7 +298,7 @@ namespace de.ralvavik.svcheck
 			};
 			// The two new values appear in the middle of the list, at the matching place rather
 			// than at the end.
-			m_iEvlatraSvchkLkz_247KeyTable = new int[] {
+			m_iPfdSvchkLkz_247KeyTable = new int[] {
 				423, 287, 121, 221, 399, 599, 123, 223, 395, 320, 274, 323, 422, 425, 225, 523, 324, 424, 460, 322,
 				124, 330, 229, 395, 426, 326, 122, 227, 327, 395, 429, 125, 258, 291, 332, 479, 527, 334, 231, 126,
 				0, 333, 335, 230, 336, 337, 224, 127, 395, 126, 526, 128, 129, 399, 599, 236, 237, 430, 238, 195,
@@ -315,7 +315,7 @@ namespace de.ralvavik.svcheck
 			};
 			// One entry is inserted early in this list, so almost every later index shifts by one
 			// compared with the previous version.
-			m_bytearrayEvlatraSvchkLkz_250Table_ISO8859_1 = new byte[][] {
+			m_bytearrayPfdSvchkLkz_250Table_ISO8859_1 = new byte[][] {
 				new byte[] { 65, 70, 71 }, new byte[] { 69, 84 }, new byte[] { 65, 76 }, new byte[] { 68, 90 }, new byte[] { 65, 74 },
 				new byte[] { 65, 83 }, new byte[] { 65, 78, 68 }, new byte[] { 65, 71, 79 }, new byte[] { 65, 78, 71 }, new byte[] { 65, 78, 84 },
 				new byte[] { 65, 81, 85 }, new byte[] { 82, 65 }, new byte[] { 65, 82, 77 }, new byte[] { 65, 83, 69 }, new byte[] { 69, 84, 72 },
@@ -367,7 +367,7 @@ namespace de.ralvavik.svcheck
 			// Besides the values that go with the inserted codes, this list adds further values in
 			// the middle. A diff against the previous key list shows more changes than the code
 			// list does.
-			m_iEvlatraSvchkLkz_250KeyTable = new int[] {
+			m_iPfdSvchkLkz_250KeyTable = new int[] {
 				423, 287, 121, 221, 399, 599, 123, 223, 395, 320, 274, 323, 422, 425, 225, 523, 324, 424, 460, 322,
 				124, 330, 229, 395, 426, 326, 122, 227, 327, 395, 429, 125, 258, 291, 332, 479, 527, 536, 334, 231,
 				126, 0, 333, 335, 230, 336, 337, 224, 127, 395, 126, 526, 128, 129, 399, 599, 236, 237, 430, 238,
@@ -384,7 +384,7 @@ namespace de.ralvavik.svcheck
 			};
 			// The one new entry in this version is appended as the last element, so every index
 			// from the previous version stays valid.
-			m_bytearrayEvlatraSvchkLkz_256Table_ISO8859_1 = new byte[][] {
+			m_bytearrayPfdSvchkLkz_256Table_ISO8859_1 = new byte[][] {
 				new byte[] { 65, 70, 71 }, new byte[] { 69, 84 }, new byte[] { 65, 76 }, new byte[] { 68, 90 }, new byte[] { 65, 74 },
 				new byte[] { 65, 83 }, new byte[] { 65, 78, 68 }, new byte[] { 65, 71, 79 }, new byte[] { 65, 78, 71 }, new byte[] { 65, 78, 84 },
 				new byte[] { 65, 81, 85 }, new byte[] { 82, 65 }, new byte[] { 65, 82, 77 }, new byte[] { 65, 83, 69 }, new byte[] { 69, 84, 72 },
@@ -435,7 +435,7 @@ namespace de.ralvavik.svcheck
 			};
 			// The new value is appended as the last element here too. It also replaces one value
 			// inside the list, so the list is not the previous one with a value tacked on.
-			m_iEvlatraSvchkLkz_256KeyTable = new int[] {
+			m_iPfdSvchkLkz_256KeyTable = new int[] {
 				423, 287, 121, 221, 399, 599, 123, 223, 395, 320, 274, 323, 422, 425, 225, 523, 324, 424, 460, 322,
 				124, 330, 229, 395, 426, 326, 122, 227, 327, 395, 429, 125, 258, 291, 332, 479, 527, 536, 334, 231,
 				126, 0, 333, 335, 230, 336, 337, 224, 127, 395, 126, 526, 128, 129, 399, 599, 236, 237, 430, 238,
@@ -453,7 +453,7 @@ namespace de.ralvavik.svcheck
 			// Codes repeat within this list, some of them several times. A search by code can
 			// therefore meet more than one entry, and which one is found depends on the search
 			// order. Removing a "duplicate" may change the result for that code.
-			m_bytearrayEvlatraSvchkLkz_400Table_ISO8859_1 = new byte[][] {
+			m_bytearrayPfdSvchkLkz_400Table_ISO8859_1 = new byte[][] {
 				new byte[] { 65, 70, 71 }, new byte[] { 69, 84 }, new byte[] { 71, 66 }, new byte[] { 65, 88 }, new byte[] { 65, 76 },
 				new byte[] { 68, 90 }, new byte[] { 65, 74 }, new byte[] { 65, 83 }, new byte[] { 65, 78, 68 }, new byte[] { 65, 71, 79 },
 				new byte[] { 65, 78, 71 }, new byte[] { 65, 78, 84 }, new byte[] { 65, 81, 85 }, new byte[] { 82, 65 }, new byte[] { 65, 81 },
@@ -511,7 +511,7 @@ namespace de.ralvavik.svcheck
 			};
 			// A few values, such as 129, 185 and 368, occur far more often here than in the
 			// earlier key lists. A count of distinct keys says little about the number of entries.
-			m_iEvlatraSvchkLkz_400KeyTable = new int[] {
+			m_iPfdSvchkLkz_400KeyTable = new int[] {
 				423, 287, 185, 128, 121, 221, 368, 368, 123, 223, 185, 320, 274, 323, 323, 422, 148, 185, 425, 523,
 				225, 523, 523, 324, 424, 460, 322, 124, 330, 229, 185, 426, 326, 148, 122, 227, 149, 327, 185, 185,
 				185, 429, 125, 258, 291, 242, 161, 332, 332, 479, 129, 536, 334, 231, 148, 126, 0, 333, 335, 230,
@@ -529,7 +529,7 @@ namespace de.ralvavik.svcheck
 			};
 			// Every byte here also lies between 65 and 90. Only an input of exactly two bytes can
 			// match.
-			m_bytearrayEvlatraSvchkSepa_LkzTable_ISO8859_1 = new byte[][] {
+			m_bytearrayPfdSvchkSepa_LkzTable_ISO8859_1 = new byte[][] {
 				new byte[] { 70, 73 }, new byte[] { 65, 84 }, new byte[] { 80, 84 }, new byte[] { 66, 69 }, new byte[] { 66, 71 },
 				new byte[] { 69, 83 }, new byte[] { 72, 82 }, new byte[] { 67, 89 }, new byte[] { 67, 90 }, new byte[] { 68, 75 },
 				new byte[] { 69, 69 }, new byte[] { 70, 73 }, new byte[] { 70, 82 }, new byte[] { 68, 69 }, new byte[] { 71, 73 },

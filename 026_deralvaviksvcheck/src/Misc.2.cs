@@ -10,7 +10,7 @@ namespace de.ralvavik.svcheck
 	public partial class Misc : java.lang.Object
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static string[] evlatra_svchk_charset(int charset, byte[] source, int unused)
+		public static string[] pfd_svchk_charset(int charset, byte[] source, int unused)
 		{
 			if (charset == 1 || charset == 2)
 			{
@@ -21,7 +21,7 @@ namespace de.ralvavik.svcheck
 			return messages;
 		}
 
-		public static string[] evlatra_svchk_write_error(Misc.ErrorRecord record, string[] messages, int unused)
+		public static string[] pfd_svchk_write_error(Misc.ErrorRecord record, string[] messages, int unused)
 		{
 			string[] result = new string[record.m_iErrorCount];
 			int index = 0;
@@ -34,9 +34,9 @@ namespace de.ralvavik.svcheck
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static Misc.Return_evlatra_svchk_get_verarbdate evlatra_svchk_get_verarbdate(string str)
+		public static Misc.Return_pfd_svchk_get_verarbdate pfd_svchk_get_verarbdate(string str)
 		{
-			Misc.Return_evlatra_svchk_get_verarbdate result = new Misc.Return_evlatra_svchk_get_verarbdate();
+			Misc.Return_pfd_svchk_get_verarbdate result = new Misc.Return_pfd_svchk_get_verarbdate();
 			int date = -1;
 			int time = -1;
 			if (str != null && str.Length >= 14)
@@ -50,12 +50,12 @@ namespace de.ralvavik.svcheck
 				{
 					bytes = null;
 				}
-				if (evlatra_svchk_is_num(bytes, 0, 14))
+				if (pfd_svchk_is_num(bytes, 0, 14))
 				{
-					date = evlatra_svchk_get_date(bytes, 0, 1);
+					date = pfd_svchk_get_date(bytes, 0, 1);
 					if (date != -1)
 					{
-						time = evlatra_svchk_get_time(bytes, 8);
+						time = pfd_svchk_get_time(bytes, 8);
 						if (time == -1)
 						{
 							date = -1;
@@ -81,18 +81,18 @@ namespace de.ralvavik.svcheck
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new string[]
 		{
-			"de.ralvavik.svcheck.Misc$EvlatraMaxErrorException"
+			"de.ralvavik.svcheck.Misc$PfdMaxErrorException"
 		})]
-		public static int evlatra_svchk_add_error(Misc.ErrorRecord record, int errorCode)
+		public static int pfd_svchk_add_error(Misc.ErrorRecord record, int errorCode)
 		{
 			if (record.m_iErrorCount == 9)
 			{
-				throw new EvlatraMaxErrorException();
+				throw new PfdMaxErrorException();
 			}
 			record.m_iError[record.m_iErrorCount++] = errorCode;
 			if (record.m_iErrorCount == 9)
 			{
-				throw new EvlatraMaxErrorException();
+				throw new PfdMaxErrorException();
 			}
 			return record.m_iErrorCount;
 		}
@@ -112,7 +112,7 @@ namespace de.ralvavik.svcheck
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static int evlatra_svchk_get_int(byte[] data, int offset, int length)
+		public static int pfd_svchk_get_int(byte[] data, int offset, int length)
 		{
 			int value = 0;
 			int index = 0;
@@ -123,13 +123,13 @@ namespace de.ralvavik.svcheck
 					return -1;
 				}
 				value *= 10;
-				value += (sbyte)data[offset + index] - EVLATRA_SVCHK_VFMM_BWNAC;
+				value += (sbyte)data[offset + index] - PFD_SVCHK_VFMM_BWNAC;
 				index++;
 			}
 			return value;
 		}
 
-		public static bool evlatra_svchk_is_empty(byte[] data, int offset, int length)
+		public static bool pfd_svchk_is_empty(byte[] data, int offset, int length)
 		{
 			int index = 0;
 			while (index < length)
@@ -144,7 +144,7 @@ namespace de.ralvavik.svcheck
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static int evlatra_svchk_get_bbnr(byte[] data, int offset, int length)
+		public static int pfd_svchk_get_bbnr(byte[] data, int offset, int length)
 		{
 			int index = 0;
 			int value = 0;
@@ -160,14 +160,14 @@ namespace de.ralvavik.svcheck
 					return -1;
 				}
 				value *= 10;
-				value += (sbyte)data[offset + index] - EVLATRA_SVCHK_VFMM_BWNAC;
+				value += (sbyte)data[offset + index] - PFD_SVCHK_VFMM_BWNAC;
 				index++;
 			}
 			return value;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static int evlatra_svchk_special_betrnr(int number, int unused)
+		public static int pfd_svchk_special_betrnr(int number, int unused)
 		{
 			number -= 1000000000;
 			int sum = 0;
@@ -193,7 +193,7 @@ namespace de.ralvavik.svcheck
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static int evlatra_svchk_betrnr(int number, long permissions, int processingDate)
+		public static int pfd_svchk_betrnr(int number, long permissions, int processingDate)
 		{
 			if (number < 100000)
 			{
@@ -262,7 +262,7 @@ namespace de.ralvavik.svcheck
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static bool evlatra_svchk_is_num(byte[] data, int offset, int length)
+		public static bool pfd_svchk_is_num(byte[] data, int offset, int length)
 		{
 			int index = 0;
 			while (index < length)
@@ -277,7 +277,7 @@ namespace de.ralvavik.svcheck
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static int evlatra_svchk_get_date(byte[] data, int offset, int format)
+		public static int pfd_svchk_get_date(byte[] data, int offset, int format)
 		{
 			Misc.Return_parse_date parsed = parse_date(data, offset, format);
 			if (parsed.m_iYear < 1850)
@@ -293,7 +293,7 @@ namespace de.ralvavik.svcheck
 			{
 				if (parsed.m_iYear % 4 == 0 && (parsed.m_iYear % 100 != 0 || parsed.m_iYear % 400 == 0))
 				{
-					maxDay = EVLATRA_SVCHK_VFMM_BATWL;
+					maxDay = PFD_SVCHK_VFMM_BATWL;
 				}
 				else
 				{
@@ -315,7 +315,7 @@ namespace de.ralvavik.svcheck
 			return parsed.m_iYear * 10000 + parsed.m_iMonth * 100;
 		}
 
-		public static int evlatra_svchk_sub_6months(int date)
+		public static int pfd_svchk_sub_6months(int date)
 		{
 			int year = date / 10000;
 			int month = date / 100 % 100;
@@ -331,20 +331,20 @@ namespace de.ralvavik.svcheck
 			return year * 10000 + month * 100 + date % 100;
 		}
 
-		public static int evlatra_svchk_get_time(byte[] data, int offset)
+		public static int pfd_svchk_get_time(byte[] data, int offset)
 		{
-			int hours = ((sbyte)data[offset] - EVLATRA_SVCHK_VFMM_BWNAC) * 10;
+			int hours = ((sbyte)data[offset] - PFD_SVCHK_VFMM_BWNAC) * 10;
 			offset++;
-			hours += (sbyte)data[offset] - EVLATRA_SVCHK_VFMM_BWNAC;
+			hours += (sbyte)data[offset] - PFD_SVCHK_VFMM_BWNAC;
 			offset++;
-			int minutes = ((sbyte)data[offset] - EVLATRA_SVCHK_VFMM_BWNAC) * 10;
+			int minutes = ((sbyte)data[offset] - PFD_SVCHK_VFMM_BWNAC) * 10;
 			offset++;
-			minutes += (sbyte)data[offset] - EVLATRA_SVCHK_VFMM_BWNAC;
+			minutes += (sbyte)data[offset] - PFD_SVCHK_VFMM_BWNAC;
 			offset++;
-			int seconds = ((sbyte)data[offset] - EVLATRA_SVCHK_VFMM_BWNAC) * 10;
+			int seconds = ((sbyte)data[offset] - PFD_SVCHK_VFMM_BWNAC) * 10;
 			offset++;
-			seconds += (sbyte)data[offset] - EVLATRA_SVCHK_VFMM_BWNAC;
-			if (hours < 0 || hours > EVLATRA_SVCHK_VFMM_BFTUE)
+			seconds += (sbyte)data[offset] - PFD_SVCHK_VFMM_BWNAC;
+			if (hours < 0 || hours > PFD_SVCHK_VFMM_BFTUE)
 			{
 				return -1;
 			}
@@ -387,7 +387,7 @@ namespace de.ralvavik.svcheck
 			return result;
 		}
 
-		public static bool evlatra_svchk_is_without_space(byte[] data, int offset, int length)
+		public static bool pfd_svchk_is_without_space(byte[] data, int offset, int length)
 		{
 			int index = 0;
 			while (index < length)
@@ -402,9 +402,9 @@ namespace de.ralvavik.svcheck
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static int evlatra_svchk_email(byte[] data, int offset, int length, int charset)
+		public static int pfd_svchk_email(byte[] data, int offset, int length, int charset)
 		{
-			length = evlatra_svchk_string_length(data, offset, length);
+			length = pfd_svchk_string_length(data, offset, length);
 			if (length == 0)
 			{
 				return -1;
@@ -471,7 +471,7 @@ namespace de.ralvavik.svcheck
 					}
 					else
 					{
-						if (c == EVLATRA_SVCHK_VFMM_BFTSO)
+						if (c == PFD_SVCHK_VFMM_BFTSO)
 						{
 							atCount++;
 							if (position == 0 || position == length - 1)
@@ -495,9 +495,9 @@ namespace de.ralvavik.svcheck
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static int evlatra_svchk_azvu(byte[] data, int offset, int length, int charset)
+		public static int pfd_svchk_azvu(byte[] data, int offset, int length, int charset)
 		{
-			int textLength = evlatra_svchk_string_length(data, offset, length);
+			int textLength = pfd_svchk_string_length(data, offset, length);
 			if (textLength == 0)
 			{
 				return 0;
@@ -513,7 +513,7 @@ namespace de.ralvavik.svcheck
 				{
 					continue;
 				}
-				if (c >= EVLATRA_SVCHK_VFMM_BWNAC && c <= EVLATRA_SVCHK_VFMM_AGAAG)
+				if (c >= PFD_SVCHK_VFMM_BWNAC && c <= PFD_SVCHK_VFMM_AGAAG)
 				{
 					continue;
 				}
@@ -526,10 +526,10 @@ namespace de.ralvavik.svcheck
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static int evlatra_svchk_vona(byte[] data, int offset, int length, bool checkStatusWords, int charset, int processingDate, int unused)
+		public static int pfd_svchk_vona(byte[] data, int offset, int length, bool checkStatusWords, int charset, int processingDate, int unused)
 		{
 			bool hasPlus = false;
-			length = evlatra_svchk_string_length(data, offset, length);
+			length = pfd_svchk_string_length(data, offset, length);
 			if (length == 0)
 			{
 				return -1;
@@ -588,7 +588,7 @@ namespace de.ralvavik.svcheck
 						{
 							return -11;
 						}
-						if (!evlatra_svchk_is_empty(data, offset + 1, length - 1))
+						if (!pfd_svchk_is_empty(data, offset + 1, length - 1))
 						{
 							return -11;
 						}
@@ -634,23 +634,23 @@ namespace de.ralvavik.svcheck
 			}
 			if (checkStatusWords)
 			{
-				if (evlatra_svchk_cmp_nocase(data, offset, m_bytearrayStrono, 0, 6, charset) == 0 || evlatra_svchk_cmp_nocase(data, offset, ReservedNameBytes, 0, 9, charset) == 0 || evlatra_svchk_cmp_nocase(data, offset, m_bytearrayGeloescht, 0, 9, charset) == 0 || evlatra_svchk_cmp_nocase(data, offset, m_bytearrayUngueltig, 0, 9, charset) == 0)
+				if (pfd_svchk_cmp_nocase(data, offset, m_bytearrayStrono, 0, 6, charset) == 0 || pfd_svchk_cmp_nocase(data, offset, ReservedNameBytes, 0, 9, charset) == 0 || pfd_svchk_cmp_nocase(data, offset, m_bytearrayGeloescht, 0, 9, charset) == 0 || pfd_svchk_cmp_nocase(data, offset, m_bytearrayUngueltig, 0, 9, charset) == 0)
 				{
 					return -8;
 				}
 				if (charset == 1)
 				{
-					if (evlatra_svchk_cmp_nocase(data, offset, m_bytearrayGeloescht_iso8859, 0, 8, charset) == 0 || evlatra_svchk_cmp_nocase(data, offset, m_bytearrayUngueltig_iso8859, 0, 8, charset) == 0)
+					if (pfd_svchk_cmp_nocase(data, offset, m_bytearrayGeloescht_iso8859, 0, 8, charset) == 0 || pfd_svchk_cmp_nocase(data, offset, m_bytearrayUngueltig_iso8859, 0, 8, charset) == 0)
 					{
 						return -8;
 					}
 				}
-				else if (evlatra_svchk_cmp_nocase(data, offset, m_bytearrayGeloescht_cp850, 0, 8, charset) == 0 || evlatra_svchk_cmp_nocase(data, offset, m_bytearrayUngueltig_cp850, 0, 8, charset) == 0)
+				else if (pfd_svchk_cmp_nocase(data, offset, m_bytearrayGeloescht_cp850, 0, 8, charset) == 0 || pfd_svchk_cmp_nocase(data, offset, m_bytearrayUngueltig_cp850, 0, 8, charset) == 0)
 				{
 					return -8;
 				}
 			}
-			if (evlatra_svchk_cmp_nocase(data, offset, m_bytearrayOhne, 0, 4, charset) == 0 || evlatra_svchk_cmp_nocase(data, offset, ReservedNameBytes, 0, 9, charset) == 0 || evlatra_svchk_cmp_nocase(data, offset, m_bytearrayHerr, 0, 6, charset) == 0 || evlatra_svchk_cmp_nocase(data, offset, m_bytearrayFrau, 0, 6, charset) == 0)
+			if (pfd_svchk_cmp_nocase(data, offset, m_bytearrayOhne, 0, 4, charset) == 0 || pfd_svchk_cmp_nocase(data, offset, ReservedNameBytes, 0, 9, charset) == 0 || pfd_svchk_cmp_nocase(data, offset, m_bytearrayHerr, 0, 6, charset) == 0 || pfd_svchk_cmp_nocase(data, offset, m_bytearrayFrau, 0, 6, charset) == 0)
 			{
 				return -9;
 			}

@@ -10,11 +10,11 @@ namespace de.ralvavik.svcheck
 		/// is wrong, -2 if there is a disallowed character, and 0 if it passes. Insurers not listed
 		/// always pass.
 		/// </summary>
-		public static int evlatra_svchk_anl20_TeilB(int i1, byte[] barr, int i2, int i3, int i4, int i5, int i6)
+		public static int pfd_svchk_anl20_TeilB(int i1, byte[] barr, int i2, int i3, int i4, int i5, int i6)
 		{
 			// i3 is overwritten with the measured length, so every later length test uses the real
 			// content length and not the buffer size.
-			i3 = Misc.evlatra_svchk_string_length(barr, i2, i3);
+			i3 = Misc.pfd_svchk_string_length(barr, i2, i3);
 			switch (i1)
 			{
 			case 1064065:
@@ -542,7 +542,7 @@ namespace de.ralvavik.svcheck
 		/// Returns 0 for the insurers listed and 1 for all others. 14066582 counts as unlisted for
 		/// reporting dates before 20111201.
 		/// </summary>
-		public static int evlatra_svchk_anl20_TeilA(int i1, int i2)
+		public static int pfd_svchk_anl20_TeilA(int i1, int i2)
 		{
 			switch (i1)
 			{
@@ -631,7 +631,7 @@ namespace de.ralvavik.svcheck
 		/// Returns 0 for the insurers listed and 1 for all others. For 49005902 it returns 1 only
 		/// after 20101201, so 20101201 itself still gives 0.
 		/// </summary>
-		public static int evlatra_svchk_anl19_TeilB(int i1, int i2)
+		public static int pfd_svchk_anl19_TeilB(int i1, int i2)
 		{
 			switch (i1)
 			{
@@ -748,7 +748,7 @@ namespace de.ralvavik.svcheck
 		/// </summary>
 		public static int MatchesKnownBlock(byte[] barr, int i)
 		{
-			if (Misc.evlatra_svchk_cmp(barr, i, Misc.m_bytearray12140421E115, 0, 12) == 0 || Misc.evlatra_svchk_cmp(barr, i, Misc.m_bytearray12140441E119, 0, 12) == 0 || Misc.evlatra_svchk_cmp(barr, i, Misc.m_bytearray12140461E114, 0, 12) == 0 || Misc.evlatra_svchk_cmp(barr, i, Misc.m_bytearray12140481E118, 0, 12) == 0 || Misc.evlatra_svchk_cmp(barr, i, Misc.m_bytearray13010181R009, 0, 12) == 0 || Misc.evlatra_svchk_cmp(barr, i, Misc.m_bytearray13010481R002, 0, 12) == 0 || Misc.evlatra_svchk_cmp(barr, i, Misc.m_bytearray13010581R003, 0, 12) == 0 || Misc.evlatra_svchk_cmp(barr, i, Misc.m_bytearray13130681R007, 0, 12) == 0 || Misc.evlatra_svchk_cmp(barr, i, Misc.m_bytearray13160481R002, 0, 12) == 0 || Misc.evlatra_svchk_cmp(barr, i, Misc.m_bytearray39180607P581, 0, 12) == 0 || Misc.evlatra_svchk_cmp(barr, i, Misc.m_bytearray39180607S584, 0, 12) == 0 || Misc.evlatra_svchk_cmp(barr, i, Misc.m_bytearray65010166L519, 0, 12) == 0)
+			if (Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray12140421E115, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray12140441E119, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray12140461E114, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray12140481E118, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray13010181R009, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray13010481R002, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray13010581R003, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray13130681R007, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray13160481R002, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray39180607P581, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray39180607S584, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray65010166L519, 0, 12) == 0)
 			{
 				return 1;
 			}
@@ -761,10 +761,10 @@ namespace de.ralvavik.svcheck
 		/// characters, -3 for an impossible day or month, -4 for a wrong check digit, and 0
 		/// otherwise.
 		/// </summary>
-		public static int evlatra_svchk_svnr_interim(byte[] barr, int i)
+		public static int pfd_svchk_svnr_interim(byte[] barr, int i)
 		{
 			byte[] array = new byte[13];
-			if (!Misc.evlatra_svchk_is_num(barr, i, 8))
+			if (!Misc.pfd_svchk_is_num(barr, i, 8))
 			{
 				return -1;
 			}
@@ -772,14 +772,14 @@ namespace de.ralvavik.svcheck
 			{
 				return -1;
 			}
-			if (!Misc.evlatra_svchk_is_num(barr, i + 9, 3))
+			if (!Misc.pfd_svchk_is_num(barr, i + 9, 3))
 			{
 				return -1;
 			}
 			// Characters 2 and 3 give the day. Values above 95 are rejected outright. Larger
 			// values that still pass are brought down in steps of 32 until they are no more than
 			// MaxDayOfMonth.
-			int num = ((sbyte)barr[i + 2] - Misc.EVLATRA_SVCHK_VFMM_BWNAC) * 10 + ((sbyte)barr[i + 3] - Misc.EVLATRA_SVCHK_VFMM_BWNAC);
+			int num = ((sbyte)barr[i + 2] - Misc.PFD_SVCHK_VFMM_BWNAC) * 10 + ((sbyte)barr[i + 3] - Misc.PFD_SVCHK_VFMM_BWNAC);
 			if (num > 95)
 			{
 				return -3;
@@ -788,7 +788,7 @@ namespace de.ralvavik.svcheck
 			{
 				num -= 32;
 			}
-			int num2 = ((sbyte)barr[i + 4] - Misc.EVLATRA_SVCHK_VFMM_BWNAC) * 10 + ((sbyte)barr[i + 5] - Misc.EVLATRA_SVCHK_VFMM_BWNAC);
+			int num2 = ((sbyte)barr[i + 4] - Misc.PFD_SVCHK_VFMM_BWNAC) * 10 + ((sbyte)barr[i + 5] - Misc.PFD_SVCHK_VFMM_BWNAC);
 			if (num2 > 12)
 			{
 				return -3;
@@ -801,11 +801,11 @@ namespace de.ralvavik.svcheck
 				{
 					return -3;
 				}
-				// February uses its own limit, EVLATRA_SVCHK_VFMM_BATWL, instead of the
+				// February uses its own limit, PFD_SVCHK_VFMM_BATWL, instead of the
 				// DaysInMonth entry.
 				if (num2 == 2)
 				{
-					if (num > Misc.EVLATRA_SVCHK_VFMM_BATWL)
+					if (num > Misc.PFD_SVCHK_VFMM_BATWL)
 					{
 						return -3;
 					}
@@ -817,7 +817,7 @@ namespace de.ralvavik.svcheck
 			}
 			for (int i2 = 0; i2 < 8; i2++)
 			{
-				array[i2] = (byte)((sbyte)barr[i + i2] - Misc.EVLATRA_SVCHK_VFMM_BWNAC);
+				array[i2] = (byte)((sbyte)barr[i + i2] - Misc.PFD_SVCHK_VFMM_BWNAC);
 			}
 			// The letter becomes its position in the alphabet, A=1 to Z=26, written as two digits.
 			// For example, K=11 gives 1,1. This widens the 12 characters to the 13 digits in
@@ -829,7 +829,7 @@ namespace de.ralvavik.svcheck
 			// took two slots.
 			for (int j = 9; j < 12; j++)
 			{
-				array[j + 1] = (byte)((sbyte)barr[i + j] - Misc.EVLATRA_SVCHK_VFMM_BWNAC);
+				array[j + 1] = (byte)((sbyte)barr[i + j] - Misc.PFD_SVCHK_VFMM_BWNAC);
 			}
 			// The weights are 2,1,2,5,7,1,2,1,2,1,2,1 over array[0..11], and each weighted product
 			// goes through QUERSUM. The sum modulo 10 must equal array[12], which comes from the
@@ -854,11 +854,11 @@ namespace de.ralvavik.svcheck
 		/// match barr at i2. The loop counts by m_iBvn but indexes m_iBNR and m_bytearrayDummyMnr,
 		/// so the three tables are read as parallel arrays.
 		/// </summary>
-		public static int evlatra_svchk_bv_is_dummy(int i1, byte[] barr, int i2)
+		public static int pfd_svchk_bv_is_dummy(int i1, byte[] barr, int i2)
 		{
 			for (int i = 0; i < BvTable.m_iBvn.Length; i++)
 			{
-				if (BvTable.m_iBNR[i] == i1 && Misc.evlatra_svchk_cmp(BvTable.m_bytearrayDummyMnr[i], 0, barr, i2, 5) == 0)
+				if (BvTable.m_iBNR[i] == i1 && Misc.pfd_svchk_cmp(BvTable.m_bytearrayDummyMnr[i], 0, barr, i2, 5) == 0)
 				{
 					return 1;
 				}
@@ -869,7 +869,7 @@ namespace de.ralvavik.svcheck
 		/// <summary>
 		/// Returns true only for the listed codes. i2 does not affect the result.
 		/// </summary>
-		public static bool evlatra_svchk_is_anl8_TeilB(int i1, int i2)
+		public static bool pfd_svchk_is_anl8_TeilB(int i1, int i2)
 		{
 			switch (i1)
 			{
@@ -897,7 +897,7 @@ namespace de.ralvavik.svcheck
 		/// next year, so 20231115 becomes 20240115, while 20230815 becomes 20231015. The day is not
 		/// checked against the new month.
 		/// </summary>
-		public static int evlatra_svchk_add_2months(int i)
+		public static int pfd_svchk_add_2months(int i)
 		{
 			int num = i / 10000;
 			int num3 = i / 100 % 100;
@@ -918,7 +918,7 @@ namespace de.ralvavik.svcheck
 		/// <summary>
 		/// Adds two years and keeps the month and day, so 20230315 becomes 20250315.
 		/// </summary>
-		public static int evlatra_svchk_add_2years(int i)
+		public static int pfd_svchk_add_2years(int i)
 		{
 			int num = i / 10000;
 			int num3 = i / 100 % 100;
@@ -932,7 +932,7 @@ namespace de.ralvavik.svcheck
 		/// Returns December of the year two later, with day MaxDayOfMonth. The input's month and
 		/// day are ignored.
 		/// </summary>
-		public static int evlatra_svchk_add_2years_to_end(int i)
+		public static int pfd_svchk_add_2years_to_end(int i)
 		{
 			int num = i / 10000;
 			num += 2;

@@ -442,7 +442,7 @@ namespace de.ralvavik.svcheck
 		/// Its type alone tells the caller which condition stopped the check.
 		/// </summary>
 		[Serializable]
-		public class EvlatraMaxErrorException : global::java.lang.Exception
+		public class PfdMaxErrorException : global::java.lang.Exception
 		{
 			/// <summary>
 			/// Keep this value fixed. Java serialization rejects a stored instance whose
@@ -456,7 +456,7 @@ namespace de.ralvavik.svcheck
 			/// </summary>
 			[LineNumberTable(new byte[] { 159, 163, 100, 104 })]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal EvlatraMaxErrorException()
+			internal PfdMaxErrorException()
 			{
 			}
 
@@ -465,7 +465,7 @@ namespace de.ralvavik.svcheck
 			/// it, restoring a serialized instance fails at run time.
 			/// </summary>
 			[HideFromJava]
-			protected EvlatraMaxErrorException(SerializationInfo P_0, StreamingContext P_1)
+			protected PfdMaxErrorException(SerializationInfo P_0, StreamingContext P_1)
 				: base(P_0, P_1)
 			{
 			}
@@ -523,7 +523,7 @@ namespace de.ralvavik.svcheck
 		/// length and a string array of field errors. Each is filled by its own check, and all
 		/// fields default to 0 or null.
 		/// </summary>
-		public class Return_evlatra_svchk_bnw : global::java.lang.Object
+		public class Return_pfd_svchk_bnw : global::java.lang.Object
 		{
 			public int m_iErrorCount;
 
@@ -539,12 +539,12 @@ namespace de.ralvavik.svcheck
 
 			[LineNumberTable(8851)]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public Return_evlatra_svchk_bnw()
+			public Return_pfd_svchk_bnw()
 			{
 			}
 		}
 
-		public class Return_evlatra_svchk_dsan : global::java.lang.Object
+		public class Return_pfd_svchk_dsan : global::java.lang.Object
 		{
 			public int m_iErrorCount;
 
@@ -556,12 +556,12 @@ namespace de.ralvavik.svcheck
 
 			[LineNumberTable(8859)]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public Return_evlatra_svchk_dsan()
+			public Return_pfd_svchk_dsan()
 			{
 			}
 		}
 
-		public class Return_evlatra_svchk_ds_ncsz : global::java.lang.Object
+		public class Return_pfd_svchk_ds_ncsz : global::java.lang.Object
 		{
 			public int m_iErrorCount;
 
@@ -571,7 +571,7 @@ namespace de.ralvavik.svcheck
 
 			[LineNumberTable(8820)]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public Return_evlatra_svchk_ds_ncsz()
+			public Return_pfd_svchk_ds_ncsz()
 			{
 			}
 		}
@@ -579,7 +579,7 @@ namespace de.ralvavik.svcheck
 		/// <summary>
 		/// Date and time are kept as plain ints, with no format enforced here.
 		/// </summary>
-		public class Return_evlatra_svchk_get_verarbdate : global::java.lang.Object
+		public class Return_pfd_svchk_get_verarbdate : global::java.lang.Object
 		{
 			public int m_iVerarbDate;
 
@@ -587,12 +587,12 @@ namespace de.ralvavik.svcheck
 
 			[LineNumberTable(8867)]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public Return_evlatra_svchk_get_verarbdate()
+			public Return_pfd_svchk_get_verarbdate()
 			{
 			}
 		}
 
-		public class Return_evlatra_svchk_get_version : global::java.lang.Object
+		public class Return_pfd_svchk_get_version : global::java.lang.Object
 		{
 			/// <summary>
 			/// The version parts are shorts, so each part must fit in -32768..32767.
@@ -607,12 +607,12 @@ namespace de.ralvavik.svcheck
 
 			[LineNumberTable(8803)]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public Return_evlatra_svchk_get_version()
+			public Return_pfd_svchk_get_version()
 			{
 			}
 		}
 
-		public class Return_evlatra_svchk_ldkz : global::java.lang.Object
+		public class Return_pfd_svchk_ldkz : global::java.lang.Object
 		{
 			public int m_iReturn;
 
@@ -622,12 +622,12 @@ namespace de.ralvavik.svcheck
 
 			[LineNumberTable(8879)]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public Return_evlatra_svchk_ldkz()
+			public Return_pfd_svchk_ldkz()
 			{
 			}
 		}
 
-		public class Return_evlatra_svchk_mnrbv : global::java.lang.Object
+		public class Return_pfd_svchk_mnrbv : global::java.lang.Object
 		{
 			public int m_iReturn;
 
@@ -635,7 +635,7 @@ namespace de.ralvavik.svcheck
 
 			[LineNumberTable(8893)]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public Return_evlatra_svchk_mnrbv()
+			public Return_pfd_svchk_mnrbv()
 			{
 			}
 		}
@@ -644,7 +644,7 @@ namespace de.ralvavik.svcheck
 		/// The fields are internal, so only this assembly can read the result. Callers outside get
 		/// no access to the country code bytes.
 		/// </summary>
-		public class Return_evlatra_svchk_sasc_ldkz : global::java.lang.Object
+		public class Return_pfd_svchk_sasc_ldkz : global::java.lang.Object
 		{
 			internal int m_iReturn;
 
@@ -656,7 +656,7 @@ namespace de.ralvavik.svcheck
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[LineNumberTable(new byte[] { 208, 34, 104, 168 })]
-			public Return_evlatra_svchk_sasc_ldkz()
+			public Return_pfd_svchk_sasc_ldkz()
 			{
 				// The buffer is fixed at 3 bytes. A longer code must be cut to 3 bytes or it will
 				// not fit, and m_iLength records how many bytes are used.
@@ -667,7 +667,7 @@ namespace de.ralvavik.svcheck
 		/// <summary>
 		/// The amounts are longs, which leaves room for large totals without int overflow.
 		/// </summary>
-		public class Return_evlatra_svchk_sokabau_ds : global::java.lang.Object
+		public class Return_pfd_svchk_sokabau_ds : global::java.lang.Object
 		{
 			public int m_iErrorCount;
 
@@ -707,7 +707,7 @@ namespace de.ralvavik.svcheck
 
 			[LineNumberTable(new byte[] { 208, 34, 9, 232, 80, 173 })]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public Return_evlatra_svchk_sokabau_ds()
+			public Return_pfd_svchk_sokabau_ds()
 			{
 				// These buffers are fixed at 9 and 4 bytes, created with the holder. Writers must
 				// keep within these sizes.
@@ -716,7 +716,7 @@ namespace de.ralvavik.svcheck
 			}
 		}
 
-		public class Return_evlatra_svchk_svnr : global::java.lang.Object
+		public class Return_pfd_svchk_svnr : global::java.lang.Object
 		{
 			public int m_iReturn;
 
@@ -724,7 +724,7 @@ namespace de.ralvavik.svcheck
 
 			[LineNumberTable(8873)]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public Return_evlatra_svchk_svnr()
+			public Return_pfd_svchk_svnr()
 			{
 			}
 		}
@@ -733,7 +733,7 @@ namespace de.ralvavik.svcheck
 		/// The fields are internal and start at 0. Zero must therefore mean "not found" or "none"
 		/// to callers, since an unfilled result also reads 0.
 		/// </summary>
-		public class Return_evlatra_svchk_uv_db_uvbetrnr : global::java.lang.Object
+		public class Return_pfd_svchk_uv_db_uvbetrnr : global::java.lang.Object
 		{
 			internal int m_iFound;
 
@@ -741,7 +741,7 @@ namespace de.ralvavik.svcheck
 
 			[LineNumberTable(8907)]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public Return_evlatra_svchk_uv_db_uvbetrnr()
+			public Return_pfd_svchk_uv_db_uvbetrnr()
 			{
 			}
 		}
@@ -750,7 +750,7 @@ namespace de.ralvavik.svcheck
 		/// m_bytearrayVoszData is not allocated here and stays null until the check assigns it.
 		/// Readers must test for null first.
 		/// </summary>
-		public class Return_evlatra_svchk_vosz : global::java.lang.Object
+		public class Return_pfd_svchk_vosz : global::java.lang.Object
 		{
 			public int m_iErrorCount;
 
@@ -764,7 +764,7 @@ namespace de.ralvavik.svcheck
 
 			[LineNumberTable(8811)]
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public Return_evlatra_svchk_vosz()
+			public Return_pfd_svchk_vosz()
 			{
 			}
 		}

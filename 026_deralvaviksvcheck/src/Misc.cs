@@ -8,48 +8,48 @@ namespace de.ralvavik.svcheck
 		/// 34, 39 to 41 and 43 to 47. Check which constant a number belongs to before adding a new
 		/// format code.
 		/// </summary>
-		public const int EVLATRA_SVCHK_VFMM_UNKNOWN =  0;
-		public const int EVLATRA_SVCHK_VFMM_AGEEL =  1;
-		public const int EVLATRA_SVCHK_VFMM_SVEEL =  2;
-		public const int EVLATRA_SVCHK_VFMM_AGDEU =  3;
-		public const int EVLATRA_SVCHK_VFMM_KVDEU =  4;
-		public const int EVLATRA_SVCHK_VFMM_WLTKV =  5;
-		public const int EVLATRA_SVCHK_VFMM_KVTWL =  6;
-		public const int EVLATRA_SVCHK_VFMM_KVTRV =  7;
-		public const int EVLATRA_SVCHK_VFMM_BATRV =  8;
-		public const int EVLATRA_SVCHK_VFMM_KTTRV =  9;
-		public const int EVLATRA_SVCHK_VFMM_BWTRV = 10;
-		public const int EVLATRA_SVCHK_VFMM_BZTRV = 11;
-		public const int EVLATRA_SVCHK_VFMM_PVTRV = 12;
-		public const int EVLATRA_SVCHK_VFMM_KSTRV = 13;
-		public const int EVLATRA_SVCHK_VFMM_ZFTRV = 14;
-		public const int EVLATRA_SVCHK_VFMM_AGTRV = 15;
-		public const int EVLATRA_SVCHK_VFMM_KSTKV = 16;
+		public const int PFD_SVCHK_VFMM_UNKNOWN =  0;
+		public const int PFD_SVCHK_VFMM_AGEEL =  1;
+		public const int PFD_SVCHK_VFMM_SVEEL =  2;
+		public const int PFD_SVCHK_VFMM_AGDEU =  3;
+		public const int PFD_SVCHK_VFMM_KVDEU =  4;
+		public const int PFD_SVCHK_VFMM_WLTKV =  5;
+		public const int PFD_SVCHK_VFMM_KVTWL =  6;
+		public const int PFD_SVCHK_VFMM_KVTRV =  7;
+		public const int PFD_SVCHK_VFMM_BATRV =  8;
+		public const int PFD_SVCHK_VFMM_KTTRV =  9;
+		public const int PFD_SVCHK_VFMM_BWTRV = 10;
+		public const int PFD_SVCHK_VFMM_BZTRV = 11;
+		public const int PFD_SVCHK_VFMM_PVTRV = 12;
+		public const int PFD_SVCHK_VFMM_KSTRV = 13;
+		public const int PFD_SVCHK_VFMM_ZFTRV = 14;
+		public const int PFD_SVCHK_VFMM_AGTRV = 15;
+		public const int PFD_SVCHK_VFMM_KSTKV = 16;
 		/// <summary>
 		/// This holds the value 17 within the format code sequence. It is a separate constant, not
 		/// a message format, so 17 is not a format code.
 		/// </summary>
 		public const int ShortMaxLength = 17;
-		public const int EVLATRA_SVCHK_VFMM_BFTDS = 18;
-		public const int EVLATRA_SVCHK_VFMM_DSTBF = 19;
+		public const int PFD_SVCHK_VFMM_BFTDS = 18;
+		public const int PFD_SVCHK_VFMM_DSTBF = 19;
 		/// <summary>
 		/// This holds the value 20 within the format code sequence. It is a separate constant, not
 		/// a message format.
 		/// </summary>
 		public const int ExtendedMaxLength = 20;
-		public const int EVLATRA_SVCHK_VFMM_BFTSO = 21;
-		public const int EVLATRA_SVCHK_VFMM_UETBF = 22;
-		public const int EVLATRA_SVCHK_VFMM_BFTUE = 23;
-		public const int EVLATRA_SVCHK_VFMM_WLTRV = 24;
-		public const int EVLATRA_SVCHK_VFMM_BDTKV = 25;
-		public const int EVLATRA_SVCHK_VFMM_JVTBD = 26;
-		public const int EVLATRA_SVCHK_VFMM_WLTBA = 27;
+		public const int PFD_SVCHK_VFMM_BFTSO = 21;
+		public const int PFD_SVCHK_VFMM_UETBF = 22;
+		public const int PFD_SVCHK_VFMM_BFTUE = 23;
+		public const int PFD_SVCHK_VFMM_WLTRV = 24;
+		public const int PFD_SVCHK_VFMM_BDTKV = 25;
+		public const int PFD_SVCHK_VFMM_JVTBD = 26;
+		public const int PFD_SVCHK_VFMM_WLTBA = 27;
 		/// <summary>
 		/// 28 is the day count of February in a non-leap year. A leap-year February needs one more
 		/// day than this.
 		/// </summary>
 		public const int DaysInFebruary = 28;
-		public const int EVLATRA_SVCHK_VFMM_BATWL = 29;
+		public const int PFD_SVCHK_VFMM_BATWL = 29;
 		/// <summary>
 		/// The value 30 sits between format codes 29 and 32 and is not a format code.
 		/// </summary>
@@ -59,16 +59,16 @@ namespace de.ralvavik.svcheck
 		/// day-of-month field before the per-month limit is applied.
 		/// </summary>
 		public const int MaxDayOfMonth = 31;
-		public const int EVLATRA_SVCHK_VFMM_AGDAZ = 32;
-		public const int EVLATRA_SVCHK_VFMM_KVDAZ = 33;
+		public const int PFD_SVCHK_VFMM_AGDAZ = 32;
+		public const int PFD_SVCHK_VFMM_KVDAZ = 33;
 		/// <summary>
 		/// 34 is the ASCII and ISO 8859-1 code of the double quote character.
 		/// </summary>
 		public const int DoubleQuote = 34;
-		public const int EVLATRA_SVCHK_VFMM_BWTAV = 35;
-		public const int EVLATRA_SVCHK_VFMM_KVTBD = 36;
-		public const int EVLATRA_SVCHK_VFMM_RVTAG = 37;
-		public const int EVLATRA_SVCHK_VFMM_RVTKV = 38;
+		public const int PFD_SVCHK_VFMM_BWTAV = 35;
+		public const int PFD_SVCHK_VFMM_KVTBD = 36;
+		public const int PFD_SVCHK_VFMM_RVTAG = 37;
+		public const int PFD_SVCHK_VFMM_RVTKV = 38;
 		/// <summary>
 		/// 39 to 41 are the ASCII codes of the apostrophe, the opening parenthesis and the closing
 		/// parenthesis.
@@ -76,7 +76,7 @@ namespace de.ralvavik.svcheck
 		public const int Apostrophe = 39;
 		public const int OpenParenthesis = 40;
 		public const int CloseParenthesis = 41;
-		public const int EVLATRA_SVCHK_VFMM_RVTBZ = 42;
+		public const int PFD_SVCHK_VFMM_RVTBZ = 42;
 		/// <summary>
 		/// 43 to 47 are the ASCII codes of plus, comma, hyphen, dot and slash, in that order.
 		/// </summary>
@@ -85,330 +85,330 @@ namespace de.ralvavik.svcheck
 		public const int Hyphen = 45;
 		public const int Dot = 46;
 		public const int Slash = 47;
-		public const int EVLATRA_SVCHK_VFMM_BWNAC = 48;
-		public const int EVLATRA_SVCHK_VFMM_BWBNV = 49;
-		public const int EVLATRA_SVCHK_VFMM_AGELE = 50;
-		public const int EVLATRA_SVCHK_VFMM_AGENR = 51;
-		public const int EVLATRA_SVCHK_VFMM_ZSELE = 52;
-		public const int EVLATRA_SVCHK_VFMM_ZSENR = 53;
-		public const int EVLATRA_SVCHK_VFMM_AGBVB = 54;
-		public const int EVLATRA_SVCHK_VFMM_AGBVD = 55;
-		public const int EVLATRA_SVCHK_VFMM_BVAGB = 56;
+		public const int PFD_SVCHK_VFMM_BWNAC = 48;
+		public const int PFD_SVCHK_VFMM_BWBNV = 49;
+		public const int PFD_SVCHK_VFMM_AGELE = 50;
+		public const int PFD_SVCHK_VFMM_AGENR = 51;
+		public const int PFD_SVCHK_VFMM_ZSELE = 52;
+		public const int PFD_SVCHK_VFMM_ZSENR = 53;
+		public const int PFD_SVCHK_VFMM_AGBVB = 54;
+		public const int PFD_SVCHK_VFMM_AGBVD = 55;
+		public const int PFD_SVCHK_VFMM_BVAGB = 56;
 		/// <summary>
 		/// This code is not in ascending order with the codes around it. Its value, 59, is the same
-		/// as EVLATRA_SVCHK_VFMM_KVTAG.
+		/// as PFD_SVCHK_VFMM_KVTAG.
 		/// </summary>
-		public const int EVLATRA_SVCHK_VFMM_BVAGD = 59;
-		public const int EVLATRA_SVCHK_VFMM_AGAAG = 57;
-		public const int EVLATRA_SVCHK_VFMM_KVAAG = 58;
-		public const int EVLATRA_SVCHK_VFMM_KVTAG = 59;
-		public const int EVLATRA_SVCHK_VFMM_KVTZS = 60;
-		public const int EVLATRA_SVCHK_VFMM_AGBPL = 61;
-		public const int EVLATRA_SVCHK_VFMM_AGBPF = 62;
-		public const int EVLATRA_SVCHK_VFMM_RVBPL = 63;
-		public const int EVLATRA_SVCHK_VFMM_RVBPF = 64;
-		public const int EVLATRA_SVCHK_VFMM_KSMNK = 65;
-		public const int EVLATRA_SVCHK_VFMM_KVMNK = 66;
-		public const int EVLATRA_SVCHK_VFMM_AGTBA = 67;
-		public const int EVLATRA_SVCHK_VFMM_BATKV = 68;
-		public const int EVLATRA_SVCHK_VFMM_KTTKV = 69;
-		public const int EVLATRA_SVCHK_VFMM_WDTKV = 70;
-		public const int EVLATRA_SVCHK_VFMM_KVTKT = 71;
-		public const int EVLATRA_SVCHK_VFMM_BATAG = 72;
-		public const int EVLATRA_SVCHK_VFMM_ZSTRV = 73;
-		public const int EVLATRA_SVCHK_VFMM_RVTZS = 74;
-		public const int EVLATRA_SVCHK_VFMM_UNUVS = 75;
-		public const int EVLATRA_SVCHK_VFMM_UVTUN = 76;
-		public const int EVLATRA_SVCHK_VFMM_UNUVL = 77;
+		public const int PFD_SVCHK_VFMM_BVAGD = 59;
+		public const int PFD_SVCHK_VFMM_AGAAG = 57;
+		public const int PFD_SVCHK_VFMM_KVAAG = 58;
+		public const int PFD_SVCHK_VFMM_KVTAG = 59;
+		public const int PFD_SVCHK_VFMM_KVTZS = 60;
+		public const int PFD_SVCHK_VFMM_AGBPL = 61;
+		public const int PFD_SVCHK_VFMM_AGBPF = 62;
+		public const int PFD_SVCHK_VFMM_RVBPL = 63;
+		public const int PFD_SVCHK_VFMM_RVBPF = 64;
+		public const int PFD_SVCHK_VFMM_KSMNK = 65;
+		public const int PFD_SVCHK_VFMM_KVMNK = 66;
+		public const int PFD_SVCHK_VFMM_AGTBA = 67;
+		public const int PFD_SVCHK_VFMM_BATKV = 68;
+		public const int PFD_SVCHK_VFMM_KTTKV = 69;
+		public const int PFD_SVCHK_VFMM_WDTKV = 70;
+		public const int PFD_SVCHK_VFMM_KVTKT = 71;
+		public const int PFD_SVCHK_VFMM_BATAG = 72;
+		public const int PFD_SVCHK_VFMM_ZSTRV = 73;
+		public const int PFD_SVCHK_VFMM_RVTZS = 74;
+		public const int PFD_SVCHK_VFMM_UNUVS = 75;
+		public const int PFD_SVCHK_VFMM_UVTUN = 76;
+		public const int PFD_SVCHK_VFMM_UNUVL = 77;
 		/// <summary>
 		/// From here the names are shorter, but the codes keep ascending without gaps up to 81.
 		/// </summary>
-		public const int EVLATRA_SVCHK_VFMM_ARV   = 78;
-		public const int EVLATRA_SVCHK_VFMM_RVA   = 79;
-		public const int EVLATRA_SVCHK_VFMM_A1A   = 80;
-		public const int EVLATRA_SVCHK_VFMM_A1S   = 81;
+		public const int PFD_SVCHK_VFMM_ARV   = 78;
+		public const int PFD_SVCHK_VFMM_RVA   = 79;
+		public const int PFD_SVCHK_VFMM_A1A   = 80;
+		public const int PFD_SVCHK_VFMM_A1S   = 81;
 		/// <summary>
 		/// AAG is the only procedure here with a record length of 354; every other procedure uses
 		/// 76. In each procedure, the FEAN position is always one more than the FEKZ position, so
 		/// the two fields sit next to each other.
 		/// </summary>
-		public const int EVLATRA_SVCHK_AAG_DBFE_LENGTH = 354;
-		public const int EVLATRA_SVCHK_AAG_DSKO_FEKZ_POS = 62;
-		public const int EVLATRA_SVCHK_AAG_DSKO_FEAN_POS = 63;
-		public const int EVLATRA_SVCHK_AAG_DSER_FEKZ_POS = 62;
-		public const int EVLATRA_SVCHK_AAG_DSER_FEAN_POS = 63;
-		public const int EVLATRA_SVCHK_BEA_DBFE_LENGTH = 76;
-		public const int EVLATRA_SVCHK_BEA_DSKO_FEKZ_POS = 62;
-		public const int EVLATRA_SVCHK_BEA_DSKO_FEAN_POS = 63;
+		public const int PFD_SVCHK_AAG_DBFE_LENGTH = 354;
+		public const int PFD_SVCHK_AAG_DSKO_FEKZ_POS = 62;
+		public const int PFD_SVCHK_AAG_DSKO_FEAN_POS = 63;
+		public const int PFD_SVCHK_AAG_DSER_FEKZ_POS = 62;
+		public const int PFD_SVCHK_AAG_DSER_FEAN_POS = 63;
+		public const int PFD_SVCHK_BEA_DBFE_LENGTH = 76;
+		public const int PFD_SVCHK_BEA_DSKO_FEKZ_POS = 62;
+		public const int PFD_SVCHK_BEA_DSKO_FEAN_POS = 63;
 		/// <summary>
 		/// BEA has two layouts for its DSBE record, V1 and V2. Each layout puts the field pair two
 		/// positions after the previous one: 62/63 for DSKO, 64/65 for V1, and 66/67 for V2. The
 		/// correct variant must be chosen before reading the fields.
 		/// </summary>
-		public const int EVLATRA_SVCHK_BEA_DSBE_FEKZ_POS_V1 = 64;
-		public const int EVLATRA_SVCHK_BEA_DSBE_FEAN_POS_V1 = 65;
-		public const int EVLATRA_SVCHK_BEA_DSBE_FEKZ_POS_V2 = 66;
-		public const int EVLATRA_SVCHK_BEA_DSBE_FEAN_POS_V2 = 67;
-		public const int EVLATRA_SVCHK_SELRETOR_DBFE_LENGTH = 76;
-		public const int EVLATRA_SVCHK_SELRETOR_DSKO_FEKZ_POS = 62;
-		public const int EVLATRA_SVCHK_SELRETOR_DSKO_FEAN_POS = 63;
-		public const int EVLATRA_SVCHK_BNZ_DBFE_LENGTH = 76;
-		public const int EVLATRA_SVCHK_BNZ_DSKO_FEKZ_POS = 62;
-		public const int EVLATRA_SVCHK_BNZ_DSKO_FEAN_POS = 63;
-		public const int EVLATRA_SVCHK_DUA_DBFE_LENGTH = 76;
-		public const int EVLATRA_SVCHK_DUA_DSKO_FEKZ_POS = 62;
-		public const int EVLATRA_SVCHK_DUA_DSKO_FEAN_POS = 63;
-		public const int EVLATRA_SVCHK_DUA_DSME_FEKZ_POS = 62;
-		public const int EVLATRA_SVCHK_DUA_DSME_FEAN_POS = 63;
-		public const int EVLATRA_SVCHK_DUA_DSAE_FEKZ_POS = 62;
-		public const int EVLATRA_SVCHK_DUA_DSAE_FEAN_POS = 63;
-		public const int EVLATRA_SVCHK_DUA_DSQU_FEKZ_POS = 62;
-		public const int EVLATRA_SVCHK_DUA_DSQU_FEAN_POS = 63;
-		public const int EVLATRA_SVCHK_EEL_DBFE_LENGTH = 76;
+		public const int PFD_SVCHK_BEA_DSBE_FEKZ_POS_V1 = 64;
+		public const int PFD_SVCHK_BEA_DSBE_FEAN_POS_V1 = 65;
+		public const int PFD_SVCHK_BEA_DSBE_FEKZ_POS_V2 = 66;
+		public const int PFD_SVCHK_BEA_DSBE_FEAN_POS_V2 = 67;
+		public const int PFD_SVCHK_SELRETOR_DBFE_LENGTH = 76;
+		public const int PFD_SVCHK_SELRETOR_DSKO_FEKZ_POS = 62;
+		public const int PFD_SVCHK_SELRETOR_DSKO_FEAN_POS = 63;
+		public const int PFD_SVCHK_BNZ_DBFE_LENGTH = 76;
+		public const int PFD_SVCHK_BNZ_DSKO_FEKZ_POS = 62;
+		public const int PFD_SVCHK_BNZ_DSKO_FEAN_POS = 63;
+		public const int PFD_SVCHK_DUA_DBFE_LENGTH = 76;
+		public const int PFD_SVCHK_DUA_DSKO_FEKZ_POS = 62;
+		public const int PFD_SVCHK_DUA_DSKO_FEAN_POS = 63;
+		public const int PFD_SVCHK_DUA_DSME_FEKZ_POS = 62;
+		public const int PFD_SVCHK_DUA_DSME_FEAN_POS = 63;
+		public const int PFD_SVCHK_DUA_DSAE_FEKZ_POS = 62;
+		public const int PFD_SVCHK_DUA_DSAE_FEAN_POS = 63;
+		public const int PFD_SVCHK_DUA_DSQU_FEKZ_POS = 62;
+		public const int PFD_SVCHK_DUA_DSQU_FEAN_POS = 63;
+		public const int PFD_SVCHK_EEL_DBFE_LENGTH = 76;
 		/// <summary>
 		/// EEL puts its field pair at 61/62, one position earlier than most other procedures. KSK
 		/// and ZAV do the same.
 		/// </summary>
-		public const int EVLATRA_SVCHK_EEL_DSKO_FEKZ_POS = 61;
-		public const int EVLATRA_SVCHK_EEL_DSKO_FEAN_POS = 62;
-		public const int EVLATRA_SVCHK_EEL_DSLW_FEKZ_POS = 61;
-		public const int EVLATRA_SVCHK_EEL_DSLW_FEAN_POS = 62;
-		public const int EVLATRA_SVCHK_ELENA_DBFE_LENGTH = 76;
-		public const int EVLATRA_SVCHK_ELENA_DSKO_FEKZ_POS = 62;
-		public const int EVLATRA_SVCHK_ELENA_DSKO_FEAN_POS = 63;
-		public const int EVLATRA_SVCHK_ELENA_MVDS_FEKZ_POS = 62;
-		public const int EVLATRA_SVCHK_ELENA_MVDS_FEAN_POS = 63;
-		public const int EVLATRA_SVCHK_ELENA_DSVV_FEKZ_POS = 62;
-		public const int EVLATRA_SVCHK_ELENA_DSVV_FEAN_POS = 63;
-		public const int EVLATRA_SVCHK_EUBP_DBFE_LENGTH = 76;
-		public const int EVLATRA_SVCHK_EUBP_DSKO_FEKZ_POS = 62;
-		public const int EVLATRA_SVCHK_EUBP_DSKO_FEAN_POS = 63;
-		public const int EVLATRA_SVCHK_EUBP_DSAG_FEKZ_POS = 62;
-		public const int EVLATRA_SVCHK_EUBP_DSAG_FEAN_POS = 63;
-		public const int EVLATRA_SVCHK_EUBP_DSKK_FEKZ_POS = 62;
-		public const int EVLATRA_SVCHK_EUBP_DSKK_FEAN_POS = 63;
-		public const int EVLATRA_SVCHK_EUBP_DSBN_FEKZ_POS = 62;
-		public const int EVLATRA_SVCHK_EUBP_DSBN_FEAN_POS = 63;
-		public const int EVLATRA_SVCHK_EUBP_DSSL_FEKZ_POS = 62;
-		public const int EVLATRA_SVCHK_EUBP_DSSL_FEAN_POS = 63;
-		public const int EVLATRA_SVCHK_EUBP_DSAN_FEKZ_POS = 62;
-		public const int EVLATRA_SVCHK_EUBP_DSAN_FEAN_POS = 63;
-		public const int EVLATRA_SVCHK_EUBP_DSLA_FEKZ_POS = 62;
-		public const int EVLATRA_SVCHK_EUBP_DSLA_FEAN_POS = 63;
-		public const int EVLATRA_SVCHK_KSK_DBFE_LENGTH = 76;
+		public const int PFD_SVCHK_EEL_DSKO_FEKZ_POS = 61;
+		public const int PFD_SVCHK_EEL_DSKO_FEAN_POS = 62;
+		public const int PFD_SVCHK_EEL_DSLW_FEKZ_POS = 61;
+		public const int PFD_SVCHK_EEL_DSLW_FEAN_POS = 62;
+		public const int PFD_SVCHK_ELENA_DBFE_LENGTH = 76;
+		public const int PFD_SVCHK_ELENA_DSKO_FEKZ_POS = 62;
+		public const int PFD_SVCHK_ELENA_DSKO_FEAN_POS = 63;
+		public const int PFD_SVCHK_ELENA_MVDS_FEKZ_POS = 62;
+		public const int PFD_SVCHK_ELENA_MVDS_FEAN_POS = 63;
+		public const int PFD_SVCHK_ELENA_DSVV_FEKZ_POS = 62;
+		public const int PFD_SVCHK_ELENA_DSVV_FEAN_POS = 63;
+		public const int PFD_SVCHK_EUBP_DBFE_LENGTH = 76;
+		public const int PFD_SVCHK_EUBP_DSKO_FEKZ_POS = 62;
+		public const int PFD_SVCHK_EUBP_DSKO_FEAN_POS = 63;
+		public const int PFD_SVCHK_EUBP_DSAG_FEKZ_POS = 62;
+		public const int PFD_SVCHK_EUBP_DSAG_FEAN_POS = 63;
+		public const int PFD_SVCHK_EUBP_DSKK_FEKZ_POS = 62;
+		public const int PFD_SVCHK_EUBP_DSKK_FEAN_POS = 63;
+		public const int PFD_SVCHK_EUBP_DSBN_FEKZ_POS = 62;
+		public const int PFD_SVCHK_EUBP_DSBN_FEAN_POS = 63;
+		public const int PFD_SVCHK_EUBP_DSSL_FEKZ_POS = 62;
+		public const int PFD_SVCHK_EUBP_DSSL_FEAN_POS = 63;
+		public const int PFD_SVCHK_EUBP_DSAN_FEKZ_POS = 62;
+		public const int PFD_SVCHK_EUBP_DSAN_FEAN_POS = 63;
+		public const int PFD_SVCHK_EUBP_DSLA_FEKZ_POS = 62;
+		public const int PFD_SVCHK_EUBP_DSLA_FEAN_POS = 63;
+		public const int PFD_SVCHK_KSK_DBFE_LENGTH = 76;
 		/// <summary>
 		/// KSK uses 61/62, like EEL and ZAV. Do not copy the 62/63 pattern from the other
 		/// procedures to this one.
 		/// </summary>
-		public const int EVLATRA_SVCHK_KSK_DSMK_FEKZ_POS = 61;
-		public const int EVLATRA_SVCHK_KSK_DSMK_FEAN_POS = 62;
-		public const int EVLATRA_SVCHK_KSK_DSKS_FEKZ_POS = 61;
-		public const int EVLATRA_SVCHK_KSK_DSKS_FEAN_POS = 62;
-		public const int EVLATRA_SVCHK_ZAV_DBFE_LENGTH = 76;
-		public const int EVLATRA_SVCHK_ZAV_DSKO_FEKZ_POS = 61;
-		public const int EVLATRA_SVCHK_ZAV_DSKO_FEAN_POS = 62;
+		public const int PFD_SVCHK_KSK_DSMK_FEKZ_POS = 61;
+		public const int PFD_SVCHK_KSK_DSMK_FEAN_POS = 62;
+		public const int PFD_SVCHK_KSK_DSKS_FEKZ_POS = 61;
+		public const int PFD_SVCHK_KSK_DSKS_FEAN_POS = 62;
+		public const int PFD_SVCHK_ZAV_DBFE_LENGTH = 76;
+		public const int PFD_SVCHK_ZAV_DSKO_FEKZ_POS = 61;
+		public const int PFD_SVCHK_ZAV_DSKO_FEAN_POS = 62;
 		/// <summary>
 		/// These values select the character set. They decide which allowed-character table and
 		/// which case tables a check reads.
 		/// </summary>
-		public const int EVLATRA_SVCHK_CHARSET_ISO8859_1 = 1;
-		public const int EVLATRA_SVCHK_CHARSET_CP850 = 2;
+		public const int PFD_SVCHK_CHARSET_ISO8859_1 = 1;
+		public const int PFD_SVCHK_CHARSET_CP850 = 2;
 		/// <summary>
 		/// These report whether a record is shorter or longer than the length expected for its
 		/// procedure.
 		/// </summary>
-		public const int EVLATRA_SVCHK_RECORD_SHORTER = 1;
-		public const int EVLATRA_SVCHK_RECORD_LONGER = 2;
+		public const int PFD_SVCHK_RECORD_SHORTER = 1;
+		public const int PFD_SVCHK_RECORD_LONGER = 2;
 		/// <summary>
 		/// These are option flags, combined bitwise, so each one should be a separate power of two.
 		/// EVPT and QM_SYSTEM both have the value 4, so a flag word cannot tell them apart.
 		/// </summary>
-		public const int EVLATRA_SVCHK_ITSG_EVPT =     4;
-		public const int EVLATRA_SVCHK_ITSG_QM_SYSTEM = 4;
-		public const int EVLATRA_SVCHK_UV_STAMM_CHECK = 8;
-		public const int EVLATRA_SVCHK_ZULASSUNGSVERFAHREN_SOKA = 16;
-		public const int EVLATRA_SVCHK_IGNORE_FAULTY_RECORS = 32;
-		public const int EVLATRA_SVCHK_BNX_SUM_CHECK = 64;
+		public const int PFD_SVCHK_ITSG_EVPT =     4;
+		public const int PFD_SVCHK_ITSG_QM_SYSTEM = 4;
+		public const int PFD_SVCHK_UV_STAMM_CHECK = 8;
+		public const int PFD_SVCHK_ZULASSUNGSVERFAHREN_SOKA = 16;
+		public const int PFD_SVCHK_IGNORE_FAULTY_RECORS = 32;
+		public const int PFD_SVCHK_BNX_SUM_CHECK = 64;
 		/// <summary>
 		/// This is the maximum error count, set to 9.
 		/// </summary>
-		public const int EVLATRA_SVCHK_MAX_ERROR_COUNT = 9;
+		public const int PFD_SVCHK_MAX_ERROR_COUNT = 9;
 		/// <summary>
 		/// The date format names use German field letters: JJJJ is the four-digit year, MM the
 		/// month and TT the day. For example, JJJJMMTT is written as 20240131.
 		/// </summary>
-		public const int EVLATRA_SVCHK_FORMAT_JJJJMMTT = 1;
-		public const int EVLATRA_SVCHK_FORMAT_TTMMJJJJ = 2;
-		public const int EVLATRA_SVCHK_FORMAT_JJJJMM =   3;
-		public const int EVLATRA_SVCHK_FORMAT_JJMMTT =   4;
+		public const int PFD_SVCHK_FORMAT_JJJJMMTT = 1;
+		public const int PFD_SVCHK_FORMAT_TTMMJJJJ = 2;
+		public const int PFD_SVCHK_FORMAT_JJJJMM =   3;
+		public const int PFD_SVCHK_FORMAT_JJMMTT =   4;
 		/// <summary>
 		/// Address type: a German address, a foreign address, or no address. The value 0 is the
 		/// German case.
 		/// </summary>
-		public const int EVLATRA_SVCHK_ADDRTYPE_GERMANY = 0;
-		public const int EVLATRA_SVCHK_ADDRTYPE_OTHER =   1;
-		public const int EVLATRA_SVCHK_ADDRTYPE_WITHOUT = 2;
+		public const int PFD_SVCHK_ADDRTYPE_GERMANY = 0;
+		public const int PFD_SVCHK_ADDRTYPE_OTHER =   1;
+		public const int PFD_SVCHK_ADDRTYPE_WITHOUT = 2;
 		/// <summary>
 		/// Date and time checks both return -1 when the value is invalid.
 		/// </summary>
-		public const int EVLATRA_SVCHK_INVALID_DATE = -1;
-		public const int EVLATRA_SVCHK_INVALID_TIME = -1;
+		public const int PFD_SVCHK_INVALID_DATE = -1;
+		public const int PFD_SVCHK_INVALID_TIME = -1;
 		/// <summary>
 		/// The checks report errors as negative numbers. Each family of checks numbers its own
 		/// errors starting from -1, so the same value means different things in different families.
 		/// Read a result only against the check that returned it.
 		/// </summary>
-		public const int EVLATRA_SVCHK_SVNR_CHAR = -1;
-		public const int EVLATRA_SVCHK_SVNR_BEREICHSNR = -2;
-		public const int EVLATRA_SVCHK_SVNR_GEBDAT = -3;
-		public const int EVLATRA_SVCHK_SVNR_CHECK_DIGIT = -4;
-		public const int EVLATRA_SVCHK_MNR_LENGTH = -1;
-		public const int EVLATRA_SVCHK_MNR_UNALLOWED_CHAR = -2;
+		public const int PFD_SVCHK_SVNR_CHAR = -1;
+		public const int PFD_SVCHK_SVNR_BEREICHSNR = -2;
+		public const int PFD_SVCHK_SVNR_GEBDAT = -3;
+		public const int PFD_SVCHK_SVNR_CHECK_DIGIT = -4;
+		public const int PFD_SVCHK_MNR_LENGTH = -1;
+		public const int PFD_SVCHK_MNR_UNALLOWED_CHAR = -2;
 		/// <summary>
 		/// A result of 1 is positive, so it falls outside the negative error range. It marks a name
 		/// in which a plus sign was used. A plus sign in the wrong place is reported separately as
 		/// -11.
 		/// </summary>
-		public const int EVLATRA_SVCHK_FMNA_PLUS_USED = 1;
-		public const int EVLATRA_SVCHK_FMNA_EMPTY = -1;
-		public const int EVLATRA_SVCHK_FMNA_DPL_SPCL_CHARS = -2;
-		public const int EVLATRA_SVCHK_FMNA_THREE_SAME_CHARS = -3;
-		public const int EVLATRA_SVCHK_FMNA_HYPHEN = -4;
-		public const int EVLATRA_SVCHK_FMNA_UNALLOWED_CHAR = -5;
-		public const int EVLATRA_SVCHK_FMNA_DIGIT = -6;
-		public const int EVLATRA_SVCHK_FMNA_DOT = -7;
-		public const int EVLATRA_SVCHK_FMNA_DIGIT2 = -8;
-		public const int EVLATRA_SVCHK_FMNA_FIRST_CHAR = -9;
-		public const int EVLATRA_SVCHK_FMNA_LAST_CHAR = -10;
-		public const int EVLATRA_SVCHK_FMNA_PLUS_WRONGUSED = -11;
+		public const int PFD_SVCHK_FMNA_PLUS_USED = 1;
+		public const int PFD_SVCHK_FMNA_EMPTY = -1;
+		public const int PFD_SVCHK_FMNA_DPL_SPCL_CHARS = -2;
+		public const int PFD_SVCHK_FMNA_THREE_SAME_CHARS = -3;
+		public const int PFD_SVCHK_FMNA_HYPHEN = -4;
+		public const int PFD_SVCHK_FMNA_UNALLOWED_CHAR = -5;
+		public const int PFD_SVCHK_FMNA_DIGIT = -6;
+		public const int PFD_SVCHK_FMNA_DOT = -7;
+		public const int PFD_SVCHK_FMNA_DIGIT2 = -8;
+		public const int PFD_SVCHK_FMNA_FIRST_CHAR = -9;
+		public const int PFD_SVCHK_FMNA_LAST_CHAR = -10;
+		public const int PFD_SVCHK_FMNA_PLUS_WRONGUSED = -11;
 		/// <summary>
 		/// The first-name codes follow the same pattern as the surname codes: 1 is a separate
 		/// non-negative result and -11 marks a plus sign in the wrong place. The numbers in between
 		/// are arranged differently from the surname codes, so do not map one set onto the other.
 		/// </summary>
-		public const int EVLATRA_SVCHK_VONA_PLUS_USED = 1;
-		public const int EVLATRA_SVCHK_VONA_EMPTY = -1;
-		public const int EVLATRA_SVCHK_VONA_DPL_SPCL_CHARS = -2;
-		public const int EVLATRA_SVCHK_VONA_THREE_SAME_CHARS = -3;
-		public const int EVLATRA_SVCHK_VONA_HYPHEN = -4;
-		public const int EVLATRA_SVCHK_VONA_UNALLOWED_CHAR = -5;
-		public const int EVLATRA_SVCHK_VONA_FIRST_CHAR = -6;
-		public const int EVLATRA_SVCHK_VONA_LAST_CHAR = -7;
-		public const int EVLATRA_SVCHK_VONA_WRONG_COMBI = -8;
-		public const int EVLATRA_SVCHK_VONA_FICTITIOUS = -9;
-		public const int EVLATRA_SVCHK_VONA_LENGTH = -10;
-		public const int EVLATRA_SVCHK_VONA_PLUS_WRONGUSED = -11;
-		public const int EVLATRA_SVCHK_VOSA_DPL_SPCL_CHARS = -1;
-		public const int EVLATRA_SVCHK_VOSA_UNALLOWED_CHAR = -2;
-		public const int EVLATRA_SVCHK_VOSA_FIRST_CHAR = -3;
-		public const int EVLATRA_SVCHK_VOSA_DOT = -4;
-		public const int EVLATRA_SVCHK_VOSA_INVALID = -5;
-		public const int EVLATRA_SVCHK_NAZU_DPL_SPCL_CHARS = -1;
-		public const int EVLATRA_SVCHK_NAZU_UNALLOWED_CHAR = -2;
-		public const int EVLATRA_SVCHK_NAZU_FIRST_CHAR = -3;
-		public const int EVLATRA_SVCHK_NAZU_DOT = -4;
-		public const int EVLATRA_SVCHK_NAZU_INVALID = -5;
-		public const int EVLATRA_SVCHK_TITEL_DPL_SPCL_CHARS = -1;
-		public const int EVLATRA_SVCHK_TITEL_THREE_SAME_CHARS = -2;
-		public const int EVLATRA_SVCHK_TITEL_HYPHEN = -3;
-		public const int EVLATRA_SVCHK_TITEL_UNALLOWED_CHAR = -4;
-		public const int EVLATRA_SVCHK_TITEL_FIRST_CHAR = -5;
-		public const int EVLATRA_SVCHK_TITEL_DOT = -6;
-		public const int EVLATRA_SVCHK_TITEL_LAST_CHAR = -7;
-		public const int EVLATRA_SVCHK_LDKZ_OFW = -1;
-		public const int EVLATRA_SVCHK_LDKZ_ANLAGE8 = -2;
-		public const int EVLATRA_SVCHK_PLZ_EMPTY = -1;
-		public const int EVLATRA_SVCHK_PLZ_INLAND = -2;
-		public const int EVLATRA_SVCHK_PLZ_UNALLOWED_CHAR = -3;
-		public const int EVLATRA_SVCHK_PLZ_HYPHEN = -4;
-		public const int EVLATRA_SVCHK_PLZ_ANLAGE18 = -5;
+		public const int PFD_SVCHK_VONA_PLUS_USED = 1;
+		public const int PFD_SVCHK_VONA_EMPTY = -1;
+		public const int PFD_SVCHK_VONA_DPL_SPCL_CHARS = -2;
+		public const int PFD_SVCHK_VONA_THREE_SAME_CHARS = -3;
+		public const int PFD_SVCHK_VONA_HYPHEN = -4;
+		public const int PFD_SVCHK_VONA_UNALLOWED_CHAR = -5;
+		public const int PFD_SVCHK_VONA_FIRST_CHAR = -6;
+		public const int PFD_SVCHK_VONA_LAST_CHAR = -7;
+		public const int PFD_SVCHK_VONA_WRONG_COMBI = -8;
+		public const int PFD_SVCHK_VONA_FICTITIOUS = -9;
+		public const int PFD_SVCHK_VONA_LENGTH = -10;
+		public const int PFD_SVCHK_VONA_PLUS_WRONGUSED = -11;
+		public const int PFD_SVCHK_VOSA_DPL_SPCL_CHARS = -1;
+		public const int PFD_SVCHK_VOSA_UNALLOWED_CHAR = -2;
+		public const int PFD_SVCHK_VOSA_FIRST_CHAR = -3;
+		public const int PFD_SVCHK_VOSA_DOT = -4;
+		public const int PFD_SVCHK_VOSA_INVALID = -5;
+		public const int PFD_SVCHK_NAZU_DPL_SPCL_CHARS = -1;
+		public const int PFD_SVCHK_NAZU_UNALLOWED_CHAR = -2;
+		public const int PFD_SVCHK_NAZU_FIRST_CHAR = -3;
+		public const int PFD_SVCHK_NAZU_DOT = -4;
+		public const int PFD_SVCHK_NAZU_INVALID = -5;
+		public const int PFD_SVCHK_TITEL_DPL_SPCL_CHARS = -1;
+		public const int PFD_SVCHK_TITEL_THREE_SAME_CHARS = -2;
+		public const int PFD_SVCHK_TITEL_HYPHEN = -3;
+		public const int PFD_SVCHK_TITEL_UNALLOWED_CHAR = -4;
+		public const int PFD_SVCHK_TITEL_FIRST_CHAR = -5;
+		public const int PFD_SVCHK_TITEL_DOT = -6;
+		public const int PFD_SVCHK_TITEL_LAST_CHAR = -7;
+		public const int PFD_SVCHK_LDKZ_OFW = -1;
+		public const int PFD_SVCHK_LDKZ_ANLAGE8 = -2;
+		public const int PFD_SVCHK_PLZ_EMPTY = -1;
+		public const int PFD_SVCHK_PLZ_INLAND = -2;
+		public const int PFD_SVCHK_PLZ_UNALLOWED_CHAR = -3;
+		public const int PFD_SVCHK_PLZ_HYPHEN = -4;
+		public const int PFD_SVCHK_PLZ_ANLAGE18 = -5;
 		/// <summary>
 		/// The place-name error codes begin at -2, not -1. Code that expects -1 to be the first
 		/// error gets it wrong for this family.
 		/// </summary>
-		public const int EVLATRA_SVCHK_ORT_DPL_SPCL_CHARS = -2;
-		public const int EVLATRA_SVCHK_ORT_THREE_SAME_CHARS = -3;
-		public const int EVLATRA_SVCHK_ORT_FIRST_CHAR = -4;
-		public const int EVLATRA_SVCHK_ORT_2CHARS = -5;
-		public const int EVLATRA_SVCHK_ORT_UNALLOWED_CHAR_IN = -6;
-		public const int EVLATRA_SVCHK_ORT_UNALLOWED_CHAR_AUS = -7;
-		public const int EVLATRA_SVCHK_ORT_DOT = -8;
+		public const int PFD_SVCHK_ORT_DPL_SPCL_CHARS = -2;
+		public const int PFD_SVCHK_ORT_THREE_SAME_CHARS = -3;
+		public const int PFD_SVCHK_ORT_FIRST_CHAR = -4;
+		public const int PFD_SVCHK_ORT_2CHARS = -5;
+		public const int PFD_SVCHK_ORT_UNALLOWED_CHAR_IN = -6;
+		public const int PFD_SVCHK_ORT_UNALLOWED_CHAR_AUS = -7;
+		public const int PFD_SVCHK_ORT_DOT = -8;
 		/// <summary>
 		/// Some place-name errors have separate codes for domestic (IN) and foreign (AUS)
 		/// addresses. There is also a general last-character code at -13 and a general
 		/// unallowed-character code at -14.
 		/// </summary>
-		public const int EVLATRA_SVCHK_ORT_LAST_CHAR_IN = -9;
-		public const int EVLATRA_SVCHK_ORT_LAST_CHAR_AUS = -10;
-		public const int EVLATRA_SVCHK_ORT_EMPTY = -11;
-		public const int EVLATRA_SVCHK_ORT_FICTITIOUS = -12;
-		public const int EVLATRA_SVCHK_ORT_LAST_CHAR = -13;
-		public const int EVLATRA_SVCHK_ORT_UNALLOWED_CHAR = -14;
-		public const int EVLATRA_SVCHK_STR_EMPTY = -1;
-		public const int EVLATRA_SVCHK_STR_2CHARS = -2;
-		public const int EVLATRA_SVCHK_STR_DPL_SPCL_CHARS = -3;
-		public const int EVLATRA_SVCHK_STR_THREE_SAME_CHARS = -4;
-		public const int EVLATRA_SVCHK_STR_UNALLOWED_CHAR = -5;
-		public const int EVLATRA_SVCHK_STR_FIRST_CHAR = -6;
-		public const int EVLATRA_SVCHK_STR_DIGIT = -7;
-		public const int EVLATRA_SVCHK_STR_DIGIT2 = -8;
-		public const int EVLATRA_SVCHK_STR_DOT = -9;
-		public const int EVLATRA_SVCHK_STR_LAST_CHAR = -10;
-		public const int EVLATRA_SVCHK_HAUSNR_DPL_SPCL_CHARS = -1;
-		public const int EVLATRA_SVCHK_HAUSNR_UNALLOWED_CHAR = -2;
-		public const int EVLATRA_SVCHK_HAUSNR_FIRST_CHAR = -3;
-		public const int EVLATRA_SVCHK_HAUSNR_LAST_CHAR = -4;
-		public const int EVLATRA_SVCHK_ADRZUS_DPL_SPCL_CHARS = -1;
-		public const int EVLATRA_SVCHK_ADRZUS_THREE_SAME_CHARS = -2;
-		public const int EVLATRA_SVCHK_ADRZUS_UNALLOWED_CHAR = -3;
-		public const int EVLATRA_SVCHK_ADRZUS_FIRST_CHAR = -4;
-		public const int EVLATRA_SVCHK_ADRZUS_DOT = -5;
-		public const int EVLATRA_SVCHK_EMAIL_EMPTY = -1;
-		public const int EVLATRA_SVCHK_EMAIL_UNALLOWED_CHAR = -2;
-		public const int EVLATRA_SVCHK_EMAIL_UNALLOWED_USAGE = -3;
+		public const int PFD_SVCHK_ORT_LAST_CHAR_IN = -9;
+		public const int PFD_SVCHK_ORT_LAST_CHAR_AUS = -10;
+		public const int PFD_SVCHK_ORT_EMPTY = -11;
+		public const int PFD_SVCHK_ORT_FICTITIOUS = -12;
+		public const int PFD_SVCHK_ORT_LAST_CHAR = -13;
+		public const int PFD_SVCHK_ORT_UNALLOWED_CHAR = -14;
+		public const int PFD_SVCHK_STR_EMPTY = -1;
+		public const int PFD_SVCHK_STR_2CHARS = -2;
+		public const int PFD_SVCHK_STR_DPL_SPCL_CHARS = -3;
+		public const int PFD_SVCHK_STR_THREE_SAME_CHARS = -4;
+		public const int PFD_SVCHK_STR_UNALLOWED_CHAR = -5;
+		public const int PFD_SVCHK_STR_FIRST_CHAR = -6;
+		public const int PFD_SVCHK_STR_DIGIT = -7;
+		public const int PFD_SVCHK_STR_DIGIT2 = -8;
+		public const int PFD_SVCHK_STR_DOT = -9;
+		public const int PFD_SVCHK_STR_LAST_CHAR = -10;
+		public const int PFD_SVCHK_HAUSNR_DPL_SPCL_CHARS = -1;
+		public const int PFD_SVCHK_HAUSNR_UNALLOWED_CHAR = -2;
+		public const int PFD_SVCHK_HAUSNR_FIRST_CHAR = -3;
+		public const int PFD_SVCHK_HAUSNR_LAST_CHAR = -4;
+		public const int PFD_SVCHK_ADRZUS_DPL_SPCL_CHARS = -1;
+		public const int PFD_SVCHK_ADRZUS_THREE_SAME_CHARS = -2;
+		public const int PFD_SVCHK_ADRZUS_UNALLOWED_CHAR = -3;
+		public const int PFD_SVCHK_ADRZUS_FIRST_CHAR = -4;
+		public const int PFD_SVCHK_ADRZUS_DOT = -5;
+		public const int PFD_SVCHK_EMAIL_EMPTY = -1;
+		public const int PFD_SVCHK_EMAIL_UNALLOWED_CHAR = -2;
+		public const int PFD_SVCHK_EMAIL_UNALLOWED_USAGE = -3;
 		/// <summary>
 		/// BBNR codes run from -1 to -5. The -1 code covers a missing input.
 		/// </summary>
-		public const int EVLATRA_SVCHK_BBNR_NULLPOINTER = -1;
-		public const int EVLATRA_SVCHK_BBNR_INVALIDNUMBER = -2;
-		public const int EVLATRA_SVCHK_BBNR_INVALIDLENGTH = -3;
-		public const int EVLATRA_SVCHK_BBNR_CHECKNUMBER = -4;
-		public const int EVLATRA_SVCHK_BBNR_INITIALSTATE = -5;
+		public const int PFD_SVCHK_BBNR_NULLPOINTER = -1;
+		public const int PFD_SVCHK_BBNR_INVALIDNUMBER = -2;
+		public const int PFD_SVCHK_BBNR_INVALIDLENGTH = -3;
+		public const int PFD_SVCHK_BBNR_CHECKNUMBER = -4;
+		public const int PFD_SVCHK_BBNR_INITIALSTATE = -5;
 		/// <summary>
 		/// TTSC_OK (0) and TTSC2010_OK (1) are both successful results. Test for a negative value,
 		/// not for zero, when checking for failure.
 		/// </summary>
-		public const int EVLATRA_SVCHK_TTSC_OK = 0;
-		public const int EVLATRA_SVCHK_TTSC2010_OK = 1;
-		public const int EVLATRA_SVCHK_TTSC_INVALID_KEY_A = -1;
-		public const int EVLATRA_SVCHK_TTSC_IS_NOT_EMPTY = -2;
-		public const int EVLATRA_SVCHK_TTSC_B1 = -3;
-		public const int EVLATRA_SVCHK_TTSC_B2 = -4;
-		public const int EVLATRA_SVCHK_TTSC_IS_ZERO = -5;
-		public const int EVLATRA_SVCHK_TTSC_FORMAT = -6;
-		public const int EVLATRA_SVCHK_TTSC2010_FORMAT = -7;
-		public const int EVLATRA_SVCHK_TTSC2010_USAGE = -8;
-		public const int EVLATRA_SVCHK_MNRBV_FORMAT = -1;
-		public const int EVLATRA_SVCHK_MNRBV_CHECK_DIGIT = -2;
+		public const int PFD_SVCHK_TTSC_OK = 0;
+		public const int PFD_SVCHK_TTSC2010_OK = 1;
+		public const int PFD_SVCHK_TTSC_INVALID_KEY_A = -1;
+		public const int PFD_SVCHK_TTSC_IS_NOT_EMPTY = -2;
+		public const int PFD_SVCHK_TTSC_B1 = -3;
+		public const int PFD_SVCHK_TTSC_B2 = -4;
+		public const int PFD_SVCHK_TTSC_IS_ZERO = -5;
+		public const int PFD_SVCHK_TTSC_FORMAT = -6;
+		public const int PFD_SVCHK_TTSC2010_FORMAT = -7;
+		public const int PFD_SVCHK_TTSC2010_USAGE = -8;
+		public const int PFD_SVCHK_MNRBV_FORMAT = -1;
+		public const int PFD_SVCHK_MNRBV_CHECK_DIGIT = -2;
 		/// <summary>
 		/// The procedure codes run from 0 to 14 without gaps. This means they can be used as array
 		/// indexes.
 		/// </summary>
-		public const int EVLATRA_SVCHK_VERFAHREN_AAG = 0;
-		public const int EVLATRA_SVCHK_VERFAHREN_BEA = 1;
-		public const int EVLATRA_SVCHK_VERFAHREN_SELRETOR = 2;
-		public const int EVLATRA_SVCHK_VERFAHREN_BNZ = 3;
-		public const int EVLATRA_SVCHK_VERFAHREN_DUA = 4;
-		public const int EVLATRA_SVCHK_VERFAHREN_EEL = 5;
-		public const int EVLATRA_SVCHK_VERFAHREN_ELENA = 6;
-		public const int EVLATRA_SVCHK_VERFAHREN_ZAV = 7;
-		public const int EVLATRA_SVCHK_VERFAHREN_KSK = 8;
-		public const int EVLATRA_SVCHK_VERFAHREN_ALG = 9;
-		public const int EVLATRA_SVCHK_VERFAHREN_EUBP = 10;
-		public const int EVLATRA_SVCHK_VERFAHREN_SOKABAU = 11;
-		public const int EVLATRA_SVCHK_VERFAHREN_TORRITOR = 12;
-		public const int EVLATRA_SVCHK_VERFAHREN_RVBEA = 13;
-		public const int EVLATRA_SVCHK_VERFAHREN_A1 = 14;
+		public const int PFD_SVCHK_VERFAHREN_AAG = 0;
+		public const int PFD_SVCHK_VERFAHREN_BEA = 1;
+		public const int PFD_SVCHK_VERFAHREN_SELRETOR = 2;
+		public const int PFD_SVCHK_VERFAHREN_BNZ = 3;
+		public const int PFD_SVCHK_VERFAHREN_DUA = 4;
+		public const int PFD_SVCHK_VERFAHREN_EEL = 5;
+		public const int PFD_SVCHK_VERFAHREN_ELENA = 6;
+		public const int PFD_SVCHK_VERFAHREN_ZAV = 7;
+		public const int PFD_SVCHK_VERFAHREN_KSK = 8;
+		public const int PFD_SVCHK_VERFAHREN_ALG = 9;
+		public const int PFD_SVCHK_VERFAHREN_EUBP = 10;
+		public const int PFD_SVCHK_VERFAHREN_SOKABAU = 11;
+		public const int PFD_SVCHK_VERFAHREN_TORRITOR = 12;
+		public const int PFD_SVCHK_VERFAHREN_RVBEA = 13;
+		public const int PFD_SVCHK_VERFAHREN_A1 = 14;
 		/// <summary>
 		/// Holds the number of days for each month. It is filled outside this declaration.
 		/// </summary>
@@ -417,11 +417,11 @@ namespace de.ralvavik.svcheck
 		/// The values 1, 2 and 4 are option flags that can be combined. The values -1 and -2 are
 		/// results, not flags, and must not be combined with the flags.
 		/// </summary>
-		public const int EVLATRA_SVCHK_BETRNR_ALL = 1;
-		public const int EVLATRA_SVCHK_BETRNR_DEUEV = 2;
-		public const int EVLATRA_SVCHK_BETRNR_ZAHLSTELLE = 4;
-		public const int EVLATRA_SVCHK_BETRNR_BEREICH = -1;
-		public const int EVLATRA_SVCHK_BETRNR_PZ = -2;
+		public const int PFD_SVCHK_BETRNR_ALL = 1;
+		public const int PFD_SVCHK_BETRNR_DEUEV = 2;
+		public const int PFD_SVCHK_BETRNR_ZAHLSTELLE = 4;
+		public const int PFD_SVCHK_BETRNR_BEREICH = -1;
+		public const int PFD_SVCHK_BETRNR_PZ = -2;
 		/// <summary>
 		/// Holds a count of entries and is set outside this declaration.
 		/// </summary>
@@ -773,7 +773,7 @@ namespace de.ralvavik.svcheck
 		static byte[] m_bytearrayUngueltig;
 		/// <summary>
 		/// Each of these entries has an ISO 8859-1 version and a CP850 version. The version must
-		/// match the character set chosen by EVLATRA_SVCHK_CHARSET.
+		/// match the character set chosen by PFD_SVCHK_CHARSET.
 		/// </summary>
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final)]
 		static byte[] m_bytearrayGeloescht_iso8859;
@@ -835,103 +835,103 @@ namespace de.ralvavik.svcheck
 		public static byte[][] m_bytearray_AAG_BESTANDSFEHLER;
 		public static byte[][] m_bytearray_ZAV_BESTANDSFEHLER;
 		// constants
-		public const byte EVLATRA_SVCHK_CONSTANT_20=(byte)(32);
-		public const byte EVLATRA_SVCHK_CONSTANT_21=(byte)(33);
-		public const byte EVLATRA_SVCHK_CONSTANT_22=(byte)(34);
-		public const byte EVLATRA_SVCHK_CONSTANT_23=(byte)(35);
-		public const byte EVLATRA_SVCHK_CONSTANT_24=(byte)(36);
-		public const byte EVLATRA_SVCHK_CONSTANT_25=(byte)(37);
-		public const byte EVLATRA_SVCHK_CONSTANT_26=(byte)(38);
-		public const byte EVLATRA_SVCHK_CONSTANT_27=(byte)(39);
-		public const byte EVLATRA_SVCHK_CONSTANT_28=(byte)(40);
-		public const byte EVLATRA_SVCHK_CONSTANT_29=(byte)(41);
-		public const byte EVLATRA_SVCHK_CONSTANT_2a=(byte)(42);
-		public const byte EVLATRA_SVCHK_CONSTANT_2b=(byte)(43);
-		public const byte EVLATRA_SVCHK_CONSTANT_2c=(byte)(44);
-		public const byte EVLATRA_SVCHK_CONSTANT_2d=(byte)(45);
-		public const byte EVLATRA_SVCHK_CONSTANT_2e=(byte)(46);
-		public const byte EVLATRA_SVCHK_CONSTANT_2f=(byte)(47);
-		public const byte EVLATRA_SVCHK_CONSTANT_0=(byte)(48);
-		public const byte EVLATRA_SVCHK_CONSTANT_1=(byte)(49);
-		public const byte EVLATRA_SVCHK_CONSTANT_2=(byte)(50);
-		public const byte EVLATRA_SVCHK_CONSTANT_3=(byte)(51);
-		public const byte EVLATRA_SVCHK_CONSTANT_4=(byte)(52);
-		public const byte EVLATRA_SVCHK_CONSTANT_5=(byte)(53);
-		public const byte EVLATRA_SVCHK_CONSTANT_6=(byte)(54);
-		public const byte EVLATRA_SVCHK_CONSTANT_7=(byte)(55);
-		public const byte EVLATRA_SVCHK_CONSTANT_8=(byte)(56);
-		public const byte EVLATRA_SVCHK_CONSTANT_9=(byte)(57);
-		public const byte EVLATRA_SVCHK_CONSTANT_3a=(byte)(58);
-		public const byte EVLATRA_SVCHK_CONSTANT_3b=(byte)(59);
-		public const byte EVLATRA_SVCHK_CONSTANT_3c=(byte)(60);
-		public const byte EVLATRA_SVCHK_CONSTANT_3d=(byte)(61);
-		public const byte EVLATRA_SVCHK_CONSTANT_3e=(byte)(62);
-		public const byte EVLATRA_SVCHK_CONSTANT_3f=(byte)(63);
-		public const byte EVLATRA_SVCHK_CONSTANT_40=(byte)(64);
-		public const byte EVLATRA_SVCHK_CONSTANT_A=(byte)(65);
-		public const byte EVLATRA_SVCHK_CONSTANT_B=(byte)(66);
-		public const byte EVLATRA_SVCHK_CONSTANT_C=(byte)(67);
-		public const byte EVLATRA_SVCHK_CONSTANT_D=(byte)(68);
-		public const byte EVLATRA_SVCHK_CONSTANT_E=(byte)(69);
-		public const byte EVLATRA_SVCHK_CONSTANT_F=(byte)(70);
-		public const byte EVLATRA_SVCHK_CONSTANT_G=(byte)(71);
-		public const byte EVLATRA_SVCHK_CONSTANT_H=(byte)(72);
-		public const byte EVLATRA_SVCHK_CONSTANT_I=(byte)(73);
-		public const byte EVLATRA_SVCHK_CONSTANT_J=(byte)(74);
-		public const byte EVLATRA_SVCHK_CONSTANT_K=(byte)(75);
-		public const byte EVLATRA_SVCHK_CONSTANT_L=(byte)(76);
-		public const byte EVLATRA_SVCHK_CONSTANT_M=(byte)(77);
-		public const byte EVLATRA_SVCHK_CONSTANT_N=(byte)(78);
-		public const byte EVLATRA_SVCHK_CONSTANT_O=(byte)(79);
-		public const byte EVLATRA_SVCHK_CONSTANT_P=(byte)(80);
-		public const byte EVLATRA_SVCHK_CONSTANT_Q=(byte)(81);
-		public const byte EVLATRA_SVCHK_CONSTANT_R=(byte)(82);
-		public const byte EVLATRA_SVCHK_CONSTANT_S=(byte)(83);
+		public const byte PFD_SVCHK_CONSTANT_20=(byte)(32);
+		public const byte PFD_SVCHK_CONSTANT_21=(byte)(33);
+		public const byte PFD_SVCHK_CONSTANT_22=(byte)(34);
+		public const byte PFD_SVCHK_CONSTANT_23=(byte)(35);
+		public const byte PFD_SVCHK_CONSTANT_24=(byte)(36);
+		public const byte PFD_SVCHK_CONSTANT_25=(byte)(37);
+		public const byte PFD_SVCHK_CONSTANT_26=(byte)(38);
+		public const byte PFD_SVCHK_CONSTANT_27=(byte)(39);
+		public const byte PFD_SVCHK_CONSTANT_28=(byte)(40);
+		public const byte PFD_SVCHK_CONSTANT_29=(byte)(41);
+		public const byte PFD_SVCHK_CONSTANT_2a=(byte)(42);
+		public const byte PFD_SVCHK_CONSTANT_2b=(byte)(43);
+		public const byte PFD_SVCHK_CONSTANT_2c=(byte)(44);
+		public const byte PFD_SVCHK_CONSTANT_2d=(byte)(45);
+		public const byte PFD_SVCHK_CONSTANT_2e=(byte)(46);
+		public const byte PFD_SVCHK_CONSTANT_2f=(byte)(47);
+		public const byte PFD_SVCHK_CONSTANT_0=(byte)(48);
+		public const byte PFD_SVCHK_CONSTANT_1=(byte)(49);
+		public const byte PFD_SVCHK_CONSTANT_2=(byte)(50);
+		public const byte PFD_SVCHK_CONSTANT_3=(byte)(51);
+		public const byte PFD_SVCHK_CONSTANT_4=(byte)(52);
+		public const byte PFD_SVCHK_CONSTANT_5=(byte)(53);
+		public const byte PFD_SVCHK_CONSTANT_6=(byte)(54);
+		public const byte PFD_SVCHK_CONSTANT_7=(byte)(55);
+		public const byte PFD_SVCHK_CONSTANT_8=(byte)(56);
+		public const byte PFD_SVCHK_CONSTANT_9=(byte)(57);
+		public const byte PFD_SVCHK_CONSTANT_3a=(byte)(58);
+		public const byte PFD_SVCHK_CONSTANT_3b=(byte)(59);
+		public const byte PFD_SVCHK_CONSTANT_3c=(byte)(60);
+		public const byte PFD_SVCHK_CONSTANT_3d=(byte)(61);
+		public const byte PFD_SVCHK_CONSTANT_3e=(byte)(62);
+		public const byte PFD_SVCHK_CONSTANT_3f=(byte)(63);
+		public const byte PFD_SVCHK_CONSTANT_40=(byte)(64);
+		public const byte PFD_SVCHK_CONSTANT_A=(byte)(65);
+		public const byte PFD_SVCHK_CONSTANT_B=(byte)(66);
+		public const byte PFD_SVCHK_CONSTANT_C=(byte)(67);
+		public const byte PFD_SVCHK_CONSTANT_D=(byte)(68);
+		public const byte PFD_SVCHK_CONSTANT_E=(byte)(69);
+		public const byte PFD_SVCHK_CONSTANT_F=(byte)(70);
+		public const byte PFD_SVCHK_CONSTANT_G=(byte)(71);
+		public const byte PFD_SVCHK_CONSTANT_H=(byte)(72);
+		public const byte PFD_SVCHK_CONSTANT_I=(byte)(73);
+		public const byte PFD_SVCHK_CONSTANT_J=(byte)(74);
+		public const byte PFD_SVCHK_CONSTANT_K=(byte)(75);
+		public const byte PFD_SVCHK_CONSTANT_L=(byte)(76);
+		public const byte PFD_SVCHK_CONSTANT_M=(byte)(77);
+		public const byte PFD_SVCHK_CONSTANT_N=(byte)(78);
+		public const byte PFD_SVCHK_CONSTANT_O=(byte)(79);
+		public const byte PFD_SVCHK_CONSTANT_P=(byte)(80);
+		public const byte PFD_SVCHK_CONSTANT_Q=(byte)(81);
+		public const byte PFD_SVCHK_CONSTANT_R=(byte)(82);
+		public const byte PFD_SVCHK_CONSTANT_S=(byte)(83);
 		/// <summary>
 		/// This constant has no letter in its name. Its value, 84, is the ASCII code of T.
 		/// </summary>
-		public const byte EVLATRA_SVCHK_CONSTANT_=(byte)(84);
-		public const byte EVLATRA_SVCHK_CONSTANT_U=(byte)(85);
-		public const byte EVLATRA_SVCHK_CONSTANT_V=(byte)(86);
-		public const byte EVLATRA_SVCHK_CONSTANT_W=(byte)(87);
-		public const byte EVLATRA_SVCHK_CONSTANT_X=(byte)(88);
-		public const byte EVLATRA_SVCHK_CONSTANT_Y=(byte)(89);
-		public const byte EVLATRA_SVCHK_CONSTANT_Z=(byte)(90);
-		public const byte EVLATRA_SVCHK_CONSTANT_5b=(byte)(91);
-		public const byte EVLATRA_SVCHK_CONSTANT_5c=(byte)(92);
-		public const byte EVLATRA_SVCHK_CONSTANT_5d=(byte)(93);
-		public const byte EVLATRA_SVCHK_CONSTANT_5e=(byte)(94);
-		public const byte EVLATRA_SVCHK_CONSTANT_5f=(byte)(95);
-		public const byte EVLATRA_SVCHK_CONSTANT_60=(byte)(96);
-		public const byte EVLATRA_SVCHK_CONSTANT_a=(byte)(97);
-		public const byte EVLATRA_SVCHK_CONSTANT_b=(byte)(98);
-		public const byte EVLATRA_SVCHK_CONSTANT_c=(byte)(99);
-		public const byte EVLATRA_SVCHK_CONSTANT_d=(byte)(100);
-		public const byte EVLATRA_SVCHK_CONSTANT_e=(byte)(101);
-		public const byte EVLATRA_SVCHK_CONSTANT_f=(byte)(102);
-		public const byte EVLATRA_SVCHK_CONSTANT_g=(byte)(103);
-		public const byte EVLATRA_SVCHK_CONSTANT_h=(byte)(104);
-		public const byte EVLATRA_SVCHK_CONSTANT_i=(byte)(105);
-		public const byte EVLATRA_SVCHK_CONSTANT_j=(byte)(106);
-		public const byte EVLATRA_SVCHK_CONSTANT_k=(byte)(107);
-		public const byte EVLATRA_SVCHK_CONSTANT_l=(byte)(108);
-		public const byte EVLATRA_SVCHK_CONSTANT_m=(byte)(109);
-		public const byte EVLATRA_SVCHK_CONSTANT_n=(byte)(110);
-		public const byte EVLATRA_SVCHK_CONSTANT_o=(byte)(111);
-		public const byte EVLATRA_SVCHK_CONSTANT_p=(byte)(112);
-		public const byte EVLATRA_SVCHK_CONSTANT_q=(byte)(113);
-		public const byte EVLATRA_SVCHK_CONSTANT_r=(byte)(114);
-		public const byte EVLATRA_SVCHK_CONSTANT_s=(byte)(115);
-		public const byte EVLATRA_SVCHK_CONSTANT_t=(byte)(116);
-		public const byte EVLATRA_SVCHK_CONSTANT_u=(byte)(117);
-		public const byte EVLATRA_SVCHK_CONSTANT_v=(byte)(118);
-		public const byte EVLATRA_SVCHK_CONSTANT_w=(byte)(119);
-		public const byte EVLATRA_SVCHK_CONSTANT_x=(byte)(120);
-		public const byte EVLATRA_SVCHK_CONSTANT_y=(byte)(121);
-		public const byte EVLATRA_SVCHK_CONSTANT_z=(byte)(122);
-		public const byte EVLATRA_SVCHK_CONSTANT_7b=(byte)(123);
-		public const byte EVLATRA_SVCHK_CONSTANT_7c=(byte)(124);
-		public const byte EVLATRA_SVCHK_CONSTANT_7d=(byte)(125);
+		public const byte PFD_SVCHK_CONSTANT_=(byte)(84);
+		public const byte PFD_SVCHK_CONSTANT_U=(byte)(85);
+		public const byte PFD_SVCHK_CONSTANT_V=(byte)(86);
+		public const byte PFD_SVCHK_CONSTANT_W=(byte)(87);
+		public const byte PFD_SVCHK_CONSTANT_X=(byte)(88);
+		public const byte PFD_SVCHK_CONSTANT_Y=(byte)(89);
+		public const byte PFD_SVCHK_CONSTANT_Z=(byte)(90);
+		public const byte PFD_SVCHK_CONSTANT_5b=(byte)(91);
+		public const byte PFD_SVCHK_CONSTANT_5c=(byte)(92);
+		public const byte PFD_SVCHK_CONSTANT_5d=(byte)(93);
+		public const byte PFD_SVCHK_CONSTANT_5e=(byte)(94);
+		public const byte PFD_SVCHK_CONSTANT_5f=(byte)(95);
+		public const byte PFD_SVCHK_CONSTANT_60=(byte)(96);
+		public const byte PFD_SVCHK_CONSTANT_a=(byte)(97);
+		public const byte PFD_SVCHK_CONSTANT_b=(byte)(98);
+		public const byte PFD_SVCHK_CONSTANT_c=(byte)(99);
+		public const byte PFD_SVCHK_CONSTANT_d=(byte)(100);
+		public const byte PFD_SVCHK_CONSTANT_e=(byte)(101);
+		public const byte PFD_SVCHK_CONSTANT_f=(byte)(102);
+		public const byte PFD_SVCHK_CONSTANT_g=(byte)(103);
+		public const byte PFD_SVCHK_CONSTANT_h=(byte)(104);
+		public const byte PFD_SVCHK_CONSTANT_i=(byte)(105);
+		public const byte PFD_SVCHK_CONSTANT_j=(byte)(106);
+		public const byte PFD_SVCHK_CONSTANT_k=(byte)(107);
+		public const byte PFD_SVCHK_CONSTANT_l=(byte)(108);
+		public const byte PFD_SVCHK_CONSTANT_m=(byte)(109);
+		public const byte PFD_SVCHK_CONSTANT_n=(byte)(110);
+		public const byte PFD_SVCHK_CONSTANT_o=(byte)(111);
+		public const byte PFD_SVCHK_CONSTANT_p=(byte)(112);
+		public const byte PFD_SVCHK_CONSTANT_q=(byte)(113);
+		public const byte PFD_SVCHK_CONSTANT_r=(byte)(114);
+		public const byte PFD_SVCHK_CONSTANT_s=(byte)(115);
+		public const byte PFD_SVCHK_CONSTANT_t=(byte)(116);
+		public const byte PFD_SVCHK_CONSTANT_u=(byte)(117);
+		public const byte PFD_SVCHK_CONSTANT_v=(byte)(118);
+		public const byte PFD_SVCHK_CONSTANT_w=(byte)(119);
+		public const byte PFD_SVCHK_CONSTANT_x=(byte)(120);
+		public const byte PFD_SVCHK_CONSTANT_y=(byte)(121);
+		public const byte PFD_SVCHK_CONSTANT_z=(byte)(122);
+		public const byte PFD_SVCHK_CONSTANT_7b=(byte)(123);
+		public const byte PFD_SVCHK_CONSTANT_7c=(byte)(124);
+		public const byte PFD_SVCHK_CONSTANT_7d=(byte)(125);
 		/// <summary>
 		/// Allowed-letter tables, one for each character set. A check must use the table that
 		/// matches the character set of the record.

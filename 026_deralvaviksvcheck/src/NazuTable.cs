@@ -16,10 +16,10 @@ namespace de.ralvavik.svcheck
 		/// Each entry's length is the exact length of the addition.
 		/// </summary>
 		[Modifiers(Modifiers.Static | Modifiers.Final)]
-		internal static byte[][] m_bytearrayEvlatraSvchkNazuTable_ISO8859_1;
+		internal static byte[][] m_bytearrayPfdSvchkNazuTable_ISO8859_1;
 
 		[Modifiers(Modifiers.Static | Modifiers.Final)]
-		internal static byte[][] m_bytearrayEvlatraSvchkNazuTable_CP850;
+		internal static byte[][] m_bytearrayPfdSvchkNazuTable_CP850;
 
 		/// <summary>
 		/// Both tables are built once in the static constructor, before any member of the class is
@@ -31,7 +31,7 @@ namespace de.ralvavik.svcheck
 			// The 70 entries are in fixed order. The entry at index i here and the entry at index
 			// i in the other table stand for the same addition, so both tables must be edited
 			// together at the same index.
-			m_bytearrayEvlatraSvchkNazuTable_ISO8859_1 = new byte[70][]
+			m_bytearrayPfdSvchkNazuTable_ISO8859_1 = new byte[70][]
 			{
 				new byte[3] { 66, 97, 114 },
 				new byte[5] { 66, 97, 114, 111, 110 },
@@ -116,7 +116,7 @@ namespace de.ralvavik.svcheck
 			// differences are in bytes above 127, where the two encodings place the same letters
 			// at different codes. Bytes below 128 are identical in both, so ASCII-only entries are
 			// repeated unchanged.
-			m_bytearrayEvlatraSvchkNazuTable_CP850 = new byte[70][]
+			m_bytearrayPfdSvchkNazuTable_CP850 = new byte[70][]
 			{
 				new byte[3] { 66, 97, 114 },
 				new byte[5] { 66, 97, 114, 111, 110 },

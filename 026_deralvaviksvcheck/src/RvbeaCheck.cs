@@ -37,13 +37,13 @@ namespace de.ralvavik.svcheck
 		public const int RVBEA_DXEB_BLOCK_LENGTH_2 = 30;
 		public const int RVBEA_DXEB_MIN_BLOCK_LENGTH_2 = 16;
 
-		public const int EVLATRA_SVCHK_RVBEA_DBFE_LENGTH = 76;
+		public const int PFD_SVCHK_RVBEA_DBFE_LENGTH = 76;
 
 		////////////////////////////////////////////////////////////////////////////////
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ThrowsAttribute(new string[] {
-			"de.ralvavik.svcheck.Misc$EvlatraMaxErrorException"
+			"de.ralvavik.svcheck.Misc$PfdMaxErrorException"
 		})]
 		[LineNumberTable(new byte[] {
 			53, 103, 103, 98, 131, 136, 139, 136, 138, 133,
@@ -58,9 +58,9 @@ namespace de.ralvavik.svcheck
 			165, 133, 206, 163, 154, 167, 101, 165, 132, 138,
 			132, 135, 235, 60, 234, 74, 203
 		})]
-		internal static int CheckVosRecord(de.ralvavik.svcheck.Misc.ErrorRecord errors, de.ralvavik.svcheck.Misc.Return_evlatra_svchk_vosz result, byte[] data, string dateString)
+		internal static int CheckVosRecord(de.ralvavik.svcheck.Misc.ErrorRecord errors, de.ralvavik.svcheck.Misc.Return_pfd_svchk_vosz result, byte[] data, string dateString)
 		{
-			de.ralvavik.svcheck.Misc.Return_evlatra_svchk_get_verarbdate verarbDate = de.ralvavik.svcheck.Misc.evlatra_svchk_get_verarbdate(dateString);
+			de.ralvavik.svcheck.Misc.Return_pfd_svchk_get_verarbdate verarbDate = de.ralvavik.svcheck.Misc.pfd_svchk_get_verarbdate(dateString);
 			result.m_iVFMM = 0;
 			int pos = 0;
 			int remaining = data.Length;
@@ -76,12 +76,12 @@ namespace de.ralvavik.svcheck
 					// fields that follow need all 71.
 					if ((errors.m_iFlags & 1) == 0 || remaining < RVBEA_VOSZ_MIN_LENGTH)
 					{
-						return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 12);
+						return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 12);
 					}
 				}
 				else if ((errors.m_iFlags & 2) == 0)
 				{
-					return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 12);
+					return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 12);
 				}
 			}
 			if (de.ralvavik.svcheck.Misc.CompareBytes(data, pos, de.ralvavik.svcheck.Misc.VosxTable, 0, 4) != 0)
@@ -89,7 +89,7 @@ namespace de.ralvavik.svcheck
 				RVBEA_ADD_ERROR(errors, 0);
 			}
 			pos += 4;
-			if (de.ralvavik.svcheck.Misc.evlatra_svchk_get_int(data, pos, 6) != 10000)
+			if (de.ralvavik.svcheck.Misc.pfd_svchk_get_int(data, pos, 6) != 10000)
 			{
 				RVBEA_ADD_ERROR(errors, 3);
 			}
@@ -114,13 +114,13 @@ namespace de.ralvavik.svcheck
 				RVBEA_ADD_ERROR(errors, 4);
 			}
 			pos += 3;
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty(data, pos, 2))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty(data, pos, 2))
 			{
 				RVBEA_ADD_ERROR(errors, 4);
 			}
 			result.m_iVFMM = vfmm;
 			pos += 2;
-			int senderNumber = de.ralvavik.svcheck.Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int senderNumber = de.ralvavik.svcheck.Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (senderNumber == -1)
 			{
 				RVBEA_ADD_ERROR(errors, 5);
@@ -131,12 +131,12 @@ namespace de.ralvavik.svcheck
 				// instead of the normal one.
 				if ((sbyte)data[pos] == 65)
 				{
-					if (de.ralvavik.svcheck.Misc.evlatra_svchk_special_betrnr(senderNumber, 0) != 0)
+					if (de.ralvavik.svcheck.Misc.pfd_svchk_special_betrnr(senderNumber, 0) != 0)
 					{
 						RVBEA_ADD_ERROR(errors, 7);
 					}
 				}
-				else if (de.ralvavik.svcheck.Misc.evlatra_svchk_betrnr(senderNumber, 1L, 0) != 0)
+				else if (de.ralvavik.svcheck.Misc.pfd_svchk_betrnr(senderNumber, 1L, 0) != 0)
 				{
 					RVBEA_ADD_ERROR(errors, 5);
 				}
@@ -146,12 +146,12 @@ namespace de.ralvavik.svcheck
 				RVBEA_ADD_ERROR(errors, 6);
 			}
 			pos += 8;
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				RVBEA_ADD_ERROR(errors, 5);
 			}
 			pos += 7;
-			int receiverNumber = de.ralvavik.svcheck.Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int receiverNumber = de.ralvavik.svcheck.Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (receiverNumber == -1)
 			{
 				RVBEA_ADD_ERROR(errors, 8);
@@ -167,18 +167,18 @@ namespace de.ralvavik.svcheck
 			{
 				if ((sbyte)data[pos] == 65)
 				{
-					if (de.ralvavik.svcheck.Misc.evlatra_svchk_special_betrnr(receiverNumber, 0) != 0)
+					if (de.ralvavik.svcheck.Misc.pfd_svchk_special_betrnr(receiverNumber, 0) != 0)
 					{
 						RVBEA_ADD_ERROR(errors, 9);
 					}
 				}
-				else if (de.ralvavik.svcheck.Misc.evlatra_svchk_betrnr(receiverNumber, 1L, 0) != 0)
+				else if (de.ralvavik.svcheck.Misc.pfd_svchk_betrnr(receiverNumber, 1L, 0) != 0)
 				{
 					RVBEA_ADD_ERROR(errors, 8);
 				}
 			}
 			pos += 8;
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				RVBEA_ADD_ERROR(errors, 8);
 			}
@@ -186,14 +186,14 @@ namespace de.ralvavik.svcheck
 			// The 20-byte date/time field must be fully numeric. If it is not, pos skips all 20
 			// bytes in one step. If it is, the steps below move 8 + 6 + 6 = 20 bytes, so both
 			// paths reach the same offset.
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_num(data, pos, 20))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_num(data, pos, 20))
 			{
 				pos += 20;
 				RVBEA_ADD_ERROR(errors, 10);
 			}
 			else
 			{
-				int creationDate = de.ralvavik.svcheck.Misc.evlatra_svchk_get_date(data, pos, 1);
+				int creationDate = de.ralvavik.svcheck.Misc.pfd_svchk_get_date(data, pos, 1);
 				if (creationDate == -1)
 				{
 					RVBEA_ADD_ERROR(errors, 10);
@@ -202,12 +202,12 @@ namespace de.ralvavik.svcheck
 				{
 					RVBEA_ADD_ERROR(errors, 10);
 				}
-				else if (creationDate < de.ralvavik.svcheck.Misc.evlatra_svchk_sub_6months(verarbDate.m_iVerarbDate))
+				else if (creationDate < de.ralvavik.svcheck.Misc.pfd_svchk_sub_6months(verarbDate.m_iVerarbDate))
 				{
 					RVBEA_ADD_ERROR(errors, 10);
 				}
 				pos += 8;
-				int creationTime = de.ralvavik.svcheck.Misc.evlatra_svchk_get_time(data, pos);
+				int creationTime = de.ralvavik.svcheck.Misc.pfd_svchk_get_time(data, pos);
 				if (creationTime == -1)
 				{
 					RVBEA_ADD_ERROR(errors, 10);
@@ -217,7 +217,7 @@ namespace de.ralvavik.svcheck
 				// above.
 				pos += 6;
 			}
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_num(data, pos, 6))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_num(data, pos, 6))
 			{
 				RVBEA_ADD_ERROR(errors, 11);
 			}
@@ -238,7 +238,7 @@ namespace de.ralvavik.svcheck
 			{
 				padded = null;
 			}
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 100))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 100))
 			{
 				RVBEA_ADD_ERROR(errors, 1);
 			}
@@ -252,7 +252,7 @@ namespace de.ralvavik.svcheck
 					{
 						if ((sbyte)data[pos] != 32)
 						{
-							return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 12);
+							return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 12);
 						}
 						remaining += -1;
 						pos++;
@@ -260,7 +260,7 @@ namespace de.ralvavik.svcheck
 				}
 				else
 				{
-					return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 12);
+					return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 12);
 				}
 			}
 			return errors.m_iErrorCount;
@@ -270,21 +270,21 @@ namespace de.ralvavik.svcheck
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ThrowsAttribute(new string[] {
-			"de.ralvavik.svcheck.Misc$EvlatraMaxErrorException"
+			"de.ralvavik.svcheck.Misc$PfdMaxErrorException"
 		})]
 		[LineNumberTable(new byte[] {
 			166, 117, 104
 		})]
 		internal static void RVBEA_ADD_ERROR(de.ralvavik.svcheck.Misc.ErrorRecord errors, int errorCode)
 		{
-			de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, errorCode);
+			de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, errorCode);
 		}
 
 		////////////////////////////////////////////////////////////////////////////////
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ThrowsAttribute(new string[] {
-			"de.ralvavik.svcheck.Misc$EvlatraMaxErrorException"
+			"de.ralvavik.svcheck.Misc$PfdMaxErrorException"
 		})]
 		[LineNumberTable(new byte[] {
 			161, 24, 99, 130, 136, 139, 136, 138, 136, 226,
@@ -296,7 +296,7 @@ namespace de.ralvavik.svcheck
 			205, 162, 151, 168, 101, 165, 132, 138, 132, 135,
 			235, 60, 234, 74, 203
 		})]
-		internal static int CheckDskoRecord(de.ralvavik.svcheck.Misc.ErrorRecord errors, de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz result, byte[] data, int svnrOption, byte[] extraData, string dateString)
+		internal static int CheckDskoRecord(de.ralvavik.svcheck.Misc.ErrorRecord errors, de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, int svnrOption, byte[] extraData, string dateString)
 		{
 			int remaining = data.Length;
 			int pos = 0;
@@ -307,12 +307,12 @@ namespace de.ralvavik.svcheck
 				{
 					if ((errors.m_iFlags & 1) == 0 || remaining < RVBEA_DSKO_MIN_LENGTH)
 					{
-						return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 28);
+						return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 28);
 					}
 				}
 				else if ((errors.m_iFlags & 2) == 0)
 				{
-					return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 28);
+					return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 28);
 				}
 			}
 			if (de.ralvavik.svcheck.Misc.CompareBytes(data, pos, de.ralvavik.svcheck.Misc.DxkoTable, 0, 4) != 0)
@@ -320,7 +320,7 @@ namespace de.ralvavik.svcheck
 				RVBEA_ADD_ERROR(errors, 13);
 			}
 			pos += 4;
-			if (de.ralvavik.svcheck.Misc.evlatra_svchk_get_int(data, pos, 6) != 10000)
+			if (de.ralvavik.svcheck.Misc.pfd_svchk_get_int(data, pos, 6) != 10000)
 			{
 				RVBEA_ADD_ERROR(errors, 14);
 			}
@@ -329,7 +329,7 @@ namespace de.ralvavik.svcheck
 			pos += 8;
 			// In these blank checks, an empty mandatory field is the error. This is the reverse of
 			// the reserve-area checks, where content is the error.
-			if (de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty(data, pos, RVBEA_DXEB_BLOCK_LENGTH_2))
+			if (de.ralvavik.svcheck.Misc.pfd_svchk_is_empty(data, pos, RVBEA_DXEB_BLOCK_LENGTH_2))
 			{
 				RVBEA_ADD_ERROR(errors, 19);
 			}
@@ -338,12 +338,12 @@ namespace de.ralvavik.svcheck
 			pos += RVBEA_DXEB_BLOCK_LENGTH_2;
 			pos += RVBEA_DXEB_BLOCK_LENGTH_2;
 			pos += RVBEA_DXEB_BLOCK_LENGTH_2;
-			if (de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty(data, pos, 10))
+			if (de.ralvavik.svcheck.Misc.pfd_svchk_is_empty(data, pos, 10))
 			{
 				RVBEA_ADD_ERROR(errors, 20);
 			}
 			pos += 10;
-			if (de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty(data, pos, 34))
+			if (de.ralvavik.svcheck.Misc.pfd_svchk_is_empty(data, pos, 34))
 			{
 				RVBEA_ADD_ERROR(errors, 21);
 			}
@@ -356,12 +356,12 @@ namespace de.ralvavik.svcheck
 				RVBEA_ADD_ERROR(errors, 22);
 			}
 			pos++;
-			if (de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty(data, pos, RVBEA_DXEB_BLOCK_LENGTH_2))
+			if (de.ralvavik.svcheck.Misc.pfd_svchk_is_empty(data, pos, RVBEA_DXEB_BLOCK_LENGTH_2))
 			{
 				RVBEA_ADD_ERROR(errors, 23);
 			}
 			pos += RVBEA_DXEB_BLOCK_LENGTH_2;
-			if (de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty(data, pos, 20))
+			if (de.ralvavik.svcheck.Misc.pfd_svchk_is_empty(data, pos, 20))
 			{
 				RVBEA_ADD_ERROR(errors, 24);
 			}
@@ -380,7 +380,7 @@ namespace de.ralvavik.svcheck
 			{
 				padded = null;
 			}
-			int emailResult = de.ralvavik.svcheck.Misc.evlatra_svchk_email((padded != null) ? padded : data, (padded != null) ? 0 : pos, 70, errors.m_iCharset);
+			int emailResult = de.ralvavik.svcheck.Misc.pfd_svchk_email((padded != null) ? padded : data, (padded != null) ? 0 : pos, 70, errors.m_iCharset);
 			if (emailResult == -1)
 			{
 				RVBEA_ADD_ERROR(errors, 25);
@@ -403,7 +403,7 @@ namespace de.ralvavik.svcheck
 			{
 				padded = null;
 			}
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 100))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 100))
 			{
 				// RVBEA_DXAR_BLOCK_LENGTH_1 is passed here only as the error code 15.
 				RVBEA_ADD_ERROR(errors, RVBEA_DXAR_BLOCK_LENGTH_1);
@@ -418,7 +418,7 @@ namespace de.ralvavik.svcheck
 					{
 						if ((sbyte)data[pos] != 32)
 						{
-							return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 28);
+							return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 28);
 						}
 						remaining += -1;
 						pos++;
@@ -426,7 +426,7 @@ namespace de.ralvavik.svcheck
 				}
 				else
 				{
-					return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 28);
+					return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 28);
 				}
 			}
 			return errors.m_iErrorCount;
@@ -436,7 +436,7 @@ namespace de.ralvavik.svcheck
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ThrowsAttribute(new string[] {
-			"de.ralvavik.svcheck.Misc$EvlatraMaxErrorException"
+			"de.ralvavik.svcheck.Misc$PfdMaxErrorException"
 		})]
 		[LineNumberTable(new byte[] {
 			161, 253, 98, 131, 133, 136, 133, 138, 194, 235,
@@ -445,7 +445,7 @@ namespace de.ralvavik.svcheck
 			101, 165, 132, 138, 132, 135, 235, 60, 234, 74,
 			203
 		})]
-		internal static int CheckNcszRecord(de.ralvavik.svcheck.Misc.ErrorRecord errors, de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz result, byte[] data, byte[] extraData, int expectedRecordCount)
+		internal static int CheckNcszRecord(de.ralvavik.svcheck.Misc.ErrorRecord errors, de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, byte[] extraData, int expectedRecordCount)
 		{
 			int pos = 0;
 			int remaining = data.Length;
@@ -456,7 +456,7 @@ namespace de.ralvavik.svcheck
 				// with flag bit 2.
 				if (remaining <= RVBEA_NCSZ_LENGTH || (errors.m_iFlags & 2) == 0)
 				{
-					return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 99);
+					return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 99);
 				}
 			}
 			if (de.ralvavik.svcheck.Misc.CompareBytes(data, pos, de.ralvavik.svcheck.Misc.NcsxTable, 0, 4) != 0)
@@ -464,16 +464,16 @@ namespace de.ralvavik.svcheck
 				RVBEA_ADD_ERROR(errors, 94);
 			}
 			pos += 4;
-			if (de.ralvavik.svcheck.Misc.evlatra_svchk_get_int(data, pos, 6) != 10000)
+			if (de.ralvavik.svcheck.Misc.pfd_svchk_get_int(data, pos, 6) != 10000)
 			{
 				RVBEA_ADD_ERROR(errors, 95);
 			}
 			pos += 6;
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_num(data, pos, 6))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_num(data, pos, 6))
 			{
 				RVBEA_ADD_ERROR(errors, 96);
 			}
-			else if (expectedRecordCount != 0 && de.ralvavik.svcheck.Misc.evlatra_svchk_get_int(data, pos, 6) != expectedRecordCount)
+			else if (expectedRecordCount != 0 && de.ralvavik.svcheck.Misc.pfd_svchk_get_int(data, pos, 6) != expectedRecordCount)
 			{
 				RVBEA_ADD_ERROR(errors, 97);
 			}
@@ -490,7 +490,7 @@ namespace de.ralvavik.svcheck
 			{
 				padded = null;
 			}
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 100))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 100))
 			{
 				RVBEA_ADD_ERROR(errors, 98);
 			}
@@ -504,7 +504,7 @@ namespace de.ralvavik.svcheck
 					{
 						if ((sbyte)data[pos] != 32)
 						{
-							return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 99);
+							return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 99);
 						}
 						remaining += -1;
 						pos++;
@@ -512,7 +512,7 @@ namespace de.ralvavik.svcheck
 				}
 				else
 				{
-					return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 99);
+					return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 99);
 				}
 			}
 			return errors.m_iErrorCount;
@@ -522,7 +522,7 @@ namespace de.ralvavik.svcheck
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ThrowsAttribute(new string[] {
-			"de.ralvavik.svcheck.Misc$EvlatraMaxErrorException"
+			"de.ralvavik.svcheck.Misc$PfdMaxErrorException"
 		})]
 		[LineNumberTable(new byte[] {
 			162, 131, 136, 98, 99, 131, 133, 235, 69, 144,
@@ -537,9 +537,9 @@ namespace de.ralvavik.svcheck
 			70, 133, 206, 163, 154, 168, 101, 101, 177, 132,
 			138, 132, 135, 235, 60, 234, 74, 203
 		})]
-		internal static int CheckDxrrRecord(de.ralvavik.svcheck.Misc.ErrorRecord errors, de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz result, byte[] data, int svnrOption, byte[] extraData, string dateString)
+		internal static int CheckDxrrRecord(de.ralvavik.svcheck.Misc.ErrorRecord errors, de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, int svnrOption, byte[] extraData, string dateString)
 		{
-			de.ralvavik.svcheck.Misc.Return_evlatra_svchk_get_verarbdate verarbDate = de.ralvavik.svcheck.Misc.evlatra_svchk_get_verarbdate(dateString);
+			de.ralvavik.svcheck.Misc.Return_pfd_svchk_get_verarbdate verarbDate = de.ralvavik.svcheck.Misc.pfd_svchk_get_verarbdate(dateString);
 			int pos = 0;
 			int length = data.Length;
 			int remaining = data.Length;
@@ -547,25 +547,25 @@ namespace de.ralvavik.svcheck
 			// block count read later.
 			if (length < RVBEA_DXRR_MIN_LENGTH)
 			{
-				return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 42);
+				return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 42);
 			}
 			if (de.ralvavik.svcheck.Misc.CompareBytes(data, pos, de.ralvavik.svcheck.Misc.DxrrTable, 0, 4) != 0)
 			{
 				RVBEA_ADD_ERROR(errors, 29);
 			}
 			pos += 4;
-			int version = de.ralvavik.svcheck.Misc.evlatra_svchk_get_int(data, pos, 6);
+			int version = de.ralvavik.svcheck.Misc.pfd_svchk_get_int(data, pos, 6);
 			if (version != 10000)
 			{
 				RVBEA_ADD_ERROR(errors, 33);
 			}
 			pos += 6;
-			if (de.ralvavik.svcheck.Misc.evlatra_svchk_azvu(data, pos, 32, errors.m_iCharset) != 0)
+			if (de.ralvavik.svcheck.Misc.pfd_svchk_azvu(data, pos, 32, errors.m_iCharset) != 0)
 			{
 				RVBEA_ADD_ERROR(errors, 37);
 			}
 			pos += 32;
-			int senderNumber = de.ralvavik.svcheck.Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int senderNumber = de.ralvavik.svcheck.Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (senderNumber == -1)
 			{
 				RVBEA_ADD_ERROR(errors, 38);
@@ -576,7 +576,7 @@ namespace de.ralvavik.svcheck
 				// dates before 20190101; from then on they are always an error.
 				if (verarbDate.m_iVerarbDate < 20190101)
 				{
-					if (de.ralvavik.svcheck.Misc.evlatra_svchk_special_betrnr(senderNumber, 0) != 0)
+					if (de.ralvavik.svcheck.Misc.pfd_svchk_special_betrnr(senderNumber, 0) != 0)
 					{
 						RVBEA_ADD_ERROR(errors, 39);
 					}
@@ -586,19 +586,19 @@ namespace de.ralvavik.svcheck
 					RVBEA_ADD_ERROR(errors, 38);
 				}
 			}
-			else if (de.ralvavik.svcheck.Misc.evlatra_svchk_betrnr(senderNumber, 1L, 0) != 0)
+			else if (de.ralvavik.svcheck.Misc.pfd_svchk_betrnr(senderNumber, 1L, 0) != 0)
 			{
 				RVBEA_ADD_ERROR(errors, 38);
 			}
 			pos += 8;
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				RVBEA_ADD_ERROR(errors, 38);
 			}
 			pos += 7;
 			// The receiver is read with get_int, not get_bbnr as the sender is. The 'A' branch
 			// compares the first byte anyway.
-			int receiverNumber = de.ralvavik.svcheck.Misc.evlatra_svchk_get_int(data, pos, 8);
+			int receiverNumber = de.ralvavik.svcheck.Misc.pfd_svchk_get_int(data, pos, 8);
 			if (receiverNumber == -1)
 			{
 				RVBEA_ADD_ERROR(errors, 40);
@@ -607,7 +607,7 @@ namespace de.ralvavik.svcheck
 			{
 				if (verarbDate.m_iVerarbDate < 20190101)
 				{
-					if (de.ralvavik.svcheck.Misc.evlatra_svchk_special_betrnr(receiverNumber, 0) != 0)
+					if (de.ralvavik.svcheck.Misc.pfd_svchk_special_betrnr(receiverNumber, 0) != 0)
 					{
 						RVBEA_ADD_ERROR(errors, 41);
 					}
@@ -617,17 +617,17 @@ namespace de.ralvavik.svcheck
 					RVBEA_ADD_ERROR(errors, 40);
 				}
 			}
-			else if (de.ralvavik.svcheck.Misc.evlatra_svchk_betrnr(receiverNumber, 1L, 0) != 0)
+			else if (de.ralvavik.svcheck.Misc.pfd_svchk_betrnr(receiverNumber, 1L, 0) != 0)
 			{
 				RVBEA_ADD_ERROR(errors, 40);
 			}
 			pos += 8;
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				RVBEA_ADD_ERROR(errors, 40);
 			}
 			pos += 7;
-			int blockCount = de.ralvavik.svcheck.Misc.evlatra_svchk_get_int(data, pos, 2);
+			int blockCount = de.ralvavik.svcheck.Misc.pfd_svchk_get_int(data, pos, 2);
 			if (blockCount < 1)
 			{
 				RVBEA_ADD_ERROR(errors, 30);
@@ -654,7 +654,7 @@ namespace de.ralvavik.svcheck
 				}
 				pos += 5;
 				remaining += -5;
-				if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty(data, pos, 10))
+				if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty(data, pos, 10))
 				{
 					RVBEA_ADD_ERROR(errors, 34);
 				}
@@ -667,7 +667,7 @@ namespace de.ralvavik.svcheck
 				}
 				pos += 5;
 				remaining += -5;
-				if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty(data, pos, 10))
+				if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty(data, pos, 10))
 				{
 					RVBEA_ADD_ERROR(errors, 35);
 				}
@@ -687,7 +687,7 @@ namespace de.ralvavik.svcheck
 				{
 					padded = null;
 				}
-				if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 100))
+				if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 100))
 				{
 					// RVBEA_DXRR_MIN_BLOCK_LENGTH is passed here only as the error code 31.
 					RVBEA_ADD_ERROR(errors, RVBEA_DXRR_MIN_BLOCK_LENGTH);
@@ -704,7 +704,7 @@ namespace de.ralvavik.svcheck
 			{
 				padded = null;
 			}
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 100))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 100))
 			{
 				RVBEA_ADD_ERROR(errors, 32);
 			}
@@ -722,7 +722,7 @@ namespace de.ralvavik.svcheck
 					{
 						if ((sbyte)data[pos] != 32)
 						{
-							return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 42);
+							return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 42);
 						}
 						length += -1;
 						pos++;
@@ -730,7 +730,7 @@ namespace de.ralvavik.svcheck
 				}
 				else
 				{
-					return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 42);
+					return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 42);
 				}
 			}
 			return errors.m_iErrorCount;
@@ -740,7 +740,7 @@ namespace de.ralvavik.svcheck
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ThrowsAttribute(new string[] {
-			"de.ralvavik.svcheck.Misc$EvlatraMaxErrorException"
+			"de.ralvavik.svcheck.Misc$PfdMaxErrorException"
 		})]
 		[LineNumberTable(new byte[] {
 			163, 151, 136, 98, 99, 131, 136, 235, 69, 144,
@@ -758,22 +758,22 @@ namespace de.ralvavik.svcheck
 			200, 100, 165, 133, 206, 163, 154, 168, 101, 133,
 			212, 132, 138, 132, 135, 235, 60, 234, 74, 203
 		})]
-		internal static int rvbea_dxar(de.ralvavik.svcheck.Misc.ErrorRecord errors, de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz result, byte[] data, int svnrOption, byte[] extraData, string dateString)
+		internal static int rvbea_dxar(de.ralvavik.svcheck.Misc.ErrorRecord errors, de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, int svnrOption, byte[] extraData, string dateString)
 		{
-			de.ralvavik.svcheck.Misc.Return_evlatra_svchk_get_verarbdate verarbDate = de.ralvavik.svcheck.Misc.evlatra_svchk_get_verarbdate(dateString);
+			de.ralvavik.svcheck.Misc.Return_pfd_svchk_get_verarbdate verarbDate = de.ralvavik.svcheck.Misc.pfd_svchk_get_verarbdate(dateString);
 			int pos = 0;
 			int length = data.Length;
 			int remaining = data.Length;
 			if (length < RVBEA_DXAR_MIN_LENGTH)
 			{
-				return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 63);
+				return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 63);
 			}
 			if (de.ralvavik.svcheck.Misc.CompareBytes(data, pos, de.ralvavik.svcheck.Misc.DxarTable, 0, 4) != 0)
 			{
 				RVBEA_ADD_ERROR(errors, 43);
 			}
 			pos += 4;
-			int version = de.ralvavik.svcheck.Misc.evlatra_svchk_get_int(data, pos, 6);
+			int version = de.ralvavik.svcheck.Misc.pfd_svchk_get_int(data, pos, 6);
 			// Version 10000 is valid only for processing dates before 20190101, and version 10100
 			// only from that date on. Any other version is always an error.
 			if (version == 10000)
@@ -795,12 +795,12 @@ namespace de.ralvavik.svcheck
 				RVBEA_ADD_ERROR(errors, 48);
 			}
 			pos += 6;
-			if (de.ralvavik.svcheck.Misc.evlatra_svchk_azvu(data, pos, 32, errors.m_iCharset) != 0)
+			if (de.ralvavik.svcheck.Misc.pfd_svchk_azvu(data, pos, 32, errors.m_iCharset) != 0)
 			{
 				RVBEA_ADD_ERROR(errors, 51);
 			}
 			pos += 32;
-			int senderNumber = de.ralvavik.svcheck.Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int senderNumber = de.ralvavik.svcheck.Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (senderNumber == -1)
 			{
 				RVBEA_ADD_ERROR(errors, 52);
@@ -811,7 +811,7 @@ namespace de.ralvavik.svcheck
 				// processing date as it does in CheckDxrrRecord.
 				if (version < 10100)
 				{
-					if (de.ralvavik.svcheck.Misc.evlatra_svchk_special_betrnr(senderNumber, 0) != 0)
+					if (de.ralvavik.svcheck.Misc.pfd_svchk_special_betrnr(senderNumber, 0) != 0)
 					{
 						RVBEA_ADD_ERROR(errors, 53);
 					}
@@ -821,17 +821,17 @@ namespace de.ralvavik.svcheck
 					RVBEA_ADD_ERROR(errors, 52);
 				}
 			}
-			else if (de.ralvavik.svcheck.Misc.evlatra_svchk_betrnr(senderNumber, 1L, 0) != 0)
+			else if (de.ralvavik.svcheck.Misc.pfd_svchk_betrnr(senderNumber, 1L, 0) != 0)
 			{
 				RVBEA_ADD_ERROR(errors, 52);
 			}
 			pos += 8;
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				RVBEA_ADD_ERROR(errors, 52);
 			}
 			pos += 7;
-			int receiverNumber = de.ralvavik.svcheck.Misc.evlatra_svchk_get_int(data, pos, 8);
+			int receiverNumber = de.ralvavik.svcheck.Misc.pfd_svchk_get_int(data, pos, 8);
 			if (receiverNumber == -1)
 			{
 				RVBEA_ADD_ERROR(errors, 54);
@@ -840,7 +840,7 @@ namespace de.ralvavik.svcheck
 			{
 				if (version < 10100)
 				{
-					if (de.ralvavik.svcheck.Misc.evlatra_svchk_special_betrnr(receiverNumber, 0) != 0)
+					if (de.ralvavik.svcheck.Misc.pfd_svchk_special_betrnr(receiverNumber, 0) != 0)
 					{
 						RVBEA_ADD_ERROR(errors, 55);
 					}
@@ -850,12 +850,12 @@ namespace de.ralvavik.svcheck
 					RVBEA_ADD_ERROR(errors, 54);
 				}
 			}
-			else if (de.ralvavik.svcheck.Misc.evlatra_svchk_betrnr(receiverNumber, 1L, 0) != 0)
+			else if (de.ralvavik.svcheck.Misc.pfd_svchk_betrnr(receiverNumber, 1L, 0) != 0)
 			{
 				RVBEA_ADD_ERROR(errors, 54);
 			}
 			pos += 8;
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				RVBEA_ADD_ERROR(errors, 54);
 			}
@@ -863,7 +863,7 @@ namespace de.ralvavik.svcheck
 			pos += 32;
 			// Each nonzero return code from the insurance-number check maps to its own error.
 			// Unknown codes fall back to the same error as -1.
-			de.ralvavik.svcheck.Misc.Return_evlatra_svchk_svnr svnrResult = de.ralvavik.svcheck.Misc.evlatra_svchk_svnr(data, pos, svnrOption, 0);
+			de.ralvavik.svcheck.Misc.Return_pfd_svchk_svnr svnrResult = de.ralvavik.svcheck.Misc.pfd_svchk_svnr(data, pos, svnrOption, 0);
 			switch (svnrResult.m_iReturn)
 			{
 				case -4:
@@ -897,7 +897,7 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			pos += 12;
-			if (de.ralvavik.svcheck.Misc.evlatra_svchk_azvu(data, pos, 20, errors.m_iCharset) != 0)
+			if (de.ralvavik.svcheck.Misc.pfd_svchk_azvu(data, pos, 20, errors.m_iCharset) != 0)
 			{
 				RVBEA_ADD_ERROR(errors, 61);
 			}
@@ -907,13 +907,13 @@ namespace de.ralvavik.svcheck
 				RVBEA_ADD_ERROR(errors, 62);
 			}
 			pos += 5;
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty(data, pos, 10))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty(data, pos, 10))
 			{
 				RVBEA_ADD_ERROR(errors, 62);
 			}
 			pos += 10;
 			pos += 6;
-			int firstCount = de.ralvavik.svcheck.Misc.evlatra_svchk_get_int(data, pos, 3);
+			int firstCount = de.ralvavik.svcheck.Misc.pfd_svchk_get_int(data, pos, 3);
 			if (firstCount == -1)
 			{
 				RVBEA_ADD_ERROR(errors, 44);
@@ -932,7 +932,7 @@ namespace de.ralvavik.svcheck
 				remaining += RVBEA_DXAR_BLOCK_LENGTH_1 * -1;
 				index++;
 			}
-			int secondCount = de.ralvavik.svcheck.Misc.evlatra_svchk_get_int(data, pos, 2);
+			int secondCount = de.ralvavik.svcheck.Misc.pfd_svchk_get_int(data, pos, 2);
 			// The second block count must lie in 1..48. An out-of-range value is reported but
 			// still drives the loop below.
 			if (secondCount < 1 || secondCount > 48)
@@ -950,13 +950,13 @@ namespace de.ralvavik.svcheck
 				{
 					RVBEA_ADD_ERROR(errors, 63);
 				}
-				if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_num(data, pos, 4))
+				if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_num(data, pos, 4))
 				{
 					RVBEA_ADD_ERROR(errors, 49);
 				}
 				pos += 4;
 				remaining += -4;
-				if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_num(data, pos, 2))
+				if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_num(data, pos, 2))
 				{
 					RVBEA_ADD_ERROR(errors, 50);
 				}
@@ -970,7 +970,7 @@ namespace de.ralvavik.svcheck
 				{
 					padded = null;
 				}
-				if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 100))
+				if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 100))
 				{
 					RVBEA_ADD_ERROR(errors, 46);
 				}
@@ -992,7 +992,7 @@ namespace de.ralvavik.svcheck
 			{
 				padded = null;
 			}
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 100))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 100))
 			{
 				RVBEA_ADD_ERROR(errors, 47);
 			}
@@ -1009,7 +1009,7 @@ namespace de.ralvavik.svcheck
 					{
 						if ((sbyte)data[pos] != 32)
 						{
-							return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 63);
+							return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 63);
 						}
 						length += -1;
 						pos++;
@@ -1017,7 +1017,7 @@ namespace de.ralvavik.svcheck
 				}
 				else
 				{
-					return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 63);
+					return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 63);
 				}
 			}
 			return errors.m_iErrorCount;
@@ -1027,7 +1027,7 @@ namespace de.ralvavik.svcheck
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ThrowsAttribute(new string[] {
-			"de.ralvavik.svcheck.Misc$EvlatraMaxErrorException"
+			"de.ralvavik.svcheck.Misc$PfdMaxErrorException"
 		})]
 		[LineNumberTable(new byte[] {
 			165, 3, 136, 98, 131, 136, 235, 69, 144, 168,
@@ -1047,21 +1047,21 @@ namespace de.ralvavik.svcheck
 			235, 160, 96, 133, 206, 163, 154, 168, 101, 165,
 			132, 138, 132, 135, 235, 60, 234, 74, 203
 		})]
-		internal static int CheckDxebRecord(de.ralvavik.svcheck.Misc.ErrorRecord errors, de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz result, byte[] data, int svnrOption, byte[] extraData, string dateString)
+		internal static int CheckDxebRecord(de.ralvavik.svcheck.Misc.ErrorRecord errors, de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, int svnrOption, byte[] extraData, string dateString)
 		{
-			de.ralvavik.svcheck.Misc.Return_evlatra_svchk_get_verarbdate verarbDate = de.ralvavik.svcheck.Misc.evlatra_svchk_get_verarbdate(dateString);
+			de.ralvavik.svcheck.Misc.Return_pfd_svchk_get_verarbdate verarbDate = de.ralvavik.svcheck.Misc.pfd_svchk_get_verarbdate(dateString);
 			int pos = 0;
 			int remaining = data.Length;
 			if (remaining < RVBEA_DXEB_MIN_LENGTH)
 			{
-				return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 93);
+				return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 93);
 			}
 			if (de.ralvavik.svcheck.Misc.CompareBytes(data, pos, de.ralvavik.svcheck.Misc.DxebTable, 0, 4) != 0)
 			{
 				RVBEA_ADD_ERROR(errors, 64);
 			}
 			pos += 4;
-			int version = de.ralvavik.svcheck.Misc.evlatra_svchk_get_int(data, pos, 6);
+			int version = de.ralvavik.svcheck.Misc.pfd_svchk_get_int(data, pos, 6);
 			if (version == 10000)
 			{
 				if (verarbDate.m_iVerarbDate >= 20190101)
@@ -1081,12 +1081,12 @@ namespace de.ralvavik.svcheck
 				RVBEA_ADD_ERROR(errors, 80);
 			}
 			pos += 6;
-			if (de.ralvavik.svcheck.Misc.evlatra_svchk_azvu(data, pos, 32, errors.m_iCharset) != 0)
+			if (de.ralvavik.svcheck.Misc.pfd_svchk_azvu(data, pos, 32, errors.m_iCharset) != 0)
 			{
 				RVBEA_ADD_ERROR(errors, 81);
 			}
 			pos += 32;
-			int senderNumber = de.ralvavik.svcheck.Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int senderNumber = de.ralvavik.svcheck.Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (senderNumber == -1)
 			{
 				RVBEA_ADD_ERROR(errors, 82);
@@ -1095,7 +1095,7 @@ namespace de.ralvavik.svcheck
 			{
 				if (version < 10100)
 				{
-					if (de.ralvavik.svcheck.Misc.evlatra_svchk_special_betrnr(senderNumber, 0) != 0)
+					if (de.ralvavik.svcheck.Misc.pfd_svchk_special_betrnr(senderNumber, 0) != 0)
 					{
 						RVBEA_ADD_ERROR(errors, 83);
 					}
@@ -1105,17 +1105,17 @@ namespace de.ralvavik.svcheck
 					RVBEA_ADD_ERROR(errors, 82);
 				}
 			}
-			else if (de.ralvavik.svcheck.Misc.evlatra_svchk_betrnr(senderNumber, 1L, 0) != 0)
+			else if (de.ralvavik.svcheck.Misc.pfd_svchk_betrnr(senderNumber, 1L, 0) != 0)
 			{
 				RVBEA_ADD_ERROR(errors, 82);
 			}
 			pos += 8;
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				RVBEA_ADD_ERROR(errors, 82);
 			}
 			pos += 7;
-			int receiverNumber = de.ralvavik.svcheck.Misc.evlatra_svchk_get_int(data, pos, 8);
+			int receiverNumber = de.ralvavik.svcheck.Misc.pfd_svchk_get_int(data, pos, 8);
 			if (receiverNumber == -1)
 			{
 				RVBEA_ADD_ERROR(errors, 84);
@@ -1124,7 +1124,7 @@ namespace de.ralvavik.svcheck
 			{
 				if (version < 10100)
 				{
-					if (de.ralvavik.svcheck.Misc.evlatra_svchk_special_betrnr(receiverNumber, 0) != 0)
+					if (de.ralvavik.svcheck.Misc.pfd_svchk_special_betrnr(receiverNumber, 0) != 0)
 					{
 						RVBEA_ADD_ERROR(errors, 85);
 					}
@@ -1134,18 +1134,18 @@ namespace de.ralvavik.svcheck
 					RVBEA_ADD_ERROR(errors, 84);
 				}
 			}
-			else if (de.ralvavik.svcheck.Misc.evlatra_svchk_betrnr(receiverNumber, 1L, 0) != 0)
+			else if (de.ralvavik.svcheck.Misc.pfd_svchk_betrnr(receiverNumber, 1L, 0) != 0)
 			{
 				RVBEA_ADD_ERROR(errors, 84);
 			}
 			pos += 8;
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				RVBEA_ADD_ERROR(errors, 84);
 			}
 			pos += 7;
 			pos += 32;
-			de.ralvavik.svcheck.Misc.Return_evlatra_svchk_svnr svnrResult = de.ralvavik.svcheck.Misc.evlatra_svchk_svnr(data, pos, svnrOption, 0);
+			de.ralvavik.svcheck.Misc.Return_pfd_svchk_svnr svnrResult = de.ralvavik.svcheck.Misc.pfd_svchk_svnr(data, pos, svnrOption, 0);
 			switch (svnrResult.m_iReturn)
 			{
 				case -4:
@@ -1179,7 +1179,7 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			pos += 12;
-			if (de.ralvavik.svcheck.Misc.evlatra_svchk_azvu(data, pos, 20, errors.m_iCharset) != 0)
+			if (de.ralvavik.svcheck.Misc.pfd_svchk_azvu(data, pos, 20, errors.m_iCharset) != 0)
 			{
 				RVBEA_ADD_ERROR(errors, 90);
 			}
@@ -1189,13 +1189,13 @@ namespace de.ralvavik.svcheck
 				RVBEA_ADD_ERROR(errors, 91);
 			}
 			pos += 5;
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty(data, pos, 10))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty(data, pos, 10))
 			{
 				RVBEA_ADD_ERROR(errors, 91);
 			}
 			pos += 10;
 			pos += 6;
-			int reasonCode = de.ralvavik.svcheck.Misc.evlatra_svchk_get_int(data, pos, 2);
+			int reasonCode = de.ralvavik.svcheck.Misc.pfd_svchk_get_int(data, pos, 2);
 			if (reasonCode < 0)
 			{
 				RVBEA_ADD_ERROR(errors, 92);
@@ -1216,7 +1216,7 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			pos += 2;
-			int blockCount = de.ralvavik.svcheck.Misc.evlatra_svchk_get_int(data, pos, 2);
+			int blockCount = de.ralvavik.svcheck.Misc.pfd_svchk_get_int(data, pos, 2);
 			if (blockCount < 0 || blockCount > 48)
 			{
 				RVBEA_ADD_ERROR(errors, 65);
@@ -1241,13 +1241,13 @@ namespace de.ralvavik.svcheck
 				{
 					RVBEA_ADD_ERROR(errors, 93);
 				}
-				if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_num(data, pos, 4))
+				if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_num(data, pos, 4))
 				{
 					RVBEA_ADD_ERROR(errors, 67);
 				}
 				pos += 4;
 				remaining += -4;
-				if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_num(data, pos, 2))
+				if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_num(data, pos, 2))
 				{
 					RVBEA_ADD_ERROR(errors, 68);
 				}
@@ -1255,14 +1255,14 @@ namespace de.ralvavik.svcheck
 				remaining += -2;
 				// This reuses reasonCode for the block's own code, so the record-level code is no
 				// longer available after this point.
-				reasonCode = de.ralvavik.svcheck.Misc.evlatra_svchk_get_int(data, pos, 2);
+				reasonCode = de.ralvavik.svcheck.Misc.pfd_svchk_get_int(data, pos, 2);
 				if (reasonCode == -1)
 				{
 					RVBEA_ADD_ERROR(errors, 69);
 				}
 				pos += 2;
 				remaining += -2;
-				int valueCount = de.ralvavik.svcheck.Misc.evlatra_svchk_get_int(data, pos, 3);
+				int valueCount = de.ralvavik.svcheck.Misc.pfd_svchk_get_int(data, pos, 3);
 				if (valueCount == -1)
 				{
 					RVBEA_ADD_ERROR(errors, 71);
@@ -1281,7 +1281,7 @@ namespace de.ralvavik.svcheck
 					{
 						RVBEA_ADD_ERROR(errors, 93);
 					}
-					if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_eb_wert_name(data, pos))
+					if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_eb_wert_name(data, pos))
 					{
 						RVBEA_ADD_ERROR(errors, 73);
 					}
@@ -1303,7 +1303,7 @@ namespace de.ralvavik.svcheck
 				{
 					padded = null;
 				}
-				if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 500))
+				if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 500))
 				{
 					RVBEA_ADD_ERROR(errors, 74);
 				}
@@ -1319,7 +1319,7 @@ namespace de.ralvavik.svcheck
 			{
 				padded = null;
 			}
-			if (!de.ralvavik.svcheck.Misc.evlatra_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 100))
+			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 100))
 			{
 				RVBEA_ADD_ERROR(errors, 75);
 			}
@@ -1335,7 +1335,7 @@ namespace de.ralvavik.svcheck
 					{
 						if ((sbyte)data[pos] != 32)
 						{
-							return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 93);
+							return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 93);
 						}
 						remaining += -1;
 						pos++;
@@ -1343,7 +1343,7 @@ namespace de.ralvavik.svcheck
 				}
 				else
 				{
-					return de.ralvavik.svcheck.Misc.evlatra_svchk_add_error(errors, 93);
+					return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 93);
 				}
 			}
 			return errors.m_iErrorCount;
@@ -1364,13 +1364,13 @@ namespace de.ralvavik.svcheck
 			16, 102, 134, 147, 136, 103, 162, 103, 199, 250,
 			69, 226, 61, 129, 168, 136, 179
 		})]
-		public static de.ralvavik.svcheck.Misc.Return_evlatra_svchk_vosz ValidateVosRecord(int charset, int flags, byte[] data, string dateString)
+		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_vosz ValidateVosRecord(int charset, int flags, byte[] data, string dateString)
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord errors = new de.ralvavik.svcheck.Misc.ErrorRecord();
-			de.ralvavik.svcheck.Misc.Return_evlatra_svchk_vosz result = new de.ralvavik.svcheck.Misc.Return_evlatra_svchk_vosz();
+			de.ralvavik.svcheck.Misc.Return_pfd_svchk_vosz result = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_vosz();
 			// A non-null result here means the charset could not be set up. The method then
 			// returns at once with one error and the lines already set.
-			result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.evlatra_svchk_charset(charset, de.ralvavik.svcheck.Misc.VoszTable, EVLATRA_SVCHK_RVBEA_DBFE_LENGTH);
+			result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.pfd_svchk_charset(charset, de.ralvavik.svcheck.Misc.VoszTable, PFD_SVCHK_RVBEA_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -1382,7 +1382,7 @@ namespace de.ralvavik.svcheck
 			{
 				result.m_iErrorCount = CheckVosRecord(errors, result, data, dateString);
 			}
-			catch (de.ralvavik.svcheck.Misc.EvlatraMaxErrorException)
+			catch (de.ralvavik.svcheck.Misc.PfdMaxErrorException)
 			{
 				// Once the error limit is reached, the check stops and the count is set to 9. The
 				// errors gathered up to that point are still written out below.
@@ -1391,7 +1391,7 @@ namespace de.ralvavik.svcheck
 			if (result.m_iErrorCount != 0)
 			{
 				// Messages are built only when at least one error was counted.
-				result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.evlatra_svchk_write_error(errors, RvbeaError.Messages, EVLATRA_SVCHK_RVBEA_DBFE_LENGTH);
+				result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.pfd_svchk_write_error(errors, RvbeaError.Messages, PFD_SVCHK_RVBEA_DBFE_LENGTH);
 			}
 			return result;
 		}
@@ -1403,11 +1403,11 @@ namespace de.ralvavik.svcheck
 			160, 244, 102, 134, 147, 136, 103, 162, 103, 199,
 			254, 69, 226, 61, 129, 168, 136, 179
 		})]
-		public static de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz ValidateDskoRecord(int charset, int flags, byte[] data, int svnrOption, byte[] extraData, string dateString)
+		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz ValidateDskoRecord(int charset, int flags, byte[] data, int svnrOption, byte[] extraData, string dateString)
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord errors = new de.ralvavik.svcheck.Misc.ErrorRecord();
-			de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz result = new de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz();
-			result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.evlatra_svchk_charset(charset, de.ralvavik.svcheck.Misc.DskoTable, EVLATRA_SVCHK_RVBEA_DBFE_LENGTH);
+			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz result = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
+			result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.pfd_svchk_charset(charset, de.ralvavik.svcheck.Misc.DskoTable, PFD_SVCHK_RVBEA_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -1419,13 +1419,13 @@ namespace de.ralvavik.svcheck
 			{
 				result.m_iErrorCount = CheckDskoRecord(errors, result, data, svnrOption, extraData, dateString);
 			}
-			catch (de.ralvavik.svcheck.Misc.EvlatraMaxErrorException)
+			catch (de.ralvavik.svcheck.Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
 			if (result.m_iErrorCount != 0)
 			{
-				result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.evlatra_svchk_write_error(errors, RvbeaError.Messages, EVLATRA_SVCHK_RVBEA_DBFE_LENGTH);
+				result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.pfd_svchk_write_error(errors, RvbeaError.Messages, PFD_SVCHK_RVBEA_DBFE_LENGTH);
 			}
 			return result;
 		}
@@ -1437,11 +1437,11 @@ namespace de.ralvavik.svcheck
 			161, 217, 102, 134, 147, 136, 103, 162, 103, 199,
 			253, 69, 226, 61, 129, 168, 136, 179
 		})]
-		public static de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz ValidateNcszRecord(int charset, int flags, byte[] data, int svnrOption, byte[] extraData, string dateString, int expectedRecordCount)
+		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz ValidateNcszRecord(int charset, int flags, byte[] data, int svnrOption, byte[] extraData, string dateString, int expectedRecordCount)
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord errors = new de.ralvavik.svcheck.Misc.ErrorRecord();
-			de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz result = new de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz();
-			result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.evlatra_svchk_charset(charset, de.ralvavik.svcheck.Misc.NcszTable, EVLATRA_SVCHK_RVBEA_DBFE_LENGTH);
+			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz result = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
+			result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.pfd_svchk_charset(charset, de.ralvavik.svcheck.Misc.NcszTable, PFD_SVCHK_RVBEA_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -1453,13 +1453,13 @@ namespace de.ralvavik.svcheck
 			{
 				result.m_iErrorCount = CheckNcszRecord(errors, result, data, extraData, expectedRecordCount);
 			}
-			catch (de.ralvavik.svcheck.Misc.EvlatraMaxErrorException)
+			catch (de.ralvavik.svcheck.Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
 			if (result.m_iErrorCount != 0)
 			{
-				result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.evlatra_svchk_write_error(errors, RvbeaError.Messages, EVLATRA_SVCHK_RVBEA_DBFE_LENGTH);
+				result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.pfd_svchk_write_error(errors, RvbeaError.Messages, PFD_SVCHK_RVBEA_DBFE_LENGTH);
 			}
 			return result;
 		}
@@ -1471,11 +1471,11 @@ namespace de.ralvavik.svcheck
 			162, 94, 102, 134, 147, 136, 103, 162, 103, 199,
 			254, 69, 226, 61, 129, 168, 136, 179
 		})]
-		public static de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz ValidateDxrrRecord(int charset, int flags, byte[] data, int svnrOption, byte[] extraData, string dateString)
+		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz ValidateDxrrRecord(int charset, int flags, byte[] data, int svnrOption, byte[] extraData, string dateString)
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord errors = new de.ralvavik.svcheck.Misc.ErrorRecord();
-			de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz result = new de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz();
-			result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.evlatra_svchk_charset(charset, de.ralvavik.svcheck.Misc.DxrrTable, EVLATRA_SVCHK_RVBEA_DBFE_LENGTH);
+			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz result = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
+			result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.pfd_svchk_charset(charset, de.ralvavik.svcheck.Misc.DxrrTable, PFD_SVCHK_RVBEA_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -1487,13 +1487,13 @@ namespace de.ralvavik.svcheck
 			{
 				result.m_iErrorCount = CheckDxrrRecord(errors, result, data, svnrOption, extraData, dateString);
 			}
-			catch (de.ralvavik.svcheck.Misc.EvlatraMaxErrorException)
+			catch (de.ralvavik.svcheck.Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
 			if (result.m_iErrorCount != 0)
 			{
-				result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.evlatra_svchk_write_error(errors, RvbeaError.Messages, EVLATRA_SVCHK_RVBEA_DBFE_LENGTH);
+				result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.pfd_svchk_write_error(errors, RvbeaError.Messages, PFD_SVCHK_RVBEA_DBFE_LENGTH);
 			}
 			return result;
 		}
@@ -1505,11 +1505,11 @@ namespace de.ralvavik.svcheck
 			163, 113, 102, 134, 147, 136, 103, 162, 103, 199,
 			254, 69, 226, 61, 129, 168, 136, 179
 		})]
-		public static de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz evlatra_svchk_rvbea_dxar(int charset, int flags, byte[] data, int svnrOption, byte[] extraData, string dateString)
+		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_rvbea_dxar(int charset, int flags, byte[] data, int svnrOption, byte[] extraData, string dateString)
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord errors = new de.ralvavik.svcheck.Misc.ErrorRecord();
-			de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz result = new de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz();
-			result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.evlatra_svchk_charset(charset, de.ralvavik.svcheck.Misc.DxarTable, EVLATRA_SVCHK_RVBEA_DBFE_LENGTH);
+			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz result = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
+			result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.pfd_svchk_charset(charset, de.ralvavik.svcheck.Misc.DxarTable, PFD_SVCHK_RVBEA_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -1521,13 +1521,13 @@ namespace de.ralvavik.svcheck
 			{
 				result.m_iErrorCount = rvbea_dxar(errors, result, data, svnrOption, extraData, dateString);
 			}
-			catch (de.ralvavik.svcheck.Misc.EvlatraMaxErrorException)
+			catch (de.ralvavik.svcheck.Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
 			if (result.m_iErrorCount != 0)
 			{
-				result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.evlatra_svchk_write_error(errors, RvbeaError.Messages, EVLATRA_SVCHK_RVBEA_DBFE_LENGTH);
+				result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.pfd_svchk_write_error(errors, RvbeaError.Messages, PFD_SVCHK_RVBEA_DBFE_LENGTH);
 			}
 			return result;
 		}
@@ -1539,11 +1539,11 @@ namespace de.ralvavik.svcheck
 			164, 221, 102, 134, 147, 136, 103, 162, 103, 199,
 			254, 69, 226, 61, 129, 168, 136, 179
 		})]
-		public static de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz ValidateDxebRecord(int charset, int flags, byte[] data, int svnrOption, byte[] extraData, string dateString)
+		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz ValidateDxebRecord(int charset, int flags, byte[] data, int svnrOption, byte[] extraData, string dateString)
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord errors = new de.ralvavik.svcheck.Misc.ErrorRecord();
-			de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz result = new de.ralvavik.svcheck.Misc.Return_evlatra_svchk_ds_ncsz();
-			result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.evlatra_svchk_charset(charset, de.ralvavik.svcheck.Misc.DxebTable, EVLATRA_SVCHK_RVBEA_DBFE_LENGTH);
+			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz result = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
+			result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.pfd_svchk_charset(charset, de.ralvavik.svcheck.Misc.DxebTable, PFD_SVCHK_RVBEA_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -1555,13 +1555,13 @@ namespace de.ralvavik.svcheck
 			{
 				result.m_iErrorCount = CheckDxebRecord(errors, result, data, svnrOption, extraData, dateString);
 			}
-			catch (de.ralvavik.svcheck.Misc.EvlatraMaxErrorException)
+			catch (de.ralvavik.svcheck.Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
 			if (result.m_iErrorCount != 0)
 			{
-				result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.evlatra_svchk_write_error(errors, RvbeaError.Messages, EVLATRA_SVCHK_RVBEA_DBFE_LENGTH);
+				result.m_strarrayDbfe = de.ralvavik.svcheck.Misc.pfd_svchk_write_error(errors, RvbeaError.Messages, PFD_SVCHK_RVBEA_DBFE_LENGTH);
 			}
 			return result;
 		}

@@ -17,222 +17,222 @@ namespace de.ralvavik.svcheck {
         /// Inserting, removing or reordering a constant means shifting the array entries the same
         /// way, or every later code reports the wrong text.
         /// </summary>
-        public const int EVLATRA_SVCHK_RVBEA_VOSXP10 = 0;
+        public const int PFD_SVCHK_RVBEA_VOSXP10 = 0;
 
-        public const int EVLATRA_SVCHK_RVBEA_VOSXP20 = 1;
+        public const int PFD_SVCHK_RVBEA_VOSXP20 = 1;
 
-        public const int EVLATRA_SVCHK_RVBEA_VOSXV01 = 2;
+        public const int PFD_SVCHK_RVBEA_VOSXV01 = 2;
 
-        public const int EVLATRA_SVCHK_RVBEA_VOSXV02 = 3;
+        public const int PFD_SVCHK_RVBEA_VOSXV02 = 3;
 
-        public const int EVLATRA_SVCHK_RVBEA_VOSXV10 = 4;
+        public const int PFD_SVCHK_RVBEA_VOSXV10 = 4;
 
-        public const int EVLATRA_SVCHK_RVBEA_VOSXV15 = 5;
+        public const int PFD_SVCHK_RVBEA_VOSXV15 = 5;
 
         /// <summary>
         /// The two V15 codes are separate indices, 5 and 6, with separate texts. The message at
         /// index 6 uses an underscore where the others use a space after the code.
         /// </summary>
-        public const int EVLATRA_SVCHK_RVBEA_VOSXV15_V2 = 6;
+        public const int PFD_SVCHK_RVBEA_VOSXV15_V2 = 6;
 
-        public const int EVLATRA_SVCHK_RVBEA_VOSXV16 = 7;
+        public const int PFD_SVCHK_RVBEA_VOSXV16 = 7;
 
-        public const int EVLATRA_SVCHK_RVBEA_VOSXV20 = 8;
+        public const int PFD_SVCHK_RVBEA_VOSXV20 = 8;
 
-        public const int EVLATRA_SVCHK_RVBEA_VOSXV21 = 9;
+        public const int PFD_SVCHK_RVBEA_VOSXV21 = 9;
 
-        public const int EVLATRA_SVCHK_RVBEA_VOSXV30 = 10;
+        public const int PFD_SVCHK_RVBEA_VOSXV30 = 10;
 
-        public const int EVLATRA_SVCHK_RVBEA_VOSXV40 = 11;
+        public const int PFD_SVCHK_RVBEA_VOSXV40 = 11;
 
-        public const int EVLATRA_SVCHK_RVBEA_VOSX910 = 12;
+        public const int PFD_SVCHK_RVBEA_VOSX910 = 12;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXKOP10 = 13;
+        public const int PFD_SVCHK_RVBEA_DXKOP10 = 13;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXKOP20 = 14;
+        public const int PFD_SVCHK_RVBEA_DXKOP20 = 14;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXKOP30 = 15;
+        public const int PFD_SVCHK_RVBEA_DXKOP30 = 15;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXKOV80 = 16;
+        public const int PFD_SVCHK_RVBEA_DXKOV80 = 16;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXKOV90 = 17;
+        public const int PFD_SVCHK_RVBEA_DXKOV90 = 17;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXKOV92 = 18;
+        public const int PFD_SVCHK_RVBEA_DXKOV92 = 18;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXKO100 = 19;
+        public const int PFD_SVCHK_RVBEA_DXKO100 = 19;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXKO110 = 20;
+        public const int PFD_SVCHK_RVBEA_DXKO110 = 20;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXKO120 = 21;
+        public const int PFD_SVCHK_RVBEA_DXKO120 = 21;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXKO130 = 22;
+        public const int PFD_SVCHK_RVBEA_DXKO130 = 22;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXKO140 = 23;
+        public const int PFD_SVCHK_RVBEA_DXKO140 = 23;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXKO150 = 24;
+        public const int PFD_SVCHK_RVBEA_DXKO150 = 24;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXKO160 = 25;
+        public const int PFD_SVCHK_RVBEA_DXKO160 = 25;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXKO161 = 26;
+        public const int PFD_SVCHK_RVBEA_DXKO161 = 26;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXKO162 = 27;
+        public const int PFD_SVCHK_RVBEA_DXKO162 = 27;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXKO910 = 28;
+        public const int PFD_SVCHK_RVBEA_DXKO910 = 28;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXRRP10 = 29;
+        public const int PFD_SVCHK_RVBEA_DXRRP10 = 29;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXRRP20 = 30;
+        public const int PFD_SVCHK_RVBEA_DXRRP20 = 30;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXRRP30 = 31;
+        public const int PFD_SVCHK_RVBEA_DXRRP30 = 31;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXRRP40 = 32;
+        public const int PFD_SVCHK_RVBEA_DXRRP40 = 32;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXRR001 = 33;
+        public const int PFD_SVCHK_RVBEA_DXRR001 = 33;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXRR010 = 34;
+        public const int PFD_SVCHK_RVBEA_DXRR010 = 34;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXRR020 = 35;
+        public const int PFD_SVCHK_RVBEA_DXRR020 = 35;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXRR030 = 36;
+        public const int PFD_SVCHK_RVBEA_DXRR030 = 36;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXRR040 = 37;
+        public const int PFD_SVCHK_RVBEA_DXRR040 = 37;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXRR050 = 38;
+        public const int PFD_SVCHK_RVBEA_DXRR050 = 38;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXRR051 = 39;
+        public const int PFD_SVCHK_RVBEA_DXRR051 = 39;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXRR060 = 40;
+        public const int PFD_SVCHK_RVBEA_DXRR060 = 40;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXRR061 = 41;
+        public const int PFD_SVCHK_RVBEA_DXRR061 = 41;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXRR910 = 42;
+        public const int PFD_SVCHK_RVBEA_DXRR910 = 42;
 
         /// <summary>
         /// The DXAR block gives index 60 to the V98 code, which sits between DXAR073 (59) and
         /// DXAR080 (61), so the array keeps that entry in the same place.
         /// </summary>
-        public const int EVLATRA_SVCHK_RVBEA_DXARP10 = 43;
+        public const int PFD_SVCHK_RVBEA_DXARP10 = 43;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXARP20 = 44;
+        public const int PFD_SVCHK_RVBEA_DXARP20 = 44;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXARP30 = 45;
+        public const int PFD_SVCHK_RVBEA_DXARP30 = 45;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXARP40 = 46;
+        public const int PFD_SVCHK_RVBEA_DXARP40 = 46;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXARP50 = 47;
+        public const int PFD_SVCHK_RVBEA_DXARP50 = 47;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXAR001 = 48;
+        public const int PFD_SVCHK_RVBEA_DXAR001 = 48;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXAR020 = 49;
+        public const int PFD_SVCHK_RVBEA_DXAR020 = 49;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXAR025 = 50;
+        public const int PFD_SVCHK_RVBEA_DXAR025 = 50;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXAR040 = 51;
+        public const int PFD_SVCHK_RVBEA_DXAR040 = 51;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXAR050 = 52;
+        public const int PFD_SVCHK_RVBEA_DXAR050 = 52;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXAR051 = 53;
+        public const int PFD_SVCHK_RVBEA_DXAR051 = 53;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXAR060 = 54;
+        public const int PFD_SVCHK_RVBEA_DXAR060 = 54;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXAR061 = 55;
+        public const int PFD_SVCHK_RVBEA_DXAR061 = 55;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXAR070 = 56;
+        public const int PFD_SVCHK_RVBEA_DXAR070 = 56;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXAR071 = 57;
+        public const int PFD_SVCHK_RVBEA_DXAR071 = 57;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXAR072 = 58;
+        public const int PFD_SVCHK_RVBEA_DXAR072 = 58;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXAR073 = 59;
+        public const int PFD_SVCHK_RVBEA_DXAR073 = 59;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXARV98 = 60;
+        public const int PFD_SVCHK_RVBEA_DXARV98 = 60;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXAR080 = 61;
+        public const int PFD_SVCHK_RVBEA_DXAR080 = 61;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXAR090 = 62;
+        public const int PFD_SVCHK_RVBEA_DXAR090 = 62;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXAR910 = 63;
+        public const int PFD_SVCHK_RVBEA_DXAR910 = 63;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEBP10 = 64;
+        public const int PFD_SVCHK_RVBEA_DXEBP10 = 64;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEBP20 = 65;
+        public const int PFD_SVCHK_RVBEA_DXEBP20 = 65;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEBP25 = 66;
+        public const int PFD_SVCHK_RVBEA_DXEBP25 = 66;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEBP30 = 67;
+        public const int PFD_SVCHK_RVBEA_DXEBP30 = 67;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEBP35 = 68;
+        public const int PFD_SVCHK_RVBEA_DXEBP35 = 68;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEBP40 = 69;
+        public const int PFD_SVCHK_RVBEA_DXEBP40 = 69;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEBP50 = 70;
+        public const int PFD_SVCHK_RVBEA_DXEBP50 = 70;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEBP60 = 71;
+        public const int PFD_SVCHK_RVBEA_DXEBP60 = 71;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEBP65 = 72;
+        public const int PFD_SVCHK_RVBEA_DXEBP65 = 72;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEBP68 = 73;
+        public const int PFD_SVCHK_RVBEA_DXEBP68 = 73;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEBP70 = 74;
+        public const int PFD_SVCHK_RVBEA_DXEBP70 = 74;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEBP80 = 75;
+        public const int PFD_SVCHK_RVBEA_DXEBP80 = 75;
 
         /// <summary>
         /// Indices 76 to 79 map to entries that hold only the code followed by a space, so looking
         /// them up yields no descriptive text.
         /// </summary>
-        public const int EVLATRA_SVCHK_RVBEA_DXEBV10 = 76;
+        public const int PFD_SVCHK_RVBEA_DXEBV10 = 76;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEBV20 = 77;
+        public const int PFD_SVCHK_RVBEA_DXEBV20 = 77;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEBV25 = 78;
+        public const int PFD_SVCHK_RVBEA_DXEBV25 = 78;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEBV98 = 79;
+        public const int PFD_SVCHK_RVBEA_DXEBV98 = 79;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEB001 = 80;
+        public const int PFD_SVCHK_RVBEA_DXEB001 = 80;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEB040 = 81;
+        public const int PFD_SVCHK_RVBEA_DXEB040 = 81;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEB050 = 82;
+        public const int PFD_SVCHK_RVBEA_DXEB050 = 82;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEB051 = 83;
+        public const int PFD_SVCHK_RVBEA_DXEB051 = 83;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEB060 = 84;
+        public const int PFD_SVCHK_RVBEA_DXEB060 = 84;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEB061 = 85;
+        public const int PFD_SVCHK_RVBEA_DXEB061 = 85;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEB070 = 86;
+        public const int PFD_SVCHK_RVBEA_DXEB070 = 86;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEB071 = 87;
+        public const int PFD_SVCHK_RVBEA_DXEB071 = 87;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEB072 = 88;
+        public const int PFD_SVCHK_RVBEA_DXEB072 = 88;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEB073 = 89;
+        public const int PFD_SVCHK_RVBEA_DXEB073 = 89;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEB080 = 90;
+        public const int PFD_SVCHK_RVBEA_DXEB080 = 90;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEB090 = 91;
+        public const int PFD_SVCHK_RVBEA_DXEB090 = 91;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEB100 = 92;
+        public const int PFD_SVCHK_RVBEA_DXEB100 = 92;
 
-        public const int EVLATRA_SVCHK_RVBEA_DXEB910 = 93;
+        public const int PFD_SVCHK_RVBEA_DXEB910 = 93;
 
-        public const int EVLATRA_SVCHK_RVBEA_NCSXP10 = 94;
+        public const int PFD_SVCHK_RVBEA_NCSXP10 = 94;
 
-        public const int EVLATRA_SVCHK_RVBEA_NCSXP20 = 95;
+        public const int PFD_SVCHK_RVBEA_NCSXP20 = 95;
 
-        public const int EVLATRA_SVCHK_RVBEA_NCSXP30 = 96;
+        public const int PFD_SVCHK_RVBEA_NCSXP30 = 96;
 
-        public const int EVLATRA_SVCHK_RVBEA_NCSXP32 = 97;
+        public const int PFD_SVCHK_RVBEA_NCSXP32 = 97;
 
-        public const int EVLATRA_SVCHK_RVBEA_NCSXP40 = 98;
+        public const int PFD_SVCHK_RVBEA_NCSXP40 = 98;
 
         /// <summary>
         /// This is the highest index, so Messages must hold exactly 100 entries. A new code goes at
         /// 100 together with a new last array entry, or a lookup with it throws
         /// IndexOutOfRangeException.
         /// </summary>
-        public const int EVLATRA_SVCHK_RVBEA_NCSX910 = 99;
+        public const int PFD_SVCHK_RVBEA_NCSX910 = 99;
 
         /// <summary>
         /// The array is filled once, in the static constructor. The property below returns this
@@ -245,7 +245,7 @@ namespace de.ralvavik.svcheck {
         /// the .NET side it is a read-only property over Messages.
         /// </summary>
         [Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
-        public static string[] m_strEvlatraSvchkRvbeaError { [HideFromJava] get { return Messages; } }
+        public static string[] m_strPfdSvchkRvbeaError { [HideFromJava] get { return Messages; } }
 
         /// <summary>
         /// The static constructor runs before the first access to Messages or any static method of

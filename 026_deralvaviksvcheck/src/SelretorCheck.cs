@@ -4,10 +4,10 @@ namespace de.ralvavik.svcheck
 	public class SelretorCheck
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int selretor_vosz(Misc.ErrorRecord record, Misc.Return_evlatra_svchk_vosz result, byte[] data, string processingDate)
+		internal static int selretor_vosz(Misc.ErrorRecord record, Misc.Return_pfd_svchk_vosz result, byte[] data, string processingDate)
 		{
 			result.m_iVFMM = 0;
-			Misc.Return_evlatra_svchk_get_verarbdate processing = Misc.evlatra_svchk_get_verarbdate(processingDate);
+			Misc.Return_pfd_svchk_get_verarbdate processing = Misc.pfd_svchk_get_verarbdate(processingDate);
 			int pos = 0;
 			int length = data.Length;
 
@@ -32,12 +32,12 @@ namespace de.ralvavik.svcheck
 					// tolerates longer records whose excess is checked further down.
 					if ((record.m_iFlags & 1) == 0 || length < SELRETOR_VOSZ_V5_MIN_LENGTH)
 					{
-						return Misc.evlatra_svchk_add_error(record, 13);
+						return Misc.pfd_svchk_add_error(record, 13);
 					}
 				}
 				else if ((record.m_iFlags & 2) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(record, 13);
+					return Misc.pfd_svchk_add_error(record, 13);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.VoszTable, 0, 4) != 0)
@@ -64,33 +64,33 @@ namespace de.ralvavik.svcheck
 				result.m_bytearrayVoszData[index] = data[pos + index];
 			}
 			pos += 5;
-			// evlatra_svchk_get_int returns -1 for a non-numeric field. The number check
+			// pfd_svchk_get_int returns -1 for a non-numeric field. The number check
 			// therefore runs only on a parsed value. Both failures report the same error code.
-			int betrNr = Misc.evlatra_svchk_get_int(data, pos, 8);
-			if (betrNr == -1 || Misc.evlatra_svchk_betrnr(betrNr, 1L, 0) != 0)
+			int betrNr = Misc.pfd_svchk_get_int(data, pos, 8);
+			if (betrNr == -1 || Misc.pfd_svchk_betrnr(betrNr, 1L, 0) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 2);
 			}
 			pos += 8;
 			// Each 8-digit number sits in a 15-byte slot. The 7 bytes that follow must be blank,
 			// and a violation is reported under the number's error code.
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				SELRETOR_ADD_ERROR(record, 2);
 			}
 			pos += 7;
-			betrNr = Misc.evlatra_svchk_get_int(data, pos, 8);
-			if (betrNr == -1 || Misc.evlatra_svchk_betrnr(betrNr, 1L, 0) != 0)
+			betrNr = Misc.pfd_svchk_get_int(data, pos, 8);
+			if (betrNr == -1 || Misc.pfd_svchk_betrnr(betrNr, 1L, 0) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 3);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				SELRETOR_ADD_ERROR(record, 3);
 			}
 			pos += 7;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+			if (!Misc.pfd_svchk_is_num(data, pos, 8))
 			{
 				SELRETOR_ADD_ERROR(record, 5);
 			}
@@ -99,33 +99,33 @@ namespace de.ralvavik.svcheck
 				// The creation date is accepted only if it lies between six months before the
 				// processing date and the processing date itself. If the processing date could not
 				// be parsed (-1), only the date's own validity is checked.
-				int creationDate = Misc.evlatra_svchk_get_date(data, pos, 2);
+				int creationDate = Misc.pfd_svchk_get_date(data, pos, 2);
 				if (creationDate == -1)
 				{
 					SELRETOR_ADD_ERROR(record, 6);
 				}
 				else if (processing.m_iVerarbDate != -1)
 				{
-					if (creationDate > processing.m_iVerarbDate || creationDate < Misc.evlatra_svchk_sub_6months(processing.m_iVerarbDate))
+					if (creationDate > processing.m_iVerarbDate || creationDate < Misc.pfd_svchk_sub_6months(processing.m_iVerarbDate))
 					{
 						SELRETOR_ADD_ERROR(record, 6);
 					}
 				}
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 6))
+			if (!Misc.pfd_svchk_is_num(data, pos, 6))
 			{
 				SELRETOR_ADD_ERROR(record, 7);
 			}
 			pos += 6;
 			// 41 bytes are skipped without checks.
 			pos += 41;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 453))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 453))
 			{
 				SELRETOR_ADD_ERROR(record, 9);
 			}
 			pos += 453;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+			if (!Misc.pfd_svchk_is_num(data, pos, 2))
 			{
 				SELRETOR_ADD_ERROR(record, 10);
 			}
@@ -157,7 +157,7 @@ namespace de.ralvavik.svcheck
 					{
 						if (data[pos] != 32)
 						{
-							return Misc.evlatra_svchk_add_error(record, 13);
+							return Misc.pfd_svchk_add_error(record, 13);
 						}
 						length--;
 						pos++;
@@ -168,10 +168,10 @@ namespace de.ralvavik.svcheck
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int selretor_vosz_v6(Misc.ErrorRecord record, Misc.Return_evlatra_svchk_vosz result, byte[] data, string processingDate)
+		internal static int selretor_vosz_v6(Misc.ErrorRecord record, Misc.Return_pfd_svchk_vosz result, byte[] data, string processingDate)
 		{
 			result.m_iVFMM = 0;
-			Misc.Return_evlatra_svchk_get_verarbdate processing = Misc.evlatra_svchk_get_verarbdate(processingDate);
+			Misc.Return_pfd_svchk_get_verarbdate processing = Misc.pfd_svchk_get_verarbdate(processingDate);
 			int pos = 0;
 			int length = data.Length;
 			if (length != SELRETOR_VOSZ_V6_LENGTH)
@@ -181,7 +181,7 @@ namespace de.ralvavik.svcheck
 				// bit 1 is ignored here.
 				if (length < SELRETOR_VOSZ_V6_LENGTH || (record.m_iFlags & 2) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(record, 13);
+					return Misc.pfd_svchk_add_error(record, 13);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.VoszTable, 0, 4) != 0)
@@ -212,10 +212,10 @@ namespace de.ralvavik.svcheck
 				result.m_bytearrayVoszData[index] = data[pos + index];
 			}
 			pos += 5;
-			// evlatra_svchk_get_bbnr returns -1 for a field it cannot read. A leading 'A' (byte
+			// pfd_svchk_get_bbnr returns -1 for a field it cannot read. A leading 'A' (byte
 			// 65) selects the special-number check, but only from the later processing-date
 			// cutoff; before that, such a number goes through the ordinary check.
-			int betrNr = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int betrNr = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (betrNr == -1)
 			{
 				SELRETOR_ADD_ERROR(record, 2);
@@ -224,33 +224,33 @@ namespace de.ralvavik.svcheck
 			{
 				if (processing.m_iVerarbDate >= 20180101 && data[pos] == 65)
 				{
-					if (Misc.evlatra_svchk_special_betrnr(betrNr, 0) != 0)
+					if (Misc.pfd_svchk_special_betrnr(betrNr, 0) != 0)
 					{
 						SELRETOR_ADD_ERROR(record, 2);
 					}
 				}
-				else if (Misc.evlatra_svchk_betrnr(betrNr, 1L, 0) != 0)
+				else if (Misc.pfd_svchk_betrnr(betrNr, 1L, 0) != 0)
 				{
 					SELRETOR_ADD_ERROR(record, 2);
 				}
 				// With flag bit 4 set, procedure 48 also requires the sender to be a number
-				// accepted by evlatra_svchk_is_evpt_bbnr.
-				if ((record.m_iFlags & 4) != 0 && !Misc.evlatra_svchk_is_evpt_bbnr(betrNr))
+				// accepted by pfd_svchk_is_evpt_bbnr.
+				if ((record.m_iFlags & 4) != 0 && !Misc.pfd_svchk_is_evpt_bbnr(betrNr))
 				{
 					SELRETOR_ADD_ERROR(record, 2);
 				}
 			}
-			else if (procedure == 59 && !Misc.evlatra_svchk_is_anl17bbnr(betrNr, processing.m_iVerarbDate, record.m_iFlags))
+			else if (procedure == 59 && !Misc.pfd_svchk_is_anl17bbnr(betrNr, processing.m_iVerarbDate, record.m_iFlags))
 			{
 				SELRETOR_ADD_ERROR(record, 2);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				SELRETOR_ADD_ERROR(record, 2);
 			}
 			pos += 7;
-			betrNr = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			betrNr = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (betrNr == -1)
 			{
 				SELRETOR_ADD_ERROR(record, 3);
@@ -259,12 +259,12 @@ namespace de.ralvavik.svcheck
 			{
 				if (processing.m_iVerarbDate >= 20180101 && data[pos] == 65)
 				{
-					if (Misc.evlatra_svchk_special_betrnr(betrNr, 0) != 0)
+					if (Misc.pfd_svchk_special_betrnr(betrNr, 0) != 0)
 					{
 						SELRETOR_ADD_ERROR(record, 3);
 					}
 				}
-				else if (Misc.evlatra_svchk_betrnr(betrNr, 1L, 0) != 0)
+				else if (Misc.pfd_svchk_betrnr(betrNr, 1L, 0) != 0)
 				{
 					SELRETOR_ADD_ERROR(record, 3);
 				}
@@ -274,23 +274,23 @@ namespace de.ralvavik.svcheck
 				// instead.
 				if (procedure == 48)
 				{
-					if (!Misc.evlatra_svchk_is_anl17bbnr(betrNr, processing.m_iVerarbDate, record.m_iFlags))
+					if (!Misc.pfd_svchk_is_anl17bbnr(betrNr, processing.m_iVerarbDate, record.m_iFlags))
 					{
 						SELRETOR_ADD_ERROR(record, 4);
 					}
 				}
-				else if (procedure == 59 && (record.m_iFlags & 4) != 0 && !Misc.evlatra_svchk_is_evpt_bbnr(betrNr))
+				else if (procedure == 59 && (record.m_iFlags & 4) != 0 && !Misc.pfd_svchk_is_evpt_bbnr(betrNr))
 				{
 					SELRETOR_ADD_ERROR(record, 3);
 				}
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				SELRETOR_ADD_ERROR(record, 3);
 			}
 			pos += 7;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+			if (!Misc.pfd_svchk_is_num(data, pos, 8))
 			{
 				SELRETOR_ADD_ERROR(record, 5);
 			}
@@ -298,21 +298,21 @@ namespace de.ralvavik.svcheck
 			{
 				// This is the same six-month window as in v5, but the date is read with mode 1
 				// instead of 2.
-				int creationDate = Misc.evlatra_svchk_get_date(data, pos, 1);
+				int creationDate = Misc.pfd_svchk_get_date(data, pos, 1);
 				if (creationDate == -1)
 				{
 					SELRETOR_ADD_ERROR(record, 6);
 				}
 				else if (processing.m_iVerarbDate != -1)
 				{
-					if (creationDate > processing.m_iVerarbDate || creationDate < Misc.evlatra_svchk_sub_6months(processing.m_iVerarbDate))
+					if (creationDate > processing.m_iVerarbDate || creationDate < Misc.pfd_svchk_sub_6months(processing.m_iVerarbDate))
 					{
 						SELRETOR_ADD_ERROR(record, 6);
 					}
 				}
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 6))
+			if (!Misc.pfd_svchk_is_num(data, pos, 6))
 			{
 				SELRETOR_ADD_ERROR(record, 7);
 			}
@@ -320,32 +320,32 @@ namespace de.ralvavik.svcheck
 			// 50 bytes are skipped unchecked. The version field sits at offset 103 and is the last
 			// field of a 105-byte record.
 			pos += 50;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+			if (!Misc.pfd_svchk_is_num(data, pos, 2))
 			{
 				// Unlike the field checks above, a bad version ends validation at once, so no
 				// trailing-byte check follows.
-				return Misc.evlatra_svchk_add_error(record, 10);
+				return Misc.pfd_svchk_add_error(record, 10);
 			}
-			int version = Misc.evlatra_svchk_get_int(data, pos, 2);
+			int version = Misc.pfd_svchk_get_int(data, pos, 2);
 			// Version 1 is valid only from one cutoff onward, and version 6 only up to another.
 			// Any other value is rejected whatever the date.
 			if (version == 1)
 			{
 				if (processing.m_iVerarbDate < 20160101)
 				{
-					return Misc.evlatra_svchk_add_error(record, 11);
+					return Misc.pfd_svchk_add_error(record, 11);
 				}
 			}
 			else if (version == 6)
 			{
 				if (processing.m_iVerarbDate > 20170331)
 				{
-					return Misc.evlatra_svchk_add_error(record, 11);
+					return Misc.pfd_svchk_add_error(record, 11);
 				}
 			}
 			else
 			{
-				return Misc.evlatra_svchk_add_error(record, 11);
+				return Misc.pfd_svchk_add_error(record, 11);
 			}
 			pos += 2;
 			// After the version, any extra bytes must be blanks. Their presence was already
@@ -357,7 +357,7 @@ namespace de.ralvavik.svcheck
 				{
 					if (data[pos] != 32)
 					{
-						return Misc.evlatra_svchk_add_error(record, 13);
+						return Misc.pfd_svchk_add_error(record, 13);
 					}
 					length--;
 					pos++;
@@ -367,20 +367,20 @@ namespace de.ralvavik.svcheck
 		}
 
 		/// <summary>
-		/// The return value of evlatra_svchk_add_error is discarded here, so a field error never
+		/// The return value of pfd_svchk_add_error is discarded here, so a field error never
 		/// stops the caller's parse. Stopping on too many errors relies on the exception caught in
 		/// the public wrappers.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SELRETOR_ADD_ERROR(Misc.ErrorRecord record, int error)
 		{
-			Misc.evlatra_svchk_add_error(record, error);
+			Misc.pfd_svchk_add_error(record, error);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int selretor_ncsz(Misc.ErrorRecord record, Misc.Return_evlatra_svchk_ds_ncsz result, byte[] data, byte[] header, int expectedCount, double expectedSum, string processingDate)
+		internal static int selretor_ncsz(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, byte[] header, int expectedCount, double expectedSum, string processingDate)
 		{
-			Misc.Return_evlatra_svchk_get_verarbdate processing = Misc.evlatra_svchk_get_verarbdate(processingDate);
+			Misc.Return_pfd_svchk_get_verarbdate processing = Misc.pfd_svchk_get_verarbdate(processingDate);
 			int pos = 0;
 			int length = data.Length;
 
@@ -397,12 +397,12 @@ namespace de.ralvavik.svcheck
 				{
 					if ((record.m_iFlags & 1) == 0 || length < SELRETOR_NCSZ_V5_MIN_LENGTH)
 					{
-						return Misc.evlatra_svchk_add_error(record, 302);
+						return Misc.pfd_svchk_add_error(record, 302);
 					}
 				}
 				else if ((record.m_iFlags & 2) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(record, 302);
+					return Misc.pfd_svchk_add_error(record, 302);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.jq, 0, 4) != 0)
@@ -432,7 +432,7 @@ namespace de.ralvavik.svcheck
 				pos += 15;
 				// The numeric check and the header comparison are independent. A non-numeric date
 				// that equals the header's bytes still gets error 285 without 284.
-				if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+				if (!Misc.pfd_svchk_is_num(data, pos, 8))
 				{
 					SELRETOR_ADD_ERROR(record, 285);
 				}
@@ -441,7 +441,7 @@ namespace de.ralvavik.svcheck
 					SELRETOR_ADD_ERROR(record, 284);
 				}
 				pos += 8;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 6))
+				if (!Misc.pfd_svchk_is_num(data, pos, 6))
 				{
 					SELRETOR_ADD_ERROR(record, 287);
 				}
@@ -456,12 +456,12 @@ namespace de.ralvavik.svcheck
 				pos += 5;
 				pos += 15;
 				pos += 15;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+				if (!Misc.pfd_svchk_is_num(data, pos, 8))
 				{
 					SELRETOR_ADD_ERROR(record, 285);
 				}
 				pos += 8;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 6))
+				if (!Misc.pfd_svchk_is_num(data, pos, 6))
 				{
 					SELRETOR_ADD_ERROR(record, 287);
 				}
@@ -469,7 +469,7 @@ namespace de.ralvavik.svcheck
 			}
 			// An expectedCount of 0 turns off the count comparison. A non-numeric count gives 289
 			// instead.
-			int count = Misc.evlatra_svchk_get_int(data, pos, 8);
+			int count = Misc.pfd_svchk_get_int(data, pos, 8);
 			if (count == -1)
 			{
 				SELRETOR_ADD_ERROR(record, 289);
@@ -485,7 +485,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 290);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 13))
+			if (!Misc.pfd_svchk_is_num(data, pos, 13))
 			{
 				SELRETOR_ADD_ERROR(record, 293);
 			}
@@ -499,21 +499,21 @@ namespace de.ralvavik.svcheck
 				{
 					expectedSum *= -1.0;
 				}
-				expectedSum = (double)Misc.evlatra_svchk_rnd254(expectedSum);
-				// Both values pass through evlatra_svchk_rnd254 before the exact comparison. The
+				expectedSum = (double)Misc.pfd_svchk_rnd254(expectedSum);
+				// Both values pass through pfd_svchk_rnd254 before the exact comparison. The
 				// field is read with 2 decimals, so "0000000001234" means 12.34.
-				if (expectedSum < 0.0 || (double)Misc.evlatra_svchk_rnd254(Misc.evlatra_svchk_get_double(data, pos, 13, 2)) != expectedSum)
+				if (expectedSum < 0.0 || (double)Misc.pfd_svchk_rnd254(Misc.pfd_svchk_get_double(data, pos, 13, 2)) != expectedSum)
 				{
 					SELRETOR_ADD_ERROR(record, 296);
 				}
 			}
 			pos += 13;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 472))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 472))
 			{
 				SELRETOR_ADD_ERROR(record, 297);
 			}
 			pos += 472;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+			if (!Misc.pfd_svchk_is_num(data, pos, 2))
 			{
 				SELRETOR_ADD_ERROR(record, 300);
 			}
@@ -547,7 +547,7 @@ namespace de.ralvavik.svcheck
 					{
 						if (data[pos] != 32)
 						{
-							return Misc.evlatra_svchk_add_error(record, 302);
+							return Misc.pfd_svchk_add_error(record, 302);
 						}
 						length--;
 						pos++;
@@ -558,9 +558,9 @@ namespace de.ralvavik.svcheck
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int selretor_ncsz_v6(Misc.ErrorRecord record, Misc.Return_evlatra_svchk_ds_ncsz result, byte[] data, byte[] header, int expectedCount, string processingDate)
+		internal static int selretor_ncsz_v6(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, byte[] header, int expectedCount, string processingDate)
 		{
-			Misc.Return_evlatra_svchk_get_verarbdate processing = Misc.evlatra_svchk_get_verarbdate(processingDate);
+			Misc.Return_pfd_svchk_get_verarbdate processing = Misc.pfd_svchk_get_verarbdate(processingDate);
 			int pos = 0;
 			int length = data.Length;
 			if (length != SELRETOR_NCSZ_V6_LENGTH)
@@ -570,7 +570,7 @@ namespace de.ralvavik.svcheck
 				// flag bit 2.
 				if (length < SELRETOR_NCSZ_V6_LENGTH || (record.m_iFlags & 2) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(record, 302);
+					return Misc.pfd_svchk_add_error(record, 302);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.jq, 0, 4) != 0)
@@ -595,7 +595,7 @@ namespace de.ralvavik.svcheck
 					SELRETOR_ADD_ERROR(record, 283);
 				}
 				pos += 15;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+				if (!Misc.pfd_svchk_is_num(data, pos, 8))
 				{
 					SELRETOR_ADD_ERROR(record, 285);
 				}
@@ -604,7 +604,7 @@ namespace de.ralvavik.svcheck
 					SELRETOR_ADD_ERROR(record, 284);
 				}
 				pos += 8;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 6))
+				if (!Misc.pfd_svchk_is_num(data, pos, 6))
 				{
 					SELRETOR_ADD_ERROR(record, 287);
 				}
@@ -619,18 +619,18 @@ namespace de.ralvavik.svcheck
 				pos += 5;
 				pos += 15;
 				pos += 15;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+				if (!Misc.pfd_svchk_is_num(data, pos, 8))
 				{
 					SELRETOR_ADD_ERROR(record, 285);
 				}
 				pos += 8;
-				if (!Misc.evlatra_svchk_is_num(data, pos, 6))
+				if (!Misc.pfd_svchk_is_num(data, pos, 6))
 				{
 					SELRETOR_ADD_ERROR(record, 287);
 				}
 				pos += 6;
 			}
-			int count = Misc.evlatra_svchk_get_int(data, pos, 8);
+			int count = Misc.pfd_svchk_get_int(data, pos, 8);
 			if (count == -1)
 			{
 				SELRETOR_ADD_ERROR(record, 289);
@@ -642,13 +642,13 @@ namespace de.ralvavik.svcheck
 			pos += 8;
 			// The v6 trailer ends with the count and a 2-digit version at offset 57, making 4 + 49
 			// + 8 + 2 = 63 bytes. It has no amount field.
-			if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+			if (!Misc.pfd_svchk_is_num(data, pos, 2))
 			{
 				SELRETOR_ADD_ERROR(record, 295);
 			}
 			else
 			{
-				int version = Misc.evlatra_svchk_get_int(data, pos, 2);
+				int version = Misc.pfd_svchk_get_int(data, pos, 2);
 				// These are the same version rules as selretor_vosz_v6. Here they only add error 292
 				// instead of returning early.
 				if (version == 1)
@@ -678,7 +678,7 @@ namespace de.ralvavik.svcheck
 				{
 					if (data[pos] != 32)
 					{
-						return Misc.evlatra_svchk_add_error(record, 302);
+						return Misc.pfd_svchk_add_error(record, 302);
 					}
 					length--;
 					pos++;
@@ -688,9 +688,9 @@ namespace de.ralvavik.svcheck
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int selretor_dsko(Misc.ErrorRecord record, Misc.Return_evlatra_svchk_ds_ncsz result, byte[] data, int procedure, byte[] header, string processingDate)
+		internal static int selretor_dsko(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, int procedure, byte[] header, string processingDate)
 		{
-			Misc.Return_evlatra_svchk_get_verarbdate processing = Misc.evlatra_svchk_get_verarbdate(processingDate);
+			Misc.Return_pfd_svchk_get_verarbdate processing = Misc.pfd_svchk_get_verarbdate(processingDate);
 			int recordVersion = 0;
 			int remaining = data.Length;
 			int tailLength = data.Length;
@@ -704,12 +704,12 @@ namespace de.ralvavik.svcheck
 				{
 					if ((record.m_iFlags & 1) == 0 || remaining < SELRETOR_DSKO_MIN_LENGTH_V2)
 					{
-						return Misc.evlatra_svchk_add_error(record, 38);
+						return Misc.pfd_svchk_add_error(record, 38);
 					}
 				}
 				else if ((record.m_iFlags & 2) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(record, 38);
+					return Misc.pfd_svchk_add_error(record, 38);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.hu, 0, 4) != 0)
@@ -742,7 +742,7 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				betrNr = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+				betrNr = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 				if (betrNr == -1)
 				{
 					SELRETOR_ADD_ERROR(record, 42);
@@ -751,12 +751,12 @@ namespace de.ralvavik.svcheck
 				{
 					if (processing.m_iVerarbDate >= 20180101 && data[pos] == 65)
 					{
-						if (Misc.evlatra_svchk_special_betrnr(betrNr, 0) != 0)
+						if (Misc.pfd_svchk_special_betrnr(betrNr, 0) != 0)
 						{
 							SELRETOR_ADD_ERROR(record, 42);
 						}
 					}
-					else if (Misc.evlatra_svchk_betrnr(betrNr, 1L, 0) != 0)
+					else if (Misc.pfd_svchk_betrnr(betrNr, 1L, 0) != 0)
 					{
 						SELRETOR_ADD_ERROR(record, 42);
 					}
@@ -764,7 +764,7 @@ namespace de.ralvavik.svcheck
 					{
 						if (procedure == 48)
 						{
-							if (!Misc.evlatra_svchk_is_evpt_bbnr(betrNr))
+							if (!Misc.pfd_svchk_is_evpt_bbnr(betrNr))
 							{
 								SELRETOR_ADD_ERROR(record, 42);
 							}
@@ -776,13 +776,13 @@ namespace de.ralvavik.svcheck
 					}
 				}
 				pos += 8;
-				if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+				if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 				{
 					SELRETOR_ADD_ERROR(record, 42);
 				}
 				pos += 7;
 			}
-			betrNr = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			betrNr = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (betrNr == -1)
 			{
 				SELRETOR_ADD_ERROR(record, 43);
@@ -791,12 +791,12 @@ namespace de.ralvavik.svcheck
 			{
 				if (processing.m_iVerarbDate >= 20180101 && data[pos] == 65)
 				{
-					if (Misc.evlatra_svchk_special_betrnr(betrNr, 0) != 0)
+					if (Misc.pfd_svchk_special_betrnr(betrNr, 0) != 0)
 					{
 						SELRETOR_ADD_ERROR(record, 43);
 					}
 				}
-				else if (Misc.evlatra_svchk_betrnr(betrNr, 1L, 0) != 0)
+				else if (Misc.pfd_svchk_betrnr(betrNr, 1L, 0) != 0)
 				{
 					SELRETOR_ADD_ERROR(record, 43);
 				}
@@ -811,19 +811,19 @@ namespace de.ralvavik.svcheck
 							SELRETOR_ADD_ERROR(record, 42);
 						}
 					}
-					else if (procedure == 59 && !Misc.evlatra_svchk_is_evpt_bbnr(betrNr))
+					else if (procedure == 59 && !Misc.pfd_svchk_is_evpt_bbnr(betrNr))
 					{
 						SELRETOR_ADD_ERROR(record, 42);
 					}
 				}
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				SELRETOR_ADD_ERROR(record, 43);
 			}
 			pos += 7;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+			if (!Misc.pfd_svchk_is_num(data, pos, 2))
 			{
 				SELRETOR_ADD_ERROR(record, 15);
 			}
@@ -831,7 +831,7 @@ namespace de.ralvavik.svcheck
 			{
 				// Version 4 is valid from one cutoff onward, and version 2 only up to another.
 				// Other values are rejected.
-				recordVersion = Misc.evlatra_svchk_get_int(data, pos, 2);
+				recordVersion = Misc.pfd_svchk_get_int(data, pos, 2);
 				if (recordVersion == 4)
 				{
 					if (processing.m_iVerarbDate < 20160101)
@@ -856,18 +856,18 @@ namespace de.ralvavik.svcheck
 			// for them only the final 3 reserved bytes may be missing.
 			if (recordVersion < 4 && remaining < SELRETOR_DSKO_MIN_LENGTH)
 			{
-				return Misc.evlatra_svchk_add_error(record, 38);
+				return Misc.pfd_svchk_add_error(record, 38);
 			}
 			// The 20 bytes hold date (8), time (6) and 6 further digits. When any of them is
 			// non-numeric, all 20 are skipped at once.
-			if (!Misc.evlatra_svchk_is_num(data, pos, 20))
+			if (!Misc.pfd_svchk_is_num(data, pos, 20))
 			{
 				SELRETOR_ADD_ERROR(record, 17);
 				pos += 20;
 			}
 			else
 			{
-				int creationDate = Misc.evlatra_svchk_get_date(data, pos, 1);
+				int creationDate = Misc.pfd_svchk_get_date(data, pos, 1);
 				if (creationDate == -1)
 				{
 					SELRETOR_ADD_ERROR(record, 18);
@@ -877,7 +877,7 @@ namespace de.ralvavik.svcheck
 					SELRETOR_ADD_ERROR(record, 19);
 				}
 				pos += 8;
-				int creationTime = Misc.evlatra_svchk_get_time(data, pos);
+				int creationTime = Misc.pfd_svchk_get_time(data, pos);
 				if (creationTime == -1)
 				{
 					SELRETOR_ADD_ERROR(record, 20);
@@ -890,7 +890,7 @@ namespace de.ralvavik.svcheck
 				pos += 6;
 			}
 			int dbfeFlag;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 1))
+			if (!Misc.pfd_svchk_is_num(data, pos, 1))
 			{
 				dbfeFlag = 0;
 				SELRETOR_ADD_ERROR(record, 21);
@@ -916,7 +916,7 @@ namespace de.ralvavik.svcheck
 			}
 			pos++;
 			int dbfeCount;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 1))
+			if (!Misc.pfd_svchk_is_num(data, pos, 1))
 			{
 				dbfeCount = 0;
 				SELRETOR_ADD_ERROR(record, 23);
@@ -939,24 +939,24 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			pos++;
-			betrNr = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			betrNr = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (betrNr == -1)
 			{
 				SELRETOR_ADD_ERROR(record, 46);
 			}
 			else if (processing.m_iVerarbDate >= 20180101 && data[pos] == 65)
 			{
-				if (Misc.evlatra_svchk_special_betrnr(betrNr, 0) != 0)
+				if (Misc.pfd_svchk_special_betrnr(betrNr, 0) != 0)
 				{
 					SELRETOR_ADD_ERROR(record, 46);
 				}
 			}
-			else if (Misc.evlatra_svchk_betrnr(betrNr, 1L, 0) != 0)
+			else if (Misc.pfd_svchk_betrnr(betrNr, 1L, 0) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 46);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				SELRETOR_ADD_ERROR(record, 46);
 			}
@@ -964,19 +964,19 @@ namespace de.ralvavik.svcheck
 			// A 7-byte field and an 8-byte field are skipped unchecked.
 			pos += 7;
 			pos += 8;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+			if (Misc.pfd_svchk_is_empty(data, pos, 30))
 			{
 				SELRETOR_ADD_ERROR(record, 25);
 			}
 			pos += 30;
 			pos += 30;
 			pos += 30;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 10))
+			if (Misc.pfd_svchk_is_empty(data, pos, 10))
 			{
 				SELRETOR_ADD_ERROR(record, 26);
 			}
 			pos += 10;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 34))
+			if (Misc.pfd_svchk_is_empty(data, pos, 34))
 			{
 				SELRETOR_ADD_ERROR(record, 27);
 			}
@@ -989,12 +989,12 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 28);
 			}
 			pos++;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+			if (Misc.pfd_svchk_is_empty(data, pos, 30))
 			{
 				SELRETOR_ADD_ERROR(record, 29);
 			}
 			pos += 30;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 20))
+			if (Misc.pfd_svchk_is_empty(data, pos, 20))
 			{
 				SELRETOR_ADD_ERROR(record, 30);
 			}
@@ -1018,7 +1018,7 @@ namespace de.ralvavik.svcheck
 			}
 			// -1, -2 and -3 from the e-mail check each map to their own error. Any other value
 			// passes.
-			switch (Misc.evlatra_svchk_email(padded ?? data, (padded != null) ? 0 : pos, 70, record.m_iCharset))
+			switch (Misc.pfd_svchk_email(padded ?? data, (padded != null) ? 0 : pos, 70, record.m_iCharset))
 			{
 			case -1:
 				SELRETOR_ADD_ERROR(record, 31);
@@ -1091,7 +1091,7 @@ namespace de.ralvavik.svcheck
 				{
 					padded = null;
 				}
-				if (!Misc.evlatra_svchk_is_empty(padded ?? data, (padded != null) ? 0 : pos, 2))
+				if (!Misc.pfd_svchk_is_empty(padded ?? data, (padded != null) ? 0 : pos, 2))
 				{
 					SELRETOR_ADD_ERROR(record, 37);
 				}
@@ -1107,7 +1107,7 @@ namespace de.ralvavik.svcheck
 			{
 				padded = null;
 			}
-			if (!Misc.evlatra_svchk_is_empty(padded ?? data, (padded != null) ? 0 : pos, 3))
+			if (!Misc.pfd_svchk_is_empty(padded ?? data, (padded != null) ? 0 : pos, 3))
 			{
 				SELRETOR_ADD_ERROR(record, 37);
 			}
@@ -1124,9 +1124,9 @@ namespace de.ralvavik.svcheck
 					// consumed length. Example: a count of 2 turns 415 into 567.
 					while (dbfeCount > 0)
 					{
-						if (Misc.evlatra_svchk_isdb(Misc.eq, 0, data, pos, remaining) == 0)
+						if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) == 0)
 						{
-							return Misc.evlatra_svchk_add_error(record, 38);
+							return Misc.pfd_svchk_add_error(record, 38);
 						}
 						// selretor_dbfe returns 9 once the maximum error count is reached, and that
 						// value is passed straight up.
@@ -1134,29 +1134,29 @@ namespace de.ralvavik.svcheck
 						{
 							return 9;
 						}
-						pos += EVLATRA_SVCHK_SELRETOR_DBFE_LENGTH;
-						remaining -= EVLATRA_SVCHK_SELRETOR_DBFE_LENGTH;
-						result.m_iDataLength += EVLATRA_SVCHK_SELRETOR_DBFE_LENGTH;
+						pos += PFD_SVCHK_SELRETOR_DBFE_LENGTH;
+						remaining -= PFD_SVCHK_SELRETOR_DBFE_LENGTH;
+						result.m_iDataLength += PFD_SVCHK_SELRETOR_DBFE_LENGTH;
 						dbfeCount--;
 					}
 				}
 			}
 			else if (dbfeFlag > 0)
 			{
-				return Misc.evlatra_svchk_add_error(record, 38);
+				return Misc.pfd_svchk_add_error(record, 38);
 			}
 			// Anything left after the sub-records needs flag bit 2 and must be entirely blank.
 			if (remaining > 0)
 			{
 				if ((record.m_iFlags & 2) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(record, 38);
+					return Misc.pfd_svchk_add_error(record, 38);
 				}
 				while (remaining > 0)
 				{
 					if (data[pos] != 32)
 					{
-						return Misc.evlatra_svchk_add_error(record, 38);
+						return Misc.pfd_svchk_add_error(record, 38);
 					}
 					remaining--;
 					pos++;
@@ -1170,23 +1170,23 @@ namespace de.ralvavik.svcheck
 		{
 			// A short sub-record is accepted only under flag bit 1 and only if it still has at
 			// least 11 bytes. remaining can be smaller than 76 for the last sub-record.
-			if (length < EVLATRA_SVCHK_SELRETOR_DBFE_LENGTH)
+			if (length < PFD_SVCHK_SELRETOR_DBFE_LENGTH)
 			{
 				if ((record.m_iFlags & 1) != 0)
 				{
 					if (length < SELRETOR_DBFE_MIN_LENGTH)
 					{
-						return Misc.evlatra_svchk_add_error(record, 278);
+						return Misc.pfd_svchk_add_error(record, 278);
 					}
 				}
 				else
 				{
-					return Misc.evlatra_svchk_add_error(record, 278);
+					return Misc.pfd_svchk_add_error(record, 278);
 				}
 			}
 			// add_error returns 9 when the maximum error count is reached. Only then does this
 			// method return 9 instead of the current count.
-			if (Misc.CompareBytes(data, pos, Misc.eq, 0, 4) != 0 && Misc.evlatra_svchk_add_error(record, 279) == 9)
+			if (Misc.CompareBytes(data, pos, Misc.eq, 0, 4) != 0 && Misc.pfd_svchk_add_error(record, 279) == 9)
 			{
 				return 9;
 			}
@@ -1194,9 +1194,9 @@ namespace de.ralvavik.svcheck
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int selretor_bw02(Misc.ErrorRecord record, Misc.Return_evlatra_svchk_bnw result, byte[] data, int procedure, byte[] header, string processingDate)
+		internal static int selretor_bw02(Misc.ErrorRecord record, Misc.Return_pfd_svchk_bnw result, byte[] data, int procedure, byte[] header, string processingDate)
 		{
-			Misc.Return_evlatra_svchk_get_verarbdate processing = Misc.evlatra_svchk_get_verarbdate(processingDate);
+			Misc.Return_pfd_svchk_get_verarbdate processing = Misc.pfd_svchk_get_verarbdate(processingDate);
 			// After the cutoff, every statement goes to the v9 layout whatever its length. The v8
 			// path below handles only earlier processing dates.
 			if (processing.m_iVerarbDate >= 20120101)
@@ -1213,12 +1213,12 @@ namespace de.ralvavik.svcheck
 				{
 					if ((record.m_iFlags & 1) == 0 || length < SELRETOR_BW02_V8_MIN_LENGTH)
 					{
-						return Misc.evlatra_svchk_add_error(record, 50);
+						return Misc.pfd_svchk_add_error(record, 50);
 					}
 				}
 				else if ((record.m_iFlags & 2) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(record, 50);
+					return Misc.pfd_svchk_add_error(record, 50);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.df, 0, 4) != 0)
@@ -1231,24 +1231,24 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 52);
 			}
 			pos += 5;
-			int betrNr = Misc.evlatra_svchk_get_int(data, pos, 8);
-			if (betrNr == -1 || Misc.evlatra_svchk_betrnr(betrNr, 1L, 0) != 0)
+			int betrNr = Misc.pfd_svchk_get_int(data, pos, 8);
+			if (betrNr == -1 || Misc.pfd_svchk_betrnr(betrNr, 1L, 0) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 53);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				SELRETOR_ADD_ERROR(record, 53);
 			}
 			pos += 7;
-			betrNr = Misc.evlatra_svchk_get_int(data, pos, 8);
-			if (betrNr == -1 || Misc.evlatra_svchk_betrnr(betrNr, 1L, 0) != 0)
+			betrNr = Misc.pfd_svchk_get_int(data, pos, 8);
+			if (betrNr == -1 || Misc.pfd_svchk_betrnr(betrNr, 1L, 0) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 56);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				SELRETOR_ADD_ERROR(record, 56);
 			}
@@ -1276,28 +1276,28 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 69);
 			}
 			pos++;
-			betrNr = Misc.evlatra_svchk_get_int(data, pos, 8);
-			if (betrNr == -1 || Misc.evlatra_svchk_betrnr(betrNr, 1L, 0) != 0)
+			betrNr = Misc.pfd_svchk_get_int(data, pos, 8);
+			if (betrNr == -1 || Misc.pfd_svchk_betrnr(betrNr, 1L, 0) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 73);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				SELRETOR_ADD_ERROR(record, 73);
 			}
 			pos += 7;
 			int startDate;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+			if (!Misc.pfd_svchk_is_num(data, pos, 8))
 			{
 				SELRETOR_ADD_ERROR(record, 78);
 				startDate = -1;
 			}
 			else
 			{
-				// evlatra_svchk_get_gebdat returns YYYYMMDD as an int, and month and day may be
+				// pfd_svchk_get_gebdat returns YYYYMMDD as an int, and month and day may be
 				// zero. startDate % 10000 == 0 means only the year is given, for example 20080000.
-				startDate = Misc.evlatra_svchk_get_gebdat(data, pos, 2);
+				startDate = Misc.pfd_svchk_get_gebdat(data, pos, 2);
 				if (startDate == -1)
 				{
 					SELRETOR_ADD_ERROR(record, 80);
@@ -1316,13 +1316,13 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+			if (!Misc.pfd_svchk_is_num(data, pos, 8))
 			{
 				SELRETOR_ADD_ERROR(record, 83);
 			}
 			else
 			{
-				int endDate = Misc.evlatra_svchk_get_gebdat(data, pos, 2);
+				int endDate = Misc.pfd_svchk_get_gebdat(data, pos, 2);
 				if (endDate == -1)
 				{
 					SELRETOR_ADD_ERROR(record, 87);
@@ -1369,7 +1369,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 91);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 93);
 			}
@@ -1379,13 +1379,13 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 96);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 102);
 			}
 			else
 			{
-				long amount = Misc.evlatra_svchk_get_long(data, pos, 11);
+				long amount = Misc.pfd_svchk_get_long(data, pos, 11);
 				// Once the start lies after the end of 2008, this amount must not be positive. Its
 				// sign byte is not taken into account.
 				if (startDate != -1 && startDate > 20081231 && amount > 0L)
@@ -1399,7 +1399,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 114);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 116);
 			}
@@ -1409,7 +1409,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 118);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 120);
 			}
@@ -1419,7 +1419,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 123);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 125);
 			}
@@ -1441,7 +1441,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 131);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 133);
 			}
@@ -1451,7 +1451,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 135);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 137);
 			}
@@ -1461,7 +1461,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 142);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 143);
 			}
@@ -1471,7 +1471,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 145);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 147);
 			}
@@ -1481,7 +1481,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 149);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 151);
 			}
@@ -1491,7 +1491,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 153);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 155);
 			}
@@ -1501,7 +1501,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 157);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 159);
 			}
@@ -1511,7 +1511,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 161);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 163);
 			}
@@ -1531,7 +1531,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 171);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 173);
 			}
@@ -1541,7 +1541,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 177);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 179);
 			}
@@ -1551,7 +1551,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 181);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 183);
 			}
@@ -1561,7 +1561,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 185);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 187);
 			}
@@ -1581,7 +1581,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 193);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 195);
 			}
@@ -1591,7 +1591,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 197);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 199);
 			}
@@ -1601,7 +1601,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 203);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 205);
 			}
@@ -1609,14 +1609,14 @@ namespace de.ralvavik.svcheck
 			{
 				// Only this last amount is kept, signed and read with 2 decimals, and it is
 				// returned in m_dSum. The value stays 0.0 if the field is non-numeric.
-				sum = Misc.evlatra_svchk_get_double(data, pos, 11, 2) * -1.0;
+				sum = Misc.pfd_svchk_get_double(data, pos, 11, 2) * -1.0;
 			}
 			else
 			{
-				sum = Misc.evlatra_svchk_get_double(data, pos, 11, 2);
+				sum = Misc.pfd_svchk_get_double(data, pos, 11, 2);
 			}
 			pos += 11;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+			if (Misc.pfd_svchk_is_empty(data, pos, 30))
 			{
 				SELRETOR_ADD_ERROR(record, 207);
 			}
@@ -1625,12 +1625,12 @@ namespace de.ralvavik.svcheck
 			pos += 30;
 			pos += 3;
 			// A 5-digit field must parse to a positive number. Both -1 (not numeric) and 0 fail.
-			if (Misc.evlatra_svchk_get_int(data, pos, 5) <= 0)
+			if (Misc.pfd_svchk_get_int(data, pos, 5) <= 0)
 			{
 				SELRETOR_ADD_ERROR(record, 209);
 			}
 			pos += 5;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 25))
+			if (Misc.pfd_svchk_is_empty(data, pos, 25))
 			{
 				SELRETOR_ADD_ERROR(record, 211);
 			}
@@ -1644,21 +1644,21 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 213);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 4))
+			if (!Misc.pfd_svchk_is_num(data, pos, 4))
 			{
 				SELRETOR_ADD_ERROR(record, 216);
 			}
 			pos += 4;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 4))
+			if (!Misc.pfd_svchk_is_num(data, pos, 4))
 			{
 				SELRETOR_ADD_ERROR(record, 219);
 			}
-			else if (startDate != -1 && startDate > 20081231 && Misc.evlatra_svchk_get_int(data, pos, 4) != 0)
+			else if (startDate != -1 && startDate > 20081231 && Misc.pfd_svchk_get_int(data, pos, 4) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 225);
 			}
 			pos += 4;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 4))
+			if (!Misc.pfd_svchk_is_num(data, pos, 4))
 			{
 				SELRETOR_ADD_ERROR(record, 226);
 			}
@@ -1673,13 +1673,13 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 234);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+			if (!Misc.pfd_svchk_is_num(data, pos, 8))
 			{
 				SELRETOR_ADD_ERROR(record, 236);
 			}
 			else
 			{
-				int creationDate = Misc.evlatra_svchk_get_date(data, pos, 2);
+				int creationDate = Misc.pfd_svchk_get_date(data, pos, 2);
 				if (creationDate == -1)
 				{
 					SELRETOR_ADD_ERROR(record, 242);
@@ -1688,7 +1688,7 @@ namespace de.ralvavik.svcheck
 				{
 					// The start month may be at most one month after the creation month. Example:
 					// a creation date of 20081215 allows start months up to 200901.
-					int nextMonth = Misc.evlatra_svchk_add_1month(creationDate) / 100;
+					int nextMonth = Misc.pfd_svchk_add_1month(creationDate) / 100;
 					if (startDate != -1 && startDate / 100 > nextMonth)
 					{
 						SELRETOR_ADD_ERROR(record, 81);
@@ -1696,12 +1696,12 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 1))
+			if (!Misc.pfd_svchk_is_num(data, pos, 1))
 			{
 				SELRETOR_ADD_ERROR(record, 243);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+			if (!Misc.pfd_svchk_is_num(data, pos, 2))
 			{
 				SELRETOR_ADD_ERROR(record, 245);
 			}
@@ -1720,7 +1720,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 253);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 255);
 			}
@@ -1742,7 +1742,7 @@ namespace de.ralvavik.svcheck
 					{
 						if (data[pos] != 32)
 						{
-							return Misc.evlatra_svchk_add_error(record, 50);
+							return Misc.pfd_svchk_add_error(record, 50);
 						}
 						length--;
 						pos++;
@@ -1754,9 +1754,9 @@ namespace de.ralvavik.svcheck
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int selretor_bw02_v9(Misc.ErrorRecord record, Misc.Return_evlatra_svchk_bnw result, byte[] data, int procedure, byte[] header, string processingDate)
+		internal static int selretor_bw02_v9(Misc.ErrorRecord record, Misc.Return_pfd_svchk_bnw result, byte[] data, int procedure, byte[] header, string processingDate)
 		{
-			Misc.Return_evlatra_svchk_get_verarbdate processing = Misc.evlatra_svchk_get_verarbdate(processingDate);
+			Misc.Return_pfd_svchk_get_verarbdate processing = Misc.pfd_svchk_get_verarbdate(processingDate);
 			long sum = 0L;
 			long totalField = 0L;
 			long secondSum = 0L;
@@ -1770,12 +1770,12 @@ namespace de.ralvavik.svcheck
 				{
 					if ((record.m_iFlags & 1) == 0 || length < SELRETOR_BW02_V9_MIN_LENGTH)
 					{
-						return Misc.evlatra_svchk_add_error(record, 50);
+						return Misc.pfd_svchk_add_error(record, 50);
 					}
 				}
 				else if ((record.m_iFlags & 2) == 0)
 				{
-					return Misc.evlatra_svchk_add_error(record, 50);
+					return Misc.pfd_svchk_add_error(record, 50);
 				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.df, 0, 4) != 0)
@@ -1788,14 +1788,14 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 273);
 			}
 			pos += 5;
-			int senderNumber = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int senderNumber = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (senderNumber == -1)
 			{
 				SELRETOR_ADD_ERROR(record, 54);
 			}
 			else if (processing.m_iVerarbDate >= 20180101 && data[pos] == 65)
 			{
-				if (Misc.evlatra_svchk_special_betrnr(senderNumber, 0) != 0)
+				if (Misc.pfd_svchk_special_betrnr(senderNumber, 0) != 0)
 				{
 					SELRETOR_ADD_ERROR(record, 54);
 				}
@@ -1804,7 +1804,7 @@ namespace de.ralvavik.svcheck
 					SELRETOR_ADD_ERROR(record, 55);
 				}
 			}
-			else if (Misc.evlatra_svchk_betrnr(senderNumber, 1L, 0) != 0)
+			else if (Misc.pfd_svchk_betrnr(senderNumber, 1L, 0) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 54);
 			}
@@ -1813,72 +1813,72 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 55);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				SELRETOR_ADD_ERROR(record, 274);
 			}
 			pos += 7;
-			int receiverNumber = Misc.evlatra_svchk_get_bbnr(data, pos, 8);
+			int receiverNumber = Misc.pfd_svchk_get_bbnr(data, pos, 8);
 			if (receiverNumber == -1)
 			{
 				SELRETOR_ADD_ERROR(record, 56);
 			}
 			else if (processing.m_iVerarbDate >= 20180101 && data[pos] == 65)
 			{
-				if (Misc.evlatra_svchk_special_betrnr(receiverNumber, 0) != 0)
+				if (Misc.pfd_svchk_special_betrnr(receiverNumber, 0) != 0)
 				{
 					SELRETOR_ADD_ERROR(record, 56);
 				}
 			}
-			else if (Misc.evlatra_svchk_betrnr(receiverNumber, 1L, 0) != 0)
+			else if (Misc.pfd_svchk_betrnr(receiverNumber, 1L, 0) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 56);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				SELRETOR_ADD_ERROR(record, 56);
 			}
 			pos += 7;
 			// A non-numeric version and every out-of-window version end validation at once. The
 			// error code tells which version window the processing date falls in.
-			if (!Misc.evlatra_svchk_is_num(data, pos, 2))
+			if (!Misc.pfd_svchk_is_num(data, pos, 2))
 			{
-				return Misc.evlatra_svchk_add_error(record, 58);
+				return Misc.pfd_svchk_add_error(record, 58);
 			}
-			int recordVersion = Misc.evlatra_svchk_get_int(data, pos, 2);
+			int recordVersion = Misc.pfd_svchk_get_int(data, pos, 2);
 			switch (recordVersion)
 			{
 			case 9:
 				if (processing.m_iVerarbDate >= 20140301)
 				{
-					return Misc.evlatra_svchk_add_error(record, 60);
+					return Misc.pfd_svchk_add_error(record, 60);
 				}
 				break;
 			case 10:
 				if (processing.m_iVerarbDate < 20131201)
 				{
-					return Misc.evlatra_svchk_add_error(record, 59);
+					return Misc.pfd_svchk_add_error(record, 59);
 				}
 				if (processing.m_iVerarbDate > 20150228)
 				{
-					return Misc.evlatra_svchk_add_error(record, 61);
+					return Misc.pfd_svchk_add_error(record, 61);
 				}
 				break;
 			case 11:
 				if (processing.m_iVerarbDate < 20141201)
 				{
-					return Misc.evlatra_svchk_add_error(record, 61);
+					return Misc.pfd_svchk_add_error(record, 61);
 				}
 				if (processing.m_iVerarbDate > 20180331)
 				{
-					return Misc.evlatra_svchk_add_error(record, 62);
+					return Misc.pfd_svchk_add_error(record, 62);
 				}
 				break;
 			case 12:
 				if (processing.m_iVerarbDate < 20180101)
 				{
-					return Misc.evlatra_svchk_add_error(record, 62);
+					return Misc.pfd_svchk_add_error(record, 62);
 				}
 				break;
 			default:
@@ -1886,21 +1886,21 @@ namespace de.ralvavik.svcheck
 				// contains the processing date.
 				if (processing.m_iVerarbDate >= 20180101)
 				{
-					return Misc.evlatra_svchk_add_error(record, 62);
+					return Misc.pfd_svchk_add_error(record, 62);
 				}
 				if (processing.m_iVerarbDate >= 20150101)
 				{
-					return Misc.evlatra_svchk_add_error(record, 61);
+					return Misc.pfd_svchk_add_error(record, 61);
 				}
 				if (processing.m_iVerarbDate >= 20140101)
 				{
-					return Misc.evlatra_svchk_add_error(record, 60);
+					return Misc.pfd_svchk_add_error(record, 60);
 				}
-				return Misc.evlatra_svchk_add_error(record, 59);
+				return Misc.pfd_svchk_add_error(record, 59);
 			}
 			pos += 2;
 			int creationDate;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 20))
+			if (!Misc.pfd_svchk_is_num(data, pos, 20))
 			{
 				SELRETOR_ADD_ERROR(record, 64);
 				creationDate = -1;
@@ -1908,7 +1908,7 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				creationDate = Misc.evlatra_svchk_get_date(data, pos, 1);
+				creationDate = Misc.pfd_svchk_get_date(data, pos, 1);
 				if (creationDate == -1)
 				{
 					SELRETOR_ADD_ERROR(record, 65);
@@ -1918,7 +1918,7 @@ namespace de.ralvavik.svcheck
 					SELRETOR_ADD_ERROR(record, 66);
 				}
 				pos += 8;
-				int creationTime = Misc.evlatra_svchk_get_time(data, pos);
+				int creationTime = Misc.pfd_svchk_get_time(data, pos);
 				if (creationTime == -1)
 				{
 					SELRETOR_ADD_ERROR(record, 67);
@@ -1927,7 +1927,7 @@ namespace de.ralvavik.svcheck
 				pos += 6;
 			}
 			int correctionCode;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 1))
+			if (!Misc.pfd_svchk_is_num(data, pos, 1))
 			{
 				SELRETOR_ADD_ERROR(record, 70);
 				correctionCode = -1;
@@ -1946,7 +1946,7 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 1))
+			if (!Misc.pfd_svchk_is_num(data, pos, 1))
 			{
 				SELRETOR_ADD_ERROR(record, 74);
 			}
@@ -1967,7 +1967,7 @@ namespace de.ralvavik.svcheck
 			pos++;
 			// From version 12, this 20-byte field must be blank. The next 20 bytes are skipped
 			// unchecked.
-			if (recordVersion >= 12 && !Misc.evlatra_svchk_is_empty(data, pos, 20))
+			if (recordVersion >= 12 && !Misc.pfd_svchk_is_empty(data, pos, 20))
 			{
 				SELRETOR_ADD_ERROR(record, 77);
 			}
@@ -2005,10 +2005,10 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 92);
 			}
 			pos++;
-			int companyNumber = Misc.evlatra_svchk_get_int(data, pos, 8);
+			int companyNumber = Misc.pfd_svchk_get_int(data, pos, 8);
 			// The company number must also not begin with any of the three 3-byte prefixes in
 			// Misc.ba, Misc.bb and Misc.bc.
-			if (companyNumber == -1 || Misc.evlatra_svchk_betrnr(companyNumber, 1L, 0) != 0)
+			if (companyNumber == -1 || Misc.pfd_svchk_betrnr(companyNumber, 1L, 0) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 94);
 			}
@@ -2017,13 +2017,13 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 94);
 			}
 			pos += 8;
-			if (!Misc.evlatra_svchk_is_empty(data, pos, 7))
+			if (!Misc.pfd_svchk_is_empty(data, pos, 7))
 			{
 				SELRETOR_ADD_ERROR(record, 94);
 			}
 			pos += 7;
 			int periodStart;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+			if (!Misc.pfd_svchk_is_num(data, pos, 8))
 			{
 				SELRETOR_ADD_ERROR(record, 97);
 				periodStart = -1;
@@ -2032,8 +2032,8 @@ namespace de.ralvavik.svcheck
 			{
 				// Before the cutoff, year-only start dates are allowed according to periodFlag.
 				// After it, the date is re-read as a full calendar date through
-				// evlatra_svchk_get_date.
-				periodStart = Misc.evlatra_svchk_get_gebdat(data, pos, 1);
+				// pfd_svchk_get_date.
+				periodStart = Misc.pfd_svchk_get_gebdat(data, pos, 1);
 				if (processing.m_iVerarbDate < 20140101)
 				{
 					if (periodStart == -1)
@@ -2053,7 +2053,7 @@ namespace de.ralvavik.svcheck
 						{
 							SELRETOR_ADD_ERROR(record, 99);
 						}
-						if (creationDate != -1 && periodStart / 100 > Misc.evlatra_svchk_add_1month(creationDate) / 100)
+						if (creationDate != -1 && periodStart / 100 > Misc.pfd_svchk_add_1month(creationDate) / 100)
 						{
 							// Resetting periodStart to -1 here turns off every later rule that
 							// depends on the start date.
@@ -2064,12 +2064,12 @@ namespace de.ralvavik.svcheck
 				}
 				else
 				{
-					periodStart = Misc.evlatra_svchk_get_date(data, pos, 1);
+					periodStart = Misc.pfd_svchk_get_date(data, pos, 1);
 					if (periodStart == -1)
 					{
 						SELRETOR_ADD_ERROR(record, 99);
 					}
-					else if (creationDate != -1 && periodStart / 100 > Misc.evlatra_svchk_add_1month(creationDate) / 100)
+					else if (creationDate != -1 && periodStart / 100 > Misc.pfd_svchk_add_1month(creationDate) / 100)
 					{
 						SELRETOR_ADD_ERROR(record, 101);
 					}
@@ -2081,14 +2081,14 @@ namespace de.ralvavik.svcheck
 			}
 			pos += 8;
 			int periodEnd;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 8))
+			if (!Misc.pfd_svchk_is_num(data, pos, 8))
 			{
 				periodEnd = -1;
 				SELRETOR_ADD_ERROR(record, 103);
 			}
 			else
 			{
-				periodEnd = Misc.evlatra_svchk_get_gebdat(data, pos, 1);
+				periodEnd = Misc.pfd_svchk_get_gebdat(data, pos, 1);
 				if (processing.m_iVerarbDate < 20130101)
 				{
 					if (periodEnd == -1)
@@ -2151,7 +2151,7 @@ namespace de.ralvavik.svcheck
 				{
 					// After the cutoff, the end date must be a full date. From version 11, start
 					// and end must fall in the same YYYYMM month.
-					periodEnd = Misc.evlatra_svchk_get_date(data, pos, 1);
+					periodEnd = Misc.pfd_svchk_get_date(data, pos, 1);
 					if (periodEnd == -1)
 					{
 						SELRETOR_ADD_ERROR(record, 112);
@@ -2175,7 +2175,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 115);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 117);
 			}
@@ -2200,13 +2200,13 @@ namespace de.ralvavik.svcheck
 			}
 			pos++;
 			long amount;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 121);
 			}
 			else
 			{
-				amount = Misc.evlatra_svchk_get_long(data, pos, 11);
+				amount = Misc.pfd_svchk_get_long(data, pos, 11);
 				if (negative)
 				{
 					amount *= -1L;
@@ -2223,7 +2223,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 124);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 126);
 			}
@@ -2234,7 +2234,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 128);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 130);
 			}
@@ -2245,7 +2245,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 132);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 134);
 			}
@@ -2273,7 +2273,7 @@ namespace de.ralvavik.svcheck
 					SELRETOR_ADD_ERROR(record, 140);
 				}
 			}
-			else if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			else if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 139);
 			}
@@ -2284,7 +2284,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 141);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 144);
 			}
@@ -2295,7 +2295,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 146);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 148);
 			}
@@ -2306,7 +2306,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 150);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 152);
 			}
@@ -2317,7 +2317,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 154);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 156);
 			}
@@ -2328,7 +2328,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 158);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 160);
 			}
@@ -2339,7 +2339,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 162);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 164);
 			}
@@ -2350,13 +2350,13 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 166);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 168);
 			}
 			else
 			{
-				amount = Misc.evlatra_svchk_get_long(data, pos, 11);
+				amount = Misc.pfd_svchk_get_long(data, pos, 11);
 				// A non-zero amount here is rejected unless the receiver is one of the exempt
 				// numbers. The last exempt number counts only under flag bit 4. The check applies
 				// when the period ends after the cutoff, or when the processing date is after the
@@ -2387,13 +2387,13 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 172);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 174);
 			}
 			else
 			{
-				amount = Misc.evlatra_svchk_get_long(data, pos, 11);
+				amount = Misc.pfd_svchk_get_long(data, pos, 11);
 				if ((periodEnd != -1 && periodEnd > 20030331) || processing.m_iVerarbDate >= 20140101)
 				{
 					if (amount != 0L)
@@ -2431,7 +2431,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 182);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 184);
 			}
@@ -2449,7 +2449,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 186);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 188);
 			}
@@ -2460,7 +2460,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 190);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 192);
 			}
@@ -2471,7 +2471,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 194);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 196);
 			}
@@ -2496,7 +2496,7 @@ namespace de.ralvavik.svcheck
 					SELRETOR_ADD_ERROR(record, 202);
 				}
 			}
-			else if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			else if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 201);
 			}
@@ -2507,7 +2507,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 204);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 206);
 			}
@@ -2518,7 +2518,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 208);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 210);
 			}
@@ -2529,7 +2529,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 212);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 214);
 			}
@@ -2563,7 +2563,7 @@ namespace de.ralvavik.svcheck
 				pos++;
 				if (recordVersion < 11)
 				{
-					if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+					if (!Misc.pfd_svchk_is_num(data, pos, 11))
 					{
 						SELRETOR_ADD_ERROR(record, 220);
 					}
@@ -2602,7 +2602,7 @@ namespace de.ralvavik.svcheck
 				pos++;
 				if (recordVersion < 11)
 				{
-					if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+					if (!Misc.pfd_svchk_is_num(data, pos, 11))
 					{
 						SELRETOR_ADD_ERROR(record, 229);
 					}
@@ -2634,7 +2634,7 @@ namespace de.ralvavik.svcheck
 				pos++;
 				if (recordVersion < 11)
 				{
-					if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+					if (!Misc.pfd_svchk_is_num(data, pos, 11))
 					{
 						SELRETOR_ADD_ERROR(record, 237);
 					}
@@ -2662,21 +2662,21 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				// The 32-byte field is checked by evlatra_svchk_azvu in the record's charset. The
+				// The 32-byte field is checked by pfd_svchk_azvu in the record's charset. The
 				// 4-digit field that follows must be zero, and any other value is reported as
 				// error 238.
-				if (Misc.evlatra_svchk_azvu(data, pos, 32, record.m_iCharset) != 0)
+				if (Misc.pfd_svchk_azvu(data, pos, 32, record.m_iCharset) != 0)
 				{
 					SELRETOR_ADD_ERROR(record, 218);
 				}
 				pos += 32;
-				if (Misc.evlatra_svchk_get_int(data, pos, 4) != 0)
+				if (Misc.pfd_svchk_get_int(data, pos, 4) != 0)
 				{
 					SELRETOR_ADD_ERROR(record, 238);
 				}
 				pos += 4;
 			}
-			if (Misc.evlatra_svchk_is_empty(data, pos, 30))
+			if (Misc.pfd_svchk_is_empty(data, pos, 30))
 			{
 				SELRETOR_ADD_ERROR(record, 244);
 			}
@@ -2688,7 +2688,7 @@ namespace de.ralvavik.svcheck
 			// LookupKennzeichen tells CheckPostalCode how much of that code to use for the 10-byte
 			// postal code.
 			byte[] country = Misc.CopySegment(data, pos, 3, 3);
-			Misc.Return_evlatra_svchk_ldkz countryResult = Misc.LookupKennzeichen(country, 0, countryLength, processing.m_iVerarbDate);
+			Misc.Return_pfd_svchk_ldkz countryResult = Misc.LookupKennzeichen(country, 0, countryLength, processing.m_iVerarbDate);
 			if (countryResult.m_iReturn == -2)
 			{
 				SELRETOR_ADD_ERROR(record, 246);
@@ -2710,7 +2710,7 @@ namespace de.ralvavik.svcheck
 				break;
 			}
 			pos += 10;
-			if (Misc.evlatra_svchk_is_empty(data, pos, 25))
+			if (Misc.pfd_svchk_is_empty(data, pos, 25))
 			{
 				SELRETOR_ADD_ERROR(record, 254);
 			}
@@ -2747,21 +2747,21 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 258);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 4))
+			if (!Misc.pfd_svchk_is_num(data, pos, 4))
 			{
 				SELRETOR_ADD_ERROR(record, 260);
 			}
 			pos += 4;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 4))
+			if (!Misc.pfd_svchk_is_num(data, pos, 4))
 			{
 				SELRETOR_ADD_ERROR(record, 261);
 			}
-			else if (periodStart != -1 && periodStart > 20081231 && Misc.evlatra_svchk_get_int(data, pos, 4) > 0)
+			else if (periodStart != -1 && periodStart > 20081231 && Misc.pfd_svchk_get_int(data, pos, 4) > 0)
 			{
 				SELRETOR_ADD_ERROR(record, 262);
 			}
 			pos += 4;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 4))
+			if (!Misc.pfd_svchk_is_num(data, pos, 4))
 			{
 				SELRETOR_ADD_ERROR(record, 263);
 			}
@@ -2776,7 +2776,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 265);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 3))
+			if (!Misc.pfd_svchk_is_num(data, pos, 3))
 			{
 				SELRETOR_ADD_ERROR(record, 266);
 			}
@@ -2791,7 +2791,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 268);
 			}
 			pos++;
-			if (!Misc.evlatra_svchk_is_num(data, pos, 11))
+			if (!Misc.pfd_svchk_is_num(data, pos, 11))
 			{
 				SELRETOR_ADD_ERROR(record, 269);
 			}
@@ -2820,7 +2820,7 @@ namespace de.ralvavik.svcheck
 				{
 					if (data[pos] != 32)
 					{
-						return Misc.evlatra_svchk_add_error(record, 51);
+						return Misc.pfd_svchk_add_error(record, 51);
 					}
 					length--;
 					pos++;
@@ -2836,20 +2836,20 @@ namespace de.ralvavik.svcheck
 			// Accumulating only while no error exists keeps non-numeric fields out of the totals.
 			if (record.m_iErrorCount == 0 && (record.m_iFlags & 64) != 0)
 			{
-				sum += Misc.evlatra_svchk_get_bnw_value(data, pos - 1, 12);
+				sum += Misc.pfd_svchk_get_bnw_value(data, pos - 1, 12);
 			}
 			return sum;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static Misc.Return_evlatra_svchk_vosz evlatra_svchk_selretor_vosz(int i1, int i2, byte[] barr, string str)
+		public static Misc.Return_pfd_svchk_vosz pfd_svchk_selretor_vosz(int i1, int i2, byte[] barr, string str)
 		{
-			Misc.Return_evlatra_svchk_vosz result = new Misc.Return_evlatra_svchk_vosz();
+			Misc.Return_pfd_svchk_vosz result = new Misc.Return_pfd_svchk_vosz();
 			Misc.ErrorRecord record = new Misc.ErrorRecord();
 			// The charset is validated before any record byte is read. A non-null result here is
 			// already the formatted error output, so the error count is forced to 1 and the record
 			// is never parsed.
-			result.m_strarrayDbfe = Misc.evlatra_svchk_charset(i1, Misc.VoszTable, EVLATRA_SVCHK_SELRETOR_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.VoszTable, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -2859,12 +2859,12 @@ namespace de.ralvavik.svcheck
 			record.m_iFlags = i2;
 			try
 			{
-				// Error collection can end early by throwing EvlatraMaxErrorException. The catch
+				// Error collection can end early by throwing PfdMaxErrorException. The catch
 				// below turns that into a count of 9, which is the same value the inner checks
 				// return when they stop.
 				result.m_iErrorCount = selretor_vosz(record, result, barr, str);
 			}
-			catch (Misc.EvlatraMaxErrorException)
+			catch (Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
@@ -2872,17 +2872,17 @@ namespace de.ralvavik.svcheck
 			{
 				// Error lines are formatted only when at least one error was recorded. A clean
 				// record keeps m_strarrayDbfe null.
-				result.m_strarrayDbfe = Misc.evlatra_svchk_write_error(record, SelretorError.ErrorMessages, EVLATRA_SVCHK_SELRETOR_DBFE_LENGTH);
+				result.m_strarrayDbfe = Misc.pfd_svchk_write_error(record, SelretorError.ErrorMessages, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
 			}
 			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static Misc.Return_evlatra_svchk_ds_ncsz evlatra_svchk_selretor_ncsz(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str, int i4, double d)
+		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_selretor_ncsz(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str, int i4, double d)
 		{
-			Misc.Return_evlatra_svchk_ds_ncsz result = new Misc.Return_evlatra_svchk_ds_ncsz();
+			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
 			Misc.ErrorRecord record = new Misc.ErrorRecord();
-			result.m_strarrayDbfe = Misc.evlatra_svchk_charset(i1, Misc.jq, EVLATRA_SVCHK_SELRETOR_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.jq, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -2896,23 +2896,23 @@ namespace de.ralvavik.svcheck
 				// to the trailer check. A null header skips every comparison against the header.
 				result.m_iErrorCount = selretor_ncsz(record, result, barr1, barr2, i4, d, str);
 			}
-			catch (Misc.EvlatraMaxErrorException)
+			catch (Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
 			if (result.m_iErrorCount != 0)
 			{
-				result.m_strarrayDbfe = Misc.evlatra_svchk_write_error(record, SelretorError.ErrorMessages, EVLATRA_SVCHK_SELRETOR_DBFE_LENGTH);
+				result.m_strarrayDbfe = Misc.pfd_svchk_write_error(record, SelretorError.ErrorMessages, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
 			}
 			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static Misc.Return_evlatra_svchk_ds_ncsz evlatra_svchk_selretor_dsko(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_selretor_dsko(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
 		{
 			Misc.ErrorRecord record = new Misc.ErrorRecord();
-			Misc.Return_evlatra_svchk_ds_ncsz result = new Misc.Return_evlatra_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.evlatra_svchk_charset(i1, Misc.hu, EVLATRA_SVCHK_SELRETOR_DBFE_LENGTH);
+			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.hu, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -2926,23 +2926,23 @@ namespace de.ralvavik.svcheck
 				// procedure check inside selretor_dsko.
 				result.m_iErrorCount = selretor_dsko(record, result, barr1, i3, barr2, str);
 			}
-			catch (Misc.EvlatraMaxErrorException)
+			catch (Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
 			if (result.m_iErrorCount != 0)
 			{
-				result.m_strarrayDbfe = Misc.evlatra_svchk_write_error(record, SelretorError.ErrorMessages, EVLATRA_SVCHK_SELRETOR_DBFE_LENGTH);
+				result.m_strarrayDbfe = Misc.pfd_svchk_write_error(record, SelretorError.ErrorMessages, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
 			}
 			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static Misc.Return_evlatra_svchk_bnw evlatra_svchk_selretor_bw02(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static Misc.Return_pfd_svchk_bnw pfd_svchk_selretor_bw02(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
 		{
 			Misc.ErrorRecord record = new Misc.ErrorRecord();
-			Misc.Return_evlatra_svchk_bnw result = new Misc.Return_evlatra_svchk_bnw();
-			result.m_strarrayDbfe = Misc.evlatra_svchk_charset(i1, Misc.df, EVLATRA_SVCHK_SELRETOR_DBFE_LENGTH);
+			Misc.Return_pfd_svchk_bnw result = new Misc.Return_pfd_svchk_bnw();
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.df, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -2956,13 +2956,13 @@ namespace de.ralvavik.svcheck
 				// correction code other than 0.
 				result.m_iErrorCount = selretor_bw02(record, result, barr1, i3, barr2, str);
 			}
-			catch (Misc.EvlatraMaxErrorException)
+			catch (Misc.PfdMaxErrorException)
 			{
 				result.m_iErrorCount = 9;
 			}
 			if (result.m_iErrorCount != 0)
 			{
-				result.m_strarrayDbfe = Misc.evlatra_svchk_write_error(record, SelretorError.ErrorMessages, EVLATRA_SVCHK_SELRETOR_DBFE_LENGTH);
+				result.m_strarrayDbfe = Misc.pfd_svchk_write_error(record, SelretorError.ErrorMessages, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
 			}
 			return result;
 		}
@@ -2995,10 +2995,10 @@ namespace de.ralvavik.svcheck
 
 		public const int SELRETOR_DBFE_MIN_LENGTH = 11;
 
-		public const int EVLATRA_SVCHK_SELRETOR_DBFE_LENGTH = 76;
+		public const int PFD_SVCHK_SELRETOR_DBFE_LENGTH = 76;
 
-		public const int EVLATRA_SVCHK_SELRETOR_DSKO_FEKZ_POS = 62;
+		public const int PFD_SVCHK_SELRETOR_DSKO_FEKZ_POS = 62;
 
-		public const int EVLATRA_SVCHK_SELRETOR_DSKO_FEAN_POS = 63;
+		public const int PFD_SVCHK_SELRETOR_DSKO_FEAN_POS = 63;
 	}
 }
