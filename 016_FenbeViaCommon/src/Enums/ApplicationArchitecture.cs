@@ -11,6 +11,7 @@ namespace FenbeVia.Common.Enums
         Unset = 0,
         x86 = 1,
         AnyCpu = 2,
-        x64 = 3
+        x64 = 3,
+        Undefined = Unset
     }
 }

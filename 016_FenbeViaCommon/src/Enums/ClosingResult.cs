@@ -11,6 +11,8 @@ namespace FenbeVia.Common.Enums
         Successful = 0,
         CanceledByUser = 1,
         CanceledByError = 2,
-        CanceledByCriticalProcess = 3
+        CanceledByCriticalProcess = 3,
+        // names of Successful in the setup program's newer dialogs
+        None = Successful, Completed = Successful, CompleteFinished = Successful
     }
 }

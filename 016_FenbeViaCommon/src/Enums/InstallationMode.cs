@@ -11,6 +11,7 @@ namespace FenbeVia.Common.Enums
         None = 0,
         InstallNewLicencedVersion = 1,
         InstallNewTestVersion = 2,
-        PatchUpdateVersion = 4
+        PatchUpdateVersion = 4,
+        NotAssigned = None
     }
 }

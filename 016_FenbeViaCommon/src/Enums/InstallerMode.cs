@@ -9,6 +9,9 @@ namespace FenbeVia.Common.Enums
         /// Kind of installer package.
         /// </summary>
         FullInstall = 0,
-        PatchInstall = 1
+        PatchInstall = 1,
+        Uninstall = 2,
+        // names of the same modes in the setup program's newer code
+        Full = FullInstall, Installation = FullInstall, NewInstall = FullInstall
     }
 }

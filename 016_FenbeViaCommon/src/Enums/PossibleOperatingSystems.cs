@@ -33,6 +33,14 @@ namespace FenbeVia.Common.Enums
         Windows8_2012 = 6,
 
         [PossibleOperatingSystems(6, 3, System.PlatformID.Win32NT)]
-        Windows81_2012R2 = 7
+        Windows81_2012R2 = 7,
+
+        // names used by the setup program's newer code: client and server minimums named apart
+        [PossibleOperatingSystems(6, 1, System.PlatformID.Win32NT)]
+        Win7 = Windows7_2008R2_HomeSrv2011,
+        [PossibleOperatingSystems(6, 0, System.PlatformID.Win32NT)]
+        Win2008Server = WindowsVista_2008,
+        [PossibleOperatingSystems(6, 0, System.PlatformID.Win32NT)]
+        WinServer2008 = WindowsVista_2008
     }
 }
