@@ -2,7 +2,8 @@
 // takes an ELSTER document as FAXMLSharp sends it, decrypts its PKCS#7 parts with its own test key (elster-standin.pem),
 // checks the XML signature of a signed request, and answers with the request's data under a new transfer ticket and a
 // return code, encrypted as PKCS#7 EncryptedData with the request's transport key. A request it cannot decrypt gets
-// HTTP 500. Start: mono ElsterServer.exe [port] (default 8089); point FAXMLSharp at it with the appSetting
+// HTTP 500. A signed request that carries a transport certificate gets its Nutzdaten encrypted for that certificate.
+// Start: mono ElsterServer.exe [port] (default 8089); point FAXMLSharp at it with the appSetting
 // elster-server-hosts = 127.0.0.1:<port>.
 using System;
 using System.IO;
@@ -102,7 +103,9 @@ namespace ElsterServer
       datenTeil.InnerXml = Open(datenTeil.InnerText, ref transportKey);
 
       string code = "0", text = "Verarbeitung fehlerfrei.";
-      if (header.SelectSingleNode("e:SigUser", ns) is XmlElement sigUser)
+      var sigUser = (XmlElement)header.SelectSingleNode("e:SigUser", ns);
+      bool signed = sigUser != null;
+      if (signed)
       {
         sigUser.InnerXml = Open(sigUser.InnerText, ref transportKey);
         if (!SignatureValid(sigUser, signedContent))
@@ -118,12 +121,15 @@ namespace ElsterServer
       ticket.InnerText = $"st{DateTime.Now:yyyyMMddHHmmss}{Interlocked.Increment(ref _tickets):D6}";
       header.InsertAfter(ticket, header.SelectSingleNode("e:Vorgang", ns));
       var rc = doc.CreateElement("RC", Ns);
-      rc.InnerXml = $"<Rueckgabe xmlns=\"{Ns}\"><Code>{code}</Code><Text>{SecurityElement(text)}</Text></Rueckgabe>";
+      rc.InnerXml = $"<Rueckgabe xmlns=\"{Ns}\"><Code>{code}</Code><Text>{System.Security.SecurityElement.Escape(text)}</Text></Rueckgabe>";
       header.InsertBefore(rc, header.SelectSingleNode("e:VersionClient", ns));
 
+      // a signed request with a transport certificate gets its Nutzdaten encrypted for that certificate (EnvelopedData)
+      var transportCert = !signed || transport.InnerText.Trim().Length == 0 ? null
+        : new Org.BouncyCastle.X509.X509CertificateParser().ReadCertificate(Convert.FromBase64String(transport.InnerText));
       foreach (XmlElement nutzdaten in datenTeil.SelectNodes("e:Nutzdatenblock/e:Nutzdaten", ns))
       {
-        nutzdaten.InnerText = Seal(nutzdaten.InnerXml, transportKey);
+        nutzdaten.InnerText = transportCert == null ? Seal(nutzdaten.InnerXml, transportKey) : Envelope(nutzdaten.InnerXml, transportCert);
       }
       lieferant.InnerText = Seal(lieferant.InnerText, transportKey);
       transport.InnerText = Seal(transport.InnerText, transportKey);
@@ -136,8 +142,6 @@ namespace ElsterServer
       }
       return ms.ToArray();
     }
-
-    static string SecurityElement(string text) => System.Security.SecurityElement.Escape(text);
 
     /// <summary>Decrypts a base64 PKCS#7 EnvelopedData (RSA key transport, 3DES-CBC) and unzips it.</summary>
     string Open(string base64, ref byte[] transportKey)
@@ -162,19 +166,32 @@ namespace ElsterServer
     /// <summary>Zips the text and encrypts it as BER-encoded PKCS#7 EncryptedData (3DES-CBC) with the transport key.</summary>
     static string Seal(string text, byte[] transportKey)
     {
+      var iv = new byte[8];
+      new SecureRandom().NextBytes(iv);
+      var encrypted = new EncryptedContentInfo(PkcsObjectIdentifiers.Data,
+        new AlgorithmIdentifier(PkcsObjectIdentifiers.DesEde3Cbc, new DerOctetString(iv)),
+        new BerOctetString(Crypt(true, Zip(text), transportKey, iv)));
+      var info = new ContentInfo(PkcsObjectIdentifiers.EncryptedData, new Org.BouncyCastle.Asn1.Cms.EncryptedData(encrypted));
+      return Convert.ToBase64String(info.GetEncoded(Asn1Encodable.Ber));
+    }
+
+    static string Envelope(string text, Org.BouncyCastle.X509.X509Certificate recipient)
+    {
+      var generator = new Org.BouncyCastle.Cms.CmsEnvelopedDataGenerator();
+      generator.AddKeyTransRecipient(recipient);
+      var data = new Org.BouncyCastle.Cms.CmsProcessableByteArray(Zip(text));
+      return Convert.ToBase64String(generator.Generate(data, Org.BouncyCastle.Cms.CmsEnvelopedGenerator.DesEde3Cbc).GetEncoded());
+    }
+
+    static byte[] Zip(string text)
+    {
       var zipped = new MemoryStream();
       using (var zip = new GZipStream(zipped, CompressionMode.Compress))
       {
         var data = Latin9.GetBytes(text);
         zip.Write(data, 0, data.Length);
       }
-      var iv = new byte[8];
-      new SecureRandom().NextBytes(iv);
-      var encrypted = new EncryptedContentInfo(PkcsObjectIdentifiers.Data,
-        new AlgorithmIdentifier(PkcsObjectIdentifiers.DesEde3Cbc, new DerOctetString(iv)),
-        new BerOctetString(Crypt(true, zipped.ToArray(), transportKey, iv)));
-      var info = new ContentInfo(PkcsObjectIdentifiers.EncryptedData, new Org.BouncyCastle.Asn1.Cms.EncryptedData(encrypted));
-      return Convert.ToBase64String(info.GetEncoded(Asn1Encodable.Ber));
+      return zipped.ToArray();
     }
 
     static byte[] Crypt(bool encrypt, byte[] data, byte[] key, byte[] iv)
