@@ -36,7 +36,6 @@ namespace Net.Sf.Pkcs11.Wrapper
 
   public enum UserType : uint
   {
-    SO = 0,
     USER = 1,
   }
 }
