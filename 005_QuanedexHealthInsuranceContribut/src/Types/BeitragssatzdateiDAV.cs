@@ -1,0 +1,97 @@
+namespace Quanedex.HealthInsurance.ContributionRateImport.V5_1.Types {
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.81.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="beitragssatz")]
+    public partial class BeitragssatzdateiDAV : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string nameField;
+
+        private string iKField;
+
+        private string bnField;
+
+        private System.DateTime gueltig_abField;
+
+        private System.DateTime letzte_aenderungField;
+
+        private bool letzte_aenderungFieldSpecified;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                this.RaisePropertyChanged("Name");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public string IK {
+            get {
+                return this.iKField;
+            }
+            set {
+                this.iKField = value;
+                this.RaisePropertyChanged("IK");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string bn {
+            get {
+                return this.bnField;
+            }
+            set {
+                this.bnField = value;
+                this.RaisePropertyChanged("bn");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="date")]
+        public System.DateTime gueltig_ab {
+            get {
+                return this.gueltig_abField;
+            }
+            set {
+                this.gueltig_abField = value;
+                this.RaisePropertyChanged("gueltig_ab");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="date")]
+        public System.DateTime letzte_aenderung {
+            get {
+                return this.letzte_aenderungField;
+            }
+            set {
+                this.letzte_aenderungField = value;
+                this.RaisePropertyChanged("letzte_aenderung");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool letzte_aenderungSpecified {
+            get {
+                return this.letzte_aenderungFieldSpecified;
+            }
+            set {
+                this.letzte_aenderungFieldSpecified = value;
+                this.RaisePropertyChanged("letzte_aenderungSpecified");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}
