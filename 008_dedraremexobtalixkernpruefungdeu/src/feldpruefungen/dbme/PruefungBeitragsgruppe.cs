@@ -280,19 +280,19 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 
 			if (bausteinDSME != null)
 			{
-				feldDSMEKe = bausteinDSME.getFeld(FeldNameDSME.bmp);
-				feldDSMEBbnrkk = bausteinDSME.getFeld(FeldNameDSME.bnc);
-				feldDSMEBbnrvu = bausteinDSME.getFeld(FeldNameDSME.bmz);
-				feldDSMEGd = bausteinDSME.getFeld(FeldNameDSME.bng);
-				feldDSMEPersgr = bausteinDSME.getFeld(FeldNameDSME.bnf);
-				feldDSMEStaatsAng = bausteinDSME.getFeld(FeldNameDSME.bnh);
-				feldDSMEVsnr = bausteinDSME.getFeld(FeldNameDSME.bmx);
-				feldDSMEVstr = bausteinDSME.getFeld(FeldNameDSME.bmy);
+				feldDSMEKe = bausteinDSME.getFeld(FeldNameDSME.KENNUNG);
+				feldDSMEBbnrkk = bausteinDSME.getFeld(FeldNameDSME.BBNR_KK);
+				feldDSMEBbnrvu = bausteinDSME.getFeld(FeldNameDSME.BBNR_VU);
+				feldDSMEGd = bausteinDSME.getFeld(FeldNameDSME.ABGABEGRUND);
+				feldDSMEPersgr = bausteinDSME.getFeld(FeldNameDSME.PERSONENGRUPPE);
+				feldDSMEStaatsAng = bausteinDSME.getFeld(FeldNameDSME.STAATSANGEHOERIGKEITS_SC);
+				feldDSMEVsnr = bausteinDSME.getFeld(FeldNameDSME.VSNR);
+				feldDSMEVstr = bausteinDSME.getFeld(FeldNameDSME.VSTR);
 			}
 
 			if (bausteinDBGB != null)
 			{
-				feldDBGBGeburtsdatum = bausteinDBGB.getFeld(FeldNameDBGB.bsr);
+				feldDBGBGeburtsdatum = bausteinDBGB.getFeld(FeldNameDBGB.GEBURTSDATUM);
 			}
 
 			// The digits are taken once, here, so later checks see the code as it stood at
@@ -348,11 +348,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		public override void initialisierePruefungen()
 		{
 			PruefungNichtLeer nichtleer = new PruefungNichtLeer(getFeld());
-			addPruefung(nichtleer, new Fehler(FehlerNummerDBME.bcj));
+			addPruefung(nichtleer, new Fehler(FehlerNummerDBME.DBME110));
 			PruefungNumerisch natural = new PruefungNumerisch(getFeld(), true);
-			addPruefung(natural, new Fehler(FehlerNummerDBME.bcj));
+			addPruefung(natural, new Fehler(FehlerNummerDBME.DBME110));
 			PruefungIstBeitragsgruppe istBeitragsgruppe = new PruefungIstBeitragsgruppe(getFeld());
-			addPruefung(istBeitragsgruppe, new Fehler(FehlerNummerDBME.bck));
+			addPruefung(istBeitragsgruppe, new Fehler(FehlerNummerDBME.DBME111));
 		}
 
 		public override void initialisiereBausteinUebergreifendePruefungen()
@@ -362,17 +362,17 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 
 			// An uncancelled notification with a 1xx person group is checked for forbidden digit
 			// combinations.
-			if (isPruefbar(FehlerNummerDBME.bch, feldDBMEKennzSto, feldDSMEPersgr) && KEINESTORNIERUNG.Equals(kennzSto) && feldDSMEPersgr != null && isHunderter(feldDSMEPersgr))
+			if (isPruefbar(FehlerNummerDBME.DBME108, feldDBMEKennzSto, feldDSMEPersgr) && KEINESTORNIERUNG.Equals(kennzSto) && feldDSMEPersgr != null && isHunderter(feldDSMEPersgr))
 			{
 				PruefungBeitragsgruppeKombination pruefungForbiddenCombination = new PruefungBeitragsgruppeKombination(getFeld(), feldDSMEPersgr);
-				addPruefungBausteinUebergreifend(pruefungForbiddenCombination, new Fehler(FehlerNummerDBME.bch));
+				addPruefungBausteinUebergreifend(pruefungForbiddenCombination, new Fehler(FehlerNummerDBME.DBME108));
 			}
 
 			// GD 92 requires the empty code 0000.
-			if (isPruefbar(FehlerNummerDBME.bcl, feldDSMEGd) && MELD_112_GD.contains(feldDSMEGd.getTrimmedValue()))
+			if (isPruefbar(FehlerNummerDBME.DBME112, feldDSMEGd) && MELD_112_GD.contains(feldDSMEGd.getTrimmedValue()))
 			{
 				PruefungGleicherString pruefungBYGR = new PruefungGleicherString(getFeld(), BYGR_LEER);
-				addPruefungBausteinUebergreifend(pruefungBYGR, new Fehler(FehlerNummerDBME.bcl));
+				addPruefungBausteinUebergreifend(pruefungBYGR, new Fehler(FehlerNummerDBME.DBME112));
 			}
 
 			// SimpleDateFormat instances are not thread-safe, and this one is local to the call.
@@ -396,28 +396,28 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			// and ezren stay null unless their field holds a valid date; && stops at the first
 			// false term. The ALV digit may not be 2 for an uncancelled period that starts after
 			// 2016-12-31 and ends before 2022-01-01.
-			bool pruefe123 = isPruefbar(FehlerNummerDBME.bcw, feldDBMEKennzSto, feldDBMEZrbg, feldDBMEZren) && KEINESTORNIERUNG.Equals(kennzSto) && dezrbg && ezrbg.after(DAT_123_BEGINN) && dezren && ezren.before(DAT_123_ENDE);
+			bool pruefe123 = isPruefbar(FehlerNummerDBME.DBME123, feldDBMEKennzSto, feldDBMEZrbg, feldDBMEZren) && KEINESTORNIERUNG.Equals(kennzSto) && dezrbg && ezrbg.after(DAT_123_BEGINN) && dezren && ezren.before(DAT_123_ENDE);
 			if (pruefe123)
 			{
 				// The single digit is wrapped in a Feld so that the list checks can run on it. It
 				// is null when the code is not four characters long.
 				PruefungNotInList pruefungALV = new PruefungNotInList(MELD_123_ALV, new Feld(bygrAlv));
-				addPruefungBausteinUebergreifend(pruefungALV, new Fehler(FehlerNummerDBME.bcw));
+				addPruefungBausteinUebergreifend(pruefungALV, new Fehler(FehlerNummerDBME.DBME123));
 			}
 
 			string persgr = feldDSMEPersgr.getTrimmedValue();
 			// Person groups in MELD_114 require 0000.
-			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.bcn }), feldDSMEPersgr) && MELD_114.contains(persgr))
+			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.DBME114 }), feldDSMEPersgr) && MELD_114.contains(persgr))
 			{
 				PruefungGleicherString pruefungBYGR = new PruefungGleicherString(getFeld(), BYGR_LEER);
-				addPruefungBausteinUebergreifend(pruefungBYGR, new Fehler(FehlerNummerDBME.bcn));
+				addPruefungBausteinUebergreifend(pruefungBYGR, new Fehler(FehlerNummerDBME.DBME114));
 			}
 
-			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.bcz, FehlerNummerDBME.bda }), feldDSMEVsnr, feldDSMEGd, feldDBMEZrbg, feldDBMEZren))
+			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.DBME126, FehlerNummerDBME.DBME128 }), feldDSMEVsnr, feldDSMEGd, feldDBMEZrbg, feldDBMEZren))
 			{
 				// The age checks also run when there is no DBGB building block. In that case the
 				// birth date must come from the insurance number.
-				if (feldDBGBGeburtsdatum == null || isPruefbar(Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.bcz, FehlerNummerDBME.bda }), feldDBGBGeburtsdatum))
+				if (feldDBGBGeburtsdatum == null || isPruefbar(Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.DBME126, FehlerNummerDBME.DBME128 }), feldDBGBGeburtsdatum))
 				{
 					Date gebDat = getGebDat();
 					Feld bezugsdatum = getBezugsdatum(feldDBMEZrbg, feldDBMEZren);
@@ -432,7 +432,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 						Date datumBis = DateUtils.berechneNeuesDatumMonat(datum67minus1M, 0, true);
 
 						PruefungDatumVorDatum pruefungDatumVorDatum = new PruefungDatumVorDatum(bezugsdatum, datumBis);
-						addPruefungBausteinUebergreifend(pruefungDatumVorDatum, new Fehler(FehlerNummerDBME.bcz));
+						addPruefungBausteinUebergreifend(pruefungDatumVorDatum, new Fehler(FehlerNummerDBME.DBME126));
 					}
 
 					// An uncancelled notification with ALV digit 2 needs a reference date after
@@ -442,97 +442,97 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 						Date datum55 = DateUtils.berechneDatumGeburtstag(gebDat, 55);
 
 						PruefungDatumNachDatum pruefungDatumNachDatum = new PruefungDatumNachDatum(bezugsdatum, datum55);
-						addPruefungBausteinUebergreifend(pruefungDatumNachDatum, new Fehler(FehlerNummerDBME.bda));
+						addPruefungBausteinUebergreifend(pruefungDatumNachDatum, new Fehler(FehlerNummerDBME.DBME128));
 					}
 				}
 			}
 
 			// KennzGl 1 or 2 forbids RV digit 5 or 6.
-			if (isPruefbar(FehlerNummerDBME.bci, feldDBMEKennzGl) && MELD_109_GL.contains(feldDBMEKennzGl.getTrimmedValue()))
+			if (isPruefbar(FehlerNummerDBME.DBME109, feldDBMEKennzGl) && MELD_109_GL.contains(feldDBMEKennzGl.getTrimmedValue()))
 			{
 				PruefungNotInList pruefungBYGR = new PruefungNotInList(MELD_109_RV, new Feld(bygrRv));
-				addPruefungBausteinUebergreifend(pruefungBYGR, new Fehler(FehlerNummerDBME.bci));
+				addPruefungBausteinUebergreifend(pruefungBYGR, new Fehler(FehlerNummerDBME.DBME109));
 			}
 			// Person group 203 under KSTRV with a start after 2004-12-31 requires 0100. The check
 			// for bdh further down requires 0200 for a start before 2005-01-01, so the two checks
 			// divide at the turn of that year.
-			if (isPruefbar(FehlerNummerDBME.bdk, feldDBMEZrbg) && "203".Equals(persgr) && "KSTRV".Equals(vfmm) && dezrbg && ezrbg.after(DAT_139))
+			if (isPruefbar(FehlerNummerDBME.DBME139, feldDBMEZrbg) && "203".Equals(persgr) && "KSTRV".Equals(vfmm) && dezrbg && ezrbg.after(DAT_139))
 			{
 				PruefungGleicherString pruefungBYGR = new PruefungGleicherString(getFeld(), BYGR_139);
-				addPruefungBausteinUebergreifend(pruefungBYGR, new Fehler(FehlerNummerDBME.bdk));
+				addPruefungBausteinUebergreifend(pruefungBYGR, new Fehler(FehlerNummerDBME.DBME139));
 			}
-			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.bcf, FehlerNummerDBME.bcy }), feldDBMEZrbg))
+			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.DBME106, FehlerNummerDBME.DBME125 }), feldDBMEZrbg))
 			{
 				// RV digits 2, 4 and 6 on an uncancelled notification need a start before
 				// 2004-12-31.
 				if (KEINESTORNIERUNG.Equals(feldDBMEKennzSto.getTrimmedValue()) && dezrbg && MELD_106_RV.contains(bygrRv))
 				{
 					PruefungDatumVorDatum pruefungDatum = new PruefungDatumVorDatum(feldDBMEZrbg, DAT_106);
-					addPruefungBausteinUebergreifend(pruefungDatum, new Fehler(FehlerNummerDBME.bcf));
+					addPruefungBausteinUebergreifend(pruefungDatum, new Fehler(FehlerNummerDBME.DBME106));
 				}
 				// KV digit 2 needs a start before 2008-12-31.
 				if (dezrbg && "2".Equals(bygrKv))
 				{
 					PruefungDatumVorDatum pruefungDatum = new PruefungDatumVorDatum(feldDBMEZrbg, DAT_125);
-					addPruefungBausteinUebergreifend(pruefungDatum, new Fehler(FehlerNummerDBME.bcy));
+					addPruefungBausteinUebergreifend(pruefungDatum, new Fehler(FehlerNummerDBME.DBME125));
 				}
 			}
 
 			// The code must be non-empty and numeric unless isAusnahmeME107 lists an exception.
-			if (isPruefbar(FehlerNummerDBME.bcg, feldDSMEPersgr, feldDSMEStaatsAng, feldDBMEKennzSto) && !isAusnahmeME107())
+			if (isPruefbar(FehlerNummerDBME.DBME107, feldDSMEPersgr, feldDSMEStaatsAng, feldDBMEKennzSto) && !isAusnahmeME107())
 			{
 				PruefungNichtLeerNumerisch pruefungNichtLeerOderNumerisch = new PruefungNichtLeerNumerisch(getFeld());
-				addPruefungBausteinUebergreifend(pruefungNichtLeerOderNumerisch, new Fehler(FehlerNummerDBME.bcg));
+				addPruefungBausteinUebergreifend(pruefungNichtLeerOderNumerisch, new Fehler(FehlerNummerDBME.DBME107));
 			}
 
-			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.bcp, FehlerNummerDBME.bcs, FehlerNummerDBME.bcr, FehlerNummerDBME.bct }), feldDSMEPersgr))
+			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.DBME116, FehlerNummerDBME.DBME119, FehlerNummerDBME.DBME118, FehlerNummerDBME.DBME120 }), feldDSMEPersgr))
 			{
 				// For person groups 108 and 116, each digit must come from its own list. Person
 				// group 116, for example, allows only KV 0 or 3.
 				if (MELD_116_PERSGR.Equals(persgr))
 				{
 					PruefungBeitragsgruppeZulaessig pruefungKV = new PruefungBeitragsgruppeZulaessig(getFeld(), MELD_116_KV, MELD_116_RV, MELD_116_ALV, MELD_116_PV);
-					addPruefungBausteinUebergreifend(pruefungKV, new Fehler(FehlerNummerDBME.bcp));
+					addPruefungBausteinUebergreifend(pruefungKV, new Fehler(FehlerNummerDBME.DBME116));
 				}
 				// Person groups 109 and 209 allow only ALV digits 0, 1 and 2.
 				if (MELD_119_PERSGR.contains(persgr))
 				{
 					PruefungInList pruefungALV = new PruefungInList(MELD_119_ALV, new Feld(bygrAlv));
-					addPruefungBausteinUebergreifend(pruefungALV, new Fehler(FehlerNummerDBME.bcs));
+					addPruefungBausteinUebergreifend(pruefungALV, new Fehler(FehlerNummerDBME.DBME119));
 				}
 
 				if (MELD_118_PERSGR.Equals(persgr))
 				{
 					PruefungBeitragsgruppeZulaessig pruefungKV = new PruefungBeitragsgruppeZulaessig(getFeld(), MELD_118_KV, MELD_118_RV, MELD_118_ALV, MELD_118_PV);
-					addPruefungBausteinUebergreifend(pruefungKV, new Fehler(FehlerNummerDBME.bcr));
+					addPruefungBausteinUebergreifend(pruefungKV, new Fehler(FehlerNummerDBME.DBME118));
 				}
 				// Person group 119 allows only RV digits 3, 4 and 9.
 				if (MELD_120_PERSGR.Equals(persgr))
 				{
 					PruefungInList pruefung = new PruefungInList(MELD_120_RV, new Feld(bygrRv));
-					addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.bct));
+					addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.DBME120));
 				}
 			}
 
 			// The VSTR value selects the permitted RV digits: MELD_130 values allow 0, 1, 3, 5 and
 			// 9, and MELD_132 values allow 0, 2, 4, 6 and 9.
-			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.bdc, FehlerNummerDBME.bde }), feldDSMEVstr))
+			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.DBME130, FehlerNummerDBME.DBME132 }), feldDSMEVstr))
 			{
 				string vstr = feldDSMEVstr.getTrimmedValue();
 				if (MELD_130.contains(vstr))
 				{
 					PruefungInList pruefung = new PruefungInList(MELD_130_RV, new Feld(bygrRv));
-					addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.bdc));
+					addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.DBME130));
 				}
 
 				if (MELD_132.contains(vstr))
 				{
 					PruefungInList pruefung = new PruefungInList(MELD_132_RV, new Feld(bygrRv));
-					addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.bde));
+					addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.DBME132));
 				}
 			}
 
-			if (isPruefbar(FehlerNummerDBME.bdf, feldDBMEKennzSto, feldDSMEPersgr, feldDBMEZrbg, feldDBMEZren, feldDSMEBbnrkk) && KEINESTORNIERUNG.Equals(kennzSto))
+			if (isPruefbar(FehlerNummerDBME.DBME133, feldDBMEKennzSto, feldDSMEPersgr, feldDBMEZrbg, feldDBMEZren, feldDSMEBbnrkk) && KEINESTORNIERUNG.Equals(kennzSto))
 			{
 				// These four tests cover short-term employment, marginal employment with full RV
 				// contributions, KV digit 6 and RV digit 5 or 6. Any one of them triggers the
@@ -545,23 +545,23 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 					if (dezrbg && ezrbg.after(DAT_133) || dezren && ezren.after(DAT_133))
 					{
 						PruefungInList pruefung = new PruefungInList(MELD_133_BBNRKK, feldDSMEBbnrkk);
-						addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.bdf));
+						addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.DBME133));
 					}
 				}
 			}
 
-			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.bdg, FehlerNummerDBME.bdh, FehlerNummerDBME.bdk, FehlerNummerDBME.bdi, FehlerNummerDBME.bdj, FehlerNummerDBME.bcq, FehlerNummerDBME.bcu, FehlerNummerDBME.bco }), feldDSMEPersgr))
+			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.DBME134, FehlerNummerDBME.DBME136, FehlerNummerDBME.DBME139, FehlerNummerDBME.DBME137, FehlerNummerDBME.DBME138, FehlerNummerDBME.DBME117, FehlerNummerDBME.DBME121, FehlerNummerDBME.DBME115 }), feldDSMEPersgr))
 			{
 				if ("205".Equals(persgr))
 				{
 					PruefungInList pruefung = new PruefungInList(MELD_134_RV, new Feld(bygrRv));
-					addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.bdg));
+					addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.DBME134));
 				}
 
-				if (isPruefbar(FehlerNummerDBME.bdh, feldDBMEZrbg) && "203".Equals(persgr) && "KSTRV".Equals(vfmm) && dezrbg && ezrbg.before(DAT_136))
+				if (isPruefbar(FehlerNummerDBME.DBME136, feldDBMEZrbg) && "203".Equals(persgr) && "KSTRV".Equals(vfmm) && dezrbg && ezrbg.before(DAT_136))
 				{
 					PruefungGleicherString pruefungBYGR = new PruefungGleicherString(getFeld(), BYGR_136);
-					addPruefungBausteinUebergreifend(pruefungBYGR, new Fehler(FehlerNummerDBME.bdh));
+					addPruefungBausteinUebergreifend(pruefungBYGR, new Fehler(FehlerNummerDBME.DBME136));
 				}
 
 				if ("203".Equals(persgr) && MELD_137_VFMM.Equals(vfmm))
@@ -570,50 +570,50 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 					// must be 100, 200 or 300.
 					string bygrKV = getFeld().getValue().Substring(0, 3);
 					PruefungInList pruefung = new PruefungInList(BYGR_137, new Feld(bygrKV));
-					addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.bdi));
+					addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.DBME137));
 				}
 
 				// Person groups 207 and 208 allow only 0100 or 0200.
 				if (MELD_138_P.contains(persgr))
 				{
 					PruefungInList pruefung = new PruefungInList(BYGR_138, getFeld());
-					addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.bdj));
+					addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.DBME138));
 				}
 
 				// Both dates must be valid because every branch below reads ezren or ezrbg. Only
 				// the first matching branch adds a check, and a period that matches none gets no
 				// bcq check.
-				if (isPruefbar(FehlerNummerDBME.bcq, feldDBMEZrbg, feldDBMEZren) && MELD_117_P.contains(persgr) && dezrbg && dezren)
+				if (isPruefbar(FehlerNummerDBME.DBME117, feldDBMEZrbg, feldDBMEZren) && MELD_117_P.contains(persgr) && dezrbg && dezren)
 				{
 					// A period ending before 2005-01-01 allows 0100 or 0200.
 					if (ezren.before(DAT_117_BIS_2005))
 					{
 						PruefungInList pruefung = new PruefungInList(BYGR_117_BIS_2005, getFeld());
-						addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.bcq));
+						addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.DBME117));
 					}
 					else if (ezrbg.after(DAT_117_ENDE_2004) && ezren.before(DAT_117_FEB_2006))
 					{
 						PruefungInList pruefung = new PruefungInList(BYGR_117_ENDE_2004_BIS_FEB_2006, getFeld());
-						addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.bcq));
+						addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.DBME117));
 					}
 					else if (ezrbg.before(DAT_117_ENDE_JAN_2006) && ezren.before(DAT_117_2007))
 					{
 						PruefungInList pruefung = new PruefungInList(BYGR_117_ENDE_JAN_2006_BIS_2007, getFeld());
-						addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.bcq));
+						addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.DBME117));
 					}
 					else if (ezrbg.after(DAT_117_ENDE_2006))
 					{
 						PruefungInList pruefung = new PruefungInList(BYGR_117_AB_2007, getFeld());
-						addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.bcq));
+						addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.DBME117));
 					}
 				}
 
-				if (isPruefbar(FehlerNummerDBME.bcu, feldDBMEZrbg) && MELD_121_P.contains(persgr) && dezrbg)
+				if (isPruefbar(FehlerNummerDBME.DBME121, feldDBMEZrbg) && MELD_121_P.contains(persgr) && dezrbg)
 				{
 					if (BYGR_121.Contains(this.getFeld().getTrimmedValue()))
 					{
 						PruefungDatumNachDatum pruefungDatum = new PruefungDatumNachDatum(feldDBMEZrbg, DAT_121);
-						addPruefungBausteinUebergreifend(pruefungDatum, new Fehler(FehlerNummerDBME.bcu));
+						addPruefungBausteinUebergreifend(pruefungDatum, new Fehler(FehlerNummerDBME.DBME121));
 					}
 				}
 
@@ -621,36 +621,36 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 				if (MELD_115_RV.contains(bygrRv))
 				{
 					PruefungInList pruefung = new PruefungInList(MELD_115_PERSGR, feldDSMEPersgr);
-					addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.bco));
+					addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.DBME115));
 				}
 			}
 
 			// An uncancelled notification for a seafarer (140) whose nationality key is not 000
 			// and whose code is 0000 needs one of the MELD_131_BBNRKK institution numbers.
-			if (isPruefbar(FehlerNummerDBME.bdd, feldDBMEKennzSto, feldDSMEBbnrkk, feldDSMEPersgr, feldDSMEStaatsAng) && KEINESTORNIERUNG.Equals(kennzSto) && "140".Equals(persgr) && !"000".Equals(feldDSMEStaatsAng.getTrimmedValue()) && MELD_131_B.Equals(getFeld().getTrimmedValue()))
+			if (isPruefbar(FehlerNummerDBME.DBME131, feldDBMEKennzSto, feldDSMEBbnrkk, feldDSMEPersgr, feldDSMEStaatsAng) && KEINESTORNIERUNG.Equals(kennzSto) && "140".Equals(persgr) && !"000".Equals(feldDSMEStaatsAng.getTrimmedValue()) && MELD_131_B.Equals(getFeld().getTrimmedValue()))
 			{
 				PruefungInList pruefung = new PruefungInList(MELD_131_BBNRKK, feldDSMEBbnrkk);
-				addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.bdd));
+				addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.DBME131));
 			}
 
 			// An uncancelled period starting before 2007-04-01 whose RV digit is not 0 is checked
 			// further. If the first three characters of the BBNR-VU are 980 or 098, the BBNR-KK
 			// must be in MELD_129_BBNRKK.
-			if (isPruefbar(FehlerNummerDBME.bdb, feldDBMEKennzSto, feldDBMEZrbg, feldDSMEBbnrvu, feldDSMEBbnrkk) && KEINESTORNIERUNG.Equals(kennzSto) && dezrbg && ezrbg.before(DAT_129) && !MELD_129_RV.Contains(bygrRv))
+			if (isPruefbar(FehlerNummerDBME.DBME129, feldDBMEKennzSto, feldDBMEZrbg, feldDSMEBbnrvu, feldDSMEBbnrkk) && KEINESTORNIERUNG.Equals(kennzSto) && dezrbg && ezrbg.before(DAT_129) && !MELD_129_RV.Contains(bygrRv))
 			{
 				string bbnr = feldDSMEBbnrvu.getValue().Substring(0, 3);
 				if (MELD_129_BBNRVU.contains(bbnr))
 				{
 					PruefungInList pruefung = new PruefungInList(MELD_129_BBNRKK, feldDSMEBbnrkk);
-					addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.bdb));
+					addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.DBME129));
 				}
 			}
 
 			// KV digit 6 together with RV digit 1 limits the person group to 109 or 209.
-			if (isPruefbar(FehlerNummerDBME.bcm, feldDBMEKennzSto, feldDSMEPersgr) && KEINESTORNIERUNG.Equals(kennzSto) && "6".Equals(bygrKv) && "1".Equals(bygrRv))
+			if (isPruefbar(FehlerNummerDBME.DBME113, feldDBMEKennzSto, feldDSMEPersgr) && KEINESTORNIERUNG.Equals(kennzSto) && "6".Equals(bygrKv) && "1".Equals(bygrRv))
 			{
 				PruefungInList pruefung = new PruefungInList(ERLAUBTE_WERTE_PERSGR_DBME113, feldDSMEPersgr);
-				addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.bcm));
+				addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.DBME113));
 			}
 
 
@@ -661,7 +661,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		/// </summary>
 		public override void initialisiereFeldUebergreifendePruefungen()
 		{
-			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.bcv, FehlerNummerDBME.bcx }), feldDBMEZrbg))
+			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.DBME122, FehlerNummerDBME.DBME124 }), feldDBMEZrbg))
 			{
 				SimpleDateFormat sdf = new SimpleDateFormat("yyyyMMdd", Locale.GERMANY);
 				bool dezrbg = DateUtils.isLogischKorrektesDatum(feldDBMEZrbg, sdf);
@@ -671,12 +671,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 					if ("5".Equals(bygrKv))
 					{
 						PruefungDatumNachDatum pruefungKV = new PruefungDatumNachDatum(feldDBMEZrbg, DAT_122_124);
-						addPruefungFeldUebergreifend(pruefungKV, new Fehler(FehlerNummerDBME.bcv));
+						addPruefungFeldUebergreifend(pruefungKV, new Fehler(FehlerNummerDBME.DBME122));
 					}
 					if (MELD_124_PV.contains(bygrPv))
 					{
 						PruefungDatumNachDatum pruefungPV = new PruefungDatumNachDatum(feldDBMEZrbg, DAT_122_124);
-						addPruefungFeldUebergreifend(pruefungPV, new Fehler(FehlerNummerDBME.bcx));
+						addPruefungFeldUebergreifend(pruefungPV, new Fehler(FehlerNummerDBME.DBME124));
 					}
 				}
 			}

@@ -24,7 +24,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
         {
             // A length limit of 0 turns any content into error bef.
             PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
-            addPruefung(pruefungLaenge, new Fehler(FehlerNummerDBME.bef));
+            addPruefung(pruefungLaenge, new Fehler(FehlerNummerDBME.DBME180));
         }
     }
 }

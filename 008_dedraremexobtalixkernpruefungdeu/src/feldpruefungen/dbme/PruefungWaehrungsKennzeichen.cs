@@ -52,7 +52,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
         {
             // isPruefbar comes first so that a null or unusable period field stops the check
             // before zeitraeumeNichtLeerUndNummerisch reads it.
-            if (isPruefbar(Arrays.asList(FehlerNummerDBME.bbo, FehlerNummerDBME.bbp), feldDBMEZrbg, feldDBMEZren) && zeitraeumeNichtLeerUndNummerisch())
+            if (isPruefbar(Arrays.asList(FehlerNummerDBME.DBME084, FehlerNummerDBME.DBME086), feldDBMEZrbg, feldDBMEZren) && zeitraeumeNichtLeerUndNummerisch())
             {
                 string erlaeuterungsZeichen = getFeld().getTrimmedValue();
                 // If the start value counts as an empty numeric value, the dates are checked
@@ -89,21 +89,21 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
         {
             // For E, the chosen date must come after DAT_084, which is 1 January 1999.
             PruefungDatumNachDatum pruefungDatumNachDatum = new PruefungDatumNachDatum(feldCheck, DAT_084);
-            addPruefungFeldUebergreifend(pruefungDatumNachDatum, new Fehler(FehlerNummerDBME.bbo));
+            addPruefungFeldUebergreifend(pruefungDatumNachDatum, new Fehler(FehlerNummerDBME.DBME084));
         }
 
         private void addPruefungFeldUebergreifend086(Feld feldCheck)
         {
             // For D, the chosen date must come before DAT_086, which is 31 December 2001.
             PruefungDatumVorDatum pruefungDatumVorDatum = new PruefungDatumVorDatum(feldCheck, DAT_086);
-            addPruefungFeldUebergreifend(pruefungDatumVorDatum, new Fehler(FehlerNummerDBME.bbp));
+            addPruefungFeldUebergreifend(pruefungDatumVorDatum, new Fehler(FehlerNummerDBME.DBME086));
         }
 
         public override void initialisierePruefungen()
         {
             // The list includes "", so an empty flag passes error bbn.
             PruefungInList pruefungInList = new PruefungInList(ERLBT_ZCHN_082, getFeld(), true);
-            addPruefung(pruefungInList, new Fehler(FehlerNummerDBME.bbn));
+            addPruefung(pruefungInList, new Fehler(FehlerNummerDBME.DBME082));
         }
 
         static PruefungWaehrungsKennzeichen()

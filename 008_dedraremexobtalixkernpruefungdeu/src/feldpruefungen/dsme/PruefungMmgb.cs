@@ -37,7 +37,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		{
 			// The flag-strip checks are done by the base class. Only the two error codes and the
 			// module name are set here, and they must match this field.
-			base.addPruefungenOptional(FehlerNummerDSME.awd, FehlerNummerDSME.ayq, BausteinName.aq);
+			base.addPruefungenOptional(FehlerNummerDSME.DSME280, FehlerNummerDSME.DSME932, BausteinName.DBGB);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -82,7 +82,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
             {
                 // With "KVNR", any procedure outside these four codes is reported as asb.
                 PruefungInList pruefungInList = new PruefungInList(PruefungVerfahren.KVNR_VFMM_ZULAESSIG, feldVfmm, true);
-                addPruefung(pruefungInList, new Fehler(FehlerNummerDSME.asb));
+                addPruefung(pruefungInList, new Fehler(FehlerNummerDSME.DSME010));
             }
         }
     }

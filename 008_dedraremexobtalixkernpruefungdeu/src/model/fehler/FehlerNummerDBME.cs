@@ -12,6 +12,69 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
     [Serializable]
     public sealed class FehlerNummerDBME : java.lang.Enum, FehlerNummer
     {
+        // Names the callers use for these constants: the short names handed out in declaration order,
+        // and the names other builds gave them.
+        public static FehlerNummerDBME awv => DBME010;
+        public static FehlerNummerDBME aww => DBME012;
+        public static FehlerNummerDBME awx => DBME013;
+        public static FehlerNummerDBME awy => DBME017;
+        public static FehlerNummerDBME awz => DBME018;
+        public static FehlerNummerDBME axe => DBME023;
+        public static FehlerNummerDBME axh => DBME026;
+        public static FehlerNummerDBME axi => DBME027;
+        public static FehlerNummerDBME axj => DBME028;
+        public static FehlerNummerDBME axk => DBME029;
+        public static FehlerNummerDBME axl => DBME030;
+        public static FehlerNummerDBME axm => DBME031;
+        public static FehlerNummerDBME axn => DBME032;
+        public static FehlerNummerDBME axo => DBME033;
+        public static FehlerNummerDBME axp => DBME034;
+        public static FehlerNummerDBME axq => DBME035;
+        public static FehlerNummerDBME axr => DBME036;
+        public static FehlerNummerDBME axs => DBME037;
+        public static FehlerNummerDBME axt => DBME038;
+        public static FehlerNummerDBME axu => DBME039;
+        public static FehlerNummerDBME axv => DBME040;
+        public static FehlerNummerDBME axw => DBME041;
+        public static FehlerNummerDBME axx => DBME042;
+        public static FehlerNummerDBME axy => DBME043;
+        public static FehlerNummerDBME axz => DBME044;
+        public static FehlerNummerDBME aya => DBME045;
+        public static FehlerNummerDBME ayb => DBME046;
+        public static FehlerNummerDBME ayc => DBME047;
+        public static FehlerNummerDBME ayd => DBME048;
+        public static FehlerNummerDBME aye => DBME049;
+        public static FehlerNummerDBME ayf => DBME050;
+        public static FehlerNummerDBME ayg => DBME051;
+        public static FehlerNummerDBME ayh => DBME052;
+        public static FehlerNummerDBME ayi => DBME053;
+        public static FehlerNummerDBME ayj => DBME054;
+        public static FehlerNummerDBME ayk => DBME055;
+        public static FehlerNummerDBME ayl => DBME056;
+        public static FehlerNummerDBME aym => DBME057;
+        public static FehlerNummerDBME ayn => DBME058;
+        public static FehlerNummerDBME ayo => DBME059;
+        public static FehlerNummerDBME ayp => DBME060;
+        public static FehlerNummerDBME ayq => DBME061;
+        public static FehlerNummerDBME ayr => DBME062;
+        public static FehlerNummerDBME ays => DBME063;
+        public static FehlerNummerDBME ayt => DBME064;
+        public static FehlerNummerDBME ayu => DBME065;
+        public static FehlerNummerDBME ayv => DBME066;
+        public static FehlerNummerDBME ayw => DBME067;
+        public static FehlerNummerDBME ayx => DBME068;
+        public static FehlerNummerDBME ayy => DBME069;
+        public static FehlerNummerDBME ayz => DBME070;
+        public static FehlerNummerDBME aza => DBME071;
+        public static FehlerNummerDBME azb => DBME072;
+        public static FehlerNummerDBME azc => DBME074;
+        public static FehlerNummerDBME bbq => DBME170;
+        public static FehlerNummerDBME bbr => DBME172;
+        public static FehlerNummerDBME bbs => DBME173;
+        public static FehlerNummerDBME bbt => DBME175;
+        public static FehlerNummerDBME bbu => DBME177;
+        public static FehlerNummerDBME bbw => DBME190;
+
         [Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final | Modifiers.Enum)] internal static FehlerNummerDBME dbme001;
         [Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final | Modifiers.Enum)] internal static FehlerNummerDBME dbme010;
         [Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final | Modifiers.Enum)] internal static FehlerNummerDBME dbme012;

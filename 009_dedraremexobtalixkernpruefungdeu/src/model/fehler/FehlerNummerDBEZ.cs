@@ -14,6 +14,59 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
     [Modifiers(Modifiers.Public | Modifiers.Final | Modifiers.Super | Modifiers.Enum)]
     public sealed class FehlerNummerDBEZ : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer
     {
+        // Names the callers use for these constants: the short names handed out in declaration order,
+        // and the names other builds gave them.
+        public static FehlerNummerDBEZ adv => DBEZ020;
+        public static FehlerNummerDBEZ adw => DBEZ021;
+        public static FehlerNummerDBEZ adx => DBEZ022;
+        public static FehlerNummerDBEZ ady => DBEZ023;
+        public static FehlerNummerDBEZ adz => DBEZ024;
+        public static FehlerNummerDBEZ aea => DBEZ025;
+        public static FehlerNummerDBEZ aeb => DBEZ028;
+        public static FehlerNummerDBEZ aec => DBEZ029;
+        public static FehlerNummerDBEZ aed => DBEZ030;
+        public static FehlerNummerDBEZ aee => DBEZ032;
+        public static FehlerNummerDBEZ aes => DBEZ050;
+        public static FehlerNummerDBEZ aet => DBEZ052;
+        public static FehlerNummerDBEZ aeu => DBEZ054;
+        public static FehlerNummerDBEZ aev => DBEZ056;
+        public static FehlerNummerDBEZ aew => DBEZ058;
+        public static FehlerNummerDBEZ aex => DBEZ060;
+        public static FehlerNummerDBEZ aey => DBEZ061;
+        public static FehlerNummerDBEZ aez => DBEZ062;
+        public static FehlerNummerDBEZ afa => DBEZ064;
+        public static FehlerNummerDBEZ afb => DBEZ082;
+        public static FehlerNummerDBEZ afc => DBEZ084;
+        public static FehlerNummerDBEZ afd => DBEZ086;
+        public static FehlerNummerDBEZ afe => DBEZ090;
+        public static FehlerNummerDBEZ aff => DBEZ094;
+        public static FehlerNummerDBEZ afg => DBEZ095;
+        public static FehlerNummerDBEZ afh => DBEZ096;
+        public static FehlerNummerDBEZ afi => DBEZ097;
+        public static FehlerNummerDBEZ afj => DBEZ098;
+        public static FehlerNummerDBEZ afk => DBEZ100;
+        public static FehlerNummerDBEZ afl => DBEZ102;
+        public static FehlerNummerDBEZ afm => DBEZ104;
+        public static FehlerNummerDBEZ afn => DBEZ106;
+        public static FehlerNummerDBEZ afo => DBEZ160;
+        public static FehlerNummerDBEZ afp => DBEZ164;
+        public static FehlerNummerDBEZ afq => DBEZ166;
+        public static FehlerNummerDBEZ afr => DBEZ180;
+        public static FehlerNummerDBEZ BEGINN_DATUM_UNGUELTIG => DBEZ042;
+        public static FehlerNummerDBEZ BEGINN_NICHT_NUMERISCH => DBEZ040;
+        public static FehlerNummerDBEZ BEGINN_VOR_1998 => DBEZ046;
+        public static FehlerNummerDBEZ BEGINN_VOR_2003 => DBEZ048;
+        public static FehlerNummerDBEZ BEGINN_VOR_2005 => DBEZ047;
+        public static FehlerNummerDBEZ BEGINN_VOR_2007 => DBEZ041;
+        public static FehlerNummerDBEZ BEGINN_VOR_2009 => DBEZ038;
+        public static FehlerNummerDBEZ BEGINN_VOR_2015 => DBEZ037;
+        public static FehlerNummerDBEZ BEGINN_VOR_MAI_1996 => DBEZ044;
+        public static FehlerNummerDBEZ BEGINN_VOR_MAI_2010 => DBEZ039;
+        public static FehlerNummerDBEZ KENNZEICHEN_STORNIERUNG_UNGUELTIG => DBEZ010;
+        public static FehlerNummerDBEZ MINDESTALTER_15_NICHT_ERREICHT => DBEZ045;
+        public static FehlerNummerDBEZ MINDESTALTER_50_NICHT_ERREICHT => DBEZ049;
+        public static FehlerNummerDBEZ STORNIERUNG_NICHT_ZULAESSIG => DBEZ043;
+
         [LineNumberTable(new byte[] {
         159, 155, 240, 69, 240, 72, 240, 70, 240, 70, 240, 70, 240, 70, 240, 70, 
         240, 70, 240, 70, 241, 69, 241, 69, 241, 70, 241, 70, 241, 70, 241, 69, 

@@ -20,6 +20,47 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[Serializable]
 	public sealed class FehlerNummerDBGB : java.lang.Enum, de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer
 	{
+		// Names the callers use for these constants: the short names handed out in declaration order,
+		// and the names other builds gave them.
+		public static FehlerNummerDBGB bfk => DBGB100;
+		public static FehlerNummerDBGB bfl => DBGB102;
+		public static FehlerNummerDBGB bfm => DBGB104;
+		public static FehlerNummerDBGB bfn => DBGB106;
+		public static FehlerNummerDBGB bfo => DBGB107;
+		public static FehlerNummerDBGB bfp => DBGB110;
+		public static FehlerNummerDBGB bfq => DBGB120;
+		public static FehlerNummerDBGB bfr => DBGB122;
+		public static FehlerNummerDBGB bfs => DBGB124;
+		public static FehlerNummerDBGB bft => DBGB126;
+		public static FehlerNummerDBGB DBGB_003_MEHRFACHE_LEER_ODER_SONDERZEICHEN => DBGB040;
+		public static FehlerNummerDBGB DBGB_004_NICHT_ERLAUBTES_ZEICHEN => DBGB044;
+		public static FehlerNummerDBGB DBGB_005_KEIN_WORT => DBGB046;
+		public static FehlerNummerDBGB DBGB_006_ANFANGSBUCHSTABEND_VOR_PUNKT => DBGB048;
+		public static FehlerNummerDBGB DBGB_007_NICHT_IN_LISTE_VOSA => DBGB050;
+		public static FehlerNummerDBGB DBGB_012_MEHRFACHE_LEERZEICHEN => DBGB010;
+		public static FehlerNummerDBGB DBGB_013_MEHRFACHE_GLEICHE_BUCHSTABEN => DBGB011;
+		public static FehlerNummerDBGB DBGB_014_KEINE_ERLAUBTEN_ZEICHEN_ENTHALTEN => DBGB014;
+		public static FehlerNummerDBGB DBGB_016_MEHRFACHE_ZIFFERN => DBGB015;
+		public static FehlerNummerDBGB DBGB_017_DORT_WO_ZIFFERN_WAEREN_KEIN_LEERZEICHEN_VON_IRGENDWO_VORKOMMEN => DBGB018;
+		public static FehlerNummerDBGB DBGB_020_BEGINNT_MIT_SPEZIELLEM_ZEICHEN => DBGB020;
+		public static FehlerNummerDBGB DBGB_021_LEERZEICHEN_VOR_NACH_BINDESTRICH => DBGB012;
+		public static FehlerNummerDBGB DBGB_022_ENDET_NICHT_MIT_BUCHSTABE_ZIFFER_ZEICHEN => DBGB022;
+		public static FehlerNummerDBGB DBGB_022_FALSCH_FORMATIERT => DBGB021;
+		public static FehlerNummerDBGB DBGB_023_KEIN_VORHANDENER_NAME_BEGINNT_MIT_ODER_AEHN => DBGB024;
+		public static FehlerNummerDBGB GEBURTSORT_BEGINNT_NICHT_MIT_BUCHSTABE => DBGB136;
+		public static FehlerNummerDBGB GEBURTSORT_DREI_GLEICHE_ANFANGSBUCHSTABEN => DBGB131;
+		public static FehlerNummerDBGB GEBURTSORT_FIKTIV => DBGB140;
+		public static FehlerNummerDBGB GEBURTSORT_LEER => DBGB128;
+		public static FehlerNummerDBGB GEBURTSORT_MEHRFACH_GLEICHES_ZEICHEN => DBGB130;
+		public static FehlerNummerDBGB GEBURTSORT_UNZULAESSIGES_ENDE => DBGB142;
+		public static FehlerNummerDBGB GEBURTSORT_UNZULAESSIGE_ZEICHEN => DBGB134;
+		public static FehlerNummerDBGB GEBURTSORT_WENIGER_ALS_ZWEI_BUCHSTABEN => DBGB138;
+		public static FehlerNummerDBGB NAMENSZUSATZ_BEGINNT_NICHT_MIT_BUCHSTABE => DBGB066;
+		public static FehlerNummerDBGB NAMENSZUSATZ_MEHRFACH_GLEICHES_ZEICHEN => DBGB060;
+		public static FehlerNummerDBGB NAMENSZUSATZ_NICHT_IN_LISTE => DBGB070;
+		public static FehlerNummerDBGB NAMENSZUSATZ_PUNKT_OHNE_BUCHSTABEN => DBGB068;
+		public static FehlerNummerDBGB NAMENSZUSATZ_UNZULAESSIGE_ZEICHEN => DBGB064;
+
 		// The backing fields are assigned once in the static constructor and then read through the
 		// public properties below. Assigning them anywhere else would break the identity
 		// comparison that enum constants rely on.

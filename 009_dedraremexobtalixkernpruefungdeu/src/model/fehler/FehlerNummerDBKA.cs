@@ -19,6 +19,29 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[Implements(new string[] { "de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer" })]
 	public sealed class FehlerNummerDBKA : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer
 	{
+		// Names the callers use for these constants: the short names handed out in declaration order,
+		// and the names other builds gave them.
+		public static FehlerNummerDBKA bcb => DBKA100;
+		public static FehlerNummerDBKA FEHLER_NO_1100 => DBKA040;
+		public static FehlerNummerDBKA FEHLER_NO_1405 => DBKA220;
+		public static FehlerNummerDBKA FEHLER_NO_1497 => DBKA168;
+		public static FehlerNummerDBKA FEHLER_NO_1500 => DBKA160;
+		public static FehlerNummerDBKA FEHLER_NO_1501 => DBKA164;
+		public static FehlerNummerDBKA FEHLER_NO_1502 => DBKA166;
+		public static FehlerNummerDBKA FEHLER_NO_1504 => DBKA162;
+		public static FehlerNummerDBKA FEHLER_NO_1505 => DBKA170;
+		public static FehlerNummerDBKA FEHLER_NO_1506 => DBKA172;
+		public static FehlerNummerDBKA FEHLER_NO_1508 => DBKA174;
+		public static FehlerNummerDBKA FEHLER_NO_1509 => DBKA176;
+		public static FehlerNummerDBKA FEHLER_NO_1800 => DBKA120;
+		public static FehlerNummerDBKA FEHLER_NO_1801 => DBKA122;
+		public static FehlerNummerDBKA FEHLER_NO_1802 => DBKA124;
+		public static FehlerNummerDBKA FEHLER_NO_1803 => DBKA126;
+		public static FehlerNummerDBKA FEHLER_NO_1804 => DBKA128;
+		public static FehlerNummerDBKA FEHLER_NO_1805 => DBKA130;
+		public static FehlerNummerDBKA FEHLER_NO_1806 => DBKA132;
+		public static FehlerNummerDBKA FEHLER_NO_1807 => DBKA134;
+
 		internal static FehlerNummerDBKA dbka020;
 		internal static FehlerNummerDBKA dbka040;
 		internal static FehlerNummerDBKA dbka100;

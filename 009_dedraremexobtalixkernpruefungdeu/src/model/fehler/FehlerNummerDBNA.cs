@@ -11,6 +11,49 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[Serializable]
 	public sealed class FehlerNummerDBNA : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer
 	{
+		// Names the callers use for these constants: the short names handed out in declaration order,
+		// and the names other builds gave them.
+		public static FehlerNummerDBNA ais => DBNA005;
+		public static FehlerNummerDBNA ait => DBNA010;
+		public static FehlerNummerDBNA aiu => DBNA011;
+		public static FehlerNummerDBNA aiv => DBNA012;
+		public static FehlerNummerDBNA aiw => DBNA014;
+		public static FehlerNummerDBNA aix => DBNA015;
+		public static FehlerNummerDBNA aiy => DBNA018;
+		public static FehlerNummerDBNA aiz => DBNA020;
+		public static FehlerNummerDBNA aja => DBNA021;
+		public static FehlerNummerDBNA ajb => DBNA022;
+		public static FehlerNummerDBNA ake => DBNA090;
+		public static FehlerNummerDBNA akf => DBNA092;
+		public static FehlerNummerDBNA NAMENSZUSATZ_KEIN_BUCHSTABE_AM_ANFANG => DBNA066;
+		public static FehlerNummerDBNA NAMENSZUSATZ_MEHRFACH_GLEICHES_SONDERZEICHEN => DBNA060;
+		public static FehlerNummerDBNA NAMENSZUSATZ_NICHT_ALPHA => DBNA064;
+		public static FehlerNummerDBNA NAMENSZUSATZ_NICHT_IN_WERTELISTE => DBNA070;
+		public static FehlerNummerDBNA NAMENSZUSATZ_NICHT_ZWEI_BUCHSTABEN_SILGE => DBNA068;
+		public static FehlerNummerDBNA TITEL_BEGINNT_NICHT_MIT_BUCHSTABE => DBNA086;
+		public static FehlerNummerDBNA TITEL_DREI_GLEICHE_ANFANGSBUCHSTABEN => DBNA081;
+		public static FehlerNummerDBNA TITEL_ENDET_NICHT_MIT_BUCHSTABE_ODER_ZEICHEN => DBNA089;
+		public static FehlerNummerDBNA TITEL_LEERZEICHEN_AM_BINDESTRICH => DBNA082;
+		public static FehlerNummerDBNA TITEL_MEHRFACH_GLEICHES_SONDER_ODER_LEERZEICHEN => DBNA080;
+		public static FehlerNummerDBNA TITEL_PUNKT_OHNE_BUCHSTABEN => DBNA088;
+		public static FehlerNummerDBNA TITEL_UNZULAESSIGE_ZEICHEN => DBNA084;
+		public static FehlerNummerDBNA VORNAME_ANSCHLIESSEND_KEIN_BUCHSTABE => DBNA036;
+		public static FehlerNummerDBNA VORNAME_FEHLT => DBNA028;
+		public static FehlerNummerDBNA VORNAME_FEHLT_AUCH_ZURECHT_NICHT_VORHANDEN => DBNA035;
+		public static FehlerNummerDBNA VORNAME_FEHLT_OHNE_ANGABE_GRUND => DBNA029;
+		public static FehlerNummerDBNA VORNAME_FEHLT_ZURECHT_NICHT_VORHANDEN_NACHNAME_VORHANDEN => DBNA039;
+		public static FehlerNummerDBNA VORNAME_LANG_GENUG_WIEDERHOLUNG => DBNA031;
+		public static FehlerNummerDBNA VORNAME_MEHRFACH_GLEICHES_SONDERZEICHEN => DBNA030;
+		public static FehlerNummerDBNA VORNAME_NACH_BINDESTRICH_NICHT_LEER => DBNA032;
+		public static FehlerNummerDBNA VORNAME_NICHT_ALPHA => DBNA034;
+		public static FehlerNummerDBNA VORNAME_TEILWEISE_LEER => DBNA038;
+		public static FehlerNummerDBNA VORNAME_ZURECHT_NICHT_VORHANDEN_UNGUELTIG => DBNA037;
+		public static FehlerNummerDBNA VORSATZWORT_BEGINNT_NICHT_MIT_BUCHSTABE => DBNA046;
+		public static FehlerNummerDBNA VORSATZWORT_MEHRFACH_GLEICHES_SONDER_ODER_LEERZEICHEN => DBNA040;
+		public static FehlerNummerDBNA VORSATZWORT_NICHT_IN_LISTE => DBNA050;
+		public static FehlerNummerDBNA VORSATZWORT_PUNKT_OHNE_BUCHSTABEN => DBNA048;
+		public static FehlerNummerDBNA VORSATZWORT_UNZULAESSIGE_ZEICHEN => DBNA044;
+
 		internal static global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBNA dbna001;
 		internal static global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBNA dbna005;
 		internal static global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBNA dbna010;

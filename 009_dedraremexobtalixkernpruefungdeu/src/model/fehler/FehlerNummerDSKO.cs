@@ -6,6 +6,33 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[global::System.Serializable]
 	public sealed class FehlerNummerDSKO : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer
 	{
+        // Names the callers use for these constants: the short names handed out in declaration order,
+        // and the names other builds gave them.
+        public static FehlerNummerDSKO AAI => DSKO004;
+        public static FehlerNummerDSKO AAW => DSKO570;
+        public static FehlerNummerDSKO aal => DSKO050;
+        public static FehlerNummerDSKO aam => DSKO052;
+        public static FehlerNummerDSKO aan => DSKO054;
+        public static FehlerNummerDSKO aao => DSKO056;
+        public static FehlerNummerDSKO aar => DSKO070;
+        public static FehlerNummerDSKO aas => DSKO072;
+        public static FehlerNummerDSKO abe => DSKO900;
+        public static FehlerNummerDSKO abf => DSKO910;
+        public static FehlerNummerDSKO abg => DSKO920;
+        public static FehlerNummerDSKO DSKO_LAENGE => DSKO910;
+        public static FehlerNummerDSKO EMAIL_EMPFAENGER_PROTOKOLLE_LEER => DSKO605;
+        public static FehlerNummerDSKO EMAIL_EMPFAENGER_PROTOKOLLE_UNGUELTIG => DSKO612;
+        public static FehlerNummerDSKO EMAIL_EMPFAENGER_PROTOKOLLE_UNZULAESSIGE_ZEICHEN => DSKO610;
+        public static FehlerNummerDSKO FEHLERKENNZEICHNUNG_NICHT_NUMERISCH => DSKO060;
+        public static FehlerNummerDSKO FEHLERKENNZEICHNUNG_UNZULAESSIG => DSKO062;
+        public static FehlerNummerDSKO NAME_ABSENDER1_LEER => DSKO500;
+        public static FehlerNummerDSKO NAME_ANSPRECHPARTNER_LEER => DSKO580;
+        public static FehlerNummerDSKO ORT_BETRIEB_LEER => DSKO540;
+        public static FehlerNummerDSKO PLZ_BETRIEB_LEER => DSKO530;
+        public static FehlerNummerDSKO TELEFON_ANSPRECHPARTNER_LEER => DSKO590;
+        public static FehlerNummerDSKO VERSIONSNUMMER_NICHT_NUMERISCH => DSKO040;
+        public static FehlerNummerDSKO VERSIONSNUMMER_UNZULAESSIG => DSKO042;
+
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Enum)]
 		internal static global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSKO dsko004;
 		

@@ -12,6 +12,18 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	[global::IKVM.Attributes.Implements(new string[] { "de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName" })]
 	public sealed class FeldNameDBAN : java.lang.Enum, de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName
 	{
+        // Names the callers use for these constants: the short names handed out in declaration order,
+        // and the names other builds gave them.
+        public static FeldNameDBAN bhc => KENNUNG;
+        public static FeldNameDBAN bhd => LAENDER_KENNZ;
+        public static FeldNameDBAN bhe => PLZ;
+        public static FeldNameDBAN bhf => WOHNORT;
+        public static FeldNameDBAN bhg => STRASSE;
+        public static FeldNameDBAN bhh => HAUS_NR;
+        public static FeldNameDBAN ADRZUSATZ => ADR_ZUSATZ;
+        public static FeldNameDBAN HAUSNR => HAUS_NR;
+        public static FeldNameDBAN LDKZ => LAENDER_KENNZ;
+
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Enum)]
 		internal static global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN kennung;
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Enum)]

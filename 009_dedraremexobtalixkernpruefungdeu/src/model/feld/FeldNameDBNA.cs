@@ -18,6 +18,21 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
                     })]
     public sealed class FeldNameDBNA : java.lang.Enum, de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName
     {
+        // Names the callers use for these constants: the short names handed out in declaration order,
+        // and the names other builds gave them.
+        public static FeldNameDBNA bui => KENNUNG;
+        public static FeldNameDBNA buj => FAMILIENNAME;
+        public static FeldNameDBNA buk => VORNAME;
+        public static FeldNameDBNA bul => VORSATZWORT;
+        public static FeldNameDBNA bum => NAMENSZUSATZ;
+        public static FeldNameDBNA bun => TITEL;
+        public static FeldNameDBNA DBNA_010_IST_NAMENSEINTRAG_VORHANDEN => VORNAME;
+        public static FeldNameDBNA FMNA => FAMILIENNAME;
+        public static FeldNameDBNA KENNZAB => KENNZ_AEND_BER;
+        public static FeldNameDBNA NAZU => NAMENSZUSATZ;
+        public static FeldNameDBNA VONA => VORNAME;
+        public static FeldNameDBNA VOSA => VORSATZWORT;
+
         // These fields are assigned once in the static constructor. The read-only properties below
         // expose them under the constant names.
         [Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final | Modifiers.Enum)]

@@ -13,6 +13,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	[Serializable]
 	public sealed class FeldNameDBSO : java.lang.Enum, FeldName
 	{
+		// Names the callers use for these constants: the short names handed out in declaration order,
+		// and the names other builds gave them.
+		public static FeldNameDBSO bhr => KENNUNG;
+		public static FeldNameDBSO bhs => KENNZ_STORNO_SOFORT;
+		public static FeldNameDBSO KENNZSTSO => KENNZ_STORNO_SOFORT;
+		public static FeldNameDBSO ZRGBSO => ZEITRAUM_BEGINN_SOFORT;
+
 		/// <summary>
 		/// The first argument must equal the field name and the second the position in VALUES,
 		/// because valueOf looks constants up by that first argument.

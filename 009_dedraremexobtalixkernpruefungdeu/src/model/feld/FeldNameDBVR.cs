@@ -12,6 +12,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	[global::IKVM.Attributes.Implements(new string[] { "de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName" })]
 	public sealed class FeldNameDBVR : java.lang.Enum, de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName
 	{
+        // Names the callers use for these constants: the short names handed out in declaration order,
+        // and the names other builds gave them.
+        public static FeldNameDBVR bhl => KENNUNG;
+        public static FeldNameDBVR bhm => ABGABEGRUND;
+        public static FeldNameDBVR bhn => BEREICHS_NR_VA;
+        public static FeldNameDBVR BRNR => BEREICHS_NR_VA;
+        public static FeldNameDBVR GDMQ => ABGABEGRUND;
+        public static FeldNameDBVR VSNRZH => VSNR_VERGABE;
+
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Enum)]
 		internal static global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBVR kennung;
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Enum)]
