@@ -11,6 +11,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung
 	[Signature("<T::Lde/draremex/obtalix/kernpruefung/deuev/basis/model/FeldName;E::Lde/draremex/obtalix/kernpruefung/deuev/basis/model/FehlerNummer;>Ljava/lang/Object;Lde/draremex/obtalix/kernpruefung/deuev/basis/feldpruefung/FeldPruefung<TT;TE;>;")]
 	abstract public class AbstractFeldPruefung : global::java.lang.Object, global::de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.FeldPruefung
 	{
+		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
+		public static void y() { }
+
 		/// <summary>
 		/// Named after this class, so subclasses log under the same name; LOGGER exposes it to
 		/// them.

@@ -6,6 +6,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
     /// </summary>
     public class PruefungDatumGleicherMonat : de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung
     {
+        // Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
+        public static void ck() { }
+
         public PruefungDatumGleicherMonat(de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld, de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld2) : base(feld)
         {
             this.feld2 = feld2;

@@ -8,6 +8,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	/// </summary>
 	public class PruefungDatumLetzterDesMonats : AbstractPruefung
 	{
+		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
+		public static void fe() { }
+
 		private java.text.DateFormat dateFormat;
 
 		public PruefungDatumLetzterDesMonats(Feld feld) : base(feld)

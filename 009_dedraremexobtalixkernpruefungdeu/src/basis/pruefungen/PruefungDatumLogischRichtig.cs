@@ -6,6 +6,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 {
 	public class PruefungDatumLogischRichtig : AbstractPruefung
 	{
+		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
+		public static void cn() { }
+
 		private DateFormat dateFormat = new SimpleDateFormat("yyyyMMdd", Locale.GERMANY);
 		
 		public PruefungDatumLogischRichtig(Feld feld)

@@ -11,6 +11,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	/// </summary>
 	public class PruefungDatumNachDatum : AbstractPruefung
 	{
+		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
+		public static void dk() { }
+
 		private global::java.util.Date datO;
 
 		private global::java.text.DateFormat dateFormat;

@@ -10,6 +10,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	/// </summary>
 	public class PruefungFuegeFehlerHinzu : AbstractPruefung
 	{
+		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
+		public static void dp() { }
+
 		public PruefungFuegeFehlerHinzu(Feld feld) : base(feld)
 		{
 		}

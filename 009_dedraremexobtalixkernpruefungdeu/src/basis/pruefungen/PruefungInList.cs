@@ -14,6 +14,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	/// </summary>
 	public class PruefungInList : AbstractPruefung
 	{
+		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
+		public static void dx() { }
+
 
 		/// <summary>
 		/// erlaubteWerte Liste mit erlaubten Werten

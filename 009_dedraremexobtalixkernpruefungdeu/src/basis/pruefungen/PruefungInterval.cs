@@ -6,6 +6,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
     /// </summary>
     public class PruefungInterval : de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung
     {
+        // Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
+        public static void cd() { }
+
         public PruefungInterval(int von, int bis, de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld) : base(feld)
         {
             this.von = von;

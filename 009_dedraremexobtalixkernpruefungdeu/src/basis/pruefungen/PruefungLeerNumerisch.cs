@@ -4,6 +4,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 {
 	public class PruefungLeerNumerisch : AbstractPruefung
 	{
+		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
+		public static void fk() { }
+
 		public PruefungLeerNumerisch(Feld feld) : base(feld)
 		{
 		}

@@ -12,6 +12,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	/// </summary>
 	public class PruefungNichtLeer : AbstractPruefung
 	{
+		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
+		public static void dl() { }
+
 		public PruefungNichtLeer(Feld feld) : base(feld)
 		{
 		}

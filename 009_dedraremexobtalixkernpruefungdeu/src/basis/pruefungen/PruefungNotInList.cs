@@ -5,6 +5,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 {
 	public class PruefungNotInList : AbstractPruefung
 	{
+		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
+		public static void fl() { }
+
 		private java.util.List unerlaubteWerte;
 
 		[NonSerialized]

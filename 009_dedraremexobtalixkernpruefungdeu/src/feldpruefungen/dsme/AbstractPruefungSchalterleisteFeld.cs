@@ -22,6 +22,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 	/// </summary>
 	public abstract class AbstractPruefungSchalterleisteFeld : AbstractFeldPruefung
 	{
+		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
+		public static void vk() { }
+
 		internal const string WERT_N = "N";
 
 		internal const string WERT_J = "J";
