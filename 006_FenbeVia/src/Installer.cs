@@ -637,7 +637,7 @@ namespace FenbeVia {
                                     processInstaller.Account = service.Account;
                                     // NotSet aborts this service. The empty message leaves the
                                     // system text in the error blank.
-                                    if( processInstaller.Account == ServiceAccount.NotSet ) {
+                                    if( !Enum.IsDefined( typeof( ServiceAccount ), processInstaller.Account ) ) {
                                         throw new QuanedexSetupException( string.Empty );
                                     }
                                     var serviceInstaller = new ServiceInstaller {

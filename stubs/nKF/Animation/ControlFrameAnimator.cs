@@ -1,6 +1,7 @@
 // Stand-in for nKF.Animation.ControlFrameAnimator (nKF toolkit, not available): moves and resizes a
 // control from its current bounds to a target frame.
 using System.Drawing;
+using nKF.Controls;
 using System.Windows.Forms;
 
 namespace nKF.Animation

@@ -87,7 +87,7 @@ namespace FenbeVia.Configuration.Utils
         /// <summary>
         ///     Sets the color of a given control, derived by its type
         /// </summary>
-        internal static void SetControlTextColor(Control ctrl, MaskObjects color)
+        internal static void SetControlTextColor(this Control ctrl, MaskObjects color)
         {
             // Types are compared exactly, so subclasses of these controls get no colour
             // themselves. Their children are still visited below.

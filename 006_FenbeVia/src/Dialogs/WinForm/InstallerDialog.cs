@@ -10,7 +10,6 @@ namespace FenbeVia.Dialogs.WinForm
   using System.Windows.Forms;
 
   using FenbeVia.Common.Enums;
-  using FenbeVia.Common.Interfaces;
   using FenbeVia.Common.Types;
   using FenbeVia.Configuration;
   using FenbeVia.Configuration.Templates.WinForms;
@@ -19,7 +18,6 @@ namespace FenbeVia.Dialogs.WinForm
   using FenbeVia.Controls.ControlEventArgs;
   using FenbeVia.Enums;
   using FenbeVia.InstallerEventArgs;
-  using FenbeVia.Logging;
   using FenbeVia.Properties;
   using FenbeVia.Utils;
 

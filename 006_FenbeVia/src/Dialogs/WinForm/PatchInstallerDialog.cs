@@ -5,13 +5,12 @@ using FenbeVia.Common.Enums;
 using FenbeVia.Common.Types;
 using FenbeVia.Configuration.Templates.WinForms;
 using FenbeVia.Configuration.Utils;
-using FenbeVia.Configuration.GlobalParameters;
+using static FenbeVia.Configuration.GlobalParameters;
 using FenbeVia.Configuration;
 using FenbeVia.Controls;
 using FenbeVia.Controls.ControlEventArgs;
 using FenbeVia.Enums;
 using FenbeVia.InstallerEventArgs;
-using FenbeVia.Maters;
 using FenbeVia.Properties;
 using FenbeVia.Utils;
 

@@ -4,7 +4,6 @@ using System.Drawing.Text;
 using FenbeVia.Common.Enums;
 using FenbeVia.Common.Types;
 using FenbeVia.Types;
-using FenbeVia.Common.Logging;
 using FenbeVia.Properties;
 
 namespace FenbeVia.Configuration.Templates.WinForms

@@ -1,7 +1,7 @@
 // Stand-in for nKF's Frame (nKF toolkit, not available): a target location and size for a control.
 using System.Drawing;
 
-namespace nKF.Animation
+namespace nKF.Controls
 {
     public class Frame
     {
