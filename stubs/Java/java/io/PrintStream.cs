@@ -1,0 +1,71 @@
+// Stand-in for java.io.PrintStream (Java class library): System.out and System.err, printing values
+// as Java's String.valueOf writes them, with printf/format after java.util.Formatter.
+namespace java.io
+{
+	public class PrintStream : OutputStream
+	{
+		private readonly global::System.IO.TextWriter writer;
+
+		internal PrintStream(global::System.IO.TextWriter writer)
+		{
+			this.writer = writer;
+		}
+
+		public override void write(int b)
+		{
+			writer.Write((char)(b & 0xFF));
+		}
+
+		public virtual void print(string s) => writer.Write(s ?? "null");
+
+		public virtual void print(object obj) => print(java.lang.String.valueOf(obj));
+
+		public virtual void print(char c) => writer.Write(c);
+
+		public virtual void print(int i) => print(java.lang.String.valueOf(i));
+
+		public virtual void print(long l) => print(java.lang.String.valueOf(l));
+
+		public virtual void print(double d) => print(java.lang.Double.toString(d));
+
+		public virtual void print(bool b) => print(java.lang.String.valueOf(b));
+
+		public virtual void print(char[] s) => writer.Write(s);
+
+		public virtual void println() => writer.Write(java.lang.System.lineSeparator());
+
+		public virtual void println(string s) => print((s ?? "null") + java.lang.System.lineSeparator());
+
+		public virtual void println(object obj) => println(java.lang.String.valueOf(obj));
+
+		public virtual void println(char c) => println(c.ToString());
+
+		public virtual void println(int i) => println(java.lang.String.valueOf(i));
+
+		public virtual void println(long l) => println(java.lang.String.valueOf(l));
+
+		public virtual void println(double d) => println(java.lang.Double.toString(d));
+
+		public virtual void println(bool b) => println(java.lang.String.valueOf(b));
+
+		public virtual void println(char[] s) => println(new string(s));
+
+		public virtual PrintStream printf(string format, params object[] args) => this.format(format, args);
+
+		public virtual PrintStream format(string format, params object[] args)
+		{
+			print(java.util.Formatter.format(null, format, args));
+			return this;
+		}
+
+		public override void flush()
+		{
+			writer.Flush();
+		}
+
+		public override void close()
+		{
+			writer.Flush();
+		}
+	}
+}

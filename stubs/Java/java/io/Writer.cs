@@ -1,0 +1,44 @@
+// Stand-in for java.io.Writer (Java class library): a character sink.
+namespace java.io
+{
+	public abstract class Writer : java.lang.Object
+	{
+		public abstract void write(char[] cbuf, int off, int len);
+
+		public abstract void flush();
+
+		public abstract void close();
+
+		public virtual void write(int c)
+		{
+			write(new char[] { (char)c }, 0, 1);
+		}
+
+		public virtual void write(char[] cbuf)
+		{
+			write(cbuf, 0, cbuf.Length);
+		}
+
+		public virtual void write(string str)
+		{
+			write(str.ToCharArray(), 0, str.Length);
+		}
+
+		public virtual void write(string str, int off, int len)
+		{
+			write(str.ToCharArray(off, len), 0, len);
+		}
+
+		public virtual Writer append(char c)
+		{
+			write(c);
+			return this;
+		}
+
+		public virtual Writer append(string str)
+		{
+			write(java.lang.String.valueOf(str));
+			return this;
+		}
+	}
+}

@@ -1,0 +1,8 @@
+// Stand-in for java.lang.Iterable (Java class library).
+namespace java.lang
+{
+	public interface Iterable
+	{
+		java.util.Iterator iterator();
+	}
+}
