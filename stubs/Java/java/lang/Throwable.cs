@@ -31,6 +31,12 @@ namespace java.lang
 			this.cause = cause;
 		}
 
+		// The .NET serialization constructor that IKVM-compiled [Serializable] exceptions chain to.
+		protected Throwable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+			: base(info, context)
+		{
+		}
+
 		public override string Message => getMessage() ?? GetType().FullName;
 
 		public virtual string getMessage()
