@@ -1,0 +1,23 @@
+namespace Quanedex.ProCommon.DataSources
+{
+  /// <summary>
+  /// Managed data behind a native grid source: the loaded records, the current one and its field values by index or name.
+  /// Data is an indexed property of the original, so its accessors are called as get_Data/set_Data.
+  /// </summary>
+  public interface IProGridNetSourceUtils
+  {
+    object CurrentElement { get; }
+
+    int GetRecordCount();
+
+    int GetFieldCount();
+
+    object get_Data(object element, int index);
+
+    object get_Data(object element, string name);
+
+    void set_Data(object element, int index, object value);
+
+    void set_Data(object element, string name, object value);
+  }
+}

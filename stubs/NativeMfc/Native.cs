@@ -1,0 +1,240 @@
+// Stand-in for the native layer under the C++/CLI parts: the Win32, MFC, ATL, CRT and ProCommon functions that their
+// Module1 calls (Module1 derives from Native, so they are reached both unqualified and as Module1.X). Functions that
+// only move data (heap, CRT, BSTR, VARIANT, exception_ptr) do that work on the memory they are given; window, GDI and
+// DAO calls are no-ops that answer as for a window that is never shown and a record set that is not open. There are no
+// dialog controls here, so DDX calls leave the members as they are.
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace Stubs.NativeMfc
+{
+  public unsafe class Native
+  {
+    const ushort VT_BSTR = 8;
+
+    static void Zero(void* p, int count)
+    {
+      for (int i = 0; i < count; i++)
+      {
+        ((byte*)p)[i] = 0;
+      }
+    }
+
+    // --- CRT and C++ runtime ---
+
+    public static void* @new(uint size) => (void*)Marshal.AllocHGlobal((int)size);
+
+    public static void delete(void* p) => free(p);
+
+    public static void free(void* p) => Marshal.FreeHGlobal((IntPtr)p);
+
+    /// <summary>Calls the destructor-and-delete function for an object whose constructor threw.</summary>
+    public static void ___CxxCallUnwindDelDtor(delegate*<void*, void> dtor, void* p) => dtor(p);
+
+    /// <summary>Registers a function to run when the process ends.</summary>
+    public static int _atexit_m(delegate*<void> fn)
+    {
+      var f = (IntPtr)fn;
+      AppDomain.CurrentDomain.ProcessExit += (s, e) => ((delegate*<void>)f)();
+      return 0;
+    }
+
+    /// <summary>Leading blanks, an optional sign and decimal digits; anything else ends the number (no digits: 0).</summary>
+    public static int _wtol(char* s)
+    {
+      while (*s == ' ' || *s == '\t' || *s == '\n' || *s == '\r' || *s == '\v' || *s == '\f')
+      {
+        s++;
+      }
+      bool negative = *s == '-';
+      if (*s == '-' || *s == '+')
+      {
+        s++;
+      }
+      int n = 0;
+      for (; *s >= '0' && *s <= '9'; s++)
+      {
+        n = unchecked(n * 10 + (*s - '0'));
+      }
+      return negative ? -n : n;
+    }
+
+    /// <summary>std::exception_ptr is a pair of pointers: copying copies the pair, destroying clears it.</summary>
+    public static void __ExceptionPtrCopy(void* dest, void* src)
+    {
+      Buffer.MemoryCopy(src, dest, 2 * IntPtr.Size, 2 * IntPtr.Size);
+    }
+
+    public static void __ExceptionPtrDestroy(void* p)
+    {
+      ((IntPtr*)p)[0] = IntPtr.Zero;
+      ((IntPtr*)p)[1] = IntPtr.Zero;
+    }
+
+    // --- Win32 kernel: heap, errors, exceptions, critical sections ---
+
+    /// <summary>Heap blocks carry their size in front of them, so that HeapSize can answer.</summary>
+    public static void* HeapAlloc(int hHeap, uint dwFlags, uint dwBytes)
+    {
+      var block = (long*)Marshal.AllocHGlobal((int)dwBytes + sizeof(long));
+      *block = dwBytes;
+      if ((dwFlags & 8) != 0) // HEAP_ZERO_MEMORY
+      {
+        Zero(block + 1, (int)dwBytes);
+      }
+      return block + 1;
+    }
+
+    public static int HeapFree(int hHeap, uint dwFlags, void* lpMem)
+    {
+      Marshal.FreeHGlobal((IntPtr)((long*)lpMem - 1));
+      return 1;
+    }
+
+    public static uint HeapSize(int hHeap, uint dwFlags, void* lpMem) => (uint)*((long*)lpMem - 1);
+
+    public static uint GetLastError() => (uint)Marshal.GetLastWin32Error();
+
+    public static void RaiseException(uint dwExceptionCode, uint dwExceptionFlags, uint nNumberOfArguments, uint* lpArguments)
+    {
+      throw new ExternalException($"Native exception 0x{dwExceptionCode:X8}", (int)dwExceptionCode);
+    }
+
+    public static void DeleteCriticalSection(_RTL_CRITICAL_SECTION* lpCriticalSection)
+    {
+    }
+
+    // --- OLE automation: BSTR and VARIANT ---
+
+    /// <summary>A BSTR: a 4-byte byte length in front of the characters, and a terminating zero character behind them.</summary>
+    public static char* SysAllocStringByteLen(void* psz, uint len)
+    {
+      var block = (byte*)Marshal.AllocHGlobal((int)len + 4 + 2);
+      *(uint*)block = len;
+      if (psz != null)
+      {
+        Buffer.MemoryCopy(psz, block + 4, len, len);
+      }
+      block[4 + len] = 0;
+      block[4 + len + 1] = 0;
+      return (char*)(block + 4);
+    }
+
+    public static uint SysStringByteLen(char* bstr) => bstr == null ? 0 : *((uint*)bstr - 1);
+
+    public static uint SysStringByteLen(uint bstr) => SysStringByteLen((char*)bstr);
+
+    public static void SysFreeString(char* bstr)
+    {
+      if (bstr != null)
+      {
+        Marshal.FreeHGlobal((IntPtr)((uint*)bstr - 1));
+      }
+    }
+
+    /// <summary>Frees what the variant owns (a BSTR) and leaves it empty.</summary>
+    public static int VariantClear(tagVARIANT* pvarg)
+    {
+      if (*(ushort*)pvarg == VT_BSTR)
+      {
+        SysFreeString(*(char**)((byte*)pvarg + 8));
+      }
+      *(ushort*)pvarg = 0;
+      return 0;
+    }
+
+    /// <summary>Clears the target, copies the variant and gives the copy its own BSTR.</summary>
+    public static int VariantCopy(tagVARIANT* pvargDest, tagVARIANT* pvargSrc)
+    {
+      VariantClear(pvargDest);
+      int size = 8 + 2 * IntPtr.Size;
+      Buffer.MemoryCopy(pvargSrc, pvargDest, size, size);
+      if (*(ushort*)pvargDest == VT_BSTR)
+      {
+        var bstr = *(char**)((byte*)pvargSrc + 8);
+        *(char**)((byte*)pvargDest + 8) = bstr == null ? null : SysAllocStringByteLen(bstr, SysStringByteLen(bstr));
+      }
+      return 0;
+    }
+
+    // --- User32: windows that are never shown ---
+
+    public static int EnableWindow(int hWnd, int bEnable) => 0;
+
+    public static HWND__* GetParent(int hWnd) => null;
+
+    public static int GetClientRect(int hWnd, tagRECT* lpRect)
+    {
+      Zero(lpRect, 16);
+      return 1;
+    }
+
+    public static int IsWindowVisible(int hWnd) => 0;
+
+    public static int PostMessageW(int hWnd, uint msg, uint wParam, int lParam) => 1;
+
+    public static int SendMessageW(int hWnd, uint msg, uint wParam, int lParam) => 0;
+
+    // --- MFC ---
+
+    public static void AfxThrowMemoryException() => throw new OutOfMemoryException();
+
+    public static void AfxThrowOleException(int sc) => throw new COMException(null, sc);
+
+    public static void AfxThrowInvalidArgException() => throw new ArgumentException();
+
+    public static void AfxTryCleanup()
+    {
+    }
+
+    public static IAtlStringMgr* AfxGetStringManager() => null;
+
+    public static void DDX_Control(CDataExchange* pDX, int nIDC, CWnd* rControl)
+    {
+    }
+
+    public static void DDX_Text(CDataExchange* pDX, int nIDC, CString* value)
+    {
+    }
+
+    public static void DDX_Check(CDataExchange* pDX, int nIDC, int* value)
+    {
+    }
+
+    public static void DDX_CBIndex(CDataExchange* pDX, int nIDC, int* index)
+    {
+    }
+
+    public static void DFX_Bool(CDaoFieldExchange* pFX, char* szName, int* value, uint dwBindOptions)
+    {
+    }
+
+    public static void DFX_DateTime(CDaoFieldExchange* pFX, char* szName, ATL.COleDateTime* value, uint dwBindOptions)
+    {
+    }
+
+    public static void DFX_Long(CDaoFieldExchange* pFX, char* szName, int* value, uint dwBindOptions)
+    {
+    }
+
+    // --- ProCommon ---
+
+    static readonly IntPtr MainWindow = Marshal.AllocHGlobal(64);
+
+    /// <summary>The program's main window: a window object whose handle is 0, as no window is created here.</summary>
+    public static CWnd* Funktion()
+    {
+      Zero((void*)MainWindow, 64);
+      return (CWnd*)MainWindow;
+    }
+
+    public static void ProDDX_Date(CDataExchange* pDX, int nIDC, ATL.COleDateTime* value, int bLeer)
+    {
+    }
+
+    public static void ProDrawMainView(CWnd* pWnd, int nFlags, int nBitmap)
+    {
+    }
+  }
+}

@@ -1,0 +1,109 @@
+// Stand-in for the native layer under the C++/CLI parts: the MFC, Win32, ATL, CRT and std structures, and those of the
+// ProCommon, ETSLayout and Stingray grid libraries, that their Module1 points at. They are opaque: the code reaches their
+// fields by byte offsets, so they declare no fields.
+#pragma warning disable CS8981
+public struct AFX_EXCEPTION_LINK { }
+public struct AFX_MSGMAP { }
+public struct CArchive { }
+public struct CAtlBaseModule { }
+public struct CAtlReleaseManagedClassFactories { }
+public struct CAtlStringMgr { }
+public struct CAtlTransactionManager { }
+public struct CButton { }
+public struct CComBSTR { }
+public struct CComCriticalSection { }
+public struct CComVariant { }
+public struct CCreateContext { }
+public struct CDaoDatabase { }
+public struct CDaoFieldExchange { }
+public struct CDaoRecordset { }
+public struct CDataExchange { }
+public struct CDumpContext { }
+public struct CDWordArray { }
+public struct CFileTimeSpan { }
+public struct CFormView { }
+public struct CHandle { }
+public struct CNilStringData { }
+public struct CObject { }
+public struct COleVariant { }
+public struct CRect { }
+public struct CRegKey { }
+public struct CRuntimeClass { }
+public struct CSimpleString { }
+public struct CSize { }
+public struct CString { }
+public struct CStringArray { }
+public struct CTabView { }
+public struct CUIntArray { }
+public struct CWin32Heap { }
+public struct CWnd { }
+public struct HINSTANCE__ { }
+public struct HKEY__ { }
+public struct HWND__ { }
+public struct IAtlStringMgr { }
+public struct IDispatch { }
+public struct _ATL_WIN_MODULE70 { }
+public struct _RTL_CRITICAL_SECTION { }
+public struct tagCREATESTRUCTW { }
+public struct tagRECT { }
+public struct tagVARIANT { }
+
+// ProCommon (the product's MFC control and recordset library)
+public struct CProComboBoxNet { }
+public struct CProFormView { }
+public struct CProGridControl { }
+public struct CProGridDaoSource { }
+public struct CProGridDataSource { }
+public struct CProGridGridSetSource { }
+public struct CProGridNetListControl { }
+public struct CProGridNetSource { }
+public struct CProGridNetSourceDbCommand { }
+public struct CProGridSet { }
+public struct CProGridSetSource { }
+public struct CProSet { }
+public struct CProSetBool { }
+public struct CProSetDate { }
+public struct CProSetLong { }
+public struct CProView { }
+public struct CProViewFktLaschen { }
+public struct CProViewRegister { }
+
+// ETSLayout (dialog layout manager)
+public struct ETSLayoutProView { }
+public struct ETSLayoutMgr
+{
+  public enum layResizeMode { }
+}
+
+// Stingray Objective Grid
+public struct CGXBCurrencyEdit
+{
+  public struct tagSelData { }
+}
+public struct CGXNetListGrid { }
+public struct GXNDX { }
+
+/// <summary>Managed helper of a grid list: the grid it belongs to.</summary>
+public interface IGXNetListUtils { }
+
+public class CGXNetListUtilsBase : IGXNetListUtils
+{
+  public CGXNetListUtilsBase(nint grid)
+  {
+    Grid = grid;
+  }
+
+  public nint Grid { get; private set; }
+}
+
+namespace ATL
+{
+  public struct COleDateTime { }
+}
+
+namespace std
+{
+  public struct exception_ptr { }
+  public struct _Container_base12 { }
+  public struct _Iterator_base12 { }
+}
