@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+
+namespace Quanedex.Common
+{
+  /// <summary>
+  /// Settings kept in a "Key=Value" file in the user's application data folder (QUANEDEX\Quanedex.ini).
+  /// </summary>
+  public static partial class DConfiguration
+  {
+    static readonly object _settingsLock = new object();
+    static Dictionary<string, string> _settings;
+
+    static string SettingsFile => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "QUANEDEX", "Quanedex.ini");
+
+    static string GetSetting(string key)
+    {
+      lock (_settingsLock)
+      {
+        if (_settings == null)
+          _settings = File.Exists(SettingsFile)
+            ? File.ReadAllLines(SettingsFile).Where(x => x.Contains("=")).Select(x => x.Split(new[] { '=' }, 2)).ToDictionary(x => x[0], x => x[1])
+            : new Dictionary<string, string>();
+        string value;
+        return _settings.TryGetValue(key, out value) ? value : null;
+      }
+    }
+
+    static void SetSetting(string key, string value)
+    {
+      lock (_settingsLock)
+      {
+        GetSetting(key);
+        _settings[key] = value ?? string.Empty;
+        Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
+        File.WriteAllLines(SettingsFile, _settings.Select(x => x.Key + "=" + x.Value));
+      }
+    }
+
+    /// <summary>Folder of the database files.</summary>
+    public static string SysDbDir
+    {
+      get { return GetSetting("SysDbDir"); }
+      set { SetSetting("SysDbDir", value); }
+    }
+
+    public static DDatabaseType SysDbType
+    {
+      get
+      {
+        DDatabaseType type;
+        return Enum.TryParse(GetSetting("SysDbType"), true, out type) ? type : DDatabaseType.Unspecified;
+      }
+      set { SetSetting("SysDbType", value.ToString()); }
+    }
+
+    /// <summary>Password that encrypts the backups; empty for none.</summary>
+    public static string SysDbPwd
+    {
+      get { return GetSetting("SysDbPwd") ?? string.Empty; }
+      set { SetSetting("SysDbPwd", value); }
+    }
+
+    /// <summary>The customer's login at the online services; null when none is stored.</summary>
+    public static NetworkCredential SysCustomerCredentials
+    {
+      get
+      {
+        var login = GetSetting("SysCustomerLogin");
+        return string.IsNullOrEmpty(login) ? null : new NetworkCredential(login, GetSetting("SysCustomerPassword"));
+      }
+    }
+  }
+}
