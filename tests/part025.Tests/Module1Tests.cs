@@ -1,0 +1,104 @@
+using System;
+using Quanedex.Common;
+using Xunit;
+
+/// <summary>The pure functions of part 025's Module1, on native structures laid out in byte buffers.</summary>
+public unsafe class Module1Tests
+{
+  const int ArithmeticOverflow = unchecked((int)0x80070216);
+
+  [Fact]
+  public void Selected_employee_is_shared_with_the_configuration()
+  {
+    var view = new byte[820];
+    fixed (byte* v = view)
+    {
+      Module1.cnx((CLohn_PerSonstView*)v, 42);
+      Assert.Equal(42, Module1.cnz((CLohn_PerSonstView*)v));
+      Assert.Equal(42, DConfiguration.OfficeSelectedEmployee);
+    }
+  }
+
+  [Theory]
+  [InlineData(4000000000u, 200000000u, 0, 4200000000u)]
+  [InlineData(4000000000u, 300000000u, ArithmeticOverflow, 7u)] // result left untouched
+  public void Unsigned_add_detects_overflow(uint left, uint right, int hr, uint result)
+  {
+    uint r = 7;
+    Assert.Equal(hr, Module1.cmq(&r, left, right));
+    Assert.Equal(result, r);
+  }
+
+  [Theory]
+  [InlineData(13, 8u, 16)]
+  [InlineData(16, 8u, 16)]
+  public void Align_up_rounds_to_the_alignment(int n, uint align, int aligned)
+  {
+    Assert.Equal(aligned, Module1.cmt(n, align));
+  }
+
+  [Theory]
+  [InlineData(0, 1004L)]
+  [InlineData(2, 1012L)]
+  [InlineData(3, null)] // past the end
+  [InlineData(-1, null)]
+  public void DWordArray_GetAt_checks_the_bounds(int index, long? address)
+  {
+    var array = new byte[12];
+    fixed (byte* a = array)
+    {
+      *(int*)(a + 4) = 1004; // data at address 1004, 3 elements
+      *(int*)(a + 8) = 3;
+      var at = (CDWordArray*)a;
+      if (address == null)
+      {
+        Assert.Throws<ArgumentException>(() => Module1.cqs(at, index));
+      }
+      else
+      {
+        Assert.Equal(address, (long)Module1.cqs(at, index));
+      }
+    }
+  }
+
+  [Theory]
+  [InlineData(1, 2, 0)] // with the flag at 900 the result is that of the check
+  [InlineData(0, 0, 1)] // nothing counted is fine
+  [InlineData(0, 2, 0)] // counted entries that fail the check
+  public void Weitere_dialog_check_follows_flag_and_count(int flag, int count, int result)
+  {
+    var dlg = new byte[904];
+    fixed (byte* d = dlg)
+    {
+      *(int*)(d + 892) = count;
+      *(int*)(d + 900) = flag;
+      Assert.Equal(result, Module1.cpk((CWeitereDlg*)d));
+    }
+  }
+
+  [Fact]
+  public void COleDateTime_starts_valid_at_zero()
+  {
+    var date = new byte[12];
+    fixed (byte* d = date)
+    {
+      *(double*)d = 1.5;
+      *(int*)(d + 8) = 1;
+      Module1.cnq((ATL.COleDateTime*)d);
+      Assert.Equal(0.0, *(double*)d);
+      Assert.Equal(0, *(int*)(d + 8));
+    }
+  }
+
+  [Fact]
+  public void Window_handle_of_no_window_is_null()
+  {
+    var wnd = new byte[36];
+    fixed (byte* w = wnd)
+    {
+      *(int*)(w + 32) = 0x1234;
+      Assert.True(Module1.cqo(null) == null);
+      Assert.Equal(0x1234L, (long)Module1.cqo((CWnd*)w));
+    }
+  }
+}
