@@ -82,6 +82,22 @@ namespace java.lang
 
 		// Resources are files below the program's folder: a relative name is looked up in the class's
 		// package folder, a name starting with "/" from the top. Missing resources give null.
+		public java.io.InputStream getResourceAsStream(string name)
+		{
+			string relative = name.StartsWith("/") ? name.Substring(1) : (type.Namespace ?? "").Replace('.', '/') + "/" + name;
+			global::System.IO.Stream stream = type.Assembly.GetManifestResourceStream(relative);
+			if (stream == null)
+			{
+				string path = global::System.IO.Path.Combine(global::System.AppContext.BaseDirectory, relative);
+				if (!global::System.IO.File.Exists(path))
+				{
+					return null;
+				}
+				stream = global::System.IO.File.OpenRead(path);
+			}
+			return new java.io.InputStream.OfStream(stream);
+		}
+
 		public java.net.URL getResource(string name)
 		{
 			string relative = name.StartsWith("/") ? name.Substring(1) : (type.Namespace ?? "").Replace('.', '/') + "/" + name;

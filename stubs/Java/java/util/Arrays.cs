@@ -1,0 +1,41 @@
+// Stand-in for java.util.Arrays (Java class library): asList gives a fixed-size list backed by the array.
+namespace java.util
+{
+	public static class Arrays
+	{
+		public static List asList(params object[] a)
+		{
+			return new ArrayView(a);
+		}
+
+		private sealed class ArrayView : AbstractList, java.io.Serializable.__Interface
+		{
+			private readonly object[] a;
+
+			internal ArrayView(object[] a)
+			{
+				this.a = a ?? throw new java.lang.NullPointerException();
+			}
+
+			public override int size() => a.Length;
+
+			public override object get(int index)
+			{
+				if (index < 0 || index >= a.Length)
+				{
+					throw new java.lang.ArrayIndexOutOfBoundsException(index.ToString());
+				}
+				return a[index];
+			}
+
+			public override object set(int index, object element)
+			{
+				object old = get(index);
+				a[index] = element;
+				return old;
+			}
+
+			public override object[] toArray() => (object[])a.Clone();
+		}
+	}
+}
