@@ -213,7 +213,6 @@ namespace FenbeVia {
         /// any exception the catch undoes what that position covers.
         /// </summary>
         internal void Install(InstallParameter parameter, CancellationToken instCt) {
-            ScriptMethods.Log = Log;
             ScriptMethods.Parameter = parameter;
             this.NotStarted = new List<string>();
             this.HasServicesInstalled = new List<ServiceParameter>();
@@ -242,6 +241,7 @@ namespace FenbeVia {
 
                 //Start Logger
                 StartLogger( parameter );
+                ScriptMethods.Log = Log;
                 if( Log != null )
                     Log.Info( string.Format( "{0}-Installation für {1} gestartet!",
                         parameter.InstallMode == InstallationMode.PatchUpdateVersion ? "Patch-Update" : "Neu", InstallerTemplate.ApplicationTitle ) );

@@ -22,7 +22,9 @@ namespace FenbeVia.Common.Types
 
         public RegistryKeyElements()
         {
-            
+            // RegistryValue is text, so String is the kind Unknown would be taken as; Mono's registry
+            // accepts no Unknown.
+            DataType = RegistryValueKind.String;
         }
     }
 }
