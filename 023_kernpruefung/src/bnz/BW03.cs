@@ -3,6 +3,7 @@ using System.Text.RegularExpressions;
 using IKVM.Attributes;
 using java.lang;
 using kernpruefung.bnz.util;
+using RueckgabeBNZImpl = kernpruefung.selretor.RueckgabeSELRETORImpl;
 
 namespace kernpruefung.bnz
 {

@@ -1,3 +1,5 @@
+using CharSets = kernpruefung.selretor.util.CharSets;
+
 namespace kernpruefung.bnz.util
 {
     /// <summary>
