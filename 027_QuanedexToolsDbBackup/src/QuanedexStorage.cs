@@ -54,6 +54,8 @@ namespace Quanedex.Tools.DbBackup
 			State = ConnectionState.Closed;
 		}
 
+		public void Dispose() => Close();
+
 		public async Task DownloadAsync(string outputPath, OnlineBackupEntry entry, IBackupTransferProgress progress, CancellationToken cancellationToken)
 		{
 			// 1 MiB copy buffer, so progress is reported at most once per megabyte received.

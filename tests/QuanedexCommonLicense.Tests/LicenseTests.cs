@@ -2,6 +2,7 @@ using System;
 using System.IO.IsolatedStorage;
 using System.Linq;
 using Quanedex.Common.License;
+using Quanedex.LicenseInformation;
 using Xunit;
 
 public class LicenseTests
@@ -138,5 +139,17 @@ public class LicenseTests
     public void EveryKeyIsRefused(string key)
     {
         Assert.ThrowsAny<LicenseKeyException>(() => LicenseInfo.DecodeLicenseKey(key, 12345));
+    }
+
+    [Theory]
+    [InlineData(null, false)]
+    [InlineData(ModuleLicenseFlags.OnlineDatensicherung, true)]
+    [InlineData(ModuleLicenseFlags.TuA, false)]
+    public void OnlineBackupModuleNeedsAStoredLicence(ModuleLicenseFlags? modules, bool hasModule)
+    {
+        var store = new MemoryLicenseStore();
+        if (modules.HasValue)
+            store.Add(Licence("od", LicenseStatus.Registered, modules.Value, DateTime.Today.AddYears(1)));
+        Assert.Equal(hasModule, new LicenseQuery(store).HasModule("od"));
     }
 }
