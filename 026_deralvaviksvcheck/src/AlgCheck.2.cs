@@ -1,6 +1,5 @@
 namespace de.ralvavik.svcheck
 {
-	using Misc = de.ralvavik.svcheck.Misc;
 
 	public partial class AlgCheck : java.lang.Object
 	{

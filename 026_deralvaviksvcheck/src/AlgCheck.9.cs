@@ -378,13 +378,6 @@ namespace de.ralvavik.svcheck
 
 		}
 
-		public class pfd_svchk_dbaz_return : global::java.lang.Object
-		{
-			public int m_iErrorCount;
-
-			public int m_iAZAEGREmpty;
-
-		}
 
 		public class pfd_svchk_dbee_return : global::java.lang.Object
 		{
@@ -492,20 +485,6 @@ namespace de.ralvavik.svcheck
 
 		}
 
-		public class pfd_svchk_dbse_return : global::java.lang.Object
-		{
-			public int m_iErrorCount;
 
-			public int m_iAESTEDATBEGEmpty;
-
-		}
-
-		public class pfd_svchk_dbsv_return : global::java.lang.Object
-		{
-			public int m_iErrorCount;
-
-			public int m_iDatesAEEmpty;
-
-		}
 	}
 }

@@ -4,9 +4,7 @@ using IKVM.Attributes;
 using IKVM.Runtime;
 using java.io;
 using java.lang;
-using java.lang.reflect;
 using java.util;
-using java.util.regex;
 
 namespace de.ralvavik.svcheck
 {

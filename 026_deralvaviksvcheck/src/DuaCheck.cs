@@ -5,7 +5,7 @@ namespace de.ralvavik.svcheck
 	/// numbered error code to the record instead of stopping, so one call can report several
 	/// faults.
 	/// </summary>
-	public class DuaCheck
+	public partial class DuaCheck
 	{
 		public const int DUA_VOSZ_LENGTH = 105;
 		public const int DUA_DSKO_LENGTH = 415;

@@ -4,15 +4,12 @@ using IKVM.Attributes;
 using IKVM.Runtime;
 using global::java.@io;
 using global::java.lang;
-using global::java.lang.reflect;
-using global::java.security;
 using global::java.text;
 using global::java.util;
-using global::sun.misc;
 namespace de.ralvavik.svcheck
 {
 	
-	public partial class EelCheck : System.Object
+	public partial class EelCheck : java.lang.Object
 	{
 		/// <summary> EEL-Prüfung des DBAE-Satzes </summary>
 		[Throws(new string[]{"de.ralvavik.svcheck.Misc$PfdMaxErrorException"})]

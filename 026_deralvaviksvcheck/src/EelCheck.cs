@@ -60,9 +60,6 @@ namespace de.ralvavik.svcheck
     // EEL_DBFR_V7_MIN_LENGTH = Mindestlänge bei Version < 8
     public const int EEL_DBFR_V7_MIN_LENGTH = 11;
     public const int EEL_DBFR_V7_BLOCK = 8;
-    // EEL_DBFR_MIN_LENGTH_V8 = Mindestlänge bei Version 8
-    public const int EEL_DBFR_MIN_LENGTH_V8 = 68;
-    public const int EEL_DBFR_LENGTH_V8 = 69;
     
     public const int EEL_DBUN_LENGTH_V7 = 79;
     public const int EEL_DBUN_LENGTH = 127;

@@ -4,7 +4,7 @@ namespace de.ralvavik.svcheck
 {
 
 
-public class ElenaCheck : System.Object
+public partial class ElenaCheck : java.lang.Object
 {
 	public const int ELENA_MAX_FZ = 31;
 

@@ -17,7 +17,7 @@ namespace de.ralvavik.svcheck
 				return null;
 			}
 			string[] messages = new string[1];
-			messages[0] = new java.lang.StringBuilder().append(java.lang.Object.instancehelper_toString((object)source)).append("P01 Zeichensatz ung\u00fcltig.").toString();
+			messages[0] = new java.lang.StringBuilder().append(global::System.Text.Encoding.Latin1.GetString(source)).append("P01 Zeichensatz ung\u00fcltig.").toString();
 			return messages;
 		}
 

@@ -24,7 +24,7 @@ namespace de.ralvavik.svcheck
 				{
 					return -1;
 				}
-				if (!Misc.is_num(barr, i2, i3))
+				if (!Misc.pfd_svchk_is_num(barr, i2, i3))
 				{
 					return -2;
 				}
@@ -80,7 +80,7 @@ namespace de.ralvavik.svcheck
 					{
 						return -1;
 					}
-					if (!Misc.is_num(barr, i2, i3))
+					if (!Misc.pfd_svchk_is_num(barr, i2, i3))
 					{
 						return -2;
 					}
@@ -97,7 +97,7 @@ namespace de.ralvavik.svcheck
 				{
 					return -1;
 				}
-				if (!Misc.is_num(barr, i2, i3))
+				if (!Misc.pfd_svchk_is_num(barr, i2, i3))
 				{
 					return -2;
 				}
@@ -125,7 +125,7 @@ namespace de.ralvavik.svcheck
 				{
 					return -1;
 				}
-				if (!Misc.is_num(barr, i2, i3))
+				if (!Misc.pfd_svchk_is_num(barr, i2, i3))
 				{
 					return -2;
 				}
@@ -135,7 +135,7 @@ namespace de.ralvavik.svcheck
 				{
 					return -1;
 				}
-				if (!Misc.is_num(barr, i2, i3))
+				if (!Misc.pfd_svchk_is_num(barr, i2, i3))
 				{
 					return -2;
 				}
@@ -146,7 +146,7 @@ namespace de.ralvavik.svcheck
 				{
 					return -1;
 				}
-				if (!Misc.is_num(barr, i2, i3))
+				if (!Misc.pfd_svchk_is_num(barr, i2, i3))
 				{
 					return -2;
 				}
@@ -210,7 +210,7 @@ namespace de.ralvavik.svcheck
 				{
 					return -1;
 				}
-				if (!Misc.is_num(barr, i2, i3))
+				if (!Misc.pfd_svchk_is_num(barr, i2, i3))
 				{
 					return -2;
 				}
@@ -230,7 +230,7 @@ namespace de.ralvavik.svcheck
 				{
 					return -1;
 				}
-				if (!Misc.is_num(barr, i2, i3))
+				if (!Misc.pfd_svchk_is_num(barr, i2, i3))
 				{
 					return -2;
 				}
@@ -250,7 +250,7 @@ namespace de.ralvavik.svcheck
 				{
 					return -1;
 				}
-				if (!Misc.is_num(barr, i2, i3))
+				if (!Misc.pfd_svchk_is_num(barr, i2, i3))
 				{
 					return -2;
 				}
@@ -411,7 +411,7 @@ namespace de.ralvavik.svcheck
 				{
 					return -1;
 				}
-				if (!Misc.is_num(barr, i2, i3))
+				if (!Misc.pfd_svchk_is_num(barr, i2, i3))
 				{
 					return -2;
 				}

@@ -1,6 +1,6 @@
 namespace de.ralvavik.svcheck
 {
-    public partial class Misc : object
+    public partial class Misc : java.lang.Object
     {
         /// <summary>
         /// Each property returns the stored array itself, not a copy, so every caller shares one
