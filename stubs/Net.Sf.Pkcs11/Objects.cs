@@ -49,7 +49,7 @@ namespace Net.Sf.Pkcs11.Objects
       Type = type;
     }
 
-    public CKA Type { get; private set; }
+    internal CKA Type { get; private set; }
 
     internal abstract object RawValue { get; }
   }
@@ -147,8 +147,8 @@ namespace Net.Sf.Pkcs11.Objects
     }
 
     public ByteArrayAttribute Id { get; private set; }
-    public BooleanAttribute Sign { get; private set; }
-    public BooleanAttribute Decrypt { get; private set; }
+    internal BooleanAttribute Sign { get; private set; }
+    internal BooleanAttribute Decrypt { get; private set; }
     internal AsymmetricKeyParameter Key { get; private set; }
 
     internal override IEnumerable<P11Attribute> Attributes => new P11Attribute[]
