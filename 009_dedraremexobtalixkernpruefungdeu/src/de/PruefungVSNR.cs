@@ -44,7 +44,7 @@ namespace de
 
 				using Pruefziffer = draremex.obtalix.kernpruefung.deuev.basis.utils.Pruefziffer;
 
-				using PruefungVersicherungsnummerGeburtsdatum = draremex.obtalix.kernpruefung.deuev.pruefungen.PruefungVersicherungsnummerGeburtsdatum;
+				using PruefungVersicherungsnummerGeburtsdatum = draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungVersicherungsnummerGeburtsdatum;
 
 				[Signature("Lde/draremex/obtalix/kernpruefung/deuev/basis/feldpruefung/AbstractFeldPruefung<Lde/draremex/obtalix/kernpruefung/deuev/model/feld/FeldNameDSME;Lde/draremex/obtalix/kernpruefung/deuev/model/fehler/FehlerNummerDSME;>;")]
 				public class PruefungVSNR : AbstractFeldPruefung

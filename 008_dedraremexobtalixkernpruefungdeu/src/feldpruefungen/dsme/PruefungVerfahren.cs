@@ -11,7 +11,6 @@ using FehlerNummer = de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNu
 using Feld = de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld;
 using Datensatz = de.draremex.obtalix.kernpruefung.deuev.basis.model.Datensatz;
 using BausteinName = de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName;
-using AbstractDatenPruefung = de.draremex.obtalix.kernpruefung.deuev.basis.datenpruefung.AbstractDatenPruefung;
 using UngueltigeDatenException = de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException;
 using PruefungInList = de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList;
 using PruefungLaenge = de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge;
@@ -22,7 +21,6 @@ using FeldNameDSME = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 using Arrays = java.util.Arrays;
 using List = java.util.List;
 using PruefungBetriebsnummer = de.draremex.obtalix.kernpruefung.deuev.pruefungen.PruefungBetriebsnummer;
-using PruefungGesonderteAbsendernummer = de.draremex.obtalix.kernpruefung.deuev.pruefungen.PruefungGesonderteAbsendernummer;
 
 namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 {

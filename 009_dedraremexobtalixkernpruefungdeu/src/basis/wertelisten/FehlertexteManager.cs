@@ -17,10 +17,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten {
             "ger;>;")]
         private static java.util.Map instances;
         
-        [System.NonSerialized()]
+        [global::System.NonSerialized()]
         private java.util.Properties fehlertexte;
         
-        [System.NonSerialized()]
+        [global::System.NonSerialized()]
         [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Transient)]
         private string dateiname;
         

@@ -19,7 +19,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTableAttribute(new byte[] {
             159, 161, 106})]
-        public WertelistenException(string message, System.Exception cause) : 
+        public WertelistenException(string message, global::System.Exception cause) : 
                 base(message, cause) {
         }
         

@@ -6,7 +6,6 @@ using de.draremex.obtalix.kernpruefung.deuev.feldpruefungen;
 using de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils;
 using de.draremex.obtalix.kernpruefung.deuev.model.feld;
 using de.draremex.obtalix.kernpruefung.deuev.model.fehler;
-using de.draremex.obtalix.kernpruefung.deuev.model.wertelisten;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -33,7 +32,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
         /// Java GregorianCalendar months are zero-based, so 11 is December and this is 31 Dec 1991;
         /// only periods starting strictly after it get the maximum check.
         /// </summary>
-        private static Java.Util.Date ENDE_1991 = new Java.Util.GregorianCalendar(1991, 11, 31).GetTime();
+        private static java.util.Date ENDE_1991 = new java.util.GregorianCalendar(1991, 11, 31).getTime();
 
         public PruefungBeitragsAnteil(Feld feld, Feld feldLeistungsart, Feld feldWaehrungskennzeichen, Feld feldZeitraumBeginn, Feld feldZeitraumEnde, Feld feldEntgelt) : base(feld)
         {
@@ -48,10 +47,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
         /// Init Pruefungen
         /// </summary>
         /// <exception cref="UngueltigeDatenException"> </exception>
-        public override void InitialisierePruefungen()
+        public override void initialisierePruefungen()
         {
             PruefungNumerisch pNumerisch = new PruefungNumerisch(Feld, true);
-            AddPruefung(pNumerisch, new Fehler(FehlerNummerDBEZ.afk));
+            addPruefung(pNumerisch, new Fehler(FehlerNummerDBEZ.afk));
 
         }
 
@@ -60,19 +59,19 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
         /// Init Feldubergreifende Pruefungen
         /// </summary>
         /// <exception cref="UngueltigeDatenException"> </exception>
-        public override void InitialisiereFeldUebergreifendePruefungen()
+        public override void initialisiereFeldUebergreifendePruefungen()
         {
             // For the service types in LEAT_GRUNDSTELLUNG the share must be exactly "0000000"; any
             // other value records afl.
             if (IsPruefbar(FehlerNummerDBEZ.afl, feldLeistungsart) && LEAT_GRUNDSTELLUNG.Contains(feldLeistungsart.TrimmedValue))
             {
                 PruefungInList pLeistungException = new PruefungInList(Arrays.AsList("0000000"), Feld);
-                AddPruefungFeldUebergreifend(pLeistungException, new Fehler(FehlerNummerDBEZ.afl));
+                addPruefungFeldUebergreifend(pLeistungException, new Fehler(FehlerNummerDBEZ.afl));
             }
 
             // Parsed before IsPruefbar runs, so the begin field is read even when the afm check is
             // then skipped.
-            Java.Util.Date zeitraumBegin = DateUtils.ParseDate(feldZeitraumBeginn);
+            java.util.Date zeitraumBegin = DateUtils.parseDate(feldZeitraumBeginn);
             if (IsPruefbar(FehlerNummerDBEZ.afm, feldZeitraumBeginn, feldZeitraumEnde, feldWaehrungskennzeichen, feldEntgelt) && zeitraumBegin.After(ENDE_1991))
             {
                 int ausgefuellterBeitrag;
@@ -82,12 +81,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
                     // compared with two decimal places via NACHKOMMASTELLEN.
                     ausgefuellterBeitrag = EntgeltUtil.Instance.GetBeitragsanteil(feldZeitraumBeginn, feldZeitraumEnde, feldWaehrungskennzeichen);
                     PruefungKleinerGleich pKleinerGleich = new PruefungKleinerGleich(Feld, (double?)ausgefuellterBeitrag, NACHKOMMASTELLEN);
-                    AddPruefungFeldUebergreifend(pKleinerGleich, new Fehler(FehlerNummerDBEZ.afm));
+                    addPruefungFeldUebergreifend(pKleinerGleich, new Fehler(FehlerNummerDBEZ.afm));
                 }
                 catch (WertelistenException e)
                 {
                     PruefungFuegeFehlerHinzu feuegeFehlerHinzu = new PruefungFuegeFehlerHinzu(Feld);
-                    AddPruefungFeldUebergreifend(feuegeFehlerHinzu, new Fehler(FehlerNummerDBEZ.afm));
+                    addPruefungFeldUebergreifend(feuegeFehlerHinzu, new Fehler(FehlerNummerDBEZ.afm));
                 }
             }
             // A share of "0000000" needs no currency code; any other share requires one or afn is
@@ -95,7 +94,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
             if (!"0000000".Equals(Feld.TrimmedValue) && IsPruefbar(FehlerNummerDBEZ.afn, feldWaehrungskennzeichen))
             {
                 PruefungNichtLeer pNichtLeer = new PruefungNichtLeer(feldWaehrungskennzeichen);
-                AddPruefungFeldUebergreifend(pNichtLeer, new Fehler(FehlerNummerDBEZ.afn));
+                addPruefungFeldUebergreifend(pNichtLeer, new Fehler(FehlerNummerDBEZ.afn));
             }
         }
     }

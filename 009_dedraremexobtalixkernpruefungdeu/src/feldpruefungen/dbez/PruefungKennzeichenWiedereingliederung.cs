@@ -24,16 +24,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
         /// Init Pruefungen
         /// </summary>
         /// <exception cref="UngueltigeDatenException"> </exception>
-        public override void InitialisierePruefungen()
+        public override void initialisierePruefungen()
         {
             // Both checks report afr, so an empty field and a wrong value yield the same error
             // number.
             PruefungNichtLeer pNichtLeer = new PruefungNichtLeer(Feld);
-            AddPruefung(pNichtLeer, new Fehler(FehlerNummerDBEZ.afr));
+            addPruefung(pNichtLeer, new Fehler(FehlerNummerDBEZ.afr));
 
             // Runs even when the field is empty; an empty value then fails both checks.
             PruefungInList pInList = new PruefungInList(ZULAESSIGE_WERTE, Feld, true);
-            AddPruefung(pInList, new Fehler(FehlerNummerDBEZ.afr));
+            addPruefung(pInList, new Fehler(FehlerNummerDBEZ.afr));
         }
 
     }

@@ -20,8 +20,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
         /// Month 0 is January in GregorianCalendar, so this is 1 Jan 2002; DEZ_2001 below uses 11
         /// for December.
         /// </summary>
-        private static readonly Java.Util.Date JAN_2002 = new Java.Util.GregorianCalendar(2002, 0, 1).GetTime();
-        private static readonly Java.Util.Date DEZ_2001 = new Java.Util.GregorianCalendar(2001, 11, 31).GetTime();
+        private static readonly java.util.Date JAN_2002 = new java.util.GregorianCalendar(2002, 0, 1).getTime();
+        private static readonly java.util.Date DEZ_2001 = new java.util.GregorianCalendar(2001, 11, 31).getTime();
         private static List<string> ZULAESSIGE_WERTE = Arrays.AsList("D", "E");
 
         private Feld feldZeitraumBeginn;
@@ -35,7 +35,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
         /// Init Pruefungen
         /// </summary>
         /// <exception cref="UngueltigeDatenException"> </exception>
-        public override void InitialisierePruefungen()
+        public override void initialisierePruefungen()
         {
 
             // An empty code is not checked against D/E here; whether it must be present is decided
@@ -43,7 +43,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
             if (StringUtils.IsNotBlank(Feld.TrimmedValue))
             {
                 PruefungInList pInList = new PruefungInList(ZULAESSIGE_WERTE, Feld, true);
-                AddPruefung(pInList, new Fehler(FehlerNummerDBEZ.afb));
+                addPruefung(pInList, new Fehler(FehlerNummerDBEZ.afb));
             }
 
         }
@@ -52,7 +52,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
         /// Init Feldubergreifende Pruefungen
         /// </summary>
         /// <exception cref="UngueltigeDatenException"> </exception>
-        public override void InitialisiereFeldUebergreifendePruefungen()
+        public override void initialisiereFeldUebergreifendePruefungen()
         {
             // Both date checks share one IsPruefbar gate on the period begin; values other than
             // "E" or "D" get no date check.
@@ -62,12 +62,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
                 if ("E".Equals(Feld.TrimmedValue))
                 {
                     PruefungDatumNachDatum pNachDatum = new PruefungDatumNachDatum(feldZeitraumBeginn, JAN_2002);
-                    AddPruefungFeldUebergreifend(pNachDatum, new Fehler(FehlerNummerDBEZ.afc));
+                    addPruefungFeldUebergreifend(pNachDatum, new Fehler(FehlerNummerDBEZ.afc));
                 }
                 else if ("D".Equals(Feld.TrimmedValue))
                 {
                     PruefungDatumVorDatum pNachDatum = new PruefungDatumVorDatum(feldZeitraumBeginn, DEZ_2001);
-                    AddPruefungFeldUebergreifend(pNachDatum, new Fehler(FehlerNummerDBEZ.afd));
+                    addPruefungFeldUebergreifend(pNachDatum, new Fehler(FehlerNummerDBEZ.afd));
                 }
             }
         }

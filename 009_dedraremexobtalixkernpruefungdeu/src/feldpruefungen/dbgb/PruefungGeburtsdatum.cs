@@ -238,11 +238,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbgb
         public override void initialisierePruefungen()
         {
             // Pruefungen definieren
-            Pruefung pruefungNichtLeer = new PruefungNichtLeer(this.getFeld());
+            AbstractPruefung pruefungNichtLeer = new PruefungNichtLeer(this.getFeld());
             // Empty and non-numeric values share error bfk.
             this.addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDBGB.bfk));
 
-            Pruefung pruefungNumerisch = new PruefungNumerisch(this.getFeld(), true);
+            AbstractPruefung pruefungNumerisch = new PruefungNumerisch(this.getFeld(), true);
             this.addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBGB.bfk));
         }
     }

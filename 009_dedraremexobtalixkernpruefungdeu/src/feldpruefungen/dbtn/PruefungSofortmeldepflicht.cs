@@ -34,7 +34,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbtn
 		}
 		
 		
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[Signature("(Lde/draremex/obtalix/kernpruefung/deuev/basis/model/Feld<Lde/draremex/obtalix/kernpruefung/deuev/model" +
 			"/feld/FeldNameDBTN;>;)V")]
 		[LineNumberTable(new byte[] {159, 171, 105})]
@@ -44,7 +44,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbtn
 		}
 		
 		
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[] {159, 176, 127, 3, 119, 147})]
 		[Throws(new string[] {
 			"de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException"})]

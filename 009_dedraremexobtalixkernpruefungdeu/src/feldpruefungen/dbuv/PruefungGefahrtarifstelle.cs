@@ -33,7 +33,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 		[Modifiers(Modifiers.Private | Modifiers.Final)]
 		private Baustein bausteinDbme;
 		
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[Signature("(Lde/draremex/obtalix/kernpruefung/deuev/basis/model/Feld<Lde/draremex/obtalix/kernpruefung/deuev/model" +
 			"/feld/FeldNameDBUV;>;Lde/draremex/obtalix/kernpruefung/deuev/basis/model/Feld<Lde/draremex/d" +
 			"srv/kernpruefung/deuev/model/feld/FeldNameDBUV;>;Lde/draremex/obtalix/kernpruefung/deu" +
@@ -48,7 +48,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 		}
 		
 		
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[] {159, 188, 102, 108, 140, 104, 159, 6, 108, 104, 115, 113, 177, 115, 113, 211})]
 		[Throws(new string[] {
 			"de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException"})]

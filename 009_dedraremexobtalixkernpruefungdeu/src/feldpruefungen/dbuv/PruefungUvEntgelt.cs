@@ -71,7 +71,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 		}
 		
 		
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[Signature("(Lde/draremex/obtalix/kernpruefung/deuev/basis/model/Feld<Lde/draremex/obtalix/kernpruefung/deuev/model" +
 			"/feld/FeldNameDBUV;>;Lde/draremex/obtalix/kernpruefung/deuev/basis/model/Feld<Lde/draremex/d" +
 			"srv/kernpruefung/deuev/model/feld/FeldNameDBUV;>;Lde/draremex/obtalix/kernpruefung/deu" +
@@ -88,7 +88,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 		}
 		
 		
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[] {11, 114, 115})]
 		[Throws(new string[] {
 			"de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException"})]
@@ -104,7 +104,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 		}
 		
 		
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[] {17, 102, 108, 108, 108, 140, 159, 14, 108, 107, 127, 7, 117, 108, 118, 177, 102, 108, 108, 140, 123, 119, 119, 178, 119, 114, 146, 120, 116, 115, 119, 244, 69})]
 		[Throws(new string[] {
 			"de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException"})]

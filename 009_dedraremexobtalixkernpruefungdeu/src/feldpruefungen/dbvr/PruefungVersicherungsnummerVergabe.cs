@@ -19,7 +19,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbvr
 	using StringUtils = de.draremex.obtalix.kernpruefung.deuev.basis.utils.StringUtils;
 	using FehlerNummerDBVR = de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBVR;
 	using FeldNameDBVR = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBVR;
-	using PruefungVersicherungsnummerGeburtsdatum = de.draremex.obtalix.kernpruefung.deuev.pruefungen.PruefungVersicherungsnummerGeburtsdatum;
+	using PruefungVersicherungsnummerGeburtsdatum = de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungVersicherungsnummerGeburtsdatum;
 	using ListenTypDeuev = de.draremex.obtalix.kernpruefung.deuev.wertelisten.ListenTypDeuev;
 	using WertelistenVerwaltungDeuev = de.draremex.obtalix.kernpruefung.deuev.wertelisten.WertelistenVerwaltungDeuev;
 	using Arrays = java.util.Arrays;

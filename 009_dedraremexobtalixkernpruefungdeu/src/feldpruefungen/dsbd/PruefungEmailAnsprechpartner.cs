@@ -42,18 +42,18 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 
 			// Leading and trailing blanks are removed before the blank test, so a field of spaces
 			// only counts as empty and gets no checks at all.
-			string wert = FeldGet.TrimmedValue;
+			string wert = getFeld().TrimmedValue;
 			if (StringUtils.isNotBlank(wert))
 			{
 
 				// Each character must be an ASCII letter, a German umlaut in either case, a digit,
 				// or one of the listed special characters; ß is not in the class.
-				PruefungPatternZeichen pruefungZeichen = new PruefungPatternZeichen(FeldGet, "[A-Z" + Zeichen.GROSS_AE + Zeichen.GROSS_OE + Zeichen.GROSS_UE + "a-z" + Zeichen.KLEIN_AE + Zeichen.KLEIN_OE + Zeichen.KLEIN_UE + "0-9]", ZULAESSIGE_ZEICHEN);
+				PruefungPatternZeichen pruefungZeichen = new PruefungPatternZeichen(getFeld(), "[A-Z" + Zeichen.GROSS_AE + Zeichen.GROSS_OE + Zeichen.GROSS_UE + "a-z" + Zeichen.KLEIN_AE + Zeichen.KLEIN_OE + Zeichen.KLEIN_UE + "0-9]", ZULAESSIGE_ZEICHEN);
 				// Character check and format check are registered separately, so one value can
 				// raise both AID and AIE.
-				AddPruefung(pruefungZeichen, new Fehler(FehlerNummerDSBD.AID));
-				PruefungEmail pruefung = new PruefungEmail(FeldGet);
-				AddPruefung(pruefung, new Fehler(FehlerNummerDSBD.AIE));
+				addPruefung(pruefungZeichen, new Fehler(FehlerNummerDSBD.AID));
+				PruefungEmail pruefung = new PruefungEmail(getFeld());
+				addPruefung(pruefung, new Fehler(FehlerNummerDSBD.AIE));
 			}
 		}
 	}

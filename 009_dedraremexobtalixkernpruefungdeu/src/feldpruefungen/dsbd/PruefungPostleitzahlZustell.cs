@@ -31,16 +31,16 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 		{
 			// All three checks report AHE, so callers cannot tell an empty, short or out-of-range
 			// postcode apart by number.
-			PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(FeldGet);
-			AddPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSBD.AHE));
+			PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
+			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSBD.AHE));
 
-			PruefungLaenge pruefungLaenge = new PruefungLaenge(LAENGE_PLZ, FeldGet);
-			AddPruefung(pruefungLaenge, new Fehler(FehlerNummerDSBD.AHE));
+			PruefungLaenge pruefungLaenge = new PruefungLaenge(LAENGE_PLZ, getFeld());
+			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSBD.AHE));
 
 			// Range 1000 to 99999 inclusive; for example 00999 has five characters yet falls below
 			// the minimum.
-			PruefungInterval pruefungInterval = new PruefungInterval(PLZ_MIN, PLZ_MAX, FeldGet);
-			AddPruefung(pruefungInterval, new Fehler(FehlerNummerDSBD.AHE));
+			PruefungInterval pruefungInterval = new PruefungInterval(PLZ_MIN, PLZ_MAX, getFeld());
+			addPruefung(pruefungInterval, new Fehler(FehlerNummerDSBD.AHE));
 		}
 	}
 

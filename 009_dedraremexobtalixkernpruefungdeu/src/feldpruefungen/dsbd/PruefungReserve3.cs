@@ -23,9 +23,9 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 		public override void initialisierePruefungen()
 		{
 			// Expected length 0 means the reserve field must stay empty; any content reports AIK.
-			PruefungLaenge pruefungLaenge = new PruefungLaenge(0, FeldGet);
+			PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
 
-			AddPruefung(pruefungLaenge, new Fehler(FehlerNummerDSBD.AIK));
+			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSBD.AIK));
 		}
 	}
 

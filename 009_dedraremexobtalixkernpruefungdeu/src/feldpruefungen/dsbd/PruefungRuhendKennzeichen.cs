@@ -34,17 +34,17 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 		public override void initialisierePruefungen()
 		{
 
-			PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(FeldGet);
+			PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
 
 			// Empty and non-listed values both report AIA, so the error number alone does not tell
 			// which rule failed.
-			AddPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSBD.AIA));
+			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSBD.AIA));
 
 			// The third argument is passed as true in the same way as for the salutation, whose
 			// comment says the list check applies only to a non-empty value; emptiness is caught
 			// by the check above.
-			PruefungInList pruefungInList = new PruefungInList(ERLAUBTE_WERTE, FeldGet, true);
-			AddPruefung(pruefungInList, new Fehler(FehlerNummerDSBD.AIA));
+			PruefungInList pruefungInList = new PruefungInList(ERLAUBTE_WERTE, getFeld(), true);
+			addPruefung(pruefungInList, new Fehler(FehlerNummerDSBD.AIA));
 		}
 	}
 

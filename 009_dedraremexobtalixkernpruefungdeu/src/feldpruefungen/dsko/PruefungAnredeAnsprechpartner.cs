@@ -33,13 +33,13 @@ using FeldNameDSKO = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 		public override void initialisierePruefungen()
 		{
 
-			PruefungNichtLeer pruefungLeer = new PruefungNichtLeer(FeldGet);
-			AddPruefung(pruefungLeer, new Fehler(FehlerNummerDSKO.AAW));
+			PruefungNichtLeer pruefungLeer = new PruefungNichtLeer(getFeld());
+			addPruefung(pruefungLeer, new Fehler(FehlerNummerDSKO.AAW));
 
 			// Nur wenn Das Kennzeichen nicht leer ist, muss es in der Liste vorhanden sein.
-			PruefungInList pruefung = new PruefungInList(ZULAESSIGE_WERTE, FeldGet, true);
+			PruefungInList pruefung = new PruefungInList(ZULAESSIGE_WERTE, getFeld(), true);
 			// Both the empty check and the list check report AAW.
-			AddPruefung(pruefung, new Fehler(FehlerNummerDSKO.AAW));
+			addPruefung(pruefung, new Fehler(FehlerNummerDSKO.AAW));
 		}
 	}
 

@@ -1,7 +1,6 @@
 #region Using Directives
 
 using de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung;
-using de.draremex.obtalix.kernpruefung.deuev.basis.meldungstruktur;
 using de.draremex.obtalix.kernpruefung.deuev.basis.model;
 using de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen;
 

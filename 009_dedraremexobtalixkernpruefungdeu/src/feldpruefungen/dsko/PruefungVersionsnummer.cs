@@ -3,7 +3,6 @@
 using System;
 using java.util;
 using de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung;
-using de.draremex.obtalix.kernpruefung.deuev.basis.meldungstruktur;
 using de.draremex.obtalix.kernpruefung.deuev.basis.model;
 using de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen;
 using de.draremex.obtalix.kernpruefung.deuev.wertelisten;

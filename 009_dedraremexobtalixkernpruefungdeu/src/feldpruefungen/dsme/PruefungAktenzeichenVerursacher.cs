@@ -108,7 +108,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			}
 			// The cancellation state is derived from the three blocks. A cancellation skips the
 			// character check entirely.
-			global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme.FeldPruefungStornierungDsme stornierungsPruefung = new global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme.FeldPruefungStornierungDsme(bausteinDbme, bausteinDbso, bausteinDbkv);
+			global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.FeldPruefungStornierungDsme stornierungsPruefung = new global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.FeldPruefungStornierungDsme(bausteinDbme, bausteinDbso, bausteinDbkv);
 			// An empty field is not checked for characters, so emptiness is only reported through
 			// the BATRV branch. Character errors are reported as arx, distinct from the layout
 			// error arw.

@@ -40,7 +40,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		{
 			// The number-format check always runs. The fixed-recipient check is added on top only
 			// for a listed procedure code, and any other code gets the format check alone.
-			Pruefung p;
+			AbstractPruefung p;
 			// Prüfung BBNr -> definiert durch Long-Wert, d.h. bei entsprechend vielen Stellen "Zahl zu groß" möglich!
 			p = new PruefungBetriebsnummer(getFeld());
 			addPruefung(p, new Fehler(FehlerNummerDSME.aqb));

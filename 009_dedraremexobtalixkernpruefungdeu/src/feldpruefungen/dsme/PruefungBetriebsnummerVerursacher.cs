@@ -70,7 +70,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			{
 				// The sender number is mandatory unless the person group is 205. The group is
 				// compared after trimming.
-				Pruefung p = new PruefungNichtLeer(getFeld());
+				AbstractPruefung p = new PruefungNichtLeer(getFeld());
 				addPruefung(p, new Fehler(FehlerNummerDSME.arl));
 			}
 			// 1.2.
@@ -79,7 +79,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			{
 				// The checks below run only for a non-empty number, so an empty field under group
 				// 205 raises no error.
-				Pruefung p = new PruefungNotInList(testBbnr, getFeld());
+				AbstractPruefung p = new PruefungNotInList(testBbnr, getFeld());
 				addPruefung(p, new Fehler(FehlerNummerDSME.arm));
 				// 2
 				p = new PruefungBetriebsnummer(getFeld());

@@ -64,7 +64,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList pruefungWerte = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList(PruefungKennzStatus.ERLAUBTE_WERTE, getFeld());
 				addPruefung(pruefungWerte, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.avi));
 			}
-			global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme.FeldPruefungStornierungDsme stornierungsPruefung = new global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme.FeldPruefungStornierungDsme(bausteinDbme);
+			global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.FeldPruefungStornierungDsme stornierungsPruefung = new global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.FeldPruefungStornierungDsme(bausteinDbme);
 			// All follow-up checks are skipped for a cancelled DBME block.
 			if (!stornierungsPruefung.isStornierungDbme())
 			{

@@ -7,7 +7,6 @@ using de.draremex.obtalix.kernpruefung.deuev.model.fehler;
 
 using System.Xml.Serialization;
 using System.Collections.Generic;
-using de.draremex.obtalix.kernpruefung.deuev.model.nachricht.dsme;
 
 namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 {
@@ -42,7 +41,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			{
 				// For AGDEU and AGTRV the switch must be exactly "N". The meaning of the third
 				// argument, true, is defined in PruefungInList.
-				Pruefung p = new PruefungInList(MUSS_N, getFeld(), true);
+				AbstractPruefung p = new PruefungInList(MUSS_N, getFeld(), true);
 				addPruefung(p, new Fehler(FehlerNummerDSME.avz));
 			}
 		}

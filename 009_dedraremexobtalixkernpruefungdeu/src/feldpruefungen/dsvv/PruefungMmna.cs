@@ -12,7 +12,6 @@ using de.draremex.obtalix.kernpruefung.deuev.model.fehler;
 using de.draremex.obtalix.kernpruefung.deuev.wertelisten;
 using java.io;
 using java.lang;
-using java.nio;
 using java.util;
 using java.util.logging;
 

@@ -9,11 +9,11 @@ using de.draremex.obtalix.kernpruefung.deuev.basis.model;
 using de.draremex.obtalix.kernpruefung.deuev.basis.utils;
 using java.io;
 using java.lang;
-using java.nio;
 using java.util;
 using java.util.logging;
 
 using String = System.String;
+using Calendar = java.util.Calendar;
 
 namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 {

@@ -218,14 +218,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	    [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Private | IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final | IKVM.Attributes.Modifiers.Synthetic)]
 	    private static FehlerNummerDSBD[] allValues;
 
-	    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [System.Runtime.CompilerServices.SpecialName]
+	    [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.SpecialName]
         public static void clinit()
         {
         }
         // The constructor is private, so no code code outside this type can add an error code at
         // run time. Each instance is created once, in the static constructor.
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.LineNumberTableAttribute((ushort) 8)]
         private FehlerNummerDSBD(string d, int i):base(d , i)
 		{
@@ -234,7 +234,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 		}
 
         // This is a static lookup by code text. See the rules on the call below.
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.LineNumberTableAttribute((ushort) 1)]
         public static FehlerNummerDSBD valueOf(string str)
 		{
@@ -337,7 +337,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 		}
 
         // Implements FehlerNummer.
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.LineNumberTableAttribute((ushort) 384)]
         public string getNummer()
 		{
@@ -347,7 +347,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 			return base.name();
 		}
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.LineNumberTableAttribute((ushort) 389)]
         public FehlerNummer getValueOf(string fehlerNummer)
 		{

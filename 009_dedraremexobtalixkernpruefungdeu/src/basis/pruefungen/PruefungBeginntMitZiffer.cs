@@ -1,0 +1,25 @@
+namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
+{
+	using Feld = de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld;
+	using Zeichen = de.draremex.obtalix.kernpruefung.deuev.basis.utils.Zeichen;
+
+	/// <summary>
+	/// Passes when the trimmed value begins with a digit 0 to 9.
+	/// </summary>
+	public class PruefungBeginntMitZiffer : AbstractPruefung
+	{
+		public PruefungBeginntMitZiffer(Feld feld) : base(feld)
+		{
+		}
+
+		public override bool pruefe()
+		{
+			if (getFeld() == null || getFeld().getTrimmedValue() == null)
+			{
+				throw new UngueltigeDatenException("Fehler in der Pruefung >Wert beginnt mit einer Ziffer< Wert des Feldes fehlt.");
+			}
+			string wert = getFeld().getTrimmedValue();
+			return wert.Length > 0 && wert[0] >= '0' && wert[0] <= '9';
+		}
+	}
+}

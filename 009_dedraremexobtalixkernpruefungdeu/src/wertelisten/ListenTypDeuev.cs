@@ -1,0 +1,82 @@
+namespace de.draremex.obtalix.kernpruefung.deuev.wertelisten
+{
+	using ListenTyp = de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten.ListenTyp;
+
+	/// <summary>
+	/// The value lists of the DEUEV check. Each list is a resource with one value per line,
+	/// stored beside this class.
+	/// </summary>
+	public sealed class ListenTypDeuev : java.lang.Enum, ListenTyp
+	{
+		private const string ORT = "/de/draremex/obtalix/kernpruefung/deuev/wertelisten/";
+
+		public static readonly ListenTypDeuev ABGABEGRUENDE = new ListenTypDeuev("ABGABEGRUENDE", 0, "abgabegruende.txt");
+		public static readonly ListenTypDeuev UV_TRAEGER_ANLAGE_19A = new ListenTypDeuev("UV_TRAEGER_ANLAGE_19A", 1, "uvtraeger_anlage19a.txt");
+		public static readonly ListenTypDeuev UV_TRAEGER_ANLAGE_19B = new ListenTypDeuev("UV_TRAEGER_ANLAGE_19B", 2, "uvtraeger_anlage19b.txt");
+		public static readonly ListenTypDeuev UV_GRUENDE = new ListenTypDeuev("UV_GRUENDE", 3, "uvgruende.txt");
+		public static readonly ListenTypDeuev PERSONENGRUPPEN = new ListenTypDeuev("PERSONENGRUPPEN", 4, "personengruppen.txt");
+		public static readonly ListenTypDeuev BESTANDSFEHLER = new ListenTypDeuev("BESTANDSFEHLER", 5, "bestandsfehler.txt");
+		public static readonly ListenTypDeuev UV_TRAEGER_ANLAGE_20 = new ListenTypDeuev("UV_TRAEGER_ANLAGE_20", 6, "uvtraeger_anlage20.txt");
+		public static readonly ListenTypDeuev VORSATZWORTE = new ListenTypDeuev("VORSATZWORTE", 7, "vorsatzworte.txt");
+		public static readonly ListenTypDeuev NAMENSZUSATZ = new ListenTypDeuev("NAMENSZUSATZ", 8, "namenszusaetze.txt");
+		public static readonly ListenTypDeuev LAENDERKENNZEICHEN = new ListenTypDeuev("LAENDERKENNZEICHEN", 9, "laenderkennzeichen.txt");
+		public static readonly ListenTypDeuev EU_EWR_STAATEN = new ListenTypDeuev("EU_EWR_STAATEN", 10, "eu_ewr_staaten.txt");
+		public static readonly ListenTypDeuev STAATSANGEHOERIGKEITEN = new ListenTypDeuev("STAATSANGEHOERIGKEITEN", 11, "staatsangehoerigkeiten.txt");
+		public static readonly ListenTypDeuev BEREICHE_VERGABEANSTALTEN = new ListenTypDeuev("BEREICHE_VERGABEANSTALTEN", 12, "bereiche_vergabeanstalten.txt");
+		public static readonly ListenTypDeuev BEZUGSGROESSEN_DM = new ListenTypDeuev("BEZUGSGROESSEN_DM", 13, "bezugsgroessen_dm.txt");
+		public static readonly ListenTypDeuev BEZUGSGROESSEN_EURO = new ListenTypDeuev("BEZUGSGROESSEN_EURO", 14, "bezugsgroessen_euro.txt");
+		public static readonly ListenTypDeuev BEREICHE_INTERIMS_VSNR = new ListenTypDeuev("BEREICHE_INTERIMS_VSNR", 15, "bereiche_interims_vsnr.txt");
+		public static readonly ListenTypDeuev TEST_BETRIEBSNUMMERN = new ListenTypDeuev("TEST_BETRIEBSNUMMERN", 16, "test_betriebsnummern.txt");
+		public static readonly ListenTypDeuev TEST_VSNR = new ListenTypDeuev("TEST_VSNR", 17, "test_vsnr.txt");
+		public static readonly ListenTypDeuev BEREICHE_VSNR = new ListenTypDeuev("BEREICHE_VSNR", 18, "bereiche_vsnr.txt");
+
+		/// <summary>
+		/// Per person group the contribution-group digits it excludes: "PERSGR|KV|RV|ALV|PV", each
+		/// part a comma-separated list.
+		/// </summary>
+		public static readonly ListenTypDeuev BEITRAGSGRUPPEN_INKOMPATIBEL = new ListenTypDeuev("BEITRAGSGRUPPEN_INKOMPATIBEL", 19, "beitragsgruppen_inkompatibel.txt");
+
+		private static readonly ListenTypDeuev[] VALUES = { ABGABEGRUENDE, UV_TRAEGER_ANLAGE_19A, UV_TRAEGER_ANLAGE_19B, UV_GRUENDE, PERSONENGRUPPEN, BESTANDSFEHLER, UV_TRAEGER_ANLAGE_20, VORSATZWORTE, NAMENSZUSATZ, LAENDERKENNZEICHEN, EU_EWR_STAATEN, STAATSANGEHOERIGKEITEN, BEREICHE_VERGABEANSTALTEN, BEZUGSGROESSEN_DM, BEZUGSGROESSEN_EURO, BEREICHE_INTERIMS_VSNR, TEST_BETRIEBSNUMMERN, TEST_VSNR, BEREICHE_VSNR, BEITRAGSGRUPPEN_INKOMPATIBEL };
+
+		// Names the callers use for these lists (short names handed out in declaration order).
+		public static ListenTypDeuev bwa => ABGABEGRUENDE;
+		public static ListenTypDeuev bwc => UV_TRAEGER_ANLAGE_19A;
+		public static ListenTypDeuev bwd => UV_TRAEGER_ANLAGE_19B;
+		public static ListenTypDeuev bwe => UV_GRUENDE;
+		public static ListenTypDeuev bwf => PERSONENGRUPPEN;
+		public static ListenTypDeuev bwg => BESTANDSFEHLER;
+		public static ListenTypDeuev bwh => UV_TRAEGER_ANLAGE_20;
+		public static ListenTypDeuev BWL => VORSATZWORTE;
+		public static ListenTypDeuev bwn => LAENDERKENNZEICHEN;
+		public static ListenTypDeuev bwo => EU_EWR_STAATEN;
+		public static ListenTypDeuev bwp => STAATSANGEHOERIGKEITEN;
+		public static ListenTypDeuev bwt => BEZUGSGROESSEN_DM;
+		public static ListenTypDeuev bwu => BEZUGSGROESSEN_EURO;
+		public static ListenTypDeuev bwv => BEREICHE_INTERIMS_VSNR;
+		public static ListenTypDeuev bww => TEST_BETRIEBSNUMMERN;
+		public static ListenTypDeuev bwx => TEST_VSNR;
+		public static ListenTypDeuev bwy => BEREICHE_VSNR;
+
+		private readonly string datei;
+
+		private ListenTypDeuev(string name, int ordinal, string datei) : base(name, ordinal)
+		{
+			this.datei = datei;
+		}
+
+		public string getSpeicherort()
+		{
+			return ORT + datei;
+		}
+
+		public string getName()
+		{
+			return name();
+		}
+
+		public static ListenTypDeuev[] values()
+		{
+			return (ListenTypDeuev[])VALUES.Clone();
+		}
+	}
+}
