@@ -1,6 +1,8 @@
 // Stand-in for the native half of part 025 (not in the tree): its product structures and scrambled native functions,
 // declared as Module1 calls them. The standard MFC/Win32/ATL layer comes from stubs/NativeMfc (Module1's base class).
 #pragma warning disable CS8981
+using ATL;
+
 internal struct CAdresseBasisDlg { }
 internal struct CAdresseListe { }
 internal struct CAdressePerFinDlg { }

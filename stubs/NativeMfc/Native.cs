@@ -4,7 +4,6 @@
 // DAO calls are no-ops that answer as for a window that is never shown and a record set that is not open. There are no
 // dialog controls here, so DDX calls leave the members as they are.
 using System;
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace Stubs.NativeMfc
@@ -12,6 +11,14 @@ namespace Stubs.NativeMfc
   public unsafe class Native
   {
     const ushort VT_BSTR = 8;
+
+    /// <summary>A zeroed block that lives as long as the process, for the objects of the program that stand here once.</summary>
+    static IntPtr Block(int size)
+    {
+      var p = Marshal.AllocHGlobal(size);
+      Zero((void*)p, size);
+      return p;
+    }
 
     static void Zero(void* p, int count)
     {
@@ -23,11 +30,53 @@ namespace Stubs.NativeMfc
 
     // --- CRT and C++ runtime ---
 
-    public static void* @new(uint size) => (void*)Marshal.AllocHGlobal((int)size);
+    /// <summary>CRT blocks carry their size in front of them, so that _recalloc can clear what it adds.</summary>
+    public static void* @new(uint size)
+    {
+      var block = (long*)Marshal.AllocHGlobal((int)size + sizeof(long));
+      *block = size;
+      return block + 1;
+    }
 
     public static void delete(void* p) => free(p);
 
-    public static void free(void* p) => Marshal.FreeHGlobal((IntPtr)p);
+    public static void free(void* p)
+    {
+      if (p != null)
+      {
+        Marshal.FreeHGlobal((IntPtr)((long*)p - 1));
+      }
+    }
+
+    public static void* calloc(uint count, uint size)
+    {
+      var p = @new(count * size);
+      Zero(p, (int)(count * size));
+      return p;
+    }
+
+    public static void* _recalloc(void* p, uint count, uint size)
+    {
+      if (p == null)
+      {
+        return calloc(count, size);
+      }
+      long old = *((long*)p - 1), length = count * size;
+      var block = (long*)Marshal.ReAllocHGlobal((IntPtr)((long*)p - 1), (IntPtr)(length + sizeof(long)));
+      *block = length;
+      if (length > old)
+      {
+        Zero((byte*)(block + 1) + old, (int)(length - old));
+      }
+      return block + 1;
+    }
+
+    public static void _invalid_parameter_noinfo_noreturn() => throw new ArgumentException();
+
+    /// <summary>Pointers are kept as they are: encoding and decoding only have to undo each other.</summary>
+    public static void* EncodePointer(void* p) => p;
+
+    public static void* DecodePointer(void* p) => p;
 
     /// <summary>Calls the destructor-and-delete function for an object whose constructor threw.</summary>
     public static void ___CxxCallUnwindDelDtor(delegate*<void*, void> dtor, void* p) => dtor(p);
@@ -101,9 +150,20 @@ namespace Stubs.NativeMfc
       throw new ExternalException($"Native exception 0x{dwExceptionCode:X8}", (int)dwExceptionCode);
     }
 
+    public static int InitializeCriticalSectionEx(_RTL_CRITICAL_SECTION* lpCriticalSection, uint dwSpinCount, uint flags) => 1;
+
     public static void DeleteCriticalSection(_RTL_CRITICAL_SECTION* lpCriticalSection)
     {
     }
+
+    // no other threads (splash screen) are started here
+    public static int CloseHandle(int hObject) => 1;
+
+    public static uint WaitForSingleObject(int hHandle, uint dwMilliseconds) => 0;
+
+    public static int TerminateThread(int hThread, uint dwExitCode) => 1;
+
+    public static int PostThreadMessageW(uint idThread, uint msg, uint wParam, int lParam) => 1;
 
     // --- OLE automation: BSTR and VARIANT ---
 
@@ -144,6 +204,8 @@ namespace Stubs.NativeMfc
       return 0;
     }
 
+    public static void AfxVariantInit(tagVARIANT* pvarg) => *(ushort*)pvarg = 0;
+
     /// <summary>Clears the target, copies the variant and gives the copy its own BSTR.</summary>
     public static int VariantCopy(tagVARIANT* pvargDest, tagVARIANT* pvargSrc)
     {
@@ -160,9 +222,13 @@ namespace Stubs.NativeMfc
 
     // --- User32: windows that are never shown ---
 
+    // Window handles come as the int of a 32-bit HWND or as HWND__*.
+
     public static int EnableWindow(int hWnd, int bEnable) => 0;
 
     public static HWND__* GetParent(int hWnd) => null;
+
+    public static HWND__* GetParent(HWND__* hWnd) => null;
 
     public static int GetClientRect(int hWnd, tagRECT* lpRect)
     {
@@ -170,11 +236,46 @@ namespace Stubs.NativeMfc
       return 1;
     }
 
+    public static int GetClientRect(HWND__* hWnd, tagRECT* lpRect) => GetClientRect(0, lpRect);
+
+    public static int GetWindowRect(int hWnd, tagRECT* lpRect) => GetClientRect(hWnd, lpRect);
+
+    public static int CopyRect(tagRECT* lprcDst, tagRECT* lprcSrc)
+    {
+      Buffer.MemoryCopy(lprcSrc, lprcDst, 16, 16);
+      return 1;
+    }
+
     public static int IsWindowVisible(int hWnd) => 0;
 
     public static int PostMessageW(int hWnd, uint msg, uint wParam, int lParam) => 1;
 
+    public static int PostMessageW(HWND__* hWnd, uint msg, uint wParam, int lParam) => 1;
+
     public static int SendMessageW(int hWnd, uint msg, uint wParam, int lParam) => 0;
+
+    public static int SendMessageW(HWND__* hWnd, uint msg, uint wParam, int lParam) => 0;
+
+    public static int InvalidateRect(int hWnd, tagRECT* lpRect, int bErase) => 1;
+
+    public static int RedrawWindow(int hWnd, tagRECT* lprcUpdate, HRGN__* hrgnUpdate, uint flags) => 1;
+
+    public static int UpdateWindow(int hWnd) => 1;
+
+    public static int GetWindowLongW(int hWnd, int nIndex) => 0;
+
+    public static int SetWindowLongW(int hWnd, int nIndex, int dwNewLong) => 0;
+
+    public static int ShowScrollBar(int hWnd, int wBar, int bShow) => 1;
+
+    public static int SetScrollPos(int hWnd, int nBar, int nPos, int bRedraw) => 0;
+
+    public static int SetScrollRange(int hWnd, int nBar, int nMinPos, int nMaxPos, int bRedraw) => 1;
+
+    /// <summary>The timer is set, and never fires: there is no message loop.</summary>
+    public static uint SetTimer(int hWnd, uint nIDEvent, uint uElapse, void* lpTimerFunc) => nIDEvent;
+
+    public static int KillTimer(int hWnd, uint uIDEvent) => 1;
 
     // --- MFC ---
 
@@ -184,17 +285,55 @@ namespace Stubs.NativeMfc
 
     public static void AfxThrowInvalidArgException() => throw new ArgumentException();
 
+    static readonly IntPtr ModuleState = Block(256);
+
+    /// <summary>The module state; its application pointer (offset 4) is 0, as no CWinApp runs here.</summary>
+    public static AFX_MODULE_STATE* AfxGetModuleState() => (AFX_MODULE_STATE*)ModuleState;
+
+    public static void AtlThrow(int hr)
+    {
+      if (hr == unchecked((int)0x8007000E))
+      {
+        AfxThrowMemoryException();
+      }
+      AfxThrowOleException(hr);
+    }
+
     public static void AfxTryCleanup()
     {
     }
 
-    public static IAtlStringMgr* AfxGetStringManager() => null;
+    public static ATL.IAtlStringMgr* AfxGetStringManager() => null;
 
     public static void DDX_Control(CDataExchange* pDX, int nIDC, CWnd* rControl)
     {
     }
 
-    public static void DDX_Text(CDataExchange* pDX, int nIDC, CString* value)
+    public static void DDX_Text(CDataExchange* pDX, int nIDC, ATL.CString* value)
+    {
+    }
+
+    public static void DDX_Text(CDataExchange* pDX, int nIDC, ATL.CStringW* value)
+    {
+    }
+
+    public static void DDX_Text(CDataExchange* pDX, int nIDC, int value)
+    {
+    }
+
+    public static void DDX_LongEdit(CDataExchange* pDX, int nIDC, int* value)
+    {
+    }
+
+    public static void DDX_LongEdit(CDataExchange* pDX, int nIDC, int value)
+    {
+    }
+
+    public static void DDX_Radio(CDataExchange* pDX, int nIDC, int* value)
+    {
+    }
+
+    public static void DDX_CBString(CDataExchange* pDX, int nIDC, ATL.CStringW* value)
     {
     }
 
@@ -214,20 +353,20 @@ namespace Stubs.NativeMfc
     {
     }
 
+    public static void DFX_Double(CDaoFieldExchange* pFX, char* szName, double* value, uint dwBindOptions)
+    {
+    }
+
     public static void DFX_Long(CDaoFieldExchange* pFX, char* szName, int* value, uint dwBindOptions)
     {
     }
 
     // --- ProCommon ---
 
-    static readonly IntPtr MainWindow = Marshal.AllocHGlobal(64);
+    static readonly IntPtr MainWindow = Block(64);
 
     /// <summary>The program's main window: a window object whose handle is 0, as no window is created here.</summary>
-    public static CWnd* Funktion()
-    {
-      Zero((void*)MainWindow, 64);
-      return (CWnd*)MainWindow;
-    }
+    public static CWnd* Funktion() => (CWnd*)MainWindow;
 
     public static void ProDDX_Date(CDataExchange* pDX, int nIDC, ATL.COleDateTime* value, int bLeer)
     {

@@ -2,49 +2,61 @@
 // ProCommon, ETSLayout and Stingray grid libraries, that their Module1 points at. They are opaque: the code reaches their
 // fields by byte offsets, so they declare no fields.
 #pragma warning disable CS8981
+public struct __POSITION { }
+public struct _RTL_CRITICAL_SECTION { }
+public struct _GUID { }
+public struct _SYSTEMTIME { }
 public struct AFX_EXCEPTION_LINK { }
+public struct AFX_MODULE_STATE { }
 public struct AFX_MSGMAP { }
 public struct CArchive { }
-public struct CAtlBaseModule { }
-public struct CAtlReleaseManagedClassFactories { }
-public struct CAtlStringMgr { }
-public struct CAtlTransactionManager { }
+public struct CBrush { }
 public struct CButton { }
-public struct CComBSTR { }
-public struct CComCriticalSection { }
-public struct CComVariant { }
+public struct CComboBox { }
 public struct CCreateContext { }
 public struct CDaoDatabase { }
 public struct CDaoFieldExchange { }
 public struct CDaoRecordset { }
 public struct CDataExchange { }
+public struct CDC { }
+public struct CDialog { }
 public struct CDumpContext { }
 public struct CDWordArray { }
-public struct CFileTimeSpan { }
+public struct CEdit { }
+public struct CException { }
 public struct CFormView { }
-public struct CHandle { }
-public struct CNilStringData { }
+public struct CFrameWnd { }
+public struct CGdiObject { }
+public struct CListCtrl { }
+public struct CNoTrackObject { }
 public struct CObject { }
+public struct COccManager { }
 public struct COleVariant { }
+public struct CPoint { }
+public struct CProgressCtrl { }
+public struct CPtrList { }
 public struct CRect { }
-public struct CRegKey { }
+public struct CRgn { }
 public struct CRuntimeClass { }
-public struct CSimpleString { }
+public struct CScrollBar { }
 public struct CSize { }
-public struct CString { }
 public struct CStringArray { }
+public struct CTabCtrl { }
 public struct CTabView { }
 public struct CUIntArray { }
-public struct CWin32Heap { }
+public struct CWaitCursor { }
+public struct CWinApp { }
 public struct CWnd { }
+public struct HBRUSH__ { }
+public struct HICON__ { }
 public struct HINSTANCE__ { }
 public struct HKEY__ { }
+public struct HRGN__ { }
 public struct HWND__ { }
-public struct IAtlStringMgr { }
 public struct IDispatch { }
-public struct _ATL_WIN_MODULE70 { }
-public struct _RTL_CRITICAL_SECTION { }
 public struct tagCREATESTRUCTW { }
+public struct tagMSG { }
+public struct tagNMHDR { }
 public struct tagRECT { }
 public struct tagVARIANT { }
 
@@ -68,9 +80,9 @@ public struct CProView { }
 public struct CProViewFktLaschen { }
 public struct CProViewRegister { }
 
-// ETSLayout (dialog layout manager)
+// ETSLayout (dialog layout manager); ETSLayoutMgr is a namespace here, as one part imports it with using
 public struct ETSLayoutProView { }
-public struct ETSLayoutMgr
+namespace ETSLayoutMgr
 {
   public enum layResizeMode { }
 }
@@ -81,6 +93,8 @@ public struct CGXBCurrencyEdit
   public struct tagSelData { }
 }
 public struct CGXNetListGrid { }
+public struct CGXSortInfo { }
+public struct CGXSortInfoArray { }
 public struct GXNDX { }
 
 /// <summary>Managed helper of a grid list: the grid it belongs to.</summary>
@@ -98,7 +112,30 @@ public class CGXNetListUtilsBase : IGXNetListUtils
 
 namespace ATL
 {
-  public struct COleDateTime { }
+  public struct COleDateTime
+  {
+    public enum DateTimeStatus { }
+  }
+  public struct COleDateTimeSpan { }
+  public struct CStringW { }
+  public struct CSimpleStringW { }
+  public struct CWideStringBuffer { }
+  public struct _ATL_WIN_MODULE70 { }
+  public struct CAtlBaseModule { }
+  public struct CAtlReleaseManagedClassFactories { }
+  public struct CAtlStringMgr { }
+  public struct CAtlTransactionManager { }
+  public struct CComBSTR { }
+  public struct CComCriticalSection { }
+  public struct CComVariant { }
+  public struct CFileTimeSpan { }
+  public struct CHandle { }
+  public struct CNilStringData { }
+  public struct CRegKey { }
+  public struct CSimpleString { }
+  public struct CString { }
+  public struct CWin32Heap { }
+  public struct IAtlStringMgr { }
 }
 
 namespace std
