@@ -21,7 +21,7 @@ namespace FenbeVia.Tests
         private static string InstallVersion1()
         {
             SetupFixture.DeleteKey(SetupFixture.TimeTrackingKey);
-            SetupFixture.UseTemplate("TimeTracking", InstallerMode.FullInstall);
+            SetupFixture.UseSetup("", InstallerMode.FullInstall);
             var installPath = Path.Combine(SetupFixture.NewFolder(), "Zeiterfassung");
             SetupFixture.AssertSucceeded(SetupFixture.Install(SetupFixture.Package(installPath, Version1)));
             return installPath;
@@ -53,7 +53,7 @@ namespace FenbeVia.Tests
         public void PatchUpdatesFilesAndRemovesDeletedOnes()
         {
             var installPath = InstallVersion1();
-            SetupFixture.UseTemplate("TimeTracking", InstallerMode.PatchInstall);
+            SetupFixture.UseSetup("", InstallerMode.PatchInstall);
 
             var end = SetupFixture.Install(SetupFixture.Package(installPath, new Dictionary<string, string> { { "Tools/readme.txt", "readme 2" } }, "# gone in 0.10\nold.txt\n"));
 
@@ -67,7 +67,7 @@ namespace FenbeVia.Tests
         public void FailedMd5CheckRollsThePatchBack()
         {
             var installPath = InstallVersion1();
-            SetupFixture.UseTemplate("TimeTracking", InstallerMode.PatchInstall);
+            SetupFixture.UseSetup("", InstallerMode.PatchInstall);
             var patch = new Dictionary<string, string> { { "Tools/readme.txt", "readme 2" }, { "new.txt", "new 2" } };
 
             var end = SetupFixture.Install(SetupFixture.Package(installPath, patch, "old.txt\n", wrongMd5: "new.txt"));

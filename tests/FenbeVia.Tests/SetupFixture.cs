@@ -9,6 +9,7 @@ using FenbeVia;
 using FenbeVia.Common.Enums;
 using FenbeVia.Common.Types;
 using FenbeVia.Configuration;
+using FenbeVia.Configuration.Templates.WinForms;
 using FenbeVia.InstallerEventArgs;
 using FenbeVia.Scripting;
 using Microsoft.Win32;
@@ -28,19 +29,20 @@ namespace FenbeVia.Tests
         internal static readonly string SetupDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Setup");
         internal const string TimeTrackingKey = @"SOFTWARE\QuanedexTools\Quanedex Zeiterfassung";
 
-        static SetupFixture()
+        /// <summary>
+        /// Reads Setup/[folder]/install.py as InitForm does and makes its template current for the
+        /// mode (mode first, then the template).
+        /// </summary>
+        internal static IWinFormsTemplate UseSetup(string folder, InstallerMode mode)
         {
-            var script = Path.Combine(SetupDir, "install.py");
+            var script = Path.Combine(SetupDir, folder, "install.py");
             Installer.ScriptEngine = new IronPythonScriptEngine();
             var info = Installer.ScriptEngine.ExecuteScript(File.ReadAllText(script), script);
             GlobalParameters.Versions = new VersionProperties(info.MinVersion, info.TargetVersion);
-            GlobalParameters.AppArchitecture = info.AppArchitecture;
-        }
-
-        /// <summary>Makes the template current as InitForm does (mode first, then the template).</summary>
-        internal static void UseTemplate(string name, InstallerMode mode)
-        {
-            Program.SetConfigurationTemplate(Guid.Empty, name, mode);
+            if (GlobalParameters.AppArchitecture == ApplicationArchitecture.Unset)
+                GlobalParameters.AppArchitecture = info.AppArchitecture;
+            Program.SetConfigurationTemplate(Guid.Empty, info.Template, mode);
+            return Program.ConfigurationTemplate;
         }
 
         internal static string NewFolder()
