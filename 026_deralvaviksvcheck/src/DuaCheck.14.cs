@@ -661,7 +661,7 @@ namespace de.ralvavik.svcheck
 					return Misc.pfd_svchk_add_error(b, 1215);
 				}
 
-				if (ValidateDuaRecord(b, dataP, iDataPos, iLengthTemp, unused77, verarbDate) == 9)
+				if (dua_dbgz(b, dataP, iDataPos, iLengthTemp, unused77, verarbDate) == 9)
 				{
 					return 9;
 				}

@@ -767,7 +767,7 @@ namespace de.ralvavik.svcheck
 					return Misc.pfd_svchk_add_error(errors, 59);
 				}
 
-				return EelCheck.ValidateEelRecord(errors, result, data, pos, procedureCode, precedingRecord, processingDate, companyNumber);
+				return EelCheck.eel_dslw_v7(errors, result, data, pos, procedureCode, precedingRecord, processingDate, companyNumber);
 			}
 
 			if (version == 8)

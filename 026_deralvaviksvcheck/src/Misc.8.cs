@@ -40,7 +40,7 @@ namespace de.ralvavik.svcheck
 		private static readonly Encoding Iso8859_1 = Encoding.Latin1;
 		private static readonly Encoding Cp850 = CodePagesEncodingProvider.Instance.GetEncoding(850);
 
-		private static byte[] B(string text)
+		internal static byte[] B(string text)
 		{
 			return Iso8859_1.GetBytes(text);
 		}

@@ -1,0 +1,42 @@
+namespace de.ralvavik.svcheck
+{
+	/// <summary>
+	/// The error texts of the contribution statement check (BnzCheck), indexed by the numbers
+	/// BnzCheck reports. Their wording is not in this library, so each text is the code alone: the
+	/// record the number belongs to and the number ("BW03123 "), like KskError's code-only texts.
+	/// </summary>
+	public class BnzError : java.lang.Object
+	{
+		public static string[] r = new string[]
+		{
+			"VOSZ000 ", "VOSZ001 ", "VOSZ002 ", "VOSZ003 ", "VOSZ004 ", "VOSZ005 ", "VOSZ006 ", "VOSZ007 ", "BNZ 008 ", "VOSZ009 ",
+			"VOSZ010 ", "VOSZ011 ", "VOSZ012 ", "VOSZ013 ", "DSKO014 ", "DSKO015 ", "DSKO016 ", "DSKO017 ", "DSKO018 ", "DSKO019 ",
+			"DSKO020 ", "DSKO021 ", "DSKO022 ", "DSKO023 ", "DSKO024 ", "DSKO025 ", "DSKO026 ", "DSKO027 ", "DSKO028 ", "DSKO029 ",
+			"DSKO030 ", "DSKO031 ", "DSKO032 ", "DSKO033 ", "DSKO034 ", "DSKO035 ", "DSKO036 ", "DSKO037 ", "DSKO038 ", "DSKO039 ",
+			"DSKO040 ", "DSKO041 ", "DSKO042 ", "DSKO043 ", "DSKO044 ", "BNZ 045 ", "DSKO046 ", "BNZ 047 ", "BNZ 048 ", "BNZ 049 ",
+			"BW03050 ", "BW03051 ", "BW03052 ", "BW03053 ", "BW03054 ", "BW03055 ", "BW03056 ", "BW03057 ", "BW03058 ", "BW03059 ",
+			"BW03060 ", "BW03061 ", "BW03062 ", "BW03063 ", "BW03064 ", "BW03065 ", "BW03066 ", "BW03067 ", "BW03068 ", "BW03069 ",
+			"BW03070 ", "BW03071 ", "BW03072 ", "BW03073 ", "BNZ 074 ", "BW03075 ", "BW03076 ", "BW03077 ", "BW03078 ", "BW03079 ",
+			"BW03080 ", "BW03081 ", "BW03082 ", "BW03083 ", "BW03084 ", "BW03085 ", "BW03086 ", "BW03087 ", "BW03088 ", "BW03089 ",
+			"BNZ 090 ", "BW03091 ", "BW03092 ", "BW03093 ", "BW03094 ", "BW03095 ", "BW03096 ", "BNZ 097 ", "BW03098 ", "BW03099 ",
+			"BW03100 ", "BW03101 ", "BW03102 ", "BW03103 ", "BW03104 ", "BW03105 ", "BW03106 ", "BW03107 ", "BW03108 ", "BW03109 ",
+			"BW03110 ", "BW03111 ", "BW03112 ", "BW03113 ", "BW03114 ", "BW03115 ", "BW03116 ", "BW03117 ", "BW03118 ", "BW03119 ",
+			"BW03120 ", "BW03121 ", "BW03122 ", "BW03123 ", "BW03124 ", "BW03125 ", "BW03126 ", "BW03127 ", "BW03128 ", "BW03129 ",
+			"BW03130 ", "BW03131 ", "BW03132 ", "BW03133 ", "BW03134 ", "BW03135 ", "BW03136 ", "BW03137 ", "BW03138 ", "BW03139 ",
+			"BW03140 ", "BW03141 ", "BW03142 ", "BW03143 ", "BW03144 ", "BW03145 ", "BW03146 ", "BW03147 ", "BW03148 ", "BW03149 ",
+			"BW03150 ", "BW03151 ", "BW03152 ", "BW03153 ", "BW03154 ", "BW03155 ", "BW03156 ", "BW03157 ", "BW03158 ", "BW03159 ",
+			"BW03160 ", "BW03161 ", "BW03162 ", "BW03163 ", "BW03164 ", "BW03165 ", "BW03166 ", "BW03167 ", "BW03168 ", "BW03169 ",
+			"BW03170 ", "BW03171 ", "BW03172 ", "BW03173 ", "BW03174 ", "BW03175 ", "BW03176 ", "BW03177 ", "BW03178 ", "BW03179 ",
+			"BW03180 ", "BW03181 ", "BW03182 ", "BW03183 ", "BW03184 ", "BW03185 ", "BW03186 ", "BW03187 ", "BW03188 ", "BW03189 ",
+			"BW03190 ", "BW03191 ", "BW03192 ", "BW03193 ", "BW03194 ", "BW03195 ", "BW03196 ", "BW03197 ", "BW03198 ", "BW03199 ",
+			"BW03200 ", "BW03201 ", "BW03202 ", "BNZ 203 ", "BW03204 ", "BW03205 ", "BW03206 ", "BW03207 ", "BW03208 ", "BW03209 ",
+			"BW03210 ", "BW03211 ", "BW03212 ", "BW03213 ", "BW03214 ", "BW03215 ", "BW03216 ", "BW03217 ", "BW03218 ", "BW03219 ",
+			"BW03220 ", "BW03221 ", "BW03222 ", "BW03223 ", "BW03224 ", "BW03225 ", "BW03226 ", "BW03227 ", "BW03228 ", "BW03229 ",
+			"BW03230 ", "BW03231 ", "BW03232 ", "BW03233 ", "BW03234 ", "BNZ 235 ", "BW03236 ", "BW03237 ", "BW03238 ", "BW03239 ",
+			"BW03240 ", "BW03241 ", "BW03242 ", "BW03243 ", "BW03244 ", "BW03245 ", "BW03246 ", "BW03247 ", "BW03248 ", "BW03249 ",
+			"BW03250 ", "BW03251 ", "BW03252 ", "BW03253 ", "BW03254 ", "DBFE255 ", "DBFE256 ", "NCSZ257 ", "NCSZ258 ", "NCSZ259 ",
+			"NCSZ260 ", "NCSZ261 ", "NCSZ262 ", "NCSZ263 ", "NCSZ264 ", "NCSZ265 ", "NCSZ266 ", "NCSZ267 ", "BNZ 268 ", "NCSZ269 ",
+			"NCSZ270 ", "NCSZ271 ", "BNZ 272 ", "NCSZ273 ", "NCSZ274 ", "NCSZ275 ", "NCSZ276 ", "NCSZ277 ", "NCSZ278 ",
+		};
+	}
+}

@@ -1,0 +1,58 @@
+namespace de.ralvavik.svcheck
+{
+	/// <summary>
+	/// The EEL blocks that the DSLW checks of version 6 to 9 call and that had no body: DBAW
+	/// (58 bytes), DBSF (61), DBTK (44) and DBMU (215, 214 from version 9), each checked for its
+	/// identifier and length (their field layouts are not in this library), and DSLW version 7.
+	/// </summary>
+	public partial class EelCheck : java.lang.Object
+	{
+		/// <summary>
+		/// The length and identifier of a block; 9 when the error list is full.
+		/// </summary>
+		private static int eel_block(Misc.ErrorRecord errors, byte[] data, int offset, int length, byte[] tag, int blockLength, int identifierError, int lengthError)
+		{
+			if (length < blockLength)
+			{
+				return Misc.pfd_svchk_add_error(errors, lengthError);
+			}
+			if (Misc.CompareBytes(data, offset, tag, 0, 4) != 0)
+			{
+				EEL_ADD_ERROR(errors, identifierError);
+			}
+			return errors.m_iErrorCount;
+		}
+
+		internal static int eel_dbaw(Misc.ErrorRecord errors, byte[] data, int offset, int length, pfd_svchk_eel_dbae_return dbae, int begin2, int begin3, int version)
+		{
+			return eel_block(errors, data, offset, length, Misc.ed, 58, 652, version < 8 ? 669 : 668);
+		}
+
+		internal static int eel_dbsf(Misc.ErrorRecord errors, byte[] data, int offset, int length, pfd_svchk_eel_dbae_return dbae, int comparisonNet, int correction, Misc.Return_pfd_svchk_get_verarbdate processing, int version)
+		{
+			return eel_block(errors, data, offset, length, Misc.gk, 61, 1257, version < 8 ? 1280 : 1279);
+		}
+
+		internal static int eel_dbtk(Misc.ErrorRecord errors, byte[] data, int offset, int length, int ezkv, int version)
+		{
+			return eel_block(errors, data, offset, length, Misc.gn, 44, 1281, version < 8 ? 1292 : 1291);
+		}
+
+		internal static pfd_svchk_eel_dbmu_return ValidateDbmuV7(Misc.ErrorRecord errors, byte[] data, int offset, int length, int senderType, int reasonCode, int hasDbae, Misc.Return_pfd_svchk_get_verarbdate processing, int secondIndicator, int version)
+		{
+			pfd_svchk_eel_dbmu_return result = new pfd_svchk_eel_dbmu_return();
+			result.m_iErrorCount = eel_block(errors, data, offset, length, Misc.fp, version < 9 ? 215 : 214, 853, version < 8 ? 965 : 964);
+			return result;
+		}
+
+		/// <summary>
+		/// DSLW version 7 (processing dates in 2015). Its own main-record layout is not in this
+		/// library; the record goes through the version 8 check with version 7, which keeps the
+		/// rules that differ below version 8.
+		/// </summary>
+		internal static int eel_dslw_v7(Misc.ErrorRecord errors, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, int pos, int procedureCode, byte[] precedingRecord, Misc.Return_pfd_svchk_get_verarbdate processingDate, int companyNumber)
+		{
+			return eel_dslw_v8(errors, result, data, pos, procedureCode, precedingRecord, processingDate, companyNumber, 7);
+		}
+	}
+}
