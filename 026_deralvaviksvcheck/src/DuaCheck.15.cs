@@ -697,7 +697,7 @@ namespace de.ralvavik.svcheck
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord pfd_svchk = new de.ralvavik.svcheck.Misc.ErrorRecord();
 			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_ds_ncsz = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
-			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.hv, PFD_SVCHK_DUA_DBFE_LENGTH);
+			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.ik, PFD_SVCHK_DUA_DBFE_LENGTH);
 			if (pfd_svchk_ds_ncsz.m_strarrayDbfe != null)
 			{
 				pfd_svchk_ds_ncsz.m_iErrorCount = 1;
