@@ -461,6 +461,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 				printCommentsAfterElement(element);
 			}
 		}
+		public static void ams() { }
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public PrettyPrinter() : base()
 		{

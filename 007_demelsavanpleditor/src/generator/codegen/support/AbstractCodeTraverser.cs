@@ -1,10 +1,8 @@
 namespace de.melsavan.pleditor.generator.codegen.support
 {
-	using GeneratorException = de.melsavan.pleditor.generator.codegen.GeneratorException;
 
 	using MetaArrayAccess = de.melsavan.pleditor.generator.meta.MetaArrayAccess;
 	using MetaAssignment = de.melsavan.pleditor.generator.meta.MetaAssignment;
-	using MetaAssignmentStatement = de.melsavan.pleditor.generator.meta.MetaAssignmentStatement;
 	using MetaBooleanOperator = de.melsavan.pleditor.generator.meta.MetaBooleanOperator;
 	using MetaClassificationReference = de.melsavan.pleditor.generator.meta.MetaClassificationReference;
 	using MetaConditionalStatement = de.melsavan.pleditor.generator.meta.MetaConditionalStatement;
@@ -40,8 +38,6 @@ namespace de.melsavan.pleditor.generator.codegen.support
 	using MetaUnaryBoolOperator = de.melsavan.pleditor.generator.meta.MetaUnaryBoolOperator;
 	using MetaVarDeclaration = de.melsavan.pleditor.generator.meta.MetaVarDeclaration;
 	using MetaWhileLoop = de.melsavan.pleditor.generator.meta.MetaWhileLoop;
-	using MetaWithIteratorLoop = de.melsavan.pleditor.generator.meta.MetaWithIteratorLoop;
-	using MetaWithIteratorClause = de.melsavan.pleditor.generator.meta.MetaWithIteratorClause;
 
 	using AbstractElementVisitor = de.melsavan.pleditor.generator.meta.AbstractElementVisitor;
 	using MetaElementVisitor = de.melsavan.pleditor.generator.meta.MetaElementVisitor;

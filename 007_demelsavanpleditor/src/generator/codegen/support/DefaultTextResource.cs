@@ -7,8 +7,6 @@ using IKVM.Runtime;
 using java.io;
 using java.lang;
 using java.net;
-using java.rmi;
-using java.rmi.server;
 using java.util;
 
 namespace de.melsavan.pleditor.generator.codegen.support

@@ -22,7 +22,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
         }
     }
 
-    [Implements("de.melsavan.pleditor.generator.codegen.support.SymbolDescriptorFactory")]
+    [Implements(new string[] { "de.melsavan.pleditor.generator.codegen.support.SymbolDescriptorFactory" })]
     [Modifiers(Modifiers.Super)]
     internal class GenericSymbolDescriptorFactory : de.melsavan.pleditor.generator.meta.AbstractElementVisitor, SymbolDescriptorFactory
     {
