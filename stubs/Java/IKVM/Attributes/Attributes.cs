@@ -108,6 +108,10 @@ namespace IKVM.Attributes
 		public ThrowsAttribute(params string[] classes)
 		{
 		}
+
+		public ThrowsAttribute(params Type[] classes)
+		{
+		}
 	}
 
 	[AttributeUsage(AttributeTargets.All)]

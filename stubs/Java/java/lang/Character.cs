@@ -15,6 +15,25 @@ namespace java.lang
 			this.value = value;
 		}
 
+		public const int UPPERCASE_LETTER = 1, LOWERCASE_LETTER = 2, TITLECASE_LETTER = 3, MODIFIER_LETTER = 4, OTHER_LETTER = 5, DECIMAL_DIGIT_NUMBER = 9, SPACE_SEPARATOR = 12, CONTROL = 15;
+
+		// The Java general category of c (only the categories above are told apart; others give 0).
+		public static int getType(char c)
+		{
+			switch (char.GetUnicodeCategory(c))
+			{
+				case global::System.Globalization.UnicodeCategory.UppercaseLetter: return UPPERCASE_LETTER;
+				case global::System.Globalization.UnicodeCategory.LowercaseLetter: return LOWERCASE_LETTER;
+				case global::System.Globalization.UnicodeCategory.TitlecaseLetter: return TITLECASE_LETTER;
+				case global::System.Globalization.UnicodeCategory.ModifierLetter: return MODIFIER_LETTER;
+				case global::System.Globalization.UnicodeCategory.OtherLetter: return OTHER_LETTER;
+				case global::System.Globalization.UnicodeCategory.DecimalDigitNumber: return DECIMAL_DIGIT_NUMBER;
+				case global::System.Globalization.UnicodeCategory.SpaceSeparator: return SPACE_SEPARATOR;
+				case global::System.Globalization.UnicodeCategory.Control: return CONTROL;
+				default: return 0;
+			}
+		}
+
 		public static Character valueOf(char c)
 		{
 			return new Character(c);

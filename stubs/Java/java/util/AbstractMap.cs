@@ -5,6 +5,37 @@ namespace java.util
 {
 	public abstract class AbstractMap : java.lang.Object, Map
 	{
+		// A key/value pair of its own (java.util.AbstractMap.SimpleEntry), printed as "key=value".
+		public class SimpleEntry : java.lang.Object, Map.Entry, java.io.Serializable.__Interface
+		{
+			private readonly object key;
+
+			private object value;
+
+			public SimpleEntry(object key, object value)
+			{
+				this.key = key;
+				this.value = value;
+			}
+
+			public virtual object getKey() => key;
+
+			public virtual object getValue() => value;
+
+			public virtual object setValue(object value)
+			{
+				object old = this.value;
+				this.value = value;
+				return old;
+			}
+
+			public override bool equals(object obj) => obj is Map.Entry e && (key == null ? e.getKey() == null : key.Equals(e.getKey())) && (value == null ? e.getValue() == null : value.Equals(e.getValue()));
+
+			public override int hashCode() => (key == null ? 0 : key.GetHashCode()) ^ (value == null ? 0 : value.GetHashCode());
+
+			public override string toString() => key + "=" + value;
+		}
+
 		public abstract Set entrySet();
 
 		public virtual int size()

@@ -7,6 +7,10 @@ namespace java.util
 		{
 		}
 
+		public GregorianCalendar(Locale locale)
+		{
+		}
+
 		public GregorianCalendar(int year, int month, int dayOfMonth)
 			: this(year, month, dayOfMonth, 0, 0, 0)
 		{

@@ -1,4 +1,5 @@
-// Stand-in for java.util.Iterator (Java class library).
+// Stand-in for java.util.Iterator (Java class library), with its default method as IKVM exposes it
+// to implementing classes (__DefaultMethods).
 namespace java.util
 {
 	public interface Iterator
@@ -8,5 +9,16 @@ namespace java.util
 		object next();
 
 		void remove();
+
+		public static class __DefaultMethods
+		{
+			public static void forEachRemaining(Iterator self, java.util.function.Consumer action)
+			{
+				while (self.hasNext())
+				{
+					action.accept(self.next());
+				}
+			}
+		}
 	}
 }

@@ -18,5 +18,9 @@ namespace java.util
 		bool addAll(int index, Collection c);
 
 		List subList(int fromIndex, int toIndex);
+
+		bool equals(object o);
+
+		int hashCode();
 	}
 }

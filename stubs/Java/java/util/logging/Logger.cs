@@ -104,6 +104,11 @@ namespace java.util.logging
 			log(l, thrown == null ? msg : msg + global::System.Environment.NewLine + java.lang.Throwable.instancehelper_toString(thrown));
 		}
 
+		public virtual void log(Level l, string msg, object[] parameters)
+		{
+			log(l, parameters == null ? msg : new java.text.MessageFormat(msg).format(parameters));
+		}
+
 		public virtual void log(Level l, string msg)
 		{
 			if (!isLoggable(l))

@@ -1,0 +1,24 @@
+// Stand-in for java.text.DecimalFormat (Java class library): integer patterns of '0' and '#'
+// digits, e.g. "00" pads to two digits.
+namespace java.text
+{
+	public class DecimalFormat : java.lang.Object
+	{
+		private readonly string pattern;
+
+		public DecimalFormat(string pattern)
+		{
+			this.pattern = pattern;
+		}
+
+		public string format(object number)
+		{
+			return format(((java.lang.Number)number).longValue());
+		}
+
+		public string format(long number)
+		{
+			return number.ToString(pattern, global::System.Globalization.CultureInfo.InvariantCulture);
+		}
+	}
+}
