@@ -10,6 +10,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefungen
     /// </summary>
     public class PruefungIstBeitragsgruppe : de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung
 	{
+		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
+		public static void bvm() { }
+
 		private const int INDEX_0 = 0;
 
 		private const int INDEX_1 = 1;

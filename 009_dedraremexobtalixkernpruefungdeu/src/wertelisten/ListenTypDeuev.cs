@@ -36,7 +36,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.wertelisten
 		/// </summary>
 		public static readonly ListenTypDeuev BEITRAGSGRUPPEN_INKOMPATIBEL = new ListenTypDeuev("BEITRAGSGRUPPEN_INKOMPATIBEL", 19, "beitragsgruppen_inkompatibel.txt");
 
-		private static readonly ListenTypDeuev[] VALUES = { ABGABEGRUENDE, UV_TRAEGER_ANLAGE_19A, UV_TRAEGER_ANLAGE_19B, UV_GRUENDE, PERSONENGRUPPEN, BESTANDSFEHLER, UV_TRAEGER_ANLAGE_20, VORSATZWORTE, NAMENSZUSATZ, LAENDERKENNZEICHEN, EU_EWR_STAATEN, STAATSANGEHOERIGKEITEN, BEREICHE_VERGABEANSTALTEN, BEZUGSGROESSEN_DM, BEZUGSGROESSEN_EURO, BEREICHE_INTERIMS_VSNR, TEST_BETRIEBSNUMMERN, TEST_VSNR, BEREICHE_VSNR, BEITRAGSGRUPPEN_INKOMPATIBEL };
+		/// <summary>
+		/// Contribution ceilings per year in DM, in euro, and the ceiling of health insurance in
+		/// euro; one year a line (see JahresBeitragsbemessungsgrenze).
+		/// </summary>
+		public static readonly ListenTypDeuev BBG_DM = new ListenTypDeuev("BBG_DM", 20, "bbg_dm.txt");
+		public static readonly ListenTypDeuev BBG_EURO = new ListenTypDeuev("BBG_EURO", 21, "bbg_euro.txt");
+		public static readonly ListenTypDeuev BBG_KV_EURO = new ListenTypDeuev("BBG_KV_EURO", 22, "bbg_kv_euro.txt");
+
+		private static readonly ListenTypDeuev[] VALUES = { ABGABEGRUENDE, UV_TRAEGER_ANLAGE_19A, UV_TRAEGER_ANLAGE_19B, UV_GRUENDE, PERSONENGRUPPEN, BESTANDSFEHLER, UV_TRAEGER_ANLAGE_20, VORSATZWORTE, NAMENSZUSATZ, LAENDERKENNZEICHEN, EU_EWR_STAATEN, STAATSANGEHOERIGKEITEN, BEREICHE_VERGABEANSTALTEN, BEZUGSGROESSEN_DM, BEZUGSGROESSEN_EURO, BEREICHE_INTERIMS_VSNR, TEST_BETRIEBSNUMMERN, TEST_VSNR, BEREICHE_VSNR, BEITRAGSGRUPPEN_INKOMPATIBEL, BBG_DM, BBG_EURO, BBG_KV_EURO };
 
 		// Names the callers use for these lists (short names handed out in declaration order).
 		public static ListenTypDeuev bwa => ABGABEGRUENDE;
@@ -56,6 +64,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.wertelisten
 		public static ListenTypDeuev bww => TEST_BETRIEBSNUMMERN;
 		public static ListenTypDeuev bwx => TEST_VSNR;
 		public static ListenTypDeuev bwy => BEREICHE_VSNR;
+		public static ListenTypDeuev BeitragsBemGr_NW => BBG_DM;
+		public static ListenTypDeuev BeitragsBemGr_NB => BBG_EURO;
+		public static ListenTypDeuev BeitragsBemGr_KV => BBG_KV_EURO;
 
 		private readonly string datei;
 

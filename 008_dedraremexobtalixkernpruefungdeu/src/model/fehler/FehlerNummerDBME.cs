@@ -15,6 +15,20 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
         // Names the callers use for these constants: the short names handed out in declaration order,
         // and the names other builds gave them.
         public static FehlerNummerDBME awv => DBME010;
+        public static FehlerNummerDBME azg => DBME090;
+        public static FehlerNummerDBME azh => DBME091;
+        public static FehlerNummerDBME azi => DBME092;
+        public static FehlerNummerDBME azj => DBME093;
+        public static FehlerNummerDBME azk => DBME094;
+        public static FehlerNummerDBME azl => DBME095;
+        public static FehlerNummerDBME azm => DBME096;
+        public static FehlerNummerDBME azn => DBME097;
+        public static FehlerNummerDBME azo => DBME098;
+        public static FehlerNummerDBME azp => DBME099;
+        public static FehlerNummerDBME azq => DBME100;
+        public static FehlerNummerDBME azr => DBME101;
+        public static FehlerNummerDBME azs => DBME102;
+        public static FehlerNummerDBME azt => DBME103;
         public static FehlerNummerDBME aww => DBME012;
         public static FehlerNummerDBME awx => DBME013;
         public static FehlerNummerDBME awy => DBME017;

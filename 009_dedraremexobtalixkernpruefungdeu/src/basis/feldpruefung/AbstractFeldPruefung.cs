@@ -11,6 +11,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung
 	[Signature("<T::Lde/draremex/obtalix/kernpruefung/deuev/basis/model/FeldName;E::Lde/draremex/obtalix/kernpruefung/deuev/basis/model/FehlerNummer;>Ljava/lang/Object;Lde/draremex/obtalix/kernpruefung/deuev/basis/feldpruefung/FeldPruefung<TT;TE;>;")]
 	abstract public class AbstractFeldPruefung : global::java.lang.Object, global::de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.FeldPruefung
 	{
+		// The class logger under the names subclasses use.
+		protected internal static global::java.util.logging.Logger log => logger;
+		protected internal static global::java.util.logging.Logger LOG => logger;
+		protected internal static global::java.util.logging.Logger w => logger;
+		protected internal static global::java.util.logging.Logger logger_ => logger;
+
 		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
 		public static void y() { }
 

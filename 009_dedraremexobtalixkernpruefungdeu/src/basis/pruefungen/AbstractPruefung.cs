@@ -9,6 +9,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	/// </summary>
 	public abstract class AbstractPruefung : java.lang.Object
 	{
+		// The class logger under the names subclasses use.
+		protected internal static java.util.logging.Logger log => logger;
+		protected internal static java.util.logging.Logger LOG => logger;
+		protected internal static java.util.logging.Logger w => logger;
+
 		internal static java.util.logging.Logger logger;
 
 		[NonSerialized]

@@ -8,6 +8,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	/// </summary>
 	public class PruefungBeginntMitZeichen : AbstractPruefung
 	{
+		// Class-initialisation trigger that IKVM callers invoke before first use.
+		public static void em() { }
+
 		private readonly java.util.List zeichen;
 
 		public PruefungBeginntMitZeichen(java.util.List zeichen, Feld feld) : base(feld)

@@ -2,6 +2,9 @@ using System.Text.RegularExpressions;
 using de.draremex.obtalix.kernpruefung.deuev.basis.model;
 namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen {
 	public class PruefungBuchstabeAZazZiffernZeichen : AbstractPruefung {
+		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
+		public static void fb() { }
+
 		private readonly global::java.util.List erlaubteZeichen;
 
 		public PruefungBuchstabeAZazZiffernZeichen(global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld, global::java.util.List erlaubteZeichen) : base(feld)

@@ -8,6 +8,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	/// </summary>
 	public class PruefungGleicherString : AbstractPruefung
 	{
+		// Class-initialisation trigger that IKVM callers invoke before first use.
+		public static void da() { }
+
 		private readonly string vergleichswert;
 
 		public PruefungGleicherString(Feld feld, string vergleichswert) : base(feld)

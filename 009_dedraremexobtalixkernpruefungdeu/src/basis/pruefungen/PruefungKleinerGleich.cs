@@ -9,11 +9,18 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	/// </summary>
 	public class PruefungKleinerGleich : AbstractPruefung
 	{
+		// Class-initialisation trigger that IKVM callers invoke before first use.
+		public static void cx() { }
+
 		private readonly double grenze;
 
 		private readonly int nachkommastellen;
 
 		public PruefungKleinerGleich(Feld feld, java.lang.Double grenze) : this(feld, grenze.doubleValue(), 0)
+		{
+		}
+
+		public PruefungKleinerGleich(Feld feld, java.lang.Double grenze, int nachkommastellen) : this(feld, grenze.doubleValue(), nachkommastellen)
 		{
 		}
 

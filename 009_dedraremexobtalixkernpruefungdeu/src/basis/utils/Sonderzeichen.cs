@@ -8,6 +8,71 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.utils
 	/// </summary>
 	sealed public class Sonderzeichen : java.lang.Object
 	{
+		// The same characters under the names other callers use: short names handed out in declaration order
+		// (fy = space ... gp = semicolon), German names and other spellings.
+		public static java.lang.Character fy => space;
+		public static java.lang.Character gf => apostrophe;
+		public static java.lang.Character gg => leftParenthesis;
+		public static java.lang.Character gh => rightParenthesis;
+		public static java.lang.Character gk => comma;
+		public static java.lang.Character gl => hyphenMinus;
+		public static java.lang.Character gm => fullStop;
+		public static java.lang.Character gn => solidus;
+		public static java.lang.Character gp => semicolon;
+		public static java.lang.Character LEERZEICHEN => space;
+		public static java.lang.Character leerzeichen => space;
+		public static java.lang.Character AUSRUFEZEICHEN => exclamationMark;
+		public static java.lang.Character DOPPELTE_ANFUEHRUNGSZEICHEN => quotationMark;
+		public static java.lang.Character DOUBLE_QUOTE => quotationMark;
+		public static java.lang.Character RAUTE => numberSign;
+		public static java.lang.Character DOLLAR => dollarSign;
+		public static java.lang.Character PROZENT => percentSign;
+		public static java.lang.Character KAUFMAENNISCHES_UND => ampersand;
+		public static java.lang.Character APOSTROPH => apostrophe;
+		public static java.lang.Character KLAMMER_AUF => leftParenthesis;
+		public static java.lang.Character KLAMMER_ZU => rightParenthesis;
+		public static java.lang.Character PLUS => plusSign;
+		public static java.lang.Character ADDITION_SIGN => plusSign;
+		public static java.lang.Character KOMMA => comma;
+		public static java.lang.Character BINDESTRICH => hyphenMinus;
+		public static java.lang.Character bindestrich => hyphenMinus;
+		public static java.lang.Character MINUS => hyphenMinus;
+		public static java.lang.Character PUNKT => fullStop;
+		public static java.lang.Character DOT => fullStop;
+		public static java.lang.Character SCHRAEGSTRICH => solidus;
+		public static java.lang.Character SLASH => solidus;
+		public static java.lang.Character DOPPEL_PUNKT => colon;
+		public static java.lang.Character LESS => lessThanSign;
+		public static java.lang.Character EQUALS => equalsSign;
+		public static java.lang.Character GREATER => greaterThanSign;
+		public static java.lang.Character QUESTIONMARK => questionMark;
+		public static java.lang.Character AT => commercialAt;
+		public static java.lang.Character BACKSLASH => reverseSolidus;
+		public static java.lang.Character ESCAPE => reverseSolidus;
+		public static java.lang.Character CARET => circumflexAccent;
+		public static java.lang.Character UNTERSTRICH => lowLine;
+		// Characters allowed beside letters and digits in names, addresses and record ids.
+		public static readonly java.lang.Character BINDESTRICH_NARROW = java.lang.Character.valueOf('\u2010'); // hyphen
+		public static readonly java.lang.Character BINDESTRICH_WIDE = java.lang.Character.valueOf('\u2013'); // en dash
+		public static readonly java.lang.Character DASH = java.lang.Character.valueOf('\u2014'); // em dash
+		public static readonly java.lang.Character BRUCHSTRICH = java.lang.Character.valueOf('\u2044'); // fraction slash
+		public static readonly java.lang.Character DEGREE_SIGN = java.lang.Character.valueOf('\u00B0'); // degree sign
+		public static readonly java.lang.Character UMLAUT_AE = java.lang.Character.valueOf('\u00C4'); // A umlaut
+		public static readonly java.lang.Character UMLAUT_OE = java.lang.Character.valueOf('\u00D6'); // O umlaut
+		public static readonly java.lang.Character UMLAUT_UE = java.lang.Character.valueOf('\u00DC'); // U umlaut
+		public static readonly java.lang.Character UMLAUT_SZ = java.lang.Character.valueOf('\u00DF'); // sharp s
+		public static readonly java.lang.Character UMLAUT_O = java.lang.Character.valueOf('\u00D3'); // O acute
+		public static readonly java.lang.Character UMLAUT_U = java.lang.Character.valueOf('\u00DA'); // U acute
+		public static readonly java.lang.Character UMLAUT_S = java.lang.Character.valueOf('\u0160'); // S caron
+		public static readonly java.lang.Character UMLAUT_R = java.lang.Character.valueOf('\u0158'); // R caron
+		public static readonly java.lang.Character YPSILON = java.lang.Character.valueOf('\u00DD'); // Y acute
+		public static readonly java.lang.Character L_SLASH = java.lang.Character.valueOf('\u0141'); // L with stroke
+		public static readonly java.lang.Character D_SLASH = java.lang.Character.valueOf('\u0110'); // D with stroke
+		public static readonly java.lang.Character ID_ZEICHEN_1 = java.lang.Character.valueOf('-'); // hyphen-minus
+		public static readonly java.lang.Character ID_ZEICHEN_2 = java.lang.Character.valueOf('_'); // low line
+		public static readonly java.lang.Character ID_ZEICHEN_3 = java.lang.Character.valueOf('.'); // full stop
+		public static readonly java.lang.Character ID_ZEICHEN_4 = java.lang.Character.valueOf(':'); // colon
+
 		/// <summary>
 		/// These fields are internal and not readonly, so code in the same assembly can reassign
 		/// them. Any such change after the static constructor has run is not reflected in

@@ -18,8 +18,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
         /// Character runs listed here are exempt from the rule against three equal leading letters
         /// or blocked character runs.
         /// </summary>
-        private static readonly List<String> ZULAESSIGE_ZEICHENFOLGE_AN151 = new List<String>(new String[] { "III.", "MMM-Str" });
-        private static readonly List<Char?> ERLAUBTE_ZEICHEN = new List<Char?>(new Char?[]{Sonderzeichen.KOMMA, Sonderzeichen.PUNKT,
+        private static readonly java.util.List ZULAESSIGE_ZEICHENFOLGE_AN151 = java.util.Arrays.asList(new string[] { "III.", "MMM-Str" });
+        private static readonly java.util.List ERLAUBTE_ZEICHEN = java.util.Arrays.asList(new java.lang.Character[] {Sonderzeichen.KOMMA, Sonderzeichen.PUNKT,
 			Sonderzeichen.SCHRAEGSTRICH, Sonderzeichen.BINDESTRICH, Sonderzeichen.UNTERSTRICH,
 			Sonderzeichen.APOSTROPH, Sonderzeichen.KLAMMER_AUF, Sonderzeichen.KLAMMER_ZU,
 			Sonderzeichen.LEERZEICHEN });
@@ -27,23 +27,23 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
         /// Besides letters and digits, only comma, slash and space are accepted as the first
         /// character.
         /// </summary>
-        private static readonly List<Char?> ERLAUBTE_ZEICHEN_START = new List<Char?>(new Char?[]{Sonderzeichen.KOMMA, Sonderzeichen.SCHRAEGSTRICH, Sonderzeichen.LEERZEICHEN});
+        private static readonly java.util.List ERLAUBTE_ZEICHEN_START = java.util.Arrays.asList(new java.lang.Character[] {Sonderzeichen.KOMMA, Sonderzeichen.SCHRAEGSTRICH, Sonderzeichen.LEERZEICHEN});
         /// <summary>
         /// Not used by any check in this class; the domestic set differs from the foreign set by
         /// lacking apostrophe and underscore.
         /// </summary>
-        private static readonly List<Char?> ERLAUBTE_ZEICHEN_ZIFFERNFOLGE = new List<Char?>(new Char?[]{Sonderzeichen.KOMMA, Sonderzeichen.PUNKT,
+        private static readonly java.util.List ERLAUBTE_ZEICHEN_ZIFFERNFOLGE = java.util.Arrays.asList(new java.lang.Character[] {Sonderzeichen.KOMMA, Sonderzeichen.PUNKT,
 			Sonderzeichen.BINDESTRICH});
-        private static readonly List<Char?> ERLAUBTE_ZEICHEN_ZIFFERNFOLGE_AUSLAND = new List<Char?>(new Char?[]{Sonderzeichen.KOMMA, Sonderzeichen.PUNKT,
+        private static readonly java.util.List ERLAUBTE_ZEICHEN_ZIFFERNFOLGE_AUSLAND = java.util.Arrays.asList(new java.lang.Character[] {Sonderzeichen.KOMMA, Sonderzeichen.PUNKT,
 			Sonderzeichen.BINDESTRICH, Sonderzeichen.APOSTROPH,
 			Sonderzeichen.UNTERSTRICH });
-        private static readonly List<Char?> ERLAUBTE_ZEICHEN_VOR_ZIFFERNFOLGE = new List<Char?>(new Char?[]{Sonderzeichen.KOMMA,
+        private static readonly java.util.List ERLAUBTE_ZEICHEN_VOR_ZIFFERNFOLGE = java.util.Arrays.asList(new java.lang.Character[] {Sonderzeichen.KOMMA,
 			Sonderzeichen.BINDESTRICH});
         /// <summary>
         /// Besides letters and digits, only comma, closing bracket, space, slash and full stop are
         /// accepted as the last character.
         /// </summary>
-        private static readonly List<Char?> ERLAUBTE_ZEICHEN_ENDE = new List<Char?>(new Char?[]{Sonderzeichen.KOMMA, Sonderzeichen.KLAMMER_ZU,
+        private static readonly java.util.List ERLAUBTE_ZEICHEN_ENDE = java.util.Arrays.asList(new java.lang.Character[] {Sonderzeichen.KOMMA, Sonderzeichen.KLAMMER_ZU,
 			Sonderzeichen.LEERZEICHEN, Sonderzeichen.SCHRAEGSTRICH,
 			Sonderzeichen.PUNKT});
 

@@ -20,7 +20,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
     public class PruefungBeitragsAnteil : AbstractFeldPruefung
     {
 
-        private static List<string> LEAT_GRUNDSTELLUNG = Arrays.AsList("02", "03", "06", "09", "21", "22", "23", "25", "26", "27", "28", "29", "30", "31", "32", "33", "40", "41", "42", "43", "44", "50");
+        private static java.util.List LEAT_GRUNDSTELLUNG = java.util.Arrays.asList("02", "03", "06", "09", "21", "22", "23", "25", "26", "27", "28", "29", "30", "31", "32", "33", "40", "41", "42", "43", "44", "50");
         private const int NACHKOMMASTELLEN = 2;
 
         private Feld feldLeistungsart;
@@ -49,7 +49,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
         /// <exception cref="UngueltigeDatenException"> </exception>
         public override void initialisierePruefungen()
         {
-            PruefungNumerisch pNumerisch = new PruefungNumerisch(Feld, true);
+            PruefungNumerisch pNumerisch = new PruefungNumerisch(getFeld(), true);
             addPruefung(pNumerisch, new Fehler(FehlerNummerDBEZ.afk));
 
         }
@@ -63,35 +63,35 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
         {
             // For the service types in LEAT_GRUNDSTELLUNG the share must be exactly "0000000"; any
             // other value records afl.
-            if (IsPruefbar(FehlerNummerDBEZ.afl, feldLeistungsart) && LEAT_GRUNDSTELLUNG.Contains(feldLeistungsart.TrimmedValue))
+            if (isPruefbar(FehlerNummerDBEZ.afl, feldLeistungsart) && LEAT_GRUNDSTELLUNG.contains(feldLeistungsart.getTrimmedValue()))
             {
-                PruefungInList pLeistungException = new PruefungInList(Arrays.AsList("0000000"), Feld);
+                PruefungInList pLeistungException = new PruefungInList(java.util.Arrays.asList("0000000"), getFeld());
                 addPruefungFeldUebergreifend(pLeistungException, new Fehler(FehlerNummerDBEZ.afl));
             }
 
             // Parsed before IsPruefbar runs, so the begin field is read even when the afm check is
             // then skipped.
             java.util.Date zeitraumBegin = DateUtils.parseDate(feldZeitraumBeginn);
-            if (IsPruefbar(FehlerNummerDBEZ.afm, feldZeitraumBeginn, feldZeitraumEnde, feldWaehrungskennzeichen, feldEntgelt) && zeitraumBegin.After(ENDE_1991))
+            if (isPruefbar(FehlerNummerDBEZ.afm, feldZeitraumBeginn, feldZeitraumEnde, feldWaehrungskennzeichen, feldEntgelt) && zeitraumBegin.after(ENDE_1991))
             {
                 int ausgefuellterBeitrag;
                 try
                 {
                     // The permitted maximum depends on the period and the currency code; it is
                     // compared with two decimal places via NACHKOMMASTELLEN.
-                    ausgefuellterBeitrag = EntgeltUtil.Instance.GetBeitragsanteil(feldZeitraumBeginn, feldZeitraumEnde, feldWaehrungskennzeichen);
-                    PruefungKleinerGleich pKleinerGleich = new PruefungKleinerGleich(Feld, (double?)ausgefuellterBeitrag, NACHKOMMASTELLEN);
+                    ausgefuellterBeitrag = EntgeltUtil.getInstance().getBeitragsanteil(feldZeitraumBeginn, feldZeitraumEnde, feldWaehrungskennzeichen);
+                    PruefungKleinerGleich pKleinerGleich = new PruefungKleinerGleich(getFeld(), (double)ausgefuellterBeitrag, NACHKOMMASTELLEN);
                     addPruefungFeldUebergreifend(pKleinerGleich, new Fehler(FehlerNummerDBEZ.afm));
                 }
                 catch (WertelistenException e)
                 {
-                    PruefungFuegeFehlerHinzu feuegeFehlerHinzu = new PruefungFuegeFehlerHinzu(Feld);
+                    PruefungFuegeFehlerHinzu feuegeFehlerHinzu = new PruefungFuegeFehlerHinzu(getFeld());
                     addPruefungFeldUebergreifend(feuegeFehlerHinzu, new Fehler(FehlerNummerDBEZ.afm));
                 }
             }
             // A share of "0000000" needs no currency code; any other share requires one or afn is
             // recorded.
-            if (!"0000000".Equals(Feld.TrimmedValue) && IsPruefbar(FehlerNummerDBEZ.afn, feldWaehrungskennzeichen))
+            if (!"0000000".Equals(getFeld().getTrimmedValue()) && isPruefbar(FehlerNummerDBEZ.afn, feldWaehrungskennzeichen))
             {
                 PruefungNichtLeer pNichtLeer = new PruefungNichtLeer(feldWaehrungskennzeichen);
                 addPruefungFeldUebergreifend(pNichtLeer, new Fehler(FehlerNummerDBEZ.afn));

@@ -14,7 +14,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
     public class PruefungKennzeichenWiedereingliederung : AbstractFeldPruefung
     {
 
-        private static List<string> ZULAESSIGE_WERTE = Arrays.AsList("N", "J");
+        private static java.util.List ZULAESSIGE_WERTE = java.util.Arrays.asList("N", "J");
 
         public PruefungKennzeichenWiedereingliederung(Feld feld) : base(feld)
         {
@@ -28,11 +28,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
         {
             // Both checks report afr, so an empty field and a wrong value yield the same error
             // number.
-            PruefungNichtLeer pNichtLeer = new PruefungNichtLeer(Feld);
+            PruefungNichtLeer pNichtLeer = new PruefungNichtLeer(getFeld());
             addPruefung(pNichtLeer, new Fehler(FehlerNummerDBEZ.afr));
 
             // Runs even when the field is empty; an empty value then fails both checks.
-            PruefungInList pInList = new PruefungInList(ZULAESSIGE_WERTE, Feld, true);
+            PruefungInList pInList = new PruefungInList(ZULAESSIGE_WERTE, getFeld(), true);
             addPruefung(pInList, new Fehler(FehlerNummerDBEZ.afr));
         }
 

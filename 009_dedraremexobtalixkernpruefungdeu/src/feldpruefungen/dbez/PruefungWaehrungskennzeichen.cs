@@ -22,7 +22,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
         /// </summary>
         private static readonly java.util.Date JAN_2002 = new java.util.GregorianCalendar(2002, 0, 1).getTime();
         private static readonly java.util.Date DEZ_2001 = new java.util.GregorianCalendar(2001, 11, 31).getTime();
-        private static List<string> ZULAESSIGE_WERTE = Arrays.AsList("D", "E");
+        private static java.util.List ZULAESSIGE_WERTE = java.util.Arrays.asList("D", "E");
 
         private Feld feldZeitraumBeginn;
 
@@ -40,9 +40,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 
             // An empty code is not checked against D/E here; whether it must be present is decided
             // by the contribution-share check.
-            if (StringUtils.IsNotBlank(Feld.TrimmedValue))
+            if (StringUtils.isNotBlank(getFeld().getTrimmedValue()))
             {
-                PruefungInList pInList = new PruefungInList(ZULAESSIGE_WERTE, Feld, true);
+                PruefungInList pInList = new PruefungInList(ZULAESSIGE_WERTE, getFeld(), true);
                 addPruefung(pInList, new Fehler(FehlerNummerDBEZ.afb));
             }
 
@@ -56,15 +56,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
         {
             // Both date checks share one IsPruefbar gate on the period begin; values other than
             // "E" or "D" get no date check.
-            if (IsPruefbar(Arrays.AsList(FehlerNummerDBEZ.afc, FehlerNummerDBEZ.afd), feldZeitraumBeginn))
+            if (isPruefbar(java.util.Arrays.asList(FehlerNummerDBEZ.afc, FehlerNummerDBEZ.afd), feldZeitraumBeginn))
             {
                 // Euro ("E") is tied to a period begin relative to 1 Jan 2002 (afc).
-                if ("E".Equals(Feld.TrimmedValue))
+                if ("E".Equals(getFeld().getTrimmedValue()))
                 {
                     PruefungDatumNachDatum pNachDatum = new PruefungDatumNachDatum(feldZeitraumBeginn, JAN_2002);
                     addPruefungFeldUebergreifend(pNachDatum, new Fehler(FehlerNummerDBEZ.afc));
                 }
-                else if ("D".Equals(Feld.TrimmedValue))
+                else if ("D".Equals(getFeld().getTrimmedValue()))
                 {
                     PruefungDatumVorDatum pNachDatum = new PruefungDatumVorDatum(feldZeitraumBeginn, DEZ_2001);
                     addPruefungFeldUebergreifend(pNachDatum, new Fehler(FehlerNummerDBEZ.afd));

@@ -59,7 +59,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbgb
             var tt = d.Substring(0, 2);
             var mm = d.Substring(2, 2);
             var jj = d.Substring(4, 2);
-            return (new System.Text.StringBuilder(jj)).Append(mm).Append(tt).ToString();
+            return (new global::System.Text.StringBuilder(jj)).Append(mm).Append(tt).ToString();
 
         }
 

@@ -21,7 +21,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbka
 		public override void initialisierePruefungen()
 		{
 			// Error 1100 is the only outcome, raised for a missing name.
-			PruefungNichtLeer pruefungNotEmpty = new PruefungNichtLeer(Feld);
+			PruefungNichtLeer pruefungNotEmpty = new PruefungNichtLeer(getFeld());
 			addPruefung(pruefungNotEmpty, new Fehler(FehlerNummerDBKA.FEHLER_NO_1100));
 		}
 	}

@@ -37,23 +37,23 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbka
 		{
 			// Registered first, before the content checks, which operate on the same possibly
 			// empty value.
-			PruefungNichtLeer pruefungNotEmpty = new PruefungNichtLeer(Feld);
+			PruefungNichtLeer pruefungNotEmpty = new PruefungNichtLeer(getFeld());
 			addPruefung(pruefungNotEmpty, new Fehler(FehlerNummerDBKA.FEHLER_NO_1800));
-			PruefungMehrfachGleichesSonderOderLeerzeichen pruefungMehrfachGleichesSonderOderLeerzeichen = new PruefungMehrfachGleichesSonderOderLeerzeichen(Feld);
+			PruefungMehrfachGleichesSonderOderLeerzeichen pruefungMehrfachGleichesSonderOderLeerzeichen = new PruefungMehrfachGleichesSonderOderLeerzeichen(getFeld());
 			addPruefung(pruefungMehrfachGleichesSonderOderLeerzeichen, new Fehler(FehlerNummerDBKA.FEHLER_NO_1801));
-			PruefungDreiGleicheAnfangsBuchstaben pruefungBuchstabeGleichZweimal = new PruefungDreiGleicheAnfangsBuchstaben(Feld);
+			PruefungDreiGleicheAnfangsBuchstaben pruefungBuchstabeGleichZweimal = new PruefungDreiGleicheAnfangsBuchstaben(getFeld());
 			addPruefung(pruefungBuchstabeGleichZweimal, new Fehler(FehlerNummerDBKA.FEHLER_NO_1802));
-			PruefungBeginntMitBuchstabe pruefungErstesZeichenGrossbuchstabeOderUmlaut = new PruefungBeginntMitBuchstabe(Feld);
+			PruefungBeginntMitBuchstabe pruefungErstesZeichenGrossbuchstabeOderUmlaut = new PruefungBeginntMitBuchstabe(getFeld());
 			addPruefung(pruefungErstesZeichenGrossbuchstabeOderUmlaut, new Fehler(FehlerNummerDBKA.FEHLER_NO_1803));
-			PruefungMindestensZweiBuchstaben pruefungAnzahlBuchstaben = new PruefungMindestensZweiBuchstaben(Feld);
+			PruefungMindestensZweiBuchstaben pruefungAnzahlBuchstaben = new PruefungMindestensZweiBuchstaben(getFeld());
 			addPruefung(pruefungAnzahlBuchstaben, new Fehler(FehlerNummerDBKA.FEHLER_NO_1804));
 			// Letters plus this list only, with no digits, so a town such as "Berlin 10" fails
 			// with 1805.
-			PruefungBuchstabenZeichen pruefungIst42Buchstabe = new PruefungBuchstabenZeichen(ERLAUBTE_ZEICHEN, Feld);
+			PruefungBuchstabenZeichen pruefungIst42Buchstabe = new PruefungBuchstabenZeichen(ERLAUBTE_ZEICHEN, getFeld());
 			addPruefung(pruefungIst42Buchstabe, new Fehler(FehlerNummerDBKA.FEHLER_NO_1805));
-			PruefungVorPunktBuchstabeZiffer pruefungVorPunktBuchstabeZiffer = new PruefungVorPunktBuchstabeZiffer(Feld);
+			PruefungVorPunktBuchstabeZiffer pruefungVorPunktBuchstabeZiffer = new PruefungVorPunktBuchstabeZiffer(getFeld());
 			addPruefung(pruefungVorPunktBuchstabeZiffer, new Fehler(FehlerNummerDBKA.FEHLER_NO_1806));
-			PruefungEndetMitBuchstabeZeichen pruefungEndetMitBuchstabe = new PruefungEndetMitBuchstabeZeichen(Feld, ENDET_MIT);
+			PruefungEndetMitBuchstabeZeichen pruefungEndetMitBuchstabe = new PruefungEndetMitBuchstabeZeichen(getFeld(), ENDET_MIT);
 			addPruefung(pruefungEndetMitBuchstabe, new Fehler(FehlerNummerDBKA.FEHLER_NO_1807));
 		}
 	}

@@ -27,16 +27,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbka
 		/// </summary>
 		public override void initialisierePruefungen()
 		{
-			object feldinhalt = Feld.TrimmedValue;
+			object feldinhalt = getFeld().getTrimmedValue();
 			if (StringUtils.isNotBlank((CharSequence)feldinhalt))
 			{
 				// Length and range share error 1405, so the error alone does not tell which rule
 				// failed.
-				PruefungLaenge pruefungLaenge = new PruefungLaenge(LAENGE_PLZ, Feld);
+				PruefungLaenge pruefungLaenge = new PruefungLaenge(LAENGE_PLZ, getFeld());
 				addPruefung(pruefungLaenge, new Fehler(FehlerNummerDBKA.FEHLER_NO_1405));
 				// PLZ_MIN of 1000 lets a value such as "01067" pass the range while the length
 				// check still demands five characters.
-				PruefungInterval pruefungIntervalln = new PruefungInterval(PLZ_MIN, PLZ_MAX, Feld);
+				PruefungInterval pruefungIntervalln = new PruefungInterval(PLZ_MIN, PLZ_MAX, getFeld());
 				addPruefung(pruefungIntervalln, new Fehler(FehlerNummerDBKA.FEHLER_NO_1405));
 			}
 		}

@@ -43,32 +43,32 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbka
 
 		public override void initialisierePruefungen()
 		{
-			object feldinhalt = Feld.TrimmedValue;
+			object feldinhalt = getFeld().getTrimmedValue();
 			// Blank or whitespace-only streets skip every check, so the street is optional here,
 			// unlike town and name.
 			if (StringUtils.isNotBlank((CharSequence)feldinhalt))
 			{
-				PruefungMehrfachGleichesSonderOderLeerzeichen pruefungMehrfachGleichesSonderOderLeerzeichen = new PruefungMehrfachGleichesSonderOderLeerzeichen(Feld);
+				PruefungMehrfachGleichesSonderOderLeerzeichen pruefungMehrfachGleichesSonderOderLeerzeichen = new PruefungMehrfachGleichesSonderOderLeerzeichen(getFeld());
 				addPruefung(pruefungMehrfachGleichesSonderOderLeerzeichen, new Fehler(FehlerNummerDBKA.FEHLER_NO_1500));
-				PruefungDreiGleicheAnfangsBuchstabenOderZeichenfolge pruefungDreiGleicheAnfangsBuchstabenOderZeichenfolge = new PruefungDreiGleicheAnfangsBuchstabenOderZeichenfolge(ZULAESSIGER_ANFANG, Feld);
+				PruefungDreiGleicheAnfangsBuchstabenOderZeichenfolge pruefungDreiGleicheAnfangsBuchstabenOderZeichenfolge = new PruefungDreiGleicheAnfangsBuchstabenOderZeichenfolge(ZULAESSIGER_ANFANG, getFeld());
 				addPruefung(pruefungDreiGleicheAnfangsBuchstabenOderZeichenfolge, new Fehler(FehlerNummerDBKA.FEHLER_NO_1504));
-				PruefungBuchstabenZiffernZeichen pruefungBuchstabenZiffernZeichen = new PruefungBuchstabenZiffernZeichen(ERLAUBTE_ZEICHEN, Feld);
+				PruefungBuchstabenZiffernZeichen pruefungBuchstabenZiffernZeichen = new PruefungBuchstabenZiffernZeichen(ERLAUBTE_ZEICHEN, getFeld());
 				addPruefung(pruefungBuchstabenZiffernZeichen, new Fehler(FehlerNummerDBKA.FEHLER_NO_1501));
 				// The 2 is passed as the minimum count, so the value needs an uppercase letter or
 				// at least two letters, digits or allowed characters.
-				PruefungGrossbuchstabeOderMinZweiBuchstabenZiffernZeichen pruefungGrossbuchstabeOderMinZweiBuchstabenZiffernZeichen = new PruefungGrossbuchstabeOderMinZweiBuchstabenZiffernZeichen(ERLAUBTE_ZEICHEN, 2, Feld);
+				PruefungGrossbuchstabeOderMinZweiBuchstabenZiffernZeichen pruefungGrossbuchstabeOderMinZweiBuchstabenZiffernZeichen = new PruefungGrossbuchstabeOderMinZweiBuchstabenZiffernZeichen(ERLAUBTE_ZEICHEN, 2, getFeld());
 				addPruefung(pruefungGrossbuchstabeOderMinZweiBuchstabenZiffernZeichen, new Fehler(FehlerNummerDBKA.FEHLER_NO_1502));
-				PruefungBeginntMitBuchstabeZifferZeichen pruefungBeginntMitBuchstabeZifferZeichen = new PruefungBeginntMitBuchstabeZifferZeichen(BEGINNT_MIT, Feld);
+				PruefungBeginntMitBuchstabeZifferZeichen pruefungBeginntMitBuchstabeZifferZeichen = new PruefungBeginntMitBuchstabeZifferZeichen(BEGINNT_MIT, getFeld());
 				addPruefung(pruefungBeginntMitBuchstabeZifferZeichen, new Fehler(FehlerNummerDBKA.FEHLER_NO_1497));
 				// Digits at the start may only be followed by a letter or one of the
 				// start-sequence characters, which are fewer than the general allowed set.
-				PruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen pruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen = new PruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen(ERLAUBTE_ZEICHEN_ZIFFERNFOLGE_BEGINN, Feld);
+				PruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen pruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen = new PruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen(ERLAUBTE_ZEICHEN_ZIFFERNFOLGE_BEGINN, getFeld());
 				addPruefung(pruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen, new Fehler(FehlerNummerDBKA.FEHLER_NO_1505));
-				PruefungBuchstabeZeichenVorErsterZiffer pruefungBuchstabeZeichenVorErsterZiffer = new PruefungBuchstabeZeichenVorErsterZiffer(ERLAUBTE_ZEICHEN_ZIFFERNFOLGE_MITTE, Feld);
+				PruefungBuchstabeZeichenVorErsterZiffer pruefungBuchstabeZeichenVorErsterZiffer = new PruefungBuchstabeZeichenVorErsterZiffer(ERLAUBTE_ZEICHEN_ZIFFERNFOLGE_MITTE, getFeld());
 				addPruefung(pruefungBuchstabeZeichenVorErsterZiffer, new Fehler(FehlerNummerDBKA.FEHLER_NO_1506));
-				PruefungVorPunktBuchstabeZiffer pruefungVorPunktBuchstabe = new PruefungVorPunktBuchstabeZiffer(Feld);
+				PruefungVorPunktBuchstabeZiffer pruefungVorPunktBuchstabe = new PruefungVorPunktBuchstabeZiffer(getFeld());
 				addPruefung(pruefungVorPunktBuchstabe, new Fehler(FehlerNummerDBKA.FEHLER_NO_1508));
-				PruefungEndetMitBuchstabeZifferZeichen pruefungEndetMitBuchstabeZifferZeichen = new PruefungEndetMitBuchstabeZifferZeichen(Feld, ENDET_MIT);
+				PruefungEndetMitBuchstabeZifferZeichen pruefungEndetMitBuchstabeZifferZeichen = new PruefungEndetMitBuchstabeZifferZeichen(getFeld(), ENDET_MIT);
 				addPruefung(pruefungEndetMitBuchstabeZifferZeichen, new Fehler(FehlerNummerDBKA.FEHLER_NO_1509));
 			}
 		}

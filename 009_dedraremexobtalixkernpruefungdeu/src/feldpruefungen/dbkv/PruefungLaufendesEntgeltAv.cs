@@ -80,7 +80,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
                 int maxBeitrag;
                 try
                 {
-                    beitrBemGrenze = EntgeltUtil.getInstance().getAnteiligeBeitrBemGr(tagsberechnungsfeld, feldZeitraumBeginn, feldZeitraumEnde, feldWaehrung, feldKennzRk, feldZeitraumBeginnBslg, feldZeitraumEndeBslg);
+                    beitrBemGrenze = EntgeltUtil.getInstance().getAnteiligeBeitrBemGr(tagsberechnungsfeld, feldZeitraumBeginn, feldZeitraumEnde, feldWaehrung, feldKennzRk, feldZeitraumBeginnBslg, feldZeitraumEndeBslg).doubleValue();
                     // The prorated ceiling is raised by about 3.33 percent before rounding, giving
                     // a tolerance above the exact prorated value.
                     faktor = 1.033333;

@@ -76,7 +76,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
                 int maxBeitrag;
                 try
                 {
-                    beitrBemGrenze = EntgeltUtil.getInstance().getAnteiligeBeitrBemGr(tagsberechnungsfeld, feldZeitraumBeginn, feldZeitraumEnde, feldWaehrung, feldKennzRk, feldZeitraumBeginnBslg, feldZeitraumEndeBslg);
+                    beitrBemGrenze = EntgeltUtil.getInstance().getAnteiligeBeitrBemGr(tagsberechnungsfeld, feldZeitraumBeginn, feldZeitraumEnde, feldWaehrung, feldKennzRk, feldZeitraumBeginnBslg, feldZeitraumEndeBslg).doubleValue();
                     // The same tolerance factor as in the AV check; changing one without the other
                     // would let the two ceilings drift apart.
                     faktor = 1.033333;

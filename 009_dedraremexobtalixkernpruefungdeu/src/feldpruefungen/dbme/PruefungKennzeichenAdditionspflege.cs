@@ -14,11 +14,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
     /// </summary>
     public class PruefungKennzeichenAdditionspflege : AbstractFeldPruefung
     {
-        private static List<string> MELD_177 = new List<string>() { "207", "208" };
+        private static java.util.List MELD_177 = java.util.Arrays.asList(new string[] { "207", "208" });
         /// <summary>
         /// "1" is deliberately missing, so a value of 1 fails with bbt even though it is numeric.
         /// </summary>
-        private static List<string> ZULAESSIGE_WERTE = new List<string>() { "0", "2", "3", "4", "5", "6", "7", "8", "9" };
+        private static java.util.List ZULAESSIGE_WERTE = java.util.Arrays.asList(new string[] { "0", "2", "3", "4", "5", "6", "7", "8", "9" });
 
         [NonSerialized]
         private Feld feldDSMEPersgr;
@@ -35,7 +35,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
         {
             // The empty-or-numeric check is added only when feldDSMEPersgr is neither "207" nor
             // "208".
-            if (isPruefbar(new List<FehlerNummerDBME>() { FehlerNummerDBME.bbu }, feldDSMEPersgr) && !MELD_177.Contains(feldDSMEPersgr.getTrimmedValue()))
+            if (isPruefbar(java.util.Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.bbu }), feldDSMEPersgr) && !MELD_177.contains(feldDSMEPersgr.getTrimmedValue()))
             {
                 PruefungLeerNumerisch leerNumerisch = new PruefungLeerNumerisch(getFeld());
                 addPruefungBausteinUebergreifend(leerNumerisch, new Fehler(FehlerNummerDBME.bbu));

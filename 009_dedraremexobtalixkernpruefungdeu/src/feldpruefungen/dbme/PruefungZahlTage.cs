@@ -14,8 +14,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 	/// </summary>
 	public class PruefungZahlTage : AbstractFeldPruefung
 	{
-		private static List<string> MELD_072 = new List<string>() { "92" };
-		private static List<string> MELD_074 = new List<string>() { "01", "02", "03", "04", "05", "06" };
+		private static java.util.List MELD_072 = java.util.Arrays.asList(new string[] { "92" });
+		private static java.util.List MELD_074 = java.util.Arrays.asList(new string[] { "01", "02", "03", "04", "05", "06" });
 
 		private const String KRZBESCH = "202";
 
@@ -41,7 +41,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		{
 			// Cross-record checks are added only when isPruefbar accepts both DSME fields for
 			// these error numbers.
-			if (isPruefbar(new List<FehlerNummerDBME>() { FehlerNummerDBME.azb, FehlerNummerDBME.azc }, feldDSMEPersgr, feldDSMEGd))
+			if (isPruefbar(java.util.Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.azb, FehlerNummerDBME.azc }), feldDSMEPersgr, feldDSMEGd))
 			{
 				// The comparison uses the trimmed value, so padding around "202" still selects
 				// this branch.
@@ -52,7 +52,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 					PruefungInList pruefungInList = new PruefungInList(MELD_074, getFeld());
 					addPruefungBausteinUebergreifend(pruefungInList, new Fehler(FehlerNummerDBME.azc));
 				}
-				else if (!KRZBESCH.Equals(feldDSMEPersgr.getTrimmedValue()) || MELD_072.Contains(feldDSMEGd.getTrimmedValue()))
+				else if (!KRZBESCH.Equals(feldDSMEPersgr.getTrimmedValue()) || MELD_072.contains(feldDSMEGd.getTrimmedValue()))
 				{
 					// Reached whenever the trimmed feldDSMEPersgr value is not "202".
 					PruefungLeerNumerisch leerNumerisch = new PruefungLeerNumerisch(getFeld());

@@ -62,14 +62,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			// procedure; the branches below only add to it.
 			PruefungBetriebsnummer.bvo();
 			PruefungBetriebsnummer pruefungBetriebsnummer = new PruefungBetriebsnummer(getFeld());
-			addPruefung((Pruefung)pruefungBetriebsnummer, new Fehler(FehlerNummerDSAE.acq));
+			addPruefung((AbstractPruefung)pruefungBetriebsnummer, new Fehler(FehlerNummerDSAE.acq));
 			// String equality here compares values, so any procedure code other than the three
 			// named ones gets only the general check.
 			if (vfmm ==("UETBF"))
 			{
 				PruefungInList.dx();
 				PruefungInList pruefungInList = new PruefungInList(ERLAUBTE_BETRIEBSNR_UETBF, getFeld());
-				addPruefung((Pruefung)pruefungInList, new Fehler(FehlerNummerDSAE.act));
+				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.act));
 			}
 			else
 			   if (vfmm ==("PVTRV"))
@@ -89,14 +89,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 				   PruefungInList.dx();
 				   // Checks a separate field built from the prefix, not the record field itself.
 				   PruefungInList pruefungInList = new PruefungInList(VFMM_PVTRV, feldInList, true);
-				   addPruefung((Pruefung)pruefungInList, new Fehler(FehlerNummerDSAE.acu));
+				   addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.acu));
 			   }
 			   else
 			      if (vfmm ==("BWTRV"))
 			      {
 				      PruefungInList.dx();
 				      PruefungInList pruefungInList = new PruefungInList(ERLAUBTE_BETRIEBSNR_BWTRV, getFeld());
-				      addPruefung((Pruefung)pruefungInList, new Fehler(FehlerNummerDSAE.acs));
+				      addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.acs));
 			      }
 		}
 		

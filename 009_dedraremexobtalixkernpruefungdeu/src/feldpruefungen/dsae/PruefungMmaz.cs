@@ -55,7 +55,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 				// When the switch is "J", the dependent field, not this one, is checked against
 				// the "N" list.
 				PruefungInList pruefungInList = new PruefungInList(MUSS_N, feldMmez);
-				addPruefung((Pruefung)pruefungInList, new Fehler(FehlerNummerDSAE.acz));
+				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.acz));
 			}
 			// For these four procedures the switch itself must be "N". Both rules can apply
 			// together, so "J" under such a procedure produces two errors.
@@ -63,7 +63,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			{
 				PruefungInList.dx();
 				PruefungInList pruefungInList = new PruefungInList(MUSS_N, getFeld(), true);
-				addPruefung((Pruefung)pruefungInList, new Fehler(FehlerNummerDSAE.adb));
+				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.adb));
 			}
 		}
 		

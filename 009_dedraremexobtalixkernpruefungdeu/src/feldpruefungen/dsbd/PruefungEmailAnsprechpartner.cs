@@ -42,7 +42,7 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 
 			// Leading and trailing blanks are removed before the blank test, so a field of spaces
 			// only counts as empty and gets no checks at all.
-			string wert = getFeld().TrimmedValue;
+			string wert = getFeld().getTrimmedValue();
 			if (StringUtils.isNotBlank(wert))
 			{
 

@@ -35,7 +35,7 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 
 			// Ordinal comparison after trimming, so only an exact "0" in the error-marking field
 			// adds the extra rule; " 0 " qualifies, "00" does not.
-			if (string.CompareOrdinal(this.feldFehlerkennzeichnung.TrimmedValue, "0") == 0)
+			if (string.CompareOrdinal(this.feldFehlerkennzeichnung.getTrimmedValue(), "0") == 0)
 			{
 				// With error marking "0" the count must be exactly the string "0", so "00" fails
 				// here even though it passes the numeric check.

@@ -42,14 +42,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 			// The numeric check and the exact-match check are separate, so a non-numeric value can
 			// report both errors.
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-			addPruefung((Pruefung)pruefungNumerisch, new Fehler(FehlerNummerDSBD.agi));
+			addPruefung((AbstractPruefung)pruefungNumerisch, new Fehler(FehlerNummerDSBD.agi));
 			PruefungInList.dx();
 			// Single-element list, so only the configured version string itself is accepted.
 			PruefungInList pruefungInList = new PruefungInList(java.util.Arrays.asList((Object[])new String[]
 			                                                                                     {
 				                                                                                     version
 			                                                                                     }), getFeld());
-			addPruefung((Pruefung)pruefungInList, new Fehler(FehlerNummerDSBD.agj));
+			addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSBD.agj));
 		}
 		
 		[Modifiers(Modifiers.Private | Modifiers.Final)]

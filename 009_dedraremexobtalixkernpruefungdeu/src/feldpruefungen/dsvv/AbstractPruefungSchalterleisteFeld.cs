@@ -24,7 +24,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
 
 
         // Liste mit zulässigen Werten für WERT_J
-        internal static readonly List<String> ZULAESSIGE_WERTE_J = new List<String>(new String[] { WERT_J });
+        internal static readonly java.util.List ZULAESSIGE_WERTE_J = java.util.Arrays.asList(new string[] { WERT_J });
 
         /// <summary>
         /// Stored by the constructor for subclasses; no method of this class reads it.

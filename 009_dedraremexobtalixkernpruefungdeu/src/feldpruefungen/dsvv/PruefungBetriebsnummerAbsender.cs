@@ -17,7 +17,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
     /// </summary>
     public class PruefungBetriebsnummerAbsender : AbstractFeldPruefung
     {
-        private static readonly List<String> ERLAUBTE_ERSTE_DREI_ZEICHEN = new List<String>(new String[] { "106", "107", "108" });
+        private static readonly java.util.List ERLAUBTE_ERSTE_DREI_ZEICHEN = java.util.Arrays.asList(new string[] { "106", "107", "108" });
         private const int INDEX_ERSTENDREI_START = 0;
         private const int INDEX_ERSTENDREI_ENDE = 3;
 
@@ -55,7 +55,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
 
             // Every value without an allowed prefix, including empty ones, gets the full
             // company-number check with error akl.
-            if (!ERLAUBTE_ERSTE_DREI_ZEICHEN.Contains(ersteDreiZeichen))
+            if (!ERLAUBTE_ERSTE_DREI_ZEICHEN.contains(ersteDreiZeichen))
             {
                 // Prüfung auf korrekter Betriebsnummer
                 PruefungBetriebsnummer pruefungBetriebsnummer = new PruefungBetriebsnummer(getFeld());

@@ -24,13 +24,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
 	  /// <summary>
 	  /// Reference date: the creation date must not lie after it.
 	  /// </summary>
-	  private DateTime verarbeitungsDatum;
+	  private java.util.Date verarbeitungsDatum;
 
 	  /// <summary>
 	  /// Konstruktor
 	  /// </summary>
 	  /// <param name="feld"> Zu prüfendes <seealso cref="Feld"/> </param>
-	  public PruefungDatumErstellung(Feld feld, DateTime verarbeitungsDatum) : base(feld)
+	  public PruefungDatumErstellung(Feld feld, java.util.Date verarbeitungsDatum) : base(feld)
 	  {
 		  this.verarbeitungsDatum = verarbeitungsDatum;
 	  }

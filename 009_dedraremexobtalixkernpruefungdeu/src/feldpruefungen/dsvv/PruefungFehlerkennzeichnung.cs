@@ -21,7 +21,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
         /// <summary>
         /// Procedure codes whose error flag is limited to 0.
         /// </summary>
-        private static readonly List<String> VFMM = new List<String>(new String[] { "AGTRV", "ZSTRV" });
+        private static readonly java.util.List VFMM = java.util.Arrays.asList(new string[] { "AGTRV", "ZSTRV" });
         private String vfmm;
 
 
@@ -44,7 +44,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
             addPruefung(pruefungIntervallFehlerkennzeichnung, new Fehler(FehlerNummerDSVV.aks));
 
             // Prüfung der Fehlerkennzeichnung für Meldungen mit VFMM AGTRV oder ZSTRV
-            if (VFMM.Contains(vfmm))
+            if (VFMM.contains(vfmm))
             {
                 // An interval from MIN_WERT to MIN_WERT allows only 0. A value of 1 therefore
                 // passes the first check and fails only this one with error akt.

@@ -17,11 +17,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
     /// </summary>
     public class PruefungKennzeichenRueckmeldung : AbstractFeldPruefung
     {
-        private static readonly List<String> VFMM = new List<String>(new String[] { "AGTRV", "ZSTRV" });
+        private static readonly java.util.List VFMM = java.util.Arrays.asList(new string[] { "AGTRV", "ZSTRV" });
         /// <summary>
         /// Only the trimmed value "0" is allowed.
         /// </summary>
-        private static readonly List<String> GRUNDSTELLUNG = new List<String>(new String[] { "0" });
+        private static readonly java.util.List GRUNDSTELLUNG = java.util.Arrays.asList(new string[] { "0" });
         private String vfmm;
 
 
@@ -40,7 +40,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
         public override void initialisierePruefungen()
         {
             // Prüfung des Kennzeichens Grundstellung für VFMM AGTRV oder ZSTRV
-            if (VFMM.Contains(vfmm))
+            if (VFMM.contains(vfmm))
             {
                 // Leerzeichen entfernen
                 Feld grundstellung = new Feld(getFeld().getTrimmedValue());

@@ -16,7 +16,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
     /// </summary>
     public class PruefungMmUebermittlung : AbstractFeldPruefung
     {
-        private static readonly List<String> ERLAUBTE_WERTE = new List<String>(new String[] { "1", "5" });
+        private static readonly java.util.List ERLAUBTE_WERTE = java.util.Arrays.asList(new string[] { "1", "5" });
 
 
         /// <summary>

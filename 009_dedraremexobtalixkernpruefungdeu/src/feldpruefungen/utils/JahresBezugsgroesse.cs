@@ -17,6 +17,7 @@ using java.util.logging;
 
 using Double = java.lang.Double;
 using String = java.lang.String;
+using Calendar = java.util.Calendar;
 
 namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 {

@@ -367,7 +367,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 			FehlerNummerDSBD[] source = allValues;
 			int length = source.Length;
 			FehlerNummerDSBD[] copy = new FehlerNummerDSBD[length];
-			IKVM.Runtime.ByteCodeHelper.arraycopy_fast((System.Array)source, 0, copy, 0, length);
+			IKVM.Runtime.ByteCodeHelper.arraycopy_fast((global::System.Array)source, 0, copy, 0, length);
 			return copy;
 		}
 

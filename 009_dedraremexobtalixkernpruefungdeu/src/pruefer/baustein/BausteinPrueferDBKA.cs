@@ -8,6 +8,7 @@ using de.draremex.obtalix.kernpruefung.deuev.model.fehler;
 using de.draremex.obtalix.kernpruefung.deuev.model.feld;
 using java.lang;
 using Exception = System.Exception;
+using String = System.String;
 
 
 namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
