@@ -73,7 +73,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			string text = "??";
 			if (b != null)
 			{
-				text = java.lang.Object.instancehelper_toString(b);
+				text = global::java.lang.Object.instancehelper_toString(b);
 			}
 			indentNewLine();
 			// The context text goes unescaped into a C++ string literal.
@@ -103,7 +103,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		protected internal virtual void defineMethod(string b, string c, string d)
 		{
 			indentNewLine();
-			if (b != null && java.lang.String.instancehelper_length(b) > 0)
+			if (b != null && global::java.lang.String.instancehelper_length(b) > 0)
 			{
 				@out.print(b);
 				@out.print(" ");
@@ -152,7 +152,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			for (int i = 0; i < b.Length; i++)
 			{
 				@out.print(", ");
-				@out.print(java.lang.Integer.toString(b[i]));
+				@out.print(global::java.lang.Integer.toString(b[i]));
 			}
 		}
 
@@ -168,7 +168,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		})]
 		protected internal virtual void iterateArray(string b, int[] c)
 		{
-			java.lang.StringBuffer stringBuffer = new java.lang.StringBuffer();
+			global::java.lang.StringBuffer stringBuffer = new global::java.lang.StringBuffer();
 			// 96 is the code just before 'a', so the first increment yields 'a'; past 26
 			// dimensions the names leave the letter range.
 			int num = 96;
@@ -182,7 +182,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 				@out.print(" = 0; ");
 				@out.print(Convert.ToChar(num));
 				@out.print(" < ");
-				@out.print(java.lang.Integer.toString(c[num2]));
+				@out.print(global::java.lang.Integer.toString(c[num2]));
 				@out.print("; ");
 				@out.print(Convert.ToChar(num));
 				@out.print("++)");
@@ -195,7 +195,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			string text = b;
 			// "@@indexarray" must be replaced before "@@index", since the shorter pattern is a
 			// prefix of it and would otherwise mangle it.
-			if (java.lang.String.instancehelper_indexOf(b, "@@indexarray") != -1)
+			if (global::java.lang.String.instancehelper_indexOf(b, "@@indexarray") != -1)
 			{
 				indentNewLine();
 				@out.print("int indexArray[] = {");
@@ -210,9 +210,9 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 					@out.print(Convert.ToChar(97 + i));
 				}
 				@out.print("};");
-				text = java.lang.String.instancehelper_replaceAll(text, "@@indexarray", "indexArray");
+				text = global::java.lang.String.instancehelper_replaceAll(text, "@@indexarray", "indexArray");
 			}
-			text = java.lang.String.instancehelper_replaceAll(text, "@@index", stringBuffer.ToString());
+			text = global::java.lang.String.instancehelper_replaceAll(text, "@@index", stringBuffer.ToString());
 			indentNewLine();
 			@out.print(text);
 			int j = 0;

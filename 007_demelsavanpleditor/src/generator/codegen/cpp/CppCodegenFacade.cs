@@ -14,6 +14,9 @@ namespace de.melsavan.pleditor.generator.codegen.cpp{
 	internal class CppCodegenFacade : System.Object
 	{
 		
+        // Java runs without -ea: the assertions of SemanticCheckTraverser are off.
+        internal static readonly bool aby = true;
+
         public CppCodegenFacade() : base()
         {
         }
@@ -50,7 +53,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp{
 			
 			
 			metaPlausibilisierung.accept(
-				new SemanticCheckVisitor(this, emptyLinkedSymbolTable, scope));
+				new SemanticCheckTraverser(this, emptyLinkedSymbolTable, scope));
 		}
 		
 		/// <summary> Generiert den Plausibilisierungscode. Vor Aufruf dieser Methode muß die 
@@ -102,7 +105,7 @@ virtual public void  generateCodeOnly(MetaPlausibilisierung metaPlausibilisierun
 virtual protected internal Scope createPlausiScopes(MetaPlausibilisierung metaPlausibilisierung, global::java.util.Hashtable linkedSymbolTable)
 {
     // Runs before every builder is created, so each scope build starts after this static step.
-    TbScopeBuilder.generateMap();
+    TbScopeBuilder.apl();
     TbScopeBuilder tbScopeBuilder = new TbScopeBuilder(new GenericSymbolDescriptorFactory());
     return tbScopeBuilder.createScopes(metaPlausibilisierung, linkedSymbolTable);
 }
@@ -124,8 +127,8 @@ virtual protected internal Scope createPlausiScopes(MetaPlausibilisierung metaPl
             global::java.io.File[] files;
             if (src.isDirectory())
             {
-                // In a directory, only files accepted by EdtFilenameFilter are processed.
-                files = src.listFiles(new EdtFilenameFilter());
+                // In a directory, only files accepted by PlausiFileFilter (Plausi_*.xml) are processed.
+                files = src.listFiles(new PlausiFileFilter());
             }
             else
             {

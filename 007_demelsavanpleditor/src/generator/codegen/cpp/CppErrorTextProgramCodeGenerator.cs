@@ -36,7 +36,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		})]
 		public override void visitStatementSequence(de.melsavan.pleditor.generator.meta.MetaStatementSequence b)
 		{
-			java.util.Iterator iterator = b.statements();
+			global::java.util.Iterator iterator = b.statements();
 			while (iterator.hasNext())
 			{
 				((de.melsavan.pleditor.generator.meta.MetaElement)iterator.next()).accept(this);

@@ -31,7 +31,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			// reported as undefined.
 			if (!scope().isDefined(b, @namespace()))
 			{
-				error(b, new java.lang.StringBuffer().append(b).append(" ist nicht in diesem Gueltigkeitsbereich definiert ").append("(Scope:").append(@namespace()).append(")").ToString());
+				error(b, new global::java.lang.StringBuffer().append(b).append(" ist nicht in diesem Gueltigkeitsbereich definiert ").append("(Scope:").append(@namespace()).append(")").ToString());
 			}
 			else
 			{
@@ -40,7 +40,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 				// symbol.
 				if (!symbolDescriptor.isArray())
 				{
-					error(b, new java.lang.StringBuffer().append(b).append(" ist keine Liste").ToString());
+					error(b, new global::java.lang.StringBuffer().append(b).append(" ist keine Liste").ToString());
 				}
 			}
 		}

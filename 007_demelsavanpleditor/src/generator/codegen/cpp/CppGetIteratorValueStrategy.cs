@@ -12,16 +12,16 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		
 		public override void  visitFieldAccess(MetaFieldAccess fa)
 		{
-			if (!scope().isDefined(fa.accessedField(), namespace_()))
+			if (!scope().isDefined(fa.accessedField(), @namespace()))
 			{
-				error(fa, new System.Text.StringBuilder().Append(fa.accessedField()).Append(" ist nicht in diesem Gueltigkeitsbereich definiert ").Append("(Scope:").Append(namespace_()).Append(")").ToString());
+				error(fa, new System.Text.StringBuilder().Append(fa.accessedField()).Append(" ist nicht in diesem Gueltigkeitsbereich definiert ").Append("(Scope:").Append(@namespace()).Append(")").ToString());
 				// Stops here so no code is printed for an undefined field.
 				return ;
 			}
 			// A list field is printed as its bare name, while every other field goes through the
 			// base strategy.
-			if (scope().symbolDescriptor(fa.accessedField(), namespace_()).isArray())
-				out_Renamed.print(fa.accessedField().value());
+			if (scope().symbolDescriptor(fa.accessedField(), @namespace()).isArray())
+				@out().print(fa.accessedField().value());
 			else
 				base.visitFieldAccess(fa);
 		}
@@ -33,13 +33,13 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		public override void  visitArrayAccess(MetaArrayAccess aa)
 		{
 			//Test if array is defined
-			if (!scope().isDefined(aa.accessedArray(), namespace_()))
+			if (!scope().isDefined(aa.accessedArray(), @namespace()))
 			{
-				error(aa, new System.Text.StringBuilder().Append(aa.accessedArray()).Append(" ist nicht in diesem Gueltigkeitsbereich definiert ").Append("(Scope:").Append(namespace_()).Append(")").ToString());
+				error(aa, new System.Text.StringBuilder().Append(aa.accessedArray()).Append(" ist nicht in diesem Gueltigkeitsbereich definiert ").Append("(Scope:").Append(@namespace()).Append(")").ToString());
 				return ;
 			}
 			//Test if array is declared as array
-			if (!scope().symbolDescriptor(aa.accessedArray(), namespace_()).isArray())
+			if (!scope().symbolDescriptor(aa.accessedArray(), @namespace()).isArray())
 				error(aa, new System.Text.StringBuilder().Append(aa.accessedArray()).Append(" ist keine Liste").ToString());
 		}
 	}

@@ -1,7 +1,6 @@
 using java.lang;
 using de.melsavan.pleditor.generator.meta;
 using de.melsavan.pleditor.generator.meta.generated;
-using de.melsavan.pleditor.generator.constraints;
 using de.melsavan.pleditor.generator.codegen.support;
 using de.melsavan.pleditor.generator.codegen.java;
 

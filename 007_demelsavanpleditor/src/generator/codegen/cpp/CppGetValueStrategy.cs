@@ -149,7 +149,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp {
             if(strategy == BOOL_STRATEGY) {
                 @out().print(b.value());
             } else {
-                if(b.value().equals(java.lang.Boolean.TRUE)) {
+                if(b.value().equals(global::java.lang.Boolean.TRUE)) {
                     @out().print("context->createBoolValue(PL_TRUE)");
                 } else {
                     @out().print("context->createBoolValue(PL_FALSE)");

@@ -1,8 +1,6 @@
 using java.lang;
-using de.melsavan.pleditor.generator.warnings;
 using de.melsavan.pleditor.generator.meta;
 using de.melsavan.pleditor.generator.meta.generated;
-using de.melsavan.pleditor.generator.constraints;
 using de.melsavan.pleditor.generator;
 using de.melsavan.pleditor.generator.codegen.support;
 
@@ -39,7 +37,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp {
                 @out().print(MAPPING_VAR_NAME);
                 @out().print(" = new Mapping();");
 
-                java.util.Iterator elements 
+                global::java.util.Iterator elements 
                     = mapping.getMappingliste();
                 while (elements.hasNext()) {
                     indentNewLine();

@@ -77,7 +77,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		/// Erzeugt Quellcode für eine Plausibilisierung.
 		/// </summary>
 		/// <param name="plausi">Plausibilisierung</param>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public virtual void generate(MetaPlausibilisierung plausi)
 		{
 			// The scopes must exist before visiting, because visitThemenbereich looks up each
@@ -98,7 +98,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		/// <summary>
 		/// Erzeugt für das entsprechende Programm.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public virtual void generate(MetaPlausibilisierung plausi, Scope scope, Hashtable scopes)
 		{
 			this.scopes = scopes;
@@ -373,7 +373,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		/// </summary>
 		private void createPlausiFehlerFactoryMethod(MetaPlausibilisierung plausi)
 		{
-			System.Diagnostics.Debug.Assert(plausi != null);
+			global::System.Diagnostics.Debug.Assert(plausi != null);
 
 			defineMethod("PlausiProblem*", "createPlausiProblem", "RuntimeContext* context, const PL_STRING key");
 			openBlock();
@@ -382,7 +382,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			pruefIt.eachPruefung(new GenerateFehlertextMethod(this));
 			// The error context is reset so messages after the check loop are not attributed to
 			// the last check visited.
-			this.setErrorContext(null);
+			this.setErrorContext((MessageContextInterface)null);
 
 			this.indentNewLine();
 			
@@ -508,7 +508,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		/// <param name="plausi">Plausibilisierung</param>
 		private void createAblaufInvocationMethod(MetaPlausibilisierung plausi)
 		{
-			System.Diagnostics.Debug.Assert(plausi != null);
+			global::System.Diagnostics.Debug.Assert(plausi != null);
 
 			defineMethod("PL_VOID", "performFlow", "RuntimeContext* context, const PL_STRING flow");
 			openBlock();
@@ -631,7 +631,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		/// <param name="plausi">Plausibilisierung</param>
 		private void createFunctionInvocationMethod(MetaPlausibilisierung plausi)
 		{
-			System.Diagnostics.Debug.Assert(plausi != null);
+			global::System.Diagnostics.Debug.Assert(plausi != null);
 
 			defineMethod("Value*", "performFunction", "RuntimeContext* context, const PL_STRING function");
 			openBlock();
@@ -689,7 +689,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		/// <param name="plausi">Plausibilisierung</param>
 		private void declareClassifications(MetaPlausibilisierung plausi)
 		{
-			System.Diagnostics.Debug.Assert(plausi != null);
+			global::System.Diagnostics.Debug.Assert(plausi != null);
 
 			CppClassificationCodeGenerator classifGen = new CppClassificationCodeGenerator(this);
 			classifGen.preGeneration();
@@ -769,5 +769,14 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		}
 
 		#endregion private
+
+		// Accessors of the nested code blocks (CppFeatureCodeGenerator, GenerateFehlertextMethod).
+		internal static void aat(CppPlausiCodeGenerator generator) { generator.indentNewLine(); }
+
+		internal static global::java.io.PrintWriter aau(CppPlausiCodeGenerator generator) { return generator.@out; }
+
+		internal static void aav(CppPlausiCodeGenerator generator, MetaElement element, string text) { generator.error(element, text); }
+
+		internal static TextResource aaw(CppPlausiCodeGenerator generator) { return generator.textResource; }
 	}
 }

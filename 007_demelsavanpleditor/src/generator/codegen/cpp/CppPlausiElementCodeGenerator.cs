@@ -320,13 +320,13 @@ internal class CppPlausiElementCodeGenerator : CppCodeGenerator
 /// Walks topic-area fields and emits one setFieldCheckProc registration for every non-topic-area
 /// field, keyed by its namespace path.
 /// </summary>
-internal class ag : de.melsavan.pleditor.generator.codegen.support.Traverser
+internal class CppFeatureCodeGenerator : de.melsavan.pleditor.generator.codegen.support.Traverser
 {
     internal readonly de.melsavan.pleditor.generator.codegen.cpp.CppPlausiCodeGenerator outer;
 
     private de.melsavan.pleditor.generator.codegen.support.NamespaceHelper helper;
 
-    internal ag(de.melsavan.pleditor.generator.codegen.cpp.CppPlausiCodeGenerator generator)
+    internal CppFeatureCodeGenerator(de.melsavan.pleditor.generator.codegen.cpp.CppPlausiCodeGenerator generator)
     {
         outer = generator;
         helper = new de.melsavan.pleditor.generator.codegen.support.NamespaceHelper();
@@ -362,13 +362,13 @@ internal class ag : de.melsavan.pleditor.generator.codegen.support.Traverser
 /// Emits one branch per check in a key-dispatch routine and records keys to detect duplicates
 /// within one plausibility run.
 /// </summary>
-internal class ah : global::java.lang.Object, global::de.melsavan.pleditor.generator.codegen.support.PruefungIterator.CodeBlock
+internal class GenerateFehlertextMethod : global::java.lang.Object, global::de.melsavan.pleditor.generator.codegen.support.PruefungIterator.CodeBlock
 {
     internal readonly de.melsavan.pleditor.generator.codegen.cpp.CppPlausiCodeGenerator outer;
 
     private global::java.util.HashSet definierteSchluessel;
 
-    internal ah(de.melsavan.pleditor.generator.codegen.cpp.CppPlausiCodeGenerator generator)
+    internal GenerateFehlertextMethod(de.melsavan.pleditor.generator.codegen.cpp.CppPlausiCodeGenerator generator)
     {
         outer = generator;
         definierteSchluessel = new global::java.util.HashSet();

@@ -229,7 +229,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		{
 			CppProgramCodeGenerator generator = this;
 			ForEachCheckIterator forEachCheckIterator = new ForEachCheckIterator(pElement);
-			forEachCheckIterator.eachCheck(new CppProgramCodeGenerator.ForEachCheckHandler(this, generator));
+			forEachCheckIterator.eachCheck(new CppForEachCheckCodeBlock(this, generator));
 		}
 
 		private void enterLoopBody()
@@ -1388,6 +1388,27 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		{
 			this.@out.print(StringHelper.getEscapedName(pIdentifier.value()));
 		}
+
+		// Accessors of the nested code block CppForEachCheckCodeBlock; abb is the class-init trigger.
+		internal static void abb() { }
+
+		internal static void abc(CppProgramCodeGenerator generator, MetaIdentifier identifier) { generator.declareLocalVariable(identifier); }
+
+		internal static void abd(CppProgramCodeGenerator generator) { generator.indentNewLine(); }
+
+		internal static global::java.io.PrintWriter abe(CppProgramCodeGenerator generator) { return generator.@out; }
+
+		internal static string abf(CppProgramCodeGenerator generator, MetaForEachStatement statement) { return generator.declareIteratorVariable(statement); }
+
+		internal static void abg(CppProgramCodeGenerator generator) { generator.startBlock(); }
+
+		internal static void abh(CppProgramCodeGenerator generator, MetaForEachStatement statement, string iterator) { generator.createPerIterationStatements(statement, iterator); }
+
+		internal static MetaElementVisitor abi(CppProgramCodeGenerator generator) { return generator.GET_VALUE_STRATEGY; }
+
+		internal static void abj(CppProgramCodeGenerator generator, MetaElementVisitor strategy) { generator.setValueAccess(strategy); }
+
+		internal static void abk(CppProgramCodeGenerator generator) { generator.endBlock(); }
 
 		public override Scope hvScope()
 		{

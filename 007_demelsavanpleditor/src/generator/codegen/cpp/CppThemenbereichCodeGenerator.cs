@@ -75,7 +75,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 					@out.print(", \"");
 					@out.print(b1.getName());
 					@out.print("\", \"");
-					@out.print(StringHelper.getEscapedStringValue(CodegenUtil.getDisplayName(textResource, (MetaElement)b1)));
+					@out.print(StringHelper.getEscapedStringValue(CodegenUtil.getDisplayName(textResource, b1)));
 					@out.print("\", ");
 					@out.print(tbType);
 					@out.print(", ");
@@ -152,7 +152,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 					@out.print(", \"");
 					@out.print(b1.getName());
 					@out.print("\", \"");
-					@out.print(StringHelper.getEscapedStringValue(CodegenUtil.getDisplayName(textResource, (MetaElement)b1)));
+					@out.print(StringHelper.getEscapedStringValue(CodegenUtil.getDisplayName(textResource, b1)));
 					// Nested topics use the structure field type and no mask, unlike feature
 					// fields.
 					@out.print("\", fieldTypeStructure, ");
@@ -604,7 +604,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			cppProgramCodeGenerator.setOutput(@out);
 			cppProgramCodeGenerator.setIndentLevel(indentLevel());
 			cppProgramCodeGenerator.setErrorContext((MessageContextInterface)new ElementMessageContext(1, b1.getId(), b1.getPruefschluessel(), 6, b1.getThemenbereich().getId(), b1.getThemenbereich().getName()));
-			cppProgramCodeGenerator.generate(b1.getMetaSpezifikation(), scope, true, new java.lang.Short(b1.getFehlergewicht()));
+			cppProgramCodeGenerator.generate(b1.getMetaSpezifikation(), scope, true, new global::java.lang.Short(b1.getFehlergewicht()));
 		}
 
 		public override void visitPLAblauf(MetaPLAblauf b)

@@ -9,7 +9,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 	/// Accepts only rule files named "Plausi_*.xml"; a null name is rejected.
 	/// </summary>
 	[SourceFile("CppCodegenFacade.java"), InnerClass(null, default(Modifiers))]
-	internal class PlausiFileFilter : java.lang.Object, java.io.FilenameFilter
+	internal class PlausiFileFilter : global::java.lang.Object, global::java.io.FilenameFilter
 	{
 		[LineNumberTable(new byte[]
 		{
@@ -20,9 +20,9 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		}
 
 		[LineNumberTable(94), MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual bool accept(java.io.File file, string name)
+		public virtual bool accept(global::java.io.File file, string name)
 		{
-			return name != null && java.lang.String.instancehelper_startsWith(name, "Plausi_") && java.lang.String.instancehelper_endsWith(name, ".xml");
+			return name != null && global::java.lang.String.instancehelper_startsWith(name, "Plausi_") && global::java.lang.String.instancehelper_endsWith(name, ".xml");
 		}
 	}
 }

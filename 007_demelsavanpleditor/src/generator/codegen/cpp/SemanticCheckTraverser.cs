@@ -14,7 +14,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		internal de.melsavan.pleditor.generator.codegen.cpp.CppCodegenFacade facade;
 
 		[Modifiers(Modifiers.Private | Modifiers.Final)]
-		private java.util.Hashtable scopes;
+		private global::java.util.Hashtable scopes;
 
 		[Modifiers(Modifiers.Private | Modifiers.Final)]
 		private de.melsavan.pleditor.generator.codegen.support.Scope parentScope;
@@ -23,7 +23,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		{
 			159, 143, 245, 160, 254, 136
 		}), MethodImpl(MethodImplOptions.NoInlining)]
-		internal SemanticCheckTraverser(de.melsavan.pleditor.generator.codegen.cpp.CppCodegenFacade b, java.util.Hashtable c, de.melsavan.pleditor.generator.codegen.support.Scope d)
+		internal SemanticCheckTraverser(de.melsavan.pleditor.generator.codegen.cpp.CppCodegenFacade b, global::java.util.Hashtable c, de.melsavan.pleditor.generator.codegen.support.Scope d)
 		{
 			facade = b;
 			scopes = c;
@@ -43,8 +43,8 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			base.visitThemenbereich(b);
 			if (!CppCodegenFacade.aby && prgScope == null)
 			{
-				string text = new java.lang.StringBuffer().append("kein Scope fuer Tb ").append(b.getName()).ToString();
-				throw new java.lang.AssertionError(text);
+				string text = new global::java.lang.StringBuffer().append("kein Scope fuer Tb ").append(b.getName()).ToString();
+				throw new global::java.lang.AssertionError(text);
 			}
 		}
 
@@ -72,7 +72,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			if (!CppCodegenFacade.aby && prgScope == null)
 			{
 				string text = "kein Programm-Scope";
-				throw new java.lang.AssertionError(text);
+				throw new global::java.lang.AssertionError(text);
 			}
 			try
 			{

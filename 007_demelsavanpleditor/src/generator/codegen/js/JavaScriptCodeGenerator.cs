@@ -187,7 +187,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		
 		public override void  visitBoolean(MetaBoolean b)
 		{
-			if (b.value().equals(java.lang.Boolean.TRUE))
+			if (b.value().equals(global::java.lang.Boolean.TRUE))
 				print("true");
 			else
 				print("false");

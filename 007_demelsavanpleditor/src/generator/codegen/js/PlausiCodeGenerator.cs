@@ -287,25 +287,25 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		
 		public override void visitFieldAccess(MetaFieldAccess b)
 		{
-			resolver.nsi.enterSubNamespace(b.accessedField().value());
+			SymbolDescriptorResolver.namespaceHelperOf(resolver).enterSubNamespace(b.accessedField().value());
 			MetaTBFeld c;
 			c = (MetaTBFeld) b.referredElement();
 			// The sub-namespace is entered even when no element is resolved; the class is visited
 			// only for a resolved field.
 			if (c != null)
 			{
-				resolver.visitKlasse((MetaThemenbereich) c.getKlasse());
+				SymbolDescriptorResolver.assignParentTopic(resolver, (MetaThemenbereich) c.getKlasse());
 			}
 		}
 		
 		public override void visitArrayAccess(MetaArrayAccess b)
 		{
-			resolver.nsi.enterSubNamespace(b.accessedArray().value());
+			SymbolDescriptorResolver.namespaceHelperOf(resolver).enterSubNamespace(b.accessedArray().value());
 			MetaTBFeld c;
 			c = (MetaTBFeld) b.referredElement();
 			if (c != null)
 			{
-				resolver.visitKlasse((MetaThemenbereich) c.getKlasse());
+				SymbolDescriptorResolver.assignParentTopic(resolver, (MetaThemenbereich) c.getKlasse());
 			}
 		}
 		

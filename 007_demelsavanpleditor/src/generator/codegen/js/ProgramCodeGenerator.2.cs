@@ -156,7 +156,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		{
 			indentNewLine();
 			print("return ");
-			MetaValueAccess aMetaElement = aReturnStatement.returnValue();
+			MetaFactor aMetaElement = aReturnStatement.returnValue();
 			aMetaElement.accept(this);
 			print(";");
 		}
@@ -187,7 +187,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 				aMetaElement.accept(this);
 				getValueAccess = flag3;
 				print(" = ");
-				MetaValueAccess aMetaElement2 = aSingleAssignment.rightValue();
+				MetaRightValue aMetaElement2 = aSingleAssignment.rightValue();
 				aMetaElement2.accept(this);
 				print(";");
 			}
@@ -202,7 +202,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 				aMetaElement.accept(this);
 				getValueAccess = flag3;
 				print(", ");
-				MetaValueAccess aMetaElement2 = aSingleAssignment.rightValue();
+				MetaRightValue aMetaElement2 = aSingleAssignment.rightValue();
 				aMetaElement2.accept(this);
 				printValueAccessFunctionAdditionalParameter(aSingleAssignment.leftValue());
 				print(");");
@@ -217,11 +217,11 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		{
 			indentNewLine();
 			print("while (");
-			MetaBooleanExpression aMetaElement = aWhileLoop.condition();
+			MetaFactor aMetaElement = aWhileLoop.condition();
 			aMetaElement.accept(this);
 			print(")");
 			openBlock();
-			MetaCodeelement aMetaElement2 = aWhileLoop.loopBody();
+			MetaStatementSequence aMetaElement2 = aWhileLoop.loopBody();
 			aMetaElement2.accept(this);
 			closeBlock();
 		}
@@ -231,21 +231,21 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			// A for-next loop is lowered to while(true). The end condition is tested before the
 			// body, and the counter is increased by one after it, so the body never runs if the
 			// condition holds at the start.
-			MetaAssignmentCodeelement aMetaElement = aForNextLoop.startAssignment();
+			MetaSingleAssignment aMetaElement = aForNextLoop.startAssignment();
 			aMetaElement.accept(this);
 			indentNewLine();
 			print("while (true)");
 			openBlock();
 			indentNewLine();
 			print("if (");
-			MetaBooleanExpression aMetaElement2 = aForNextLoop.endCondition();
+			MetaFactor aMetaElement2 = aForNextLoop.endCondition();
 			aMetaElement2.accept(this);
 			print(")");
 			openBlock();
 			indentNewLine();
 			print("break;");
 			closeBlock();
-			MetaCodeelement aMetaElement3 = aForNextLoop.loopBody();
+			MetaStatementSequence aMetaElement3 = aForNextLoop.loopBody();
 			aMetaElement3.accept(this);
 			bool flag = isLocalVariable(aForNextLoop.startAssignment().leftValue());
 			bool flag2 = flag;
@@ -296,11 +296,11 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		{
 			indentNewLine();
 			print("if (");
-			MetaBooleanExpression aMetaElement = aConditionalStatement.condition();
+			MetaFactor aMetaElement = aConditionalStatement.condition();
 			aMetaElement.accept(this);
 			print(")");
 			openBlock();
-			MetaCodeelement aMetaElement2 = aConditionalStatement.ifTrue();
+			MetaStatementSequence aMetaElement2 = aConditionalStatement.ifTrue();
 			aMetaElement2.accept(this);
 			closeBlock();
 			// An else branch is emitted only when the false branch holds statements.
@@ -311,7 +311,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 				indentNewLine();
 				print("else");
 				openBlock();
-				MetaCodeelement aMetaElement3 = aConditionalStatement.ifFalse();
+				MetaStatementSequence aMetaElement3 = aConditionalStatement.ifFalse();
 				aMetaElement3.accept(this);
 				closeBlock();
 			}
@@ -326,7 +326,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		public override void visitFunctionCall(MetaFunctionCall aFunctionCall)
 		{
 			SymbolDescriptorResolver symbolDescriptorResolver = new SymbolDescriptorResolver(this);
-			MetaFunctor aMetaElement = aFunctionCall.function();
+			MetaFunctionIdentifier aMetaElement = aFunctionCall.function();
 			aMetaElement.accept(symbolDescriptorResolver);
 			SymbolDescriptor symbolDescriptor = symbolDescriptorResolver.getSymbolDescriptor();
 			bool flag = symbolDescriptor != null;
@@ -381,7 +381,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 						bool flag16 = !flag9;
 						if (flag16)
 						{
-							Topic parentTopic = symbolDescriptorResolver.getParentTopic();
+							MetaThemenbereich parentTopic = symbolDescriptorResolver.getParentTopic();
 							bool flag17 = parentTopic != null;
 							if (flag17)
 							{
@@ -476,7 +476,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		public override void visitAblaufStatement(MetaAblaufStatement aAblaufStatement)
 		{
 			SymbolDescriptorResolver symbolDescriptorResolver = new SymbolDescriptorResolver(this);
-			MetaFunctor aMetaElement = aAblaufStatement.function();
+			MetaFunctionIdentifier aMetaElement = aAblaufStatement.function();
 			aMetaElement.accept(symbolDescriptorResolver);
 			SymbolDescriptor symbolDescriptor = symbolDescriptorResolver.getSymbolDescriptor();
 			bool flag = symbolDescriptor != null;
@@ -499,7 +499,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 					print("errmsg");
 					print(".concat(");
 					print("prg_");
-					Topic parentTopic = symbolDescriptorResolver.getParentTopic();
+					MetaThemenbereich parentTopic = symbolDescriptorResolver.getParentTopic();
 					bool flag5 = parentTopic != null;
 					if (flag5)
 					{
@@ -564,7 +564,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		public override void visitPruefeStatement(MetaPruefeStatement aPruefeStatement)
 		{
 			SymbolDescriptorResolver symbolDescriptorResolver = new SymbolDescriptorResolver(this);
-			MetaFunctor aMetaElement = aPruefeStatement.function();
+			MetaFunctionIdentifier aMetaElement = aPruefeStatement.function();
 			aMetaElement.accept(symbolDescriptorResolver);
 			SymbolDescriptor symbolDescriptor = symbolDescriptorResolver.getSymbolDescriptor();
 			bool flag = symbolDescriptor != null;
@@ -599,7 +599,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 					print("errmsg");
 					print(".concat(");
 					print("prg_");
-					Topic parentTopic = symbolDescriptorResolver.getParentTopic();
+					MetaThemenbereich parentTopic = symbolDescriptorResolver.getParentTopic();
 					bool flag7 = parentTopic != null;
 					if (flag7)
 					{
@@ -658,7 +658,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		public override void visitCheckFeldStatement(MetaCheckFeldStatement aCheckFeldStatement)
 		{
 			SymbolDescriptorResolver symbolDescriptorResolver = new SymbolDescriptorResolver(this);
-			MetaFieldAccess metaFieldAccess = aCheckFeldStatement.field();
+			MetaValueAccess metaFieldAccess = aCheckFeldStatement.field();
 			metaFieldAccess.accept(symbolDescriptorResolver);
 			SymbolDescriptor symbolDescriptor = symbolDescriptorResolver.getSymbolDescriptor();
 			bool flag = symbolDescriptor != null;
@@ -704,7 +704,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 					getValueAccess = false;
 					// The field is passed as its path string, not its value, so the characteristic
 					// check can read it itself.
-					MetaFieldAccess metaElement = aCheckFeldStatement.field();
+					MetaValueAccess metaElement = aCheckFeldStatement.field();
 					metaElement.accept(this);
 					getValueAccess = flag7;
 					print("))");
@@ -851,10 +851,10 @@ namespace de.melsavan.pleditor.generator.codegen.js
 				break;
 			}
 			print("(");
-			MetaExpression aMetaElement = aTestingOperator.firstOperand();
+			MetaFactor aMetaElement = aTestingOperator.firstOperand();
 			aMetaElement.accept(this);
 			print(", ");
-			MetaExpression aMetaElement2 = aTestingOperator.secondOperand();
+			MetaFactor aMetaElement2 = aTestingOperator.secondOperand();
 			aMetaElement2.accept(this);
 			print(")");
 		}
@@ -862,7 +862,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		public override void visitUnaryBoolOperator(MetaUnaryBoolOperator aUnaryBoolOperator)
 		{
 			print("not(");
-			MetaBooleanExpression aMetaElement = aUnaryBoolOperator.operand();
+			MetaFactor aMetaElement = aUnaryBoolOperator.operand();
 			aMetaElement.accept(this);
 			print(")");
 		}
@@ -870,7 +870,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		public override void visitBooleanOperator(MetaBooleanOperator aBooleanOperator)
 		{
 			print("(");
-			MetaBooleanExpression aMetaElement = aBooleanOperator.firstOperand();
+			MetaFactor aMetaElement = aBooleanOperator.firstOperand();
 			aMetaElement.accept(this);
 			int num = aBooleanOperator.type();
 			int num2 = num;
@@ -885,7 +885,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			{
 				print(" && ");
 			}
-			MetaBooleanExpression aMetaElement2 = aBooleanOperator.secondOperand();
+			MetaFactor aMetaElement2 = aBooleanOperator.secondOperand();
 			aMetaElement2.accept(this);
 			print(")");
 		}
@@ -908,10 +908,10 @@ namespace de.melsavan.pleditor.generator.codegen.js
 				break;
 			}
 			print("(");
-			MetaValueAccess aMetaElement = aMathOperator.firstOperand();
+			MetaFactor aMetaElement = aMathOperator.firstOperand();
 			aMetaElement.accept(this);
 			print(", ");
-			MetaValueAccess aMetaElement2 = aMathOperator.secondOperand();
+			MetaFactor aMetaElement2 = aMathOperator.secondOperand();
 			aMetaElement2.accept(this);
 			print(")");
 		}
@@ -935,7 +935,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 				{
 					print("mult(");
 				}
-				MetaValueAccess aMetaElement = aSignOperator.operand();
+				MetaFactor aMetaElement = aSignOperator.operand();
 				aMetaElement.accept(this);
 				num = aSignOperator.type();
 				flag3 = (num == 2);
@@ -959,7 +959,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 				// The structure's namespace is entered before the selected element is resolved, so
 				// the symbol lookup below finds the element inside the structure. It is left again
 				// below before anything is printed.
-				rootValueAccess.accept(new SizeOfStructureEnteringVisitor(this));
+				rootValueAccess.accept(new SubNamespaceEnterer(this));
 				metaValueAccess = metaStructureAccess.selectedElement();
 			}
 			else
@@ -1030,7 +1030,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			{
 				metaStructureAccess = (MetaStructureAccess)aSizeOfOperator.operand().adaptedObject();
 				MetaValueAccess rootValueAccess2 = metaStructureAccess.structureAccess();
-				rootValueAccess2.accept(new SizeOfStructureLeavingVisitor(this));
+				rootValueAccess2.accept(new SubNamespaceLeaver(this));
 			}
 			bool flag12 = integer != null;
 			if (flag12)
@@ -1043,7 +1043,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 				print("getSizeOf(");
 				bool flag13 = getValueAccess;
 				getValueAccess = false;
-				MetaOperand aMetaElement = aSizeOfOperator.operand();
+				MetaFactor aMetaElement = aSizeOfOperator.operand();
 				aMetaElement.accept(this);
 				getValueAccess = flag13;
 				print(")");
@@ -1089,14 +1089,14 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			// The tested value is read as a string so that the type check sees the raw input
 			// rather than an already converted value.
 			getValueAsString = true;
-			MetaValueAccess aMetaElement = aTypeCheck.value();
+			MetaFactor aMetaElement = aTypeCheck.value();
 			aMetaElement.accept(this);
 			getValueAsString = flag6;
 			bool flag8 = flag3;
 			if (flag8)
 			{
 				print(", ");
-				MetaConstantAccess aMetaElement2 = aTypeCheck.maske();
+				MetaString aMetaElement2 = aTypeCheck.maske();
 				aMetaElement2.accept(this);
 			}
 			print(")");
@@ -1248,7 +1248,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			Iterator iterator = anArrayAccess.indices();
 			while (iterator.hasNext())
 			{
-				MetaExpression aMetaElement2 = (MetaExpression)iterator.next();
+				MetaElement aMetaElement2 = (MetaElement)iterator.next();
 				aMetaElement2.accept(this);
 				// Source indices are one-based and the generated accessor path is zero-based, so
 				// one is subtracted from every index; for example A(3, 2) becomes
@@ -1346,11 +1346,11 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			// and the saved flag decides that.
 			withinStructureAccess = true;
 			MetaValueAccess rootValueAccess = aStructureAccess.structureAccess();
-			rootValueAccess.accept(new StructureEnteringVisitor(this));
+			rootValueAccess.accept(new QualifiedAccessPrinter(this));
 			MetaValueAccess metaElement = aStructureAccess.selectedElement();
 			metaElement.accept(this);
 			rootValueAccess = aStructureAccess.structureAccess();
-			rootValueAccess.accept(new StructureLeavingVisitor(this));
+			rootValueAccess.accept(new QualifiedAccessLeaver(this));
 			// The flag is restored before the closing test, so the quote and accessor call are
 			// closed only by the visit that opened them.
 			withinStructureAccess = flag;
@@ -1394,7 +1394,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			Iterator iterator = aClassificationReference.levels();
 			while (iterator.hasNext())
 			{
-				MetaClassificationLevel aMetaElement = (MetaClassificationLevel)iterator.next();
+				MetaElement aMetaElement = (MetaElement)iterator.next();
 				aMetaElement.accept(this);
 				bool flag = iterator.hasNext();
 				if (flag)
@@ -1592,7 +1592,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 					}
 					else
 					{
-						MetaReferable referredElement = symbolDescriptorResolver.getReferredElement();
+						object referredElement = symbolDescriptorResolver.getReferredElement();
 						bool flag11 = referredElement != null;
 						bool flag13 = !flag11;
 						if (flag13)
@@ -1660,7 +1660,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 				bool flag7 = flag6;
 				if (flag7)
 				{
-					MetaReferable referredElement = symbolDescriptorResolver.getReferredElement();
+					object referredElement = symbolDescriptorResolver.getReferredElement();
 					bool flag8 = referredElement != null;
 					if (flag8)
 					{

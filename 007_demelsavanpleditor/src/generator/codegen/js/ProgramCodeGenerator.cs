@@ -27,14 +27,14 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		public override void visitFieldAccess(de.melsavan.pleditor.generator.meta.MetaFieldAccess access)
 		{
 			// The accessed field's value is the name of the sub-namespace entered.
-			ProgramCodeGenerator.akq(generator).enterSubNamespace(access.accessedField().value());
+			ProgramCodeGenerator.getNamespaceHelper(generator).enterSubNamespace(access.accessedField().value());
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] {163, 165, 107, 43, 135})]
 		public override void visitArrayAccess(de.melsavan.pleditor.generator.meta.MetaArrayAccess access)
 		{
-			ProgramCodeGenerator.akq(generator).enterSubNamespace(access.accessedArray().value());
+			ProgramCodeGenerator.getNamespaceHelper(generator).enterSubNamespace(access.accessedArray().value());
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -80,14 +80,14 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		{
 			// Leaving takes no name, so it pops whatever was entered last; the count of leaves,
 			// not their order, keeps the stack consistent.
-			ProgramCodeGenerator.akq(generator).leaveSubNamespace();
+			ProgramCodeGenerator.getNamespaceHelper(generator).leaveSubNamespace();
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] {163, 248, 113})]
 		public override void visitArrayAccess(de.melsavan.pleditor.generator.meta.MetaArrayAccess access)
 		{
-			ProgramCodeGenerator.akq(generator).leaveSubNamespace();
+			ProgramCodeGenerator.getNamespaceHelper(generator).leaveSubNamespace();
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -133,7 +133,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			// The generator prints this step first, while the namespace is still that of the
 			// enclosing step; entering before printing would resolve the name one level too deep.
 			access.accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor) generator);
-			ProgramCodeGenerator.akq(generator).enterSubNamespace(access.accessedField().value());
+			ProgramCodeGenerator.getNamespaceHelper(generator).enterSubNamespace(access.accessedField().value());
 			// A dot follows every step printed through this visitor, so the caller is expected to
 			// print the final selected element itself without a trailing separator.
 			generator.print(".");
@@ -144,7 +144,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		public override void visitArrayAccess(de.melsavan.pleditor.generator.meta.MetaArrayAccess access)
 		{
 			access.accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor) generator);
-			ProgramCodeGenerator.akq(generator).enterSubNamespace(access.accessedArray().value());
+			ProgramCodeGenerator.getNamespaceHelper(generator).enterSubNamespace(access.accessedArray().value());
 			generator.print(".");
 		}
 		
@@ -190,14 +190,14 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		public override void visitFieldAccess(de.melsavan.pleditor.generator.meta.MetaFieldAccess access)
 		{
 			// One leave per field step, matching the single enter the printer made for it.
-			ProgramCodeGenerator.akq(generator).leaveSubNamespace();
+			ProgramCodeGenerator.getNamespaceHelper(generator).leaveSubNamespace();
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] {165, 44, 113})]
 		public override void visitArrayAccess(de.melsavan.pleditor.generator.meta.MetaArrayAccess access)
 		{
-			ProgramCodeGenerator.akq(generator).leaveSubNamespace();
+			ProgramCodeGenerator.getNamespaceHelper(generator).leaveSubNamespace();
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

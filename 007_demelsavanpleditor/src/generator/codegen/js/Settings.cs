@@ -6,7 +6,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 	/// Name prefixes and identifiers shared by the JavaScript generators; the generators also write
 	/// these literals directly, so a change here must be made there too.
 	/// </summary>
-	internal class Settings : java.lang.Object
+	internal class Settings : global::java.lang.Object
 	{
 		public const System.String THEMENBEREICH_PREFIX = "tb_";
 		

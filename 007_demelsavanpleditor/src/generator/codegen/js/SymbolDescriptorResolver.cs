@@ -107,7 +107,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			// that state. Swapping these two steps would resolve the identifier in the wrong
 			// namespace.
 			structuredAccess = access.structureAccess();
-			access.structureAccess().accept(new bu(this));
+			access.structureAccess().accept(new SymbolAccessVisitor(this));
 			access.selectedElement().accept(this);
 		}
 		[global::IKVM.Attributes.HideFromJavaAttribute]

@@ -56,7 +56,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			                                                             c.getId(), c.getName()));
 			// The flag is set only while the check program is generated, then cleared, so later
 			// programs do not inherit it.
-			context.putContextInfo("programPerformsPlausiKey", java.lang.Boolean.TRUE);
+			context.putContextInfo("programPerformsPlausiKey", global::java.lang.Boolean.TRUE);
 			programCodeGenerator.generate(context, c.getMetaSpezifikation(), scope);
 			context.putContextInfo("programPerformsPlausiKey", null);
 			
@@ -193,7 +193,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			programCodeGenerator.setErrorContext(new ElementMessageContext(2,
 			                                                             c.getId(), c.getName(), 6, c.getThemenbereich().getId(),
 			                                                             c.getThemenbereich().getName()));
-			context.putContextInfo("programPerformsPlausiKey", java.lang.Boolean.TRUE);
+			context.putContextInfo("programPerformsPlausiKey", global::java.lang.Boolean.TRUE);
 			programCodeGenerator.generate(context, c.getMetaSpezifikation(), scope);
 			context.putContextInfo("programPerformsPlausiKey", null);
 		}
