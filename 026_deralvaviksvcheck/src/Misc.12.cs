@@ -232,9 +232,9 @@ namespace de.ralvavik.svcheck
 		}
 
 		/// <summary>
-		/// The postal code for the country code given (null or "D": Germany). -1 empty, and for
-		/// Germany -2 not numeric, -3 too short, -4 too long, -5 the reserved 00000; abroad -2 for
-		/// a character other than letters, digits, blank and hyphen.
+		/// The postal code for the country code given (null or "D": Germany). -1 empty; -2 a
+		/// German code other than 01000 to 99999; abroad -3 for a character other than letters,
+		/// digits, blank and hyphen, -4 for doubled hyphens, -5 for a leading or trailing hyphen.
 		/// </summary>
 		public static int CheckPostalCode(byte[] data, int offset, int length, byte[] country, int countryOffset, int countryLength, int charset, int processingDate)
 		{
@@ -244,23 +244,23 @@ namespace de.ralvavik.svcheck
 				return -1;
 			}
 			bool german = country == null || countryLength == 0 || (countryLength == 1 && (sbyte)country[countryOffset] == 68);
-			if (!german)
+			if (german)
 			{
-				return only_alpha_num_or(data, offset, length, charset, true, " -") ? 0 : -2;
+				return length == 5 && pfd_svchk_is_num(data, offset, 5) && pfd_svchk_get_int(data, offset, 5) >= 1000 ? 0 : -2;
 			}
-			if (!pfd_svchk_is_num(data, offset, length))
-			{
-				return -2;
-			}
-			if (length < 5)
+			if (!only_alpha_num_or(data, offset, length, charset, true, " -"))
 			{
 				return -3;
 			}
-			if (length > 5)
+			if (is_hyphen_wrongly_used2(data, offset, length))
 			{
 				return -4;
 			}
-			return pfd_svchk_get_int(data, offset, 5) == 0 ? -5 : 0;
+			if ((sbyte)data[offset] == Hyphen || (sbyte)data[offset + length - 1] == Hyphen)
+			{
+				return -5;
+			}
+			return 0;
 		}
 
 		/// <summary>

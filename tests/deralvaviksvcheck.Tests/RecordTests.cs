@@ -1,0 +1,61 @@
+using de.ralvavik.svcheck;
+using Xunit;
+using static deralvaviksvcheck.Tests.Rec;
+
+namespace deralvaviksvcheck.Tests
+{
+	/// <summary>Main records of DUA and EUBP whose checks were written for this library.</summary>
+	public class RecordTests
+	{
+		private static readonly byte[] Header = R(B(5), "12345671", B(7), B(29));
+
+		[Theory]
+		[InlineData(0, "", "")]
+		[InlineData(4, "BTRXX", "DSBDv05")]
+		[InlineData(534, "X", "DSBD680")]
+		[InlineData(537, "X", "DSBD720")]
+		public void Dua_dsbd_checks_company_record(int pos, string text, string codes)
+		{
+			string main = string.Concat("DSBD", "BTRAG", "12345671", B(7), "12345676", B(7), "01", "20240310120000000000", "0", "0", "12345671", B(7));
+			byte[] dsbd = Put(R(main, B(519 - main.Length), B(15), "NNN", B(4)), pos, text);
+			Misc.Return_pfd_svchk_ds_ncsz r = DuaCheck.pfd_svchk_dua_dsbd(1, 0, dsbd, 3, Header, Date);
+			Assert.Equal(codes, Codes(r.m_strarrayDbfe));
+		}
+
+		[Theory]
+		[InlineData(0, "", "")]
+		[InlineData(24, "12345678", "DSBN030")]
+		[InlineData(62, "1", "DSBN072")]
+		public void Eubp_dsbn_checks_common_part(int pos, string text, string codes)
+		{
+			byte[] dsbn = Put(R("DSBN", "EUBP ", "12345671", B(7), "66667777", B(7), "01", "20240310120000000000", "0", "0", "12345671", B(31)), pos, text);
+			Assert.Equal(codes, Codes(EubpCheck.CheckEubpDsbn(1, 0, dsbn, 61, Header, Date).m_strarrayDbfe));
+			byte[] dsla = Put(R("DSLA", S(dsbn).Substring(4), B(22)), pos, text);
+			Assert.Equal(codes.Replace("DSBN", "DSLA"), Codes(EubpCheck.pfd_svchk_eubp_dsla(1, 0, dsla, 61, Header, Date).m_strarrayDbfe));
+		}
+		/// <summary>
+		/// DSVV with its name (DBNA), birth (DBGB) and address (DBAN) blocks: the name, country,
+		/// postal code, city and street rules.
+		/// </summary>
+		[Theory]
+		[InlineData(0, "", "")]
+		[InlineData(204, "Mu--ller", "DBNA010")]
+		[InlineData(284, "Kaiser", "DBNA070")]
+		[InlineData(304, "Dr.-", "DBNA089")]
+		[InlineData(446, "XX ", "DBAN012")]
+		[InlineData(446, "F  ", "")]
+		[InlineData(449, "1011 ", "DBAN020")]
+		[InlineData(459, "B3rlin", "DBAN126")]
+		[InlineData(493, "H!       ", "DBAN156")]
+		[InlineData(526, "-1", "DBAN176")]
+		public void Dua_dsvv_checks_name_birth_and_address_blocks(int pos, string text, string codes)
+		{
+			string dsvv = string.Concat("DSVV", "DEUEV", "12345671", B(7), "66667777", B(7), "01", "20240310120000000000", "0", "0", B(12), "0", " ", "12345671", B(7), F("AZ1", 20), F("AZ2", 32), B(2), " ", B(24), "JJJ", B(26));
+			string dbna = string.Concat("DBNA", F("Mustermann", 30), F("Erika", 30), B(20), B(20), B(20), B(1));
+			string dbgb = string.Concat("DBGB", F("Mustermann", 30), B(20), B(20), "19800315", "W", F("Berlin", 34));
+			string dban = string.Concat("DBAN", "D  ", F("10115", 10), F("Berlin", 34), F("Hauptstr.", 33), F("1", 9), B(40));
+			byte[] data = Put(R(dsvv, dbna, dbgb, dban), pos, text);
+			Assert.Equal(codes, Codes(DuaCheck.pfd_svchk_dua_dsvv(1, 0, data, 15, Header, Date).m_strarrayDbfe));
+		}
+	}
+}
