@@ -10,8 +10,6 @@ using de.melsavan.pleditor.generator.meta.generated;
  */
 namespace de.melsavan.pleditor.generator.codegen.java
 {
-	using JavaCodeGenerator = de.melsavan.pleditor.generator.codegen.JavaCodeGenerator;
-	using CodegenContext = de.melsavan.pleditor.generator.codegen.CodegenContext;
 	using MetaAuspraegung = de.melsavan.pleditor.generator.meta.generated.MetaAuspraegung;
 	using MetaAuspraegungsgruppe = de.melsavan.pleditor.generator.meta.generated.MetaAuspraegungsgruppe;
 	using MetaPLAuspraegung = de.melsavan.pleditor.generator.meta.generated.MetaPLAuspraegung;

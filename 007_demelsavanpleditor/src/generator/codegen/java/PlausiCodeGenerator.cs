@@ -39,7 +39,7 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 		/// Synchronized because context and literalManager are instance fields that are replaced on
 		/// each call.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public virtual void generate(CodegenContext context)
 		{
 			this.context = context;

@@ -4,7 +4,7 @@ using de.melsavan.pleditor.generator.meta;
 
 namespace de.melsavan.pleditor.generator.codegen.java
 {
-    internal class ProgramCodeGenerator : JavaCodeGenerator
+    internal partial class ProgramCodeGenerator : JavaCodeGenerator
     {
         public const string INVOKE_AS_LONG_METHOD = ".asLong()";
         public const string INVOKE_AS_DOUBLE_METHOD = ".asDouble()";

@@ -1,5 +1,6 @@
 namespace de.melsavan.pleditor.generator.codegen.mapping
 {
+    using java = global::java;
     /// <summary>
     /// Replaces each character in TO_ENCODE with the token at the same index in ENCODED, and back
     /// again, so the two arrays must stay the same length and in the same order. Example: "a-b"

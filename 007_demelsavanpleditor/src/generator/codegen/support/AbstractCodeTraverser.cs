@@ -1,5 +1,6 @@
 namespace de.melsavan.pleditor.generator.codegen.support
 {
+	using java = global::java;
 
 	using MetaArrayAccess = de.melsavan.pleditor.generator.meta.MetaArrayAccess;
 	using MetaAssignment = de.melsavan.pleditor.generator.meta.MetaAssignment;
@@ -41,7 +42,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
 
 	using AbstractElementVisitor = de.melsavan.pleditor.generator.meta.AbstractElementVisitor;
 	using MetaElementVisitor = de.melsavan.pleditor.generator.meta.MetaElementVisitor;
-	using java.util;
+	using global::java.util;
 
 	/// <summary>
 	/// * <b>Titel:</b><br>

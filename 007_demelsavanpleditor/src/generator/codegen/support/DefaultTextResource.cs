@@ -11,6 +11,7 @@ using java.util;
 
 namespace de.melsavan.pleditor.generator.codegen.support
 {
+	using java = global::java;
 	/// <summary>
 	/// Implements TextResource by returning the texts and programs already stored on each meta
 	/// object, unchanged. No default is substituted and nothing is formatted, so a null or empty

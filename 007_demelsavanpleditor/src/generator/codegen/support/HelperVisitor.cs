@@ -1,6 +1,6 @@
 namespace de.melsavan.pleditor.generator.codegen.support
 {
-	using PrintWriter = java.io.PrintWriter;
+	using PrintWriter = global::java.io.PrintWriter;
 
 	using MetaElement = de.melsavan.pleditor.generator.meta.MetaElement;
 	using AbstractElementVisitor = de.melsavan.pleditor.generator.meta.AbstractElementVisitor;

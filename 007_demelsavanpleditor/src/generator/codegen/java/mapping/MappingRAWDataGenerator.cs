@@ -5,7 +5,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
 	{
 		public const string PREFIX = "RAW_";
 
-		private global::de.melsavan.pleditor.generator.codegen.java.mapping.CodegenContext contex;
+		private global::de.melsavan.pleditor.generator.codegen.java.CodegenContext contex;
 
 		/// <summary>
 		/// Holds the keys of classes already emitted, so each one is generated only once per
@@ -17,7 +17,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 184, 232, 54, 235, 76, 107, 53, 133, 103 })]
-		public MappingRAWDataGenerator(global::de.melsavan.pleditor.generator.codegen.java.mapping.CodegenContext plausiGenerator) : base()
+		public MappingRAWDataGenerator(global::de.melsavan.pleditor.generator.codegen.java.CodegenContext plausiGenerator) : base()
 		{
 			this.generatedClasses = new global::java.util.HashSet();
 			this.className = new global::java.lang.StringBuffer("RAW_").append(global::de.melsavan.pleditor.generator.meta.generated.StringHelper.getEscapedName(plausiGenerator.getPlausiClassName())).toString();

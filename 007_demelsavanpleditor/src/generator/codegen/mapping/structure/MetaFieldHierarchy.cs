@@ -14,6 +14,8 @@ namespace de.melsavan.pleditor.generator.codegen.mapping.structure
 
         protected internal short aktuelleHierarchiestufe;
 
+        public static void amo() { }
+
         public MetaFieldHierarchy()
             : base()
         {
