@@ -33,6 +33,7 @@ namespace deralvaviksvcheck.Tests
 			byte[] dsla = Put(R("DSLA", S(dsbn).Substring(4), B(22)), pos, text);
 			Assert.Equal(codes.Replace("DSBN", "DSLA"), Codes(EubpCheck.pfd_svchk_eubp_dsla(1, 0, dsla, 61, Header, Date).m_strarrayDbfe));
 		}
+
 		/// <summary>
 		/// DSVV with its name (DBNA), birth (DBGB) and address (DBAN) blocks: the name, country,
 		/// postal code, city and street rules.
@@ -56,6 +57,20 @@ namespace deralvaviksvcheck.Tests
 			string dban = string.Concat("DBAN", "D  ", F("10115", 10), F("Berlin", 34), F("Hauptstr.", 33), F("1", 9), B(40));
 			byte[] data = Put(R(dsvv, dbna, dbgb, dban), pos, text);
 			Assert.Equal(codes, Codes(DuaCheck.pfd_svchk_dua_dsvv(1, 0, data, 15, Header, Date).m_strarrayDbfe));
+		}
+
+		/// <summary>
+		/// DSQU, the receipt of a health insurer, with its DBQD block.
+		/// </summary>
+		[Theory]
+		[InlineData(0, "", "")]
+		[InlineData(170, "X", "DSQUv39,DSQUv49,DSQUv55")]
+		[InlineData(199, "2024031X", "DBQDv07")]
+		public void Dua_dsqu_checks_receipt_and_its_block(int pos, string text, string codes)
+		{
+			byte[] data = Put(R("DSQU", B(5), "12345671", B(7), "66667777", B(7), "01", "20240310120000000000", "0", "0", "01", B(105), "JNN", B(17),
+				"DBQD", "DEUEV", "20240310", "20240310", "000001", "00000003", "00000003", "00000000", "00000000"), pos, text);
+			Assert.Equal(codes, Codes(DuaCheck.pfd_svchk_dua_dsqu(1, 0, data, 7, Header, Date).m_strarrayDbfe));
 		}
 	}
 }
