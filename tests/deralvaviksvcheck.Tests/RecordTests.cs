@@ -72,5 +72,21 @@ namespace deralvaviksvcheck.Tests
 				"DBQD", "DEUEV", "20240310", "20240310", "000001", "00000003", "00000003", "00000000", "00000000"), pos, text);
 			Assert.Equal(codes, Codes(DuaCheck.pfd_svchk_dua_dsqu(1, 0, data, 7, Header, Date).m_strarrayDbfe));
 		}
+
+		/// <summary>
+		/// ALG DSAB (version 3, 177 bytes) with its name, address and employer blocks (DBNA 125,
+		/// DBAN 133, DBAG 533): the blocks are found at their lengths, and the blocks a certificate
+		/// must carry but this one lacks are reported.
+		/// </summary>
+		[Fact]
+		public void Alg_dsab_finds_its_blocks_and_requires_the_mandatory_ones()
+		{
+			string dsab = string.Concat("DSAB", "03", "ALG  ", "12345671", B(7), "20240310120000000000", "0", "0", "12150380A128", "12345671", B(7), B(20), B(15), B(32), B(8), "20230101", "JJJN", "00", "00", "N", "00", "00", "00", "00", "N", "N");
+			string dbna = string.Concat("DBNA", F("Mustermann", 30), F("Erika", 30), B(20), B(20), B(20), B(1));
+			string dban = string.Concat("DBAN", "D  ", F("10115", 10), F("Berlin", 34), F("Hauptstr.", 33), F("1", 9), B(40));
+			string dbag = string.Concat("DBAG", F("Firma", 30), B(60), "D  ", F("10115", 10), F("Berlin", 34), F("Hauptstr.", 33), F("1", 9), B(40), F("Name", 60), B(60), F("0301234", 25), B(25), F("a@b.de", 70), B(70));
+			Misc.Return_pfd_svchk_ds_ncsz r = AlgCheck.pfd_svchk_alg_dsab(1, 0, R(dsab, dbna, dban, dbag), 67, Header, Date);
+			Assert.Equal("DSAB665,DSAB750,DSAB667,DSAB668,DSAB740", Codes(r.m_strarrayDbfe));
+		}
 	}
 }
