@@ -22,6 +22,8 @@ namespace de.melsavan.pleditor.generator.codegen.java
 	{
 		internal static bool assertionsDisabled;
 
+		internal static bool afr => assertionsDisabled;
+
 		internal static Class facadeClass;
 
 		private static CallerID callerId;
@@ -80,7 +82,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 			Scope scopes = createPlausiScopes(aPlausi, dsbMapping);
 			// The table passed to createScopes is handed on to the visitor, so whatever scope
 			// creation records in it is available to the per-element checks.
-			aPlausi.accept((MetaElementVisitor)new bo(this, mpdsb, mprawd, dsbMapping, scopes));
+			aPlausi.accept((MetaElementVisitor)new CodegenFacadeVisitor(this, mpdsb, mprawd, dsbMapping, scopes));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

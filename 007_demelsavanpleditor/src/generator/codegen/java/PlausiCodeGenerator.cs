@@ -404,7 +404,7 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 			
 			// The file is named after the generated class. The finally block releases the writer
 			// even when generation throws.
-			System.String filename = context.getPlausiClassName() + ".java";
+			string filename = context.getPlausiClassName() + ".java";
 			
 			// Ausgabe initialisieren
 			global::java.io.Writer fwriter = context.createWriter(filename);
@@ -458,7 +458,7 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 				
 				
 				// Versionsstring ausgeben
-				System.String versionName = "";
+				string versionName = "";
 				// Without a generation date, the version string is empty.
 				global::java.util.Date date = ((MetaCustomPlausibilisierung) plausi).getGenDate();
 				if (date != null)

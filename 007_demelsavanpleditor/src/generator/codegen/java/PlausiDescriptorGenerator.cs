@@ -101,7 +101,6 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void storeSpecificationCode()
 		{
-			PruefungIterator.initializeClass();
 			PruefungIterator pruefIt = new PruefungIterator(context.getPlausi());
 			// Check texts are collected first; a feature whose name matches a check's key then
 			// overwrites that entry.
@@ -180,7 +179,6 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 						feldDesk.setDimension(((MetaCustomTBFeld) (object) feld).dimensions());
 						feldDesk.setFeldBezeichnung(CodegenUtil.getDisplayName(outer.context.getTextResource(), (MetaCustomTBFeld) (object) feld));
 					}
-					FeatureVariable.initializeClass();
 					// Only plain fields are registered under their hierarchy string; nested areas
 					// are not, and serve only as parents for their fields.
 					FeatureVariable fv = new FeatureVariable((FeldDeskriptorInterface) (object) parent, (FeldDeskriptor) (object) feldDesk, new int[0]);
@@ -205,7 +203,6 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 						feldDesk_1.setDimension(((MetaCustomTBFeld) (object) feld).dimensions());
 						feldDesk_1.setFeldBezeichnung(CodegenUtil.getDisplayName(outer.context.getTextResource(), (MetaCustomTBFeld) (object) feld));
 					}
-					FeatureVariable.initializeClass();
 					FeatureVariable fv_1 = new FeatureVariable((FeldDeskriptorInterface) (object) parent, (FeldDeskriptor) (object) feldDesk_1, new int[0]);
 					// Pushed before descending so fields of the sub-area see this entry as their
 					// parent, and popped afterwards so siblings see the previous parent again;
@@ -225,7 +222,6 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 			[HideFromJava]
 			static TBFeldDeskriptorBuilder()
 			{
-				Traverser.initializeClass();
 			}
 		}
 	}

@@ -296,7 +296,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 			GetMerkmalFromAccess vistTopLevel = this;
 			StructureTraverser structureTraverser = new StructureTraverser(node);
 			// Passing this makes nested structure elements report into this same instance.
-			structureTraverser.eachElement(new StructureTraverserAdapter2(this, vistTopLevel));
+			structureTraverser.eachElement(new StructureElementBlock(this, vistTopLevel));
 		}
 	}
 }
@@ -332,7 +332,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 				enclosingInstance.indentNewLine();
 				
 				// assign iterator
-				string varName = enclosingInstance.generateForEachVarAssignment(forCheck);
+				string varName = enclosingInstance.declareIteratorVariable(forCheck);
 				
 				enclosingInstance.indentNewLine();
 				
@@ -344,13 +344,12 @@ namespace de.melsavan.pleditor.generator.codegen.java
 				enclosingInstance.indentNewLine();
 				
 				// assign loop var
-				enclosingInstance.generateForEachVarValueUpdate(forCheck, varName);
+				enclosingInstance.createPerIterationStatements(forCheck, varName);
 				
 				enclosingInstance.indentNewLine();
 				
 				// assign result var
 				enclosingInstance.@out.print(resultVar + " = ");
-				enclosingInstance.setInForEachCheck(enclosingInstance.isInForEachCheck());
 				forCheck.condition().accept(alias_PCG);
 				enclosingInstance.@out.print(";");
 				

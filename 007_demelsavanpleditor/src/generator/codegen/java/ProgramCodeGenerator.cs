@@ -449,7 +449,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
             ProgramCodeGenerator generator = this;
             ForEachCheckIterator forEachCheckIterator = new ForEachCheckIterator(element);
             forEachCheckIterator.eachCheck(
-                new ForEachCheckGenerator(this, generator));
+                new ForEachIteratorBlock(this, generator));
         }
 
         /// <summary>

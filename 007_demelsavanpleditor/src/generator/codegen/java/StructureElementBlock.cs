@@ -55,7 +55,6 @@ namespace de.melsavan.pleditor.generator.codegen.java {
                 name = "unresolvable";
             }
             GetMerkmalFromAccess target = this.outer;
-            global::java.lang.StringBuffer.__n3f1040d18b54b1c2cd1e4b5e();
             // The scope is rebuilt as old scope, a dot, then the element name; for example, scope
             // "satz" with field "alter" becomes "satz.alter". The scope is converted with
             // String.valueOf, so a null scope yields "null.alter".

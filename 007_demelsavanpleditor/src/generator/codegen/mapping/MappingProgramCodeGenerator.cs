@@ -5,6 +5,7 @@ using java.util;
 
 namespace de.melsavan.pleditor.generator.codegen.mapping //Source File Name:   MappingProgramCodeGenerator.java
 {
+using java = global::java;
 [global::System.Obsolete]
 internal class MappingProgramCodeGenerator : global::java.lang.Object
 {

@@ -19,6 +19,7 @@ using Object = java.lang.Object;
 
 namespace de.melsavan.pleditor.generator.codegen.mapping
 {
+	using java = global::java;
 
 	[Modifiers(Modifiers.Super, true)]
 	internal class MappingProgramGenerator : Object

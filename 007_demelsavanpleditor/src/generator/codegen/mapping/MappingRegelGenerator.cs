@@ -327,10 +327,10 @@ namespace de.melsavan.pleditor.generator.codegen.mapping
 			// surrounding spaces.
 			switch(booleanOperator.type())
 			{
-				case Meta.MetaBooleanOperator.AND:
+				case Meta.MetaBooleanOperator.OPERATOR_AND:
 					schreiben("UND");
 					break;
-				case Meta.MetaBooleanOperator.OR:
+				case Meta.MetaBooleanOperator.OPERATOR_OR:
 					schreiben("ODER");
 					break;
 			}
@@ -363,25 +363,25 @@ namespace de.melsavan.pleditor.generator.codegen.mapping
 			schreiben(" ");
 			switch(testingOperator.type())
 			{
-				case Meta.MetaTestingOperator.EQUAL:
+				case Meta.MetaTestingOperator.OPERATOR_EQUAL:
 					schreiben("=");
 					break;
-				case Meta.MetaTestingOperator.UNEQUAL:
+				case Meta.MetaTestingOperator.OPERATOR_NOT_EQUAL:
 					schreiben("/=");
 					break;
-				case Meta.MetaTestingOperator.GREATER:
+				case Meta.MetaTestingOperator.OPERATOR_GT:
 					schreiben(">");
 					break;
-				case Meta.MetaTestingOperator.GREAT_EQ:
+				case Meta.MetaTestingOperator.OPERATOR_GE:
 					schreiben(">=");
 					break;
-				case Meta.MetaTestingOperator.LOWER:
+				case Meta.MetaTestingOperator.OPERATOR_LT:
 					schreiben("<");
 					break;
-				case Meta.MetaTestingOperator.LOW_EQ:
+				case Meta.MetaTestingOperator.OPERATOR_LE:
 					schreiben("<=");
 					break;
-				case Meta.MetaTestingOperator.ELEMENT_OF:
+				case Meta.MetaTestingOperator.OPERATOR_IN:
 					schreiben("IN");
 					break;
 			}
@@ -431,16 +431,16 @@ namespace de.melsavan.pleditor.generator.codegen.mapping
 			schreiben(" ");
 			switch(mathOperator.type())
 			{
-				case Meta.MetaMathOperator.PLUS:
+				case Meta.MetaMathOperator.OPERATOR_PLUS:
 					schreiben("+");
 					break;
-				case Meta.MetaMathOperator.MINUS:
+				case Meta.MetaMathOperator.OPERATOR_MINUS:
 					schreiben("-");
 					break;
-				case Meta.MetaMathOperator.MULTI:
+				case Meta.MetaMathOperator.OPERATOR_MULT:
 					schreiben("*");
 					break;
-				case Meta.MetaMathOperator.DIV:
+				case Meta.MetaMathOperator.OPERATOR_DIV:
 					schreiben("/");
 					break;
 			}

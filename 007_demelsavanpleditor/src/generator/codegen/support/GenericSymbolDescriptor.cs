@@ -1,5 +1,6 @@
 namespace de.melsavan.pleditor.generator.codegen.support
 {
+	using java = global::java;
 	using global::System;
 	using global::IKVM.Attributes;
 	using global::System.Runtime.CompilerServices;

@@ -4,6 +4,7 @@ using java.util;
 
 namespace de.melsavan.pleditor.generator.codegen.support
 {
+	using java = global::java;
 	/// <summary>
 	/// Symbol table for one nesting level. Each symbol is stored under the key scope + "." +
 	/// identifier value, mapped to its own property table; lookups fall through to the enclosing

@@ -82,7 +82,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
 		{
 			// For example, plausi class name "Abc" gives "DSB_Abc", and the file becomes
 			// "DSB_Abc.java", if escaping leaves the name unchanged.
-			this.className = new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object) this.getPrefix())).append(global::de.melsavan.pleditor.generator.codegen.StringHelper.getEscapedName(context.getPlausiClassName())).toString();
+			this.className = new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object) this.getPrefix())).append(global::de.melsavan.pleditor.generator.codegen.java.StringHelper.getEscapedName(context.getPlausiClassName())).toString();
 			this.contex = context;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]

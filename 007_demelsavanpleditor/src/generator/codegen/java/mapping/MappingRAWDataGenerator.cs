@@ -20,7 +20,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
 		public MappingRAWDataGenerator(global::de.melsavan.pleditor.generator.codegen.java.CodegenContext plausiGenerator) : base()
 		{
 			this.generatedClasses = new global::java.util.HashSet();
-			this.className = new global::java.lang.StringBuffer("RAW_").append(global::de.melsavan.pleditor.generator.meta.generated.StringHelper.getEscapedName(plausiGenerator.getPlausiClassName())).toString();
+			this.className = new global::java.lang.StringBuffer("RAW_").append(global::de.melsavan.pleditor.generator.codegen.java.StringHelper.getEscapedName(plausiGenerator.getPlausiClassName())).toString();
 			this.contex = plausiGenerator;
 		}
 
@@ -66,7 +66,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
 				// Nested fields are visited before the group's own class is created, so any
 				// classes they need come first in the output.
 				this.visitElements(rawFieldGroup.getListOfRawField());
-				string structureClassName = new global::java.lang.StringBuffer(global::java.lang.String.valueOf(this.structurePrefix)).append(global::de.melsavan.pleditor.generator.meta.generated.StringHelper.getEscapedName(rawFieldGroup.getName())).toString();
+				string structureClassName = new global::java.lang.StringBuffer(global::java.lang.String.valueOf(this.structurePrefix)).append(global::de.melsavan.pleditor.generator.codegen.java.StringHelper.getEscapedName(rawFieldGroup.getName())).toString();
 				this.createClass(rawFieldGroup, structureClassName, "TopicField");
 			}
 		}
@@ -81,7 +81,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
 				// kinds of key rarely collide. A set named the same as a prefixed group key would
 				// still be skipped.
 				this.generatedClasses.add(rawSet.getName());
-				string escapedName = global::de.melsavan.pleditor.generator.meta.generated.StringHelper.getEscapedName(rawSet.getName());
+				string escapedName = global::de.melsavan.pleditor.generator.codegen.java.StringHelper.getEscapedName(rawSet.getName());
 				// For example, a raw set named "Adr" gives the prefix "Adr_", so a group "Ort"
 				// inside it becomes class "Adr_Ort".
 				this.structurePrefix = new global::java.lang.StringBuffer(global::java.lang.String.valueOf(escapedName)).append("_").toString();

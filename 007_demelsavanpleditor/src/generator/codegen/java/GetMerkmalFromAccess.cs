@@ -1,0 +1,19 @@
+namespace de.melsavan.pleditor.generator.codegen.java
+{
+	/// <summary>
+	/// Zugriff der Struktur-Elemente (StructureElementBlock) auf den Namensraum, in dem das
+	/// naechste Element gesucht wird.
+	/// </summary>
+	internal partial class GetMerkmalFromAccess
+	{
+		internal static string aho(GetMerkmalFromAccess access)
+		{
+			return access.myNamespace;
+		}
+
+		internal static void ahp(GetMerkmalFromAccess access, string @namespace)
+		{
+			access.myNamespace = @namespace;
+		}
+	}
+}
