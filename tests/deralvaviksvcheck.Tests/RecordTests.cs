@@ -88,5 +88,18 @@ namespace deralvaviksvcheck.Tests
 			Misc.Return_pfd_svchk_ds_ncsz r = AlgCheck.pfd_svchk_alg_dsab(1, 0, R(dsab, dbna, dban, dbag), 67, Header, Date);
 			Assert.Equal("DSAB665,DSAB750,DSAB667,DSAB668,DSAB740", Codes(r.m_strarrayDbfe));
 		}
+
+		/// <summary>
+		/// EUBP DSEK with one entry of 30 bytes.
+		/// </summary>
+		[Theory]
+		[InlineData(0, "", "")]
+		[InlineData(63, "                    ", "DSEK080")]
+		[InlineData(100, "20240231", "DSEK112")]
+		public void Eubp_dsek_checks_record_and_entries(int pos, string text, string codes)
+		{
+			byte[] dsek = Put(R("DSEK", "EUBP ", "12345671", B(7), "66667777", B(7), "02", "20240310120000000000", "0", "0", F("X", 20), "12345671", B(7), "01", "20240301", "20240301120000000000", "01", " "), pos, text);
+			Assert.Equal(codes, Codes(EubpCheck.pfd_svchk_eubp_dsek(1, 0, dsek, 61, Header, Date).m_strarrayDbfe));
+		}
 	}
 }
