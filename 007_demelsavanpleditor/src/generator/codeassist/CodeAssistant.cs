@@ -54,32 +54,32 @@ class CodeAssistant
 			codeBeforeWhiteSpace = new System.String(buffer, 0, lastWhiteSpacePos).Trim();
 			if (isFieldCheckContext())
 			{
-				setReleatedTypes(new int[]{SyntaxElement.NR_FIELD, SyntaxElement.NR_STRUKTUR});
+				setReleatedTypes(new int[]{SyntaxElement.TYPE_FELD, SyntaxElement.TYPE_TB});
 				result = SCOPE_TYPE_LIMITED;
 			}
 			else if (isFlowContext())
 			{
-				setReleatedTypes(new int[]{SyntaxElement.NR_FLOW});
+				setReleatedTypes(new int[]{SyntaxElement.TYPE_ABLAUF});
 				result = SCOPE_TYPE_LIMITED;
 			}
 			else if (isTopicContext())
 			{
-				setReleatedTypes(new int[]{SyntaxElement.NR_STRUKTUR, SyntaxElement.NR_FLOW});
+				setReleatedTypes(new int[]{SyntaxElement.TYPE_TB, SyntaxElement.TYPE_ABLAUF});
 				result = SCOPE_TYPE_LIMITED;
 			}
 			else if (isFunctionContext())
 			{
-				setReleatedTypes(new int[]{SyntaxElement.NR_STRUCTURE_FUNCTION, SyntaxElement.NR_INTERNAL_FUNCTION, SyntaxElement.NR_STRUKTUR});
+				setReleatedTypes(new int[]{SyntaxElement.TYPE_FUNKTION, SyntaxElement.TYPE_FUNKTION_INTERN, SyntaxElement.TYPE_TB});
 				result = SCOPE_TYPE_LIMITED;
 			}
 			else if (isPropertyContext())
 			{
-				setReleatedTypes(new int[]{SyntaxElement.NR_PROPERTY, SyntaxElement.NR_STRUKTUR});
+				setReleatedTypes(new int[]{SyntaxElement.TYPE_EIGENSCHAFT, SyntaxElement.TYPE_TB});
 				result = SCOPE_TYPE_LIMITED;
 			}
 			else if (isCheckContext())
 			{
-				setReleatedTypes(new int[]{SyntaxElement.NR_CHECK, SyntaxElement.NR_STRUKTUR});
+				setReleatedTypes(new int[]{SyntaxElement.TYPE_PRUEFUNG, SyntaxElement.TYPE_TB});
 				result = SCOPE_TYPE_LIMITED;
 			}
 			else if (isVarContext())
@@ -92,7 +92,7 @@ class CodeAssistant
 			}
 			else if (isMaterialContext())
 			{
-				setReleatedTypes(new int[]{SyntaxElement.NR_GLOBAL_MATERIAL});
+				setReleatedTypes(new int[]{SyntaxElement.TYPE_MATERIALREFERENZ});
 				result = SCOPE_TYPE_LIMITED;
 			}
 		}
@@ -160,7 +160,7 @@ class CodeAssistant
 	/// </summary>
 	private void  updateLocalVarInfo(char[] buffer)
 	{
-		if (isTypeRelated(SyntaxElement.NR_LOCAL_VAR))
+		if (isTypeRelated(SyntaxElement.TYPE_LOCAL_VAR))
 		{
 			localVars = new ArrayList();
 			System.Text.StringBuilder tempIdentifier = new System.Text.StringBuilder(buffer.Length);
@@ -225,7 +225,7 @@ class CodeAssistant
 									nameRead = 1;
 									if (varname.ToLower().StartsWith(filter))
 									{
-										SyntaxElement entry = new SyntaxElement(SyntaxElement.NR_LOCAL_VAR, varname, varname);
+										SyntaxElement entry = new SyntaxElement(SyntaxElement.TYPE_LOCAL_VAR, varname, varname);
 										localVars.add(entry);
 									}
 								}
@@ -289,11 +289,11 @@ class CodeAssistant
 						{
 							if (currentDescriptor.isDsbSatzart())
 							{
-								type = SyntaxElement.NR_DSB_KONTEXT_STRUKTUR_TEIMENGE;
+								type = SyntaxElement.TYPE_DSB_SATZART;
 							}
 							else
 							{
-								type = SyntaxElement.NR_DSB_KONTEXT_STRUKTUR;
+								type = SyntaxElement.TYPE_DSB_STRUKTUR;
 							}
 							targetList = dsbStrukturen;
 						}
@@ -302,18 +302,18 @@ class CodeAssistant
 						{
 							if (currentDescriptor.isSdfKontextdaten())
 							{
-								type = SyntaxElement.NR_SDF_KONTEXT_DATENKONTEXT_STRUKTUR;
+								type = SyntaxElement.TYPE_SDF_KONTEXTDATEN_STRUKTUR;
 								targetList = sdfKontextstrukturen;
 							}
 							else
 							{
-								type = SyntaxElement.NR_SDF_STRUKTUR;
+								type = SyntaxElement.TYPE_SDF_STRUKTUR;
 								targetList = sdfStrukturen;
 							}
 						}
 						else
 						{
-							type = SyntaxElement.NR_STRUKTUR;
+							type = SyntaxElement.TYPE_TB;
 							targetList = themenbereiche;
 						}
 						if (isTypeRelated(type))
@@ -337,25 +337,25 @@ class CodeAssistant
 					{
 						if (currentDescriptor.isDsbKontext())
 						{
-							type = SyntaxElement.NR_DSB_KONTEXT_FELD;
+							type = SyntaxElement.TYPE_DSB_FELD;
 							targetList = dsbFelder;
 						}
 						else if (currentDescriptor.isSdfKontext())
 						{
 							if (currentDescriptor.isSdfKontextdaten())
 							{
-								type = SyntaxElement.NR_SDF_KONTEXT_DATENKONTEXT_FELD;
+								type = SyntaxElement.TYPE_SDF_KONTEXTDATEN_FELD;
 								targetList = sdfKontextfelder;
 							}
 							else
 							{
-								type = SyntaxElement.NR_SDF_FELD;
+								type = SyntaxElement.TYPE_SDF_FELD;
 								targetList = sdfFelder;
 							}
 						}
 						else
 						{
-							type = SyntaxElement.NR_FIELD;
+							type = SyntaxElement.TYPE_FELD;
 							targetList = tbFelder;
 						}
 						if (isTypeRelated(type))
@@ -378,9 +378,9 @@ class CodeAssistant
 					SyntaxElement element;
 					if (currentDescriptor.isEigenschaft())
 					{
-						if (isTypeRelated(SyntaxElement.NR_PROPERTY))
+						if (isTypeRelated(SyntaxElement.TYPE_EIGENSCHAFT))
 						{
-							element = new SyntaxElement(SyntaxElement.NR_PROPERTY, tempString, new System.Text.StringBuilder(prefix).Append(tempString).ToString());
+							element = new SyntaxElement(SyntaxElement.TYPE_EIGENSCHAFT, tempString, new System.Text.StringBuilder(prefix).Append(tempString).ToString());
 							// Outside a property context the inserted text starts with the IST
 							// keyword. Right after EIGENSCHAFT or IST, the name is inserted alone.
 							if (!isPropertyContext())
@@ -393,9 +393,9 @@ class CodeAssistant
 					}
 					else if (currentDescriptor.isPruefung())
 					{
-						if (isTypeRelated(SyntaxElement.NR_CHECK))
+						if (isTypeRelated(SyntaxElement.TYPE_PRUEFUNG))
 						{
-							element = new SyntaxElement(SyntaxElement.NR_CHECK, tempString, new System.Text.StringBuilder(prefix).Append(tempString).ToString());
+							element = new SyntaxElement(SyntaxElement.TYPE_PRUEFUNG, tempString, new System.Text.StringBuilder(prefix).Append(tempString).ToString());
 							// Outside a check context the inserted text starts with the PRUEFE
 							// keyword.
 							if (!isCheckContext())
@@ -409,9 +409,9 @@ class CodeAssistant
 					// Ablaeufe
 					else if (currentDescriptor.isAblauf())
 					{
-						if (isTypeRelated(SyntaxElement.NR_FLOW))
+						if (isTypeRelated(SyntaxElement.TYPE_ABLAUF))
 						{
-							element = new SyntaxElement(SyntaxElement.NR_FLOW, tempString, new System.Text.StringBuilder(prefix).Append(tempString).ToString());
+							element = new SyntaxElement(SyntaxElement.TYPE_ABLAUF, tempString, new System.Text.StringBuilder(prefix).Append(tempString).ToString());
 							System.String replaceText;
 							// Flows are inserted in three forms. Outside topic and flow contexts,
 							// a plain name gets the ABLAUF keyword in front, and a qualified one
@@ -459,11 +459,11 @@ class CodeAssistant
 						// has been built.
 						if (InternalFunctions.instance().isInternalFunction(tempString))
 						{
-							element = new SyntaxElement(SyntaxElement.NR_INTERNAL_FUNCTION, tempString + "()", new System.Text.StringBuilder(prefix).Append(tempString).ToString());
+							element = new SyntaxElement(SyntaxElement.TYPE_FUNKTION_INTERN, tempString + "()", new System.Text.StringBuilder(prefix).Append(tempString).ToString());
 						}
 						else
 						{
-							element = new SyntaxElement(SyntaxElement.NR_STRUCTURE_FUNCTION, tempString + "()", new System.Text.StringBuilder(prefix).Append(tempString).ToString());
+							element = new SyntaxElement(SyntaxElement.TYPE_FUNKTION, tempString + "()", new System.Text.StringBuilder(prefix).Append(tempString).ToString());
 						}
 						if (!isFunctionContext())
 						{
@@ -528,9 +528,9 @@ class CodeAssistant
 					// Hilfsvariablen
 					else if (currentDescriptor.isHilfsvariable())
 					{
-						if (isTypeRelated(SyntaxElement.NR_PARAMETER_VARIABLE))
+						if (isTypeRelated(SyntaxElement.TYPE_PL_VARIABLE))
 						{
-							element = new SyntaxElement(SyntaxElement.NR_PARAMETER_VARIABLE, tempString, new System.Text.StringBuilder(prefix).Append(tempString).ToString());
+							element = new SyntaxElement(SyntaxElement.TYPE_PL_VARIABLE, tempString, new System.Text.StringBuilder(prefix).Append(tempString).ToString());
 							element.setSymbolDescriptor(currentDescriptor);
 							plVariablen.add(element);
 						}
@@ -538,9 +538,9 @@ class CodeAssistant
 					// Initwerte
 					else if (currentDescriptor.isInitwert())
 					{
-						if (isTypeRelated(SyntaxElement.NR_INIT_DEFINITION))
+						if (isTypeRelated(SyntaxElement.TYPE_PL_INITWERT))
 						{
-							element = new SyntaxElement(SyntaxElement.NR_INIT_DEFINITION, tempString, new System.Text.StringBuilder(prefix).Append(tempString).ToString());
+							element = new SyntaxElement(SyntaxElement.TYPE_PL_INITWERT, tempString, new System.Text.StringBuilder(prefix).Append(tempString).ToString());
 							element.setSymbolDescriptor(currentDescriptor);
 							initwerte.add(element);
 						}
@@ -548,9 +548,9 @@ class CodeAssistant
 					// Funktionsparameter
 					else if (currentDescriptor.isParameter())
 					{
-						if (isTypeRelated(SyntaxElement.NR_PARAMETER))
+						if (isTypeRelated(SyntaxElement.TYPE_PL_PARAMETER))
 						{
-							element = new SyntaxElement(SyntaxElement.NR_PARAMETER, tempString, new System.Text.StringBuilder(prefix).Append(tempString).ToString());
+							element = new SyntaxElement(SyntaxElement.TYPE_PL_PARAMETER, tempString, new System.Text.StringBuilder(prefix).Append(tempString).ToString());
 							element.setSymbolDescriptor(currentDescriptor);
 							plParameter.add(element);
 						}
@@ -558,11 +558,11 @@ class CodeAssistant
 					// Klassifikationsgruppen
 					else if (currentDescriptor.isClassificationGroup())
 					{
-						if (isTypeRelated(SyntaxElement.NR_CLASSIFICATION_VALUE))
+						if (isTypeRelated(SyntaxElement.TYPE_AUSPRAEGUNG))
 						{
 							// The displayed text leaves out the first character of the name, but
 							// the inserted text keeps it.
-							element = new SyntaxElement(SyntaxElement.NR_CLASSIFICATION_VALUE, tempString.Substring(1), new System.Text.StringBuilder(prefix).Append(tempString).ToString());
+							element = new SyntaxElement(SyntaxElement.TYPE_AUSPRAEGUNG, tempString.Substring(1), new System.Text.StringBuilder(prefix).Append(tempString).ToString());
 							element.setSymbolDescriptor(currentDescriptor);
 							auspraegungen.add(element);
 						}
@@ -570,9 +570,9 @@ class CodeAssistant
 					// Klassifikationen
 					else if (currentDescriptor.isClassification())
 					{
-						if (isTypeRelated(SyntaxElement.NR_CLASSIFICATION))
+						if (isTypeRelated(SyntaxElement.TYPE_AUSPR_GRUPPE))
 						{
-							element = new SyntaxElement(SyntaxElement.NR_CLASSIFICATION, tempString, new System.Text.StringBuilder(prefix).Append(tempString).ToString());
+							element = new SyntaxElement(SyntaxElement.TYPE_AUSPR_GRUPPE, tempString, new System.Text.StringBuilder(prefix).Append(tempString).ToString());
 							element.setSymbolDescriptor(currentDescriptor);
 							auspraegungen.add(element);
 						}
@@ -581,9 +581,9 @@ class CodeAssistant
 					else if (currentDescriptor.isMaterial() && currentDescriptor.isReference())
 					{
 						// Only material descriptors that are also references reach this point.
-						if (isTypeRelated(SyntaxElement.NR_GLOBAL_MATERIAL))
+						if (isTypeRelated(SyntaxElement.TYPE_MATERIALREFERENZ))
 						{
-							element = new SyntaxElement(SyntaxElement.NR_GLOBAL_MATERIAL, tempString, new System.Text.StringBuilder(prefix).Append(tempString).ToString());
+							element = new SyntaxElement(SyntaxElement.TYPE_MATERIALREFERENZ, tempString, new System.Text.StringBuilder(prefix).Append(tempString).ToString());
 							if (!isMaterialContext())
 							{
 								element.setReplaceText(new System.Text.StringBuilder(SyntaxKeyword.MATERIAL.getReplaceText()).Append(" ").Append(element.getReplaceText()).ToString());
@@ -1351,7 +1351,7 @@ class CodeAssistant
 			// Custom elements are added after sorting, so they keep their given order at the end
 			// of their group. They are matched against the filter alone, ignoring prefix and
 			// with-block context. A related type that has no case below, such as
-			// NR_INTERNAL_FUNCTION, is dropped.
+			// TYPE_FUNKTION_INTERN, is dropped.
 			for (int i = 0; i < customSyntaxElements.Length; i++)
 			{
 				if (isTypeRelated(customSyntaxElements[i].getType()))
@@ -1361,104 +1361,104 @@ class CodeAssistant
 						switch (customSyntaxElements[i].getType())
 						{
 							
-							case SyntaxElement.NR_LOCAL_VAR:  {
+							case SyntaxElement.TYPE_LOCAL_VAR:  {
 									localVars.add(customSyntaxElements[i]);
 									break;
 								}
 							
-							case SyntaxElement.NR_FLOW:  {
+							case SyntaxElement.TYPE_ABLAUF:  {
 									ablaeufe.add(customSyntaxElements[i]);
 									break;
 								}
 							
-							case SyntaxElement.NR_CLASSIFICATION:
-							case SyntaxElement.NR_CLASSIFICATION_VALUE:  {
+							case SyntaxElement.TYPE_AUSPR_GRUPPE:
+							case SyntaxElement.TYPE_AUSPRAEGUNG:  {
 									auspraegungen.add(customSyntaxElements[i]);
 									break;
 								}
 							
-							case SyntaxElement.NR_PROPERTY:  {
+							case SyntaxElement.TYPE_EIGENSCHAFT:  {
 									eigenschaften.add(customSyntaxElements[i]);
 									break;
 								}
 							
-							case SyntaxElement.NR_STRUCTURE_FUNCTION:  {
+							case SyntaxElement.TYPE_FUNKTION:  {
 									funktionen.add(customSyntaxElements[i]);
 									break;
 								}
 							
-							case SyntaxElement.NR_INIT_DEFINITION:  {
+							case SyntaxElement.TYPE_PL_INITWERT:  {
 									initwerte.add(customSyntaxElements[i]);
 									break;
 								}
 							
-							case SyntaxElement.NR_GLOBAL_MATERIAL:  {
+							case SyntaxElement.TYPE_MATERIALREFERENZ:  {
 									materialreferenzen.add(customSyntaxElements[i]);
 									break;
 								}
 							
-							case SyntaxElement.NR_PARAMETER:  {
+							case SyntaxElement.TYPE_PL_PARAMETER:  {
 									plParameter.add(customSyntaxElements[i]);
 									break;
 								}
 							
-							case SyntaxElement.NR_PARAMETER_VARIABLE:  {
+							case SyntaxElement.TYPE_PL_VARIABLE:  {
 									plVariablen.add(customSyntaxElements[i]);
 									break;
 								}
 							
-							case SyntaxElement.NR_CHECK:  {
+							case SyntaxElement.TYPE_PRUEFUNG:  {
 									pruefungen.add(customSyntaxElements[i]);
 									break;
 								}
 							
-							case SyntaxElement.NR_FIELD:  {
+							case SyntaxElement.TYPE_FELD:  {
 									tbFelder.add(customSyntaxElements[i]);
 									break;
 								}
 							
-							case SyntaxElement.NR_STRUKTUR:  {
+							case SyntaxElement.TYPE_TB:  {
 									themenbereiche.add(customSyntaxElements[i]);
 									break;
 								}
 							
-							case SyntaxElement.NR_TEMPLATE:  {
+							case SyntaxElement.TYPE_TEMPLATE:  {
 									templates.add(customSyntaxElements[i]);
 									break;
 								}
 							
-							case SyntaxElement.NR_KEYWORD:  {
+							case SyntaxElement.TYPE_KEYWORD:  {
 									keywords.add(customSyntaxElements[i]);
 									break;
 								}
 							
-							case SyntaxElement.NR_DSB_KONTEXT_FELD:  {
+							case SyntaxElement.TYPE_DSB_FELD:  {
 									dsbFelder.add(customSyntaxElements[i]);
 									break;
 								}
 							
-							case SyntaxElement.NR_DSB_KONTEXT_STRUKTUR_TEIMENGE:
-							case SyntaxElement.NR_DSB_KONTEXT_STRUKTUR:  {
+							case SyntaxElement.TYPE_DSB_SATZART:
+							case SyntaxElement.TYPE_DSB_STRUKTUR:  {
 									dsbStrukturen.add(customSyntaxElements[i]);
 									break;
 								}
 							
-							case SyntaxElement.NR_SDF_FELD:  {
+							case SyntaxElement.TYPE_SDF_FELD:  {
 									sdfFelder.add(customSyntaxElements[i]);
 									break;
 								}
 							
-							case SyntaxElement.NR_SDF_STRUKTUR:  {
+							case SyntaxElement.TYPE_SDF_STRUKTUR:  {
 									sdfStrukturen.add(customSyntaxElements[i]);
 									break;
 								}
 							
-							case SyntaxElement.NR_SDF_KONTEXT_DATENKONTEXT_FELD:  {
+							case SyntaxElement.TYPE_SDF_KONTEXTDATEN_FELD:  {
 									sdfKontextfelder.add(customSyntaxElements[i]);
 									break;
 								}
 							
-							case SyntaxElement.NR_SDF_KONTEXT_DATENKONTEXT_STRUKTUR:  {
+							case SyntaxElement.TYPE_SDF_KONTEXTDATEN_STRUKTUR:  {
 									sdfKontextstrukturen.add(customSyntaxElements[i]);
 									break;
 								}

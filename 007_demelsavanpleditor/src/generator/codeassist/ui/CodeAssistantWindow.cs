@@ -64,7 +64,7 @@ namespace de.melsavan.pleditor.generator.codeassist.ui
 		
 		private global::javax.swing.text.JTextComponent codeTextComponent;
 		
-		private global::de.melsavan.pleditor.generator.codeassist.ScopeProvider scopeProvider;
+		private global::de.melsavan.pleditor.generator.codeassist.ui.ScopeProvider scopeProvider;
 		
 		private global::de.melsavan.pleditor.generator.codeassist.CodeAssistant codeAssistant;
 		
@@ -378,7 +378,7 @@ namespace de.melsavan.pleditor.generator.codeassist.ui
 			kontextdatenStructIcon = new global::javax.swing.ImageIcon(getCodeAssistantClass().getResource("/de/melsavan/pleditor/generator/codeassist/images/kontextdatenstruktur.gif"));
 		}
 		
-		public CodeAssistantWindow(global::javax.swing.text.JTextComponent codeTextComponent, global::de.melsavan.pleditor.generator.codeassist.ScopeProvider scopeProvider) : base(global::javax.swing.SwingUtilities.getWindowAncestor(codeTextComponent))
+		public CodeAssistantWindow(global::javax.swing.text.JTextComponent codeTextComponent, global::de.melsavan.pleditor.generator.codeassist.ui.ScopeProvider scopeProvider) : base(global::javax.swing.SwingUtilities.getWindowAncestor(codeTextComponent))
 		{
 			this.codeTextComponent = codeTextComponent;
 			this.scopeProvider = scopeProvider;

@@ -1,8 +1,9 @@
 namespace de.melsavan.pleditor.generator.codegen.analysis
 {
-	using Hashtable = java.util.Hashtable;
-	using Iterator = java.util.Iterator;
-	using Stack = java.util.Stack;
+	using java = global::java;
+	using Hashtable = global::java.util.Hashtable;
+	using Iterator = global::java.util.Iterator;
+	using Stack = global::java.util.Stack;
 	using AbstractElementVisitor = de.melsavan.pleditor.generator.meta.AbstractElementVisitor;
 	using InternalFunctions = de.melsavan.pleditor.generator.meta.InternalFunctions;
 	using MetaArrayAccess = de.melsavan.pleditor.generator.meta.MetaArrayAccess;
@@ -31,12 +32,12 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 	using NamespaceHelper = de.melsavan.pleditor.generator.codegen.support.NamespaceHelper;
 	using Scope = de.melsavan.pleditor.generator.codegen.support.Scope;
 	using Traverser = de.melsavan.pleditor.generator.codegen.support.Traverser;
-	using StringBuffer = java.lang.StringBuffer;
-	using AssertionError = java.lang.AssertionError;
-	using ClassNotFoundException = java.lang.ClassNotFoundException;
-	using Class = java.lang.Class;
-	using NoClassDefFoundError = java.lang.NoClassDefFoundError;
-	using String = java.lang.String;
+	using StringBuffer = global::java.lang.StringBuffer;
+	using AssertionError = global::java.lang.AssertionError;
+	using ClassNotFoundException = global::java.lang.ClassNotFoundException;
+	using Class = global::java.lang.Class;
+	using NoClassDefFoundError = global::java.lang.NoClassDefFoundError;
+	using String = global::java.lang.String;
 	using CallerID = ikvm.@internal.CallerID;
 	
 	internal class CrossReferenceBuilder : Traverser

@@ -7,6 +7,7 @@ using java.util;
 
 namespace de.melsavan.pleditor.generator.codegen.diff
 {
+	using java = global::java;
 	/// <summary>
 	/// The entry point for comparing two plausibility specifications. Every public diff overload
 	/// runs under one class-wide lock and places its results in a DiffResultTree.

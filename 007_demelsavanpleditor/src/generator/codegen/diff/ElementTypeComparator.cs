@@ -10,6 +10,7 @@ using de.melsavan.pleditor.generator.meta;
 
 namespace de.melsavan.pleditor.generator.codegen.diff
 {
+	using java = global::java;
 	[Modifiers(Modifiers.Super, true)]
 	internal class ElementTypeComparator : java.lang.Object, Comparator
 	{

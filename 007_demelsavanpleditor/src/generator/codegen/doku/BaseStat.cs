@@ -5,6 +5,7 @@ using System.Collections.Generic;
 
 namespace de.melsavan.pleditor.generator.codegen.doku
 {
+	using java = global::java;
     /// <summary>
     /// Keeps documented elements by ID in idElementTable; elementList is only a snapshot of its
     /// values, built on demand and dropped by deleteLists.

@@ -5,6 +5,7 @@ using System;
 using System.Runtime.CompilerServices;
 namespace de.melsavan.pleditor.generator.codegen.doku
 {
+	using java = global::java;
 	[Modifiers(Modifiers.Super)]
 	internal class DokugenUtil : java.lang.Object
 	{

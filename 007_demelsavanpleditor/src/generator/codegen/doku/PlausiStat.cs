@@ -6,6 +6,7 @@ using de.melsavan.pleditor.generator.parser;
 
 namespace de.melsavan.pleditor.generator.codegen.doku
 {
+	using java = global::java;
 	
 	internal class PlausiStat:java.lang.Object
 	{

@@ -3,6 +3,7 @@ using System;
 using System.Runtime.CompilerServices;
 namespace de.melsavan.pleditor.generator.codegen.doku
 {
+	using java = global::java;
 	/// <summary>
 	/// Holds the XML element and attribute names, German display texts and lookup tables used when
 	/// writing the documentation output.

@@ -4,6 +4,7 @@ using de.melsavan.pleditor.generator.meta.generated;
 
 namespace de.melsavan.pleditor.generator.codegen.doku
 {
+	using java = global::java;
 	
 	internal class XMLCodeGenerator:de.melsavan.pleditor.generator.codegen.support.AbstractCodeGenerator
 	{

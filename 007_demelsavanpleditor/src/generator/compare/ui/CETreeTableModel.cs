@@ -84,7 +84,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                 130,
                 130})]
         public override object getValueAt(object b, int c) {
-            de.melsavan.pleditor.generator.compare.ui.ComparedNode compNode = ((de.melsavan.pleditor.generator.compare.ui.ComparedNode)(b));
+            de.melsavan.pleditor.generator.compare.ComparedNode compNode = ((de.melsavan.pleditor.generator.compare.ComparedNode)(b));
             // Column 0 returns the model itself rather than the node. The tree renderer ignores
             // the cell value and draws the node from the tree path.
             switch (c) {
@@ -111,7 +111,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                 30,
                 103})]
         public override object getChild(object b, int c) {
-            de.melsavan.pleditor.generator.compare.ui.ComparedNode compNode = ((de.melsavan.pleditor.generator.compare.ui.ComparedNode)(b));
+            de.melsavan.pleditor.generator.compare.ComparedNode compNode = ((de.melsavan.pleditor.generator.compare.ComparedNode)(b));
             return compNode.getChild(c);
         }
         
@@ -120,7 +120,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                 41,
                 103})]
         public override int getChildCount(object b) {
-            de.melsavan.pleditor.generator.compare.ui.ComparedNode compNode = ((de.melsavan.pleditor.generator.compare.ui.ComparedNode)(b));
+            de.melsavan.pleditor.generator.compare.ComparedNode compNode = ((de.melsavan.pleditor.generator.compare.ComparedNode)(b));
             return compNode.getChildCount();
         }
         
@@ -132,12 +132,12 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                 111,
                 162,
                 145})]
-        public virtual void nodeChanged(de.melsavan.pleditor.generator.compare.ui.ComparedNode node) {
+        public virtual void nodeChanged(de.melsavan.pleditor.generator.compare.ComparedNode node) {
             // For a node with a parent, the structure change is announced on the parent's path, so
             // the node and its siblings are rebuilt. The root has no parent, so its own path is
             // used.
             if ((node.getParent() != null)) {
-                de.melsavan.pleditor.generator.compare.ui.ComparedNode parent = node.getParent();
+                de.melsavan.pleditor.generator.compare.ComparedNode parent = node.getParent();
                 this.fireTreeStructureChanged(this, parent.getPath(), null, null);
             }
             else {

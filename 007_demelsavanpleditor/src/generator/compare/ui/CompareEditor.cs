@@ -44,9 +44,9 @@ namespace de.melsavan.pleditor.generator.compare.ui {
 
         private CompareEditor.CopyToLeftAction copyToLeftAction;
 
-        private de.melsavan.pleditor.generator.compare.ui.CompareResult compareResult;
+        private de.melsavan.pleditor.generator.compare.CompareResult compareResult;
 
-        private de.melsavan.pleditor.generator.compare.ui.TableColorRenderer tableRenderer;
+        private de.melsavan.pleditor.generator.compare2.ui.TableColorRenderer tableRenderer;
 
         private de.melsavan.pleditor.generator.compare.ui.TreeColorRenderer treeRenderer;
 
@@ -89,7 +89,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.LineNumberTable(224)]
-        internal static void accessSetEnabledActions(CompareEditor editor, global::de.melsavan.pleditor.generator.compare.ui.ComparedNode
+        internal static void accessSetEnabledActions(CompareEditor editor, global::de.melsavan.pleditor.generator.compare.ComparedNode
             node) {
             editor.setEnabledActions(node);
         }
@@ -116,7 +116,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
             if (row >= 0) {
                 global::javax.swing.tree.TreePath path = this.table.getTree()
                     .getPathForRow(row);
-                global::de.melsavan.pleditor.generator.compare.ui.ComparedNode node = (global::de.melsavan.pleditor.generator.compare.ui.ComparedNode
+                global::de.melsavan.pleditor.generator.compare.ComparedNode node = (global::de.melsavan.pleditor.generator.compare.ComparedNode
                     )path.getLastPathComponent();
                 if ((object)node != null && node.getChildCount() > 0) {
                     string str;
@@ -373,7 +373,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.LineNumberTable(new byte[] { 163, 84, 140, 139, 108, 162, 162 })]
         private string getTreePathAsString(global::javax.swing.tree.TreePath path) {
-            global::de.melsavan.pleditor.generator.compare.ui.ComparedNode node = (global::de.melsavan.pleditor.generator.compare.ui.ComparedNode
+            global::de.melsavan.pleditor.generator.compare.ComparedNode node = (global::de.melsavan.pleditor.generator.compare.ComparedNode
                 )path.getLastPathComponent();
             string ret;
             if (node != null && node.getFeldDeskriptor() != null) {
@@ -393,12 +393,12 @@ namespace de.melsavan.pleditor.generator.compare.ui {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.LineNumberTable(new byte[] { 163, 105, 98, 137, 103, 132, 104, 120, 232, 60, 232, 71 })]
-        private void getAllPaths(global::de.melsavan.pleditor.generator.compare.ui.ComparedNode node, global::java.util.List
+        private void getAllPaths(global::de.melsavan.pleditor.generator.compare.ComparedNode node, global::java.util.List
         paths) {
             if (node.getChildCount() > 0) {
                 int childCount = node.getChildCount();
                 for (int i = 0; i < childCount; ++i) {
-                    global::de.melsavan.pleditor.generator.compare.ui.ComparedNode child = node.getChild(i);
+                    global::de.melsavan.pleditor.generator.compare.ComparedNode child = node.getChild(i);
                     paths.add((object)(new global::javax.swing.tree.TreePath(((object[])node.getChild(i).getPath()))));
                     this.getAllPaths(child, paths);
                 }
@@ -415,7 +415,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
              165, 139, 137, 110, 33, 200, 108, 101, 104, 168, 108, 162, 140, 98, 136, 136, 154, 108, 162, 172
             , 162, 172, 139, 137, 150, 108, 101, 104, 136, 108, 162, 140, 98, 136, 136, 154, 108, 162, 172
             , 162, 236, 69, 232, 70, 104, 104, 13, 165, 204, 232, 70, 104, 104, 13, 165, 174 })]
-        private void setEnabledActions(global::de.melsavan.pleditor.generator.compare.ui.ComparedNode node
+        private void setEnabledActions(global::de.melsavan.pleditor.generator.compare.ComparedNode node
         ) {
             if (node == null) {
                 if (this.valueToLeftAction != null) {
@@ -584,7 +584,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
             int row = this.table.getSelectedRow();
             if (row >= 0) {
                 global::javax.swing.tree.TreePath path = this.table.getTree().getPathForRow(row);
-                global::de.melsavan.pleditor.generator.compare.ui.ComparedNode node = (global::de.melsavan.pleditor.generator.compare.ui.ComparedNode
+                global::de.melsavan.pleditor.generator.compare.ComparedNode node = (global::de.melsavan.pleditor.generator.compare.ComparedNode
                     )path.getLastPathComponent();
                 if (node != null) {
                     string message;
@@ -678,12 +678,12 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                             newValue = node.getValue1();
                             // The record comes from the model root, which setCompareResult keeps
                             // identical to compareResult's root.
-                            this.fireDataChangeEvent((((global::de.melsavan.pleditor.generator.compare.ui.ComparedNode
+                            this.fireDataChangeEvent((((global::de.melsavan.pleditor.generator.compare.ComparedNode
                                 )this.treeTableModel.getRoot())).getSatz1(), oldValue, newValue, node.getFeldDeskriptor());
                         }
                         else {
                             newValue = node.getValue2();
-                            this.fireDataChangeEvent((((global::de.melsavan.pleditor.generator.compare.ui.ComparedNode
+                            this.fireDataChangeEvent((((global::de.melsavan.pleditor.generator.compare.ComparedNode
                                 )this.treeTableModel.getRoot())).getSatz2(), oldValue, newValue, node.getFeldDeskriptor());
                         }
                     }
@@ -707,9 +707,9 @@ namespace de.melsavan.pleditor.generator.compare.ui {
             if (path == null) {
                 path = new global::javax.swing.tree.TreePath(((object[])compareResult.getRootNode().getPath()));
             }
-            global::de.melsavan.pleditor.generator.compare.ui.ComparedNode current = (global::de.melsavan.pleditor.generator.compare.ui.ComparedNode
+            global::de.melsavan.pleditor.generator.compare.ComparedNode current = (global::de.melsavan.pleditor.generator.compare.ComparedNode
                 )path.getLastPathComponent();
-            global::de.melsavan.pleditor.generator.compare.ui.ComparedNode target;
+            global::de.melsavan.pleditor.generator.compare.ComparedNode target;
             if (forwardFlag != 0) {
                 target = compareResult.getNextDifferingNode(current);
             }
@@ -752,9 +752,9 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                 path = new global::javax.swing.tree.TreePath(((object[])compareResult
                     .getRootNode().getPath()));
             }
-            global::de.melsavan.pleditor.generator.compare.ui.ComparedNode current = (global::de.melsavan.pleditor.generator.compare.ui.ComparedNode
+            global::de.melsavan.pleditor.generator.compare.ComparedNode current = (global::de.melsavan.pleditor.generator.compare.ComparedNode
                 )path.getLastPathComponent();
-            global::de.melsavan.pleditor.generator.compare.ui.ComparedNode target = compareResult.getPrevDifferingNode
+            global::de.melsavan.pleditor.generator.compare.ComparedNode target = compareResult.getPrevDifferingNode
                 (current);
             if (target == null) {
                 target = compareResult.getRootNode();
@@ -793,7 +793,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.LineNumberTable(new byte[] { 163, 19, 171, 135, 135, 150, 187, 105 })]
-        public virtual void setCompareResult(de.melsavan.pleditor.generator.compare.ui.CompareResult result) {
+        public virtual void setCompareResult(de.melsavan.pleditor.generator.compare.CompareResult result) {
             // Cleared first so no selected row keeps pointing at a node of the outgoing result
             // while the root is swapped.
             this.table.clearSelection();
@@ -805,7 +805,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
             // share one root. transferSelectedValue takes the record for single values from the
             // model root and for structures from compareResult; both give the same record.
             this.treeTableModel.root = compareResult.getRootNode();
-            this.treeTableModel.nodeChanged((global::de.melsavan.pleditor.generator.compare.ui.ComparedNode
+            this.treeTableModel.nodeChanged((global::de.melsavan.pleditor.generator.compare.ComparedNode
                 )this.treeTableModel.getRoot());
             this.setExpandedNodesAsStrings(expandedNodes);
         }

@@ -589,7 +589,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                     this.tree.setBackground(b.getSelectionBackground());
                 }
                 else {
-                    de.melsavan.pleditor.generator.compare.ui.ComparedNode compNode = ((de.melsavan.pleditor.generator.compare.ui.ComparedNode)(((global::de.melsavan.pleditor.generator.compare.ui.TreeTable)(b)).getTree().getPathForRow(f).getLastPathComponent()));
+                    de.melsavan.pleditor.generator.compare.ComparedNode compNode = ((de.melsavan.pleditor.generator.compare.ComparedNode)(((global::de.melsavan.pleditor.generator.compare.ui.TreeTable)(b)).getTree().getPathForRow(f).getLastPathComponent()));
                     if (compNode.isChanged()) {
                         this.tree.setBackground(de.melsavan.pleditor.generator.compare.ui.TreeTable.getCompareEditor(this.outerTable).getColorForChanges());
                     }

@@ -184,7 +184,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
         public override global::javax.swing.table.TableCellEditor getCellEditor(int p0, int p1) {
             // The table row index is used directly as a tree row, so both must list the same nodes
             // in the same order. Every node must be a ComparedNode, or this cast throws.
-            global::de.melsavan.pleditor.generator.compare2.ui.ComparedNode c = (global::de.melsavan.pleditor.generator.compare2.ui.ComparedNode)this.getTree().getPathForRow(p0).getLastPathComponent();
+            global::de.melsavan.pleditor.generator.compare2.ComparedNode c = (global::de.melsavan.pleditor.generator.compare2.ComparedNode)this.getTree().getPathForRow(p0).getLastPathComponent();
             global::de.melsavan.pleditor.generator.meta.generated.MetaAuspraegungsgruppe cLASSIFICATIONS = c.getClassifications();
             // A node with classifications is edited in a combo box of its values, and any other
             // node in a text field bound to its meta field. A new editor is built on every call,
@@ -301,7 +301,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
                     // background.
                     tree.setBackground(table.getSelectionBackground());
                 } else {
-                    global::de.melsavan.pleditor.generator.compare2.ui.ComparedNode node = (global::de.melsavan.pleditor.generator.compare2.ui.ComparedNode)((global::de.melsavan.pleditor.generator.compare2.ui.TreeTable)table).getTree().getPathForRow(row).getLastPathComponent();
+                    global::de.melsavan.pleditor.generator.compare2.ComparedNode node = (global::de.melsavan.pleditor.generator.compare2.ComparedNode)((global::de.melsavan.pleditor.generator.compare2.ui.TreeTable)table).getTree().getPathForRow(row).getLastPathComponent();
                     if (node.isChanged()) {
                         tree.setBackground(this.outer.compareEditor.getColorForChanges());
                     } else if (node.hasDifferentValues()) {

@@ -6,6 +6,7 @@ using java.awt;
 using IKVM.Attributes;
 namespace de.melsavan.pleditor.generator.codegen.diff.dialog
 {
+	using java = global::java;
 	[Implements(new [] {"de.melsavan.pleditor.generator.codegen.diff.dialog.DiffConfigComponent"})]
 	[Modifiers(Modifiers.Super, true)]
 	[Serializable]

@@ -4,6 +4,7 @@ using de.melsavan.pleditor.generator.meta;
 
 namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.datastructure
 {
+	using java = global::java;
     internal abstract class AbstractDatastructureComplexityResolver
     {
         public const double DEFAULT_FREQUENCY_FOR_NDIMENSION = 100d;

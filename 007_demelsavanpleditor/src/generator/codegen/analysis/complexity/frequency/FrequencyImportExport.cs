@@ -7,6 +7,7 @@ using de.melsavan.pleditor.generator.codegen.support;
 using Console = System.Console;
 namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency
 {
+	using java = global::java;
 
 
     /// <summary>

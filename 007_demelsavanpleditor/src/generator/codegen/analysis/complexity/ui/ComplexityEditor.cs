@@ -2,6 +2,7 @@ using System;
 using System.Runtime.Serialization;
 
 namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui {
+	using java = global::java;
     [Serializable]
     internal class ComplexityEditor : javax.swing.JPanel {
         

@@ -1,5 +1,6 @@
 namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 {
+	using java = global::java;
 	using TbScopeBuilder = de.melsavan.pleditor.generator.codegen.support.TbScopeBuilder;
 	using GenericSymbolDescriptorFactory = de.melsavan.pleditor.generator.codegen.support.GenericSymbolDescriptorFactory;
 	using Scope = de.melsavan.pleditor.generator.codegen.support.Scope;
@@ -7,10 +8,10 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 	using generated = de.melsavan.pleditor.generator.meta.generated;
 	using Icon = javax.swing.Icon;
 	using ImageIcon = javax.swing.ImageIcon;
-	using Hashtable = java.util.Hashtable;
-	using Iterator = java.util.Iterator;
-	using Stack = java.util.Stack;
-	using StringBuffer = java.lang.StringBuffer;
+	using Hashtable = global::java.util.Hashtable;
+	using Iterator = global::java.util.Iterator;
+	using Stack = global::java.util.Stack;
+	using StringBuffer = global::java.lang.StringBuffer;
 
 	using System.Runtime.CompilerServices;
 
