@@ -10,7 +10,7 @@ using de.melsavan.pleditor.generator.codegen.support;
 
 namespace de.melsavan.pleditor.generator.codeassist {
 	[Implements(new string[] { "java.lang.Comparable" }), Modifiers(Modifiers.Super, true)]
-	internal class SyntaxElement : java.lang.Object, java.lang.Comparable {
+	internal class SyntaxElement : java.lang.Object, java.lang.Comparable, System.IComparable {
 
 		public const int TYPE_LOCAL_VAR = 1;
 		public const int TYPE_ABLAUF = 2;

@@ -660,7 +660,7 @@ namespace de.melsavan.pleditor.generator.compare
 			global::java.lang.StringBuffer sb = new global::java.lang.StringBuffer();
 			try
 			{
-				a.accept(new ClassificationTextVisitor(this, code, sb));
+				a.accept(new KurztextLookupTraverser(this, code, sb));
 			}
 			catch (global::de.melsavan.pleditor.generator.compare.ComparedNode.BreakException)
 			{

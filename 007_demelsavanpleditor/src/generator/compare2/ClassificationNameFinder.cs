@@ -12,10 +12,8 @@ using de.melsavan.pleditor.generator.codegen.support;
 using de.melsavan.pleditor.generator.runtime.plausi;
 using FeldDeskriptorImpl = de.melsavan.pleditor.generator.runtime.FeldDeskriptorImpl;
 using de.melsavan.pleditor.generator.meta.generated;
-using de.melsavan.pleditor.generator.meta.types;
 using de.melsavan.pleditor.generator.meta;
 using SatzInterface = de.melsavan.pleditor.generator.runtime.plausi.SatzInterface;
-using SortedMap = java.util.SortedMap;
 using System.Runtime.CompilerServices;
 
 namespace de.melsavan.pleditor.generator.compare2

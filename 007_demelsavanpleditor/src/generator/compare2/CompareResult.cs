@@ -7,11 +7,9 @@ using IKVM.Runtime;
 using java.lang;
 using java.util;
 using Object = @java.lang.Object;
-using Runtime = java.lang.Runtime;
 using _Thread = java.lang.Thread;
 using de.melsavan.pleditor.generator.meta;
 using de.melsavan.pleditor.generator.meta.generated;
-using de.melsavan.pleditor.generator.meta.types;
 using Iterator = java.util.Iterator;
 using List = java.util.List;
 

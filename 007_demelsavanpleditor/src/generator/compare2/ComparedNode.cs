@@ -1323,10 +1323,10 @@ namespace de.melsavan.pleditor.generator.compare2
 		}
 
 		/// <summary>
-		/// Only single values and value ranges can match the key. From-to and limit entries never
-		/// match.
+		/// Searches the classification tree for the leaf whose Fachschluessel is the key and
+		/// appends that leaf's Kurztext; nodes with children are only descended into.
 		/// </summary>
-		private class DisplayvalueFinder : MetaElementVisitor
+		private class DisplayvalueFinder : de.melsavan.pleditor.generator.codegen.support.Traverser
 		{
 			internal string key;
 
@@ -1338,36 +1338,17 @@ namespace de.melsavan.pleditor.generator.compare2
 				this.displayvalueBuffer = displayvalueBuffer;
 			}
 
-			public virtual void visit(generated.MetaAuspraegungEinzel auspraegungEinzel)
+			public override void visitPLAuspraegung(generated.MetaPLAuspraegung auspraegung)
 			{
-				bool flag = java.lang.String.instancehelper_equals(auspraegungEinzel.getName(), this.key);
-				if (flag)
+				if (auspraegung.sizeOfAuspraegungen() > 0)
 				{
-					this.displayvalueBuffer.append(auspraegungEinzel.getBezeichnung());
+					this.visitElements(auspraegung.getAuspraegungen());
+				}
+				else if (java.lang.String.instancehelper_equals(auspraegung.getFachschluessel(), this.key))
+				{
+					this.displayvalueBuffer.append(auspraegung.getKurztext());
 					throw new ComparedNode.BreakException(null);
 				}
-			}
-
-			public virtual void visit(generated.MetaAuspraegungFromTo auspFromTo)
-			{
-			}
-
-			public virtual void visit(generated.MetaAuspraegungGrenzwert auspGrenzwert)
-			{
-			}
-
-			public virtual void visit(generated.MetaAuspraegungWertebereich auspraegungWertebereich)
-			{
-				bool flag = java.lang.String.instancehelper_equals(auspraegungWertebereich.getName(), this.key);
-				if (flag)
-				{
-					this.displayvalueBuffer.append(auspraegungWertebereich.getBezeichnung());
-					throw new ComparedNode.BreakException(null);
-				}
-			}
-
-			public virtual void visit(generated.MetaAuspraegungsgruppe auspraegungsgruppe)
-			{
 			}
 		}
 

@@ -164,7 +164,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 			{
 				global::java.util.ArrayList path = new global::java.util.ArrayList();
 				// Gathers the structure path of this access into path.
-				structureAccess.structureAccess().accept(new g(this, path));
+				structureAccess.structureAccess().accept(new de.melsavan.pleditor.generator.codegen.analysis.FunctionPathCollector(this, path));
 				global::java.util.Iterator iterator = path.iterator();
 				while (iterator.hasNext())
 				{

@@ -8,7 +8,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 	/// Difference for an element present only in the second set. Element1 is passed as null, so the
 	/// added element is element2.
 	/// </summary>
-	[Modifiers(Modifiers.Super | Modifiers.Final, IsDeclaration=true)]
+	[Modifiers(Modifiers.Super | Modifiers.Final, true)]
 	internal sealed class DiffResultElementAdded : global::de.melsavan.pleditor.generator.codegen.diff.DiffResult
 	{
 		private string description;

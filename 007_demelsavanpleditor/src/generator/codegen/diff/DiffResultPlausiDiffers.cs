@@ -7,7 +7,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 	/// <summary>
 	/// Difference between two sets of checks. Type and severity are fixed by this class.
 	/// </summary>
-	[Modifiers(Modifiers.Super | Modifiers.Final, IsDeclaration=true)]
+	[Modifiers(Modifiers.Super | Modifiers.Final, true)]
 	internal sealed class DiffResultPlausiDiffers : global::de.melsavan.pleditor.generator.codegen.diff.DiffResult
 	{
 		private string description;

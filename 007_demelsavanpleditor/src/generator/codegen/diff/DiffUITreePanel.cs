@@ -13,7 +13,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 	/// Tree of compared elements on the left, HTML text of the selected node's differences on the
 	/// right. getMainContainer returns the panel to embed.
 	/// </summary>
-	[Modifiers(Modifiers.Super, IsDeclaration=true)]
+	[Modifiers(Modifiers.Super, true)]
 	internal class DiffUITreePanel : global::java.lang.Object
 	{
 		private string context;

@@ -33,7 +33,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
             {
                 DokuElement element = (DokuElement)iterator.next();
                 MetaCustomFunktionClass funktion = (MetaCustomFunktionClass)element.getElement();
-                if (funktion.getFunctionType() == de.melsavan.pleditor.generator.meta.generated.MetaPLFunktion.FUNKTION)
+                if (funktion.getFunctionType() == de.melsavan.pleditor.generator.meta.MetaCustomFunktion.TYPE_FUNCTION)
                     result.add(element);
             }
             if (sortiert)
@@ -56,7 +56,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
             {
                 DokuElement element = (DokuElement)iterator.next();
                 MetaCustomFunktionClass funktion = (MetaCustomFunktionClass)element.getElement();
-                if (funktion.getFunctionType() == de.melsavan.pleditor.generator.meta.generated.MetaPLFunktion.EIGENSCHAFT)
+                if (funktion.getFunctionType() == de.melsavan.pleditor.generator.meta.MetaCustomFunktion.TYPE_TEST)
                     result.add(element);
             }
             if (sortiert)

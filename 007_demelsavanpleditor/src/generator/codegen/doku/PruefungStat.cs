@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 using IKVM.Runtime;
 using ikvm.extensions;
-using de.melsavan.pleditor.generator.codegen.etc;
 using de.melsavan.pleditor.generator.meta;
 using de.melsavan.pleditor.generator.meta.generated;
 using de.melsavan.pleditor.generator.parser;

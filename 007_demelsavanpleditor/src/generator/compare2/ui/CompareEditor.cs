@@ -1,6 +1,7 @@
 using System;
 
 using de.melsavan.pleditor.generator.compare2.pdf;
+using DataChangeEvent = de.melsavan.pleditor.generator.compare.ui.DataChangeEvent;
 using de.melsavan.pleditor.generator.runtime;
 using de.melsavan.pleditor.generator.runtime.plausi;
 using java.awt;
@@ -85,14 +86,14 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 		/// Only rows currently shown are searched, because getPathForRow covers only visible rows.
 		/// A field inside a collapsed node is not found, and the result is then null.
 		/// </summary>
-		public virtual de.melsavan.pleditor.generator.compare2.ui.ComparedNode findComparedNode(FeldDeskriptorInterface feldDeskriptorInterface)
+		public virtual de.melsavan.pleditor.generator.compare2.ComparedNode findComparedNode(FeldDeskriptorInterface feldDeskriptorInterface)
 		{
-			de.melsavan.pleditor.generator.compare2.ui.ComparedNode comparedNode = null;
+			de.melsavan.pleditor.generator.compare2.ComparedNode comparedNode = null;
 			int num = table.getModel().getRowCount();
 			for (int i = 0; i < num; i++)
 			{
 				TreePath pathForRow = table.getTree().getPathForRow(i);
-				de.melsavan.pleditor.generator.compare2.ui.ComparedNode comparedNode2 = (de.melsavan.pleditor.generator.compare2.ui.ComparedNode)pathForRow.getLastPathComponent();
+				de.melsavan.pleditor.generator.compare2.ComparedNode comparedNode2 = (de.melsavan.pleditor.generator.compare2.ComparedNode)pathForRow.getLastPathComponent();
 				FeldDeskriptorImpl feldDeskriptor = comparedNode2.getFeldDeskriptor();
 				if (feldDeskriptor != null && isGleich(feldDeskriptorInterface, feldDeskriptor))
 				{
@@ -107,13 +108,13 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 		/// Writes the value through the table into column 1, the main record. The node is matched
 		/// by identity, and only visible rows are searched.
 		/// </summary>
-		public virtual void setHauptsatzValue(object obj, de.melsavan.pleditor.generator.compare2.ui.ComparedNode comparedNode)
+		public virtual void setHauptsatzValue(object obj, de.melsavan.pleditor.generator.compare2.ComparedNode comparedNode)
 		{
 			int num = table.getModel().getRowCount();
 			for (int i = 0; i < num; i++)
 			{
 				TreePath pathForRow = table.getTree().getPathForRow(i);
-				de.melsavan.pleditor.generator.compare2.ui.ComparedNode comparedNode2 = (de.melsavan.pleditor.generator.compare2.ui.ComparedNode)pathForRow.getLastPathComponent();
+				de.melsavan.pleditor.generator.compare2.ComparedNode comparedNode2 = (de.melsavan.pleditor.generator.compare2.ComparedNode)pathForRow.getLastPathComponent();
 				if (comparedNode2 == comparedNode)
 				{
 					table.setValueAt(obj, i, 1);
@@ -183,7 +184,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 			if (num >= 0)
 			{
 				TreePath pathForRow = table.getTree().getPathForRow(num);
-				de.melsavan.pleditor.generator.compare2.ui.ComparedNode comparedNode = (de.melsavan.pleditor.generator.compare2.ui.ComparedNode)pathForRow.getLastPathComponent();
+				de.melsavan.pleditor.generator.compare2.ComparedNode comparedNode = (de.melsavan.pleditor.generator.compare2.ComparedNode)pathForRow.getLastPathComponent();
 				if (comparedNode != null && comparedNode.getChildCount() > 0)
 				{
 					string crString = "Soll die ausgewählte Struktur des Vergleichssatz in den Hauptsatz als neue Struktur hinzugefügt werden?";
@@ -261,7 +262,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 				java.util.List expandedNodesAsStrings = getExpandedNodesAsStrings();
 				compareResult = compareResult_;
 				treeTableModel.root = compareResult.getRootNode();
-				treeTableModel.nodeChanged((de.melsavan.pleditor.generator.compare2.ui.ComparedNode)treeTableModel.getRoot());
+				treeTableModel.nodeChanged((de.melsavan.pleditor.generator.compare2.ComparedNode)treeTableModel.getRoot());
 				setExpandedNodesAsStrings(expandedNodesAsStrings);
 			}
 			else
@@ -404,7 +405,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 		/// it. Value and structure transfers need a comparison column. Creating or deleting entries
 		/// needs the tree or main record column and an unprotected main record.
 		/// </summary>
-		private void setEnabledActions(de.melsavan.pleditor.generator.compare2.ui.ComparedNode comparedNode)
+		private void setEnabledActions(de.melsavan.pleditor.generator.compare2.ComparedNode comparedNode)
 		{
 			deleteElementAction.setEnabled(false);
 			if (createSatzAction != null)
@@ -592,7 +593,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 
 		private string getTreePathAsString(TreePath path)
 		{
-			de.melsavan.pleditor.generator.compare2.ui.ComparedNode comparedNode = (de.melsavan.pleditor.generator.compare2.ui.ComparedNode)path.getLastPathComponent();
+			de.melsavan.pleditor.generator.compare2.ComparedNode comparedNode = (de.melsavan.pleditor.generator.compare2.ComparedNode)path.getLastPathComponent();
 			string result;
 			if (comparedNode != null && comparedNode.getFeldDeskriptor() != null)
 			{
@@ -609,14 +610,14 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 		/// Collects the paths of all descendants depth-first in child order; the node itself is not
 		/// added.
 		/// </summary>
-		private void getAllPaths(de.melsavan.pleditor.generator.compare2.ui.ComparedNode node, java.util.List allPaths)
+		private void getAllPaths(de.melsavan.pleditor.generator.compare2.ComparedNode node, java.util.List allPaths)
 		{
 			if (node.getChildCount() > 0)
 			{
 				int childCount = node.getChildCount();
 				for (int i = 0; i < childCount; i++)
 				{
-					de.melsavan.pleditor.generator.compare2.ui.ComparedNode child = node.getChild(i);
+					de.melsavan.pleditor.generator.compare2.ComparedNode child = node.getChild(i);
 					allPaths.add(new TreePath(node.getChild(i).getPath()));
 					getAllPaths(child, allPaths);
 				}
@@ -634,7 +635,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 			for (int i = 0; i < num2; i++)
 			{
 				TreePath pathForRow = table.getTree().getPathForRow(i);
-				de.melsavan.pleditor.generator.compare2.ui.ComparedNode comparedNode = (de.melsavan.pleditor.generator.compare2.ui.ComparedNode)pathForRow.getLastPathComponent();
+				de.melsavan.pleditor.generator.compare2.ComparedNode comparedNode = (de.melsavan.pleditor.generator.compare2.ComparedNode)pathForRow.getLastPathComponent();
 				FeldDeskriptorImpl feldDeskriptor = comparedNode.getFeldDeskriptor();
 				if (feldDeskriptor != null && isGleich(feldDeskriptor_in, feldDeskriptor))
 				{
@@ -680,7 +681,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 			if (table.getSelectedRow() >= 0)
 			{
 				((JComponent)table).scrollRectToVisible(table.getCellRect(table.getSelectedRow(), 0, true));
-				de.melsavan.pleditor.generator.compare2.ui.ComparedNode comparedNode = (de.melsavan.pleditor.generator.compare2.ui.ComparedNode)table.getTree().getPathForRow(table.getSelectedRow()).getLastPathComponent();
+				de.melsavan.pleditor.generator.compare2.ComparedNode comparedNode = (de.melsavan.pleditor.generator.compare2.ComparedNode)table.getTree().getPathForRow(table.getSelectedRow()).getLastPathComponent();
 				setEnabledActions(comparedNode);
 			}
 			else
@@ -751,8 +752,8 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 			{
 				treePath = new TreePath(compareResult.getRootNode().getPath());
 			}
-			de.melsavan.pleditor.generator.compare2.ui.ComparedNode comparedNode = (de.melsavan.pleditor.generator.compare2.ui.ComparedNode)treePath.getLastPathComponent();
-			de.melsavan.pleditor.generator.compare2.ui.ComparedNode comparedNode2;
+			de.melsavan.pleditor.generator.compare2.ComparedNode comparedNode = (de.melsavan.pleditor.generator.compare2.ComparedNode)treePath.getLastPathComponent();
+			de.melsavan.pleditor.generator.compare2.ComparedNode comparedNode2;
 			if (num != 0)
 			{
 				comparedNode2 = compareResult.getNextDifferingNode(comparedNode);
@@ -793,8 +794,8 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 			{
 				treePath = new TreePath(compareResult.getRootNode().getPath());
 			}
-			de.melsavan.pleditor.generator.compare2.ui.ComparedNode comparedNode = (de.melsavan.pleditor.generator.compare2.ui.ComparedNode)treePath.getLastPathComponent();
-			de.melsavan.pleditor.generator.compare2.ui.ComparedNode prevDifferingNode = compareResult.getPrevDifferingNode(comparedNode);
+			de.melsavan.pleditor.generator.compare2.ComparedNode comparedNode = (de.melsavan.pleditor.generator.compare2.ComparedNode)treePath.getLastPathComponent();
+			de.melsavan.pleditor.generator.compare2.ComparedNode prevDifferingNode = compareResult.getPrevDifferingNode(comparedNode);
 			if (prevDifferingNode == null)
 			{
 				compareResult.getRootNode();
@@ -826,7 +827,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 			if (num >= 0)
 			{
 				TreePath pathForRow = table.getTree().getPathForRow(num);
-				de.melsavan.pleditor.generator.compare2.ui.ComparedNode comparedNode = (de.melsavan.pleditor.generator.compare2.ui.ComparedNode)pathForRow.getLastPathComponent();
+				de.melsavan.pleditor.generator.compare2.ComparedNode comparedNode = (de.melsavan.pleditor.generator.compare2.ComparedNode)pathForRow.getLastPathComponent();
 				if (comparedNode != null)
 				{
 					if (comparedNode.getChildCount() > 0)
@@ -885,7 +886,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 						}
 						table.getSelectionModel().setSelectionInterval(table.getTree().getRowForPath(pathForRow), table.getTree().getRowForPath(pathForRow));
 						string neuesEinzeln = comparedNode.getDisplayvalueOfHauptsatz();
-						fireDataChangeEvent(((de.melsavan.pleditor.generator.compare2.ui.ComparedNode)treeTableModel.getRoot()).getHauptsatz(), hauptEinzeln, neuesEinzeln, comparedNode.getFeldDeskriptor());
+						fireDataChangeEvent(((de.melsavan.pleditor.generator.compare2.ComparedNode)treeTableModel.getRoot()).getHauptsatz(), hauptEinzeln, neuesEinzeln, comparedNode.getFeldDeskriptor());
 					}
 					updateDifferingUI();
 				}
@@ -898,11 +899,11 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 			if (num >= 0)
 			{
 				TreePath pathForRow = table.getTree().getPathForRow(num);
-				de.melsavan.pleditor.generator.compare2.ui.ComparedNode comparedNode = (de.melsavan.pleditor.generator.compare2.ui.ComparedNode)pathForRow.getLastPathComponent();
+				de.melsavan.pleditor.generator.compare2.ComparedNode comparedNode = (de.melsavan.pleditor.generator.compare2.ComparedNode)pathForRow.getLastPathComponent();
 				if (comparedNode != null)
 				{
 					// The appended node is flagged as changed.
-					de.melsavan.pleditor.generator.compare2.ui.ComparedNode comparedNode2 = comparedNode.appendSatz();
+					de.melsavan.pleditor.generator.compare2.ComparedNode comparedNode2 = comparedNode.appendSatz();
 					comparedNode2.setChanged(true);
 					updateDifferingUI();
 					Enumeration expandedDescendants = table.getTree().getExpandedDescendants(pathForRow.getParentPath());
@@ -934,7 +935,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 			if (num >= 0)
 			{
 				TreePath pathForRow = table.getTree().getPathForRow(num);
-				de.melsavan.pleditor.generator.compare2.ui.ComparedNode comparedNode = (de.melsavan.pleditor.generator.compare2.ui.ComparedNode)pathForRow.getLastPathComponent();
+				de.melsavan.pleditor.generator.compare2.ComparedNode comparedNode = (de.melsavan.pleditor.generator.compare2.ComparedNode)pathForRow.getLastPathComponent();
 				if (comparedNode != null && comparedNode.isStrukturknoten() && comparedNode.isNDimensional() && comparedNode.getFeldDeskriptor().getIndizes() != null)
 				{
 					comparedNode.deleteThisStrukturknoten();

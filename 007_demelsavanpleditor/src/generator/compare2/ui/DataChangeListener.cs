@@ -1,3 +1,4 @@
+using DataChangeEvent = de.melsavan.pleditor.generator.compare.ui.DataChangeEvent;
 namespace de.melsavan.pleditor.generator.compare2.ui
 {
 	/// <summary>

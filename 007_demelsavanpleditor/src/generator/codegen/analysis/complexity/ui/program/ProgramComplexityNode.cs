@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 {
+	using java = global::java;
     [Modifiers(Modifiers.Super, true)]
     internal class ProgramComplexityNode : ComplexityNode
     {
@@ -11,6 +12,11 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
         {
             // Runs the base class initialiser before this type is used.
             ComplexityNode.ClassInit();
+        }
+
+        public ProgramComplexityNode(ProgramComplexityNode parent, meta.MetaElement element, string name, javax.swing.Icon icon, string kode, bool frequencyEnabled)
+            : base(parent, element, name, icon, kode, frequencyEnabled)
+        {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
