@@ -226,7 +226,6 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		[HideFromJava]
 		static CppCodeGenerator()
 		{
-			de.melsavan.pleditor.generator.codegen.support.AbstractCodeGenerator.anv();
 		}
 	}
 }

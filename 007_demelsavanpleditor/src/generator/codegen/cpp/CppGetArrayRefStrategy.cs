@@ -85,7 +85,6 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		[HideFromJava]
 		static CppGetArrayRefStrategy()
 		{
-			de.melsavan.pleditor.generator.codegen.support.HelperVisitor.aol();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining), SpecialName]

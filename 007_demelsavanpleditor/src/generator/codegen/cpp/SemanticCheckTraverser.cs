@@ -91,7 +91,6 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		[HideFromJava]
 		static SemanticCheckTraverser()
 		{
-			de.melsavan.pleditor.generator.codegen.support.Traverser.aqs();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining), SpecialName]

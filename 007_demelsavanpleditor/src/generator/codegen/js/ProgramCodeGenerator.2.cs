@@ -455,7 +455,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 						{
 							print(", ");
 						}
-						MetaValueAccess aMetaElement4 = (MetaValueAccess)iterator.next();
+						MetaElement aMetaElement4 = (MetaElement)iterator.next();
 						aMetaElement4.accept(this);
 						flag19 = true;
 					}
@@ -548,7 +548,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 						{
 							print(", ");
 						}
-						MetaValueAccess aMetaElement3 = (MetaValueAccess)iterator.next();
+						MetaElement aMetaElement3 = (MetaElement)iterator.next();
 						aMetaElement3.accept(this);
 						flag7 = true;
 					}
@@ -791,7 +791,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			Iterator iterator = aPrintStatement.toPrint();
 			while (iterator.hasNext())
 			{
-				MetaValueAccess aMetaElement = (MetaValueAccess)iterator.next();
+				MetaElement aMetaElement = (MetaElement)iterator.next();
 				aMetaElement.accept(this);
 				bool flag5 = iterator.hasNext();
 				if (flag5)

@@ -113,7 +113,6 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		[global::IKVM.Attributes.HideFromJavaAttribute]
 		static SymbolDescriptorResolver()
 		{
-			de.melsavan.pleditor.generator.codegen.support.HelperVisitor.aol();
 		}
 	}
 }
