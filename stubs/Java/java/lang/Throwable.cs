@@ -6,6 +6,11 @@ namespace java.lang
 	{
 		private readonly string detailMessage;
 
+		/// <summary>IKVM class-initialisation trigger that callers invoke (007 diff); nothing to do here.</summary>
+		public static void __n350b49d78442d68bfb57f494()
+		{
+		}
+
 		private global::System.Exception cause;
 
 		public Throwable()
@@ -77,6 +82,16 @@ namespace java.lang
 			System.err.println(stackTraceText(this));
 		}
 
+		public virtual void printStackTrace(java.io.PrintStream s)
+		{
+			s.println(stackTraceText(this));
+		}
+
+		public virtual void printStackTrace(java.io.PrintWriter s)
+		{
+			s.println(stackTraceText(this));
+		}
+
 		public static string instancehelper_getMessage(global::System.Exception e)
 		{
 			return e is Throwable t ? t.getMessage() : e.Message;
@@ -99,6 +114,16 @@ namespace java.lang
 		public static void instancehelper_printStackTrace(global::System.Exception e)
 		{
 			System.err.println(stackTraceText(e));
+		}
+
+		public static void instancehelper_printStackTrace(global::System.Exception e, java.io.PrintStream s)
+		{
+			s.println(stackTraceText(e));
+		}
+
+		public static void instancehelper_printStackTrace(global::System.Exception e, java.io.PrintWriter s)
+		{
+			s.println(stackTraceText(e));
 		}
 
 		public static Throwable instancehelper_getCause(global::System.Exception e)
