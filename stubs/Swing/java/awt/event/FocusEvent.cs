@@ -1,0 +1,20 @@
+// Stand-in for java.awt.event.FocusEvent (AWT, which does not run here).
+namespace java.awt.@event
+{
+	[System.Serializable]
+	public class FocusEvent : ComponentEvent
+	{
+		public const int FOCUS_GAINED = 1004;
+		public const int FOCUS_LOST = 1005;
+
+		private readonly java.awt.Component opposite;
+
+		public FocusEvent(java.awt.Component source, int id, bool temporary, java.awt.Component opposite)
+			: base(source, id)
+		{
+			this.opposite = opposite;
+		}
+
+		public virtual java.awt.Component getOppositeComponent() => opposite;
+	}
+}

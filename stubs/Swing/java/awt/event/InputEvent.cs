@@ -1,0 +1,34 @@
+// Stand-in for java.awt.event.InputEvent (AWT, which does not run here): time and modifier keys of an input event.
+namespace java.awt.@event
+{
+	[System.Serializable]
+	public abstract class InputEvent : ComponentEvent
+	{
+		public const int SHIFT_MASK = 1;
+		public const int CTRL_MASK = 2;
+		public const int META_MASK = 4;
+		public const int ALT_MASK = 8;
+		public const int BUTTON1_MASK = 16;
+		public const int BUTTON3_MASK = 4;
+
+		private readonly long when;
+		private readonly int modifiers;
+
+		internal InputEvent(java.awt.Component source, int id, long when, int modifiers)
+			: base(source, id)
+		{
+			this.when = when;
+			this.modifiers = modifiers;
+		}
+
+		public virtual long getWhen() => when;
+
+		public virtual int getModifiers() => modifiers;
+
+		public virtual bool isShiftDown() => (modifiers & SHIFT_MASK) != 0;
+
+		public virtual bool isControlDown() => (modifiers & CTRL_MASK) != 0;
+
+		public virtual bool isAltDown() => (modifiers & ALT_MASK) != 0;
+	}
+}

@@ -1,0 +1,16 @@
+// Stand-in for java.awt.event.WindowEvent (AWT, which does not run here).
+namespace java.awt.@event
+{
+	[System.Serializable]
+	public class WindowEvent : ComponentEvent
+	{
+		public const int WINDOW_CLOSING = 201;
+
+		public WindowEvent(java.awt.Window source, int id)
+			: base(source, id)
+		{
+		}
+
+		public virtual java.awt.Window getWindow() => (java.awt.Window)source;
+	}
+}

@@ -1,0 +1,60 @@
+// Stand-in for javax.swing.JFileChooser (Swing, which does not run here): keeps its settings; no
+// dialog can be shown, so every dialog answers CANCEL_OPTION and no file is selected.
+namespace javax.swing
+{
+	[System.Serializable]
+	public class JFileChooser : JComponent
+	{
+		public const int APPROVE_OPTION = 0;
+		public const int CANCEL_OPTION = 1;
+		public const int FILES_ONLY = 0;
+		public const int DIRECTORIES_ONLY = 1;
+		public const int FILES_AND_DIRECTORIES = 2;
+
+		private java.io.File currentDirectory;
+		private java.io.File selectedFile;
+		private string dialogTitle;
+		private javax.swing.filechooser.FileFilter fileFilter;
+		private int fileSelectionMode = FILES_ONLY;
+
+		public JFileChooser()
+		{
+		}
+
+		public JFileChooser(string currentDirectoryPath)
+		{
+			currentDirectory = currentDirectoryPath == null ? null : new java.io.File(currentDirectoryPath);
+		}
+
+		public JFileChooser(java.io.File currentDirectory)
+		{
+			this.currentDirectory = currentDirectory;
+		}
+
+		public virtual java.io.File getCurrentDirectory() => currentDirectory;
+
+		public virtual void setCurrentDirectory(java.io.File dir) => currentDirectory = dir;
+
+		public virtual java.io.File getSelectedFile() => selectedFile;
+
+		public virtual void setSelectedFile(java.io.File file) => selectedFile = file;
+
+		public virtual string getDialogTitle() => dialogTitle;
+
+		public virtual void setDialogTitle(string dialogTitle) => this.dialogTitle = dialogTitle;
+
+		public virtual javax.swing.filechooser.FileFilter getFileFilter() => fileFilter;
+
+		public virtual void setFileFilter(javax.swing.filechooser.FileFilter filter) => fileFilter = filter;
+
+		public virtual int getFileSelectionMode() => fileSelectionMode;
+
+		public virtual void setFileSelectionMode(int mode) => fileSelectionMode = mode;
+
+		public virtual int showOpenDialog(java.awt.Component parent) => CANCEL_OPTION;
+
+		public virtual int showSaveDialog(java.awt.Component parent) => CANCEL_OPTION;
+
+		public virtual int showDialog(java.awt.Component parent, string approveButtonText) => CANCEL_OPTION;
+	}
+}

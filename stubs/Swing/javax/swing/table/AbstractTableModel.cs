@@ -1,0 +1,88 @@
+// Stand-in for javax.swing.table.AbstractTableModel (Swing, which does not run here): column names
+// A, B, C..., read-only cells, and the table listeners told of each change.
+using System.Runtime.Serialization;
+using javax.swing.@event;
+
+namespace javax.swing.table
+{
+	[System.Serializable]
+	public abstract class AbstractTableModel : java.lang.Object, TableModel, java.io.Serializable.__Interface
+	{
+		private readonly java.util.Vector listeners = new java.util.Vector();
+
+		public AbstractTableModel()
+		{
+		}
+
+		protected AbstractTableModel(SerializationInfo info, StreamingContext context)
+		{
+		}
+
+		public abstract int getRowCount();
+
+		public abstract int getColumnCount();
+
+		public abstract object getValueAt(int rowIndex, int columnIndex);
+
+		public virtual string getColumnName(int column)
+		{
+			string result = "";
+			for (; column >= 0; column = column / 26 - 1)
+			{
+				result = (char)('A' + column % 26) + result;
+			}
+			return result;
+		}
+
+		public virtual int findColumn(string columnName)
+		{
+			for (int i = 0; i < getColumnCount(); i++)
+			{
+				if (columnName == getColumnName(i))
+				{
+					return i;
+				}
+			}
+			return -1;
+		}
+
+		public virtual java.lang.Class getColumnClass(int columnIndex) => ikvm.@internal.ClassLiteral<java.lang.Object>.Value;
+
+		public virtual bool isCellEditable(int rowIndex, int columnIndex) => false;
+
+		public virtual void setValueAt(object aValue, int rowIndex, int columnIndex)
+		{
+		}
+
+		public virtual void addTableModelListener(TableModelListener l) => listeners.addElement(l);
+
+		public virtual void removeTableModelListener(TableModelListener l) => listeners.removeElement(l);
+
+		public virtual TableModelListener[] getTableModelListeners()
+		{
+			TableModelListener[] result = new TableModelListener[listeners.size()];
+			listeners.copyInto(result);
+			return result;
+		}
+
+		public virtual void fireTableDataChanged() => fireTableChanged(new TableModelEvent(this));
+
+		public virtual void fireTableStructureChanged() => fireTableChanged(new TableModelEvent(this, TableModelEvent.HEADER_ROW));
+
+		public virtual void fireTableRowsInserted(int firstRow, int lastRow) => fireTableChanged(new TableModelEvent(this, firstRow, lastRow, TableModelEvent.ALL_COLUMNS, TableModelEvent.INSERT));
+
+		public virtual void fireTableRowsUpdated(int firstRow, int lastRow) => fireTableChanged(new TableModelEvent(this, firstRow, lastRow, TableModelEvent.ALL_COLUMNS, TableModelEvent.UPDATE));
+
+		public virtual void fireTableRowsDeleted(int firstRow, int lastRow) => fireTableChanged(new TableModelEvent(this, firstRow, lastRow, TableModelEvent.ALL_COLUMNS, TableModelEvent.DELETE));
+
+		public virtual void fireTableCellUpdated(int row, int column) => fireTableChanged(new TableModelEvent(this, row, row, column));
+
+		public virtual void fireTableChanged(TableModelEvent e)
+		{
+			foreach (TableModelListener l in getTableModelListeners())
+			{
+				l.tableChanged(e);
+			}
+		}
+	}
+}
