@@ -1,37 +1,24 @@
-// Stand-in for java.text.DecimalFormat (Java class library): the pattern's integer/fraction digit counts and
-// grouping ("#,##0.00", "#.################") applied with the given symbols.
+// Stand-in for java.text.DecimalFormat (Java class library): integer patterns of '0' and '#'
+// digits, e.g. "00" pads to two digits.
 namespace java.text
 {
-	public class DecimalFormat : NumberFormat
+	public class DecimalFormat : java.lang.Object
 	{
-		public DecimalFormat() : this("#,##0.###") { }
-		public DecimalFormat(string pattern) : this(pattern, new DecimalFormatSymbols()) { }
+		private readonly string pattern;
 
-		public DecimalFormat(string pattern, DecimalFormatSymbols symbols)
+		public DecimalFormat(string pattern)
 		{
-			this.symbols = symbols;
-			applyPattern(pattern);
+			this.pattern = pattern;
 		}
 
-		public virtual void applyPattern(string pattern)
+		public string format(object number)
 		{
-			string p = pattern.Split(';')[0];
-			int dot = p.IndexOf('.');
-			string intPart = dot < 0 ? p : p.Substring(0, dot);
-			string fracPart = dot < 0 ? "" : p.Substring(dot + 1);
-			groupingUsed = intPart.IndexOf(',') >= 0;
-			minimumIntegerDigits = intPart.Split('0').Length - 1;
-			minimumFractionDigits = fracPart.Split('0').Length - 1;
-			maximumFractionDigits = minimumFractionDigits + fracPart.Split('#').Length - 1;
+			return format(number is java.lang.Number n ? n.longValue() : global::System.Convert.ToInt64(number));
 		}
 
-		public virtual string format(object number)
+		public string format(long number)
 		{
-			java.lang.Number n = (java.lang.Number)number;
-			return n is java.lang.Integer || n is java.lang.Long ? format(n.longValue()) : format(n.doubleValue());
+			return number.ToString(pattern, global::System.Globalization.CultureInfo.InvariantCulture);
 		}
-
-		public virtual void setDecimalFormatSymbols(DecimalFormatSymbols s) { symbols = s; }
-		public virtual DecimalFormatSymbols getDecimalFormatSymbols() => symbols;
 	}
 }
