@@ -20,8 +20,8 @@ namespace de.ralvavik.svcheck
 		private const int BbgFirstYear = 2015;
 
 		/// <summary>
-		/// 1 when amount is above the ceiling for payDays (the yearly ceiling * days / 360),
-		/// 0 otherwise and for years outside the table.
+		/// 1 when amount (in cents, as the callers read it) is above the ceiling for payDays (the
+		/// yearly ceiling * days / 360), 0 otherwise and for years outside the table.
 		/// </summary>
 		private static int above_ceiling(int[] ceilings, long amount, int payDays, int year)
 		{
@@ -30,7 +30,7 @@ namespace de.ralvavik.svcheck
 			{
 				return 0;
 			}
-			return amount * 360L > (long)ceilings[index] * payDays ? 1 : 0;
+			return amount * 360L > (long)ceilings[index] * 100L * payDays ? 1 : 0;
 		}
 
 		public static int pfd_svchk_rvbbg(long amount, int payDays, int year, bool east, bool euro, int personGroup, int code, int processingDate)

@@ -101,5 +101,23 @@ namespace deralvaviksvcheck.Tests
 			byte[] dsek = Put(R("DSEK", "EUBP ", "12345671", B(7), "66667777", B(7), "02", "20240310120000000000", "0", "0", F("X", 20), "12345671", B(7), "01", "20240301", "20240301120000000000", "01", " "), pos, text);
 			Assert.Equal(codes, Codes(EubpCheck.pfd_svchk_eubp_dsek(1, 0, dsek, 61, Header, Date).m_strarrayDbfe));
 		}
+
+		/// <summary>
+		/// DUA DSME version 4 (559 bytes), an annual report (reason 50) with its DBME block:
+		/// insurance number, pension ceiling of the reported year, legal area.
+		/// </summary>
+		[Theory]
+		[InlineData(0, "", "")]
+		[InlineData(63, "12150380A127", "DSME088")]
+		[InlineData(584, "099999", "DBME096")]
+		[InlineData(603, "X", "DBME160")]
+		public void Dua_dsme_checks_report_and_its_dbme_block(int pos, string text, string codes)
+		{
+			string dsme = string.Concat("DSME", "DEUEV", "12345671", B(7), "12345676", B(7), "04", "20240310120000000000", "0", "0", "12150380A128", B(2), "12345671", B(7), B(20), "12345676", B(7), B(20), B(15),
+				"101", "50", "000", "JNNNNNNNNN", B(3), "N", B(4), "N", B(1), "00000000000000000000", B(2), "PROD001", "MOD00001", B(32), "12345671", B(7), B(85), "N", B(99), B(100));
+			string dbme = string.Concat("DBME", "N", "0", "20230101", "20231231", "00", "E", "035000", "1111", "123456789", "W", "N", "0");
+			byte[] data = Put(R(dsme, dbme.PadRight(147)), pos, text);
+			Assert.Equal(codes, Codes(DuaCheck.pfd_svchk_dua_dsme(1, 0, data, 3, Header, Date).m_strarrayDbfe));
+		}
 	}
 }
