@@ -53,6 +53,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping.util
 		{
 			indentNewLine();
 			defineClass(className, innerClass ? "public static" : "public", superClass);
+			newLine();
 			AttributesGenerator attributes = attributesGenerator(@out);
 			attributes.setIndentLevel(indentLevel());
 			attributes.setStructurePrefix(structurePrefix);
