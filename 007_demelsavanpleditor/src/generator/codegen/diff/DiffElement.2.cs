@@ -482,19 +482,19 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			ICON_AUSPRAEGUNGSGRUPPE = new ImageIcon(getClassLiteral().getResource("/de/melsavan/pleditor/generator/images/auspraegungsgruppe.gif"));
 			ICON_AUSPRAEGUNG = new ImageIcon(getClassLiteral().getResource("/de/melsavan/pleditor/generator/images/auspraegung.gif"));
 			ICON_PARAMETER = new ImageIcon(getClassLiteral().getResource("/de/melsavan/pleditor/generator/images/param.gif"));
-			DFP_ABLAUF = new am();
-			DFP_FUNCTION = new ar();
-			DFP_INIT_WERT = new at();
-			DFP_MERKMAL = new au();
-			DFP_PRUEFUNG = new av();
-			DFP_TBFELD = new aw();
-			DFP_THEMENBEREICH = new ax();
-			DFP_PLMATERIAL = new ay();
-			DFP_VARIABLE = new az();
-			DFP_MATERIALREFERENZ = new an();
-			DFP_AUSPRAEGUNGSGRUPPE = new ao();
-			DFP_AUSPRAEGUNG = new ap();
-			DFP_PARAMETER = new aq();
+			DFP_ABLAUF = new AblaufDiffFunction();
+			DFP_FUNCTION = new FunktionDiffFunction();
+			DFP_INIT_WERT = new InitwertDiffFunction();
+			DFP_MERKMAL = new MerkmalDiffFunction();
+			DFP_PRUEFUNG = new PruefungDiffFunction();
+			DFP_TBFELD = new TBFeldDiffFunction();
+			DFP_THEMENBEREICH = new ThemenbereichDiffFunction();
+			DFP_PLMATERIAL = new PLMaterialDiffFunction();
+			DFP_VARIABLE = new VariableDiffFunction();
+			DFP_MATERIALREFERENZ = new TBMaterialReferenzDiffFunction();
+			DFP_AUSPRAEGUNGSGRUPPE = new AuspraegungsgruppeDiffFunction();
+			DFP_AUSPRAEGUNG = new PLAuspraegungDiffFunction();
+			DFP_PARAMETER = new ParameterDiffFunction();
 			// The constructor takes the codes as added, removed, changed, which is not the order
 			// the DT_ constants are declared in. For ABLAUF that means 2 (added), 4 (removed), 3
 			// (changed).
