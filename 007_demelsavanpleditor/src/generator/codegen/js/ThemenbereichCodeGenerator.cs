@@ -53,7 +53,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			programCodeGenerator.setOutput(@out);
 			programCodeGenerator.setIndentLevel(indentLevel());
 			programCodeGenerator.setErrorContext(new ElementMessageContext(1,
-			                                                             c.getId(), c.getName()));
+			                                                             c.getId(), c.getPruefschluessel()));
 			// The flag is set only while the check program is generated, then cleared, so later
 			// programs do not inherit it.
 			context.putContextInfo("programPerformsPlausiKey", global::java.lang.Boolean.TRUE);
@@ -74,7 +74,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			print("function ");
 			print("err_");
 			printContextAsPrefix();
-			print(StringHelper.getEscapedName(c.getName()));
+			print(StringHelper.getEscapedName(c.getPruefschluessel()));
 			print("(");
 			// With a context the function takes the namespace parameter "ns", and the field path
 			// is built from it at runtime.
@@ -162,14 +162,14 @@ namespace de.melsavan.pleditor.generator.codegen.js
 				print("\";");
 				indentNewLine();
 				print("error.id = error.field + \"#");
-				print(c.getName());
+				print(c.getPruefschluessel());
 				print("\";");
 			}
 			else
 			{
 				indentNewLine();
 				print("error.id = \"#");
-				print(c.getName());
+				print(c.getPruefschluessel());
 				print("\";");
 			}
 			indentNewLine();

@@ -169,3 +169,74 @@ function isValueString(text) { return text != null; }
 
 function appendSubset(path) { setValue(path + '#anzahl', String(getSizeOf(path) * 1 + 1)); }
 function removeSubset(path) { var size = getSizeOf(path) * 1; if (size > 0) setValue(path + '#anzahl', String(size - 1)); }
+
+// ---- built-in functions of the rule language (meta.InternalFunctions); an empty value gives an empty result ----
+
+function pad(n, width) { var s = String(n); while (s.length < width) s = '0' + s; return s; }
+function round(x, digits) { var f = Math.pow(10, digits); return (x < 0 ? -1 : 1) * Math.round(Math.abs(x) * f) / f; }
+function required(value) { var n = asNumber(value); if (n == null) throw 'Der Wert ' + value + ' ist keine Zahl.'; return n; }
+function listValues(list) {
+	var result = new Array();
+	list = list instanceof Array ? normArray(list) : [list];
+	for (var i = 0; i < list.length; i++) {
+		var r = list[i];
+		if (r instanceof Sequence) { for (var v = asNumber(r.first), step = asNumber(r.second) - v; step > 0 ? v <= asNumber(r.last) : v >= asNumber(r.last); v += step) { result.push(v); if (step == 0) break; } }
+		else if (r != null) result.push(r);
+	}
+	return result;
+}
+
+function WERTLAENGE(text) { return text == null ? 0 : String(text).length; }
+function KONKATENIEREN(a, b) { return (a == null ? '' : String(a)) + (b == null ? '' : String(b)); }
+function TEIL(text, start, length) { return isEmpty(text) ? null : String(text).substr(start - 1, length); }
+function ERSETZEN(text, what, by) { return isEmpty(text) ? text : String(text).split(String(what)).join(by == null ? '' : String(by)); }
+function ENDET_AUF(text, suffix) { text = text == null ? '' : String(text); suffix = String(suffix); return text.length >= suffix.length && text.substr(text.length - suffix.length) == suffix; }
+function BEGINNT_MIT(text, prefix) { return (text == null ? '' : String(text)).indexOf(String(prefix)) == 0; }
+function GROSSBUCHSTABEN(text) { return isEmpty(text) ? null : String(text).toUpperCase(); }
+function KLEINBUCHSTABEN(text) { return isEmpty(text) ? null : String(text).toLowerCase(); }
+function NUMERISCH(value) { return !isEmpty(value) && /^\d+$/.test(String(value)); }
+function HAT_FORMAT(format, text) { return text != null && new RegExp('^(?:' + format + ')$').test(String(text)); }
+function EXPONENT(x, y) { return Math.pow(required(x), required(y)); }
+function MODULO(value, divisor) { if (isEmpty(value)) return null; var d = required(divisor); if (d == 0) throw 'Division durch Null'; return required(value) % d; }
+function RUNDEN(value, digits) { return isEmpty(value) ? null : round(required(value), required(digits)); }
+function ALS_GANZZAHL(value) { return round(required(value), 0); }
+function ALS_GANZZAHL_OHNE_RUNDUNG(value) { var n = required(value); return n < 0 ? Math.ceil(n) : Math.floor(n); }
+function ALS_KOMMAZAHL(value) { return typeof value == 'number' ? value : required(String(value).split('.').join('')); }
+function ALS_ZEICHENKETTE(value) { return value == null ? null : (value instanceof Date ? pad(value.getDate(), 2) + '.' + pad(value.getMonth() + 1, 2) + '.' + value.getFullYear() : String(value).replace('.', ',')); }
+function HEUTE() { var d = new Date(); return new Date(d.getFullYear(), d.getMonth(), d.getDate()); }
+function JAHR(date) { date = getAsDate(date); return date == null ? null : date.getFullYear(); }
+function JAHR_ALS_ZEICHENKETTE(date) { date = getAsDate(date); return date == null ? null : pad(date.getFullYear(), 4); }
+function MONAT(date) { date = getAsDate(date); return date == null ? null : date.getMonth() + 1; }
+function MONAT_ALS_ZEICHENKETTE(date) { date = getAsDate(date); return date == null ? null : pad(date.getMonth() + 1, 2); }
+function TAG(date) { date = getAsDate(date); return date == null ? null : date.getDate(); }
+function TAG_ALS_ZEICHENKETTE(date) { date = getAsDate(date); return date == null ? null : pad(date.getDate(), 2); }
+// units: J year, M month, W week, T day, A working day (Monday to Friday)
+function DATUM_VERSCHIEBEN(date, delta, unit) {
+	date = getAsDate(date); if (date == null) return null;
+	var d = new Date(date.getTime()), n = required(delta);
+	if (unit == 'J') d.setFullYear(d.getFullYear() + n);
+	else if (unit == 'M') d.setMonth(d.getMonth() + n);
+	else if (unit == 'W') d.setDate(d.getDate() + 7 * n);
+	else if (unit == 'T') d.setDate(d.getDate() + n);
+	else if (unit == 'A') { var step = n < 0 ? -1 : 1; for (var i = 0; i < Math.abs(n);) { d.setDate(d.getDate() + step); if (d.getDay() != 0 && d.getDay() != 6) i++; } }
+	else throw 'Ungueltige Einheit ' + unit;
+	return d;
+}
+function DATUM_DIFFERENZ(date1, date2, unit) {
+	date1 = getAsDate(date1); date2 = getAsDate(date2); if (date1 == null || date2 == null) return null;
+	var days = Math.round((Date.UTC(date2.getFullYear(), date2.getMonth(), date2.getDate()) - Date.UTC(date1.getFullYear(), date1.getMonth(), date1.getDate())) / 86400000);
+	if (unit == 'T') return days;
+	if (unit == 'W') return days < 0 ? Math.ceil(days / 7) : Math.floor(days / 7);
+	if (unit == 'J') { var y = date2.getFullYear() - date1.getFullYear(); if (y > 0 && (date2.getMonth() < date1.getMonth() || date2.getMonth() == date1.getMonth() && date2.getDate() < date1.getDate())) y--; if (y < 0 && (date2.getMonth() > date1.getMonth() || date2.getMonth() == date1.getMonth() && date2.getDate() > date1.getDate())) y++; return y; }
+	throw 'Ungueltige Einheit ' + unit;
+}
+function ZUFALLSZAHL() { return Math.random(); }
+function ZUFALLSZAHL_AUS_LISTE(list) { var v = listValues(list); return v.length == 0 ? null : v[Math.floor(Math.random() * v.length)]; }
+function ZUFALLSZAHL_AUS_REIHE(series) { return ZUFALLSZAHL_AUS_LISTE(series); }
+function ABSOLUTWERT(value) { return isEmpty(value) ? null : Math.abs(required(value)); }
+function LOGARITHMUS(value, base) { return Math.log(required(value)) / Math.log(required(base)); }
+function NATUERLICHER_LOGARITHMUS(value) { return Math.log(required(value)); }
+function MAXIMUM_AUS_LISTE(list) { var v = listValues(list), max = null; for (var i = 0; i < v.length; i++) if (max == null || gt(v[i], max)) max = v[i]; return max; }
+function MAXIMUM_AUS_REIHE(series) { return MAXIMUM_AUS_LISTE(series); }
+// Box-Muller transform
+function NORMALVERTEILTE_ZUFALLSZAHL(mean, variance) { var u = 1 - Math.random(), v = Math.random(); return required(mean) + Math.sqrt(required(variance)) * Math.sqrt(-2 * Math.log(u)) * Math.cos(2 * Math.PI * v); }
