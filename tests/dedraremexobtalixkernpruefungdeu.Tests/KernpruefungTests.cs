@@ -1,4 +1,6 @@
 using de.draremex.obtalix.kernpruefung.adapter.impl;
+using de.draremex.obtalix.kernpruefung.aufruf;
+using de.draremex.obtalix.kernpruefung.deuev.aufruf;
 using kernpruefung;
 using Xunit;
 using Xunit.Abstractions;
@@ -25,6 +27,47 @@ namespace dedraremexobtalixkernpruefungdeu.Tests
 				.Setze(307, "A").Setze(534, "N").Setze(535, "N");
 		}
 
+		internal static Satz Dbna()
+		{
+			return new Satz(125).Setze(0, "DBNA").Setze(4, "Mustermann").Setze(34, "Erika");
+		}
+
+		internal static Satz Dbgb()
+		{
+			return new Satz(117).Setze(0, "DBGB").Setze(4, "Mustermann").Setze(74, "19800101").Setze(82, "W").Setze(83, "Berlin");
+		}
+
+		internal static Satz Dban()
+		{
+			return new Satz(133).Setze(0, "DBAN").Setze(4, "D").Setze(7, "10115").Setze(17, "Berlin").Setze(51, "Hauptstrasse").Setze(84, "1");
+		}
+
+		internal static Satz Dsvv()
+		{
+			return new Satz(200).Setze(0, "DSVV").Setze(4, "DEUEV").Setze(9, ABSENDER).Setze(24, EMPFAENGER).Setze(39, "01")
+				.Setze(41, Satz.Erstellt(1)).Setze(61, "0").Setze(62, "0").Setze(75, "0").Setze(171, "JJJ");
+		}
+
+		internal static Satz Dsko()
+		{
+			return new Satz(415).Setze(0, "DSKO").Setze(4, "DEUEV").Setze(9, ABSENDER).Setze(24, EMPFAENGER).Setze(39, "03")
+				.Setze(41, Satz.Erstellt(1)).Setze(61, "0").Setze(62, "0").Setze(93, "Muster GmbH").Setze(183, "10115").Setze(193, "Berlin")
+				.Setze(269, "M").Setze(270, "Max Muster").Setze(300, "030 123456").Setze(340, "lohn@muster.de");
+		}
+
+		internal static Satz Dsae()
+		{
+			return new Satz(190).Setze(0, "DSAE").Setze(4, "DEUEV").Setze(9, ABSENDER).Setze(24, EMPFAENGER).Setze(39, "02")
+				.Setze(41, Satz.Erstellt(1)).Setze(61, "0").Setze(62, "0").Setze(63, "65170839J003").Setze(75, "0B").Setze(77, ABSENDER)
+				.Setze(170, "J").Setze(171, "N");
+		}
+
+		internal static Satz Dbaz()
+		{
+			int jahr = System.DateTime.Now.Year - 1;
+			return new Satz(23).Setze(0, "DBAZ").Setze(4, "J").Setze(5, "41").Setze(7, jahr + "0101").Setze(15, jahr + "0331");
+		}
+
 		private Rueckgabe Pruefe(string satz, string vosz)
 		{
 			Rueckgabe r = new KernpruefungAufrufImpl().pruefe(satz, vosz);
@@ -38,6 +81,106 @@ namespace dedraremexobtalixkernpruefungdeu.Tests
 			Rueckgabe r = Pruefe(Dsbd().ToString(), Satz.Vosz("AGDEU", "01"));
 			Assert.Equal(0, r.getReturnCode());
 			Assert.Empty(r.getRueckgabeMeldungen());
+		}
+	
+
+		[Fact]
+		public void DsvvOhneFehler()
+		{
+			Rueckgabe r = Pruefe(Dsvv().ToString() + Dbna() + Dbgb() + Dban(), Satz.Vosz("AGTRV", "01"));
+			Assert.Equal(0, r.getReturnCode());
+		}
+	
+
+		[Fact]
+		public void DskoOhneFehler()
+		{
+			Assert.Equal(0, Pruefe(Dsko().ToString(), Satz.Vosz("AGDEU", "01")).getReturnCode());
+		}
+
+		[Fact]
+		public void DsaeOhneFehler()
+		{
+			Assert.Equal(0, Pruefe(Dsae().ToString() + Dbaz(), Satz.Vosz("DSTBF", "01")).getReturnCode());
+		}
+
+		public static TheoryData<string, string, string> FehlerhafteSaetze => new TheoryData<string, string, string>
+		{
+			// wrong check digit of the sender's company number
+			{ Dsbd().Setze(9, "12345670").ToString(), "AGDEU", "DBFEDSBD020" },
+			// reason 01 is not allowed with procedure BTRAG
+			{ Dsbd().Setze(104, "01").ToString(), "AGDEU", "DBFEDSBD206" },
+			// switch MMAN = J but the address block is missing
+			{ Dsvv().ToString() + Dbna() + Dbgb(), "AGTRV", "DBFEDSME933" },
+			// family name begins with three equal letters
+			{ Dsvv().ToString() + Dbna().Setze(4, "MMMuster") + Dbgb() + Dban(), "AGTRV", "DBFEDBNA011" },
+			// company name missing in the company master record
+			{ Dsko().Setze(93, new string(' ', 30)).ToString(), "AGDEU", "DBFEDSKO500" },
+			// e-mail address without domain
+			{ Dsko().Setze(340, "lohn@muster       ").ToString(), "AGDEU", "DBFEDSKO612" },
+			// wrong check digit of the insurance number
+			{ Dsae().Setze(63, "65170839J004").ToString() + Dbaz(), "DSTBF", "DBFEDSAE088" },
+		};
+
+		[Theory]
+		[MemberData(nameof(FehlerhafteSaetze))]
+		public void FehlerhafterSatzGibtFehlerbaustein(string satz, string vfmm, string fehlerbaustein)
+		{
+			Rueckgabe r = Pruefe(satz, Satz.Vosz(vfmm, "01"));
+			Assert.Equal(2, r.getReturnCode());
+			Assert.Contains(r.getRueckgabeMeldungen(), m => m.StartsWith(fehlerbaustein) && m.Length == 76);
+		}
+
+		[Theory]
+		[InlineData("DSBD", "AGDEU", 104, 4)]   // header too short
+		[InlineData("XXXX", "AGDEU", 105, 4)]   // unknown record kind
+		[InlineData("DSKO", "AGDEU", 105, 4)]   // procedure of the record (VF) not DEUEV
+		public void UnzulaessigerAufruf(string kennung, string vfmm, int voszLaenge, int returnCode)
+		{
+			string satz = kennung == "DSKO" ? Dsko().Setze(4, "BTRAG").ToString() : kennung == "XXXX" ? Dsko().Setze(0, "XXXX").ToString() : Dsbd().ToString();
+			string vosz = Satz.Vosz(vfmm, "01").Substring(0, voszLaenge);
+			Rueckgabe r = Pruefe(satz, vosz);
+			Assert.Equal(voszLaenge == 105 ? returnCode : 2, r.getReturnCode());
+			if (voszLaenge != 105)
+			{
+				Assert.Equal(new[] { "VOSZv99 L\u00e4nge VOSZ falsch" }, r.getRueckgabeMeldungen());
+			}
+		}
+	
+
+		[Fact]
+		public void VersionsabfrageLiefertMetadaten()
+		{
+			Assert.Equal(0, Pruefe("VNIFVERNR", Satz.Vosz("VERNR", "01")).getReturnCode());
+			EingabeDaten eingabe = Eingabe("VERNR", "VNIFVERNR");
+			DatensatzPruefungErgebnis ergebnis = (DatensatzPruefungErgebnis)new KernpruefungDeuev().pruefe(eingabe).get(0);
+			Assert.Equal("0000", ergebnis.getReturnCode());
+			Assert.StartsWith("VNIFVERNR03.003", ergebnis.getDatensatz());
+			Assert.Contains("20160701", ergebnis.getDatensatz());
+			Assert.Contains("DEUEV", ergebnis.getDatensatz());
+		}
+
+		[Fact]
+		public void MehrereSaetzeInEinemAufruf()
+		{
+			EingabeDaten eingabe = Eingabe("AGDEU", Dsbd().ToString(), Dsko().Setze(93, new string(' ', 30)).ToString(), "XXXX");
+			java.util.List ergebnisse = new KernpruefungDeuev().pruefe(eingabe);
+			Assert.Equal(3, ergebnisse.size());
+			Assert.Equal("0000", ((DatensatzPruefungErgebnis)ergebnisse.get(0)).getReturnCode());
+			Assert.Equal("1000", ((DatensatzPruefungErgebnis)ergebnisse.get(1)).getReturnCode());
+			Assert.Contains("DBFEDSKO500", ((DatensatzPruefungErgebnis)ergebnisse.get(1)).getDatensatz());
+			Assert.Equal("1002", ((DatensatzPruefungErgebnis)ergebnisse.get(2)).getReturnCode());
+		}
+
+		private static EingabeDaten Eingabe(string vfmm, params string[] saetze)
+		{
+			EingabeDaten eingabe = new EingabeDaten();
+			eingabe.setDatensaetze(java.util.Arrays.asList(saetze));
+			eingabe.setOperationscode(vfmm);
+			eingabe.setVersion("01");
+			eingabe.setVerarbeitungsDatum(System.DateTime.Now.ToString("yyyyMMdd"));
+			eingabe.setZeitangaben(System.DateTime.Now.ToString("HHmmss") + "000000");
+			return eingabe;
 		}
 	}
 }

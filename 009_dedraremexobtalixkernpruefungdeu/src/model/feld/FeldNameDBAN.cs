@@ -14,13 +14,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	{
         // Names the callers use for these constants: the short names handed out in declaration order,
         // and the names other builds gave them.
-        public static FeldNameDBAN bhc => KENNUNG;
-        public static FeldNameDBAN bhd => LAENDER_KENNZ;
-        public static FeldNameDBAN bhe => PLZ;
-        public static FeldNameDBAN bhf => WOHNORT;
-        public static FeldNameDBAN bhg => STRASSE;
-        public static FeldNameDBAN bhh => HAUS_NR;
         public static FeldNameDBAN ADRZUSATZ => ADR_ZUSATZ;
+        public static FeldNameDBAN bhc => LAENDER_KENNZ;
+        public static FeldNameDBAN bhd => PLZ;
+        public static FeldNameDBAN bhe => WOHNORT;
+        public static FeldNameDBAN bhf => STRASSE;
+        public static FeldNameDBAN bhg => HAUS_NR;
+        public static FeldNameDBAN bhh => ADR_ZUSATZ;
         public static FeldNameDBAN HAUSNR => HAUS_NR;
         public static FeldNameDBAN LDKZ => LAENDER_KENNZ;
 

@@ -20,13 +20,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
     {
         // Names the callers use for these constants: the short names handed out in declaration order,
         // and the names other builds gave them.
-        public static FeldNameDBNA bui => KENNUNG;
-        public static FeldNameDBNA buj => FAMILIENNAME;
-        public static FeldNameDBNA buk => VORNAME;
-        public static FeldNameDBNA bul => VORSATZWORT;
-        public static FeldNameDBNA bum => NAMENSZUSATZ;
-        public static FeldNameDBNA bun => TITEL;
         public static FeldNameDBNA DBNA_010_IST_NAMENSEINTRAG_VORHANDEN => VORNAME;
+        public static FeldNameDBNA bui => FAMILIENNAME;
+        public static FeldNameDBNA buj => VORNAME;
+        public static FeldNameDBNA buk => VORSATZWORT;
+        public static FeldNameDBNA bul => NAMENSZUSATZ;
+        public static FeldNameDBNA bum => TITEL;
+        public static FeldNameDBNA bun => KENNZ_AEND_BER;
         public static FeldNameDBNA FMNA => FAMILIENNAME;
         public static FeldNameDBNA KENNZAB => KENNZ_AEND_BER;
         public static FeldNameDBNA NAZU => NAMENSZUSATZ;

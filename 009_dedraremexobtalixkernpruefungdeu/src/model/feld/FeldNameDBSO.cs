@@ -15,9 +15,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	{
 		// Names the callers use for these constants: the short names handed out in declaration order,
 		// and the names other builds gave them.
-		public static FeldNameDBSO bhr => KENNUNG;
-		public static FeldNameDBSO bhs => KENNZ_STORNO_SOFORT;
 		public static FeldNameDBSO KENNZSTSO => KENNZ_STORNO_SOFORT;
+		public static FeldNameDBSO bhr => KENNZ_STORNO_SOFORT;
+		public static FeldNameDBSO bhs => ZEITRAUM_BEGINN_SOFORT;
 		public static FeldNameDBSO ZRGBSO => ZEITRAUM_BEGINN_SOFORT;
 
 		/// <summary>

@@ -14,10 +14,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	{
         // Names the callers use for these constants: the short names handed out in declaration order,
         // and the names other builds gave them.
-        public static FeldNameDBVR bhl => KENNUNG;
-        public static FeldNameDBVR bhm => ABGABEGRUND;
-        public static FeldNameDBVR bhn => BEREICHS_NR_VA;
         public static FeldNameDBVR BRNR => BEREICHS_NR_VA;
+        public static FeldNameDBVR bhl => ABGABEGRUND;
+        public static FeldNameDBVR bhm => BEREICHS_NR_VA;
+        public static FeldNameDBVR bhn => VSNR_VERGABE;
         public static FeldNameDBVR GDMQ => ABGABEGRUND;
         public static FeldNameDBVR VSNRZH => VSNR_VERGABE;
 
