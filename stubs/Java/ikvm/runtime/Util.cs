@@ -9,6 +9,11 @@ namespace ikvm.runtime
 			return java.lang.Class.of(global::System.Type.GetTypeFromHandle(handle));
 		}
 
+		public static java.lang.Class getClassFromObject(object o)
+		{
+			return java.lang.Object.instancehelper_getClass(o);
+		}
+
 		public static java.lang.Throwable mapException(global::System.Exception x)
 		{
 			return IKVM.Runtime.ByteCodeHelper.MapException<java.lang.Throwable>(x, IKVM.Runtime.ByteCodeHelper.MapFlags.None);

@@ -168,6 +168,28 @@ namespace java.io
 			return entries;
 		}
 
+		public string[] list(FilenameFilter filter)
+		{
+			string[] names = list();
+			if (names == null || filter == null)
+			{
+				return names;
+			}
+			return global::System.Array.FindAll(names, n => filter.accept(this, n));
+		}
+
+		public File[] listFiles(FilenameFilter filter)
+		{
+			string[] names = list(filter);
+			return names == null ? null : global::System.Array.ConvertAll(names, n => new File(this, n));
+		}
+
+		public File[] listFiles(FileFilter filter)
+		{
+			File[] files = listFiles();
+			return files == null || filter == null ? files : global::System.Array.FindAll(files, f => filter.accept(f));
+		}
+
 		public File[] listFiles()
 		{
 			string[] names = list();

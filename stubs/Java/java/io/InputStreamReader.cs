@@ -7,6 +7,11 @@ namespace java.io
 
 		private readonly global::System.IO.StreamReader reader;
 
+		public InputStreamReader(InputStream input)
+			: this(input, "UTF-8")
+		{
+		}
+
 		public InputStreamReader(InputStream input, string charsetName)
 		{
 			this.input = input;

@@ -6,14 +6,60 @@ namespace java.io
 	{
 		private readonly global::System.IO.TextWriter writer;
 
+		private readonly OutputStream output;
+
 		internal PrintStream(global::System.IO.TextWriter writer)
 		{
 			this.writer = writer;
 		}
 
+		// Text goes to the byte stream in the given charset (UTF-8 by default), written through at once.
+		public PrintStream(OutputStream output, bool autoFlush, string charsetName)
+		{
+			this.output = output ?? throw new java.lang.NullPointerException();
+			writer = new global::System.IO.StreamWriter(StreamAdapter.of(output), java.nio.charset.Charsets.forName(charsetName), 1024, true) { AutoFlush = true };
+		}
+
+		public PrintStream(OutputStream output, bool autoFlush)
+			: this(output, autoFlush, "UTF-8")
+		{
+		}
+
+		public PrintStream(OutputStream output)
+			: this(output, false, "UTF-8")
+		{
+		}
+
+		public PrintStream(string fileName)
+			: this(new FileOutputStream(fileName))
+		{
+		}
+
+		public PrintStream(File file)
+			: this(new FileOutputStream(file))
+		{
+		}
+
 		public override void write(int b)
 		{
+			if (output != null)
+			{
+				writer.Flush();
+				output.write(b);
+				return;
+			}
 			writer.Write((char)(b & 0xFF));
+		}
+
+		public override void write(byte[] b, int off, int len)
+		{
+			if (output != null)
+			{
+				writer.Flush();
+				output.write(b, off, len);
+				return;
+			}
+			base.write(b, off, len);
 		}
 
 		public virtual void print(string s) => writer.Write(s ?? "null");
@@ -66,6 +112,7 @@ namespace java.io
 		public override void close()
 		{
 			writer.Flush();
+			output?.close();
 		}
 	}
 }

@@ -24,6 +24,11 @@ namespace java.lang
 			return valueOf(parseBoolean(s));
 		}
 
+		public Boolean(string s)
+			: this(parseBoolean(s))
+		{
+		}
+
 		public static bool parseBoolean(string s)
 		{
 			return s != null && String.instancehelper_equalsIgnoreCase(s, "true");

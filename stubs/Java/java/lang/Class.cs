@@ -75,6 +75,73 @@ namespace java.lang
 			return type.IsInterface;
 		}
 
+		public static Class forName(string className, bool initialize, ClassLoader loader, ikvm.@internal.CallerID callerId)
+		{
+			return forName(className);
+		}
+
+		public object newInstance(ikvm.@internal.CallerID callerId)
+		{
+			return newInstance();
+		}
+
+		public ClassLoader getClassLoader(ikvm.@internal.CallerID callerId)
+		{
+			return getClassLoader();
+		}
+
+		public java.lang.reflect.Method[] getMethods(ikvm.@internal.CallerID callerId)
+		{
+			return getMethods();
+		}
+
+		// IKVM code hands a .NET type where Java had a class literal.
+		public static implicit operator Class(global::System.Type type)
+		{
+			return type == null ? null : of(type);
+		}
+
+		public ClassLoader getClassLoader()
+		{
+			return ClassLoader.getSystemClassLoader();
+		}
+
+		private static global::System.Type[] netTypes(Class[] types)
+		{
+			return types == null ? global::System.Type.EmptyTypes : global::System.Array.ConvertAll(types, c => c.type);
+		}
+
+		public java.lang.reflect.Method getMethod(string name, Class[] parameterTypes, ikvm.@internal.CallerID callerId)
+		{
+			global::System.Reflection.MethodInfo m = type.GetMethod(name, netTypes(parameterTypes));
+			if (m == null)
+			{
+				throw new NoSuchMethodException(getName() + "." + name);
+			}
+			return new java.lang.reflect.Method(m);
+		}
+
+		public java.lang.reflect.Method[] getMethods()
+		{
+			return global::System.Array.ConvertAll(type.GetMethods(), m => new java.lang.reflect.Method(m));
+		}
+
+		public java.lang.reflect.Method[] getDeclaredMethods()
+		{
+			var flags = global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Static | global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.DeclaredOnly;
+			return global::System.Array.ConvertAll(type.GetMethods(flags), m => new java.lang.reflect.Method(m));
+		}
+
+		public java.lang.reflect.Constructor getConstructor(Class[] parameterTypes, ikvm.@internal.CallerID callerId)
+		{
+			global::System.Reflection.ConstructorInfo c = type.GetConstructor(netTypes(parameterTypes));
+			if (c == null)
+			{
+				throw new NoSuchMethodException(getName() + ".<init>");
+			}
+			return new java.lang.reflect.Constructor(c);
+		}
+
 		public bool desiredAssertionStatus()
 		{
 			return false;

@@ -17,6 +17,11 @@ namespace java.lang
 			this.value = value;
 		}
 
+		public Double(string s)
+			: this(parseDouble(s))
+		{
+		}
+
 		public static Double valueOf(double d)
 		{
 			return new Double(d);
@@ -89,6 +94,21 @@ namespace java.lang
 		public static int compare(double x, double y)
 		{
 			return x.CompareTo(y);
+		}
+
+		public static bool isInfinite(double d)
+		{
+			return double.IsInfinity(d);
+		}
+
+		public bool isNaN()
+		{
+			return double.IsNaN(value);
+		}
+
+		public bool isInfinite()
+		{
+			return double.IsInfinity(value);
 		}
 
 		public static bool isNaN(double d)

@@ -15,6 +15,11 @@ namespace java.lang
 			this.value = value;
 		}
 
+		public Long(string s)
+			: this(parseLong(s))
+		{
+		}
+
 		public static Long valueOf(long l)
 		{
 			return new Long(l);

@@ -21,5 +21,11 @@ namespace java.lang
 			: base(cause)
 		{
 		}
+
+		// The .NET serialization constructor that IKVM-compiled [Serializable] exceptions chain to.
+		protected RuntimeException(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+			: base(info, context)
+		{
+		}
 	}
 }

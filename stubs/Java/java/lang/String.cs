@@ -310,6 +310,11 @@ namespace java.lang
 			return Charsets.forName(charsetName).GetBytes(notNull(s));
 		}
 
+		public static string newhelper(string original)
+		{
+			return new string(original.ToCharArray());
+		}
+
 		public static string newhelper(char[] value)
 		{
 			return new string(value);

@@ -3,9 +3,19 @@ namespace java.lang
 {
 	public static class System
 	{
-		public static readonly java.io.PrintStream @out = new java.io.PrintStream(global::System.Console.Out);
+		public static java.io.PrintStream @out = new java.io.PrintStream(global::System.Console.Out);
 
-		public static readonly java.io.PrintStream err = new java.io.PrintStream(global::System.Console.Error);
+		public static java.io.PrintStream err = new java.io.PrintStream(global::System.Console.Error);
+
+		public static void setOut(java.io.PrintStream stream)
+		{
+			@out = stream;
+		}
+
+		public static void setErr(java.io.PrintStream stream)
+		{
+			err = stream;
+		}
 
 		private static readonly global::System.Collections.Generic.Dictionary<string, string> properties = new global::System.Collections.Generic.Dictionary<string, string>
 		{

@@ -1,24 +1,46 @@
-// Stand-in for java.text.DecimalFormat (Java class library): integer patterns of '0' and '#'
-// digits, e.g. "00" pads to two digits.
+// Stand-in for java.text.DecimalFormat (Java class library): the pattern's integer/fraction digit counts and
+// grouping ("#,##0.00", "#.################") applied with the given symbols.
 namespace java.text
 {
-	public class DecimalFormat : java.lang.Object
+	public class DecimalFormat : NumberFormat
 	{
-		private readonly string pattern;
+		public DecimalFormat() : this("#,##0.###") { }
+		public DecimalFormat(string pattern) : this(pattern, new DecimalFormatSymbols()) { }
 
-		public DecimalFormat(string pattern)
+		public DecimalFormat(string pattern, DecimalFormatSymbols symbols)
 		{
-			this.pattern = pattern;
+			this.symbols = symbols;
+			applyPattern(pattern);
 		}
 
-		public string format(object number)
+		public virtual void applyPattern(string pattern)
 		{
-			return format(number is java.lang.Number n ? n.longValue() : global::System.Convert.ToInt64(number));
+			string p = pattern.Split(';')[0];
+			int dot = p.IndexOf('.');
+			string intPart = dot < 0 ? p : p.Substring(0, dot);
+			string fracPart = dot < 0 ? "" : p.Substring(dot + 1);
+			groupingUsed = intPart.IndexOf(',') >= 0;
+			minimumIntegerDigits = intPart.Split('0').Length - 1;
+			minimumFractionDigits = fracPart.Split('0').Length - 1;
+			maximumFractionDigits = minimumFractionDigits + fracPart.Split('#').Length - 1;
 		}
 
-		public string format(long number)
+		// Declared here too, so that a long or double argument is not taken by format(object).
+		public override string format(long number) => base.format(number);
+
+		public override string format(double number) => base.format(number);
+
+		public virtual string format(object number)
 		{
-			return number.ToString(pattern, global::System.Globalization.CultureInfo.InvariantCulture);
+			if (number is long || number is int)
+			{
+				return base.format(global::System.Convert.ToInt64(number));
+			}
+			java.lang.Number n = (java.lang.Number)number;
+			return n is java.lang.Integer || n is java.lang.Long ? format(n.longValue()) : format(n.doubleValue());
 		}
+
+		public virtual void setDecimalFormatSymbols(DecimalFormatSymbols s) { symbols = s; }
+		public virtual DecimalFormatSymbols getDecimalFormatSymbols() => symbols;
 	}
 }

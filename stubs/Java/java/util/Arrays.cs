@@ -3,6 +3,17 @@ namespace java.util
 {
 	public static class Arrays
 	{
+		public static void sort(object[] a)
+		{
+			sort(a, null);
+		}
+
+		public static void sort(object[] a, Comparator c)
+		{
+			object[] sorted = global::System.Linq.Enumerable.ToArray(global::System.Linq.Enumerable.OrderBy(a, x => x, Collections.order(c)));
+			global::System.Array.Copy(sorted, a, a.Length);
+		}
+
 		public static List asList(params object[] a)
 		{
 			return new ArrayView(a);

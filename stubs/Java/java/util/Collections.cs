@@ -3,6 +3,47 @@ namespace java.util
 {
 	public static class Collections
 	{
+		// Java's natural order: strings by UTF-16 code units, otherwise Comparable.compareTo.
+		private sealed class Order : global::System.Collections.Generic.IComparer<object>
+		{
+			private readonly Comparator comparator;
+
+			internal Order(Comparator comparator)
+			{
+				this.comparator = comparator;
+			}
+
+			public int Compare(object a, object b)
+			{
+				if (comparator != null)
+				{
+					return comparator.compare(a, b);
+				}
+				if (a is string s)
+				{
+					return string.CompareOrdinal(s, (string)b);
+				}
+				return ((java.lang.Comparable)a).compareTo(b);
+			}
+		}
+
+		internal static global::System.Collections.Generic.IComparer<object> order(Comparator c) => new Order(c);
+
+		public static void sort(List list)
+		{
+			sort(list, null);
+		}
+
+		// A stable sort, as Java's merge sort.
+		public static void sort(List list, Comparator c)
+		{
+			object[] sorted = global::System.Linq.Enumerable.ToArray(global::System.Linq.Enumerable.OrderBy(list.toArray(), x => x, new Order(c)));
+			for (int i = 0; i < sorted.Length; i++)
+			{
+				list.set(i, sorted[i]);
+			}
+		}
+
 		public static List unmodifiableList(List list)
 		{
 			return new ReadOnlyList(list);

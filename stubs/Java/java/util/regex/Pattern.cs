@@ -18,6 +18,11 @@ namespace java.util.regex
 			return new Pattern(regex);
 		}
 
+		public Matcher matcher(string input)
+		{
+			return new Matcher(this, input);
+		}
+
 		public Matcher matcher(java.lang.CharSequence input)
 		{
 			return new Matcher(this, input.toString());

@@ -1,0 +1,8 @@
+// Stand-in for java.io.FileFilter (IKVM is not served).
+namespace java.io
+{
+    public interface FileFilter
+    {
+        bool accept(File pathname);
+    }
+}
