@@ -81,13 +81,30 @@ namespace deralvaviksvcheck.Tests
 		[Fact]
 		public void Alg_dsab_finds_its_blocks_and_requires_the_mandatory_ones()
 		{
-			string dsab = string.Concat("DSAB", "03", "ALG  ", "12345671", B(7), "20240310120000000000", "0", "0", "12150380A128", "12345671", B(7), B(20), B(15), B(32), B(8), "20230101", "JJJN", "00", "00", "N", "00", "00", "00", "00", "N", "N");
-			string dbna = string.Concat("DBNA", F("Mustermann", 30), F("Erika", 30), B(20), B(20), B(20), B(1));
-			string dban = string.Concat("DBAN", "D  ", F("10115", 10), F("Berlin", 34), F("Hauptstr.", 33), F("1", 9), B(40));
-			string dbag = string.Concat("DBAG", F("Firma", 30), B(60), "D  ", F("10115", 10), F("Berlin", 34), F("Hauptstr.", 33), F("1", 9), B(40), F("Name", 60), B(60), F("0301234", 25), B(25), F("a@b.de", 70), B(70));
-			Misc.Return_pfd_svchk_ds_ncsz r = AlgCheck.pfd_svchk_alg_dsab(1, 0, R(dsab, dbna, dban, dbag), 67, Header, Date);
+			string dsab = string.Concat(AlgFront("DSAB"), "JJJN", "00", "00", "N", "00", "00", "00", "00", "N", "N");
+			Misc.Return_pfd_svchk_ds_ncsz r = AlgCheck.pfd_svchk_alg_dsab(1, 0, R(dsab, AlgDbna, AlgDban, AlgDbag), 67, Header, Date);
 			Assert.Equal("DSAB665,DSAB750,DSAB667,DSAB668,DSAB740", Codes(r.m_strarrayDbfe));
 		}
+
+		/// <summary>
+		/// ALG DSNE (version 3, 168 bytes): DBNA, DBAN, DBAG and DBNE follow at their lengths; the
+		/// empty DBNE's fields are checked and the missing DBSA/DBNB reported.
+		/// </summary>
+		[Fact]
+		public void Alg_dsne_finds_its_blocks()
+		{
+			string dsne = string.Concat(AlgFront("DSNE"), "JJJNJ", "00", "N", "N", "N");
+			Misc.Return_pfd_svchk_ds_ncsz r = AlgCheck.pfd_svchk_alg_dsne(1, 0, R(dsne, AlgDbna, AlgDban, AlgDbag, "DBNE".PadRight(100)), 67, Header, Date);
+			Assert.StartsWith("DSNE750,DSNE688,DBNE010", Codes(r.m_strarrayDbfe));
+		}
+
+		private static string AlgFront(string tag) => string.Concat(tag, "03", "ALG  ", "12345671", B(7), "20240310120000000000", "0", "0", "12150380A128", "12345671", B(7), B(20), B(15), B(32), B(8), "20230101");
+
+		private static readonly string AlgDbna = string.Concat("DBNA", F("Mustermann", 30), F("Erika", 30), B(20), B(20), B(20), B(1));
+
+		private static readonly string AlgDban = string.Concat("DBAN", "D  ", F("10115", 10), F("Berlin", 34), F("Hauptstr.", 33), F("1", 9), B(40));
+
+		private static readonly string AlgDbag = string.Concat("DBAG", F("Firma", 30), B(60), "D  ", F("10115", 10), F("Berlin", 34), F("Hauptstr.", 33), F("1", 9), B(40), F("Name", 60), B(60), F("0301234", 25), B(25), F("a@b.de", 70), B(70));
 
 		/// <summary>
 		/// EUBP DSEK with one entry of 30 bytes.
