@@ -156,7 +156,7 @@ namespace de.melsavan.pleditor.generator.common
 		try
                 {
 		    if (normFile.isDirectory()) {
-			File[] children = normFile.listFiles(new SuchFilter());
+			File[] children = normFile.listFiles(new XmlFileFilter());
 			for (int i = 0; i < children.Length; i++)
 			{
 			    java.lang.System.@out.println(children[i].getName());

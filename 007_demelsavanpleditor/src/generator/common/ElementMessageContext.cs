@@ -24,6 +24,17 @@ namespace de.melsavan.pleditor.generator.common
 		}
 
 		/// <summary>
+		/// The constructor the others chain to: the element's type, id and name and an optional hint.
+		/// </summary>
+		public ElementMessageContext(int type, string id, string name, string hint) : base((string)null)
+		{
+			this.elementType = type;
+			this.elementId = id;
+			this.elementName = name;
+			this.hint = hint;
+		}
+
+		/// <summary>
 		/// German display label for each TYPE_ constant. Any number outside 1 to 18 gets the
 		/// generic "Element".
 		/// </summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using de.melsavan.pleditor.globals;
 using ikvm.@internal;
 using IKVM.Attributes;
 using IKVM.Runtime;

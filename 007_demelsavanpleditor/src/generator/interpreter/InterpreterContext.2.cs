@@ -59,7 +59,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         })]
         public virtual void setConsole(global::java.io.PrintStream stream)
         {
-            this.setConsole((de.melsavan.pleditor.generator.interpreter.Console)new dc(this, stream));
+            this.setConsole((de.melsavan.pleditor.generator.interpreter.Console)new PrintStreamConsole(this, stream));
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] {
@@ -578,7 +578,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                     error.setFehlertextKurz(this.resolveErrorMessage(merkmal.getFehlertextKurz(), merkmal.getFehlerTextKurzProgram()));
                     error.setFehlertextLang(this.resolveErrorMessage(merkmal.getFehlertextLang(), merkmal.getFehlerTextLangProgram()));
                     error.setFehlerKorrekturhinweis(this.resolveErrorMessage(merkmal.getKorrekturhinweis(), merkmal.getKorrekturhinweisProgram()));
-                    error.setWertebereich(de.melsavan.pleditor.generator.codegen.support.CodegenUtil.getValueSpaceAsString((global::de.melsavan.pleditor.generator.meta.generated.MetaCustomizableMerkmal)merkmal));
+                    error.setWertebereich(de.melsavan.pleditor.generator.codegen.support.CodegenUtil.getValueSpaceAsString((global::de.melsavan.pleditor.generator.meta.MetaCustomMerkmal)merkmal));
                     error.setWertlaenge(merkmal.getLaenge());
                     error.setMaske(merkmal.getMaske());
                     error.setMerkmalsbezeichnung(merkmal.getBezeichnung());
@@ -684,11 +684,11 @@ namespace de.melsavan.pleditor.generator.interpreter
                     // The message program runs on this same context, so it can see root variables
                     // and the current program stack. Its console output is captured into the
                     // buffer instead of going to the real console.
-                    this.setConsole((de.melsavan.pleditor.generator.interpreter.Console)new df(this, output));
+                    this.setConsole((de.melsavan.pleditor.generator.interpreter.Console)new StringBufferConsole(this, output));
                     de.melsavan.pleditor.generator.interpreter.ProgramInterpreter interpreter = new de.melsavan.pleditor.generator.interpreter.ProgramInterpreter();
                     try
                     {
-                        interpreter.executeInnerProgram(program, (de.melsavan.pleditor.generator.runtime.RuntimeContext)this);
+                        interpreter.executeInnerProgram(program, this);
                         result = output.toString();
                         // Only one trailing "\n" is removed. For example, output "Text\n" gives
                         // "Text", while "Text\n\n" gives "Text\n".
@@ -729,7 +729,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             107,
             107
         })]
-        public InterpreterContext() : base((de.melsavan.pleditor.generator.runtime.plausi.PlausiInterface)new de.melsavan.pleditor.generator.interpreter.InterpreterPlausi())
+        public InterpreterContext() : base((de.melsavan.pleditor.generator.runtime.BasePlausi)new de.melsavan.pleditor.generator.interpreter.InterpreterPlausi())
         {
             this.materialNameResolver = null;
             this.fieldDescriptorFactory = new de.melsavan.pleditor.generator.interpreter.StringFieldDescriptiorFactory();
@@ -1142,7 +1142,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         })]
         public virtual void setConsole(global::java.io.BufferedWriter writer)
         {
-            this.setConsole((de.melsavan.pleditor.generator.interpreter.Console)new dd(this, writer));
+            this.setConsole((de.melsavan.pleditor.generator.interpreter.Console)new WriterConsole(this, writer));
         }
         public virtual de.melsavan.pleditor.generator.interpreter.Console getConsole()
         {

@@ -7,7 +7,6 @@ using de.melsavan.pleditor.generator.meta;
 using de.melsavan.pleditor.generator.meta.generated;
 using java.lang;
 using java.util;
-using SourceFile = IKVM.Attributes.SourceFileAttribute;
 
 namespace de.melsavan.pleditor.generator.interpreter
 {

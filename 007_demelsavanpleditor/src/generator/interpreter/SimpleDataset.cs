@@ -20,7 +20,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 
         public const string DEFAULT_THOUSEND_POINT = ".";
 
-        private Dictionary<string, object> values;
+        private java.util.Map values;
 
         private string nameSeparator;
 
@@ -34,7 +34,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 
         private string thousandPoint;
 
-        private HashSet<string> plVariables = new HashSet<string>();
+        private java.util.Set plVariables = new java.util.HashSet();
 
         public virtual string getIndicesSuffix()
         {
@@ -84,7 +84,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                 var feldDeskriptor2 = impl.getFeldDeskriptor();
                 if (feldDeskriptor2 is FeldDeskriptorExt fde)
                     if (fde.getFeldBezeichnung() != null && fde.getFeldBezeichnung() == ("###PL-VARIABLE###"))
-                        plVariables.Add(buffer);
+                        plVariables.add(buffer);
             }
             return buffer;
         }
@@ -110,7 +110,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                     buffer = buffer + getIndicesSuffix();
                 }
             buffer = buffer + numberOfSuffix;
-            var value = values.ContainsKey(buffer) ? values[buffer] : null;
+            var value = values.get(buffer);
             int returnValue;
             if (value == null)
             {
@@ -142,7 +142,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         /// <summary>
         /// Keeps a reference to the given dictionary, so writes here are visible to its owner.
         /// </summary>
-        public SimpleDataset(Dictionary<string, object> _values)
+        public SimpleDataset(java.util.Map _values)
         {
             values = _values;
             nameSeparator = DEFAULT_NAME_SEPARATOR;
@@ -193,7 +193,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             thousandPoint = point;
         }
 
-        public virtual HashSet<string> getPlVariables()
+        public virtual java.util.Set getPlVariables()
         {
             return plVariables;
         }
@@ -213,7 +213,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         public virtual bool hatWert(FeldDeskriptorInterface feldDeskriptor)
         {
             var key = createKey(feldDeskriptor);
-            return values.ContainsKey(key) && values[key] != null;
+            return values.get(key) != null;
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         public virtual string getString(FeldDeskriptorInterface feldDeskriptor)
         {
             var key = createKey(feldDeskriptor);
-            var value = values.ContainsKey(key) ? values[key] : null;
+            var value = values.get(key);
             string returnValue;
             if (value == null)
                 returnValue = "";
@@ -235,7 +235,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 
         public virtual void setString(FeldDeskriptorInterface feldDeskriptor, string value)
         {
-            values[createKey(feldDeskriptor)] = value;
+            values.put(createKey(feldDeskriptor), value);
         }
 
         /// <summary>
@@ -246,7 +246,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         public virtual long getLong(FeldDeskriptorInterface feldDeskriptor)
         {
             var key = createKey(feldDeskriptor);
-            var value = values.ContainsKey(key) ? values[key] : null;
+            var value = values.get(key);
             long returnValue;
             if (value == null)
             {
@@ -281,7 +281,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 
         public virtual void setLong(FeldDeskriptorInterface feldDeskriptor, long _value)
         {
-            values[createKey(feldDeskriptor)] = _value;
+            values.put(createKey(feldDeskriptor), _value);
         }
 
         /// <summary>
@@ -290,7 +290,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         public virtual double getDouble(FeldDeskriptorInterface feldDeskriptor)
         {
             var key = createKey(feldDeskriptor);
-            var value = values.ContainsKey(key) ? values[key] : null;
+            var value = values.get(key);
             double returnValue;
             if (value == null)
             {
@@ -320,7 +320,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 
         public virtual void setDouble(FeldDeskriptorInterface feldDeskriptor, double _value)
         {
-            values[createKey(feldDeskriptor)] = _value;
+            values.put(createKey(feldDeskriptor), _value);
         }
 
         /// <summary>
@@ -330,7 +330,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         public virtual bool getBool(FeldDeskriptorInterface feldDeskriptor)
         {
             var key = createKey(feldDeskriptor);
-            var value = values.ContainsKey(key) ? values[key] : null;
+            var value = values.get(key);
             bool returnValue;
             if (value == null)
             {
@@ -352,7 +352,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 
         public virtual void setBool(FeldDeskriptorInterface feldDeskriptor, bool _value)
         {
-            values[createKey(feldDeskriptor)] = _value;
+            values.put(createKey(feldDeskriptor), _value);
         }
 
         /// <summary>
@@ -360,7 +360,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         /// </summary>
         public virtual void setLeerWert(FeldDeskriptorInterface feldDeskriptor)
         {
-            values.Remove(createKey(feldDeskriptor));
+            values.remove(createKey(feldDeskriptor));
         }
 
         /// <summary>
@@ -380,7 +380,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         {
             var key = createKey(feldDeskriptor) + getNumberOfSuffix();
             var buffer = getLaenge(feldDeskriptor, null) + 1;
-            values[key] = buffer.ToString();
+            values.put(key, buffer.ToString());
         }
 
         /// <summary>
@@ -390,14 +390,14 @@ namespace de.melsavan.pleditor.generator.interpreter
         /// </summary>
         public virtual void removeSatz(FeldDeskriptorInterface feldDeskriptor)
         {
-            var keys = values.Keys;
+            var keys = values.keySet();
             var feldName = createKey(feldDeskriptor);
-            var objects = keys.ToArray();
+            var objects = keys.toArray();
             int i = feldName.LastIndexOf(getIndicesPrefix());
             // The count key is the key without its last index, e.g. "A.B#1" becomes "A.B#anzahl".
             // Its value is parsed as a string, which matches what appendSatz stores.
             var s5 = feldName.Substring(0, i) + numberOfSuffix;
-            var s6 = (string)values[s5];
+            var s6 = (string)values.get(s5);
             int l1 = int.Parse(s6);
             int j1 = feldName.LastIndexOf(indicesSuffix);
             // With an empty suffix, the index runs to the end of the key.
@@ -410,13 +410,13 @@ namespace de.melsavan.pleditor.generator.interpreter
             }
             // This is a prefix match, so the record's own fields and anything nested below it are
             // all dropped.
-            foreach (var _key_ in objects)
+            foreach (string _key_ in objects)
                 if (_key_.StartsWith(feldName))
-                    values.Remove(_key_);
+                    values.remove(_key_);
 
-            keys = values.Keys;
+            keys = values.keySet();
             feldName = feldName.Substring(0, i);
-            objects = keys.ToArray();
+            objects = keys.toArray();
             var arraylist = new List<string>();
             Dictionary<string, object> hashmap = new Dictionary<string, object>();
             // Worked case: with count 3 and index 1 removed, "A.B#2.X" becomes "A.B#1.X" and the
@@ -444,7 +444,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                     {
                         i1--;
                         string s2 = feldName + getIndicesPrefix() + i1 + getIndicesSuffix() + obj.Substring(k + 1, (obj.Length) - (k + 1));
-                        object obj1 = values[obj];
+                        object obj1 = values.get(obj);
                         arraylist.Add(obj);
                         // Renamed entries are collected first and written only after the old keys
                         // are removed. Otherwise a shifted entry could be deleted again, or
@@ -454,32 +454,31 @@ namespace de.melsavan.pleditor.generator.interpreter
                 }
                 else if (obj.StartsWith(feldName + getNumberOfSuffix()))
                 {
-                    s6 = values[obj].ToString();
-                    values[obj] = (int.Parse(s6) - 1).ToString();
+                    s6 = values.get(obj).ToString();
+                    values.put(obj, (int.Parse(s6) - 1).ToString());
                 }
             }
             for (int k2 = 0; k2 < arraylist.Count; k2++)
             {
-                values.Remove(arraylist[k2]);
+                values.remove(arraylist[k2]);
             }
             var collection = hashmap.Keys;
             var iterator = collection.GetEnumerator();
             while (iterator.MoveNext())
             {
                 var obj2 = iterator.Current;
-                values[obj2] = hashmap[obj2];
+                values.put(obj2, hashmap[obj2]);
             }
         }
 
         public virtual void printDebug()
         {
-            var collection = values.Keys;
-            var iterator = collection.GetEnumerator();
-            while (iterator.MoveNext())
+            var iterator = values.keySet().iterator();
+            while (iterator.hasNext())
             {
-                var s = (string)iterator.Current;
-                Console.Out.Write(s + " : ");
-                Console.Out.WriteLine(values[s]);
+                var s = (string)iterator.next();
+                global::System.Console.Out.Write(s + " : ");
+                global::System.Console.Out.WriteLine(values.get(s));
             }
         }
     }

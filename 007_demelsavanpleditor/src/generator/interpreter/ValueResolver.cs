@@ -229,27 +229,27 @@ namespace de.melsavan.pleditor.generator.interpreter
 			}
 
 			int type;
+			// The type codes of the rule language (ILTypes) mapped to SupportLib's checks, as the
+			// field descriptors map them (TBFieldDescriptorFactory).
 			switch (typeCheck.type()) {
-				case MetaTypeCheck.IST_ALPHANUMERISCH:
-					type = SupportLib.IST_ALPHANUMERISCH;
+				case ILTypes.INTEGER:
+					type = 0;
 					break;
-				case MetaTypeCheck.IST_ZIFFER:
-					type = SupportLib.IST_ZIFFER;
+				case ILTypes.REAL:
+					type = 2;
 					break;
-				case MetaTypeCheck.IST_DATUM:
-					type = SupportLib.IST_DATUM;
+				case ILTypes.STRING:
+					type = 3;
 					break;
-				case MetaTypeCheck.IST_BLANK:
-					type = SupportLib.IST_BLANK;
+				case ILTypes.BOOL:
+					type = 4;
 					break;
-				case MetaTypeCheck.IST_ALPHA:
-					type = SupportLib.IST_ALPHA;
+				case ILTypes.DATE:
+				case ILTypes.TIME:
+					type = 5;
 					break;
-				case MetaTypeCheck.IST_NUMERISCH:
-					type = SupportLib.IST_NUMERISCH;
-					break;
-				case MetaTypeCheck.IST_DATEINAME:
-					type = SupportLib.IST_DATEINAME;
+				case ILTypes.CATEGORY:
+					type = 8;
 					break;
 			default:
 				throw new RuntimeException("Die Typprüfung " + typeCheck.type() + " wird nicht unterstützt.");
@@ -261,31 +261,31 @@ namespace de.melsavan.pleditor.generator.interpreter
 
 		public override void visitTestingOperator(MetaTestingOperator testingOperator) {
 			switch (testingOperator.type()) {
-				case MetaTestingOperator.EQ:
+				case MetaTestingOperator.OPERATOR_EQUAL:
 					value = context.valueFactory().valueFor(OperatorLib.eq(context, subResolver().resolve(testingOperator.firstOperand()), subResolver().resolve(testingOperator.secondOperand())));
 					break;
 
-				case MetaTestingOperator.NE:
+				case MetaTestingOperator.OPERATOR_NOT_EQUAL:
 					value = context.valueFactory().valueFor(OperatorLib.ne(context, subResolver().resolve(testingOperator.firstOperand()), subResolver().resolve(testingOperator.secondOperand())));
 					break;
 
-				case MetaTestingOperator.GT:
+				case MetaTestingOperator.OPERATOR_GT:
 					value = context.valueFactory().valueFor(OperatorLib.gt(context, subResolver().resolve(testingOperator.firstOperand()), subResolver().resolve(testingOperator.secondOperand())));
 					break;
 
-				case MetaTestingOperator.GE:
+				case MetaTestingOperator.OPERATOR_GE:
 					value = context.valueFactory().valueFor(OperatorLib.ge(context, subResolver().resolve(testingOperator.firstOperand()), subResolver().resolve(testingOperator.secondOperand())));
 					break;
 
-				case MetaTestingOperator.LT:
+				case MetaTestingOperator.OPERATOR_LT:
 					value = context.valueFactory().valueFor(OperatorLib.lt(context, subResolver().resolve(testingOperator.firstOperand()), subResolver().resolve(testingOperator.secondOperand())));
 					break;
 
-				case MetaTestingOperator.LE:
+				case MetaTestingOperator.OPERATOR_LE:
 					value = context.valueFactory().valueFor(OperatorLib.le(context, subResolver().resolve(testingOperator.firstOperand()), subResolver().resolve(testingOperator.secondOperand())));
 					break;
 				
-				case MetaTestingOperator.INLIST:
+				case MetaTestingOperator.OPERATOR_IN:
 					// The operands are swapped because contains takes the list first: "a INLIST b"
 					// checks whether b contains a.
 					value = context.valueFactory().valueFor(OperatorLib.contains(context, subResolver().resolve(testingOperator.secondOperand()), subResolver().resolve(testingOperator.firstOperand())));				
@@ -298,7 +298,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 
 		public override void visitBooleanOperator(MetaBooleanOperator booleanOperator) {
 			switch (booleanOperator.type()) {
-				case MetaBooleanOperator.AND:
+				case MetaBooleanOperator.OPERATOR_AND:
 					// The C# && and || short-circuit, so the second operand, including any
 					// function calls in it, is not evaluated when the first decides the result.
 					value = context.valueFactory().valueFor(
@@ -306,7 +306,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 						 subResolver().resolve(booleanOperator.secondOperand()).asBoolean()) ? true : false);
 					break;
 
-				case MetaBooleanOperator.OR:
+				case MetaBooleanOperator.OPERATOR_OR:
 					value = context.valueFactory().valueFor(
 						(subResolver().resolve(booleanOperator.firstOperand()).asBoolean() || 
 						 subResolver().resolve(booleanOperator.secondOperand()).asBoolean()) ? true : false);
@@ -323,19 +323,19 @@ namespace de.melsavan.pleditor.generator.interpreter
 
 		public override void visitMathOperator(MetaMathOperator mathOperator) {
 			switch (mathOperator.type()) {
-				case MetaMathOperator.PLUS:	
+				case MetaMathOperator.OPERATOR_PLUS:	
 					value = OperatorLib.plus(context, subResolver().resolve(mathOperator.firstOperand()), subResolver().resolve(mathOperator.secondOperand()));
 					break;
 
-				case MetaMathOperator.MINUS:
+				case MetaMathOperator.OPERATOR_MINUS:
 					value = OperatorLib.minus(context, subResolver().resolve(mathOperator.firstOperand()), subResolver().resolve(mathOperator.secondOperand()));
 					break;
 
-				case MetaMathOperator.MULT:
+				case MetaMathOperator.OPERATOR_MULT:
 					value = OperatorLib.mult(context, subResolver().resolve(mathOperator.firstOperand()), subResolver().resolve(mathOperator.secondOperand()));
 					break;
 
-				case MetaMathOperator.DIV:
+				case MetaMathOperator.OPERATOR_DIV:
 					value = OperatorLib.div(context, subResolver().resolve(mathOperator.firstOperand()), subResolver().resolve(mathOperator.secondOperand()));
 					break;
 
@@ -346,12 +346,12 @@ namespace de.melsavan.pleditor.generator.interpreter
 
 		public override void visitSignOperator(MetaSignOperator signOperator) {
 			switch (signOperator.type()) {
-				case MetaSignOperator.MINUS:
+				case MetaSignOperator.OPERATOR_MINUS:
 					// Negation is done as multiplication by -1: for x = 5, 5 * -1 = -5.
 					value = OperatorLib.mult(context, subResolver().resolve(signOperator.operand()), context.valueFactory().valueFor((double) -1));
 					break;
 
-				case MetaSignOperator.PLUS:
+				case MetaSignOperator.OPERATOR_PLUS:
 					value = subResolver().resolve(signOperator.operand());
 					break;
 

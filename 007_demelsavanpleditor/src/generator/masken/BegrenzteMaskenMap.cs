@@ -26,7 +26,7 @@ namespace de.melsavan.pleditor.generator.masken
 		
 		[LineNumberTable(280)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected internal override bool removeEldestEntry(Map.Entry entry)
+		protected override bool removeEldestEntry(Map.Entry entry)
 		{
 			// Called after each put, so the size never stays above 70.
 			return this.size() > 70;

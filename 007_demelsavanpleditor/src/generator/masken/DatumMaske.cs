@@ -59,7 +59,7 @@ namespace de.melsavan.pleditor.generator.masken
 			Map formate = (Map)DatumMaske.masken.get();
 			if (formate == null)
 			{
-				formate = new MaskenMap();
+				formate = new BegrenzteMaskenMap();
 				DatumMaske.masken.set(formate);
 			}
 			SimpleDateFormat simpleDateFormat = (SimpleDateFormat)formate.get(text);

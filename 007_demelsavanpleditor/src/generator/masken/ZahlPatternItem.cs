@@ -10,6 +10,13 @@ namespace de.melsavan.pleditor.generator.masken
 	{
 		private string vorzeichenExpression;
 
+		// An item of a number mask; vorzeichenExpression is the sign pattern printed before the run.
+		public ZahlPatternItem(AbstractPatternItem vorgaenger, string wert, bool muss, string vorzeichenExpression)
+			: base(vorgaenger, wert, muss)
+		{
+			this.vorzeichenExpression = vorzeichenExpression;
+		}
+
 		[LineNumberTable(new byte[]
 		{
 			20, 102, 130, 130, 136, 167, 130, 7, 203, 162,

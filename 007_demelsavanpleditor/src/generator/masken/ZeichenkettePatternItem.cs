@@ -8,6 +8,11 @@ namespace de.melsavan.pleditor.generator.masken
 	[Modifiers(Modifiers.Super, true)]
 	internal class ZeichenkettePatternItem : AbstractPatternItem
 	{
+		public ZeichenkettePatternItem(AbstractPatternItem vorgaenger, string wert, bool muss)
+			: base(vorgaenger, wert, muss)
+		{
+		}
+
 		[LineNumberTable(new byte[]
 		{
 			159, 191, 109, 140, 137, 108, 109, 191, 12, 136,

@@ -6,6 +6,11 @@ namespace de.melsavan.pleditor.generator.meta
 	/// </summary>
 	internal class AbstractElementVisitor : de.melsavan.pleditor.generator.meta.generated.AbstractTechnicalElementVisitor, MetaElementVisitor, de.melsavan.pleditor.generator.meta.generated.MetaTechnicalElementVisitor
 	{
+		// IKVM's trigger that runs the class's static initialisation before first use.
+		public static void bgj()
+		{
+		}
+
 		internal static bool assertionsDisabled;
 		internal static java.lang.Class visitorClass;
 		private static ikvm.@internal.CallerID callerId;
@@ -43,7 +48,7 @@ namespace de.melsavan.pleditor.generator.meta
 		public virtual void visitDate(MetaDate element)
 		{
 		}
-		public virtual void visitNoValue(dh element)
+		public virtual void visitNoValue(MetaNoValue element)
 		{
 		}
 		public virtual void visitIdentifier(MetaIdentifier element)

@@ -182,7 +182,7 @@ namespace de.melsavan.pleditor.generator.meta
 				catch (System.Exception e)
 				{
 					// Es ist ein Fehler bei der Umsortierung aufgetreten
-					SupportClass.WriteStackTrace(e, Console.Error);
+					java.lang.Throwable.instancehelper_printStackTrace(e);
 				}
 			}
 		}

@@ -6,11 +6,8 @@ namespace de.melsavan.pleditor.generator.meta
 	using Vector = java.util.Vector;
 	using Iterator = java.util.Iterator;
 	
-	using MetaAblauf = de.melsavan.pleditor.generator.meta.generated.MetaAblauf;
-	using MetaMaterial = de.melsavan.pleditor.generator.meta.generated.MetaMaterial;
 	using MetaPLAblauf = de.melsavan.pleditor.generator.meta.generated.MetaPLAblauf;
 	using MetaPLMaterial = de.melsavan.pleditor.generator.meta.generated.MetaPLMaterial;
-	using MetaPLTBFeld = de.melsavan.pleditor.generator.meta.generated.MetaPLTBFeld;
 	using MetaTBFeld = de.melsavan.pleditor.generator.meta.generated.MetaTBFeld;
 	using MetaThemenbereich = de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich;
 	

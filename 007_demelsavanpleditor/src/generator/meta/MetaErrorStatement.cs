@@ -13,7 +13,7 @@ namespace de.melsavan.pleditor.generator.meta
 	/// Error statement carrying its number both as the parsed MetaNumber and as a plain int; the
 	/// no-argument constructor leaves the MetaNumber null.
 	/// </summary>
-	[Modifiers(Modifiers.Synchronized, true)]
+	[ModifiersAttribute(Modifiers.Synchronized, true)]
 	internal class MetaErrorStatement : MetaStatement
 	{
 		private int number;

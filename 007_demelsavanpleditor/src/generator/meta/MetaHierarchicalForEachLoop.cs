@@ -11,7 +11,7 @@ namespace de.melsavan.pleditor.generator.meta
 	/// Loop over a hierarchy of values; holds the value to iterate and the statement sequence run
 	/// for each element.
 	/// </summary>
-	[Modifiers(Modifiers.Synchronized, true)]
+	[ModifiersAttribute(Modifiers.Synchronized, true)]
 	internal class MetaHierarchicalForEachLoop : MetaStatement
 	{
 		private MetaFactor loopValue;

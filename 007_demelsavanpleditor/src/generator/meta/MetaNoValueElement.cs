@@ -8,18 +8,14 @@ namespace de.melsavan.pleditor.generator.meta
 	/// Stands for an absent value in the rule language; it can appear wherever a factor is
 	/// expected.
 	/// </summary>
-	internal class MetaNoValueElement:MetaValue, MetaCanBeFactor
+	internal class MetaNoValue:MetaValue, MetaCanBeFactor
 	{
 		override public void  accept(MetaElementVisitor visitor)
 		{
 			visitor.visitNoValue(this);
 		}
 		
-		public MetaNoValueElement():base()
-		{
-		}
-		
-		virtual public void  MetaNoValue()
+		public MetaNoValue():base()
 		{
 		}
 		

@@ -12,7 +12,7 @@ namespace de.melsavan.pleditor.generator.meta
 	/// <summary>
 	/// Variable declaration listing one or more identifiers in declaration order.
 	/// </summary>
-	[Modifiers(Modifiers.Synchronized, true)]
+	[ModifiersAttribute(Modifiers.Synchronized, true)]
 	internal class MetaVarDeclaration : MetaStatement
 	{
 		/// <summary>

@@ -3,7 +3,6 @@ using java.util;
 using org.xml.sax;
 using de.melsavan.pleditor.generator.meta;
 using de.melsavan.pleditor.generator.meta.generated;
-using de.melsavan.pleditor.generator.mapping;
 using de.melsavan.pleditor.generator.common;
 namespace de.melsavan.pleditor.generator.parser
 {
@@ -46,7 +45,7 @@ namespace de.melsavan.pleditor.generator.parser
 		{
 			// These simple contact child tags are accepted but their content is not stored by this
 			// parser.
-			return String.instancehelper_equalsIgnoreCase("http://www.elranix.de/schema/datml-ssp/1.0", uri) && (String.instancehelper_equalsIgnoreCase("contactPerson", localName) || String.instancehelper_equalsIgnoreCase("organization", localName) || String.instancehelper_equalsIgnoreCase("eMail", localName) || String.instancehelper_equalsIgnoreCase("phone", localName) || String.instancehelper_equalsIgnoreCase("url", localName) || String.instancehelper_equalsIgnoreCase("fax", localName));
+			return String.instancehelper_equalsIgnoreCase("http://www.destatis.de/schema/datml-ssp/1.0", uri) && (String.instancehelper_equalsIgnoreCase("contactPerson", localName) || String.instancehelper_equalsIgnoreCase("organization", localName) || String.instancehelper_equalsIgnoreCase("eMail", localName) || String.instancehelper_equalsIgnoreCase("phone", localName) || String.instancehelper_equalsIgnoreCase("url", localName) || String.instancehelper_equalsIgnoreCase("fax", localName));
 		}
 		private void handleAttributes(string uri, string localName, string qName, Attributes attributes)
 		{
@@ -69,7 +68,7 @@ namespace de.melsavan.pleditor.generator.parser
 		}
 		public override bool canHandleOpenTag(string uri, string localName)
 		{
-			return (String.instancehelper_equalsIgnoreCase("http://www.elranix.de/schema/datml-ssp/1.0", uri) && String.instancehelper_equalsIgnoreCase("contact", localName)) || this.isEnabled();
+			return (String.instancehelper_equalsIgnoreCase("http://www.destatis.de/schema/datml-ssp/1.0", uri) && String.instancehelper_equalsIgnoreCase("contact", localName)) || this.isEnabled();
 		}
 		public override bool canHandleClosedTag(string uri, string localName)
 		{

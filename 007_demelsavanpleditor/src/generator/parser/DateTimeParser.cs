@@ -11,7 +11,7 @@ namespace de.melsavan.pleditor.generator.parser
 	/// Collects a date/time value from the children of one configured element into buf and hands it
 	/// on through the parser chain; setTag must be called before parsing starts.
 	/// </summary>
-	[ImplementsAttribute(new System.String[]{ "de.melsavan.pleditor.generator.parser.SuperParser" }), Modifiers(Modifiers.Super)]
+	[ImplementsAttribute(new System.String[]{ "de.melsavan.pleditor.generator.parser.SuperParser" }), ModifiersAttribute(Modifiers.Super)]
 	internal class DateTimeParser:SubParser, SuperParser
 	{
 		

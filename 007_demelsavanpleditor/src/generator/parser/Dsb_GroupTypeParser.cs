@@ -248,7 +248,7 @@ namespace de.melsavan.pleditor.generator.parser
 		{
 			// A new group is accepted only in the schema namespace. Once enabled, this parser
 			// claims every element until its own groupType closes.
-			if (java.lang.String.instancehelper_equalsIgnoreCase("http://www.elranix.de/schema/datml-ssp/1.0", uri) && java.lang.String.instancehelper_equalsIgnoreCase("groupType", localName))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("http://www.destatis.de/schema/datml-ssp/1.0", uri) && java.lang.String.instancehelper_equalsIgnoreCase("groupType", localName))
 			{
 				return true;
 			}

@@ -3,7 +3,6 @@ using de.melsavan.pleditor.generator.meta;
 using de.melsavan.pleditor.generator.meta.generated;
 using de.melsavan.pleditor.generator.common;
 using de.melsavan.pleditor.generator.parser.speclanguage;
-using sun.reflect.misc;
 
 using javax.xml.parsers;
 using org.xml.sax;
@@ -11,7 +10,6 @@ using org.xml.sax.helpers;
 using java.io;
 using de.melsavan.pleditor.generator.parser;
 using java.util;
-using de.melsavan.pleditor.generator.elranixt;
 using java.lang;
 
 
@@ -104,7 +102,7 @@ internal class Dsb_RecordIdentifiersParser : SubParser {
       bool result;
       // The block's start tag in this namespace is always accepted. Any other start tag is
       // accepted only while enabled, that is, inside the block.
-      if (!( uri.equalsIgnoreCase("http://www.elranix.de/schema/datml-ssp/1.0")) || !( localName.equalsIgnoreCase("recordIdentifiers")))
+      if (!( uri.equalsIgnoreCase("http://www.destatis.de/schema/datml-ssp/1.0")) || !( localName.equalsIgnoreCase("recordIdentifiers")))
       {
         result =  this.isEnabled() != false;
       }

@@ -56,7 +56,7 @@ namespace de.melsavan.pleditor.generator.parser
 		{
 			// Starts only on recordSelectors in the schema namespace. While enabled it takes every
 			// element inside the section.
-			if (java.lang.String.instancehelper_equalsIgnoreCase("http://www.elranix.de/schema/datml-ssp/1.0", uri) && java.lang.String.instancehelper_equalsIgnoreCase("recordSelectors", localName))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("http://www.destatis.de/schema/datml-ssp/1.0", uri) && java.lang.String.instancehelper_equalsIgnoreCase("recordSelectors", localName))
 			{
 				return true;
 			}

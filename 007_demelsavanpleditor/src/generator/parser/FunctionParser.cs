@@ -1,5 +1,4 @@
 using System;
-using de.melsavan.pleditor.generator.util;
 using org.xml.sax;
 using de.melsavan.pleditor.generator.meta;
 using de.melsavan.pleditor.generator.meta.generated;

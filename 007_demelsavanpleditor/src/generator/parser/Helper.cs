@@ -21,7 +21,6 @@ namespace de.melsavan.pleditor.generator.parser
         [global::IKVM.Attributes.LineNumberTable(new byte[] { 78, 118 })]
         public static global::de.melsavan.pleditor.generator.meta.MetaProgram metaStructureFor(string query)
         {
-            global::IKVM.Runtime.ByteCodeHelper.DynamicNewCheckOnly(GetScannerClass());
             object scanner = NewScanner(new global::java.io.StringReader(query));
             return (global::de.melsavan.pleditor.generator.meta.MetaProgram)Parse(scanner);
         }
@@ -73,7 +72,6 @@ namespace de.melsavan.pleditor.generator.parser
         [global::IKVM.Attributes.LineNumberTable(new byte[] { 93, 118, 105 })]
         public static global::de.melsavan.pleditor.generator.meta.MetaProgram metaStructureFor(global::de.melsavan.pleditor.generator.common.MessageContextInterface ctx, string query)
         {
-            global::IKVM.Runtime.ByteCodeHelper.DynamicNewCheckOnly(GetScannerClass());
             object scanner = NewScanner(new global::java.io.StringReader(query));
             SetContext(scanner, ctx);
             return (global::de.melsavan.pleditor.generator.meta.MetaProgram)Parse(ctx, scanner);
@@ -314,7 +312,7 @@ namespace de.melsavan.pleditor.generator.parser
         {
             if ((object)scannerClass == null)
             {
-                scannerClass = global::IKVM.Runtime.ByteCodeHelper.DynamicClassLiteral("de.melsavan.pleditor.generator.parser.speclanguage.Scanner", GetCallerId());
+                scannerClass = global::ikvm.@internal.ClassLiteral<global::de.melsavan.pleditor.generator.parser.speclanguage.Scanner>.Value;
             }
 
             return scannerClass;
@@ -332,42 +330,22 @@ namespace de.melsavan.pleditor.generator.parser
 
         internal static object NewScanner(global::java.io.Reader reader)
         {
-            if ((object)scannerConstructor == null)
-            {
-                scannerConstructor = global::IKVM.Runtime.ByteCodeHelper.DynamicBinderMemberLookup<IKVM.Runtime.MH<global::java.io.Reader, object>>(8, "de.melsavan.pleditor.generator.parser.speclanguage.Scanner", "<init>", "(Ljava.io.Reader;)V", GetCallerId());
-            }
-
-            return scannerConstructor.Invoke(reader);
+            return new global::de.melsavan.pleditor.generator.parser.speclanguage.Scanner(reader);
         }
 
         internal static global::de.melsavan.pleditor.generator.meta.MetaElement Parse(object scanner)
         {
-            if ((object)parseHandle == null)
-            {
-                parseHandle = global::IKVM.Runtime.ByteCodeHelper.DynamicBinderMemberLookup<IKVM.Runtime.MH<object, global::de.melsavan.pleditor.generator.meta.MetaElement>>(6, "de.melsavan.pleditor.generator.parser.speclanguage.Parser", "parse", "(Lde.melsavan.pleditor.generator.parser.speclanguage.Scanner;)Lde.melsavan.pleditor.generator.meta.MetaElement;", GetCallerId());
-            }
-
-            return parseHandle.Invoke(scanner);
+            return global::de.melsavan.pleditor.generator.parser.speclanguage.Parser.parse((global::de.melsavan.pleditor.generator.parser.speclanguage.Scanner)scanner);
         }
 
         internal static void SetContext(object scanner, global::de.melsavan.pleditor.generator.common.MessageContextInterface ctx)
         {
-            if ((object)setContextHandle == null)
-            {
-                setContextHandle = global::IKVM.Runtime.ByteCodeHelper.DynamicBinderMemberLookup<IKVM.Runtime.MHV<object, global::de.melsavan.pleditor.generator.common.MessageContextInterface>>(5, "de.melsavan.pleditor.generator.parser.speclanguage.Scanner", "setContext", "(Lde.melsavan.pleditor.generator.common.MessageContextInterface;)V", GetCallerId());
-            }
-
-            setContextHandle.Invoke(scanner, ctx);
+            ((global::de.melsavan.pleditor.generator.parser.speclanguage.Scanner)scanner).setContext(ctx);
         }
 
         internal static global::de.melsavan.pleditor.generator.meta.MetaElement Parse(global::de.melsavan.pleditor.generator.common.MessageContextInterface ctx, object scanner)
         {
-            if ((object)parseWithContextHandle == null)
-            {
-                parseWithContextHandle = global::IKVM.Runtime.ByteCodeHelper.DynamicBinderMemberLookup<IKVM.Runtime.MH<global::de.melsavan.pleditor.generator.common.MessageContextInterface, object, global::de.melsavan.pleditor.generator.meta.MetaElement>>(6, "de.melsavan.pleditor.generator.parser.speclanguage.Parser", "parse", "(Lde.melsavan.pleditor.generator.common.MessageContextInterface;Lde.melsavan.pleditor.generator.parser.speclanguage.Scanner;)Lde.melsavan.pleditor.generator.meta.MetaElement;", GetCallerId());
-            }
-
-            return parseWithContextHandle.Invoke(ctx, scanner);
+            return global::de.melsavan.pleditor.generator.parser.speclanguage.Parser.parse(ctx, (global::de.melsavan.pleditor.generator.parser.speclanguage.Scanner)scanner);
         }
 
         private sealed class CallerIdentity : ikvm.@internal.CallerID

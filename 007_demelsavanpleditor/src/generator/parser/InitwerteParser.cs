@@ -2,7 +2,6 @@ using java.lang;
 using java.util;
 using org.xml.sax;
 using de.melsavan.pleditor.generator.meta;
-using de.melsavan.pleditor.generator.mapping;
 using de.melsavan.pleditor.generator.common;
 namespace de.melsavan.pleditor.generator.parser
 {

@@ -98,7 +98,7 @@ namespace de.melsavan.pleditor.generator.parser {
             else if (!handleTag(namespaceUri, localName, qName)) {
                 // End tags this parser does not know are ignored only in this namespace; any other
                 // namespace aborts the parse.
-                if (!java.lang.String.instancehelper_equalsIgnoreCase("http://www.elranix.de/schema/datml-ssp/1.0", namespaceUri)) {
+                if (!java.lang.String.instancehelper_equalsIgnoreCase("http://www.destatis.de/schema/datml-ssp/1.0", namespaceUri)) {
                     throw ILParseException.unknownTagException(localName);
                 }
             }

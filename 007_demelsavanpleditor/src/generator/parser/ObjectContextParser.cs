@@ -82,7 +82,7 @@ namespace de.melsavan.pleditor.generator.parser
 		{
 			// The namespace and the tag name are compared case-insensitively. A second
 			// objectContext is only accepted while canEnabled is still true.
-			if (String.instancehelper_equalsIgnoreCase("http://www.elranix.de/schema/datml-ssp/1.0", namespaceUri) && String.instancehelper_equalsIgnoreCase("objectContext", localName))
+			if (String.instancehelper_equalsIgnoreCase("http://www.destatis.de/schema/datml-ssp/1.0", namespaceUri) && String.instancehelper_equalsIgnoreCase("objectContext", localName))
 			{
 				return canEnabled;
 			}

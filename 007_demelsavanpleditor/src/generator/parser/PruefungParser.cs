@@ -1,11 +1,7 @@
 using System;
-using de.melsavan.pleditor.generator.elranixt;
 using ikvm.extensions;
 using de.melsavan.pleditor.generator.meta;
-using de.melsavan.pleditor.generator.speclanguage;
 using de.melsavan.pleditor.generator.common;
-using sun.reflect.misc;
-using de.melsavan.pleditor.generator.speclanguage.metastructures;
 
 using de.melsavan.pleditor.generator.parser.speclanguage;
 

@@ -13,7 +13,7 @@ namespace de.melsavan.pleditor.generator.parser
 	internal class SSPTags:java.lang.Object
 	{
 		
-		public const System.String SSP_NAMESPACE = "http://www.elranix.de/schema/datml-ssp/1.0";
+		public const System.String SSP_NAMESPACE = "http://www.destatis.de/schema/datml-ssp/1.0";
 		
 		public const System.String PREFIX_SHORT = "ssp";
 		

@@ -160,7 +160,7 @@ namespace de.melsavan.pleditor.generator.parser
 		{
 			// A survey tag is claimed at most once per current element. canEnabled stays false
 			// from its closing tag until setCurrentElement is called again.
-			if (uri.ToLower().Equals("http://www.elranix.de/schema/datml-ssp/1.0") && tag.ToLower().Equals("survey"))
+			if (uri.ToLower().Equals("http://www.destatis.de/schema/datml-ssp/1.0") && tag.ToLower().Equals("survey"))
 			{
 				return canEnabled;
 			}

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using MetaElement = de.melsavan.pleditor.generator.meta.MetaElement;
-using generated_MetaTimeZoneOffset = de.melsavan.pleditor.generator.meta.generated.MetaTimeZoneOffset;
 using de.melsavan.pleditor.generator.meta.generated;
 using IKVM.Attributes;
 using IKVM.Runtime;

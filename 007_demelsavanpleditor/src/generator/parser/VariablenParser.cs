@@ -149,7 +149,7 @@ namespace de.melsavan.pleditor.generator.parser
 			{
 				// Unhandled closing tags from the datml-ssp namespace are skipped. Any other
 				// unhandled tag aborts parsing.
-				if (uri.ToLower().Equals("http://www.elranix.de/schema/datml-ssp/1.0"))
+				if (uri.ToLower().Equals("http://www.destatis.de/schema/datml-ssp/1.0"))
 				{
 					return ;
 				}

@@ -370,7 +370,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			// write through mLogger. Output is discarded by the NullStream until setStderr
 			// redirects it.
 			java.io.PrintStream aboutToSet;
-			aboutToSet = new java.io.PrintStream(new NullStream(this));
+			aboutToSet = new java.io.PrintStream(new NullOutputStream(this));
 			this.stdout = aboutToSet;
 			this.stderr = aboutToSet;
 			this.defaultLogger = new DefaultLogger(aboutToSet);

@@ -11,6 +11,11 @@ namespace de.melsavan.pleditor.generator.runtime
     [Modifiers(Modifiers.Super, true)]
     internal class Classification : Value
     {
+		// IKVM's trigger that runs the class's static initialisation before first use.
+		public static void blz()
+		{
+		}
+
         private Value classificationCode;
 
         private Value classificationValue;

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using IKVM.Attributes;
 using IKVM.Runtime;
 using ikvm.@internal;
-using ikvm.lang;
 using java.io;
 using java.lang;
 using de.melsavan.pleditor.generator.runtime.plausi;
@@ -16,6 +15,11 @@ namespace de.melsavan.pleditor.generator.runtime
 	[Implements(new string[] { "de.melsavan.pleditor.generator.runtime.Variable", "java.io.Serializable" })]
 	internal class FeatureVariable : FeldDeskriptorImpl, Variable, Serializable.__Interface
 	{
+		// IKVM's trigger that runs the class's static initialisation before first use.
+		public static void bmb()
+		{
+		}
+
 		[LineNumberTable(new byte[]
 		{
 			43,

@@ -4,6 +4,11 @@ namespace de.melsavan.pleditor.generator.runtime
 {
 	internal class NumberValue : global::de.melsavan.pleditor.generator.runtime.Value
 	{
+		// IKVM's trigger that runs the class's static initialisation before first use.
+		public static void bot()
+		{
+		}
+
 		public NumberValue(double value)
 			: base()
 		{

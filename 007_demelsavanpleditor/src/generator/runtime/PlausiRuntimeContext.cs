@@ -10,6 +10,11 @@ namespace de.melsavan.pleditor.generator.runtime
 	/// </summary>
 	internal class PlausiRuntimeContext : java.lang.Object
 	{
+		// IKVM's trigger that runs the class's static initialisation before first use.
+		public static void bns()
+		{
+		}
+
 		[IKVM.Attributes.Modifiers(IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Private | IKVM.Attributes.Modifiers.Final)]
 		private static string LINE_SEPARATOR;
 		private BasePlausi plausi;

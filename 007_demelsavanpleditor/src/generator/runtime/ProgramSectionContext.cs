@@ -7,6 +7,14 @@ namespace de.melsavan.pleditor.generator.runtime
 	[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Super, true)]
 	internal class ProgramSectionContext : Object
 	{
+		// Counts the sections begun, advanced before each new section context.
+		private static int sectionId;
+
+		public static void incId()
+		{
+			sectionId++;
+		}
+
 		private ProgramSectionContext parent;
 
 		private string sectionName;

@@ -28,7 +28,7 @@ namespace de.melsavan.pleditor.generator.runtime
 				this.hasMoreElements = false;
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public SequenceIterator(de.melsavan.pleditor.generator.runtime.SequenceRange range):base()
 		{
 			this.sequence = null;
@@ -51,7 +51,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			return (de.melsavan.pleditor.generator.runtime.Variable) null;
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual object next()
 		{
 			if (!this.hasNext())
@@ -64,17 +64,17 @@ namespace de.melsavan.pleditor.generator.runtime
 			this.getNext();
 			return ValueFactory.instance().valueFor((double) value);
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual void remove()
 		{
 			throw new java.lang.UnsupportedOperationException();
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual void setRestrictions(object restrictions)
 		{
 			throw new java.lang.UnsupportedOperationException();
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual de.melsavan.pleditor.generator.runtime.PlausiRuntimeIterator duplicate()
 		{
 			return (de.melsavan.pleditor.generator.runtime.PlausiRuntimeIterator) new SequenceIterator(this.sequence);

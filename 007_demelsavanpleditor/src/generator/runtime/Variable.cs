@@ -1,6 +1,6 @@
 using System;
 
-using PlausiRuntimeContext = de.melsavan.pleditor.generator.runtime.mapping.PlausiRuntimeContext;
+using PlausiRuntimeContext = de.melsavan.pleditor.generator.runtime.PlausiRuntimeContext;
 
 namespace de.melsavan.pleditor.generator.runtime
 {

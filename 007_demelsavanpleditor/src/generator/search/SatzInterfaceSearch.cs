@@ -14,7 +14,6 @@ namespace de.melsavan.pleditor.generator.search {
 	using MetaPlausibilisierung = de.melsavan.pleditor.generator.meta.generated.MetaPlausibilisierung;
 	using MetaTBFeld = de.melsavan.pleditor.generator.meta.generated.MetaTBFeld;
 	using MetaThemenbereich = de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich;
-	using MetaVisitable = de.melsavan.pleditor.generator.meta.generated.MetaVisitable;
 	using FeldDeskriptorInterface = de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorInterface;
 	using SatzInterface = de.melsavan.pleditor.generator.runtime.plausi.SatzInterface;
 

@@ -46,6 +46,16 @@ namespace de.melsavan.pleditor.generator.xml
         }
 
         /// <summary>
+        /// The text ` name="value"` that printAttribut(stream, name, value) writes, for building a line.
+        /// </summary>
+        protected internal virtual string printAttribut(string name, string value)
+        {
+            java.io.ByteArrayOutputStream bytes = new java.io.ByteArrayOutputStream();
+            printAttribut(new PrintStream(bytes, true, "UTF-8"), name, value);
+            return bytes.toString("UTF-8");
+        }
+
+        /// <summary>
         /// Writes ` name="value"` with a leading space, so attributes can be chained right after an
         /// open tag name. A null value becomes an empty attribute, as in name="".
         /// </summary>

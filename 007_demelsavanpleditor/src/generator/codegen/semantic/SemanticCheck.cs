@@ -468,7 +468,7 @@ namespace de.melsavan.pleditor.generator.codegen.semantic{
 			this.typeStack.push(this.createSymDescWithType(16));
 		}
 		
-		public override void visitNoValue(dh noValue)
+		public override void visitNoValue(MetaNoValue noValue)
 		{
 			SymbolDescriptor typeDescriptor=this.createSymDescWithType(512);
 			typeDescriptor.setIsEmpty(true);

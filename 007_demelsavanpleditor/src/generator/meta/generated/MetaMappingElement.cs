@@ -11,7 +11,7 @@ namespace de.melsavan.pleditor.generator.meta.generated
 	/// Holds one field mapping: a single field, a record type, a list of TB fields and the source
 	/// and target rules as text. Dispatches to visitMappingElement for visitors.
 	/// </summary>
-	internal class MetaMappingElement : global::de.melsavan.pleditor.generator.meta.generated.MetaBaseMelsavanObjekt
+	internal class MetaMappingElement : global::de.melsavan.pleditor.generator.meta.MetaBaseMelsavanObjekt
 	{
 		private global::de.melsavan.pleditor.generator.meta.generated.MetaEinzelfeld feldDSB;
 
@@ -126,7 +126,7 @@ namespace de.melsavan.pleditor.generator.meta.generated
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public override void accept(global::de.melsavan.pleditor.generator.meta.generated.MetaElementVisitor visitor)
+		public override void accept(global::de.melsavan.pleditor.generator.meta.MetaElementVisitor visitor)
 		{
 			visitor.visitMappingElement(this);
 		}

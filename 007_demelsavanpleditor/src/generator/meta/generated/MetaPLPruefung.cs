@@ -78,7 +78,7 @@ namespace de.melsavan.pleditor.generator.meta.generated
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public override void accept(global::de.melsavan.pleditor.generator.meta.generated.MetaElementVisitor visitor)
+		public override void accept(global::de.melsavan.pleditor.generator.meta.MetaElementVisitor visitor)
 		{
 			visitor.visitPLPruefung(this);
 		}

@@ -10,7 +10,7 @@ namespace de.melsavan.pleditor.generator.meta.generated
 	/// <summary>
 	/// Named raw data set holding an ordered list of raw fields. Dispatches to visitRawSet.
 	/// </summary>
-	internal class MetaRawSet : global::de.melsavan.pleditor.generator.meta.generated.MetaBaseMelsavanObjekt
+	internal class MetaRawSet : global::de.melsavan.pleditor.generator.meta.MetaBaseMelsavanObjekt
 	{
 		private string name;
 
@@ -69,7 +69,7 @@ namespace de.melsavan.pleditor.generator.meta.generated
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public override void accept(global::de.melsavan.pleditor.generator.meta.generated.MetaElementVisitor visitor)
+		public override void accept(global::de.melsavan.pleditor.generator.meta.MetaElementVisitor visitor)
 		{
 			visitor.visitRawSet(this);
 		}

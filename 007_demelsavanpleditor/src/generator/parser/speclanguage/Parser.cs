@@ -69,9 +69,9 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 			// stays null.
 			if (target != null)
 			{
-				// DynamicCast throws when the target is not an instance of the class bkv()
-				// returns, so a wrongly typed target stops construction before any field is set.
-				checkedTarget = global::IKVM.Runtime.ByteCodeHelper.DynamicCast(checkedTarget, bkv());
+				// The cast throws when the target is not a Parser, so a wrongly typed target stops
+				// construction before any field is set.
+				checkedTarget = (Parser)checkedTarget;
 			}
 			// The field takes the reference as passed in; the check above only decides whether
 			// construction gets this far.

@@ -10,7 +10,7 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 	/// A single lookup table from grammar symbol numbers to German names used in messages; it is
 	/// built once through getInstance.
 	/// </summary>
-	[Modifiers(Modifiers.Super)]
+	[ModifiersAttribute(Modifiers.Super)]
 	internal class SymbolHelper:java.lang.Object
 	{
 		private const int MAX_SYMBOLS = 200;
@@ -150,7 +150,7 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 			return symbol;
 		}
 		
-		[LineNumberTable(new byte[]{159, 93, 108, 135, 138}), MethodImpl(MethodImplOptions.NoInlining), Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Synchronized)]
+		[LineNumberTable(new byte[]{159, 93, 108, 135, 138}), MethodImpl(MethodImplOptions.NoInlining), ModifiersAttribute(Modifiers.Public | Modifiers.Static | Modifiers.Synchronized)]
 		public static SymbolHelper getInstance()
 		{
 			// Locks on the type so that threads calling this at the same time still end up sharing

@@ -9,7 +9,7 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 	/// Symbol numbers of the rule language grammar. SymbolHelper uses the same numbers as indexes,
 	/// so changing a value here means changing its name there too.
 	/// </summary>
-	[Modifiers(Modifiers.Super)]
+	[ModifiersAttribute(Modifiers.Super)]
 	internal class Symbols:java.lang.Object
 	{
 		/// <summary>

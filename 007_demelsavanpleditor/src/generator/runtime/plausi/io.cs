@@ -217,7 +217,7 @@ namespace de.melsavan.pleditor.generator.runtime.plausi
             FeatureVariable result = null;
             // Only FeldDeskriptorImpl instances are copied. Null or any other implementation
             // yields null.
-            if (b != null && b is global::de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorImpl)
+            if (b != null && b is global::de.melsavan.pleditor.generator.runtime.FeldDeskriptorImpl)
             {
                 global::de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorInterface b2 = null;
                 // The predecessor chain is copied first, through recursion, so the new descriptor
@@ -229,7 +229,7 @@ namespace de.melsavan.pleditor.generator.runtime.plausi
                 }
                 FeatureVariable.bmb();
                 // The copy keeps the same indices array reference that getIndizes returned.
-                result = new FeatureVariable(b2, ((global::de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorImpl)b).getFeldDeskriptor(), b.getIndizes());
+                result = new FeatureVariable(b2, ((global::de.melsavan.pleditor.generator.runtime.FeldDeskriptorImpl)b).getFeldDeskriptor(), b.getIndizes());
             }
             return result;
         }
@@ -452,7 +452,7 @@ namespace de.melsavan.pleditor.generator.runtime.plausi
             return pruefeArrayIndexZugriffe;
         }
 
-        public virtual global::de.melsavan.pleditor.generator.runtime.plausi.util.Logger getLogger()
+        public virtual global::de.melsavan.pleditor.generator.runtime.plausi.Logger getLogger()
         {
             return logger;
         }
@@ -520,7 +520,7 @@ namespace de.melsavan.pleditor.generator.runtime.plausi
             initWerte = b;
         }
 
-        public virtual void setLogger(global::de.melsavan.pleditor.generator.runtime.plausi.util.Logger b)
+        public virtual void setLogger(global::de.melsavan.pleditor.generator.runtime.plausi.Logger b)
         {
             logger = b;
         }
@@ -647,7 +647,7 @@ namespace de.melsavan.pleditor.generator.runtime.plausi
 
         private global::java.util.Set acceptedFehlerIds;
 
-        private global::de.melsavan.pleditor.generator.runtime.plausi.util.Logger logger;
+        private global::de.melsavan.pleditor.generator.runtime.plausi.Logger logger;
     }
 
     /// <summary>
@@ -686,7 +686,7 @@ namespace de.melsavan.pleditor.generator.runtime.plausi
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.LineNumberTable(new byte[] { 94, 200, 103, 103, 103 })]
-            public FilterBedingung(global::de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorInterface c, int d, global::de.melsavan.pleditor.generator.runtime.plausi.Value i)
+            public FilterBedingung(global::de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorInterface c, int d, global::de.melsavan.pleditor.generator.runtime.Value i)
             {
                 feld = c;
                 @operator = d;
@@ -697,7 +697,7 @@ namespace de.melsavan.pleditor.generator.runtime.plausi
 
             public int @operator;
 
-            public global::de.melsavan.pleditor.generator.runtime.plausi.Value vergleichsWert;
+            public global::de.melsavan.pleditor.generator.runtime.Value vergleichsWert;
         }
 
         /// <summary>

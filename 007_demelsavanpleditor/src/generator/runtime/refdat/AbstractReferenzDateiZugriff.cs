@@ -27,7 +27,7 @@ namespace de.melsavan.pleditor.generator.runtime.refdat
 			})]
 		[Throws(new string[] { "java.lang.NoSuchFieldException" })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual bool prüfeParameterWertKombinationGueltig(global::de.melsavan.pleditor.generator.runtime.plausi.Value[] werte, global::de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorInterface[] felder, global::de.melsavan.pleditor.generator.runtime.plausi.SatzFilter satzFilter, global::de.melsavan.pleditor.generator.runtime.plausi.MaterialDeskriptorInterface deskriptor)
+		public virtual bool prüfeParameterWertKombinationGueltig(global::de.melsavan.pleditor.generator.runtime.Value[] werte, global::de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorInterface[] felder, global::de.melsavan.pleditor.generator.runtime.plausi.SatzFilter satzFilter, global::de.melsavan.pleditor.generator.runtime.plausi.MaterialDeskriptorInterface deskriptor)
 		{
 			bool flag;
 			// Null arrays and empty arrays are rejected with the same message, so both count as

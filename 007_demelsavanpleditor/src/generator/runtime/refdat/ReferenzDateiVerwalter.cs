@@ -76,7 +76,7 @@ namespace de.melsavan.pleditor.generator.runtime.refdat
 
 		[LineNumberTable(new byte[] { 40, 130, 137, 140 }), MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new string[] { "java.lang.NoSuchFieldException" })]
-		public virtual bool wertKombinationGueltig(global::de.melsavan.pleditor.generator.runtime.plausi.Value[] werte, global::de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorInterface[] felder, global::de.melsavan.pleditor.generator.runtime.plausi.SatzFilter satzFilter, global::de.melsavan.pleditor.generator.runtime.plausi.MaterialDeskriptorInterface deskriptor)
+		public virtual bool wertKombinationGueltig(global::de.melsavan.pleditor.generator.runtime.Value[] werte, global::de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorInterface[] felder, global::de.melsavan.pleditor.generator.runtime.plausi.SatzFilter satzFilter, global::de.melsavan.pleditor.generator.runtime.plausi.MaterialDeskriptorInterface deskriptor)
 		{
 			// Lookup failures propagate as NoSuchFieldException before any access is asked about
 			// the values.

@@ -232,7 +232,7 @@ namespace de.melsavan.pleditor.generator.runtime.test {
 		public override void execute(PlausiInterface plausi, PlausiTestResult result) {
 			PlausiTestCaseResult tcResult = new PlausiTestCaseResult(this);
 			try {
-				MappingInterface mapping = (new MappingFactory()).createMapping(plausi.getPlausiName(), getDirection(), plausi.getClass().getClassLoader());
+				MappingInterface mapping = (new MappingFactory()).createMapping(plausi.getPlausiName(), getDirection(), java.lang.Object.instancehelper_getClass(plausi).getClassLoader());
 				// If no mapping class exists, nothing is compared and an empty result is still
 				// recorded.
 				if (null != mapping) {

@@ -343,7 +343,7 @@ namespace de.melsavan.pleditor.generator.runtime.test
                 return parts;
             }
             string[] result = new string[count];
-            Array.Copy(parts, result, count);
+            global::System.Array.Copy(parts, result, count);
             return result;
         }
 

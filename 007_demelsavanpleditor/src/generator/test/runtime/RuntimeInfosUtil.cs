@@ -103,7 +103,7 @@ namespace de.melsavan.pleditor.generator.test.runtime
 		{
 			
 			RuntimeInfos infos = new RuntimeInfos();
-			com.sun.xml.@internal.messaging.saaj.packaging.mime.util.LineInputStream reader = new com.sun.xml.@internal.messaging.saaj.packaging.mime.util.LineInputStream(input);
+			java.io.BufferedReader reader = new java.io.BufferedReader(new java.io.InputStreamReader(input));
 			try
 			{
 				string zeile;

@@ -18,14 +18,14 @@ namespace de.melsavan.pleditor.generator.test.runtime.export
 	/// Traverses the plausibility metamodel to find programs, then writes one report row per
 	/// program with a known complexity, comparing it with runtimes from several measurement files.
 	/// </summary>
-	[Modifiers(Modifiers.Super | Modifiers.Abstract, true)]
+	[ModifiersAttribute(Modifiers.Super | Modifiers.Abstract, true)]
 	internal abstract class RuntimeInfosExport : de.melsavan.pleditor.generator.codegen.support.Traverser
 	{
 		/// <summary>
 		/// Shared and not thread-safe; it always prints three decimals, e.g. 2.5 becomes "2.500"
 		/// with locale-dependent separators.
 		/// </summary>
-		[Modifiers(Modifiers.Static | Modifiers.Final)]
+		[ModifiersAttribute(Modifiers.Static | Modifiers.Final)]
 		internal static java.text.NumberFormat format;
 		
 		protected internal const string COLUMN_NAME_PROGRAM = "Programm";

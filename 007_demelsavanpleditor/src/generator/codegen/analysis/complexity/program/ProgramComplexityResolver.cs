@@ -1240,7 +1240,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                 outer.endLevel(date);
             }
 
-            public virtual void visitNoValue(global::de.melsavan.pleditor.generator.meta.dh noValue) {
+            public virtual void visitNoValue(global::de.melsavan.pleditor.generator.meta.MetaNoValue noValue) {
                 outer.startLevel("NoValue");
                 double value = 0.0;
                 noValue.setFunctionalComplexity(new global::java.lang.Double(value));

@@ -440,7 +440,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui
 				this.name = "Datumswert";
 			}
 
-			public virtual void visitNoValue(global::de.melsavan.pleditor.generator.meta.dh meta_KeinWert)
+			public virtual void visitNoValue(global::de.melsavan.pleditor.generator.meta.MetaNoValue meta_KeinWert)
 			{
 				this.name = "Leerwert";
 			}

@@ -1,0 +1,367 @@
+using de.melsavan.pleditor.generator.common;
+using de.melsavan.pleditor.generator.meta;
+
+namespace de.melsavan.pleditor.generator.parser.speclanguage
+{
+	/// <summary>
+	/// The parser of the rule language, by recursive descent over the Scanner's tokens, building the
+	/// Meta* tree with source locations. Statements: VAR, assignment (:=), WENN .. DANN .. [SONST ..]
+	/// ENDE, WIEDERHOLE SOLANGE .. ENDE, RUECKGABE, FEHLER [n], ABBRUCH, PRUEFE name and calls;
+	/// expressions with ODER, UND, NICHT, comparisons (= /= &lt; &lt;= &gt; &gt;=), + - * /, signs,
+	/// numbers, strings, WAHR/FALSCH, LEER, names (a.b.c), calls (FUNKTION f(..), &amp;f(..)) and
+	/// parentheses. Other constructs of the language are reported as a parse error at their token.
+	/// </summary>
+	internal partial class Parser
+	{
+		private Scanner scanner;
+		private PLSymbol token;
+		private PLSymbol previous;
+		private MessageContextInterface context;
+		internal MetaSingleValueRange lastSeriesSingleValue;
+		internal bool hierarchicalFunctionRecognized;
+
+		private Parser(MessageContextInterface context, Scanner scanner)
+		{
+			this.context = context;
+			this.scanner = scanner;
+			token = scanner.next_token();
+		}
+
+		public static MetaElement parse(Scanner scanner)
+		{
+			return parse(scanner.getContext(), scanner);
+		}
+
+		public static MetaElement parse(MessageContextInterface ctx, Scanner scanner)
+		{
+			Parser parser = new Parser(ctx, scanner);
+			MetaStatementSequence statements = parser.statements();
+			parser.expect(Symbols.EOF);
+			parser.done_parsing();
+			return new MetaProgram(statements, parser.hierarchicalFunctionRecognized);
+		}
+
+		public static void setLocation(MetaElement element, int left, int right)
+		{
+			element.setSourceLocation(left, right);
+		}
+
+		public static void setLocation(MetaElement element, int left, int right, int endLeft, int endRight)
+		{
+			element.setSourceLocation(left, right, endLeft, endRight);
+		}
+
+		public virtual void done_parsing()
+		{
+		}
+
+		/// <summary>Raises the parse error, with the token's line and column in its message.</summary>
+		public virtual void report_error(string message, object info)
+		{
+			PLSymbol at = info as PLSymbol ?? token;
+			string text = message + " (Zeile " + at.left + ", Spalte " + at.right + ")";
+			var ex = new SpecLangParseException(text);
+			ex.addMessage(context == null ? new ErrorMessage(message, at.left, at.right) : new ErrorMessage(context, message, at.left, at.right));
+			throw ex;
+		}
+
+		private bool at(int id)
+		{
+			return token.sym == id;
+		}
+
+		private PLSymbol next()
+		{
+			previous = token;
+			token = scanner.next_token();
+			return previous;
+		}
+
+		private PLSymbol expect(int id)
+		{
+			if (!at(id))
+			{
+				report_error("Syntaxfehler: " + SymbolHelper.getInstance().getSymbolDescriptor(id) + " erwartet, "
+					+ SymbolHelper.getInstance().getSymbolDescriptor(token.sym) + " gefunden", token);
+			}
+			return next();
+		}
+
+		private T located<T>(T element, PLSymbol first) where T : MetaElement
+		{
+			element.setSourceLocation(first.left, first.right, previous.endleft, previous.endright);
+			return element;
+		}
+
+		private bool atBlockEnd()
+		{
+			return at(Symbols.EOF) || at(Symbols.ENDE) || at(Symbols.SONST);
+		}
+
+		private MetaStatementSequence statements()
+		{
+			MetaStatementSequence sequence = new MetaStatementSequence();
+			PLSymbol first = token;
+			while (!atBlockEnd())
+			{
+				sequence.add(statement());
+				while (at(Symbols.SEMICOLON))
+				{
+					next();
+				}
+			}
+			if (previous != null && sequence.numberOfStatements() > 0)
+			{
+				located(sequence, first);
+			}
+			return sequence;
+		}
+
+		private MetaStatement statement()
+		{
+			PLSymbol first = token;
+			switch (token.sym)
+			{
+				case Symbols.VAR:
+				{
+					next();
+					java.util.Vector names = new java.util.Vector();
+					do
+					{
+						PLSymbol name = expect(Symbols.BEZEICHNER);
+						names.add(located(new MetaIdentifier((string)name.value), name));
+					} while (at(Symbols.COMMA) && next() != null);
+					return located(new MetaVarDeclaration(names), first);
+				}
+				case Symbols.WENN:
+				{
+					next();
+					MetaFactor condition = expression();
+					expect(Symbols.DANN);
+					MetaStatementSequence ifTrue = statements();
+					MetaStatementSequence ifFalse = new MetaStatementSequence();
+					if (at(Symbols.SONST))
+					{
+						next();
+						ifFalse = statements();
+					}
+					expect(Symbols.ENDE);
+					return located(new MetaConditionalStatement(condition, ifTrue, ifFalse), first);
+				}
+				case Symbols.WIEDERHOLE:
+				{
+					next();
+					expect(Symbols.SOLANGE);
+					MetaFactor condition = expression();
+					MetaStatementSequence body = statements();
+					expect(Symbols.ENDE);
+					return located(new MetaWhileLoop(condition, body), first);
+				}
+				case Symbols.RUECKGABE:
+					next();
+					return located(new MetaReturnStatement(expression()), first);
+				case Symbols.FEHLER:
+					next();
+					if (at(Symbols.ZAHL))
+					{
+						PLSymbol number = next();
+						return located(new MetaErrorStatement(located(new MetaNumber((string)number.value), number)), first);
+					}
+					return located(new MetaErrorStatement(), first);
+				case Symbols.ABBRUCH:
+					next();
+					return located(new MetaBreakStatement(), first);
+				case Symbols.PRUEFE:
+				{
+					next();
+					PLSymbol name = expect(Symbols.BEZEICHNER);
+					MetaIdentifier id = located(new MetaIdentifier((string)name.value), name);
+					return located(new MetaPruefeStatement(located(new MetaFunctionIdentifier(id), name)), first);
+				}
+				case Symbols.FUNKTION:
+				case Symbols.AMPERSAND:
+				{
+					MetaFunctionCall call = functionCall();
+					call.setIsStandalone(true);
+					return call;
+				}
+				case Symbols.BEZEICHNER:
+				{
+					MetaValueAccess target = fieldAccess();
+					expect(Symbols.ASSIGN);
+					MetaFactor value = expression();
+					return located(new MetaSingleAssignment(target, new MetaRightValue(value)), first);
+				}
+				default:
+					report_error("Syntaxfehler: Anweisung erwartet, " + SymbolHelper.getInstance().getSymbolDescriptor(token.sym) + " gefunden", token);
+					return null;
+			}
+		}
+
+		private MetaFactor factorOf(MetaCanBeFactor element, PLSymbol first)
+		{
+			return located(new MetaFactor(element), first);
+		}
+
+		private MetaFactor expression()
+		{
+			PLSymbol first = token;
+			MetaFactor left = conjunction();
+			while (at(Symbols.ODER))
+			{
+				next();
+				left = factorOf(located(new MetaBooleanOperator(MetaBooleanOperator.OPERATOR_OR, left, conjunction()), first), first);
+			}
+			return left;
+		}
+
+		private MetaFactor conjunction()
+		{
+			PLSymbol first = token;
+			MetaFactor left = negation();
+			while (at(Symbols.UND))
+			{
+				next();
+				left = factorOf(located(new MetaBooleanOperator(MetaBooleanOperator.OPERATOR_AND, left, negation()), first), first);
+			}
+			return left;
+		}
+
+		private MetaFactor negation()
+		{
+			PLSymbol first = token;
+			if (at(Symbols.NICHT))
+			{
+				next();
+				return factorOf(located(new MetaUnaryBoolOperator(1, negation()), first), first);
+			}
+			return comparison();
+		}
+
+		private MetaFactor comparison()
+		{
+			PLSymbol first = token;
+			MetaFactor left = sum();
+			int type;
+			switch (token.sym)
+			{
+				case Symbols.EQUAL: type = MetaTestingOperator.OPERATOR_EQUAL; break;
+				case Symbols.NOT_EQUAL: type = MetaTestingOperator.OPERATOR_NOT_EQUAL; break;
+				case Symbols.LT: type = MetaTestingOperator.OPERATOR_LT; break;
+				case Symbols.LE: type = MetaTestingOperator.OPERATOR_LE; break;
+				case Symbols.GT: type = MetaTestingOperator.OPERATOR_GT; break;
+				case Symbols.GE: type = MetaTestingOperator.OPERATOR_GE; break;
+				default: return left;
+			}
+			next();
+			return factorOf(located(new MetaTestingOperator(type, left, sum()), first), first);
+		}
+
+		private MetaFactor sum()
+		{
+			PLSymbol first = token;
+			MetaFactor left = product();
+			while (at(Symbols.PLUS) || at(Symbols.MINUS))
+			{
+				int type = next().sym == Symbols.PLUS ? MetaMathOperator.OPERATOR_PLUS : MetaMathOperator.OPERATOR_MINUS;
+				left = factorOf(located(new MetaMathOperator(type, left, product()), first), first);
+			}
+			return left;
+		}
+
+		private MetaFactor product()
+		{
+			PLSymbol first = token;
+			MetaFactor left = signed();
+			while (at(Symbols.MULT) || at(Symbols.DIV))
+			{
+				int type = next().sym == Symbols.MULT ? MetaMathOperator.OPERATOR_MULT : MetaMathOperator.OPERATOR_DIV;
+				left = factorOf(located(new MetaMathOperator(type, left, signed()), first), first);
+			}
+			return left;
+		}
+
+		private MetaFactor signed()
+		{
+			PLSymbol first = token;
+			if (at(Symbols.MINUS) || at(Symbols.PLUS))
+			{
+				int type = next().sym == Symbols.PLUS ? MetaSignOperator.OPERATOR_PLUS : MetaSignOperator.OPERATOR_MINUS;
+				return factorOf(located(new MetaSignOperator(type, signed()), first), first);
+			}
+			return primary();
+		}
+
+		private MetaFactor primary()
+		{
+			PLSymbol first = token;
+			switch (token.sym)
+			{
+				case Symbols.ZAHL:
+					next();
+					return factorOf(located(new MetaLiteralAccess(located(new MetaNumber((string)first.value), first)), first), first);
+				case Symbols.ZEICHENKETTE:
+					next();
+					return factorOf(located(new MetaLiteralAccess(located(new MetaString((string)first.value), first)), first), first);
+				case Symbols.WAHR:
+				case Symbols.FALSCH:
+					next();
+					return factorOf(located(new MetaLiteralAccess(located(new MetaBoolean(java.lang.Boolean.valueOf(first.sym == Symbols.WAHR)), first)), first), first);
+				case Symbols.LEER:
+					next();
+					return factorOf(located(new MetaNoValue(), first), first);
+				case Symbols.LPAREN:
+				{
+					next();
+					MetaFactor inner = expression();
+					expect(Symbols.RPAREN);
+					return inner;
+				}
+				case Symbols.FUNKTION:
+				case Symbols.AMPERSAND:
+					return factorOf(functionCall(), first);
+				case Symbols.BEZEICHNER:
+					return factorOf(fieldAccess(), first);
+				default:
+					report_error("Syntaxfehler: Ausdruck erwartet, " + SymbolHelper.getInstance().getSymbolDescriptor(token.sym) + " gefunden", token);
+					return null;
+			}
+		}
+
+		// A name, or a path of names joined by dots (a field of a structure).
+		private MetaValueAccess fieldAccess()
+		{
+			PLSymbol first = expect(Symbols.BEZEICHNER);
+			string name = (string)first.value;
+			while (at(Symbols.PUNKT))
+			{
+				next();
+				name = name + "." + (string)expect(Symbols.BEZEICHNER).value;
+			}
+			MetaIdentifier id = located(new MetaIdentifier(name), first);
+			return located(new MetaFieldAccess(id), first);
+		}
+
+		private MetaFunctionCall functionCall()
+		{
+			PLSymbol first = next();
+			PLSymbol name = expect(Symbols.BEZEICHNER);
+			MetaFunctionIdentifier function = located(new MetaFunctionIdentifier(located(new MetaIdentifier((string)name.value), name)), name);
+			java.util.Vector parameters = new java.util.Vector();
+			expect(Symbols.LPAREN);
+			if (!at(Symbols.RPAREN))
+			{
+				parameters.add(expression());
+				while (at(Symbols.COMMA))
+				{
+					next();
+					parameters.add(expression());
+				}
+			}
+			expect(Symbols.RPAREN);
+			MetaFunctionCall call = located(new MetaFunctionCall(function, parameters), first);
+			call.setUsingAmpersand(first.sym == Symbols.AMPERSAND);
+			return call;
+		}
+	}
+}

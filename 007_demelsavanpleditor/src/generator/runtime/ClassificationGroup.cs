@@ -1,0 +1,32 @@
+namespace de.melsavan.pleditor.generator.runtime
+{
+	/// <summary>
+	/// A classification that holds further classifications (the elements of a classification, or a
+	/// nested level of them); each added classification gets this group, so its full code is the
+	/// group's code path.
+	/// </summary>
+	internal class ClassificationGroup : Classification
+	{
+		private java.util.Vector classifications = new java.util.Vector();
+
+		public static void bms()
+		{
+		}
+
+		public ClassificationGroup(Value code, Value value)
+			: base(code, value)
+		{
+		}
+
+		public virtual void addClassfication(Classification classification)
+		{
+			classification.setGroup(this);
+			classifications.add(classification);
+		}
+
+		public virtual java.util.Iterator getClassifications()
+		{
+			return classifications.iterator();
+		}
+	}
+}
