@@ -1296,7 +1296,7 @@ class CodeAssistant
 			// offered only when globalValues is given.
 			if (currentType != 0)
 			{
-				SyntaxTemplate[] relatedTemplates = SyntaxTemplate.getRelatedTemplates(currentType);
+				SyntaxElement[] relatedTemplates = SyntaxTemplate.getRelatedTemplates(currentType);
 				if (relatedTemplates != null)
 				{
 					for (int i = 0; i < relatedTemplates.Length; i++)
@@ -1308,7 +1308,7 @@ class CodeAssistant
 					}
 				}
 				
-				SyntaxKeyword[] relatedKeywords;
+				SyntaxElement[] relatedKeywords;
 				relatedKeywords = SyntaxKeyword.getRelatedKeywords(currentType);
 				if (relatedKeywords != null)
 				{

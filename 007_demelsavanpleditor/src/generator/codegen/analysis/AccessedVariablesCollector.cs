@@ -24,7 +24,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 		public override void visitArrayAccess(de.melsavan.pleditor.generator.meta.MetaArrayAccess element) 
 		{
 			// Index expressions are resolved before the array name is recorded.
-			global::de.melsavan.pleditor.generator.codegen.analysis.ReferencedFieldsResolver.Resolver.resolve(this.resolver, element.indices());
+			global::de.melsavan.pleditor.generator.codegen.analysis.ReferencedFieldsResolver.Resolver.visitElementsOf(this.resolver, element.indices());
 			this.accessedVariables.add((object)element.accessedArray().value());
 		}
 	}

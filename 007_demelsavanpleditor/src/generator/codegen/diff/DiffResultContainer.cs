@@ -3,6 +3,7 @@ using java.util;
 
 namespace de.melsavan.pleditor.generator.codegen.diff
 {
+	using java = global::java;
 	/// <summary>
 	/// Holds the result tree for a comparison of two structures and answers queries for text or
 	/// results per context.

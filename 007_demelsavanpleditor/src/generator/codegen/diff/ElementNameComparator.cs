@@ -51,7 +51,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         {
             // The default Comparator methods below forward to the shared java.util.Comparator
             // implementations, passing this comparator as the primary ordering.
-            return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((global::java.util.Comparator)
+            return global::java.util.Comparator.__DefaultMethods.thenComparing((global::java.util.Comparator)
             this, other);
         }
 
@@ -62,7 +62,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         {
             // Returns a comparator with this ordering inverted, so the context path sorts
             // descending.
-            return global::java.util.Comparator.__n0fc25931f46fc65a052dbe47((global::java.util.Comparator)
+            return global::java.util.Comparator.__DefaultMethods.reversed((global::java.util.Comparator)
             this);
         }
 
@@ -72,7 +72,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         public virtual global::java.util.Comparator thenComparing(
             global::java.util.function.Function keyExtractor, global::java.util.Comparator keyComparator)
         {
-            return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((global::java.util.Comparator)
+            return global::java.util.Comparator.__DefaultMethods.thenComparing((global::java.util.Comparator)
             this, keyExtractor, keyComparator);
         }
 
@@ -82,7 +82,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         public virtual global::java.util.Comparator thenComparing(
             global::java.util.function.Function keyExtractor)
         {
-            return global::java.util.Comparator.__n992a14a2cb15bee3f22bad92((global::java.util.Comparator)
+            return global::java.util.Comparator.__DefaultMethods.thenComparing((global::java.util.Comparator)
             this, keyExtractor);
         }
 
@@ -92,7 +92,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         public virtual global::java.util.Comparator thenComparingInt(
             global::java.util.function.ToIntFunction keyExtractor)
         {
-            return global::java.util.Comparator.__nb04b953c84fde04b7646fdaf((global::java.util.Comparator)
+            return global::java.util.Comparator.__DefaultMethods.thenComparingInt((global::java.util.Comparator)
             this, keyExtractor);
         }
 
@@ -102,7 +102,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         public virtual global::java.util.Comparator thenComparingLong(
             global::java.util.function.ToLongFunction keyExtractor)
         {
-            return global::java.util.Comparator.__na9863834c1fecd6e3862a9ac((global::java.util.Comparator)
+            return global::java.util.Comparator.__DefaultMethods.thenComparingLong((global::java.util.Comparator)
             this, keyExtractor);
         }
 
@@ -112,7 +112,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         public virtual global::java.util.Comparator thenComparingDouble(
             global::java.util.function.ToDoubleFunction keyExtractor)
         {
-            return global::java.util.Comparator.__nf585929e0bbd59de4c59f838((global::java.util.Comparator)
+            return global::java.util.Comparator.__DefaultMethods.thenComparingDouble((global::java.util.Comparator)
             this, keyExtractor);
         }
 

@@ -2,6 +2,7 @@ using java.util;
 
 namespace de.melsavan.pleditor.generator.codegen.doku
 {
+	using java = global::java;
 	internal class FeldStat : AbstractStat
 	{
 		private Hashtable contextIdTable;

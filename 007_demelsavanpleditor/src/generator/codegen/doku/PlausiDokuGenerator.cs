@@ -10,6 +10,7 @@ using de.melsavan.pleditor.generator.parser;
 
 namespace de.melsavan.pleditor.generator.codegen.doku
 {
+	using java = global::java;
 	/// <summary>
 	/// Writes XML documentation and analysis reports for a survey's plausibility checks.
 	/// getAndSortData must be called first, because every statistics object is null until then and

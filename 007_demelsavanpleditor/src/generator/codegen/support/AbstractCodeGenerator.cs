@@ -129,6 +129,11 @@ namespace de.melsavan.pleditor.generator.codegen.support
 			messages().addWarning(new WarningMessage(errorContext, text, element.startLine(), element.startColumn()));
 		}
 
+		/// <summary>Takes over a message collected elsewhere (the doku generator's semantic check).</summary>
+		public virtual void error(ErrorMessage message) => messages().addError(message);
+
+		public virtual void warning(WarningMessage message) => messages().addWarning(message);
+
 		public virtual void checkForErrors()
 		{
 			checkForErrors(false);

@@ -6,6 +6,11 @@ namespace de.melsavan.pleditor.generator.codegen.support
 	[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Super, true)]
 	internal class Traverser : AbstractElementVisitor
 	{
+		/// <summary>IKVM class-initialisation trigger that subclasses call (GlobalDiffStructureBuilder); nothing to do here.</summary>
+		internal static void __cctor()
+		{
+		}
+
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.LineNumberTableAttribute(67)]
 		public Traverser()
 		{

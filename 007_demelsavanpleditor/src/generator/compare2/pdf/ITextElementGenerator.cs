@@ -28,7 +28,7 @@ namespace de.melsavan.pleditor.generator.compare2.pdf
             ((global::com.lowagie.text.TextElementArray)obj).add(chunk);
         }
 
-        public virtual object peekElementArrays()
+        public virtual global::com.lowagie.text.TextElementArray peekElementArrays()
         {
             return (global::com.lowagie.text.TextElementArray)textElementArrays.peek();
         }
@@ -37,7 +37,7 @@ namespace de.melsavan.pleditor.generator.compare2.pdf
         /// Builds one styled chunk. A null color becomes black, and a null font becomes a 12-point
         /// fallback font in that color.
         /// </summary>
-        protected internal virtual object createChunk(string text, global::java.awt.Font font, global::java.awt.Color color, global::java.awt.Color bGColor, int posMode, bool underline)
+        protected internal virtual global::com.lowagie.text.Chunk createChunk(string text, global::java.awt.Font font, global::java.awt.Color color, global::java.awt.Color bGColor, int posMode, bool underline)
         {
             if (color == null)
             {
@@ -134,7 +134,7 @@ namespace de.melsavan.pleditor.generator.compare2.pdf
 
         public static float DEFAULT_MARGIN;
 
-        protected internal object document;
+        protected internal global::com.lowagie.text.Document document;
 
         private object pageSize;
 

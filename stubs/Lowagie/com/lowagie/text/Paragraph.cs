@@ -11,6 +11,8 @@ namespace com.lowagie.text
 		{
 		}
 
+		public virtual bool add(object element) => Add((iTextSharp.text.IElement)element);
+
 		public virtual void setSpacingBefore(float spacing) => SpacingBefore = spacing;
 
 		public virtual void setSpacingAfter(float spacing) => SpacingAfter = spacing;

@@ -6,5 +6,7 @@ namespace com.lowagie.text
 		public Phrase(string text, Font font) : base(text, font)
 		{
 		}
+
+		public virtual bool add(object element) => Add((iTextSharp.text.IElement)element);
 	}
 }

@@ -9,6 +9,8 @@ namespace com.lowagie.text
 
 		public virtual int size() => Size;
 
+		public virtual java.util.ArrayList getChunks() => ((Element)this).getChunks();
+
 		public virtual int getColumns() => Columns;
 	}
 }

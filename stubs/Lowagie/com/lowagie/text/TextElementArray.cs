@@ -3,9 +3,6 @@ namespace com.lowagie.text
 {
 	public interface TextElementArray : Element, iTextSharp.text.ITextElementArray
 	{
-		bool add(object element)
-		{
-			return Add((iTextSharp.text.IElement)element);
-		}
+		bool add(object element);
 	}
 }

@@ -8,6 +8,7 @@ using Console = System.Console;
 
 namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency
 {
+	using java = global::java;
 
 
     /// <summary>

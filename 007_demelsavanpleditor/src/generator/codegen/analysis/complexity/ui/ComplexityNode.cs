@@ -13,6 +13,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui
 		private javax.swing.Icon icon;
 		private string kode;
 		private bool frequencyEnabled;
+		private bool rootTB;
 		private global::java.util.List children = new global::java.util.ArrayList();
 
 		public ComplexityNode(ComplexityNode parent, meta.MetaElement element, string name, javax.swing.Icon icon, string kode, bool frequencyEnabled)
@@ -68,11 +69,10 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui
 			return null;
 		}
 
-		/// <summary>A topic area directly under a grouping node (a top-level topic area).</summary>
-		public virtual bool isRootTB()
-		{
-			return element is meta.generated.MetaThemenbereich && parent != null && parent.getElement() == null;
-		}
+		/// <summary>Set for the node of the rule set's root topic area (drawn bold).</summary>
+		public virtual bool isRootTB() { return rootTB; }
+
+		public virtual void setRootTB(bool rootTB) { this.rootTB = rootTB; }
 
 		public override string toString()
 		{

@@ -12,6 +12,7 @@ using javax.swing.tree;
 
 namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 {
+	using java = global::java;
 	/// <summary>
 	/// Shows a plausibilisation's structure tree with complexity and frequency columns. Registered
 	/// listeners are told about every recalculation.

@@ -5,6 +5,7 @@ using javax.swing.tree;
 
 namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 {
+	using java = global::java;
 	/// <summary>
 	/// Three columns: structure tree, complexity and frequency. Only the frequency column can ever
 	/// be edited.
