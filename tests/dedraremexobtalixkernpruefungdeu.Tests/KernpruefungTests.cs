@@ -68,6 +68,22 @@ namespace dedraremexobtalixkernpruefungdeu.Tests
 			return new Satz(23).Setze(0, "DBAZ").Setze(4, "J").Setze(5, "41").Setze(7, jahr + "0101").Setze(15, jahr + "0331");
 		}
 
+		internal static Satz Dsme()
+		{
+			return new Satz(559).Setze(0, "DSME").Setze(4, "DEUEV").Setze(9, ABSENDER).Setze(24, EMPFAENGER).Setze(39, "02")
+				.Setze(41, Satz.Erstellt(1)).Setze(61, "0").Setze(62, "0").Setze(63, "12030378M001").Setze(77, ABSENDER).Setze(112, EMPFAENGER)
+				.Setze(162, "101").Setze(165, "30").Setze(167, "000").Setze(170, "JJNNNNNNNN").Setze(183, "N").Setze(185, "N").Setze(188, "N")
+				.Setze(190, new string('0', 20)).Setze(212, "1234567").Setze(359, "N");
+		}
+
+		internal static Satz Dbme()
+		{
+			string beginn = System.DateTime.Now.Year + "0101";
+			string ende = System.DateTime.Now.AddMonths(-1).ToString("yyyyMMdd");
+			return new Satz(147).Setze(0, "DBME").Setze(4, "N").Setze(5, "0").Setze(6, beginn).Setze(14, ende).Setze(22, "00")
+				.Setze(24, "E").Setze(25, "000000").Setze(31, "1111").Setze(35, "123456789").Setze(44, "W").Setze(45, "N").Setze(46, "0");
+		}
+
 		private Rueckgabe Pruefe(string satz, string vosz)
 		{
 			Rueckgabe r = new KernpruefungAufrufImpl().pruefe(satz, vosz);
@@ -120,6 +136,12 @@ namespace dedraremexobtalixkernpruefungdeu.Tests
 			{ Dsko().Setze(340, "lohn@muster       ").ToString(), "AGDEU", "DBFEDSKO612" },
 			// wrong check digit of the insurance number
 			{ Dsae().Setze(63, "65170839J004").ToString() + Dbaz(), "DSTBF", "DBFEDSAE088" },
+			// report of an employment end without the name block that the switch announces
+			{ Dsme().ToString() + Dbme(), "AGDEU", "DBFEDSME931" },
+			// end of the period before its beginning
+			{ Dsme().ToString() + Dbme().Setze(14, "20000101") + Dbna(), "AGDEU", "DBFEDBME056" },
+			// contribution group not numeric
+			{ Dsme().ToString() + Dbme().Setze(31, "1A11") + Dbna(), "AGDEU", "DBFEDBME110" },
 		};
 
 		[Theory]
@@ -181,6 +203,14 @@ namespace dedraremexobtalixkernpruefungdeu.Tests
 			eingabe.setVerarbeitungsDatum(System.DateTime.Now.ToString("yyyyMMdd"));
 			eingabe.setZeitangaben(System.DateTime.Now.ToString("HHmmss") + "000000");
 			return eingabe;
+		}
+	
+
+		[Fact]
+		public void DsmeOhneFehler()
+		{
+			Rueckgabe r = Pruefe(Dsme().ToString() + Dbme() + Dbna(), Satz.Vosz("AGDEU", "01"));
+			Assert.Equal(0, r.getReturnCode());
 		}
 	}
 }

@@ -11,9 +11,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
 
 	/// <summary>
 	/// Checks of the control block of a report (DSME): one field check per field that has one,
-	/// with the fields and blocks each check compares against. The J/N switches MMME to
-	/// KENNZ-UNIPOST-GEPRUEFT form the switch table that the reason check matches against its
-	/// patterns.
+	/// with the fields and blocks each check compares against. The J/N switches MMME to MMRG,
+	/// MMUE, MMSO and MMKV form the switch table that the reason check matches against its
+	/// patterns (an empty MMSO or MMKV is left out; the reason check fills it in).
 	/// </summary>
 	public class BausteinPrueferDSME : AbstractBausteinPruefer
 	{
@@ -89,7 +89,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
 			Baustein dbso = datensatz.getBaustein(BausteinName.DBSO);
 			Baustein dbkv = datensatz.getBaustein(BausteinName.DBKV);
 			Baustein dbvr = datensatz.getBaustein(BausteinName.DBVR);
-			string schalttabelle = mmme.getValue() + mmna.getValue() + mmgb.getValue() + mman.getValue() + mmeu.getValue() + mmuv.getValue() + mmks.getValue() + mmsv.getValue() + mmvr.getValue() + mmrg.getValue() + kennzUebergang.getValue() + mmueb.getValue() + kennzUnipost.getValue();
+			string schalttabelle = mmme.getValue() + mmna.getValue() + mmgb.getValue() + mman.getValue() + mmeu.getValue() + mmuv.getValue() + mmks.getValue() + mmsv.getValue() + mmvr.getValue() + mmrg.getValue() + mmue.getValue() + mmso.getTrimmedValue() + mmkv.getTrimmedValue();
 			liste.add(new PruefungKennung(kennung, vfmm));
 			liste.add(new PruefungVerfahren(verfahren, vfmm));
 			liste.add(new PruefungBetriebsnummerAbsender(bbnrAbsender, vfmm));
