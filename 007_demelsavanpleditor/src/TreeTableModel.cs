@@ -1,7 +1,7 @@
 using global::java.lang;namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.treetable{
 [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Abstract | global::IKVM.Attributes.Modifiers.Interface, true)]
 [global::IKVM.Attributes.Implements(new string[] { "javax.swing.tree.TreeModel" })]
-internal interface TreeTableModel : javax.swing.tree.TreeModel
+internal interface TreeTableModel : de.melsavan.pleditor.ui.structureditor.TreeTableModel
 {
     int getColumnCount();
     string getColumnName(int column);

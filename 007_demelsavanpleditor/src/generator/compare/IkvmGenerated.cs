@@ -432,7 +432,7 @@ namespace de.melsavan.pleditor.generator.compare.ui
 {
 	internal class TreeTableSelectionModel : javax.swing.tree.DefaultTreeSelectionModel
 	{
-		internal TreeTableSelectionModel(global::de.melsavan.pleditor.generator.compare.ui.TreeTable treeTable)
+		internal TreeTableSelectionModel(global::javax.swing.JTable treeTable)
 		{
 			// The inherited list selection model is handed to the tree table, so table rows and
 			// tree paths share one selection.

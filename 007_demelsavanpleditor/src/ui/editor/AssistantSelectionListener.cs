@@ -26,13 +26,13 @@ namespace de.melsavan.pleditor.ui.editor
                 // description or specification has text; in every other case the window is closed,
                 // so no stale tooltip is left behind.
                 if (((global::System.Object) (element)) != null && element.getSymbolDescriptor() != null
-                    && (global::de.melsavan.pleditor.ui.editor.CodeToolTipWindow.hasText(this.toolTipWindow, element.getSymbolDescriptor().getDescription())
-                        || global::de.melsavan.pleditor.ui.editor.CodeToolTipWindow.hasText(this.toolTipWindow, element.getSymbolDescriptor().getSpecification())))
+                    && (global::de.melsavan.pleditor.ui.editor.CodeToolTipWindow.isNotEmpty(this.toolTipWindow, element.getSymbolDescriptor().getDescription())
+                        || global::de.melsavan.pleditor.ui.editor.CodeToolTipWindow.isNotEmpty(this.toolTipWindow, element.getSymbolDescriptor().getSpecification())))
                 {
                     global::java.awt.Rectangle bounds = ((global::java.awt.Component)this.assistantWindow).getBounds();
                     // Puts the tooltip just right of the completion window, aligned with its top
                     // edge, at the same height and a fixed width.
-                    global::de.melsavan.pleditor.ui.editor.CodeToolTipWindow.showToolTip(this.toolTipWindow, bounds.x + bounds.width, bounds.y, global::de.melsavan.pleditor.ui.editor.CodeToolTipWindow.getToolTipWidth(), bounds.height, element.getSymbolDescriptor());
+                    global::de.melsavan.pleditor.ui.editor.CodeToolTipWindow.showDescriptor(this.toolTipWindow, bounds.x + bounds.width, bounds.y, global::de.melsavan.pleditor.ui.editor.CodeToolTipWindow.getPrefWidth(), bounds.height, element.getSymbolDescriptor());
                 }
                 else
                 {

@@ -150,8 +150,8 @@ namespace de.melsavan.pleditor.ui.editor
 		public virtual void connectWithAssistant(global::de.melsavan.pleditor.generator.codeassist.ui.CodeAssistantWindow codeAssistantWindow)
 		{
 			this.codeAssistantWindow = codeAssistantWindow;
-			this.codeAssistantWindow.addSelectionChangeListener(new ds(this, codeAssistantWindow));
-			((global::java.awt.Component)this.codeAssistantWindow).addComponentListener(new dt(this));
+			this.codeAssistantWindow.addSelectionChangeListener(new AssistantSelectionListener(this, codeAssistantWindow));
+			((global::java.awt.Component)this.codeAssistantWindow).addComponentListener(new ToolTipHiddenListener(this));
 		}
 
 		private void initUI()
@@ -192,7 +192,7 @@ namespace de.melsavan.pleditor.ui.editor
 			container.add(titlePanel, "North");
 			global::javax.swing.JPanel jPanel2 = new global::javax.swing.JPanel(new global::java.awt.BorderLayout());
 			((global::javax.swing.JComponent)jPanel2).setOpaque(false);
-			description = new dp(this);
+			description = new ToolTipTextArea(this);
 			((global::javax.swing.JComponent)description).setOpaque(false);
 			((global::javax.swing.text.JTextComponent)description).setEditable(false);
 			description.setFont(((global::java.awt.Component)title).getFont().deriveFont(global::java.awt.Font.ITALIC));

@@ -15,7 +15,6 @@ namespace de.melsavan.pleditor.ui.editor
 	using Font = java.awt.Font;
 	using ArrayList = java.util.ArrayList;
 	using List = java.util.List;
-	using CodePositionTraverser = de.melsavan.pleditor.generator.meta.CodePositionTraverser;
 	using MetaElement = de.melsavan.pleditor.generator.meta.MetaElement;
 	using MetaProgram = de.melsavan.pleditor.generator.meta.MetaProgram;
 	using Marker = de.melsavan.pleditor.ui.editor.marker.Marker;
@@ -536,7 +535,7 @@ namespace de.melsavan.pleditor.ui.editor
 			// Actions are created only through initToolBar, so with the toolbar disabled all of
 			// them stay null. markAction, expandAction and minimize are created only when the
 			// editor is expandable.
-			settingsAction = new dx(this, "Farbprofil", new ImageIcon(getEditorClass().getResource("theme_category.gif")));
+			settingsAction = new EditorSettingsAction(this, "Farbprofil", new ImageIcon(getEditorClass().getResource("theme_category.gif")));
 			settingsAction.putValue("ShortDescription", "Farbprofil");
 			prettyPrinterAction = new dy(this, "Formatieren", new ImageIcon(getEditorClass().getResource("format.gif")));
 			prettyPrinterAction.putValue("ShortDescription", "Formatieren");

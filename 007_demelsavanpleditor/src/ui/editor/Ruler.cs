@@ -32,7 +32,7 @@ namespace de.melsavan.pleditor.ui.editor {
             this.caretColPos = column;
         }
 
-        protected internal override void paintComponent(Graphics graph) {
+        protected override void paintComponent(Graphics graph) {
             Rectangle clipBounds = graph.getClipBounds();
             Rectangle bounds = this.getBounds();
             int leftInset = 0;

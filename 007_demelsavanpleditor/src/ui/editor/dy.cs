@@ -39,13 +39,13 @@ namespace de.melsavan.pleditor.ui.editor
                 string text;
                 // A null, empty or whitespace-only text leaves the editor untouched and the
                 // modified flag unchanged.
-                if (!(((text = global::de.melsavan.pleditor.ui.editor.PLCodeEditor.bua(editor).getText()) != null && (global::java.lang.String.instancehelper_length(global::java.lang.String.instancehelper_trim(text)) != 0))))
+                if (!(((text = global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessTextPane(editor).getText()) != null && (global::java.lang.String.instancehelper_length(global::java.lang.String.instancehelper_trim(text)) != 0))))
                     return;
                 string code;
                 // Fragments of modes 10, 20 and 30 are not whole programs, so they are wrapped in
                 // a statement the parser accepts. For example, mode 20 with "x" parses "RUECKGABE
                 // 1 IN {x}".
-                switch (global::de.melsavan.pleditor.ui.editor.PLCodeEditor.bub(editor))
+                switch (global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessEditorType(editor))
                 {
                     case 10:
                         code = (new global::java.lang.StringBuffer()).append("RUECKGABE ").append(text).toString();
@@ -64,7 +64,7 @@ namespace de.melsavan.pleditor.ui.editor
                         break;
                 }
                 global::de.melsavan.pleditor.generator.meta.MetaProgram program = global::de.melsavan.pleditor.generator.parser.Helper.metaStructureFor(code);
-                int caretPosition = global::de.melsavan.pleditor.ui.editor.PLCodeEditor.bua(editor).getCaretPosition();
+                int caretPosition = global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessTextPane(editor).getCaretPosition();
                 int indentSpaces = global::de.melsavan.pleditor.ui.settings.SettingsProvider.getInstance().getIndentSpaces();
                 global::java.lang.StringBuffer indent = new global::java.lang.StringBuffer();
                 // A negative setting falls back to three spaces. Zero is kept and gives no
@@ -79,7 +79,7 @@ namespace de.melsavan.pleditor.ui.editor
                 // Strips the same wrapper again, so this switch must stay in step with the one
                 // above. The slicing assumes the printer keeps the prefix text and its length, and
                 // ends with the suffix unchanged.
-                switch (global::de.melsavan.pleditor.ui.editor.PLCodeEditor.bub(editor))
+                switch (global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessEditorType(editor))
                 {
                     case 10:
                         formatted = global::java.lang.String.instancehelper_substring(formatted, global::java.lang.String.instancehelper_length("RUECKGABE "));
@@ -95,21 +95,21 @@ namespace de.melsavan.pleditor.ui.editor
                         formatted = global::java.lang.String.instancehelper_substring(formatted, global::java.lang.String.instancehelper_length("GIB "), global::java.lang.String.instancehelper_length(formatted) - global::java.lang.String.instancehelper_length(" AUS"));
                         break;
                 }
-                global::de.melsavan.pleditor.ui.editor.PLCodeEditor.bua(editor).setText(formatted);
+                global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessTextPane(editor).setText(formatted);
                 // Marks the editor as changed only after the formatted text is in place.
-                global::de.melsavan.pleditor.ui.editor.PLCodeEditor.buc(editor, true);
+                global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessSetFormated(editor, true);
                 // The caret is moved back only when setText left it past the old position.
                 // Otherwise its current place is kept.
-                if (global::de.melsavan.pleditor.ui.editor.PLCodeEditor.bua(editor).getCaretPosition() <= caretPosition)
+                if (global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessTextPane(editor).getCaretPosition() <= caretPosition)
                     return;
-                global::de.melsavan.pleditor.ui.editor.PLCodeEditor.bua(editor).setCaretPosition(caretPosition);
+                global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessTextPane(editor).setCaretPosition(caretPosition);
             }
             catch (global::System.Exception ex)
             {
                 // A parse or print failure leaves the text as it was. It is not reported here, and
                 // the flag is reset to false.
                 global::IKVM.Runtime.ByteCodeHelper.MapException<global::System.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.Unused);
-                global::de.melsavan.pleditor.ui.editor.PLCodeEditor.buc(editor, false);
+                global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessSetFormated(editor, false);
             }
         }
 

@@ -32,19 +32,14 @@ namespace de.melsavan.pleditor.ui.editor
             // that window. With no such ancestor it is created without an owner.
             if ((object)window is global::javax.swing.JFrame)
             {
-                // Each branch calls bvm before the constructor, so keep that order if the branches
-                // are merged.
-                global::de.melsavan.pleditor.ui.search.SearchDialog.bvm();
                 dialog = new global::de.melsavan.pleditor.ui.search.SearchDialog((global::javax.swing.JFrame)window, editor);
             }
             else if ((object)window is global::javax.swing.JDialog)
             {
-                global::de.melsavan.pleditor.ui.search.SearchDialog.bvm();
                 dialog = new global::de.melsavan.pleditor.ui.search.SearchDialog((global::javax.swing.JDialog)window, editor);
             }
             else
             {
-                global::de.melsavan.pleditor.ui.search.SearchDialog.bvm();
                 dialog = new global::de.melsavan.pleditor.ui.search.SearchDialog(editor);
             }
             // Whether this call blocks depends on how SearchDialog sets its modality.

@@ -34,12 +34,10 @@ namespace de.melsavan.pleditor.ui.editor
             // call bsl, and the ownerless branch does not.
             if ((object)window is global::javax.swing.JFrame)
             {
-                global::de.melsavan.pleditor.ui.editor.FullScreanDialog.bsl();
                 dialog = new global::de.melsavan.pleditor.ui.editor.FullScreanDialog((global::javax.swing.JFrame)window);
             }
             else if ((object)window is global::javax.swing.JDialog)
             {
-                global::de.melsavan.pleditor.ui.editor.FullScreanDialog.bsl();
                 dialog = new global::de.melsavan.pleditor.ui.editor.FullScreanDialog((global::javax.swing.JDialog)window);
             }
             else
@@ -49,13 +47,13 @@ namespace de.melsavan.pleditor.ui.editor
             // The copy takes its toolbar and expand settings from this editor and always shows a
             // status bar.
             global::de.melsavan.pleditor.ui.editor.PLCodeEditorConfig config = new global::de.melsavan.pleditor.ui.editor.PLCodeEditorConfig();
-            config.setEnableToolBar(global::de.melsavan.pleditor.ui.editor.PLCodeEditor.bud(editor));
+            config.setEnableToolBar(global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessEnableToolBar(editor));
             config.setEnableStatusBar(true);
-            config.setExpandable(global::de.melsavan.pleditor.ui.editor.PLCodeEditor.bue(editor));
-            // The steps after this call assume it returns only once the dialog has closed. bui
+            config.setExpandable(global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessExpandable(editor));
+            // The steps after this call assume it returns only once the dialog has closed. accessSetTextFrom
             // then reads the result from the dialog before dispose and destroy release it.
-            dialog.showFullScrean(config, editor.isEditable(), global::de.melsavan.pleditor.ui.editor.PLCodeEditor.bua(editor).getText(), global::de.melsavan.pleditor.ui.editor.PLCodeEditor.bug(editor), global::de.melsavan.pleditor.ui.editor.PLCodeEditor.buh(editor));
-            global::de.melsavan.pleditor.ui.editor.PLCodeEditor.bui(editor, dialog);
+            dialog.showFullScrean(config, editor.isEditable(), global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessTextPane(editor).getText(), global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessScopeProvider(editor), global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessFullScreenTitle(editor));
+            global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessSetTextFrom(editor, dialog);
             dialog.dispose();
             dialog.destroy();
         }

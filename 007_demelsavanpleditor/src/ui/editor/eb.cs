@@ -35,7 +35,7 @@ namespace de.melsavan.pleditor.ui.editor
                 // Parses the whole text on every call, so a parse error ends the action with no
                 // selection.
                 global::de.melsavan.pleditor.generator.meta.MetaProgram program = global::de.melsavan.pleditor.generator.parser.Helper.metaStructureFor(text);
-                global::javax.swing.text.Caret caret = global::de.melsavan.pleditor.ui.editor.PLCodeEditor.bua(editor).getCaret();
+                global::javax.swing.text.Caret caret = global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessTextPane(editor).getCaret();
                 int dot = caret.getDot();
                 global::de.melsavan.pleditor.generator.meta.MetaElement element = editor.getElementAtPos(program, dot);
                 // Nothing is selected when no element covers the caret position.
@@ -46,10 +46,10 @@ namespace de.melsavan.pleditor.ui.editor
                 // The start column is taken as 1-based, while the end column is added as-is, which
                 // makes the end offset exclusive. For example, a line starting at offset 40 with
                 // columns 3 to 7 selects offsets 42 to 47.
-                global::de.melsavan.pleditor.ui.editor.PLCodeEditor.bua(editor).select(startOffset + element.startColumn() - 1, endOffset + element.endColumn());
+                global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessTextPane(editor).select(startOffset + element.startColumn() - 1, endOffset + element.endColumn());
                 // Focus moves to the text area so that the selection is visible after the toolbar
                 // click.
-                global::de.melsavan.pleditor.ui.editor.PLCodeEditor.bua(editor).grabFocus();
+                global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessTextPane(editor).grabFocus();
             }
             catch (global::System.Exception ex)
             {

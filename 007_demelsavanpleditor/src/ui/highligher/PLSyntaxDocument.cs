@@ -185,7 +185,7 @@ namespace de.melsavan.pleditor.ui.highligher {
         /// The superclass call comes first so that the element structure already contains the new
         /// lines before the offsets below are read.
         /// </summary>
-        protected internal override void fireInsertUpdate(DocumentEvent e) {
+        protected override void fireInsertUpdate(DocumentEvent e) {
             base.fireInsertUpdate(e);
             Element firstElement = this.root.getElement(this.root.getElementIndex(e.getOffset()));
             int startOffset = firstElement.getStartOffset();
@@ -203,7 +203,7 @@ namespace de.melsavan.pleditor.ui.highligher {
             this.highlightAffectedText(startOffset, endOffset, e.getOffset(), elementIndex);
         }
 
-        protected internal override void fireRemoveUpdate(DocumentEvent e) {
+        protected override void fireRemoveUpdate(DocumentEvent e) {
             base.fireRemoveUpdate(e);
             Element firstElement = this.root.getElement(this.root.getElementIndex(e.getOffset()));
             int startOffset = firstElement.getStartOffset();

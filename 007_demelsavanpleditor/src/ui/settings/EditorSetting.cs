@@ -1,9 +1,6 @@
 namespace de.melsavan.pleditor.ui.settings
 {
 	using System;
-	using global::de.melsavan.pleditor.ui.skin;
-	using global::de.melsavan.pleditor.utils;
-	using global::de.melsavan.pleditor.utils.gui;
 	using global::ikvm.@internal;
 	using global::java.awt;
 	using global::java.awt.@event;

@@ -107,7 +107,7 @@ namespace de.melsavan.pleditor.ui.structureditor
 			// The renderer must exist before setModel, which passes the model to its tree.
 			this.tableRenderer = new global::de.melsavan.pleditor.ui.structureditor.TreeTable.TreeTableCellRenderer(this, this);
 			this.setModel(model);
-			this.tableRenderer.getTree().setSelectionModel((global::javax.swing.tree.TreeSelectionModel)new ev(this));
+			this.tableRenderer.getTree().setSelectionModel((global::javax.swing.tree.TreeSelectionModel)new TreeTableSelectionModel(this));
 			// The tree renderer is used for every column whose class is TreeTableModel.
 			this.setDefaultRenderer(TreeTable.getTreeTableModelClass(TreeTable.getCallerID()), (global::javax.swing.table.TableCellRenderer)this.tableRenderer);
 			// Listens to its own mouse events so they can be forwarded to the tree.

@@ -21,6 +21,7 @@ namespace java.awt
 		private Cursor cursor;
 		private bool visible = true;
 		private bool enabled = true;
+		private bool focusable = true;
 		private string name;
 		private Dimension preferredSize;
 		private Dimension minimumSize;
@@ -126,6 +127,10 @@ namespace java.awt
 		public virtual void setEnabled(bool b) => enabled = b;
 
 		public virtual bool isOpaque() => false;
+
+		public virtual bool isFocusable() => focusable;
+
+		public virtual void setFocusable(bool focusable) => this.focusable = focusable;
 
 		public virtual void setComponentOrientation(ComponentOrientation o) => orientation = o;
 

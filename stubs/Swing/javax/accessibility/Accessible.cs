@@ -1,7 +1,8 @@
-// Stand-in for javax.accessibility.Accessible (Swing, which does not run here).
+// Stand-in for javax.accessibility.Accessible (Java accessibility, which does not run here).
 namespace javax.accessibility
 {
 	public interface Accessible
 	{
+		AccessibleContext getAccessibleContext();
 	}
 }

@@ -54,6 +54,8 @@ namespace javax.swing
 			}
 		}
 
+		public virtual void grabFocus() => requestFocus();
+
 		public virtual void scrollRectToVisible(java.awt.Rectangle aRect)
 		{
 		}

@@ -10,6 +10,7 @@ namespace javax.swing
 		private ListModel model;
 		private ListCellRenderer cellRenderer = new DefaultListCellRenderer();
 		private ListSelectionModel selectionModel = new DefaultListSelectionModel();
+		private int fixedCellHeight = -1;
 
 		public JList()
 			: this(new EmptyListModel())
@@ -33,6 +34,10 @@ namespace javax.swing
 			this.model = model;
 			clearSelection();
 		}
+
+		public virtual int getFixedCellHeight() => fixedCellHeight;
+
+		public virtual void setFixedCellHeight(int height) => fixedCellHeight = height;
 
 		public virtual ListCellRenderer getCellRenderer() => cellRenderer;
 

@@ -56,6 +56,8 @@ namespace javax.swing
 			columnHeader.setView(view);
 		}
 
+		public virtual JViewport getColumnHeader() => columnHeader;
+
 		public virtual JScrollBar getVerticalScrollBar() => verticalScrollBar;
 
 		public virtual JScrollBar getHorizontalScrollBar() => horizontalScrollBar;

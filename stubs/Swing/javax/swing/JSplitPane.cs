@@ -57,5 +57,15 @@ namespace javax.swing
 		public virtual int getDividerLocation() => dividerLocation;
 
 		public virtual void setDividerLocation(int location) => dividerLocation = location;
+
+		// A share of the pane's size, from 0 to 1.
+		public virtual void setDividerLocation(double proportionalLocation)
+		{
+			if (proportionalLocation < 0.0 || proportionalLocation > 1.0)
+			{
+				throw new java.lang.IllegalArgumentException("proportional location must be between 0.0 and 1.0.");
+			}
+			setDividerLocation((int)((orientation == VERTICAL_SPLIT ? getHeight() : getWidth()) * proportionalLocation));
+		}
 	}
 }

@@ -15,12 +15,12 @@ namespace javax.swing
 		protected int rowHeight = 16;
 		protected int editingRow = -1;
 		protected int editingColumn = -1;
-		private readonly java.util.Vector columns = new java.util.Vector();
+		protected javax.swing.table.TableColumnModel columnModel = new javax.swing.table.DefaultTableColumnModel();
 		private int autoResizeMode = 2;
 		private java.awt.Color gridColor = java.awt.Color.gray;
 		private java.awt.Color selectionBackground = new java.awt.Color(184, 207, 229);
 		private java.awt.Color selectionForeground = java.awt.Color.black;
-		private object tableHeader;
+		protected javax.swing.table.JTableHeader tableHeader;
 		private readonly java.util.Hashtable defaultRenderers = new java.util.Hashtable();
 		private readonly java.util.Hashtable defaultEditors = new java.util.Hashtable();
 
@@ -64,18 +64,25 @@ namespace javax.swing
 
 		public virtual void createDefaultColumnsFromModel()
 		{
-			columns.removeAllElements();
+			javax.swing.table.DefaultTableColumnModel cm = new javax.swing.table.DefaultTableColumnModel();
 			for (int i = 0; i < dataModel.getColumnCount(); i++)
 			{
 				javax.swing.table.TableColumn column = new javax.swing.table.TableColumn(i);
 				column.setHeaderValue(dataModel.getColumnName(i));
-				columns.addElement(column);
+				cm.addColumn(column);
 			}
+			setColumnModel(cm);
+		}
+
+		public virtual void setColumnModel(javax.swing.table.TableColumnModel columnModel)
+		{
+			this.columnModel = columnModel;
+			tableHeader ??= new javax.swing.table.JTableHeader(columnModel);
 		}
 
 		public virtual int getRowCount() => dataModel.getRowCount();
 
-		public virtual int getColumnCount() => columns.size();
+		public virtual int getColumnCount() => columnModel.getColumnCount();
 
 		public virtual string getColumnName(int column) => dataModel.getColumnName(convertColumnIndexToModel(column));
 
@@ -89,13 +96,13 @@ namespace javax.swing
 
 		public virtual bool isCellEditable(int row, int column) => dataModel.isCellEditable(row, convertColumnIndexToModel(column));
 
-		public virtual ColumnModel getColumnModel() => new ColumnModel(columns);
+		public virtual javax.swing.table.TableColumnModel getColumnModel() => columnModel;
 
 		public virtual javax.swing.table.TableColumn getColumn(object identifier)
 		{
-			for (int i = 0; i < columns.size(); i++)
+			for (int i = 0; i < columnModel.getColumnCount(); i++)
 			{
-				javax.swing.table.TableColumn c = (javax.swing.table.TableColumn)columns.elementAt(i);
+				javax.swing.table.TableColumn c = columnModel.getColumn(i);
 				if (java.lang.Object.Equals(c.getHeaderValue(), identifier))
 				{
 					return c;
@@ -111,6 +118,15 @@ namespace javax.swing
 		public virtual void setSelectionMode(int selectionMode) => selectionModel.setSelectionMode(selectionMode);
 
 		public virtual int getSelectedRow() => selectionModel.getMinSelectionIndex();
+
+		public virtual int getSelectedColumn() => columnModel.getSelectionModel().getMinSelectionIndex();
+
+		// Selects one cell: its row in the row selection and its column in the column selection.
+		public virtual void changeSelection(int rowIndex, int columnIndex, bool toggle, bool extend)
+		{
+			selectionModel.setSelectionInterval(rowIndex, rowIndex);
+			columnModel.getSelectionModel().setSelectionInterval(columnIndex, columnIndex);
+		}
 
 		public virtual int getSelectedRowCount() => selectionModel.isSelectionEmpty() ? 0 : selectionModel.getMaxSelectionIndex() - selectionModel.getMinSelectionIndex() + 1;
 
@@ -142,9 +158,9 @@ namespace javax.swing
 		public virtual int columnAtPoint(java.awt.Point point)
 		{
 			int x = 0;
-			for (int i = 0; i < columns.size(); i++)
+			for (int i = 0; i < columnModel.getColumnCount(); i++)
 			{
-				x += ((javax.swing.table.TableColumn)columns.elementAt(i)).getWidth();
+				x += columnModel.getColumn(i).getWidth();
 				if (point.x < x)
 				{
 					return point.x < 0 ? -1 : i;
@@ -156,11 +172,11 @@ namespace javax.swing
 		public virtual java.awt.Rectangle getCellRect(int row, int column, bool includeSpacing)
 		{
 			int x = 0;
-			for (int i = 0; i < column && i < columns.size(); i++)
+			for (int i = 0; i < column && i < columnModel.getColumnCount(); i++)
 			{
-				x += ((javax.swing.table.TableColumn)columns.elementAt(i)).getWidth();
+				x += columnModel.getColumn(i).getWidth();
 			}
-			int width = column >= 0 && column < columns.size() ? ((javax.swing.table.TableColumn)columns.elementAt(column)).getWidth() : 0;
+			int width = column >= 0 && column < columnModel.getColumnCount() ? columnModel.getColumn(column).getWidth() : 0;
 			return new java.awt.Rectangle(x, row * rowHeight, width, rowHeight);
 		}
 
@@ -190,12 +206,12 @@ namespace javax.swing
 
 		public virtual void setSelectionForeground(java.awt.Color c) => selectionForeground = c;
 
-		public virtual object getTableHeader() => tableHeader;
+		public virtual javax.swing.table.JTableHeader getTableHeader() => tableHeader;
 
-		public virtual void setTableHeader(object tableHeader) => this.tableHeader = tableHeader;
+		public virtual void setTableHeader(javax.swing.table.JTableHeader tableHeader) => this.tableHeader = tableHeader;
 
 		public virtual javax.swing.table.TableCellRenderer getCellRenderer(int row, int column) =>
-			((javax.swing.table.TableColumn)columns.elementAt(column)).getCellRenderer() ?? getDefaultRenderer(getColumnClass(column));
+			columnModel.getColumn(column).getCellRenderer() ?? getDefaultRenderer(getColumnClass(column));
 
 		public virtual javax.swing.table.TableCellRenderer getDefaultRenderer(java.lang.Class columnClass) =>
 			(javax.swing.table.TableCellRenderer)defaultRenderers.get(columnClass) ?? new javax.swing.table.DefaultTableCellRenderer();
@@ -203,7 +219,7 @@ namespace javax.swing
 		public virtual void setDefaultRenderer(java.lang.Class columnClass, javax.swing.table.TableCellRenderer renderer) => defaultRenderers.put(columnClass, renderer);
 
 		public virtual javax.swing.table.TableCellEditor getCellEditor(int row, int column) =>
-			((javax.swing.table.TableColumn)columns.elementAt(column)).getCellEditor() ?? (javax.swing.table.TableCellEditor)defaultEditors.get(getColumnClass(column));
+			columnModel.getColumn(column).getCellEditor() ?? (javax.swing.table.TableCellEditor)defaultEditors.get(getColumnClass(column));
 
 		public virtual void setDefaultEditor(java.lang.Class columnClass, javax.swing.table.TableCellEditor editor) => defaultEditors.put(columnClass, editor);
 
@@ -237,21 +253,6 @@ namespace javax.swing
 
 		public virtual java.awt.Component prepareRenderer(javax.swing.table.TableCellRenderer renderer, int row, int column) =>
 			renderer.getTableCellRendererComponent(this, getValueAt(row, column), isRowSelected(row), false, row, column);
-
-		// The column order of a table, as JTable.getColumnModel hands it out.
-		public sealed class ColumnModel : java.lang.Object
-		{
-			private readonly java.util.Vector columns;
-
-			internal ColumnModel(java.util.Vector columns)
-			{
-				this.columns = columns;
-			}
-
-			public int getColumnCount() => columns.size();
-
-			public javax.swing.table.TableColumn getColumn(int columnIndex) => (javax.swing.table.TableColumn)columns.elementAt(columnIndex);
-		}
 
 		private sealed class EmptyTableModel : javax.swing.table.AbstractTableModel
 		{

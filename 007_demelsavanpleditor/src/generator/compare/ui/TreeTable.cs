@@ -28,7 +28,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                 167})]
         public virtual void setModel(TreeTableModel b) {
             this.tableRenderer.setModel(b);
-            ((javax.swing.JTable)(this)).setModel(((javax.swing.table.TableModel)(new TreeTableModelAdapter(b, this.tableRenderer.getTree()))));
+            ((javax.swing.JTable)(this)).setModel(((javax.swing.table.TableModel)(new de.melsavan.pleditor.ui.structureditor.TreeTableModelAdapter(b, this.tableRenderer.getTree()))));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -172,7 +172,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
             // tree and passes that tree to the table adapter.
             this.tableRenderer = new TreeTable.TreeTableCellRenderer(this, this);
             this.setModel(b);
-            this.tableRenderer.getTree().setSelectionModel(new cg(this));
+            this.tableRenderer.getTree().setSelectionModel(new TreeTableSelectionModel(this));
             // Columns whose class is TreeTableModel are drawn by the tree renderer. In
             // CETreeTableModel that is column 0.
             this.setDefaultRenderer(getTreeTableModelClass(), this.tableRenderer);

@@ -39,7 +39,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
                 // This resolves to setModel(TreeTableModel). It gives the tree the model and
                 // installs an adapter as the table model.
                 this.setModel(treeTableModel);
-                tableRenderer.getTree().setSelectionModel(new global::de.melsavan.pleditor.generator.compare2.ui.TreeTableSelectionModel(this));
+                tableRenderer.getTree().setSelectionModel(new global::de.melsavan.pleditor.generator.compare.ui.TreeTableSelectionModel(this));
                 // The tree column is recognised by its column class being exactly this Java class.
                 // translateMouseEventToTree and getEditingRow compare against it by reference.
                 this.setDefaultRenderer(getTreeTableModelClass(), tableRenderer);
@@ -94,7 +94,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
         
         public virtual void setModel(global::de.melsavan.pleditor.generator.compare2.ui.TreeTableModel model) {
             tableRenderer.setModel(model);
-            this.setModel((global::javax.swing.table.TableModel)new global::de.melsavan.pleditor.generator.compare2.ui.TreeTableModelAdapter(model, tableRenderer.getTree()));
+            this.setModel((global::javax.swing.table.TableModel)new global::de.melsavan.pleditor.ui.structureditor.TreeTableModelAdapter(model, tableRenderer.getTree()));
         }
         
         private void expandRoot() {

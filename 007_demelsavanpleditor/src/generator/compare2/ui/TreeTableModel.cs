@@ -8,7 +8,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 	/// Extends the Swing TreeModel with table columns, so each tree node is shown as one row.
 	/// </summary>
 	[IKVM.Attributes.Implements(new string[]{"javax.swing.tree.TreeModel"})]
-	interface TreeTableModel : TreeModel
+	interface TreeTableModel : de.melsavan.pleditor.ui.structureditor.TreeTableModel
 	{
 		// Column indexes range from zero to getColumnCount minus one.
 		string getColumnName(int column);

@@ -10,7 +10,7 @@ namespace de.melsavan.pleditor.ui.structureditor.data {
     /// other than 0 is treated like column 1 in names, classes and writes.
     /// </summary>
     [Modifiers(Modifiers.Super, true)]
-    internal class StructureTreeModel : AbstractTreeTableModel {
+    internal class StructureTreeModel : de.melsavan.pleditor.generator.AbstractTreeTableModel {
         [LineNumberTable(new byte[] {
             13, 105
         })]

@@ -132,6 +132,19 @@ namespace javax.swing.text
 
 		public virtual Element getDefaultRootElement() => root;
 
+		protected virtual AttributeContext getAttributeContext() => new EmptyAttributeContext();
+
+		// Makes attribute sets (AbstractDocument.AttributeContext).
+		public interface AttributeContext
+		{
+			AttributeSet getEmptySet();
+		}
+
+		private sealed class EmptyAttributeContext : AttributeContext
+		{
+			public AttributeSet getEmptySet() => new SimpleAttributeSet();
+		}
+
 		public virtual Element[] getRootElements() => new Element[] { root };
 
 		public virtual Position getStartPosition() => new FixedPosition(0);
@@ -171,7 +184,7 @@ namespace javax.swing.text
 			return result;
 		}
 
-		protected internal virtual void fireInsertUpdate(DocumentEvent e)
+		protected virtual void fireInsertUpdate(DocumentEvent e)
 		{
 			foreach (DocumentListener l in getDocumentListeners())
 			{
@@ -179,7 +192,7 @@ namespace javax.swing.text
 			}
 		}
 
-		protected internal virtual void fireRemoveUpdate(DocumentEvent e)
+		protected virtual void fireRemoveUpdate(DocumentEvent e)
 		{
 			foreach (DocumentListener l in getDocumentListeners())
 			{
@@ -187,7 +200,7 @@ namespace javax.swing.text
 			}
 		}
 
-		protected internal virtual void fireChangedUpdate(DocumentEvent e)
+		protected virtual void fireChangedUpdate(DocumentEvent e)
 		{
 			foreach (DocumentListener l in getDocumentListeners())
 			{

@@ -15,6 +15,10 @@ namespace javax.swing.text
 
 		void setSelectionVisible(bool v);
 
+		int getBlinkRate();
+
+		void setBlinkRate(int rate);
+
 		bool isVisible();
 
 		void setVisible(bool v);

@@ -183,6 +183,7 @@ namespace javax.swing.text
 			private int mark;
 			private bool selectionVisible = true;
 			private bool visible = true;
+			private int blinkRate = 500;
 
 			internal DefaultCaret(JTextComponent component)
 			{
@@ -209,6 +210,10 @@ namespace javax.swing.text
 			public bool isSelectionVisible() => selectionVisible;
 
 			public void setSelectionVisible(bool v) => selectionVisible = v;
+
+			public int getBlinkRate() => blinkRate;
+
+			public void setBlinkRate(int rate) => blinkRate = rate;
 
 			public bool isVisible() => visible;
 

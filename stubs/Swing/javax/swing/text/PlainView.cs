@@ -11,7 +11,7 @@ namespace javax.swing.text
 		{
 		}
 
-		protected internal virtual int drawUnselectedText(java.awt.Graphics g, int x, int y, int p0, int p1)
+		protected virtual int drawUnselectedText(java.awt.Graphics g, int x, int y, int p0, int p1)
 		{
 			Segment s = new Segment();
 			getDocument().getText(p0, p1 - p0, s);
@@ -19,6 +19,13 @@ namespace javax.swing.text
 			return x + g.getFontMetrics().charsWidth(s.array, s.offset, s.count);
 		}
 
-		protected internal virtual int drawSelectedText(java.awt.Graphics g, int x, int y, int p0, int p1) => drawUnselectedText(g, x, y, p0, p1);
+		// The next tab stop after x: tabs are 8 columns of the font's character width.
+		protected virtual float nextTabStop(float x, int tabOffset)
+		{
+			int tabWidth = 8 * (metrics ?? new java.awt.FontMetrics(null)).charWidth(' ');
+			return ((int)x / tabWidth + 1) * tabWidth;
+		}
+
+		protected virtual int drawSelectedText(java.awt.Graphics g, int x, int y, int p0, int p1) => drawUnselectedText(g, x, y, p0, p1);
 	}
 }

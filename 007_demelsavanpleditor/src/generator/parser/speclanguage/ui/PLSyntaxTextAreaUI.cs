@@ -277,7 +277,6 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage.ui
 			// segments never mix with new ones. The method is synchronized because painting reads
 			// the same list.
 			syntax.clear();
-			HighlightScanner.bkz();
 			HighlightScanner lexer = new HighlightScanner(new StringReader(base.getComponent().getText()));
 			try
 			{
@@ -561,7 +560,7 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage.ui
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.Throws(new string[]{"javax.swing.text.BadLocationException"})]
 			[global::IKVM.Attributes.LineNumberTable(new byte[]{160, 180, 151, 144})]
-			protected internal override int drawSelectedText(Graphics g, int x, int y, int p0, int p1)
+			protected override int drawSelectedText(Graphics g, int x, int y, int p0, int p1)
 			{
 				// If the selection is hidden, selected text is drawn highlighted like the rest;
 				// otherwise the base class's selection colouring is used.
@@ -573,7 +572,7 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage.ui
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[global::IKVM.Attributes.Throws(new string[]{"javax.swing.text.BadLocationException"})]
 			[global::IKVM.Attributes.LineNumberTable(304)]
-			protected internal override int drawUnselectedText(Graphics g, int x, int y, int p0, int p1)
+			protected override int drawUnselectedText(Graphics g, int x, int y, int p0, int p1)
 			{
 				return this.drawText(g, x, y, p0, p1);
 			}

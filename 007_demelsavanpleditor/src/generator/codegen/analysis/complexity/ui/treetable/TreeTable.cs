@@ -43,7 +43,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.treetabl
 			// The tree receives the model first. The table then sees an adapter over that model
 			// and tree, so table rows follow tree rows.
 			tableRenderer.setModel(model);
-			((global::javax.swing.JTable) this).setModel((global::javax.swing.table.TableModel) new TreeTableModelAdapter(model, tableRenderer.getTree()));
+			((global::javax.swing.JTable) this).setModel((global::javax.swing.table.TableModel) new global::de.melsavan.pleditor.ui.structureditor.TreeTableModelAdapter(model, tableRenderer.getTree()));
 		}
 
 		public TreeTable(global::de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.treetable.TreeTableModel model) : 
@@ -52,7 +52,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.treetabl
 			// The renderer must exist before setModel, which uses it and its tree.
 			this.tableRenderer = new TreeTable.TreeTableCellRenderer(this, (global::javax.swing.JTable) this);
 			this.setModel(model);
-			this.tableRenderer.getTree().setSelectionModel((global::javax.swing.tree.TreeSelectionModel) new af(this));
+			this.tableRenderer.getTree().setSelectionModel((global::javax.swing.tree.TreeSelectionModel) new global::de.melsavan.pleditor.generator.compare.ui.TreeTableSelectionModel(this));
 			// The renderer is registered under the model's runtime class. Columns reporting that
 			// class are drawn as the tree.
 			this.setDefaultRenderer(global::ikvm.runtime.Util.getClassFromObject((object) model), (global::javax.swing.table.TableCellRenderer) this.tableRenderer);
