@@ -140,6 +140,8 @@ namespace dedraremexobtalixkernpruefungdeu.Tests
 			{ Dsme().ToString() + Dbme(), "AGDEU", "DBFEDSME931" },
 			// end of the period before its beginning
 			{ Dsme().ToString() + Dbme().Setze(14, "20000101") + Dbna(), "AGDEU", "DBFEDBME056" },
+			// registration with known insurance number must not carry an address block
+			{ Dsme().Setze(165, "10").Setze(173, "J").ToString() + Dbme().Setze(14, "00000000") + Dbna() + Dban(), "AGDEU", "DBFEDSME248" },
 			// contribution group not numeric
 			{ Dsme().ToString() + Dbme().Setze(31, "1A11") + Dbna(), "AGDEU", "DBFEDBME110" },
 		};
@@ -205,6 +207,15 @@ namespace dedraremexobtalixkernpruefungdeu.Tests
 			return eingabe;
 		}
 	
+
+		[Fact]
+		public void DsmeAnmeldungOhneFehler()
+		{
+			// registration (reason 10) with a known insurance number: no address block needed
+			string dsme = Dsme().Setze(165, "10").ToString();
+			Rueckgabe r = Pruefe(dsme + Dbme().Setze(14, "00000000") + Dbna(), Satz.Vosz("AGDEU", "01"));
+			Assert.Equal(0, r.getReturnCode());
+		}
 
 		[Fact]
 		public void DsmeOhneFehler()

@@ -4,12 +4,17 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 
 	/// <summary>
 	/// Compares a switch string (e.g. the J/N switch table of a record) position by position with
-	/// a pattern: each pattern character must equal the switch at the same position, except the
-	/// characters in the skip list, which match anything. A switch string shorter than the
-	/// pattern fails; an empty pattern always passes.
+	/// a pattern of what is allowed: J allows the switch to be J or N, any other character
+	/// requires the switch to equal it (N: block not allowed), and the characters in the skip list
+	/// match anything. A switch string shorter than the pattern fails; an empty pattern always
+	/// passes.
 	/// </summary>
 	public class PruefungAehnlicherString : AbstractPruefung
 	{
+		private const char ERLAUBT = 'J';
+
+		private const char NICHT_VORHANDEN = 'N';
+
 		private readonly string muster;
 
 		private readonly java.util.List ueberspringen;
@@ -34,7 +39,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 				{
 					continue;
 				}
-				if (i >= wert.Length || wert[i] != m)
+				if (i >= wert.Length || (wert[i] != m && !(m == ERLAUBT && wert[i] == NICHT_VORHANDEN)))
 				{
 					return false;
 				}
