@@ -318,7 +318,6 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			global::de.melsavan.pleditor.generator.codegen.diff.DiffResultTreeNode node = this.diffResultTree.getNode(context);
 			uiTree.setModel(new global::javax.swing.tree.DefaultTreeModel((global::javax.swing.tree.TreeNode)new global::de.melsavan.pleditor.generator.codegen.diff.DiffUITreeNode(null, node)));
 			global::javax.swing.JTree jTree = uiTree;
-			DiffUITreeCellRenderer.ensureInitialized();
 			// A new renderer is created because it is built from the current diffConfig.
 			jTree.setCellRenderer(new global::de.melsavan.pleditor.generator.codegen.diff.DiffUITreeCellRenderer(getDiffConfig()));
 			// Sorting runs before hiding, and both run before expanding, so the final expansion
@@ -396,12 +395,10 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			global::de.melsavan.pleditor.generator.codegen.diff.dialog.DiffUIConfigDialog diffUIConfigDialog;
 			if (windowAncestor is JFrame)
 			{
-				global::de.melsavan.pleditor.generator.codegen.diff.dialog.DiffUIConfigDialog.ensureInitialized();
 				diffUIConfigDialog = new global::de.melsavan.pleditor.generator.codegen.diff.dialog.DiffUIConfigDialog((JFrame)windowAncestor);
 			}
 			else if (windowAncestor is JDialog)
 			{
-				global::de.melsavan.pleditor.generator.codegen.diff.dialog.DiffUIConfigDialog.ensureInitialized();
 				diffUIConfigDialog = new global::de.melsavan.pleditor.generator.codegen.diff.dialog.DiffUIConfigDialog((JDialog)windowAncestor);
 			}
 			else
@@ -484,7 +481,6 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			// repainted only while visible.
 			this.diffConfig = diffConfig;
 			global::javax.swing.JTree jTree = uiTree;
-			DiffUITreeCellRenderer.ensureInitialized();
 			jTree.setCellRenderer(new global::de.melsavan.pleditor.generator.codegen.diff.DiffUITreeCellRenderer(getDiffConfig()));
 			if (uiTree.isVisible())
 			{
