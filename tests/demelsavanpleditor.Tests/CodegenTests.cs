@@ -1,0 +1,125 @@
+using System.IO;
+using System.Linq;
+using de.melsavan.pleditor.generator.codegen.java;
+using de.melsavan.pleditor.generator.codegen.pl;
+using de.melsavan.pleditor.generator.codegen.support;
+using de.melsavan.pleditor.generator.meta.generated;
+using de.melsavan.pleditor.generator.parser;
+using Xunit;
+
+namespace demelsavanpleditor.Tests
+{
+    /// <summary>
+    /// Semantic check, PL pretty-printer and Java code generator on a small spec: one topic with a
+    /// variable, a check and a flow, a raw data set and a record description with their mappings.
+    /// </summary>
+    public class CodegenTests
+    {
+        private const string Spec = @"<?xml version=""1.0"" encoding=""UTF-8""?>
+<edt:plausibility xmlns:edt=""http://www.almetix.de/pl-editor"" name=""Map"" version=""1.0"" tb-name=""Person""
+    raw-set-name=""Rohdaten"" raw-mapping-name=""RawMap"" dsb-name=""Lieferung"" mapping-name=""DsbMap"">
+  <edt:specifications>
+    <edt:topic name=""Person"">
+      <edt:variable name=""zaehler"" type=""integer"" length=""3""/>
+      <edt:check name=""P001"" type=""mandatory"" method-id=""1"" correction-id=""1"" error-weight=""5"">
+        <edt:code>WENN zaehler &gt; 150 DANN FEHLER ENDE</edt:code>
+        <edt:errorShort>Zaehler zu hoch</edt:errorShort>
+      </edt:check>
+      <edt:flow name=""Standard"">
+        <edt:code>PRUEFE P001</edt:code>
+      </edt:flow>
+    </edt:topic>
+    <edt:rawDataSet name=""Rohdaten"">
+      <edt:rawSet name=""Satz1"">
+        <edt:rawField name=""ALTER"" type=""string""/>
+      </edt:rawSet>
+    </edt:rawDataSet>
+    <edt:mapping name=""RawMap"" source=""Person"" target=""Rohdaten"" type=""virtual""/>
+    <ssp:dataSetType xmlns:ssp=""http://www.destatis.de/schema/datml-ssp/1.0"" name=""Lieferung"">
+      <ssp:recordType name=""Satz1"" length=""10"">
+        <ssp:fieldType name=""ALTER"">
+          <ssp:location absolute-offset=""1"" length=""3""/>
+          <ssp:genericDataType name=""Alpha""/>
+        </ssp:fieldType>
+      </ssp:recordType>
+    </ssp:dataSetType>
+    <edt:mapping name=""DsbMap"" source=""Person"" target=""Lieferung""/>
+  </edt:specifications>
+</edt:plausibility>";
+
+        private const string Rule = "WENN zaehler &gt; 150 DANN FEHLER ENDE";
+
+        private static MetaPlausibilisierung Parse(string spec)
+        {
+            return (MetaPlausibilisierung)new IntermediateLanguageParser().parse(new java.io.StringReader(spec));
+        }
+
+        [Fact]
+        public void SemanticCheck_SoundSpec_PassesWithoutMessages()
+        {
+            new CodegenFacade().semanticCheck(Parse(Spec));
+        }
+
+        [Theory]
+        [InlineData("WENN unbekannt &gt; 1 DANN FEHLER ENDE", "'unbekannt' ist nicht in diesem Gueltigkeitsbereich definiert")]
+        [InlineData("WENN zaehler + 'x' &gt; 1 DANN FEHLER ENDE", "Zweiter Operand ist nicht numerisch")]
+        [InlineData("WENN 5 DANN FEHLER ENDE", "Die WENN-Bedingung ergibt keinen boolschen Wert")]
+        [InlineData("VAR x VAR x WENN zaehler &gt; 1 DANN FEHLER ENDE", "x ist in diesem Geltungsbereich bereits definiert")]
+        public void SemanticCheck_FaultyRule_NamesTheFault(string rule, string expected)
+        {
+            CodegenException e = Assert.Throws<CodegenException>(() => new CodegenFacade().semanticCheck(Parse(Spec.Replace(Rule, rule))));
+            Assert.True(e.hasErrors());
+            Assert.Contains(expected, e.errorsAsText());
+        }
+
+        [Fact]
+        public void PrettyPrinter_PrintsRuleCode_ThatParsesBackToTheSameText()
+        {
+            const string code = "VAR summe, i summe := 0 i := 1 WIEDERHOLE SOLANGE i < 10 WENN i > 5 UND i < 9 DANN summe := summe + i * 2 "
+                + "SONST summe := summe - 1 ENDE i := i + 1 ENDE WENN summe > 100 ODER NICHT summe = 3 DANN FEHLER 2 ENDE";
+            string printed = new PrettyPrinter().generate(Helper.metaStructureFor(code));
+            Assert.Equal("VAR summe, i\nsumme := 0\ni := 1\nWIEDERHOLE SOLANGE i < 10\n   WENN i > 5 UND i < 9 DANN\n      summe := summe + i * 2\n"
+                + "   SONST\n      summe := summe - 1\n   ENDE\n   i := i + 1\nENDE\nWENN summe > 100 ODER NICHT summe = 3 DANN\n   FEHLER 2\nENDE",
+                printed.Replace("\r\n", "\n"));
+            Assert.Equal(printed, new PrettyPrinter().generate(Helper.metaStructureFor(printed)));
+        }
+
+        private static string Generate(bool dsb, bool raw)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "pleditor-codegen-" + System.Guid.NewGuid().ToString("N"));
+            new CodegenFacade().generate(Parse(Spec), dir, dsb, raw);
+            return Path.Combine(dir, "de", "melsavan", "plausi", "generated");
+        }
+
+        [Fact]
+        public void Generate_WritesRuleClassWithTopicCheckFlowAndErrorFactory()
+        {
+            string dir = Generate(false, false);
+            Assert.Equal(new[] { "Plausi_Map.java", "Plausi_Map_Descriptor.data" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(f => f, System.StringComparer.Ordinal));
+            string java = File.ReadAllText(Path.Combine(dir, "Plausi_Map.java"));
+            Assert.Contains("public class Plausi_Map extends BasePlausi", java);
+            Assert.Contains("public class TB_Person extends TopicField", java);
+            Assert.Contains("public transient GlobalVariable zaehler;", java);
+            Assert.Contains("public Value prg_P001(PlausiRuntimeContext context)", java);
+            Assert.Contains("if(OperatorLib.gt(context, zaehler.get(context), __NUM_LIT_1).asBoolean())", java);
+            Assert.Contains("protected void fehler_P001(PlausiRuntimeContext context, int errorNum, Throwable thr)", java);
+            Assert.Contains("public void prg_Standard(PlausiRuntimeContext context)", java);
+            Assert.Contains("if (\"P001\".equals(key))", java);
+            Assert.Contains("fehler.setFehlerGewicht(5);", java);
+            Assert.Contains("fehler.setFehlertextKurz(\"Zaehler zu hoch\");", java);
+            Assert.Contains("ids.add(\"#P001\");", java);
+        }
+
+        [Theory]
+        [InlineData(false, true, "RAW_Plausi_Map.java", "RAW_TO_TB_Map.java", "TB_TO_RAW_Map.java", "public static class Satz1 extends TopicField")]
+        [InlineData(true, false, "DSB_Plausi_Map.java", "DSB_TO_TB_Map.java", "TB_TO_DSB_Map.java", "public transient FeatureVariable ALTER;")]
+        public void Generate_MappingFlag_WritesDataAndMappingClasses(bool dsb, bool raw, string data, string toTopic, string fromTopic, string member)
+        {
+            string dir = Generate(dsb, raw);
+            Assert.Equal(5, Directory.GetFiles(dir).Length);
+            Assert.Contains(member, File.ReadAllText(Path.Combine(dir, data)));
+            Assert.Contains("public class " + Path.GetFileNameWithoutExtension(toTopic) + " extends MappingBase", File.ReadAllText(Path.Combine(dir, toTopic)));
+            Assert.Contains("public void prg_map(PlausiRuntimeContext context)", File.ReadAllText(Path.Combine(dir, fromTopic)));
+        }
+    }
+}
