@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using de.melsavan.pleditor.generator.codegen.java;
@@ -120,6 +121,30 @@ namespace demelsavanpleditor.Tests
             Assert.Contains(member, File.ReadAllText(Path.Combine(dir, data)));
             Assert.Contains("public class " + Path.GetFileNameWithoutExtension(toTopic) + " extends MappingBase", File.ReadAllText(Path.Combine(dir, toTopic)));
             Assert.Contains("public void prg_map(PlausiRuntimeContext context)", File.ReadAllText(Path.Combine(dir, fromTopic)));
+        }
+        [Theory]
+        [InlineData("folder", 0, "Parsen der Eingabe-Datei")]
+        [InlineData("empty", 0, "Keine EDT-DAteien in")]
+        [InlineData("faulty", 1, "sind Fehler/Warnungen aufgetreten:")]
+        public void GeneratorInvocation_ConsoleStart_GeneratesOrReports(string input, int exitCode, string output)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "pleditor-invocation-" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "in"));
+            if (input != "empty")
+            {
+                File.WriteAllText(Path.Combine(dir, "in", "Plausi_Map.xml"), input == "faulty" ? Spec.Replace(Rule, "WENN unbekannt &gt; 1 DANN FEHLER ENDE") : Spec);
+            }
+            var start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true };
+            foreach (string arg in new[] { Path.Combine(System.AppContext.BaseDirectory, "demelsavanpleditor.Cli.dll"), "GeneratorInvocation", Path.Combine(dir, "in"), Path.Combine(dir, "out"), "-rawmapping" })
+            {
+                start.ArgumentList.Add(arg);
+            }
+            using Process process = Process.Start(start);
+            string text = process.StandardOutput.ReadToEnd() + process.StandardError.ReadToEnd();
+            process.WaitForExit();
+            Assert.Equal(exitCode, process.ExitCode);
+            Assert.Contains(output, text);
+            Assert.Equal(input == "folder", File.Exists(Path.Combine(dir, "out", "de", "melsavan", "plausi", "generated", "RAW_TO_TB_Map.java")));
         }
     }
 }
