@@ -30,7 +30,7 @@ namespace java.text
 
 		public override string format(double number) => base.format(number);
 
-		public virtual string format(object number)
+		public override string format(object number)
 		{
 			if (number is long || number is int)
 			{

@@ -2,7 +2,7 @@
 // grouping, rounding half-even as Java does; getNumberInstance is "#,##0.###" in the locale's symbols.
 namespace java.text
 {
-	public abstract class NumberFormat : java.lang.Object
+	public abstract class NumberFormat : Format
 	{
 		protected int minimumFractionDigits;
 		protected int maximumFractionDigits = 3;

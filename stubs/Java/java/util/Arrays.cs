@@ -14,6 +14,26 @@ namespace java.util
 			global::System.Array.Copy(sorted, a, a.Length);
 		}
 
+		public static bool equals(int[] a, int[] a2)
+		{
+			if (a == a2)
+			{
+				return true;
+			}
+			if (a == null || a2 == null || a.Length != a2.Length)
+			{
+				return false;
+			}
+			for (int i = 0; i < a.Length; i++)
+			{
+				if (a[i] != a2[i])
+				{
+					return false;
+				}
+			}
+			return true;
+		}
+
 		public static List asList(params object[] a)
 		{
 			return new ArrayView(a);

@@ -24,6 +24,56 @@ namespace java.util
 			return put(key, value);
 		}
 
+		// Writes "#comments", the date and key=value lines in ISO-8859-1, escaping as load reads them back.
+		public virtual void store(java.io.OutputStream output, string comments)
+		{
+			global::System.Text.StringBuilder all = new global::System.Text.StringBuilder();
+			if (comments != null)
+			{
+				all.Append('#').Append(comments).Append('\n');
+			}
+			all.Append('#').Append(new java.util.Date().toString()).Append('\n');
+			foreach (object key in keySet().toArray())
+			{
+				all.Append(escape((string)key, true)).Append('=').Append(escape((string)get(key), false)).Append('\n');
+			}
+			foreach (char c in all.ToString())
+			{
+				output.write(c);
+			}
+			output.flush();
+		}
+
+		private static string escape(string s, bool isKey)
+		{
+			global::System.Text.StringBuilder sb = new global::System.Text.StringBuilder();
+			for (int i = 0; i < s.Length; i++)
+			{
+				char c = s[i];
+				switch (c)
+				{
+					case '\\': sb.Append("\\\\"); break;
+					case '\t': sb.Append("\\t"); break;
+					case '\n': sb.Append("\\n"); break;
+					case '\r': sb.Append("\\r"); break;
+					case '\f': sb.Append("\\f"); break;
+					case '=': case ':': case '#': case '!': sb.Append('\\').Append(c); break;
+					case ' ': sb.Append(i == 0 || isKey ? "\\ " : " "); break;
+					default:
+						if (c < 0x20 || c > 0x7E)
+						{
+							sb.Append("\\u").Append(((int)c).ToString("X4"));
+						}
+						else
+						{
+							sb.Append(c);
+						}
+						break;
+				}
+			}
+			return sb.ToString();
+		}
+
 		public virtual void load(java.io.InputStream input)
 		{
 			global::System.Text.StringBuilder all = new global::System.Text.StringBuilder();
