@@ -2,6 +2,9 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using de.melsavan.pleditor.generator.codegen.java;
+using de.melsavan.pleditor.generator.codegen.mapping;
+using de.melsavan.pleditor.generator.codegen.mapping.structure;
+using de.melsavan.pleditor.generator.meta;
 using de.melsavan.pleditor.generator.codegen.pl;
 using de.melsavan.pleditor.generator.codegen.support;
 using de.melsavan.pleditor.generator.meta.generated;
@@ -12,7 +15,7 @@ namespace demelsavanpleditor.Tests
 {
     /// <summary>
     /// Semantic check, PL pretty-printer and Java code generator on a small spec: one topic with a
-    /// variable, a check and a flow, a raw data set and a record description with their mappings.
+    /// variable, a sub-topic field, a check and a flow, a raw data set and a record description with their mappings.
     /// </summary>
     public class CodegenTests
     {
@@ -22,6 +25,7 @@ namespace demelsavanpleditor.Tests
   <edt:specifications>
     <edt:topic name=""Person"">
       <edt:variable name=""zaehler"" type=""integer"" length=""3""/>
+      <edt:field name=""adresse"" type=""topic"" class=""Adresse""/>
       <edt:check name=""P001"" type=""mandatory"" method-id=""1"" correction-id=""1"" error-weight=""5"">
         <edt:code>WENN zaehler &gt; 150 DANN FEHLER ENDE</edt:code>
         <edt:errorShort>Zaehler zu hoch</edt:errorShort>
@@ -29,6 +33,9 @@ namespace demelsavanpleditor.Tests
       <edt:flow name=""Standard"">
         <edt:code>PRUEFE P001</edt:code>
       </edt:flow>
+    </edt:topic>
+    <edt:topic name=""Adresse"">
+      <edt:variable name=""ort"" type=""string"" length=""20""/>
     </edt:topic>
     <edt:rawDataSet name=""Rohdaten"">
       <edt:rawSet name=""Satz1"">
@@ -101,6 +108,9 @@ namespace demelsavanpleditor.Tests
             Assert.Contains("public class Plausi_Map extends BasePlausi", java);
             Assert.Contains("public class TB_Person extends TopicField", java);
             Assert.Contains("public transient GlobalVariable zaehler;", java);
+            Assert.Contains("public transient TB_Adresse adresse;", java);
+            Assert.Contains("public class TB_Adresse extends TopicField", java);
+            Assert.Contains("public transient GlobalVariable ort;", java);
             Assert.Contains("public Value prg_P001(PlausiRuntimeContext context)", java);
             Assert.Contains("if(OperatorLib.gt(context, zaehler.get(context), __NUM_LIT_1).asBoolean())", java);
             Assert.Contains("protected void fehler_P001(PlausiRuntimeContext context, int errorNum, Throwable thr)", java);
@@ -123,23 +133,42 @@ namespace demelsavanpleditor.Tests
             Assert.Contains("public void prg_map(PlausiRuntimeContext context)", File.ReadAllText(Path.Combine(dir, fromTopic)));
         }
         [Theory]
-        [InlineData("folder", 0, "Parsen der Eingabe-Datei")]
-        [InlineData("empty", 0, "Keine EDT-DAteien in")]
-        [InlineData("faulty", 1, "sind Fehler/Warnungen aufgetreten:")]
-        public void GeneratorInvocation_ConsoleStart_GeneratesOrReports(string input, int exitCode, string output)
+        [InlineData(Mapping.RAW_TO_TB, "VAR Q_Satz1\nQ_Satz1 := 1\nadresse := Satz1[Q_Satz1].ALTER\n")]
+        [InlineData(Mapping.TB_TO_RAW, "VAR Z_Satz1\nZ_Satz1 := 1\nSatz1[Z_Satz1].ALTER := adresse\n")]
+        public void MappingPrograms_WriteTheBindingOfTheRawMapping(int direction, string expected)
+        {
+            var plausi = (MetaCustomPlausibilisierung)Parse(Spec.Replace(@"type=""virtual""/>", @"type=""virtual""><edt:binding type=""field"">
+                <edt:sourceField id=""adresse"">adresse</edt:sourceField><edt:recordField id=""Satz1"">Satz1</edt:recordField>
+                <edt:targetField id=""ALTER"">ALTER</edt:targetField></edt:binding></edt:mapping>"));
+            string program = new MappingProgramGenerator().createMappingProgram(new MappingMeta(direction, (MetaCustomMapping)plausi.getRawMapping()));
+            Assert.Equal(expected, program.Replace("\r\n", "\n"));
+#pragma warning disable 618
+            Assert.Equal(program, new MappingProgramCodeGenerator().createMappingProgram(plausi, direction));
+#pragma warning restore 618
+        }
+
+        [Theory]
+        [InlineData("GeneratorInvocation", "folder", 0, "Parsen der Eingabe-Datei")]
+        [InlineData("GeneratorInvocation", "empty", 0, "Keine EDT-DAteien in")]
+        [InlineData("GeneratorInvocation", "faulty", 1, "sind Fehler/Warnungen aufgetreten:")]
+        [InlineData("JavaGenerator", "faulty", 4, "Fehler bei der Pruefung:")]
+        [InlineData("JavaGenerator", "broken", 5, "Fehlerhafter Aufbau der Elemente:")]
+        public void ConsoleStart_GeneratesOrReports(string start, string input, int exitCode, string output)
         {
             string dir = Path.Combine(Path.GetTempPath(), "pleditor-invocation-" + System.Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "in"));
             if (input != "empty")
             {
-                File.WriteAllText(Path.Combine(dir, "in", "Plausi_Map.xml"), input == "faulty" ? Spec.Replace(Rule, "WENN unbekannt &gt; 1 DANN FEHLER ENDE") : Spec);
+                File.WriteAllText(Path.Combine(dir, "in", "Plausi_Map.xml"), input == "faulty" ? Spec.Replace(Rule, "WENN unbekannt &gt; 1 DANN FEHLER ENDE")
+                    : input == "broken" ? Spec.Replace(" name=\"Map\"", "") : Spec);
             }
-            var start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true };
-            foreach (string arg in new[] { Path.Combine(System.AppContext.BaseDirectory, "demelsavanpleditor.Cli.dll"), "GeneratorInvocation", Path.Combine(dir, "in"), Path.Combine(dir, "out"), "-rawmapping" })
+            var info = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true };
+            string input0 = start == "JavaGenerator" ? Path.Combine(dir, "in", "Plausi_Map.xml") : Path.Combine(dir, "in");
+            foreach (string arg in new[] { Path.Combine(System.AppContext.BaseDirectory, "demelsavanpleditor.Cli.dll"), start, input0, Path.Combine(dir, "out"), "-rawmapping" })
             {
-                start.ArgumentList.Add(arg);
+                info.ArgumentList.Add(arg);
             }
-            using Process process = Process.Start(start);
+            using Process process = Process.Start(info);
             string text = process.StandardOutput.ReadToEnd() + process.StandardError.ReadToEnd();
             process.WaitForExit();
             Assert.Equal(exitCode, process.ExitCode);
