@@ -180,7 +180,7 @@ namespace de.melsavan.pleditor.generator.xml {
                 this.printObjectContext(output, referredElement, innerIndent);
             }
             else {
-                this.printLeeresContext(output, innerIndent);
+                this.printLeeresProperties(output, innerIndent);
             }
 
             // The specification block is nested one level inside the root element, and the closing

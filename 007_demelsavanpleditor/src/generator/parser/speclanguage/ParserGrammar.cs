@@ -176,7 +176,9 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 					next();
 					PLSymbol name = expect(Symbols.BEZEICHNER);
 					MetaIdentifier id = located(new MetaIdentifier((string)name.value), name);
-					return located(new MetaPruefeStatement(located(new MetaFunctionIdentifier(id), name)), first);
+					MetaPruefeStatement check = located(new MetaPruefeStatement(located(new MetaFunctionIdentifier(id), name)), first);
+					check.setIsStandalone(true);
+					return check;
 				}
 				case Symbols.FUNKTION:
 				case Symbols.AMPERSAND:
@@ -242,6 +244,27 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 		{
 			PLSymbol first = token;
 			MetaFactor left = sum();
+			if (at(Symbols.HAT))
+			{
+				next();
+				expect(Symbols.TYP);
+				int typeCode = typeCodeOf(token);
+				next();
+				MetaString mask = null;
+				if (at(Symbols.LPAREN))
+				{
+					next();
+					PLSymbol text = expect(Symbols.ZEICHENKETTE);
+					mask = located(new MetaString((string)text.value), text);
+					expect(Symbols.RPAREN);
+				}
+				return factorOf(located(new MetaTypeCheck(left, typeCode, mask), first), first);
+			}
+			if (at(Symbols.IN))
+			{
+				next();
+				return factorOf(located(new MetaTestingOperator(MetaTestingOperator.OPERATOR_IN, left, rangeSeries()), first), first);
+			}
 			int type;
 			switch (token.sym)
 			{
@@ -328,6 +351,61 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 			}
 		}
 
+		// The type names of HAT TYP, as ILTypes numbers them.
+		private int typeCodeOf(PLSymbol type)
+		{
+			switch (type.sym)
+			{
+				case Symbols.REAL: return ILTypes.REAL;
+				case Symbols.STRING: return ILTypes.STRING;
+				case Symbols.DATUM: return ILTypes.DATE;
+				case Symbols.TIME: return ILTypes.TIME;
+				case Symbols.INTEGER: return ILTypes.INTEGER;
+				case Symbols.CATEGORY: return ILTypes.CATEGORY;
+				case Symbols.BOOL: return ILTypes.BOOL;
+				default:
+					report_error("Syntaxfehler: Typ erwartet, " + SymbolHelper.getInstance().getSymbolDescriptor(type.sym) + " gefunden", type);
+					return 0;
+			}
+		}
+
+		// A range series: { r, r, ... } or REIHE(r, r, ...), each r a value or an interval a++b, a+-b, a-+b, a--b.
+		private MetaFactor rangeSeries()
+		{
+			PLSymbol first = token;
+			bool keyword = at(Symbols.REIHE);
+			if (keyword)
+			{
+				next();
+				expect(Symbols.LPAREN);
+			}
+			else
+			{
+				expect(Symbols.LBRACE);
+			}
+			java.util.Vector ranges = new java.util.Vector();
+			do
+			{
+				PLSymbol start = token;
+				MetaFactor value = sum();
+				int intervalType = at(Symbols.INTERVAL_PLUS_PLUS) ? MetaInterval.INTERVAL_TYPE_PLUS_PLUS : at(Symbols.INTERVAL_PLUS_MINUS) ? MetaInterval.INTERVAL_TYPE_PLUS_MINUS
+					: at(Symbols.INTERVAL_MINUS_PLUS) ? MetaInterval.INTERVAL_TYPE_MINUS_PLUS : at(Symbols.INTERVAL_MINUS_MINUS) ? MetaInterval.INTERVAL_TYPE_MINUS_MINUS : 0;
+				if (intervalType != 0)
+				{
+					next();
+					ranges.add(factorOf(located(new MetaInterval(value, sum(), intervalType), start), start));
+				}
+				else
+				{
+					ranges.add(factorOf(located(new MetaSingleValueRange(value), start), start));
+				}
+			} while (at(Symbols.COMMA) && next() != null);
+			expect(keyword ? Symbols.RPAREN : Symbols.RBRACE);
+			MetaRangeSeries series = located(new MetaRangeSeries(ranges), first);
+			series.setKeywordPresent(keyword);
+			return factorOf(series, first);
+		}
+
 		// A name, or a path of names joined by dots (a field of a structure).
 		private MetaValueAccess fieldAccess()
 		{
@@ -345,7 +423,8 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 		private MetaFunctionCall functionCall()
 		{
 			PLSymbol first = next();
-			PLSymbol name = expect(Symbols.BEZEICHNER);
+			// Names of the built-in functions may be keywords too (e.g. &SUMME).
+			PLSymbol name = token.value is string word && word.Length > 0 && char.IsLetter(word[0]) ? next() : expect(Symbols.BEZEICHNER);
 			MetaFunctionIdentifier function = located(new MetaFunctionIdentifier(located(new MetaIdentifier((string)name.value), name)), name);
 			java.util.Vector parameters = new java.util.Vector();
 			expect(Symbols.LPAREN);

@@ -131,18 +131,23 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 			if (ch == '\'')
 			{
 				advance();
-				int begin = pos;
+				var value = new global::System.Text.StringBuilder();
 				while (pos < text.Length && text[pos] != '\'' && text[pos] != '\n')
 				{
+					// A backslash takes the next character as it is, e.g. \' for a quote.
+					if (text[pos] == '\\' && pos + 1 < text.Length)
+					{
+						advance();
+					}
+					value.Append(text[pos]);
 					advance();
 				}
 				if (pos >= text.Length || text[pos] != '\'')
 				{
 					throw error("Zeichenkette ist nicht abgeschlossen", startLine, startColumn);
 				}
-				string value = text.Substring(begin, pos - begin);
 				advance();
-				return new PLSymbol(Symbols.ZEICHENKETTE, startLine, startColumn, line, column - 1, value);
+				return new PLSymbol(Symbols.ZEICHENKETTE, startLine, startColumn, line, column - 1, value.ToString());
 			}
 			if (char.IsDigit(ch) || (ch == '.' && char.IsDigit(peek(1))))
 			{

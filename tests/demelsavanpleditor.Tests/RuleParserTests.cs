@@ -1,0 +1,45 @@
+using de.melsavan.pleditor.generator.common;
+using de.melsavan.pleditor.generator.meta;
+using de.melsavan.pleditor.generator.parser;
+using de.melsavan.pleditor.generator.parser.speclanguage;
+using Xunit;
+
+public class RuleParserTests
+{
+    [Theory]
+    [InlineData("VAR a, b", typeof(MetaVarDeclaration))]
+    [InlineData("a := 1 + 2 * -3", typeof(MetaSingleAssignment))]
+    [InlineData("WENN a > 1 UND NICHT b = 'x' DANN a := 1 SONST a := 2 ENDE", typeof(MetaConditionalStatement))]
+    [InlineData("WIEDERHOLE SOLANGE a < 10 a := a + 1 ENDE", typeof(MetaWhileLoop))]
+    [InlineData("RUECKGABE &SUMME(a, 2)", typeof(MetaReturnStatement))]
+    [InlineData("FEHLER 3", typeof(MetaErrorStatement))]
+    [InlineData("PRUEFE ALTER_PLAUSIBEL", typeof(MetaPruefeStatement))]
+    [InlineData("WENN a IN {1, 3++5} ODER a HAT TYP GANZZAHL ('##') DANN ABBRUCH ENDE", typeof(MetaConditionalStatement))]
+    public void StatementKindsBuildTheirMetaElements(string code, System.Type kind)
+    {
+        MetaProgram program = Helper.metaStructureFor(code);
+        Assert.IsType(kind, program.statements().statementAt(0));
+    }
+
+    [Fact]
+    public void ExpressionsNestByPrecedenceWithLocations()
+    {
+        var stmt = (MetaSingleAssignment)Helper.metaStructureFor("x := 1 + 2 * 3").statements().statementAt(0);
+        var sum = (MetaMathOperator)((MetaFactor)stmt.rightValue().value()).adaptedObject();
+        Assert.Equal(MetaMathOperator.OPERATOR_PLUS, sum.type());
+        Assert.Equal(MetaMathOperator.OPERATOR_MULT, ((MetaMathOperator)sum.secondOperand().adaptedObject()).type());
+        Assert.Equal(1, stmt.startLine());
+        Assert.Equal(1, stmt.startColumn());
+    }
+
+    [Theory]
+    [InlineData("WENN a > 1\n  a := 2\nENDE", 2, 3)]
+    [InlineData("a := 'offen", 1, 6)]
+    public void FaultyCodeGivesTheErrorWithItsPosition(string code, int line, int column)
+    {
+        var e = Assert.Throws<SpecLangParseException>(() => Helper.metaStructureFor(new ElementMessageContext(1, "p1", "P"), code));
+        AbstractMessage message = e.messages()[0];
+        Assert.Equal(line, message.line());
+        Assert.Equal(column, message.column());
+    }
+}
