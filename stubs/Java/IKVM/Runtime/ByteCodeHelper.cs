@@ -58,6 +58,10 @@ namespace IKVM.Runtime
 			}
 		}
 
+		public static java.lang.Class GetClassFromTypeHandle(RuntimeTypeHandle handle) => ikvm.runtime.Util.getClassFromTypeHandle(handle);
+
+		public static void arraycopy_primitive_4(Array src, int srcPos, Array dest, int destPos, int length) => arraycopy(src, srcPos, dest, destPos, length);
+
 		public static void arraycopy(object src, int srcPos, object dest, int destPos, int length)
 		{
 			if (src == null || dest == null)

@@ -4,6 +4,8 @@ namespace ikvm.extensions
 {
 	public static class ExtensionMethods
 	{
+		public static void printStackTrace(this global::System.Exception e) => java.lang.Throwable.instancehelper_printStackTrace(e);
+
 		public static bool equalsIgnoreCase(this string s, string other) => java.lang.String.instancehelper_equalsIgnoreCase(s, other);
 		public static bool equals(this string s, object other) => java.lang.String.instancehelper_equals(s, other);
 		public static int length(this string s) => java.lang.String.instancehelper_length(s);

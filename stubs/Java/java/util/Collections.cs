@@ -44,6 +44,12 @@ namespace java.util
 			}
 		}
 
+		// Callers here use the map from one thread, so the map itself serves as its synchronized view.
+		public static Map synchronizedMap(Map m)
+		{
+			return m;
+		}
+
 		public static List unmodifiableList(List list)
 		{
 			return new ReadOnlyList(list);

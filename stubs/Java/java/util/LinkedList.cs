@@ -6,5 +6,10 @@ namespace java.util
 		public LinkedList() : base(10)
 		{
 		}
+
+		public LinkedList(Collection c) : base(10)
+		{
+			addAll(c);
+		}
 	}
 }

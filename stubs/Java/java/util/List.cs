@@ -22,5 +22,7 @@ namespace java.util
 		bool equals(object o);
 
 		int hashCode();
+
+		ListIterator listIterator() => new IndexListIterator(this);
 	}
 }

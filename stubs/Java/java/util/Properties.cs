@@ -9,6 +9,11 @@ namespace java.util
 		{
 		}
 
+		// IKVM's deserialization constructor, which serializable subclasses chain to.
+		protected Properties(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+		{
+		}
+
 		public virtual string getProperty(string key)
 		{
 			return get(key) as string;
