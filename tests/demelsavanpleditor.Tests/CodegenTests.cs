@@ -14,8 +14,8 @@ using Xunit;
 namespace demelsavanpleditor.Tests
 {
     /// <summary>
-    /// Semantic check, PL pretty-printer and Java code generator on a small spec: one topic with a
-    /// variable, a sub-topic field, a check and a flow, a raw data set and a record description with their mappings.
+    /// Semantic check, PL pretty-printer and Java code generator on a small spec: one statistic variable, one topic with
+    /// its field, a variable, a sub-topic field, a check and a flow, a raw data set and a record description with their mappings.
     /// </summary>
     public class CodegenTests
     {
@@ -23,7 +23,9 @@ namespace demelsavanpleditor.Tests
 <edt:plausibility xmlns:edt=""http://www.almetix.de/pl-editor"" name=""Map"" version=""1.0"" tb-name=""Person""
     raw-set-name=""Rohdaten"" raw-mapping-name=""RawMap"" dsb-name=""Lieferung"" mapping-name=""DsbMap"">
   <edt:specifications>
+    <edt:statisticVariable name=""Alter"" type=""integer"" length=""3""><edt:values></edt:values></edt:statisticVariable>
     <edt:topic name=""Person"">
+      <edt:field name=""alter"" type=""statisticVariable"" class=""Alter""/>
       <edt:variable name=""zaehler"" type=""integer"" length=""3""/>
       <edt:field name=""adresse"" type=""topic"" class=""Adresse""/>
       <edt:check name=""P001"" type=""mandatory"" method-id=""1"" correction-id=""1"" error-weight=""5"">
@@ -108,13 +110,17 @@ namespace demelsavanpleditor.Tests
             Assert.Contains("public class Plausi_Map extends BasePlausi", java);
             Assert.Contains("public class TB_Person extends TopicField", java);
             Assert.Contains("public transient GlobalVariable zaehler;", java);
+            Assert.Contains("public transient FeatureVariable alter;", java);
+            Assert.Contains("public Value prg_Merkmal_Alter(PlausiRuntimeContext context, Variable aFeld)", java);
+            Assert.Contains("if (\"Alter\".equals(key))", java);
             Assert.Contains("public transient TB_Adresse adresse;", java);
             Assert.Contains("public class TB_Adresse extends TopicField", java);
             Assert.Contains("public transient GlobalVariable ort;", java);
             Assert.Contains("public Value prg_P001(PlausiRuntimeContext context)", java);
-            Assert.Contains("if(OperatorLib.gt(context, zaehler.get(context), __NUM_LIT_1).asBoolean())", java);
+            Assert.Contains("if(OperatorLib.gt(context, zaehler.get(context), __NUM_LIT_", java);
             Assert.Contains("protected void fehler_P001(PlausiRuntimeContext context, int errorNum, Throwable thr)", java);
             Assert.Contains("public void prg_Standard(PlausiRuntimeContext context)", java);
+            Assert.Contains("prg_P001(context);", java);
             Assert.Contains("if (\"P001\".equals(key))", java);
             Assert.Contains("fehler.setFehlerGewicht(5);", java);
             Assert.Contains("fehler.setFehlertextKurz(\"Zaehler zu hoch\");", java);
