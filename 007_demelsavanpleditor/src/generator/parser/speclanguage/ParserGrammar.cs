@@ -332,7 +332,7 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 					return factorOf(located(new MetaLiteralAccess(located(new MetaBoolean(java.lang.Boolean.valueOf(first.sym == Symbols.WAHR)), first)), first), first);
 				case Symbols.LEER:
 					next();
-					return factorOf(located(new MetaNoValue(), first), first);
+					return factorOf(located(new MetaLiteralAccess(located(new MetaNoValue(), first)), first), first);
 				case Symbols.LPAREN:
 				{
 					next();
