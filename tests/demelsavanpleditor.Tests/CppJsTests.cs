@@ -74,6 +74,8 @@ public class CppJsTests
 		Assert.Contains("Value* prg_Merkmal_Alter(RuntimeContext* context, Field* aField)", cpp);
 		Assert.Contains("setFieldCheckProc(\"alter\", prg_Merkmal_Alter);", cpp);
 		Assert.Contains("if (strcmp(\"P001\", key) == 0)", cpp);
+		Assert.Contains("Functions::ne(context, feld->get(context), context->createInvalidValue())", cpp);
+		Assert.Contains("Functions::contains(context, context->createRangeSeries(2, context->createNumberValue(1.0), context->createNumberValue(2.0)), feld->get(context))", cpp);
 		Assert.Contains("Functions::gt(context, alter->get(context), context->createNumberValue(120.0))->asBool()", cpp);
 		Assert.Contains("if (strcmp(flow, \"Standard\") == 0)", cpp);
 		Assert.Contains("__declspec(dllexport) Plausi* loadPlausiPerson()", cpp);
@@ -110,6 +112,8 @@ public class CppJsTests
 		engine.eval("function getValue(field) { return '130'; }");
 		Assert.Equal("alter#P001", engine.eval("plausi('Standard')[0].id"));
 		Assert.Equal(0.0, ((java.lang.Number)engine.eval("prg_Merkmal_Alter('alter').length")).doubleValue());
+		engine.eval("function getValue(field) { return '3'; }");
+		Assert.Equal(4.0, ((java.lang.Number)engine.eval("prg_Merkmal_Geschlecht('geschlecht')[0].infoType")).doubleValue());
 
 		// node --check where node is installed; the engine above parsed the file either way
 		string node = (Environment.GetEnvironmentVariable("PATH") ?? "").Split(Path.PathSeparator).Select(d => Path.Combine(d, "node")).FirstOrDefault(File.Exists);
@@ -137,7 +141,7 @@ public class CppJsTests
 	}
 
 	[Theory]
-	[InlineData(null, 4, 1)]
+	[InlineData(null, 5, 1)]
 	[InlineData("AlterZuLang", 1, 0)]
 	[InlineData("AlterOhneFehler", 1, 1)]
 	public void JsTestPerformerReportsTheCasesWhoseExpectationsFail(string caseName, int cases, int failed)
