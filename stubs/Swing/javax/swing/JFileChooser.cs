@@ -1,5 +1,7 @@
 // Stand-in for javax.swing.JFileChooser (Swing, which does not run here): keeps its settings; no
-// dialog can be shown, so every dialog answers CANCEL_OPTION and no file is selected.
+// dialog can be shown, so a dialog answers CANCEL_OPTION with no file selected, unless the Java
+// system property "javax.swing.JFileChooser.selectedFile" names the file a user would have chosen
+// (set by a headless run): then it answers APPROVE_OPTION with that file.
 namespace javax.swing
 {
 	[System.Serializable]
@@ -51,10 +53,19 @@ namespace javax.swing
 
 		public virtual void setFileSelectionMode(int mode) => fileSelectionMode = mode;
 
-		public virtual int showOpenDialog(java.awt.Component parent) => CANCEL_OPTION;
+		public virtual int showOpenDialog(java.awt.Component parent) => showDialog(parent, null);
 
-		public virtual int showSaveDialog(java.awt.Component parent) => CANCEL_OPTION;
+		public virtual int showSaveDialog(java.awt.Component parent) => showDialog(parent, null);
 
-		public virtual int showDialog(java.awt.Component parent, string approveButtonText) => CANCEL_OPTION;
+		public virtual int showDialog(java.awt.Component parent, string approveButtonText)
+		{
+			string chosen = java.lang.System.getProperty("javax.swing.JFileChooser.selectedFile");
+			if (chosen == null)
+			{
+				return CANCEL_OPTION;
+			}
+			selectedFile = new java.io.File(chosen);
+			return APPROVE_OPTION;
+		}
 	}
 }

@@ -6,8 +6,8 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage.ui
 
 	/// <summary>
 	/// Cuts a PL text into the syntax segments that PLSyntaxTextAreaUI colours, one per token of
-	/// PLTokenScanner with the editor's keyword and symbol lists; blanks and plain words are no
-	/// segment of their own kind but identifiers.
+	/// PLTokenScanner with the editor's keyword and symbol lists; plain text (names and the blanks
+	/// after them) gives identifier segments.
 	/// </summary>
 	internal class HighlightScanner : java.lang.Object
 	{
@@ -39,10 +39,6 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage.ui
 			{
 				PLToken token = scanner.getToken();
 				eofReached = scanner.endOfText();
-				if (token.getId() == PLToken.TOKEN_WHITESPACE)
-				{
-					continue;
-				}
 				return new SyntaxSegment(segmentType(token.getId()), token.getStart(), token.getEnd());
 			}
 			eofReached = true;

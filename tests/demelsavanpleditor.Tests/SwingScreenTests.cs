@@ -1,0 +1,164 @@
+using de.melsavan.pleditor.generator.meta;
+using de.melsavan.pleditor.generator.meta.generated;
+using de.melsavan.pleditor.generator.parser.speclanguage.ui;
+using de.melsavan.pleditor.generator.runtime;
+using de.melsavan.pleditor.ui.editor;
+using de.melsavan.pleditor.ui.highligher;
+using de.melsavan.pleditor.ui.material;
+using de.melsavan.pleditor.ui.settings;
+using de.melsavan.pleditor.ui.structureditor.data;
+using Xunit;
+
+namespace demelsavanpleditor.Tests
+{
+    /// <summary>
+    /// The jobs inside the Swing screens, headless on the Swing stand-in: the structure tree model
+    /// of a spec, the material editor's CSV import, the code editor's highlighting and format action.
+    /// </summary>
+    public class SwingScreenTests
+    {
+        private static MetaThemenbereich Topic() =>
+            (MetaThemenbereich)SpecTests.Parse(new java.io.FileReader("data/Plausi_Beispiel.xml")).getThemenbereiche().next();
+
+        [Fact]
+        public void StructureTreeModel_ShowsTheTopicsFields_AndWritesValuesIntoTheRecord()
+        {
+            var record = new de.melsavan.pleditor.generator.interpreter.SimpleDataset(new java.util.HashMap());
+            Node root = new NodeBuilder().build(Topic(), record);
+            var model = new StructureTreeModel(root);
+
+            Assert.Equal(1, model.getChildCount(root));
+            var field = (Node)model.getChild(root, 0);
+            Assert.Equal("alter", field.toString());
+            Assert.True(model.isLeaf(field));
+            Assert.Equal(new[] { "Variable", "Wert" }, new[] { model.getColumnName(0), model.getColumnName(1) });
+            Assert.True(model.isCellEditable(field, 1));
+            model.setValueAt("45", field, 1);
+            Assert.Equal("45", model.getValueAt(field, 1));
+            Assert.Equal("45", record.getString(field.getFeldDeskriptor()));
+
+            // the tree-table shows the tree's visible rows
+            var table = new de.melsavan.pleditor.ui.structureditor.TreeTable(model);
+            Assert.Equal(2, table.getRowCount());
+            Assert.Equal("45", table.getValueAt(1, 1));
+        }
+
+        private sealed class Material : java.lang.Object, ReferenzMaterialienInterface
+        {
+            internal readonly java.util.Vector rows = new java.util.Vector();
+
+            public void appendRow() => rows.add(new java.util.HashMap());
+
+            public void removeRow(int index) => rows.remove(index);
+
+            public int size() => rows.size();
+
+            public void setValueAt(string value, int index, FeldDeskriptorImpl desk) => ((java.util.HashMap)rows.get(index)).put(desk.toString(), value);
+
+            public string getValueAt(int index, FeldDeskriptorImpl desk) => (string)((java.util.HashMap)rows.get(index)).get(desk.toString());
+
+            public java.util.Vector getSaetze() => rows;
+        }
+
+        [Fact]
+        public void MaterialEditor_ImportsACsvFile_ReplacingItsRows()
+        {
+            var material = new MetaPLMaterial();
+            material.setThemenbereich(Topic());
+            var rows = new Material();
+            rows.appendRow();
+            var config = new MaterialEditorConfig(material, rows);
+            config.setAllowCSVImport(true);
+            var editor = new MaterialEditor(config);
+            string csv = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(csv, "17,zuviel\n\n99\n");
+            java.lang.System.setProperty("javax.swing.JFileChooser.selectedFile", csv);
+            try
+            {
+                var import = new MaterialEditor.ImportAction(editor);
+                import.actionPerformed(null);
+            }
+            finally
+            {
+                java.lang.System.setProperty("javax.swing.JFileChooser.selectedFile", null);
+                System.IO.File.Delete(csv);
+            }
+            var table = MaterialEditor.getTable(editor);
+            Assert.Equal(3, table.getRowCount());
+            Assert.Equal(new object[] { "17", "", "99" }, new[] { table.getValueAt(0, 0), table.getValueAt(1, 0), table.getValueAt(2, 0) });
+        }
+
+        [Fact]
+        public void SyntaxDocument_ColoursTokensByKind()
+        {
+            var settings = SettingsProvider.getInstance();
+            var doc = new PLSyntaxDocument();
+            doc.insertString(0, "WENN x > 1 DANN\n  FEHLER 'a' \"Kommentar\"\nENDE", null);
+            java.awt.Color At(int offset) => javax.swing.text.StyleConstants.getForeground(doc.getCharacterElement(offset).getAttributes());
+            Assert.Equal(settings.getColor("keyword.color"), At(0));
+            Assert.Equal(settings.getColor("operator.symbol.color"), At(7));
+            Assert.Equal(settings.getColor("number.color"), At(9));
+            Assert.Equal(settings.getColor("string.color"), At(25));
+            Assert.Equal(settings.getColor("comment.color"), At(30));
+            Assert.Equal(settings.getColor("keyword.color"), At(doc.getLength() - 1));
+
+            // an edit recolours what it touches: the number becomes a word
+            doc.remove(9, 1);
+            doc.insertString(9, "y", null);
+            Assert.NotEqual(settings.getColor("number.color"), At(9));
+        }
+
+        [Fact]
+        public void SyntaxTextArea_CutsItsTextIntoSyntaxSegments()
+        {
+            var area = new PLSyntaxTextArea();
+            area.setText("WENN x > 1 DANN FEHLER 1 ENDE");
+            var syntax = PLSyntaxTextAreaUI.getSyntaxOf((PLSyntaxTextAreaUI)area.getUI());
+            var first = (SyntaxSegment)syntax.get(0);
+            Assert.Equal((SyntaxSegment.TYPE_KEYWORD, 0, 3), (first.getType(), first.getOffsetStart(), first.getOffsetEnd()));
+            int TypeAt(int offset)
+            {
+                for (var s = first; s != null; s = s.getNext())
+                {
+                    if (s.getOffsetStart() <= offset && offset <= s.getOffsetEnd())
+                    {
+                        return s.getType();
+                    }
+                }
+                return 0;
+            }
+            Assert.Equal(SyntaxSegment.TYPE_IDENTIFIER, TypeAt(5));
+            Assert.Equal(SyntaxSegment.TYPE_OPERATOR_SYMBOL, TypeAt(7));
+            Assert.Equal(SyntaxSegment.TYPE_NUMBER, TypeAt(9));
+            Assert.Equal(SyntaxSegment.TYPE_KEYWORD, TypeAt(28));
+            Assert.Same(syntax.get(1), first.getNext());
+        }
+
+        [Theory]
+        [InlineData(PLCodeEditorConfig.PROGRAM_EDITOR, "WENN x>1 DANN FEHLER 1 ENDE")]
+        [InlineData(PLCodeEditorConfig.CONDITION_EDITOR, "x>1  UND  y<2")]
+        public void FormatAction_PrettyPrintsTheEditorsText(int editorType, string text)
+        {
+            var config = new PLCodeEditorConfig();
+            config.setEditorType(editorType);
+            var editor = new PLCodeEditor(config);
+            editor.setText(text);
+            editor.prettyCode();
+            Assert.True(editor.isFormated());
+            Assert.NotEqual(text, editor.getText());
+            string formatted = editor.getText();
+            editor.prettyCode();
+            Assert.Equal(formatted, editor.getText());
+        }
+
+        [Fact]
+        public void FormatAction_LeavesTextThatDoesNotParse()
+        {
+            var editor = new PLCodeEditor();
+            editor.setText("WENN DANN");
+            editor.prettyCode();
+            Assert.False(editor.isFormated());
+            Assert.Equal("WENN DANN", editor.getText());
+        }
+    }
+}
