@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using de.ralvavik.svcheck;
+using Xunit;
+using static deralvaviksvcheck.Tests.Rec;
+
+namespace deralvaviksvcheck.Tests
+{
+	/// <summary>
+	/// EEL DSLW, a wage certificate for a benefit (reason 51, with the DBNA, DBAN and DBBE blocks),
+	/// in each layout version on a processing date of its window.
+	/// </summary>
+	public class DslwTests
+	{
+		private static readonly Dictionary<string, string> Dates = new Dictionary<string, string>
+		{
+			["05"] = "20100315120000", ["06"] = "20130315120000", ["08"] = "20170315120000", ["09"] = "20240315120000",
+		};
+
+		private static string Main(string version)
+		{
+			string front = string.Concat("DSLW", "LEIST", "12345671", B(7), "12345671", B(7), version, Dates[version].Substring(0, 8), "120000000000", "0", "0", "12150380A128", "19800315", "12345671", B(7));
+			switch (version)
+			{
+				case "05":
+					return string.Concat(front, B(20), "12345671", B(27), B(15), "M", F("Name", 30), F("0301234", 20), B(20), "N", "  ", "51", "N", "JJNNNNNNNNNNNJNN");
+				case "06":
+					return string.Concat(front, B(40), "12345676", B(27), B(15), B(11), "M", F("Name", 30), F("0301234", 20), B(20), "N", " ", "51", "N", "JJNNNNNNNNNNNJNNN");
+				default:
+					return string.Concat(front, F("AZ", 32), "AZ12345", "12345678", "00000000000000000000", version == "08" ? "00" : B(2), "12345676", B(7), B(15), "N", "51", "N", "JJNNNNNNNNNNJNNN", version == "08" ? "JN" : "NN");
+			}
+		}
+
+		private static byte[] Dslw(string version)
+		{
+			string blocks = string.Concat(string.Concat("DBNA", F("Mustermann", 30), F("Erika", 30), B(61)), string.Concat("DBAN", "D  ", F("10115", 10), F("Berlin", 34), F("Hauptstr.", 33), F("1", 9), B(40)), "DBBE", "20100101", "00010000", "00005000");
+			// Version 8 before July 2018 also carries the contact person (DBAP).
+			string dbap = version == "08" ? string.Concat("DBAP", "W", F("Mustermann", 30), F("0301234", 20), B(20), F("a@b.de", 70), F("Firma", 30), B(60), F("10115", 10), F("Berlin", 34)).PadRight(321) : "";
+			return R(Main(version), blocks, dbap);
+		}
+
+		[Theory]
+		[InlineData("05", 0, "", "")]
+		[InlineData("06", 0, "", "")]
+		[InlineData("08", 0, "", "")]
+		[InlineData("09", 0, "", "")]
+		[InlineData("09", 61, "1", "DSLW063")]
+		[InlineData("09", 219 + 125 + 133 + 20, "00019000", "DBBE041")]
+		[InlineData("06", 39, "09", "DSLW041")]
+		public void Wage_certificate_versions(string version, int pos, string text, string codes)
+		{
+			string date = Dates[version];
+			Misc.Return_pfd_svchk_vosz v = EelCheck.pfd_svchk_eel_vosz(1, 0, R("VOSZ", "AGEEL", "12345671", B(7), "12345676", B(7), date.Substring(0, 8), "000001", B(50), "01"), date);
+			Misc.Return_pfd_svchk_ds_ncsz r = EelCheck.pfd_svchk_eel_dslw(1, 0, Put(Dslw(version), pos, text), v.m_iVFMM, v.m_bytearrayVoszData, date);
+			Assert.Equal(codes, Codes(r.m_strarrayDbfe));
+		}
+	}
+}
