@@ -89,9 +89,11 @@ internal class PruefungParser : SubParser, SuperParser {
           string message = "Fuer die Prüfung ist kein Name definiert!";
           throw new ILParseException(message);
         }
-       // The check name is required and, trimmed, becomes the check key. The id falls back to the
+       // The check name is required and, trimmed, becomes the check key and the name the
+       // documentation and the rule-set diff show. The id falls back to the
        // name as given when ID mode is off or the id attribute is blank.
        currentPruefung.setPruefschluessel(name.trim());
+       currentPruefung.setName(name.trim());
        
         string id = attributes.getValue("id");
          if(id != null && id.trim().length() > 0 &&  this.resolver().isUseIDasRef()) {

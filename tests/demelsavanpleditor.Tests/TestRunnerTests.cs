@@ -1,0 +1,60 @@
+using System.Diagnostics;
+using System.IO;
+using de.melsavan.pleditor.generator.interpreter;
+using de.melsavan.pleditor.generator.parser;
+using de.melsavan.pleditor.generator.runtime;
+using de.melsavan.pleditor.generator.runtime.test;
+using Xunit;
+
+public class TestRunnerTests
+{
+    private static string Run(params string[] args)
+    {
+        var start = new ProcessStartInfo("dotnet") { WorkingDirectory = Path.Combine(System.AppContext.BaseDirectory, "data"), RedirectStandardOutput = true, RedirectStandardError = true };
+        start.ArgumentList.Add(Path.Combine(System.AppContext.BaseDirectory, "demelsavanpleditor.Cli.dll"));
+        start.ArgumentList.Add("PlausiTestInterpreter");
+        foreach (string a in args) start.ArgumentList.Add(a);
+        using var p = Process.Start(start);
+        string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
+        p.WaitForExit();
+        return output;
+    }
+
+    [Fact]
+    public void TestFileRunsThroughTheConsoleStart()
+    {
+        string all = Run("-n", "Plausi_Beispiel.xml", "-t", "beispiel-test.xml");
+        Assert.Contains("[AlterFalschErwartet (Interpreter)] Plausi-Fehler nicht angeschrieben: alter#ALTER_PLAUSIBEL", all);
+        Assert.Contains("[BeispielTest] 1 von 4 Testfällen fehlgeschlagen.", all);
+        Assert.Contains("[BeispielTest] 0 von 4 Testfällen fehlgeschlagen.", Run("-n", "Plausi_Beispiel.xml", "-t", "beispiel-test.xml", "-c", "AlterZuHoch"));
+        Assert.Contains("Falsche oder fehlende Aufrufparameter.", Run("-n", "Plausi_Beispiel.xml"));
+        Assert.Contains("konnte nicht geparst werden", Run("-n", "fehlt.xml", "-t", "beispiel-test.xml"));
+    }
+
+    [Theory]
+    [InlineData("AlterPasst", 0)]
+    [InlineData("AlterZuLang", 0)]
+    [InlineData("AlterZuHoch", 0)]
+    [InlineData("AlterFalschErwartet", 1)]
+    public void EachCaseIsInterpreted(string name, int failed)
+    {
+        var plausi = SpecTests.Parse(new java.io.FileReader("data/Plausi_Beispiel.xml"));
+        var test = new PlausiTest("data/beispiel-test.xml");
+        string result = new PlausiTestInterpreter().execute(plausi, test, test.getTestCase(name)).toString();
+        Assert.Contains($"[BeispielTest] {failed} Fehler festgestellt.", result);
+    }
+
+    [Theory]
+    [InlineData(5, 10.0)]
+    [InlineData(1, 0.0)]
+    [InlineData(-3, 0.0)]
+    public void InterpreterRunsConditionsAssignmentsAndArithmetic(int a, double b)
+    {
+        var context = new InterpreterContext();
+        context.declareVariable("a");
+        context.declareVariable("b");
+        context.setVariableValue("a", new NumberValue(a));
+        new ProgramInterpreter().execute(Helper.metaStructureFor("WENN a > 1 UND NICHT a = 0 DANN b := a * 4 / 2 SONST b := 0 ENDE"), context);
+        Assert.Equal(b, context.getVariableValue("b").asDouble());
+    }
+}
