@@ -12,9 +12,10 @@ namespace de.ralvavik.svcheck
 		/// <summary>
 		/// The common part of DSBN and DSLA. The error numbers of both records run in the same
 		/// order from first: v01, 004, 910, v05, 020, v15, 030, 032, 040, 042, 050, 052, 056, 060,
-		/// 064, v35, 070, 072, v50, then 080, 090.
+		/// 064, v35, 070, 072, v50, then 080, 090. Only the DSBN goes on with a company number
+		/// (090); the DSLA's 080 to 100 compare with the DSAN, which this check is not given.
 		/// </summary>
-		private static int eubp_common(Misc.ErrorRecord record, byte[] data, int procedure, byte[] header, string processingDate, int first, int minLength)
+		private static int eubp_common(Misc.ErrorRecord record, byte[] data, int procedure, byte[] header, string processingDate, int first, int minLength, bool companyNumber)
 		{
 			Misc.Return_pfd_svchk_get_verarbdate dateInfo = Misc.pfd_svchk_get_verarbdate(processingDate);
 			int pos = 0;
@@ -103,7 +104,7 @@ namespace de.ralvavik.svcheck
 			}
 			pos++;
 			number = Misc.pfd_svchk_get_bbnr(data, pos, 8);
-			if (number == -1 || Misc.pfd_svchk_betrnr(number, 1L, 0) != 0)
+			if (companyNumber && (number == -1 || Misc.pfd_svchk_betrnr(number, 1L, 0) != 0))
 			{
 				EUBP_ADD_ERROR(record, first + 21);
 			}
@@ -119,7 +120,7 @@ namespace de.ralvavik.svcheck
 			{
 				return Misc.pfd_svchk_add_error(record, 248);
 			}
-			return eubp_common(record, data, procedure, header, processingDate, 248, EUBP_DSBN_MIN_LENGTH);
+			return eubp_common(record, data, procedure, header, processingDate, 248, EUBP_DSBN_MIN_LENGTH, true);
 		}
 
 		/// <summary>
@@ -131,7 +132,7 @@ namespace de.ralvavik.svcheck
 			{
 				return Misc.pfd_svchk_add_error(record, 476);
 			}
-			return eubp_common(record, data, procedure, header, processingDate, 476, EUBP_DSLA_MIN_LENGTH);
+			return eubp_common(record, data, procedure, header, processingDate, 476, EUBP_DSLA_MIN_LENGTH, false);
 		}
 
 		private static int eubp_block(Misc.ErrorRecord record, byte[] data, int offset, int length, byte[] tag, int minLength, int identifierError, int lengthError)

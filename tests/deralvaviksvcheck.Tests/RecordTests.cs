@@ -22,16 +22,20 @@ namespace deralvaviksvcheck.Tests
 			Assert.Equal(codes, Codes(r.m_strarrayDbfe));
 		}
 
+		/// <summary>
+		/// At 63 the DSBN has the company number; the DSLA has the client name of its DSAN there.
+		/// </summary>
 		[Theory]
-		[InlineData(0, "", "")]
-		[InlineData(24, "12345678", "DSBN030")]
-		[InlineData(62, "1", "DSBN072")]
-		public void Eubp_dsbn_checks_common_part(int pos, string text, string codes)
+		[InlineData(0, "", "", "")]
+		[InlineData(24, "12345678", "DSBN030", "DSLA030")]
+		[InlineData(62, "1", "DSBN072", "DSLA072")]
+		[InlineData(63, "Mandant1", "DSBN090", "")]
+		public void Eubp_dsbn_checks_common_part(int pos, string text, string codes, string dslaCodes)
 		{
 			byte[] dsbn = Put(R("DSBN", "EUBP ", "12345671", B(7), "66667777", B(7), "01", "20240310120000000000", "0", "0", "12345671", B(31)), pos, text);
 			Assert.Equal(codes, Codes(EubpCheck.CheckEubpDsbn(1, 0, dsbn, 61, Header, Date).m_strarrayDbfe));
 			byte[] dsla = Put(R("DSLA", S(dsbn).Substring(4), B(22)), pos, text);
-			Assert.Equal(codes.Replace("DSBN", "DSLA"), Codes(EubpCheck.pfd_svchk_eubp_dsla(1, 0, dsla, 61, Header, Date).m_strarrayDbfe));
+			Assert.Equal(dslaCodes, Codes(EubpCheck.pfd_svchk_eubp_dsla(1, 0, dsla, 61, Header, Date).m_strarrayDbfe));
 		}
 
 		/// <summary>
