@@ -8,6 +8,13 @@ namespace javax.script
 	{
 		private readonly global::Jint.Engine engine = new global::Jint.Engine();
 
+		/// <summary>Java's JavaScript engine gives scripts print and println on System.out (the flow test runs trace with println).</summary>
+		public ScriptEngine()
+		{
+			engine.SetValue("print", new global::System.Action<object>(text => java.lang.System.@out.print(global::System.Convert.ToString(text, global::System.Globalization.CultureInfo.InvariantCulture))));
+			engine.SetValue("println", new global::System.Action<object>(text => java.lang.System.@out.println(global::System.Convert.ToString(text, global::System.Globalization.CultureInfo.InvariantCulture))));
+		}
+
 		public virtual object eval(string script)
 		{
 			global::Jint.Native.JsValue result;
