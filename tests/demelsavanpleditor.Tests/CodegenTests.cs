@@ -82,15 +82,19 @@ namespace demelsavanpleditor.Tests
             Assert.Contains(expected, e.errorsAsText());
         }
 
-        [Fact]
-        public void PrettyPrinter_PrintsRuleCode_ThatParsesBackToTheSameText()
+        [Theory]
+        [InlineData("VAR summe, i summe := 0 i := 1 WIEDERHOLE SOLANGE i < 10 WENN i > 5 UND i < 9 DANN summe := summe + i * 2 SONST summe := summe - 1 ENDE "
+            + "i := i + 1 ENDE WENN summe > 100 ODER NICHT summe = 3 DANN FEHLER 2 ENDE",
+            "VAR summe, i\nsumme := 0\ni := 1\nWIEDERHOLE SOLANGE i < 10\n   WENN i > 5 UND i < 9 DANN\n      summe := summe + i * 2\n   SONST\n"
+            + "      summe := summe - 1\n   ENDE\n   i := i + 1\nENDE\nWENN summe > 100 ODER NICHT summe = 3 DANN\n   FEHLER 2\nENDE")]
+        [InlineData("WENN feld /= LEER DANN WENN &WERTLAENGE(feld) > 3 DANN FEHLER 3 ENDE ENDE WENN NICHT feld HAT TYP GANZZAHL DANN FEHLER 2 ENDE "
+            + "WENN NICHT feld IN {1, 2, 5} DANN FEHLER 4 ENDE PRUEFE P001",
+            "WENN feld /= LEER DANN\n   WENN &WERTLAENGE(feld) > 3 DANN\n      FEHLER 3\n   ENDE\nENDE\nWENN NICHT feld HAT TYP GANZZAHL DANN\n   FEHLER 2\nENDE\n"
+            + "WENN NICHT feld IN {1, 2, 5} DANN\n   FEHLER 4\nENDE\nPRUEFE P001")]
+        public void PrettyPrinter_PrintsRuleCode_ThatParsesBackToTheSameText(string code, string expected)
         {
-            const string code = "VAR summe, i summe := 0 i := 1 WIEDERHOLE SOLANGE i < 10 WENN i > 5 UND i < 9 DANN summe := summe + i * 2 "
-                + "SONST summe := summe - 1 ENDE i := i + 1 ENDE WENN summe > 100 ODER NICHT summe = 3 DANN FEHLER 2 ENDE";
             string printed = new PrettyPrinter().generate(Helper.metaStructureFor(code));
-            Assert.Equal("VAR summe, i\nsumme := 0\ni := 1\nWIEDERHOLE SOLANGE i < 10\n   WENN i > 5 UND i < 9 DANN\n      summe := summe + i * 2\n"
-                + "   SONST\n      summe := summe - 1\n   ENDE\n   i := i + 1\nENDE\nWENN summe > 100 ODER NICHT summe = 3 DANN\n   FEHLER 2\nENDE",
-                printed.Replace("\r\n", "\n"));
+            Assert.Equal(expected, printed.Replace("\r\n", "\n"));
             Assert.Equal(printed, new PrettyPrinter().generate(Helper.metaStructureFor(printed)));
         }
 
