@@ -78,6 +78,8 @@ public class CppJsTests
 		Assert.Contains("Functions::contains(context, context->createRangeSeries(2, context->createNumberValue(1.0), context->createNumberValue(2.0)), feld->get(context))", cpp);
 		Assert.Contains("Functions::gt(context, alter->get(context), context->createNumberValue(120.0))->asBool()", cpp);
 		Assert.Contains("if (strcmp(flow, \"Standard\") == 0)", cpp);
+		Assert.Contains("(&d)->set(context, prg_Doppelt(context, alter->get(context)));", cpp);
+		Assert.Contains("return root->prg_Doppelt(context, context->getInitParam(\"x\"));", cpp);
 		Assert.Contains("__declspec(dllexport) Plausi* loadPlausiPerson()", cpp);
 		Assert.Equal(cpp.Count(c => c == '{'), cpp.Count(c => c == '}'));
 	}
@@ -110,7 +112,9 @@ public class CppJsTests
 		javax.script.ScriptEngine engine = EngineWithRuntimeLibrary();
 		engine.eval(js);
 		engine.eval("function getValue(field) { return '130'; }");
-		Assert.Equal("alter#P001", engine.eval("plausi('Standard')[0].id"));
+		Assert.Equal("alter#P001", engine.eval("plausi('Standard').map(function (e) { return e.id; }).join(' ')"));
+		engine.eval("function getValue(field) { return '160'; }");
+		Assert.Equal("alter#P001 alter#P002", engine.eval("plausi('Standard').map(function (e) { return e.id; }).join(' ')"));
 		Assert.Equal(0.0, ((java.lang.Number)engine.eval("prg_Merkmal_Alter('alter').length")).doubleValue());
 		engine.eval("function getValue(field) { return '3'; }");
 		Assert.Equal(4.0, ((java.lang.Number)engine.eval("prg_Merkmal_Geschlecht('geschlecht')[0].infoType")).doubleValue());
