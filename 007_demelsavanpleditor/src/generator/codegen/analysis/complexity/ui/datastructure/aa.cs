@@ -1,7 +1,7 @@
 namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.datastructure
 {
-	using MouseAdapter = java.awt.@event.MouseAdapter;
-	using MouseEvent = java.awt.@event.MouseEvent;
+	using MouseAdapter = global::java.awt.@event.MouseAdapter;
+	using MouseEvent = global::java.awt.@event.MouseEvent;
 
 	internal class aa : MouseAdapter
 	{
@@ -17,21 +17,21 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.datastru
 			// press instead, this listener never shows the menu.
 			if (@event.isPopupTrigger())
 			{
-				int i = DatastructureComplexityPanel.xq(this.panel).getSelectedRow();
+				int i = DatastructureComplexityPanel.accessTable(this.panel).getSelectedRow();
 				// A negative row means nothing is selected, so no menu is shown.
 				if (i >= 0)
 				{
 					ComplexityNode complexity_node = this.panel.getSelectedComplexityNode();
 					bool enabled = false;
 					// An expanded row keeps expand disabled even when the node has children.
-					if (!DatastructureComplexityPanel.xq(this.panel).getTree().isExpanded(i))
+					if (!DatastructureComplexityPanel.accessTable(this.panel).getTree().isExpanded(i))
 					{
 						enabled = (complexity_node != null && !complexity_node.isLeaf());
 					}
 					this.popupMenu.setEnabledForExpand(enabled);
 					this.popupMenu.setEnabledForOpenElement(complexity_node);
 					this.popupMenu.setEnabledForDetails(complexity_node);
-					this.popupMenu.getJPopupMenu().show(((java.awt.Component)@event.getComponent()), @event.getX(), @event.getY());
+					this.popupMenu.getJPopupMenu().show(((global::java.awt.Component)@event.getComponent()), @event.getX(), @event.getY());
 				}
 			}
 		}

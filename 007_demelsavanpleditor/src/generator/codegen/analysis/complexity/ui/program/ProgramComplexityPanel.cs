@@ -195,7 +195,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 			if (plausi != null)
 			{
 				ProgramComplexityResolver programComplexityResolver = new ProgramComplexityResolver();
-				programComplexityResolver.resolveComplexity(plausi, (ProgramComplexityPreferencesProvider) null);
+				programComplexityResolver.resolveComplexity(plausi, (java.io.OutputStream) null);
 			}
 
 			this.fireComplexityChanged();
