@@ -15,6 +15,10 @@ public class RuleParserTests
     [InlineData("FEHLER 3", typeof(MetaErrorStatement))]
     [InlineData("PRUEFE ALTER_PLAUSIBEL", typeof(MetaPruefeStatement))]
     [InlineData("WENN a IN {1, 3++5} ODER a HAT TYP GANZZAHL ('##') DANN ABBRUCH ENDE", typeof(MetaConditionalStatement))]
+    [InlineData("WIEDERHOLE FUER i := 1 BIS ANZAHL VON x SCHRITTWEITE 2 y[i] := 0 ENDE", typeof(MetaForNextLoop))]
+    [InlineData("FUER JEDES k IN {1, 2} GIB k AUS ENDE", typeof(MetaForEachLoop))]
+    [InlineData("ABLAUF Standard", typeof(MetaAblaufStatement))]
+    [InlineData("d := DATUMSWERT('01.02.2020', 'TT.MM.JJJJ')", typeof(MetaSingleAssignment))]
     public void StatementKindsBuildTheirMetaElements(string code, System.Type kind)
     {
         MetaProgram program = Helper.metaStructureFor(code);

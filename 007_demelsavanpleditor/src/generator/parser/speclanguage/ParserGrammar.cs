@@ -6,10 +6,13 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 	/// <summary>
 	/// The parser of the rule language, by recursive descent over the Scanner's tokens, building the
 	/// Meta* tree with source locations. Statements: VAR, assignment (:=), WENN .. DANN .. [SONST ..]
-	/// ENDE, WIEDERHOLE SOLANGE .. ENDE, RUECKGABE, FEHLER [n], ABBRUCH, PRUEFE name and calls;
-	/// expressions with ODER, UND, NICHT, comparisons (= /= &lt; &lt;= &gt; &gt;=), + - * /, signs,
-	/// numbers, strings, WAHR/FALSCH, LEER, names (a.b.c), calls (FUNKTION f(..), &amp;f(..)) and
-	/// parentheses. Other constructs of the language are reported as a parse error at their token.
+	/// ENDE, WIEDERHOLE SOLANGE .. ENDE, WIEDERHOLE FUER i := a BIS b [SCHRITTWEITE s] .. ENDE,
+	/// FUER JEDES x IN .. ENDE, RUECKGABE, FEHLER [n], ABBRUCH, PRUEFE name, ABLAUF name,
+	/// GIB .. AUS [NACH x] and calls; expressions with ODER, UND, NICHT, comparisons
+	/// (= /= &lt; &lt;= &gt; &gt;=, IN range series, HAT TYP), + - * /, signs, numbers, strings,
+	/// WAHR/FALSCH, LEER, DATUMSWERT(..), ANZAHL VON, names (a.b.c), array elements a[i], calls
+	/// (FUNKTION f(..), &amp;f(..)) and parentheses. Other constructs of the language are reported
+	/// as a parse error at their token.
 	/// </summary>
 	internal partial class Parser
 	{
@@ -151,11 +154,76 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 				case Symbols.WIEDERHOLE:
 				{
 					next();
+					if (at(Symbols.FUER))
+					{
+						next();
+						PLSymbol startToken = token;
+						MetaValueAccess counter = fieldAccess();
+						expect(Symbols.ASSIGN);
+						MetaSingleAssignment start = located(new MetaSingleAssignment(counter, new MetaRightValue(expression())), startToken);
+						expect(Symbols.BIS);
+						MetaFactor end = expression();
+						MetaFactor step;
+						if (at(Symbols.SCHRITTWEITE))
+						{
+							next();
+							step = expression();
+						}
+						else
+						{
+							step = factorOf(new MetaLiteralAccess(new MetaNumber("1")), first);
+						}
+						MetaStatementSequence loopBody = statements();
+						expect(Symbols.ENDE);
+						return located(new MetaForNextLoop(start, end, step, loopBody), first);
+					}
 					expect(Symbols.SOLANGE);
 					MetaFactor condition = expression();
 					MetaStatementSequence body = statements();
 					expect(Symbols.ENDE);
 					return located(new MetaWhileLoop(condition, body), first);
+				}
+				case Symbols.FUER:
+				{
+					next();
+					expect(Symbols.JEDES);
+					java.util.Vector names = new java.util.Vector();
+					do
+					{
+						PLSymbol name = expect(Symbols.BEZEICHNER);
+						names.add(located(new MetaIdentifier((string)name.value), name));
+					} while (at(Symbols.COMMA) && next() != null);
+					expect(Symbols.IN);
+					MetaFactor values = expression();
+					MetaStatementSequence loopBody = statements();
+					expect(Symbols.ENDE);
+					return located(new MetaForEachLoop(names, values, loopBody), first);
+				}
+				case Symbols.ABLAUF:
+				{
+					next();
+					PLSymbol name = expect(Symbols.BEZEICHNER);
+					MetaIdentifier id = located(new MetaIdentifier((string)name.value), name);
+					return located(new MetaAblaufStatement(located(new MetaFunctionIdentifier(id), name)), first);
+				}
+				case Symbols.GIB:
+				{
+					next();
+					java.util.Vector values = new java.util.Vector();
+					values.add(expression());
+					while (at(Symbols.COMMA))
+					{
+						next();
+						values.add(expression());
+					}
+					expect(Symbols.AUS);
+					MetaValueAccess target = null;
+					if (at(Symbols.NACH))
+					{
+						next();
+						target = fieldAccess();
+					}
+					return located(new MetaPrintStatement(values, target), first);
 				}
 				case Symbols.RUECKGABE:
 					next();
@@ -333,6 +401,27 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 				case Symbols.LEER:
 					next();
 					return factorOf(located(new MetaLiteralAccess(located(new MetaNoValue(), first)), first), first);
+				case Symbols.LBRACE:
+				case Symbols.REIHE:
+					return rangeSeries();
+				case Symbols.ANZAHL:
+					next();
+					expect(Symbols.VON);
+					return factorOf(located(new MetaSizeOfOperator(signed()), first), first);
+				case Symbols.DATE:
+				{
+					next();
+					expect(Symbols.LPAREN);
+					MetaFactor spec = expression();
+					string format = null;
+					if (at(Symbols.COMMA))
+					{
+						next();
+						format = (string)expect(Symbols.ZEICHENKETTE).value;
+					}
+					expect(Symbols.RPAREN);
+					return factorOf(located(new MetaDate(spec, format), first), first);
+				}
 				case Symbols.LPAREN:
 				{
 					next();
@@ -417,6 +506,19 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 				name = name + "." + (string)expect(Symbols.BEZEICHNER).value;
 			}
 			MetaIdentifier id = located(new MetaIdentifier(name), first);
+			if (at(Symbols.LBRACK))
+			{
+				next();
+				java.util.Vector indices = new java.util.Vector();
+				indices.add(expression());
+				while (at(Symbols.COMMA))
+				{
+					next();
+					indices.add(expression());
+				}
+				expect(Symbols.RBRACK);
+				return located(new MetaArrayAccess(id, indices), first);
+			}
 			return located(new MetaFieldAccess(id), first);
 		}
 
