@@ -2,8 +2,11 @@ namespace de.ralvavik.svcheck
 {
 	/// <summary>
 	/// The EEL blocks that the DSLW checks of version 6 to 9 call and that had no body: DBAW
-	/// (58 bytes), DBSF (61), DBTK (44) and DBMU (215, 214 from version 9), each checked for its
-	/// identifier and length (their field layouts are not in this library), and DSLW version 7.
+	/// (58 bytes, 10 from version 7), DBSF (61, 58 from version 7), DBTK (44, 52 from version 7)
+	/// and DBMU (215, 214 from version 9), each checked for its identifier and length (their field
+	/// layouts are not in this library), and DSLW version 7. The lengths are those by which the
+	/// DSLW checks step over the blocks; a length error of the layout from version 7 on has the
+	/// table's _V7 code, as DBAL, DBUN and DBVO have.
 	/// </summary>
 	public partial class EelCheck : java.lang.Object
 	{
@@ -25,23 +28,23 @@ namespace de.ralvavik.svcheck
 
 		internal static int eel_dbaw(Misc.ErrorRecord errors, byte[] data, int offset, int length, pfd_svchk_eel_dbae_return dbae, int begin2, int begin3, int version)
 		{
-			return eel_block(errors, data, offset, length, Misc.ed, 58, 652, version < 8 ? 669 : 668);
+			return eel_block(errors, data, offset, length, Misc.ed, version < 7 ? EEL_DBAW_LENGTH : EEL_DBAW_LENGTH_V7, 652, version < 7 ? 668 : 669);
 		}
 
 		internal static int eel_dbsf(Misc.ErrorRecord errors, byte[] data, int offset, int length, pfd_svchk_eel_dbae_return dbae, int comparisonNet, int correction, Misc.Return_pfd_svchk_get_verarbdate processing, int version)
 		{
-			return eel_block(errors, data, offset, length, Misc.gk, 61, 1257, version < 8 ? 1280 : 1279);
+			return eel_block(errors, data, offset, length, Misc.gk, version < 7 ? EEL_DBSF_LENGTH : EEL_DBSF_V7_LENGTH, 1257, version < 7 ? 1279 : 1280);
 		}
 
 		internal static int eel_dbtk(Misc.ErrorRecord errors, byte[] data, int offset, int length, int ezkv, int version)
 		{
-			return eel_block(errors, data, offset, length, Misc.gn, 44, 1281, version < 8 ? 1292 : 1291);
+			return eel_block(errors, data, offset, length, Misc.gn, version < 7 ? EEL_DBTK_LENGTH : EEL_DBTK_V7_LENGTH, 1281, version < 7 ? 1291 : 1292);
 		}
 
 		internal static pfd_svchk_eel_dbmu_return ValidateDbmuV7(Misc.ErrorRecord errors, byte[] data, int offset, int length, int senderType, int reasonCode, int hasDbae, Misc.Return_pfd_svchk_get_verarbdate processing, int secondIndicator, int version)
 		{
 			pfd_svchk_eel_dbmu_return result = new pfd_svchk_eel_dbmu_return();
-			result.m_iErrorCount = eel_block(errors, data, offset, length, Misc.fp, version < 9 ? 215 : 214, 853, version < 8 ? 965 : 964);
+			result.m_iErrorCount = eel_block(errors, data, offset, length, Misc.fp, version < 9 ? 215 : 214, 853, 965);
 			return result;
 		}
 

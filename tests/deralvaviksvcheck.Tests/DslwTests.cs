@@ -53,5 +53,20 @@ namespace deralvaviksvcheck.Tests
 			Misc.Return_pfd_svchk_ds_ncsz r = EelCheck.pfd_svchk_eel_dslw(1, 0, Put(Dslw(version), pos, text), v.m_iVFMM, v.m_bytearrayVoszData, date);
 			Assert.Equal(codes, Codes(r.m_strarrayDbfe));
 		}
+
+		/// <summary>
+		/// From version 7 on the blocks have their later lengths: a version 9 certificate of
+		/// reason 3 ends with a DBSF of 58 bytes.
+		/// </summary>
+		[Theory]
+		[InlineData(58, "")]
+		[InlineData(57, "DBSF910")]
+		public void Blocks_from_version_7_on(int dbsfLength, string codes)
+		{
+			string main = Main("09").Substring(0, 198) + "03" + "N" + "JJNNNNNNNJNNNNJNNN";
+			byte[] data = R(main, string.Concat("DBNA", F("Mustermann", 30), F("Erika", 30), B(61)), string.Concat("DBAN", "D  ", F("10115", 10), F("Berlin", 34), F("Hauptstr.", 33), F("1", 9), B(40)), "DBMU".PadRight(214), "DBSF".PadRight(dbsfLength));
+			Misc.Return_pfd_svchk_vosz v = EelCheck.pfd_svchk_eel_vosz(1, 0, R("VOSZ", "AGEEL", "12345671", B(7), "12345676", B(7), "20240315", "000001", B(50), "01"), Dates["09"]);
+			Assert.Equal(codes, Codes(EelCheck.pfd_svchk_eel_dslw(1, 0, data, v.m_iVFMM, v.m_bytearrayVoszData, Dates["09"]).m_strarrayDbfe));
+		}
 	}
 }
