@@ -52,6 +52,13 @@ namespace demelsavanpleditor.Tests
           <ssp:genericDataType name=""Alpha""/>
         </ssp:fieldType>
       </ssp:recordType>
+      <ssp:recordHeaderType name=""Kopf"" length=""10""/>
+      <ssp:recordType name=""Satz2"" length=""10"">
+        <ssp:fieldType name=""ORT"">
+          <ssp:location absolute-offset=""4"" length=""5""/>
+          <ssp:genericDataType name=""Alpha""/>
+        </ssp:fieldType>
+      </ssp:recordType>
     </ssp:dataSetType>
     <edt:mapping name=""DsbMap"" source=""Person"" target=""Lieferung""/>
   </edt:specifications>
@@ -133,7 +140,7 @@ namespace demelsavanpleditor.Tests
 
         [Theory]
         [InlineData(false, true, "RAW_Plausi_Map.java", "RAW_TO_TB_Map.java", "TB_TO_RAW_Map.java", "public static class Satz1 extends TopicField")]
-        [InlineData(true, false, "DSB_Plausi_Map.java", "DSB_TO_TB_Map.java", "TB_TO_DSB_Map.java", "public transient FeatureVariable ALTER;")]
+        [InlineData(true, false, "DSB_Plausi_Map.java", "DSB_TO_TB_Map.java", "TB_TO_DSB_Map.java", "public static class Satz2 extends TopicField")]
         public void Generate_MappingFlag_WritesDataAndMappingClasses(bool dsb, bool raw, string data, string toTopic, string fromTopic, string member)
         {
             string dir = Generate(dsb, raw);
