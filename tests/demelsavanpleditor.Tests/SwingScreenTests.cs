@@ -1,3 +1,4 @@
+using de.melsavan.pleditor.generator.codegen.diff;
 using de.melsavan.pleditor.generator.meta;
 using de.melsavan.pleditor.generator.meta.generated;
 using de.melsavan.pleditor.generator.parser.speclanguage.ui;
@@ -159,6 +160,45 @@ namespace demelsavanpleditor.Tests
             editor.prettyCode();
             Assert.False(editor.isFormated());
             Assert.Equal("WENN DANN", editor.getText());
+        }
+
+        private static System.Collections.Generic.IEnumerable<DiffUITreeNode> Nodes(DiffUITreeNode node)
+        {
+            yield return node;
+            for (int i = 0; i < node.getChildCount(); i++)
+            {
+                foreach (var n in Nodes((DiffUITreeNode)node.getChildAt(i)))
+                {
+                    yield return n;
+                }
+            }
+        }
+
+        [Fact]
+        public void DiffTree_ShowsTheChangedCheck_AndHidesWhatHasNoErrorLevel()
+        {
+            string spec = System.IO.File.ReadAllText("data/Plausi_Beispiel.xml");
+            var old = SpecTests.Parse(new java.io.StringReader(spec));
+            var changed = SpecTests.Parse(new java.io.StringReader(spec.Replace("alter > 120", "alter > 130")));
+            var config = new DiffConfig();
+            config.EL_PRUEFUNG_CHANGED = 2;
+            var panel = new DiffUITreePanel(EdtDiffFacade.diff(old, changed, config).getDiffResultTree(), null, config, new DiffUITreePanelOptions());
+            var tree = DiffUITreePanel.getUiTree(panel);
+            var root = (DiffUITreeNode)tree.getModel().getRoot();
+            var all = System.Linq.Enumerable.ToList(Nodes(root));
+            var check = System.Linq.Enumerable.Single(all, n => n.getDiffResultTreeNode().getDiffResults().size() > 0);
+            Assert.Contains("ALTER_PLAUSIBEL", check.toString());
+            Assert.True(tree.isExpanded(new javax.swing.tree.TreePath(root)));
+
+            panel.hideNoDiff(true);
+            var shown = System.Linq.Enumerable.ToList(Nodes(root));
+            Assert.Contains(check, shown);
+            var path = new System.Collections.Generic.List<object>();
+            for (javax.swing.tree.TreeNode n = check; n != null; n = n.getParent())
+            {
+                path.Add(n);
+            }
+            Assert.Equal(path.Count, shown.Count);
         }
     }
 }
