@@ -46,4 +46,15 @@ public class RuleParserTests
         Assert.Equal(line, message.line());
         Assert.Equal(column, message.column());
     }
+
+    [Theory]
+    [InlineData("WENN a > 1 UND NICHT b = 'x' DANN a := (1 + 2) * -3 SONST FEHLER 2 ENDE")]
+    [InlineData("WIEDERHOLE FUER i := 1 BIS 10 SCHRITTWEITE 2 y[i] := &SUMME(i, 2) ENDE")]
+    [InlineData("WENN a IN {1, 3++5} ODER a HAT TYP GANZZAHL ('##') DANN RUECKGABE LEER ENDE")]
+    public void PrintedCodeParsesToTheSameTree(string code)
+    {
+        var printer = new de.melsavan.pleditor.generator.codegen.pl.PrettyPrinter();
+        string printed = printer.generate(Helper.metaStructureFor(code));
+        Assert.Equal(printed, new de.melsavan.pleditor.generator.codegen.pl.PrettyPrinter().generate(Helper.metaStructureFor(printed)));
+    }
 }
