@@ -140,7 +140,7 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 				{
 					next();
 					MetaFactor condition = expression();
-					expect(Symbols.DANN);
+					PLSymbol then = expect(Symbols.DANN);
 					MetaStatementSequence ifTrue = statements();
 					MetaStatementSequence ifFalse = new MetaStatementSequence();
 					if (at(Symbols.SONST))
@@ -149,7 +149,10 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 						ifFalse = statements();
 					}
 					expect(Symbols.ENDE);
-					return located(new MetaConditionalStatement(condition, ifTrue, ifFalse), first);
+					MetaConditionalStatement conditional = located(new MetaConditionalStatement(condition, ifTrue, ifFalse), first);
+					// The DANN keyword's place: the documentation splits a check's text there.
+					conditional.setThenLocation(new MetaKeywordLocation(then.left, then.right, then.endleft, then.endright, false));
+					return conditional;
 				}
 				case Symbols.WIEDERHOLE:
 				{
@@ -331,7 +334,7 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 			if (at(Symbols.IN))
 			{
 				next();
-				return factorOf(located(new MetaTestingOperator(MetaTestingOperator.OPERATOR_IN, left, rangeSeries()), first), first);
+				return factorOf(located(new MetaTestingOperator(MetaTestingOperator.OPERATOR_IN, left, sum()), first), first);
 			}
 			int type;
 			switch (token.sym)
@@ -433,6 +436,10 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 				case Symbols.AMPERSAND:
 					return factorOf(functionCall(), first);
 				case Symbols.BEZEICHNER:
+					if (((string)token.value).StartsWith("#", global::System.StringComparison.Ordinal))
+					{
+						return factorOf(classificationReference(), first);
+					}
 					return factorOf(fieldAccess(), first);
 				default:
 					report_error("Syntaxfehler: Ausdruck erwartet, " + SymbolHelper.getInstance().getSymbolDescriptor(token.sym) + " gefunden", token);
@@ -493,6 +500,43 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 			MetaRangeSeries series = located(new MetaRangeSeries(ranges), first);
 			series.setKeywordPresent(keyword);
 			return factorOf(series, first);
+		}
+
+		// #group[.code...]: a classification or one of its elements, by code (names, numbers) or by
+		// value (a string level).
+		private MetaClassificationReference classificationReference()
+		{
+			PLSymbol first = next();
+			java.util.Vector levels = new java.util.Vector();
+			levels.add(located(new MetaIdentifier(((string)first.value).Substring(1)), first));
+			bool byCode = true;
+			while (at(Symbols.PUNKT))
+			{
+				next();
+				PLSymbol level = next();
+				switch (level.sym)
+				{
+					case Symbols.ZAHL:
+						levels.add(located(new MetaNumber((string)level.value), level));
+						break;
+					case Symbols.ZEICHENKETTE:
+						levels.add(located(new MetaString((string)level.value), level));
+						byCode = false;
+						break;
+					case Symbols.BEZEICHNER:
+						levels.add(located(new MetaIdentifier((string)level.value), level));
+						break;
+					default:
+						report_error("Syntaxfehler: Auspraegung erwartet, " + SymbolHelper.getInstance().getSymbolDescriptor(level.sym) + " gefunden", level);
+						break;
+				}
+			}
+			MetaClassificationReference reference = located(new MetaClassificationReference(byCode), first);
+			for (java.util.Iterator it = levels.iterator(); it.hasNext();)
+			{
+				reference.addLevel((MetaElement)it.next());
+			}
+			return reference;
 		}
 
 		// A name, or a path of names joined by dots (a field of a structure).
