@@ -16,25 +16,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 
 		void destroyOutputStream(string p0, global::java.io.OutputStream p1);
 
-		void setGenerateDSBMapping(bool b);
-
-		void setGenerateRAWMapping(bool b);
-
-		void setIgnoreWarnings(bool b);
-
 		string getPlausiClassName();
-
-		void setTextResource(TextResource b);
-
-		void setPlausiPackage(string b);
-
-		void setPlausiClassName(string b);
-
-		void setPlausiSegmentClassNameSuffix(string b);
-
-		void setMessageContext(de.melsavan.pleditor.generator.common.MessageContextInterface b);
-
-		void setMaxElementsInSegment(int b, int c);
 
 		bool isGenerateRAWMapping();
 
@@ -43,8 +25,6 @@ namespace de.melsavan.pleditor.generator.codegen.java
 		bool isIgnoreWarnings();
 
 		bool isTestmode();
-
-		void setTestmode(bool b);
 
 		de.melsavan.pleditor.generator.meta.generated.MetaPlausibilisierung getPlausi();
 
