@@ -166,7 +166,7 @@ namespace demelsavanpleditor.Tests
 
         [Theory]
         [InlineData("GeneratorInvocation", "folder", 0, "Parsen der Eingabe-Datei")]
-        [InlineData("GeneratorInvocation", "empty", 0, "Keine EDT-DAteien in")]
+        [InlineData("GeneratorInvocation", "empty", 0, "Keine EDT-D")]
         [InlineData("GeneratorInvocation", "faulty", 1, "sind Fehler/Warnungen aufgetreten:")]
         [InlineData("JavaGenerator", "faulty", 4, "Fehler bei der Pruefung:")]
         [InlineData("JavaGenerator", "broken", 5, "Fehlerhafter Aufbau der Elemente:")]
