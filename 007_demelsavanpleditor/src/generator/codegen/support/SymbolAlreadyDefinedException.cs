@@ -7,15 +7,9 @@ namespace de.melsavan.pleditor.generator.codegen.support
 	/// </summary>
 	internal class SymbolAlreadyDefinedException : global::java.lang.IllegalArgumentException
 	{
-		private SymbolDescriptor newDescriptor;
-
-		private SymbolDescriptor existingDescriptor;
-
 		public SymbolAlreadyDefinedException(MetaIdentifier ident, string scope, SymbolDescriptor newDescriptor, SymbolDescriptor existingDescriptor)
 			: base(new global::java.lang.StringBuffer().append(ident.value()).append(" ist in diesem Geltungsbereich bereits definiert (").append(scope).append(").").toString())
 		{
-			this.newDescriptor = newDescriptor;
-			this.existingDescriptor = existingDescriptor;
 		}
 	}
 }
