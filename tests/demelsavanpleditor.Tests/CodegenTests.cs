@@ -32,6 +32,9 @@ namespace demelsavanpleditor.Tests
         <edt:code>WENN zaehler &gt; 150 DANN FEHLER ENDE</edt:code>
         <edt:errorShort>Zaehler zu hoch</edt:errorShort>
       </edt:check>
+      <edt:check name=""P002"" type=""optional"" method-id=""1"" correction-id=""1"">
+        <edt:code>zaehler := zaehler + 1</edt:code>
+      </edt:check>
       <edt:flow name=""Standard"">
         <edt:code>PRUEFE P001</edt:code>
       </edt:flow>
@@ -132,6 +135,8 @@ namespace demelsavanpleditor.Tests
             Assert.Contains("protected void fehler_P001(PlausiRuntimeContext context, int errorNum, Throwable thr)", java);
             Assert.Contains("public void prg_Standard(PlausiRuntimeContext context)", java);
             Assert.Contains("prg_P001(context);", java);
+            Assert.Contains("zaehler.set(context, (OperatorLib.plus(context, zaehler.get(context), __NUM_LIT_", java);
+            Assert.Contains("fehler.setFehlerArt(2);", java);
             Assert.Contains("if (\"P001\".equals(key))", java);
             Assert.Contains("fehler.setFehlerGewicht(5);", java);
             Assert.Contains("fehler.setFehlertextKurz(\"Zaehler zu hoch\");", java);
