@@ -44,6 +44,14 @@ public class TestRunnerTests
         Assert.Contains($"[BeispielTest] {failed} Fehler festgestellt.", result);
     }
 
+    [Fact]
+    public void CharacteristicWithClassificationAcceptsOnlyItsCodes()
+    {
+        var plausi = SpecTests.Parse(new java.io.FileReader("data/Plausi_Klassifikation.xml"));
+        string result = new PlausiTestInterpreter().execute(plausi, new PlausiTest("data/klassifikation-test.xml")).toString();
+        Assert.Contains("[KlassifikationTest] 0 von 2 Testfällen fehlgeschlagen.", result);
+    }
+
     [Theory]
     [InlineData(5, 10.0)]
     [InlineData(1, 0.0)]
