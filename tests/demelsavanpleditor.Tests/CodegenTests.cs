@@ -143,6 +143,21 @@ namespace demelsavanpleditor.Tests
             Assert.Contains("ids.add(\"#P001\");", java);
         }
 
+        [Fact]
+        public void Generate_SmallSegments_MovesLiteralsAndCodeIntoSegmentClasses()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "pleditor-segments-" + System.Guid.NewGuid().ToString("N"));
+            var context = new DefaultCodegenContext(Parse(Spec), dir);
+            for (int kind = 0; kind < Settings.DEFAULT_MAX_ELEMENTS_IN_SEGMENT.Length; kind++)
+            {
+                context.setMaxElementsInSegment(kind, 1);
+            }
+            new CodegenFacade().generate(context);
+            string generated = Path.Combine(dir, "de", "melsavan", "plausi", "generated");
+            Assert.Matches(@"Plausi_Map_Segment\d+\.__NUM_LIT_\d+", File.ReadAllText(Path.Combine(generated, "Plausi_Map.java")));
+            Assert.Contains(Directory.GetFiles(generated, "Plausi_Map_Segment*.java"), f => File.ReadAllText(f).Contains("public static final NumberValue __NUM_LIT_"));
+        }
+
         [Theory]
         [InlineData(false, true, "RAW_Plausi_Map.java", "RAW_TO_TB_Map.java", "TB_TO_RAW_Map.java", "public static class Satz1 extends TopicField")]
         [InlineData(true, false, "DSB_Plausi_Map.java", "DSB_TO_TB_Map.java", "TB_TO_DSB_Map.java", "public static class Satz2 extends TopicField")]
