@@ -200,5 +200,39 @@ namespace demelsavanpleditor.Tests
             }
             Assert.Equal(path.Count, shown.Count);
         }
+
+        private static de.melsavan.pleditor.generator.interpreter.SimpleDataset Record(string alter)
+        {
+            var values = new java.util.HashMap();
+            values.put("alter", alter);
+            return new de.melsavan.pleditor.generator.interpreter.SimpleDataset(values);
+        }
+
+        [Fact]
+        public void CompareEditor_GoesToTheDifference_AndTakesTheComparedValue()
+        {
+            var plausi = SpecTests.Parse(new java.io.FileReader("data/Plausi_Beispiel.xml"));
+            var main = Record("45");
+            var others = new java.util.ArrayList();
+            others.add(Record("50"));
+            var result = new de.melsavan.pleditor.generator.compare2.CompareResult(new de.melsavan.pleditor.generator.compare2.Comparator().build(plausi, main, others));
+            var editor = new de.melsavan.pleditor.generator.compare2.ui.CompareEditor();
+            editor.setCompareResult(result);
+            var table = de.melsavan.pleditor.generator.compare2.ui.CompareEditor.accessTable(editor);
+            Assert.Equal(1, result.getDifferingCount(result.getRootNode()));
+
+            editor.goToDifference(true);
+            int row = table.getSelectedRow();
+            var node = (de.melsavan.pleditor.generator.compare2.ComparedNode)table.getTree().getPathForRow(row).getLastPathComponent();
+            Assert.Equal("alter", node.getFeldDeskriptor().getFeldNameTB());
+            // there is no difference before it: the search wraps to the root
+            editor.goToDifference(false);
+            Assert.Same(result.getRootNode(), table.getTree().getPathForRow(table.getSelectedRow()).getLastPathComponent());
+
+            table.changeSelection(row, 2, false, false);
+            editor.transferSelectedValue();
+            Assert.Equal("50", main.getString(node.getFeldDeskriptor()));
+            Assert.Equal(0, result.getDifferingCount(result.getRootNode()));
+        }
     }
 }

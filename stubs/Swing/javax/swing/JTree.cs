@@ -86,7 +86,12 @@ namespace javax.swing
 
 		public virtual javax.swing.tree.TreePath[] getSelectionPaths() => selectionModel.getSelectionPaths();
 
-		public virtual void setSelectionPath(javax.swing.tree.TreePath path) => selectionModel.setSelectionPath(path);
+		// As in Swing (expandsSelectedPaths), the parents of a selected path are expanded so that it has a row.
+		public virtual void setSelectionPath(javax.swing.tree.TreePath path)
+		{
+			makeVisible(path);
+			selectionModel.setSelectionPath(path);
+		}
 
 		public virtual void setSelectionRow(int row) => setSelectionPath(getPathForRow(row));
 

@@ -83,6 +83,20 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 		}
 
 		/// <summary>
+		/// An empty editor in the class-wide colours; the first setCompareResult builds its table,
+		/// tool bar and menu.
+		/// </summary>
+		public CompareEditor()
+			: base(new BorderLayout())
+		{
+			listenerList = new java.util.ArrayList();
+			colorForDifferences = COLOR_DIFFERENCES;
+			colorForChanges = COLOR_CHANGES;
+			colorForPlaceholder = COLOR_PLACEHOLDER;
+			colorForMark = COLOR_MARK;
+		}
+
+		/// <summary>
 		/// Only rows currently shown are searched, because getPathForRow covers only visible rows.
 		/// A field inside a collapsed node is not found, and the result is then null.
 		/// </summary>
