@@ -18,6 +18,7 @@ public class RuleParserTests
     [InlineData("WIEDERHOLE FUER i := 1 BIS ANZAHL VON x SCHRITTWEITE 2 y[i] := 0 ENDE", typeof(MetaForNextLoop))]
     [InlineData("FUER JEDES k IN {1, 2} GIB k AUS ENDE", typeof(MetaForEachLoop))]
     [InlineData("ABLAUF Standard", typeof(MetaAblaufStatement))]
+    [InlineData("WENN IST volljaehrig UND EXISTIERT MINDESTENS 2 kinder DANN s := SUMME kinder.alter + INDEX VON k ENDE", typeof(MetaConditionalStatement))]
     [InlineData("WENN NICHT feld IN #GESCHLECHT ODER feld = #GESCHLECHT.'weiblich' DANN FEHLER 4 ENDE", typeof(MetaConditionalStatement))]
     [InlineData("d := DATUMSWERT('01.02.2020', 'TT.MM.JJJJ')", typeof(MetaSingleAssignment))]
     public void StatementKindsBuildTheirMetaElements(string code, System.Type kind)

@@ -10,8 +10,10 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 	/// FUER JEDES x IN .. ENDE, RUECKGABE, FEHLER [n], ABBRUCH, PRUEFE name, ABLAUF name,
 	/// GIB .. AUS [NACH x] and calls; expressions with ODER, UND, NICHT, comparisons
 	/// (= /= &lt; &lt;= &gt; &gt;=, IN range series, HAT TYP), + - * /, signs, numbers, strings,
-	/// WAHR/FALSCH, LEER, DATUMSWERT(..), ANZAHL VON, names (a.b.c), array elements a[i], calls
-	/// (FUNKTION f(..), &amp;f(..)) and parentheses. Other constructs of the language are reported
+	/// WAHR/FALSCH, LEER, DATUMSWERT(..), ANZAHL VON, INDEX VON, GLOBAL, MIT, EXISTIERT
+	/// [MINDESTENS|GENAU|HOECHSTENS n], the hierarchical operators (IDENTISCH, MIN, MAX, SUMME, MITTEL,
+	/// MEDIAN, VARIANZ, STABW), classification references #k.c, names (a.b.c), array elements a[i],
+	/// calls (FUNKTION f(..), &amp;f(..)), properties (IST p, EIGENSCHAFT p) and parentheses. Other constructs of the language are reported
 	/// as a parse error at their token.
 	/// </summary>
 	internal partial class Parser
@@ -407,6 +409,52 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 				case Symbols.LBRACE:
 				case Symbols.REIHE:
 					return rangeSeries();
+				case Symbols.GLOBAL:
+					next();
+					return factorOf(located(new MetaContextOperator(MetaContextOperator.OPERATOR_GLOBAL, signed()), first), first);
+				case Symbols.MIT:
+					next();
+					return factorOf(located(new MetaWithOperator(signed()), first), first);
+				case Symbols.INDEX:
+					next();
+					expect(Symbols.VON);
+					return factorOf(located(new MetaIndexOfOperator(signed()), first), first);
+				case Symbols.IDENTISCH:
+				case Symbols.MIN:
+				case Symbols.MAX:
+				case Symbols.SUMME:
+				case Symbols.MITTEL:
+				case Symbols.MEDIAN:
+				case Symbols.VARIANZ:
+				case Symbols.STABW:
+				{
+					int[] kinds = { Symbols.IDENTISCH, Symbols.MIN, Symbols.MAX, Symbols.SUMME, Symbols.MITTEL, Symbols.MEDIAN, Symbols.VARIANZ, Symbols.STABW };
+					int kind = global::System.Array.IndexOf(kinds, next().sym) + MetaHierarchicalOperator.OPERATOR_IDENTICAL;
+					hierarchicalFunctionRecognized = true;
+					return factorOf(located(new MetaHierarchicalOperator(kind, signed()), first), first);
+				}
+				case Symbols.EXISTIERT:
+				{
+					next();
+					int sizeType = at(Symbols.MINDESTENS) ? 1 : at(Symbols.GENAU) ? 2 : at(Symbols.HOECHSTENS) ? 3 : 0;
+					if (sizeType == 0)
+					{
+						return factorOf(located(new MetaSizeTestingOperator(signed()), first), first);
+					}
+					next();
+					MetaFactor count = signed();
+					return factorOf(located(new MetaSizeTestingOperator(sizeType, count, signed()), first), first);
+				}
+				case Symbols.IST:
+				case Symbols.EIGENSCHAFT:
+				{
+					bool keyword = next().sym == Symbols.EIGENSCHAFT;
+					PLSymbol name = expect(Symbols.BEZEICHNER);
+					MetaFunctionCall property = located(new MetaFunctionCall(located(new MetaFunctionIdentifier(located(new MetaIdentifier((string)name.value), name)), name)), first);
+					property.setIsProperty(true);
+					property.setUsingPropertyKeyword(keyword);
+					return factorOf(property, first);
+				}
 				case Symbols.ANZAHL:
 					next();
 					expect(Symbols.VON);
