@@ -26,7 +26,7 @@ namespace de.ralvavik.svcheck
 		public const int ALG_DBEN_LENGTH = 123;
 		public const int ALG_DBKE_LENGTH = 172;
 		public const int ALG_DBKE_MIN_LENGTH = 170;
-		public const int ALG_DBKE_LENGTH_V2 = 167;
+		public const int ALG_DBKE_LENGTH_V2 = 175;
 		public const int ALG_DBKU_LENGTH_V3 = 101;
 		public const int ALG_DBNE_LENGTH = 98;
 		public const int ALG_DBNE_MIN_LENGTH = 97;
