@@ -234,5 +234,21 @@ namespace demelsavanpleditor.Tests
             Assert.Equal("50", main.getString(node.getFeldDeskriptor()));
             Assert.Equal(0, result.getDifferingCount(result.getRootNode()));
         }
+
+        [Fact]
+        public void TwoWayCompareEditor_GoesToTheDifference()
+        {
+            var plausi = SpecTests.Parse(new java.io.FileReader("data/Plausi_Beispiel.xml"));
+            var left = Record("45");
+            var result = new de.melsavan.pleditor.generator.compare.SatzInterfaceCompare().compare(plausi, left, Record("50"));
+            var editor = new de.melsavan.pleditor.generator.compare.ui.CompareEditor(result);
+            var table = de.melsavan.pleditor.generator.compare.ui.CompareEditor.accessTable(editor);
+            Assert.True(editor.getToNextDifferenceAction().isEnabled());
+
+            editor.goToDifference(true);
+            var node = (de.melsavan.pleditor.generator.compare.ComparedNode)table.getTree().getPathForRow(table.getSelectedRow()).getLastPathComponent();
+            Assert.Equal("alter", node.getFeldDeskriptor().getFeldNameTB());
+            Assert.Equal(("45", "50"), (node.getValue1(), node.getValue2()));
+        }
     }
 }

@@ -520,6 +520,46 @@ namespace de.melsavan.pleditor.generator.compare.ui {
         }
 
         /// <summary>
+        /// An editor over the compare result: the tree-table of the compared fields with its colour
+        /// renderer, the difference count and the tool bar of the navigation, transfer and copy
+        /// actions. The popup menu comes with addPopupMenu, once the read-only sides are known.
+        /// </summary>
+        public CompareEditor(de.melsavan.pleditor.generator.compare.CompareResult result)
+            : base(new global::java.awt.BorderLayout()) {
+            this.listenerList = new global::java.util.ArrayList();
+            this.colorForDifferences = COLOR_DIFFERENCES;
+            this.colorForChanges = COLOR_CHANGES;
+            this.compareResult = result;
+            this.treeTableModel = new CETreeTableModel(result.getRootNode());
+            this.table = new TreeTable(this.treeTableModel, this);
+            this.table.setSelectionMode(0);
+            this.table.getTree().getSelectionModel().setSelectionMode(1);
+            this.treeRenderer = new TreeColorRenderer(this);
+            this.table.setTreeCellRenderer(this.treeRenderer);
+            this.valueToLeftAction = new CompareEditor.ValueToLeftAction(this);
+            this.valueToRightAction = new CompareEditor.ValueToRightAction(this);
+            this.copyToLeftAction = new CompareEditor.CopyToLeftAction(this);
+            this.copyToRightAction = new CompareEditor.CopyToRightAction(this);
+            this.toNextDifferenceAction = new CompareEditor.ToNextDifferenceAction(this);
+            this.toPrevDifferenceAction = new CompareEditor.ToPrevDifferenceAction(this);
+            this.toolBar = new global::javax.swing.JToolBar();
+            this.toolBar.setFloatable(false);
+            this.toolBar.add(this.createToolBarButton(this.toNextDifferenceAction));
+            this.toolBar.add(this.createToolBarButton(this.toPrevDifferenceAction));
+            this.toolBar.add(this.createToolBarButton(this.valueToLeftAction));
+            this.toolBar.add(this.createToolBarButton(this.copyToLeftAction));
+            this.toolBar.add(this.createToolBarButton(this.valueToRightAction));
+            this.toolBar.add(this.createToolBarButton(this.copyToRightAction));
+            this.label = new global::javax.swing.JLabel();
+            this.toolPanel = new global::javax.swing.JPanel(new global::java.awt.BorderLayout());
+            this.toolPanel.add(this.label, "Center");
+            this.toolPanel.add(this.toolBar, "East");
+            this.add(this.toolPanel, "North");
+            this.add(new global::javax.swing.JScrollPane(this.table), "Center");
+            this.updateDifferingUI();
+        }
+
+        /// <summary>
         /// Index 0 is a view position in the column model, so after the user moves columns this
         /// renames whichever column now sits first.
         /// </summary>
