@@ -51,6 +51,7 @@ namespace demelsavanpleditor.Tests
         [InlineData("field", "<doc:fieldDoc>", "<doc:element name=\"Person.geschlecht\" id=\"geschlecht\" type=\"field\"")]
         [InlineData("check", "<doc:checkDoc>", "<doc:element name=\"P002\" id=\"P002\" type=\"check\"")]
         [InlineData("annotation", "<doc:annotationDoc>", "Alter in ganzen Jahren")]
+        [InlineData("classification", "<doc:classificationDoc>", "<doc:classificationElements>")]
         [InlineData("dataSetType", "<doc:dataSetTypeDoc>", "<doc:element name=\"NAME\" id=\"NAME\" type=\"single-field\" name-add-on=\"\">\n")]
         [InlineData("flow", "<doc:flowDoc>", "<doc:condition>alter &gt; 150</doc:condition>")]
         [InlineData("checkDoc", "<doc:checkSpecificationDoc>", "<doc:condition>name = ''</doc:condition>")]
@@ -67,6 +68,7 @@ namespace demelsavanpleditor.Tests
                     case "field": f.getAndPrintFieldAnalysisOnly(p, false, w); break;
                     case "check": f.getAndPrintCheckAnalysisOnly(p, false, w); break;
                     case "annotation": f.getAndPrintAnnotationAnalysisOnly(p, false, w); break;
+                    case "classification": f.getAndPrintClassificationDocOnly(p, false, w, null); break;
                     case "dataSetType": f.getAndPrintDataSetTypeDocOnly(p, false, w); break;
                     case "flow": f.getAndPrintFlowDocOnly(p, false, w, "Standard"); break;
                     case "checkDoc": f.getAndPrintCheckDocOnly(p, false, w, "Standard"); break;
@@ -262,6 +264,8 @@ namespace demelsavanpleditor.Tests
             Assert.Equal(2, result.getDifferingCount(root));
             de.melsavan.pleditor.generator.compare2.ComparedNode alter = root.getChild(0);
             Assert.Equal(new[] { "42", "43", "42" }, new[] { alter.getDisplayvalueOfHauptsatz(), alter.getDisplayvalueOfVergleichssatz(1), alter.getDisplayvalueOfVergleichssatz(2) });
+            // A classified value shows its short text.
+            Assert.Equal("m", root.getChild(2).getDisplayvalueOfHauptsatz());
             Assert.True(alter.hasDifferentValues());
             Assert.False(root.getChild(2).hasDifferentValues());
             Assert.Same(root.getChild(1), result.getNextDifferingNode(alter));

@@ -77,6 +77,9 @@ namespace de.melsavan.pleditor.generator.parser
 			if (isTag(Tags.KODE, localName))
 			{
 				current.setKode(text);
+				// The code is also the element's subject key, by which the compares, the code
+				// hints and the plain classification code look it up.
+				current.setFachschluessel(text);
 				// The code as a program that assigns it to myVal, as the classification factories run it.
 				string literal = java.lang.String.instancehelper_replace(java.lang.String.instancehelper_replace(text, "\\", "\\\\"), "'", "\\'");
 				current.setKodeSpezifikation(Helper.metaStructureFor("myVal := '" + literal + "'"));
