@@ -1119,13 +1119,28 @@ namespace de.ralvavik.svcheck
                     {
                         return Misc.pfd_svchk_add_error(errors, 199);
                     }
-                    if (eel_dbfr_v8(errors, data, offset, remaining, secondIndicator, reasonCode, processing, version) == 9)
+                    // Below version 8 the block is the older one: 11 bytes and 8 per period.
+                    if (version < 8)
                     {
-                        return 9;
+                        pfd_svchk_eel_dbfr_return dbfrResult = ValidateDbfrV7Record(errors, data, offset, remaining, secondIndicator, reasonCode, processing);
+                        if (dbfrResult.m_iErrorCount == 9)
+                        {
+                            return 9;
+                        }
+                        offset += EEL_DBFR_V7_MIN_LENGTH + dbfrResult.m_iAnFr * 8;
+                        remaining -= EEL_DBFR_V7_MIN_LENGTH + dbfrResult.m_iAnFr * 8;
+                        dataSetInfo.m_iDataLength += EEL_DBFR_V7_MIN_LENGTH + dbfrResult.m_iAnFr * 8;
                     }
-                    offset += EEL_DBFR_LENGTH_V8;
-                    remaining -= 69;
-                    dataSetInfo.m_iDataLength += EEL_DBFR_LENGTH_V8;
+                    else
+                    {
+                        if (eel_dbfr_v8(errors, data, offset, remaining, secondIndicator, reasonCode, processing, version) == 9)
+                        {
+                            return 9;
+                        }
+                        offset += EEL_DBFR_LENGTH_V8;
+                        remaining -= 69;
+                        dataSetInfo.m_iDataLength += EEL_DBFR_LENGTH_V8;
+                    }
                 }
                 if (hasDbun == 1)
                 {

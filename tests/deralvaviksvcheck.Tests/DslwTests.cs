@@ -13,7 +13,7 @@ namespace deralvaviksvcheck.Tests
 	{
 		private static readonly Dictionary<string, string> Dates = new Dictionary<string, string>
 		{
-			["05"] = "20100315120000", ["06"] = "20130315120000", ["08"] = "20170315120000", ["09"] = "20240315120000",
+			["05"] = "20100315120000", ["06"] = "20130315120000", ["07"] = "20150315120000", ["08"] = "20170315120000", ["09"] = "20240315120000",
 		};
 
 		private static string Main(string version)
@@ -67,6 +67,22 @@ namespace deralvaviksvcheck.Tests
 			byte[] data = R(main, string.Concat("DBNA", F("Mustermann", 30), F("Erika", 30), B(61)), string.Concat("DBAN", "D  ", F("10115", 10), F("Berlin", 34), F("Hauptstr.", 33), F("1", 9), B(40)), "DBMU".PadRight(214), "DBSF".PadRight(dbsfLength));
 			Misc.Return_pfd_svchk_vosz v = EelCheck.pfd_svchk_eel_vosz(1, 0, R("VOSZ", "AGEEL", "12345671", B(7), "12345676", B(7), "20240315", "000001", B(50), "01"), Dates["09"]);
 			Assert.Equal(codes, Codes(EelCheck.pfd_svchk_eel_dslw(1, 0, data, v.m_iVFMM, v.m_bytearrayVoszData, Dates["09"]).m_strarrayDbfe));
+		}
+
+		/// <summary>
+		/// Version 7 (2015), reason 2 with its period block DBFR in the older form (11 bytes and
+		/// 8 per period, all periods before 2015) and the contact person DBAP.
+		/// </summary>
+		[Theory]
+		[InlineData("20141201", "")]
+		[InlineData("20150101", "DSLW193")]
+		public void Version_7_periods(string period, string codes)
+		{
+			string main = Main("07").Substring(0, 198) + "02" + "N" + "JJNNNNNJNNNNNNNNJN";
+			string dbap = string.Concat("DBAP", "W", F("Mustermann", 30), F("0301234", 20), B(20), F("a@b.de", 70), F("Firma", 30), B(60), F("10115", 10), F("Berlin", 34)).PadRight(321);
+			byte[] data = R(main, string.Concat("DBNA", F("Mustermann", 30), F("Erika", 30), B(61)), string.Concat("DBAN", "D  ", F("10115", 10), F("Berlin", 34), F("Hauptstr.", 33), F("1", 9), B(40)), "DBFR", "01", "0", "00", "01", period, dbap);
+			Misc.Return_pfd_svchk_vosz v = EelCheck.pfd_svchk_eel_vosz(1, 0, R("VOSZ", "AGEEL", "12345671", B(7), "12345676", B(7), "20150315", "000001", B(50), "01"), Dates["07"]);
+			Assert.Equal(codes, Codes(EelCheck.pfd_svchk_eel_dslw(1, 0, data, v.m_iVFMM, v.m_bytearrayVoszData, Dates["07"]).m_strarrayDbfe));
 		}
 	}
 }
