@@ -51,8 +51,9 @@ namespace de.ralvavik.svcheck
 		/// <summary>
 		/// DSLW version 7 (processing dates in 2015). Its own main-record layout is not in this
 		/// library (it is 205 bytes, EEL_DSLW_LENGTH_V7); the record goes through the version 8
-		/// check with version 7, which keeps the rules that differ below version 8 and checks the
-		/// period block DBFR in its older form (ValidateDbfrV7Record).
+		/// check with version 7, which keeps the rules that differ below version 8, steps over the
+		/// blocks by their version 7 lengths (DBAL, DBAE, DBUN, DBMU) and checks the period block
+		/// DBFR in its older form (ValidateDbfrV7Record).
 		/// </summary>
 		internal static int eel_dslw_v7(Misc.ErrorRecord errors, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, int pos, int procedureCode, byte[] precedingRecord, Misc.Return_pfd_svchk_get_verarbdate processingDate, int companyNumber)
 		{

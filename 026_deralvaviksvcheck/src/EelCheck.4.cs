@@ -1000,7 +1000,13 @@ namespace de.ralvavik.svcheck
                     }
                     comparisonNet = dbalResult.m_iVergleichNetto;
                     datumAb = dbalResult.m_iDatumAB;
-                    if (version < 9)
+                    if (version == 7)
+                    {
+                        offset += EEL_DBAL_LENGTH_V7;
+                        remaining -= EEL_DBAL_LENGTH_V7;
+                        dataSetInfo.m_iDataLength += EEL_DBAL_LENGTH_V7;
+                    }
+                    else if (version < 9)
                     {
                         offset += EEL_DBAL_LENGTH_V8;
                         remaining -= 99;
@@ -1028,7 +1034,13 @@ namespace de.ralvavik.svcheck
                     {
                         return 9;
                     }
-                    if (version < 9)
+                    if (version == 7)
+                    {
+                        offset += EEL_DBAE_LENGTH_V7;
+                        remaining -= EEL_DBAE_LENGTH_V7;
+                        dataSetInfo.m_iDataLength += EEL_DBAE_LENGTH_V7;
+                    }
+                    else if (version < 9)
                     {
                         offset += EEL_DBAE_LENGTH_V8;
                         remaining -= 157;
@@ -1152,9 +1164,18 @@ namespace de.ralvavik.svcheck
                     {
                         return 9;
                     }
-                    offset += EEL_DBUN_LENGTH_V8;
-                    remaining -= 87;
-                    dataSetInfo.m_iDataLength += EEL_DBUN_LENGTH_V8;
+                    if (version == 7)
+                    {
+                        offset += EEL_DBUN_LENGTH_V7;
+                        remaining -= EEL_DBUN_LENGTH_V7;
+                        dataSetInfo.m_iDataLength += EEL_DBUN_LENGTH_V7;
+                    }
+                    else
+                    {
+                        offset += EEL_DBUN_LENGTH_V8;
+                        remaining -= 87;
+                        dataSetInfo.m_iDataLength += EEL_DBUN_LENGTH_V8;
+                    }
                 }
                 if (hasDbmu == 1)
                 {
@@ -1167,8 +1188,15 @@ namespace de.ralvavik.svcheck
                     {
                         return 9;
                     }
-                    // The length of this block depends on the version: 215 bytes below version 9.
-                    if (version < 9)
+                    // The length of this block depends on the version: 216 bytes in version 7, 215 in
+                    // version 8.
+                    if (version == 7)
+                    {
+                        offset += EEL_DBMU_LENGTH_V7;
+                        remaining -= EEL_DBMU_LENGTH_V7;
+                        dataSetInfo.m_iDataLength += EEL_DBMU_LENGTH_V7;
+                    }
+                    else if (version < 9)
                     {
                         offset += 215;
                         remaining -= 215;

@@ -78,11 +78,25 @@ namespace deralvaviksvcheck.Tests
 		[InlineData("20150101", "DSLW193")]
 		public void Version_7_periods(string period, string codes)
 		{
-			string main = Main("07").Substring(0, 198) + "02" + "N" + "JJNNNNNJNNNNNNNNJN";
+			Assert.Equal(codes, Codes(Version7("02", "JJNNNNNJNNNNNNNNJN", string.Concat("DBFR", "01", "0", "00", "01", period))));
+		}
+
+		/// <summary>
+		/// Version 7's DBMU is 216 bytes: the DBSF after it is found.
+		/// </summary>
+		[Fact]
+		public void Version_7_steps_over_its_blocks()
+		{
+			Assert.Equal("", Codes(Version7("03", "JJNNNNNNNJNNNNJNJN", "DBMU".PadRight(216) + "DBSF".PadRight(58))));
+		}
+
+		private static string[] Version7(string reason, string flags, string blocks)
+		{
+			string main = Main("07").Substring(0, 198) + reason + "N" + flags;
 			string dbap = string.Concat("DBAP", "W", F("Mustermann", 30), F("0301234", 20), B(20), F("a@b.de", 70), F("Firma", 30), B(60), F("10115", 10), F("Berlin", 34)).PadRight(321);
-			byte[] data = R(main, string.Concat("DBNA", F("Mustermann", 30), F("Erika", 30), B(61)), string.Concat("DBAN", "D  ", F("10115", 10), F("Berlin", 34), F("Hauptstr.", 33), F("1", 9), B(40)), "DBFR", "01", "0", "00", "01", period, dbap);
+			byte[] data = R(main, string.Concat("DBNA", F("Mustermann", 30), F("Erika", 30), B(61)), string.Concat("DBAN", "D  ", F("10115", 10), F("Berlin", 34), F("Hauptstr.", 33), F("1", 9), B(40)), blocks, dbap);
 			Misc.Return_pfd_svchk_vosz v = EelCheck.pfd_svchk_eel_vosz(1, 0, R("VOSZ", "AGEEL", "12345671", B(7), "12345676", B(7), "20150315", "000001", B(50), "01"), Dates["07"]);
-			Assert.Equal(codes, Codes(EelCheck.pfd_svchk_eel_dslw(1, 0, data, v.m_iVFMM, v.m_bytearrayVoszData, Dates["07"]).m_strarrayDbfe));
+			return EelCheck.pfd_svchk_eel_dslw(1, 0, data, v.m_iVFMM, v.m_bytearrayVoszData, Dates["07"]).m_strarrayDbfe;
 		}
 	}
 }
