@@ -97,6 +97,11 @@ namespace java.lang
 			return e is Throwable t ? t.getMessage() : e.Message;
 		}
 
+		public static StackTraceElement[] instancehelper_getStackTrace(global::System.Exception e)
+		{
+			return StackTraceElement.of(e);
+		}
+
 		public static string instancehelper_getLocalizedMessage(global::System.Exception e)
 		{
 			return e is Throwable t ? t.getLocalizedMessage() : e.Message;

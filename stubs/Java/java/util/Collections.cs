@@ -60,6 +60,41 @@ namespace java.util
 			return new ReadOnlyMap(map);
 		}
 
+		public static Collection unmodifiableCollection(Collection c)
+		{
+			return new ReadOnlyCollection(c);
+		}
+
+		private sealed class ReadOnlyCollection : AbstractCollection
+		{
+			private readonly Collection collection;
+
+			internal ReadOnlyCollection(Collection collection)
+			{
+				this.collection = collection ?? throw new java.lang.NullPointerException();
+			}
+
+			public override int size() => collection.size();
+
+			public override Iterator iterator() => new ReadOnlyIterator(collection.iterator());
+		}
+
+		private sealed class ReadOnlyIterator : java.lang.Object, Iterator
+		{
+			private readonly Iterator iterator;
+
+			internal ReadOnlyIterator(Iterator iterator)
+			{
+				this.iterator = iterator;
+			}
+
+			public bool hasNext() => iterator.hasNext();
+
+			public object next() => iterator.next();
+
+			public void remove() => throw new java.lang.UnsupportedOperationException();
+		}
+
 		private sealed class ReadOnlyList : AbstractList
 		{
 			private readonly List list;
