@@ -212,7 +212,7 @@ namespace de.almetix.uvkp.plausi
 					resultLog.printHeader();
 					// The input is decoded with the character set the record checker uses, so
 					// character positions match the ones the checker expects.
-					global::java.io.InputStreamReader inputStreamReader2 = new global::java.io.InputStreamReader(new global::java.io.FileInputStream(value2), global::de.almetix.uvkp.plausi.runtime.PlausiPerformer.bzs);
+					global::java.io.InputStreamReader inputStreamReader2 = new global::java.io.InputStreamReader(new global::java.io.FileInputStream(value2), global::de.almetix.uvkp.plausi.runtime.PlausiPerformer.DEFAULT_ENCODING);
 					inputStreamReader = inputStreamReader2;
 					global::java.io.BufferedReader bufferedReader = new global::java.io.BufferedReader(inputStreamReader2);
 					while (true)

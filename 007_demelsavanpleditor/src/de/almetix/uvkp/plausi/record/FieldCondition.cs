@@ -167,6 +167,11 @@ namespace de.almetix.uvkp.plausi.record
                 
             }
             
+            /// <summary>
+            /// The name the generated record layouts use for EQUAL.
+            /// </summary>
+            public static global::de.almetix.uvkp.plausi.record.FieldCondition.CompareOperator EQUALS => equalOperator;
+
             [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Enum)]
             public static global::de.almetix.uvkp.plausi.record.FieldCondition.CompareOperator GREATER
             {

@@ -132,6 +132,13 @@ namespace de.almetix.uvkp.plausi.@record {
             }
 
             /// <summary>
+            /// The names the generated record layouts use: text fields and whole-number fields.
+            /// </summary>
+            public static SingleFieldDefinition.FieldType ALPHANUMERIC => stringType;
+
+            public static SingleFieldDefinition.FieldType NUMERIC => integerType;
+
+            /// <summary>
             /// Plain .NET mirror whose numbers equal the ordinals. Renumbering breaks code that
             /// converts between the two.
             /// </summary>

@@ -32,7 +32,7 @@ namespace de.almetix.uvkp.plausi.runtime.log
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 25, 134, 103, 103, 140, 140, 142, 105, 105, 132, 167, 255, 127, 55, 235, 86, 255, 86, 73 })]
-		public override void printResult(int i, global::de.almetix.uvkp.plausi.runtime.PlausiResult pr)
+		public override void printResult(int i, global::de.almetix.uvkp.plausi.PlausiResult pr)
 		{
 			// A null result writes nothing, so that record number is absent from the output.
 			if (pr != null)
@@ -46,7 +46,7 @@ namespace de.almetix.uvkp.plausi.runtime.log
 				{
 					for (global::System.Int32 error = 0; error < pr.getErrorCount(); error++)
 					{
-						global::de.almetix.uvkp.plausi.runtime.PlausiError pe = pr.getError(error);
+						global::de.almetix.uvkp.plausi.PlausiError pe = pr.getError(error);
 						global::System.String feldpfad = pe.getFieldname();
 						if (feldpfad == null)
 						{
