@@ -7,19 +7,22 @@ namespace deralvaviksvcheck.Tests
 {
 	/// <summary>
 	/// The EUBP records a pension insurer sends (file RVBPL, interface version 1.1.0): the
-	/// summary DSSM, the employment notices DSUM and DSGM with one entry each, version 2.
+	/// summary DSSM, the employment notices DSUM and DSGM with one entry each (version 2) and
+	/// the health insurer's contribution statement DSKB with one block (version 3).
 	/// </summary>
 	public class EubpTests
 	{
-		private static readonly string Front = string.Concat("EUBP ", "12345671", B(7), "66667777", B(7), "02", "20240310120000000000", "0", "0");
+		private static string Front(string version) => string.Concat("EUBP ", "12345671", B(7), "66667777", B(7), version, "20240310120000000000", "0", "0");
 
 		private static readonly Dictionary<string, string> Records = new Dictionary<string, string>
 		{
-			["DSSM"] = string.Concat("DSSM", Front, "000001", "20240301", B(20), "ABC", F("Text", 150), " "),
-			["DSUM"] = string.Concat("DSUM", Front, "12345671", B(7), "12150380A128", F("Mustermann", 30), F("Erika", 30), F("Firma", 30), "19800315", "001",
+			["DSSM"] = string.Concat("DSSM", Front("02"), "000001", "20240301", B(20), "ABC", F("Text", 150), " "),
+			["DSUM"] = string.Concat("DSUM", Front("02"), "12345671", B(7), "12150380A128", F("Mustermann", 30), F("Erika", 30), F("Firma", 30), "19800315", "001",
 				B(36), "20240101", "20240131", "+", "0000010000", "0000", "12345671", B(7), "101", "10", "000000000", " ", " ", "W", "N", B(3), "0", " "),
-			["DSGM"] = string.Concat("DSGM", Front, "12345671", B(7), F("AZ1", 20), B(20), "12150380A128", F("Mustermann", 30), B(30), F("Erika", 30), "19800315", "001",
+			["DSGM"] = string.Concat("DSGM", Front("02"), "12345671", B(7), F("AZ1", 20), B(20), "12150380A128", F("Mustermann", 30), B(30), F("Erika", 30), "19800315", "001",
 				"20240101", "20240131", "0000", "12345671", B(7), " ", "+", "0000010000", "+", "0000001000", "0", " "),
+			["DSKB"] = string.Concat("DSKB", Front("03"), F("AZ1", 20), "0", F("4711", 35), "20240101", "20240131", F("Krankenkasse", 150), "+", new string('0', 25), "+", new string('0', 25), " ", B(25), " ", B(25), "00000001",
+				"20240101", B(8), F("Name", 35), B(85), "0", "+", new string('0', 14), "+", new string('0', 14), "1", "00000", " "),
 		};
 
 		[Theory]
@@ -29,12 +32,14 @@ namespace deralvaviksvcheck.Tests
 		[InlineData("DSUM", 191 + 36 + 8, "20240231", "DSUM222")]
 		[InlineData("DSGM", 0, "", "")]
 		[InlineData("DSGM", 231 + 8, "20240231", "DSGM212")]
+		[InlineData("DSKB", 0, "", "")]
+		[InlineData("DSKB", 397 + 167, "0", "DSKB242")]
 		public void Insurer_records(string tag, int pos, string text, string codes)
 		{
 			Misc.Return_pfd_svchk_vosz v = EubpCheck.CheckVosz(1, 0, R(string.Concat("VOSZ", "RVBPL", "12345671", B(7), "66667777", B(7), "20240310", "000001", B(50)).Substring(0, 103), "04", B(3), "N", "N", "12345671", B(7), "1.1.0   ", B(20)), Date);
 			byte[] data = Put(R(Records[tag]), pos, text);
 			Misc.Return_pfd_svchk_ds_ncsz r = tag == "DSSM" ? EubpCheck.CheckEubpDssm(1, 0, data, v.m_iVFMM, v.m_bytearrayVoszData, Date)
-				: tag == "DSUM" ? EubpCheck.pfd_svchk_eubp_dsum(1, 0, data, v.m_iVFMM, v.m_bytearrayVoszData, Date) : EubpCheck.CheckEubpDsgm(1, 0, data, v.m_iVFMM, v.m_bytearrayVoszData, Date);
+				: tag == "DSUM" ? EubpCheck.pfd_svchk_eubp_dsum(1, 0, data, v.m_iVFMM, v.m_bytearrayVoszData, Date) : tag == "DSGM" ? EubpCheck.CheckEubpDsgm(1, 0, data, v.m_iVFMM, v.m_bytearrayVoszData, Date) : EubpCheck.CheckEubpDskb(1, 0, data, v.m_iVFMM, v.m_bytearrayVoszData, Date);
 			Assert.Equal(codes, Codes(r.m_strarrayDbfe));
 		}
 	}
