@@ -16,7 +16,5 @@ namespace java.awt
 		public virtual int getID() => id;
 
 		public virtual void consume() => consumed = true;
-
-		public virtual bool isConsumed() => consumed;
 	}
 }

@@ -11,9 +11,6 @@ namespace java.awt
 		public const string WEST = "West";
 		public const string CENTER = "Center";
 		public const string LINE_START = "Before";
-		public const string LINE_END = "After";
-		public const string PAGE_START = "First";
-		public const string PAGE_END = "Last";
 
 		private readonly java.util.Hashtable regions = new java.util.Hashtable();
 
@@ -39,8 +36,6 @@ namespace java.awt
 				}
 			}
 		}
-
-		public virtual Component getLayoutComponent(object constraints) => (Component)regions.get(constraints);
 
 		public virtual Dimension preferredLayoutSize(Container parent) => new Dimension();
 

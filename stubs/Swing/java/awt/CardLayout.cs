@@ -27,8 +27,6 @@ namespace java.awt
 			}
 		}
 
-		public virtual string getCurrentCard() => current;
-
 		public virtual Dimension preferredLayoutSize(Container parent) => new Dimension();
 
 		public virtual Dimension minimumLayoutSize(Container parent) => new Dimension();

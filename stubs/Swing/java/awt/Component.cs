@@ -8,7 +8,6 @@ namespace java.awt
 	public abstract class Component : java.lang.Object, java.io.Serializable.__Interface
 	{
 		public const float CENTER_ALIGNMENT = 0.5f;
-		public const float LEFT_ALIGNMENT = 0.0f;
 
 		internal Container parent;
 		private int x;
@@ -91,11 +90,7 @@ namespace java.awt
 
 		public virtual Dimension getMinimumSize() => minimumSize ?? new Dimension();
 
-		public virtual void setMinimumSize(Dimension minimumSize) => this.minimumSize = minimumSize;
-
 		public virtual Dimension getMaximumSize() => maximumSize ?? new Dimension(short.MaxValue, short.MaxValue);
-
-		public virtual void setMaximumSize(Dimension maximumSize) => this.maximumSize = maximumSize;
 
 		public virtual Color getForeground() => foreground ?? parent?.getForeground() ?? Color.black;
 
@@ -128,19 +123,13 @@ namespace java.awt
 
 		public virtual bool isOpaque() => false;
 
-		public virtual bool isFocusable() => focusable;
-
 		public virtual void setFocusable(bool focusable) => this.focusable = focusable;
 
 		public virtual void setComponentOrientation(ComponentOrientation o) => orientation = o;
 
-		public virtual ComponentOrientation getComponentOrientation() => orientation;
-
 		public virtual void requestFocus()
 		{
 		}
-
-		public virtual bool requestFocusInWindow() => false;
 
 		public virtual bool hasFocus() => false;
 
@@ -152,25 +141,11 @@ namespace java.awt
 		{
 		}
 
-		public virtual void validate()
-		{
-		}
-
-		public virtual void invalidate()
-		{
-		}
-
-		public virtual void doLayout()
-		{
-		}
-
 		public virtual void paint(Graphics g)
 		{
 		}
 
 		public virtual void update(Graphics g) => paint(g);
-
-		public virtual Graphics getGraphics() => new Graphics();
 
 		// Hands an event to this component's listeners of its kind.
 		public virtual void dispatchEvent(AWTEvent e)
@@ -201,27 +176,15 @@ namespace java.awt
 
 		public virtual void addMouseListener(java.awt.@event.MouseListener l) => addListener(l);
 
-		public virtual void removeMouseListener(java.awt.@event.MouseListener l) => listeners.removeElement(l);
-
 		public virtual void addMouseMotionListener(java.awt.@event.MouseMotionListener l) => addListener(l);
-
-		public virtual void removeMouseMotionListener(java.awt.@event.MouseMotionListener l) => listeners.removeElement(l);
 
 		public virtual void addKeyListener(java.awt.@event.KeyListener l) => addListener(l);
 
-		public virtual void removeKeyListener(java.awt.@event.KeyListener l) => listeners.removeElement(l);
-
 		public virtual void addFocusListener(java.awt.@event.FocusListener l) => addListener(l);
-
-		public virtual void removeFocusListener(java.awt.@event.FocusListener l) => listeners.removeElement(l);
 
 		public virtual void addComponentListener(java.awt.@event.ComponentListener l) => addListener(l);
 
-		public virtual void removeComponentListener(java.awt.@event.ComponentListener l) => listeners.removeElement(l);
-
 		public virtual void addHierarchyListener(java.awt.@event.HierarchyListener l) => addListener(l);
-
-		public virtual void removeHierarchyListener(java.awt.@event.HierarchyListener l) => listeners.removeElement(l);
 
 		public virtual void addPropertyChangeListener(java.beans.PropertyChangeListener l) => addListener(l);
 

@@ -13,7 +13,5 @@ namespace java.awt
 		{
 			this.leftToRight = leftToRight;
 		}
-
-		public bool isLeftToRight() => leftToRight;
 	}
 }

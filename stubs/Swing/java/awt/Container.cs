@@ -69,8 +69,6 @@ namespace java.awt
 			}
 		}
 
-		public virtual int getComponentCount() => components.size();
-
 		public virtual Component getComponent(int n) => (Component)components.elementAt(n);
 
 		public virtual Component[] getComponents()
@@ -78,18 +76,6 @@ namespace java.awt
 			Component[] result = new Component[components.size()];
 			components.copyInto(result);
 			return result;
-		}
-
-		public virtual bool isAncestorOf(Component c)
-		{
-			for (Container p = c?.getParent(); p != null; p = p.getParent())
-			{
-				if (p == this)
-				{
-					return true;
-				}
-			}
-			return false;
 		}
 
 		public virtual LayoutManager getLayout() => layout;

@@ -5,13 +5,9 @@ namespace java.awt
 	public class Cursor : java.lang.Object, java.io.Serializable.__Interface
 	{
 		public const int DEFAULT_CURSOR = 0;
-		public const int TEXT_CURSOR = 2;
-		public const int WAIT_CURSOR = 3;
 		public const int NW_RESIZE_CURSOR = 6;
 		public const int S_RESIZE_CURSOR = 9;
 		public const int E_RESIZE_CURSOR = 11;
-		public const int HAND_CURSOR = 12;
-		public const int MOVE_CURSOR = 13;
 
 		private readonly int type;
 

@@ -26,8 +26,6 @@ namespace java.awt
 
 		public virtual void setTitle(string title) => this.title = title;
 
-		public virtual bool isModal() => modal;
-
 		public virtual void setModal(bool modal) => this.modal = modal;
 
 		public virtual void setResizable(bool resizable)

@@ -5,7 +5,5 @@ namespace java.awt
 	public class EventQueue : java.lang.Object
 	{
 		public static void invokeLater(java.lang.Runnable runnable) => runnable.run();
-
-		public static bool isDispatchThread() => true;
 	}
 }

@@ -25,8 +25,6 @@ namespace java.awt
 			this.align = align;
 		}
 
-		public virtual int getAlignment() => align;
-
 		public virtual void addLayoutComponent(string name, Component comp)
 		{
 		}

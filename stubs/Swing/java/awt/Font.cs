@@ -23,15 +23,9 @@ namespace java.awt
 
 		public virtual string getFontName() => name;
 
-		public virtual string getFamily() => name;
-
 		public virtual int getStyle() => style;
 
 		public virtual int getSize() => size;
-
-		public virtual bool isBold() => (style & BOLD) != 0;
-
-		public virtual bool isItalic() => (style & ITALIC) != 0;
 
 		public virtual Font deriveFont(int style) => new Font(name, style, size);
 

@@ -22,8 +22,6 @@ namespace java.awt
 
 		public virtual Rectangle getClipBounds() => clip == null ? null : new Rectangle(clip);
 
-		public virtual void setClip(int x, int y, int width, int height) => clip = new Rectangle(x, y, width, height);
-
 		public virtual void translate(int x, int y)
 		{
 			if (clip != null)
@@ -39,10 +37,6 @@ namespace java.awt
 		}
 
 		public virtual void drawLine(int x1, int y1, int x2, int y2)
-		{
-		}
-
-		public virtual void drawRect(int x, int y, int width, int height)
 		{
 		}
 

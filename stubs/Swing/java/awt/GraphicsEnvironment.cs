@@ -7,8 +7,6 @@ namespace java.awt
 
 		public static GraphicsEnvironment getLocalGraphicsEnvironment() => local;
 
-		public static bool isHeadless() => true;
-
 		public virtual Rectangle getMaximumWindowBounds() => new Rectangle(0, 0, 1024, 768);
 	}
 }

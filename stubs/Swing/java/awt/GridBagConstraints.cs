@@ -5,7 +5,6 @@ namespace java.awt
 	public class GridBagConstraints : java.lang.Object, java.lang.Cloneable, java.io.Serializable.__Interface
 	{
 		public const int RELATIVE = -1;
-		public const int REMAINDER = 0;
 		public const int NONE = 0;
 		public const int BOTH = 1;
 		public const int HORIZONTAL = 2;

@@ -21,8 +21,6 @@ namespace java.awt
 		{
 		}
 
-		public virtual Window getOwner() => owner;
-
 		public override bool isShowing() => isVisible();
 
 		public virtual void show() => setVisible(true);
@@ -33,20 +31,8 @@ namespace java.awt
 
 		public virtual void dispose() => setVisible(false);
 
-		public virtual void toFront()
-		{
-		}
-
-		public virtual void setLocationRelativeTo(Component c)
-		{
-		}
-
 		public virtual void setFocusableWindowState(bool focusableWindowState) => this.focusableWindowState = focusableWindowState;
 
-		public virtual bool getFocusableWindowState() => focusableWindowState;
-
 		public virtual void addWindowListener(java.awt.@event.WindowListener l) => addListener(l);
-
-		public virtual void removeWindowListener(java.awt.@event.WindowListener l) => listeners.removeElement(l);
 	}
 }

@@ -42,11 +42,7 @@ namespace javax.swing
 
 		public virtual void setActionCommand(string actionCommand) => this.actionCommand = actionCommand;
 
-		public virtual java.awt.Insets getMargin() => margin;
-
 		public virtual void setMargin(java.awt.Insets m) => margin = m;
-
-		public virtual Action getAction() => action;
 
 		// Takes the action's name, icon, tool tip and enabled state, and calls it on a click.
 		public virtual void setAction(Action a)

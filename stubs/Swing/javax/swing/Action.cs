@@ -3,14 +3,9 @@ namespace javax.swing
 {
 	public interface Action : java.awt.@event.ActionListener
 	{
-		public const string DEFAULT = "Default";
 		public const string NAME = "Name";
 		public const string SHORT_DESCRIPTION = "ShortDescription";
-		public const string LONG_DESCRIPTION = "LongDescription";
 		public const string SMALL_ICON = "SmallIcon";
-		public const string ACTION_COMMAND_KEY = "ActionCommandKey";
-		public const string ACCELERATOR_KEY = "AcceleratorKey";
-		public const string MNEMONIC_KEY = "MnemonicKey";
 
 		object getValue(string key);
 

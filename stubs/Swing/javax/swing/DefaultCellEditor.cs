@@ -24,8 +24,6 @@ namespace javax.swing
 
 		public virtual void setClickCountToStart(int count) => clickCountToStart = count;
 
-		public virtual int getClickCountToStart() => clickCountToStart;
-
 		public virtual object getCellEditorValue() => editorComponent is JComboBox box ? box.getSelectedItem() : ((JTextField)editorComponent).getText();
 
 		public virtual java.awt.Component getTableCellEditorComponent(JTable table, object value, bool isSelected, int row, int column)

@@ -33,8 +33,6 @@ namespace javax.swing
 			selectedItem ??= item;
 		}
 
-		public virtual int getItemCount() => items.size();
-
 		public virtual object getItemAt(int index) => index >= 0 && index < items.size() ? items.elementAt(index) : null;
 
 		public virtual object getSelectedItem() => selectedItem;

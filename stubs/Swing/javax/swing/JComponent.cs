@@ -36,11 +36,7 @@ namespace javax.swing
 
 		public virtual void setOpaque(bool isOpaque) => opaque = isOpaque;
 
-		public virtual float getAlignmentX() => alignmentX;
-
 		public virtual void setAlignmentX(float alignmentX) => this.alignmentX = alignmentX;
-
-		public object getClientProperty(object key) => clientProperties.get(key);
 
 		public void putClientProperty(object key, object value)
 		{
@@ -68,17 +64,11 @@ namespace javax.swing
 		{
 		}
 
-		public virtual java.awt.Rectangle getVisibleRect() => new java.awt.Rectangle(0, 0, getWidth(), getHeight());
-
 		protected virtual void paintComponent(java.awt.Graphics g)
 		{
 		}
 
 		protected virtual void paintBorder(java.awt.Graphics g)
-		{
-		}
-
-		protected virtual void paintChildren(java.awt.Graphics g)
 		{
 		}
 	}

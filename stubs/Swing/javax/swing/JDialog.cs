@@ -46,13 +46,6 @@ namespace javax.swing
 
 		public virtual java.awt.Container getContentPane() => contentPane;
 
-		public virtual void setContentPane(java.awt.Container contentPane)
-		{
-			base.remove(this.contentPane);
-			this.contentPane = contentPane;
-			base.add(contentPane, null, -1);
-		}
-
 		public override java.awt.Component add(java.awt.Component comp, object constraints, int index) => contentPane == null ? base.add(comp, constraints, index) : contentPane.add(comp, constraints, index);
 
 		public override void setLayout(java.awt.LayoutManager mgr)
@@ -66,8 +59,6 @@ namespace javax.swing
 				contentPane.setLayout(mgr);
 			}
 		}
-
-		public virtual int getDefaultCloseOperation() => defaultCloseOperation;
 
 		public virtual void setDefaultCloseOperation(int operation) => defaultCloseOperation = operation;
 	}

@@ -17,9 +17,5 @@ namespace javax.swing
 			: base(info, context)
 		{
 		}
-
-		public virtual string getContentType() => contentType;
-
-		public virtual void setContentType(string type) => contentType = type;
 	}
 }

@@ -10,8 +10,6 @@ namespace javax.swing
 		public const int APPROVE_OPTION = 0;
 		public const int CANCEL_OPTION = 1;
 		public const int FILES_ONLY = 0;
-		public const int DIRECTORIES_ONLY = 1;
-		public const int FILES_AND_DIRECTORIES = 2;
 
 		private java.io.File currentDirectory;
 		private java.io.File selectedFile;
@@ -33,23 +31,15 @@ namespace javax.swing
 			this.currentDirectory = currentDirectory;
 		}
 
-		public virtual java.io.File getCurrentDirectory() => currentDirectory;
-
 		public virtual void setCurrentDirectory(java.io.File dir) => currentDirectory = dir;
 
 		public virtual java.io.File getSelectedFile() => selectedFile;
-
-		public virtual void setSelectedFile(java.io.File file) => selectedFile = file;
 
 		public virtual string getDialogTitle() => dialogTitle;
 
 		public virtual void setDialogTitle(string dialogTitle) => this.dialogTitle = dialogTitle;
 
-		public virtual javax.swing.filechooser.FileFilter getFileFilter() => fileFilter;
-
 		public virtual void setFileFilter(javax.swing.filechooser.FileFilter filter) => fileFilter = filter;
-
-		public virtual int getFileSelectionMode() => fileSelectionMode;
 
 		public virtual void setFileSelectionMode(int mode) => fileSelectionMode = mode;
 

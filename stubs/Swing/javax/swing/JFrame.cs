@@ -29,15 +29,6 @@ namespace javax.swing
 
 		public virtual java.awt.Container getContentPane() => contentPane;
 
-		public virtual void setContentPane(java.awt.Container contentPane)
-		{
-			base.remove(this.contentPane);
-			this.contentPane = contentPane;
-			base.add(contentPane);
-		}
-
-		public virtual int getDefaultCloseOperation() => defaultCloseOperation;
-
 		public virtual void setDefaultCloseOperation(int operation) => defaultCloseOperation = operation;
 	}
 }

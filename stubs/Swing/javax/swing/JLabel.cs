@@ -39,11 +39,7 @@ namespace javax.swing
 
 		public virtual void setIcon(Icon icon) => this.icon = icon;
 
-		public virtual int getHorizontalAlignment() => horizontalAlignment;
-
 		public virtual void setHorizontalAlignment(int alignment) => horizontalAlignment = alignment;
-
-		public virtual int getVerticalAlignment() => verticalAlignment;
 
 		public virtual void setVerticalAlignment(int alignment) => verticalAlignment = alignment;
 	}

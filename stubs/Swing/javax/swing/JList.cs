@@ -35,8 +35,6 @@ namespace javax.swing
 			clearSelection();
 		}
 
-		public virtual int getFixedCellHeight() => fixedCellHeight;
-
 		public virtual void setFixedCellHeight(int height) => fixedCellHeight = height;
 
 		public virtual ListCellRenderer getCellRenderer() => cellRenderer;
@@ -75,11 +73,7 @@ namespace javax.swing
 		{
 		}
 
-		public virtual int locationToIndex(java.awt.Point location) => -1;
-
 		public virtual java.awt.Color getSelectionBackground() => new java.awt.Color(184, 207, 229);
-
-		public virtual java.awt.Color getSelectionForeground() => java.awt.Color.black;
 
 		private sealed class EmptyListModel : AbstractListModel
 		{

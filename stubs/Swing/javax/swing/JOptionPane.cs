@@ -6,31 +6,17 @@ namespace javax.swing
 	public class JOptionPane : JComponent
 	{
 		public const int CLOSED_OPTION = -1;
-		public const int YES_OPTION = 0;
-		public const int NO_OPTION = 1;
 		public const int CANCEL_OPTION = 2;
-		public const int OK_OPTION = 0;
-		public const int DEFAULT_OPTION = -1;
-		public const int YES_NO_OPTION = 0;
 		public const int YES_NO_CANCEL_OPTION = 1;
-		public const int OK_CANCEL_OPTION = 2;
 		public const int ERROR_MESSAGE = 0;
 		public const int INFORMATION_MESSAGE = 1;
-		public const int WARNING_MESSAGE = 2;
 		public const int QUESTION_MESSAGE = 3;
-		public const int PLAIN_MESSAGE = -1;
 
 		public static void showMessageDialog(java.awt.Component parentComponent, object message) => showMessageDialog(parentComponent, message, "Message", INFORMATION_MESSAGE);
 
 		public static void showMessageDialog(java.awt.Component parentComponent, object message, string title, int messageType) => global::System.Console.Error.WriteLine(title + ": " + message);
 
 		public static int showOptionDialog(java.awt.Component parentComponent, object message, string title, int optionType, int messageType, Icon icon, object[] options, object initialValue)
-		{
-			global::System.Console.Error.WriteLine(title + ": " + message);
-			return CLOSED_OPTION;
-		}
-
-		public static int showConfirmDialog(java.awt.Component parentComponent, object message, string title, int optionType)
 		{
 			global::System.Console.Error.WriteLine(title + ": " + message);
 			return CLOSED_OPTION;

@@ -27,8 +27,6 @@ namespace javax.swing
 
 		public virtual void addSeparator() => base.add(new JSeparator());
 
-		public virtual java.awt.Component getInvoker() => invoker;
-
 		public virtual void show(java.awt.Component invoker, int x, int y)
 		{
 			this.invoker = invoker;

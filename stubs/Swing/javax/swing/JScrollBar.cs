@@ -14,17 +14,11 @@ namespace javax.swing
 			this.orientation = orientation;
 		}
 
-		public virtual int getOrientation() => orientation;
-
 		public virtual int getValue() => value;
 
 		public virtual void setValue(int value) => this.value = value;
 
-		public virtual int getBlockIncrement() => blockIncrement;
-
 		public virtual void setBlockIncrement(int blockIncrement) => this.blockIncrement = blockIncrement;
-
-		public virtual int getUnitIncrement() => unitIncrement;
 
 		public virtual void setUnitIncrement(int unitIncrement) => this.unitIncrement = unitIncrement;
 	}

@@ -6,11 +6,7 @@ namespace javax.swing
 	public class JScrollPane : JComponent
 	{
 		public const int VERTICAL_SCROLLBAR_AS_NEEDED = 20;
-		public const int VERTICAL_SCROLLBAR_NEVER = 21;
-		public const int VERTICAL_SCROLLBAR_ALWAYS = 22;
 		public const int HORIZONTAL_SCROLLBAR_AS_NEEDED = 30;
-		public const int HORIZONTAL_SCROLLBAR_NEVER = 31;
-		public const int HORIZONTAL_SCROLLBAR_ALWAYS = 32;
 
 		private readonly JViewport viewport = new JViewport();
 		private JViewport rowHeader;
@@ -64,10 +60,6 @@ namespace javax.swing
 
 		public virtual void setVerticalScrollBarPolicy(int policy) => verticalPolicy = policy;
 
-		public virtual int getVerticalScrollBarPolicy() => verticalPolicy;
-
 		public virtual void setHorizontalScrollBarPolicy(int policy) => horizontalPolicy = policy;
-
-		public virtual int getHorizontalScrollBarPolicy() => horizontalPolicy;
 	}
 }

@@ -22,10 +22,6 @@ namespace javax.swing
 			orientation = newOrientation;
 		}
 
-		public virtual int getOrientation() => orientation;
-
-		public virtual java.awt.Component getLeftComponent() => left;
-
 		public virtual void setLeftComponent(java.awt.Component comp)
 		{
 			if (left != null)
@@ -39,8 +35,6 @@ namespace javax.swing
 			}
 		}
 
-		public virtual java.awt.Component getRightComponent() => right;
-
 		public virtual void setRightComponent(java.awt.Component comp)
 		{
 			if (right != null)
@@ -53,8 +47,6 @@ namespace javax.swing
 				add(comp);
 			}
 		}
-
-		public virtual int getDividerLocation() => dividerLocation;
 
 		public virtual void setDividerLocation(int location) => dividerLocation = location;
 

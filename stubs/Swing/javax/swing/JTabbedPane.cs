@@ -18,10 +18,6 @@ namespace javax.swing
 			}
 		}
 
-		public virtual int getTabCount() => titles.size();
-
-		public virtual string getTitleAt(int index) => (string)titles.elementAt(index);
-
 		public virtual int getSelectedIndex() => selectedIndex;
 
 		public virtual void setSelectedIndex(int index) => selectedIndex = index;

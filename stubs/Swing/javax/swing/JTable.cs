@@ -7,9 +7,6 @@ namespace javax.swing
 	[System.Serializable]
 	public class JTable : JComponent, javax.swing.@event.TableModelListener
 	{
-		public const int AUTO_RESIZE_OFF = 0;
-		public const int AUTO_RESIZE_LAST_COLUMN = 3;
-
 		protected javax.swing.table.TableModel dataModel;
 		protected ListSelectionModel selectionModel = new DefaultListSelectionModel();
 		protected int rowHeight = 16;
@@ -128,8 +125,6 @@ namespace javax.swing
 			columnModel.getSelectionModel().setSelectionInterval(columnIndex, columnIndex);
 		}
 
-		public virtual int getSelectedRowCount() => selectionModel.isSelectionEmpty() ? 0 : selectionModel.getMaxSelectionIndex() - selectionModel.getMinSelectionIndex() + 1;
-
 		public virtual void setRowSelectionInterval(int index0, int index1) => selectionModel.setSelectionInterval(index0, index1);
 
 		public virtual void clearSelection() => selectionModel.clearSelection();
@@ -182,29 +177,11 @@ namespace javax.swing
 
 		public virtual java.awt.Dimension getIntercellSpacing() => new java.awt.Dimension(1, 1);
 
-		public virtual void setIntercellSpacing(java.awt.Dimension intercellSpacing)
-		{
-		}
-
 		public virtual void setAutoResizeMode(int mode) => autoResizeMode = mode;
-
-		public virtual int getAutoResizeMode() => autoResizeMode;
-
-		public virtual java.awt.Color getGridColor() => gridColor;
 
 		public virtual void setGridColor(java.awt.Color gridColor) => this.gridColor = gridColor;
 
-		public virtual void setShowGrid(bool showGrid)
-		{
-		}
-
 		public virtual java.awt.Color getSelectionBackground() => selectionBackground;
-
-		public virtual void setSelectionBackground(java.awt.Color c) => selectionBackground = c;
-
-		public virtual java.awt.Color getSelectionForeground() => selectionForeground;
-
-		public virtual void setSelectionForeground(java.awt.Color c) => selectionForeground = c;
 
 		public virtual javax.swing.table.JTableHeader getTableHeader() => tableHeader;
 
@@ -221,11 +198,7 @@ namespace javax.swing
 		public virtual javax.swing.table.TableCellEditor getCellEditor(int row, int column) =>
 			columnModel.getColumn(column).getCellEditor() ?? (javax.swing.table.TableCellEditor)defaultEditors.get(getColumnClass(column));
 
-		public virtual void setDefaultEditor(java.lang.Class columnClass, javax.swing.table.TableCellEditor editor) => defaultEditors.put(columnClass, editor);
-
 		public virtual int getEditingRow() => editingRow;
-
-		public virtual int getEditingColumn() => editingColumn;
 
 		public virtual bool isEditing() => editingRow != -1;
 
@@ -250,9 +223,6 @@ namespace javax.swing
 			editor.getTableCellEditorComponent(this, getValueAt(row, column), isRowSelected(row), row, column);
 			return true;
 		}
-
-		public virtual java.awt.Component prepareRenderer(javax.swing.table.TableCellRenderer renderer, int row, int column) =>
-			renderer.getTableCellRendererComponent(this, getValueAt(row, column), isRowSelected(row), false, row, column);
 
 		private sealed class EmptyTableModel : javax.swing.table.AbstractTableModel
 		{

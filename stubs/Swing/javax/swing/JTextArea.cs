@@ -43,8 +43,6 @@ namespace javax.swing
 
 		protected virtual javax.swing.text.Document createDefaultModel() => new javax.swing.text.PlainDocument();
 
-		public virtual int getLineCount() => getDocument().getDefaultRootElement().getElementCount();
-
 		public virtual int getLineOfOffset(int offset)
 		{
 			if (offset < 0 || offset > getDocument().getLength())
@@ -64,28 +62,9 @@ namespace javax.swing
 			return root.getElement(line).getStartOffset();
 		}
 
-		public virtual int getLineEndOffset(int line)
-		{
-			javax.swing.text.Element root = getDocument().getDefaultRootElement();
-			if (line < 0 || line >= root.getElementCount())
-			{
-				throw new javax.swing.text.BadLocationException("No such line", getDocument().getLength() + 1);
-			}
-			int end = root.getElement(line).getEndOffset();
-			return line == root.getElementCount() - 1 ? end - 1 : end;
-		}
-
-		public virtual bool getLineWrap() => lineWrap;
-
 		public virtual void setLineWrap(bool wrap) => lineWrap = wrap;
 
-		public virtual bool getWrapStyleWord() => wrapStyleWord;
-
 		public virtual void setWrapStyleWord(bool word) => wrapStyleWord = word;
-
-		public virtual int getTabSize() => tabSize;
-
-		public virtual void setTabSize(int size) => tabSize = size;
 
 		public virtual void append(string str) => getDocument().insertString(getDocument().getLength(), str, null);
 	}

@@ -40,8 +40,6 @@ namespace javax.swing
 
 		public virtual int getColumns() => columns;
 
-		public virtual void setColumns(int columns) => this.columns = columns;
-
 		public virtual void addActionListener(java.awt.@event.ActionListener l) => addListener(l);
 	}
 }

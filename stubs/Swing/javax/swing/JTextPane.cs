@@ -20,7 +20,5 @@ namespace javax.swing
 			: base(info, context)
 		{
 		}
-
-		public virtual javax.swing.text.DefaultStyledDocument getStyledDocument() => (javax.swing.text.DefaultStyledDocument)getDocument();
 	}
 }

@@ -20,11 +20,7 @@ namespace javax.swing
 
 		public virtual void addSeparator() => add(new JSeparator());
 
-		public virtual bool isFloatable() => floatable;
-
 		public virtual void setFloatable(bool b) => floatable = b;
-
-		public virtual bool isRollover() => rollover;
 
 		public virtual void setRollover(bool rollover) => this.rollover = rollover;
 	}

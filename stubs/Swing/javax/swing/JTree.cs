@@ -56,11 +56,7 @@ namespace javax.swing
 
 		public virtual void setCellRenderer(javax.swing.tree.TreeCellRenderer x) => cellRenderer = x;
 
-		public virtual bool isRootVisible() => rootVisible;
-
 		public virtual void setRootVisible(bool rootVisible) => this.rootVisible = rootVisible;
-
-		public virtual bool getShowsRootHandles() => showsRootHandles;
 
 		public virtual void setShowsRootHandles(bool newValue) => showsRootHandles = newValue;
 
@@ -80,8 +76,6 @@ namespace javax.swing
 
 		public virtual void addTreeExpansionListener(javax.swing.@event.TreeExpansionListener tel) => addListener(tel);
 
-		public virtual void removeTreeExpansionListener(javax.swing.@event.TreeExpansionListener tel) => listeners.removeElement(tel);
-
 		public virtual javax.swing.tree.TreePath getSelectionPath() => selectionModel.getSelectionPath();
 
 		public virtual javax.swing.tree.TreePath[] getSelectionPaths() => selectionModel.getSelectionPaths();
@@ -93,15 +87,11 @@ namespace javax.swing
 			selectionModel.setSelectionPath(path);
 		}
 
-		public virtual void setSelectionRow(int row) => setSelectionPath(getPathForRow(row));
-
 		public virtual void clearSelection() => selectionModel.clearSelection();
 
 		public virtual bool isSelectionEmpty() => selectionModel.isSelectionEmpty();
 
 		public virtual object getLastSelectedPathComponent() => getSelectionPath()?.getLastPathComponent();
-
-		public virtual int getLeadSelectionRow() => getRowForPath(selectionModel.getLeadSelectionPath());
 
 		public virtual bool isExpanded(javax.swing.tree.TreePath path) => path != null && expanded.contains(path) && (path.getParentPath() == null || isExpanded(path.getParentPath()));
 
@@ -141,8 +131,6 @@ namespace javax.swing
 				expandPath(path.getParentPath());
 			}
 		}
-
-		public virtual void scrollPathToVisible(javax.swing.tree.TreePath path) => makeVisible(path);
 
 		public virtual java.util.Enumeration getExpandedDescendants(javax.swing.tree.TreePath parent)
 		{
@@ -226,8 +214,6 @@ namespace javax.swing
 
 		public virtual java.awt.Rectangle getRowBounds(int row) => row < 0 || row >= getRowCount() ? null : new java.awt.Rectangle(0, row * rowHeight, getWidth(), rowHeight);
 
-		public virtual java.awt.Rectangle getPathBounds(javax.swing.tree.TreePath path) => getRowBounds(getRowForPath(path));
-
 		public virtual int getRowForLocation(int x, int y) => getClosestRowForLocation(x, y);
 
 		public virtual int getClosestRowForLocation(int x, int y)
@@ -235,7 +221,5 @@ namespace javax.swing
 			int count = getRowCount();
 			return count == 0 ? -1 : System.Math.Max(0, System.Math.Min(y / rowHeight, count - 1));
 		}
-
-		public virtual javax.swing.tree.TreePath getPathForLocation(int x, int y) => getPathForRow(getRowForLocation(x, y));
 	}
 }

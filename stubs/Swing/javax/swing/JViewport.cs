@@ -8,8 +8,6 @@ namespace javax.swing
 		private java.awt.Component view;
 		private java.awt.Point viewPosition = new java.awt.Point();
 
-		public virtual java.awt.Component getView() => view;
-
 		public virtual void setView(java.awt.Component view)
 		{
 			if (this.view != null)
@@ -37,10 +35,6 @@ namespace javax.swing
 
 		public virtual java.awt.Point toViewCoordinates(java.awt.Point p) => new java.awt.Point(p.x + viewPosition.x, p.y + viewPosition.y);
 
-		public virtual java.awt.Rectangle getViewRect() => new java.awt.Rectangle(viewPosition, getSize());
-
 		public virtual void addChangeListener(javax.swing.@event.ChangeListener l) => addListener(l);
-
-		public virtual void removeChangeListener(javax.swing.@event.ChangeListener l) => listeners.removeElement(l);
 	}
 }

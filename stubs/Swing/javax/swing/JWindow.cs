@@ -25,12 +25,5 @@ namespace javax.swing
 		}
 
 		public virtual java.awt.Container getContentPane() => contentPane;
-
-		public virtual void setContentPane(java.awt.Container contentPane)
-		{
-			base.remove(this.contentPane);
-			this.contentPane = contentPane;
-			base.add(contentPane);
-		}
 	}
 }

@@ -4,7 +4,6 @@ namespace javax.swing
 	public interface ListSelectionModel
 	{
 		public const int SINGLE_SELECTION = 0;
-		public const int SINGLE_INTERVAL_SELECTION = 1;
 		public const int MULTIPLE_INTERVAL_SELECTION = 2;
 
 		void setSelectionInterval(int index0, int index1);

@@ -7,9 +7,7 @@ namespace javax.swing
 		public static class __Fields
 		{
 			public const int CENTER = 0;
-			public const int TOP = 1;
 			public const int LEFT = 2;
-			public const int BOTTOM = 3;
 			public const int RIGHT = 4;
 			public const int HORIZONTAL = 0;
 			public const int VERTICAL = 1;

@@ -34,9 +34,5 @@ namespace javax.swing
 		}
 
 		public static void invokeLater(java.lang.Runnable doRun) => java.awt.EventQueue.invokeLater(doRun);
-
-		public static bool isLeftMouseButton(java.awt.@event.MouseEvent e) => (e.getModifiers() & java.awt.@event.InputEvent.BUTTON1_MASK) != 0;
-
-		public static bool isRightMouseButton(java.awt.@event.MouseEvent e) => (e.getModifiers() & java.awt.@event.InputEvent.BUTTON3_MASK) != 0;
 	}
 }

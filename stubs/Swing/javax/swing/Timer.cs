@@ -21,20 +21,10 @@ namespace javax.swing
 
 		public virtual void addActionListener(java.awt.@event.ActionListener listener) => listeners.addElement(listener);
 
-		public virtual int getDelay() => delay;
-
-		public virtual void setDelay(int delay) => this.delay = delay;
-
-		public virtual void setRepeats(bool flag) => repeats = flag;
-
-		public virtual bool isRepeats() => repeats;
-
 		public virtual void start() => running = true;
 
 		public virtual void restart() => running = true;
 
 		public virtual void stop() => running = false;
-
-		public virtual bool isRunning() => running;
 	}
 }

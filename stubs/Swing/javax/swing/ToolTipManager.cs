@@ -18,15 +18,5 @@ namespace javax.swing
 				components.addElement(component);
 			}
 		}
-
-		public virtual void unregisterComponent(JComponent component) => components.removeElement(component);
-
-		public virtual int getInitialDelay() => initialDelay;
-
-		public virtual void setInitialDelay(int milliseconds) => initialDelay = milliseconds;
-
-		public virtual int getDismissDelay() => dismissDelay;
-
-		public virtual void setDismissDelay(int milliseconds) => dismissDelay = milliseconds;
 	}
 }

@@ -5,9 +5,7 @@ namespace javax.swing
 	{
 		public static class __Fields
 		{
-			public const int DO_NOTHING_ON_CLOSE = 0;
 			public const int HIDE_ON_CLOSE = 1;
-			public const int DISPOSE_ON_CLOSE = 2;
 			public const int EXIT_ON_CLOSE = 3;
 		}
 	}

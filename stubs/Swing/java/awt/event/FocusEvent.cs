@@ -4,9 +4,6 @@ namespace java.awt.@event
 	[System.Serializable]
 	public class FocusEvent : ComponentEvent
 	{
-		public const int FOCUS_GAINED = 1004;
-		public const int FOCUS_LOST = 1005;
-
 		private readonly java.awt.Component opposite;
 
 		public FocusEvent(java.awt.Component source, int id, bool temporary, java.awt.Component opposite)
@@ -14,7 +11,5 @@ namespace java.awt.@event
 		{
 			this.opposite = opposite;
 		}
-
-		public virtual java.awt.Component getOppositeComponent() => opposite;
 	}
 }

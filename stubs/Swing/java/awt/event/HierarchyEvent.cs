@@ -4,8 +4,6 @@ namespace java.awt.@event
 	[System.Serializable]
 	public class HierarchyEvent : java.awt.AWTEvent
 	{
-		public const int SHOWING_CHANGED = 4;
-
 		private readonly long flags;
 
 		public HierarchyEvent(java.awt.Component source, int id, java.awt.Component changed, java.awt.Container changedParent, long changeFlags)
@@ -13,7 +11,5 @@ namespace java.awt.@event
 		{
 			flags = changeFlags;
 		}
-
-		public virtual long getChangeFlags() => flags;
 	}
 }

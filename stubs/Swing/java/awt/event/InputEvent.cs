@@ -4,12 +4,7 @@ namespace java.awt.@event
 	[System.Serializable]
 	public abstract class InputEvent : ComponentEvent
 	{
-		public const int SHIFT_MASK = 1;
 		public const int CTRL_MASK = 2;
-		public const int META_MASK = 4;
-		public const int ALT_MASK = 8;
-		public const int BUTTON1_MASK = 16;
-		public const int BUTTON3_MASK = 4;
 
 		private readonly long when;
 		private readonly int modifiers;
@@ -25,10 +20,6 @@ namespace java.awt.@event
 
 		public virtual int getModifiers() => modifiers;
 
-		public virtual bool isShiftDown() => (modifiers & SHIFT_MASK) != 0;
-
 		public virtual bool isControlDown() => (modifiers & CTRL_MASK) != 0;
-
-		public virtual bool isAltDown() => (modifiers & ALT_MASK) != 0;
 	}
 }

@@ -7,10 +7,6 @@ namespace java.awt.@event
 		public const int MOUSE_CLICKED = 500;
 		public const int MOUSE_PRESSED = 501;
 		public const int MOUSE_RELEASED = 502;
-		public const int MOUSE_MOVED = 503;
-		public const int MOUSE_DRAGGED = 506;
-		public const int BUTTON1 = 1;
-		public const int BUTTON3 = 3;
 
 		private int x;
 		private int y;
@@ -38,20 +34,8 @@ namespace java.awt.@event
 			return new java.awt.Point(p.x + x, p.y + y);
 		}
 
-		public virtual int getXOnScreen() => getLocationOnScreen().x;
-
-		public virtual int getYOnScreen() => getLocationOnScreen().y;
-
 		public virtual int getClickCount() => clickCount;
 
 		public virtual bool isPopupTrigger() => popupTrigger;
-
-		public virtual int getButton() => (getModifiers() & BUTTON1_MASK) != 0 ? BUTTON1 : 0;
-
-		public virtual void translatePoint(int dx, int dy)
-		{
-			x += dx;
-			y += dy;
-		}
 	}
 }

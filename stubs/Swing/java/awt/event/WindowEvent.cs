@@ -4,13 +4,9 @@ namespace java.awt.@event
 	[System.Serializable]
 	public class WindowEvent : ComponentEvent
 	{
-		public const int WINDOW_CLOSING = 201;
-
 		public WindowEvent(java.awt.Window source, int id)
 			: base(source, id)
 		{
 		}
-
-		public virtual java.awt.Window getWindow() => (java.awt.Window)source;
 	}
 }

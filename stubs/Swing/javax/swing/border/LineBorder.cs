@@ -18,10 +18,6 @@ namespace javax.swing.border
 			this.thickness = thickness;
 		}
 
-		public virtual java.awt.Color getLineColor() => lineColor;
-
-		public virtual int getThickness() => thickness;
-
 		public override java.awt.Insets getBorderInsets(java.awt.Component c) => new java.awt.Insets(thickness, thickness, thickness, thickness);
 	}
 }

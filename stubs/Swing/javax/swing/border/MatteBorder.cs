@@ -11,7 +11,5 @@ namespace javax.swing.border
 		{
 			color = matteColor;
 		}
-
-		public virtual java.awt.Color getMatteColor() => color;
 	}
 }

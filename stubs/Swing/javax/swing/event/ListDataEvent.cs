@@ -21,9 +21,5 @@ namespace javax.swing.@event
 		}
 
 		public virtual int getType() => type;
-
-		public virtual int getIndex0() => index0;
-
-		public virtual int getIndex1() => index1;
 	}
 }

@@ -16,10 +16,6 @@ namespace javax.swing.@event
 			this.isAdjusting = isAdjusting;
 		}
 
-		public virtual int getFirstIndex() => firstIndex;
-
-		public virtual int getLastIndex() => lastIndex;
-
 		public virtual bool getValueIsAdjusting() => isAdjusting;
 	}
 }

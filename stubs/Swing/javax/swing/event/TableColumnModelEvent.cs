@@ -13,9 +13,5 @@ namespace javax.swing.@event
 			fromIndex = from;
 			toIndex = to;
 		}
-
-		public virtual int getFromIndex() => fromIndex;
-
-		public virtual int getToIndex() => toIndex;
 	}
 }

@@ -46,8 +46,6 @@ namespace javax.swing.@event
 
 		public virtual int getFirstRow() => firstRow;
 
-		public virtual int getLastRow() => lastRow;
-
 		public virtual int getColumn() => column;
 
 		public virtual int getType() => type;

@@ -33,11 +33,7 @@ namespace javax.swing.@event
 			this.children = children;
 		}
 
-		public virtual javax.swing.tree.TreePath getTreePath() => path;
-
 		public virtual object[] getPath() => path?.getPath();
-
-		public virtual int[] getChildIndices() => childIndices == null ? null : (int[])childIndices.Clone();
 
 		public virtual object[] getChildren() => children == null ? null : (object[])children.Clone();
 	}

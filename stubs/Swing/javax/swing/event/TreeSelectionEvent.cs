@@ -20,12 +20,6 @@ namespace javax.swing.@event
 
 		public virtual javax.swing.tree.TreePath getPath() => paths.Length > 0 ? paths[0] : null;
 
-		public virtual javax.swing.tree.TreePath[] getPaths() => (javax.swing.tree.TreePath[])paths.Clone();
-
-		public virtual bool isAddedPath() => areNew.Length > 0 && areNew[0];
-
-		public virtual javax.swing.tree.TreePath getOldLeadSelectionPath() => oldLeadSelectionPath;
-
 		public virtual javax.swing.tree.TreePath getNewLeadSelectionPath() => newLeadSelectionPath;
 	}
 }

@@ -34,18 +34,6 @@ namespace javax.swing.table
 			return result;
 		}
 
-		public virtual int findColumn(string columnName)
-		{
-			for (int i = 0; i < getColumnCount(); i++)
-			{
-				if (columnName == getColumnName(i))
-				{
-					return i;
-				}
-			}
-			return -1;
-		}
-
 		public virtual java.lang.Class getColumnClass(int columnIndex) => ikvm.@internal.ClassLiteral<java.lang.Object>.Value;
 
 		public virtual bool isCellEditable(int rowIndex, int columnIndex) => false;
@@ -68,14 +56,6 @@ namespace javax.swing.table
 		public virtual void fireTableDataChanged() => fireTableChanged(new TableModelEvent(this));
 
 		public virtual void fireTableStructureChanged() => fireTableChanged(new TableModelEvent(this, TableModelEvent.HEADER_ROW));
-
-		public virtual void fireTableRowsInserted(int firstRow, int lastRow) => fireTableChanged(new TableModelEvent(this, firstRow, lastRow, TableModelEvent.ALL_COLUMNS, TableModelEvent.INSERT));
-
-		public virtual void fireTableRowsUpdated(int firstRow, int lastRow) => fireTableChanged(new TableModelEvent(this, firstRow, lastRow, TableModelEvent.ALL_COLUMNS, TableModelEvent.UPDATE));
-
-		public virtual void fireTableRowsDeleted(int firstRow, int lastRow) => fireTableChanged(new TableModelEvent(this, firstRow, lastRow, TableModelEvent.ALL_COLUMNS, TableModelEvent.DELETE));
-
-		public virtual void fireTableCellUpdated(int row, int column) => fireTableChanged(new TableModelEvent(this, row, row, column));
 
 		public virtual void fireTableChanged(TableModelEvent e)
 		{

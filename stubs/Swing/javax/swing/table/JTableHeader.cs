@@ -14,8 +14,6 @@ namespace javax.swing.table
 
 		public virtual TableColumnModel getColumnModel() => columnModel;
 
-		public virtual bool getReorderingAllowed() => reorderingAllowed;
-
 		public virtual void setReorderingAllowed(bool reorderingAllowed) => this.reorderingAllowed = reorderingAllowed;
 	}
 }

@@ -32,22 +32,10 @@ namespace javax.swing.table
 
 		public virtual int getWidth() => width;
 
-		public virtual void setWidth(int width) => this.width = System.Math.Min(System.Math.Max(width, minWidth), maxWidth);
-
-		public virtual int getPreferredWidth() => preferredWidth;
-
-		public virtual void setPreferredWidth(int preferredWidth) => this.preferredWidth = System.Math.Min(System.Math.Max(preferredWidth, minWidth), maxWidth);
-
-		public virtual void setMinWidth(int minWidth) => this.minWidth = System.Math.Max(minWidth, 0);
-
-		public virtual void setMaxWidth(int maxWidth) => this.maxWidth = System.Math.Max(maxWidth, minWidth);
-
 		public virtual TableCellRenderer getCellRenderer() => cellRenderer;
 
 		public virtual void setCellRenderer(TableCellRenderer cellRenderer) => this.cellRenderer = cellRenderer;
 
 		public virtual TableCellEditor getCellEditor() => cellEditor;
-
-		public virtual void setCellEditor(TableCellEditor cellEditor) => this.cellEditor = cellEditor;
 	}
 }

@@ -145,27 +145,7 @@ namespace javax.swing.text
 			public AttributeSet getEmptySet() => new SimpleAttributeSet();
 		}
 
-		public virtual Element[] getRootElements() => new Element[] { root };
-
-		public virtual Position getStartPosition() => new FixedPosition(0);
-
-		public virtual Position getEndPosition() => new FixedPosition(content.Length + 1);
-
-		public virtual Position createPosition(int offs) => new FixedPosition(offs);
-
 		public virtual object getProperty(object key) => properties.get(key);
-
-		public virtual void putProperty(object key, object value)
-		{
-			if (value == null)
-			{
-				properties.remove(key);
-			}
-			else
-			{
-				properties.put(key, value);
-			}
-		}
 
 		public virtual void render(java.lang.Runnable r) => r.run();
 
@@ -174,8 +154,6 @@ namespace javax.swing.text
 		public virtual void removeDocumentListener(DocumentListener listener) => listeners.removeElement(listener);
 
 		public virtual void addUndoableEditListener(UndoableEditListener listener) => undoListeners.addElement(listener);
-
-		public virtual void removeUndoableEditListener(UndoableEditListener listener) => undoListeners.removeElement(listener);
 
 		public virtual DocumentListener[] getDocumentListeners()
 		{
@@ -197,14 +175,6 @@ namespace javax.swing.text
 			foreach (DocumentListener l in getDocumentListeners())
 			{
 				l.removeUpdate(e);
-			}
-		}
-
-		protected virtual void fireChangedUpdate(DocumentEvent e)
-		{
-			foreach (DocumentListener l in getDocumentListeners())
-			{
-				l.changedUpdate(e);
 			}
 		}
 

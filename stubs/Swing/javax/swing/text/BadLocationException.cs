@@ -11,7 +11,5 @@ namespace javax.swing.text
 		{
 			this.offs = offs;
 		}
-
-		public virtual int offsetRequested() => offs;
 	}
 }

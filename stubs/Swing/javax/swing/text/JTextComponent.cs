@@ -97,33 +97,9 @@ namespace javax.swing.text
 
 		public virtual void selectAll() => select(0, model.getLength());
 
-		public virtual string getSelectedText()
-		{
-			int start = getSelectionStart();
-			int end = getSelectionEnd();
-			return start == end ? null : model.getText(start, end - start);
-		}
-
-		public virtual void replaceSelection(string content)
-		{
-			int start = getSelectionStart();
-			int end = getSelectionEnd();
-			if (end > start)
-			{
-				model.remove(start, end - start);
-			}
-			if (content != null && content.Length > 0)
-			{
-				model.insertString(start, content, null);
-			}
-			caret.setDot(start + (content?.Length ?? 0));
-		}
-
 		public virtual bool isEditable() => editable;
 
 		public virtual void setEditable(bool b) => editable = b;
-
-		public virtual java.awt.Insets getMargin() => margin;
 
 		public virtual void setMargin(java.awt.Insets m) => margin = m;
 
@@ -136,13 +112,9 @@ namespace javax.swing.text
 			ui?.installUI(this);
 		}
 
-		public virtual object getHighlighter() => highlighter;
-
 		public virtual void setHighlighter(object h) => highlighter = h;
 
 		public virtual void addCaretListener(javax.swing.@event.CaretListener listener) => addListener(listener);
-
-		public virtual void removeCaretListener(javax.swing.@event.CaretListener listener) => listeners.removeElement(listener);
 
 		internal void fireCaretUpdate(javax.swing.@event.CaretEvent e)
 		{

@@ -128,18 +128,6 @@ namespace javax.swing.tree
 
 		public virtual java.util.Enumeration children() => children__ == null ? new java.util.Vector().elements() : children__.elements();
 
-		public virtual void setAllowsChildren(bool allows)
-		{
-			if (allows != allowsChildren)
-			{
-				allowsChildren = allows;
-				if (!allowsChildren)
-				{
-					removeAllChildren();
-				}
-			}
-		}
-
 		public virtual bool getAllowsChildren() => allowsChildren;
 
 		public virtual void setUserObject(object userObject) => this.userObject = userObject;
@@ -159,16 +147,6 @@ namespace javax.swing.tree
 		}
 
 		public virtual bool isNodeChild(TreeNode aNode) => aNode != null && getChildCount() != 0 && aNode.getParent() == this;
-
-		public virtual int getLevel()
-		{
-			int levels = 0;
-			for (TreeNode ancestor = getParent(); ancestor != null; ancestor = ancestor.getParent())
-			{
-				levels++;
-			}
-			return levels;
-		}
 
 		public virtual TreeNode[] getPath()
 		{
@@ -192,13 +170,7 @@ namespace javax.swing.tree
 			return node;
 		}
 
-		public virtual bool isRoot() => getParent() == null;
-
 		public virtual bool isLeaf() => getChildCount() == 0;
-
-		public virtual TreeNode getFirstChild() => getChildAt(0);
-
-		public virtual TreeNode getLastChild() => getChildAt(getChildCount() - 1);
 
 		public virtual TreeNode getChildAfter(TreeNode aChild)
 		{
@@ -210,16 +182,6 @@ namespace javax.swing.tree
 			return index < getChildCount() - 1 ? getChildAt(index + 1) : null;
 		}
 
-		public virtual DefaultMutableTreeNode getNextSibling() => parent is DefaultMutableTreeNode p ? (DefaultMutableTreeNode)p.getChildAfter(this) : null;
-
-		// All nodes of this subtree, parents before their children.
-		public virtual java.util.Enumeration preorderEnumeration()
-		{
-			java.util.Vector nodes = new java.util.Vector();
-			addPreorder(this, nodes);
-			return nodes.elements();
-		}
-
 		private static void addPreorder(TreeNode node, java.util.Vector nodes)
 		{
 			nodes.addElement(node);
@@ -227,21 +189,6 @@ namespace javax.swing.tree
 			{
 				addPreorder(node.getChildAt(i), nodes);
 			}
-		}
-
-		public virtual java.util.Enumeration breadthFirstEnumeration()
-		{
-			java.util.Vector nodes = new java.util.Vector();
-			nodes.addElement(this);
-			for (int i = 0; i < nodes.size(); i++)
-			{
-				TreeNode node = (TreeNode)nodes.elementAt(i);
-				for (int c = 0; c < node.getChildCount(); c++)
-				{
-					nodes.addElement(node.getChildAt(c));
-				}
-			}
-			return nodes.elements();
 		}
 
 		public override string toString() => userObject?.ToString();

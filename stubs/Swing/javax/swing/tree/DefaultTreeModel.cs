@@ -27,8 +27,6 @@ namespace javax.swing.tree
 		{
 		}
 
-		public virtual void setAsksAllowsChildren(bool newValue) => asksAllowsChildren = newValue;
-
 		public virtual void setRoot(TreeNode root)
 		{
 			object oldRoot = this.root;
@@ -72,24 +70,6 @@ namespace javax.swing.tree
 			MutableTreeNode aNode = (MutableTreeNode)path.getLastPathComponent();
 			aNode.setUserObject(newValue);
 			nodeChanged(aNode);
-		}
-
-		public virtual void insertNodeInto(MutableTreeNode newChild, MutableTreeNode parent, int index)
-		{
-			parent.insert(newChild, index);
-			nodesWereInserted(parent, new int[] { index });
-		}
-
-		public virtual void removeNodeFromParent(MutableTreeNode node)
-		{
-			MutableTreeNode parent = (MutableTreeNode)node.getParent();
-			if (parent == null)
-			{
-				throw new java.lang.IllegalArgumentException("node does not have a parent.");
-			}
-			int[] childIndex = { parent.getIndex(node) };
-			parent.remove(childIndex[0]);
-			nodesWereRemoved(parent, childIndex, new object[] { node });
 		}
 
 		public virtual void nodeChanged(TreeNode node)

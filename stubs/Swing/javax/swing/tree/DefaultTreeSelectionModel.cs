@@ -9,7 +9,6 @@ namespace javax.swing.tree
 	public class DefaultTreeSelectionModel : java.lang.Object, TreeSelectionModel, java.lang.Cloneable, java.io.Serializable.__Interface
 	{
 		public const int SINGLE_TREE_SELECTION = 1;
-		public const int CONTIGUOUS_TREE_SELECTION = 2;
 		public const int DISCONTIGUOUS_TREE_SELECTION = 4;
 
 		protected int selectionMode = DISCONTIGUOUS_TREE_SELECTION;

@@ -61,21 +61,6 @@ namespace javax.swing.tree
 			return count;
 		}
 
-		public virtual object getPathComponent(int index)
-		{
-			int count = getPathCount();
-			if (index < 0 || index >= count)
-			{
-				throw new java.lang.IllegalArgumentException("Index " + index + " is out of the specified range");
-			}
-			TreePath path = this;
-			for (int i = count - 1; i != index; i--)
-			{
-				path = path.parentPath;
-			}
-			return path.lastPathComponent;
-		}
-
 		public virtual bool isDescendant(TreePath aTreePath)
 		{
 			if (aTreePath == this)
