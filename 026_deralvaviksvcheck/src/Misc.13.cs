@@ -104,9 +104,13 @@ namespace de.ralvavik.svcheck
 			return 0;
 		}
 
+		/// <summary>
+		/// Accepts every activity key: 0, or 1 when asked without a period (beginDate -1), the
+		/// answer the EUBP check expects then; the other callers take 0 and 1 alike.
+		/// </summary>
 		public static int pfd_svchk_ttsc_anl5(byte[] data, int offset, int beginDate, int endDate, int days, int kind)
 		{
-			return 0;
+			return beginDate == -1 ? 1 : 0;
 		}
 
 		public static int pfd_svchk_ttsc_anl5_alg(byte[] data, int offset)
