@@ -29,6 +29,20 @@ namespace deralvaviksvcheck.Tests
 				"0000", "NNN", B(53), "0", B(35), "N", B(4), "N", B(3), "NNNNN", "0", "N", B(24), "NN", B(5), "0", " "),
 		};
 
+		/// <summary>
+		/// DSAG, the employer's record (file AGBPL, interface 3.0.0), version 4 with one
+		/// application and no hospital block.
+		/// </summary>
+		[Theory]
+		[InlineData(0, "", "")]
+		[InlineData(86 + 145, "2", "DSAG180")]
+		public void Employer_record(int pos, string text, string codes)
+		{
+			Misc.Return_pfd_svchk_vosz v = EubpCheck.CheckVosz(1, 0, R(string.Concat("VOSZ", "AGBPL", "12345671", B(7), "66667777", B(7), "20240310", "000001", B(50)).Substring(0, 103), "04", B(3), "N", "N", "12345671", B(7), "3.0.0   ", B(20)), Date);
+			byte[] data = Put(R("DSAG", Front("04"), F("AZ1", 20), "001", "20240101", "20240310120000000000", F("Firma", 35), B(5), F("Berlin", 34), F("Hauptstr.", 33), F("1", 9), "0", "0", B(24), "N", B(5), " "), pos, text);
+			Assert.Equal(codes, Codes(EubpCheck.pfd_svchk_eubp_dsag(1, 0, data, v.m_iVFMM, v.m_bytearrayVoszData, Date).m_strarrayDbfe));
+		}
+
 		[Theory]
 		[InlineData("DSSM", 0, "", "")]
 		[InlineData("DSSM", 63, "00000X", "DSSM080")]
