@@ -170,39 +170,23 @@ namespace javax.swing.tree
 			return result;
 		}
 
-		protected virtual void fireTreeNodesChanged(object source, object[] path, int[] childIndices, object[] children)
-		{
-			TreeModelEvent e = new TreeModelEvent(source, path, childIndices, children);
-			foreach (TreeModelListener l in getTreeModelListeners())
-			{
-				l.treeNodesChanged(e);
-			}
-		}
+		protected virtual void fireTreeNodesChanged(object source, object[] path, int[] childIndices, object[] children) =>
+			fire(new TreeModelEvent(source, path, childIndices, children), (l, e) => l.treeNodesChanged(e));
 
-		protected virtual void fireTreeNodesInserted(object source, object[] path, int[] childIndices, object[] children)
-		{
-			TreeModelEvent e = new TreeModelEvent(source, path, childIndices, children);
-			foreach (TreeModelListener l in getTreeModelListeners())
-			{
-				l.treeNodesInserted(e);
-			}
-		}
+		protected virtual void fireTreeNodesInserted(object source, object[] path, int[] childIndices, object[] children) =>
+			fire(new TreeModelEvent(source, path, childIndices, children), (l, e) => l.treeNodesInserted(e));
 
-		protected virtual void fireTreeNodesRemoved(object source, object[] path, int[] childIndices, object[] children)
-		{
-			TreeModelEvent e = new TreeModelEvent(source, path, childIndices, children);
-			foreach (TreeModelListener l in getTreeModelListeners())
-			{
-				l.treeNodesRemoved(e);
-			}
-		}
+		protected virtual void fireTreeNodesRemoved(object source, object[] path, int[] childIndices, object[] children) =>
+			fire(new TreeModelEvent(source, path, childIndices, children), (l, e) => l.treeNodesRemoved(e));
 
-		protected virtual void fireTreeStructureChanged(object source, object[] path, int[] childIndices, object[] children)
+		protected virtual void fireTreeStructureChanged(object source, object[] path, int[] childIndices, object[] children) =>
+			fire(new TreeModelEvent(source, path, childIndices, children), (l, e) => l.treeStructureChanged(e));
+
+		private void fire(TreeModelEvent e, System.Action<TreeModelListener, TreeModelEvent> call)
 		{
-			TreeModelEvent e = new TreeModelEvent(source, path, childIndices, children);
 			foreach (TreeModelListener l in getTreeModelListeners())
 			{
-				l.treeStructureChanged(e);
+				call(l, e);
 			}
 		}
 	}
