@@ -63,10 +63,7 @@ namespace deralvaviksvcheck.Tests
 		[InlineData(57, "DBSF910")]
 		public void Blocks_from_version_7_on(int dbsfLength, string codes)
 		{
-			string main = Main("09").Substring(0, 198) + "03" + "N" + "JJNNNNNNNJNNNNJNNN";
-			byte[] data = R(main, string.Concat("DBNA", F("Mustermann", 30), F("Erika", 30), B(61)), string.Concat("DBAN", "D  ", F("10115", 10), F("Berlin", 34), F("Hauptstr.", 33), F("1", 9), B(40)), "DBMU".PadRight(214), "DBSF".PadRight(dbsfLength));
-			Misc.Return_pfd_svchk_vosz v = EelCheck.pfd_svchk_eel_vosz(1, 0, R("VOSZ", "AGEEL", "12345671", B(7), "12345676", B(7), "20240315", "000001", B(50), "01"), Dates["09"]);
-			Assert.Equal(codes, Codes(EelCheck.pfd_svchk_eel_dslw(1, 0, data, v.m_iVFMM, v.m_bytearrayVoszData, Dates["09"]).m_strarrayDbfe));
+			Assert.Equal(codes, Codes(Certificate("09", "03", "JJNNNNNNNJNNNNJNNN", "DBMU".PadRight(214) + "DBSF".PadRight(dbsfLength))));
 		}
 
 		/// <summary>
@@ -78,7 +75,7 @@ namespace deralvaviksvcheck.Tests
 		[InlineData("20150101", "DSLW193")]
 		public void Version_7_periods(string period, string codes)
 		{
-			Assert.Equal(codes, Codes(Version7("02", "JJNNNNNJNNNNNNNNJN", string.Concat("DBFR", "01", "0", "00", "01", period))));
+			Assert.Equal(codes, Codes(Certificate("07", "02", "JJNNNNNJNNNNNNNNJN", string.Concat("DBFR", "01", "0", "00", "01", period))));
 		}
 
 		/// <summary>
@@ -87,16 +84,21 @@ namespace deralvaviksvcheck.Tests
 		[Fact]
 		public void Version_7_steps_over_its_blocks()
 		{
-			Assert.Equal("", Codes(Version7("03", "JJNNNNNNNJNNNNJNJN", "DBMU".PadRight(216) + "DBSF".PadRight(58))));
+			Assert.Equal("", Codes(Certificate("07", "03", "JJNNNNNNNJNNNNJNJN", "DBMU".PadRight(216) + "DBSF".PadRight(58))));
 		}
 
-		private static string[] Version7(string reason, string flags, string blocks)
+		/// <summary>
+		/// A certificate of versions 7 to 9 with its name and address blocks, the given blocks
+		/// and, before July 2018, the contact person DBAP.
+		/// </summary>
+		private static string[] Certificate(string version, string reason, string flags, string blocks)
 		{
-			string main = Main("07").Substring(0, 198) + reason + "N" + flags;
-			string dbap = string.Concat("DBAP", "W", F("Mustermann", 30), F("0301234", 20), B(20), F("a@b.de", 70), F("Firma", 30), B(60), F("10115", 10), F("Berlin", 34)).PadRight(321);
+			string main = Main(version).Substring(0, 198) + reason + "N" + flags;
+			string dbap = version == "09" ? "" : string.Concat("DBAP", "W", F("Mustermann", 30), F("0301234", 20), B(20), F("a@b.de", 70), F("Firma", 30), B(60), F("10115", 10), F("Berlin", 34)).PadRight(321);
 			byte[] data = R(main, string.Concat("DBNA", F("Mustermann", 30), F("Erika", 30), B(61)), string.Concat("DBAN", "D  ", F("10115", 10), F("Berlin", 34), F("Hauptstr.", 33), F("1", 9), B(40)), blocks, dbap);
-			Misc.Return_pfd_svchk_vosz v = EelCheck.pfd_svchk_eel_vosz(1, 0, R("VOSZ", "AGEEL", "12345671", B(7), "12345676", B(7), "20150315", "000001", B(50), "01"), Dates["07"]);
-			return EelCheck.pfd_svchk_eel_dslw(1, 0, data, v.m_iVFMM, v.m_bytearrayVoszData, Dates["07"]).m_strarrayDbfe;
+			string date = Dates[version];
+			Misc.Return_pfd_svchk_vosz v = EelCheck.pfd_svchk_eel_vosz(1, 0, R("VOSZ", "AGEEL", "12345671", B(7), "12345676", B(7), date.Substring(0, 8), "000001", B(50), "01"), date);
+			return EelCheck.pfd_svchk_eel_dslw(1, 0, data, v.m_iVFMM, v.m_bytearrayVoszData, date).m_strarrayDbfe;
 		}
 	}
 }
