@@ -235,20 +235,32 @@ namespace demelsavanpleditor.Tests
             Assert.Equal(0, result.getDifferingCount(result.getRootNode()));
         }
 
+        private static de.melsavan.pleditor.generator.data.DefaultSatzImpl TypedRecord(string alter)
+        {
+            var values = new java.util.HashMap();
+            var field = new java.util.Vector();
+            field.add(alter);
+            values.put("alter", field);
+            return new de.melsavan.pleditor.generator.data.DefaultSatzImpl(values);
+        }
+
         [Fact]
-        public void TwoWayCompareEditor_GoesToTheDifference()
+        public void TwoWayCompareEditor_GoesToTheDifference_AndTakesTheRightValueToTheLeft()
         {
             var plausi = SpecTests.Parse(new java.io.FileReader("data/Plausi_Beispiel.xml"));
-            var left = Record("45");
-            var result = new de.melsavan.pleditor.generator.compare.SatzInterfaceCompare().compare(plausi, left, Record("50"));
+            var left = TypedRecord("45");
+            var result = new de.melsavan.pleditor.generator.compare.SatzInterfaceCompare().compare(plausi, left, TypedRecord("50"));
             var editor = new de.melsavan.pleditor.generator.compare.ui.CompareEditor(result);
             var table = de.melsavan.pleditor.generator.compare.ui.CompareEditor.accessTable(editor);
             Assert.True(editor.getToNextDifferenceAction().isEnabled());
 
             editor.goToDifference(true);
             var node = (de.melsavan.pleditor.generator.compare.ComparedNode)table.getTree().getPathForRow(table.getSelectedRow()).getLastPathComponent();
-            Assert.Equal("alter", node.getFeldDeskriptor().getFeldNameTB());
             Assert.Equal(("45", "50"), (node.getValue1(), node.getValue2()));
+
+            editor.transferSelectedValue(de.melsavan.pleditor.generator.compare.ui.CompareEditor.RIGHT_TO_LEFT);
+            Assert.Equal("50", left.getString(node.getFeldDeskriptor()));
+            Assert.False(editor.getToNextDifferenceAction().isEnabled());
         }
     }
 }
