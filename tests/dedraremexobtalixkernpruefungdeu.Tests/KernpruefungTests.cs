@@ -155,6 +155,50 @@ namespace dedraremexobtalixkernpruefungdeu.Tests
 			Assert.Contains(r.getRueckgabeMeldungen(), m => m.StartsWith(fehlerbaustein) && m.Length == 76);
 		}
 
+		private static readonly string BBNR_OST = Satz.Betriebsnummer("0123456");
+
+		private static Satz Dbks(string kennzeichen)
+		{
+			return new Satz(220).Setze(0, "DBKS").Setze(4, kennzeichen);
+		}
+
+		// Rules that depend on the sender, the employer or the person group: the error block is
+		// reported (true) or not (false).
+		public static TheoryData<string, string, string, bool> Regeln => new TheoryData<string, string, string, bool>
+		{
+			// kind of period by sender: employment agency 40-46, municipalities 41/46, health insurers 51/52/54
+			{ Dsae().ToString() + Dbaz().Setze(5, "51"), "BATRV", "DBFEDBAZ026", true },
+			{ Dsae().ToString() + Dbaz(), "BATRV", "DBFEDBAZ026", false },
+			{ Dsae().ToString() + Dbaz().Setze(5, "40"), "KTTRV", "DBFEDBAZ027", true },
+			{ Dsae().ToString() + Dbaz(), "KTTRV", "DBFEDBAZ027", false },
+			{ Dsae().ToString() + Dbaz(), "KVTRV", "DBFEDBAZ028", true },
+			{ Dsae().ToString() + Dbaz().Setze(5, "51"), "KVTRV", "DBFEDBAZ028", false },
+			// miners' and seamen's flag by the employer's company number
+			{ Dsme().Setze(77, Satz.Betriebsnummer("9801234")).Setze(176, "J").ToString() + Dbme() + Dbna() + Dbks("S"), "AGDEU", "DBFEDBKS012", true },
+			{ Dsme().Setze(77, Satz.Betriebsnummer("9801234")).Setze(176, "J").ToString() + Dbme() + Dbna() + Dbks("K"), "AGDEU", "DBFEDBKS012", false },
+			{ Dsme().Setze(77, Satz.Betriebsnummer("9901234")).Setze(176, "J").ToString() + Dbme() + Dbna() + Dbks("K"), "AGDEU", "DBFEDBKS014", true },
+			// transition-zone flag: N/J no longer, 1/2 not for apprentices
+			{ Dsme().ToString() + Dbme().Setze(5, "N") + Dbna(), "AGDEU", "DBFEDBME022", true },
+			{ Dsme().ToString() + Dbme() + Dbna(), "AGDEU", "DBFEDBME022", false },
+			{ Dsme().Setze(162, "102").ToString() + Dbme().Setze(5, "1") + Dbna(), "AGDEU", "DBFEDBME024", true },
+			{ Dsme().ToString() + Dbme().Setze(5, "1") + Dbna(), "AGDEU", "DBFEDBME024", false },
+			// legal-area flag before 1999 by the employer's company number; east for service periods from 03.10.1990
+			{ Dsme().Setze(77, BBNR_OST).ToString() + Dbme().Setze(6, "19980101").Setze(14, "19981231") + Dbna(), "AGDEU", "DBFEDBME162", true },
+			{ Dsme().Setze(77, BBNR_OST).ToString() + Dbme().Setze(6, "19990101").Setze(14, "19991231") + Dbna(), "AGDEU", "DBFEDBME162", false },
+			{ Dsme().ToString() + Dbme().Setze(6, "19980101").Setze(14, "19981231").Setze(44, "O") + Dbna(), "AGDEU", "DBFEDBME164", true },
+			{ Dsme().Setze(77, BBNR_OST).ToString() + Dbme().Setze(6, "19980101").Setze(14, "19981231").Setze(44, "O") + Dbna(), "AGDEU", "DBFEDBME164", false },
+			{ Dsme().Setze(162, "301").Setze(77, "32349289").ToString() + Dbme().Setze(6, "19900101").Setze(14, "19900630").Setze(44, "O") + Dbna(), "BWTRV", "DBFEDBME167", true },
+			{ Dsme().Setze(162, "301").Setze(77, "32349289").ToString() + Dbme().Setze(6, "19901003").Setze(14, "19901231").Setze(44, "O") + Dbna(), "BWTRV", "DBFEDBME167", false },
+		};
+
+		[Theory]
+		[MemberData(nameof(Regeln))]
+		public void RegelMeldetFehlerbaustein(string satz, string vfmm, string fehlerbaustein, bool gemeldet)
+		{
+			Rueckgabe r = Pruefe(satz, Satz.Vosz(vfmm, "01"));
+			Assert.Equal(gemeldet, System.Array.Exists(r.getRueckgabeMeldungen(), m => m.StartsWith(fehlerbaustein)));
+		}
+
 		[Theory]
 		[InlineData("DSBD", "AGDEU", 104, 4)]   // header too short
 		[InlineData("XXXX", "AGDEU", 105, 4)]   // unknown record kind
