@@ -1,9 +1,10 @@
 // Stand-in for the native layer under the C++/CLI parts: the Win32, MFC, ATL, CRT and ProCommon functions that their
 // Module1 calls (Module1 derives from Native, so they are reached both unqualified and as Module1.X). Functions that
 // only move data (heap, CRT, BSTR, VARIANT, exception_ptr) do that work on the memory they are given; window, GDI and
-// DAO calls are no-ops that answer as for a window that is never shown and a record set that is not open. There are no
-// dialog controls here, so DDX calls leave the members as they are.
+// DAO calls are no-ops that answer as for a window that is never shown and a record set that is not open. Dialog
+// controls are a value store per dialog window and control id, which the DDX calls fill and read.
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace Stubs.NativeMfc
@@ -305,14 +306,38 @@ namespace Stubs.NativeMfc
 
     public static ATL.IAtlStringMgr* AfxGetStringManager() => null;
 
+    /// <summary>The values of the dialog controls, by dialog window (high half) and control id (low half).</summary>
+    static readonly Dictionary<long, byte[]> Controls = new Dictionary<long, byte[]>();
+
+    /// <summary>
+    /// Moves a member between the dialog and its control, as MFC's CDataExchange lays it out for the 32-bit parts:
+    /// m_bSaveAndValidate at 0 (set: control to member, clear: member to control) and m_pDlgWnd at 4. A control that
+    /// was never given a value leaves the member as it is.
+    /// </summary>
+    static void Exchange(CDataExchange* pDX, int nIDC, void* value, int size)
+    {
+      long key = (long)*((int*)pDX + 1) << 32 | (uint)nIDC;
+      if (*(int*)pDX == 0)
+      {
+        var control = new byte[size];
+        Marshal.Copy((IntPtr)value, control, 0, size);
+        Controls[key] = control;
+      }
+      else if (Controls.TryGetValue(key, out var control))
+      {
+        Marshal.Copy(control, 0, (IntPtr)value, size);
+      }
+    }
+
+    /// <summary>No control window exists to attach to the member.</summary>
     public static void DDX_Control(CDataExchange* pDX, int nIDC, CWnd* rControl)
     {
     }
 
-    public static void DDX_Text(CDataExchange* pDX, int nIDC, ATL.CString* value)
-    {
-    }
+    /// <summary>The string moves as the 4-byte reference to its characters that the 32-bit CString is.</summary>
+    public static void DDX_Text(CDataExchange* pDX, int nIDC, ATL.CString* value) => Exchange(pDX, nIDC, value, 4);
 
+    // DDX_Text(CStringW*/int), DDX_LongEdit, DDX_Radio and DDX_CBString: called by no part built yet, they move nothing
     public static void DDX_Text(CDataExchange* pDX, int nIDC, ATL.CStringW* value)
     {
     }
@@ -337,14 +362,11 @@ namespace Stubs.NativeMfc
     {
     }
 
-    public static void DDX_Check(CDataExchange* pDX, int nIDC, int* value)
-    {
-    }
+    public static void DDX_Check(CDataExchange* pDX, int nIDC, int* value) => Exchange(pDX, nIDC, value, 4);
 
-    public static void DDX_CBIndex(CDataExchange* pDX, int nIDC, int* index)
-    {
-    }
+    public static void DDX_CBIndex(CDataExchange* pDX, int nIDC, int* index) => Exchange(pDX, nIDC, index, 4);
 
+    // no record set is open here: field exchange moves nothing
     public static void DFX_Bool(CDaoFieldExchange* pFX, char* szName, int* value, uint dwBindOptions)
     {
     }
@@ -368,9 +390,8 @@ namespace Stubs.NativeMfc
     /// <summary>The program's main window: a window object whose handle is 0, as no window is created here.</summary>
     public static CWnd* Funktion() => (CWnd*)MainWindow;
 
-    public static void ProDDX_Date(CDataExchange* pDX, int nIDC, ATL.COleDateTime* value, int bLeer)
-    {
-    }
+    /// <summary>The date moves with its status (8 + 4 bytes); bLeer (empty date allowed) changes nothing here.</summary>
+    public static void ProDDX_Date(CDataExchange* pDX, int nIDC, ATL.COleDateTime* value, int bLeer) => Exchange(pDX, nIDC, value, 12);
 
     public static void ProDrawMainView(CWnd* pWnd, int nFlags, int nBitmap)
     {

@@ -77,6 +77,30 @@ public unsafe class Module1Tests
   }
 
   [Fact]
+  public void Weitere_dialog_data_goes_to_its_controls_and_back()
+  {
+    var dlg = new byte[1100];
+    var exchange = new byte[16];
+    fixed (byte* d = dlg)
+    fixed (byte* dx = exchange)
+    {
+      *(int*)(dx + 4) = (int)(long)d; // m_pDlgWnd
+      *(int*)(d + 356) = 0x5678;      // CString (its data reference)
+      *(double*)(d + 340) = 45000.5;  // date with status 0 (valid)
+      *(int*)(d + 368) = 1;           // check box
+      *(int*)(d + 384) = 2;           // combo box index
+      Module1.cor((CWeitereDlg*)d, (CDataExchange*)dx); // UpdateData(FALSE): members to controls
+      Array.Clear(dlg, 0, dlg.Length);
+      *(int*)dx = 1;
+      Module1.cor((CWeitereDlg*)d, (CDataExchange*)dx); // UpdateData(TRUE): controls to members
+      Assert.Equal(0x5678, *(int*)(d + 356));
+      Assert.Equal(45000.5, *(double*)(d + 340));
+      Assert.Equal(1, *(int*)(d + 368));
+      Assert.Equal(2, *(int*)(d + 384));
+    }
+  }
+
+  [Fact]
   public void COleDateTime_starts_valid_at_zero()
   {
     var date = new byte[12];
