@@ -21,6 +21,12 @@ public class RuleParserTests
     [InlineData("WENN IST volljaehrig UND EXISTIERT MINDESTENS 2 kinder DANN s := SUMME kinder.alter + INDEX VON k ENDE", typeof(MetaConditionalStatement))]
     [InlineData("WENN NICHT feld IN #GESCHLECHT ODER feld = #GESCHLECHT.'weiblich' DANN FEHLER 4 ENDE", typeof(MetaConditionalStatement))]
     [InlineData("d := DATUMSWERT('01.02.2020', 'TT.MM.JJJJ')", typeof(MetaSingleAssignment))]
+    [InlineData("t := DATUMSWERT('12:30', 'SS:mm')", typeof(MetaSingleAssignment))]
+    [InlineData("adresse := Satz1[Q_Satz1].ALTER", typeof(MetaSingleAssignment))]
+    [InlineData("MAPPEN", typeof(MetaMapStatement))]
+    [InlineData("SATZ LOESCHEN kinder[2]", typeof(MetaSetStatement))]
+    [InlineData("THEMENBEREICH adresse MIT ABLAUF Standard", typeof(MetaAblaufStatement))]
+    [InlineData("FUER JEDES k IN kinder {1, 3..9}, ALLE GIB k AUS ENDE", typeof(MetaForEachLoop))]
     public void StatementKindsBuildTheirMetaElements(string code, System.Type kind)
     {
         MetaProgram program = Helper.metaStructureFor(code);
@@ -41,6 +47,9 @@ public class RuleParserTests
     [Theory]
     [InlineData("WENN a > 1\n  a := 2\nENDE", 2, 3)]
     [InlineData("a := 'offen", 1, 6)]
+    [InlineData("WENN a IN {1..9} DANN ABBRUCH ENDE", 1, 13)]
+    [InlineData("SATZ ERSETZEN x", 1, 6)]
+    [InlineData("THEMENBEREICH t ABLAUF a", 1, 17)]
     public void FaultyCodeGivesTheErrorWithItsPosition(string code, int line, int column)
     {
         var e = Assert.Throws<SpecLangParseException>(() => Helper.metaStructureFor(new ElementMessageContext(1, "p1", "P"), code));
@@ -53,6 +62,8 @@ public class RuleParserTests
     [InlineData("WENN a > 1 UND NICHT b = 'x' DANN a := (1 + 2) * -3 SONST FEHLER 2 ENDE")]
     [InlineData("WIEDERHOLE FUER i := 1 BIS 10 SCHRITTWEITE 2 y[i] := &SUMME(i, 2) ENDE")]
     [InlineData("WENN a IN {1, 3++5} ODER a HAT TYP GANZZAHL ('##') DANN RUECKGABE LEER ENDE")]
+    [InlineData("FUER JEDES k IN kinder {1, 3..9}, ALLE SATZ ANLEGEN Satz1[k].ALTER ENDE MAPPEN")]
+    [InlineData("THEMENBEREICH adresse[2] MIT ABLAUF Standard(1, 'x')")]
     public void PrintedCodeParsesToTheSameTree(string code)
     {
         var printer = new de.melsavan.pleditor.generator.codegen.pl.PrettyPrinter();

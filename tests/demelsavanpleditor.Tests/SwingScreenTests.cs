@@ -28,7 +28,7 @@ namespace demelsavanpleditor.Tests
             Node root = new NodeBuilder().build(Topic(), record);
             var model = new StructureTreeModel(root);
 
-            Assert.Equal(1, model.getChildCount(root));
+            Assert.Equal(2, model.getChildCount(root));
             var field = (Node)model.getChild(root, 0);
             Assert.Equal("alter", field.toString());
             Assert.True(model.isLeaf(field));
@@ -40,7 +40,7 @@ namespace demelsavanpleditor.Tests
 
             // the tree-table shows the tree's visible rows
             var table = new de.melsavan.pleditor.ui.structureditor.TreeTable(model);
-            Assert.Equal(2, table.getRowCount());
+            Assert.Equal(3, table.getRowCount());
             Assert.Equal("45", table.getValueAt(1, 1));
         }
 

@@ -25,8 +25,8 @@ public class TestRunnerTests
     {
         string all = Run("-n", "Plausi_Beispiel.xml", "-t", "beispiel-test.xml");
         Assert.Contains("[AlterFalschErwartet (Interpreter)] Plausi-Fehler nicht angeschrieben: alter#ALTER_PLAUSIBEL", all);
-        Assert.Contains("[BeispielTest] 1 von 4 Testfällen fehlgeschlagen.", all);
-        Assert.Contains("[BeispielTest] 0 von 4 Testfällen fehlgeschlagen.", Run("-n", "Plausi_Beispiel.xml", "-t", "beispiel-test.xml", "-c", "AlterZuHoch"));
+        Assert.Contains("[BeispielTest] 1 von 6 Testfällen fehlgeschlagen.", all);
+        Assert.Contains("[BeispielTest] 0 von 6 Testfällen fehlgeschlagen.", Run("-n", "Plausi_Beispiel.xml", "-t", "beispiel-test.xml", "-c", "AlterZuHoch"));
         Assert.Contains("Falsche oder fehlende Aufrufparameter.", Run("-n", "Plausi_Beispiel.xml"));
         Assert.Contains("konnte nicht geparst werden", Run("-n", "fehlt.xml", "-t", "beispiel-test.xml"));
     }
@@ -36,6 +36,8 @@ public class TestRunnerTests
     [InlineData("AlterZuLang", 0)]
     [InlineData("AlterZuHoch", 0)]
     [InlineData("AlterFalschErwartet", 1)]
+    [InlineData("RohdatenNachPerson", 0)]
+    [InlineData("PersonNachRohdaten", 0)]
     public void EachCaseIsInterpreted(string name, int failed)
     {
         var plausi = SpecTests.Parse(new java.io.FileReader("data/Plausi_Beispiel.xml"));

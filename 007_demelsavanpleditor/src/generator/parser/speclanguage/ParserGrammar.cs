@@ -7,12 +7,14 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 	/// The parser of the rule language, by recursive descent over the Scanner's tokens, building the
 	/// Meta* tree with source locations. Statements: VAR, assignment (:=), WENN .. DANN .. [SONST ..]
 	/// ENDE, WIEDERHOLE SOLANGE .. ENDE, WIEDERHOLE FUER i := a BIS b [SCHRITTWEITE s] .. ENDE,
-	/// FUER JEDES x IN .. ENDE, RUECKGABE, FEHLER [n], ABBRUCH, PRUEFE name, ABLAUF name,
+	/// FUER JEDES x IN .. [restrictions] ENDE, RUECKGABE, FEHLER [n], ABBRUCH, PRUEFE name,
+	/// ABLAUF name[(..)], THEMENBEREICH t MIT ABLAUF name, MAPPEN, SATZ ANLEGEN|LOESCHEN x,
 	/// GIB .. AUS [NACH x] and calls; expressions with ODER, UND, NICHT, comparisons
 	/// (= /= &lt; &lt;= &gt; &gt;=, IN range series, HAT TYP), + - * /, signs, numbers, strings,
 	/// WAHR/FALSCH, LEER, DATUMSWERT(..), ANZAHL VON, INDEX VON, GLOBAL, MIT, EXISTIERT
 	/// [MINDESTENS|GENAU|HOECHSTENS n], the hierarchical operators (IDENTISCH, MIN, MAX, SUMME, MITTEL,
-	/// MEDIAN, VARIANZ, STABW), classification references #k.c, names (a.b.c), array elements a[i],
+	/// MEDIAN, VARIANZ, STABW), classification references #k.c, names (a.b.c), array elements a[i]
+	/// and their record fields a[i].b, range series with sequences {a, b..c},
 	/// calls (FUNKTION f(..), &amp;f(..)), properties (IST p, EIGENSCHAFT p) and parentheses. Other constructs of the language are reported
 	/// as a parse error at their token.
 	/// </summary>
@@ -200,16 +202,54 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 					} while (at(Symbols.COMMA) && next() != null);
 					expect(Symbols.IN);
 					MetaFactor values = expression();
+					// Restrictions of the indices: range series or ALLE, one per index.
+					java.util.Vector restrictions = new java.util.Vector();
+					while (at(Symbols.LBRACE) || at(Symbols.REIHE) || at(Symbols.ALLE))
+					{
+						restrictions.add(at(Symbols.ALLE) && next() != null ? null : rangeSeries().adaptedObject());
+						if (!at(Symbols.COMMA))
+						{
+							break;
+						}
+						next();
+					}
 					MetaStatementSequence loopBody = statements();
 					expect(Symbols.ENDE);
-					return located(new MetaForEachLoop(names, values, loopBody), first);
+					MetaForEachLoop loop = located(new MetaForEachLoop(names, values, loopBody), first);
+					loop.setRestrictions(restrictions);
+					return loop;
 				}
 				case Symbols.ABLAUF:
 				{
 					next();
 					PLSymbol name = expect(Symbols.BEZEICHNER);
 					MetaIdentifier id = located(new MetaIdentifier((string)name.value), name);
-					return located(new MetaAblaufStatement(located(new MetaFunctionIdentifier(id), name)), first);
+					return located(new MetaAblaufStatement(located(new MetaFunctionIdentifier(id), name), parameters()), first);
+				}
+				case Symbols.THEMENBEREICH:
+				{
+					// THEMENBEREICH t MIT ABLAUF a: the flow a of the topic t, a structure access.
+					next();
+					MetaValueAccess topic = fieldAccess();
+					PLSymbol with = expect(Symbols.MIT);
+					expect(Symbols.ABLAUF);
+					PLSymbol name = expect(Symbols.BEZEICHNER);
+					MetaFieldAccess flow = located(new MetaFieldAccess(located(new MetaIdentifier((string)name.value), name)), name);
+					MetaStructureAccess access = located(new MetaStructureAccess(topic, flow), first);
+					MetaAblaufStatement statement = located(new MetaAblaufStatement(located(new MetaFunctionIdentifier(access), first), parameters()), first);
+					statement.setLocationForKeywordWith(new MetaKeywordLocation(with.left, with.right, with.endleft, with.endright, false));
+					return statement;
+				}
+				case Symbols.MAPPEN:
+					next();
+					return located(new MetaMapStatement(), first);
+				case Symbols.SATZ:
+				{
+					next();
+					int type = at(Symbols.ANLEGEN) ? MetaSetStatement.APPEND : MetaSetStatement.DELETE;
+					expect(at(Symbols.ANLEGEN) ? Symbols.ANLEGEN : Symbols.LOESCHEN);
+					PLSymbol start = token;
+					return located(new MetaSetStatement(factorOf(fieldAccess(), start), type), first);
 				}
 				case Symbols.GIB:
 				{
@@ -539,11 +579,30 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 					next();
 					ranges.add(factorOf(located(new MetaInterval(value, sum(), intervalType), start), start));
 				}
+				else if (at(Symbols.SEQUENCE))
+				{
+					// a, b..c: the value before b starts the sequence, b gives its step.
+					if (lastSeriesSingleValue == null)
+					{
+						report_error("Syntaxfehler: Sequenz ohne ersten Wert", token);
+					}
+					next();
+					ranges.remove(ranges.size() - 1);
+					MetaFactor firstValue = lastSeriesSingleValue.value();
+					PLSymbol firstStart = new PLSymbol(0, firstValue.startLine(), firstValue.startColumn(), null);
+					ranges.add(factorOf(located(new MetaSequence(firstValue, value, sum()), firstStart), firstStart));
+					lastSeriesSingleValue = null;
+					continue;
+				}
 				else
 				{
-					ranges.add(factorOf(located(new MetaSingleValueRange(value), start), start));
+					lastSeriesSingleValue = located(new MetaSingleValueRange(value), start);
+					ranges.add(factorOf(lastSeriesSingleValue, start));
+					continue;
 				}
+				lastSeriesSingleValue = null;
 			} while (at(Symbols.COMMA) && next() != null);
+			lastSeriesSingleValue = null;
 			expect(keyword ? Symbols.RPAREN : Symbols.RBRACE);
 			MetaRangeSeries series = located(new MetaRangeSeries(ranges), first);
 			series.setKeywordPresent(keyword);
@@ -609,9 +668,32 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 					indices.add(expression());
 				}
 				expect(Symbols.RBRACK);
-				return located(new MetaArrayAccess(id, indices), first);
+				MetaValueAccess array = located(new MetaArrayAccess(id, indices), first);
+				// An element of a record in an array: a[i].b, a[i].b[j].c
+				while (at(Symbols.PUNKT))
+				{
+					next();
+					array = located(new MetaStructureAccess(array, fieldAccess()), first);
+				}
+				return array;
 			}
 			return located(new MetaFieldAccess(id), first);
+		}
+
+		// The parameters of a flow: none, or (a, b, ...).
+		private java.util.Vector parameters()
+		{
+			java.util.Vector parameters = new java.util.Vector();
+			if (at(Symbols.LPAREN))
+			{
+				next();
+				do
+				{
+					parameters.add(expression());
+				} while (at(Symbols.COMMA) && next() != null);
+				expect(Symbols.RPAREN);
+			}
+			return parameters;
 		}
 
 		private MetaFunctionCall functionCall()
