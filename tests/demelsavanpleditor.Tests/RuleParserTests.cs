@@ -27,6 +27,11 @@ public class RuleParserTests
     [InlineData("SATZ LOESCHEN kinder[2]", typeof(MetaSetStatement))]
     [InlineData("THEMENBEREICH adresse MIT ABLAUF Standard", typeof(MetaAblaufStatement))]
     [InlineData("FUER JEDES k IN kinder {1, 3..9}, ALLE GIB k AUS ENDE", typeof(MetaForEachLoop))]
+    [InlineData("a, b := 1", typeof(MetaMultiAssignment))]
+    [InlineData("FELD alter", typeof(MetaCheckFeldStatement))]
+    [InlineData("FUER kinder alter := WERT ENDE", typeof(MetaHierarchicalForEachLoop))]
+    [InlineData("WENN FUER JEDES k IN x[ALLE] GILT (k > 1) DANN ABBRUCH ENDE", typeof(MetaConditionalStatement))]
+    [InlineData("x := MATERIAL m(a = #K.1; b)", typeof(MetaSingleAssignment))]
     public void StatementKindsBuildTheirMetaElements(string code, System.Type kind)
     {
         MetaProgram program = Helper.metaStructureFor(code);
@@ -50,6 +55,7 @@ public class RuleParserTests
     [InlineData("WENN a IN {1..9} DANN ABBRUCH ENDE", 1, 13)]
     [InlineData("SATZ ERSETZEN x", 1, 6)]
     [InlineData("THEMENBEREICH t ABLAUF a", 1, 17)]
+    [InlineData("x := MATERIAL m(a; b)", 1, 6)]
     public void FaultyCodeGivesTheErrorWithItsPosition(string code, int line, int column)
     {
         var e = Assert.Throws<SpecLangParseException>(() => Helper.metaStructureFor(new ElementMessageContext(1, "p1", "P"), code));
@@ -64,6 +70,8 @@ public class RuleParserTests
     [InlineData("WENN a IN {1, 3++5} ODER a HAT TYP GANZZAHL ('##') DANN RUECKGABE LEER ENDE")]
     [InlineData("FUER JEDES k IN kinder {1, 3..9}, ALLE SATZ ANLEGEN Satz1[k].ALTER ENDE MAPPEN")]
     [InlineData("THEMENBEREICH adresse[2] MIT ABLAUF Standard(1, 'x')")]
+    [InlineData("a, b := MATERIAL m(a = #K.1; b)\nFUER kinder FELD alter ENDE")]
+    [InlineData("WENN FUER JEDES k IN x[ALLE] {1, 2} GILT (k > WERT) DANN ABBRUCH ENDE")]
     public void PrintedCodeParsesToTheSameTree(string code)
     {
         var printer = new de.melsavan.pleditor.generator.codegen.pl.PrettyPrinter();

@@ -9,12 +9,14 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 	/// ENDE, WIEDERHOLE SOLANGE .. ENDE, WIEDERHOLE FUER i := a BIS b [SCHRITTWEITE s] .. ENDE,
 	/// FUER JEDES x IN .. [restrictions] ENDE, RUECKGABE, FEHLER [n], ABBRUCH, PRUEFE name,
 	/// ABLAUF name[(..)], THEMENBEREICH t MIT ABLAUF name, MAPPEN, SATZ ANLEGEN|LOESCHEN x,
-	/// GIB .. AUS [NACH x] and calls; expressions with ODER, UND, NICHT, comparisons
+	/// FUER s .. ENDE (hierarchical), FELD x, a, b := x, GIB .. AUS [NACH x] and calls;
+	/// expressions with ODER, UND, NICHT, comparisons
 	/// (= /= &lt; &lt;= &gt; &gt;=, IN range series, HAT TYP), + - * /, signs, numbers, strings,
 	/// WAHR/FALSCH, LEER, DATUMSWERT(..), ANZAHL VON, INDEX VON, GLOBAL, MIT, EXISTIERT
 	/// [MINDESTENS|GENAU|HOECHSTENS n], the hierarchical operators (IDENTISCH, MIN, MAX, SUMME, MITTEL,
 	/// MEDIAN, VARIANZ, STABW), classification references #k.c, names (a.b.c), array elements a[i]
-	/// and their record fields a[i].b, range series with sequences {a, b..c},
+	/// and their record fields a[i].b, a[ALLE], range series with sequences {a, b..c}, WERT,
+	/// MATERIAL m([conditions;] fields), FUER JEDES x IN s GILT (..),
 	/// calls (FUNKTION f(..), &amp;f(..)), properties (IST p, EIGENSCHAFT p) and parentheses. Other constructs of the language are reported
 	/// as a parse error at their token.
 	/// </summary>
@@ -193,31 +195,30 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 				case Symbols.FUER:
 				{
 					next();
-					expect(Symbols.JEDES);
-					java.util.Vector names = new java.util.Vector();
-					do
+					if (!at(Symbols.JEDES))
 					{
-						PLSymbol name = expect(Symbols.BEZEICHNER);
-						names.add(located(new MetaIdentifier((string)name.value), name));
-					} while (at(Symbols.COMMA) && next() != null);
-					expect(Symbols.IN);
-					MetaFactor values = expression();
-					// Restrictions of the indices: range series or ALLE, one per index.
-					java.util.Vector restrictions = new java.util.Vector();
-					while (at(Symbols.LBRACE) || at(Symbols.REIHE) || at(Symbols.ALLE))
-					{
-						restrictions.add(at(Symbols.ALLE) && next() != null ? null : rangeSeries().adaptedObject());
-						if (!at(Symbols.COMMA))
-						{
-							break;
-						}
-						next();
+						// FUER s .. ENDE: the statements for each element of the structure s.
+						hierarchicalFunctionRecognized = true;
+						MetaFactor structure = factorOf(fieldAccess(), token);
+						MetaStatementSequence body = statements();
+						expect(Symbols.ENDE);
+						return located(new MetaHierarchicalForEachLoop(structure, body), first);
 					}
+					java.util.Vector names = new java.util.Vector();
+					MetaKeywordLocation every = forEachHead(names, out MetaFactor values, out java.util.Vector restrictions);
 					MetaStatementSequence loopBody = statements();
 					expect(Symbols.ENDE);
 					MetaForEachLoop loop = located(new MetaForEachLoop(names, values, loopBody), first);
 					loop.setRestrictions(restrictions);
+					loop.setLocationKeywordEvery(every);
 					return loop;
+				}
+				case Symbols.FELD:
+				{
+					next();
+					MetaCheckFeldStatement check = located(new MetaCheckFeldStatement(fieldAccess()), first);
+					check.setIsStandalone(true);
+					return check;
 				}
 				case Symbols.ABLAUF:
 				{
@@ -303,6 +304,18 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 				case Symbols.BEZEICHNER:
 				{
 					MetaValueAccess target = fieldAccess();
+					if (at(Symbols.COMMA))
+					{
+						// a, b := x
+						java.util.Vector targets = new java.util.Vector();
+						targets.add(target);
+						while (at(Symbols.COMMA) && next() != null)
+						{
+							targets.add(fieldAccess());
+						}
+						expect(Symbols.ASSIGN);
+						return located(new MetaMultiAssignment(targets, new MetaRightValue(expression())), first);
+					}
 					expect(Symbols.ASSIGN);
 					MetaFactor value = expression();
 					return located(new MetaSingleAssignment(target, new MetaRightValue(value)), first);
@@ -513,6 +526,26 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 					expect(Symbols.RPAREN);
 					return factorOf(located(new MetaDate(spec, format), first), first);
 				}
+				case Symbols.WERT:
+					next();
+					return factorOf(located(new MetaSelfAccess(), first), first);
+				case Symbols.MATERIAL:
+					return factorOf(materialAccess(), first);
+				case Symbols.FUER:
+				{
+					// FUER JEDES x IN s [restrictions] GILT (condition)
+					next();
+					java.util.Vector names = new java.util.Vector();
+					MetaKeywordLocation every = forEachHead(names, out MetaFactor values, out java.util.Vector restrictions);
+					PLSymbol gilt = expect(Symbols.GILT);
+					expect(Symbols.LPAREN);
+					MetaForEachCheck check = new MetaForEachCheck(names, values, expression());
+					expect(Symbols.RPAREN);
+					check.setRestrictions(restrictions);
+					check.setLocationKeywordEvery(every);
+					check.setLocationKeywordGilt(new MetaKeywordLocation(gilt.left, gilt.right, gilt.endleft, gilt.endright, false));
+					return factorOf(located(check, first), first);
+				}
 				case Symbols.LPAREN:
 				{
 					next();
@@ -617,10 +650,18 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 			java.util.Vector levels = new java.util.Vector();
 			levels.add(located(new MetaIdentifier(((string)first.value).Substring(1)), first));
 			bool byCode = true;
-			while (at(Symbols.PUNKT))
+			// A numeric level comes as a number ".1" from the scanner.
+			while (at(Symbols.PUNKT) || (at(Symbols.ZAHL) && ((string)token.value).StartsWith(".", global::System.StringComparison.Ordinal)))
 			{
-				next();
+				if (at(Symbols.PUNKT))
+				{
+					next();
+				}
 				PLSymbol level = next();
+				if (level.sym == Symbols.ZAHL && ((string)level.value).StartsWith(".", global::System.StringComparison.Ordinal))
+				{
+					level = new PLSymbol(Symbols.ZAHL, level.left, level.right + 1, level.endleft, level.endright, ((string)level.value).Substring(1));
+				}
 				switch (level.sym)
 				{
 					case Symbols.ZAHL:
@@ -661,12 +702,12 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 			{
 				next();
 				java.util.Vector indices = new java.util.Vector();
-				indices.add(expression());
-				while (at(Symbols.COMMA))
+				do
 				{
-					next();
-					indices.add(expression());
-				}
+					// ALLE: every element in this dimension
+					PLSymbol index = token;
+					indices.add(at(Symbols.ALLE) && next() != null ? factorOf(located(new MetaForEachIndexOperator(), index), index) : expression());
+				} while (at(Symbols.COMMA) && next() != null);
 				expect(Symbols.RBRACK);
 				MetaValueAccess array = located(new MetaArrayAccess(id, indices), first);
 				// An element of a record in an array: a[i].b, a[i].b[j].c
@@ -678,6 +719,78 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 				return array;
 			}
 			return located(new MetaFieldAccess(id), first);
+		}
+
+		// JEDES x, y IN s [restrictions] of a loop or check over the elements of s; the restrictions
+		// of its indices are range series or ALLE, one per index.
+		private MetaKeywordLocation forEachHead(java.util.Vector names, out MetaFactor values, out java.util.Vector restrictions)
+		{
+			PLSymbol every = expect(Symbols.JEDES);
+			do
+			{
+				PLSymbol name = expect(Symbols.BEZEICHNER);
+				names.add(located(new MetaIdentifier((string)name.value), name));
+			} while (at(Symbols.COMMA) && next() != null);
+			expect(Symbols.IN);
+			values = expression();
+			restrictions = new java.util.Vector();
+			while (at(Symbols.LBRACE) || at(Symbols.REIHE) || at(Symbols.ALLE))
+			{
+				restrictions.add(at(Symbols.ALLE) && next() != null ? null : rangeSeries().adaptedObject());
+				if (!at(Symbols.COMMA))
+				{
+					break;
+				}
+				next();
+			}
+			return new MetaKeywordLocation(every.left, every.right, every.endleft, every.endright, false);
+		}
+
+		// MATERIAL m([conditions;] fields): the conditions are comparisons a = x, the fields names
+		// of the material.
+		private MetaMaterialAccess materialAccess()
+		{
+			PLSymbol first = next();
+			PLSymbol name = expect(Symbols.BEZEICHNER);
+			MetaMaterialAccess access = new MetaMaterialAccess(located(new MetaIdentifier((string)name.value), name));
+			expect(Symbols.LPAREN);
+			java.util.Vector items = new java.util.Vector();
+			while (!at(Symbols.RPAREN) && !at(Symbols.SEMICOLON))
+			{
+				items.add(comparison().adaptedObject());
+				if (!at(Symbols.COMMA))
+				{
+					break;
+				}
+				next();
+			}
+			java.util.Vector fields = items;
+			if (at(Symbols.SEMICOLON))
+			{
+				next();
+				access.setSelectionConditions(items);
+				fields = new java.util.Vector();
+				while (at(Symbols.BEZEICHNER))
+				{
+					fields.add(fieldAccess());
+					if (!at(Symbols.COMMA))
+					{
+						break;
+					}
+					next();
+				}
+			}
+			for (java.util.Iterator it = items.iterator(); it.hasNext();)
+			{
+				object item = it.next();
+				if (fields == items ? !(item is MetaValueAccess) : !(item is MetaTestingOperator))
+				{
+					report_error("Syntaxfehler: " + (fields == items ? "Feld" : "Vergleich") + " erwartet", first);
+				}
+			}
+			access.setSelectedFields(fields);
+			expect(Symbols.RPAREN);
+			return located(access, first);
 		}
 
 		// The parameters of a flow: none, or (a, b, ...).
