@@ -54,17 +54,23 @@ public class TestRunnerTests
         Assert.Contains("[KlassifikationTest] 0 von 2 Testfällen fehlgeschlagen.", result);
     }
 
+    private const string Arithmetic = "WENN a > 1 UND NICHT a = 0 DANN b := a * 4 / 2 SONST b := 0 ENDE";
+    private const string Sequence = "WENN a IN {1, 3..9} DANN b := 1 SONST b := 2 ENDE";
+
     [Theory]
-    [InlineData(5, 10.0)]
-    [InlineData(1, 0.0)]
-    [InlineData(-3, 0.0)]
-    public void InterpreterRunsConditionsAssignmentsAndArithmetic(int a, double b)
+    [InlineData(Arithmetic, 5, 10.0)]
+    [InlineData(Arithmetic, 1, 0.0)]
+    [InlineData(Arithmetic, -3, 0.0)]
+    [InlineData(Sequence, 7, 1.0)]
+    [InlineData(Sequence, 8, 2.0)]
+    [InlineData(Sequence, 11, 2.0)]
+    public void InterpreterRunsConditionsAssignmentsArithmeticAndSequences(string code, int a, double b)
     {
         var context = new InterpreterContext();
         context.declareVariable("a");
         context.declareVariable("b");
         context.setVariableValue("a", new NumberValue(a));
-        new ProgramInterpreter().execute(Helper.metaStructureFor("WENN a > 1 UND NICHT a = 0 DANN b := a * 4 / 2 SONST b := 0 ENDE"), context);
+        new ProgramInterpreter().execute(Helper.metaStructureFor(code), context);
         Assert.Equal(b, context.getVariableValue("b").asDouble());
     }
 }
