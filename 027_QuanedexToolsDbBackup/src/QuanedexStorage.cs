@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Data.Common;
 using System.IO;
@@ -212,6 +213,9 @@ namespace Quanedex.Tools.DbBackup
 		protected HttpClient CreateDefaultClient()
 		{
 			var proxy = Configuration.CreateProxy();
+			// The appSetting backup-cloud-url (e.g. http://127.0.0.1:8090/) points the store at another server; the
+			// store's path below it stays.
+			var server = ConfigurationManager.AppSettings["backup-cloud-url"];
 			// Cookies are kept per client, so server session state lasts only until Close disposes
 			// it.
 			var client = new HttpClient(new HttpClientHandler
@@ -221,7 +225,7 @@ namespace Quanedex.Tools.DbBackup
 				AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate,
 				CookieContainer = new CookieContainer(),
 				UseCookies = true
-			}) { BaseAddress = BaseUrl };
+			}) { BaseAddress = String.IsNullOrEmpty(server) ? BaseUrl : new Uri(new Uri(server), BaseUrl.AbsolutePath) };
 			return client;
 		}
 

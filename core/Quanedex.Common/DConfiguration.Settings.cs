@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Security;
 
 namespace Quanedex.Common
 {
@@ -72,6 +73,17 @@ namespace Quanedex.Common
         var login = GetSetting("SysCustomerLogin");
         return string.IsNullOrEmpty(login) ? null : new NetworkCredential(login, GetSetting("SysCustomerPassword"));
       }
+    }
+
+    public static string SysCustomerLogin
+    {
+      get { return GetSetting("SysCustomerLogin"); }
+      set { SetSetting("SysCustomerLogin", value); }
+    }
+
+    public static SecureString SysCustomerPassword
+    {
+      set { SetSetting("SysCustomerPassword", new NetworkCredential(string.Empty, value).Password); }
     }
   }
 }

@@ -13,7 +13,7 @@ using Xunit;
 
 // The tool's settings are process-wide: these tests run one after another.
 [Collection("DConfiguration")]
-public class BackupStuffTests : IDisposable
+public partial class BackupStuffTests : IDisposable
 {
     class RecordingProgress : ProgressControls
     {
@@ -40,7 +40,11 @@ public class BackupStuffTests : IDisposable
         DConfiguration.SysDbPwd = string.Empty;
     }
 
-    public void Dispose() => Directory.Delete(_dir, true);
+    public void Dispose()
+    {
+        _cloud?.Dispose();
+        Directory.Delete(_dir, true);
+    }
 
     BackupStuff Tool(Action<BackupStuff> showError = null) => new BackupStuff(Dispatcher.CurrentDispatcher, null, _progress, showError);
 

@@ -11,8 +11,8 @@ using Quanedex.Common.Backup.LegacyBz;
 namespace Quanedex.Tools.DbBackup.BackupSteps
 {
     /// <summary>
-    /// Writes the files into an archive, with paths relative to the root directory; encrypted
-    /// when a password is set.
+    /// Writes the files into an archive, with paths relative to the root directory; an encrypted
+    /// one (.tar.bze) with the backup password unless another is set.
     /// </summary>
     public class Compress : BackupStep
     {
@@ -26,6 +26,7 @@ namespace Quanedex.Tools.DbBackup.BackupSteps
             _rootDirectory = rootDirectory;
             _targetFile = targetFile;
             _files = files.ToList();
+            Password = DConfiguration.SysDbPwd;
         }
 
         public string Password { get; set; }
@@ -39,7 +40,7 @@ namespace Quanedex.Tools.DbBackup.BackupSteps
                     new CompressBz(new DirectoryInfo(_rootDirectory), output)
                     {
                         Progress = progress,
-                        CryptoAlgorithm = string.IsNullOrEmpty(Password) ? null : BackupUtils.CreateCryptoAlgorithm(Password),
+                        CryptoAlgorithm = BackupFileExtensions.GetExtension(_targetFile) == BackupFileExtensions.EncryptedArchive ? BackupUtils.CreateCryptoAlgorithm(Password ?? string.Empty) : null,
                     }.Compress(_files.Select(x => new FileInfo(x)), ct);
                 }
             }, ct);
