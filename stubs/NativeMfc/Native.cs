@@ -278,6 +278,10 @@ namespace Stubs.NativeMfc
 
     public static int KillTimer(int hWnd, uint uIDEvent) => 1;
 
+    // --- GDI: nothing is painted ---
+
+    public static HBRUSH__* CreateSolidBrush(uint color) => null;
+
     // --- MFC ---
 
     public static void AfxThrowMemoryException() => throw new OutOfMemoryException();
@@ -337,7 +341,7 @@ namespace Stubs.NativeMfc
     /// <summary>The string moves as the 4-byte reference to its characters that the 32-bit CString is.</summary>
     public static void DDX_Text(CDataExchange* pDX, int nIDC, ATL.CString* value) => Exchange(pDX, nIDC, value, 4);
 
-    // DDX_Text(CStringW*/int), DDX_LongEdit, DDX_Radio and DDX_CBString: called by no part built yet, they move nothing
+    // DDX_Text(CStringW*/int), DDX_LongEdit and DDX_CBString: called by no part built yet, they move nothing
     public static void DDX_Text(CDataExchange* pDX, int nIDC, ATL.CStringW* value)
     {
     }
@@ -354,9 +358,8 @@ namespace Stubs.NativeMfc
     {
     }
 
-    public static void DDX_Radio(CDataExchange* pDX, int nIDC, int* value)
-    {
-    }
+    /// <summary>The index of the radio button checked in the group.</summary>
+    public static void DDX_Radio(CDataExchange* pDX, int nIDC, int* value) => Exchange(pDX, nIDC, value, 4);
 
     public static void DDX_CBString(CDataExchange* pDX, int nIDC, ATL.CStringW* value)
     {

@@ -1,7 +1,19 @@
 // Stand-in for the native layer under the C++/CLI parts: the MFC, Win32, ATL, CRT and std structures, and those of the
 // ProCommon, ETSLayout and Stingray grid libraries, that their Module1 points at. They are opaque: the code reaches their
-// fields by byte offsets, so they declare no fields.
+// fields by byte offsets, so they declare no fields; the few that one part reaches by name declare those fields at the
+// offsets that the other parts use.
 #pragma warning disable CS8981
+using System.Runtime.InteropServices;
+
+/// <summary>A managed object held by native memory (gcroot): the GCHandle of the object, as the 32-bit int it is there.</summary>
+public struct gcroot<T>
+{
+  public int ptr;
+
+  /// <summary>The name one part gives the handle.</summary>
+  public int FPtr => ptr;
+}
+
 public struct __POSITION { }
 public struct _RTL_CRITICAL_SECTION { }
 public struct _GUID { }
@@ -68,14 +80,43 @@ public struct CProGridDaoSource { }
 public struct CProGridDataSource { }
 public struct CProGridGridSetSource { }
 public struct CProGridNetListControl { }
-public struct CProGridNetSource { }
-public struct CProGridNetSourceDbCommand { }
+[StructLayout(LayoutKind.Explicit)]
+public struct CProGridNetSource
+{
+  [FieldOffset(8)] public gcroot<Quanedex.ProCommon.DataSources.IProGridNetSourceUtils> m_sourceUtils;
+  [FieldOffset(24)] public bool m_triggerEvents;
+}
+[StructLayout(LayoutKind.Explicit)]
+public struct CProGridNetSourceDbCommand
+{
+  [FieldOffset(52)] public int pSession;
+  [FieldOffset(56)] public int pTable;
+}
+[StructLayout(LayoutKind.Explicit)]
+public struct CProGridNetSourceQueryable
+{
+  [FieldOffset(56)] public int FSessionPtr;
+}
 public struct CProGridSet { }
 public struct CProGridSetSource { }
 public struct CProSet { }
-public struct CProSetBool { }
+// the value of a one-field record set
+[StructLayout(LayoutKind.Explicit)]
+public struct CProSetBool
+{
+  [FieldOffset(152)] public int m_v;
+}
 public struct CProSetDate { }
-public struct CProSetLong { }
+[StructLayout(LayoutKind.Explicit)]
+public struct CProSetDouble
+{
+  [FieldOffset(152)] public double m_v;
+}
+[StructLayout(LayoutKind.Explicit)]
+public struct CProSetLong
+{
+  [FieldOffset(152)] public int m_v;
+}
 public struct CProView { }
 public struct CProViewFktLaschen { }
 public struct CProViewRegister { }
@@ -92,15 +133,31 @@ public struct CGXBCurrencyEdit
 {
   public struct tagSelData { }
 }
-public struct CGXNetListGrid { }
+[StructLayout(LayoutKind.Explicit)]
+public struct CGXNetListGrid
+{
+  [FieldOffset(1728)] public gcroot<System.Collections.IList> m_list;
+  [FieldOffset(1732)] public gcroot<System.ComponentModel.IListSource> m_listSource;
+  [FieldOffset(1740)] public gcroot<System.Type> m_elementType;
+  [FieldOffset(1744)] public gcroot<System.Collections.Generic.List<Quanedex.ProCommon.DataSources.CGXNetMemberInfo>> m_elementMembers;
+  [FieldOffset(1752)] public gcroot<IGXNetListUtils> dataGridUtils;
+}
 public struct CGXSortInfo { }
 public struct CGXSortInfoArray { }
 public struct GXNDX { }
 
 /// <summary>Managed helper of a grid list: the grid it belongs to.</summary>
-public interface IGXNetListUtils { }
+public interface IGXNetListUtils
+{
+  System.Type DetermineElementType();
 
-public class CGXNetListUtilsBase : IGXNetListUtils
+  System.Collections.Generic.List<Quanedex.ProCommon.DataSources.CGXNetMemberInfo> DetermineElementTypeMembers(System.Type elementType);
+
+  void OnDataSourceChanged();
+}
+
+/// <summary>The managed helper of a grid list: the element type of the grid's list and the members shown as columns.</summary>
+public unsafe class CGXNetListUtilsBase : IGXNetListUtils
 {
   public CGXNetListUtilsBase(nint grid)
   {
@@ -108,13 +165,51 @@ public class CGXNetListUtilsBase : IGXNetListUtils
   }
 
   public nint Grid { get; private set; }
+
+  /// <summary>The T of the grid's IList&lt;T&gt;; object for a list without one, or no list.</summary>
+  public virtual System.Type DetermineElementType()
+  {
+    int handle = Grid == 0 ? 0 : ((CGXNetListGrid*)Grid)->m_list.ptr;
+    var list = handle == 0 ? null : System.Runtime.InteropServices.GCHandle.FromIntPtr((System.IntPtr)handle).Target;
+    foreach (var type in list == null ? System.Type.EmptyTypes : list.GetType().GetInterfaces())
+    {
+      if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(System.Collections.Generic.IList<>))
+      {
+        return type.GetGenericArguments()[0];
+      }
+    }
+    return typeof(object);
+  }
+
+  /// <summary>The public readable properties of the type, in their declared order.</summary>
+  public virtual System.Collections.Generic.List<Quanedex.ProCommon.DataSources.CGXNetMemberInfo> DetermineElementTypeMembers(System.Type elementType)
+  {
+    var members = new System.Collections.Generic.List<Quanedex.ProCommon.DataSources.CGXNetMemberInfo>();
+    foreach (var property in elementType.GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
+    {
+      if (property.CanRead && property.GetIndexParameters().Length == 0)
+      {
+        members.Add(new Quanedex.ProCommon.DataSources.CGXNetMemberInfo(property.Name, property.PropertyType));
+      }
+    }
+    return members;
+  }
+
+  /// <summary>The grid redraws in its native half; a helper that shows more overrides this.</summary>
+  public virtual void OnDataSourceChanged()
+  {
+  }
 }
 
 namespace ATL
 {
+  /// <summary>An OLE date (days since 30.12.1899) and its status (0 valid).</summary>
   public struct COleDateTime
   {
     public enum DateTimeStatus { }
+
+    public double m_dt;
+    public DateTimeStatus m_status;
   }
   public struct COleDateTimeSpan { }
   public struct CStringW { }
