@@ -6,7 +6,7 @@ namespace Quanedex.ProCommon.DataSources
   /// </summary>
   public interface IProGridNetSourceUtils
   {
-    object CurrentElement { get; }
+    object CurrentElement { get; set; }
 
     int GetRecordCount();
 
