@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Quanedex.Common.Storage;
 using Quanedex.Common.Dialogs;
 using Quanedex.Lohn.Common.Legacy.Calculation;
 using Quanedex.ProCommon.DataSources;
