@@ -48,6 +48,13 @@ namespace Quanedex.Common
       set { SetSetting("SysDbDir", value); }
     }
 
+    /// <summary>Host of the Firebird server (database type Firebird); this machine unless set.</summary>
+    public static string SysDbServer
+    {
+      get { return GetSetting("SysDbServer") ?? "127.0.0.1"; }
+      set { SetSetting("SysDbServer", value); }
+    }
+
     public static DDatabaseType SysDbType
     {
       get

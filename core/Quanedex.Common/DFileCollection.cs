@@ -15,6 +15,12 @@ namespace Quanedex.Common
 
     public int DataDirVersion { get; private set; }
 
+    /// <summary>Adds the database files of the data folder.</summary>
+    public void AddDynDbs(bool includeSubdirectories)
+    {
+      AddDynDbs(DConfiguration.SysDbDir, includeSubdirectories);
+    }
+
     public void AddDynDbs(string directory, bool includeSubdirectories)
     {
       if (string.IsNullOrEmpty(directory) || !Directory.Exists(directory))

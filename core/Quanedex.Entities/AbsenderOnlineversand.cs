@@ -1,0 +1,10 @@
+namespace Quanedex.Entities
+{
+  /// <summary>A sender of the online reports (table ABSENDER_ONLINEVERSAND).</summary>
+  public class AbsenderOnlineversand
+  {
+    public virtual int Id { get; set; }
+    public virtual string Name1 { get; set; }
+    public virtual string Betriebsnummer { get; set; }
+  }
+}
