@@ -282,6 +282,11 @@ namespace Stubs.NativeMfc
 
     public static HBRUSH__* CreateSolidBrush(uint color) => null;
 
+    public static int FillRect(int hDC, tagRECT* lprc, HBRUSH__* hbr) => 1;
+
+    /// <summary>No resources are loaded: no cursor.</summary>
+    public static HICON__* LoadCursorW(HINSTANCE__* hInstance, char* lpCursorName) => null;
+
     // --- MFC ---
 
     public static void AfxThrowMemoryException() => throw new OutOfMemoryException();
@@ -309,6 +314,35 @@ namespace Stubs.NativeMfc
     }
 
     public static ATL.IAtlStringMgr* AfxGetStringManager() => null;
+
+    /// <summary>The module has no resources: no resource handle.</summary>
+    public static HINSTANCE__* AfxFindResourceHandle(char* lpszName, int lpszType) => null;
+
+    /// <summary>
+    /// The strings behind CStrings. In the 32-bit parts a CString is the 4-byte reference to its characters; here that
+    /// reference is the number of a zero-terminated copy that the stand-in keeps for the process (0: the empty string).
+    /// </summary>
+    static readonly List<IntPtr> Strings = new List<IntPtr> { Block(2) };
+
+    /// <summary>A CString reference to a copy of the text.</summary>
+    public static int CStringRef(string value)
+    {
+      var chars = Marshal.StringToHGlobalUni(value);
+      lock (Strings)
+      {
+        Strings.Add(chars);
+        return Strings.Count - 1;
+      }
+    }
+
+    /// <summary>The characters of the CString at str.</summary>
+    public static char* CStringChars(void* str)
+    {
+      lock (Strings)
+      {
+        return (char*)Strings[*(int*)str];
+      }
+    }
 
     /// <summary>The values of the dialog controls, by dialog window (high half) and control id (low half).</summary>
     static readonly Dictionary<long, byte[]> Controls = new Dictionary<long, byte[]>();
@@ -397,6 +431,11 @@ namespace Stubs.NativeMfc
     public static void ProDDX_Date(CDataExchange* pDX, int nIDC, ATL.COleDateTime* value, int bLeer) => Exchange(pDX, nIDC, value, 12);
 
     public static void ProDrawMainView(CWnd* pWnd, int nFlags, int nBitmap)
+    {
+    }
+
+    /// <summary>No record is locked here: nothing to release.</summary>
+    public static void ProUnlockRecord(void** ppLock)
     {
     }
   }
