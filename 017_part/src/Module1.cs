@@ -1,17 +1,8 @@
 using ATL;
 using ETSLayoutMgr;
 using NHibernate;
-using Quanedex.Access;
-using Quanedex.Common.Database;
-using Quanedex.Common.Diagnostics;
-using Quanedex.Common.Exceptions;
-using Quanedex.Common.Utils;
-using Quanedex.Entities;
 using Quanedex.Lohn.Common.Legacy;
-using Quanedex.Oluemp.KomServer.RPC.ClassLibrary.Enums;
 using Quanedex.ProCommon.DataSources;
-using Quanedex.Shared.Enums;
-using Quanedex.System.Framework;
 using System;
 using System.Collections;
 using System.Collections.Generic;
