@@ -628,7 +628,7 @@ internal partial class Module1
     {
         CKorrespondenzDlg* postalCode = (CKorrespondenzDlg*)((nint)dialog + 564);
         diq((ATL.al*)postalCode);
-        return PlausibilityHandleGet((fu*)((nint)dialog + 684)).ValidatePostalCode(new string(dih((ATL.ce*)((nint)dialog + 560))), new string(dih((ATL.ce*)postalCode))) ? 1 : 0;
+        return PlausibilityHandleGet((fu*)((nint)dialog + 684)).ValidatePostalCode(new string(dih((ATL.ce*)postalCode)), new string(dih((ATL.ce*)((nint)dialog + 560)))) ? 1 : 0;
     }
     internal static unsafe int KorrespondenzDlgValidatePostalCodeCity(CKorrespondenzDlg* dialog)
     {
@@ -637,14 +637,14 @@ internal partial class Module1
         return PlausibilityHandleGet((fu*)((nint)dialog + 684)).ValidatePostalCodeCity(new string(dih((ATL.ce*)postalCode)), new string(dih((ATL.ce*)((nint)dialog + 560))), new string(dih((ATL.ce*)((nint)dialog + 556)))) ? 1 : 0;
     }
     /// <summary>
-    /// The second address block uses its own postal-code and city fields but shares the
+    /// The second address block uses its own postal-code, country and city fields but shares the
     /// plausibility checker held at offset 684.
     /// </summary>
     internal static unsafe int KorrespondenzDlgValidateSecondPostalCode(CKorrespondenzDlg* dialog)
     {
         CKorrespondenzDlg* postalCode = (CKorrespondenzDlg*)((nint)dialog + 572);
         diq((ATL.al*)postalCode);
-        return PlausibilityHandleGet((fu*)((nint)dialog + 684)).ValidatePostalCode(new string(dih((ATL.ce*)postalCode)), new string(dih((ATL.ce*)((nint)dialog + 560)))) ? 1 : 0;
+        return PlausibilityHandleGet((fu*)((nint)dialog + 684)).ValidatePostalCode(new string(dih((ATL.ce*)postalCode)), new string(dih((ATL.ce*)((nint)dialog + 580)))) ? 1 : 0;
     }
     internal static unsafe int KorrespondenzDlgValidateSecondPostalCodeCity(CKorrespondenzDlg* dialog)
     {
