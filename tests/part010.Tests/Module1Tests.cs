@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.InteropServices;
 using NHibernate;
 using NSubstitute;
 using Quanedex.ProCommon.DataSources;
@@ -144,5 +145,49 @@ public unsafe class Module1Tests
     var rows = new[] { new Row { Name = "b", Age = 1 }, new Row { Name = "a", Age = 1 }, new Row { Name = "a", Age = 3 } };
     var sorted = Module1.ApplySortOrder(null, rows.AsQueryable(), NameThenAgeDescending).Cast<Row>().ToList();
     Assert.Equal(new[] { rows[2], rows[1], rows[0] }, sorted);
+  }
+
+  [Fact]
+  public void Grid_takes_its_list_then_the_element_type_and_members_of_it()
+  {
+    var grid = new byte[1760];
+    var handles = Enumerable.Range(0, 5).Select(i => GCHandle.Alloc(null)).ToArray();
+    try
+    {
+      fixed (byte* g = grid)
+      {
+        var l = (CGXNetListGrid*)g;
+        var slots = new[] { &l->m_list.ptr, &l->m_listSource.ptr, &l->m_elementType.ptr, &l->m_elementMembers.ptr, &l->dataGridUtils.ptr };
+        for (int i = 0; i < 5; i++)
+        {
+          *slots[i] = (int)GCHandle.ToIntPtr(handles[i]);
+        }
+        handles[4].Target = new CGXNetListUtilsBase((nint)g);
+        var rows = new List<Row>();
+        Module1.SetGridDataSource(l, null, rows);
+        Assert.Same(rows, Module1.GetList(&l->m_list));
+        Assert.Equal(typeof(Row), handles[2].Target);
+        Assert.Equal(new[] { "Name", "Age" }, ((List<CGXNetMemberInfo>)handles[3].Target).Select(m => m.Name));
+      }
+    }
+    finally
+    {
+      foreach (var handle in handles)
+      {
+        handle.Free();
+      }
+    }
+  }
+
+  [Fact]
+  public void Notebook_creates_the_page_of_its_index_only()
+  {
+    var view = new CAppView();
+    Module1.AppViewCreateNotebookDlg(&view, 3);
+    Assert.True(view.m_pDlgU1Bank != null);
+    Assert.True(view.m_pDlgU1 == null && view.m_pDlgU1Sonder == null);
+    Module1.AppViewCreateNotebookDlg(&view, 10);
+    Assert.True(view.m_pDlgU1 == null && view.m_pDlgU1Sonder == null);
+    Module1.DeletePointer(view.m_pDlgU1Bank);
   }
 }
