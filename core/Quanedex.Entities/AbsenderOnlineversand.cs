@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Quanedex.Entities
 {
   /// <summary>A sender of the online reports (table ABSENDER_ONLINEVERSAND).</summary>
@@ -6,5 +8,6 @@ namespace Quanedex.Entities
     public virtual int Id { get; set; }
     public virtual string Name1 { get; set; }
     public virtual string Betriebsnummer { get; set; }
+    public virtual ICollection<Mandant> Mandanten { get; set; } = new List<Mandant>();
   }
 }

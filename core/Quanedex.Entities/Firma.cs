@@ -7,5 +7,7 @@ namespace Quanedex.Entities
     public virtual string Name1 { get; set; }
     public virtual string Betriebsnummer { get; set; }
     public virtual string Steuernummer { get; set; }
+    public virtual string UvTraegerBetriebsnummer { get; set; }
+    public virtual string UvMitgliedsnummer { get; set; }
   }
 }

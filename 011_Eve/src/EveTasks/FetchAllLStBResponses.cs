@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using Quanedex.Common.Database;
 using Quanedex.Entities;
 using Eve.DB;
 using Eve.Uebertragung;
@@ -49,7 +50,7 @@ namespace Eve.EveTasks
 
                     // Only Elster LSt-B submissions still at header status with a transfer ticket
                     // are picked up; anything already answered or without a ticket is left alone.
-                    var list = session.Query<EveDatenSendung>().Where(x => x.MeldeDaten.Mandant.Id == _mandantId && x.Verfahren == EveUebertragungsVerfahren.Elster && x.MeldeDaten.VerfahrensKuerzel == EveMeldeDatenVerfahrensKuerzel.LStB && x.VersandStatus == DatenversandStatus.Header && x.TransferTicket != null && x.MeldeDaten.ErstellDatum >= minDate && x.MeldeDaten.ErstellDatum <= maxDate).ToList();
+                    var list = session.Query<EveDatenSendung>().Where(x => x.MeldeDaten.Mandant.Id == _mandantId && x.Verfahren == EveUebertragungsVerfahren.Elster && x.MeldeDaten.VerfahrensKuerzel == EveMeldeDatenVerfahrensKuerzel.LStB && x.VersandStatus == EveVersandStatus.Header && x.TransferTicket != null && x.MeldeDaten.ErstellDatum >= minDate && x.MeldeDaten.ErstellDatum <= maxDate).ToList();
 
                     if (list.Count == 0)
                     {

@@ -81,7 +81,7 @@ namespace Eve.Uebertragung
                             break;
                     }
                 }
-                catch (Exception x)
+                catch (System.Exception x)
                 {
                     HandleUnprocessed(package, $"Beim Verarbeiten der Meldung trat ein Fehler auf: {x.Message}", transmission);
                 }
@@ -279,7 +279,7 @@ namespace Eve.Uebertragung
                 Success = !hasError,
                 ErrorMessage = message.ToString(),
                 Mandant = _mandant,
-                MessageType = EveMeldeDatenVerfahrensKuerzel.eubp,
+                MessageType = EveMeldeDatenVerfahrensKuerzel.EuBp,
                 Timestamp = DateTime.Now,
                 TransferMethod = EveUebertragungsVerfahren.ExtraLohn18,
                 TrackingId = trackingId

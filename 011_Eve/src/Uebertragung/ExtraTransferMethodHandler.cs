@@ -89,7 +89,7 @@ namespace Eve.Uebertragung
 
         private static readonly NLog.Logger _logger = NLog.LogManager.GetCurrentClassLogger();
 
-        private byte[] WebTransferWithCurl(Uri url, byte[] request, X509Certificate2 clientCertificate, string contentType, Exception previousException)
+        private byte[] WebTransferWithCurl(Uri url, byte[] request, X509Certificate2 clientCertificate, string contentType, System.Exception previousException)
         {
             string tempSend = Path.GetTempFileName();
             string tempSendPacked = Path.GetTempFileName();
@@ -206,7 +206,7 @@ namespace Eve.Uebertragung
                         if (previousException != null)
                         {
                             errorMessage.AppendLine("\n\nEin vorhergehender nativer Übertragungsversuch wurde mit folgendem Fehler beendet:");
-                            Exception e = previousException;
+                            System.Exception e = previousException;
                             while (e != null)
                             {
                                 errorMessage.AppendLine(e.Message);
@@ -326,7 +326,7 @@ namespace Eve.Uebertragung
             {
                 return WebTransferWithWebRequest(url, request, clientCertificate, contentType);
             }
-            catch (Exception e)
+            catch (System.Exception e)
             {
                 _logger.Error(e.Message, e);
                 clientCertificate = GetClientCertificate(absender, url, checkCertStore: false);

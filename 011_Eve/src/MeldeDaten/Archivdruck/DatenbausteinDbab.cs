@@ -186,7 +186,7 @@ namespace Eve.MeldeDaten.Archivdruck
 					// callers only need to catch that one type.
 					return GetFieldByKurzBezeichnung("KE");
 				}
-				catch (Exception e)
+				catch (System.Exception e)
 				{
 					string message = "Fehler beim Zugriff auf 'Kennung'";
 					log.Error("[DatenbausteinDbab.Kennung] " + message, e);
@@ -203,7 +203,7 @@ namespace Eve.MeldeDaten.Archivdruck
 				{
 					return GetFieldByKurzBezeichnung("BORTLDKZ");
 				}
-				catch (Exception e)
+				catch (System.Exception e)
 				{
 					string message = "Fehler beim Zugriff auf 'LaenderKennzeichen'";
 					log.Error("[DatenbausteinDbab.LaenderKennzeichen] " + message, e);
@@ -220,7 +220,7 @@ namespace Eve.MeldeDaten.Archivdruck
 				{
 					return GetFieldByKurzBezeichnung("BPLZ");
 				}
-				catch (Exception e)
+				catch (System.Exception e)
 				{
 					string message = "Fehler beim Zugriff auf 'Postleitzahl'";
 					log.Error("[DatenbausteinDbab.Postleitzahl] " + message, e);
@@ -237,7 +237,7 @@ namespace Eve.MeldeDaten.Archivdruck
 				{
 					return GetFieldByKurzBezeichnung("BORT");
 				}
-				catch (Exception e)
+				catch (System.Exception e)
 				{
 					string message = "Fehler beim Zugriff auf 'Ort'"; 
 					log.Error("[DatenbausteinDbab.Ort] " + message, e);

@@ -1,0 +1,8 @@
+namespace Eve.MeldeDaten
+{
+  /// <summary>A fixed-width report record.</summary>
+  public interface IDatensatz
+  {
+    string Satz { get; }
+  }
+}

@@ -1,0 +1,9 @@
+namespace Eve.Uebertragung
+{
+  /// <summary>Whether an exchange was a real one or a test.</summary>
+  public enum EveUebertragungsArt
+  {
+    Echt,
+    Test,
+  }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Net;
+
+namespace Quanedex.Common
+{
+  public static class DInetConnection
+  {
+    /// <summary>A web request to the address, through the configured HTTP proxy when one is set.</summary>
+    public static WebRequest CreateWebRequest(Uri url)
+    {
+      var request = WebRequest.Create(url);
+      if (DConfiguration.SysProxyEnabled && DConfiguration.SysProxyType == 0 && !string.IsNullOrEmpty(DConfiguration.SysProxyAddress))
+      {
+        var proxy = new WebProxy(DConfiguration.SysProxyAddress, DConfiguration.SysProxyPort == 0 ? 80 : DConfiguration.SysProxyPort);
+        if (!string.IsNullOrEmpty(DConfiguration.SysProxyUser))
+          proxy.Credentials = new NetworkCredential(DConfiguration.SysProxyUser, DConfiguration.SysProxyPwd);
+        request.Proxy = proxy;
+      }
+      return request;
+    }
+  }
+}

@@ -1,0 +1,13 @@
+namespace Quanedex.Entities
+{
+  /// <summary>An employee (table PERSON).</summary>
+  public class Person
+  {
+    public virtual int Id { get; set; }
+    public virtual Firma Firma { get; set; }
+    public virtual Betriebsstaette Betriebsstaette { get; set; }
+    public virtual string Personalnummer { get; set; }
+    public virtual string RVN { get; set; }
+    public virtual bool IstGeloescht { get; set; }
+  }
+}
