@@ -24,7 +24,7 @@ internal partial class Module1
     {
         // The base creation runs first. If it fails, no brush is created and -1 cancels the
         // window.
-        if (BaseOnCreateFailed((CWnd*)_this) != 0)
+        if (Default((CWnd*)_this) != 0)
         {
             return -1;
         }
@@ -37,7 +37,7 @@ internal partial class Module1
         // The brush is attached to the dialog's GDI object, so its handle is released with that
         // object rather than here. Its background color must be stored first, because
         // CreateSolidBrush reads it back.
-        AttachGdiObject((CGdiObject*)((nint)_this + 480), (void*)CreateSolidBrush((uint)*(int*)((nint)_this + 488)));
+        Attach((CGdiObject*)((nint)_this + 480), (void*)CreateSolidBrush((uint)*(int*)((nint)_this + 488)));
 
         return 0;
     }
@@ -146,7 +146,7 @@ internal partial class Module1
     /// </returns>
     internal static unsafe int OnCreate(CRVPflichtDlg* _this, tagCREATESTRUCTW* lpcs)
     {
-        if (BaseOnCreateFailed((CWnd*)_this) != 0)
+        if (Default((CWnd*)_this) != 0)
         {
             return -1;
         }
@@ -156,7 +156,7 @@ internal partial class Module1
 
         *(int*)((nint)_this + 640) = color.R | color.G << 8 | color.B << 8 << 8;
 
-        AttachGdiObject((CGdiObject*)((nint)_this + 632), (void*)CreateSolidBrush((uint)*(int*)((nint)_this + 640)));
+        Attach((CGdiObject*)((nint)_this + 632), (void*)CreateSolidBrush((uint)*(int*)((nint)_this + 640)));
 
         return 0;
     }
@@ -229,7 +229,7 @@ internal partial class Module1
     /// </returns>
     internal static unsafe int OnCreate(CSofortMeldungNeuDlg* _this, tagCREATESTRUCTW* lpcs)
     {
-        if (BaseOnCreateFailed((CWnd*)_this) != 0)
+        if (Default((CWnd*)_this) != 0)
         {
             return -1;
         }
@@ -239,7 +239,7 @@ internal partial class Module1
 
         *(int*)((nint)_this + 1028) = color.R | color.G << 8 | color.B << 8 << 8;
 
-        AttachGdiObject((CGdiObject*)((nint)_this + 1020), (void*)CreateSolidBrush((uint)*(int*)((nint)_this + 1028)));
+        Attach((CGdiObject*)((nint)_this + 1020), (void*)CreateSolidBrush((uint)*(int*)((nint)_this + 1028)));
 
         return 0;
     }
@@ -283,7 +283,7 @@ internal partial class Module1
     /// </returns>
     internal static unsafe int OnCreate(CUVMeldungFrageDlg* _this, tagCREATESTRUCTW* lpcs)
     {
-        if (BaseOnCreateFailed((CWnd*)_this) != 0)
+        if (Default((CWnd*)_this) != 0)
         {
             return -1;
         }
@@ -293,7 +293,7 @@ internal partial class Module1
 
         *(int*)((nint)_this + 612) = color.R | color.G << 8 | color.B << 8 << 8;
 
-        AttachGdiObject((CGdiObject*)((nint)_this + 604), (void*)CreateSolidBrush((uint)*(int*)((nint)_this + 612)));
+        Attach((CGdiObject*)((nint)_this + 604), (void*)CreateSolidBrush((uint)*(int*)((nint)_this + 612)));
 
         return 0;
     }
@@ -350,7 +350,7 @@ internal partial class Module1
     /// </returns>
     internal static unsafe int OnCreate(CUVPrueflaufFrageDlg* _this, tagCREATESTRUCTW* lpcs)
     {
-        if (BaseOnCreateFailed((CWnd*)_this) != 0)
+        if (Default((CWnd*)_this) != 0)
         {
             return -1;
         }
@@ -360,7 +360,7 @@ internal partial class Module1
 
         *(int*)((nint)_this + 612) = color.R | color.G << 8 | color.B << 8 << 8;
 
-        AttachGdiObject((CGdiObject*)((nint)_this + 604), (void*)CreateSolidBrush((uint)*(int*)((nint)_this + 612)));
+        Attach((CGdiObject*)((nint)_this + 604), (void*)CreateSolidBrush((uint)*(int*)((nint)_this + 612)));
 
         return 0;
     }

@@ -13,7 +13,7 @@ internal unsafe partial class Module1
 	internal static int JaNeinWrapper(CPerStSVStListeTermine* b, uint lReturn, int pszReturn)
 	{
 		var pMainFrame = GetParent((HWND__*)*(nint*)((nint)b + 32));
-		var pMainFrame_ = WndFromHandle(pMainFrame);
+		var pMainFrame_ = FromHandle(pMainFrame);
 		var pDlg = (CPerStSVStDlg*)*(nint*)((nint)pMainFrame_ + 792);
 		
 		if (pDlg != null)
@@ -29,7 +29,7 @@ internal unsafe partial class Module1
 	internal static int JaneinWrapper(CPerStSVStListeTermine* b, uint lReturn, int pszReturn)
 	{
 		var pMainFrame = GetParent((HWND__*)*(nint*)((nint)b + 32));
-		var pMainFrame_ = WndFromHandle(pMainFrame);
+		var pMainFrame_ = FromHandle(pMainFrame);
 		var pDlg = (CPerStSVStDlg*)*(nint*)((nint)pMainFrame_ + 792);
 
 		if (pDlg != null)
@@ -75,22 +75,22 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void OnBeispielsatzRV365(CRVPflichtDlg_2013* b)
 	{
-		WndUpdateData((CWnd*)b, 1);
+		UpdateData((CWnd*)b, 1);
 		int nCmdShow;
 		if (*(int*)((nint)b + 168) != 0)
 		{
 			nCmdShow = 0;
-			WndCheckDlgButton((CWnd*)b, 3010, 0u);
+			CheckDlgButton((CWnd*)b, 3010, 0u);
 		}
 		else
 		{
 			nCmdShow = 5;
-			WndCheckDlgButton((CWnd*)b, 3010, 1u);
+			CheckDlgButton((CWnd*)b, 3010, 1u);
 		}
-		WndShowWindow(WndGetDlgItem((CWnd*)b, 3008), nCmdShow);
-		WndShowWindow(WndGetDlgItem((CWnd*)b, 3078), nCmdShow);
-		WndShowWindow(WndGetDlgItem((CWnd*)b, 0xCBE), nCmdShow);
-		WndShowWindow(WndGetDlgItem((CWnd*)b, 3079), nCmdShow);
+		ShowWindow(GetDlgItem((CWnd*)b, 3008), nCmdShow);
+		ShowWindow(GetDlgItem((CWnd*)b, 3078), nCmdShow);
+		ShowWindow(GetDlgItem((CWnd*)b, 0xCBE), nCmdShow);
+		ShowWindow(GetDlgItem((CWnd*)b, 3079), nCmdShow);
 	}
 
 	/// <summary>
@@ -98,7 +98,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int OnCreate(CRVPflichtDlg_2013* b, tagCREATESTRUCTW* lpcs)
 	{
-		if (WndDefault((CWnd*)b) != 0)
+		if (Default((CWnd*)b) != 0)
 		{
 			return -1;
 		}
@@ -109,7 +109,7 @@ internal unsafe partial class Module1
 		*(int*)((nint)b + 640) = (int)aRGB;
 		// The brush is attached to the member GDI object, which then owns it; the colour is kept
 		// next to it at 640.
-		GdiObjectAttach((CGdiObject*)((nint)b + 632), (void*)CreateSolidBrush(aRGB));
+		Attach((CGdiObject*)((nint)b + 632), (void*)CreateSolidBrush(aRGB));
 		return 0;
 	}
 
@@ -126,7 +126,7 @@ internal unsafe partial class Module1
 
 	internal static int OnCreate(CStatusDlg* b, tagCREATESTRUCTW* lpcs)
 	{
-		if (WndDefault((CWnd*)b) != 0)
+		if (Default((CWnd*)b) != 0)
 		{
 			return -1;
 		}
@@ -134,7 +134,7 @@ internal unsafe partial class Module1
 		// Same COLORREF packing as in the RV dialog: red in the low byte, alpha dropped.
 		uint aRGB = (uint)value.R | ((uint)value.G << 8) | ((uint)value.B << 16);
 		*(int*)((nint)b + 664) = (int)aRGB;
-		GdiObjectAttach((CGdiObject*)((nint)b + 656), (void*)CreateSolidBrush(aRGB));
+		Attach((CGdiObject*)((nint)b + 656), (void*)CreateSolidBrush(aRGB));
 		return 0;
 	}
 
@@ -862,7 +862,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int ValueChanged(CPerStSVStDlg* b)
 	{
-		WndUpdateData((CWnd*)b, 1);
+		UpdateData((CWnd*)b, 1);
 		int num = SendMessageW((HWND__*)*(nint*)((nint)b + 416), 327u, 0u, 0);//CB_GETCURSEL
 		int num2 = SendMessageW((HWND__*)*(nint*)((nint)b + 544), 327u, 0u, 0);//CB_GETCURSEL
 		int num3 = SendMessageW((HWND__*)*(nint*)((nint)b + 672), 327u, 0u, 0);//CB_GETCURSEL
@@ -873,7 +873,7 @@ internal unsafe partial class Module1
 			// The stored combo text at 1472 is compared with the current one only while the first
 			// combo has index 7 selected; with any other selection a differing text does not count
 			// as a change.
-			if (StringCompare((ATL.CStringW*)((nint)b + 1472), SimpleStringGetString((ATL.CSimpleStringW*)((nint)b + 768))) == 0 || num != 7)
+			if (StringCompare((ATL.CStringW*)((nint)b + 1472), GetString((ATL.CSimpleStringW*)((nint)b + 768))) == 0 || num != 7)
 			{
 				if (*(int*)((nint)b + 1476) == *(int*)((nint)b + 772))
 				{
@@ -892,14 +892,14 @@ internal unsafe partial class Module1
 							// edits. For example, 12.344 and 12.341 both round to 12.34 and count
 							// as equal at 2 decimals.
 							if (*(int*)((nint)b + 1492) == (int)num7
-								&& StringCompare((ATL.CStringW*)((nint)b + 1440), SimpleStringGetString((ATL.CSimpleStringW*)((nint)b + 344))) == 0
+								&& StringCompare((ATL.CStringW*)((nint)b + 1440), GetString((ATL.CSimpleStringW*)((nint)b + 344))) == 0
 								&& *(double*)((nint)b + 1448) == *(double*)((nint)b + 352)
 								&& *(double*)((nint)b + 1456) == *(double*)((nint)b + 360)
 								&& *(int*)((nint)b + 1464) == *(int*)((nint)b + 368)
 								&& *(int*)((nint)b + 1468) == *(int*)((nint)b + 376)
 								&& *(int*)((nint)b + 1480) == *(int*)((nint)b + 776)
 								&& *(int*)((nint)b + 1496) == *(int*)((nint)b + 380)
-								&& StringCompare((ATL.CStringW*)((nint)b + 1512), SimpleStringGetString((ATL.CSimpleStringW*)((nint)b + 800))) == 0
+								&& StringCompare((ATL.CStringW*)((nint)b + 1512), GetString((ATL.CSimpleStringW*)((nint)b + 800))) == 0
 								&& *(int*)((nint)b + 1528) == *(int*)((nint)b + 1064)
 								&& *(int*)((nint)b + 1552) == *(int*)((nint)b + 1088)
 								&& *(int*)((nint)b + 1532) == *(int*)((nint)b + 1068)
@@ -954,7 +954,7 @@ internal unsafe partial class Module1
 
 	internal static void ResetControl(CPerStSVStDlg* b, int iID)
 	{
-		CWnd* dlgItem = WndGetDlgItem((CWnd*)b, iID);
+		CWnd* dlgItem = GetDlgItem((CWnd*)b, iID);
 		if (dlgItem != null)
 		{
 			ResetControl(b, dlgItem, 0);
@@ -1043,12 +1043,12 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void ResetData(CPerStSVStDlg* b, int bModi)
 	{
-		WndEnableWindow(WndGetDlgItem((CWnd*)b, 1019), 0);
-		WndEnableWindow(WndGetDlgItem((CWnd*)b, 1020), 0);
-		WndShowWindow(WndGetDlgItem((CWnd*)b, 3006), 0);
-		WndShowWindow(WndGetDlgItem((CWnd*)b, 3063), 5);
-		WndShowWindow(WndGetDlgItem((CWnd*)b, 3064), 5);
+		EnableWindow(GetDlgItem((CWnd*)b, 1019), 0);
+		EnableWindow(GetDlgItem((CWnd*)b, 1020), 0);
+		ShowWindow(GetDlgItem((CWnd*)b, 3006), 0);
+		ShowWindow(GetDlgItem((CWnd*)b, 3063), 5);
+		ShowWindow(GetDlgItem((CWnd*)b, 3064), 5);
 		ResetUmlageArtWerte(b);
-		WndUpdateData((CWnd*)b, 0);
+		UpdateData((CWnd*)b, 0);
 	}
 }
