@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Quanedex.Common.Dialogs;
-using Quanedex.Lohn.Common.Legacy.Persondaten;
+using static Quanedex.Lohn.Common.Legacy.Persondaten;
 
 internal unsafe partial class Module1
 {

@@ -72,6 +72,34 @@ namespace Quanedex.Common
       set { SetSetting("SysDbPwd", value); }
     }
 
+    /// <summary>Lists show only the active employees.</summary>
+    public static bool SysActiveEmployees
+    {
+      get { return GetSetting("SysActiveEmployees") == bool.TrueString; }
+      set { SetSetting("SysActiveEmployees", value.ToString()); }
+    }
+
+    /// <summary>Lists show only the active projects.</summary>
+    public static bool SysActiveProjekte
+    {
+      get { return GetSetting("SysActiveProjekte") == bool.TrueString; }
+      set { SetSetting("SysActiveProjekte", value.ToString()); }
+    }
+
+    /// <summary>Lists show only the active health insurers.</summary>
+    public static bool SysActiveKrankenkasse
+    {
+      get { return GetSetting("SysActiveKrankenkasse") == bool.TrueString; }
+      set { SetSetting("SysActiveKrankenkasse", value.ToString()); }
+    }
+
+    /// <summary>Registrations are sent as test data.</summary>
+    public static bool SysSendTestData
+    {
+      get { return GetSetting("SysSendTestData") == bool.TrueString; }
+      set { SetSetting("SysSendTestData", value.ToString()); }
+    }
+
     /// <summary>The customer's login at the online services; null when none is stored.</summary>
     public static NetworkCredential SysCustomerCredentials
     {

@@ -144,6 +144,12 @@ namespace Stubs.NativeMfc
 
     public static uint HeapSize(int hHeap, uint dwFlags, void* lpMem) => (uint)*((long*)lpMem - 1);
 
+    public static void* HeapAlloc(void* hHeap, uint dwFlags, uint dwBytes) => HeapAlloc(0, dwFlags, dwBytes);
+
+    public static int HeapFree(void* hHeap, uint dwFlags, void* lpMem) => HeapFree(0, dwFlags, lpMem);
+
+    public static uint HeapSize(void* hHeap, uint dwFlags, void* lpMem) => HeapSize(0, dwFlags, lpMem);
+
     public static uint GetLastError() => (uint)Marshal.GetLastWin32Error();
 
     public static void RaiseException(uint dwExceptionCode, uint dwExceptionFlags, uint nNumberOfArguments, uint* lpArguments)
@@ -227,6 +233,34 @@ namespace Stubs.NativeMfc
 
     public static int EnableWindow(int hWnd, int bEnable) => 0;
 
+    public static int EnableWindow(CWnd* pWnd, int bEnable) => 0;
+
+    public static int ShowWindow(CWnd* pWnd, int nCmdShow) => 0;
+
+    /// <summary>No child windows exist: there is no control to hand out.</summary>
+    public static CWnd* GetDlgItem(CWnd* pWnd, int nID) => null;
+
+    public static CWnd* FromHandle(HWND__* hWnd) => null;
+
+    public static HWND__* GetSafeHwnd(CWnd* pWnd) => pWnd == null ? null : (HWND__*)pWnd->m_hWnd;
+
+    /// <summary>The default window procedure of a window that is never shown: nothing to do, 0.</summary>
+    public static int Default(CWnd* pWnd) => 0;
+
+    /// <summary>UpdateData would call the dialog's DoDataExchange, which the native vtable holds; here it succeeds.</summary>
+    public static int UpdateData(CWnd* pWnd, int bSaveAndValidate) => 1;
+
+    /// <summary>A check box keeps its state in the dialog's control store, where DDX_Check puts and finds it.</summary>
+    public static void CheckDlgButton(CWnd* pWnd, int nIDButton, uint nCheck)
+    {
+      Controls[Key((int)(long)pWnd, nIDButton)] = BitConverter.GetBytes(nCheck);
+    }
+
+    public static uint IsDlgButtonChecked(CWnd* pWnd, int nIDButton)
+    {
+      return Controls.TryGetValue(Key((int)(long)pWnd, nIDButton), out var control) ? BitConverter.ToUInt32(control, 0) : 0;
+    }
+
     public static HWND__* GetParent(int hWnd) => null;
 
     public static HWND__* GetParent(HWND__* hWnd) => null;
@@ -287,6 +321,21 @@ namespace Stubs.NativeMfc
     /// <summary>No resources are loaded: no cursor.</summary>
     public static HICON__* LoadCursorW(HINSTANCE__* hInstance, char* lpCursorName) => null;
 
+    public static void* GetStockObject(int i) => null;
+
+    public static int SetBkMode(CDC* pDC, int nBkMode) => 0;
+
+    /// <summary>The GDI object takes over the handle (m_hObject at 4); a null handle attaches nothing.</summary>
+    public static int Attach(CGdiObject* pObject, void* hObject)
+    {
+      if (hObject == null)
+      {
+        return 0;
+      }
+      *(int*)((byte*)pObject + 4) = (int)(long)hObject;
+      return 1;
+    }
+
     // --- MFC ---
 
     public static void AfxThrowMemoryException() => throw new OutOfMemoryException();
@@ -344,6 +393,55 @@ namespace Stubs.NativeMfc
       }
     }
 
+    /// <summary>A gcroot: the 4 bytes of the slot hold a GCHandle to the managed object; 0 holds none.</summary>
+    public static object GcRootTarget(void* slot)
+    {
+      int handle = *(int*)slot;
+      return handle == 0 ? null : GCHandle.FromIntPtr((IntPtr)handle).Target;
+    }
+
+    // CString members on the strings above: assignment shares the reference (the copies are never changed), comparison
+    // compares the characters as wcscmp does.
+
+    public static ATL.CStringW* StringAssign(ATL.CStringW* b, ATL.CStringW* src)
+    {
+      *(int*)b = *(int*)src;
+      return b;
+    }
+
+    public static void StringEmpty(ATL.CStringW* b) => *(int*)b = 0;
+
+    public static char* GetString(ATL.CSimpleString* b) => CStringChars(b);
+
+    public static char* GetString(ATL.CSimpleStringW* b) => CStringChars(b);
+
+    public static int StringCompare(ATL.CString* b, char* psz) => Math.Sign(string.CompareOrdinal(new string(CStringChars(b)), new string(psz)));
+
+    public static int StringCompare(ATL.CStringW* b, char* psz) => StringCompare((ATL.CString*)b, psz);
+
+    /// <summary>Two valid dates are equal by their value; otherwise by their status.</summary>
+    public static bool DateTimeEquals(ATL.COleDateTime* b, ATL.COleDateTime* date)
+    {
+      return b->m_status == 0 && date->m_status == 0 ? b->m_dt == date->m_dt : b->m_status == date->m_status;
+    }
+
+    // no dialog runs modally here: ending it does nothing
+    public static void DialogOnOK(CDialog* b)
+    {
+    }
+
+    public static void DialogOnCancel(CDialog* b)
+    {
+    }
+
+    public static void DaoRecordsetClose(CDaoRecordset* b)
+    {
+    }
+
+    public static void DaoRecordsetCleanup(CDaoRecordset* b)
+    {
+    }
+
     /// <summary>The values of the dialog controls, by dialog window (high half) and control id (low half).</summary>
     static readonly Dictionary<long, byte[]> Controls = new Dictionary<long, byte[]>();
 
@@ -352,9 +450,11 @@ namespace Stubs.NativeMfc
     /// m_bSaveAndValidate at 0 (set: control to member, clear: member to control) and m_pDlgWnd at 4. A control that
     /// was never given a value leaves the member as it is.
     /// </summary>
+    static long Key(int dlgWnd, int nIDC) => (long)dlgWnd << 32 | (uint)nIDC;
+
     static void Exchange(CDataExchange* pDX, int nIDC, void* value, int size)
     {
-      long key = (long)*((int*)pDX + 1) << 32 | (uint)nIDC;
+      long key = Key(*((int*)pDX + 1), nIDC);
       if (*(int*)pDX == 0)
       {
         var control = new byte[size];
@@ -375,11 +475,14 @@ namespace Stubs.NativeMfc
     /// <summary>The string moves as the 4-byte reference to its characters that the 32-bit CString is.</summary>
     public static void DDX_Text(CDataExchange* pDX, int nIDC, ATL.CString* value) => Exchange(pDX, nIDC, value, 4);
 
-    // DDX_Text(CStringW*/int), DDX_LongEdit and DDX_CBString: called by no part built yet, they move nothing
-    public static void DDX_Text(CDataExchange* pDX, int nIDC, ATL.CStringW* value)
-    {
-    }
+    public static void DDX_Text(CDataExchange* pDX, int nIDC, ATL.CStringW* value) => Exchange(pDX, nIDC, value, 4);
 
+    /// <summary>The index of the radio button checked in the group.</summary>
+    public static void DDX_Radio(CDataExchange* pDX, int nIDC, int* value) => Exchange(pDX, nIDC, value, 4);
+
+    public static void DDX_CBString(CDataExchange* pDX, int nIDC, ATL.CStringW* value) => Exchange(pDX, nIDC, value, 4);
+
+    // DDX_Text(int) and DDX_LongEdit: called by no part built yet, they move nothing
     public static void DDX_Text(CDataExchange* pDX, int nIDC, int value)
     {
     }
@@ -389,13 +492,6 @@ namespace Stubs.NativeMfc
     }
 
     public static void DDX_LongEdit(CDataExchange* pDX, int nIDC, int value)
-    {
-    }
-
-    /// <summary>The index of the radio button checked in the group.</summary>
-    public static void DDX_Radio(CDataExchange* pDX, int nIDC, int* value) => Exchange(pDX, nIDC, value, 4);
-
-    public static void DDX_CBString(CDataExchange* pDX, int nIDC, ATL.CStringW* value)
     {
     }
 
@@ -434,9 +530,52 @@ namespace Stubs.NativeMfc
     {
     }
 
+    /// <summary>The amount moves as its 8-byte double; the format (digits, empty allowed) changes nothing here.</summary>
+    public static void ProDDX_DoubleMitFormat(CDataExchange* pDX, int nIDC, double* value, int bLeer, int nNachkomma, int bTausender) => Exchange(pDX, nIDC, value, 8);
+
+    /// <summary>Rounds to the given places, halves away from zero.</summary>
+    public static double ProRunden(double dWert, int nStellen) => Math.Round(dWert, nStellen, MidpointRounding.AwayFromZero);
+
+    // form views and grids whose windows are never created
+    public static int ProFormViewCreate(CProFormView* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) => 0;
+
+    public static int ProFormViewPreCreateWindow(CProFormView* b, tagCREATESTRUCTW* cs) => 1;
+
+    public static void ProFormViewLoadForm(CProFormView* b, int nID)
+    {
+    }
+
+    public static void ProFormViewOnItemChanged(CProFormView* b, int nID)
+    {
+    }
+
+    public static void ProFormViewOnUpdateData(CProFormView* b, uint nMessage, int lParam)
+    {
+    }
+
+    public static void ProFormViewPostMessage(CProFormView* b, uint nMessage, int lParam)
+    {
+    }
+
+    public static void ProGridControlOnDestroy(CProGridControl* b)
+    {
+    }
+
+    public static void UpdateGridControl(CProGridControl* b)
+    {
+    }
+
+    public static int GetCurSel(CProComboBoxNet* b) => SendMessageW(((CWnd*)b)->m_hWnd, 327u, 0u, 0); // CB_GETCURSEL
+
+    public static void CancelEditCtrl(CProComboBoxNet* b)
+    {
+    }
+
     /// <summary>No record is locked here: nothing to release.</summary>
     public static void ProUnlockRecord(void** ppLock)
     {
     }
+
+    public static CRuntimeClass* GetProFormViewRuntimeClass() => null;
   }
 }

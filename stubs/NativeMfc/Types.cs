@@ -58,7 +58,12 @@ public struct CTabView { }
 public struct CUIntArray { }
 public struct CWaitCursor { }
 public struct CWinApp { }
-public struct CWnd { }
+/// <summary>A window object: its handle is at 32, as the 32-bit MFC lays it out.</summary>
+[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Explicit)]
+public struct CWnd
+{
+  [System.Runtime.InteropServices.FieldOffset(32)] public int m_hWnd;
+}
 public struct HBRUSH__ { }
 public struct HICON__ { }
 public struct HINSTANCE__ { }
@@ -231,6 +236,40 @@ namespace ATL
   public struct CString { }
   public struct CWin32Heap { }
   public struct IAtlStringMgr { }
+}
+
+/// <summary>The C++/CLI runtime's exceptions for a mixed module that fails to load.</summary>
+public class ModuleLoadException : System.Exception
+{
+  public ModuleLoadException(string message) : base(message)
+  {
+  }
+
+  public ModuleLoadException(string message, System.Exception innerException) : base(message, innerException)
+  {
+  }
+}
+
+public class ModuleLoadExceptionHandlerException : ModuleLoadException
+{
+  public ModuleLoadExceptionHandlerException(string message, System.Exception innerException, System.Exception nestedException)
+    : base(message, innerException)
+  {
+    NestedException = nestedException;
+  }
+
+  public System.Exception NestedException { get; private set; }
+}
+
+/// <summary>The C++/CLI runtime's list of handlers that run when the module is unloaded (here: when the process ends).</summary>
+public class ModuleUninitializer
+{
+  public static readonly ModuleUninitializer _ModuleUninitializer = new ModuleUninitializer();
+
+  public void AddHandler(System.EventHandler handler)
+  {
+    System.AppDomain.CurrentDomain.ProcessExit += handler;
+  }
 }
 
 namespace std
