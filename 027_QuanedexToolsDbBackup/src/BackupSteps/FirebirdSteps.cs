@@ -1,10 +1,10 @@
 using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
-using FirebirdSql.Data.FirebirdClient;
 using FirebirdSql.Data.Services;
 using Quanedex.Common;
 using Quanedex.Common.Backup;
+using Quanedex.Common.FbUtils;
 
 namespace Quanedex.Tools.DbBackup.BackupSteps
 {
@@ -22,13 +22,7 @@ namespace Quanedex.Tools.DbBackup.BackupSteps
 
         public string Database { get; }
 
-        protected string ConnectionString => new FbConnectionStringBuilder
-        {
-            Database = Database,
-            DataSource = "localhost",
-            UserID = "SYSDBA",
-            ServerType = DConfiguration.SysDbType == DDatabaseType.Firebird ? FbServerType.Default : FbServerType.Embedded,
-        }.ToString();
+        protected string ConnectionString => FbUtil.GetConnectionString(Database);
     }
 
     /// <summary>Checks the database and mends what it finds.</summary>
@@ -42,28 +36,36 @@ namespace Quanedex.Tools.DbBackup.BackupSteps
         public override Task ExecuteAsync(IBackupProgress progress, CancellationToken ct)
         {
             progress.Init();
-            var validation = new FbValidation(ConnectionString) { Options = FbValidationFlags.ValidateDatabase | FbValidationFlags.MendDatabase };
+            // Mending validates the whole database and marks what is broken (Firebird takes no
+            // validate switch beside it).
+            var validation = new FbValidation(ConnectionString) { Options = FbValidationFlags.MendDatabase };
             return validation.ExecuteAsync(ct);
         }
     }
 
-    /// <summary>Writes the database into a backup file (.fbk).</summary>
+    /// <summary>
+    /// Writes the database into a backup file (.fbk). Without overwrite, a backup file that is there
+    /// already (one that a restore brought) stays and the database is not written.
+    /// </summary>
     public class ServerBackup : FirebirdStep
     {
         readonly string _backupFile;
-        readonly bool _verbose;
+        readonly bool _overwrite;
 
-        public ServerBackup(string database, string backupFile, bool verbose)
+        public ServerBackup(string database, string backupFile, bool overwrite)
             : base("Die Datenbank wird gesichert.", 10, database)
         {
             _backupFile = backupFile;
-            _verbose = verbose;
+            _overwrite = overwrite;
         }
 
         public override Task ExecuteAsync(IBackupProgress progress, CancellationToken ct)
         {
+            if (!_overwrite && File.Exists(_backupFile))
+                return Task.FromResult(0);
             progress.Init();
-            var backup = new FbBackup(ConnectionString) { Verbose = _verbose };
+            // Verbose: the step reads the service's output to its end, so it ends with the backup.
+            var backup = new FbBackup(ConnectionString) { Verbose = true };
             backup.BackupFiles.Add(new FbBackupFile(_backupFile));
             return backup.ExecuteAsync(ct);
         }
@@ -88,7 +90,7 @@ namespace Quanedex.Tools.DbBackup.BackupSteps
             if (!File.Exists(_backupFile))
                 return Task.FromResult(0);
             progress.Init();
-            var restore = new FbRestore(ConnectionString) { Options = FbRestoreFlags.Replace };
+            var restore = new FbRestore(ConnectionString) { Options = FbRestoreFlags.Replace, Verbose = true };
             restore.BackupFiles.Add(new FbBackupFile(_backupFile));
             return restore.ExecuteAsync(ct);
         }

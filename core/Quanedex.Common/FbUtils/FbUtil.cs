@@ -15,7 +15,8 @@ namespace Quanedex.Common.FbUtils
 
     /// <summary>
     /// Connection to a database file: through the server named by DConfiguration.SysDbServer when the
-    /// type is Firebird (SYSDBA, password from ISC_PASSWORD as for Firebird's own tools), else embedded.
+    /// type is Firebird (SYSDBA, password from ISC_PASSWORD as for Firebird's own tools), else embedded
+    /// (whose engine checks no password; the client still asks for one).
     /// </summary>
     public static string GetConnectionString(string database)
     {
@@ -24,7 +25,7 @@ namespace Quanedex.Common.FbUtils
         Database = database,
         DataSource = DConfiguration.SysDbServer,
         UserID = "SYSDBA",
-        Password = Environment.GetEnvironmentVariable("ISC_PASSWORD") ?? string.Empty,
+        Password = Environment.GetEnvironmentVariable("ISC_PASSWORD") ?? "embedded",
         ServerType = DConfiguration.SysDbType == DDatabaseType.Firebird ? FbServerType.Default : FbServerType.Embedded,
         ClientLibrary = ClientLibrary,
         Charset = "UTF8",
