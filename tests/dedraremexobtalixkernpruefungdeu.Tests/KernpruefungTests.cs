@@ -189,6 +189,9 @@ namespace dedraremexobtalixkernpruefungdeu.Tests
 			{ Dsme().Setze(77, BBNR_OST).ToString() + Dbme().Setze(6, "19980101").Setze(14, "19981231").Setze(44, "O") + Dbna(), "AGDEU", "DBFEDBME164", false },
 			{ Dsme().Setze(162, "301").Setze(77, "32349289").ToString() + Dbme().Setze(6, "19900101").Setze(14, "19900630").Setze(44, "O") + Dbna(), "BWTRV", "DBFEDBME167", true },
 			{ Dsme().Setze(162, "301").Setze(77, "32349289").ToString() + Dbme().Setze(6, "19901003").Setze(14, "19901231").Setze(44, "O") + Dbna(), "BWTRV", "DBFEDBME167", false },
+			// pay above the annual contribution ceiling of the year (the tables hold annual figures)
+			{ Dsme().Setze(165, "50").ToString() + Dbme().Setze(6, "20250101").Setze(14, "20251231").Setze(25, "030000") + Dbna(), "AGDEU", "DBFEDBME096", false },
+			{ Dsme().Setze(165, "50").ToString() + Dbme().Setze(6, "20250101").Setze(14, "20251231").Setze(25, "099000") + Dbna(), "AGDEU", "DBFEDBME096", true },
 		};
 
 		[Theory]
