@@ -108,10 +108,10 @@ namespace demelsavanpleditor.Tests
             Assert.Equal(printed, new PrettyPrinter().generate(Helper.metaStructureFor(printed)));
         }
 
-        private static string Generate(bool dsb, bool raw)
+        private static string Generate(bool dsb, bool raw, string spec = Spec)
         {
             string dir = Path.Combine(Path.GetTempPath(), "pleditor-codegen-" + System.Guid.NewGuid().ToString("N"));
-            new CodegenFacade().generate(Parse(Spec), dir, dsb, raw);
+            new CodegenFacade().generate(Parse(spec), dir, dsb, raw);
             return Path.Combine(dir, "de", "melsavan", "plausi", "generated");
         }
 
@@ -159,11 +159,12 @@ namespace demelsavanpleditor.Tests
         }
 
         [Theory]
-        [InlineData(false, true, "RAW_Plausi_Map.java", "RAW_TO_TB_Map.java", "TB_TO_RAW_Map.java", "public static class Satz1 extends TopicField")]
-        [InlineData(true, false, "DSB_Plausi_Map.java", "DSB_TO_TB_Map.java", "TB_TO_DSB_Map.java", "public static class Satz2 extends TopicField")]
+        [InlineData(false, true, "RAW_Plausi_Map.java", "RAW_TO_TB_Map.java", "TB_TO_RAW_Map.java", "this.Gruppe=new TopicArray(new int[]{-1},new RAW_Satz1_Gruppe(")]
+        [InlineData(true, false, "DSB_Plausi_Map.java", "DSB_TO_TB_Map.java", "TB_TO_DSB_Map.java", "public static class DSB_Satz2 extends TopicField")]
         public void Generate_MappingFlag_WritesDataAndMappingClasses(bool dsb, bool raw, string data, string toTopic, string fromTopic, string member)
         {
-            string dir = Generate(dsb, raw);
+            string dir = Generate(dsb, raw, Spec.Replace("<edt:rawField name=\"ALTER\" type=\"string\"/>",
+                "<edt:rawField name=\"ALTER\" type=\"string\"/><edt:rawFieldGroup name=\"Gruppe\" type=\"G\"><edt:rawField name=\"ORT\" type=\"string\"/></edt:rawFieldGroup>"));
             Assert.Equal(5, Directory.GetFiles(dir).Length);
             Assert.Contains(member, File.ReadAllText(Path.Combine(dir, data)));
             Assert.Contains("public class " + Path.GetFileNameWithoutExtension(toTopic) + " extends MappingBase", File.ReadAllText(Path.Combine(dir, toTopic)));

@@ -12,7 +12,6 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping.util
 	{
 		public DSBConstructorGenerator(global::java.io.PrintWriter output)
 		{
-			prefix = "";
 			setOutput(output);
 		}
 

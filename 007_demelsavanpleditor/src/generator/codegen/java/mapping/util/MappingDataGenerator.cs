@@ -59,6 +59,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping.util
 			attributes.setStructurePrefix(structurePrefix);
 			attributes.generate(element);
 			ConstructorGenerator constructor = constructorGenerator(@out);
+			constructor.prefix = getPrefix();
 			constructor.setIndentLevel(indentLevel());
 			constructor.setStructurePrefix(structurePrefix);
 			constructor.generate(element, className);
@@ -72,7 +73,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping.util
 
 		protected internal virtual void createClass(object element, string className, string superClass)
 		{
-			createClassNotOpen(className, superClass, element, true);
+			createClassNotOpen(getPrefix() + className, superClass, element, true);
 			endClassDefinition();
 		}
 	}

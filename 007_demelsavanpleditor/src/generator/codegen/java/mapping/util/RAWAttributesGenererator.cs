@@ -35,7 +35,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping.util
 			while (fields.hasNext())
 			{
 				object element = fields.next();
-				if (element is MetaRawField)
+				if (element is MetaRawField && !(element is MetaRawFieldGroup))
 				{
 					printAttribute("FeatureVariable", ((MetaRawField)element).getName());
 				}

@@ -10,7 +10,6 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping.util
 	{
 		public RAWConstructorGenerator(global::java.io.PrintWriter output)
 		{
-			prefix = "";
 			setOutput(output);
 		}
 
@@ -38,7 +37,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping.util
 			while (fields.hasNext())
 			{
 				object element = fields.next();
-				if (element is MetaRawField)
+				if (element is MetaRawField && !(element is MetaRawFieldGroup))
 				{
 					printFieldInitialization("FeatureVariable", ((MetaRawField)element).getName(), de.melsavan.pleditor.generator.runtime.RuntimeSettings.RT_TYPE_STRING);
 				}
