@@ -333,6 +333,8 @@ internal class PruefungParser : SubParser, SuperParser {
         // A fresh check must exist before handleAttributes runs below, because that method writes
         // into it.
         currentPruefung = new MetaCustomPruefung();
+        // A text whose tag is missing counts as empty, as the documentation statistics read it.
+        currentPruefung.setFehlertextKurz(""); currentPruefung.setFehlertextLang(""); currentPruefung.setKorrekturhinweis("");
 
         this.propertiesParser.setCurrentElement(this.currentPruefung);
         this.objectContextParser.setCurrentElement(this.currentPruefung);
