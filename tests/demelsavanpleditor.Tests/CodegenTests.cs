@@ -81,7 +81,7 @@ namespace demelsavanpleditor.Tests
         }
 
         [Theory]
-        [InlineData("WENN unbekannt &gt; 1 DANN FEHLER ENDE", "'unbekannt' ist nicht in diesem Gueltigkeitsbereich definiert")]
+        [InlineData("WENN unbekannt &gt; 1 DANN FEHLER ENDE", "Fehler (Prüfung P001): Identifikator 'unbekannt' ist nicht in diesem Gueltigkeitsbereich definiert")]
         [InlineData("WENN zaehler + 'x' &gt; 1 DANN FEHLER ENDE", "Zweiter Operand ist nicht numerisch")]
         [InlineData("WENN 5 DANN FEHLER ENDE", "Die WENN-Bedingung ergibt keinen boolschen Wert")]
         [InlineData("VAR x VAR x WENN zaehler &gt; 1 DANN FEHLER ENDE", "x ist in diesem Geltungsbereich bereits definiert")]

@@ -25,8 +25,9 @@ namespace de.melsavan.pleditor.generator.common
 
 		/// <summary>
 		/// The constructor the others chain to: the element's type, id and name and an optional hint.
+		/// The plain text of the context names the element as the HTML form does, e.g. "Prüfung P001".
 		/// </summary>
-		public ElementMessageContext(int type, string id, string name, string hint) : base((string)null)
+		public ElementMessageContext(int type, string id, string name, string hint) : base(stringForType(type) + " " + name + (hint != null ? " " + hint : ""))
 		{
 			this.elementType = type;
 			this.elementId = id;
