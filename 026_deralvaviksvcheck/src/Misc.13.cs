@@ -6,7 +6,7 @@ namespace de.ralvavik.svcheck
 	/// (bfaTable) and the amounts of the BNX sum. Lists whose contents this library does not
 	/// hold (activity keys of Anlage 5, the combinations of Anlage 16, the company lists of
 	/// Anlage 17/19, the accident insurers' member database, the reference-value rules) accept
-	/// every value; the README names them.
+	/// every value, but Anlage 19 Teil A, which lists no carrier; the README names them.
 	/// </summary>
 	public partial class Misc : java.lang.Object
 	{
@@ -89,9 +89,13 @@ namespace de.ralvavik.svcheck
 			return 0;
 		}
 
+		/// <summary>
+		/// 0 for a carrier of Anlage 19 Teil A, 1 for the others (as pfd_svchk_anl19_TeilB answers):
+		/// the list is not in this library, so no carrier is listed.
+		/// </summary>
 		public static int pfd_svchk_anl19_TeilA(int companyNumber)
 		{
-			return 0;
+			return 1;
 		}
 
 		public static int pfd_svchk_is_anl19_TeilC(int companyNumber, int date)

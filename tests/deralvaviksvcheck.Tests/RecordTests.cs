@@ -140,5 +140,22 @@ namespace deralvaviksvcheck.Tests
 			byte[] data = Put(R(dsme, dbme.PadRight(147)), pos, text);
 			Assert.Equal(codes, Codes(DuaCheck.pfd_svchk_dua_dsme(1, 0, data, 3, Header, Date).m_strarrayDbfe));
 		}
+
+		/// <summary>
+		/// DUA DSME with a DBUV block of one entry: UV reason A08 belongs to the carriers of Anlage 19
+		/// Teil A (a list not in the tree, so no carrier), the other reasons to any carrier.
+		/// </summary>
+		[Theory]
+		[InlineData("A07", "")]
+		[InlineData("A08", "DBUV104")]
+		public void Dua_dsme_checks_the_uv_reason_by_its_carrier(string reason, string codes)
+		{
+			string dsme = string.Concat("DSME", "DEUEV", "12345671", B(7), "12345676", B(7), "04", "20240310120000000000", "0", "0", "12150380A128", B(2), "12345671", B(7), B(20), "12345676", B(7), B(20), B(15),
+				"101", "50", "000", "JNNNNJNNNN", B(3), "N", B(4), "N", B(1), "00000000000000000000", B(2), "PROD001", "MOD00001", B(32), "12345671", B(7), B(85), "N", B(99), B(100));
+			string dbme = string.Concat("DBME", "N", "0", "20230101", "20231231", "00", "E", "035000", "1111", "123456789", "W", "N", "0");
+			string dbuv = string.Concat("DBUV", "1", B(15), reason, "08270878", B(7), F("12345", 20), B(23), "000000", B(4));
+			string[] texts = DuaCheck.pfd_svchk_dua_dsme(1, 0, R(dsme, dbme.PadRight(147), dbuv), 3, Header, Date).m_strarrayDbfe;
+			Assert.Equal(codes, Codes(System.Array.FindAll(texts, t => t.StartsWith("DBUV"))));
+		}
 	}
 }
