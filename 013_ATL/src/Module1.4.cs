@@ -111,7 +111,7 @@ internal partial class Module1
         return (((IComparable)defaultValue).CompareTo(value) == 0);
     }
     internal static unsafe void bka(CProGridNetSource* b, object element) {
-        bka(b, element, true);
+        SetCurrentElement(b, element, true);
     }
     internal static unsafe object cau(CProGridNetSource* b, string name) {
         // The managed grid source handle sits 8 bytes into the native object.

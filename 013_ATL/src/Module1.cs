@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using c;
 
-internal static partial class Module1
+internal partial class Module1
 {
     /// <summary>
     /// Each field keeps one fixed address for its whole lifetime.

@@ -198,6 +198,11 @@ internal unsafe struct CProGridNetSourceQueryable
                 _elementTypeMembers[index].SetValue(element, value);
             }
         }
+        // The interface calls the Data indexers by their accessors.
+        object IProGridNetSourceUtils.get_Data(object element, int index) => this[element, index];
+        object IProGridNetSourceUtils.get_Data(object element, string name) => this[element, name];
+        void IProGridNetSourceUtils.set_Data(object element, int index, object value) => this[element, index] = value;
+        void IProGridNetSourceUtils.set_Data(object element, string name, object value) => this[element, name] = value;
         public virtual object CurrentElement
         {
             get

@@ -100,6 +100,13 @@ namespace Quanedex.Common
       set { SetSetting("SysSendTestData", value.ToString()); }
     }
 
+    /// <summary>Whether the screens show the active company only (false: all companies).</summary>
+    public static bool SysActiveFirma
+    {
+      get { return GetSetting("SysActiveFirma") == bool.TrueString; }
+      set { SetSetting("SysActiveFirma", value.ToString()); }
+    }
+
     /// <summary>The customer's login at the online services; null when none is stored.</summary>
     public static NetworkCredential SysCustomerCredentials
     {

@@ -49,6 +49,8 @@ namespace Stubs.NativeMfc
       }
     }
 
+    public static void free(uint p) => free((void*)p);
+
     public static void* calloc(uint count, uint size)
     {
       var p = @new(count * size);
@@ -78,6 +80,15 @@ namespace Stubs.NativeMfc
     public static void* EncodePointer(void* p) => p;
 
     public static void* DecodePointer(void* p) => p;
+
+    /// <summary>Destroys the elements of an array, last first.</summary>
+    public static void __ehvec_dtor(void* ptr, uint size, uint count, delegate*<void*, void> destructor)
+    {
+      for (uint i = count; i-- > 0;)
+      {
+        destructor((byte*)ptr + i * size);
+      }
+    }
 
     /// <summary>Calls the destructor-and-delete function for an object whose constructor threw.</summary>
     public static void ___CxxCallUnwindDelDtor(delegate*<void*, void> dtor, void* p) => dtor(p);
@@ -120,6 +131,24 @@ namespace Stubs.NativeMfc
     {
       ((IntPtr*)p)[0] = IntPtr.Zero;
       ((IntPtr*)p)[1] = IntPtr.Zero;
+    }
+
+    // --- CRT start-up of a mixed-mode module: the native CRT is not started here, its exit lists are empty ---
+
+    public static uint __scrt_native_dllmain_reason;
+
+    public static __scrt_native_startup_state __scrt_current_native_startup_state;
+
+    public static void _cexit()
+    {
+    }
+
+    public static void _exit_callback()
+    {
+    }
+
+    public static void _app_exit_callback()
+    {
     }
 
     // --- Win32 kernel: heap, errors, exceptions, critical sections ---
@@ -187,6 +216,8 @@ namespace Stubs.NativeMfc
       block[4 + len + 1] = 0;
       return (char*)(block + 4);
     }
+
+    public static char* SysAllocStringByteLen(int psz, uint len) => SysAllocStringByteLen((void*)psz, len);
 
     public static uint SysStringByteLen(char* bstr) => bstr == null ? 0 : *((uint*)bstr - 1);
 
@@ -290,6 +321,8 @@ namespace Stubs.NativeMfc
     public static int SendMessageW(int hWnd, uint msg, uint wParam, int lParam) => 0;
 
     public static int SendMessageW(HWND__* hWnd, uint msg, uint wParam, int lParam) => 0;
+
+    public static int SendMessageW(HWND__* hWnd, uint msg, uint wParam, char* lParam) => 0;
 
     public static int InvalidateRect(int hWnd, tagRECT* lpRect, int bErase) => 1;
 
@@ -493,6 +526,17 @@ namespace Stubs.NativeMfc
 
     public static void DDX_LongEdit(CDataExchange* pDX, int nIDC, int value)
     {
+    }
+
+    /// <summary>
+    /// On saving, a text longer than nChars fails the dialog's validation (MFC shows the message and throws); else nothing.
+    /// </summary>
+    public static void DDV_MaxChars(CDataExchange* pDX, ATL.CString* value, int nChars)
+    {
+      if (*(int*)pDX != 0 && new string(CStringChars(value)).Length > nChars)
+      {
+        throw new InvalidOperationException($"Bitte geben Sie nicht mehr als {nChars} Zeichen ein.");
+      }
     }
 
     public static void DDX_Check(CDataExchange* pDX, int nIDC, int* value) => Exchange(pDX, nIDC, value, 4);

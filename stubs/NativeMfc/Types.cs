@@ -24,7 +24,14 @@ public struct AFX_MSGMAP { }
 public struct CArchive { }
 public struct CBrush { }
 public struct CButton { }
-public struct CComboBox { }
+/// <summary>A combo box is a window: its handle (32-bit) at 32, as in CWnd.</summary>
+[StructLayout(LayoutKind.Explicit)]
+public unsafe struct CComboBox
+{
+  [FieldOffset(32)] int _hWnd;
+
+  public HWND__* m_hWnd => (HWND__*)_hWnd;
+}
 public struct CCreateContext { }
 public struct CDaoDatabase { }
 public struct CDaoFieldExchange { }
@@ -58,11 +65,13 @@ public struct CTabView { }
 public struct CUIntArray { }
 public struct CWaitCursor { }
 public struct CWinApp { }
-/// <summary>A window object: its handle is at 32, as the 32-bit MFC lays it out.</summary>
-[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Explicit)]
-public struct CWnd
+/// <summary>The window object: its handle (m_hWnd, a 32-bit HWND) at 32; the rest is reached by offsets.</summary>
+[StructLayout(LayoutKind.Explicit)]
+public unsafe struct CWnd
 {
-  [System.Runtime.InteropServices.FieldOffset(32)] public int m_hWnd;
+  [FieldOffset(32)] int _hWnd;
+
+  public HWND__* m_hWnd => (HWND__*)_hWnd;
 }
 public struct HBRUSH__ { }
 public struct HICON__ { }
@@ -77,8 +86,18 @@ public struct tagNMHDR { }
 public struct tagRECT { }
 public struct tagVARIANT { }
 
+// the CRT's start-up state of a mixed-mode module
+public enum __scrt_native_startup_state
+{
+  __scrt_native_startup_state___uninitialized,
+  __scrt_native_startup_state___initializing,
+  __scrt_native_startup_state___initialized
+}
+
 // ProCommon (the product's MFC control and recordset library)
 public struct CProComboBoxNet { }
+public struct CProDialogView { }
+public struct CProDllInit { }
 public struct CProFormView { }
 public struct CProGridControl { }
 public struct CProGridDaoSource { }
@@ -104,6 +123,9 @@ public struct CProGridNetSourceQueryable
 }
 public struct CProGridSet { }
 public struct CProGridSetSource { }
+public struct CProListView { }
+public struct CProListViewSession { }
+public struct CProMainView { }
 public struct CProSet { }
 // the value of a one-field record set
 [StructLayout(LayoutKind.Explicit)]
@@ -277,4 +299,5 @@ namespace std
   public struct exception_ptr { }
   public struct _Container_base12 { }
   public struct _Iterator_base12 { }
+  public struct _Zero_then_variadic_args_t { }
 }

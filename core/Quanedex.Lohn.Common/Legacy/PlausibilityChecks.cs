@@ -1,12 +1,20 @@
+using System.Collections.Generic;
 using System.Linq;
 
 namespace Quanedex.Lohn.Common.Legacy
 {
   /// <summary>
-  /// Plausibility checks of the address fields that the dialogs run before they save.
+  /// Plausibility checks of the address fields that the dialogs run before they save. Each failed check keeps its message
+  /// until Clear.
   /// </summary>
   public class PlausibilityChecks
   {
+    readonly List<string> _messages = new List<string>();
+
+    public IList<string> Messages => _messages;
+
+    public void Clear() => _messages.Clear();
+
     /// <summary>
     /// An empty postal code passes; a German one (country empty, "D" or "DE") has five digits, another country's at
     /// most ten characters.
@@ -17,11 +25,12 @@ namespace Quanedex.Lohn.Common.Legacy
       {
         return true;
       }
-      if (IsGermany(country))
+      bool valid = IsGermany(country) ? postalCode.Length == 5 && postalCode.All(char.IsDigit) : postalCode.Length <= 10;
+      if (!valid)
       {
-        return postalCode.Length == 5 && postalCode.All(char.IsDigit);
+        _messages.Add("Die Postleitzahl passt nicht zum Land.");
       }
-      return postalCode.Length <= 10;
+      return valid;
     }
 
     /// <summary>
@@ -29,7 +38,12 @@ namespace Quanedex.Lohn.Common.Legacy
     /// </summary>
     public bool ValidatePostalCodeCity(string postalCode, string country, string city)
     {
-      return string.IsNullOrWhiteSpace(postalCode) == string.IsNullOrWhiteSpace(city) && ValidatePostalCode(postalCode, country);
+      if (string.IsNullOrWhiteSpace(postalCode) != string.IsNullOrWhiteSpace(city))
+      {
+        _messages.Add("Postleitzahl und Ort gehören zusammen.");
+        return false;
+      }
+      return ValidatePostalCode(postalCode, country);
     }
 
     static bool IsGermany(string country)
