@@ -41,6 +41,15 @@ namespace Stubs.NativeMfc
 
     public static void delete(void* p) => free(p);
 
+    public static void delete(void* p, uint size) => free(p);
+
+    /// <summary>Copies count bytes; the blocks may overlap.</summary>
+    public static void* memmove(void* dest, void* src, uint count)
+    {
+      Buffer.MemoryCopy(src, dest, count, count);
+      return dest;
+    }
+
     public static void free(void* p)
     {
       if (p != null)
@@ -369,6 +378,24 @@ namespace Stubs.NativeMfc
       return 1;
     }
 
+    // Window classes, cursors, the message loop and libraries (020): nothing is drawn, no message comes in
+    // (GetMessageW answers WM_QUIT at once), no library is loaded.
+    public static int AfxRegisterWndClass(uint nClassStyle, int hCursor, int hbrBackground, int hIcon) => 0;
+
+    public static int LoadCursorW(int hInstance, int lpCursorName) => 0;
+
+    public static int PatBlt(int hdc, int x, int y, int w, int h, uint rop) => 1;
+
+    public static HWND__* GetWindow(int hWnd, uint uCmd) => null;
+
+    public static int DestroyWindow(HWND__* hWnd) => 1;
+
+    public static int GetMessageW(tagMSG* lpMsg, HWND__* hWnd, uint wMsgFilterMin, uint wMsgFilterMax) => 0;
+
+    public static int DispatchMessageW(tagMSG* lpMsg) => 0;
+
+    public static int FreeLibrary(uint hLibModule) => 1;
+
     // --- MFC ---
 
     public static void AfxThrowMemoryException() => throw new OutOfMemoryException();
@@ -569,6 +596,14 @@ namespace Stubs.NativeMfc
 
     /// <summary>The date moves with its status (8 + 4 bytes); bLeer (empty date allowed) changes nothing here.</summary>
     public static void ProDDX_Date(CDataExchange* pDX, int nIDC, ATL.COleDateTime* value, int bLeer) => Exchange(pDX, nIDC, value, 12);
+
+    /// <summary>Scales a size in pixels at 96 DPI to the screen's DPI: 96 here, so it stays.</summary>
+    public static int ProScaleUp(int value) => value;
+
+    /// <summary>The help topic of the window in front; there is no help window here.</summary>
+    public static void ProSetHelpID(int nHelpId, uint nFlags)
+    {
+    }
 
     public static void ProDrawMainView(CWnd* pWnd, int nFlags, int nBitmap)
     {
