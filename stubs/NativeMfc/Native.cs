@@ -280,8 +280,6 @@ namespace Stubs.NativeMfc
     /// <summary>No child windows exist: there is no control to hand out.</summary>
     public static CWnd* GetDlgItem(CWnd* pWnd, int nID) => null;
 
-    public static CWnd* FromHandle(HWND__* hWnd) => null;
-
     public static HWND__* GetSafeHwnd(CWnd* pWnd) => pWnd == null ? null : (HWND__*)pWnd->m_hWnd;
 
     /// <summary>The default window procedure of a window that is never shown: nothing to do, 0.</summary>
@@ -301,9 +299,42 @@ namespace Stubs.NativeMfc
       return Controls.TryGetValue(Key((int)(long)pWnd, nIDButton), out var control) ? BitConverter.ToUInt32(control, 0) : 0;
     }
 
-    public static HWND__* GetParent(int hWnd) => null;
+    /// <summary>The windows that were created here, by handle, and the handle of each one's parent (0: none).</summary>
+    static readonly Dictionary<int, IntPtr> Windows = new Dictionary<int, IntPtr>();
 
-    public static HWND__* GetParent(HWND__* hWnd) => null;
+    static readonly Dictionary<int, int> ParentWindows = new Dictionary<int, int>();
+
+    /// <summary>Gives the window object a new handle under its parent; nothing is shown.</summary>
+    public static int CreateWnd(CWnd* pWnd, CWnd* pParentWnd)
+    {
+      lock (Windows)
+      {
+        int hWnd = 0x1000 + Windows.Count;
+        *(int*)((byte*)pWnd + 32) = hWnd; // m_hWnd
+        Windows[hWnd] = (IntPtr)pWnd;
+        ParentWindows[hWnd] = pParentWnd == null ? 0 : (int)pParentWnd->m_hWnd;
+      }
+      return 1;
+    }
+
+    public static HWND__* GetParent(int hWnd)
+    {
+      lock (Windows)
+      {
+        return ParentWindows.TryGetValue(hWnd, out int parent) ? (HWND__*)parent : null;
+      }
+    }
+
+    public static HWND__* GetParent(HWND__* hWnd) => GetParent((int)hWnd);
+
+    /// <summary>The window object of a handle created here; null for any other.</summary>
+    public static CWnd* FromHandle(HWND__* hWnd)
+    {
+      lock (Windows)
+      {
+        return Windows.TryGetValue((int)hWnd, out var wnd) ? (CWnd*)wnd : null;
+      }
+    }
 
     public static int GetClientRect(int hWnd, tagRECT* lpRect)
     {
@@ -332,6 +363,8 @@ namespace Stubs.NativeMfc
     public static int SendMessageW(HWND__* hWnd, uint msg, uint wParam, int lParam) => 0;
 
     public static int SendMessageW(HWND__* hWnd, uint msg, uint wParam, char* lParam) => 0;
+
+    public static int SendMessageW(int hWnd, uint msg, uint wParam, char* lParam) => 0;
 
     public static int InvalidateRect(int hWnd, tagRECT* lpRect, int bErase) => 1;
 
@@ -542,18 +575,14 @@ namespace Stubs.NativeMfc
 
     public static void DDX_CBString(CDataExchange* pDX, int nIDC, ATL.CStringW* value) => Exchange(pDX, nIDC, value, 4);
 
-    // DDX_Text(int) and DDX_LongEdit: called by no part built yet, they move nothing
-    public static void DDX_Text(CDataExchange* pDX, int nIDC, int value)
-    {
-    }
+    /// <summary>A member given by its 32-bit address, as the parts compute it from a pointer they keep as an int.</summary>
+    static void* At(int address) => (void*)(uint)address;
 
-    public static void DDX_LongEdit(CDataExchange* pDX, int nIDC, int* value)
-    {
-    }
+    public static void DDX_Text(CDataExchange* pDX, int nIDC, int value) => Exchange(pDX, nIDC, At(value), 4);
 
-    public static void DDX_LongEdit(CDataExchange* pDX, int nIDC, int value)
-    {
-    }
+    public static void DDX_LongEdit(CDataExchange* pDX, int nIDC, int* value) => Exchange(pDX, nIDC, value, 4);
+
+    public static void DDX_LongEdit(CDataExchange* pDX, int nIDC, int value) => Exchange(pDX, nIDC, At(value), 4);
 
     /// <summary>
     /// On saving, a text longer than nChars fails the dialog's validation (MFC shows the message and throws); else nothing.
@@ -567,6 +596,8 @@ namespace Stubs.NativeMfc
     }
 
     public static void DDX_Check(CDataExchange* pDX, int nIDC, int* value) => Exchange(pDX, nIDC, value, 4);
+
+    public static void DDX_Check(CDataExchange* pDX, int nIDC, int value) => Exchange(pDX, nIDC, At(value), 4);
 
     public static void DDX_CBIndex(CDataExchange* pDX, int nIDC, int* index) => Exchange(pDX, nIDC, index, 4);
 
@@ -605,12 +636,17 @@ namespace Stubs.NativeMfc
     {
     }
 
+    /// <summary>The amount of a currency edit moves as its 8-byte double.</summary>
+    public static void DDX_CurrencyEdit(CDataExchange* pDX, int nIDC, double* value) => Exchange(pDX, nIDC, value, 8);
+
     public static void ProDrawMainView(CWnd* pWnd, int nFlags, int nBitmap)
     {
     }
 
     /// <summary>The amount moves as its 8-byte double; the format (digits, empty allowed) changes nothing here.</summary>
     public static void ProDDX_DoubleMitFormat(CDataExchange* pDX, int nIDC, double* value, int bLeer, int nNachkomma, int bTausender) => Exchange(pDX, nIDC, value, 8);
+
+    public static void ProDDX_DoubleMitFormat(CDataExchange* pDX, int nIDC, int value, int bLeer, int nNachkomma, int bTausender) => Exchange(pDX, nIDC, At(value), 8);
 
     /// <summary>Rounds to the given places, halves away from zero.</summary>
     public static double ProRunden(double dWert, int nStellen) => Math.Round(dWert, nStellen, MidpointRounding.AwayFromZero);

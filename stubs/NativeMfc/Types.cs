@@ -48,12 +48,29 @@ public struct CFrameWnd { }
 public struct CGdiObject { }
 public struct CListCtrl { }
 public struct CNoTrackObject { }
+public struct CObList { }
 public struct CObject { }
 public struct COccManager { }
 public struct COleVariant { }
 public struct CPoint { }
 public struct CProgressCtrl { }
-public struct CPtrList { }
+/// <summary>A list of pointers as the 32-bit MFC lays it out: head at 4, tail at 8, count at 12.</summary>
+[StructLayout(LayoutKind.Explicit)]
+public struct CPtrList
+{
+  [FieldOffset(4)] public int m_pNodeHead;
+  [FieldOffset(8)] public int m_pNodeTail;
+  [FieldOffset(12)] public int m_nCount;
+
+  /// <summary>A node: the next node at 0, the previous at 4, the element at 8.</summary>
+  [StructLayout(LayoutKind.Explicit)]
+  public unsafe struct CNode
+  {
+    [FieldOffset(0)] public int pNext;
+    [FieldOffset(4)] public int pPrev;
+    [FieldOffset(8)] public void* data;
+  }
+}
 public struct CRect { }
 public struct CRgn { }
 public struct CRuntimeClass { }
@@ -134,6 +151,7 @@ public struct CProSetBool
   [FieldOffset(152)] public int m_v;
 }
 public struct CProSetDate { }
+public struct CProSetLongLong { }
 [StructLayout(LayoutKind.Explicit)]
 public struct CProSetDouble
 {
@@ -237,8 +255,16 @@ namespace ATL
 
     public double m_dt;
     public DateTimeStatus m_status;
+
+    /// <summary>The name one part gives the status.</summary>
+    public DateTimeStatus _m_status { get => m_status; set => m_status = value; }
   }
-  public struct COleDateTimeSpan { }
+  /// <summary>A span of days and its status (0 valid, 1 invalid), under the names the one part that reaches them gives them.</summary>
+  public struct COleDateTimeSpan
+  {
+    public double _m_span;
+    public int _m_status;
+  }
   public struct CStringW { }
   public struct CSimpleStringW { }
   public struct CWideStringBuffer { }

@@ -1,0 +1,409 @@
+// Stand-in for the native half of part 024 (not in the tree): its product structures and scrambled native functions,
+// declared as Module1 calls them. The standard MFC/Win32/ATL layer comes from stubs/NativeMfc (Module1's base class).
+// The structures that Module1 reaches by name declare those members with the types Module1 gives them; the view, which
+// the other files also reach by 32-bit offsets, keeps its named members at offsets that those do not use.
+#pragma warning disable CS8981
+using System.Runtime.InteropServices;
+using ATL;
+
+namespace ATL
+{
+	// the part's names of CStringW and CSimpleStringW: a CString reference of the stand-in
+	internal struct az { }
+	internal struct ba { }
+}
+
+internal struct CAltersversorgungDlg { }
+internal struct CAltersversorgungListe { }
+internal struct CEasySchnellDlg { }
+internal struct CEntgeltAusfallDlg { }
+internal struct CEZ_BBGDlg { }
+internal struct CEZ_EinmalzahlungListe { }
+internal struct CFirmenwagenDlg { }
+internal struct CFirmenwagenListe { }
+internal struct CHinweisDVDlg { }
+internal struct CLohnaufteilungDlg { }
+internal struct CLohnaufteilungListe { }
+internal struct COffDienstDlg { }
+internal struct CProComboBox_2 { }
+internal struct CRechtskreisDlg { }
+internal struct CTaetigkeitPrueflaufDlg { }
+internal struct CWinterausfallDlg { }
+internal struct CWinterausfallListe { }
+internal struct Empfaenger { }
+internal struct Fehlzeit { }
+
+// payroll data with a list of its own (a CPtrList at the name)
+internal struct BBG
+{
+	public CPtrList pStatistikProAnzahlStdListe;
+}
+
+internal struct FZ_Freibetrag
+{
+	public CPtrList pStatistikProAnzahlStdListe;
+}
+
+internal struct Kostenstelle
+{
+	public CPtrList KostenstelleMonatColl;
+}
+
+internal struct Bundeslandwerte
+{
+	public CPtrList ListGKVBundeslandwerteKHMonat;
+}
+
+// payroll data with a collection of their entries
+internal struct Firmenwagen
+{
+	public CObList FirmenwagenColl;
+}
+
+internal struct Altersversorgung
+{
+	public CObList AltersversorgungColl;
+}
+
+internal struct Einmalzahlung
+{
+	public CObList EinmalzahlungColl;
+}
+
+/// <summary>The record set of the contribution settings: the applications of the VKT.</summary>
+internal struct dw
+{
+	public int lVKTApplikation;
+}
+
+/// <summary>The totals of a payroll run.</summary>
+internal struct CAbrechnungSumme
+{
+	public double total_bwag_betrag;
+}
+
+/// <summary>One payroll run: the keys it was run for, its totals and the allowances of the employee.</summary>
+internal unsafe struct CAbrechnung
+{
+	public int bSilent;
+	public int lStatus;
+	public int lVorlaufArt;
+	public int lGfirIdx;
+	public int lObjektArt;
+	public int lXxxIdx;
+	public int lMonat;
+	public int lJahr;
+	public int lKMonat;
+	public int lKJahr;
+	public int lKNr;
+	public CAbrechnungSumme Summe;
+	public __POSITION* pFreibetragColl;
+}
+
+/// <summary>The payroll dialog: the run's data and the values and controls of its fields.</summary>
+internal unsafe struct CAbrechnungDlg
+{
+	public int m_hWnd;
+	public int m_nIDPreviousHelp;
+	public int parent_dialog;
+	public CAbrechnung* data;
+	public double BV_Fkdm_Min_Gesamt_Bip;
+	public double BV_Fkdm_Min_abh_Zustudienz_Bip;
+	public double BV_Fkdm_Min_Pauschal_Bip;
+	public double Gesamt_Arbeitslohn_waufl;
+	public double Gesamt_AE_Koerper_Betrag;
+	public double Gesamt_AE_Koerper_Basis;
+	public double Gesamt_AE_Koerper_Sonderbetrag;
+	public double Gesamt_AE_Koerper_Bem;
+	public double logFeuerzuschlag;
+	public int Rentengruppenstatus;
+	public int Gesamt_Abrech_Eal_KZ;
+	public int Gesamt_Altersversorgung_Typ;
+	public int bIsChanged;
+	public int Gesamt_AVersVorjahreswert;
+	public int Gesamt_AVersHinzurechnung;
+	public int Gesamt_BVNachDatum;
+	public int Rentenversicherungspflichtig;
+	public int logBaseBVOnly;
+	public int logGesamtAnspruchIntern;
+	public int logGesamtAnspruchAml;
+	public int Rechtskreis;
+	public int Gesamt_AE_Bashinzurechnung;
+	public int logZusatzOption1;
+	public int logZusatzOption2;
+	public int logZusatzOption3;
+	public int logZusatzOption4;
+	public int lAuswahl;
+	public CWnd BV_Fkdm_Min_Gesamt_DlgCtrl;
+	public CWnd BV_Fkdm_Min_abh_Zustudienz_DlgCtrl;
+	public CWnd BV_Fkdm_Min_Pauschal_DlgCtrl;
+	public CWnd Gesamt_AE_Koerper_Betrag_DlgCtrl;
+	public CWnd Gesamt_AE_Koerper_Basis_DlgCtrl;
+	public CWnd Gesamt_AE_Koerper_Sonderbetrag_DlgCtrl;
+	public CWnd Gesamt_AE_bem_DlgCtrl;
+	public CWnd Gesamt_Arbeitslohn_waufl_DlgCtrl;
+	public CWnd BV_Fkdm_Eingabe_DlgCtrl;
+	public CWnd BV_Fkdm_Max_Pauschal_DlgCtrl;
+	public CWnd BV_Fkdm_Max_Gesamt_DlgCtrl;
+	public CWnd BV_Fkdm_Max_abh_Zustudienz_DlgCtrl;
+	public CWnd BV_Fkdm_Min_Eingabe_DlgCtrl;
+	public CWnd Gesamt_Altersversorgung_Eingabe_DlgCtrl;
+	public CWnd Gesamt_AE_Koerper_Eingabe_DlgCtrl;
+	public CWnd Gesamt_AE_Seele_Eingabe_DlgCtrl;
+	public CWnd Gesamt_Abrech_Eal_KZ_DlgCtrl;
+	public CWnd Gesamt_Altersversorgung_Typ_DlgCtrl;
+	public CWnd Gesamt_BVNachDatum_DlgCtrl;
+	public CWnd Gesamt_AVersHinzurechnung_DlgCtrl;
+	public CWnd Gesamt_AVersVorjahreswert_DlgCtrl;
+	public CWnd BV_Fkdm_Eingabe_text_DlgCtrl;
+	public CWnd Zusatz_DlgCtrl;
+	public CWnd logFeuerzuschlag_DlgCtrl;
+}
+
+/// <summary>The list of payroll runs: its window, its grid and the view it runs in.</summary>
+internal struct CAbrechnungListe
+{
+	public int m_hWnd;
+	public int DefaultView;
+	public CAbrechnungListeGrid AbrechnungListeProGridCtl;
+}
+
+internal struct CAbrechnungListeGrid
+{
+	public CProGridControl m_proGridControl;
+}
+
+/// <summary>
+/// The payroll view: the windows of its pages as 32-bit slots from 1184 (the payroll dialog, the detail view, at 1184),
+/// the run at 1464, and its calling mode (101 to 108) at 6868.
+/// </summary>
+[StructLayout(LayoutKind.Explicit)]
+internal unsafe struct CAbrechnungView
+{
+	[FieldOffset(1184)] int _oDetailView;
+	[FieldOffset(6868)] public int iCallingArt;
+	[FieldOffset(9216)] public int bAbrechnungChanged;
+
+	public CAbrechnungDlg* oDetailView => (CAbrechnungDlg*)_oDetailView;
+}
+
+/// <summary>The dialog that asks up to which month a run is rolled back.</summary>
+internal struct CAufrollungBisDlg
+{
+	public CWnd Von_Jahr;
+	public CWnd Von_Monat;
+	public CWnd Bis_Jahr;
+	public CWnd Bis_Monat;
+	public int Bis_Jahr_int;
+	public int Bis_Monat_int;
+	public int bHinweisAnzeigen;
+	public int bPayrollAccount;
+	public int lKMonat;
+	public int lMonatVonBasis;
+	public int lMonatBisBasis;
+	public int lJahrBisBasis;
+}
+
+internal struct CGleitzoneDlg
+{
+	public int gzAllowed;
+	public int gzBisherAllowed;
+	public int azAllowed;
+	public int azBisherAllowed;
+	public int color;
+	public CBrush brush;
+}
+
+internal struct CKVPVZuschussArtDlg
+{
+	public int remain_twab;
+	public int kvpvza;
+	public int logAltersvorausberechnung;
+	public int color;
+	public CBrush brush;
+}
+
+internal struct CKVPVZuschussDlg
+{
+	public double AN_Ges_Betrag;
+	public double AN_Alters_Zusch_Go_Betrag;
+	public double AB_Ges_Betrag;
+	public double AB_Alters_Zusch_Go_Betrag;
+	public int optionId;
+	public int zuschussFreigegeben;
+	public int kvpvZuschussPreview;
+	public int logAltersvorausberechnung;
+	public int color;
+	public CBrush brush;
+	public CWnd AN_Ges_DlgCtrl;
+	public CWnd AN_Alters_Zusch_Go_DlgCtrl;
+	public CWnd AB_Ges_DlgCtrl;
+	public CWnd AB_Alters_Zusch_Go_DlgCtrl;
+}
+
+internal struct CMehrfachDlg
+{
+	public double va_Ani;
+	public double bm_Ani;
+	public double bv_Ani;
+	public double aiu_Ani;
+	public double pv_Ani;
+	public double umlage_lstfrei;
+	public double umlage_lstpfl;
+	public double logFeuerzuschlag;
+	public CWnd va_Ani_DlgCtrl;
+	public CWnd bm_Ani_DlgCtrl;
+	public CWnd bv_Ani_DlgCtrl;
+	public CWnd aiu_Ani_DlgCtrl;
+	public CWnd pv_Ani_DlgCtrl;
+	public CWnd umlage_lstfrei_DlgCtrl;
+	public CWnd umlage_lstpfl_DlgCtrl;
+	public CWnd logFeuerzuschlag_DlgCtrl;
+}
+
+internal struct CRentenartenDlg
+{
+	public int rv_beitr;
+	public int arb_losl;
+}
+
+/// <summary>
+/// The native functions of this part's own C++ half. Without that half (and without windows) they do nothing: constructors
+/// hand back the memory they are given, lookups, checks and handles give null or 0.
+/// </summary>
+internal unsafe partial class Module1 : Stubs.NativeMfc.Native
+{
+	// runtime classes and message maps
+	internal static CRuntimeClass* ska() => null;
+	internal static CRuntimeClass* soh() => null;
+	internal static CRuntimeClass* sqd() => null;
+	internal static CRuntimeClass* sqv() => null;
+	internal static CRuntimeClass* sra() => null;
+	internal static AFX_MSGMAP* oqq() => null;
+	internal static AFX_MSGMAP* oug() => null;
+	internal static AFX_MSGMAP* ove() => null;
+	internal static AFX_MSGMAP* ovm() => null;
+	internal static AFX_MSGMAP* ovv() => null;
+	internal static AFX_MSGMAP* owe() => null;
+	internal static AFX_MSGMAP* owp() => null;
+	internal static AFX_MSGMAP* pza() => null;
+	internal static AFX_MSGMAP* pzr() => null;
+	internal static AFX_MSGMAP* qbp() => null;
+	internal static AFX_MSGMAP* qck() => null;
+	internal static AFX_MSGMAP* qeh() => null;
+	internal static AFX_MSGMAP* qfk() => null;
+	internal static AFX_MSGMAP* qhs() => null;
+	internal static AFX_MSGMAP* qid() => null;
+	internal static AFX_MSGMAP* qis() => null;
+	internal static AFX_MSGMAP* qkc() => null;
+	internal static AFX_MSGMAP* qkr() => null;
+
+	// constructors and destructors
+	internal static void lvy(void* p) => delete(p);
+	internal static CAbrechnungDlg* oqh(CAbrechnungDlg* b) => b;
+	internal static CAbrechnungListe* ouc(CAbrechnungListe* b) => b;
+	internal static CWinterausfallDlg* pzm(CWinterausfallDlg* b) => b;
+	internal static CWinterausfallListe* qbl(CWinterausfallListe* b) => b;
+	internal static CFirmenwagenDlg* qcf(CFirmenwagenDlg* b) => b;
+	internal static CFirmenwagenListe* qed(CFirmenwagenListe* b) => b;
+	internal static CAltersversorgungDlg* qff(CAltersversorgungDlg* b) => b;
+	internal static CAltersversorgungListe* qho(CAltersversorgungListe* b) => b;
+	internal static COffDienstDlg* qin(COffDienstDlg* b) => b;
+	internal static CEZ_BBGDlg* qkm(CEZ_BBGDlg* b) => b;
+	internal static void omg(Empfaenger* b) { }
+	internal static void omh(Fehlzeit* b) { }
+	internal static void sjr(CDaoRecordset* b) { }
+
+	// lists: CPtrList(nBlockSize) and RemoveAll start and leave the list empty; CObList likewise
+	internal static void smi(CPtrList* b, int nBlockSize) => *b = default;
+	internal static void smh(CPtrList* b) => *b = default;
+	internal static void sho(CObList* b) { }
+	internal static void sip(CObList* b) { }
+
+	/// <summary>CPtrList::FindIndex: the node at the index, counted from the head; null past either end.</summary>
+	internal static __POSITION* sqr(CPtrList* b, int nIndex)
+	{
+		if (nIndex < 0 || nIndex >= b->m_nCount)
+		{
+			return null;
+		}
+		int node = b->m_pNodeHead;
+		for (; nIndex > 0; nIndex--)
+		{
+			node = ((CPtrList.CNode*)node)->pNext;
+		}
+		return (__POSITION*)node;
+	}
+
+	// the strings of the part (CStringW assignment, GetString, Compare)
+	internal static az* sie(az* b, az* src)
+	{
+		*(int*)b = *(int*)src;
+		return b;
+	}
+
+	internal static char* sik(ba* b) => CStringChars(b);
+
+	internal static int siy(az* b, char* psz) => System.Math.Sign(string.CompareOrdinal(new string(CStringChars(b)), new string(psz)));
+
+	/// <summary>The amount as the program shows money: two decimals with thousands separators, German style.</summary>
+	internal static char* CurrencyString(double value)
+	{
+		int text = CStringRef(value.ToString("#,##0.00", System.Globalization.CultureInfo.GetCultureInfo("de-DE")));
+		return CStringChars(&text);
+	}
+
+	// windows, dialogs, form views
+	internal static int shr(CWnd* b) => 0;
+	internal static void shs(CWnd* b) { }
+	internal static void sht(CDialog* b) { }
+	internal static void sis(CDialog* b) { }
+	internal static int shu(CWnd* b, int bSaveAndValidate) => 1;
+	internal static CWnd* shw(CWnd* b, int nID) => null;
+	internal static int shx(CWnd* b, int nCmdShow) => 0;
+	internal static int shx(int hWnd, int nCmdShow) => 0;
+	internal static int shx(uint hWnd, int nCmdShow) => 0;
+	internal static int sif(CGdiObject* b, void* hObject) => 1;
+	internal static CWnd* sld(HWND__* hWnd) => FromHandle(hWnd);
+	internal static int slf(CDC* b, int nBkMode) => 0;
+	internal static void snd(CProFormView* b, uint nHelpId, int nCmd) { }
+	internal static void sng(CProComboBox_2* b) { }
+	internal static int snh(CWnd* b) => b == null ? 0 : (int)b->m_hWnd;
+	internal static void soj(CProGridControl* b) { }
+	internal static int sol(CProFormView* b, tagCREATESTRUCTW* cs) => 1;
+	internal static int soo(CProFormView* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) => CreateWnd((CWnd*)b, pParentWnd);
+	internal static void sqq(CWnd* b, uint nSBCode, uint nPos, CScrollBar* pScrollBar) { }
+	internal static uint srb(CWnd* b, int nIDButton) => 0;
+	internal static void srj(CProComboBoxNet* b) { }
+	internal static void srq(CProGridNetListControl* b) { }
+
+	// the quick-entry dialog's rows
+	internal static void okl(CEasySchnellDlg* b) { }
+	internal static void okm(CEasySchnellDlg* b, int nArt, int nTyp, int id1, int id2, int id3, int id4, int id5, int id6, int id7, int id8, int id9, int id10) { }
+	internal static void okn(CEasySchnellDlg* b) { }
+	internal static void oks(CEasySchnellDlg* b, int nID, char* lpszString) { }
+
+	// the payroll run and its dialog (calculation, storing, the dialog's own handlers)
+	internal static int omm(CAbrechnung* b, int gfir_idx, int lObjektArt, int xxx_idx, int lMonat, int lJahr, int lKMonat, int lKJahr, int lKNr, int bStamm) => 0;
+	internal static void omy(CAbrechnung* b) { }
+	internal static void ooa(CAbrechnung* b, int n1, int n2) { }
+	internal static void ook(CAbrechnung* b, int n) { }
+	internal static void opb(CAbrechnung* b) { }
+	internal static void mtd(CAbrechnung* b) { }
+	internal static void ori(CAbrechnungDlg* b) { }
+	internal static void osa(CAbrechnungDlg* b) { }
+	internal static void osb(CAbrechnungDlg* b) { }
+	internal static void osc(CAbrechnungDlg* b) { }
+	internal static void osi(CAbrechnungDlg* b) { }
+	internal static void osv(CAbrechnungDlg* b) { }
+	internal static void osx(CAbrechnungDlg* b) { }
+	internal static void pzw(CWinterausfallDlg* b) { }
+	internal static void qau(CWinterausfallDlg* b) { }
+	internal static void qdf(CFirmenwagenDlg* b) { }
+	internal static void qfr(CAltersversorgungDlg* b) { }
+	internal static void qgq(CAltersversorgungDlg* b) { }
+	internal static int qjd(COffDienstDlg* b) => 0;
+	internal static void qji(COffDienstDlg* b, int lParam) { }
+	internal static int qlc(CEZ_BBGDlg* b) => 0;
+	internal static void qlh(CEZ_BBGDlg* b, int lParam) { }
+}
