@@ -1,6 +1,6 @@
 // Stand-in for the native half of part 024 (not in the tree): its product structures and scrambled native functions,
 // declared as Module1 calls them. The standard MFC/Win32/ATL layer comes from stubs/NativeMfc (Module1's base class).
-// The structures that Module1 reaches by name declare those members with the types Module1 gives them; the view, which
+// The structures that Module1 reaches by name declare those members (windows first, their handle at 32 as in CWnd) with the types Module1 gives them; the view, which
 // the other files also reach by 32-bit offsets, keeps its named members at offsets that those do not use.
 #pragma warning disable CS8981
 using System.Runtime.InteropServices;
@@ -103,7 +103,7 @@ internal unsafe struct CAbrechnung
 /// <summary>The payroll dialog: the run's data and the values and controls of its fields.</summary>
 internal unsafe struct CAbrechnungDlg
 {
-	public int m_hWnd;
+	public CWnd Wnd;
 	public int m_nIDPreviousHelp;
 	public int parent_dialog;
 	public CAbrechnung* data;
@@ -158,14 +158,18 @@ internal unsafe struct CAbrechnungDlg
 	public CWnd BV_Fkdm_Eingabe_text_DlgCtrl;
 	public CWnd Zusatz_DlgCtrl;
 	public CWnd logFeuerzuschlag_DlgCtrl;
+
+	public int m_hWnd => Wnd.m_hWnd;
 }
 
 /// <summary>The list of payroll runs: its window, its grid and the view it runs in.</summary>
 internal struct CAbrechnungListe
 {
-	public int m_hWnd;
+	public CWnd Wnd;
 	public int DefaultView;
 	public CAbrechnungListeGrid AbrechnungListeProGridCtl;
+
+	public int m_hWnd => Wnd.m_hWnd;
 }
 
 internal struct CAbrechnungListeGrid
