@@ -340,15 +340,9 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	}
 
 	// the strings of the part (CStringW assignment, GetString, Compare)
-	internal static az* sie(az* b, az* src)
-	{
-		*(int*)b = *(int*)src;
-		return b;
-	}
-
-	internal static char* sik(ba* b) => CStringChars(b);
-
-	internal static int siy(az* b, char* psz) => System.Math.Sign(string.CompareOrdinal(new string(CStringChars(b)), new string(psz)));
+	internal static az* sie(az* b, az* src) => (az*)StringAssign((CStringW*)b, (CStringW*)src);
+	internal static char* sik(ba* b) => GetString((CSimpleStringW*)b);
+	internal static int siy(az* b, char* psz) => StringCompare((CString*)b, psz);
 
 	/// <summary>The amount as the program shows money: two decimals with thousands separators, German style.</summary>
 	internal static char* CurrencyString(double value)
@@ -360,25 +354,25 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	// windows, dialogs, form views
 	internal static int shr(CWnd* b) => 0;
 	internal static void shs(CWnd* b) { }
-	internal static void sht(CDialog* b) { }
-	internal static void sis(CDialog* b) { }
-	internal static int shu(CWnd* b, int bSaveAndValidate) => 1;
-	internal static CWnd* shw(CWnd* b, int nID) => null;
-	internal static int shx(CWnd* b, int nCmdShow) => 0;
+	internal static void sht(CDialog* b) => DialogOnOK(b);
+	internal static void sis(CDialog* b) => DialogOnCancel(b);
+	internal static int shu(CWnd* b, int bSaveAndValidate) => UpdateData(b, bSaveAndValidate);
+	internal static CWnd* shw(CWnd* b, int nID) => GetDlgItem(b, nID);
+	internal static int shx(CWnd* b, int nCmdShow) => ShowWindow(b, nCmdShow);
 	internal static int shx(int hWnd, int nCmdShow) => 0;
 	internal static int shx(uint hWnd, int nCmdShow) => 0;
-	internal static int sif(CGdiObject* b, void* hObject) => 1;
+	internal static int sif(CGdiObject* b, void* hObject) => Attach(b, hObject);
 	internal static CWnd* sld(HWND__* hWnd) => FromHandle(hWnd);
-	internal static int slf(CDC* b, int nBkMode) => 0;
+	internal static int slf(CDC* b, int nBkMode) => SetBkMode(b, nBkMode);
 	internal static void snd(CProFormView* b, uint nHelpId, int nCmd) { }
 	internal static void sng(CProComboBox_2* b) { }
-	internal static int snh(CWnd* b) => b == null ? 0 : (int)b->m_hWnd;
-	internal static void soj(CProGridControl* b) { }
-	internal static int sol(CProFormView* b, tagCREATESTRUCTW* cs) => 1;
+	internal static int snh(CWnd* b) => (int)GetSafeHwnd(b);
+	internal static void soj(CProGridControl* b) => UpdateGridControl(b);
+	internal static int sol(CProFormView* b, tagCREATESTRUCTW* cs) => ProFormViewPreCreateWindow(b, cs);
 	internal static int soo(CProFormView* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) => CreateWnd((CWnd*)b, pParentWnd);
 	internal static void sqq(CWnd* b, uint nSBCode, uint nPos, CScrollBar* pScrollBar) { }
-	internal static uint srb(CWnd* b, int nIDButton) => 0;
-	internal static void srj(CProComboBoxNet* b) { }
+	internal static uint srb(CWnd* b, int nIDButton) => IsDlgButtonChecked(b, nIDButton);
+	internal static void srj(CProComboBoxNet* b) => CancelEditCtrl(b);
 	internal static void srq(CProGridNetListControl* b) { }
 
 	// the quick-entry dialog's rows
