@@ -159,17 +159,17 @@ internal unsafe struct CAbrechnungDlg
 	public CWnd Zusatz_DlgCtrl;
 	public CWnd logFeuerzuschlag_DlgCtrl;
 
-	public int m_hWnd => Wnd.m_hWnd;
+	public HWND__* m_hWnd => Wnd.m_hWnd;
 }
 
 /// <summary>The list of payroll runs: its window, its grid and the view it runs in.</summary>
-internal struct CAbrechnungListe
+internal unsafe struct CAbrechnungListe
 {
 	public CWnd Wnd;
 	public int DefaultView;
 	public CAbrechnungListeGrid AbrechnungListeProGridCtl;
 
-	public int m_hWnd => Wnd.m_hWnd;
+	public HWND__* m_hWnd => Wnd.m_hWnd;
 }
 
 internal struct CAbrechnungListeGrid
