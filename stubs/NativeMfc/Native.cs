@@ -387,6 +387,50 @@ namespace Stubs.NativeMfc
 
     public static int KillTimer(int hWnd, uint uIDEvent) => 1;
 
+    // CWnd members: a window object keeps its handle at 32 (32-bit layout); no window exists here
+    public static CWnd* CWnd_FromHandle(HWND__* hWnd) => null;
+
+    public static HWND__* CWnd_GetSafeHwnd(CWnd* pWnd) => pWnd == null ? null : (HWND__*)*(int*)((byte*)pWnd + 32);
+
+    public static int CWnd_ShowWindow(CWnd* pWnd, int nCmdShow) => 0;
+
+    public static int CWnd_EnableWindow(CWnd* pWnd, int bEnable) => 0;
+
+    public static CWnd* CWnd_GetDlgItem(CWnd* pWnd, uint nID) => null;
+
+    public static void CWnd_SetDlgItemText(CWnd* pWnd, uint nID, char* lpszString)
+    {
+    }
+
+    /// <summary>Without controls nothing is exchanged (a dialog's own DoDataExchange moves its members); the data is valid.</summary>
+    public static int CWnd_UpdateData(CWnd* pWnd, int bSaveAndValidate) => 1;
+
+    public static int CWnd_Default(CWnd* pWnd) => 0;
+
+    public static int CDialog_OnInitDialog(CDialog* pDialog) => 1;
+
+    public static void CDialog_OnOK(CDialog* pDialog)
+    {
+    }
+
+    public static void CDaoRecordset_Delete(CDaoRecordset* pSet)
+    {
+    }
+
+    public static char* CSimpleString_GetString(ATL.CSimpleStringW* str) => CStringChars(str);
+
+    /// <summary>UTF-16 to a code page; without an output buffer it gives the bytes needed (an int address, as in 32-bit code).</summary>
+    public static int WideCharToMultiByte(uint CodePage, uint dwFlags, char* lpWideCharStr, int cchWideChar, int lpMultiByteStr, int cbMultiByte, int lpDefaultChar, int lpUsedDefaultChar)
+    {
+      var encoding = System.Text.Encoding.GetEncoding((int)CodePage);
+      int count = encoding.GetByteCount(lpWideCharStr, cchWideChar);
+      if (cbMultiByte == 0)
+      {
+        return count;
+      }
+      return count > cbMultiByte ? 0 : encoding.GetBytes(lpWideCharStr, cchWideChar, (byte*)lpMultiByteStr, cbMultiByte);
+    }
+
     // --- GDI: nothing is painted ---
 
     public static HBRUSH__* CreateSolidBrush(uint color) => null;
@@ -601,6 +645,19 @@ namespace Stubs.NativeMfc
 
     public static void DDX_CBIndex(CDataExchange* pDX, int nIDC, int* index) => Exchange(pDX, nIDC, index, 4);
 
+    // control ids given as unsigned: the same exchange
+    public static void DDX_Control(CDataExchange* pDX, uint nIDC, CWnd* rControl) => DDX_Control(pDX, (int)nIDC, rControl);
+
+    public static void DDX_Text(CDataExchange* pDX, uint nIDC, ATL.CStringW* value) => DDX_Text(pDX, (int)nIDC, value);
+
+    public static void DDX_Text(CDataExchange* pDX, uint nIDC, int value) => DDX_Text(pDX, (int)nIDC, value);
+
+    public static void DDX_LongEdit(CDataExchange* pDX, uint nIDC, int value) => DDX_LongEdit(pDX, (int)nIDC, value);
+
+    public static void DDX_Radio(CDataExchange* pDX, uint nIDC, int* value) => DDX_Radio(pDX, (int)nIDC, value);
+
+    public static void DDX_Check(CDataExchange* pDX, uint nIDC, int* value) => DDX_Check(pDX, (int)nIDC, value);
+
     // no record set is open here: field exchange moves nothing
     public static void DFX_Bool(CDaoFieldExchange* pFX, char* szName, int* value, uint dwBindOptions)
     {
@@ -638,6 +695,22 @@ namespace Stubs.NativeMfc
 
     /// <summary>The amount of a currency edit moves as its 8-byte double.</summary>
     public static void DDX_CurrencyEdit(CDataExchange* pDX, int nIDC, double* value) => Exchange(pDX, nIDC, value, 8);
+
+    public static void ProDDX_Date(CDataExchange* pDX, uint nIDC, int value, int bLeer) => ProDDX_Date(pDX, (int)nIDC, (ATL.COleDateTime*)At(value), bLeer);
+
+    /// <summary>The amount moves as it is; the format (digits before and after the point, sign) only shows in the control.</summary>
+    public static void ProDDX_DoubleMitFormat(CDataExchange* pDX, uint nIDC, double* value, int nVorkomma, int nNachkomma, int bVorzeichen) => Exchange(pDX, (int)nIDC, value, 8);
+
+    // ProCommon form views: no window is created or printed here
+    public static int CProFormView_Create(CProFormView* pView, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) => 0;
+
+    public static int CProFormView_OnCreate(CProFormView* pView, tagCREATESTRUCTW* lpCreateStruct) => 0;
+
+    public static void CProFormView_Print(CProFormView* pView, uint nIDListe, int bPreview)
+    {
+    }
+
+    public static CRuntimeClass* GetProFormViewClass() => null;
 
     public static void ProDrawMainView(CWnd* pWnd, int nFlags, int nBitmap)
     {

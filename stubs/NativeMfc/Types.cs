@@ -24,6 +24,7 @@ public struct AFX_MSGMAP { }
 public struct CArchive { }
 public struct CBrush { }
 public struct CButton { }
+public struct CCmdTarget { }
 /// <summary>A combo box is a window: its handle (32-bit) at 32, as in CWnd.</summary>
 [StructLayout(LayoutKind.Explicit)]
 public unsafe struct CComboBox
@@ -112,6 +113,7 @@ public enum __scrt_native_startup_state
 }
 
 // ProCommon (the product's MFC control and recordset library)
+public struct CProColorButton { }
 public struct CProComboBoxNet { }
 public struct CProDialogView { }
 public struct CProDllInit { }
@@ -162,6 +164,8 @@ public struct CProSetLong
 {
   [FieldOffset(152)] public int m_v;
 }
+public struct CProSetString { }
+public struct CProSetStringString { }
 public struct CProView { }
 public struct CProViewFktLaschen { }
 public struct CProViewRegister { }
