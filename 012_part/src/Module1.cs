@@ -10,6 +10,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
 using Quanedex.Common;
+using Quanedex.ProCommon.DataSources;
 using Quanedex.Entities;
 using NHibernate;
 
@@ -28,11 +29,6 @@ internal unsafe partial class Module1 {
     }
 
     internal static void PreparePrinter() {
-    }
-
-    internal static PrinterSettings GetActivePrinter() {
-        PreparePrinter();
-        return DOffice.ActivePrinter;
     }
 
     internal static void ResetLongValue(CProSetLong* set) {

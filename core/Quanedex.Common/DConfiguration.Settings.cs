@@ -128,13 +128,6 @@ namespace Quanedex.Common
       set { SetSetting("SysCustomerPassword", new NetworkCredential(string.Empty, value).Password); }
     }
 
-    /// <summary>True when reports go out as test data (the receiving offices do not process them).</summary>
-    public static bool SysSendTestData
-    {
-      get { return GetSetting("SysSendTestData") == bool.TrueString; }
-      set { SetSetting("SysSendTestData", value.ToString()); }
-    }
-
     /// <summary>A value of a program module ("Lohn"), kept under "module.key".</summary>
     public static void SetAppValue(string module, string key, object value)
     {
