@@ -698,8 +698,7 @@ namespace Stubs.NativeMfc
 
     public static void ProDDX_Date(CDataExchange* pDX, uint nIDC, int value, int bLeer) => ProDDX_Date(pDX, (int)nIDC, (ATL.COleDateTime*)At(value), bLeer);
 
-    /// <summary>The amount moves as it is; the format (digits before and after the point, sign) only shows in the control.</summary>
-    public static void ProDDX_DoubleMitFormat(CDataExchange* pDX, uint nIDC, double* value, int nVorkomma, int nNachkomma, int bVorzeichen) => Exchange(pDX, (int)nIDC, value, 8);
+    public static void ProDDX_DoubleMitFormat(CDataExchange* pDX, uint nIDC, double* value, int bLeer, int nNachkomma, int bTausender) => ProDDX_DoubleMitFormat(pDX, (int)nIDC, value, bLeer, nNachkomma, bTausender);
 
     // ProCommon form views: no window is created or printed here
     public static int CProFormView_Create(CProFormView* pView, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) => 0;
