@@ -879,7 +879,7 @@ internal partial class Module1
             {
                 if (!e)
                 {
-                    ___CxxCallUnwindDelDtor(lvy, b);
+                    ___CxxCallUnwindDelDtor(&lvy, b);
                 }
             }
             return (CObject*)c;
@@ -1053,7 +1053,7 @@ internal partial class Module1
             {
                 if (!e)
                 {
-                    ___CxxCallUnwindDelDtor(lvy, b);
+                    ___CxxCallUnwindDelDtor(&lvy, b);
                 }
             }
             return (CObject*)c;

@@ -3,6 +3,8 @@
 // The structures that Module1 reaches by name declare those members (windows first, their handle at 32 as in CWnd) with the types Module1 gives them; the view, which
 // the other files also reach by 32-bit offsets, keeps its named members at offsets that those do not use.
 #pragma warning disable CS8981
+// the name one file gives MFC's module state
+global using CModuleState = AFX_MODULE_STATE;
 using System.Runtime.InteropServices;
 using ATL;
 
@@ -13,25 +15,52 @@ namespace ATL
 	internal struct ba { }
 }
 
+internal struct Aufrollfall { }
 internal struct CAltersversorgungDlg { }
 internal struct CAltersversorgungListe { }
+internal struct CAusbildungDlg { }
+internal struct CBesonderheitenUVDlg { }
 internal struct CEasySchnellDlg { }
 internal struct CEntgeltAusfallDlg { }
 internal struct CEZ_BBGDlg { }
+internal struct CEZ_BruttoDlg { }
+internal struct CEZ_EinmalzahlungDlg { }
 internal struct CEZ_EinmalzahlungListe { }
+internal struct CEZ_MaerzklauselDlg { }
 internal struct CFirmenwagenDlg { }
 internal struct CFirmenwagenListe { }
+internal struct CGefahrenklasseFrageDlg { }
+internal struct CHeimarbeiterDlg { }
 internal struct CHinweisDVDlg { }
+internal struct CHinweisUpdateDemoDlg { }
+internal struct CHinweisUpdateDlg { }
 internal struct CLohnaufteilungDlg { }
 internal struct CLohnaufteilungListe { }
+internal struct CMitteilungDlg { }
 internal struct COffDienstDlg { }
+internal struct CPAP2009Dlg { }
+internal struct CPAP2009FrageDlg { }
 internal struct CProComboBox_2 { }
 internal struct CRechtskreisDlg { }
+internal struct CSV_FreibetragDlg { }
 internal struct CTaetigkeitPrueflaufDlg { }
+internal struct CUmlageBauDlg { }
+internal struct CUmlageBauListe { }
+internal struct CUVPrueflaufDlg { }
 internal struct CWinterausfallDlg { }
 internal struct CWinterausfallListe { }
+internal struct CZahlungsEmpfDlg { }
+internal struct CZahlungsEmpfListe { }
+internal struct CZeitraumBADlg { }
+internal struct CZeitraumJahrDlg { }
+internal struct CZeitraumMonatDlg { }
 internal struct Empfaenger { }
 internal struct Fehlzeit { }
+internal struct dm { }
+internal struct hg { }
+internal struct hh { }
+internal struct lq { }
+internal struct rs { }
 
 // payroll data with a list of its own (a CPtrList at the name)
 internal struct BBG
@@ -178,13 +207,13 @@ internal struct CAbrechnungListeGrid
 }
 
 /// <summary>
-/// The payroll view: the windows of its pages as 32-bit slots from 1184 (the payroll dialog, the detail view, at 1184),
+/// The payroll view: the windows of its pages as 32-bit slots from 1184 (the payroll dialog, the detail view, at 1192),
 /// the run at 1464, and its calling mode (101 to 108) at 6868.
 /// </summary>
 [StructLayout(LayoutKind.Explicit)]
 internal unsafe struct CAbrechnungView
 {
-	[FieldOffset(1184)] int _oDetailView;
+	[FieldOffset(1192)] int _oDetailView;
 	[FieldOffset(6868)] public int iCallingArt;
 	[FieldOffset(9216)] public int bAbrechnungChanged;
 
@@ -301,6 +330,26 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static AFX_MSGMAP* qis() => null;
 	internal static AFX_MSGMAP* qkc() => null;
 	internal static AFX_MSGMAP* qkr() => null;
+	internal static AFX_MSGMAP* qly() => null;
+	internal static AFX_MSGMAP* qnh() => null;
+	internal static AFX_MSGMAP* qpl() => null;
+	internal static AFX_MSGMAP* qqd() => null;
+	internal static AFX_MSGMAP* qsy() => null;
+	internal static AFX_MSGMAP* quo() => null;
+	internal static AFX_MSGMAP* rrz() => null;
+	internal static AFX_MSGMAP* rsn() => null;
+	internal static AFX_MSGMAP* rsw() => null;
+	internal static AFX_MSGMAP* rtg() => null;
+	internal static AFX_MSGMAP* rtp() => null;
+	internal static AFX_MSGMAP* rub() => null;
+	internal static AFX_MSGMAP* rur() => null;
+	internal static AFX_MSGMAP* rvb() => null;
+	internal static AFX_MSGMAP* rvp() => null;
+	internal static AFX_MSGMAP* rwk() => null;
+	internal static AFX_MSGMAP* rww() => null;
+	internal static AFX_MSGMAP* rxh() => null;
+	internal static AFX_MSGMAP* saz() => null;
+	internal static AFX_MSGMAP* scu() => null;
 
 	// constructors and destructors
 	internal static void lvy(void* p) => delete(p);
@@ -314,6 +363,15 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static CAltersversorgungListe* qho(CAltersversorgungListe* b) => b;
 	internal static COffDienstDlg* qin(COffDienstDlg* b) => b;
 	internal static CEZ_BBGDlg* qkm(CEZ_BBGDlg* b) => b;
+	internal static CEZ_BruttoDlg* qlt(CEZ_BruttoDlg* b) => b;
+	internal static CEZ_EinmalzahlungDlg* qnc(CEZ_EinmalzahlungDlg* b) => b;
+	internal static CEZ_EinmalzahlungListe* qph(CEZ_EinmalzahlungListe* b) => b;
+	internal static CEZ_MaerzklauselDlg* qpy(CEZ_MaerzklauselDlg* b) => b;
+	internal static CZahlungsEmpfDlg* qst(CZahlungsEmpfDlg* b) => b;
+	internal static CZahlungsEmpfListe* quk(CZahlungsEmpfListe* b) => b;
+	internal static CUmlageBauDlg* sau(CUmlageBauDlg* b) => b;
+	internal static CUmlageBauListe* scq(CUmlageBauListe* b) => b;
+	internal static void sjn(CDaoRecordset* b) { }
 	internal static void omg(Empfaenger* b) { }
 	internal static void omh(Fehlzeit* b) { }
 	internal static void sjr(CDaoRecordset* b) { }
@@ -323,6 +381,17 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static void smh(CPtrList* b) => *b = default;
 	internal static void sho(CObList* b) { }
 	internal static void sip(CObList* b) { }
+
+	// CUIntArray/CDWordArray::SetAtGrow: no array storage is kept here
+	internal static void slj(CUIntArray* b, int nIndex, uint newElement) { }
+	internal static void slx(CDWordArray* b, int nIndex, uint newElement) { }
+
+	// managed objects held by the native view (gcroot handles): its database session, a list of strings (copied)
+	internal static NHibernate.ISession mcr(hg* b) => (NHibernate.ISession)GcRootTarget(b);
+	internal static System.Collections.Generic.List<string> mcw(hh* b) => new System.Collections.Generic.List<string>((System.Collections.Generic.List<string>)GcRootTarget(b));
+
+	/// <summary>The company the program works on (set by the native start of the module).</summary>
+	internal static int g_lIdxFirma;
 
 	/// <summary>CPtrList::FindIndex: the node at the index, counted from the head; null past either end.</summary>
 	internal static __POSITION* sqr(CPtrList* b, int nIndex)
@@ -341,6 +410,8 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 
 	// the strings of the part (CStringW assignment, GetString, Compare)
 	internal static az* sie(az* b, az* src) => (az*)StringAssign((CStringW*)b, (CStringW*)src);
+	internal static void DDX_Text(CDataExchange* pDX, int nIDC, az* value) => DDX_Text(pDX, nIDC, (CString*)value);
+	internal static void DFX_Text(CDaoFieldExchange* pFX, char* szName, az* value, int nMaxLength, uint dwBindOptions) { }
 	internal static char* sik(ba* b) => GetString((CSimpleStringW*)b);
 	internal static int siy(az* b, char* psz) => StringCompare((CString*)b, psz);
 
@@ -374,6 +445,8 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static uint srb(CWnd* b, int nIDButton) => IsDlgButtonChecked(b, nIDButton);
 	internal static void srj(CProComboBoxNet* b) => CancelEditCtrl(b);
 	internal static void srq(CProGridNetListControl* b) { }
+	internal static void snn(CWnd* b, int nCheck) { }
+	internal static void qre(CEZ_MaerzklauselDlg* b, CWnd* pWnd, int bFlag) { }
 
 	// the quick-entry dialog's rows
 	internal static void okl(CEasySchnellDlg* b) { }
@@ -400,8 +473,49 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static void qdf(CFirmenwagenDlg* b) { }
 	internal static void qfr(CAltersversorgungDlg* b) { }
 	internal static void qgq(CAltersversorgungDlg* b) { }
-	internal static int qjd(COffDienstDlg* b) => 0;
 	internal static void qji(COffDienstDlg* b, int lParam) { }
-	internal static int qlc(CEZ_BBGDlg* b) => 0;
 	internal static void qlh(CEZ_BBGDlg* b, int lParam) { }
+	internal static void mwy(CAbrechnungView* b, int lParam) { }
+	internal static void nws(uint hWnd, int lMonat, int lJahr, int n1, int n2, int n3) { }
+	internal static void qmo(CEZ_BruttoDlg* b, int lParam) { }
+	internal static void qoe(CEZ_EinmalzahlungDlg* b) { }
+	internal static void qog(CEZ_EinmalzahlungDlg* b, int lParam) { }
+	internal static void qon(CEZ_EinmalzahlungDlg* b) { }
+	internal static void qot(CEZ_EinmalzahlungDlg* b) { }
+	internal static void qqs(CEZ_MaerzklauselDlg* b, int lParam) { }
+	internal static void qrb(CEZ_MaerzklauselDlg* b) { }
+	internal static void qrd(CEZ_MaerzklauselDlg* b) { }
+	internal static void rsg(CGefahrenklasseFrageDlg* b) { }
+	internal static void sbd(CUmlageBauDlg* b) { }
+	internal static void sby(CUmlageBauDlg* b) { }
+
+	// the pages' checks before the view leaves them (the page's window as its 32-bit pointer): whether it may
+	internal static int qmj(CEZ_BruttoDlg* b) => 0;
+	internal static int qmj(int b) => qmj((CEZ_BruttoDlg*)b);
+	internal static int qny(CEZ_EinmalzahlungDlg* b) => 0;
+	internal static int qny(int b) => qny((CEZ_EinmalzahlungDlg*)b);
+	internal static int qqn(CEZ_MaerzklauselDlg* b) => 0;
+	internal static int qqn(int b) => qqn((CEZ_MaerzklauselDlg*)b);
+	internal static int ohg(int b, int bDestroy) => 0;
+	internal static int oqy(int b, int bDestroy) => 0;
+	internal static int nhe(int b) => 0;
+	internal static int pob(int b) => 0;
+	internal static int pqv(int b) => 0;
+	internal static int ptc(int b) => 0;
+	internal static int pwl(int b) => 0;
+	internal static int qai(int b) => 0;
+	internal static int qcv(int b) => 0;
+	internal static int qgg(int b) => 0;
+	internal static int qti(int b) => 0;
+	internal static int qvy(int b) => 0;
+	internal static int sbm(int b) => 0;
+	// the public-service and one-off payment dialogs' checks are their Validate, called here by their scrambled names
+	internal static int qjd(COffDienstDlg* b) => OffDienstDlg_Validate(b);
+	internal static int qjd(int b) => qjd((COffDienstDlg*)b);
+	internal static int qlc(CEZ_BBGDlg* b) => EZ_BBGDlg_Validate(b);
+	internal static int qlc(int b) => qlc((CEZ_BBGDlg*)b);
+
+	// CCmdTarget::BeginWaitCursor and EndWaitCursor: no cursor is shown here
+	internal static void sjq(CCmdTarget* b) { }
+	internal static void sjp(CCmdTarget* b) { }
 }

@@ -79,6 +79,13 @@ namespace Quanedex.Common
       set { SetSetting("SysActiveEmployees", value.ToString()); }
     }
 
+    /// <summary>The tip dialog is shown at the start (until the user turns it off).</summary>
+    public static bool SysTipDlg
+    {
+      get { return GetSetting("SysTipDlg") != bool.FalseString; }
+      set { SetSetting("SysTipDlg", value.ToString()); }
+    }
+
     /// <summary>Lists show only the active projects.</summary>
     public static bool SysActiveProjekte
     {

@@ -758,6 +758,9 @@ namespace Stubs.NativeMfc
     {
     }
 
+    /// <summary>Whether the program runs as a networked installation (records locked for other users): one user here.</summary>
+    public static int ProIsNetz() => 0;
+
     /// <summary>No record is locked here: nothing to release.</summary>
     public static void ProUnlockRecord(void** ppLock)
     {

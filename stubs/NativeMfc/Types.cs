@@ -154,6 +154,7 @@ public struct CProSetBool
 }
 public struct CProSetDate { }
 public struct CProSetLongLong { }
+public struct CProSetLongString { }
 [StructLayout(LayoutKind.Explicit)]
 public struct CProSetDouble
 {

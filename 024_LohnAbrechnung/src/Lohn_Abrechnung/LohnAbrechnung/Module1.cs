@@ -8,9 +8,8 @@ using Quanedex.Common;
 using Quanedex.Common.Dialogs;
 using Quanedex.Lohn.Common.Legacy;
 using Ookii.Dialogs;
+using Quanedex.TempClasses;
 
-namespace Lohn_Abrechnung.LohnAbrechnung
-{
     internal partial class Module1
     {
         internal unsafe static void mxa(CAbrechnungView* b, int nNr)
@@ -1418,4 +1417,3 @@ namespace Lohn_Abrechnung.LohnAbrechnung
             GetClientRect(*(int*)((byte*)b + 32), lpRect);
         }
     }
-}
