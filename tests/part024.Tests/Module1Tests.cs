@@ -10,8 +10,16 @@ public unsafe class Module1Tests
   [DllImport("libc")]
   static extern IntPtr mmap(IntPtr addr, UIntPtr length, int prot, int flags, int fd, IntPtr offset);
 
-  /// <summary>Zeroed memory below 2 GB, where the parts' 32-bit pointers kept as ints can point.</summary>
-  internal static byte* Low(int size) => (byte*)mmap(IntPtr.Zero, (UIntPtr)size, 3, 0x22 | 0x40, -1, IntPtr.Zero); // read/write, private anonymous, 32-bit
+  static long nextLow = 0x40000000;
+
+  /// <summary>Zeroed memory below 2 GB (asked for at a free address there), where the parts' 32-bit pointers kept as ints can point.</summary>
+  internal static byte* Low(int size)
+  {
+    long at = System.Threading.Interlocked.Add(ref nextLow, (size + 0xFFFF) & ~0xFFFF) - ((size + 0xFFFF) & ~0xFFFF);
+    var p = mmap((IntPtr)at, (UIntPtr)size, 3, 0x22, -1, IntPtr.Zero); // read/write, private anonymous
+    Assert.True((long)p == at, "no memory below 2 GB");
+    return (byte*)p;
+  }
 
   internal static void Clear(byte* p, int size)
   {
