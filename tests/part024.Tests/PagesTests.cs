@@ -138,4 +138,24 @@ public unsafe class PagesTests
     query.Received(stored).SetParameter("idx", 3);
     query.Received(stored).ExecuteUpdate();
   }
+
+  [Theory]
+  [InlineData(0, new[] { 1496, 1508, 1512 })]
+  [InlineData(1, new[] { 1488, 1492, 1500, 1504 })]
+  [InlineData(2, new[] { 1488, 1492, 1496, 1500, 1504, 1508, 1512 })]
+  [InlineData(3, new int[0])]
+  public void Period_choice_clears_the_keys_it_does_not_use(int choice, int[] cleared)
+  {
+    var dlg = Module1Tests.Low(2048);
+    *(int*)(dlg + 1516) = choice;
+    for (int key = 1488; key <= 1512; key += 4)
+    {
+      *(int*)(dlg + key) = 7;
+    }
+    Module1.ZeitraumBADlg_UpdateSelection((CZeitraumBADlg*)dlg);
+    for (int key = 1488; key <= 1512; key += 4)
+    {
+      Assert.Equal(Array.IndexOf(cleared, key) >= 0 ? -1 : 7, *(int*)(dlg + key));
+    }
+  }
 }
