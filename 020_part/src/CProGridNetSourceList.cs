@@ -142,6 +142,12 @@ internal struct CProGridNetSourceList
 			set { _elementTypeMembers[index].SetValue(element, value); }
 		}
 
+		// the interface names the indexer's accessors, as the native half calls them
+		object IProGridNetSourceUtils.get_Data(object element, int index) => this[element, index];
+		object IProGridNetSourceUtils.get_Data(object element, string name) => this[element, name];
+		void IProGridNetSourceUtils.set_Data(object element, int index, object value) => this[element, index] = value;
+		void IProGridNetSourceUtils.set_Data(object element, string name, object value) => this[element, name] = value;
+
 		public virtual object CurrentElement
 		{
 			get { return _currentElement; }

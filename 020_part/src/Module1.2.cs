@@ -11,6 +11,7 @@ using System.Windows.Interop;
 using System.Windows.Media.Imaging;
 using Quanedex.Common;
 using Quanedex.Common.Dialogs;
+using Quanedex.Common.DbUtil;
 using Quanedex.Controls.StartApp.Menu;
 using Quanedex.Controls.StartApp.Module;
 using Quanedex.Controls.StartApp.NotificationCenter;
@@ -200,7 +201,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static string GetCompanyName(int companyId, string defaultValue)
 	{
-		ISession session = DbUtil.DatabaseHelper.SessionFactory.OpenSession();
+		ISession session = DatabaseHelper.SessionFactory.OpenSession();
 		try
 		{
 			// Projects just one column read-only so no entity is loaded into the session.
@@ -258,7 +259,7 @@ internal unsafe partial class Module1
 		{
 			return;
 		}
-		ISession session = DbUtil.DatabaseHelper.SessionFactory.OpenSession();
+		ISession session = DatabaseHelper.SessionFactory.OpenSession();
 		try
 		{
 			Firma firma = session.QueryOver<Firma>().Where(Restrictions.Eq("Id", companyId)).SingleOrDefault();
