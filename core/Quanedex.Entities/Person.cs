@@ -1,6 +1,6 @@
 namespace Quanedex.Entities
 {
-  /// <summary>An employee (table PERSON).</summary>
+  /// <summary>An employee (table FPER).</summary>
   public class Person
   {
     public virtual int Id { get; set; }
@@ -9,5 +9,8 @@ namespace Quanedex.Entities
     public virtual string Personalnummer { get; set; }
     public virtual string RVN { get; set; }
     public virtual bool IstGeloescht { get; set; }
+
+    /// <summary>No longer a new employee.</summary>
+    public virtual bool IstAlt { get; set; }
   }
 }
