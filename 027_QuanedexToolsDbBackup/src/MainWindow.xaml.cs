@@ -13,7 +13,6 @@ using Microsoft.Win32;
 using Ookii.Dialogs.Wpf;
 using Quanedex.Common;
 using Quanedex.Common.Backup;
-using Quanedex.Common.Security;
 using Quanedex.LicenseInformation;
 using Quanedex.Tools.DbBackup.BackupSteps;
 using System.Threading;

@@ -72,6 +72,19 @@ namespace Quanedex.Common
       set { SetSetting("SysDbPwd", value); }
     }
 
+    /// <summary>Folder where backups are saved and looked for; the user's documents unless set.</summary>
+    public static string SysBackupDir
+    {
+      get { return GetSetting("SysBackupDir") ?? Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments); }
+      set { SetSetting("SysBackupDir", value); }
+    }
+
+    /// <summary>Databases may be backed up while they are in use.</summary>
+    public static bool SysDbAllowLockedDbBackup => GetSetting("SysDbAllowLockedDbBackup") == bool.TrueString;
+
+    /// <summary>The installed patch level (e.g. "1.2.3"), as the setup stores it; empty when none is stored.</summary>
+    public static string SysPatchlevel => GetSetting("SysPatchlevel") ?? string.Empty;
+
     /// <summary>Lists show only the active employees.</summary>
     public static bool SysActiveEmployees
     {
