@@ -241,12 +241,11 @@ internal partial class Module1
     }
     /// <summary>
     /// Field 660 passes through cnq before it is read, so validation sees the processed value.
-    /// Arguments are (680, 660); ccn uses a different order and a third field.
     /// </summary>
     internal static unsafe int ccm(CFirmaDlg* b) {
         CFirmaDlg* h = (CFirmaDlg*)((byte*)b + 660);
         cnq((ATL.an*)h);
-        return (cdf((ua*)((byte*)b + 416)).ValidatePostalCode(new string(ckn((ATL.eg*)((byte*)b + 680))), new string(ckn((ATL.eg*)h))) ? 1 : 0);
+        return (cdf((ua*)((byte*)b + 416)).ValidatePostalCode(new string(ckn((ATL.eg*)h)), new string(ckn((ATL.eg*)((byte*)b + 680)))) ? 1 : 0);
     }
     internal static unsafe int ccn(CFirmaDlg* b) {
         CFirmaDlg* h = (CFirmaDlg*)((byte*)b + 660);

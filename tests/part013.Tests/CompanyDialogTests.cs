@@ -52,7 +52,7 @@ public unsafe class CompanyDialogTests
   [InlineData("8033", "D", 0)]
   [InlineData("1010", "A", 1)]
   [InlineData("", "D", 1)]
-  public void Company_dialog_checks_the_postal_code_of_its_second_address(string postalCode, string country, int valid)
+  public void Company_dialog_checks_the_postal_code_of_both_addresses(string postalCode, string country, int valid)
   {
     var dlg = new byte[1040];
     var checks = GCHandle.Alloc(new PlausibilityChecks());
@@ -61,6 +61,9 @@ public unsafe class CompanyDialogTests
       fixed (byte* d = dlg)
       {
         *(int*)(d + 416) = (int)GCHandle.ToIntPtr(checks);
+        *(int*)(d + 660) = Native.CStringRef(postalCode);
+        *(int*)(d + 680) = Native.CStringRef(country);
+        Assert.Equal(valid, Module1.ccm((CFirmaDlg*)d));
         *(int*)(d + 668) = Native.CStringRef(postalCode);
         *(int*)(d + 676) = Native.CStringRef(country);
         Assert.Equal(valid, Module1.ccq((CFirmaDlg*)d));
