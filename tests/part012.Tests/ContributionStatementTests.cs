@@ -11,7 +11,7 @@ using Quanedex.Entities;
 using Quanedex.Lohn.Common.Meldungen.Versand;
 using Xunit;
 
-/// <summary>The contribution-statement files of the send dialog, on a new Firebird database (embedded) in a temporary folder.</summary>
+/// <summary>The contribution-statement files of the send dialog, on a new database in a temporary folder of the Firebird server on 127.0.0.1 (.ci/run starts it).</summary>
 public unsafe class ContributionStatementTests : IDisposable
 {
   readonly string _dir = Path.Combine(Path.GetTempPath(), "part012-" + Guid.NewGuid().ToString("N"));
@@ -31,7 +31,7 @@ public unsafe class ContributionStatementTests : IDisposable
 
   public ContributionStatementTests()
   {
-    DConfiguration.SysDbType = DDatabaseType.Local;
+    DConfiguration.SysDbType = DDatabaseType.Firebird;
     DConfiguration.SysDbDir = _dir;
     FbUtil.CreateDatabase(null, null);
     DatabaseHelper.CreateUpdater(DatabaseHelper.CreateFix(DatabaseHelper.GetDefaultDbFixEntries())).Execute();
