@@ -1,0 +1,29 @@
+using System;
+using System.IO;
+using NHibernate;
+using Quanedex.Common;
+using Quanedex.Common.DbUtil;
+using Quanedex.Common.FbUtils;
+
+/// <summary>A new embedded Firebird database in a temporary data folder, with the program's update scripts run.</summary>
+public sealed class TestDatabase : IDisposable
+{
+  public TestDatabase()
+  {
+    Folder = Path.Combine(Path.GetTempPath(), "eve-tests-" + Guid.NewGuid().ToString("N"));
+    DConfiguration.SysDbType = DDatabaseType.Firebird;
+    DConfiguration.SysDbDir = Folder;
+    FbUtil.CreateDatabase(null, null);
+    DatabaseHelper.CreateUpdater(DatabaseHelper.CreateFix(DatabaseHelper.GetDefaultDbFixEntries())).Execute();
+  }
+
+  public string Folder { get; }
+
+  public ISession Open() => DatabaseHelper.SessionFactory.OpenSession();
+
+  public void Dispose()
+  {
+    DatabaseHelper.SessionFactory.Dispose();
+    FirebirdSql.Data.FirebirdClient.FbConnection.ClearAllPools();
+  }
+}
