@@ -74,7 +74,6 @@ public class EuBpResponseHandlerTests : IClassFixture<TestDatabase>
         Answer(id, EuBp(Lines(Vosz("05", meldung.Id.ToString()), Vosz("05"), Head("DSKO", "03", 1) + Fields("Muster", 30) + Dbfe("DSKO024")))),
       });
 
-      System.IO.File.WriteAllText("/tmp/h36dbg.txt", string.Join("\n---\n", handler.Results.Select(x => x.AckRequests.Single().ErrorMessage)));
       s.Clear();
       var gelesen = s.Get<EveDatenSendung>(sendung.EveDatenSendungId);
       Assert.Equal(EveVersandStatus.Fehler, gelesen.VersandStatus);
