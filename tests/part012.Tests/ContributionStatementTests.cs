@@ -91,6 +91,11 @@ public unsafe class ContributionStatementTests : IDisposable
           Assert.Equal("+00000030050", first.Substring(137 + 15 * 12, 12)); // sum
           Assert.Equal("000000000004", office.Records[3].Substring(45, 12));
           Assert.Equal(3, messages[1].Records.Count);
+
+          var all = Module1.CreateSendMessagesForMeldunge((CDlgSendBnw*)d, numbers).Single(); // one file over all, to the first one's insurer
+          Assert.Equal(new[] { ids[0], ids[1], ids[2] }, all.Ids);
+          Assert.Equal("10812345", all.Annahmestelle);
+          Assert.Equal(5, all.Records.Count);
         }
       }
       finally
