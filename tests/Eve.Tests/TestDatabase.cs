@@ -1,11 +1,15 @@
 using System;
+using Xunit;
 using System.IO;
 using NHibernate;
 using Quanedex.Common;
 using Quanedex.Common.DbUtil;
 using Quanedex.Common.FbUtils;
 
-/// <summary>A new embedded Firebird database in a temporary data folder, with the program's update scripts run.</summary>
+// the tests share the program's settings (data folder, server addresses): one at a time
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>A new Firebird database in a temporary data folder, with the program's update scripts run.</summary>
 public sealed class TestDatabase : IDisposable
 {
   public TestDatabase()
