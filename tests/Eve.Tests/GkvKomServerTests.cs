@@ -55,4 +55,22 @@ public class GkvKomServerTests : IClassFixture<ExtraServerFixture>
     var e = Assert.Throws<AggregateException>(() => komServer.AcknowledgeAsync(ohneNummer, new[] { "R1" }, CancellationToken.None).Wait());
     Assert.Equal("E001: Absender fehlt", Assert.IsType<ExtraProtocolException>(e.InnerException).Message);
   }
+
+  [Fact]
+  public void A_server_that_cannot_be_reached_ends_in_the_transport_fault_after_the_cURL_retry()
+  {
+    DConfiguration.SetAppValue("Oluemp", "KomServerUrl", "http://127.0.0.1:48099/");
+    try
+    {
+      var e = Assert.Throws<AggregateException>(() => new GkvKomServer(null)
+        .QueryAsync(new AbsenderOnlineversand { Betriebsnummer = "11111111" }, new GkvQueryItem(EveMeldeDatenVerfahrensKuerzel.EEL, null), null, false, CancellationToken.None).Wait());
+      var fault = Assert.IsType<TransferException>(e.InnerException);
+      Assert.Contains("mit Status 7 beendet", fault.Message);
+      Assert.Contains("Ein vorhergehender nativer Übertragungsversuch", fault.Message);
+    }
+    finally
+    {
+      DConfiguration.SetAppValue("Oluemp", "KomServerUrl", "http://127.0.0.1:48090/");
+    }
+  }
 }
