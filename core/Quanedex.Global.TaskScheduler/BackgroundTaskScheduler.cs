@@ -79,7 +79,8 @@ namespace Quanedex.Global.TaskScheduler
         _waiting.Remove(waiting.Key);
         var key = new JobKey(waiting.Key);
         var failed = waiting.Value.FirstOrDefault(x => _ended[x] != null);
-        if (failed != null && !_scheduler.GetJobDetail(key).GetAwaiter().GetResult().JobDataMap.GetBooleanValue("AllowFailed"))
+        object allowFailed;
+        if (failed != null && !(_scheduler.GetJobDetail(key).GetAwaiter().GetResult().JobDataMap.TryGetValue("AllowFailed", out allowFailed) && Equals(allowFailed, true)))
         {
           _ended[waiting.Key] = new InvalidOperationException(string.Format("Die Aufgabe {0} ist fehlgeschlagen.", failed), _ended[failed]);
           StartReady();
@@ -102,7 +103,11 @@ namespace Quanedex.Global.TaskScheduler
       {
         var id = context.JobDetail.Key.Name;
         _running.Remove(id);
-        _ended[id] = jobException == null ? null : jobException.InnerException ?? jobException;
+        // the task's own error, out of Quartz's exceptions around it
+        Exception error = jobException;
+        while (error is SchedulerException && error.InnerException != null)
+          error = error.InnerException;
+        _ended[id] = error;
         StartReady();
         Monitor.PulseAll(_lock);
       }
