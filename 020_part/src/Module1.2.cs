@@ -128,7 +128,7 @@ internal unsafe partial class Module1
 		string[] array = strVersion.Replace(',', '.').Split(separator);
 		StringBuilder stringBuilder = new StringBuilder();
 		int num = Math.Min(maxNumbers, array.Length);
-		if (0 != num)
+		if (num > 0)
 		{
 			int num2 = 0;
 			do
