@@ -17,7 +17,6 @@ internal struct CDialogView { }
 internal struct CDlgSpacer { }
 internal struct CFontOccManager { }
 internal struct CMainFrame { }
-internal struct CProGridNetSourceQueryable { }
 internal struct CSplashWnd { }
 internal struct CStartApp { }
 internal struct cn { }
