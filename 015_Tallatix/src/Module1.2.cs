@@ -1,5 +1,5 @@
 using Quanedex.Common.Dialogs;
-using Quanedex.Lohn.Common.Legacy.Persondaten;
+using static Quanedex.Lohn.Common.Legacy.Persondaten;
 using Quanedex.Entities;
 
 internal partial class Module1

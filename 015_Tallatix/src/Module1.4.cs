@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Quanedex.Entities;
 using Quanedex.Entities.Enums;
-using Quanedex.Lohn.Common.Legacy.Persondaten;
+using static Quanedex.Lohn.Common.Legacy.Persondaten;
 
 internal unsafe partial class Module1
 {

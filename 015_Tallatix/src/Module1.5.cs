@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Quanedex.Lohn.Common.Legacy.Persondaten;
+using static Quanedex.Lohn.Common.Legacy.Persondaten;
 
 internal partial class Module1
 {
@@ -50,7 +50,7 @@ internal partial class Module1
     DDX_Control(pDX, 20072, (CWnd*) ((IntPtr) dialog + 560));
     // The health-insurer field is bound as a combo box when statutory cover is set, and as free
     // text otherwise.
-    if ((IntPtr) *(int*) ((IntPtr) dialog + 4040) != IntPtr.Zero)
+    if ((IntPtr) (*(int*) ((IntPtr) dialog + 4040)) != IntPtr.Zero)
       DDX_Control(pDX, 20099, (CWnd*) ((IntPtr) dialog + 3784));
     else
       DDX_Text(pDX, 20211, (ATL.am*) ((IntPtr) dialog + 688));
@@ -60,7 +60,7 @@ internal partial class Module1
     DDX_Radio(pDX, 20665, (int*) ((IntPtr) dialog + 4056));
     // Private-insurer fields are exchanged only when private cover is active, and the pension
     // fields only when the flag at offset 4052 is also set.
-    if ((IntPtr) *(int*) ((IntPtr) dialog + 4044) != IntPtr.Zero)
+    if ((IntPtr) (*(int*) ((IntPtr) dialog + 4044)) != IntPtr.Zero)
     {
       DDX_Text(pDX, 20669, (ATL.am*) ((IntPtr) dialog + 732));
       DDX_Text(pDX, 20670, (ATL.am*) ((IntPtr) dialog + 736));
@@ -68,7 +68,7 @@ internal partial class Module1
       DDX_Text(pDX, 20671, (ATL.am*) ((IntPtr) dialog + 744));
     }
     // Returning early here skips the pension fields when they are hidden.
-    if ((IntPtr) *(int*) ((IntPtr) dialog + 4052) == IntPtr.Zero)
+    if ((IntPtr) (*(int*) ((IntPtr) dialog + 4052)) == IntPtr.Zero)
       return;
     DDX_Text(pDX, 20244, (ATL.am*) ((IntPtr) dialog + 724));
     DDX_Text(pDX, 20240, (ATL.am*) ((IntPtr) dialog + 708));
@@ -197,13 +197,13 @@ internal partial class Module1
     dek(data).IstGesetzlichversichert = istGesetzlich;
     // Private insurer and pension fields are copied only while their controls are shown, so hidden
     // values are never written to the record.
-    if ((IntPtr) *(int*) ((IntPtr) dialog + 4044) != IntPtr.Zero)
+    if ((IntPtr) (*(int*) ((IntPtr) dialog + 4044)) != IntPtr.Zero)
     {
       dek(data).PKV_Name = new string(etz((ATL.bp*) ((IntPtr) dialog + 732)));
       dek(data).PKV_Strasse = new string(etz((ATL.bp*) ((IntPtr) dialog + 736)));
       dek(data).PKV_Ort = new string(etz((ATL.bp*) ((IntPtr) dialog + 740)));
       dek(data).PKV_Plz = new string(etz((ATL.bp*) ((IntPtr) dialog + 744)));
-      if ((IntPtr) *(int*) ((IntPtr) dialog + 4052) != IntPtr.Zero)
+      if ((IntPtr) (*(int*) ((IntPtr) dialog + 4052)) != IntPtr.Zero)
       {
         dek(data).RV_Mitgliedsnummer = new string(etz((ATL.bp*) ((IntPtr) dialog + 724)));
         dek(data).RV_Name = new string(etz((ATL.bp*) ((IntPtr) dialog + 708)));
@@ -287,7 +287,7 @@ internal partial class Module1
       privatShow = 5;
       dk* data = (dk*) ((IntPtr) dialog + 4060);
       dek(data).Zustaendigkeit = Quanedex.Entities.Enums.Zustaendigkeit.PKV;
-      if ((IntPtr) *(int*) ((IntPtr) dialog + 4052) != IntPtr.Zero)
+      if ((IntPtr) (*(int*) ((IntPtr) dialog + 4052)) != IntPtr.Zero)
       {
         dek(data).Zustaendigkeit = Quanedex.Entities.Enums.Zustaendigkeit.RV;
         rentenShow = 5;

@@ -5,7 +5,14 @@ namespace Quanedex.Entities
   {
     public virtual int Id { get; set; }
     public virtual string Name { get; set; }
+
+    /// <summary>The name under the name the certificate screens give it.</summary>
+    public virtual string Name1 { get => Name; set => Name = value; }
+
     public virtual string Betriebsnummer { get; set; }
     public virtual string BetriebsnummerAnnahmestelle { get; set; }
+    public virtual string Strasse { get; set; }
+    public virtual string PLZ { get; set; }
+    public virtual string Ort { get; set; }
   }
 }

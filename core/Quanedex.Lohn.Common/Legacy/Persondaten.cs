@@ -9,6 +9,8 @@ namespace Quanedex.Lohn.Common.Legacy
     public class SchluesselBezeichnung
     {
       public int Schluessel { get; set; }
+
+      public string Bezeichnung { get; set; }
     }
   }
 }
