@@ -61,6 +61,14 @@ internal class DbAppointmentManager : IAppointmentManager
 	public virtual void Save(IAppointment appointment)
 	{
 		var termin = ((DbAppointment)appointment).Entity;
+		// The appointment's values go to its Termin, which is what is stored.
+		termin.TerminVon = appointment.Date;
+		termin.Beschreibung = appointment.Subject;
+		termin.Details = appointment.Description;
+		if (appointment.IsDone != (termin.Status == TerminStatus.Erledigt))
+		{
+			termin.Status = appointment.IsDone ? TerminStatus.Erledigt : TerminStatus.Offen;
+		}
 
 		// A stateless session writes immediately without tracking, so the entity is not attached
 		// after the call.

@@ -41,6 +41,8 @@ namespace Quanedex.Common.DbUtil
               db.Dialect<FirebirdDialect>();
               db.Driver<FirebirdClientDriver>();
               db.ConnectionString = _sessionFactoryDatabase;
+              // Building the factory reads no keywords from the database, so it needs none yet.
+              db.KeywordsAutoImport = Hbm2DDLKeyWords.None;
             });
             configuration.SetProperty(NHibernate.Cfg.Environment.CurrentSessionContextClass, "thread_static");
             configuration.AddAssembly(typeof(Termin).Assembly);

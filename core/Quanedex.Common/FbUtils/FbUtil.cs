@@ -29,6 +29,8 @@ namespace Quanedex.Common.FbUtils
         ServerType = DConfiguration.SysDbType == DDatabaseType.Firebird ? FbServerType.Default : FbServerType.Embedded,
         ClientLibrary = ClientLibrary,
         Charset = "UTF8",
+        // No pool: its timer would detach idle connections from threads of its own, inside the engine.
+        Pooling = false,
       }.ToString();
     }
 
