@@ -8,14 +8,14 @@ using Quanedex.Common.FbUtils;
 using Quanedex.Entities;
 using Xunit;
 
-/// <summary>The new-employee query and flag of part 021 on the start program's database (embedded Firebird in a temporary folder).</summary>
+/// <summary>The new-employee query and flag of part 021 on the start program's database (a database in a temporary folder, through the Firebird server on 127.0.0.1: embedded Firebird hangs the test host under Mono).</summary>
 public unsafe class NeuerMitarbeiterTests : IDisposable
 {
   readonly string _dir = Path.Combine(Path.GetTempPath(), "part021-" + Guid.NewGuid().ToString("N"));
 
   public NeuerMitarbeiterTests()
   {
-    DConfiguration.SysDbType = DDatabaseType.Local;
+    DConfiguration.SysDbType = DDatabaseType.Firebird;
     DConfiguration.SysDbDir = _dir;
     FbUtil.CreateDatabase(null, null);
     using (var update = DatabaseHelper.CreateUpdater(DatabaseHelper.CreateFix(DatabaseHelper.GetDefaultDbFixEntries())))
