@@ -9,6 +9,7 @@ namespace QUANEDEX.Olump.DbUpdates
 	using NHibernate;
 	using NHibernate.Linq;
 	using Eve.Uebertragung;
+	using Quanedex.Common.Database;
 
     internal class CopyTransferLog : DbUpdateBase
     {

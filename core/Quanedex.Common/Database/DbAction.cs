@@ -5,28 +5,27 @@ using Quanedex.Common.DbUtil;
 namespace Quanedex.Common.Database
 {
   /// <summary>
-  /// A unit of work on the program's database: a session, in a transaction when asked for, that is committed when the
-  /// action ends without a fault and rolled back otherwise.
+  /// A unit of work on the program's database: a session, in a transaction when asked for. The caller commits the
+  /// transaction; an action that ends without its commit is rolled back.
   /// </summary>
   public sealed class DbAction : IDisposable
   {
-    readonly ITransaction _transaction;
-
     public DbAction(bool withTransaction = true)
     {
       Session = DatabaseHelper.SessionFactory.OpenSession();
       if (withTransaction)
-        _transaction = Session.BeginTransaction();
+        Transaction = Session.BeginTransaction();
     }
 
     public ISession Session { get; }
+
+    public ITransaction Transaction { get; }
 
     public void Dispose()
     {
       try
       {
-        if (_transaction != null && _transaction.IsActive)
-          _transaction.Commit();
+        Transaction?.Dispose();
       }
       finally
       {
