@@ -198,6 +198,7 @@ internal partial class DbInitTask : BackgroundTask
         List<IDbUpdateEntry> updateEntries = DatabaseHelper.GetDefaultDbUpdateEntries().ToList();
 		// Appended after the default entries so it runs after them.
 		updateEntries.Add(new ConvertEveAcknowledgeV1());
+		updateEntries.Add(new QUANEDEX.Olump.DbUpdates.CopyTransferLog());
 
 		var dbUpdate = DatabaseHelper.CreateUpdater(updateEntries, CreateDbFix());
 
