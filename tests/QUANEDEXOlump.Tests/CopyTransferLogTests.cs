@@ -9,12 +9,12 @@ using Quanedex.Common.FbUtils;
 using Quanedex.Entities;
 using Xunit;
 
-// The transfer-log update on an embedded Firebird database that the program's update scripts made.
+// The transfer-log update on a Firebird database of the server on 127.0.0.1 (.ci/run starts it) that the program's update scripts made.
 public class CopyTransferLogTests : IDisposable
 {
   public CopyTransferLogTests()
   {
-    DConfiguration.SysDbType = DDatabaseType.Local;
+    DConfiguration.SysDbType = DDatabaseType.Firebird;
     DConfiguration.SysDbDir = Path.Combine(Path.GetTempPath(), "olump-tests-" + Guid.NewGuid().ToString("N"));
     FbUtil.CreateDatabase(null, null);
     DatabaseHelper.CreateUpdater(DatabaseHelper.CreateFix(DatabaseHelper.GetDefaultDbFixEntries())).Execute();
