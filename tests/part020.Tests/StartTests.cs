@@ -10,6 +10,9 @@ using Quanedex.Kernpruefung.Support;
 using Quartz;
 using Xunit;
 
+// one test at a time: Mono crashed loading an assembly while another test's child process started
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>The start (Program.Main), the task scheduler's order and failure rules, and the core-check session it starts.</summary>
 [Collection("settings")]
 public class StartTests
