@@ -17,7 +17,7 @@ public partial class BackupStuffTests
 {
     Cloud _cloud;
 
-    void StartCloud() => _cloud = new Cloud(48090, Path.Combine(_dir, "Cloud"));
+    void StartCloud() => _cloud = new Cloud(48092, Path.Combine(_dir, "Cloud"));
 
     QuanedexBackupStorage OpenBackupStorage()
     {
