@@ -131,6 +131,17 @@ public class CppJsTests
 	}
 
 	[Fact]
+	public void JsFieldErrorWithoutTextsInTheSpecHasEmptyTexts()
+	{
+		MetaCustomPlausibilisierung plausi = Parse(Spec);
+		javax.script.ScriptEngine engine = EngineWithRuntimeLibrary();
+		engine.eval(File.ReadAllText(GenerateJs(plausi, (facade, stream) => facade.generate(plausi, stream))));
+		engine.eval("function getValue(field) { return '3'; }");
+
+		Assert.Equal("||", engine.eval("var e = prg_Merkmal_Geschlecht('geschlecht')[0]; [e.message, e.description, e.correctionAdvice].join('|')"));
+	}
+
+	[Fact]
 	public void JsGeneratorWritesOneProgramInTheGivenNamespace()
 	{
 		MetaCustomPlausibilisierung plausi = Parse(Spec);

@@ -592,6 +592,8 @@ namespace de.melsavan.pleditor.generator.parser
 			{
 				this.enable();
 				this.currentMerkmal = new global::de.melsavan.pleditor.generator.meta.MetaCustomMerkmal();
+				// A text whose tag is missing counts as empty, as for a check (PruefungParser).
+				this.currentMerkmal.setFehlertextKurz(""); this.currentMerkmal.setFehlertextLang(""); this.currentMerkmal.setKorrekturhinweis("");
 				this.propertiesParser.setCurrentElement(this.currentMerkmal);
 				this.objectContextParser.setCurrentElement(this.currentMerkmal);
 			}
