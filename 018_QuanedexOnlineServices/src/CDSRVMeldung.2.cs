@@ -30,7 +30,8 @@ namespace Quanedex.OnlineServices
 			}
 			if (rc == 0)
 			{
-				m_errorMessage = string.Format("Die Meldedatei {0} enthält fehlerhafte Meldungen: {1}", message.FileName, string.Join(", ", m_errors.Select(x => x.Fehler.Split(' ')[0])));
+				// Der Code: Kennung und Fehlernummer eines Fehlerbausteins (DBFE und 7 Stellen, der Text folgt ohne Leerzeichen), das erste Wort eines Fehlers des Vorlaufsatzes (VOSZv99).
+				m_errorMessage = string.Format("Die Meldedatei {0} enthält fehlerhafte Meldungen: {1}", message.FileName, string.Join(", ", m_errors.Select(x => string.Concat(x.Fehler.Take(11)).Split(' ')[0])));
 			}
 			return rc;
 		}

@@ -79,6 +79,6 @@ public class CDSRVMeldungTests : IDisposable, IFileNumberProvider
     var fehler = Assert.Single(meldung.GetErrors());
     Assert.Equal(ids[1], fehler.MeldungId);
     Assert.StartsWith("DBFEDBME110", fehler.Fehler);
-    Assert.Contains("DBFEDBME110", meldung.GetErrorMessage());
+    Assert.EndsWith("fehlerhafte Meldungen: DBFEDBME110", meldung.GetErrorMessage()); // the code, not the text glued to it
   }
 }
