@@ -410,10 +410,10 @@ internal partial class Module1
             l = (HWND__*)*(int*)((long)b + (long)((ulong)456));
             *(int*)((long)b + (long)((ulong)840)) = SendMessageW(l, 336u, (uint)n, 0);
             h = SendMessageW(*(int*)((long)b + (long)((ulong)328)), 327u, 0u, 0);
-            f = (HWND__*)*(int*)((long)b + (long)((ulong)456));
+            f = (HWND__*)*(int*)((long)b + (long)((ulong)328));
             *(int*)((long)b + (long)((ulong)844)) = SendMessageW(f, 336u, (uint)h, 0);
             e = SendMessageW(*(int*)((long)b + (long)((ulong)200)), 327u, 0u, 0);
-            c = (HWND__*)*(int*)((long)b + (long)((ulong)456));
+            c = (HWND__*)*(int*)((long)b + (long)((ulong)200));
             *(int*)((long)b + (long)((ulong)848)) = SendMessageW(c, 336u, (uint)e, 0);
             // The chosen values are stored before sht runs, so they are already in place when the
             // dialog closes.

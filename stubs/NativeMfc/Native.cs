@@ -2,7 +2,8 @@
 // Module1 calls (Module1 derives from Native, so they are reached both unqualified and as Module1.X). Functions that
 // only move data (heap, CRT, BSTR, VARIANT, exception_ptr) do that work on the memory they are given; window, GDI and
 // DAO calls are no-ops that answer as for a window that is never shown and a record set that is not open. Dialog
-// controls are a value store per dialog window and control id, which the DDX calls fill and read.
+// controls are a value store per dialog window and control id, which the DDX calls fill and read; combo boxes among the
+// windows created here keep their rows' item data and selection.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -358,13 +359,63 @@ namespace Stubs.NativeMfc
 
     public static int PostMessageW(HWND__* hWnd, uint msg, uint wParam, int lParam) => 1;
 
-    public static int SendMessageW(int hWnd, uint msg, uint wParam, int lParam) => 0;
+    /// <summary>The rows of the combo boxes among the windows created here: each row's item data, and the row selected.</summary>
+    sealed class ComboRows
+    {
+      public readonly List<int> Data = new List<int>();
+      public int Selected = -1;
+    }
 
-    public static int SendMessageW(HWND__* hWnd, uint msg, uint wParam, int lParam) => 0;
+    static readonly Dictionary<int, ComboRows> Combos = new Dictionary<int, ComboRows>();
 
-    public static int SendMessageW(HWND__* hWnd, uint msg, uint wParam, char* lParam) => 0;
+    /// <summary>
+    /// A window created here answers the combo box messages that the parts send: CB_ADDSTRING (323) adds a row,
+    /// CB_GETCOUNT (326), CB_GETCURSEL (327, -1: none), CB_SETCURSEL (334), CB_GETITEMDATA (336) and CB_SETITEMDATA
+    /// (337); a row out of range gives CB_ERR (-1). Any other message or window answers 0.
+    /// </summary>
+    public static int SendMessageW(int hWnd, uint msg, uint wParam, int lParam)
+    {
+      lock (Windows)
+      {
+        if (!Windows.ContainsKey(hWnd) || msg < 323 || msg > 337)
+        {
+          return 0;
+        }
+        if (!Combos.TryGetValue(hWnd, out var combo))
+        {
+          Combos[hWnd] = combo = new ComboRows();
+        }
+        int row = (int)wParam;
+        bool valid = row >= 0 && row < combo.Data.Count;
+        switch (msg)
+        {
+          case 323:
+            combo.Data.Add(0);
+            return combo.Data.Count - 1;
+          case 326:
+            return combo.Data.Count;
+          case 327:
+            return combo.Selected;
+          case 334:
+            return combo.Selected = valid ? row : -1;
+          case 336:
+            return valid ? combo.Data[row] : -1;
+          case 337:
+            if (valid)
+            {
+              combo.Data[row] = lParam;
+            }
+            return valid ? 1 : -1;
+        }
+        return 0;
+      }
+    }
 
-    public static int SendMessageW(int hWnd, uint msg, uint wParam, char* lParam) => 0;
+    public static int SendMessageW(HWND__* hWnd, uint msg, uint wParam, int lParam) => SendMessageW((int)hWnd, msg, wParam, lParam);
+
+    public static int SendMessageW(HWND__* hWnd, uint msg, uint wParam, char* lParam) => SendMessageW((int)hWnd, msg, wParam, 0);
+
+    public static int SendMessageW(int hWnd, uint msg, uint wParam, char* lParam) => SendMessageW(hWnd, msg, wParam, 0);
 
     public static int InvalidateRect(int hWnd, tagRECT* lpRect, int bErase) => 1;
 

@@ -173,6 +173,27 @@ public unsafe class Module1Tests
   }
 
   [Fact]
+  public void SV_allowance_dialog_stores_the_item_data_of_each_combos_selection()
+  {
+    var dlg = stackalloc byte[3100];
+    Clear(dlg, 3100);
+    int[] combos = { 680, 552, 424, 296, 168 }; // stored at 816, 820, 840, 844, 848
+    for (int c = 0; c < combos.Length; c++)
+    {
+      Native.CreateWnd((CWnd*)(dlg + combos[c]), null);
+      int hWnd = *(int*)(dlg + combos[c] + 32);
+      for (int i = 0; i < 3; i++)
+      {
+        int row = Native.SendMessageW(hWnd, 323u, 0u, 0); // CB_ADDSTRING
+        Native.SendMessageW(hWnd, 337u, (uint)row, 10 * (c + 1) + row); // CB_SETITEMDATA
+      }
+      Native.SendMessageW(hWnd, 334u, (uint)(c % 3), 0); // CB_SETCURSEL
+    }
+    Module1.SV_FreibetragDlg_OnOK((CSV_FreibetragDlg*)dlg);
+    Assert.Equal(new[] { 10, 21, 32, 40, 51 }, new[] { 816, 820, 840, 844, 848 }.Select(at => *(int*)(dlg + at)));
+  }
+
+  [Fact]
   public void Quick_entry_totals_its_groups_and_signs()
   {
     var dialog = stackalloc byte[8264];
