@@ -785,7 +785,7 @@ internal unsafe partial class Module1
 
 	internal static void SetLastIdx(CPerStSVView* b, int lIdx)
 	{
-		*(int*)((nint)b + 924) = lIdx;
+		*(int*)((nint)b + 920) = lIdx;
 		Quanedex.Common.DConfiguration.OfficeSelectedEmployee = lIdx;
 	}
 

@@ -100,6 +100,18 @@ public unsafe class Module1Tests
     Assert.Equal(unchecked((int)0x80070005), Module1.HRESULT_FROM_WIN32(5));
   }
 
+  [Fact]
+  public void SV_view_keeps_the_selected_employee_and_shares_it_with_the_configuration()
+  {
+    var view = new byte[940];
+    fixed (byte* v = view)
+    {
+      Module1.SetLastIdx((CPerStSVView*)v, 42);
+      Assert.Equal(42, Module1.GetLastIdx((CPerStSVView*)v));
+      Assert.Equal(42, Quanedex.Common.DConfiguration.OfficeSelectedEmployee);
+    }
+  }
+
   [Theory]
   [InlineData(1, 12, 30, 0, 1.5208333333, 0)]
   [InlineData(4000000, 0, 0, 0, 4000000, 1)] // out of range: invalid
