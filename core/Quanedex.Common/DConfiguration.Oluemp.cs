@@ -19,6 +19,13 @@ namespace Quanedex.Common
     /// <summary>Address of the GKV communication server, the eXTra receiver of the social-insurance answers.</summary>
     public static string OluempKomServerUrl => GetSetting("Oluemp.KomServerUrl");
 
+    /// <summary>Address of the trust center's certificate service (OSTC v2), where ITSG certificates are applied for.</summary>
+    public static string OluempOstcServerUriV2 => GetSetting("Oluemp.OstcServerUriV2");
+
+    /// <summary>The login at the trust center's certificate service (Oluemp.OstcUserV2, Oluemp.OstcPasswordV2); null without user.</summary>
+    public static System.Net.NetworkCredential OluempOstcCredentialsV2 => string.IsNullOrEmpty(GetSetting("Oluemp.OstcUserV2"))
+      ? null : new System.Net.NetworkCredential(GetSetting("Oluemp.OstcUserV2"), GetSetting("Oluemp.OstcPasswordV2"));
+
     public static bool OluempSkipCertificateValidation => GetAppBool("Oluemp", "SkipCertificateValidation");
 
     public static bool OluempDebugDontDeleteTempfiles => GetAppBool("Oluemp", "DebugDontDeleteTempfiles");
