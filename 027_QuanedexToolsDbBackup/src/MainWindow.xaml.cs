@@ -760,15 +760,16 @@ namespace Quanedex.Tools.DbBackup
 			else
 				content = ex.Message;
 
-			ShowException(mainInstruction, content, ex);
+			ShowException(this, mainInstruction, content, ex);
 		}
 
 		private void ShowException(string mainInstruction, Exception ex)
 		{
-			ShowException(mainInstruction, ex.Message, ex);
+			ShowException(this, mainInstruction, ex.Message, ex);
 		}
 
-		private void ShowException(string mainInstruction, string content, Exception ex)
+		/// <summary>Shows an error over owner; the progress window of the unattended actions shows its errors so too.</summary>
+		internal static void ShowException(Window owner, string mainInstruction, string content, Exception ex)
 		{
 			var tdlg = new TaskDialog
 			{
@@ -781,7 +782,7 @@ namespace Quanedex.Tools.DbBackup
 				CenterParent = true
 			};
 			tdlg.Buttons.Add(new TaskDialogButton(ButtonType.Ok));
-			tdlg.ShowDialog(this);
+			tdlg.ShowDialog(owner);
 		}
 	}
 }

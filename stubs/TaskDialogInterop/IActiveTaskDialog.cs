@@ -1,5 +1,5 @@
 // Stand-in for TaskDialogInterop's IActiveTaskDialog (not served; WPF does not run here): the
-// members that 027's ActiveTaskDialogProgressControls calls on a shown task dialog.
+// members that 027's ActiveTaskDialogProgressControls and progress window call on a shown task dialog.
 namespace TaskDialogInterop
 {
     public enum VistaProgressBarState
@@ -18,5 +18,7 @@ namespace TaskDialogInterop
         void SetMarqueeProgressBar(bool marquee);
 
         void SetProgressBarPosition(int position);
+
+        bool ClickButton(int buttonId);
     }
 }
