@@ -7,6 +7,6 @@ namespace Eve.Crypt
         Elster = 0,
 
         /// <summary>ITSG-Zertifikat</summary>
-        Itsg,
+        ItsgZertifikat,
     }
 }

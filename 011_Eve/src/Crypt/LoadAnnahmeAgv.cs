@@ -1,6 +1,4 @@
-using System.Linq;
 using NHibernate;
-using NHibernate.Linq;
 using Quanedex.Entities;
 
 namespace Eve.Crypt
@@ -21,12 +19,12 @@ namespace Eve.Crypt
     }
 
     /// <summary>
-    /// True when the sender has an ITSG certificate: the receiving offices' certificates are kept nowhere in this
+    /// True when the sender has an active ITSG certificate: the receiving offices' certificates are kept nowhere in this
     /// program's database, so they have not been loaded for it.
     /// </summary>
     public bool IsUpdateRequired()
     {
-      return _session.Query<EveCertStore>().Any(x => x.Absender == _absender && (x.Typ == (byte)DataType.ItsgCert || x.Typ == (byte)DataType.ItsgP12));
+      return CertStoreDatabase.LoadCert(_session, _absender, CertStoreEntryType.ItsgZertifikat, EveCertStoreStatus.Aktiv) != null;
     }
   }
 }

@@ -6,16 +6,24 @@ namespace Quanedex.Common.Database
 {
   /// <summary>
   /// A unit of work on the program's database: a session, in a transaction when asked for. The caller commits the
-  /// transaction; an action that ends without its commit is rolled back.
+  /// transaction; an action that ends without its commit is rolled back. The innermost open action of the thread is
+  /// <see cref="Current"/>, for the calls that work in their caller's action.
   /// </summary>
   public sealed class DbAction : IDisposable
   {
+    [ThreadStatic] static DbAction _current;
+    readonly DbAction _outer;
+
     public DbAction(bool withTransaction = true)
     {
       Session = DatabaseHelper.SessionFactory.OpenSession();
       if (withTransaction)
         Transaction = Session.BeginTransaction();
+      _outer = _current;
+      _current = this;
     }
+
+    public static DbAction Current => _current;
 
     public ISession Session { get; }
 
@@ -23,6 +31,7 @@ namespace Quanedex.Common.Database
 
     public void Dispose()
     {
+      _current = _outer;
       try
       {
         Transaction?.Dispose();

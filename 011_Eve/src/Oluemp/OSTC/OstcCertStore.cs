@@ -1,15 +1,13 @@
-using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using Eve;
 using Eve.Crypt;
 using NHibernate;
-using NHibernate.Linq;
 using Quanedex.Entities;
 using Quanedex.Oluemp.KomServer;
 
 namespace Quanedex.Common.OSTC
 {
-  /// <summary>The ITSG certificates of a sender as the database keeps them (PKCS#12 with its password).</summary>
+  /// <summary>The ITSG certificates of a sender as the database keeps them (its active entry: PKCS#12 with its password).</summary>
   public class OstcCertStore : IOstcCertificates
   {
     readonly ISession _session;
@@ -24,11 +22,10 @@ namespace Quanedex.Common.OSTC
     /// <summary>The sender's client certificate with its private key; an EveException when the sender has none.</summary>
     public X509Certificate2 GetCertificate(SenderId sender)
     {
-      var entry = _session.Query<EveCertStore>()
-        .FirstOrDefault(x => x.Absender == _absender && x.Typ == (byte)DataType.ItsgP12);
-      if (entry == null)
+      var entry = CertStoreDatabase.LoadCert(_session, _absender, CertStoreEntryType.ItsgZertifikat, EveCertStoreStatus.Aktiv);
+      if (entry?.CertStoreBlob == null)
         throw new EveException($"Für den Absender {sender.Betriebsnummer} ist kein ITSG-Zertifikat hinterlegt.");
-      return new X509Certificate2(entry.Daten, entry.Passwort, X509KeyStorageFlags.Exportable);
+      return new X509Certificate2(entry.CertStoreBlob, CertStoreDatabase.DecryptPassword(entry.CertStorePwd), X509KeyStorageFlags.Exportable);
     }
 
     /// <summary>Puts the certificate into the user's certificate store when it is not there yet.</summary>
