@@ -25,6 +25,21 @@ internal unsafe struct CProGridNetSourceList
             m_pSource = (CProGridNetSourceList*) pSource.ToPointer();
             _list = list;
         }
+        /// <summary>
+        /// Gathers the list's element type (the one Load copies into) and its members, as the query
+        /// source does; CreateElement and the field accessors rely on them.
+        /// </summary>
+        public virtual void Initialize()
+        {
+            IGXNetListUtils listUtils = new CGXNetListUtilsBase(0);
+            _elementType = global::System.Linq.Queryable.AsQueryable(_list).ElementType;
+            _elementTypeMembers = listUtils.DetermineElementTypeMembers(_elementType);
+            _elementTypeMembersByName = new global::System.Collections.Generic.Dictionary<string, CGXNetMemberInfo>(global::System.StringComparer.OrdinalIgnoreCase);
+            foreach (var memberInfo in _elementTypeMembers)
+            {
+                _elementTypeMembersByName.Add(memberInfo.Name, memberInfo);
+            }
+        }
         public virtual object CreateElement()
         {
             return global::System.Activator.CreateInstance(_elementType);

@@ -42,6 +42,22 @@ internal struct CProGridNetSourceList
 
 		#region Public Methods
 
+		/// <summary>
+		/// Gathers the list's element type (the one Load copies into) and its members, as the query source does;
+		/// CreateElement and the field accessors rely on them.
+		/// </summary>
+		public virtual void Initialize()
+		{
+			IGXNetListUtils listUtils = new CGXNetListUtilsBase(0);
+			_elementType = _list.AsQueryable().ElementType;
+			_elementTypeMembers = listUtils.DetermineElementTypeMembers(_elementType);
+			_elementTypeMembersByName = new Dictionary<string, CGXNetMemberInfo>(StringComparer.OrdinalIgnoreCase);
+			foreach (var memberInfo in _elementTypeMembers)
+			{
+				_elementTypeMembersByName.Add(memberInfo.Name, memberInfo);
+			}
+		}
+
 		public virtual object CreateElement()
 		{
 			// Requires _elementType to be set and to have a public parameterless constructor.

@@ -80,6 +80,22 @@ public unsafe class GridSourceTests
     Assert.Equal(new[] { "changing 0>2 at 0", "changed 0>2 at 2", "changing 2>3 at 2", "changed 2>3 at 3" }, events);
   }
 
+  [Fact]
+  public void List_source_reaches_the_fields_of_its_element_type_by_name_or_index()
+  {
+    var rows = Rows();
+    var utils = new CProGridNetSourceList.SourceUtils(IntPtr.Zero, rows);
+    utils.Initialize();
+    IProGridNetSourceUtils source = utils;
+
+    Assert.Equal(3, source.GetFieldCount());
+    Assert.Equal("Nr", utils.GetFieldName(1));
+    source.set_Data(rows[0], "NR", 7L);
+    Assert.Equal(7, rows[0].Nr);
+    Assert.Equal("a", source.get_Data(rows[1], 0));
+    Assert.IsType<Row>(source.CreateElement());
+  }
+
   static int Nr(object row) => row == null ? 0 : ((Row)row).Nr;
 
   [Fact]

@@ -87,4 +87,19 @@ public unsafe class Module1Tests
     Assert.Equal(new[] { "a", "c", "d" }, rows.Select(x => x.Name));
     Assert.Equal(3, source.GetRecordCount());
   }
+
+  [Fact]
+  public void Grid_source_over_a_list_reaches_the_fields_of_its_element_type()
+  {
+    var rows = new List<Row> { new Row { Name = "b", Count = 1 } };
+    var source = new CProGridNetSourceList.SourceUtils(IntPtr.Zero, rows);
+    source.Initialize();
+
+    Assert.Equal(2, source.GetFieldCount());
+    Assert.Equal(typeof(int), source.GetFieldType("count"));
+    ((IProGridNetSourceUtils)source).set_Data(rows[0], 1, 5L);
+    Assert.Equal(5, rows[0].Count);
+    Assert.Equal("b", source[rows[0], "name"]);
+    Assert.IsType<Row>(source.CreateElement());
+  }
 }
