@@ -22,19 +22,20 @@ namespace Eve
     /// <summary>A sender can send when it has a company number.</summary>
     public bool IsEveConfiguredFor(AbsenderOnlineversand absender) => absender != null && !string.IsNullOrEmpty(absender.Betriebsnummer);
 
-    /// <summary>The client's sender has an active ITSG certificate in the database.</summary>
+    /// <summary>The client's sender has an ITSG certificate (PKCS#12) in the database.</summary>
     public bool HasItsgCertificateFor(Mandant mandant)
     {
       using (var session = SessionFactory.OpenSession())
       {
-        return CertStoreDatabase.LoadCert(session, mandant.Absender, CertStoreEntryType.ItsgZertifikat, EveCertStoreStatus.Aktiv) != null;
+        return session.Query<EveCertStore>().Any(x => x.Absender == mandant.Absender && x.Typ == (byte)DataType.ItsgP12);
       }
     }
 
     /// <summary>
     /// Fetches the answers of a procedure for the client from the communication server (from one receiving office, or
-    /// from all when it is null) and applies each to the sendings of the client whose transfer ticket is its original
-    /// request id: error flags mark them failed, else answered. The answers wait for their receipt (EveSvSendQuittungen).
+    /// from all when it is null) and applies each to the sendings of the client by the transfer method whose transfer ticket
+    /// is its original request id: error flags mark them failed, else answered. An answer to no such sending is left to the
+    /// fetch of its own transfer method. The applied answers wait for their receipt (EveSvSendQuittungen).
     /// </summary>
     [Obsolete]
     public IReadOnlyList<ExtraQueryProcessingResult> EveSvReceiveKomServerResponses(Mandant mandant, EveUebertragungsVerfahren transferMethod, EveMeldeDatenVerfahrensKuerzel messageType, string annahmestelle)
@@ -55,7 +56,11 @@ namespace Eve
         foreach (var package in response.Packages)
         {
           bool hasError = package.Flags.Any(x => ExtraUtilities.IsError(x.Weight));
-          var transfers = session.Query<EveDatenSendung>().Where(x => x.MeldeDaten.Mandant.Id == mandant.Id && x.TransferTicket == package.OriginalRequestId).ToList();
+          var transfers = session.Query<EveDatenSendung>().Where(x => x.MeldeDaten.Mandant.Id == mandant.Id && x.Verfahren == transferMethod && x.TransferTicket == package.OriginalRequestId).ToList();
+          if (transfers.Count == 0)
+          {
+            continue;
+          }
           foreach (var transfer in transfers)
           {
             transfer.VersandStatus = hasError ? EveVersandStatus.Fehler : EveVersandStatus.ERaus;

@@ -5,7 +5,6 @@ using System.Text;
 using System.Threading;
 using Eve.Crypt;
 using Eve.EveTasks;
-using Quanedex.Common.Database;
 using Quanedex.Entities;
 using Xunit;
 
@@ -36,14 +35,7 @@ public class FetchTasksTests : IClassFixture<TestDatabase>, IClassFixture<ExtraS
     s.Save(absender);
     s.Save(mandant);
     if (withCertificate)
-      using (var action = new DbAction())
-      {
-        // imported as the configuration page imports a .p12
-        var key = TestCertificates.NewKey();
-        var p12 = TestCertificates.P12(key, TestCertificates.Certificate(key, $"CN={absender.Name1},OU=BN{bbnr}"), "geheim");
-        CertStoreDatabase.SaveP12(CertStoreDatabase.CreateCert(absender, CertStoreEntryType.ItsgZertifikat, EveCertStoreStatus.Aktiv), p12, null, TestCertificates.Pwd("geheim"));
-        action.Transaction.Commit();
-      }
+      s.Save(new EveCertStore { Absender = absender, Typ = (byte)DataType.ItsgP12, Daten = new byte[0] });
     return mandant;
   }
 
@@ -80,6 +72,30 @@ public class FetchTasksTests : IClassFixture<TestDatabase>, IClassFixture<ExtraS
     {
       Assert.Equal(new[] { "M-44", "M-55" }, s.Query<Firma>().OrderBy(x => x.Betriebsnummer).Select(x => x.UvMitgliedsnummer).ToList());
       Assert.Equal(EveVersandStatus.ERaus, s.Get<EveDatenSendung>(eel.EveDatenSendungId).VersandStatus);
+    }
+  }
+
+  [Fact]
+  public void FetchAllResponses_applies_an_answer_of_a_procedure_fetched_under_two_transfer_methods_once()
+  {
+    EveDatenSendung ena;
+    using (var s = _db.Open())
+    {
+      var meldeDaten = new EveMeldeDaten { Mandant = NewMandant(s, "77777777", true), VerfahrensKuerzel = EveMeldeDatenVerfahrensKuerzel.ENA, ErstellDatum = DateTime.Now };
+      ena = new EveDatenSendung { MeldeDaten = meldeDaten, Verfahren = EveUebertragungsVerfahren.SystemItsg, VersandStatus = EveVersandStatus.Header, TransferTicket = "ENA-1" };
+      s.Save(meldeDaten);
+      s.Save(ena);
+      s.Flush();
+    }
+    _server.Enqueue("77777777", "ENA", "ENA-1", Encoding.UTF8.GetBytes("<ENA/>"));
+
+    new FetchAllResponses().ExecuteAsync(CancellationToken.None).Wait();
+
+    Assert.Equal(0, _server.Count("77777777"));
+    using (var s = _db.Open())
+    {
+      Assert.Equal(EveVersandStatus.ERaus, s.Get<EveDatenSendung>(ena.EveDatenSendungId).VersandStatus);
+      Assert.Equal(new[] { "SystemItsg" }, s.Query<EveMessageProtocol>().Where(x => x.Source == "EveDatenSendung" && x.SourceId == ena.EveDatenSendungId).Select(x => x.Method).ToList());
     }
   }
 
