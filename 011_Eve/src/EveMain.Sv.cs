@@ -22,12 +22,12 @@ namespace Eve
     /// <summary>A sender can send when it has a company number.</summary>
     public bool IsEveConfiguredFor(AbsenderOnlineversand absender) => absender != null && !string.IsNullOrEmpty(absender.Betriebsnummer);
 
-    /// <summary>The client's sender has an ITSG certificate (PKCS#12) in the database.</summary>
+    /// <summary>The client's sender has an active ITSG certificate in the database.</summary>
     public bool HasItsgCertificateFor(Mandant mandant)
     {
       using (var session = SessionFactory.OpenSession())
       {
-        return session.Query<EveCertStore>().Any(x => x.Absender == mandant.Absender && x.Typ == (byte)DataType.ItsgP12);
+        return CertStoreDatabase.LoadCert(session, mandant.Absender, CertStoreEntryType.ItsgZertifikat, EveCertStoreStatus.Aktiv) != null;
       }
     }
 

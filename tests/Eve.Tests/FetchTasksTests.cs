@@ -5,6 +5,7 @@ using System.Text;
 using System.Threading;
 using Eve.Crypt;
 using Eve.EveTasks;
+using Quanedex.Common.Database;
 using Quanedex.Entities;
 using Xunit;
 
@@ -35,7 +36,14 @@ public class FetchTasksTests : IClassFixture<TestDatabase>, IClassFixture<ExtraS
     s.Save(absender);
     s.Save(mandant);
     if (withCertificate)
-      s.Save(new EveCertStore { Absender = absender, Typ = (byte)DataType.ItsgP12, Daten = new byte[0] });
+      using (var action = new DbAction())
+      {
+        // imported as the configuration page imports a .p12
+        var key = TestCertificates.NewKey();
+        var p12 = TestCertificates.P12(key, TestCertificates.Certificate(key, $"CN={absender.Name1},OU=BN{bbnr}"), "geheim");
+        CertStoreDatabase.SaveP12(CertStoreDatabase.CreateCert(absender, CertStoreEntryType.ItsgZertifikat, EveCertStoreStatus.Aktiv), p12, null, TestCertificates.Pwd("geheim"));
+        action.Transaction.Commit();
+      }
     return mandant;
   }
 
