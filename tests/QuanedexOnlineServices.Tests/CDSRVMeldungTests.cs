@@ -71,6 +71,18 @@ public class CDSRVMeldungTests : IDisposable, IFileNumberProvider
   }
 
   [Fact]
+  public void AReportToAnInsurerWithAReceivingOfficeGoesIntoTheOfficesFileAndPassesTheCheck()
+  {
+    _session.Save(new Krankenkasse { Betriebsnummer = "98765432", BetriebsnummerAnnahmestelle = "10899995" });
+    var ids = new[] { Meldung("Mustermann", "1111") }.ToList();
+    var meldung = new CDSRVMeldung(_session);
+    var datei = Assert.Single(meldung.GetMessageFiles(ids, this));
+    Assert.Equal("AGDEU10899995.000007", datei.FileName);
+    Assert.Equal(1, meldung.CheckMessages(new[] { datei }));
+    Assert.Empty(meldung.GetErrors());
+  }
+
+  [Fact]
   public void AFaultyFieldFailsTheCheckWithItsErrorBlock()
   {
     var ids = new[] { Meldung("Mustermann", "1111"), Meldung("Musterfrau", "1A11") }.ToList();

@@ -45,7 +45,8 @@ namespace Quanedex.Lohn.Common.Meldungen
         var records = new List<string> { Satz(105, 0, "VOSZ", 4, Verfahren, 9, absender, 24, empfaenger, 39, now.ToString("yyyyMMdd"), 47, fileNumber.ToString("000000"), 103, "01") };
         foreach (var meldung in dateiMeldungen)
         {
-          records.Add(Satz(559, 0, "DSME", 4, "DEUEV", 9, absender, 24, empfaenger, 39, "02", 41, now.ToString("yyyyMMddHHmmss") + "000000",
+          // the report's receiver (BBNR-EP) is its insurer, as BBNR-KK; the receiving office is the file's receiver (VOSZ, NCSZ)
+          records.Add(Satz(559, 0, "DSME", 4, "DEUEV", 9, absender, 24, Feld(meldung.Krankenkasse.Betriebsnummer, 15), 39, "02", 41, now.ToString("yyyyMMddHHmmss") + "000000",
                         61, _fehlerKennzeichen.ToString(), 62, "0", 63, meldung.Versicherungsnummer, 77, Feld(meldung.Firma.Betriebsnummer, 15),
                         112, Feld(meldung.Krankenkasse.Betriebsnummer, 15), 162, meldung.Personengruppe, 165, meldung.Abgabegrund, 167, "000",
                         170, "JJNNNNNNNN", 183, "N", 185, "N", 188, "N", 190, new string('0', 20), 212, Feld(DConfiguration.SysProduktIdentifier, 7), 359, "N")
