@@ -9,14 +9,19 @@ namespace Quanedex.Common
     public static WebRequest CreateWebRequest(Uri url)
     {
       var request = WebRequest.Create(url);
-      if (DConfiguration.SysProxyEnabled && DConfiguration.SysProxyType == 0 && !string.IsNullOrEmpty(DConfiguration.SysProxyAddress))
-      {
-        var proxy = new WebProxy(DConfiguration.SysProxyAddress, DConfiguration.SysProxyPort == 0 ? 80 : DConfiguration.SysProxyPort);
-        if (!string.IsNullOrEmpty(DConfiguration.SysProxyUser))
-          proxy.Credentials = new NetworkCredential(DConfiguration.SysProxyUser, DConfiguration.SysProxyPwd);
-        request.Proxy = proxy;
-      }
+      request.Proxy = CreateProxy();
       return request;
+    }
+
+    /// <summary>The configured HTTP proxy with its login; the system's proxy when none is set.</summary>
+    public static IWebProxy CreateProxy()
+    {
+      if (!DConfiguration.SysProxyEnabled || DConfiguration.SysProxyType != 0 || string.IsNullOrEmpty(DConfiguration.SysProxyAddress))
+        return WebRequest.DefaultWebProxy;
+      var proxy = new WebProxy(DConfiguration.SysProxyAddress, DConfiguration.SysProxyPort == 0 ? 80 : DConfiguration.SysProxyPort);
+      if (!string.IsNullOrEmpty(DConfiguration.SysProxyUser))
+        proxy.Credentials = new NetworkCredential(DConfiguration.SysProxyUser, DConfiguration.SysProxyPwd);
+      return proxy;
     }
   }
 }
