@@ -2,6 +2,7 @@ using System.Linq;
 using log4net;
 using NHibernate;
 using Quanedex.Common.DbUtil;
+using Quanedex.Entities;
 
 namespace Eve
 {
@@ -43,5 +44,13 @@ namespace Eve
     }
 
     public static EveMain Instance => StaticInstance;
+
+    /// <summary>
+    /// Loads the receiving offices' certificates for the sender's new certificate: the library keeps none of them, nor
+    /// the sender's certificate, in memory (its transfers read the certificate store each time), so there is nothing to reload.
+    /// </summary>
+    public void LoadAnnahmeAgv(AbsenderOnlineversand absender)
+    {
+    }
   }
 }
