@@ -137,12 +137,12 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static global::NHibernate.ISession GetManagedObject(ManagedObjectRef* b) => (global::NHibernate.ISession)global::System.Runtime.InteropServices.GCHandle.FromIntPtr(new global::System.IntPtr(*(int*)b)).Target;
 	/// <summary>The ids selected in a list: an int list held through its GCHandle.</summary>
 	internal static global::System.Collections.Generic.List<int> GetIdxArrayFromListe(CIdxArray* b) => (global::System.Collections.Generic.List<int>)global::System.Runtime.InteropServices.GCHandle.FromIntPtr(new global::System.IntPtr(*(int*)b)).Target;
-	internal static global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils fyq(iu* b) => null;
-	internal static IGXNetListUtils fyr(iv* b) => null;
-	internal static void fys(iw* b, global::System.Collections.Generic.List<global::Quanedex.ProCommon.DataSources.CGXNetMemberInfo> members) { }
-	internal static void fyt(ix* b, global::System.Type elementType) { }
-	internal static void fyu(iy* b, global::System.ComponentModel.IListSource listSource) { }
-	internal static void fyw(iz* b, global::System.Collections.IList list) { }
+	internal static global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils fyq(iu* b) => (global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils)GcRootTarget(b);
+	internal static IGXNetListUtils fyr(iv* b) => (IGXNetListUtils)GcRootTarget(b);
+	internal static void fys(iw* b, global::System.Collections.Generic.List<global::Quanedex.ProCommon.DataSources.CGXNetMemberInfo> members) => SetGcRootTarget(b, members);
+	internal static void fyt(ix* b, global::System.Type elementType) => SetGcRootTarget(b, elementType);
+	internal static void fyu(iy* b, global::System.ComponentModel.IListSource listSource) => SetGcRootTarget(b, listSource);
+	internal static void fyw(iz* b, global::System.Collections.IList list) => SetGcRootTarget(b, list);
 
 	// windows, controls, record sets (no window exists here)
 	internal static int hvs(CWnd* b, int bSaveAndValidate) => CWnd_UpdateData(b, bSaveAndValidate);

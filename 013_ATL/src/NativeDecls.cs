@@ -209,7 +209,8 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 
 	internal static object car(CProGridDataSource* b, an* name) => null;
 	internal static global::System.Collections.IList cax(CProGridNetSource* b, global::System.Collections.Generic.List<CProGridNetSourceSortInfo> sortInfo, bool restoreOldElement) => null;
-	internal static global::Quanedex.Entities.Firma ccj(CFirmaDlg* b) => null;
+	/// <summary>The company the dialog has bound (ccs puts it in the gcroot at 84).</summary>
+	internal static global::Quanedex.Entities.Firma ccj(CFirmaDlg* b) => (global::Quanedex.Entities.Firma)GcRootTarget((byte*)b + 84);
 
 	// strings, variants and CRT
 	internal static void bur(int hr) => AtlThrow(hr);

@@ -66,11 +66,12 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static void dko(CDaoRecordset* b) { }
 
 	// managed objects held by the native grid sources (gcroot handles)
-	internal static global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils cet(dd* b) => null;
-	internal static global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils cxm(dd* b) => null;
-	internal static IGXNetListUtils cxq(de* b) => null;
-	internal static global::System.Collections.IList cey(dj* b) => null;
-	internal static global::System.ComponentModel.IListSource cef(CProGridNetSourceDbCommand* b) => null;
+	internal static global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils cet(dd* b) => (global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils)GcRootTarget(b);
+	internal static global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils cxm(dd* b) => (global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils)GcRootTarget(b);
+	internal static IGXNetListUtils cxq(de* b) => (IGXNetListUtils)GcRootTarget(b);
+	internal static global::System.Collections.IList cey(dj* b) => (global::System.Collections.IList)GcRootTarget(b);
+	/// <summary>The command's result table (its gcroot at 56), handed to the grid as its list source.</summary>
+	internal static global::System.ComponentModel.IListSource cef(CProGridNetSourceDbCommand* b) => (global::System.ComponentModel.IListSource)GcRootTarget((byte*)b + 56);
 	internal static void cdu(CGXNetListGrid* grid, global::System.ComponentModel.IListSource listSource, global::System.Collections.IList list) { }
 
 	// strings and arrays

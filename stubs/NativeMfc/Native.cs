@@ -588,6 +588,13 @@ namespace Stubs.NativeMfc
       return handle == 0 ? null : GCHandle.FromIntPtr((IntPtr)handle).Target;
     }
 
+    /// <summary>Assigns a gcroot as its operator= does: the object goes into the GCHandle that the slot holds.</summary>
+    public static void SetGcRootTarget(void* slot, object value)
+    {
+      var handle = GCHandle.FromIntPtr((IntPtr)(*(int*)slot));
+      handle.Target = value;
+    }
+
     // CString members on the strings above: assignment shares the reference (the copies are never changed), comparison
     // compares the characters as wcscmp does.
 

@@ -1,5 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
+using NSubstitute;
+using Quanedex.ProCommon.DataSources;
 using Xunit;
 
 /// <summary>Part 012's pure helpers and its dialogs' data exchange, on native structures laid out in byte buffers.</summary>
@@ -51,6 +55,69 @@ public unsafe class Module1Tests
     {
       Quanedex.Common.DConfiguration.SysSendTestData = before;
     }
+  }
+
+  public class Row
+  {
+    public string Name { get; set; }
+    public int Nr { get; set; }
+  }
+
+  /// <summary>Runs the action on memory whose gcroot slots at the offsets hold handles, as the native constructors leave them.</summary>
+  static void WithSlots(int size, int[] slots, Action<IntPtr, GCHandle[]> action)
+  {
+    var memory = new byte[size];
+    var handles = slots.Select(i => GCHandle.Alloc(null)).ToArray();
+    try
+    {
+      fixed (byte* m = memory)
+      {
+        for (int i = 0; i < slots.Length; i++)
+        {
+          *(int*)(m + slots[i]) = (int)GCHandle.ToIntPtr(handles[i]);
+        }
+        action((IntPtr)m, handles);
+      }
+    }
+    finally
+    {
+      foreach (var handle in handles)
+      {
+        handle.Free();
+      }
+    }
+  }
+
+  [Fact]
+  public void Grid_takes_its_list_then_the_element_type_and_members_of_it()
+  {
+    WithSlots(1760, new[] { 1752, 1728, 1732, 1740, 1744 }, (g, handles) =>
+    {
+      handles[0].Target = new CGXNetListUtilsBase(g);
+      var rows = new List<Row>();
+      Module1.SetGridDataSource((CGXNetListGrid*)g, null, rows);
+      Assert.Same(rows, handles[1].Target);
+      Assert.Equal(typeof(Row), handles[3].Target);
+      Assert.Equal(new[] { "Name", "Nr" }, ((List<CGXNetMemberInfo>)handles[4].Target).Select(m => m.Name));
+    });
+  }
+
+  [Fact]
+  public void Grid_source_sets_its_current_element_with_events_as_asked_then_as_before()
+  {
+    var utils = Substitute.For<IProGridNetSourceUtils>();
+    var row = new Row();
+    WithSlots(28, new[] { 8 }, (s, handles) =>
+    {
+      handles[0].Target = utils;
+      byte* source = (byte*)s;
+      source[24] = 1; // events on
+      int during = -1;
+      utils.When(u => u.CurrentElement = row).Do(c => during = source[24]);
+      Module1.SetCurrentElement((CProGridNetSource*)s, row, false);
+      Assert.Equal(0, during);
+      Assert.Equal(1, source[24]);
+    });
   }
 
   [Fact]

@@ -47,6 +47,30 @@ public unsafe class CompanyDialogTests
     }
   }
 
+  [Fact]
+  public void Company_dialog_binds_a_new_company_for_a_new_record_and_hands_it_out()
+  {
+    var dlg = new byte[1040];
+    var handles = new[] { GCHandle.Alloc(null), GCHandle.Alloc(new PlausibilityChecks()) };
+    try
+    {
+      fixed (byte* d = dlg)
+      {
+        *(int*)(d + 20) = 1; // a new record
+        *(int*)(d + 84) = (int)GCHandle.ToIntPtr(handles[0]);
+        *(int*)(d + 88) = (int)GCHandle.ToIntPtr(handles[1]);
+        Module1.ccs((CFirmaDlg*)d, null, null);
+        Assert.IsType<Quanedex.Entities.Firma>(handles[0].Target);
+        Assert.Same(handles[0].Target, Module1.ccj((CFirmaDlg*)d));
+      }
+    }
+    finally
+    {
+      handles[0].Free();
+      handles[1].Free();
+    }
+  }
+
   [Theory]
   [InlineData(" 80331 ", "D", 1)] // trimmed before the check
   [InlineData("8033", "D", 0)]

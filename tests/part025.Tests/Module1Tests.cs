@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using NSubstitute;
 using Quanedex.Common;
+using Quanedex.ProCommon.DataSources;
 using Xunit;
 
 /// <summary>The pure functions of part 025's Module1, on native structures laid out in byte buffers.</summary>
@@ -16,6 +20,29 @@ public unsafe class Module1Tests
       Module1.cnx((CLohn_PerSonstView*)v, 42);
       Assert.Equal(42, Module1.cnz((CLohn_PerSonstView*)v));
       Assert.Equal(42, DConfiguration.OfficeSelectedEmployee);
+    }
+  }
+
+  [Fact]
+  public void Grid_source_finds_its_current_element_in_its_list()
+  {
+    var utils = Substitute.For<IProGridNetSourceUtils>();
+    utils.CurrentElement.Returns("b");
+    var handles = new[] { GCHandle.Alloc(utils), GCHandle.Alloc(new List<string> { "a", "b" }) };
+    var source = new byte[24];
+    try
+    {
+      fixed (byte* s = source)
+      {
+        *(int*)(s + 8) = (int)GCHandle.ToIntPtr(handles[0]);  // the managed source
+        *(int*)(s + 12) = (int)GCHandle.ToIntPtr(handles[1]); // the elements loaded
+        Assert.Equal(1, Module1.cvp((CProGridNetSource*)s));
+      }
+    }
+    finally
+    {
+      handles[0].Free();
+      handles[1].Free();
     }
   }
 
