@@ -8,7 +8,7 @@ using Quanedex.Common.FbUtils;
 using Quanedex.Entities;
 using Xunit;
 
-/// <summary>The new-employee query and flag of part 021 on the start program's database (a database in a temporary folder, through the Firebird server on 127.0.0.1: embedded Firebird hangs the test host under Mono).</summary>
+/// <summary>The new-employee query and flag and the accident-insurance ceiling of part 021 on the start program's database (a database in a temporary folder, through the Firebird server on 127.0.0.1: embedded Firebird hangs the test host under Mono).</summary>
 public unsafe class NeuerMitarbeiterTests : IDisposable
 {
   readonly string _dir = Path.Combine(Path.GetTempPath(), "part021-" + Guid.NewGuid().ToString("N"));
@@ -71,5 +71,21 @@ public unsafe class NeuerMitarbeiterTests : IDisposable
         CurrentSessionContext.Unbind(DatabaseHelper.SessionFactory);
       }
     }
+  }
+
+  [Fact]
+  public void Ceiling_of_the_carrier_in_the_year_and_none_for_a_year_without_a_row()
+  {
+    using (var session = DatabaseHelper.SessionFactory.OpenSession())
+    using (var tx = session.BeginTransaction())
+    {
+      session.Save(new BgsMaxEntgelt { FbgsIdx = 3, Jahr = 2024, MaxEntgelt = 84000 });
+      session.Save(new BgsMaxEntgelt { FbgsIdx = 3, Jahr = 2025, MaxEntgelt = 90000.5 });
+      session.Save(new BgsMaxEntgelt { FbgsIdx = 4, Jahr = 2025, MaxEntgelt = 72000 });
+      tx.Commit();
+    }
+    Assert.Equal(90000.5, Module1.GetBGSMaxEntgelt(3, 2025));
+    Assert.Equal(72000, Module1.GetBGSMaxEntgelt(4, 2025));
+    Assert.Equal(0, Module1.GetBGSMaxEntgelt(4, 2024));
   }
 }

@@ -1,5 +1,6 @@
-using System;
+using System.Linq;
 using NHibernate;
+using Quanedex.Entities;
 
 namespace Quanedex.Lohn.Common.Legacy
 {
@@ -9,12 +10,12 @@ namespace Quanedex.Lohn.Common.Legacy
   public static partial class Meldungen
   {
     /// <summary>
-    /// The highest pay of the accident-insurance carrier fbgs_idx in the year. Its table of ceilings is not in the
-    /// tree (no mapping, no data), so there is nothing to read it from.
+    /// The highest pay of the accident-insurance carrier fbgs_idx in the year (table FBGS_MAX_ENTGELT); 0 for a year
+    /// without a row: the screens take the value as it comes, with nothing to catch or test for a missing one.
     /// </summary>
     public static double GetBGSMaxEntgelt(ISession session, int fbgs_idx, int lJahr)
     {
-      throw new NotSupportedException("The accident-insurance ceilings (fbgs) are not in the database of this build.");
+      return session.Query<BgsMaxEntgelt>().Where(x => x.FbgsIdx == fbgs_idx && x.Jahr == lJahr).Select(x => x.MaxEntgelt).FirstOrDefault();
     }
   }
 }
