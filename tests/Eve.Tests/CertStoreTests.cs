@@ -1,7 +1,7 @@
 using System.Linq;
 using System.Security.Cryptography;
 using Eve.Crypt;
-using Quanedex.Common.Database;
+using Quanedex.Common;
 using Quanedex.Common.OSTC;
 using Quanedex.Entities;
 using Xunit;

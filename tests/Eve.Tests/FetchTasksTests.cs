@@ -5,7 +5,6 @@ using System.Text;
 using System.Threading;
 using Eve.Crypt;
 using Eve.EveTasks;
-using Quanedex.Common.Database;
 using Quanedex.Entities;
 using Xunit;
 

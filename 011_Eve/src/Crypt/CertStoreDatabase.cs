@@ -7,7 +7,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using NHibernate;
 using NHibernate.Linq;
-using Quanedex.Common.Database;
 using Quanedex.Entities;
 
 namespace Eve.Crypt

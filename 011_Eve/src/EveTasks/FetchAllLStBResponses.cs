@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using Quanedex.Common.Database;
 using Quanedex.Entities;
 using Eve.DB;
 using Eve.Uebertragung;

@@ -1,6 +1,6 @@
 using Autofac;
 using NHibernate;
-using Quanedex.Common.OSTC;
+using Quanedex.Common;
 using Quanedex.Entities;
 using Quanedex.Oluemp.KomServer;
 using Quanedex.Oluemp.KomServer.Extra14.Gkv;

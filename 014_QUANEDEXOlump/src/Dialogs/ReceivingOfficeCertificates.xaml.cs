@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Windows;
 using NHibernate.Linq;
-using Quanedex.Common.Database;
 using Quanedex.Entities;
 
 namespace Quanedex.Oluemp.Dialogs

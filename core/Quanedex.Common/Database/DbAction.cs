@@ -2,7 +2,8 @@ using System;
 using NHibernate;
 using Quanedex.Common.DbUtil;
 
-namespace Quanedex.Common.Database
+// in the namespace that all its users import (the entities they work on)
+namespace Quanedex.Entities
 {
   /// <summary>
   /// A unit of work on the program's database: a session, in a transaction when asked for. The caller commits the

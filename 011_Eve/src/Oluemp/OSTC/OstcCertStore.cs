@@ -2,10 +2,11 @@ using System.Security.Cryptography.X509Certificates;
 using Eve;
 using Eve.Crypt;
 using NHibernate;
+using Quanedex.Common.OSTC;
 using Quanedex.Entities;
 using Quanedex.Oluemp.KomServer;
 
-namespace Quanedex.Common.OSTC
+namespace Quanedex.Common
 {
   /// <summary>The ITSG certificates of a sender as the database keeps them (its active entry: PKCS#12 with its password).</summary>
   public class OstcCertStore : IOstcCertificates
