@@ -1,15 +1,10 @@
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Security;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
+using Eve;
 using Eve.Crypt;
-using Org.BouncyCastle.Crypto;
-using Org.BouncyCastle.Crypto.Parameters;
-using Org.BouncyCastle.OpenSsl;
-using Org.BouncyCastle.Pkcs;
 using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
 
@@ -35,15 +30,10 @@ namespace QUANEDEX.Olump.Utils
     public static X509Certificate2 CreatePFX(byte[] certificate, byte[] pemKey, SecureString password, bool persistKeySet)
     {
       var pwd = CertStoreDatabase.ToString(password);
-      var store = new Pkcs12StoreBuilder().Build();
-      store.SetKeyEntry("key", new AsymmetricKeyEntry(ReadKeys(pemKey, pwd).Single()),
-        new[] { new X509CertificateEntry(new X509CertificateParser().ReadCertificate(certificate)) });
-      using (var stream = new MemoryStream())
-      {
-        store.Save(stream, pwd.ToCharArray(), new SecureRandom());
-        var flags = X509KeyStorageFlags.Exportable | (persistKeySet ? X509KeyStorageFlags.PersistKeySet : 0);
-        return new X509Certificate2(stream.ToArray(), password, flags);
-      }
+      var pfx = BouncyCastleUtilities.CreatePkcs12(new X509CertificateParser().ReadCertificate(certificate),
+        BouncyCastleUtilities.ReadPrivateKeys(Encoding.ASCII.GetString(pemKey), pwd).Single(), pwd);
+      var flags = X509KeyStorageFlags.Exportable | (persistKeySet ? X509KeyStorageFlags.PersistKeySet : 0);
+      return new X509Certificate2(pfx, password, flags);
     }
 
     /// <summary>True when the certificate's private key signs what its public key verifies.</summary>
@@ -64,31 +54,8 @@ namespace QUANEDEX.Olump.Utils
     /// <summary>The RSA keys of the PEM data, decrypted with the password; an exception when it does not open them.</summary>
     public static RSAParameters[] CreateRsaParams(byte[] pemKey, SecureString password)
     {
-      return ReadKeys(pemKey, CertStoreDatabase.ToString(password))
-        .Select(x => DotNetUtilities.ToRSAParameters((RsaPrivateCrtKeyParameters)x)).ToArray();
-    }
-
-    static List<AsymmetricKeyParameter> ReadKeys(byte[] pemKey, string password)
-    {
-      var keys = new List<AsymmetricKeyParameter>();
-      var reader = new PemReader(new StringReader(Encoding.ASCII.GetString(pemKey)), new Password(password));
-      for (var pem = reader.ReadObject(); pem != null; pem = reader.ReadObject())
-      {
-        if (pem is AsymmetricCipherKeyPair pair)
-          keys.Add(pair.Private);
-        else if (pem is RsaPrivateCrtKeyParameters key)
-          keys.Add(key);
-      }
-      return keys;
-    }
-
-    class Password : IPasswordFinder
-    {
-      readonly string _password;
-
-      public Password(string password) => _password = password;
-
-      public char[] GetPassword() => _password.ToCharArray();
+      return BouncyCastleUtilities.ReadPrivateKeys(Encoding.ASCII.GetString(pemKey), CertStoreDatabase.ToString(password))
+        .Select(DotNetUtilities.ToRSAParameters).ToArray();
     }
   }
 }

@@ -1,20 +1,17 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading.Tasks;
+using Eve;
 using Org.BouncyCastle.Asn1;
 using Org.BouncyCastle.Asn1.Cms;
 using Org.BouncyCastle.Asn1.X509;
-using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Parameters;
-using Org.BouncyCastle.OpenSsl;
 using Org.BouncyCastle.Pkcs;
-using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
 using BcCertificate = Org.BouncyCastle.X509.X509Certificate;
 
@@ -64,24 +61,17 @@ namespace Quanedex.Common.OSTC.V2
     public async Task<OSTCReceivedCertificate> DownloadCertificate(OSTCSentApplication application)
     {
       var certificates = ReadCertificates(await SendAsync(HttpMethod.Get, $"{Applications}/{Uri.EscapeDataString(application.OrderId)}/certificate", null).ConfigureAwait(false));
-      var key = ReadPrivateKey(application.PrivateKey, application.Password);
+      var key = BouncyCastleUtilities.ReadPrivateKeys(application.PrivateKey, application.Password).Single();
       var publicKey = new RsaKeyParameters(false, key.Modulus, key.PublicExponent);
       var certificate = certificates.FirstOrDefault(x => x.GetPublicKey().Equals(publicKey));
       if (certificate == null)
         throw new OSTCException($"Das Zertifikat des Antrags {application.OrderId} passt nicht zu seinem privaten Schlüssel.");
-
-      var store = new Pkcs12StoreBuilder().Build();
-      store.SetKeyEntry(application.OrderId, new AsymmetricKeyEntry(key), new[] { new X509CertificateEntry(certificate) });
-      using (var pfx = new MemoryStream())
+      return new OSTCReceivedCertificate
       {
-        store.Save(pfx, application.Password.ToCharArray(), new SecureRandom());
-        return new OSTCReceivedCertificate
-        {
-          CertificatePfx = pfx.ToArray(),
-          Certificate = certificate.GetEncoded(),
-          CertificateChain = CertificatesOnly(certificates.Where(x => !ReferenceEquals(x, certificate))),
-        };
-      }
+        CertificatePfx = BouncyCastleUtilities.CreatePkcs12(certificate, key, application.Password),
+        Certificate = certificate.GetEncoded(),
+        CertificateChain = CertificatesOnly(certificates.Where(x => !ReferenceEquals(x, certificate))),
+      };
     }
 
     /// <summary>The certificates of the receiving offices, which a sender encrypts its reports with.</summary>
@@ -126,27 +116,11 @@ namespace Quanedex.Common.OSTC.V2
     }
 
     /// <summary>A PKCS#7 SignedData without signers that holds the certificates (the form of a P7C file).</summary>
-    static byte[] CertificatesOnly(IEnumerable<BcCertificate> certificates)
+    internal static byte[] CertificatesOnly(IEnumerable<BcCertificate> certificates)
     {
       var certs = new DerSet(certificates.Select(x => (Asn1Encodable)X509CertificateStructure.GetInstance(x.GetEncoded())).ToArray());
       var signedData = new SignedData(new DerSet(), new ContentInfo(CmsObjectIdentifiers.Data, null), certs, null, new DerSet());
       return new ContentInfo(CmsObjectIdentifiers.SignedData, signedData).GetEncoded(Asn1Encodable.Der);
-    }
-
-    /// <summary>The RSA private key of a PEM text (a key pair or a PKCS#8 key), encrypted with the password.</summary>
-    static RsaPrivateCrtKeyParameters ReadPrivateKey(string pem, string password)
-    {
-      var key = new PemReader(new StringReader(pem), new PasswordFinder(password)).ReadObject();
-      return (RsaPrivateCrtKeyParameters)((key as AsymmetricCipherKeyPair)?.Private ?? key);
-    }
-
-    class PasswordFinder : IPasswordFinder
-    {
-      readonly string _password;
-
-      public PasswordFinder(string password) { _password = password; }
-
-      public char[] GetPassword() => _password.ToCharArray();
     }
   }
 }
