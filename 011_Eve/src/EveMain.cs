@@ -47,7 +47,8 @@ namespace Eve
 
     /// <summary>
     /// Loads the receiving offices' certificates for the sender's new certificate: the library keeps none of them, nor
-    /// the sender's certificate, in memory (its transfers read the certificate store each time), so there is nothing to reload.
+    /// the sender's certificate, in memory (both stay in the certificate store, where LoadAnnahmeAgv keeps the receiving
+    /// offices' and the transfers read the sender's each time), so there is nothing to reload.
     /// </summary>
     public void LoadAnnahmeAgv(AbsenderOnlineversand absender)
     {

@@ -122,6 +122,7 @@ namespace Eve.Crypt
     public static string ToString(SecureString password) => new NetworkCredential(string.Empty, password).Password;
 
     /// <summary>The kind of an entry as CertStoreType stores it: the ITSG certificates are PKCS#12 ("P12").</summary>
-    public static string ToString(CertStoreEntryType type) => type == CertStoreEntryType.ItsgZertifikat ? "P12" : "ELSTER";
+    public static string ToString(CertStoreEntryType type) =>
+      type == CertStoreEntryType.ItsgZertifikat ? "P12" : type == CertStoreEntryType.Annahmestellen ? "ANNAHME" : "ELSTER";
   }
 }

@@ -8,5 +8,8 @@ namespace Eve.Crypt
 
         /// <summary>ITSG-Zertifikat</summary>
         ItsgZertifikat,
+
+        /// <summary>Zertifikate der Annahmestellen</summary>
+        Annahmestellen,
     }
 }

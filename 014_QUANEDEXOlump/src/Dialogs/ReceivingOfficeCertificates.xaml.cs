@@ -1,11 +1,16 @@
 using System.Linq;
 using System.Windows;
+using Eve.Crypt;
 using NHibernate.Linq;
+using QUANEDEX.Olump.Utils;
 using Quanedex.Entities;
 
 namespace Quanedex.Oluemp.Dialogs
 {
-  /// <summary>The receiving offices whose certificates the reports are encrypted for.</summary>
+  /// <summary>
+  /// The receiving offices' certificates that the reports are encrypted with, as LoadAnnahmeAgv last loaded them from the
+  /// trust center (the same for every sender).
+  /// </summary>
   public partial class ReceivingOfficeCertificates : Window
   {
     public ReceivingOfficeCertificates()
@@ -13,7 +18,11 @@ namespace Quanedex.Oluemp.Dialogs
       InitializeComponent();
       using (var action = new DbAction(false))
       {
-        dgAnnahmestellen.ItemsSource = action.Session.Query<Annahmestelle>().OrderBy(x => x.Betriebsnummer).ToList();
+        var type = CertStoreDatabase.ToString(CertStoreEntryType.Annahmestellen);
+        var loaded = action.Session.Query<EveCertStore>().Where(x => x.CertStoreType == type && x.Status == EveCertStoreStatus.Aktiv)
+          .OrderByDescending(x => x.CertStoreId).FirstOrDefault();
+        if (loaded != null)
+          dgAnnahmestellen.ItemsSource = new PfxData().GetCertsFromP7C(loaded.CertStoreChain);
       }
     }
   }

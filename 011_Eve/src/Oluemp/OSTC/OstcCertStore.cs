@@ -20,6 +20,9 @@ namespace Quanedex.Common
       _absender = absender;
     }
 
+    /// <summary>The sender whose certificates these are, as the trust center names it.</summary>
+    public SenderId SenderId => SenderId.FromBnr(_absender.Betriebsnummer);
+
     /// <summary>The sender's client certificate with its private key; an EveException when the sender has none.</summary>
     public X509Certificate2 GetCertificate(SenderId sender)
     {
