@@ -1,5 +1,5 @@
 // Stand-in for TaskDialogInterop's TaskDialog.Show with its options and callback (not served; WPF does not run here):
-// the members that 027's progress window calls. The dialog keeps its values and draws nothing; Show calls the callback
+// the members that 027's progress window and 014's configuration page (its error dialog) call. The dialog keeps its values and draws nothing; Show calls the callback
 // with Created and holds the caller in a WPF dispatcher frame until a button is clicked that the callback does not
 // keep open (a callback answering true to ButtonClicked keeps the dialog open).
 using System.Windows;
@@ -18,6 +18,12 @@ namespace TaskDialogInterop
     {
         None = 0,
         Close = 8,
+    }
+
+    public enum VistaTaskDialogIcon
+    {
+        None,
+        Error,
     }
 
     public enum VistaTaskDialogNotification
@@ -41,6 +47,10 @@ namespace TaskDialogInterop
         public string Title;
         public string MainInstruction;
         public string Content;
+        public VistaTaskDialogIcon MainIcon;
+        public string ExpandedInfo;
+        public bool ExpandedByDefault;
+        public bool ExpandToFooter;
         public TaskDialogCommonButtons CommonButtons;
         public bool ShowProgressBar;
         public TaskDialogCallback Callback;
