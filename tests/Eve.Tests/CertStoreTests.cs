@@ -13,17 +13,6 @@ public class CertStoreTests : IClassFixture<TestDatabase>
 
   public CertStoreTests(TestDatabase db) => _db = db;
 
-  AbsenderOnlineversand NewAbsender(string bbnr)
-  {
-    using (var s = _db.Open())
-    {
-      var absender = new AbsenderOnlineversand { Name1 = "Absender " + bbnr, Betriebsnummer = bbnr };
-      s.Save(absender);
-      s.Flush();
-      return absender;
-    }
-  }
-
   static byte[] Import(AbsenderOnlineversand absender, string password)
   {
     var key = TestCertificates.NewKey();
@@ -39,7 +28,7 @@ public class CertStoreTests : IClassFixture<TestDatabase>
   [Fact]
   public void The_newest_active_entry_is_the_certificate_of_the_transfers_and_a_fixing_load_retires_the_older_ones()
   {
-    var absender = NewAbsender("12345678");
+    var absender = _db.NewAbsender("12345678");
     Import(absender, "alt");
     var neu = new System.Security.Cryptography.X509Certificates.X509Certificate2(Import(absender, "neu"), "neu");
 
@@ -66,7 +55,7 @@ public class CertStoreTests : IClassFixture<TestDatabase>
   [Fact]
   public void A_p12_that_the_password_does_not_open_is_not_stored()
   {
-    var absender = NewAbsender("23456789");
+    var absender = _db.NewAbsender("23456789");
     var key = TestCertificates.NewKey();
     var p12 = TestCertificates.P12(key, TestCertificates.Certificate(key, "CN=X,OU=BN23456789"), "richtig");
 

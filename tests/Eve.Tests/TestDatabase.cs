@@ -5,6 +5,7 @@ using NHibernate;
 using Quanedex.Common;
 using Quanedex.Common.DbUtil;
 using Quanedex.Common.FbUtils;
+using Quanedex.Entities;
 
 // the tests share the program's settings (data folder, server addresses): one at a time
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -24,6 +25,18 @@ public sealed class TestDatabase : IDisposable
   public string Folder { get; }
 
   public ISession Open() => DatabaseHelper.SessionFactory.OpenSession();
+
+  /// <summary>A new sender with the company number, saved.</summary>
+  public AbsenderOnlineversand NewAbsender(string bbnr)
+  {
+    using (var s = Open())
+    {
+      var absender = new AbsenderOnlineversand { Name1 = "Absender " + bbnr, Betriebsnummer = bbnr };
+      s.Save(absender);
+      s.Flush();
+      return absender;
+    }
+  }
 
   public void Dispose()
   {
