@@ -67,23 +67,23 @@ namespace BackupCloudServer
                 {
                     return;
                 }
-                using (var response = context.Response)
+                var response = context.Response;
+                try
                 {
-                    try
+                    response.StatusCode = Answer(context.Request, out var body);
+                    if (body != null)
                     {
-                        response.StatusCode = Answer(context.Request, out var body);
-                        if (body != null)
-                        {
-                            response.ContentLength64 = body.Length;
-                            response.OutputStream.Write(body, 0, body.Length);
-                        }
-                    }
-                    catch (Exception ex)
-                    {
-                        response.StatusCode = ex is FileNotFoundException || ex is KeyNotFoundException ? 404 : 500;
-                        response.StatusDescription = ex.Message.Split('\n')[0];
+                        response.ContentLength64 = body.Length;
+                        response.OutputStream.Write(body, 0, body.Length);
                     }
                 }
+                catch (Exception ex)
+                {
+                    response.StatusCode = ex is FileNotFoundException || ex is KeyNotFoundException ? 404 : 500;
+                    response.StatusDescription = ex.Message.Split('\n')[0];
+                }
+                // Close, not Dispose: Mono's Dispose aborts the connection that the answer's Keep-Alive offers for the next request
+                response.Close();
             }
         }
 
