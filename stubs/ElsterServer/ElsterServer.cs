@@ -68,7 +68,7 @@ namespace ElsterServer
         {
           return;
         }
-        using (var response = context.Response)
+        var response = context.Response;
         {
           try
           {
@@ -82,6 +82,8 @@ namespace ElsterServer
             response.StatusDescription = ex.Message.Split('\n')[0];
           }
         }
+        // Close, not Dispose: Mono's Dispose aborts the connection that the answer's Keep-Alive offers for the next request
+        response.Close();
       }
     }
 

@@ -81,7 +81,7 @@ namespace ExtraServer
         {
           return;
         }
-        using (var response = context.Response)
+        var response = context.Response;
         {
           try
           {
@@ -102,6 +102,8 @@ namespace ExtraServer
             Console.Error.WriteLine(ex.Message);
           }
         }
+        // Close, not Dispose: Mono's Dispose aborts the connection that the answer's Keep-Alive offers for the next request
+        response.Close();
       }
     }
 

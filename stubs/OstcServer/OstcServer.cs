@@ -84,7 +84,7 @@ namespace OstcServer
         {
           return;
         }
-        using (var response = context.Response)
+        var response = context.Response;
         {
           byte[] body;
           try
@@ -107,6 +107,8 @@ namespace OstcServer
             response.ContentType = "text/plain; charset=utf-8";
           response.OutputStream.Write(body, 0, body.Length);
         }
+        // Close, not Dispose: Mono's Dispose aborts the connection that the answer's Keep-Alive offers for the next request
+        response.Close();
       }
     }
 
