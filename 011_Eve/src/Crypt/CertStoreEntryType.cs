@@ -7,7 +7,10 @@ namespace Eve.Crypt
         Elster = 0,
 
         /// <summary>ITSG-Zertifikat</summary>
-        ItsgZertifikat,
+        Itsg,
+
+        /// <summary>ITSG-Zertifikat, as the configuration page names it</summary>
+        ItsgZertifikat = Itsg,
 
         /// <summary>Zertifikate der Annahmestellen</summary>
         Annahmestellen,
