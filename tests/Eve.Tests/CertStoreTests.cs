@@ -53,6 +53,29 @@ public class CertStoreTests : IClassFixture<TestDatabase>
   }
 
   [Fact]
+  public void An_action_inside_another_sees_its_uncommitted_entry_and_the_outer_commit_keeps_it()
+  {
+    var absender = _db.NewAbsender("34567890");
+    var key = TestCertificates.NewKey();
+    var p12 = TestCertificates.P12(key, TestCertificates.Certificate(key, "CN=X,OU=BN34567890"), "geheim");
+
+    using (var outer = new DbAction())
+    {
+      var entry = CertStoreDatabase.CreateCert(absender, CertStoreEntryType.ItsgZertifikat, EveCertStoreStatus.Aktiv);
+      CertStoreDatabase.SaveP12(entry, p12, null, TestCertificates.Pwd("geheim"));
+      // as the configuration page refreshes its status inside the fetch, before the commit
+      using (var inner = new DbAction())
+      {
+        Assert.Same(entry, CertStoreDatabase.LoadCert(absender, CertStoreEntryType.ItsgZertifikat, EveCertStoreStatus.Aktiv));
+        Assert.Null(inner.Transaction);
+      }
+      outer.Transaction.Commit();
+    }
+    using (new DbAction())
+      Assert.Equal(p12, CertStoreDatabase.LoadCert(absender, CertStoreEntryType.ItsgZertifikat, EveCertStoreStatus.Aktiv).CertStoreBlob);
+  }
+
+  [Fact]
   public void A_p12_that_the_password_does_not_open_is_not_stored()
   {
     var absender = _db.NewAbsender("23456789");

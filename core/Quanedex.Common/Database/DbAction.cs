@@ -7,8 +7,10 @@ namespace Quanedex.Entities
 {
   /// <summary>
   /// A unit of work on the program's database: a session, in a transaction when asked for. The caller commits the
-  /// transaction; an action that ends without its commit is rolled back. The innermost open action of the thread is
-  /// <see cref="Current"/>, for the calls that work in their caller's action.
+  /// transaction; an action that ends without its commit is rolled back. An action opened while another is open on the
+  /// thread works in that one's session, without a transaction of its own (the outer one commits), and its end leaves
+  /// the session open. The innermost open action of the thread is <see cref="Current"/>, for the calls that work in
+  /// their caller's action.
   /// </summary>
   public sealed class DbAction : IDisposable
   {
@@ -17,10 +19,10 @@ namespace Quanedex.Entities
 
     public DbAction(bool withTransaction = true)
     {
-      Session = DatabaseHelper.SessionFactory.OpenSession();
-      if (withTransaction)
-        Transaction = Session.BeginTransaction();
       _outer = _current;
+      Session = _outer?.Session ?? DatabaseHelper.SessionFactory.OpenSession();
+      if (withTransaction && _outer == null)
+        Transaction = Session.BeginTransaction();
       _current = this;
     }
 
@@ -33,6 +35,8 @@ namespace Quanedex.Entities
     public void Dispose()
     {
       _current = _outer;
+      if (_outer != null)
+        return;
       try
       {
         Transaction?.Dispose();
