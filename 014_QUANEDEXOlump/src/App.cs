@@ -29,11 +29,14 @@ namespace QUANEDEX.Olump
   {
     public static EveMain Eve => EveMain.StaticInstance;
 
-    /// <summary>The certificate of a certificate entry (its PKCS#12 with the stored password); null for none or one without PKCS#12.</summary>
+    /// <summary>
+    /// The certificate of a certificate entry (its PKCS#12 with the stored password); a CertStoreException whose message
+    /// is the page's status for none or one without PKCS#12.
+    /// </summary>
     public static CertificateInfo GetCertInfo(EveCertStore entry)
     {
       if (entry?.CertStoreBlob == null)
-        return null;
+        throw new CertStoreException("Zertifikat nicht hinterlegt.");
       return GetCertInfo(entry.Absender, entry.CertStoreBlob, CertStoreDatabase.DecryptPassword(entry.CertStorePwd));
     }
 

@@ -34,6 +34,14 @@ public class CertificateTests
   }
 
   [Fact]
+  public void A_sender_without_a_certificate_or_with_only_its_request_gets_the_pages_missing_certificate_status()
+  {
+    Assert.Equal("Zertifikat nicht hinterlegt.", Assert.Throws<CertStoreException>(() => App.GetCertInfo(null)).Message);
+    var request = new EveCertStore { Absender = Absender, Status = EveCertStoreStatus.Antrag, CertStoreKey = TestCertificates.PemKey(TestCertificates.NewKey(), "antrag") };
+    Assert.Equal("Zertifikat nicht hinterlegt.", Assert.Throws<CertStoreException>(() => App.GetCertInfo(request)).Message);
+  }
+
+  [Fact]
   public void After_the_password_change_an_entry_opens_with_the_new_password_only()
   {
     var key = TestCertificates.NewKey();
