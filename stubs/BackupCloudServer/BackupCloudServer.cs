@@ -1,12 +1,13 @@
 // Stand-in for the backup cloud that 027's QuanedexStorage talks to, which cannot be reached from here: a local HTTP
 // server on 127.0.0.1 that keeps each account's uploaded files with their metadata (<name>.json) in a folder.
-// The account is the user of the Basic authorization below /backup/, the X-SupportId header below /support/.
+// The account is the user of the Basic authorization below /backup/ (one of the accounts given at the start with its
+// password; another user or password is refused with 401), the X-SupportId header below /support/.
 // Requests below /backup/ or /support/: GET "" lists the account's files as JSON [{Name, Infos}]; GET name sends a
 // file; DELETE name removes it; POST name with the metadata as a form starts an upload and answers its id in JSON;
 // PUT upload/<id> appends a chunk; POST upload/<id>/finalize stores the file; POST upload/<id>/cancel drops it.
 // An account holds at most Quota bytes: a chunk beyond it is refused (507).
-// Start: mono BackupCloudServer.exe [port] [folder] (default 8090 and ./backupcloud); point 027 at it with the
-// appSetting backup-cloud-url = http://127.0.0.1:<port>/.
+// Start: mono BackupCloudServer.exe [port] [folder] [user:password ...] (default 8090, ./backupcloud, no account);
+// point 027 at it with the appSetting backup-cloud-url = http://127.0.0.1:<port>/.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -28,9 +29,11 @@ namespace BackupCloudServer
 
         readonly HttpListener _listener = new HttpListener();
         readonly Dictionary<Guid, Upload> _uploads = new Dictionary<Guid, Upload>();
+        readonly string[] _accounts;
 
-        public BackupCloudServer(int port, string folder)
+        public BackupCloudServer(int port, string folder, params string[] accounts)
         {
+            _accounts = accounts;
             Folder = folder;
             Directory.CreateDirectory(Path.Combine(folder, "uploads"));
             _listener.Prefixes.Add($"http://127.0.0.1:{port}/");
@@ -45,7 +48,7 @@ namespace BackupCloudServer
         public static void Main(string[] args)
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 8090;
-            using (new BackupCloudServer(port, args.Length > 1 ? args[1] : "backupcloud"))
+            using (new BackupCloudServer(port, args.Length > 1 ? args[1] : "backupcloud", args.Skip(2).ToArray()))
             {
                 Console.WriteLine($"Backup cloud stand-in listening on http://127.0.0.1:{port}/ (Enter ends)");
                 Console.ReadLine();
@@ -130,13 +133,13 @@ namespace BackupCloudServer
             }
         }
 
-        /// <summary>The account's folder (created on first use), or null without the account's header.</summary>
+        /// <summary>The account's folder (created on first use), or null without the account's header or with a wrong login.</summary>
         string Account(HttpListenerRequest request, string area)
         {
             string name = null;
             var authorization = request.Headers["Authorization"];
             if (area == "backup" && authorization != null && authorization.StartsWith("Basic "))
-                name = Encoding.UTF8.GetString(Convert.FromBase64String(authorization.Substring(6))).Split(':')[0];
+                name = _accounts.FirstOrDefault(x => x == Encoding.UTF8.GetString(Convert.FromBase64String(authorization.Substring(6))))?.Split(':')[0];
             else if (area == "support")
                 name = request.Headers["X-SupportId"];
             if (string.IsNullOrEmpty(name))

@@ -17,13 +17,13 @@ public partial class BackupStuffTests
 {
     Cloud _cloud;
 
-    void StartCloud() => _cloud = new Cloud(48092, Path.Combine(_dir, "Cloud"));
+    void StartCloud() => _cloud = new Cloud(48092, Path.Combine(_dir, "Cloud"), "kunde4711:kennwort");
 
-    QuanedexBackupStorage OpenBackupStorage()
+    QuanedexBackupStorage OpenBackupStorage(string password = "kennwort")
     {
         StartCloud();
         DConfiguration.SysCustomerLogin = "kunde4711";
-        DConfiguration.SysCustomerPassword = new NetworkCredential(string.Empty, "kennwort").SecurePassword;
+        DConfiguration.SysCustomerPassword = new NetworkCredential(string.Empty, password).SecurePassword;
         DConfiguration.SysDbPwd = "geheim";
         var storage = new QuanedexBackupStorage(new BackupConfiguration());
         storage.OpenAsync(CancellationToken.None).Wait();
@@ -55,6 +55,13 @@ public partial class BackupStuffTests
             storage.RemoveAsync(entry, CancellationToken.None).Wait();
             Assert.Empty(storage.GetEntriesAsync(CancellationToken.None).Result);
         }
+    }
+
+    [Fact]
+    public void WrongPasswordIsRefused()
+    {
+        using (var storage = OpenBackupStorage("falsch"))
+            Assert.Contains("401", Assert.Throws<AggregateException>(() => storage.GetEntriesAsync(CancellationToken.None).Wait()).InnerException.Message);
     }
 
     [Fact]
