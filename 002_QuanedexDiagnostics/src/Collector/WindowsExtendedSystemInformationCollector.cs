@@ -34,7 +34,7 @@ namespace Quanedex.Diagnostics.Collector
                         // remaining classes are still collected.
                         try
                         {
-                            return CollectClass(c);
+                            return CollectClass(c).ToList().AsEnumerable();
                         }
                         catch (ManagementException)
                         {
