@@ -101,10 +101,10 @@ namespace Quanedex.HealthInsurance.ContributionRateImport.V5_1
             var n1 = default(T1);
             var n2 = default(T2);
 
-            // Both inputs are sorted with the default key order and enumerated lazily; nothing
+            // Both inputs are sorted with the given comparer and enumerated lazily; nothing
             // runs until the result is enumerated.
-            using (var e1 = first.OrderBy(firstIdFn).GetEnumerator())
-            using (var e2 = second.OrderBy(secondIdFn).GetEnumerator())
+            using (var e1 = first.OrderBy(firstIdFn, comparer).GetEnumerator())
+            using (var e2 = second.OrderBy(secondIdFn, comparer).GetEnumerator())
             {
                 var eof1 = !e1.MoveNext();
                 var eof2 = !e2.MoveNext();
