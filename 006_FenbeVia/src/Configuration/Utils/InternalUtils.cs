@@ -479,7 +479,7 @@ namespace FenbeVia.Configuration.Utils
             }
 
             //either its an local path or an UNC path
-            if (directory.Substring(1, 2) != @":\" && !directory.StartsWith(@"\\"))
+            if (directory.Length < 3 || (directory.Substring(1, 2) != @":\" && !directory.StartsWith(@"\\")))
             {
                 throw new IOException(PathValidationMessages[type]);
             }
