@@ -151,13 +151,13 @@ namespace FenbeVia.Controls
 				//............. Aktuellen Pfad anzeigen
 				fbd.SelectedPath = tb_DataPath.Text;
 				// Cancel leaves the text unchanged and sends no event. On OK, a folder that
-				// already ends in the program folder name (ignoring case) is kept; any other
+				// already ends in the data folder name (ignoring case) is kept; any other
 				// folder gets the data folder appended. For example, picking "D:\Apps" with data
 				// folder "Data" gives "D:\Apps\Data".
 				if (fbd.ShowDialog(Owner) == DialogResult.OK)
 				{
 					//............. Ausgewählten Pfad in die Textbox eintragen
-					tb_DataPath.Text = fbd.SelectedPath.EndsWith(Template.MaskObjects.DefaultProgramFolder, StringComparison.OrdinalIgnoreCase) ? fbd.SelectedPath : Path.Combine(fbd.SelectedPath, Template.MaskObjects.DefaultDataFolder);
+					tb_DataPath.Text = fbd.SelectedPath.EndsWith(Template.MaskObjects.DefaultDataFolder, StringComparison.OrdinalIgnoreCase) ? fbd.SelectedPath : Path.Combine(fbd.SelectedPath, Template.MaskObjects.DefaultDataFolder);
 
 					//............. Aktualisieren
 					if (ControlConditionChangedEvent != null)
