@@ -196,7 +196,7 @@ namespace FenbeVia.Controls
 
             // The title fills the {0} at the end of the designer text, so the link area (15, 31)
             // over the terms words does not move.
-            lbl_AGB_Text.Text = string.Format(lbl_AGB_Text.Text, Template.ApplicationTitle);
+            lbl_AGB_Text.Text = string.Format(lbl_AGB_Text.Text, Template != null ? Template.ApplicationTitle : string.Empty);
 
             if(ControlConditionChangedEvent != null)
             {
