@@ -248,10 +248,11 @@ namespace FenbeVia.Dialogs.WinForm
         /// </summary>
         private void InitForm_Load(object sender, EventArgs e)
         {
-            // The constructor stores its failure instead of throwing. The form closes before the
-            // init task starts and before any temporary folder exists.
+            // The constructor stores its failure instead of throwing. It is reported here, and the
+            // form closes before the init task starts and before any temporary folder exists.
             if (this.InitStartException != null)
             {
+                MessageBox.Show(this.InitStartException.Message, "FenbeVia", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 this.Close();
                 return;
             }
