@@ -527,9 +527,9 @@ namespace FenbeVia.Dialogs.WinForm
       this.panelElementContainer.Size = new Size((this.panelElementContainer.Size.Width), 0);
       
       // Example: with the header at top 2 and height 274, panelFinished goes to 251 and gets 500 -
-      // 251 = 249 high. The unscaled FinishedSize is used.
+      // 251 = 249 high at 96 DPI. FinishedSize is scaled by the DPI factor first.
       this.panelFinished.Top = (this.panelPermanentHeader.Top - 25) + this.panelPermanentHeader.Height;
-      this.panelFinished.Height = InstallerDialog.FinishedSize.Height - this.panelFinished.Top;
+      this.panelFinished.Height = GlobalUtils.GetScaleSize(InstallerDialog.FinishedSize, this.scaleFactor).Height - this.panelFinished.Top;
 
       // This is the chain head. The bars and labels fade with it, the window resizes after the
       // step bar has faded, and the result text and panel appear after the resize.
