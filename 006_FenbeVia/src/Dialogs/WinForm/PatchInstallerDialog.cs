@@ -447,7 +447,7 @@ namespace FenbeVia.Dialogs.WinForm
             // The panel sits 5 px below the header and ends 10 px above the bottom. Example at
             // scale 1: Top = 2 + 5 + 221 = 228, Height = 400 - 10 - 228 = 162.
             panelFinished.Top = panelPermanentHeader.Top + 5 + panelPermanentHeader.Height;
-            panelFinished.Height = FinishedSize.Height - 10 - panelFinished.Top;
+            panelFinished.Height = GlobalUtils.GetScaleSize(FinishedSize, scaleFactor).Height - 10 - panelFinished.Top;
 
             // A complete result keeps the designer image. A critical process gets the warning
             // image, and other failures get the stop image.
