@@ -358,7 +358,9 @@ namespace FenbeVia.Dialogs.WinForm
 				MessageBox.Show(text, "FenbeVia", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 			}
 
-			// Always closes, which runs the FormClosing cleanup.
+			// Always closes, which runs the FormClosing cleanup. The install has ended, so the
+			// task, which returns only after this close, is not cancelled there.
+			this._installTask = null;
 			Close();
 		}
 
@@ -564,6 +566,14 @@ namespace FenbeVia.Dialogs.WinForm
 					{
 						_installTask.Dispose();
 						_cancelInstall.Dispose();
+					}
+					else
+					{
+						// A still running install is asked to stop and the form stays open; the
+						// install's end (with its rollback) closes it.
+						_cancelInstall.Cancel();
+						e.Cancel = true;
+						return;
 					}
 				}
 
