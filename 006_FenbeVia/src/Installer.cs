@@ -967,7 +967,7 @@ namespace FenbeVia {
                     return true;
                 }
                 // /u unregisters. Files no longer on disk are skipped.
-                _relativeMustRegisterPathes.Where( x => x.DoRegister && x.RegistrationIsDone && !x.IsDirectory ).ToList().ForEach( y => {
+                _relativeFileSystemPathes.Where( x => x.DoRegister && x.RegistrationIsDone && !x.IsDirectory ).ToList().ForEach( y => {
                     var rollbackPath = Path.Combine( y.AssociatedInstallTarget, y.RelativeRealPath );
                     if( System.IO.File.Exists( rollbackPath ) ) {
                         try {
@@ -2016,16 +2016,15 @@ namespace FenbeVia {
                 //### Step 1 Check Critical Applications (Critical means here, Core system prevents shutdown)
                 var warnings = new List<string>();
                 if( warnList.Count() > 0 ) {
-                    // warnIdList holds the ModuleKeys as configured, and the module name is
-                    // upper-cased before Contains. This first test therefore matches only keys
-                    // written in upper case; the Single after it ignores case.
+                    // warnIdList holds the ModuleKeys as configured. Both this first test and
+                    // the Single after it ignore case.
                     currentProcessList.ForEach( x => {
                         // Reading MainModule can throw for processes this installer may not
                         // inspect, and Single throws if two entries share a ModuleKey. Either way,
                         // that one process is skipped.
                         try {
                             ///There is a critical process
-                            if( warnIdList.Contains( x.MainModule.ModuleName.ToUpper() ) ) {
+                            if( warnIdList.Any( k => string.Equals( k, x.MainModule.ModuleName, StringComparison.InvariantCultureIgnoreCase ) ) ) {
                                 var process = warnList.Single( y => y.ModuleKey.Equals( x.MainModule.ModuleName, StringComparison.InvariantCultureIgnoreCase ) );
                                 // Only a process whose main module path equals
                                 // InstallPath\\RelativeInstallFolderPath\\ExecutableName counts.
@@ -2050,7 +2049,7 @@ namespace FenbeVia {
                         currentProcessList.ForEach( x => {
                             try {
                                 ///is the process in the installationpath? 
-                                if( shutdownIdList.Contains( x.MainModule.ModuleName.ToUpper() ) ) {
+                                if( shutdownIdList.Any( k => string.Equals( k, x.MainModule.ModuleName, StringComparison.InvariantCultureIgnoreCase ) ) ) {
                                     var process = shutdownList.Single( y => y.ModuleKey.Equals( x.MainModule.ModuleName, StringComparison.InvariantCultureIgnoreCase ) );
                                     if( x.MainModule.FileName.Equals( Path.Combine( parameter.InstallPath, process.RelativeInstallFolderPath, process.ExecutableName ), StringComparison.InvariantCultureIgnoreCase ) ) {
                                         quanedexProc.Add( x );
