@@ -1,4 +1,5 @@
-// Stand-in for java.util.Collections (Java class library): read-only views that refuse changes.
+// Stand-in for java.util.Collections (Java class library): read-only views that refuse changes and a
+// synchronized map view.
 namespace java.util
 {
 	public static class Collections
@@ -44,10 +45,11 @@ namespace java.util
 			}
 		}
 
-		// Callers here use the map from one thread, so the map itself serves as its synchronized view.
+		// Every call runs under the view's own lock, so a caller's lock on the view guards it too; as in
+		// Java, iterating its views needs that lock.
 		public static Map synchronizedMap(Map m)
 		{
-			return m;
+			return new SynchronizedMap(m);
 		}
 
 		public static List unmodifiableList(List list)
@@ -107,6 +109,40 @@ namespace java.util
 			public override int size() => list.size();
 
 			public override object get(int index) => list.get(index);
+		}
+
+		private sealed class SynchronizedMap : AbstractMap
+		{
+			private readonly Map map;
+
+			internal SynchronizedMap(Map map)
+			{
+				this.map = map ?? throw new java.lang.NullPointerException();
+			}
+
+			public override int size() { lock (this) return map.size(); }
+
+			public override bool isEmpty() { lock (this) return map.isEmpty(); }
+
+			public override object get(object key) { lock (this) return map.get(key); }
+
+			public override bool containsKey(object key) { lock (this) return map.containsKey(key); }
+
+			public override bool containsValue(object value) { lock (this) return map.containsValue(value); }
+
+			public override object put(object key, object value) { lock (this) return map.put(key, value); }
+
+			public override object remove(object key) { lock (this) return map.remove(key); }
+
+			public override void putAll(Map m) { lock (this) map.putAll(m); }
+
+			public override void clear() { lock (this) map.clear(); }
+
+			public override Set keySet() { lock (this) return map.keySet(); }
+
+			public override Collection values() { lock (this) return map.values(); }
+
+			public override Set entrySet() { lock (this) return map.entrySet(); }
 		}
 
 		private sealed class ReadOnlyMap : AbstractMap

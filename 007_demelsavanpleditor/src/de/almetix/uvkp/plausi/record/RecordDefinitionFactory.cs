@@ -76,7 +76,7 @@ namespace de.almetix.uvkp.plausi.record
         [global::IKVM.Attributes.LineNumberTable(31)]
         static RecordDefinitionFactory()
         {
-            global::de.almetix.uvkp.plausi.record.RecordDefinitionFactory.cache = new global::java.util.HashMap();
+            global::de.almetix.uvkp.plausi.record.RecordDefinitionFactory.cache = global::java.util.Collections.synchronizedMap(new global::java.util.HashMap());
         }
         
         internal static global::ikvm.@internal.CallerID getGetCallerClassCallerID()
