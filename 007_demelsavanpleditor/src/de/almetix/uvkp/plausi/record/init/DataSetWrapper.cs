@@ -125,7 +125,8 @@ namespace de.almetix.uvkp.plausi.@record.init
             {
                 // Text that cannot be parsed, including "1.5" or a value beyond the long range,
                 // turns into WertNichtTypgerechtException naming the field.
-                return Long.parseLong(String.instancehelper_trim(this.dataRecord.getValue(fdi)));
+                string wert = this.dataRecord.getValue(fdi);
+                return Long.parseLong((wert == null) ? null : String.instancehelper_trim(wert));
             }
             catch (NumberFormatException)
             {
