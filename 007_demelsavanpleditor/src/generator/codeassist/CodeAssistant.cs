@@ -231,6 +231,10 @@ class CodeAssistant
 								}
 							}
 						}
+						if (isVariable != 0)
+						{
+							token = null;
+						}
 					}
 					else
 					{
