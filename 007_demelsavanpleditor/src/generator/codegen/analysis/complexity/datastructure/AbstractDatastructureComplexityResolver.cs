@@ -134,6 +134,8 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.datastructu
             {
                 if (owner.isNotResolved(themenbereich))
                 {
+                    owner.resolvedElements.add(themenbereich);
+                    ((MetaCustomThemenbereich)(object)themenbereich).setDatastructureComplexity(new java.lang.Double(0d));
                     double complexity = 0d;
                     java.util.Iterator felder = themenbereich.getFelder();
                     // A null iterator means there are no fields, so the complexity stays 0.
