@@ -165,6 +165,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.datastructu
                     DatastructureComplexityResolver.getResolvedElements(this.outer).add((object)customMerkmal);
                     int speicherbedarf = this.getSpeicherbedarf(merkmal, DatastructureComplexityResolver.getGenerator(this.outer));
                     customMerkmal.setDatastructureComplexity(new global::java.lang.Double((double)speicherbedarf));
+                    customMerkmal.setFunctionalComplexity(new global::java.lang.Double((double)speicherbedarf));
                 }
             }
 
@@ -172,6 +173,8 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.datastructu
             [global::IKVM.Attributes.LineNumberTable(new byte[] { 112, 145, 166, 171, 171, 136, 107, 167, 135, 130, 108, 103, 143, 173, 65, 113, 245, 54, 238, 78, 142 })]
             public override void visitThemenbereich(de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich themenbereich) {
                 if (DatastructureComplexityResolver.isUnresolved(this.outer, themenbereich)) {
+                    DatastructureComplexityResolver.getResolvedElements(this.outer).add((object)themenbereich);
+                    themenbereich.setFunctionalComplexity(new global::java.lang.Double(0d));
                     double complexity = 0f;
                     complexity = complexity + (double)(int)this.initialDataFieldsLength;
                     complexity = complexity + (double)(int)this.additionalDataFieldsLength;
@@ -205,9 +208,9 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.datastructu
                 // here unless it is already in this resolver's list.
                 if (DatastructureComplexityResolver.isUnresolved(this.outer, customFeld.getKlasse())) {
                     if (customFeld.getKlasse() is de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich) {
-                        // A nested Themenbereich gets its own resolver with a fresh resolved list,
+                        // A nested Themenbereich gets its own resolver sharing this resolved list,
                         // and it is measured without the main data fields.
-                        nestedResolver = new DatastructureComplexityResolver(DatastructureComplexityResolver.getGenerator(this.outer));
+                        nestedResolver = new DatastructureComplexityResolver(DatastructureComplexityResolver.getGenerator(this.outer), DatastructureComplexityResolver.getResolvedElements(this.outer));
                         nestedResolver.resolveComplexity((de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich)customFeld.getKlasse(), false);
                     }
                     else {
