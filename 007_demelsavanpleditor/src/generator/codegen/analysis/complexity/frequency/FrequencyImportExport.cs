@@ -86,6 +86,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency
             // With no table every lookup yields null, so this run sets loop and branch frequencies
             // to null. Only the functional handler runs; list-field frequencies stay as they are.
             properties = null;
+            read = true;
 
             var functionalFrequencyHandler = new FrequencyImportExport.FunctionalFrequencyHandler(this, null);
             plausi.accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor) functionalFrequencyHandler);
