@@ -22,7 +22,8 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
         private const double COMPLEXITY_APG_ACCESS = 0.05;
 
         /// <summary>
-        /// Stands in for a user Funktion that is still being computed when a call to it is reached.
+        /// Stands in for a user Funktion, Pruefung, Ablauf or Merkmal that is still being computed
+        /// when a call to it is reached.
         /// </summary>
         private const double COMPLEXITY_FOR_RECURSION = 2.0;
 
@@ -773,7 +774,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                 double complexity = COMPLEXITY_PRG_CALL;
                 global::de.melsavan.pleditor.generator.meta.MetaCustomPruefung pruefung = (global::de.melsavan.pleditor.generator.meta.MetaCustomPruefung)pruefeStat.referredElement();
                 pruefung.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
-                complexity += pruefung.getFunctionalComplexity().doubleValue();
+                complexity += pruefung.getFunctionalComplexity() == null ? COMPLEXITY_FOR_RECURSION : pruefung.getFunctionalComplexity().doubleValue();
                 pruefeStat.setFunctionalComplexity(new global::java.lang.Double(complexity));
                 outer.endLevel(pruefeStat);
             }
@@ -785,7 +786,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                 double complexity = COMPLEXITY_PRG_CALL;
                 global::de.melsavan.pleditor.generator.meta.MetaCustomAblauf ablauf = (global::de.melsavan.pleditor.generator.meta.MetaCustomAblauf)ablaufStat.referredElement();
                 ablauf.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
-                complexity += ablauf.getFunctionalComplexity().doubleValue();
+                complexity += ablauf.getFunctionalComplexity() == null ? COMPLEXITY_FOR_RECURSION : ablauf.getFunctionalComplexity().doubleValue();
                 ablaufStat.setFunctionalComplexity(new global::java.lang.Double(complexity));
                 outer.endLevel(ablaufStat);
             }
@@ -802,7 +803,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                 global::de.melsavan.pleditor.generator.meta.MetaCustomTBFeld tbFeld = (global::de.melsavan.pleditor.generator.meta.MetaCustomTBFeld)checkFeldStat.referredElement();
                 global::de.melsavan.pleditor.generator.meta.MetaCustomMerkmal merkmal = (global::de.melsavan.pleditor.generator.meta.MetaCustomMerkmal)tbFeld.getKlasse();
                 merkmal.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
-                complexity += merkmal.getFunctionalComplexity().doubleValue();
+                complexity += merkmal.getFunctionalComplexity() == null ? COMPLEXITY_FOR_RECURSION : merkmal.getFunctionalComplexity().doubleValue();
                 checkFeldStat.setFunctionalComplexity(new global::java.lang.Double(complexity));
                 outer.endLevel(checkFeldStat);
             }
