@@ -301,7 +301,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui {
             de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung metaCustomPlausibilisierung = this.getPlausi();
             if (object.ReferenceEquals(metaCustomPlausibilisierung, null) == false && object.ReferenceEquals(this.frequencyProperties, null) == false) {
                 de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency.FrequencyImportExport frequencyImportExport = new de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency.FrequencyImportExport();
-                frequencyImportExport.importFrequencyFromProperties(metaCustomPlausibilisierung, this.frequencyProperties);
+                frequencyImportExport.exportFrequencyInProperties(metaCustomPlausibilisierung, this.frequencyProperties);
             }
             else {
                 // This branch runs only when no frequencies were handed in through setFrequency.
