@@ -178,7 +178,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 			{
 				Rectangle cellRect = this.table.getCellRect(selectedRow, 1, true);
 				Point locationOnScreen = ((Component) this.table).getLocationOnScreen();
-				Point point = this.scrollPane.getViewport().toViewCoordinates(new Point(cellRect.x, cellRect.y));
+				Point point = new Point(cellRect.x, cellRect.y);
 				result = new Point(locationOnScreen.x + point.x, locationOnScreen.y + point.y);
 			}
 
