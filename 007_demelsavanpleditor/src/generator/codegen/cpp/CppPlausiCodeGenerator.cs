@@ -613,7 +613,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			}
 
 			indentNewLine();
-			@out.print("else");			
+			if (!first) @out.print("else");
 			openBlock();
 			
 			indentNewLine();
