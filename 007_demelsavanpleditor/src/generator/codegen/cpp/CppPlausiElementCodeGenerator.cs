@@ -32,7 +32,8 @@ internal class CppPlausiElementCodeGenerator : CppCodeGenerator
             {
                 indentNewLine();
                 // Each text is written into a fixed stack buffer of MAX_PROBLEM_TEXT_LENGTH
-                // through ostrstream, and std::ends terminates it. The variable names carry a
+                // through ostrstream, and std::ends terminates it; the last element is always set
+                // to zero so an overlong text is cut off. The variable names carry a
                 // prefix so they do not collide with names used in the generated text expressions.
                 @out.print("PL_CHAR __shortDescription[MAX_PROBLEM_TEXT_LENGTH];");
                 indentNewLine();
@@ -41,6 +42,8 @@ internal class CppPlausiElementCodeGenerator : CppCodeGenerator
                 @out.print("__shortDescriptionOut << ");
                 textGenerator.generate(shortDescriptionProgram, scope, false);
                 @out.print(" << std::ends;");
+                indentNewLine();
+                @out.print("__shortDescription[MAX_PROBLEM_TEXT_LENGTH - 1] = 0;");
                 indentNewLine();
                 @out.print("problem->setShortDescription(__shortDescription);");
             }
@@ -55,6 +58,8 @@ internal class CppPlausiElementCodeGenerator : CppCodeGenerator
                 textGenerator.generate(longDescriptionProgram, scope, false);
                 @out.print(" << std::ends;");
                 indentNewLine();
+                @out.print("__longDescription[MAX_PROBLEM_TEXT_LENGTH - 1] = 0;");
+                indentNewLine();
                 @out.print("problem->setLongDescription(__longDescription);");
             }
             if (correctionInfoProgram != null)
@@ -67,6 +72,8 @@ internal class CppPlausiElementCodeGenerator : CppCodeGenerator
                 @out.print("__correctionInfoOut << ");
                 textGenerator.generate(correctionInfoProgram, scope, false);
                 @out.print(" << std::ends;");
+                indentNewLine();
+                @out.print("__correctionInfo[MAX_PROBLEM_TEXT_LENGTH - 1] = 0;");
                 indentNewLine();
                 @out.print("problem->setCorrectionInfo(__correctionInfo);");
             }
