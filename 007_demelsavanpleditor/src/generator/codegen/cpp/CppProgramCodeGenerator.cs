@@ -957,6 +957,30 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 
 		public override void visitReturnStatement(MetaReturnStatement pStatement)
 		{
+			if (this.programChecksField)
+			{
+				// The value is computed while feld still exists, then the field is cleared.
+				long id = CppProgramCodeGenerator.uniqueIdCounter;
+				CppProgramCodeGenerator.uniqueIdCounter = id + 1L;
+				string returnVar = "__return_value" + global::java.lang.Long.toString(id);
+				this.indentNewLine();
+				this.@out.print("Value* ");
+				this.@out.print(returnVar);
+				this.@out.print(" = ");
+				this.setValueAccess(this.GET_VALUE_STRATEGY);
+				pStatement.returnValue().accept(this);
+				this.@out.print(";");
+				this.indentNewLine();
+				this.@out.print("context->setCurrentField(PL_NULL);");
+				this.indentNewLine();
+				this.@out.print("delete feld;");
+				this.leaveCurrentSection();
+				this.indentNewLine();
+				this.@out.print("return ");
+				this.@out.print(returnVar);
+				this.@out.print(";");
+				return;
+			}
 			// The section is left before return, since no code after the return runs.
 			this.leaveCurrentSection();
 			this.indentNewLine();
