@@ -79,7 +79,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 					// marked.
 					if (flag)
 					{
-						for (int num2 = array2.Length - 1; num4 >= num && num2 >= 0; num2--)
+						for (int num2 = array2.Length - 1; num4 >= num && num2 >= num; num2--)
 						{
 							char c3 = array[num4];
 							char c4 = array2[num2];
