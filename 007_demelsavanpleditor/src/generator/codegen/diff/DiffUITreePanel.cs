@@ -44,7 +44,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DiffUITreePanel(DiffResultTree diffResultTree, string context, DiffConfig diffConfig, DiffUITreePanelOptions diffUITreePanelOptions)
 		{  
-			this.context = null;
+			this.context = context;
 			this.diffConfig = null;
 			this.diffResultTree = null;
 			mainPanel = null;
@@ -294,7 +294,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			160, 94, 108
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public DiffUITreePanel(DiffResultTree diffResultTree, string context) : this(diffResultTree, (string)null, (DiffConfig)null, (DiffUITreePanelOptions)null)
+		public DiffUITreePanel(DiffResultTree diffResultTree, string context) : this(diffResultTree, context, (DiffConfig)null, (DiffUITreePanelOptions)null)
 		{  
 		}
 		
