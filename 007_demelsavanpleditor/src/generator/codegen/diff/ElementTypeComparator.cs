@@ -100,8 +100,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			int rank2 = 0;
 			// Normally the first node's first element is ranked against the second node's first
 			// element. When exactly one node lacks a first element, that node's second element is
-			// used instead. When both lack one, no branch runs, both ranks stay 0, and the order
-			// falls to the context string.
+			// used instead. When both lack one, each node's second element is used.
 			if (metaElement != null && metaElement3 != null)
 			{
 				if (metaElement != null)
@@ -131,6 +130,18 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 				if (metaElement != null)
 				{
 					rank1 = DiffElement.getDiffElement(metaElement).getSortRank();
+				}
+
+				if (metaElement4 != null)
+				{
+					rank2 = DiffElement.getDiffElement(metaElement4).getSortRank();
+				}
+			}
+			else if (metaElement == null && metaElement3 == null)
+			{
+				if (metaElement2 != null)
+				{
+					rank1 = DiffElement.getDiffElement(metaElement2).getSortRank();
 				}
 
 				if (metaElement4 != null)
