@@ -172,7 +172,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
         [LineNumberTable(233)]
         public override bool equals(object other)
         {
-            bool result = global::java.lang.String.instancehelper_equals(this.id, other);
+            bool result = global::java.lang.String.instancehelper_equals(this.id, other is DokuElement ? ((DokuElement)other).id : other);
             return result;
         }
 
