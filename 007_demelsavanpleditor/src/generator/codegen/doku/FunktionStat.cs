@@ -126,7 +126,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
                 return null;
             // Cuts from the original text, so the condition keeps its case. The start skips "WENN"
             // and the one character after it.
-            return global::java.lang.String.instancehelper_substring(anweisung, global::java.lang.String.instancehelper_length("WENN") + 1, global::java.lang.String.instancehelper_indexOf(upper, "DANN"));
+            return global::java.lang.String.instancehelper_substring(anweisung, global::java.lang.String.instancehelper_indexOf(upper, "WENN") + global::java.lang.String.instancehelper_length("WENN") + 1, global::java.lang.String.instancehelper_indexOf(upper, "DANN"));
         }
     }
 }
