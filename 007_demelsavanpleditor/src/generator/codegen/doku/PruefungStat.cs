@@ -398,7 +398,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
 							endOffset += line2.Length;
 							endOffset++;
 						}
-						else if (startColumn > 1)
+						else if (metaStatementSequence2.endColumn() > 1)
 						{
 							endOffset += metaStatementSequence2.endColumn() - 1;
 						}
