@@ -81,7 +81,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 				numOfDeclarations = 1;
 
 				System.String currentDatName = context.getNextPlausiSegmentClassName();
-				currentFilename = new System.Text.StringBuilder().Append(currentDatName).Append(".java").ToString();
+				System.String nextFilename = new System.Text.StringBuilder().Append(currentDatName).Append(".java").ToString();
 
 				// The call into the new segment's register method is written into the current
 				// output before that output is closed. Each file therefore hands on to the next,
@@ -105,6 +105,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 				// Aktuelles Segment beenden, falls zutreffend.
 				closeCurrentSegmentIfNecessary();
 
+				currentFilename = nextFilename;
 				currentWriter = context.createWriter(currentFilename);
 				
 				setOutput(currentWriter);
