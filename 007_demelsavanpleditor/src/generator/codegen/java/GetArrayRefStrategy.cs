@@ -72,7 +72,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 			// other name follows the topic access prefix.
 			if (!this.generator.withinStructureAccess() && this.generator.withinSegment())
 			{
-				if (symbolDescriptor.isLokaleVariable() || symbolDescriptor.isParameter())
+				if (symbolDescriptor != null && (symbolDescriptor.isLokaleVariable() || symbolDescriptor.isParameter()))
 				{
 					this.@out().print("context.getArray(\"");
 					this.@out().print(text);
