@@ -362,7 +362,7 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 				@out.print(".setStandardFlow(");
 				@out.print("plausiDescriptor()");
 				@out.print(".flow(\"");
-				@out.print(StringHelper.getEscapedName(standardAblauf.getName()));
+				@out.print(standardAblauf.getName());
 				@out.print("\"));");
 			}
 			else
