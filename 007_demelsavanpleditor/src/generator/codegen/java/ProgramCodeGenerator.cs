@@ -1459,6 +1459,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
             {
                 testConditionUniqueIdCounter++;
             }
+            int conditionId = testConditionUniqueIdCounter;
             indentNewLine();
             generateForEachChecks(statement.condition());
             @out.print("if(");
@@ -1487,7 +1488,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
                     indentNewLine();
                     string text =
                         new global::java.lang.StringBuffer("WENN").append(
-                            testConditionUniqueIdCounter).append(".").append(
+                            conditionId).append(".").append(
                             "SONST").toString();
                     printAddFrequenceToTestPlausiKontext(text, "new Long(1)");
                 }
@@ -1512,6 +1513,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
                 testFrequencyUniqueIdCounter++;
                 text = stringBuffer.append(testFrequencyUniqueIdCounter).toString();
             }
+            int wdhfId = testWdhfUniqueIdCounter;
             loop.startAssignment().accept(this);
             openTryBlockForLoop();
             if (context.isTestmode())
@@ -1561,7 +1563,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
             {
                 string text2 =
                     new global::java.lang.StringBuffer("WDHF").append(
-                        testWdhfUniqueIdCounter).toString();
+                        wdhfId).toString();
                 indentNewLine();
                 indentNewLine();
                 printAddFrequenceToTestPlausiKontext(text2,
