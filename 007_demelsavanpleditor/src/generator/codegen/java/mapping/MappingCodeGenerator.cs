@@ -24,9 +24,10 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
             switch (direction)
             {
                 case 1:
-                    // Flags are only ever set here, never cleared for 1, 2 or 3, so a direction
-                    // from an earlier call stays in effect on a reused instance.
+                    // Each of 1, 2 and 3 sets both flags, so a direction from an earlier call
+                    // does not stay in effect on a reused instance.
                     toTB = true;
+                    fromTB = false;
                     break;
                 case 3:
                     toTB = true;
@@ -34,6 +35,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
                     break;
                 case 2:
                     fromTB = true;
+                    toTB = false;
                     break;
                 default:
                     fromTB = false;
