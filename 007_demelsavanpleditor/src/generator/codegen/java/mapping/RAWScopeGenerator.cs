@@ -77,9 +77,9 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
 			genericSymbolDescriptor.setIsTbField(true);
 			genericSymbolDescriptor.setFieldReferencesTb(true);
 			genericSymbolDescriptor.setDimensions(dimensions);
-			// The set name is pushed as given, not in its encoded form, so child namespaces use
-			// the unencoded name.
-			this.stack.push(metaRawSet.getName());
+			// The set name is pushed in its encoded form, so child namespaces use
+			// the same name as the set identifier.
+			this.stack.push(text);
 			this.visitElements(metaRawSet.getListOfRawField());
 			this.stack.pop();
 			genericSymbolDescriptor.setIsArray(true);
