@@ -720,6 +720,10 @@ namespace de.melsavan.pleditor.generator.codegen.js
 					}
 				}
 			}
+			else
+			{
+				this.error(aCheckFeldStatement, new StringBuffer("Das verwendete Element (").append(aCheckFeldStatement.field()).append(") ist nicht definiert.").toString());
+			}
 		}
 
 		public override void visitErrorStatement(MetaErrorStatement aErrorStatement)
@@ -729,7 +733,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			// collected are kept after it.
 			indentNewLine();
 			print("errmsg");
-			print("[0] = ");
+			print(".unshift(");
 			print("err_");
 			printContextAsPrefix();
 			string programName = this.programName;
@@ -749,7 +753,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 					print("ns");
 				}
 			}
-			print(");");
+			print("));");
 			indentNewLine();
 			print("return ");
 			print("errmsg");
