@@ -328,7 +328,7 @@ internal class MappingProgramCodeGenerator : global::java.lang.Object
             /// <summary>
             /// True when the next element's source path starts with the current one. Example:
             /// current "A.B", next "A.B.C". Before the first next() it is true whenever any element
-            /// exists. This is a plain prefix test on strings, so "A.BX" also matches "A.B".
+            /// exists. The prefix must end at a dot, so "A.BX" does not match "A.B".
             /// </summary>
             public virtual bool hasSubStructure()
             {
@@ -345,7 +345,7 @@ internal class MappingProgramCodeGenerator : global::java.lang.Object
                         object next = mappingListe[aktIndex + 1];
                         string actualHieraName = generator.getHierarchyAsString(actual, sourceFormat);
                         string nextHieraName = generator.getHierarchyAsString(next, sourceFormat);
-                        if (actualHieraName != null && nextHieraName != null && actualHieraName.Length > 0 && nextHieraName.Length > 0 && nextHieraName.StartsWith(actualHieraName, global::System.StringComparison.Ordinal))
+                        if (actualHieraName != null && nextHieraName != null && actualHieraName.Length > 0 && nextHieraName.Length > 0 && nextHieraName.StartsWith(actualHieraName + ".", global::System.StringComparison.Ordinal))
                             ret = 1;
                     }
                 }
@@ -799,7 +799,7 @@ internal class MappingProgramCodeGenerator : global::java.lang.Object
         /// <summary>
         /// Resets to 1 the index variables exactly one level below the target path. Example: for
         /// target "A.B" (2 parts), key "A.B.C" (3 parts) is reset, while "A.B.C.D" is not. The
-        /// prefix test is plain string matching.
+        /// prefix must end at a dot.
         /// </summary>
         private string generateLoopVARiableZeroForDirectAncestors(string targetHierarchy, HashMap idxVars, string indent)
         {
@@ -811,7 +811,7 @@ internal class MappingProgramCodeGenerator : global::java.lang.Object
             for (keyIter = idxVars.keySet().iterator(); keyIter.hasNext();)
             {
                 key = (string)keyIter.next();
-                if (key.StartsWith(targetHierarchy, global::System.StringComparison.Ordinal))
+                if (key.StartsWith(targetHierarchy + ".", global::System.StringComparison.Ordinal))
                 {
                     len = key.Split('.').Length;
                     if (len == targetLen + 1)
