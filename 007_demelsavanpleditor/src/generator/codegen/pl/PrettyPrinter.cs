@@ -38,8 +38,10 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 		public virtual string generate(global::de.melsavan.pleditor.generator.meta.MetaElement element, string code)
 		{
 			// State is reset on each call, so one instance can format several programs one after
-			// another. Note that visitedCodePosition and actualCharPos are not reset here.
+			// another. visitedCodePosition and actualCharPos are reset here as well.
 			this.code = code;
+			visitedCodePosition = 0;
+			actualCharPos = 0;
 			characterPosition = new global::java.util.Stack();
 			prettyPrinterUtil = new global::de.melsavan.pleditor.generator.codegen.pl.PrettyPrinterUtil(code);
 			global::java.io.StringWriter output = new global::java.io.StringWriter();
