@@ -232,7 +232,8 @@ public virtual string getAllCommentsBeforeToken(int position, string token) {
 
 public virtual string getAllCommentsAfterToken(int position, string token) {
     int tokenPosition = findPreviousToken(position, token);
-    return getAllCommentsAfterToken(tokenPosition, false);
+    int afterToken = tokenPosition == -1 ? -1 : tokenPosition + token.Length;
+    return getAllCommentsAfterToken(afterToken, false);
 }
 #pragma warning restore 1591
 }
