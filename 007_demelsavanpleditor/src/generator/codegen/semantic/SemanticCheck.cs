@@ -607,6 +607,7 @@ namespace de.melsavan.pleditor.generator.codegen.semantic{
 							else
 							{
 								metaFactor.accept(this);
+								this.typeStack.pop();
 							}
 						}
 						else if (metaFactor.adaptedObject() is MetaLiteralAccess)
