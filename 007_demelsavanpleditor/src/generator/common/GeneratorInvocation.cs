@@ -212,7 +212,7 @@ namespace de.melsavan.pleditor.generator.common
 				if (args.Length == 1)
 				{
 					// With no output argument, the output goes next to the input file.
-					outputDirectory = input.getParentFile();
+					outputDirectory = input.getAbsoluteFile().getParentFile();
 				}
 				else
 				{
@@ -247,6 +247,11 @@ namespace de.melsavan.pleditor.generator.common
 				{
 					global::java.lang.System.@out.println(new global::java.lang.StringBuffer("Keine EDT-DAteien in ").append(input).append(" gefunden ...").toString());
 				}
+			}
+			else
+			{
+				global::java.lang.System.err.println(new global::java.lang.StringBuffer("Die Eingabe ").append(input).append(" existiert nicht.").toString());
+				global::java.lang.System.exit(1);
 			}
 		}
 
