@@ -669,14 +669,14 @@ namespace de.melsavan.pleditor.generator.compare
 		}
 
 		/// <summary>
-		/// Returns 0 when the field has no indices or the parent is missing from record 1.
+		/// Returns 0 when the field has no indices or the parent is missing from the given record.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 163, 58, 130, 250, 69, 146, 174 })]
 		private int getLaenge(global::de.melsavan.pleditor.generator.runtime.plausi.SatzInterface satz)
 		{
 			int result = 0;
-			if (getFeldDeskriptor().getIndizes() != null && getParent().hasSatz1())
+			if (getFeldDeskriptor().getIndizes() != null && ((satz == satz1) ? getParent().hasSatz1() : getParent().hasSatz2()))
 			{
 				int[] basisIndizes = getBasisIndizes(getFeldDeskriptor().getIndizes());
 				result = getFeldDeskriptor().getLaenge(satz, basisIndizes);
