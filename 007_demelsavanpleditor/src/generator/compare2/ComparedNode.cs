@@ -235,8 +235,8 @@ namespace de.melsavan.pleditor.generator.compare2
 					{
 						int[] basisIndizes = getBasisIndizes(getFeldDeskriptor().getIndizes());
 						// The entry exists only if the parent exists and the list under the base
-						// indices is longer than the entry's first index.
-						result = ((!getParent().hasHauptsatz() || getFeldDeskriptor().getLaenge(hauptsatz, basisIndizes) <= getFeldDeskriptor().getIndizes()[0]) ? false : true);
+						// indices is longer than the entry's last index.
+						result = ((!getParent().hasHauptsatz() || getFeldDeskriptor().getLaenge(hauptsatz, basisIndizes) <= getFeldDeskriptor().getIndizes()[getFeldDeskriptor().getIndizes().Length - 1]) ? false : true);
 					}
 					else
 					{
@@ -623,6 +623,11 @@ namespace de.melsavan.pleditor.generator.compare2
 			{
 				ComparedNode child = this.getChild(i);
 				child.readValuesOfTree();
+				if (child.isRemoved())
+				{
+					i--;
+					childCount--;
+				}
 			}
 		}
 
