@@ -175,7 +175,7 @@ namespace de.melsavan.pleditor.generator.compare2.pdf
 				throw new global::com.lowagie.text.BadElementException("Tabelle darf nur aus einer Zelle bestehen.");
 			}
 			global::com.lowagie.text.Font font = null;
-			global::com.lowagie.text.Chunk[] chunks = (global::com.lowagie.text.Chunk[]) source.getChunks().get(0);
+			global::com.lowagie.text.Chunk[] chunks = (global::com.lowagie.text.Chunk[]) source.getChunks().toArray(new global::com.lowagie.text.Chunk[0]);
 			if (chunks.Length > 0)
 			{
 				font = chunks[0].getFont();
