@@ -351,7 +351,6 @@ namespace de.melsavan.pleditor.generator.compare2.pdf
 				{
 					icon = Image.getInstance(FEATURE_ICON);
 				}
-				peekElementArrays().add(icon);
 				peekElementArrays().add(new Chunk(icon, 0f, 0f, true));
 			}
 			catch (System.Exception e)
