@@ -863,7 +863,10 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 							// The parent re-reads its values before the model is told about the
 							// change, so the rows redrawn by nodeChanged show the transferred
 							// state.
-							comparedNode.getParent().readValuesOfTree();
+							if (comparedNode.getParent() != null)
+							{
+								comparedNode.getParent().readValuesOfTree();
+							}
 							treeTableModel.nodeChanged(comparedNode);
 							if (expandedDescendants != null)
 							{
@@ -1002,7 +1005,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 				}
 				((Component)table).repaint();
 			}
-			if (fields != null && fields.Length > 0)
+			if (table != null && fields != null && fields.Length > 0)
 			{
 				int rowFor = getRowFor(fields[0]);
 				Rectangle cellRect = table.getCellRect(rowFor, 1, true);
