@@ -27,6 +27,8 @@ namespace de.melsavan.pleditor.generator.format
 				switch (array[i])
 				{
 					case '\t':
+						buffer1.append(array[i]);
+						break;
 					// Carriage returns are dropped so that a CRLF pair yields a single <br/>, not
 					// two.
 					case '\r':
