@@ -55,8 +55,8 @@ namespace de.melsavan.pleditor.generator.interpreter
             string text = new StringBuffer("#").append(key).toString();
             this.classificationsByCode.put(text, klassification);
             this.classificationsByValue.put(text, klassification);
-            // The same root string is passed as both bases. Nested paths are built from codeBasis
-            // alone, because the valueBasis parameter is never read.
+            // The same root string is passed as both bases. Nested code paths are built from
+            // codeBasis, and nested value paths from valueBasis.
             this.registerClassificationsRecursive(text, text, klassification);
         }
 
@@ -117,13 +117,13 @@ namespace de.melsavan.pleditor.generator.interpreter
                 if (classification is ClassificationGroup)
                 {
                     string text = new StringBuffer(java.lang.String.valueOf(codeBasis)).append(".").append(classification.code()).toString();
-                    this.registerClassificationsRecursive(text, new StringBuffer(java.lang.String.valueOf(codeBasis)).append(".'").append(classification.value()).append("'").toString(), (ClassificationGroup)classification);
+                    this.registerClassificationsRecursive(text, new StringBuffer(java.lang.String.valueOf(valueBasis)).append(".'").append(classification.value()).append("'").toString(), (ClassificationGroup)classification);
                 }
                 HashMap hashMap = this.classificationsByCode;
                 string text2 = new StringBuffer(java.lang.String.valueOf(codeBasis)).append(".").append(classification.code()).toString();
                 hashMap.put(text2, classification);
                 HashMap hashMap2 = this.classificationsByValue;
-                string text3 = new StringBuffer(java.lang.String.valueOf(codeBasis)).append(".'").append(classification.value()).append("'").toString();
+                string text3 = new StringBuffer(java.lang.String.valueOf(valueBasis)).append(".'").append(classification.value()).append("'").toString();
                 hashMap2.put(text3, classification);
             }
         }
