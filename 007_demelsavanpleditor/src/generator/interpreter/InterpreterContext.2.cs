@@ -1028,15 +1028,16 @@ namespace de.melsavan.pleditor.generator.interpreter
                 if (object.ReferenceEquals(scope.get((object)"##SCOPE_TYPE"), (object)"PROGRAM"))
                 {
                     global::de.melsavan.pleditor.generator.runtime.FeldDeskriptorImpl structure = null;
-                    // The inner loop scans from this program down to the root and overwrites the
-                    // value on each hit. The structure kept is therefore the one from the lowest
-                    // program scope on the stack that has a structure.
+                    // The inner loop scans from this program down to the root and stops at the
+                    // first hit. The structure kept is therefore the one from the nearest
+                    // program scope, at or below this one, that has a structure.
                     for (int outerIndex = index; outerIndex >= 0; outerIndex += -1)
                     {
                         global::java.util.HashMap outerScope = (global::java.util.HashMap)this.scopeStack.elementAt(outerIndex);
                         if (object.ReferenceEquals(outerScope.get((object)"##SCOPE_TYPE"), (object)"PROGRAM") && outerScope.containsKey((object)"##CURRENT_STRUCTURE"))
                         {
                             structure = (de.melsavan.pleditor.generator.runtime.FeldDeskriptorImpl)outerScope.get((object)"##CURRENT_STRUCTURE");
+                            break;
                         }
                     }
                     de.melsavan.pleditor.generator.interpreter.ProgramDescriptor descriptor;
