@@ -121,7 +121,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 		public virtual void  print(de.melsavan.pleditor.generator.runtime.Value value)
 		{
 			// Uses asString() rather than toString(), unlike the other two consoles.
-			this.buffer.append(value.asString());
+			this.buffer.append((value == null)?"null":value.asString());
 		}
 	}
 }
