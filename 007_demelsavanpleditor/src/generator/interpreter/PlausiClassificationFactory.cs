@@ -71,7 +71,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                     (Classification) iterator.next();
                 if (classification is ClassificationGroup)
                 {
-                    // Child paths extend the parent path b, so the code path and the value path of
+                    // Child paths extend the parent paths b and c, so the code path and the value path of
                     // a nested group grow independently.
                     string
                         codePath =
@@ -84,7 +84,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                         codePath,
                         new java.lang.StringBuffer
                             (java.lang.String.valueOf(
-                                (object)b)).append
+                                (object)c)).append
                                 (".'").append
                                 ((object)classification.value()).append('\'').toString(),
                         (ClassificationGroup) classification);
@@ -103,7 +103,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                     this.classificationsByValue;
                 hashMap2.put(
                     new java.lang.StringBuffer(java.lang.String.valueOf(
-                            (object)b)).append
+                            (object)c)).append
                         (".'").append
                         ((object)classification.value()).append('\'').toString(),
                     (object)classification);
