@@ -92,7 +92,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 				{
 					for (int i = 0; i < anIndizesArray.Length; i++)
 					{
-						indexList.add(new MetaFactor(new MetaNumber(new StringBuffer().append(anIndizesArray[i]).toString())));
+						indexList.add(new MetaFactor(new MetaNumber(new StringBuffer().append(anIndizesArray[i] + 1).toString())));
 					}
 				}
 				size = resolveSizeOf(aStatement.field(), indexList);
@@ -115,9 +115,12 @@ namespace de.melsavan.pleditor.generator.interpreter
 				{
 					Vector accessIndices = new Vector();
 					// Access indices in the rule language start at 1, while the loop counter
-					// starts at 0, so j = 0 becomes index "1". Only the last-level position is put
-					// into the access.
-					accessIndices.add(new MetaFactor(new MetaNumber(new StringBuffer().append(j + 1).toString())));
+					// starts at 0, so j = 0 becomes index "1". The full index path is put into the
+					// access.
+					for (int k = 0; k < indices.Length; k++)
+					{
+						accessIndices.add(new MetaFactor(new MetaNumber(new StringBuffer().append(indices[k] + 1).toString())));
+					}
 					anArrayList.add(createValueAccessWithIndices(aStatement.field(), accessIndices));
 				}
 				else
@@ -836,7 +839,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 						if (indexCount > 0)
 						{
 							System.Array.Copy(indizes, 0, newIndizes, 0, indexCount);
-							lastPosition = indexCount - 1;
+							lastPosition = indexCount;
 						}
 						// The current length of the field becomes the new index. Requesting the
 						// sub-record for that index creates the part.
