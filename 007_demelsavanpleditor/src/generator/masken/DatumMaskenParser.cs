@@ -133,6 +133,19 @@ namespace de.melsavan.pleditor.generator.masken {
                 }
                 ++index1;
             }
+            if (erlaubt)
+            {
+                try
+                {
+                    DatumMaskenParser.SymbolZaehler.drucke(symbolZaehler, null);
+                }
+                catch (MaskeException ex)
+                {
+                    erlaubt = false;
+                    if (fehler != null)
+                        fehler.append(java.lang.Throwable.instancehelper_getMessage(ex));
+                }
+            }
             return erlaubt;
         }
 
