@@ -30,8 +30,8 @@ namespace de.melsavan.pleditor.generator.masken
 					vorkommaLaenge = text.Length;
 				}
 				// Example: minimum length 5 and 123 give 2 fill characters; if the integer part is
-				// already long enough, nothing is added.
-				int hilfspos = gibMinLaenge() - vorkommaLaenge;
+				// already long enough, nothing is added. A mandatory sign takes one position.
+				int hilfspos = gibMinLaenge() - vorkommaLaenge - (hatMussVorzeichen() ? 1 : 0);
 				for (; hilfspos > 0; hilfspos--)
 				{
 					sb.Append(gibFuellzeichen());
