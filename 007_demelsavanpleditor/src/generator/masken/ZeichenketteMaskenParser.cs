@@ -191,8 +191,12 @@ namespace de.melsavan.pleditor.generator.masken
 				{
 					if (erstesZeichen == '\\')
 					{
-						// Index 1 must exist. A mask that is just "\\" after the alignment would
-						// throw here.
+						// A mask that is just "\\" after the alignment escapes nothing and leaves
+						// no body.
+						if (maskenString.Length < 2)
+						{
+							return maskenString.Substring(1);
+						}
 						char zweitesZeichen = maskenString[1];
 						if (!istSymbol(zweitesZeichen))
 						{
