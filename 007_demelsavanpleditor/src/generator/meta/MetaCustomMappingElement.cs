@@ -145,6 +145,8 @@ namespace de.melsavan.pleditor.generator.meta
 				}
 				else
 				{
+					if (pos == - 1)
+						break;
 					teil = work.Substring(0, (System.Math.Min(pos, work.Length)) - (0));
 					// Stops when the dot is the last character, so nothing is stored for text
 					// after it.
