@@ -237,6 +237,8 @@ namespace de.melsavan.pleditor.generator.meta
 				}
 				else
 				{
+					if (pos == - 1)
+						break;
 					id = toBeDone.Substring(0, (pos) - (0));
 					if (toBeDone.Length <= pos)
 						break;
