@@ -98,9 +98,9 @@ namespace de.melsavan.pleditor.generator.parser
 				this.disableAndNotify();
 				return;
 			}
-			// Closing tags are not passed to the helper chain, so any other closing tag reaching
-			// here is an error.
-			if (this.handleTag(uri, localName, qName))
+			// Closing tags go to the helper chain first; any other closing tag that neither it nor
+			// the fixed list accepts is an error.
+			if (this.parserChain.endElement(uri, localName, qName) || this.handleTag(uri, localName, qName))
 			{
 				return;
 			}
