@@ -102,10 +102,10 @@ namespace de.melsavan.pleditor.generator.parser
 						currentDsb.setPraefix(java.lang.String.instancehelper_trim(text));
 					}
 				}
-				// This is set on currentSatzart only, with no null check, so a non-blank
-				// name-headprefix in Dsb mode fails here.
+				// This is set on currentSatzart only, so a non-blank name-headprefix in Dsb mode
+				// is ignored.
 				text = attributes.getValue("name-headprefix");
-				if (text != null && java.lang.String.instancehelper_length(java.lang.String.instancehelper_trim(text)) > 0)
+				if (currentSatzart != null && text != null && java.lang.String.instancehelper_length(java.lang.String.instancehelper_trim(text)) > 0)
 				{
 					currentSatzart.setKopfPraefix(java.lang.String.instancehelper_trim(text));
 				}
