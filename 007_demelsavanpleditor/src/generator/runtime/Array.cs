@@ -101,10 +101,9 @@ namespace de.melsavan.pleditor.generator.runtime
 					}
 					if (context.isCheckArrayIndices())
 					{
-						// The prefix length is position, but the copy loop stops at position - 1,
-						// so its last slot stays 0.
+						// The prefix length is position, and the copy loop fills every slot of it.
 						int[] array = new int[position];
-						for (int i = 0; i < position - 1; i++)
+						for (int i = 0; i < position; i++)
 						{
 							array[i] = indices[i];
 						}
