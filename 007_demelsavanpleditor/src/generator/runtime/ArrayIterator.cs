@@ -15,7 +15,7 @@ namespace de.melsavan.pleditor.generator.runtime {
             this.nextElement = null;
             this.currentElement = null;
             // Null means the iteration has not started; the indices are set up on the first
-            // nextVariable call. Until then hasNext reports true.
+            // nextVariable or hasNext call.
             this.nextIndices = null;
             this.strategies = null;
         }
@@ -56,13 +56,16 @@ namespace de.melsavan.pleditor.generator.runtime {
         }
         
         public virtual bool hasNext() {
+            if (this.nextIndices == null) {
+                this.initIteration();
+            }
             return this.moreElements;
         }
         
         /// <summary>
         /// Fetches the element at nextIndices and advances the last dimension. If the last
-        /// dimension is used up, it carries into the deepest outer dimension that is not yet at its
-        /// last index. Example for a 2x3 array: [0,2] is fetched, the last index moves to 3, which
+        /// dimension is used up, it carries into the deepest outer dimension whose strategy still
+        /// yields a valid index. Example for a 2x3 array: [0,2] is fetched, the last index moves to 3, which
         /// is not below 3. Dimension 0 carries to 1, the last index resets to 0, and [1,0] comes
         /// next. When no dimension can carry, the iteration ends.
         /// </summary>
@@ -74,9 +77,10 @@ namespace de.melsavan.pleditor.generator.runtime {
                 this.nextElement = this.myArray.getElement(this.context, this.nextIndices);
                 this.nextIndices[n] = this.strategies[n].nextIndex(this.nextIndices[n]);
             } else {
-                for (int j = n; j >= 0; j = j - 1) {
-                    if (this.nextIndices[j] < this.myArray.getLengthOfDimension(this.context, this.subArray(this.nextIndices, j)) - 1) {
-                        this.nextIndices[j] = this.strategies[j].nextIndex(this.nextIndices[j]);
+                for (int j = n - 1; j >= 0; j = j - 1) {
+                    int candidate = this.strategies[j].nextIndex(this.nextIndices[j]);
+                    if (candidate < this.myArray.getLengthOfDimension(this.context, this.subArray(this.nextIndices, j))) {
+                        this.nextIndices[j] = candidate;
                         for (int i = j + 1; i < this.nextIndices.Length; i++) {
                             // Inner dimensions get fresh strategies because a restriction iterator
                             // cannot be rewound. A new strategy starts its own copy from the
@@ -96,7 +100,7 @@ namespace de.melsavan.pleditor.generator.runtime {
         /// <summary>
         /// One entry per dimension; a null entry or a missing one means unrestricted. The entries
         /// are read whenever strategies are built: for all dimensions on the first nextVariable
-        /// call, and for the reset dimensions at each carry.
+        /// or hasNext call, and for the reset dimensions at each carry.
         /// </summary>
         public virtual void setRestrictions(object restrictions) {
             this.dimensionIterators = (global::de.melsavan.pleditor.generator.runtime.PlausiRuntimeIterator[]) restrictions;
