@@ -213,8 +213,12 @@ namespace de.melsavan.pleditor.generator.runtime
 			// name, otherwise nameParts[i] goes out of range.
 			string[] dsbParts = java.lang.String.instancehelper_split(getDsbName, "\\.");
 			string[] nameParts = java.lang.String.instancehelper_split(mappedName, "\\.");
-			for (int i = dsbParts.Length - 1; i >= 0; i--)
+			for (int i = 0; i < dsbParts.Length; i++)
 			{
+				if (i > 0)
+				{
+					result.append(".");
+				}
 				result.append(nameParts[i]);
 				// A bracketed index is carried over only when '[' comes after the part name. A
 				// part that starts with '[' contributes no index.
