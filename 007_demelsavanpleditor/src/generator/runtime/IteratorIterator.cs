@@ -66,7 +66,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		})]
 		public virtual void addIterator(PlausiRuntimeIterator iterator)
 		{
-			if (currentIterator == null)
+			if (currentIterator == null || !hasMore)
 			{
 				currentIterator = iterator;
 				// Set before getNext so that an empty first iterator can clear it again.
@@ -159,10 +159,9 @@ namespace de.melsavan.pleditor.generator.runtime
 			}
 			IteratorIterator iteratorIterator = new IteratorIterator();
 			iteratorIterator.addIterator(currentIterator.duplicate());
-			java.util.Iterator iterator = iteratorStack.iterator();
-			while (iterator.hasNext())
+			for (int i = iteratorStack.size() - 1; i >= 0; i--)
 			{
-				iteratorIterator.addIterator(((PlausiRuntimeIterator)iterator.next()).duplicate());
+				iteratorIterator.addIterator(((PlausiRuntimeIterator)iteratorStack.get(i)).duplicate());
 			}
 			return iteratorIterator;
 		}
