@@ -50,7 +50,7 @@ internal class PlausiDescriptorSerializer : DefaultHandler
   public virtual void serialize(PlausiDescriptorExt plausiDescriptor, OutputStream outStream)
   {
     DeflaterOutputStream outputStream = new DeflaterOutputStream(outStream);
-    PrintStream printStream = new PrintStream((OutputStream) outputStream);
+    PrintStream printStream = new PrintStream((OutputStream) outputStream, false, "ISO-8859-1");
     printStream.println("<?xml version=\"1.0\" encoding=\"iso-8859-1\"?>");
     printStream.print('<');
     printStream.print("plausiDescriptor");
