@@ -21,9 +21,10 @@ namespace de.melsavan.pleditor.generator.runtime
 		}
 		private void getNext()
 		{
-			this.nextValue = (double) this.nextValue + this.distance;
+			decimal next = (decimal) this.nextValue + (decimal) this.distance;
+			this.nextValue = (double) next;
 			// A value equal to last is still produced; only overshooting stops the sequence.
-			if ((this.nextValue < this.last) && (distance < (double) ((double) 0)) || (this.nextValue > this.last) && (distance > (double) ((double) 0)))
+			if ((next < (decimal) this.last) && (distance < (double) ((double) 0)) || (next > (decimal) this.last) && (distance > (double) ((double) 0)))
 			{
 				this.hasMoreElements = false;
 			}
