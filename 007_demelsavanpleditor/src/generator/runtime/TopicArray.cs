@@ -46,8 +46,14 @@ namespace de.melsavan.pleditor.generator.runtime
                     // A null or empty index list gives depth 0, which selects the first dimension.
                     int depth = (indices != null && indices.Length > 0) ? indices.Length : 0;
                     int[] dimensions = ((FeldDeskriptorExt)this.field.getFeldDeskriptor()).getDimension();
-                    int length = satz.getLaenge(this.field, null);
-                    GenericFieldDescriptor descriptor = new GenericFieldDescriptor(this.field.getFeldDeskriptor(), new int[] { length }, (FeldDeskriptorImpl)this.field.getVorgaenger());
+                    int length = satz.getLaenge(this.field, depth > 0 ? indices : null);
+                    int[] fullIndices = new int[depth + 1];
+                    if (depth > 0)
+                    {
+                        System.Array.Copy(indices, fullIndices, depth);
+                    }
+                    fullIndices[depth] = length;
+                    GenericFieldDescriptor descriptor = new GenericFieldDescriptor(this.field.getFeldDeskriptor(), fullIndices, (FeldDeskriptorImpl)this.field.getVorgaenger());
                     // Only an open-ended dimension (marked -1) can grow. The sub-record is
                     // requested at the current length, one past the last entry (length 3 gives
                     // index 3). The result is discarded because the call is made for its effect.
