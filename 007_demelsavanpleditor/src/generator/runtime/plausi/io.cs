@@ -563,7 +563,7 @@ namespace de.melsavan.pleditor.generator.runtime.plausi
             // outranks KANN_FEHLER (2), which outranks MASCHINELLE_ERSETZUNG (3). Example: errors
             // of kind 2, then 1, then 3 leave the result at 2, then 1, then still 1. The first
             // error always sets the result, because it starts as KEIN_FEHLER.
-            if (plausiErgebnis == global::de.melsavan.pleditor.generator.runtime.plausi.PlausiFehler.KEIN_FEHLER || plausiErgebnis > b.getFehlerArt())
+            if (plausiErgebnis == global::de.melsavan.pleditor.generator.runtime.plausi.PlausiFehler.KEIN_FEHLER || (b.getFehlerArt() != global::de.melsavan.pleditor.generator.runtime.plausi.PlausiFehler.KEIN_FEHLER && plausiErgebnis > b.getFehlerArt()))
             {
                 plausiErgebnis = b.getFehlerArt();
             }
