@@ -86,10 +86,8 @@ namespace de.melsavan.pleditor.generator.runtime.test
 			while (it.hasNext())
 			{
 				string key = (string) it.next();
-				// A numeric actual value is cast to java.lang.Long, so only Long values compare;
-				// any other Number type throws here and the whole run is reported as a failure by
-				// the caller's catch.
-				string value = actualValues.get(key) is java.lang.Number ? ((java.lang.Long) actualValues
+				// A numeric actual value of any Number type is compared by its string form.
+				string value = actualValues.get(key) is java.lang.Number ? ((java.lang.Number) actualValues
 						.get(key)).toString()
 						: (string) actualValues.get(key);
 				string expectedValue = (string) expectedValues.get(key);
