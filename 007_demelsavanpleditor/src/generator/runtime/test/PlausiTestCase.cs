@@ -84,7 +84,7 @@ namespace de.melsavan.pleditor.generator.runtime.test
             // Replaces the previous filter rather than adding to it. Null or blank input leaves
             // the set empty, which matches everything.
             this.context.clear();
-            if (context != null)
+            if (context != null && context.Length > 0)
             {
                 // Words are separated by single spaces. Doubled spaces produce an empty entry,
                 // which then counts as a context.
