@@ -328,24 +328,25 @@ namespace de.melsavan.pleditor.generator.runtime.test
 			// reported.
 			java.util.ArrayList list = new java.util.ArrayList();
 			java.util.Iterator expectedIterator = testCase.getExpectedErrors(stepName);
-			// Reported errors are paired positionally with the expected list: each reported error
-			// consumes exactly one expected entry, even when the ids differ. A single extra or
-			// missing error early on therefore shifts the pairing, so every later error is also
-			// flagged as unexpected.
+			// Each reported error is paired with the first expected entry not yet paired that has
+			// the same id, regardless of the order in which errors are reported.
+			java.util.ArrayList pairedExpected = new java.util.ArrayList();
 			for (int index = 0; index < plausiFehler.Length; index++)
 			{
 				PlausiFehler fehler = plausiFehler[index];
 				list.add(fehler.getFehlerId());
 				ExpectedPlausiError expectedError = null;
-				if (expectedIterator.hasNext())
+				expectedIterator = testCase.getExpectedErrors(stepName);
+				while (expectedError == null && expectedIterator.hasNext())
 				{
 					ExpectedPlausiError nextExpected = (ExpectedPlausiError)expectedIterator.next();
-					if (nextExpected.getId().Equals(fehler.getFehlerId()))
+					if (nextExpected.getId().Equals(fehler.getFehlerId()) && !pairedExpected.contains(nextExpected))
 					{
 						expectedError = nextExpected;
+						pairedExpected.add(nextExpected);
 					}
 				}
-				// Kind 2 marks a reported error with no matching expected entry at this position;
+				// Kind 2 marks a reported error with no matching expected entry;
 				// none of its details are compared.
 				if (expectedError == null)
 				{
