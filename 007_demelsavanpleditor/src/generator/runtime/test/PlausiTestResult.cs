@@ -80,12 +80,9 @@ namespace de.melsavan.pleditor.generator.runtime.test
 		{
 			StringBuffer buffer = new StringBuffer("Dauer: ");
 			string minutes;
-			// Only values strictly greater than 1 are printed, so 1 minute or 1 second is left
-			// out. Example: 61500 ms gives "Dauer: 1500 Millisekunden.": minutes = 1 and seconds =
-			// 1 are both dropped, and the remainder 61500 % 1000 = 500 is not the 1500 shown here
-			// — the milliseconds are always duration % 1000, so this gives "Dauer: 500
-			// Millisekunden."
-			if (duration / 60000L > 1L)
+			// Minutes and seconds are printed when greater than 0. Example: 61500 ms gives
+			// "Dauer: 1 Minuten 1 Sekunden 500 Millisekunden."
+			if (duration / 60000L > 0L)
 			{
 				minutes = new StringBuffer(java.lang.String.valueOf(duration / 60000L)).append(" Minuten ").toString();
 			}
@@ -95,7 +92,7 @@ namespace de.melsavan.pleditor.generator.runtime.test
 			}
 			buffer.append(minutes);
 			string seconds;
-			if (duration % 60000L / 1000L > 1L)
+			if (duration % 60000L / 1000L > 0L)
 			{
 				seconds = new StringBuffer(java.lang.String.valueOf(duration % 60000L / 1000L)).append(" Sekunden ").toString();
 			}
