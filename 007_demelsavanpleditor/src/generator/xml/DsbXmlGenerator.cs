@@ -380,16 +380,16 @@ namespace de.melsavan.pleditor.generator.xml
 			{
 				text = global::java.lang.String.instancehelper_substring(typIntern, 0, position);
 				totalDigits = global::java.lang.String.instancehelper_substring(typIntern, position + 1, position + 4);
-				// Zeros are turned into spaces and then trimmed, so a padded count such as "005"
+				// Leading zeros and surrounding spaces are removed, so a padded count such as "005"
 				// becomes "5".
-				totalDigits = global::java.lang.String.instancehelper_trim(global::java.lang.String.instancehelper_replace(totalDigits, '0', ' '));
+				totalDigits = stripLeadingZeros(totalDigits);
 				position = global::java.lang.String.instancehelper_indexOf(typIntern, "K");
 				if (position > -1)
 				{
 					// Fraction digits start two characters after the first 'K'. For "X 005 K 02"
 					// this gives base text "X", total digits "5" and fraction digits "2".
 					fractionDigits = global::java.lang.String.instancehelper_substring(typIntern, position + 2);
-					fractionDigits = global::java.lang.String.instancehelper_trim(global::java.lang.String.instancehelper_replace(fractionDigits, '0', ' '));
+					fractionDigits = stripLeadingZeros(fractionDigits);
 				}
 			}
 			else
@@ -421,12 +421,12 @@ namespace de.melsavan.pleditor.generator.xml
 			{
 				text = global::java.lang.String.instancehelper_substring(typIntern, 0, position);
 				totalDigits = global::java.lang.String.instancehelper_substring(typIntern, position + 1, position + 4);
-				totalDigits = global::java.lang.String.instancehelper_trim(global::java.lang.String.instancehelper_replace(totalDigits, '0', ' '));
+				totalDigits = stripLeadingZeros(totalDigits);
 				int fractionPosition = global::java.lang.String.instancehelper_indexOf(typIntern, "K");
 				if (fractionPosition > -1)
 				{
 					fractionDigits = global::java.lang.String.instancehelper_substring(typIntern, fractionPosition + 2);
-					fractionDigits = global::java.lang.String.instancehelper_trim(global::java.lang.String.instancehelper_replace(fractionDigits, '0', ' '));
+					fractionDigits = stripLeadingZeros(fractionDigits);
 				}
 			}
 			else
@@ -442,6 +442,17 @@ namespace de.melsavan.pleditor.generator.xml
 			printAttribut(stream, "fraction-digits", fractionDigits);
 			printAttribut(stream, "total-digits", totalDigits);
 			stream.println("/>");
+		}
+
+		private static string stripLeadingZeros(string digits)
+		{
+			string trimmed = global::java.lang.String.instancehelper_trim(digits);
+			int start = 0;
+			while (start < global::java.lang.String.instancehelper_length(trimmed) && global::java.lang.String.instancehelper_charAt(trimmed, start) == '0')
+			{
+				start++;
+			}
+			return global::java.lang.String.instancehelper_trim(global::java.lang.String.instancehelper_substring(trimmed, start));
 		}
 
 		/// <summary>
