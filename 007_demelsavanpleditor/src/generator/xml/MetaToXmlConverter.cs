@@ -145,7 +145,7 @@ internal class MetaToXmlConverter : Object
         {
             typValue = "derived-field";
         }
-        else if (typInt == 4)
+        else if (typInt == 6)
         {
             typValue = "derived-field-order";
         }
