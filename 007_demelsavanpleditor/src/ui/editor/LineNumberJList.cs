@@ -367,9 +367,9 @@ namespace de.melsavan.pleditor.ui.editor
 							tmpList.add(key);
 						}
 					}
-					// Moves are done in ascending line order.
+					// Moves are done in descending line order.
 					Collections.sort((java.util.List)tmpList);
-					for (int index = 0; index < tmpList.size(); index++)
+					for (int index = tmpList.size() - 1; index >= 0; index--)
 					{
 						lineNumberList.markerHandler.removeMarker(((Integer)tmpList.get(index)).intValue());
 						lineNumberList.markerHandler.addMarker(((Integer)tmpList.get(index)).intValue() + diff);
