@@ -191,13 +191,14 @@ namespace de.melsavan.pleditor.ui.highligher {
             int startOffset = firstElement.getStartOffset();
             // The range grows to the end of the last line touched by the insert, so a pasted block
             // with several lines is rescanned as a whole.
-            Element lastElement = this.root.getElement(this.root.getElementIndex(startOffset + e.getLength()));
+            Element lastElement = this.root.getElement(this.root.getElementIndex(e.getOffset() + e.getLength()));
             int endOffset = lastElement.getEndOffset() - 1;
             int elementIndex = this.root.getElementIndex(startOffset);
             int addedLines = 0;
             DocumentEvent.ElementChange change = e.getChange(this.root);
             if (change != null && change.getChildrenAdded() != null)
-                addedLines = change.getChildrenAdded().Length;
+                addedLines = change.getChildrenAdded().Length
+                    - (change.getChildrenRemoved() != null ? change.getChildrenRemoved().Length : 0);
             if (addedLines > 0)
                 this.lineTokens.shift(elementIndex, addedLines);
             this.highlightAffectedText(startOffset, endOffset, e.getOffset(), elementIndex);
