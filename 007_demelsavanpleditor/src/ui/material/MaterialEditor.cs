@@ -273,6 +273,7 @@ namespace de.melsavan.pleditor.ui.material
             gridBagConstraints.gridy++;
             gridBagConstraints.weighty = 1.0;
             global::javax.swing.JScrollPane jScrollPane = new global::javax.swing.JScrollPane(this.table);
+            this.pane = jScrollPane;
             // Gives the empty viewport area below the last row the table's colour.
             jScrollPane.getViewport().setBackground(this.table.getBackground());
             this.add(jScrollPane, gridBagConstraints);
