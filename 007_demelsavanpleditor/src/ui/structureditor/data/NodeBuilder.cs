@@ -35,7 +35,7 @@ namespace de.melsavan.pleditor.ui.structureditor.data {
             this.nodeMap = new HashMap();
             if ((object)metaThemenbereich != null) {
                 this.fieldDescriptorFactory = new TBFieldDescriptorFactory(metaThemenbereich);
-                node = new Node(null, metaThemenbereich, null, false, this.satz);
+                node = new Node(null, metaThemenbereich, null, false, satzInterface);
                 // Visitors attach new nodes to currentNode, so it must point at the root before
                 // the first visitElements call.
                 this.currentNode = node;
