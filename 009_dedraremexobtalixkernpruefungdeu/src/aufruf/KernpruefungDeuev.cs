@@ -190,8 +190,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.aufruf {
                 }
                 else if (this.datensatzKennung == DatensatzName.DSBD)
                 {
-                    // DSBD accepts any marker once the record is at least nine characters long.
-                    gueltig = true;
+                    gueltig = VF_DSBD.contains(verfahrensmerkmal);
                 }
                 else if (this.datensatzKennung == DatensatzName.DSME)
                 {
