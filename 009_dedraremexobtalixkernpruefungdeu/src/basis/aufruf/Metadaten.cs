@@ -20,7 +20,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.aufruf
 		private const int LAENGE_BUILDDATUM = 14;
 		private const int LAENGE_EINSATZTERMIN = 8;
 		private const int LAENGE_FACHVERFAHREN = 5;
-		private const int LAENGE_RESERVE = 138;
+		private const int LAENGE_RESERVE = 117;
 		
 		private static java.util.logging.Logger LOGGER;
 
