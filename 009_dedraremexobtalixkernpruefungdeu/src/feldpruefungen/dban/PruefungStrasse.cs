@@ -29,7 +29,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
         /// </summary>
         private static readonly java.util.List ERLAUBTE_ZEICHEN_START = java.util.Arrays.asList(new java.lang.Character[] {Sonderzeichen.KOMMA, Sonderzeichen.SCHRAEGSTRICH, Sonderzeichen.LEERZEICHEN});
         /// <summary>
-        /// Not used by any check in this class; the domestic set differs from the foreign set by
+        /// Used for domestic streets after a leading digit run; the domestic set differs from the foreign set by
         /// lacking apostrophe and underscore.
         /// </summary>
         private static readonly java.util.List ERLAUBTE_ZEICHEN_ZIFFERNFOLGE = java.util.Arrays.asList(new java.lang.Character[] {Sonderzeichen.KOMMA, Sonderzeichen.PUNKT,
@@ -133,10 +133,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
             } else {
                 //Der Wert darf nicht mit einer Ziffernfolge mit darauffolgender
 			    //(illegaler) Zeichenfolge beginnen (wenn DB-AN-67): DBAN73
-                PruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen pruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen = new PruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen(ERLAUBTE_ZEICHEN_ZIFFERNFOLGE_AUSLAND, this.getFeld());
-                // This check runs only for a non-blank street and uses the wider foreign set of
-                // characters after a leading digit run, which also allows apostrophe and
-                // underscore.
+                string ldkz = this.feldLdkz.getTrimmedValue();
+                java.util.List erlaubteZeichenZiffernfolge = (ldkz == null || StringUtils.isBlank(ldkz) || ldkz.Equals(LDKZ_D))
+                    ? ERLAUBTE_ZEICHEN_ZIFFERNFOLGE : ERLAUBTE_ZEICHEN_ZIFFERNFOLGE_AUSLAND;
+                PruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen pruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen = new PruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen(erlaubteZeichenZiffernfolge, this.getFeld());
+                // This check runs only for a non-blank street; a foreign country code uses the
+                // wider foreign set of characters after a leading digit run, which also allows
+                // apostrophe and underscore.
                 this.addPruefungFeldUebergreifend(pruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen, new Fehler(FehlerNummerDBAN.amm));
             }
         }
