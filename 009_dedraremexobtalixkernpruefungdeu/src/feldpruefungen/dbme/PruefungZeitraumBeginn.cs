@@ -243,7 +243,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		/// </summary>
 		public override void initialisiereBausteinUebergreifendePruefungen()
 		{
-            string zberMeldegrund = feldDSMEGd.getTrimmedValue();
+            string zberMeldegrund = feldDSMEGd != null ? feldDSMEGd.getTrimmedValue() : null;
 			// Upper-cased once here and reused by every cancellation comparison in this method.
 			// initialisiereFeldUebergreifendePruefungen reads the same flag without upper-casing.
 			string kennzSto = feldDBMEKennzSto.getTrimmedValue().ToUpper();
