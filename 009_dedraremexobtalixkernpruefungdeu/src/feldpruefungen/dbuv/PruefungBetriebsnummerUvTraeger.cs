@@ -111,7 +111,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 					linkedList2.add(FehlerNummerDBUV.bdp);
 					// The pairings below run whether the number is filled or empty. With A08 or
 					// A09 an empty number therefore fails the not-empty check under bdo or bdq.
-					if (isPruefbar(FehlerNummerDBUV.bdm, new Feld[]{feldUvgd})) {
+					if (isPruefbar((List)linkedList2, new Feld[]{feldUvgd})) {
 						// Reason code A08 requires a number from list bwc (bdo), and A09 requires
 						// one from list bwd (bdq). The comparison is ordinal, so only an exact
 						// character match counts.
