@@ -46,7 +46,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 			// Characters besides letters that a town may end with.
 			ENDET_MIT = Arrays.asList(new java.lang.Character[2]
 			{
-				Sonderzeichen.BINDESTRICH,
+				Sonderzeichen.PUNKT,
 				Sonderzeichen.UMLAUT_S
 			});
 		}
