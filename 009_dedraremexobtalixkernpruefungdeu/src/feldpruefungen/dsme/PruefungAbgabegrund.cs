@@ -657,7 +657,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                 if (feldBbnrvu.getTrimmedValue().Length > 0 && PERSGR_BEHIN_REHAB.contains(feldPersGr.getTrimmedValue())
                         && !GD_BEHIN_REHAB.contains(getFeld().getTrimmedValue()))
                 {
-                    Feld feldBbnrvu3Stellen = new Feld(feldBbnrvu.getTrimmedValue().Substring(0, LAENGE_BBNR_START));
+                    Feld feldBbnrvu3Stellen = new Feld(feldBbnrvu.getTrimmedValue().Substring(0, Math.Min(LAENGE_BBNR_START, feldBbnrvu.getTrimmedValue().Length)));
                     addPruefung(new PruefungInList(BETRIEBSNUMMER_BEHIN_REHAB, feldBbnrvu3Stellen),
                                 new Fehler(FehlerNummerDSME.atk));
                 }
