@@ -111,7 +111,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 			patente = new global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKS("PATENTE", 5, "PATENTE", "PAT");
 			// The full name here is not the constant name. A lookup through valueOf must use
 			// "ANTRAG_AUF_RV_BEFREIUNG".
-			antragAufRvBefreiung = new global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKS("ANTRAG_AUF_RV_BEFREIUNG", 6, "ANTRAG AUF RV-BEFREUNG", "AQRVB");
+			antragAufRvBefreiung = new global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKS("ANTRAG_AUF_RV_BEFREIUNG", 6, "ANTRAG AUF RV-BEFREIUNG", "AQRVB");
 			garvaren = new global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKS("GARVAREN", 7, "GARVAREN", "GARVAREN");
 			// The order of this array defines the order of values(), and adding a constant
 			// requires the same change in __Enum.
