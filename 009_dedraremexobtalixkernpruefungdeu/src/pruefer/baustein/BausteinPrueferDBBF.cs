@@ -62,18 +62,26 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
 			// first in the list.
 			arrayList.add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbbf.PruefungAnzahlBf(feld));
 			arrayList.add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbbf.PruefungReserve(feld2));
-			// The count is parsed directly from the field text. Text that is not a number makes
-			// parseInt throw NumberFormatException, not UngueltigePrueferDatenException. A count
+			// The count is parsed directly from the field text. Text that is not a number adds no
+			// stock error checks and is left to the count check to report. A count
 			// of zero or less adds no stock error checks.
-			int num = java.lang.Integer.parseInt(feld.getTrimmedValue());
+			int num;
+			try
+			{
+				num = java.lang.Integer.parseInt(feld.getTrimmedValue());
+			}
+			catch (java.lang.NumberFormatException)
+			{
+				num = 0;
+			}
 			// The stock error fields are assumed to follow bss one after another in the
 			// declaration order of FeldNameDBBF; reordering that enum would make this loop read
 			// the wrong fields.
 			int num2 = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBBF.bss.ordinal();
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < num && num2 < de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBBF.values().Length; i++)
 			{
-				// A count larger than the number of enum constants after bss makes values()
-				// indexing throw ArrayIndexOutOfBoundsException before the null check is reached.
+				// A count larger than the number of enum constants after bss stops the loop at the
+				// last constant; the count check reports the mismatch.
 				// Example: with bss at ordinal 2 and a count of 3, ordinals 2, 3 and 4 are read.
 				de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld3 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBBF.values()[num2]);
 				num2++;
