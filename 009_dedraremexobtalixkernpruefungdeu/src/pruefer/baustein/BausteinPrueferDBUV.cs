@@ -65,12 +65,29 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
 
             // The count is taken from the trimmed value. For example, " 2" gives two groups. The
             // fixed checks above are already in the list before this parse runs.
-            int anzahl = java.lang.Integer.parseInt(anzahlUv.getTrimmedValue());
+            int anzahl;
+            try
+            {
+                anzahl = java.lang.Integer.parseInt(anzahlUv.getTrimmedValue());
+            }
+            catch (java.lang.NumberFormatException)
+            {
+                // A non-numeric count adds no group checks; the count check reports the value.
+                anzahl = 0;
+            }
 
             // Groups sit one after another in FeldNameDBUV, starting at bmh, seven constants per
             // group. Group i starts at ordinal(bmh) + 7*i, so the second group starts at
             // ordinal(bmh) + 7.
             int offset = FeldNameDBUV.bmh.ordinal();
+            if (anzahl > (FeldNameDBUV.values().Length - offset) / 7)
+            {
+                String fehlertext = "Pruefung fuer den Baustein " + baustein.getName() +
+                                    " kann nicht initalisiert werden, unzulaessige Anzahl: " +
+                                    anzahlUv.getTrimmedValue();
+
+                throw new UngueltigePrueferDatenException(fehlertext);
+            }
             // A count of 0 adds no group checks, leaving just the two fixed checks.
             for (int i = 0; i < anzahl; i++)
             {
