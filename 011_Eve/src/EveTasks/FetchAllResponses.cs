@@ -90,9 +90,9 @@ namespace Eve.EveTasks
                     {
                         if (!EveMain.Instance.IsEveConfiguredFor(mandant.Absender))
                         {
-                            // A single client whose sender is not configured ends the whole run
-                            // with a zero count, including for clients not yet visited.
-                            return new Result(0);
+                            // Clients whose sender is not configured are skipped and add nothing
+                            // to the finished count.
+                            continue;
                         }
 
                         if (!EveMain.Instance.HasItsgCertificateFor(mandant))
