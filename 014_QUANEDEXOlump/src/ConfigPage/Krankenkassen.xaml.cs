@@ -193,7 +193,7 @@ namespace QUANEDEX.Olump.ConfigPage
       }
 
       // Letzte Abfrage nach Zertifizierungsantwort
-      var request = LoadLastCertStoreEntry(absender);
+      var request = (absender != null) ? LoadLastCertStoreEntry(absender) : null;
       // The response button is enabled when the latest entry is an open request or still lacks a
       // PFX.
       btnReadCertResponse.IsEnabled = (request != null) && (request.Status == EveCertStoreStatus.Antrag || request.CertStoreBlob == null);
