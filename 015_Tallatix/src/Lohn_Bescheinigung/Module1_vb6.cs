@@ -579,8 +579,19 @@ namespace Lohn_Bescheinigung
 				return 0;
 			}
 
-			// Only the contract combo is searched here. Any other combo, including the activity
-			// combo passed by fillComboBoxes, gets index 0.
+			// The activity combo is searched by its item data, the contract combo by its map. Any
+			// other combo gets index 0.
+			if ( b.getm_Taetigkeit() != null && b.getm_Taetigkeit().getm_hWnd() == cb.getm_hWnd() )
+			{
+				nint nCount = cb.SendMessageW(326, 0, 0); // CB_GETCOUNT
+				for ( nSel = 0; nSel < nCount; nSel++ )
+				{
+					if ( cb.SendMessageW(336, nSel, 0) == schluessel )
+					{
+						break;
+					}
+				}
+			}
 			if ( b.getm_Arbeitsvertrag() != null && b.getm_Arbeitsvertrag().getm_hWnd() == cb.getm_hWnd() )
 			{
 				foreach ( var  v in b.getmapEntsendungArtTaetigkeit().Values)
