@@ -15,7 +15,7 @@ namespace FenbeVia.Common.Behaviors
     public class MaskedTextboxBehavior : Behavior<TextBox>
     {
         public static readonly DependencyProperty InputMaskProperty = DependencyProperty.Register("InputMask", typeof(string), typeof(MaskedTextboxBehavior));
-        public static readonly DependencyProperty PromptCharProperty = DependencyProperty.Register("PromptChar", typeof(char), typeof(MaskedTextboxBehavior));
+        public static readonly DependencyProperty PromptCharProperty = DependencyProperty.Register("PromptChar", typeof(char), typeof(MaskedTextboxBehavior), new PropertyMetadata('_'));
 
         /// <summary>
         /// Gets or sets the input mask that limits the possible input on a MaskedTextbox.
@@ -79,8 +79,14 @@ namespace FenbeVia.Common.Behaviors
             var textProp = DependencyPropertyDescriptor.FromProperty(TextBox.TextProperty, typeof(TextBox));
             if (textProp != null)
             {
-                textProp.AddValueChanged(AssociatedObject, (s, args) => UpdateText());
+                textProp.RemoveValueChanged(AssociatedObject, AssociatedObjectTextChanged);
+                textProp.AddValueChanged(AssociatedObject, AssociatedObjectTextChanged);
             }
+        }
+
+        private void AssociatedObjectTextChanged(object sender, EventArgs e)
+        {
+            UpdateText();
         }
 
         /// <summary>
@@ -265,8 +271,11 @@ namespace FenbeVia.Common.Behaviors
         protected override void OnDetaching()
         {
             base.OnDetaching();
-            // Only the handlers added in OnAttached are removed here; the Text value-changed
-            // handler from Loaded is not.
+            // The handlers added in OnAttached and the Text value-changed handler from Loaded
+            // are removed here.
+            var textProp = DependencyPropertyDescriptor.FromProperty(TextBox.TextProperty, typeof(TextBox));
+            if (textProp != null)
+                textProp.RemoveValueChanged(AssociatedObject, AssociatedObjectTextChanged);
             AssociatedObject.Loaded -= AssociatedObjectLoaded;
             AssociatedObject.PreviewTextInput -= AssociatedObjectPreviewTextInput;
             AssociatedObject.PreviewKeyDown -= AssociatedObjectPreviewKeyDown;
