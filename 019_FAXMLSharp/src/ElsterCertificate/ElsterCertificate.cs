@@ -118,7 +118,9 @@ namespace FAXMLSharp.ElsterCertificate
         /// <exception cref="System.ApplicationException">if no signature certificate is found</exception>
         public SoftCertificate(string pfxFileName, string pfxPassword)
         {
-            this._signatureCertificate = LoadSignatureCertFromCertContainer(LoadCertCollection(pfxFileName, pfxPassword));
+            X509Certificate2Collection certContainer = LoadCertCollection(pfxFileName, pfxPassword);
+            this._signatureCertificate = LoadSignatureCertFromCertContainer(certContainer);
+            this._encryptionCertificate = Util.GetEncryptionCertificates(certContainer.OfType<X509Certificate2>(), true).FirstOrDefault();
         }
 
         private static X509Certificate2Collection LoadCertCollection(string pfxFileName, string pfxPassword)
@@ -506,14 +508,16 @@ namespace FAXMLSharp.ElsterCertificate
 
         /// <summary>
         /// Runs fn against the single cached session, opening it and logging in on first use. The
-        /// slot and session are kept in fields and reused by all later calls until Dispose.
+        /// slot and session are kept in fields and reused by later calls for the same slot until Dispose.
         /// </summary>
         private T ExecuteInSession<T>(uint slotId, Func<Session, T> fn)
         {
             Slot activeSlot;
-            // Once _activeSlot is set, later calls reuse it and do not look the slot up again.
-            if ((activeSlot = _activeSlot) == null)
+            // Once _activeSlot is set, later calls for the same slot reuse it and do not look the slot up again.
+            if ((activeSlot = _activeSlot) == null || activeSlot.SlotId != slotId)
             {
+                if (_session != null)
+                    CloseActiveSession();
                 _activeSlot = (activeSlot = this.GetActiveSlots().Where(x => x.SlotId == slotId).FirstOrDefault());
                 if (activeSlot == null)
                 {
@@ -542,7 +546,10 @@ namespace FAXMLSharp.ElsterCertificate
                     // null for lists, which GetPkcs11Certificates skips, and false for
                     // HasRsaPrivateKey.
                     if (args.IgnoreSlot)
+                    {
+                        CloseActiveSession();
                         return default(T);
+                    }
                     pin = args.Pin;
                 }
                 try
@@ -555,13 +562,27 @@ namespace FAXMLSharp.ElsterCertificate
                     // rethrown and the handler is not asked again. With a cached PIN the handler
                     // gets exactly one more chance.
                     if (_lastWorkingPassword == null)
+                    {
+                        CloseActiveSession();
                         throw;
+                    }
 
                     ReadPinEventArgs newArgs = ReadPin(activeSlot, session);
                     if (newArgs.IgnoreSlot)
+                    {
+                        CloseActiveSession();
                         throw;
+                    }
                     pin = newArgs.Pin;
-                    session.Login(UserType.USER, pin);
+                    try
+                    {
+                        session.Login(UserType.USER, pin);
+                    }
+                    catch
+                    {
+                        CloseActiveSession();
+                        throw;
+                    }
                 }
 
                 // Only a PIN that passed Login reaches this point, so the cache never holds a
@@ -570,6 +591,14 @@ namespace FAXMLSharp.ElsterCertificate
             }
 
             return fn(session);
+        }
+
+        private void CloseActiveSession()
+        {
+            var session = _session;
+            _session = null;
+            try { session.Logout(); } catch { }
+            try { session.CloseSession(); } catch { }
         }
 
         /// <summary>
