@@ -48,7 +48,7 @@ namespace FAXMLSharp.SmartCard.Pkcs11Drivers
       foreach (var si in SearchInfos)
       {
         // 32 oder 64 bit Zweig für Suche?
-        var path = string.Format(@"{0}\{1}", Environment.Is64BitProcess ? "Software" : @"Software\Wow6432Node", si.RegistrySoftwarePath);
+        var path = string.Format(@"{0}\{1}", Environment.Is64BitProcess || !Environment.Is64BitOperatingSystem ? "Software" : @"Software\Wow6432Node", si.RegistrySoftwarePath);
 
         using (var regKey = Registry.LocalMachine.OpenSubKey(path))
         {
