@@ -298,7 +298,7 @@ internal unsafe partial class Module1
 		// The window handle sits 32 bytes into the CWnd; -16 selects the window style, and the
 		// flag is ORed in so the other style bits stay as they were.
 		int windowLongW = GetWindowLongW(*(int*)((nint)pWnd + 32L), -16);
-		windowLongW |= 33554432;
+		windowLongW |= 2097152;
 		SetWindowLongW(*(int*)((nint)pWnd + 32L), -16, windowLongW);
 	}
 
