@@ -421,7 +421,7 @@ internal partial class Module1
     /// </summary>
     internal static double roundDouble(double f) => f > -5.787037037037037e-06 ? f : Math.Floor(f) - f + Math.Floor(f);
 
-    internal static unsafe double GetTotalHours(ATL.COleDateTimeSpan* _this) => *(double*)_this;
+    internal static unsafe double GetTotalHours(ATL.COleDateTimeSpan* _this) => *(double*)_this * 24d;
 
     internal static unsafe void SetStatus(ATL.COleDateTimeSpan* _this)
     {
