@@ -659,11 +659,12 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Only a sum above int.MaxValue is rejected here.
+	/// A sum above int.MaxValue or below int.MinValue is rejected here.
 	/// </summary>
 	internal static int AdditionAssignment(int* ptResult, int tLeft, int tRight)
 	{
-		if (int.MaxValue - tLeft < tRight)
+		long sum = (long)tLeft + tRight;
+		if (sum > int.MaxValue || sum < int.MinValue)
 		{
 			return -2147024362;
 		}
