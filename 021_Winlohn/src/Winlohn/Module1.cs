@@ -682,7 +682,7 @@ internal static partial class Module1
                     }
                 }
 
-                if (b->m_ulCurrTab != 1)
+                if (b->m_ulCurrTab != 6)
                 {
                     CWnd* pwTab6 = (CWnd*)b->m_pwTab6;
                     if (pwTab6 != null)
