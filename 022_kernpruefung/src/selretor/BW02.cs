@@ -521,9 +521,9 @@ namespace kernpruefung.selretor
                 }
                 else
                 {
-                    // Begin dates earlier than the literal 19000101 are rejected here. zrbeg_ok
+                    // Begin dates earlier than the literal 19900101 are rejected here. zrbeg_ok
                     // then blocks every later check that depends on the period.
-                    if (CheckMethods.isDate1LaterDate2("19000101", zrbeg))
+                    if (CheckMethods.isDate1LaterDate2("19900101", zrbeg))
                     {
                         zrbeg_ok = false;
                         ergebnis.addMeldung("DBFEBW02135 ZEITRAUM-BEGINN vor 01.01.1990                                  ");
