@@ -154,9 +154,9 @@ namespace kernpruefung.selretor
 		private static List readRecords(File file)
 		{
 			global::java.util.ArrayList arrayList = new global::java.util.ArrayList();
-			// Scanner(File) decodes with the platform default charset and strips line terminators.
-			// An empty file gives an empty list.
-			Scanner scanner = new Scanner(file);
+			// The reader decodes with the platform default charset and replaces undecodable bytes;
+			// Scanner strips line terminators. An empty file gives an empty list.
+			Scanner scanner = new Scanner(new InputStreamReader(new FileInputStream(file)));
 			while (scanner.hasNextLine())
 			{
 				arrayList.@add(scanner.nextLine());

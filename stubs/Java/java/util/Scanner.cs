@@ -1,5 +1,5 @@
-// Stand-in for java.util.Scanner (Java class library): reads a file line by line in the default
-// charset (UTF-8); line terminators \n, \r\n and \r are stripped.
+// Stand-in for java.util.Scanner (Java class library): reads a file (in the default charset, UTF-8)
+// or a Reader line by line; line terminators \n, \r\n and \r are stripped.
 namespace java.util
 {
 	public sealed class Scanner : java.lang.Object
@@ -16,6 +16,11 @@ namespace java.util
 			{
 				throw new java.io.FileNotFoundException(source.getPath() + " (" + e.Message + ")");
 			}
+		}
+
+		public Scanner(java.io.Reader source)
+		{
+			reader = new ReaderTextReader(source);
 		}
 
 		public Scanner(string source)
@@ -36,6 +41,44 @@ namespace java.util
 		public void close()
 		{
 			reader.Dispose();
+		}
+
+		// The Reader read through .NET's line splitting; closing the Scanner closes the Reader.
+		private sealed class ReaderTextReader : global::System.IO.TextReader
+		{
+			private readonly java.io.Reader source;
+
+			private int next = -2;
+
+			internal ReaderTextReader(java.io.Reader source)
+			{
+				this.source = source;
+			}
+
+			public override int Peek()
+			{
+				if (next == -2)
+				{
+					next = source.read();
+				}
+				return next;
+			}
+
+			public override int Read()
+			{
+				int c = Peek();
+				next = -2;
+				return c;
+			}
+
+			protected override void Dispose(bool disposing)
+			{
+				if (disposing)
+				{
+					source.close();
+				}
+				base.Dispose(disposing);
+			}
 		}
 	}
 }
