@@ -87,7 +87,7 @@ namespace kernpruefung.selretor
 			}
 			if (!result)
 			{
-				string text = global::java.lang.String.instancehelper_substring(datensatz, 0, 4);
+				string text = datensatz.Length < 4 ? "" : global::java.lang.String.instancehelper_substring(datensatz, 0, 4);
 				if (!global::java.lang.String.instancehelper_equals(text, "DSKO") && !global::java.lang.String.instancehelper_equals(text, "BW02"))
 				{
 					rueckgabe.setAbbruch();
@@ -101,7 +101,7 @@ namespace kernpruefung.selretor
 			}
 			if (!result)
 			{
-				string text = global::java.lang.String.instancehelper_substring(vorlaufsatz, 0, 4);
+				string text = vorlaufsatz.Length < 24 ? "" : global::java.lang.String.instancehelper_substring(vorlaufsatz, 0, 4);
 				if (!global::java.lang.String.instancehelper_equals(text, "VOSZ"))
 				{
 					rueckgabe.setAbbruch();
