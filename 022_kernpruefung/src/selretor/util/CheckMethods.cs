@@ -838,7 +838,7 @@ namespace kernpruefung.selretor.util
         public static bool isDate0000(string testDate)
         {
             int result = 1;
-            if (isEmptyOrNull(testDate))
+            if (isEmptyOrNull(testDate) || java.lang.String.instancehelper_length(testDate) < 8 || !isNumeric(java.lang.String.instancehelper_substring(testDate, 0, 4)))
             {
                 result = 0;
             }
