@@ -498,7 +498,7 @@ namespace kernpruefung.bnz
                 zrbeg_ok = false;
                 rueckgabe.addMeldung("DBFEBW03134 ZEITRAUM-BEGINN logisch falsch                                  ");
             }
-            else if (CheckMethods.isDate1LaterDate2("19000101", zrbeg))
+            else if (CheckMethods.isDate1LaterDate2("19900101", zrbeg))
             {
                 zrbeg_ok = false;
                 rueckgabe.addMeldung("DBFEBW03135 ZEITRAUM-BEGINN vor 01.01.1990                                  ");
