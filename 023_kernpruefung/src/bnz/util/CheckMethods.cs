@@ -342,7 +342,7 @@ namespace kernpruefung.bnz.util
             if (testDate1 != null)
             {
     // Month and day 0000 are read as 1 January, so 20150000 compares as 20150101.
-    if (java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(testDate1, 4), "0000"))
+    if (java.lang.String.instancehelper_length(testDate1) >= 4 && java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(testDate1, 4), "0000"))
     {
                     testDate1 = new java.lang.StringBuilder().append(java.lang.String.instancehelper_substring(testDate1, 0, 4)).append("0101").toString();
     }
@@ -371,7 +371,7 @@ namespace kernpruefung.bnz.util
 
             if (testDate2 != null)
             {
-    if (java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(testDate2, 4), "0000"))
+    if (java.lang.String.instancehelper_length(testDate2) >= 4 && java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(testDate2, 4), "0000"))
     {
                     testDate2 = new java.lang.StringBuilder().append(java.lang.String.instancehelper_substring(testDate2, 0, 4)).append("0101").toString();
     }
@@ -739,7 +739,7 @@ namespace kernpruefung.bnz.util
             {
                 ret = 0;
             }
-            else if (java.lang.Integer.valueOf(testDate.Substring(0, 4)).intValue() >= STICHJAHR)
+            else if (testDate.Length < 8 || !isNumeric(testDate.Substring(0, 4)) || java.lang.Integer.valueOf(testDate.Substring(0, 4)).intValue() >= STICHJAHR)
             {
                 ret = 0;
             }
