@@ -169,9 +169,9 @@ internal unsafe partial class Module1
 	/// handlers can skip these programmatic writes. When the child bonus is on and a combo index is
 	/// still 0, a default is filled in: the first takes the index at offset 372, the second the
 	/// parent view's value at offset 816 minus one, which is a zero-based index. In every other
-	/// case the index is reset to 0.
+	/// case the index is reset to 0 when the child bonus is off.
 	/// </summary>
-	internal static void cpv(CWeitereDlg* b) { dki(((CWnd*)(b)), 1); cpu(b, (*(((int*)((nint)b + 376) )))); int bKinder = (*(((int*)((nint)b + 376) ))); if (bKinder != 0 && (*(((int*)((nint)b + 380) ))) == 0) *(((int*)((nint)b + 380) )) = (*(((int*)((nint)b + 372) ))); else *(((int*)((nint)b + 380) )) = 0; if (bKinder != 0 && (*(((int*)((nint)b + 384) ))) == 0) { CWnd* pAnfView = dkw(GetParent(*(((int*)((nint)b + 32) )))); *(((int*)((nint)b + 384) )) = ((*(((int*)((nint)pAnfView + 816) ))) - 1); } else *(((int*)((nint)b + 384) )) = 0; dki(((CWnd*)(b)), 0); }
+	internal static void cpv(CWeitereDlg* b) { dki(((CWnd*)(b)), 1); cpu(b, (*(((int*)((nint)b + 376) )))); int bKinder = (*(((int*)((nint)b + 376) ))); if (bKinder != 0 && (*(((int*)((nint)b + 380) ))) == 0) *(((int*)((nint)b + 380) )) = (*(((int*)((nint)b + 372) ))); else if (bKinder == 0) *(((int*)((nint)b + 380) )) = 0; if (bKinder != 0 && (*(((int*)((nint)b + 384) ))) == 0) { CWnd* pAnfView = dkw(GetParent(*(((int*)((nint)b + 32) )))); *(((int*)((nint)b + 384) )) = ((*(((int*)((nint)pAnfView + 816) ))) - 1); } else if (bKinder == 0) *(((int*)((nint)b + 384) )) = 0; dki(((CWnd*)(b)), 0); }
 	
 	internal static void cpw(fc* b, CDaoFieldExchange* pFX, char* lpszName, int* value) { }
 	
