@@ -733,8 +733,8 @@ namespace de.ralvavik.svcheck
             int noticeChar = ' ';
 
             // DSER exists in two nominal lengths, 223 bytes and 455 bytes for version 4 and later.
-            // Note that this else branch runs only when len equals 223, so the version 4 length
-            // test here never applies to a 455-byte record.
+            // Note that this else branch is reached only when len equals 223, and its condition
+            // then fails, so the version 4 length test here never applies to a 223-byte record.
             if (len != AAG_DSER_LENGTH)
             {
                 result.m_iDataLength = AAG_DSER_LENGTH;
@@ -749,7 +749,7 @@ namespace de.ralvavik.svcheck
                         return Misc.pfd_svchk_add_error(errors, /* KEINE_aag_DSER_SATZLAENGE */126);
                 }
             }
-            else if (len != AAG_DSER_LENGTH_V4)
+            else if (len != AAG_DSER_LENGTH && len != AAG_DSER_LENGTH_V4)
             {
                 result.m_iDataLength = AAG_DSER_LENGTH;
                 if (len < AAG_DSER_LENGTH_V4)
@@ -2424,9 +2424,9 @@ namespace de.ralvavik.svcheck
             if (version >= 4)
             {
                 pos += 8;
-                // 80 bytes lie before the 100-byte reserve of a version 4 DBZU block, so len is
+                // 91 bytes lie before the 100-byte reserve of a version 4 DBZU block, so len is
                 // what remains of that reserve.
-                len -= 80;
+                len -= AAG_DBZU_MIN_LENGTH_V4;
                 byte[] rest;
                 if (len < 100)
                     rest = Misc.CopySegment(data, pos, len, 100);
