@@ -719,11 +719,12 @@ namespace de.ralvavik.svcheck {
 			if (rest != 415)
 			{
 				result.m_iDataLength = 415;
-				// Only when flag 2 is clear can a length other than 415 fail here. In that case, a
-				// short record between 341 and 414 bytes is still allowed under flag 1. With flag
-				// 2 set, any length passes this test, and short records are caught later by the
+				// A record shorter than 341 bytes always fails here. Otherwise, only when flag 2
+				// is clear can a length other than 415 fail. In that case, a short record between
+				// 341 and 414 bytes is still allowed under flag 1. With flag 2 set, any length of
+				// at least 341 passes this test, and short records are caught later by the
 				// version check and by padded reads.
-				if ((rest >= 415 || (state.m_iFlags & 1) == 0 || rest < 341) && (state.m_iFlags & 2) == 0)
+				if (rest < 341 || ((rest >= 415 || (state.m_iFlags & 1) == 0) && (state.m_iFlags & 2) == 0))
 				{
 					return Misc.pfd_svchk_add_error(state, 39);
 				}
