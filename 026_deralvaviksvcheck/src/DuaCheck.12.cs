@@ -475,8 +475,8 @@ namespace de.ralvavik.svcheck
 
 		    offset += 17;
 			
-		    // Once verarbKz1 is 1, checking ends here and no data blocks are examined.
-		    if(verarbKz1 == 1)
+		    // Once verarbKz1 is 1 and the record is short, checking ends here and no data blocks are examined.
+		    if(verarbKz1 == 1 && length < dataLengthV1)
 		    {
 		        return errors.m_iErrorCount;
 		    }
