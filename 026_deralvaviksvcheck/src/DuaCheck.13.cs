@@ -193,10 +193,12 @@ namespace de.ralvavik.svcheck
 			offset += 34;
 			length += -34;
 			// The street is also checked later, with the country's address type.
-			int streetOffset = offset;
+			byte[] streetData = length < 33 ? Misc.CopySegment(data, offset, length, 33) : data;
+			int streetOffset = length < 33 ? 0 : offset;
 			offset += 33;
 			length += -33;
-			switch (Misc.pfd_svchk_hausnr(data, offset, 9, errors.m_iCharset))
+			byte[] field = length < 9 ? Misc.CopySegment(data, offset, length, 9) : null;
+			switch (Misc.pfd_svchk_hausnr(field != null ? field : data, field != null ? 0 : offset, 9, errors.m_iCharset))
 			{
 				case -1:
 					DUA_ADD_ERROR(errors, 1131);
@@ -211,7 +213,7 @@ namespace de.ralvavik.svcheck
 			}
 			offset += 9;
 			length += -9;
-			byte[] field = length < 10 ? Misc.CopySegment(data, offset, length, 10) : null;
+			field = length < 10 ? Misc.CopySegment(data, offset, length, 10) : null;
 			int poBoxPostalCodeEmpty = 0;
 			if (Misc.pfd_svchk_is_empty(field != null ? field : data, field != null ? 0 : offset, 10))
 				poBoxPostalCodeEmpty = 1;
@@ -286,7 +288,7 @@ namespace de.ralvavik.svcheck
 						break;
 				}
 			}
-			switch (Misc.pfd_svchk_str(data, streetOffset, 33, country.m_iAddressType, errors.m_iCharset, processingDate.m_iVerarbDate))
+			switch (Misc.pfd_svchk_str(streetData, streetOffset, 33, country.m_iAddressType, errors.m_iCharset, processingDate.m_iVerarbDate))
 			{
 				case -3:
 					DUA_ADD_ERROR(errors, 1122);
