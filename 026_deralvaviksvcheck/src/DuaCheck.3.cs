@@ -2216,11 +2216,11 @@ namespace de.ralvavik.svcheck
             }
             else
             {
-                if ((sbyte)data[pos] == 49)
+                if (markerChar == 49)
                 {
                     markerValue = 1;
                 }
-                else if ((sbyte)data[pos] == DUA_DBKV_MIN_LENGTH)
+                else if (markerChar == DUA_DBKV_MIN_LENGTH)
                 {
                     markerValue = 2;
                 }
