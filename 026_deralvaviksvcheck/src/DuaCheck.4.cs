@@ -1083,13 +1083,13 @@ namespace de.ralvavik.svcheck
                             if (keyGroup == 2)
                             {
                                 flag = 0;
-                                // These four digits are read straight from data at pos+5..pos+8,
-                                // not from the padded copy. In a short block they can therefore
-                                // lie past the end of the block.
-                                int keyDigit1 = (sbyte)data[pos + 5] - DUA_DBKS_S_MIN_LENGTH;
-                                int keyDigit2 = (sbyte)data[pos + 6] - DUA_DBKS_S_MIN_LENGTH;
-                                int keyDigit3 = (sbyte)data[pos + 7] - DUA_DBKS_S_MIN_LENGTH;
-                                int keyDigit4 = (sbyte)data[pos + 8] - DUA_DBKS_S_MIN_LENGTH;
+                                // These four digits are read at offsets 5..8 of the field, from
+                                // the padded copy when the block is short and from data at
+                                // pos+5..pos+8 otherwise.
+                                int keyDigit1 = (buffer != null ? (sbyte)buffer[5] : (sbyte)data[pos + 5]) - DUA_DBKS_S_MIN_LENGTH;
+                                int keyDigit2 = (buffer != null ? (sbyte)buffer[6] : (sbyte)data[pos + 6]) - DUA_DBKS_S_MIN_LENGTH;
+                                int keyDigit3 = (buffer != null ? (sbyte)buffer[7] : (sbyte)data[pos + 7]) - DUA_DBKS_S_MIN_LENGTH;
+                                int keyDigit4 = (buffer != null ? (sbyte)buffer[8] : (sbyte)data[pos + 8]) - DUA_DBKS_S_MIN_LENGTH;
                                 if ((keyDigit1 < 1 || keyDigit1 > 4) && keyDigit1 != 9)
                                     DUA_ADD_ERROR(record, 427);
                                 else if ((keyDigit2 < 1 || keyDigit2 > 6) && keyDigit2 != 9)
@@ -1098,9 +1098,9 @@ namespace de.ralvavik.svcheck
                                     DUA_ADD_ERROR(record, 427);
                                 else if (keyDigit4 < 1 || keyDigit4 > 4)
                                     DUA_ADD_ERROR(record, 427);
-                                else if (!Misc.pfd_svchk_is_empty(data, pos, 5))
+                                else if (!Misc.pfd_svchk_is_empty(buffer != null ? buffer : data, buffer != null ? 0 : pos, 5))
                                 {
-                                    int activityKey = Misc.pfd_svchk_get_int(data, pos, 5);
+                                    int activityKey = Misc.pfd_svchk_get_int(buffer != null ? buffer : data, buffer != null ? 0 : pos, 5);
                                     if (!Misc.pfd_svchk_ttsc_is_anl5b1(activityKey))
                                         DUA_ADD_ERROR(record, 427);
                                 }
