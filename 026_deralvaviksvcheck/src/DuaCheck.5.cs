@@ -165,9 +165,9 @@ namespace de.ralvavik.svcheck
             }
             if (reasonCode >= 6 && reasonCode <= 15)
             {
-                // This reads the record directly with no padding. Unlike the surname rule, it
-                // applies on every processing date.
-                if (Misc.pfd_svchk_string_length(data, offset, 30) < 2)
+                // This reads the same, possibly padded, field as the checker. Unlike the surname
+                // rule, it applies on every processing date.
+                if (Misc.pfd_svchk_string_length(source, sourceOffset, 30) < 2)
                 {
                     DUA_ADD_ERROR(errorRecord, 469);
                 }
@@ -489,7 +489,7 @@ namespace de.ralvavik.svcheck
             }
             length -= 8;
 
-            byte gender = data[offset];
+            byte gender = length > 0 ? data[offset] : Misc.CopySegment(data, offset, length, 1)[0];
             if (gender != 'M' && gender != 'W' && gender != 'X')
             {
                 DUA_ADD_ERROR(errorRecord, 530);
