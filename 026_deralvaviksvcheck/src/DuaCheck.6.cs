@@ -226,6 +226,7 @@ namespace de.ralvavik.svcheck
                 }
                 offset += 4;
             }
+            result.m_iErrorCount = errorRecord.m_iErrorCount;
             return result;
         }
     }
