@@ -706,6 +706,7 @@ namespace de.ralvavik.svcheck
                 offset += 2;
                 offset += 2;
                 offset += 2;
+                offset += 2;
                 offset++;
                 offset += 36;
                 int checkGroup = 0;
