@@ -109,6 +109,10 @@ namespace de.ralvavik.svcheck
 				{
 					return Misc.pfd_svchk_add_error(record, 13);
 				}
+				if (length < 105)
+				{
+					data = Misc.CopySegment(data, 0, length, 105);
+				}
 			}
 			if (Misc.CompareBytes(data, pos, Misc.VoszTable, 0, 4) != 0)
 			{
