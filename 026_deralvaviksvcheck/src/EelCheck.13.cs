@@ -471,7 +471,7 @@ namespace de.ralvavik.svcheck
 				{
 					if (periodStart == 0)
 					{
-						if (data[pos] != 48 || data[pos + 1] != 48)
+						if (processingDate.m_iVerarbDate < 20130101 && (data[pos] != 48 || data[pos + 1] != 48))
 						{
 							EEL_ADD_ERROR(errors, 419);
 						}
