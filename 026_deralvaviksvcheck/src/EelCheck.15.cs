@@ -624,6 +624,7 @@ namespace de.ralvavik.svcheck
                 i += 8;
             }
 
+            v_dbvo.m_iErrorCount = b.m_iErrorCount;
             return v_dbvo;
         }
 
