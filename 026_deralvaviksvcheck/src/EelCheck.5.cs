@@ -641,6 +641,7 @@ namespace de.ralvavik.svcheck {
                     }
                     result.m_iDatumLetzTag = lastDayDate;
                     result.m_iVerglNetto = verglNetto;
+                    result.m_iErrorCount = check.m_iErrorCount;
                     return result;
                 }
             }
