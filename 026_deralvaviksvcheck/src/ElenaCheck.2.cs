@@ -222,7 +222,7 @@ namespace de.ralvavik.svcheck
 					{
 						ELENA_ADD_ERROR(b, 173);
 					}
-					else if (digit3 != 0 && digit2 != 9)
+					else if (digit3 != 0 && digit3 != 9)
 					{
 						ELENA_ADD_ERROR(b, 173);
 					}
