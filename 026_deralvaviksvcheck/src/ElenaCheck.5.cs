@@ -382,7 +382,7 @@ namespace de.ralvavik.svcheck
 			if (version == 1) {
 				if (verarbDate.m_iVerarbDate < 20100701 && Misc.pfd_svchk_is_empty(data, offset, 255) && indicator == 1) {
 					ELENA_ADD_ERROR(record, 506);
-				} else if (verarbDate.m_iVerarbDate >= 20100710 && !Misc.pfd_svchk_is_empty(data, offset, 255)) {
+				} else if (verarbDate.m_iVerarbDate >= 20100701 && !Misc.pfd_svchk_is_empty(data, offset, 255)) {
 					ELENA_ADD_ERROR(record, 506);
                 }
 				
