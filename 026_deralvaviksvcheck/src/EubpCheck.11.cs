@@ -469,7 +469,7 @@ namespace de.ralvavik.svcheck
 				EUBP_ADD_ERROR(record, 853);
 			}
 			i++;
-			int remaining = length - 413;
+			int remaining = length - ((version < 4) ? 413 : 435);
 			byte[] tail;
 			if (remaining < 3)
 			{
