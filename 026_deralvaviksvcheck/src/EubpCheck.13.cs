@@ -10,12 +10,12 @@ namespace de.ralvavik.svcheck
 		internal static EubpCheck.pfd_svchk_eubp_dbvt_return
 			ValidateDbvt( Misc.ErrorRecord record, byte[] data, int offset, int length, int version )
 		{
-			// The result's data length starts at the full buffer size, and each consumed block is
-			// added to it. The reported value is therefore data.Length plus the bytes checked
+			// The result's data length starts at zero, and each consumed block is
+			// added to it. The reported value is therefore the bytes checked
 			// here. For example, with version 4 and only the DBVK and DBOS flags set, it is
-			// data.Length + 159 + 128 + 438.
+			// 159 + 128 + 438.
 			EubpCheck.pfd_svchk_eubp_dbvt_return result = new EubpCheck.pfd_svchk_eubp_dbvt_return();
-			result.m_iDataLength = data.Length;
+			result.m_iDataLength = 0;
 			// Records shorter than the minimum for their version stop here with 1025, before any
 			// field is read. For version 4 and later, a short record reaches 1025 whether or not
 			// bit 1 of m_iFlags is set.
@@ -404,9 +404,9 @@ namespace de.ralvavik.svcheck
 				EUBP_ADD_ERROR( record, 1024 );
 			}
 			offset += 3;
-			// The header length subtracted here is 158 for every version. The length added to the
+			// The header length subtracted here is 158 before version 4 and 159 from version 4. The length added to the
 			// result is EUBP_DBVT_LENGTH before version 4 and 159 from version 4.
-			length -= 158;
+			length -= ( version < 4 ) ? 158 : 159;
 			if( ( version < 4 ) ) {
 				result.m_iDataLength += EUBP_DBVT_LENGTH;
 			} else {
