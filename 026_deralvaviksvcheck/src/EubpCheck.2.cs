@@ -432,7 +432,7 @@ namespace de.ralvavik.svcheck
                         EUBP_ADD_ERROR(b, 54);
                     }
                 }
-                if (Misc.pfd_svchk_betrnr(tmp_int, 2, 0) != 0)
+                else if (Misc.pfd_svchk_betrnr(tmp_int, 2, 0) != 0)
                 {
                     EUBP_ADD_ERROR(b, 54);
                 }
