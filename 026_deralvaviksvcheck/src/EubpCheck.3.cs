@@ -47,18 +47,18 @@ namespace de.ralvavik.svcheck
             {
                 if (!Misc.pfd_svchk_is_num(data, offset, 8))
                 {
-                    EUBP_ADD_ERROR(errors, 94);
+                    obj.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 94);
                 }
                 else if (Misc.pfd_svchk_get_date(data, offset, 1) == -1)
                 {
-                    EUBP_ADD_ERROR(errors, 95);
+                    obj.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 95);
                 }
                 // The offset advances even when an entry failed, so later entries stay aligned and
                 // every bad field gets its own error.
                 offset += 8;
                 if (!Misc.pfd_svchk_is_num(data, offset, 5))
                 {
-                    EUBP_ADD_ERROR(errors, 96);
+                    obj.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 96);
                 }
                 offset += 5;
             }
