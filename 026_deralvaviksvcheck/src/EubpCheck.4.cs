@@ -805,14 +805,14 @@ namespace de.ralvavik.svcheck
 				}
 				num += 5;
 				num3 -= 5;
-				// Count of 26-byte entries. In version 3 the remaining length must hold them all,
-				// e.g. 3 entries need 78 bytes, otherwise checking stops.
+				// Count of 29-byte entries. In version 3 the remaining length after the count byte
+				// must hold them all, e.g. 3 entries need 87 bytes, otherwise checking stops.
 				if (!Misc.pfd_svchk_is_num(dsnr, num, 1))
 				{
 					return Misc.pfd_svchk_add_error(pfd_svchk, 194);
 				}
 				int num15 = Misc.pfd_svchk_get_int(dsnr, num, 1);
-				if (num5 < 4 && num3 < 26 * num15)
+				if (num5 < 4 && num3 - 1 < 29 * num15)
 				{
 					return Misc.pfd_svchk_add_error(pfd_svchk, 99);
 				}
