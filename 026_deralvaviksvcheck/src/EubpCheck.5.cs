@@ -52,7 +52,8 @@ namespace de.ralvavik.svcheck
             {
                 EUBP_ADD_ERROR(record, 205);
             }
-            else if (Misc.pfd_svchk_is_num(data, offset, 8) && Misc.pfd_svchk_get_date(data, offset, 1) == -1)
+            else if (Misc.pfd_svchk_is_num(buffer != null ? buffer : data, buffer != null ? 0 : offset, 8)
+                && Misc.pfd_svchk_get_date(buffer != null ? buffer : data, buffer != null ? 0 : offset, 1) == -1)
             {
                 EUBP_ADD_ERROR(record, 206);
             }
@@ -665,9 +666,13 @@ namespace de.ralvavik.svcheck
             remaining += -3;
             if (remaining < 150)
             {
-                Misc.CopySegment(data, pos, remaining, 150);
+                buffer = Misc.CopySegment(data, pos, remaining, 150);
             }
-            if (Misc.pfd_svchk_is_empty(data, pos, 150))
+            else
+            {
+                buffer = null;
+            }
+            if (Misc.pfd_svchk_is_empty(buffer != null ? buffer : data, buffer != null ? 0 : pos, 150))
             {
                 EUBP_ADD_ERROR(record, 1598);
             }
