@@ -258,7 +258,7 @@ namespace de.ralvavik.svcheck
 			{
 				if (version < 2)
 				{
-					if (data_rec_length < 48)
+					if (data_rec_length < 58)
 					{
 						return Misc.pfd_svchk_add_error(record, 1602);
 					}
@@ -369,7 +369,7 @@ namespace de.ralvavik.svcheck
 				offset += 1;
 				if (version < 2)
 				{
-					data_rec_length += -48;
+					data_rec_length += -58;
 				}
 				else
 				{
@@ -384,7 +384,7 @@ namespace de.ralvavik.svcheck
 				{
 					if (version < 2)
 					{
-						if (data_rec_length < 72)
+						if (data_rec_length < 80)
 						{
 							return Misc.pfd_svchk_add_error(record, 1643);
 						}
@@ -446,7 +446,7 @@ namespace de.ralvavik.svcheck
 					offset += 10;
 					if (version < 2)
 					{
-						data_rec_length += -72;
+						data_rec_length += -80;
 					}
 					else
 					{
