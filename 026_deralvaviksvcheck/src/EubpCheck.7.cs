@@ -242,7 +242,7 @@ namespace de.ralvavik.svcheck
 				}
 				if (version < 2)
 				{
-					if (remaining < 102)
+					if (remaining < 104)
 					{
 						return Misc.pfd_svchk_add_error(errors, 1654);
 					}
@@ -448,7 +448,7 @@ namespace de.ralvavik.svcheck
 				pos++;
 				if (version < 2)
 				{
-					remaining -= 102;
+					remaining -= 104;
 					result.m_iDataLength += subCount * 75;
 				}
 				else
@@ -465,7 +465,7 @@ namespace de.ralvavik.svcheck
 					}
 					if (version < 2)
 					{
-						if (remaining < 75)
+						if (remaining < 76)
 						{
 							return Misc.pfd_svchk_add_error(errors, 1654);
 						}
@@ -553,7 +553,7 @@ namespace de.ralvavik.svcheck
 					pos += 4;
 					if (version < 2)
 					{
-						remaining -= 75;
+						remaining -= 76;
 					}
 					else
 					{
