@@ -668,7 +668,7 @@ namespace de.ralvavik.svcheck {
 
     private static bool is_dot_wrongly_used(byte[] bytes, int offset, int length)
     {
-        switch (bytes.Length)
+        switch (length)
         {
             case 0:
             return false;
