@@ -642,11 +642,11 @@ namespace de.ralvavik.svcheck
 			byte[] padded;
 			while (block < blockCount)
 			{
-				// A short block is reported here but the loop keeps going; each block after that
-				// is checked against padding.
+				// A short block ends the check at once with the length error, before any of its
+				// fields is read.
 				if (remaining < RVBEA_DXRR_MIN_BLOCK_LENGTH)
 				{
-					RVBEA_ADD_ERROR(errors, 42);
+					return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 42);
 				}
 				if (de.ralvavik.svcheck.Misc.CompareBytes(de.ralvavik.svcheck.Misc.RvbeaTable, 0, data, pos, 5) != 0)
 				{
