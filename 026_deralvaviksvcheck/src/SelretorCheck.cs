@@ -2802,7 +2802,7 @@ namespace de.ralvavik.svcheck
 					// This exemption list is applied to the final amount, which must match the
 					// Misc.at pattern unless the receiver is exempt. An unreadable receiver (-1)
 					// skips the check.
-					bool exempt = receiverNumber == 98000001 || receiverNumber == 98000006 || receiverNumber == 98091037 || receiverNumber == 98094032 || receiverNumber == 99086875 || ((record.m_iFlags & 4) != 0 && receiverNumber == 99300933);
+					bool exempt = receiverNumber == 98000001 || receiverNumber == 98000006 || receiverNumber == 98094032 || receiverNumber == 98094037 || receiverNumber == 99086875 || ((record.m_iFlags & 4) != 0 && receiverNumber == 99300933);
 					if (!exempt && Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
 					{
 						SELRETOR_ADD_ERROR(record, 270);
