@@ -86,6 +86,11 @@ namespace de.ralvavik.svcheck {
                     // because the field offsets can't be trusted when the length is wrong.
                     return Misc.pfd_svchk_add_error(record, 13);
                 }
+                // A short record let through by flag bit 1 is padded with blanks, so the fixed
+                // offsets below never read past its end.
+                if ((length < TORRITOR_VOSZ_LENGTH)) {
+                    data = Misc.CopySegment(data, 0, length, TORRITOR_VOSZ_LENGTH);
+                }
             }
             if ((Misc.CompareBytes(data, pos, Misc.VoszTable, 0, 4) != 0)) {
                 TORRITOR_ADD_ERROR(record, 0);
@@ -123,10 +128,6 @@ namespace de.ralvavik.svcheck {
                 for (
                 ; (index < 49); 
                 index = (index + 1)) {
-                    // The copy reads data[4..52] whatever the record length is. With flag bit 1
-                    // set, a record shorter than 53 bytes therefore throws
-                    // IndexOutOfRangeException here, and that exception is not caught by the entry
-                    // point.
                     result.m_bytearrayVoszData[index] = ((global::System.Byte)(data[(pos + index)]));
                 }
             }
@@ -1437,10 +1438,11 @@ namespace de.ralvavik.svcheck {
                 TORRITOR_ADD_ERROR(record, 188);
             }
             offset = (offset + 15);
-            // A shortfall is only reported here, and the loop still goes on. If the declared
-            // entries run past the end of the array, the loop reads beyond it and throws.
+            // A shortfall is reported here and ends the check, so the loop never reads past the
+            // end of the array.
             if ((length < (TORRITOR_DBFU_LENGTH + (TORRITOR_DBFU_BLOCK_LENGTH * count)))) {
-                TORRITOR_ADD_ERROR(record, 190);
+                result.m_iErrorCount = Misc.pfd_svchk_add_error(record, 190);
+                return result;
             }
             {
                 global::System.Int32 index = 0;
@@ -1942,9 +1944,12 @@ namespace de.ralvavik.svcheck {
                 }
             }
             // For example, 2 blocks leave length = data.Length - (570 + 178). A negative result,
-            // where the declared blocks do not fit, is not reported here.
+            // where the declared blocks do not fit, is reported with error 178.
             length = (length - (570 
                         + (TORRITOR_DSSD_BLOCK_LENGTH * blockCount)));
+            if ((length < 0)) {
+                return Misc.pfd_svchk_add_error(record, 178);
+            }
             if ((length > 0)) {
                 if (((record.m_iFlags & 2) 
                             == 0)) {
