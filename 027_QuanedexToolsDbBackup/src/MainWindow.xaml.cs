@@ -330,7 +330,7 @@ namespace Quanedex.Tools.DbBackup
 			});
 			if (result.Item1 == TaskStatus.Faulted)
 			{
-				Exception ex = result.Item2;
+				Exception ex = (result.Item2 as AggregateException)?.Flatten().InnerException ?? result.Item2;
 				// For MessageSecurityException and ProtocolException, an inner WebException is
 				// shown instead, because it carries the HTTP status that the WebException overload
 				// turns into a readable message.
