@@ -83,9 +83,9 @@ namespace Quanedex.Tools.DbBackup
 						while (true)
 						{
 							int readLength;
-							while ((readLength = await input.ReadAsync(buffer, 0, buffer.Length)) > 0)
+							while ((readLength = await input.ReadAsync(buffer, 0, buffer.Length, cancellationToken)) > 0)
 							{
-								await output.WriteAsync(buffer, 0, readLength);
+								await output.WriteAsync(buffer, 0, readLength, cancellationToken);
 								transferred += readLength;
 								progress.SetProgress(transferred, -1);
 							}
