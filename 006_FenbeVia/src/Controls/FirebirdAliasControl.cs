@@ -238,6 +238,12 @@ namespace FenbeVia.Controls
 		/// </summary>
 		private void FirebirdAliasControl_Load(object sender, EventArgs e)
 		{
+			// A control built without a template has no defaults to show.
+			if (Template == null)
+			{
+				return;
+			}
+
 			//............. Pfad setzen
 			tb_DataPath.Text = Path.Combine(Template.MaskObjects.DefaultDatabasePath, Template.MaskObjects.DefaultDatabaseFolder);
 

@@ -1106,6 +1106,14 @@ namespace FenbeVia.Dialogs.WinForm
             this._installTask.Dispose();
             this._cancelInstall.Dispose();
           }
+          else
+          {
+            // A still running install is asked to stop and the dialog stays open until its
+            // finish page, as after the cancel button.
+            this._cancelInstall.Cancel();
+            e.Cancel = true;
+            return;
+          }
         }
 
         // Events are unhooked so the installer no longer invokes handlers on a closed form. A

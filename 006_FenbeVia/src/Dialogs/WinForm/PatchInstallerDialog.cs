@@ -971,6 +971,14 @@ namespace FenbeVia.Dialogs.WinForm
                         _installTask.Dispose();
                         _cancelInstall.Dispose();
                     }
+                    else
+                    {
+                        // A still running install is asked to stop and the dialog stays open
+                        // until its finish page, as after the cancel button.
+                        _cancelInstall.Cancel();
+                        e.Cancel = true;
+                        return;
+                    }
                 }
 
                 // StepProgress
