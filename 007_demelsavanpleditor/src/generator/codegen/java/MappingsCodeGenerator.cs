@@ -170,7 +170,6 @@ namespace de.melsavan.pleditor.generator.codegen.java
                 numOfDeclarations = 1; // Take this one into account...
 
                 string segmentClassName = context.getNextPlausiSegmentClassName();
-                currentFilename = segmentClassName + ".java";
 
                 // Register segment call in current segment
                 indentNewLine();
@@ -194,6 +193,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
                 closeCurrentSegmentIfNecessary();
 
                 // Create new output
+                currentFilename = segmentClassName + ".java";
                 currentWriter = context.createWriter(currentFilename);
                 setOutput(currentWriter);
                 setIndentLevel(0);
