@@ -733,12 +733,12 @@ namespace de.melsavan.pleditor.generator.compare2
 		}
 
 		/// <summary>
-		/// Returns 0 when the parent has no main record, since the list cannot exist there.
+		/// Returns 0 when the parent is missing from the given record, since the list cannot exist there.
 		/// </summary>
 		private int getLaenge(runtime.plausi.SatzInterface vergleichssatz)
 		{
 			int result = 0;
-			bool flag = getParent().hasHauptsatz();
+			bool flag = (vergleichssatz == hauptsatz) ? getParent().hasHauptsatz() : getParent().hasSatzByVergleichssatzIndex(this.getVergleichssaetze().indexOf(vergleichssatz));
 			if (flag)
 			{
 				int[] basisIndizes = this.getBasisIndizes(getFeldDeskriptor().getIndizes());
