@@ -83,11 +83,12 @@ internal partial class Module1
         return 0;
     }
     /// <summary>
-    /// Signed variant. The check guards the upper bound 0x7fffffff; *ptResult stays untouched on
+    /// Signed variant. The check guards both bounds of int; *ptResult stays untouched on
     /// failure.
     /// </summary>
     internal static unsafe int can(int* ptResult, int tLeft, int tRight) {
-        if ((0x7fffffff - tLeft) < tRight)
+        long sum = (long)tLeft + tRight;
+        if (sum > int.MaxValue || sum < int.MinValue)
             return unchecked((int)0x80070216);
         (*ptResult) = tLeft + tRight;
         return 0;

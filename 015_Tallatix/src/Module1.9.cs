@@ -702,9 +702,10 @@ internal partial class Module1
 
     internal static unsafe int AddIntChecked(int* ptResult, int tLeft, int tRight)
     {
-        // The headroom check is done before adding, so *ptResult is only written when the check
+        // The range check is done before adding, so *ptResult is only written when the check
         // passes.
-        if ((0x7fffffff - tLeft) < tRight)
+        long sum = (long)tLeft + tRight;
+        if (sum > int.MaxValue || sum < int.MinValue)
         {
             return -2147024362;
         }

@@ -49,10 +49,10 @@ internal unsafe partial class Module1
 	internal static int cmq(uint* ptResult, uint tLeft, uint tRight) { if ((uint.MaxValue - (((uint)(tLeft)))) < (((uint)(tRight)))) { return -2147024362; } *(((int*)(ptResult))) = ((int)((tLeft + tRight))); return 0; }
 	
 	/// <summary>
-	/// Signed add with the same contract, but only overflow past int.MaxValue is caught; a negative
-	/// tLeft makes int.MaxValue - tLeft wrap, so callers should pass non-negative operands.
+	/// Signed add with the same contract; a sum above int.MaxValue or below int.MinValue is
+	/// refused.
 	/// </summary>
-	internal static int cmr(int* ptResult, int tLeft, int tRight) { if ((int.MaxValue - tLeft) < tRight) { return -2147024362; } *ptResult = tLeft + tRight; return 0; }
+	internal static int cmr(int* ptResult, int tLeft, int tRight) { long sum = (long)tLeft + tRight; if (sum > int.MaxValue || sum < int.MinValue) { return -2147024362; } *ptResult = tLeft + tRight; return 0; }
 	
 	internal static void cms(jw* b) { cli(b); }
 	

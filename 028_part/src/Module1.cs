@@ -690,12 +690,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The check assumes tLeft is non-negative. With a negative tLeft the subtraction itself can
-	/// wrap, so the check does not hold for that range.
+	/// A sum above int.MaxValue or below int.MinValue is refused.
 	/// </summary>
 	public unsafe static int AtlAddInt(int* ptResult, int tLeft, int tRight)
 	{
-		bool flag = 2147483647 - tLeft < tRight;
+		long sum = (long)tLeft + tRight;
+		bool flag = sum > int.MaxValue || sum < int.MinValue;
 		int result;
 		if (flag)
 		{
