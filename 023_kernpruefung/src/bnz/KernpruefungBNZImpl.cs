@@ -12,8 +12,8 @@ namespace kernpruefung.bnz
 		public virtual Rueckgabe pruefe(string datensatz, string vorlaufsatz)
 		{
 			RueckgabeSELRETORImpl rueckgabe = new RueckgabeSELRETORImpl();
-			string kennung = datensatz == null ? null : global::java.lang.String.instancehelper_substring(datensatz, 0, 4);
-			if ((kennung != "BW03" && kennung != "DSKO") || vorlaufsatz == null || !global::java.lang.String.instancehelper_startsWith(vorlaufsatz, "VOSZ"))
+			string kennung = datensatz == null || datensatz.Length < 4 ? null : global::java.lang.String.instancehelper_substring(datensatz, 0, 4);
+			if ((kennung != "BW03" && kennung != "DSKO") || vorlaufsatz == null || vorlaufsatz.Length < 24 || !global::java.lang.String.instancehelper_startsWith(vorlaufsatz, "VOSZ"))
 			{
 				rueckgabe.setAbbruch();
 				return rueckgabe;

@@ -295,7 +295,7 @@ namespace kernpruefung.selretor.util
 			{
 				// A month-day of "0000" is read as 1 January of that year, so "20150000" compares
 				// as 20150101.
-				if (java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(testDate1, 4), "0000"))
+				if (java.lang.String.instancehelper_length(testDate1) >= 4 && java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(testDate1, 4), "0000"))
 				{
 					testDate1 = new java.lang.StringBuilder(java.lang.String.valueOf(java.lang.String.instancehelper_substring(testDate1, 0, 4))).append("0101").toString();
 				}
@@ -321,7 +321,7 @@ namespace kernpruefung.selretor.util
 			date1.set(14, 0);
 			if (testDate2 != null)
 			{
-				if (java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(testDate2, 4), "0000"))
+				if (java.lang.String.instancehelper_length(testDate2) >= 4 && java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(testDate2, 4), "0000"))
 				{
 					testDate2 = new java.lang.StringBuilder(java.lang.String.valueOf(java.lang.String.instancehelper_substring(testDate2, 0, 4))).append("0101").toString();
 				}
