@@ -83,6 +83,28 @@ public class FetchTasksTests : IClassFixture<TestDatabase>, IClassFixture<ExtraS
   }
 
   [Fact]
+  public void FetchAllResponses_skips_a_client_without_sender_and_fetches_the_others()
+  {
+    EveDatenSendung eel;
+    using (var s = _db.Open())
+    {
+      s.Save(new Mandant { Name = "Mandant ohne Absender" });
+      var meldeDaten = new EveMeldeDaten { Mandant = NewMandant(s, "88888888", true), VerfahrensKuerzel = EveMeldeDatenVerfahrensKuerzel.EEL, ErstellDatum = DateTime.Now };
+      eel = new EveDatenSendung { MeldeDaten = meldeDaten, Verfahren = EveUebertragungsVerfahren.Etsi, VersandStatus = EveVersandStatus.Header, TransferTicket = "EEL-8" };
+      s.Save(meldeDaten);
+      s.Save(eel);
+      s.Flush();
+    }
+    _server.Enqueue("88888888", "EEL", "EEL-8", Encoding.UTF8.GetBytes("<EEL/>"));
+
+    new FetchAllResponses().ExecuteAsync(CancellationToken.None).Wait();
+
+    Assert.Equal(0, _server.Count("88888888"));
+    using (var s = _db.Open())
+      Assert.Equal(EveVersandStatus.ERaus, s.Get<EveDatenSendung>(eel.EveDatenSendungId).VersandStatus);
+  }
+
+  [Fact]
   public void FetchAllResponses_applies_an_answer_of_a_procedure_fetched_under_two_transfer_methods_once()
   {
     EveDatenSendung ena;
