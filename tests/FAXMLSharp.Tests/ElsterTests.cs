@@ -116,6 +116,15 @@ public class ElsterTests : IClassFixture<ElsterServerFixture>
   }
 
   [Fact]
+  public void Soft_certificate_from_pfx_file_decrypts_a_key_sent_to_it()
+  {
+    var key = new byte[] { 1, 2, 3, 4 };
+    var encrypted = ((RSACryptoServiceProvider)new X509Certificate2(UserPfx.Value, Password).PublicKey.Key).Encrypt(key, false);
+
+    Assert.Equal(key, new SoftCertificate(PfxFile(), Password).DecryptRsa(encrypted));
+  }
+
+  [Fact]
   public void Transfer_signed_and_decrypted_on_smart_card()
   {
     int pinRequests = 0;
