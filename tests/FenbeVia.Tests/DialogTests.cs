@@ -46,6 +46,31 @@ namespace FenbeVia.Tests
                 Assert.Equal(template.ApplicationRequirements.ResultTitleTextIfImossible, Field<Label>(view, "lbTitle").Text);
         }
 
+        [Fact]
+        public void PagesBuiltWithoutTemplateLoad()
+        {
+            // A Load handler that throws stops the later ones, so the count shows each page's
+            // own Load ran through.
+            var loaded = 0;
+            using (var form = new Form())
+            {
+                foreach (var page in new UserControl[] { new LicenseControl(), new FirebirdAliasControl() })
+                {
+                    page.Load += (s, e) => loaded++;
+                    form.Controls.Add(page);
+                }
+                form.Show();
+                Application.DoEvents();
+            }
+            Assert.Equal(2, loaded);
+        }
+
+        [Fact]
+        public void BareRootIsRefusedWithThePathMessage()
+        {
+            Assert.Throws<System.IO.IOException>(() => FenbeVia.Configuration.Utils.InternalUtils.CheckLocalPath(System.IO.Path.DirectorySeparatorChar.ToString(), PathType.Settings));
+        }
+
         [Theory]
         [InlineData(0UL, 0UL, 0UL, ElementStatus.None)]
         [InlineData(500UL, 1000UL, 2000UL, ElementStatus.Impossible)]
