@@ -71,4 +71,12 @@ public class ConvertExtensionsTests
         var merged = first.Merge(new[] { 3, 2 }, x => x, x => x, (a, b) => a + ":" + (b == 0 ? "-" : b.ToString()), reset);
         Assert.Equal(expected, string.Join(",", merged));
     }
+
+    [Fact]
+    public void MergeJoinFollowsTheGivenComparer()
+    {
+        var descending = System.Collections.Generic.Comparer<int>.Create((a, b) => b.CompareTo(a));
+        var merged = new[] { 1, 2 }.Merge(new[] { 2 }, x => x, x => x, descending, (a, b) => a + ":" + b);
+        Assert.Equal("2:2,1:2", string.Join(",", merged));
+    }
 }
