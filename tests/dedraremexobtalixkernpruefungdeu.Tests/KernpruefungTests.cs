@@ -144,6 +144,8 @@ namespace dedraremexobtalixkernpruefungdeu.Tests
 			{ Dsme().Setze(165, "10").Setze(173, "J").ToString() + Dbme().Setze(14, "00000000") + Dbna() + Dban(), "AGDEU", "DBFEDSME248" },
 			// contribution group not numeric
 			{ Dsme().ToString() + Dbme().Setze(31, "1A11") + Dbna(), "AGDEU", "DBFEDBME110" },
+			// rehabilitation person group with a receiver number of only two characters
+			{ Dsme().Setze(162, "107").Setze(77, "12             ").ToString() + Dbme() + Dbna(), "AGDEU", "DBFEDSME245" },
 		};
 
 		[Theory]
@@ -229,6 +231,19 @@ namespace dedraremexobtalixkernpruefungdeu.Tests
 			Assert.StartsWith("VNIFVERNR03.003", ergebnis.getDatensatz());
 			Assert.Contains("20160701", ergebnis.getDatensatz());
 			Assert.Contains("DEUEV", ergebnis.getDatensatz());
+		}
+
+		[Fact]
+		public void VersionsabfrageLiefert160StelligeMetadaten()
+		{
+			DatensatzPruefungErgebnis ergebnis = (DatensatzPruefungErgebnis)new KernpruefungDeuev().pruefe(Eingabe("VERNR", "VNIFVERNR")).get(0);
+			Assert.Equal("VNIFVERNR".Length + 160, ergebnis.getDatensatz().Length);
+		}
+
+		[Fact]
+		public void DsbdMitFremdemVerfahrensmerkmalIstUnzulaessig()
+		{
+			Assert.Equal(4, Pruefe(Dsbd().Setze(4, "DEUEV").ToString(), Satz.Vosz("AGDEU", "01")).getReturnCode());
 		}
 
 		[Fact]
