@@ -50,6 +50,15 @@ namespace deralvaviksvcheck.Tests
 			Assert.Equal("DXRR020", Codes(r.m_strarrayDbfe));
 		}
 
+		[Fact]
+		public void Dxrr_with_fewer_blocks_than_declared_reports_the_length()
+		{
+			byte[] dxrr = R("DXRR", "010000", F("ID1", 32), "12345671", B(7), "12345676", B(7), "03", "rvBEA", B(10), "GML57", B(10), "J", B(100), B(100));
+			Misc.Return_pfd_svchk_vosz v = Header();
+			Misc.Return_pfd_svchk_ds_ncsz r = RvbeaCheck.ValidateDxrrRecord(1, 0, dxrr, v.m_iVFMM, v.m_bytearrayVoszData, Date);
+			Assert.EndsWith("DXRR910", Codes(r.m_strarrayDbfe));
+		}
+
 		[Theory]
 		[InlineData(Vsnr, "")]
 		[InlineData("12150380A127", "DXAR073")]

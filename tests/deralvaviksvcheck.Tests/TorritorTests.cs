@@ -31,6 +31,20 @@ namespace deralvaviksvcheck.Tests
 			Assert.Equal(new[] { "VOSZP01 Zeichensatz ung\u00fcltig." }, v.m_strarrayDbfe);
 		}
 
+		[Theory]
+		[InlineData("TORRITOR", 40)]
+		[InlineData("TORRITOR", 60)]
+		[InlineData("DUA", 40)]
+		[InlineData("DUA", 60)]
+		public void Short_header_allowed_by_flag_1_is_checked_without_overrun(string procedure, int length)
+		{
+			byte[] data = new byte[length];
+			System.Array.Copy(Vosz, data, length);
+			Misc.Return_pfd_svchk_vosz v = procedure == "TORRITOR" ? TorritorCheck.CheckVosz(1, 1, data, Date) : DuaCheck.pfd_svchk_dua_vosz(1, 1, data, Date);
+			Assert.Equal(105, v.m_iDataLength);
+			Assert.NotEqual(0, v.m_iErrorCount);
+		}
+
 		[Fact]
 		public void Ncsz_compares_trailer_with_header_and_count()
 		{
