@@ -64,6 +64,14 @@ public class SelretorTests
 	}
 
 	[Theory]
+	[InlineData("BW0", null)]
+	[InlineData(null, "VOSZBWNAC")]
+	public void ShortRecordOrHeaderAbortsWithCodeFour(string record, string header)
+	{
+		Assert.Equal(4, Check(record ?? Dsko, header ?? Vosz).getReturnCode());
+	}
+
+	[Theory]
 	[InlineData("BW02", -1, "X", "DBFEBW02010")]
 	[InlineData("DSKO", -1, "X", "DBFEDSKO910")]
 	[InlineData("BW02", 9, "12345672", "DBFEBW02032")]
@@ -73,6 +81,7 @@ public class SelretorTests
 	[InlineData("BW02", 49, "246000", "DBFEBW02066")]
 	[InlineData("BW02", 61, "1", "DBFEBW02074")]
 	[InlineData("BW02", 121, "18991231", "DBFEBW02135")]
+	[InlineData("BW02", 121, "19500101", "DBFEBW02135")]
 	[InlineData("BW02", 121, "20240301", "DBFEBW02136")]
 	[InlineData("BW02", 129, "20240201", "DBFEBW02146")]
 	[InlineData("BW02", 137, "*", "DBFEBW02150")]
