@@ -54,6 +54,14 @@ public class BnzTests
 	}
 
 	[Theory]
+	[InlineData("BW0", null)]
+	[InlineData(null, "VOSZBWBNV")]
+	public void ShortRecordOrHeaderAbortsWithCodeFour(string record, string header)
+	{
+		Assert.Equal(4, Check(record ?? Bw03, header ?? Vosz).getReturnCode());
+	}
+
+	[Theory]
 	[InlineData(-1, "X", "DBFEBW03010")]
 	[InlineData(9, "12345672", "DBFEBW03032")]
 	[InlineData(24, "1", "DBFEBW03040")]
@@ -67,6 +75,7 @@ public class BnzTests
 	[InlineData(104, "1", "DBFEBW03100")]
 	[InlineData(106, "87654321", "DBFEBW03120")]
 	[InlineData(121, "18991231", "DBFEBW03135")]
+	[InlineData(121, "19500101", "DBFEBW03135")]
 	[InlineData(121, "20240501", "DBFEBW03136")]
 	[InlineData(129, "20240201", "DBFEBW03146")]
 	[InlineData(137, "*", "DBFEBW03150")]
