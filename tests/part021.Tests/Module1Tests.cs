@@ -100,6 +100,17 @@ public unsafe class Module1Tests
     Assert.Equal(unchecked((int)0x80070005), Module1.HRESULT_FROM_WIN32(5));
   }
 
+  [Theory]
+  [InlineData(-1, 5, 0, 4)]
+  [InlineData(int.MaxValue, 1, unchecked((int)0x80070216), 7)]
+  [InlineData(int.MinValue, -1, unchecked((int)0x80070216), 7)]
+  public void Signed_add_detects_overflow_in_both_directions(int left, int right, int hr, int result)
+  {
+    int r = 7;
+    Assert.Equal(hr, Module1.AdditionAssignment(&r, left, right));
+    Assert.Equal(result, r);
+  }
+
   [Fact]
   public void SV_view_keeps_the_selected_employee_and_shares_it_with_the_configuration()
   {
