@@ -128,6 +128,25 @@ public unsafe class Module1Tests
   }
 
   [Fact]
+  public void Weitere_dialog_update_keeps_the_chosen_child_bonus_entries()
+  {
+    var dlg = new byte[400];
+    fixed (byte* d = dlg)
+    {
+      *(int*)(d + 376) = 1; // child bonus on
+      *(int*)(d + 380) = 3; // entries the user chose
+      *(int*)(d + 384) = 2;
+      Module1.cpv((CWeitereDlg*)d);
+      Assert.Equal(3, *(int*)(d + 380));
+      Assert.Equal(2, *(int*)(d + 384));
+      *(int*)(d + 376) = 0; // off: both reset
+      Module1.cpv((CWeitereDlg*)d);
+      Assert.Equal(0, *(int*)(d + 380));
+      Assert.Equal(0, *(int*)(d + 384));
+    }
+  }
+
+  [Fact]
   public void COleDateTime_starts_valid_at_zero()
   {
     var date = new byte[12];
