@@ -47,6 +47,7 @@ public unsafe class Module1Tests
 
   [Theory]
   [InlineData(1, 2, 0, 3)]
+  [InlineData(-1, 5, 0, 4)]
   [InlineData(int.MaxValue, 1, ArithmeticOverflow, 7)]
   public void AtlAddInt_detects_overflow(int left, int right, int hr, int result)
   {
