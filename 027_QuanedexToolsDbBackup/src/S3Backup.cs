@@ -226,16 +226,24 @@ namespace Quanedex.Tools.DbBackup
             string bucketName = UploadInfo.BucketName;
             List<string> backupKeys = await ExecuteAsync(async client =>
             {
-                ListObjectsResponse listResult = await client.ListObjectsAsync(new ListObjectsRequest
+                var keys = new List<string>();
+                string marker = null;
+                ListObjectsResponse listResult;
+                do
                 {
-                    BucketName = bucketName,
-                    Prefix = UploadInfo.UploadPrefix,
-                    Delimiter = "/"
-                }, ct);
-                return listResult.S3Objects
-                    .Select(s3Object => GetBackupKey(listResult, s3Object))
-                    .Where(backupKey => backupKey != null)
-                    .ToList();
+                    listResult = await client.ListObjectsAsync(new ListObjectsRequest
+                    {
+                        BucketName = bucketName,
+                        Prefix = UploadInfo.UploadPrefix,
+                        Delimiter = "/",
+                        Marker = marker
+                    }, ct);
+                    keys.AddRange(listResult.S3Objects
+                        .Select(s3Object => GetBackupKey(listResult, s3Object))
+                        .Where(backupKey => backupKey != null));
+                    marker = listResult.NextMarker ?? listResult.S3Objects.Select(s3Object => s3Object.Key).LastOrDefault();
+                } while (listResult.IsTruncated == true && marker != null);
+                return keys;
             }, ct);
             return backupKeys;
         }
