@@ -1,4 +1,4 @@
-// The C++ and JavaScript generators and the JavaScript test performer (issue 18), run on the
+// The C++ and JavaScript generators and the JavaScript test performer, run on the
 // example rule set CppJs/Plausi_Person.xml and its test file CppJs/person-test.xml.
 using System;
 using System.Diagnostics;
