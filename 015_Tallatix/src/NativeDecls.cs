@@ -119,7 +119,7 @@ namespace std
 	internal struct qp { }
 }
 
-// a namespace that Module1.8.cs imports and takes nothing from
+// a namespace that Module1.ListsBaustelleSendMeldung.cs imports and takes nothing from
 namespace ProCommon { }
 
 /// <summary>
