@@ -2,7 +2,7 @@ namespace de.ralvavik.svcheck
 {
 	/// <summary>
 	/// The DUA record and block checks that the other pieces call: the company data record DSBD
-	/// with its blocks DBKA/DBPA/DBTN (DuaCheck.13), the DSME blocks DBVR, DBRG and DBSO, and the
+	/// with its blocks DBKA/DBPA/DBTN (DuaCheck.DbkaDbpaDbtn), the DSME blocks DBVR, DBRG and DBSO, and the
 	/// DSKK blocks DBGZ and DBBG. Error numbers are DuaError's.
 	/// </summary>
 	public partial class DuaCheck : java.lang.Object
