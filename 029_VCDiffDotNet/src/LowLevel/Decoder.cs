@@ -24,9 +24,8 @@ namespace VCDiffDotNet.LowLevel
                     var tmp = vcdiffWrapper;
                     if (tmp != null)
                     {
-                        var temp = tmp;
-                        VCDiffWrapper.Finalise(temp);
-                        VCDiffWrapper.Free(temp);
+                        VCDiffWrapper.Finalise(tmp);
+                        VCDiffWrapper.Free(tmp);
                     }
                 }
                 {
@@ -63,8 +62,7 @@ namespace VCDiffDotNet.LowLevel
                     try
                     {
                         Marshal.Copy(source, 0, targetPtr, source.Length);
-                        var tmp = vcdiffWrapper;
-                        VCDiffWrapper.SetDictionary(tmp, (sbyte*)targetPtr.ToPointer(), (ulong)source.Length);
+                        VCDiffWrapper.SetDictionary(vcdiffWrapper, (sbyte*)targetPtr.ToPointer(), (ulong)source.Length);
                     }
                     finally
                     {
@@ -123,9 +121,8 @@ namespace VCDiffDotNet.LowLevel
                 var tmp = vcdiffWrapper;
                 if (tmp != null)
                 {
-                    var temp = tmp;
-                    VCDiffWrapper.Finalise(temp);
-                    VCDiffWrapper.Free(temp);
+                    VCDiffWrapper.Finalise(tmp);
+                    VCDiffWrapper.Free(tmp);
                     vcdiffWrapper = null;
                 }
             }

@@ -24,9 +24,8 @@ namespace VCDiffDotNet.LowLevel
                 var tmp = vcdiffWrapper;
                 if (tmp != null)
                 {
-                    var temp = tmp;
-                    VCDiffWrapper.Finalise(temp);
-                    VCDiffWrapper.Free(temp);
+                    VCDiffWrapper.Finalise(tmp);
+                    VCDiffWrapper.Free(tmp);
                 }
 
                 // Allocate only reserves raw memory; PlacementConstructor then builds the wrapper
@@ -58,8 +57,7 @@ namespace VCDiffDotNet.LowLevel
                 try
                 {
                     Marshal.Copy(source, 0, targetPtr, source.Length);
-                    tmp = vcdiffWrapper;
-                    VCDiffWrapper.SetDictionary(tmp, (sbyte*)targetPtr.ToPointer(), (ulong)source.Length);
+                    VCDiffWrapper.SetDictionary(vcdiffWrapper, (sbyte*)targetPtr.ToPointer(), (ulong)source.Length);
                 }
                 finally
                 {
@@ -68,8 +66,7 @@ namespace VCDiffDotNet.LowLevel
 
                 // The result is read after options and dictionary are applied, so this check must
                 // stay last.
-                var success = VCDiffWrapper.CheckInited(vcdiffWrapper);
-                return success;
+                return VCDiffWrapper.CheckInited(vcdiffWrapper);
             }
         }
 
@@ -98,9 +95,8 @@ namespace VCDiffDotNet.LowLevel
                 var tmp = vcdiffWrapper;
                 if (tmp != null)
                 {
-                    var temp = tmp;
-                    VCDiffWrapper.Finalise(temp);
-                    VCDiffWrapper.Free(temp);
+                    VCDiffWrapper.Finalise(tmp);
+                    VCDiffWrapper.Free(tmp);
                     vcdiffWrapper = null;
                 }
             }
