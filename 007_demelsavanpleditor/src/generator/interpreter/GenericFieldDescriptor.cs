@@ -15,7 +15,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void bbt()
+		public static void ensureInitialized()
 		{
 		}
 
@@ -42,7 +42,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 		[HideFromJava]
 		static GenericFieldDescriptor()
 		{
-			de.melsavan.pleditor.generator.runtime.FeldDeskriptorImpl.boq();
+			de.melsavan.pleditor.generator.runtime.FeldDeskriptorImpl.ensureInitialized();
 		}
 
 		[HideFromJava]

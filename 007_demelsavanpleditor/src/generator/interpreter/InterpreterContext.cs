@@ -34,7 +34,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         private MaterialNameResolver materialNameResolver;
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::System.Runtime.CompilerServices.SpecialName]
-        public static void bbr()
+        public static void ensureInitialized()
         {
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1290,7 +1290,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         static InterpreterContext()
         {
             // Runs the base class's static hook once, before the first use of this type.
-            de.melsavan.pleditor.generator.runtime.PlausiRuntimeContext.bns();
+            de.melsavan.pleditor.generator.runtime.PlausiRuntimeContext.ensureInitialized();
         }
     }
 }

@@ -65,7 +65,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         [IKVM.Attributes.HideFromJava]
         static MyValContext()
         {
-            InterpreterContext.bbr();
+            InterpreterContext.ensureInitialized();
         }
     }
 

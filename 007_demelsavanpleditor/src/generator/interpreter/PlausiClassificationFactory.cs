@@ -29,7 +29,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Runtime.CompilerServices.SpecialName]
-        public static void bbe()
+        public static void ensureInitialized()
         {
         }
 
@@ -215,7 +215,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                 plausiClassificationFactory =
                 this;
             // The group's value and code are both taken from its name.
-            ClassificationGroup.bms();
+            ClassificationGroup.ensureInitialized();
             plausiClassificationFactory.currentClassificationGroup =
                 new ClassificationGroup(ValueFactory.instance().valueFor(b.getName()),
                     ValueFactory.instance().valueFor(b.getName()));
@@ -322,7 +322,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                 PlausiClassificationFactory
                     plausiClassificationFactory =
                     this;
-                ClassificationGroup.bms();
+                ClassificationGroup.ensureInitialized();
                 plausiClassificationFactory.currentClassificationGroup =
                     new ClassificationGroup(
                         value,
@@ -343,7 +343,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             ClassificationGroup
                 classificationGroup2 =
                 this.currentClassificationGroup;
-            Classification.blz();
+            Classification.ensureInitialized();
             classificationGroup2.addClassfication(
                 new Classification(
                     value,
@@ -403,7 +403,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         [IKVM.Attributes.HideFromJava]
         static PlausiClassificationFactory()
         {
-            AbstractElementVisitor.bgj();
+            AbstractElementVisitor.ensureInitialized();
         }
     }
 }

@@ -7,7 +7,7 @@ namespace de.melsavan.pleditor.generator.meta
 	internal class AbstractElementVisitor : de.melsavan.pleditor.generator.meta.generated.AbstractTechnicalElementVisitor, MetaElementVisitor, de.melsavan.pleditor.generator.meta.generated.MetaTechnicalElementVisitor
 	{
 		// IKVM's trigger that runs the class's static initialisation before first use.
-		public static void bgj()
+		public static void ensureInitialized()
 		{
 		}
 

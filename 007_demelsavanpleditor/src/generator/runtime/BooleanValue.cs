@@ -21,7 +21,7 @@ namespace de.melsavan.pleditor.generator.runtime {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices
                                                            .MethodImplOptions.NoInlining)]
         [System.Runtime.CompilerServices.SpecialName]
-        public static void bod() {}
+        public static void ensureInitialized() {}
 
         [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Public
                                             | IKVM.Attributes.Modifiers.Static

@@ -12,7 +12,7 @@ namespace de.melsavan.pleditor.generator.runtime
     internal class Classification : Value
     {
 		// IKVM's trigger that runs the class's static initialisation before first use.
-		public static void blz()
+		public static void ensureInitialized()
 		{
 		}
 

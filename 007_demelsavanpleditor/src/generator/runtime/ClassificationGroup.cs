@@ -9,7 +9,7 @@ namespace de.melsavan.pleditor.generator.runtime
 	{
 		private java.util.Vector classifications = new java.util.Vector();
 
-		public static void bms()
+		public static void ensureInitialized()
 		{
 		}
 

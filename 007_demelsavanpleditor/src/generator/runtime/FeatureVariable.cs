@@ -16,7 +16,7 @@ namespace de.melsavan.pleditor.generator.runtime
 	internal class FeatureVariable : FeldDeskriptorImpl, Variable, Serializable.__Interface
 	{
 		// IKVM's trigger that runs the class's static initialisation before first use.
-		public static void bmb()
+		public static void ensureInitialized()
 		{
 		}
 

@@ -16,7 +16,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		private string maske;
 
 		// IKVM's triggers that run the class's static initialisation before first use.
-		public static void boq()
+		public static void ensureInitialized()
 		{
 		}
 

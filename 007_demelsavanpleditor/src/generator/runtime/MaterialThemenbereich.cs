@@ -15,7 +15,7 @@ namespace de.melsavan.pleditor.generator.runtime {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices
                                                            .MethodImplOptions.NoInlining)]
         [System.Runtime.CompilerServices.SpecialName]
-        public static void boc() {}
+        public static void ensureInitialized() {}
 
         private string materialName;
         private string materialDSB;
@@ -110,7 +110,7 @@ namespace de.melsavan.pleditor.generator.runtime {
 
         [IKVM.Attributes.HideFromJavaAttribute]
         static MaterialThemenbereich() {
-            FeldDeskriptorImpl.boq();
+            FeldDeskriptorImpl.ensureInitialized();
         }
 
         // Deserialization constructor. Restoring the state is left entirely to the base class.

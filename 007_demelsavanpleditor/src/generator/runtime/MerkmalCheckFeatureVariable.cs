@@ -74,7 +74,7 @@ namespace de.melsavan.pleditor.generator.runtime
 						// A field without a value gives InvalidValue rather than an empty number.
 						if (satzInterface.hatWert(this.variable))
 						{
-							NumberValue.bot();
+							NumberValue.ensureInitialized();
 							value = new NumberValue(satzInterface.getString(this.variable));
 						}
 						else

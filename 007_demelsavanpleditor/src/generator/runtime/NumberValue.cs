@@ -5,7 +5,7 @@ namespace de.melsavan.pleditor.generator.runtime
 	internal class NumberValue : global::de.melsavan.pleditor.generator.runtime.Value
 	{
 		// IKVM's trigger that runs the class's static initialisation before first use.
-		public static void bot()
+		public static void ensureInitialized()
 		{
 		}
 

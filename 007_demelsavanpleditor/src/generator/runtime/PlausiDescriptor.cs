@@ -20,7 +20,7 @@ namespace de.melsavan.pleditor.generator.runtime {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices
                                                            .MethodImplOptions.NoInlining)]
         [System.Runtime.CompilerServices.SpecialName]
-        public static void bol() {}
+        public static void ensureInitialized() {}
 
         // Must stay unchanged for descriptors serialized earlier to remain readable.
         internal const long serialVersionUID = -7374619113408026848;

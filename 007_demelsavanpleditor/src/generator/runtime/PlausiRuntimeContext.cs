@@ -11,7 +11,7 @@ namespace de.melsavan.pleditor.generator.runtime
 	internal class PlausiRuntimeContext : java.lang.Object
 	{
 		// IKVM's trigger that runs the class's static initialisation before first use.
-		public static void bns()
+		public static void ensureInitialized()
 		{
 		}
 

@@ -10,7 +10,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 	internal class CppCodeGenerator : de.melsavan.pleditor.generator.codegen.support.AbstractCodeGenerator
 	{
 		[MethodImpl(MethodImplOptions.NoInlining), SpecialName]
-		public static void abt()
+		public static void ensureInitialized()
 		{
 		}
 

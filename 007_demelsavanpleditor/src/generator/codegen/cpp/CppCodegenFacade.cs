@@ -105,7 +105,7 @@ virtual public void  generateCodeOnly(MetaPlausibilisierung metaPlausibilisierun
 virtual protected internal Scope createPlausiScopes(MetaPlausibilisierung metaPlausibilisierung, global::java.util.Hashtable linkedSymbolTable)
 {
     // Runs before every builder is created, so each scope build starts after this static step.
-    TbScopeBuilder.apl();
+    TbScopeBuilder.ensureInitialized();
     TbScopeBuilder tbScopeBuilder = new TbScopeBuilder(new GenericSymbolDescriptorFactory());
     return tbScopeBuilder.createScopes(metaPlausibilisierung, linkedSymbolTable);
 }

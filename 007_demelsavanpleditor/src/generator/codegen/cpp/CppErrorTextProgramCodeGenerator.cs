@@ -72,11 +72,11 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		[HideFromJava]
 		static CppErrorTextProgramCodeGenerator()
 		{
-			CppProgramCodeGenerator.abb();
+			CppProgramCodeGenerator.ensureInitialized();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining), SpecialName]
-		public static void abp()
+		public static void ensureInitialized()
 		{
 		}
 	}

@@ -93,11 +93,11 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		[HideFromJava]
 		static CppExternalProgramCodeGenerator()
 		{
-			CppProgramCodeGenerator.abb();
+			CppProgramCodeGenerator.ensureInitialized();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining), SpecialName]
-		public static void abq()
+		public static void ensureInitialized()
 		{
 		}
 	}

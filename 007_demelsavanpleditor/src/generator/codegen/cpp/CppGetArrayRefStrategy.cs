@@ -88,7 +88,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining), SpecialName]
-		public static void abr()
+		public static void ensureInitialized()
 		{
 		}
 	}

@@ -1413,8 +1413,8 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			this.@out.print(StringHelper.getEscapedName(pIdentifier.value()));
 		}
 
-		// Accessors of the nested code block CppForEachCheckCodeBlock; abb is the class-init trigger.
-		internal static void abb() { }
+		// Accessors of the nested code block CppForEachCheckCodeBlock; ensureInitialized is the class-init trigger.
+		internal static void ensureInitialized() { }
 
 		internal static void abc(CppProgramCodeGenerator generator, MetaIdentifier identifier) { generator.declareLocalVariable(identifier); }
 

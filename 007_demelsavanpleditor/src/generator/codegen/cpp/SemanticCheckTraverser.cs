@@ -94,7 +94,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining), SpecialName]
-		public static void abx()
+		public static void ensureInitialized()
 		{
 		}
 	}

@@ -197,7 +197,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 			this.plausiSegmentClassNameSuffix = "_Segment";
 			this.messageContext = new de.melsavan.pleditor.generator.common.DefaultMessageContext(new global::java.lang.StringBuffer("Plausibilsierung ").append(b.getName()).toString());
 			this.topicScopes = new global::java.util.Hashtable();
-			de.melsavan.pleditor.generator.codegen.support.TbScopeBuilder.apl();
+			de.melsavan.pleditor.generator.codegen.support.TbScopeBuilder.ensureInitialized();
 			de.melsavan.pleditor.generator.codegen.support.TbScopeBuilder tbScopeBuilder = new de.melsavan.pleditor.generator.codegen.support.TbScopeBuilder(new de.melsavan.pleditor.generator.codegen.support.GenericSymbolDescriptorFactory());
 			// topicScopes must already exist here because it is passed into the scope builder.
 			this.plausiScope = tbScopeBuilder.createScopes(b, this.topicScopes);

@@ -89,7 +89,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 		[LineNumberTable(new byte[] { 162, 196, 47, 161 })]
 		protected internal virtual Scope createPlausiScopes(MetaPlausibilisierung aPlausi, Hashtable aMapping)
 		{
-			TbScopeBuilder.apl();
+			TbScopeBuilder.ensureInitialized();
 			TbScopeBuilder val = new TbScopeBuilder(new GenericSymbolDescriptorFactory());
 			return val.createScopes(aPlausi, aMapping);
 		}

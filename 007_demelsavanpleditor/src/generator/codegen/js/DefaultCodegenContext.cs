@@ -45,7 +45,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			messageContext = new de.melsavan.pleditor.generator.common.DefaultMessageContext(new global::java.lang.StringBuffer("Plausibilsierung ").append(plausi.getName()).toString());
 			topicScopes = new global::java.util.Hashtable();
 			// This static call on the scope builder runs before the builder is constructed.
-			de.melsavan.pleditor.generator.codegen.support.TbScopeBuilder.apl();
+			de.melsavan.pleditor.generator.codegen.support.TbScopeBuilder.ensureInitialized();
 			de.melsavan.pleditor.generator.codegen.support.TbScopeBuilder scopeBuilder = new de.melsavan.pleditor.generator.codegen.support.TbScopeBuilder(new de.melsavan.pleditor.generator.codegen.support.GenericSymbolDescriptorFactory());
 			// Building scopes fills topicScopes as a side effect, so the table must exist before
 			// this call and getTopicScopes() returns the same filled instance.

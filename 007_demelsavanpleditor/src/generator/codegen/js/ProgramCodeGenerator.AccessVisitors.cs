@@ -49,7 +49,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		[global::IKVM.Attributes.HideFromJavaAttribute]
 		static SubNamespaceEnterer()
 		{
-			de.melsavan.pleditor.generator.meta.AbstractElementVisitor.bgj();
+			de.melsavan.pleditor.generator.meta.AbstractElementVisitor.ensureInitialized();
 		}
 	}
 	/// <summary>
@@ -101,7 +101,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		[global::IKVM.Attributes.HideFromJavaAttribute]
 		static SubNamespaceLeaver()
 		{
-			de.melsavan.pleditor.generator.meta.AbstractElementVisitor.bgj();
+			de.melsavan.pleditor.generator.meta.AbstractElementVisitor.ensureInitialized();
 		}
 	}
 	/// <summary>
@@ -160,7 +160,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		[global::IKVM.Attributes.HideFromJavaAttribute]
 		static QualifiedAccessPrinter()
 		{
-			de.melsavan.pleditor.generator.meta.AbstractElementVisitor.bgj();
+			de.melsavan.pleditor.generator.meta.AbstractElementVisitor.ensureInitialized();
 		}
 	}
 	/// <summary>
@@ -212,7 +212,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		[global::IKVM.Attributes.HideFromJavaAttribute]
 		static QualifiedAccessLeaver()
 		{
-			de.melsavan.pleditor.generator.meta.AbstractElementVisitor.bgj();
+			de.melsavan.pleditor.generator.meta.AbstractElementVisitor.ensureInitialized();
 		}
 	}
 }

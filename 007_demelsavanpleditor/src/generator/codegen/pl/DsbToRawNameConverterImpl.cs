@@ -25,7 +25,7 @@ private global::java.util.Stack structureStack;
 internal DsbToRawNameConverterImpl __outer_DsbToRawNameConverterImpl;
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 [System.Runtime.CompilerServices.SpecialName]
-public static void amr() { }
+public static void ensureInitialized() { }
 
 public Converter(DsbToRawNameConverterImpl outer, bool forSetAccess, global::java.util.Hashtable dsbToRawMap) {
     __outer_DsbToRawNameConverterImpl = outer;
@@ -109,7 +109,7 @@ public override void visitIdentifier(MetaIdentifier identifier) {
 
 [IKVM.Attributes.HideFromJava]
 static Converter() {
-    PrettyPrinter.ams();
+    PrettyPrinter.ensureInitialized();
 }
 #pragma warning restore 1591
 }

@@ -463,7 +463,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 				printCommentsAfterElement(element);
 			}
 		}
-		public static void ams() { }
+		public static void ensureInitialized() { }
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public PrettyPrinter() : base()
 		{

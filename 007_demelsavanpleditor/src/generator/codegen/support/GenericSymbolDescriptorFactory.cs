@@ -160,7 +160,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
         [LineNumberTable(121)]
         static GenericSymbolDescriptorFactory()
         {
-            de.melsavan.pleditor.generator.meta.AbstractElementVisitor.bgj();
+            de.melsavan.pleditor.generator.meta.AbstractElementVisitor.ensureInitialized();
             global::java.lang.Class factoryClass = classLiteral;
             if ((object)factoryClass == null)
             {

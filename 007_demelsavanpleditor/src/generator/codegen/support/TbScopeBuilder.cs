@@ -25,7 +25,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
 		
 		private bool weitereSubMaterialienAufnehmen;
 		
-		public static void apl() { }
+		public static void ensureInitialized() { }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[] {160, 108, 232, 22, 231, 69, 235, 70, 231, 70, 231, 69, 231, 70, 231, 80, 103})]

@@ -227,7 +227,7 @@ namespace de.melsavan.pleditor.generator.runtime.plausi
                 {
                     b2 = cloneFeldDescriptor(b.getVorgaenger());
                 }
-                FeatureVariable.bmb();
+                FeatureVariable.ensureInitialized();
                 // The copy keeps the same indices array reference that getIndizes returned.
                 result = new FeatureVariable(b2, ((global::de.melsavan.pleditor.generator.runtime.FeldDeskriptorImpl)b).getFeldDeskriptor(), b.getIndizes());
             }

@@ -56,7 +56,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
 		[LineNumberTable(new byte[] { 159, 135, 101, 191, 58 })]
 		static MappingDSBDataGenerator()
 		{
-			MappingDataGenerator.ajm();
+			MappingDataGenerator.ensureInitialized();
 			global::java.lang.Class type = MappingDSBDataGenerator.classLiteral;
 			if (type == null)
 			{

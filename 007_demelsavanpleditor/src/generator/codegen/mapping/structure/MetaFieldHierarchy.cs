@@ -14,7 +14,7 @@ namespace de.melsavan.pleditor.generator.codegen.mapping.structure
 
         protected internal short aktuelleHierarchiestufe;
 
-        public static void amo() { }
+        public static void ensureInitialized() { }
 
         public MetaFieldHierarchy()
             : base()

@@ -6,7 +6,7 @@ internal class TbFieldHierarchy : MetaFieldHierarchy {
 #pragma warning disable 1591
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 [System.Runtime.CompilerServices.SpecialName]
-public static void amp() { }
+public static void ensureInitialized() { }
 
 public TbFieldHierarchy() {}
 
@@ -49,7 +49,7 @@ public override void visitThemenbereich(MetaThemenbereich themenbereich) {
 
 [IKVM.Attributes.HideFromJava]
 static TbFieldHierarchy() {
-    MetaFieldHierarchy.amo();
+    MetaFieldHierarchy.ensureInitialized();
 }
 #pragma warning restore 1591
 }

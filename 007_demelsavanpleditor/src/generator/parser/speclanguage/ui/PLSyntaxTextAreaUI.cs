@@ -98,7 +98,7 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage.ui
 		private Color keywordColor;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void  bla()
+		public static void  ensureInitialized()
 		{
 		}
 		
@@ -406,7 +406,7 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage.ui
 			internal PLSyntaxTextAreaUI outer;
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[SpecialName]
-			public static void  blp()
+			public static void  ensureInitialized()
 			{
 			}
 			

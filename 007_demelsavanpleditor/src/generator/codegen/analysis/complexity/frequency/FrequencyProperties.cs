@@ -15,7 +15,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        public static void us()
+        public static void ensureInitialized()
         {
         }
 

@@ -9,7 +9,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping.util
 	{
 		protected internal string structurePrefix;
 
-		public static void ajm() { }
+		public static void ensureInitialized() { }
 
 		public MappingDataGenerator()
 		{
