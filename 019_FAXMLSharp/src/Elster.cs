@@ -298,8 +298,7 @@ namespace FAXMLSharp
     /// <returns></returns>
     static byte[] MakeTransportKey()
     {
-      var transportKey = TripleDES.Create().Key;
-      return transportKey;
+      return TripleDES.Create().Key;
     }
 
     private byte[] TransportKey { get; set; }
@@ -689,8 +688,7 @@ namespace FAXMLSharp
     {
       var plainData = DefaultEncoding.GetBytes(text);
       var compressedData = Compress(plainData);
-      var crypt = ToBase64(Encrypt(compressedData, transportKey));
-      return crypt;
+      return ToBase64(Encrypt(compressedData, transportKey));
     }
 
     byte[] Encrypt(byte[] data, byte[] transportKey)

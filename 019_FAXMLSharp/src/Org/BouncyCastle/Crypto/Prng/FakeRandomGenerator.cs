@@ -49,7 +49,7 @@ namespace Org.BouncyCastle.Crypto.Prng
         {
             // Preset bytes still unread, capped at the request. For example, with 10 added, 4
             // consumed and 8 requested, 6 come from presets and 2 from the wrapped generator.
-            long left = (long)System.Math.Min(_fakeRandom.Position - _fakeRandomPosition, len);
+            long left = System.Math.Min(_fakeRandom.Position - _fakeRandomPosition, len);
             lock (_fakeRandom)
             {
                 _fakeRandom.Position = _fakeRandomPosition;
