@@ -32,21 +32,21 @@ internal partial class Module1
 	{
 		// Pulls the control values into the member fields before the selection is read. The dialog
 		// then closes.
-		hvs((CWnd*)e, 1);
+		CWnd_UpdateData((CWnd*)e, 1);
 		// 327 is CB_GETCURSEL and 336 is CB_GETITEMDATA. The stored value is the item data of the
 		// selected entry, not its index. With no selection the index is CB_ERR, so the item data
 		// query fails too.
 		int num = SendMessageW(*(int*)((nint)e + 664), 327u, 0u, 0);
 		int ptr = *(int*)((nint)e + 664);
 		*((int*)e + 45) = SendMessageW(ptr, 336u, (uint)num, 0);
-		hvr((CDialog*)e);
+		CDialog_OnOK((CDialog*)e);
 	}
 
 	internal unsafe static int PDFArchivDlg_OnCreate(CPDFArchivDlg* e, tagCREATESTRUCTW* lpcs)
 	{
 		// Returning -1 from OnCreate makes Windows abort creation of the window. The colour and
 		// brush setup below is skipped in that case.
-		if (hvu((CWnd*)e) != 0)
+		if (CWnd_Default((CWnd*)e) != 0)
 		{
 			return -1;
 		}
@@ -63,7 +63,7 @@ internal partial class Module1
 		num2 = (uint)num;
 		// The dialog keeps this brush for its lifetime. It is created once here from the same
 		// value stored just above, so the brush and the stored colour always agree.
-		hvw((CGdiObject*)((nint)e + 760), (void*)CreateSolidBrush(num2));
+		Attach((CGdiObject*)((nint)e + 760), (void*)CreateSolidBrush(num2));
 		return 0;
 	}
 
@@ -71,10 +71,10 @@ internal partial class Module1
 	{
 		// Saves the checkbox state into its field so the value written to the app configuration is
 		// the current one. The second call pushes fields back to the controls.
-		hvs((CWnd*)e, 1);
+		CWnd_UpdateData((CWnd*)e, 1);
 		bool value = *((int*)e + 155) != 0;
 		Quanedex.Common.DConfiguration.SetAppValue("Lohn", "PDFArchivDateiJahrMonat", (object)value);
-		hvs((CWnd*)e, 0);
+		CWnd_UpdateData((CWnd*)e, 0);
 	}
 
 	internal unsafe static void PersonenListeDlg_DoDataExchange(CPersonenListeDlg* e, CDataExchange* pDX)
@@ -89,7 +89,7 @@ internal partial class Module1
 
 	internal unsafe static int PersonenListeDlg_OnCreate(CPersonenListeDlg* e, tagCREATESTRUCTW* lpcs)
 	{
-		if (hvu((CWnd*)e) != 0)
+		if (CWnd_Default((CWnd*)e) != 0)
 		{
 			return -1;
 		}
@@ -102,7 +102,7 @@ internal partial class Module1
 		num = color.R | greenBlue;
 		*((int*)e + 157) = num;
 		num2 = (uint)num;
-		hvw((CGdiObject*)((nint)e + 620), (void*)CreateSolidBrush(num2));
+		Attach((CGdiObject*)((nint)e + 620), (void*)CreateSolidBrush(num2));
 		return 0;
 	}
 
@@ -211,17 +211,17 @@ internal partial class Module1
 		{
 			// These codes are E_INVALIDARG. The one raised on a failed allocation is
 			// E_OUTOFMEMORY.
-			ftn(-2147024809);
+			AtlThrow(-2147024809);
 		}
 
 		if (nLength < 0)
 		{
-			ftn(-2147024809);
+			AtlThrow(-2147024809);
 		}
 
 		if (pszFixedBuffer == null)
 		{
-			ftn(-2147024809);
+			AtlThrow(-2147024809);
 		}
 
 		// If a heap buffer is already present it is either grown with _recalloc or released when
@@ -235,7 +235,7 @@ internal partial class Module1
 				sbyte* ptr = (sbyte*)_recalloc((void*)p, (uint)nLength, 1u);
 				if (ptr == null)
 				{
-					ftn(-2147024882);
+					AtlThrow(-2147024882);
 				}
 
 				*ppBuff = ptr;
@@ -257,7 +257,7 @@ internal partial class Module1
 
 		if (*ppBuff == null)
 		{
-			ftn(-2147024882);
+			AtlThrow(-2147024882);
 		}
 	}
 
@@ -276,7 +276,7 @@ internal partial class Module1
 			num = (lastError & 0xFFFFu) | 0x80070000u;
 		}
 
-		ftn((int)num);
+		AtlThrow((int)num);
 	}
 
 	internal unsafe static void RegisterAtExit()
@@ -309,7 +309,7 @@ internal partial class Module1
 				// If the constructor throws, the raw allocation is released through the unwind
 				// helper. This avoids leaking the memory; the object is never handed out
 				// half-built.
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&fnw), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)ptr);
 			}
 		}
 
@@ -368,24 +368,24 @@ internal partial class Module1
 
 	internal unsafe static void AbrDeleteDlg_OnRadioChanged(CAbrDeleteDlg* e)
 	{
-		hvs((CWnd*)e, 1);
+		CWnd_UpdateData((CWnd*)e, 1);
 		if (*((int*)e + 42) == 3)
 		{
-			hyc(hwg((CWnd*)e, 17199), 1);
-			hyc(hwg((CWnd*)e, 17200), 1);
+			CWnd_EnableWindow(GetDlgItem((CWnd*)e, 17199), 1);
+			CWnd_EnableWindow(GetDlgItem((CWnd*)e, 17200), 1);
 		}
 		else
 		{
-			hyc(hwg((CWnd*)e, 17199), 0);
-			hyc(hwg((CWnd*)e, 17200), 0);
+			CWnd_EnableWindow(GetDlgItem((CWnd*)e, 17199), 0);
+			CWnd_EnableWindow(GetDlgItem((CWnd*)e, 17200), 0);
 		}
 
-		hvs((CWnd*)e, 0);
+		CWnd_UpdateData((CWnd*)e, 0);
 	}
 
 	internal unsafe static int AbrDeleteDlg_OnCreate(CAbrDeleteDlg* e, tagCREATESTRUCTW* lpcs)
 	{
-		if (hvu((CWnd*)e) != 0)
+		if (CWnd_Default((CWnd*)e) != 0)
 		{
 			return -1;
 		}
@@ -398,7 +398,7 @@ internal partial class Module1
 		num = color.R | greenBlue;
 		*((int*)e + 190) = num;
 		num2 = (uint)num;
-		hvw((CGdiObject*)((nint)e + 752), (void*)CreateSolidBrush(num2));
+		Attach((CGdiObject*)((nint)e + 752), (void*)CreateSolidBrush(num2));
 		return 0;
 	}
 
@@ -458,7 +458,7 @@ internal partial class Module1
 
 	internal unsafe static int AnzDruckModalDlg_OnCreate(CAnzDruckModalDlg* e, tagCREATESTRUCTW* lpcs)
 	{
-		if (hvu((CWnd*)e) != 0)
+		if (CWnd_Default((CWnd*)e) != 0)
 		{
 			return -1;
 		}
@@ -471,7 +471,7 @@ internal partial class Module1
 		num = color.R | greenBlue;
 		*((int*)e + 198) = num;
 		num2 = (uint)num;
-		hvw((CGdiObject*)((nint)e + 784), (void*)CreateSolidBrush(num2));
+		Attach((CGdiObject*)((nint)e + 784), (void*)CreateSolidBrush(num2));
 		return 0;
 	}
 
@@ -517,7 +517,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&fnw), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)ptr);
 			}
 		}
 
@@ -552,19 +552,19 @@ internal partial class Module1
 
 	internal unsafe static void AuswahlDlg_OnCheckExclusive(CAuswahlDlg* e)
 	{
-		hvs((CWnd*)e, 1);
+		CWnd_UpdateData((CWnd*)e, 1);
 		// The exclusive option clears and unchecks every other processing checkbox. Unchecking it
 		// sets only the first option again, and that is done in the field alone. The controls are
 		// not changed until the later data push.
 		if (*((int*)e + 252) != 0)
 		{
-			hvh(hwg((CWnd*)e, 17004), 0);
-			hvh(hwg((CWnd*)e, 17005), 0);
-			hvh(hwg((CWnd*)e, 17006), 0);
-			hvh(hwg((CWnd*)e, 17007), 0);
-			hvh(hwg((CWnd*)e, 17009), 0);
-			hvh(hwg((CWnd*)e, 17008), 0);
-			hvh(hwg((CWnd*)e, 18052), 0);
+			hvh(GetDlgItem((CWnd*)e, 17004), 0);
+			hvh(GetDlgItem((CWnd*)e, 17005), 0);
+			hvh(GetDlgItem((CWnd*)e, 17006), 0);
+			hvh(GetDlgItem((CWnd*)e, 17007), 0);
+			hvh(GetDlgItem((CWnd*)e, 17009), 0);
+			hvh(GetDlgItem((CWnd*)e, 17008), 0);
+			hvh(GetDlgItem((CWnd*)e, 18052), 0);
 			*((int*)e + 245) = 0;
 			*((int*)e + 246) = 0;
 			*((int*)e + 247) = 0;
@@ -578,33 +578,33 @@ internal partial class Module1
 			*((int*)e + 245) = 1;
 		}
 
-		hvs((CWnd*)e, 0);
+		CWnd_UpdateData((CWnd*)e, 0);
 		gmv(e);
 	}
 
 	internal unsafe static void AuswahlDlg_OnRadioPeriode(CAuswahlDlg* e)
 	{
-		hvs((CWnd*)e, 1);
+		CWnd_UpdateData((CWnd*)e, 1);
 		if (*((int*)e + 244) == 0)
 		{
 			gms(e, *(ATL.COleDateTime*)((nint)e + 1016));
-			hyc(hwg((CWnd*)e, 4230), 0);
-			hyc(hwg((CWnd*)e, 4231), 0);
-			hyc(hwg((CWnd*)e, 17578), 1);
+			CWnd_EnableWindow(GetDlgItem((CWnd*)e, 4230), 0);
+			CWnd_EnableWindow(GetDlgItem((CWnd*)e, 4231), 0);
+			CWnd_EnableWindow(GetDlgItem((CWnd*)e, 17578), 1);
 		}
 		else
 		{
-			hyc(hwg((CWnd*)e, 4230), 1);
-			hyc(hwg((CWnd*)e, 4231), 1);
-			hyc(hwg((CWnd*)e, 17578), 0);
+			CWnd_EnableWindow(GetDlgItem((CWnd*)e, 4230), 1);
+			CWnd_EnableWindow(GetDlgItem((CWnd*)e, 4231), 1);
+			CWnd_EnableWindow(GetDlgItem((CWnd*)e, 17578), 0);
 		}
 
-		hvs((CWnd*)e, 0);
+		CWnd_UpdateData((CWnd*)e, 0);
 	}
 
 	internal unsafe static int AuswahlDlg_OnRefresh(CAuswahlDlg* e, uint wParam, int lParam)
 	{
-		hwt((CProFormView*)e, (uint)(*((int*)e + 257)), 0);
+		CProFormView_Print((CProFormView*)e, (uint)(*((int*)e + 257)), 0);
 		return 1;
 	}
 
@@ -620,7 +620,7 @@ internal partial class Module1
 
 	internal unsafe static void AuswahlDlg_OnPreviousMonth(CAuswahlDlg* e)
 	{
-		hvs((CWnd*)e, 1);
+		CWnd_UpdateData((CWnd*)e, 1);
 		// Reads the item data of the selected month and year entries, not their indexes. The combo
 		// items are assumed to carry the month or year number as data.
 		int selectedMonth = SendMessageW(*(int*)((nint)e + 752), 327u, 0u, 0);
@@ -665,30 +665,30 @@ internal partial class Module1
 			// Choosing the month held in the date member switches the period radio to its first
 			// option and disables the month and year combos. Any other month selects the second
 			// option and enables them.
-			int currentMonth = fta((ATL.COleDateTime*)((nint)e + 1016));
-			if (ftc((ATL.COleDateTime*)((nint)e + 1016)) == year && currentMonth == month)
+			int currentMonth = GetMonth((ATL.COleDateTime*)((nint)e + 1016));
+			if (GetYear((ATL.COleDateTime*)((nint)e + 1016)) == year && currentMonth == month)
 			{
 				*((int*)e + 244) = 0;
-				hyc(hwg((CWnd*)e, 4230), 0);
-				hyc(hwg((CWnd*)e, 4231), 0);
-				hyc(hwg((CWnd*)e, 17578), 1);
+				CWnd_EnableWindow(GetDlgItem((CWnd*)e, 4230), 0);
+				CWnd_EnableWindow(GetDlgItem((CWnd*)e, 4231), 0);
+				CWnd_EnableWindow(GetDlgItem((CWnd*)e, 17578), 1);
 			}
 			else
 			{
 				*((int*)e + 244) = 1;
-				hyc(hwg((CWnd*)e, 4230), 1);
-				hyc(hwg((CWnd*)e, 4231), 1);
-				hyc(hwg((CWnd*)e, 17578), 0);
+				CWnd_EnableWindow(GetDlgItem((CWnd*)e, 4230), 1);
+				CWnd_EnableWindow(GetDlgItem((CWnd*)e, 4231), 1);
+				CWnd_EnableWindow(GetDlgItem((CWnd*)e, 17578), 0);
 			}
 		}
 
-		hvs((CWnd*)e, 0);
+		CWnd_UpdateData((CWnd*)e, 0);
 		gmu(e);
 	}
 
 	internal unsafe static void AuswahlDlg_OnNextMonth(CAuswahlDlg* e)
 	{
-		hvs((CWnd*)e, 1);
+		CWnd_UpdateData((CWnd*)e, 1);
 		int selectedMonth = SendMessageW(*(int*)((nint)e + 752), 327u, 0u, 0);
 		int month = SendMessageW(*(int*)((nint)e + 752), 336u, (uint)selectedMonth, 0);
 		int selectedYear = SendMessageW(*(int*)((nint)e + 880), 327u, 0u, 0);
@@ -724,38 +724,38 @@ internal partial class Module1
 				}
 			}
 
-			int currentMonth = fta((ATL.COleDateTime*)((nint)e + 1016));
-			if (ftc((ATL.COleDateTime*)((nint)e + 1016)) == year && currentMonth == month)
+			int currentMonth = GetMonth((ATL.COleDateTime*)((nint)e + 1016));
+			if (GetYear((ATL.COleDateTime*)((nint)e + 1016)) == year && currentMonth == month)
 			{
 				*((int*)e + 244) = 0;
-				hyc(hwg((CWnd*)e, 4230), 0);
-				hyc(hwg((CWnd*)e, 4231), 0);
-				hyc(hwg((CWnd*)e, 17578), 1);
+				CWnd_EnableWindow(GetDlgItem((CWnd*)e, 4230), 0);
+				CWnd_EnableWindow(GetDlgItem((CWnd*)e, 4231), 0);
+				CWnd_EnableWindow(GetDlgItem((CWnd*)e, 17578), 1);
 			}
 			else
 			{
 				*((int*)e + 244) = 1;
-				hyc(hwg((CWnd*)e, 4230), 1);
-				hyc(hwg((CWnd*)e, 4231), 1);
-				hyc(hwg((CWnd*)e, 17578), 0);
+				CWnd_EnableWindow(GetDlgItem((CWnd*)e, 4230), 1);
+				CWnd_EnableWindow(GetDlgItem((CWnd*)e, 4231), 1);
+				CWnd_EnableWindow(GetDlgItem((CWnd*)e, 17578), 0);
 			}
 		}
 
-		hvs((CWnd*)e, 0);
+		CWnd_UpdateData((CWnd*)e, 0);
 		gmu(e);
 	}
 
 	internal unsafe static void AuswahlDlg_OnDevelopmentMode(CAuswahlDlg* e)
 	{
-		hvs((CWnd*)e, 1);
+		CWnd_UpdateData((CWnd*)e, 1);
 		int num = (*((int*)e + 366) != 0) ? 1 : 0;
 		g_bDevelopmentMode = num;
-		hvs((CWnd*)e, 0);
+		CWnd_UpdateData((CWnd*)e, 0);
 	}
 
 	internal unsafe static void AuswahlDlg_OnCheckFormularReset(CAuswahlDlg* e)
 	{
-		hvs((CWnd*)e, 1);
+		CWnd_UpdateData((CWnd*)e, 1);
 		// The flag at field 471 makes this reset run at most once per dialog instance, even if the
 		// box is toggled again. It is set before the queries run.
 		if (*((int*)e + 251) != 0 && *((int*)e + 471) == 0)
@@ -768,10 +768,10 @@ internal partial class Module1
 			// and month, both descending, in the previous accounting year. The order matters:
 			// reversing the steps would wipe the markers just set. Both steps run between the two
 			// calls around them on the command target.
-			IQuery query = fyj(recordPointer).CreateSQLQuery("update lada set lsubformular=0 where lformular=8 and lsubformular=1 and gfir_idx=:firmaId");
+			IQuery query = GetSession(recordPointer).CreateSQLQuery("update lada set lsubformular=0 where lformular=8 and lsubformular=1 and gfir_idx=:firmaId");
 			query.SetParameter<int>("firmaId", g_lIdxFirma);
 			query.ExecuteUpdate();
-			IQuery query2 = fyj(recordPointer).CreateSQLQuery("update lada r set r.LSUBFORMULAR=1 where r.LFORMULAR=8 and r.lKJahr=0 and r.gfir_idx=:firmaId and r.lJahr=:AbrJahr and r.idx=(select first 1 s.idx from lada s where s.lFormular=8 and r.lKJahr=0 and s.xxx_idx=r.XXX_IDX and s.lJahr=:AbrJahr order by s.xxx_idx,s.LJAHR desc, s.LMONAT desc)");
+			IQuery query2 = GetSession(recordPointer).CreateSQLQuery("update lada r set r.LSUBFORMULAR=1 where r.LFORMULAR=8 and r.lKJahr=0 and r.gfir_idx=:firmaId and r.lJahr=:AbrJahr and r.idx=(select first 1 s.idx from lada s where s.lFormular=8 and r.lKJahr=0 and s.xxx_idx=r.XXX_IDX and s.lJahr=:AbrJahr order by s.xxx_idx,s.LJAHR desc, s.LMONAT desc)");
 			query2.SetParameter<int>("firmaId", g_lIdxFirma);
 			// The previous year is the selected year minus one. For example, selecting 2015
 			// updates the 2014 rows.
@@ -780,7 +780,7 @@ internal partial class Module1
 			htz((CCmdTarget*)e);
 		}
 
-		hvs((CWnd*)e, 0);
+		CWnd_UpdateData((CWnd*)e, 0);
 		gmv(e);
 	}
 
@@ -860,7 +860,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&fnw), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)ptr);
 			}
 		}
 
@@ -888,7 +888,7 @@ internal partial class Module1
 		{
 			// The selection is forwarded only when this list's mode matches: mode 1 here, mode 2
 			// in the handler below. If the parent view holds no dialog pointer, nothing is sent.
-			CAuswahlDlg* ptr = (CAuswahlDlg*)(*(int*)((nint)hwu(GetParent(*(int*)((nint)e + 32))) + 984));
+			CAuswahlDlg* ptr = (CAuswahlDlg*)(*(int*)((nint)CWnd_FromHandle(GetParent(*(int*)((nint)e + 32))) + 984));
 			if (ptr != null)
 			{
 				SendMessageW(*(int*)((nint)ptr + 32), 10040u, lReturn, pszReturn);
@@ -902,7 +902,7 @@ internal partial class Module1
 	{
 		if (*((int*)e + 92) == 2)
 		{
-			CAuswahlDlg* ptr = (CAuswahlDlg*)(*(int*)((nint)hwu(GetParent(*(int*)((nint)e + 32))) + 984));
+			CAuswahlDlg* ptr = (CAuswahlDlg*)(*(int*)((nint)CWnd_FromHandle(GetParent(*(int*)((nint)e + 32))) + 984));
 			if (ptr != null)
 			{
 				SendMessageW(*(int*)((nint)ptr + 32), 10026u, lReturn, pszReturn);
@@ -937,7 +937,7 @@ internal partial class Module1
 
 		if (nCtlColor == 6)
 		{
-			hyu(pDC, 1);
+			SetBkMode(pDC, 1);
 		}
 
 		return (HBRUSH__*)(void*)GetStockObject(5);
@@ -951,7 +951,7 @@ internal partial class Module1
 
 	internal unsafe static void BN_DifferenzDlg_OnOK(CBN_DifferenzDlg* e)
 	{
-		hvr((CDialog*)e);
+		CDialog_OnOK((CDialog*)e);
 	}
 
 	internal unsafe static int ListCtrl_InsertItem(CListCtrl* e, int nItem, char* lpszItem)

@@ -373,7 +373,7 @@ internal unsafe partial class Module1 {
         // 128 characters fit in the inline area at offset 4, so longer strings move to the heap.
         AllocateBuffer((char**)converter, length, (char*)((byte*)converter + 4), 128);
         uint byteCount = (uint)(length * 2);
-        switch (ftm((void*)*(char**)converter, byteCount, (void*)psz, byteCount)) {
+        switch (memcpy_s((void*)*(char**)converter, byteCount, (void*)psz, byteCount)) {
             // Results 0 and 80 count as success. 12 raises a memory exception, and every other
             // result raises an invalid-argument exception.
             case 0:
@@ -464,7 +464,7 @@ internal unsafe partial class Module1 {
     }
 
     internal static int InitProgressDialog(CAbschlussProgressDialog* dialog) {
-        hsn((CDialog*)dialog);
+        CDialog_OnInitDialog((CDialog*)dialog);
         hsm((CWnd*)dialog, null);
         return 1;
     }
@@ -474,17 +474,17 @@ internal unsafe partial class Module1 {
     /// before OnDataSourceChanged, so listeners already see the new columns.
     /// </summary>
     internal static void SetGridDataSource(CGXNetListGrid* grid, IListSource listSource, IList list) {
-        fyu((iy*)((byte*)grid + 1732), listSource);
-        fyw((iz*)((byte*)grid + 1728), list);
+        SetListSource((iy*)((byte*)grid + 1732), listSource);
+        SetBoundList((iz*)((byte*)grid + 1728), list);
         iv* container = (iv*)((byte*)grid + 1752);
-        Type elementType = fyr(container).DetermineElementType();
+        Type elementType = GetListUtils(container).DetermineElementType();
         SetGridElementType(grid, elementType);
-        fyr(container).OnDataSourceChanged();
+        GetListUtils(container).OnDataSourceChanged();
     }
 
     internal static void SetGridElementType(CGXNetListGrid* grid, Type elementType) {
-        fyt((ix*)((byte*)grid + 1740), elementType);
-        fys((iw*)((byte*)grid + 1744), fyr((iv*)((byte*)grid + 1752)).DetermineElementTypeMembers(elementType));
+        SetElementType((ix*)((byte*)grid + 1740), elementType);
+        SetMemberInfos((iw*)((byte*)grid + 1744), GetListUtils((iv*)((byte*)grid + 1752)).DetermineElementTypeMembers(elementType));
     }
 
     internal static string ApplySortOrder(CProGridNetSource* source, string command, List<CProGridNetSourceSortInfo> sortInfo, [MarshalAs(UnmanagedType.U1)] bool orderByColumnIndex) {
@@ -579,7 +579,7 @@ internal unsafe partial class Module1 {
         bool previous = *eventFlag;
         *eventFlag = triggerEvents;
         try {
-            fyq((iu*)((byte*)source + 8)).CurrentElement = element;
+            GetSourceUtils((iu*)((byte*)source + 8)).CurrentElement = element;
         } finally {
             *eventFlag = previous;
         }

@@ -106,14 +106,13 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static CTabView* gkm(CTabView* b) => b;
 	internal static CAuswahlDlg* gml(CAuswahlDlg* b) => b;
 	internal static CAuswahlListe* gpd(CAuswahlListe* b) => b;
-	internal static void fnw(void* p) => delete(p);
 	internal static void gkg() { }
 	internal static void htb(CDaoRecordset* b) { }
 	internal static void hto(CDaoRecordset* b) { }
 	internal static void hud(ATL.bd* b) { }
 
 	// CRT and ATL: memcpy_s (0, or EINVAL 22 / ERANGE 34), AtlThrow
-	internal static int ftm(void* dest, uint destSize, void* src, uint count)
+	internal static int memcpy_s(void* dest, uint destSize, void* src, uint count)
 	{
 		if (count == 0) return 0;
 		if (dest == null || src == null) return 22;
@@ -121,43 +120,31 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 		global::System.Buffer.MemoryCopy(src, dest, destSize, count);
 		return 0;
 	}
-	internal static void ftn(int hr) => AtlThrow(hr);
 
 	// strings, dates and arrays
 	internal static void DDX_Text(CDataExchange* pDX, int nIDC, ATL.bc* value) => DDX_Text(pDX, nIDC, (ATL.CString*)value);
 	internal static void DFX_Text(CDaoFieldExchange* pFX, char* szName, ATL.bc* value, int nMaxLength, uint dwBindOptions) { }
 	/// <summary>Month and year of a valid date (-1 for an invalid one).</summary>
-	internal static int fta(ATL.COleDateTime* b) => *(int*)((byte*)b + 8) != 0 ? -1 : global::System.DateTime.FromOADate(*(double*)b).Month;
-	internal static int ftc(ATL.COleDateTime* b) => *(int*)((byte*)b + 8) != 0 ? -1 : global::System.DateTime.FromOADate(*(double*)b).Year;
+	internal static int GetMonth(ATL.COleDateTime* b) => *(int*)((byte*)b + 8) != 0 ? -1 : global::System.DateTime.FromOADate(*(double*)b).Month;
+	internal static int GetYear(ATL.COleDateTime* b) => *(int*)((byte*)b + 8) != 0 ? -1 : global::System.DateTime.FromOADate(*(double*)b).Year;
 	internal static void hyh(CDWordArray* b, int nIndex, uint newElement) { }
 	internal static void hyn(CUIntArray* b, int nIndex, int nCount) { }
 
 	// managed objects held by the native half (gcroot: a GCHandle in 4 bytes)
-	internal static global::NHibernate.ISession fyj(il* b) => GetSession(b);
 	internal static global::NHibernate.ISession GetManagedObject(ManagedObjectRef* b) => (global::NHibernate.ISession)global::System.Runtime.InteropServices.GCHandle.FromIntPtr(new global::System.IntPtr(*(int*)b)).Target;
 	/// <summary>The ids selected in a list: an int list held through its GCHandle.</summary>
 	internal static global::System.Collections.Generic.List<int> GetIdxArrayFromListe(CIdxArray* b) => (global::System.Collections.Generic.List<int>)global::System.Runtime.InteropServices.GCHandle.FromIntPtr(new global::System.IntPtr(*(int*)b)).Target;
-	internal static global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils fyq(iu* b) => (global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils)GcRootTarget(b);
-	internal static IGXNetListUtils fyr(iv* b) => (IGXNetListUtils)GcRootTarget(b);
-	internal static void fys(iw* b, global::System.Collections.Generic.List<global::Quanedex.ProCommon.DataSources.CGXNetMemberInfo> members) => SetGcRootTarget(b, members);
-	internal static void fyt(ix* b, global::System.Type elementType) => SetGcRootTarget(b, elementType);
-	internal static void fyu(iy* b, global::System.ComponentModel.IListSource listSource) => SetGcRootTarget(b, listSource);
-	internal static void fyw(iz* b, global::System.Collections.IList list) => SetGcRootTarget(b, list);
+	internal static global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils GetSourceUtils(iu* b) => (global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils)GcRootTarget(b);
+	internal static IGXNetListUtils GetListUtils(iv* b) => (IGXNetListUtils)GcRootTarget(b);
+	internal static void SetMemberInfos(iw* b, global::System.Collections.Generic.List<global::Quanedex.ProCommon.DataSources.CGXNetMemberInfo> members) => SetGcRootTarget(b, members);
+	internal static void SetElementType(ix* b, global::System.Type elementType) => SetGcRootTarget(b, elementType);
+	internal static void SetListSource(iy* b, global::System.ComponentModel.IListSource listSource) => SetGcRootTarget(b, listSource);
+	internal static void SetBoundList(iz* b, global::System.Collections.IList list) => SetGcRootTarget(b, list);
 
 	// windows, controls, record sets (no window exists here)
-	internal static int hvs(CWnd* b, int bSaveAndValidate) => CWnd_UpdateData(b, bSaveAndValidate);
-	internal static int hvu(CWnd* b) => CWnd_Default(b);
-	internal static int hvw(CGdiObject* b, void* hObject) => Attach(b, hObject);
 	internal static int CGdiObject_Attach(CGdiObject* b, void* hObject) => Attach(b, hObject);
-	internal static CWnd* hwg(CWnd* b, int nID) => CWnd_GetDlgItem(b, (uint)nID);
-	internal static CWnd* hwu(HWND__* hWnd) => CWnd_FromHandle(hWnd);
-	internal static int hyc(CWnd* b, int bEnable) => CWnd_EnableWindow(b, bEnable);
-	internal static int hyu(CDC* b, int nBkMode) => SetBkMode(b, nBkMode);
 	internal static int CDC_SetBkMode(CDC* b, int nBkMode) => SetBkMode(b, nBkMode);
-	internal static void hwt(CProFormView* b, uint nIDListe, int bPreview) => CProFormView_Print(b, nIDListe, bPreview);
-	internal static int hsn(CDialog* b) => CDialog_OnInitDialog(b);
 	internal static void hsm(CWnd* b, CWnd* pAlternateOwner) { }
-	internal static void hvr(CDialog* b) => CDialog_OnOK(b);
 	internal static int hvh(uint hWnd, int nCmdShow) => 0;
 	internal static int hvh(CWnd* b, int nCheck) => 0;
 	internal static void hul(CWnd* b) { }
