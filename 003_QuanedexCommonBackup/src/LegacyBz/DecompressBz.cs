@@ -117,7 +117,7 @@ namespace Quanedex.Common.Backup.LegacyBz
 
                     while (leftBytes > 0)
                     {
-                        int inSize = (int)Math.Min(leftBytes, (long)bufferSize);
+                        int inSize = (int)Math.Min(leftBytes, bufferSize);
                         if (inBytes.Length < inSize)
                         {
                             inBytes = new byte[inSize];
