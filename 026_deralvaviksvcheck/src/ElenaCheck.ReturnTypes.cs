@@ -1,6 +1,6 @@
 namespace de.ralvavik.svcheck
 {
-	// The result types of the ELENA block checks (ElenaCheck.2/.4), with the fields those checks set.
+	// The result types of the ELENA block checks DBEN, DBFZ, DBSE and DBSB, with the fields those checks set.
 	public partial class ElenaCheck : java.lang.Object
 	{
 		public class pfd_svchk_elena_dben_return : java.lang.Object
