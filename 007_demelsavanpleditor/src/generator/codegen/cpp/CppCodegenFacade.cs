@@ -15,7 +15,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp{
 	{
 		
         // Java runs without -ea: the assertions of SemanticCheckTraverser are off.
-        internal static readonly bool aby = true;
+        internal static readonly bool assertionsDisabled = true;
 
         public CppCodegenFacade() : base()
         {

@@ -38,43 +38,43 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void doForCheck(de.melsavan.pleditor.generator.meta.MetaForEachCheck metaForEachCheck)
 		{
-			CppProgramCodeGenerator.abc(this.outer, metaForEachCheck.resultVar());
+			CppProgramCodeGenerator.accessDeclareLocalVariable(this.outer, metaForEachCheck.resultVar());
 			// This escaped name is used for every read and write of the result in the emitted
 			// code.
 			string str = de.melsavan.pleditor.generator.codegen.java.StringHelper.getEscapedName(metaForEachCheck.resultVar().value());
-			CppProgramCodeGenerator.abd(this.outer);
-			CppProgramCodeGenerator.abe(this.outer).print(str);
+			CppProgramCodeGenerator.accessIndentNewLine(this.outer);
+			CppProgramCodeGenerator.accessOut(this.outer).print(str);
 			// Starting at true makes a check over an empty collection pass, because the loop body
 			// never runs.
-			CppProgramCodeGenerator.abe(this.outer).print(".set(context->createBoolValue(PL_TRUE));");
-			string str1 = CppProgramCodeGenerator.abf(this.outer, metaForEachCheck);
-			CppProgramCodeGenerator.abd(this.outer);
-			CppProgramCodeGenerator.abe(this.outer).print(new global::java.lang.StringBuffer().append("while (").append(str1).append("->hasNext())").toString());
-			CppProgramCodeGenerator.abg(this.outer);
-			CppProgramCodeGenerator.abd(this.outer);
-			CppProgramCodeGenerator.abh(this.outer, metaForEachCheck, str1);
-			CppProgramCodeGenerator.abd(this.outer);
-			global::java.io.PrintWriter printWriter = CppProgramCodeGenerator.abe(this.outer);
+			CppProgramCodeGenerator.accessOut(this.outer).print(".set(context->createBoolValue(PL_TRUE));");
+			string str1 = CppProgramCodeGenerator.accessDeclareIteratorVariable(this.outer, metaForEachCheck);
+			CppProgramCodeGenerator.accessIndentNewLine(this.outer);
+			CppProgramCodeGenerator.accessOut(this.outer).print(new global::java.lang.StringBuffer().append("while (").append(str1).append("->hasNext())").toString());
+			CppProgramCodeGenerator.accessStartBlock(this.outer);
+			CppProgramCodeGenerator.accessIndentNewLine(this.outer);
+			CppProgramCodeGenerator.accessCreatePerIterationStatements(this.outer, metaForEachCheck, str1);
+			CppProgramCodeGenerator.accessIndentNewLine(this.outer);
+			global::java.io.PrintWriter printWriter = CppProgramCodeGenerator.accessOut(this.outer);
 			printWriter.print(new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)str)).append(".set(context, ").toString());
-			CppProgramCodeGenerator.abj(this.outer, CppProgramCodeGenerator.abi(this.outer));
+			CppProgramCodeGenerator.accessSetValueAccess(this.outer, CppProgramCodeGenerator.accessGetValueStrategy(this.outer));
 			// The visitor prints the condition's C++ into the same writer, so this call must come
 			// right after the "set(context, " prefix and before the closing ");".
 			metaForEachCheck.condition().accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor)this.visitor);
-			CppProgramCodeGenerator.abe(this.outer).print(");");
-			CppProgramCodeGenerator.abd(this.outer);
-			CppProgramCodeGenerator.abe(this.outer).print("if (");
-			CppProgramCodeGenerator.abe(this.outer).print("Functions::not(context, ");
-			CppProgramCodeGenerator.abe(this.outer).print(str);
-			CppProgramCodeGenerator.abe(this.outer).print(".get(context))");
-			CppProgramCodeGenerator.abe(this.outer).print("->asBool()");
-			CppProgramCodeGenerator.abe(this.outer).print(")");
-			CppProgramCodeGenerator.abg(this.outer);
-			CppProgramCodeGenerator.abd(this.outer);
+			CppProgramCodeGenerator.accessOut(this.outer).print(");");
+			CppProgramCodeGenerator.accessIndentNewLine(this.outer);
+			CppProgramCodeGenerator.accessOut(this.outer).print("if (");
+			CppProgramCodeGenerator.accessOut(this.outer).print("Functions::not(context, ");
+			CppProgramCodeGenerator.accessOut(this.outer).print(str);
+			CppProgramCodeGenerator.accessOut(this.outer).print(".get(context))");
+			CppProgramCodeGenerator.accessOut(this.outer).print("->asBool()");
+			CppProgramCodeGenerator.accessOut(this.outer).print(")");
+			CppProgramCodeGenerator.accessStartBlock(this.outer);
+			CppProgramCodeGenerator.accessIndentNewLine(this.outer);
 			// Leaving the loop at the first false keeps that false as the result, and later
 			// elements are never evaluated.
-			CppProgramCodeGenerator.abe(this.outer).print("break;");
-			CppProgramCodeGenerator.abk(this.outer);
-			CppProgramCodeGenerator.abk(this.outer);
+			CppProgramCodeGenerator.accessOut(this.outer).print("break;");
+			CppProgramCodeGenerator.accessEndBlock(this.outer);
+			CppProgramCodeGenerator.accessEndBlock(this.outer);
 		}
 	}
 }

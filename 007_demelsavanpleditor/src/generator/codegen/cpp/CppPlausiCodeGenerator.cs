@@ -771,12 +771,12 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		#endregion private
 
 		// Accessors of the nested code blocks (CppFeatureCodeGenerator, GenerateFehlertextMethod).
-		internal static void aat(CppPlausiCodeGenerator generator) { generator.indentNewLine(); }
+		internal static void accessIndentNewLine(CppPlausiCodeGenerator generator) { generator.indentNewLine(); }
 
-		internal static global::java.io.PrintWriter aau(CppPlausiCodeGenerator generator) { return generator.@out; }
+		internal static global::java.io.PrintWriter accessOut(CppPlausiCodeGenerator generator) { return generator.@out; }
 
-		internal static void aav(CppPlausiCodeGenerator generator, MetaElement element, string text) { generator.error(element, text); }
+		internal static void accessError(CppPlausiCodeGenerator generator, MetaElement element, string text) { generator.error(element, text); }
 
-		internal static TextResource aaw(CppPlausiCodeGenerator generator) { return generator.textResource; }
+		internal static TextResource accessTextResource(CppPlausiCodeGenerator generator) { return generator.textResource; }
 	}
 }

@@ -353,13 +353,13 @@ internal class CppFeatureCodeGenerator : de.melsavan.pleditor.generator.codegen.
             // Any class that is not a topic area is assumed to be a MetaCustomMerkmal; a different
             // type makes this cast throw.
             de.melsavan.pleditor.generator.meta.MetaCustomMerkmal merkmal = (de.melsavan.pleditor.generator.meta.MetaCustomMerkmal)(object)feld.getKlasse();
-            CppPlausiCodeGenerator.aat(outer);
-            CppPlausiCodeGenerator.aau(outer).print("setFieldCheckProc(\"");
-            CppPlausiCodeGenerator.aau(outer).print(helper.prettyNamespace());
-            CppPlausiCodeGenerator.aau(outer).print("\", ");
-            CppPlausiCodeGenerator.aau(outer).print("prg_");
-            CppPlausiCodeGenerator.aau(outer).print(de.melsavan.pleditor.generator.codegen.java.StringHelper.getEscapedName(merkmal.getMetaSpezifikation().name()));
-            CppPlausiCodeGenerator.aau(outer).print(");");
+            CppPlausiCodeGenerator.accessIndentNewLine(outer);
+            CppPlausiCodeGenerator.accessOut(outer).print("setFieldCheckProc(\"");
+            CppPlausiCodeGenerator.accessOut(outer).print(helper.prettyNamespace());
+            CppPlausiCodeGenerator.accessOut(outer).print("\", ");
+            CppPlausiCodeGenerator.accessOut(outer).print("prg_");
+            CppPlausiCodeGenerator.accessOut(outer).print(de.melsavan.pleditor.generator.codegen.java.StringHelper.getEscapedName(merkmal.getMetaSpezifikation().name()));
+            CppPlausiCodeGenerator.accessOut(outer).print(");");
         }
         helper.leaveSubNamespace();
     }
@@ -388,22 +388,22 @@ internal class GenerateFehlertextMethod : global::java.lang.Object, global::de.m
         // returns at the first match, the later branch can never be reached.
         if (definierteSchluessel.contains(pruefung.getPruefschluessel()))
         {
-            CppPlausiCodeGenerator.aav(outer, pruefung, "Der Pruefschluessel " + pruefung.getPruefschluessel() + " wird in dieser Plausibilisierung bereits verwendet");
+            CppPlausiCodeGenerator.accessError(outer, pruefung, "Der Pruefschluessel " + pruefung.getPruefschluessel() + " wird in dieser Plausibilisierung bereits verwendet");
         }
         else
         {
             definierteSchluessel.add(pruefung.getPruefschluessel());
         }
-        CppPlausiCodeGenerator.aat(outer);
-        CppPlausiCodeGenerator.aau(outer).print("if (strcmp(\"");
-        CppPlausiCodeGenerator.aau(outer).print(pruefung.getPruefschluessel());
-        CppPlausiCodeGenerator.aau(outer).print("\", key) == 0)");
+        CppPlausiCodeGenerator.accessIndentNewLine(outer);
+        CppPlausiCodeGenerator.accessOut(outer).print("if (strcmp(\"");
+        CppPlausiCodeGenerator.accessOut(outer).print(pruefung.getPruefschluessel());
+        CppPlausiCodeGenerator.accessOut(outer).print("\", key) == 0)");
         outer.openBlock();
         // Field details are passed as zero or null here, so none of the optional field setters are
         // written for dispatched checks.
-        outer.createPlausiFehlerErzeugung(pruefung.getPruefschluessel(), CppPlausiCodeGenerator.aaw(outer).getFehlertextKurz(pruefung), CppPlausiCodeGenerator.aaw(outer).getFehlertextLang(pruefung), CppPlausiCodeGenerator.aaw(outer).getKorrekturhinweis(pruefung), pruefung.getThemenbereich().getName(), pruefung.getFehlergewicht(), pruefung.getPruefungsart(), pruefung.hauptbezugsfeldIndex(), 0, null, 0L, null, null);
-        CppPlausiCodeGenerator.aat(outer);
-        CppPlausiCodeGenerator.aau(outer).print("return problem;");
+        outer.createPlausiFehlerErzeugung(pruefung.getPruefschluessel(), CppPlausiCodeGenerator.accessTextResource(outer).getFehlertextKurz(pruefung), CppPlausiCodeGenerator.accessTextResource(outer).getFehlertextLang(pruefung), CppPlausiCodeGenerator.accessTextResource(outer).getKorrekturhinweis(pruefung), pruefung.getThemenbereich().getName(), pruefung.getFehlergewicht(), pruefung.getPruefungsart(), pruefung.hauptbezugsfeldIndex(), 0, null, 0L, null, null);
+        CppPlausiCodeGenerator.accessIndentNewLine(outer);
+        CppPlausiCodeGenerator.accessOut(outer).print("return problem;");
         outer.closeBlock();
     }
 }

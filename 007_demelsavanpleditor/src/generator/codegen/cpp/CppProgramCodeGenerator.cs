@@ -1416,23 +1416,23 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		// Accessors of the nested code block CppForEachCheckCodeBlock; ensureInitialized is the class-init trigger.
 		internal static void ensureInitialized() { }
 
-		internal static void abc(CppProgramCodeGenerator generator, MetaIdentifier identifier) { generator.declareLocalVariable(identifier); }
+		internal static void accessDeclareLocalVariable(CppProgramCodeGenerator generator, MetaIdentifier identifier) { generator.declareLocalVariable(identifier); }
 
-		internal static void abd(CppProgramCodeGenerator generator) { generator.indentNewLine(); }
+		internal static void accessIndentNewLine(CppProgramCodeGenerator generator) { generator.indentNewLine(); }
 
-		internal static global::java.io.PrintWriter abe(CppProgramCodeGenerator generator) { return generator.@out; }
+		internal static global::java.io.PrintWriter accessOut(CppProgramCodeGenerator generator) { return generator.@out; }
 
-		internal static string abf(CppProgramCodeGenerator generator, MetaForEachStatement statement) { return generator.declareIteratorVariable(statement); }
+		internal static string accessDeclareIteratorVariable(CppProgramCodeGenerator generator, MetaForEachStatement statement) { return generator.declareIteratorVariable(statement); }
 
-		internal static void abg(CppProgramCodeGenerator generator) { generator.startBlock(); }
+		internal static void accessStartBlock(CppProgramCodeGenerator generator) { generator.startBlock(); }
 
-		internal static void abh(CppProgramCodeGenerator generator, MetaForEachStatement statement, string iterator) { generator.createPerIterationStatements(statement, iterator); }
+		internal static void accessCreatePerIterationStatements(CppProgramCodeGenerator generator, MetaForEachStatement statement, string iterator) { generator.createPerIterationStatements(statement, iterator); }
 
-		internal static MetaElementVisitor abi(CppProgramCodeGenerator generator) { return generator.GET_VALUE_STRATEGY; }
+		internal static MetaElementVisitor accessGetValueStrategy(CppProgramCodeGenerator generator) { return generator.GET_VALUE_STRATEGY; }
 
-		internal static void abj(CppProgramCodeGenerator generator, MetaElementVisitor strategy) { generator.setValueAccess(strategy); }
+		internal static void accessSetValueAccess(CppProgramCodeGenerator generator, MetaElementVisitor strategy) { generator.setValueAccess(strategy); }
 
-		internal static void abk(CppProgramCodeGenerator generator) { generator.endBlock(); }
+		internal static void accessEndBlock(CppProgramCodeGenerator generator) { generator.endBlock(); }
 
 		public override Scope hvScope()
 		{

@@ -18,9 +18,9 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			}
 			else
 			{
-				this.aai = this.scope().symbolDescriptor(mi, this.@namespace());
+				this.lastDescriptor = this.scope().symbolDescriptor(mi, this.@namespace());
 				// Checks, sequences and properties count as callable alongside functions.
-				if (!this.aai.isFunction() && !this.aai.isPruefung() && !this.aai.isAblauf() && !this.aai.isEigenschaft())
+				if (!this.lastDescriptor.isFunction() && !this.lastDescriptor.isPruefung() && !this.lastDescriptor.isAblauf() && !this.lastDescriptor.isEigenschaft())
 				{
 					this.error(mi, new StringBuffer().append(mi.value()).append(" ist keine Funktion").toString());
 				}
@@ -29,7 +29,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 
 		public CppTranslateToMethodStrategy(CppProgramCodeGenerator generator) : base(generator)
 		{
-			this.aai = null;
+			this.lastDescriptor = null;
 			this.forcedMethodName = null;
 		}
 
@@ -79,10 +79,10 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		/// </summary>
 		public virtual SymbolDescriptor lastFunctionDescriptor()
 		{
-			return this.aai;
+			return this.lastDescriptor;
 		}
 
-		private SymbolDescriptor aai;
+		private SymbolDescriptor lastDescriptor;
 
 		private string forcedMethodName;
 	}

@@ -41,7 +41,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			// catches only after the area has already been traversed.
 			prgScope = (de.melsavan.pleditor.generator.codegen.support.Scope)scopes.get(b.getName());
 			base.visitThemenbereich(b);
-			if (!CppCodegenFacade.aby && prgScope == null)
+			if (!CppCodegenFacade.assertionsDisabled && prgScope == null)
 			{
 				string text = new global::java.lang.StringBuffer().append("kein Scope fuer Tb ").append(b.getName()).ToString();
 				throw new global::java.lang.AssertionError(text);
@@ -69,7 +69,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		{
 			// Programs are checked only inside a topic area or feature that has set prgScope; with
 			// assertions disabled a null scope reaches the check.
-			if (!CppCodegenFacade.aby && prgScope == null)
+			if (!CppCodegenFacade.assertionsDisabled && prgScope == null)
 			{
 				string text = "kein Programm-Scope";
 				throw new global::java.lang.AssertionError(text);

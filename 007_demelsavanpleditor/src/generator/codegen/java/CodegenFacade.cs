@@ -22,8 +22,6 @@ namespace de.melsavan.pleditor.generator.codegen.java
 	{
 		internal static bool assertionsDisabled;
 
-		internal static bool afr => assertionsDisabled;
-
 		internal static Class facadeClass;
 
 		private static CallerID callerId;

@@ -134,9 +134,9 @@ namespace de.melsavan.pleditor.generator.codegen.java
 			prgScope = (Scope)themenbereichScopes.get((object)obj.getName());
 			base.visitThemenbereich(obj);
 
-			// When afr is set, a missing scope is tolerated and programs are checked with a null
+			// When assertionsDisabled is set, a missing scope is tolerated and programs are checked with a null
 			// scope.
-			if (!CodegenFacade.afr && prgScope == null)
+			if (!CodegenFacade.assertionsDisabled && prgScope == null)
 			{
 				string @string = new StringBuffer("kein Scope fuer Tb ").append(obj.getName()).toString();
 				throw new AssertionError((object)@string);
@@ -155,7 +155,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 		{		
 			// prgScope comes from the nearest enclosing thematic area or feature visited before
 			// this program.
-			if (!CodegenFacade.afr && prgScope == null)
+			if (!CodegenFacade.assertionsDisabled && prgScope == null)
 			{
 				string str = "kein Programm-Scope";
 				throw new AssertionError((object)str);

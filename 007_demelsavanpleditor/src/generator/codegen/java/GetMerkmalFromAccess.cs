@@ -6,12 +6,12 @@ namespace de.melsavan.pleditor.generator.codegen.java
 	/// </summary>
 	internal partial class GetMerkmalFromAccess
 	{
-		internal static string aho(GetMerkmalFromAccess access)
+		internal static string accessMyNamespace(GetMerkmalFromAccess access)
 		{
 			return access.myNamespace;
 		}
 
-		internal static void ahp(GetMerkmalFromAccess access, string @namespace)
+		internal static void accessSetMyNamespace(GetMerkmalFromAccess access, string @namespace)
 		{
 			access.myNamespace = @namespace;
 		}

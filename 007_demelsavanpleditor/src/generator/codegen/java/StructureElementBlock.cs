@@ -51,14 +51,14 @@ namespace de.melsavan.pleditor.generator.codegen.java {
                 // Any access that is neither a field nor an array access is reported as an error
                 // and not thrown, so traversal goes on; the scope still grows by the placeholder
                 // name "unresolvable".
-                this.outer.error(access, (new global::java.lang.StringBuffer("ungueltiges Struktur-Element (Scope: ")).append(GetMerkmalFromAccess.aho(this.outer)).append(")").toString());
+                this.outer.error(access, (new global::java.lang.StringBuffer("ungueltiges Struktur-Element (Scope: ")).append(GetMerkmalFromAccess.accessMyNamespace(this.outer)).append(")").toString());
                 name = "unresolvable";
             }
             GetMerkmalFromAccess target = this.outer;
             // The scope is rebuilt as old scope, a dot, then the element name; for example, scope
             // "satz" with field "alter" becomes "satz.alter". The scope is converted with
             // String.valueOf, so a null scope yields "null.alter".
-            GetMerkmalFromAccess.ahp(target, (new global::java.lang.StringBuffer(global::java.lang.String.valueOf(((object)GetMerkmalFromAccess.aho(this.outer)))).append(".").append(name)).toString());
+            GetMerkmalFromAccess.accessSetMyNamespace(target, (new global::java.lang.StringBuffer(global::java.lang.String.valueOf(((object)GetMerkmalFromAccess.accessMyNamespace(this.outer)))).append(".").append(name)).toString());
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
