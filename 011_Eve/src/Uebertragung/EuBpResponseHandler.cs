@@ -250,9 +250,9 @@ namespace Eve.Uebertragung
             string requestId = package.Response.TransportHeader.RequestDetails.RequestID.Value;
             string responseId = package.Response.TransportHeader.ResponseDetails.ResponseID.Value;
             string trackingId = package.ExtraPackage.ResponseId;
-            string responseBlob = $@"Query/{requestId}/request.xml";
+            string requestBlob = $@"Query/{requestId}/request.xml";
             string queryBlob = $@"Query/{requestId}/query.xml";
-            string requestBlob = $@"Query/{requestId}/response.xml";
+            string responseBlob = $@"Query/{requestId}/response.xml";
             bool hasError = (payload != null && payload.ContainsAnyErrors) ||
                             package.ExtraPackage.Flags.Any(x => ExtraUtilities.IsError(x.Weight));
 
@@ -271,8 +271,8 @@ namespace Eve.Uebertragung
             {
                 RequestId = requestId,
                 ResponseId = responseId,
-                RequestBlobId = responseBlob,
-                ResponseBlobId = requestBlob,
+                RequestBlobId = requestBlob,
+                ResponseBlobId = responseBlob,
                 QueryBlobId = queryBlob,
                 IsAckRequired = true,
                 Acknowledgements = new HashSet<EveServerAcknowledgement>(EveServerCommunicationComparer<EveServerAcknowledgement>.Default),

@@ -74,18 +74,18 @@ namespace Eve.MeldeDaten.EuBp
 
 		public override bool MatchesResponse(EveFileInfo response)
 		{
-			var ezs = response as EuBpPayloadInfo;
-			if (ezs == null) return false;
+			var responseInfo = response as EuBpPayloadInfo;
+			if (responseInfo == null) return false;
 			// When both sides carry a communication record, the match is decided by its creation
 			// date alone; the VOSZ fallback is never reached then.
-			if (Kommunikationssatz != null && ezs.Kommunikationssatz != null)
+			if (Kommunikationssatz != null && responseInfo.Kommunikationssatz != null)
 			{
-				return ezs.Kommunikationssatz.Erstellungsdatum == Kommunikationssatz.Erstellungsdatum;
+				return responseInfo.Kommunikationssatz.Erstellungsdatum == Kommunikationssatz.Erstellungsdatum;
 			}
 			// Last() throws if either side has no VOSZ record, so this path assumes at least one
 			// header record in both files.
 			var voszLast = Vorlaufsaetze.Last();
-			var voszLast2 = ezs.Vorlaufsaetze.Last();
+			var voszLast2 = responseInfo.Vorlaufsaetze.Last();
 			return voszLast.Erstellungsdatum == voszLast2.Erstellungsdatum;
 		}
 
