@@ -67,7 +67,7 @@ namespace Eve.EveTasks
                         Log.Info($"Abholung von LStB Transfer-Ticket {eveDatenSendung.TransferTicket}");
                         // The percentage is taken before the item is processed, so it runs from 0
                         // and never reaches 100 inside the loop, e.g. 3 of 4 gives 75.
-                        SetStatus($"Abholung von Protokoll {count} von {list.Count}...", (int)((double)count / (double)list.Count * 100));
+                        SetStatus($"Abholung von Protokoll {count} von {list.Count}...", (int)((double)count / list.Count * 100));
 
                         using (var tx = session.BeginTransaction())
                         {
