@@ -242,7 +242,6 @@ namespace Winlohn
 		internal static CPerStSVView* iym(CPerStSVView* b) => b;
 		internal static CPerStSVTaetigkeitDlg* jad(CPerStSVTaetigkeitDlg* b) => b;
 		internal static CPerStSVTaetigkeitListe* jbz(CPerStSVTaetigkeitListe* b) => b;
-		internal static void gbl(void* p) => delete(p);
 
 		// strings (the part's CStringW: its 4-byte reference to the characters, as in stubs/NativeMfc)
 		internal static void DDX_Text(CDataExchange* pDX, int nIDC, ap* value) => Stubs.NativeMfc.Native.DDX_Text(pDX, nIDC, (CString*)value);
@@ -253,22 +252,11 @@ namespace Winlohn
 		internal static char jnm(aq* b, int iChar) => CStringChars(b)[iChar];
 
 		// windows, controls, record sets
-		internal static int jfw(CWnd* b, int bSaveAndValidate) => UpdateData(b, bSaveAndValidate);
-		internal static CWnd* jfy(CWnd* b, int nID) => GetDlgItem(b, nID);
-		internal static int jfz(CWnd* b, int nCmdShow) => ShowWindow(b, nCmdShow);
 		internal static int jhq(CWnd* b) => (int)GetSafeHwnd(b);
-		internal static CWnd* jip(HWND__* hWnd) => FromHandle(hWnd);
 		internal static void jnx(CWnd* b) { }
 		internal static int jiv(CProFormView* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
 			=> ProFormViewCreate(b, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
-		internal static int jio(CProFormView* b, tagCREATESTRUCTW* cs) => ProFormViewPreCreateWindow(b, cs);
-		internal static void jll(CProFormView* b, int nID) => ProFormViewOnItemChanged(b, nID);
-		internal static void jks(CProFormView* b, uint nMessage, int lParam) => ProFormViewOnUpdateData(b, nMessage, lParam);
-		internal static void jif(CProGridControl* b) => ProGridControlOnDestroy(b);
 		internal static void jkc(CProViewRegister* b, int nTab) { }
-		internal static int jlu(CProComboBoxNet* b) => GetCurSel(b);
-		internal static void jlr(CProComboBoxNet* b) => CancelEditCtrl(b);
-		internal static void jha(CDaoRecordset* b) => DaoRecordsetClose(b);
 		internal static void iyy(CPerStSVView* b, uint wParam, int lParam) { }
 		internal static void jao(CPerStSVTaetigkeitDlg* b, CWnd* pControl, int bFlag) { }
 

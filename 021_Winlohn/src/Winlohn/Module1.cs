@@ -32,7 +32,7 @@ internal static partial class Module1
         }
         internal static unsafe void itg(el* b)
         {
-            jha((CDaoRecordset*)b);
+            DaoRecordsetClose((CDaoRecordset*)b);
         }
         /// <summary>
         /// Returns true unless jgr reports a positive result.
@@ -421,7 +421,7 @@ internal static partial class Module1
             }
             catch
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&gbl), (void*)pView);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)pView);
                 throw;
             }
         }
@@ -434,7 +434,7 @@ internal static partial class Module1
             return iyq();
         }
         /// <summary>
-        /// Passes 0 to jfz for the windows that belong to tab nNr. Tab 2 covers FaVon, FaBis and
+        /// Passes 0 to ShowWindow for the windows that belong to tab nNr. Tab 2 covers FaVon, FaBis and
         /// FaVerw, and tabs 21, 22 and 23 each cover one of those three windows alone. Tab numbers
         /// not listed do nothing.
         /// </summary>
@@ -445,13 +445,13 @@ internal static partial class Module1
                 CWnd* wnd = (CWnd*)b->m_pwndPar1;
                 if (wnd != null)
                 {
-                    jfz(wnd, 0);
+                    ShowWindow(wnd, 0);
                 }
 
                 wnd = (CWnd*)b->m_pwndPar2;
                 if (wnd != null)
                 {
-                    jfz(wnd, 0);
+                    ShowWindow(wnd, 0);
                 }
             }
             else
@@ -461,31 +461,31 @@ internal static partial class Module1
                     CWnd* wnd = (CWnd*)b->m_pwndKalW;
                     if (wnd != null)
                     {
-                        jfz(wnd, 0);
+                        ShowWindow(wnd, 0);
                     }
 
                     wnd = (CWnd*)b->m_pwKalFW;
                     if (wnd != null)
                     {
-                        jfz(wnd, 0);
+                        ShowWindow(wnd, 0);
                     }
 
                     wnd = (CWnd*)b->m_pwFaVon;
                     if (wnd != null)
                     {
-                        jfz(wnd, 0);
+                        ShowWindow(wnd, 0);
                     }
 
                     wnd = (CWnd*)b->m_pwFaBis;
                     if (wnd != null)
                     {
-                        jfz(wnd, 0);
+                        ShowWindow(wnd, 0);
                     }
 
                     wnd = (CWnd*)b->m_pwFaVerw;
                     if (wnd != null)
                     {
-                        jfz(wnd, 0);
+                        ShowWindow(wnd, 0);
                     }
                 }
                 else
@@ -495,13 +495,13 @@ internal static partial class Module1
                         CWnd* wnd = (CWnd*)b->m_pwUnbez2;
                         if (wnd != null)
                         {
-                            jfz(wnd, 0);
+                            ShowWindow(wnd, 0);
                         }
 
                         wnd = (CWnd*)b->m_pwUnbFrei2;
                         if (wnd != null)
                         {
-                            jfz(wnd, 0);
+                            ShowWindow(wnd, 0);
                         }
                     }
                     else
@@ -511,13 +511,13 @@ internal static partial class Module1
                             CWnd* wnd = (CWnd*)b->m_pwFl2;
                             if (wnd != null)
                             {
-                                jfz(wnd, 0);
+                                ShowWindow(wnd, 0);
                             }
 
                             wnd = (CWnd*)b->m_pwFlFrei;
                             if (wnd != null)
                             {
-                                jfz(wnd, 0);
+                                ShowWindow(wnd, 0);
                             }
                         }
                         else
@@ -527,13 +527,13 @@ internal static partial class Module1
                                 CWnd* wnd = (CWnd*)b->m_pwK2;
                                 if (wnd != null)
                                 {
-                                    jfz(wnd, 0);
+                                    ShowWindow(wnd, 0);
                                 }
 
                                 wnd = (CWnd*)b->m_pwK2Frei;
                                 if (wnd != null)
                                 {
-                                    jfz(wnd, 0);
+                                    ShowWindow(wnd, 0);
                                 }
                             }
                             else
@@ -543,13 +543,13 @@ internal static partial class Module1
                                     CWnd* wnd = (CWnd*)b->m_pwStatus2;
                                     if (wnd != null)
                                     {
-                                        jfz(wnd, 0);
+                                        ShowWindow(wnd, 0);
                                     }
 
                                     wnd = (CWnd*)b->m_pwST2Frei;
                                     if (wnd != null)
                                     {
-                                        jfz(wnd, 0);
+                                        ShowWindow(wnd, 0);
                                     }
                                 }
                                 else
@@ -559,13 +559,13 @@ internal static partial class Module1
                                         CWnd* wnd = (CWnd*)b->m_pwZE2;
                                         if (wnd != null)
                                         {
-                                            jfz(wnd, 0);
+                                            ShowWindow(wnd, 0);
                                         }
 
                                         wnd = (CWnd*)b->m_pwZEFr;
                                         if (wnd != null)
                                         {
-                                            jfz(wnd, 0);
+                                            ShowWindow(wnd, 0);
                                         }
                                     }
                                     else
@@ -575,13 +575,13 @@ internal static partial class Module1
                                             CWnd* wnd = (CWnd*)b->m_pwAntVon;
                                             if (wnd != null)
                                             {
-                                                jfz(wnd, 0);
+                                                ShowWindow(wnd, 0);
                                             }
 
                                             wnd = (CWnd*)b->m_pdwAntBis;
                                             if (wnd != null)
                                             {
-                                                jfz(wnd, 0);
+                                                ShowWindow(wnd, 0);
                                             }
                                         }
                                         else
@@ -591,7 +591,7 @@ internal static partial class Module1
                                                 CWnd* wnd = (CWnd*)b->m_pwFaVon;
                                                 if (wnd != null)
                                                 {
-                                                    jfz(wnd, 0);
+                                                    ShowWindow(wnd, 0);
                                                 }
                                             }
                                             else
@@ -601,7 +601,7 @@ internal static partial class Module1
                                                     CWnd* wnd = (CWnd*)b->m_pwFaBis;
                                                     if (wnd != null)
                                                     {
-                                                        jfz(wnd, 0);
+                                                        ShowWindow(wnd, 0);
                                                     }
                                                 }
                                                 else
@@ -611,7 +611,7 @@ internal static partial class Module1
                                                         CWnd* wnd = (CWnd*)b->m_pwFaVerw;
                                                         if (wnd != null)
                                                         {
-                                                            jfz(wnd, 0);
+                                                            ShowWindow(wnd, 0);
                                                         }
                                                     }
                                                 }
@@ -626,7 +626,7 @@ internal static partial class Module1
             }
         }
         /// <summary>
-        /// After drawing, every window whose tab is not the current one gets 0 from jfz. The FaVon,
+        /// After drawing, every window whose tab is not the current one gets 0 from ShowWindow. The FaVon,
         /// FaBis and FaVerw windows are grouped under tab 2, matching iyx.
         /// </summary>
         internal static unsafe void izb(CPerStSVView* b)
@@ -641,7 +641,7 @@ internal static partial class Module1
                     CWnd* pwndPar2 = (CWnd*)b->m_pwndPar2;
                     if (pwndPar2 != null)
                     {
-                        jfz(pwndPar2, 0);
+                        ShowWindow(pwndPar2, 0);
                     }
                 }
 
@@ -651,7 +651,7 @@ internal static partial class Module1
                     CWnd* pwKalFW = (CWnd*)b->m_pwKalFW;
                     if (pwKalFW != null)
                     {
-                        jfz(pwKalFW, 0);
+                        ShowWindow(pwKalFW, 0);
                     }
                 }
 
@@ -660,7 +660,7 @@ internal static partial class Module1
                     CWnd* pwUnbFrei2 = (CWnd*)b->m_pwUnbFrei2;
                     if (pwUnbFrei2 != null)
                     {
-                        jfz(pwUnbFrei2, 0);
+                        ShowWindow(pwUnbFrei2, 0);
                     }
                 }
 
@@ -669,7 +669,7 @@ internal static partial class Module1
                     CWnd* pwFlFrei = (CWnd*)b->m_pwFlFrei;
                     if (pwFlFrei != null)
                     {
-                        jfz(pwFlFrei, 0);
+                        ShowWindow(pwFlFrei, 0);
                     }
                 }
 
@@ -678,7 +678,7 @@ internal static partial class Module1
                     CWnd* pwK2Frei = (CWnd*)b->m_pwK2Frei;
                     if (pwK2Frei != null)
                     {
-                        jfz(pwK2Frei, 0);
+                        ShowWindow(pwK2Frei, 0);
                     }
                 }
 
@@ -687,7 +687,7 @@ internal static partial class Module1
                     CWnd* pwTab6 = (CWnd*)b->m_pwTab6;
                     if (pwTab6 != null)
                     {
-                        jfz(pwTab6, 0);
+                        ShowWindow(pwTab6, 0);
                     }
                 }
 
@@ -696,7 +696,7 @@ internal static partial class Module1
                     CWnd* pwST2Frei = (CWnd*)b->m_pwST2Frei;
                     if (pwST2Frei != null)
                     {
-                        jfz(pwST2Frei, 0);
+                        ShowWindow(pwST2Frei, 0);
                     }
                 }
 
@@ -705,7 +705,7 @@ internal static partial class Module1
                     CWnd* pwZEFr = (CWnd*)b->m_pwZEFr;
                     if (pwZEFr != null)
                     {
-                        jfz(pwZEFr, 0);
+                        ShowWindow(pwZEFr, 0);
                     }
                 }
 
@@ -714,7 +714,7 @@ internal static partial class Module1
                     CWnd* pdwAntBis = (CWnd*)b->m_pdwAntBis;
                     if (pdwAntBis != null)
                     {
-                        jfz(pdwAntBis, 0);
+                        ShowWindow(pdwAntBis, 0);
                     }
                 }
 
@@ -723,7 +723,7 @@ internal static partial class Module1
                     CWnd* pwFaVon = (CWnd*)b->m_pwFaVon;
                     if (pwFaVon != null)
                     {
-                        jfz(pwFaVon, 0);
+                        ShowWindow(pwFaVon, 0);
                     }
                 }
 
@@ -732,7 +732,7 @@ internal static partial class Module1
                     CWnd* pwFaBis = (CWnd*)b->m_pwFaBis;
                     if (pwFaBis != null)
                     {
-                        jfz(pwFaBis, 0);
+                        ShowWindow(pwFaBis, 0);
                     }
                 }
 
@@ -741,7 +741,7 @@ internal static partial class Module1
                     CWnd* pwFaVerw = (CWnd*)b->m_pwFaVerw;
                     if (pwFaVerw != null)
                     {
-                        jfz(pwFaVerw, 0);
+                        ShowWindow(pwFaVerw, 0);
                     }
                 }
             }
@@ -810,7 +810,7 @@ internal static partial class Module1
                         }
                         else
                         {
-                            jfz(pwndPar2, nSW);
+                            ShowWindow(pwndPar2, nSW);
                         }
 
                         return;
@@ -823,7 +823,7 @@ internal static partial class Module1
                         }
                         else
                         {
-                            jfz(pwKalFW, nSW);
+                            ShowWindow(pwKalFW, nSW);
                         }
 
                         return;
@@ -845,7 +845,7 @@ internal static partial class Module1
                         CWnd* pwTab6 = (CWnd*)b->m_pwTab6;
                         if (pwTab6 != null)
                         {
-                            jfz(pwTab6, nSW);
+                            ShowWindow(pwTab6, nSW);
                         }
 
                         return;
@@ -914,7 +914,7 @@ internal static partial class Module1
                         }
                         else
                         {
-                            jfz(pwFaVon, nSW);
+                            ShowWindow(pwFaVon, nSW);
                         }
 
                         return;
@@ -927,7 +927,7 @@ internal static partial class Module1
                         }
                         else
                         {
-                            jfz(pwFaBis, nSW);
+                            ShowWindow(pwFaBis, nSW);
                         }
 
                         return;
@@ -940,7 +940,7 @@ internal static partial class Module1
                         }
                         else
                         {
-                            jfz(pwFaVerw, nSW);
+                            ShowWindow(pwFaVerw, nSW);
                         }
 
                         return;
@@ -973,7 +973,7 @@ internal static partial class Module1
         }
         internal static unsafe void izv(CPerStSVTaetigkeitDlg* b, uint nID)
         {
-            jll((CProFormView*)b, (int)nID);
+            ProFormViewOnItemChanged((CProFormView*)b, (int)nID);
         }
         /// <summary>
         /// Same allocate, construct and release-on-throw pattern as iyi, with a larger block for
@@ -995,7 +995,7 @@ internal static partial class Module1
             }
             catch
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&gbl), (void*)b);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)b);
                 throw;
             }
         }
@@ -1029,13 +1029,13 @@ internal static partial class Module1
         /// </summary>
         internal static unsafe int jap(CPerStSVTaetigkeitDlg* b)
         {
-            jfw((CWnd*)b, 1);
+            UpdateData((CWnd*)b, 1);
             // All five comparisons must hold for the result to be 0. A single changed box gives 1.
-            return b->m_lTAArt1Alt == jlu((CProComboBoxNet*)&b->m_cbTAArt1CW)
-                && b->m_lTAArt2Alt == jlu((CProComboBoxNet*)&b->m_cbTAArt2CW)
-                && b->m_lTAArt3Alt == jlu((CProComboBoxNet*)&b->m_cbTAArt3CW)
-                && b->m_lTAArt4Alt == jlu((CProComboBoxNet*)&b->m_cbTAArt4CW)
-                && b->m_lTAArt5Alt == jlu((CProComboBoxNet*)&b->m_cbTAArt5CW) ? 0 : 1;
+            return b->m_lTAArt1Alt == GetCurSel((CProComboBoxNet*)&b->m_cbTAArt1CW)
+                && b->m_lTAArt2Alt == GetCurSel((CProComboBoxNet*)&b->m_cbTAArt2CW)
+                && b->m_lTAArt3Alt == GetCurSel((CProComboBoxNet*)&b->m_cbTAArt3CW)
+                && b->m_lTAArt4Alt == GetCurSel((CProComboBoxNet*)&b->m_cbTAArt4CW)
+                && b->m_lTAArt5Alt == GetCurSel((CProComboBoxNet*)&b->m_cbTAArt5CW) ? 0 : 1;
         }
         /// <summary>
         /// Takes the snapshot that jap compares against, so call it after loading a record.
@@ -1043,17 +1043,17 @@ internal static partial class Module1
         /// </summary>
         internal static unsafe void jaq(CPerStSVTaetigkeitDlg* b)
         {
-            b->m_lTAArt1Alt = jlu((CProComboBoxNet*)&b->m_cbTAArt1CW);
-            b->m_lTAArt2Alt = jlu((CProComboBoxNet*)&b->m_cbTAArt2CW);
-            b->m_lTAArt3Alt = jlu((CProComboBoxNet*)&b->m_cbTAArt3CW);
-            b->m_lTAArt4Alt = jlu((CProComboBoxNet*)&b->m_cbTAArt4CW);
-            b->m_lTAArt5Alt = jlu((CProComboBoxNet*)&b->m_cbTAArt5CW);
+            b->m_lTAArt1Alt = GetCurSel((CProComboBoxNet*)&b->m_cbTAArt1CW);
+            b->m_lTAArt2Alt = GetCurSel((CProComboBoxNet*)&b->m_cbTAArt2CW);
+            b->m_lTAArt3Alt = GetCurSel((CProComboBoxNet*)&b->m_cbTAArt3CW);
+            b->m_lTAArt4Alt = GetCurSel((CProComboBoxNet*)&b->m_cbTAArt4CW);
+            b->m_lTAArt5Alt = GetCurSel((CProComboBoxNet*)&b->m_cbTAArt5CW);
             // The comment text is copied into m_strKommentarAlt along with the combo-box values.
             jfm((ATL.ap*)&b->m_strKommentarAlt, (ATL.ap*)&b->m_strKommentar);
         }
         internal static unsafe void jao(CPerStSVTaetigkeitDlg* b, int iID)
         {
-            CWnd* wnd = jfy((CWnd*)b, iID);
+            CWnd* wnd = GetDlgItem((CWnd*)b, iID);
 
             if (wnd != null)
             {
@@ -1065,10 +1065,10 @@ internal static partial class Module1
             // The parent's object is read at byte offset 828 as a 32-bit pointer, so this depends
             // on both the parent's memory layout and a 32-bit process. jaw reads the same slot, so
             // the two must stay in step.
-            CWnd* pListe = (CWnd*)*(int*)((byte*)jip(GetParent((int)b->m_hWnd)) + 828);
+            CWnd* pListe = (CWnd*)*(int*)((byte*)FromHandle(GetParent((int)b->m_hWnd)) + 828);
             if (pListe != null)
             {
-                jfz(pListe, 5);
+                ShowWindow(pListe, 5);
             }
 
             return 0;
@@ -1077,40 +1077,40 @@ internal static partial class Module1
         {
             // Same offset-828 read as in jav. Here 0 is passed where jav passes 5, so the two
             // handlers form a pair.
-            CWnd* pListe = (CWnd*)*(int*)((byte*)jip(GetParent((int)b->m_hWnd)) + 828);
+            CWnd* pListe = (CWnd*)*(int*)((byte*)FromHandle(GetParent((int)b->m_hWnd)) + 828);
             if (pListe != null)
             {
-                jfz(pListe, 0);
+                ShowWindow(pListe, 0);
             }
 
             // An lParam of 0 leaves all five combo boxes alone.
             if (lParam != 0)
             {
-                // Each combo box is checked on its own against lParam. jlr is called only on the
+                // Each combo box is checked on its own against lParam. CancelEditCtrl is called only on the
                 // boxes whose jhq result differs, so the one that matches is kept.
                 if (jhq((CWnd*)&b->m_cbTAArt1CW) != lParam)
                 {
-                    jlr((CProComboBoxNet*)&b->m_cbTAArt1CW);
+                    CancelEditCtrl((CProComboBoxNet*)&b->m_cbTAArt1CW);
                 }
 
                 if (jhq((CWnd*)&b->m_cbTAArt2CW) != lParam)
                 {
-                    jlr((CProComboBoxNet*)&b->m_cbTAArt2CW);
+                    CancelEditCtrl((CProComboBoxNet*)&b->m_cbTAArt2CW);
                 }
 
                 if (jhq((CWnd*)&b->m_cbTAArt3CW) != lParam)
                 {
-                    jlr((CProComboBoxNet*)&b->m_cbTAArt3CW);
+                    CancelEditCtrl((CProComboBoxNet*)&b->m_cbTAArt3CW);
                 }
 
                 if (jhq((CWnd*)&b->m_cbTAArt4CW) != lParam)
                 {
-                    jlr((CProComboBoxNet*)&b->m_cbTAArt4CW);
+                    CancelEditCtrl((CProComboBoxNet*)&b->m_cbTAArt4CW);
                 }
 
                 if (jhq((CWnd*)&b->m_cbTAArt5CW) != lParam)
                 {
-                    jlr((CProComboBoxNet*)&b->m_cbTAArt5CW);
+                    CancelEditCtrl((CProComboBoxNet*)&b->m_cbTAArt5CW);
                 }
             }
             return 0;
@@ -1121,7 +1121,7 @@ internal static partial class Module1
         }
         internal static unsafe int jba(CPerStSVTaetigkeitDlg* b, uint lReturn, int pszReturn)
         {
-            jks((CProFormView*)b, 0x2771, 0);
+            ProFormViewOnUpdateData((CProFormView*)b, 0x2771, 0);
             return 1;
         }
         internal static unsafe uint jbb(CPerStSVTaetigkeitDlg* b, CPerStSVTaetigkeitSet* set)
@@ -1142,8 +1142,8 @@ internal static partial class Module1
         }
         internal static unsafe void jbg(CPerStSVTaetigkeitDlg* b, uint nID)
         {
-            jll((CProFormView*)b, (int)nID);
-            CEdit* pEdit = (CEdit*)jfy((CWnd*)b, (int)nID);
+            ProFormViewOnItemChanged((CProFormView*)b, (int)nID);
+            CEdit* pEdit = (CEdit*)GetDlgItem((CWnd*)b, (int)nID);
             // 0xb1 is EM_SETSEL. Start 0 and end -1 select the whole text of the control.
             SendMessageW((int)((CWnd*)pEdit)->m_hWnd, 0xb1, 0, -1);
             // 0xb7 is EM_SCROLLCARET, which scrolls the caret into view after the selection.
@@ -1155,24 +1155,24 @@ internal static partial class Module1
         }
         internal static unsafe void jbo(CPerStSVTaetigkeitDlg* b)
         {
-            jfw((CWnd*)b, 1);
+            UpdateData((CWnd*)b, 1);
 
             // The two branches are mirror images. When m_radErledigt is 0, control 0xc9f and
             // m_pwndPar1 get 5, while 0xcaf and m_pwndPar2 get 0. Any other value swaps the
             // values.
             if (b->m_radErledigt == 0)
             {
-                jfz(jfy((CWnd*)b, 0xc9f), 5);
-                jfz((CWnd*)b->m_pwndPar1, 5);
-                jfz(jfy((CWnd*)b, 0xcaf), 0);
-                jfz((CWnd*)b->m_pwndPar2, 0);
+                ShowWindow(GetDlgItem((CWnd*)b, 0xc9f), 5);
+                ShowWindow((CWnd*)b->m_pwndPar1, 5);
+                ShowWindow(GetDlgItem((CWnd*)b, 0xcaf), 0);
+                ShowWindow((CWnd*)b->m_pwndPar2, 0);
             }
             else
             {
-                jfz(jfy((CWnd*)b, 0xc9f), 0);
-                jfz((CWnd*)b->m_pwndPar1, 0);
-                jfz(jfy((CWnd*)b, 0xcaf), 5);
-                jfz((CWnd*)b->m_pwndPar2, 5);
+                ShowWindow(GetDlgItem((CWnd*)b, 0xc9f), 0);
+                ShowWindow((CWnd*)b->m_pwndPar1, 0);
+                ShowWindow(GetDlgItem((CWnd*)b, 0xcaf), 5);
+                ShowWindow((CWnd*)b->m_pwndPar2, 5);
             }
         }
         internal static unsafe int jbr(CPerStSVTaetigkeitListe* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
@@ -1198,7 +1198,7 @@ internal static partial class Module1
             }
             catch
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&gbl), (void*)pListe);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)pListe);
                 throw;
             }
         }
@@ -1215,7 +1215,7 @@ internal static partial class Module1
         {
             // The parent's object is read at byte offset 824 as a 32-bit pointer. This slot
             // differs from the 828 slot the dialog reads. jcg uses the same offset.
-            CPerStSVTaetigkeitDlg* p = (CPerStSVTaetigkeitDlg*)*(int*)((byte*)jip(GetParent((int)b->m_hWnd)) + 824);
+            CPerStSVTaetigkeitDlg* p = (CPerStSVTaetigkeitDlg*)*(int*)((byte*)FromHandle(GetParent((int)b->m_hWnd)) + 824);
 
             if (p != null)
             {
@@ -1229,7 +1229,7 @@ internal static partial class Module1
         internal static unsafe int jcg(CPerStSVTaetigkeitListe* b, uint lReturn, int pszReturn)
         {
             // Same offset-824 lookup as jcf. Only the message number forwarded differs.
-            CPerStSVTaetigkeitDlg* p = (CPerStSVTaetigkeitDlg*)*(int*)((byte*)jip(GetParent((int)b->m_hWnd)) + 824);
+            CPerStSVTaetigkeitDlg* p = (CPerStSVTaetigkeitDlg*)*(int*)((byte*)FromHandle(GetParent((int)b->m_hWnd)) + 824);
 
             if (p != null)
             {
@@ -1241,11 +1241,11 @@ internal static partial class Module1
         internal static unsafe int jch(CPerStSVTaetigkeitListe* b, tagCREATESTRUCTW* cs)
         {
             *(int*)((byte*)cs + 32) = *(int*)((byte*)cs + 32) & ~0x300000;
-            return jio((CProFormView*)b, cs);
+            return ProFormViewPreCreateWindow((CProFormView*)b, cs);
         }
         internal static unsafe void jcj(CPerStSVTaetigkeitListe* b)
         {
-            jif((CProGridControl*)((byte*)b + 0x150));
+            ProGridControlOnDestroy((CProGridControl*)((byte*)b + 0x150));
         }
         internal static unsafe CRuntimeClass* jcl()
         {
