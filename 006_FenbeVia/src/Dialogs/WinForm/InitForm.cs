@@ -133,7 +133,7 @@ namespace FenbeVia.Dialogs.WinForm
                 {
                     // The scale factor is the screen DPI relative to 96, rounded to two decimals.
                     // For example, 144 DPI gives 1.5 and 120 DPI gives 1.25.
-                    this.scaleFactor = (float)Math.Round((double)(g.DpiX / 96f), 2);
+                    this.scaleFactor = (float)Math.Round(g.DpiX / 96f, 2);
                 }
 
                 this.EndInitEvent += OnEndInit;

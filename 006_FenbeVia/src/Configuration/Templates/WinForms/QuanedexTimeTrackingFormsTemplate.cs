@@ -471,9 +471,7 @@ namespace FenbeVia.Configuration.Templates.WinForms
         public List<SetupMessage> DoApplicationSettings(InstallParameter parameter)
         {
             // Always returns an empty list, so no setup messages come from this step.
-            var retValue = new List<SetupMessage>();
-
-            return retValue;
+            return new List<SetupMessage>();
         }
 
         public VersionCheckResult DoInstalledVersionCheck(InstallParameter parameter)
