@@ -318,10 +318,10 @@ namespace FenbeVia.Dialogs.WinForm
 
                                         this.fpb_Progress.StopAnimation();
 
-                                        ApplicationInstallerParameter.ArchivePath = Path.Combine(ApplicationInstallerParameter.SetupApplicationPath, "data.rar");
+                                        ApplicationInstallerParameter.ArchivePath = Path.Combine(ApplicationInstallerParameter.SetupApplicationPath, GlobalParameters.CQuanedexSetupArchive);
                                         // The checksum file is expected in the same folder as the
                                         // archive.
-                                        ApplicationInstallerParameter.Md5Path = Path.Combine(Path.GetDirectoryName(ApplicationInstallerParameter.ArchivePath), "validation.md5");
+                                        ApplicationInstallerParameter.Md5Path = Path.Combine(Path.GetDirectoryName(ApplicationInstallerParameter.ArchivePath), GlobalParameters.CValidationFileName);
 
                                         Form dialog = null;
 
@@ -540,7 +540,7 @@ namespace FenbeVia.Dialogs.WinForm
                 Program.ConfigurationTemplate.StartProcessesAfterInstall = scriptInformation.ProcessesToStart.ToList();
 
                 // has package
-                if (!File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "data.rar")))
+                if (!File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), GlobalParameters.CQuanedexSetupArchive)))
                 {
                     // The package is looked for beside the running executable.
                     throw new Exception(CInstallPackageNotFound);
