@@ -9,7 +9,7 @@ using ATL;
 
 internal partial class Module1
 {
-	internal static unsafe void ceg(ATL.jv* self, char* psz)
+	internal static unsafe void InitConvertedBuffer(ATL.jv* self, char* psz)
 	{
 		// A null source leaves the string pointer zero instead of pointing at the inline buffer.
 		if (psz == null)
@@ -33,11 +33,11 @@ internal partial class Module1
 			int length = (int)(((nint)end - (nint)psz >> 1) + 1);
 			// Sizes the buffer for length characters, using the 128-character inline buffer at
 			// offset 4 when that is large enough.
-			cee((char**)self, length, (char*)((nint)self + 4), 128);
+			AllocateBuffer((char**)self, length, (char*)((nint)self + 4), 128);
 			int buffer = *(int*)self;
 			// Two bytes per UTF-16 character, so the copy includes the terminating zero.
 			byteCount = (uint)(length * 2);
-			var error = cer(buffer, byteCount, (void*)psz, byteCount);
+			var error = memcpy_s(buffer, byteCount, (void*)psz, byteCount);
 			// 0 and 80 are accepted as success, matching AfxCrtErrorCheck.
 			if (error == 0 || error == 80)
 			{
@@ -55,17 +55,17 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe ATL.jv* ceh(ATL.jv* self, char* psz)
+	internal static unsafe ATL.jv* CreateConvertedBuffer(ATL.jv* self, char* psz)
 	{
 		*(int*)self = (int)((nint)self + 4);
-		ceg(self, psz);
+		InitConvertedBuffer(self, psz);
 		return self;
 	}
 
 	/// <summary>
 	/// Only heap buffers are freed; the fixed inline buffer belongs to the owning object.
 	/// </summary>
-	internal static unsafe void cei(char* pBuff, char* pszFixedBuffer, int nFixedBufferLength)
+	internal static unsafe void FreeBuffer(char* pBuff, char* pszFixedBuffer, int nFixedBufferLength)
 	{
 		if ((nint)pBuff != (nint)pszFixedBuffer)
 		{
@@ -73,57 +73,57 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void cej(ATL.jv* self)
+	internal static unsafe void FreeConvertedBuffer(ATL.jv* self)
 	{
 		char* buffer = *(char**)self;
-		// Frees the buffer only when it is not the inline storage at offset 4 set up by ceh.
+		// Frees the buffer only when it is not the inline storage at offset 4 set up by CreateConvertedBuffer.
 		if ((nint)buffer != (nint)self + 4)
 		{
 			free((void*)buffer);
 		}
 	}
 
-	internal static unsafe ATL.COleDateTime* cel(ATL.COleDateTime* self, double dtSrc)
+	internal static unsafe ATL.COleDateTime* InitDateTime(ATL.COleDateTime* self, double dtSrc)
 	{
 		*(double*)self = dtSrc;
 		*(int*)((nint)self + 8) = 0;
 		return self;
 	}
 
-	internal static unsafe double cem(ATL.COleDateTime* self)
+	internal static unsafe double GetDateTimeValue(ATL.COleDateTime* self)
 	{
 		return *(double*)self;
 	}
 
-	internal static unsafe COleVariant* cen(COleVariant* self, ATL.COleDateTime* timeSrc)
+	internal static unsafe COleVariant* InitVariant(COleVariant* self, ATL.COleDateTime* timeSrc)
 	{
 		*(short*)self = 7;
 		*(double*)((nint)self + 8) = *(double*)timeSrc;
 		return self;
 	}
 
-	internal static unsafe COleVariant* cen(COleVariant* self, char* lpszSrc)
+	internal static unsafe COleVariant* InitVariant(COleVariant* self, char* lpszSrc)
 	{
 		*(short*)self = 0;
 		coo(self, lpszSrc);
 		return self;
 	}
 
-	internal static unsafe COleVariant* cen(COleVariant* self, ATL.an* strSrc)
+	internal static unsafe COleVariant* InitVariant(COleVariant* self, ATL.an* strSrc)
 	{
 		*(short*)self = 0;
 		coo(self, strSrc);
 		return self;
 	}
 
-	internal static unsafe COleVariant* cen(COleVariant* self, double dblSrc)
+	internal static unsafe COleVariant* InitVariant(COleVariant* self, double dblSrc)
 	{
 		*(short*)self = 5;
 		*(double*)((nint)self + 8) = dblSrc;
 		return self;
 	}
 
-	internal static unsafe uint ceo(CComboBox* self, int nIndex)
+	internal static unsafe uint ComboBox_GetItemData(CComboBox* self, int nIndex)
 	{
 		// 336 is CB_GETITEMDATA; the item's data is returned as unsigned.
 		return (uint)SendMessageW(*(int*)((nint)self + 32), 336u, (uint)nIndex, 0);
@@ -134,7 +134,7 @@ internal partial class Module1
 		return *(CWinApp**)((nint)AfxGetModuleState() + 4);
 	}
 
-	internal static unsafe HWND__* cep(CWnd* self)
+	internal static unsafe HWND__* CWnd_GetSafeHwnd(CWnd* self)
 	{
 		HWND__* handle;
 		if (self == null)
@@ -172,14 +172,14 @@ internal partial class Module1
 		return error;
 	}
 
-	internal static unsafe CSize* ceq(CSize* self, int initCX, int initCY)
+	internal static unsafe CSize* InitSize(CSize* self, int initCX, int initCY)
 	{
 		*(int*)self = initCX;
 		*(int*)((nint)self + 4) = initCY;
 		return self;
 	}
 
-	internal static unsafe CObject* cet()
+	internal static unsafe CObject* FirmaBankDlg_CreateObject()
 	{
 		// A failed allocation yields null rather than a half-built dialog; if the constructor
 		// throws, the finally frees the memory through the unwind helper.
@@ -203,13 +203,13 @@ internal partial class Module1
 		{
 			if (!constructed)
 			{
-				___CxxCallUnwindDelDtor(&bli, dialog);
+				___CxxCallUnwindDelDtor(&delete, dialog);
 			}
 		}
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* ceu()
+	internal static unsafe CRuntimeClass* FirmaBankDlg_GetBaseClass()
 	{
 		return cpf();
 	}
@@ -218,7 +218,7 @@ internal partial class Module1
 	/// Field lengths are enforced here: bank name 27, bank code 8, account number 10, IBAN 34, BIC
 	/// 11 characters.
 	/// </summary>
-	internal static unsafe void cfa(CFirmaBankDlg* self, CDataExchange* pDX)
+	internal static unsafe void FirmaBankDlg_DoDataExchange(CFirmaBankDlg* self, CDataExchange* pDX)
 	{
 		cop((CProDialogView*)self, pDX);
 		DDX_Control(pDX, 2243, (CWnd*)((nint)self + 408));
@@ -239,33 +239,33 @@ internal partial class Module1
 		DDV_MaxChars(pDX, (an*)bic, 11);
 	}
 
-	internal static unsafe AFX_MSGMAP* cfb(CFirmaBankDlg* self)
+	internal static unsafe AFX_MSGMAP* FirmaBankDlg_GetMessageMap(CFirmaBankDlg* self)
 	{
 		return cfc();
 	}
 
 	/// <summary>
-	/// Takes a snapshot of the five bank fields and the combo selection; cfh compares against it to
+	/// Takes a snapshot of the five bank fields and the combo selection; FirmaBankDlg_IsModified compares against it to
 	/// detect unsaved changes.
 	/// </summary>
-	internal static unsafe void cfg(CFirmaBankDlg* self)
+	internal static unsafe void FirmaBankDlg_TakeSnapshot(CFirmaBankDlg* self)
 	{
-		ckq((an*)((nint)self + 644), (an*)((nint)self + 624));
-		ckq((an*)((nint)self + 648), (an*)((nint)self + 628));
-		ckq((an*)((nint)self + 652), (an*)((nint)self + 632));
-		ckq((an*)((nint)self + 656), (an*)((nint)self + 636));
-		ckq((an*)((nint)self + 660), (an*)((nint)self + 640));
+		StringAssign((an*)((nint)self + 644), (an*)((nint)self + 624));
+		StringAssign((an*)((nint)self + 648), (an*)((nint)self + 628));
+		StringAssign((an*)((nint)self + 652), (an*)((nint)self + 632));
+		StringAssign((an*)((nint)self + 656), (an*)((nint)self + 636));
+		StringAssign((an*)((nint)self + 660), (an*)((nint)self + 640));
 		*(int*)((nint)self + 664) = cpr((CProComboBoxNet*)((nint)self + 408));
 	}
 
 	/// <summary>
-	/// Returns 1 if any field or the combo selection differs from the cfg snapshot, 0 only when all
+	/// Returns 1 if any field or the combo selection differs from the FirmaBankDlg_TakeSnapshot snapshot, 0 only when all
 	/// match.
 	/// </summary>
-	internal static unsafe int cfh(CFirmaBankDlg* self)
+	internal static unsafe int FirmaBankDlg_IsModified(CFirmaBankDlg* self)
 	{
 		int bankCodeChanged;
-		if (cms((an*)((nint)self + 624), ckn((eg*)((nint)self + 644))) == 0)
+		if (StringCompare((an*)((nint)self + 624), GetString((eg*)((nint)self + 644))) == 0)
 		{
 			bankCodeChanged = 0;
 		}
@@ -277,7 +277,7 @@ internal partial class Module1
 		if (bankCodeChanged == 0)
 		{
 			int bankNameChanged;
-			if (cms((an*)((nint)self + 628), ckn((eg*)((nint)self + 648))) == 0)
+			if (StringCompare((an*)((nint)self + 628), GetString((eg*)((nint)self + 648))) == 0)
 			{
 				bankNameChanged = 0;
 			}
@@ -288,7 +288,7 @@ internal partial class Module1
 			if (bankNameChanged == 0)
 			{
 				int accountNumberChanged;
-				if (cms((an*)((nint)self + 632), ckn((eg*)((nint)self + 652))) == 0)
+				if (StringCompare((an*)((nint)self + 632), GetString((eg*)((nint)self + 652))) == 0)
 				{
 					accountNumberChanged = 0;
 				}
@@ -299,7 +299,7 @@ internal partial class Module1
 				if (accountNumberChanged == 0)
 				{
 					int ibanChanged;
-					if (cms((an*)((nint)self + 636), ckn((eg*)((nint)self + 656))) == 0)
+					if (StringCompare((an*)((nint)self + 636), GetString((eg*)((nint)self + 656))) == 0)
 					{
 						ibanChanged = 0;
 					}
@@ -310,7 +310,7 @@ internal partial class Module1
 					if (ibanChanged == 0)
 					{
 						int bicChanged;
-						if (cms((an*)((nint)self + 640), ckn((eg*)((nint)self + 660))) == 0)
+						if (StringCompare((an*)((nint)self + 640), GetString((eg*)((nint)self + 660))) == 0)
 						{
 							bicChanged = 0;
 						}
@@ -332,7 +332,7 @@ internal partial class Module1
 	/// <summary>
 	/// Releases the record lock at most once; the handle is zeroed so a second call does nothing.
 	/// </summary>
-	internal static unsafe void cfk(CFirmaBankDlg* self)
+	internal static unsafe void FirmaBankDlg_UnlockRecord(CFirmaBankDlg* self)
 	{
 		CFirmaBankDlg* lockHandle = (CFirmaBankDlg*)((nint)self + 260);
 		if (*(int*)lockHandle != 0)
@@ -376,7 +376,7 @@ internal partial class Module1
 		return cog((CProDialogView*)self, wParam, lParam);
 	}
 
-	internal static unsafe CObject* cgb()
+	internal static unsafe CObject* KontenplanDlg_CreateObject()
 	{
 		CKontenplanDlg* dialog = (CKontenplanDlg*)@new(848u);
 		bool constructed = false;
@@ -398,24 +398,24 @@ internal partial class Module1
 		{
 			if (!constructed)
 			{
-				___CxxCallUnwindDelDtor(&bli, dialog);
+				___CxxCallUnwindDelDtor(&delete, dialog);
 			}
 		}
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* cgc()
+	internal static unsafe CRuntimeClass* KontenplanDlg_GetBaseClass()
 	{
 		return cqa();
 	}
 
-	internal static unsafe void cgi(CKontenplanDlg* self, CDataExchange* pDX)
+	internal static unsafe void KontenplanDlg_DoDataExchange(CKontenplanDlg* self, CDataExchange* pDX)
 	{
 		DDX_Control(pDX, 10014, (CWnd*)((nint)self + 416));
 		DDX_Radio(pDX, 15015, (int*)((nint)self + 544));
 	}
 
-	internal static unsafe AFX_MSGMAP* cgj(CKontenplanDlg* self)
+	internal static unsafe AFX_MSGMAP* KontenplanDlg_GetMessageMap(CKontenplanDlg* self)
 	{
 		return cgk();
 	}
@@ -427,7 +427,7 @@ internal partial class Module1
 
 	internal static unsafe void cgp(CKontenplanDlg* self)
 	{
-		CDllMainView* mainView = (CDllMainView*)clu(GetParent(*(int*)((nint)self + 32)));
+		CDllMainView* mainView = (CDllMainView*)CWnd_FromHandle(GetParent(*(int*)((nint)self + 32)));
 		bmy(mainView, 1);
 		selretor(mainView, 1);
 		bmz(mainView);
@@ -437,25 +437,25 @@ internal partial class Module1
 		*(int*)((nint)self + 840) = 1;
 	}
 
-	internal static unsafe int cgt(CProgressCtrl* self, int nPos)
+	internal static unsafe int ProgressCtrl_SetPos(CProgressCtrl* self, int nPos)
 	{
 		return SendMessageW(*(int*)((nint)self + 32), 1026u, (uint)nPos, 0);
 	}
 
-	internal static unsafe CWaitCursor* cgv(CWaitCursor* self)
+	internal static unsafe CWaitCursor* InitWaitCursor(CWaitCursor* self)
 	{
 		col(*(int*)((nint)AfxGetModuleState() + 4));
 		return self;
 	}
 
-	internal static unsafe void cgw(CProgressCtrl* self, short nLower, short nUpper)
+	internal static unsafe void ProgressCtrl_SetRange(CProgressCtrl* self, short nLower, short nUpper)
 	{
 		// PBM_SETRANGE packs the upper bound into the high word and the lower into the low word;
 		// bounds 0 and 100 give 0x00640000.
 		SendMessageW(*(int*)((nint)self + 32), 1025u, 0u, (ushort)nUpper << 16 | (ushort)nLower);
 	}
 
-	internal static unsafe CObject* cgz()
+	internal static unsafe CObject* KorrespondenzDlg_CreateObject()
 	{
 		CKorrespondenzDlg* dialog = (CKorrespondenzDlg*)@new(752u);
 		bool constructed = false;
@@ -477,49 +477,49 @@ internal partial class Module1
 		{
 			if (!constructed)
 			{
-				___CxxCallUnwindDelDtor(&bli, dialog);
+				___CxxCallUnwindDelDtor(&delete, dialog);
 			}
 		}
 		return (CObject*)result;
 	}
 
-	internal static unsafe CRuntimeClass* cha()
+	internal static unsafe CRuntimeClass* KorrespondenzDlg_GetBaseClass()
 	{
 		return cpf();
 	}
 
-	internal static unsafe AFX_MSGMAP* chi(CKorrespondenzDlg* self)
+	internal static unsafe AFX_MSGMAP* KorrespondenzDlg_GetMessageMap(CKorrespondenzDlg* self)
 	{
 		return chj();
 	}
 
 	/// <summary>
-	/// Snapshot for cho; the copy of the int at 672 into 720 records the third state besides the
+	/// Snapshot for KorrespondenzDlg_IsModified; the copy of the int at 672 into 720 records the third state besides the
 	/// ten strings.
 	/// </summary>
-	internal static unsafe void chn(CKorrespondenzDlg* self)
+	internal static unsafe void KorrespondenzDlg_TakeSnapshot(CKorrespondenzDlg* self)
 	{
-		ckq((an*)((nint)self + 676), (an*)((nint)self + 632));
-		ckq((an*)((nint)self + 680), (an*)((nint)self + 636));
-		ckq((an*)((nint)self + 688), (an*)((nint)self + 640));
-		ckq((an*)((nint)self + 692), (an*)((nint)self + 644));
-		ckq((an*)((nint)self + 696), (an*)((nint)self + 648));
-		ckq((an*)((nint)self + 700), (an*)((nint)self + 652));
-		ckq((an*)((nint)self + 704), (an*)((nint)self + 656));
-		ckq((an*)((nint)self + 708), (an*)((nint)self + 660));
-		ckq((an*)((nint)self + 712), (an*)((nint)self + 664));
-		ckq((an*)((nint)self + 716), (an*)((nint)self + 668));
+		StringAssign((an*)((nint)self + 676), (an*)((nint)self + 632));
+		StringAssign((an*)((nint)self + 680), (an*)((nint)self + 636));
+		StringAssign((an*)((nint)self + 688), (an*)((nint)self + 640));
+		StringAssign((an*)((nint)self + 692), (an*)((nint)self + 644));
+		StringAssign((an*)((nint)self + 696), (an*)((nint)self + 648));
+		StringAssign((an*)((nint)self + 700), (an*)((nint)self + 652));
+		StringAssign((an*)((nint)self + 704), (an*)((nint)self + 656));
+		StringAssign((an*)((nint)self + 708), (an*)((nint)self + 660));
+		StringAssign((an*)((nint)self + 712), (an*)((nint)self + 664));
+		StringAssign((an*)((nint)self + 716), (an*)((nint)self + 668));
 		*(int*)((nint)self + 720) = *(int*)((nint)self + 672);
 	}
 
 	/// <summary>
 	/// Returns 1 on the first differing field, 0 only when all ten strings and the value at 672
-	/// match the chn snapshot.
+	/// match the KorrespondenzDlg_TakeSnapshot snapshot.
 	/// </summary>
-	internal static unsafe int cho(CKorrespondenzDlg* self)
+	internal static unsafe int KorrespondenzDlg_IsModified(CKorrespondenzDlg* self)
 	{
 		int field1Changed;
-		if (cms((an*)((nint)self + 632), ckn((eg*)((nint)self + 676))) == 0)
+		if (StringCompare((an*)((nint)self + 632), GetString((eg*)((nint)self + 676))) == 0)
 		{
 			field1Changed = 0;
 		}
@@ -531,7 +531,7 @@ internal partial class Module1
 		if (field1Changed == 0)
 		{
 			int field2Changed;
-			if (cms((an*)((nint)self + 636), ckn((eg*)((nint)self + 680))) == 0)
+			if (StringCompare((an*)((nint)self + 636), GetString((eg*)((nint)self + 680))) == 0)
 			{
 				field2Changed = 0;
 			}
@@ -542,7 +542,7 @@ internal partial class Module1
 			if (field2Changed == 0)
 			{
 				int field3Changed;
-				if (cms((an*)((nint)self + 640), ckn((eg*)((nint)self + 688))) == 0)
+				if (StringCompare((an*)((nint)self + 640), GetString((eg*)((nint)self + 688))) == 0)
 				{
 					field3Changed = 0;
 				}
@@ -553,7 +553,7 @@ internal partial class Module1
 				if (field3Changed == 0)
 				{
 					int field4Changed;
-					if (cms((an*)((nint)self + 644), ckn((eg*)((nint)self + 692))) == 0)
+					if (StringCompare((an*)((nint)self + 644), GetString((eg*)((nint)self + 692))) == 0)
 					{
 						field4Changed = 0;
 					}
@@ -564,7 +564,7 @@ internal partial class Module1
 					if (field4Changed == 0)
 					{
 						int field5Changed;
-						if (cms((an*)((nint)self + 648), ckn((eg*)((nint)self + 696))) == 0)
+						if (StringCompare((an*)((nint)self + 648), GetString((eg*)((nint)self + 696))) == 0)
 						{
 							field5Changed = 0;
 						}
@@ -575,7 +575,7 @@ internal partial class Module1
 						if (field5Changed == 0)
 						{
 							int field6Changed;
-							if (cms((an*)((nint)self + 652), ckn((eg*)((nint)self + 700))) == 0)
+							if (StringCompare((an*)((nint)self + 652), GetString((eg*)((nint)self + 700))) == 0)
 							{
 								field6Changed = 0;
 							}
@@ -586,7 +586,7 @@ internal partial class Module1
 							if (field6Changed == 0)
 							{
 								int field7Changed;
-								if (cms((an*)((nint)self + 656), ckn((eg*)((nint)self + 704))) == 0)
+								if (StringCompare((an*)((nint)self + 656), GetString((eg*)((nint)self + 704))) == 0)
 								{
 									field7Changed = 0;
 								}
@@ -597,7 +597,7 @@ internal partial class Module1
 								if (field7Changed == 0)
 								{
 									int field8Changed;
-									if (cms((an*)((nint)self + 660), ckn((eg*)((nint)self + 708))) == 0)
+									if (StringCompare((an*)((nint)self + 660), GetString((eg*)((nint)self + 708))) == 0)
 									{
 										field8Changed = 0;
 									}
@@ -608,7 +608,7 @@ internal partial class Module1
 									if (field8Changed == 0)
 									{
 										int field9Changed;
-										if (cms((an*)((nint)self + 664), ckn((eg*)((nint)self + 712))) == 0)
+										if (StringCompare((an*)((nint)self + 664), GetString((eg*)((nint)self + 712))) == 0)
 										{
 											field9Changed = 0;
 										}
@@ -619,7 +619,7 @@ internal partial class Module1
 										if (field9Changed == 0)
 										{
 											int field10Changed;
-											if (cms((an*)((nint)self + 668), ckn((eg*)((nint)self + 716))) == 0)
+											if (StringCompare((an*)((nint)self + 668), GetString((eg*)((nint)self + 716))) == 0)
 											{
 												field10Changed = 0;
 											}
@@ -643,7 +643,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void chs(CKorrespondenzDlg* self)
+	internal static unsafe void KorrespondenzDlg_UnlockRecord(CKorrespondenzDlg* self)
 	{
 		CKorrespondenzDlg* lockHandle = (CKorrespondenzDlg*)((nint)self + 260);
 		if (*(int*)lockHandle != 0)
@@ -658,62 +658,62 @@ internal partial class Module1
 		cod((CProDialogView*)self, 1, 1);
 		// A posted button-down then button-up simulates a click on control 4003 after current
 		// messages are processed.
-		PostMessageW(*(int*)((nint)cmd((CWnd*)self, 4003) + 32), 513u, 0u, 0);
-		PostMessageW(*(int*)((nint)cmd((CWnd*)self, 4003) + 32), 514u, 0u, 0);
+		PostMessageW(*(int*)((nint)GetDlgItem((CWnd*)self, 4003) + 32), 513u, 0u, 0);
+		PostMessageW(*(int*)((nint)GetDlgItem((CWnd*)self, 4003) + 32), 514u, 0u, 0);
 	}
 
-	internal static unsafe int chz(CKorrespondenzDlg* self)
+	internal static unsafe int KorrespondenzDlg_ValidatePostalCode(CKorrespondenzDlg* self)
 	{
 		CKorrespondenzDlg* postalCode = (CKorrespondenzDlg*)((nint)self + 644);
-		// The postal code field is processed by cnq before it is passed to the validator.
-		cnq((an*)postalCode);
-		return cdf((ua*)((nint)self + 412)).ValidatePostalCode(new string(ckn((eg*)postalCode)), new string(ckn((eg*)((nint)self + 664)))) ? 1 : 0;
+		// The postal code field is processed by TrimString before it is passed to the validator.
+		TrimString((an*)postalCode);
+		return GetPlausibilityChecks((ua*)((nint)self + 412)).ValidatePostalCode(new string(GetString((eg*)postalCode)), new string(GetString((eg*)((nint)self + 664)))) ? 1 : 0;
 	}
 
-	internal static unsafe int cia(CKorrespondenzDlg* self)
+	internal static unsafe int KorrespondenzDlg_ValidatePostalCodeCity(CKorrespondenzDlg* self)
 	{
 		CKorrespondenzDlg* postalCode = (CKorrespondenzDlg*)((nint)self + 644);
-		cnq((an*)postalCode);
-		return cdf((ua*)((nint)self + 412)).ValidatePostalCodeCity(new string(ckn((eg*)postalCode)), new string(ckn((eg*)((nint)self + 664))), new string(ckn((eg*)((nint)self + 640)))) ? 1 : 0;
+		TrimString((an*)postalCode);
+		return GetPlausibilityChecks((ua*)((nint)self + 412)).ValidatePostalCodeCity(new string(GetString((eg*)postalCode)), new string(GetString((eg*)((nint)self + 664))), new string(GetString((eg*)((nint)self + 640)))) ? 1 : 0;
 	}
 
-	internal static unsafe int cid(CKorrespondenzDlg* self)
+	internal static unsafe int KorrespondenzDlg_ValidateSecondPostalCode(CKorrespondenzDlg* self)
 	{
 		CKorrespondenzDlg* postalCode = (CKorrespondenzDlg*)((nint)self + 652);
-		cnq((an*)postalCode);
-		// Same check as chz, for the second address block at offsets 652 and 660.
-		return cdf((ua*)((nint)self + 412)).ValidatePostalCode(new string(ckn((eg*)postalCode)), new string(ckn((eg*)((nint)self + 660)))) ? 1 : 0;
+		TrimString((an*)postalCode);
+		// Same check as KorrespondenzDlg_ValidatePostalCode, for the second address block at offsets 652 and 660.
+		return GetPlausibilityChecks((ua*)((nint)self + 412)).ValidatePostalCode(new string(GetString((eg*)postalCode)), new string(GetString((eg*)((nint)self + 660)))) ? 1 : 0;
 	}
 
-	internal static unsafe int cie(CKorrespondenzDlg* self)
+	internal static unsafe int KorrespondenzDlg_ValidateSecondPostalCodeCity(CKorrespondenzDlg* self)
 	{
 		CKorrespondenzDlg* postalCode = (CKorrespondenzDlg*)((nint)self + 652);
-		cnq((an*)postalCode);
-		return cdf((ua*)((nint)self + 412)).ValidatePostalCodeCity(new string(ckn((eg*)postalCode)), new string(ckn((eg*)((nint)self + 660))), new string(ckn((eg*)((nint)self + 656)))) ? 1 : 0;
+		TrimString((an*)postalCode);
+		return GetPlausibilityChecks((ua*)((nint)self + 412)).ValidatePostalCodeCity(new string(GetString((eg*)postalCode)), new string(GetString((eg*)((nint)self + 660))), new string(GetString((eg*)((nint)self + 656)))) ? 1 : 0;
 	}
 
-	internal static void cii(System.Exception innerException, System.Exception nestedException)
+	internal static void ThrowNestedModuleLoadException(System.Exception innerException, System.Exception nestedException)
 	{
 		throw new c.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
 	}
 
-	internal static void cij(string errorMessage)
+	internal static void ThrowModuleLoadException(string errorMessage)
 	{
 		throw new c.ModuleLoadException(errorMessage);
 	}
 
-	internal static void cij(string errorMessage, System.Exception innerException)
+	internal static void ThrowModuleLoadException(string errorMessage, System.Exception innerException)
 	{
 		throw new c.ModuleLoadException(errorMessage, innerException);
 	}
 
-	internal static void cik(System.EventHandler handler)
+	internal static void RegisterModuleUninitializer(System.EventHandler handler)
 	{
 		c.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe System.Guid cil(_GUID* guid)
+	internal static unsafe System.Guid FromGUID(_GUID* guid)
 	{
 		// Copies the native GUID layout field by field: 4-byte, two 2-byte, then eight single
 		// bytes.
@@ -805,18 +805,18 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe void cjc(c.LanguageSupport* self)
+	internal static unsafe void InitializeDefaultAppDomain(c.LanguageSupport* self)
 	{
-		cjr((uz*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		SetStageMessage((uz*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		cit();
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void cjg(c.LanguageSupport* self)
+	internal static unsafe void InitializeUninitializer(c.LanguageSupport* self)
 	{
-		cjr((uz*)self, "The C++ module failed to load during registration for the unload events.\n");
-		cik(new System.EventHandler(cjl));
+		SetStageMessage((uz*)self, "The C++ module failed to load during registration for the unload events.\n");
+		RegisterModuleUninitializer(new System.EventHandler(DomainUnload));
 	}
 
 	[SecurityCritical]
@@ -846,7 +846,7 @@ internal partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[SecurityCritical]
 	[PrePrepareMethod]
-	internal static void cjl(object sender, System.EventArgs e)
+	internal static void DomainUnload(object sender, System.EventArgs e)
 	{
 		// Runs the unload path at most once: the exchange on bio lets only the first caller
 		// through, and only after initialization set biu.
@@ -866,11 +866,11 @@ internal partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void cjm(c.LanguageSupport* self, System.Exception innerException)
+	internal static unsafe void Cleanup(c.LanguageSupport* self, System.Exception innerException)
 	{
 		try
 		{
-			// Same last-user rule as cjl; this path runs only while reporting a load failure.
+			// Same last-user rule as DomainUnload; this path runs only while reporting a load failure.
 			bool lastUser = Interlocked.Decrement(ref bit) == 0;
 			cji();
 			if (lastUser)
@@ -880,37 +880,37 @@ internal partial class Module1
 		}
 		catch (System.Exception nestedException)
 		{
-			cii(innerException, nestedException);
+			ThrowNestedModuleLoadException(innerException, nestedException);
 		}
 		catch
 		{
-			cii(innerException, null);
+			ThrowNestedModuleLoadException(innerException, null);
 		}
 	}
 
 	[SecurityCritical]
-	internal static unsafe c.LanguageSupport* cjn(c.LanguageSupport* self)
+	internal static unsafe c.LanguageSupport* InitLanguageSupport(c.LanguageSupport* self)
 	{
-		cjt((uz*)self);
+		AllocStageMessage((uz*)self);
 		return self;
 	}
 
 	[SecurityCritical]
-	internal static unsafe void cjo(c.LanguageSupport* self)
+	internal static unsafe void DestroyLanguageSupport(c.LanguageSupport* self)
 	{
-		cjs((uz*)self);
+		FreeStageMessage((uz*)self);
 	}
 
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void cjp(c.LanguageSupport* self)
+	internal static unsafe void InitializeLanguageSupport(c.LanguageSupport* self)
 	{
 		bool flag = false;
 		System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			cjr((uz*)self, "The C++ module failed to load.\n");
+			SetStageMessage((uz*)self, "The C++ module failed to load.\n");
 			System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -931,26 +931,26 @@ internal partial class Module1
 			// before or after it.
 			if (flag)
 			{
-				cjm(self, innerException);
+				Cleanup(self, innerException);
 			}
-			// Rethrows as a load exception carrying the last stage message stored by cjr, so the
+			// Rethrows as a load exception carrying the last stage message stored by SetStageMessage, so the
 			// message names the stage that failed.
-			cij(cjq((uz*)self), innerException);
+			ThrowModuleLoadException(GetStageMessage((uz*)self), innerException);
 		}
 		catch
 		{
 			if (flag)
 			{
-				cjm(self, null);
+				Cleanup(self, null);
 			}
-			cij(cjq((uz*)self), null);
+			ThrowModuleLoadException(GetStageMessage((uz*)self), null);
 		}
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe string cjq(uz* self)
+	internal static unsafe string GetStageMessage(uz* self)
 	{
-		// The stored int is a GCHandle, created by cjt, whose target holds the current stage
+		// The stored int is a GCHandle, created by AllocStageMessage, whose target holds the current stage
 		// message.
 		System.IntPtr intPtr = new System.IntPtr(*(int*)self);
 		System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)intPtr;
@@ -959,7 +959,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe uz* cjr(uz* self, string t)
+	internal static unsafe uz* SetStageMessage(uz* self, string t)
 	{
 		System.IntPtr intPtr = new System.IntPtr(*(int*)self);
 		System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)intPtr;
@@ -969,7 +969,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void cjs(uz* self)
+	internal static unsafe void FreeStageMessage(uz* self)
 	{
 		System.IntPtr intPtr = new System.IntPtr(*(int*)self);
 		System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)intPtr;
@@ -980,7 +980,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal static unsafe uz* cjt(uz* self)
+	internal static unsafe uz* AllocStageMessage(uz* self)
 	{
 		System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
 		*(void**)self = intPtr.ToPointer();

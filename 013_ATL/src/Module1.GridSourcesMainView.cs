@@ -413,7 +413,7 @@ internal partial class Module1
     internal static unsafe void GetNamedFieldValue(CProGridNetSource* b, NativeValue* name, COleVariant* value)
     {
         var sourceUtils = (CProGridNetSource*)((nint)b + 8) /* _sourceUtils */;
-        var fieldValue = GetSourceUtils((SourceUtilsHandle*)sourceUtils).get_Data((object)GetSourceUtils((SourceUtilsHandle*)sourceUtils).CurrentElement, new string(ckn((AtlStringView*)name)));
+        var fieldValue = GetSourceUtils((SourceUtilsHandle*)sourceUtils).get_Data((object)GetSourceUtils((SourceUtilsHandle*)sourceUtils).CurrentElement, new string(GetString((AtlStringView*)name)));
         var lng = new IntPtr(value);
         Marshal.GetNativeVariantForObject(fieldValue, lng);
     }
@@ -433,7 +433,7 @@ internal partial class Module1
         var lng = new IntPtr(value);
         var fieldValue = Marshal.GetObjectForNativeVariant(lng);
         var sourceUtils = (CProGridNetSource*)((nint)b + 8) /* _sourceUtils */;
-        GetSourceUtils((SourceUtilsHandle*)sourceUtils).set_Data((object)GetSourceUtils((SourceUtilsHandle*)sourceUtils).CurrentElement, new string(ckn((AtlStringView*)name)), fieldValue);
+        GetSourceUtils((SourceUtilsHandle*)sourceUtils).set_Data((object)GetSourceUtils((SourceUtilsHandle*)sourceUtils).CurrentElement, new string(GetString((AtlStringView*)name)), fieldValue);
     }
     internal static unsafe object GetCurrentElement(CProGridNetSource* b)
         => GetSourceUtils((SourceUtilsHandle*)((nint)b + 8) /* _sourceUtils */).CurrentElement;
@@ -645,7 +645,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe Quanedex.Entities.Firma ResetAndGetFirma(CDllMainView* b)
     {
-        Quanedex.Entities.Firma firma = ccj((CFirmaDlg*)cli((CProMainView*)b, 1));
+        Quanedex.Entities.Firma firma = FirmaDlg_GetFirma((CFirmaDlg*)cli((CProMainView*)b, 1));
         CProListView* parent = cls((CProMainView*)b, 1);
         var addressDialog = cli((CProMainView*)b, 1);
         CProListView* parent2 = cls((CProMainView*)b, 2);

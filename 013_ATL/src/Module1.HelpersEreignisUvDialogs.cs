@@ -537,7 +537,7 @@ internal unsafe partial class Module1
     }
     internal static CWnd* GetParentWnd(CWnd* self)
     {
-        return clu(GetParent(*(int*)checked(unchecked((nint)self + 32L))));
+        return CWnd_FromHandle(GetParent(*(int*)checked(unchecked((nint)self + 32L))));
     }
     internal static void ClearVariant(COleVariant* self)
     {
@@ -574,7 +574,7 @@ internal unsafe partial class Module1
         *(int*)checked(unchecked((nint)self + 624L)) = colorRef;
         // The stored COLORREF and the solid brush come from the same value, so text background and
         // fill match.
-        cmj((CGdiObject*)checked(unchecked((nint)self + 616L)), (void*)CreateSolidBrush((uint)colorRef));
+        CGdiObject_Attach((CGdiObject*)checked(unchecked((nint)self + 616L)), (void*)CreateSolidBrush((uint)colorRef));
         return 0;
     }
     internal static int InitDialogTemplate(CDialog* self, uint nIDTemplate, CWnd* pParentWnd)
@@ -646,7 +646,7 @@ internal unsafe partial class Module1
     }
     internal static int SetBrushColor(CBrush* self, uint crColor)
     {
-        return cmj((CGdiObject*)self, (void*)CreateSolidBrush(crColor));
+        return CGdiObject_Attach((CGdiObject*)self, (void*)CreateSolidBrush(crColor));
     }
     internal static CObject* CastToCObject(CObject* self)
     {
@@ -699,12 +699,12 @@ internal unsafe partial class Module1
         int blueGreen = ((int)defaultDialogBackgroundColor.B << 8) | defaultDialogBackgroundColor.G;
         int colorRef = (blueGreen << 8) | defaultDialogBackgroundColor.R;
         *(int*)checked(unchecked((nint)self + 612L)) = colorRef;
-        cmj((CGdiObject*)checked(unchecked((nint)self + 604L)), (void*)CreateSolidBrush((uint)colorRef));
+        CGdiObject_Attach((CGdiObject*)checked(unchecked((nint)self + 604L)), (void*)CreateSolidBrush((uint)colorRef));
         return 0;
     }
     internal static void ActivateItemById(CUVMeldungFrageDlg* self, int iID)
     {
-        CWnd* item = cmd((CWnd*)self, iID);
+        CWnd* item = GetDlgItem((CWnd*)self, iID);
         if (item != null)
         {
             bua(self, item, 0);
@@ -713,7 +713,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool StringsEqual(NativeValue* str1, NativeValue* str2)
     {
-        return cms(str1, ckn((AtlStringView*)str2)) == 0;
+        return StringCompare(str1, GetString((AtlStringView*)str2)) == 0;
     }
     internal static void UpdateWindowCtrl(CWnd* self)
     {

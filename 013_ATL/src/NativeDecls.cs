@@ -190,7 +190,6 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static CRuntimeClass* cqa() => null;
 
 	// constructors and destructors
-	internal static void bli(void* p) => delete(p);
 	internal static void bkm(CProDllInit* b) { }
 	internal static CDllMainView* bmm(CDllMainView* b) => b;
 	internal static CFirmaDlg* cbi(CFirmaDlg* b) => b;
@@ -204,33 +203,32 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static MapNode* bql(SetHead* b, uint a, uint c) => null;
 
 	/// <summary>The grid source's managed part, held by a handle in the slot.</summary>
-	internal static global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils bkw(ba* b) =>
+	internal static global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils GetSourceUtils(ba* b) =>
 		(global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils)GCHandle.FromIntPtr(new IntPtr(*(int*)b)).Target;
 
 	internal static object car(CProGridDataSource* b, an* name) => null;
 	internal static global::System.Collections.IList cax(CProGridNetSource* b, global::System.Collections.Generic.List<CProGridNetSourceSortInfo> sortInfo, bool restoreOldElement) => null;
-	/// <summary>The company the dialog has bound (ccs puts it in the gcroot at 84).</summary>
-	internal static global::Quanedex.Entities.Firma ccj(CFirmaDlg* b) => (global::Quanedex.Entities.Firma)GcRootTarget((byte*)b + 84);
+	/// <summary>The company the dialog has bound (FirmaDlg_LoadFirma puts it in the gcroot at 84).</summary>
+	internal static global::Quanedex.Entities.Firma FirmaDlg_GetFirma(CFirmaDlg* b) => (global::Quanedex.Entities.Firma)GcRootTarget((byte*)b + 84);
 
 	// strings, variants and CRT
-	internal static void bur(int hr) => AtlThrow(hr);
 	internal static void cks() => throw new OutOfMemoryException();
 	internal static void ckl(NativeValue* b) { }
 	internal static void ckl(NativeValue* b, NativeValue* src) { }
 	internal static void ckr(NativeValue* b) { }
 	// CStrings: the stand-in keeps their texts (CStringRef/CStringChars)
-	internal static char* ckn(AtlStringView* b) => CStringChars(b);
-	internal static char* ckn(eg* b) => CStringChars(b);
-	internal static void ckq(an* b, an* src) => *(int*)b = *(int*)src;
-	internal static int cms(an* b, char* psz) => Math.Sign(string.CompareOrdinal(new string(CStringChars(b)), new string(psz)));
-	internal static int cms(NativeValue* b, char* psz) => cms((an*)b, psz);
-	internal static void cnq(an* b) => *(int*)b = CStringRef(new string(CStringChars(b)).Trim());
+	internal static char* GetString(AtlStringView* b) => CStringChars(b);
+	internal static char* GetString(eg* b) => CStringChars(b);
+	internal static void StringAssign(an* b, an* src) => *(int*)b = *(int*)src;
+	internal static int StringCompare(an* b, char* psz) => Math.Sign(string.CompareOrdinal(new string(CStringChars(b)), new string(psz)));
+	internal static int StringCompare(NativeValue* b, char* psz) => StringCompare((an*)b, psz);
+	internal static void TrimString(an* b) => *(int*)b = CStringRef(new string(CStringChars(b)).Trim());
 	internal static void coo(COleVariant* b, char* psz) { }
 	internal static void coo(COleVariant* b, an* str) { }
 	internal static int cnb(_RTL_CRITICAL_SECTION* b, uint dwSpinCount, uint flags) => InitializeCriticalSectionEx(b, dwSpinCount, flags);
 
 	/// <summary>memcpy_s: 22 without a source or target, 34 (and a cleared target) when the target is too small, else 0.</summary>
-	internal static int cer(void* dest, uint destSize, void* src, uint count)
+	internal static int memcpy_s(void* dest, uint destSize, void* src, uint count)
 	{
 		if (dest == null || src == null)
 		{
@@ -248,7 +246,7 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 		return 0;
 	}
 
-	internal static int cer(int dest, uint destSize, void* src, uint count) => cer((void*)dest, destSize, src, count);
+	internal static int memcpy_s(int dest, uint destSize, void* src, uint count) => memcpy_s((void*)dest, destSize, src, count);
 
 	// DDX/DDV of the part's strings (its CString)
 	internal static void DDX_Text(CDataExchange* pDX, int nIDC, an* value) => DDX_Text(pDX, nIDC, (CString*)value);
@@ -277,18 +275,16 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static void clm(int hWnd, int a, int c) { }
 	internal static void cln(CProListView* b, bool bQry) { }
 	internal static CProListView* cls(CProMainView* b, int nNr) => null;
-	internal static CWnd* clu(HWND__* hWnd) => null;
 	internal static int cmb(CWnd* b) => 0;
 	internal static void cmc(CDialog* b) { }
-	internal static CWnd* cmd(CWnd* b, int nID) => null;
 	internal static int cmf(CWnd* b, int bUpdate) => 0;
-	internal static int cmj(CGdiObject* b, void* hObject) => 0;
+	internal static int CGdiObject_Attach(CGdiObject* b, void* hObject) => 0;
 	internal static void cmw(CDialog* b) { }
-	internal static int cnx(CWnd* b, int xLeft, int yTop, tagVARIANT* pvarChild) => 0;
-	internal static int cny(CWnd* b, tagVARIANT varChild, int* pxLeft, int* pyTop, int* pcxWidth, int* pcyHeight) => 0;
-	internal static int cnz(CWnd* b, tagVARIANT varChild, char** pszName) => 0;
-	internal static int coa(CWnd* b, tagVARIANT varChild, IDispatch** ppdispChild) => 0;
-	internal static int cob(CWnd* b) => 0;
+	internal static int CWnd_AccHitTest(CWnd* b, int xLeft, int yTop, tagVARIANT* pvarChild) => 0;
+	internal static int CWnd_AccLocation(CWnd* b, tagVARIANT varChild, int* pxLeft, int* pyTop, int* pcxWidth, int* pcyHeight) => 0;
+	internal static int CWnd_GetAccName(CWnd* b, tagVARIANT varChild, char** pszName) => 0;
+	internal static int CWnd_GetAccChild(CWnd* b, tagVARIANT varChild, IDispatch** ppdispChild) => 0;
+	internal static int CWnd_GetAccChildCount(CWnd* b) => 0;
 	internal static void cod(CProDialogView* b, int bShowDialogButton, int bShowListButton) { }
 	internal static int cog(CProDialogView* b, uint wParam, int lParam) => 0;
 	internal static int coi(CProDialogView* b, uint lReturn, int pszReturn) => 0;

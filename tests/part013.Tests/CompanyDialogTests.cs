@@ -23,27 +23,27 @@ public unsafe class CompanyDialogTests
       {
         *(int*)(d + 624 + 4 * i) = Native.CStringRef(values[i]); // bank code, name, account number, IBAN, BIC
       }
-      Module1.cfa((CFirmaBankDlg*)d, (CDataExchange*)dx); // UpdateData(FALSE): members to controls
+      Module1.FirmaBankDlg_DoDataExchange((CFirmaBankDlg*)d, (CDataExchange*)dx); // UpdateData(FALSE): members to controls
       Array.Clear(dlg, 0, dlg.Length);
       *(int*)dx = 1;
-      Module1.cfa((CFirmaBankDlg*)d, (CDataExchange*)dx); // UpdateData(TRUE): controls to members
+      Module1.FirmaBankDlg_DoDataExchange((CFirmaBankDlg*)d, (CDataExchange*)dx); // UpdateData(TRUE): controls to members
       for (int i = 0; i < 5; i++)
       {
         Assert.Equal(values[i], Text(d + 624 + 4 * i));
       }
 
-      Module1.cfg((CFirmaBankDlg*)d); // snapshot
-      Assert.Equal(0, Module1.cfh((CFirmaBankDlg*)d));
+      Module1.FirmaBankDlg_TakeSnapshot((CFirmaBankDlg*)d); // snapshot
+      Assert.Equal(0, Module1.FirmaBankDlg_IsModified((CFirmaBankDlg*)d));
       *(int*)(d + 636) = Native.CStringRef("DE02120300000000202051");
-      Assert.Equal(1, Module1.cfh((CFirmaBankDlg*)d));
+      Assert.Equal(1, Module1.FirmaBankDlg_IsModified((CFirmaBankDlg*)d));
 
       *(int*)(d + 640) = Native.CStringRef("COBADEFFXXXX"); // 12 characters, the BIC has 11
       *(int*)dx = 0;
-      Module1.cfa((CFirmaBankDlg*)d, (CDataExchange*)dx);
+      Module1.FirmaBankDlg_DoDataExchange((CFirmaBankDlg*)d, (CDataExchange*)dx);
       *(int*)dx = 1;
       var dialog = (IntPtr)d;
       var dataExchange = (IntPtr)dx;
-      Assert.Throws<InvalidOperationException>(() => Module1.cfa((CFirmaBankDlg*)dialog, (CDataExchange*)dataExchange));
+      Assert.Throws<InvalidOperationException>(() => Module1.FirmaBankDlg_DoDataExchange((CFirmaBankDlg*)dialog, (CDataExchange*)dataExchange));
     }
   }
 
@@ -59,9 +59,9 @@ public unsafe class CompanyDialogTests
         *(int*)(d + 20) = 1; // a new record
         *(int*)(d + 84) = (int)GCHandle.ToIntPtr(handles[0]);
         *(int*)(d + 88) = (int)GCHandle.ToIntPtr(handles[1]);
-        Module1.ccs((CFirmaDlg*)d, null, null);
+        Module1.FirmaDlg_LoadFirma((CFirmaDlg*)d, null, null);
         Assert.IsType<Quanedex.Entities.Firma>(handles[0].Target);
-        Assert.Same(handles[0].Target, Module1.ccj((CFirmaDlg*)d));
+        Assert.Same(handles[0].Target, Module1.FirmaDlg_GetFirma((CFirmaDlg*)d));
       }
     }
     finally
@@ -87,10 +87,10 @@ public unsafe class CompanyDialogTests
         *(int*)(d + 416) = (int)GCHandle.ToIntPtr(checks);
         *(int*)(d + 660) = Native.CStringRef(postalCode);
         *(int*)(d + 680) = Native.CStringRef(country);
-        Assert.Equal(valid, Module1.ccm((CFirmaDlg*)d));
+        Assert.Equal(valid, Module1.FirmaDlg_ValidatePostalCode((CFirmaDlg*)d));
         *(int*)(d + 668) = Native.CStringRef(postalCode);
         *(int*)(d + 676) = Native.CStringRef(country);
-        Assert.Equal(valid, Module1.ccq((CFirmaDlg*)d));
+        Assert.Equal(valid, Module1.FirmaDlg_ValidateSecondPostalCode((CFirmaDlg*)d));
       }
     }
     finally
