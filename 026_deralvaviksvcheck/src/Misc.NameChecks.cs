@@ -3,7 +3,7 @@ namespace de.ralvavik.svcheck
 	/// <summary>
 	/// The name checks: surname (PFD_SVCHK_FMNA_*), prefix word (VOSA_*), name addition (NAZU_*,
 	/// over NazuTable) and title (TITEL_*), built like pfd_svchk_vona from the rule helpers of
-	/// Misc.4. Fields are checked up to their last non-blank byte; a blank field passes the
+	/// Misc.SpellingRules. Fields are checked up to their last non-blank byte; a blank field passes the
 	/// optional ones.
 	/// </summary>
 	public partial class Misc : java.lang.Object
