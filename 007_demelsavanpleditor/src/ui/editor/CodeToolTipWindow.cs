@@ -184,7 +184,7 @@ namespace de.melsavan.pleditor.ui.editor
 			((global::javax.swing.JComponent)jButton).setToolTipText("Schließen");
 			((global::javax.swing.JComponent)jButton).setOpaque(false);
 			((global::javax.swing.AbstractButton)jButton).setMargin(new global::java.awt.Insets(0, 0, 0, 0));
-			((global::javax.swing.AbstractButton)jButton).addActionListener(new dn(this));
+			((global::javax.swing.AbstractButton)jButton).addActionListener(new CloseToolTipListener(this));
 			container = jToolBar;
 			container.add(jButton);
 			titlePanel.add(jToolBar, "East");
@@ -204,7 +204,7 @@ namespace de.melsavan.pleditor.ui.editor
 			((global::javax.swing.JComponent)jPanel3).setOpaque(false);
 			jPanel3.add(description, "West");
 			jPanel2.add(jPanel3, "North");
-			code = new dq(this);
+			code = new ToolTipCodeArea(this);
 			((global::javax.swing.JComponent)code).setOpaque(false);
 			((global::javax.swing.text.JTextComponent)code).setEditable(false);
 			((global::javax.swing.JComponent)code).setFont(new global::java.awt.Font("Monospaced", global::java.awt.Font.PLAIN, 11));

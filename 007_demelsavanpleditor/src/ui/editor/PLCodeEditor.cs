@@ -452,7 +452,7 @@ namespace de.melsavan.pleditor.ui.editor
 			}
 
 			// beim CaretMove die Statusmeldung neu setzen (den Listener registrieren)
-			textPane.addCaretListener(new dw(this));
+			textPane.addCaretListener(new CaretPositionListener(this));
 		}
 
 		/// <summary>
@@ -537,16 +537,16 @@ namespace de.melsavan.pleditor.ui.editor
 			// editor is expandable.
 			settingsAction = new EditorSettingsAction(this, "Farbprofil", new ImageIcon(getEditorClass().getResource("theme_category.gif")));
 			settingsAction.putValue("ShortDescription", "Farbprofil");
-			prettyPrinterAction = new dy(this, "Formatieren", new ImageIcon(getEditorClass().getResource("format.gif")));
+			prettyPrinterAction = new PrettyPrinterAction(this, "Formatieren", new ImageIcon(getEditorClass().getResource("format.gif")));
 			prettyPrinterAction.putValue("ShortDescription", "Formatieren");
-			searchAction = new dz(this, "Suchen", new ImageIcon(getEditorClass().getResource("search.gif")));
+			searchAction = new SearchAction(this, "Suchen", new ImageIcon(getEditorClass().getResource("search.gif")));
 			searchAction.putValue("ShortDescription", "Suchen");
 			if (expandable)
 			{
 				minimize = new JToggleButton(new ImageIcon(getEditorClass().getResource("writeout_co.gif")), true);
-				expandAction = new ea(this, "Fenstervergrößern", new ImageIcon(getEditorClass().getResource("writeout_co.gif")));
+				expandAction = new FullScreenAction(this, "Fenstervergrößern", new ImageIcon(getEditorClass().getResource("writeout_co.gif")));
 				expandAction.putValue("ShortDescription", "Fenster vergrößern");
-				markAction = new eb(this, "Block markieren", new ImageIcon(getEditorClass().getResource("segment.gif")));
+				markAction = new MarkBlockAction(this, "Block markieren", new ImageIcon(getEditorClass().getResource("segment.gif")));
 				markAction.putValue("ShortDescription", "Block markieren");
 			}
 		}

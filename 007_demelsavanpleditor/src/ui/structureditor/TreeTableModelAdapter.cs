@@ -22,8 +22,8 @@ namespace de.melsavan.pleditor.ui.structureditor {
         public TreeTableModelAdapter(TreeTableModel treeTableModel, JTree tree) {
             this.tree = tree;
             this.treeTableModel = treeTableModel;
-            tree.addTreeExpansionListener(new fa(this));
-            treeTableModel.addTreeModelListener(new fb(this));
+            tree.addTreeExpansionListener(new TreeExpansionUpdater(this));
+            treeTableModel.addTreeModelListener(new TreeModelUpdater(this));
             return;
         }
         

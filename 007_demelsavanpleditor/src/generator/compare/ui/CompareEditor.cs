@@ -236,7 +236,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                 this.jPopupMenu.add(valueToRightItem);
                 this.jPopupMenu.add(copyToRightItem);
             }
-            cl popupListener = new cl(this);
+            TablePopupListener popupListener = new TablePopupListener(this);
             ((global::java.awt.Component)this.table).addMouseListener((global::java.awt.@event.MouseListener
                 )popupListener);
         }

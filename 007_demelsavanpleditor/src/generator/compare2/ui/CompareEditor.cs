@@ -349,17 +349,17 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 
 		private void addListSelectionListener()
 		{
-			table.getSelectionModel().addListSelectionListener(new cw(this));
+			table.getSelectionModel().addListSelectionListener(new RowSelectionListener(this));
 		}
 
 		private void addColumnModelListener()
 		{
-			table.getColumnModel().addColumnModelListener(new cx(this));
+			table.getColumnModel().addColumnModelListener(new ColumnSelectionListener(this));
 		}
 
 		private void addTreeModelListener()
 		{
-			treeTableModel.addTreeModelListener(new cy(this));
+			treeTableModel.addTreeModelListener(new DifferenceTreeModelListener(this));
 		}
 
 		private void updateDifferingUI()
@@ -410,7 +410,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 					jPopupMenu.add(getDeleteElementAction().getJMenuItem());
 				}
 			}
-			cz listener = new cz(this);
+			CompareTablePopupListener listener = new CompareTablePopupListener(this);
 			((Component)table).addMouseListener(listener);
 		}
 

@@ -28,7 +28,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.datastru
 
 		internal static TreeTable accessTable(DatastructureComplexityPanel panel) => panel.table;
 
-		public virtual void addPopupMenu(PopupMenu popupMenu) => table.addMouseListener(new aa(this, popupMenu));
+		public virtual void addPopupMenu(PopupMenu popupMenu) => table.addMouseListener(new DatastructureTablePopupListener(this, popupMenu));
 
 		public virtual void addComplexityChangeListener(ComplexityChangeListener listener)
 		{

@@ -4,11 +4,11 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency
 	/// Orders the keys of a FrequencyProperties as Java's String.compareTo does (by UTF-16 code
 	/// units), so a saved frequency file lists its keys sorted.
 	/// </summary>
-	internal sealed class j : global::java.lang.Object, global::java.util.Comparator
+	internal sealed class ToStringComparator : global::java.lang.Object, global::java.util.Comparator
 	{
 		internal FrequencyProperties properties;
 
-		internal j(FrequencyProperties properties)
+		internal ToStringComparator(FrequencyProperties properties)
 		{
 			this.properties = properties;
 		}

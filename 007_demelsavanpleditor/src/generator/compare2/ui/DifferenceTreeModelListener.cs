@@ -1,11 +1,11 @@
 namespace de.melsavan.pleditor.generator.compare2.ui
 {
 	/// <summary>Any change of the compared values recounts the differences shown.</summary>
-	internal sealed class cy : global::java.lang.Object, global::javax.swing.@event.TreeModelListener
+	internal sealed class DifferenceTreeModelListener : global::java.lang.Object, global::javax.swing.@event.TreeModelListener
 	{
 		private readonly CompareEditor editor;
 
-		internal cy(CompareEditor editor)
+		internal DifferenceTreeModelListener(CompareEditor editor)
 		{
 			this.editor = editor;
 		}

@@ -9,7 +9,7 @@ namespace de.melsavan.pleditor.ui.editor
     /// </summary>
     [global::IKVM.Attributes.SourceFile("PLCodeEditor.java")]
     [global::System.Serializable]
-    internal class ea : global::javax.swing.AbstractAction
+    internal class FullScreenAction : global::javax.swing.AbstractAction
     {
         private const long serialVersionUID = -4469768533392266615L;
 
@@ -18,7 +18,7 @@ namespace de.melsavan.pleditor.ui.editor
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 143, 231, 162, 162 })]
-        internal ea(global::de.melsavan.pleditor.ui.editor.PLCodeEditor owner, string name, global::javax.swing.Icon icon)
+        internal FullScreenAction(global::de.melsavan.pleditor.ui.editor.PLCodeEditor owner, string name, global::javax.swing.Icon icon)
             : base(name, icon)
         {
             editor = owner;
@@ -59,7 +59,7 @@ namespace de.melsavan.pleditor.ui.editor
         }
 
         [global::IKVM.Attributes.HideFromJava]
-        protected ea(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+        protected FullScreenAction(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
         }

@@ -1,11 +1,11 @@
 namespace de.melsavan.pleditor.ui.structureditor
 {
 	/// <summary>Any change of the tree-table model changes the table's data.</summary>
-	internal sealed class fb : java.lang.Object, javax.swing.@event.TreeModelListener
+	internal sealed class TreeModelUpdater : java.lang.Object, javax.swing.@event.TreeModelListener
 	{
 		private readonly TreeTableModelAdapter adapter;
 
-		internal fb(TreeTableModelAdapter adapter)
+		internal TreeModelUpdater(TreeTableModelAdapter adapter)
 		{
 			this.adapter = adapter;
 		}

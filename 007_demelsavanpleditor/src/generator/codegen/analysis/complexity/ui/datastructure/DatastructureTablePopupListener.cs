@@ -3,9 +3,9 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.datastru
 	using MouseAdapter = global::java.awt.@event.MouseAdapter;
 	using MouseEvent = global::java.awt.@event.MouseEvent;
 
-	internal class aa : MouseAdapter
+	internal class DatastructureTablePopupListener : MouseAdapter
 	{
-		internal aa(DatastructureComplexityPanel panel, PopupMenu popupMenu)
+		internal DatastructureTablePopupListener(DatastructureComplexityPanel panel, PopupMenu popupMenu)
 		{
 			this.panel = panel;
 			this.popupMenu = popupMenu;

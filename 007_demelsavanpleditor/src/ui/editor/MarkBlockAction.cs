@@ -9,14 +9,14 @@ namespace de.melsavan.pleditor.ui.editor
     /// </summary>
     [global::IKVM.Attributes.SourceFile("PLCodeEditor.java")]
     [global::System.Serializable]
-    internal class eb : global::javax.swing.AbstractAction
+    internal class MarkBlockAction : global::javax.swing.AbstractAction
     {
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Final)]
         internal global::de.melsavan.pleditor.ui.editor.PLCodeEditor editor;
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 143, 231, 162, 201 })]
-        internal eb(global::de.melsavan.pleditor.ui.editor.PLCodeEditor owner, string name, global::javax.swing.Icon icon)
+        internal MarkBlockAction(global::de.melsavan.pleditor.ui.editor.PLCodeEditor owner, string name, global::javax.swing.Icon icon)
             : base(name, icon)
         {
             editor = owner;
@@ -60,7 +60,7 @@ namespace de.melsavan.pleditor.ui.editor
         }
 
         [global::IKVM.Attributes.HideFromJava]
-        protected eb(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+        protected MarkBlockAction(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
         }

@@ -1,11 +1,11 @@
 namespace de.melsavan.pleditor.ui.editor
 {
 	/// <summary>The tooltip window's close button.</summary>
-	internal sealed class dn : java.lang.Object, java.awt.@event.ActionListener
+	internal sealed class CloseToolTipListener : java.lang.Object, java.awt.@event.ActionListener
 	{
 		private readonly CodeToolTipWindow window;
 
-		internal dn(CodeToolTipWindow window)
+		internal CloseToolTipListener(CodeToolTipWindow window)
 		{
 			this.window = window;
 		}

@@ -1,11 +1,11 @@
 namespace de.melsavan.pleditor.ui.editor
 {
 	/// <summary>Shows the caret's line and column in the editor's status bar.</summary>
-	internal sealed class dw : java.lang.Object, javax.swing.@event.CaretListener
+	internal sealed class CaretPositionListener : java.lang.Object, javax.swing.@event.CaretListener
 	{
 		private readonly PLCodeEditor editor;
 
-		internal dw(PLCodeEditor editor)
+		internal CaretPositionListener(PLCodeEditor editor)
 		{
 			this.editor = editor;
 		}

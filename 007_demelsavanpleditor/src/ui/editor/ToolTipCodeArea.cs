@@ -2,11 +2,11 @@ namespace de.melsavan.pleditor.ui.editor
 {
 	/// <summary>The tooltip window's code view, kept from scrolling itself like its text area.</summary>
 	[System.Serializable]
-	internal class dq : PLSyntaxTextArea
+	internal class ToolTipCodeArea : PLSyntaxTextArea
 	{
 		internal CodeToolTipWindow toolTipWindow;
 
-		internal dq(CodeToolTipWindow window)
+		internal ToolTipCodeArea(CodeToolTipWindow window)
 		{
 			toolTipWindow = window;
 		}

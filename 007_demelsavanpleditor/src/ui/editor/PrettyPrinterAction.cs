@@ -9,7 +9,7 @@ namespace de.melsavan.pleditor.ui.editor
     /// </summary>
     [global::IKVM.Attributes.SourceFile("PLCodeEditor.java")]
     [global::System.Serializable]
-    internal class dy : global::javax.swing.AbstractAction
+    internal class PrettyPrinterAction : global::javax.swing.AbstractAction
     {
         private const long serialVersionUID = 1L;
 
@@ -18,7 +18,7 @@ namespace de.melsavan.pleditor.ui.editor
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 143, 231, 162, 38 })]
-        internal dy(global::de.melsavan.pleditor.ui.editor.PLCodeEditor owner, string name, global::javax.swing.Icon icon)
+        internal PrettyPrinterAction(global::de.melsavan.pleditor.ui.editor.PLCodeEditor owner, string name, global::javax.swing.Icon icon)
             : base(name, icon)
         {
             editor = owner;
@@ -114,7 +114,7 @@ namespace de.melsavan.pleditor.ui.editor
         }
 
         [global::IKVM.Attributes.HideFromJava]
-        protected dy(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+        protected PrettyPrinterAction(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
         }

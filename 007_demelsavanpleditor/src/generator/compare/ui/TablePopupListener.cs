@@ -1,17 +1,17 @@
 namespace de.melsavan.pleditor.generator.compare.ui
 {
 	/// <summary>Opens the editor's popup menu on the platform's popup click, on the row clicked.</summary>
-	internal class cl : global::java.awt.@event.MouseAdapter
+	internal class TablePopupListener : global::java.awt.@event.MouseAdapter
 	{
 		private readonly global::javax.swing.JTable table;
 		private readonly global::javax.swing.JPopupMenu popupMenu;
 
-		internal cl(CompareEditor editor)
+		internal TablePopupListener(CompareEditor editor)
 			: this(CompareEditor.accessTable(editor), CompareEditor.accessPopupMenu(editor))
 		{
 		}
 
-		internal cl(global::javax.swing.JTable table, global::javax.swing.JPopupMenu popupMenu)
+		internal TablePopupListener(global::javax.swing.JTable table, global::javax.swing.JPopupMenu popupMenu)
 		{
 			this.table = table;
 			this.popupMenu = popupMenu;

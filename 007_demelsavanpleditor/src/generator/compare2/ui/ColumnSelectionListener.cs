@@ -1,11 +1,11 @@
 namespace de.melsavan.pleditor.generator.compare2.ui
 {
 	/// <summary>A new column selection changes which actions apply (they depend on the column too).</summary>
-	internal sealed class cx : global::java.lang.Object, global::javax.swing.@event.TableColumnModelListener
+	internal sealed class ColumnSelectionListener : global::java.lang.Object, global::javax.swing.@event.TableColumnModelListener
 	{
 		private readonly CompareEditor editor;
 
-		internal cx(CompareEditor editor)
+		internal ColumnSelectionListener(CompareEditor editor)
 		{
 			this.editor = editor;
 		}

@@ -1,11 +1,11 @@
 namespace de.melsavan.pleditor.ui.structureditor
 {
 	/// <summary>The table rows are the tree's visible rows: expanding or collapsing a node changes them all.</summary>
-	internal sealed class fa : java.lang.Object, javax.swing.@event.TreeExpansionListener
+	internal sealed class TreeExpansionUpdater : java.lang.Object, javax.swing.@event.TreeExpansionListener
 	{
 		private readonly TreeTableModelAdapter adapter;
 
-		internal fa(TreeTableModelAdapter adapter)
+		internal TreeExpansionUpdater(TreeTableModelAdapter adapter)
 		{
 			this.adapter = adapter;
 		}

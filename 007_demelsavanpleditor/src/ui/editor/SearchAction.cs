@@ -7,7 +7,7 @@ namespace de.melsavan.pleditor.ui.editor
     /// </summary>
     [global::IKVM.Attributes.SourceFile("PLCodeEditor.java")]
     [global::System.Serializable]
-    internal class dz : global::javax.swing.AbstractAction
+    internal class SearchAction : global::javax.swing.AbstractAction
     {
         private const long serialVersionUID = 1L;
 
@@ -16,7 +16,7 @@ namespace de.melsavan.pleditor.ui.editor
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 143, 231, 162, 129 })]
-        internal dz(global::de.melsavan.pleditor.ui.editor.PLCodeEditor owner, string name, global::javax.swing.Icon icon)
+        internal SearchAction(global::de.melsavan.pleditor.ui.editor.PLCodeEditor owner, string name, global::javax.swing.Icon icon)
             : base(name, icon)
         {
             editor = owner;
@@ -47,7 +47,7 @@ namespace de.melsavan.pleditor.ui.editor
         }
 
         [global::IKVM.Attributes.HideFromJava]
-        protected dz(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+        protected SearchAction(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
         }

@@ -1,11 +1,11 @@
 namespace de.melsavan.pleditor.generator.compare2.ui
 {
 	/// <summary>A new row selection changes which actions apply.</summary>
-	internal sealed class cw : global::java.lang.Object, global::javax.swing.@event.ListSelectionListener
+	internal sealed class RowSelectionListener : global::java.lang.Object, global::javax.swing.@event.ListSelectionListener
 	{
 		private readonly CompareEditor editor;
 
-		internal cw(CompareEditor editor)
+		internal RowSelectionListener(CompareEditor editor)
 		{
 			this.editor = editor;
 		}
