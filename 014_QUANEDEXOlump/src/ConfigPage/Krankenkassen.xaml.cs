@@ -289,10 +289,10 @@ namespace QUANEDEX.Olump.ConfigPage
       {
         EveCertStore cert;
 
-        var gschafl = GetSender();
+        var absender = GetSender();
         using (new DbAction())
         {
-          cert = CertStoreDatabase.LoadCert(gschafl, CertStoreType, EveCertStoreStatus.Aktiv);
+          cert = CertStoreDatabase.LoadCert(absender, CertStoreType, EveCertStoreStatus.Aktiv);
         }
 
         var info = App.GetCertInfo(cert);
@@ -303,7 +303,7 @@ namespace QUANEDEX.Olump.ConfigPage
           return;
         }
 
-        var infoWnd = new CertInfo(gschafl.Betriebsnummer, info, cert) {Owner = Window.GetWindow(this)};
+        var infoWnd = new CertInfo(absender.Betriebsnummer, info, cert) {Owner = Window.GetWindow(this)};
         infoWnd.ShowDialog();
       }
       catch (CertStoreException ex)
@@ -315,8 +315,8 @@ namespace QUANEDEX.Olump.ConfigPage
 
     void BtnImportCertOrChangePasswordClick(object sender, RoutedEventArgs rEvt)
     {
-      var gschafl = GetSender();
-      if (CanImportCert(gschafl))
+      var absender = GetSender();
+      if (CanImportCert(absender))
       {
         var docDir = Path.Combine(Quanedex.Common.DConfiguration.SysDbDir, "Elster", "psa", "stamm", "pem");
         var fileDialog = new OpenFileDialog
@@ -356,7 +356,7 @@ namespace QUANEDEX.Olump.ConfigPage
       }
       else
       {
-        var activeCert = LoadLastActiveCertStoreEntry(gschafl);
+        var activeCert = LoadLastActiveCertStoreEntry(absender);
 
         // Altes / neues Zertifikatspasswort abfragen
         var pwdDlg = new PasswordChangeWindow("Bitte tragen Sie hier sowohl Ihr altes Passwort als auch das neue Passwort für Ihr ITSG-Zertifikat ein.", activeCert) 
@@ -366,7 +366,7 @@ namespace QUANEDEX.Olump.ConfigPage
         {
           // Haben wir überhaupt das richtige Passwort angegeben, und haben wir es sonst verbockt?
           // Catch-Anweisung fehlt bewusst... 
-          var betrNr = gschafl.Betriebsnummer;
+          var betrNr = absender.Betriebsnummer;
           using (var transact = new DbAction())
           {
             var encryptedPwdOld = activeCert.CertStorePwd;  // gerade erst aus DB geladen...
@@ -379,7 +379,7 @@ namespace QUANEDEX.Olump.ConfigPage
               .Where(x => (x.Status == EveCertStoreStatus.Abgeschlossen || x.Status == EveCertStoreStatus.Antrag))
               .Where(x => x.CertStorePwd == encryptedPwdOld)
               .Where(x => x.CertStoreType == CertStoreDatabase.ToString(CertStoreType))   // String dafür gibts nen Transformator
-              .Where(x => x.Absender == gschafl)
+              .Where(x => x.Absender == absender)
               .ToList();   // bis hierher müsste man auch mit IEnumerable<CertStoreEntry> zurecht kommen
             foreach (var certEntry in certEntries)
             {
@@ -526,34 +526,34 @@ namespace QUANEDEX.Olump.ConfigPage
     {
       try
       {
-        var caller = new X509Certificate2Collection();
+        var certificates = new X509Certificate2Collection();
 
-        caller.Import(blob,
+        certificates.Import(blob,
           CertStoreDatabase.ToString(password), X509KeyStorageFlags.Exportable);
         // A collection with more than one entry may be an ELSTER bundle; a single certificate
         // skips this check.
-        if (caller.Count != 1)
+        if (certificates.Count != 1)
         {
-          foreach (var entry in caller)
+          foreach (var entry in certificates)
           {
             if (entry.Issuer.StartsWith("CN=ElsterRootCA"))
               return "Das Zertifikat ist ein ELSTER-Zertifikat. Es muss ein ITSG-Zertifikat importiert werden.";
           }
         }
 
-        var caller2 = caller.Cast<X509Certificate2>().Where(x => x.Subject.Contains("OU=BN")).FirstOrDefault();
-        if (caller2 == null)
+        var itsgCertificate = certificates.Cast<X509Certificate2>().Where(x => x.Subject.Contains("OU=BN")).FirstOrDefault();
+        if (itsgCertificate == null)
         {
           return "Es wurde kein ITSG-Zertifikat gefunden.";
         }
 
-        if (!caller2.HasPrivateKey)
+        if (!itsgCertificate.HasPrivateKey)
         {
           return "Dem Zertifikat fehlt der private Schlüssel.";
         }
 
         // Validity is checked on the exported single certificate, not on the whole file.
-        blob = caller2.Export(X509ContentType.Pfx, password);
+        blob = itsgCertificate.Export(X509ContentType.Pfx, password);
 
         var now = DateTime.Now;
         var info = App.GetCertInfo(GetSender(), blob, password);
@@ -887,13 +887,13 @@ namespace QUANEDEX.Olump.ConfigPage
       var requests = new List<EveCertStore>();
       using (var dbAction = new DbAction())
       {
-        var gschafl = GetSender();
+        var absender = GetSender();
 
         var allRequests = dbAction.Session.Query<EveCertStore>()
           .Where(x => x.Status == EveCertStoreStatus.Antrag)
           .Where(x => x.CertStoreType == CertStoreDatabase.ToString(CertStoreType))
           .Where(x => x.CertStoreRequestId != null)
-          .Where(x => x.Absender == gschafl)
+          .Where(x => x.Absender == absender)
           .Where(x => x.CertStoreRequestId.StartsWith("ostcv2/"))
           .ToList();
 
@@ -915,10 +915,10 @@ namespace QUANEDEX.Olump.ConfigPage
           return new CertReceiveResult(CertReceiveResult.ResultType.NoData);
         }
 
-        Quanedex.Common.OSTC.SenderId.FromBnr(gschafl.Betriebsnummer);
+        Quanedex.Common.OSTC.SenderId.FromBnr(absender.Betriebsnummer);
 
-        var certStore = new OstcCertStore(dbAction.Session, gschafl);
-        var sender = new OSTCSender(certStore.SenderId, gschafl.Name1);
+        var certStore = new OstcCertStore(dbAction.Session, absender);
+        var sender = new OSTCSender(certStore.SenderId, absender.Name1);
         var client = new OSTCClient(sender, certStore, OstcConfig.ServerUriV2, OstcConfig.CredentialsV2)
         {
           Proxy = DInetConnection.CreateProxy()
@@ -945,11 +945,11 @@ namespace QUANEDEX.Olump.ConfigPage
           // Replacing the certificate retires every completed entry that already holds a PFX for
           // this sender, before the downloaded one is marked active in the same transaction.
           var allActiveCerts = dbAction.Session.Query<EveCertStore>()
-            .Where(x => x.CertStoreBn == gschafl.Betriebsnummer)
+            .Where(x => x.CertStoreBn == absender.Betriebsnummer)
             .Where(x => x.CertStoreType == CertStoreDatabase.ToString(CertStoreType))   // String dafür gibts nen Transformator
             .Where(x => x.Status == EveCertStoreStatus.Abgeschlossen)
             .Where(x => x.CertStoreBlob != null)
-            .Where(x => x.Absender == gschafl)
+            .Where(x => x.Absender == absender)
             .ToList();
           foreach (var oldCert in allActiveCerts)
           {
@@ -1037,12 +1037,12 @@ namespace QUANEDEX.Olump.ConfigPage
         var certRequestsUsingHttp = new List<EveCertStore>();
         using (var dbAction = new DbAction())
         {
-          var gschafl = GetSender();
+          var absender = GetSender();
           var requests = dbAction.Session.Query<EveCertStore>()
             .Where(x => x.Status == EveCertStoreStatus.Antrag)
             .Where(x => x.CertStoreType == CertStoreDatabase.ToString(CertStoreType))
             .Where(x => x.CertStoreRequestId != null)
-            .Where(x => x.Absender == gschafl)
+            .Where(x => x.Absender == absender)
             .Where(x => x.CertStoreRequestId.StartsWith("ostcv2/"))
             .ToList();
 
@@ -1078,8 +1078,8 @@ namespace QUANEDEX.Olump.ConfigPage
                 // request a second time.
                 RecreateOstcV2ApplicationHash(application);
 
-                var certStore = new OstcCertStore(dbAction.Session, gschafl);
-                var client = new OSTCClient(new OSTCSender(certStore.SenderId, gschafl.Name1), certStore, OstcConfig.ServerUriV2, OstcConfig.CredentialsV2)
+                var certStore = new OstcCertStore(dbAction.Session, absender);
+                var client = new OSTCClient(new OSTCSender(certStore.SenderId, absender.Name1), certStore, OstcConfig.ServerUriV2, OstcConfig.CredentialsV2)
                 {
                   Proxy = DInetConnection.CreateProxy()
                 };
