@@ -349,7 +349,7 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor(&lvy, (void*)dialog);
+                ___CxxCallUnwindDelDtor(&delete, (void*)dialog);
             }
         }
         return (global::CObject*)result;
@@ -440,13 +440,13 @@ internal unsafe partial class Module1
         }
         else
         {
-            shu((global::CWnd*)pThis, 1);
+            UpdateData((global::CWnd*)pThis, 1);
             osv(pThis);
             osw(pThis);
             osx(pThis);
             // The parent view is flagged as changed only after the data has been stored and
             // recalculated. If there is no view, the flag is skipped.
-            global::CAbrechnungView* view = (global::CAbrechnungView*)sld(GetParent(pThis->m_hWnd));
+            global::CAbrechnungView* view = (global::CAbrechnungView*)FromHandle(GetParent(pThis->m_hWnd));
             if (view != (global::CAbrechnungView*)null)
             {
                 view->bAbrechnungChanged = 1;
@@ -495,7 +495,7 @@ internal unsafe partial class Module1
     internal static void osh(global::CAbrechnungDlg* pThis)
     {
         int rentenversicherungspflichtig = pThis->Rentenversicherungspflichtig;
-        shu((global::CWnd*)pThis, 1);
+        UpdateData((global::CWnd*)pThis, 1);
         if (rentenversicherungspflichtig != pThis->Rentenversicherungspflichtig)
         {
             // Both input handlers read the selection the same way: message 327 (CB_GETCURSEL) gets
@@ -504,7 +504,7 @@ internal unsafe partial class Module1
             // the index.
             osi(pThis);
         }
-        shu((global::CWnd*)pThis, 0);
+        UpdateData((global::CWnd*)pThis, 0);
         orh(pThis);
     }
 
@@ -517,18 +517,18 @@ internal unsafe partial class Module1
         int selectedIndex = SendMessageW(pThis->BV_Fkdm_Min_Eingabe_DlgCtrl.m_hWnd, 327u, 0u, 0);
         if (SendMessageW(pThis->BV_Fkdm_Min_Eingabe_DlgCtrl.m_hWnd, 336u, (uint)selectedIndex, 0) == 4)
         {
-            shx(shw((global::CWnd*)pThis, 4530), 5);
+            ShowWindow(GetDlgItem((global::CWnd*)pThis, 4530), 5);
         }
         else
         {
-            shx(shw((global::CWnd*)pThis, 4530), 0);
+            ShowWindow(GetDlgItem((global::CWnd*)pThis, 4530), 0);
         }
         orh(pThis);
     }
 
     internal static void ost(global::CRechtskreisDlg* pThis)
     {
-        sis((global::CDialog*)pThis);
+        DialogOnCancel((global::CDialog*)pThis);
     }
 
     /// <summary>
@@ -573,7 +573,7 @@ internal unsafe partial class Module1
     internal static void otf(global::CAbrechnungDlg* pThis)
     {
         pThis->m_nIDPreviousHelp = 0;
-        global::CAbrechnungView* view = (global::CAbrechnungView*)sld(GetParent(pThis->m_hWnd));
+        global::CAbrechnungView* view = (global::CAbrechnungView*)FromHandle(GetParent(pThis->m_hWnd));
         if (view->iCallingArt == 102)
         {
             pThis->m_nIDPreviousHelp = 10061;
@@ -599,7 +599,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void otr(global::CAbrechnungDlg* pThis)
     {
-        shu((global::CWnd*)pThis, 1);
+        UpdateData((global::CWnd*)pThis, 1);
         if (pThis->logFeuerzuschlag > 1.0)
         {
             pThis->logFeuerzuschlag = 1.0;
@@ -608,7 +608,7 @@ internal unsafe partial class Module1
         {
             pThis->logFeuerzuschlag = 0.0;
         }
-        shu((global::CWnd*)pThis, 0);
+        UpdateData((global::CWnd*)pThis, 0);
         orh(pThis);
     }
 
@@ -646,7 +646,7 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor(&lvy, (void*)list);
+                ___CxxCallUnwindDelDtor(&delete, (void*)list);
             }
         }
         return (global::CObject*)result;
@@ -670,7 +670,7 @@ internal unsafe partial class Module1
     {
         if (pThis->DefaultView == 2)
         {
-            global::CAbrechnungDlg* oDetailView = ((global::CAbrechnungView*)sld(GetParent(pThis->m_hWnd)))->oDetailView;
+            global::CAbrechnungDlg* oDetailView = ((global::CAbrechnungView*)FromHandle(GetParent(pThis->m_hWnd)))->oDetailView;
             if (oDetailView != (global::CAbrechnungDlg*)null)
             {
                 SendMessageW(oDetailView->m_hWnd, 10040u, lReturn, pszReturn);
@@ -686,7 +686,7 @@ internal unsafe partial class Module1
     {
         if (pThis->DefaultView == 2)
         {
-            global::CAbrechnungDlg* oDetailView = ((global::CAbrechnungView*)sld(GetParent(pThis->m_hWnd)))->oDetailView;
+            global::CAbrechnungDlg* oDetailView = ((global::CAbrechnungView*)FromHandle(GetParent(pThis->m_hWnd)))->oDetailView;
             if (oDetailView != (global::CAbrechnungDlg*)null)
             {
                 SendMessageW(oDetailView->m_hWnd, 10026u, lReturn, pszReturn);
@@ -697,12 +697,12 @@ internal unsafe partial class Module1
 
     internal static int ouj(global::CAbrechnungListe* pThis, global::tagCREATESTRUCTW* cs)
     {
-        return sol((global::CProFormView*)pThis, cs);
+        return ProFormViewPreCreateWindow((global::CProFormView*)pThis, cs);
     }
 
     internal static void oul(global::CAbrechnungListe* pThis)
     {
-        soj(&pThis->AbrechnungListeProGridCtl.m_proGridControl);
+        UpdateGridControl(&pThis->AbrechnungListeProGridCtl.m_proGridControl);
     }
 
     internal static int ouq(global::CAbrechnung* pThis)
@@ -823,7 +823,7 @@ internal unsafe partial class Module1
             pThis->Bis_Monat_int = 12;
             pThis->Bis_Jahr_int = bis_Jahr_int - 1;
         }
-        sht((global::CDialog*)pThis);
+        DialogOnOK((global::CDialog*)pThis);
     }
 
     /// <summary>
@@ -832,7 +832,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void ovh(global::CAufrollungBisDlg* pThis)
     {
-        shu((global::CWnd*)pThis, 1);
+        UpdateData((global::CWnd*)pThis, 1);
         int monatIndex = SendMessageW(pThis->Bis_Monat.m_hWnd, 327u, 0u, 0);
         pThis->Bis_Monat_int = SendMessageW(pThis->Bis_Monat.m_hWnd, 336u, (uint)monatIndex, 0);
         int jahrIndex = SendMessageW(pThis->Bis_Jahr.m_hWnd, 327u, 0u, 0);
@@ -840,16 +840,16 @@ internal unsafe partial class Module1
         pThis->Bis_Jahr_int = jahr;
         if (pThis->bPayrollAccount <= 0 || pThis->lMonatVonBasis * 100 + pThis->lKMonat == jahr * 100 + pThis->Bis_Monat_int)
         {
-            shx(shw((global::CWnd*)pThis, 2254), 0);
+            ShowWindow(GetDlgItem((global::CWnd*)pThis, 2254), 0);
             // The flag is cleared whenever the box is hidden, so a hidden box can never leave the
             // hint switched on.
             pThis->bHinweisAnzeigen = 0;
         }
         else
         {
-            shx(shw((global::CWnd*)pThis, 2254), 5);
+            ShowWindow(GetDlgItem((global::CWnd*)pThis, 2254), 5);
         }
-        shu((global::CWnd*)pThis, 0);
+        UpdateData((global::CWnd*)pThis, 0);
     }
 
     internal static void ovk(global::CGleitzoneDlg* pThis, global::CDataExchange* pDX)
@@ -881,7 +881,7 @@ internal unsafe partial class Module1
         int value = (int)defaultDialogBackgroundColor.R | (((int)defaultDialogBackgroundColor.G | ((int)defaultDialogBackgroundColor.B << 8)) << 8);
         pThis->color = value;
         uint color = (uint)value;
-        sif((global::CGdiObject*)&pThis->brush, CreateSolidBrush(color));
+        Attach((global::CGdiObject*)&pThis->brush, CreateSolidBrush(color));
         return 0;
     }
 
@@ -910,7 +910,7 @@ internal unsafe partial class Module1
         int value = (int)defaultDialogBackgroundColor.R | (((int)defaultDialogBackgroundColor.G | ((int)defaultDialogBackgroundColor.B << 8)) << 8);
         pThis->color = value;
         uint color = (uint)value;
-        sif((global::CGdiObject*)&pThis->brush, CreateSolidBrush(color));
+        Attach((global::CGdiObject*)&pThis->brush, CreateSolidBrush(color));
         return 0;
     }
 
@@ -941,15 +941,15 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void owg(global::CKVPVZuschussDlg* pThis)
     {
-        if (srb((global::CWnd*)pThis, 3048) != 0)
+        if (IsDlgButtonChecked((global::CWnd*)pThis, 3048) != 0)
         {
             owh(pThis, 1);
         }
-        if (srb((global::CWnd*)pThis, 3050) != 0)
+        if (IsDlgButtonChecked((global::CWnd*)pThis, 3050) != 0)
         {
             owh(pThis, 3);
         }
-        if (srb((global::CWnd*)pThis, 3049) != 0)
+        if (IsDlgButtonChecked((global::CWnd*)pThis, 3049) != 0)
         {
             owh(pThis, 2);
         }
@@ -964,43 +964,43 @@ internal unsafe partial class Module1
         switch (nVariant)
         {
             case 1:
-                shx(shw((global::CWnd*)pThis, 3054), 0);
-                shx(shw((global::CWnd*)pThis, 3055), 0);
-                shx(shw((global::CWnd*)pThis, 3056), 0);
-                shx(shw((global::CWnd*)pThis, 3012), 0);
-                shx(shw((global::CWnd*)pThis, 3057), 0);
-                shx(shw((global::CWnd*)pThis, 3014), 0);
-                shx(shw((global::CWnd*)pThis, 3024), 0);
-                shx(shw((global::CWnd*)pThis, 3061), 0);
-                shx(shw((global::CWnd*)pThis, 3062), 0);
-                shx(shw((global::CWnd*)pThis, 3013), 0);
-                shx(shw((global::CWnd*)pThis, 3016), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3054), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3055), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3056), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3012), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3057), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3014), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3024), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3061), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3062), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3013), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3016), 0);
                 break;
             case 2:
-                shx(shw((global::CWnd*)pThis, 3054), 0);
-                shx(shw((global::CWnd*)pThis, 3055), 0);
-                shx(shw((global::CWnd*)pThis, 3056), 0);
-                shx(shw((global::CWnd*)pThis, 3012), 0);
-                shx(shw((global::CWnd*)pThis, 3057), 0);
-                shx(shw((global::CWnd*)pThis, 3014), 0);
-                shx(shw((global::CWnd*)pThis, 3024), 1);
-                shx(shw((global::CWnd*)pThis, 3061), 1);
-                shx(shw((global::CWnd*)pThis, 3062), 1);
-                shx(shw((global::CWnd*)pThis, 3013), 0);
-                shx(shw((global::CWnd*)pThis, 3016), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3054), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3055), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3056), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3012), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3057), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3014), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3024), 1);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3061), 1);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3062), 1);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3013), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3016), 0);
                 break;
             case 3:
-                shx(shw((global::CWnd*)pThis, 3054), 1);
-                shx(shw((global::CWnd*)pThis, 3055), 1);
-                shx(shw((global::CWnd*)pThis, 3056), 1);
-                shx(shw((global::CWnd*)pThis, 3012), 1);
-                shx(shw((global::CWnd*)pThis, 3057), 1);
-                shx(shw((global::CWnd*)pThis, 3014), 1);
-                shx(shw((global::CWnd*)pThis, 3024), 0);
-                shx(shw((global::CWnd*)pThis, 3061), 0);
-                shx(shw((global::CWnd*)pThis, 3062), 0);
-                shx(shw((global::CWnd*)pThis, 3013), 1);
-                shx(shw((global::CWnd*)pThis, 3016), 1);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3054), 1);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3055), 1);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3056), 1);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3012), 1);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3057), 1);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3014), 1);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3024), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3061), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3062), 0);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3013), 1);
+                ShowWindow(GetDlgItem((global::CWnd*)pThis, 3016), 1);
                 break;
             default:
                 break;
@@ -1020,7 +1020,7 @@ internal unsafe partial class Module1
         int value = (int)defaultDialogBackgroundColor.R | (((int)defaultDialogBackgroundColor.G | ((int)defaultDialogBackgroundColor.B << 8)) << 8);
         pThis->color = value;
         uint color = (uint)value;
-        sif((global::CGdiObject*)&pThis->brush, CreateSolidBrush(color));
+        Attach((global::CGdiObject*)&pThis->brush, CreateSolidBrush(color));
         return 0;
     }
 

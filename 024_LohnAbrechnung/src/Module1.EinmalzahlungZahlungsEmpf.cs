@@ -10,7 +10,7 @@ internal partial class Module1
 		*(int*)((long)b + 988L) = 0;
 		// The parent view is looked up on every call, so the topic follows the mode the view holds
 		// at that moment.
-		CAbrechnungView* ptr = (CAbrechnungView*)sld(GetParent(*(int*)((long)b + 32L)));
+		CAbrechnungView* ptr = (CAbrechnungView*)FromHandle(GetParent(*(int*)((long)b + 32L)));
 		// Kind 312 is the same kind that the list routes to the pointer stored at view offset
 		// 1256. Every other kind gets topics 10066, 10086 and 10106, and 312 gets the same numbers
 		// plus two.
@@ -74,10 +74,10 @@ internal partial class Module1
 		}
 		catch
 		{
-			// If the constructor throws, the half-built block is released through lvy and the
+			// If the constructor throws, the half-built block is released through delete and the
 			// exception is rethrown, so nothing leaks and the caller never receives a partly built
 			// object.
-			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&lvy), (void*)ptr);
+			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)ptr);
 			throw;
 		}
 		return (CObject*)result;
@@ -135,18 +135,18 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Passes 5 to shx for the window handle stored at view offset 1268; the partner handler qmi
+	/// Passes 5 to ShowWindow for the window handle stored at view offset 1268; the partner handler qmi
 	/// passes 0 to the same window.
 	/// </summary>
 	internal unsafe static int qmh(CEZ_BruttoDlg* b, uint wParam, int lParam)
 	{
-		shx(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1268L), 5);
+		ShowWindow(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1268L), 5);
 		return 0;
 	}
 
 	internal unsafe static int qmi(CEZ_BruttoDlg* b, uint wParam, int lParam)
 	{
-		shx(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1268L), 0);
+		ShowWindow(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1268L), 0);
 		return 0;
 	}
 
@@ -186,7 +186,7 @@ internal partial class Module1
 	internal unsafe static void qms(CEZ_BruttoDlg* b)
 	{
 		*(int*)((long)b + 2384L) = 0;
-		CAbrechnungView* ptr = (CAbrechnungView*)sld(GetParent(*(int*)((long)b + 32L)));
+		CAbrechnungView* ptr = (CAbrechnungView*)FromHandle(GetParent(*(int*)((long)b + 32L)));
 		if (*(int*)((long)ptr + 6868L) == 102)
 		{
 			*(int*)((long)b + 2384L) = 10065;
@@ -223,7 +223,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&lvy), (void*)ptr);
+			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)ptr);
 			throw;
 		}
 		return (CObject*)result;
@@ -265,7 +265,7 @@ internal partial class Module1
 		// Control 16116 is bound only in billing mode 111. In any other mode the combo at offset
 		// 1360 stays unbound and must not be touched; qod checks the same mode before it uses that
 		// combo.
-		if (*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 6868L) == 111)
+		if (*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 6868L) == 111)
 		{
 			DDX_Control(pDX, 16116, (CWnd*)((long)b + 1360L));
 		}
@@ -282,7 +282,7 @@ internal partial class Module1
 
 	internal unsafe static int qnw(CEZ_EinmalzahlungDlg* b, uint wParam, int lParam)
 	{
-		shx(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1268L), 5);
+		ShowWindow(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1268L), 5);
 		return 0;
 	}
 
@@ -293,7 +293,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int qnx(CEZ_EinmalzahlungDlg* b, uint wParam, int lParam)
 	{
-		shx(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1268L), 0);
+		ShowWindow(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1268L), 0);
 		if (lParam != 0)
 		{
 			CEZ_EinmalzahlungDlg* ptr = (CEZ_EinmalzahlungDlg*)((long)b + 1008L);
@@ -321,7 +321,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int qod(CEZ_EinmalzahlungDlg* b, uint wParam, int lParam)
 	{
-		CAbrechnungView* ptr = (CAbrechnungView*)sld(GetParent(*(int*)((long)b + 32L)));
+		CAbrechnungView* ptr = (CAbrechnungView*)FromHandle(GetParent(*(int*)((long)b + 32L)));
 		if (lParam != 0)
 		{
 			if (snh((CWnd*)((long)b + 1008L)) == lParam)
@@ -338,7 +338,7 @@ internal partial class Module1
 
 	internal unsafe static int qoi(CEZ_EinmalzahlungDlg* b)
 	{
-		CAbrechnungView* ptr = (CAbrechnungView*)sld(GetParent(*(int*)((long)b + 32L)));
+		CAbrechnungView* ptr = (CAbrechnungView*)FromHandle(GetParent(*(int*)((long)b + 32L)));
 		*(int*)((long)b + 1592L) = (int)((long)ptr + 6880L);
 		return 1;
 	}
@@ -357,7 +357,7 @@ internal partial class Module1
 	internal unsafe static void qol(CEZ_EinmalzahlungDlg* b)
 	{
 		*(int*)((long)b + 1576L) = 0;
-		CAbrechnungView* ptr = (CAbrechnungView*)sld(GetParent(*(int*)((long)b + 32L)));
+		CAbrechnungView* ptr = (CAbrechnungView*)FromHandle(GetParent(*(int*)((long)b + 32L)));
 		if (*(int*)((long)ptr + 6868L) == 111)
 		{
 			*(int*)((long)b + 1576L) = 10510;
@@ -382,14 +382,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The refresh in qot runs between shu(1) and shu(0); an exception thrown from qot would skip
+	/// The refresh in qot runs between UpdateData(1) and UpdateData(0); an exception thrown from qot would skip
 	/// the closing call.
 	/// </summary>
 	internal unsafe static void qos(CEZ_EinmalzahlungDlg* b)
 	{
-		shu((CWnd*)b, 1);
+		UpdateData((CWnd*)b, 1);
 		qot(b);
-		shu((CWnd*)b, 0);
+		UpdateData((CWnd*)b, 0);
 	}
 
 	/// <summary>
@@ -409,7 +409,7 @@ internal partial class Module1
 			nCheck = 0;
 		}
 		value = nCheck;
-		snn(shw((CWnd*)b, 16112), value);
+		snn(GetDlgItem((CWnd*)b, 16112), value);
 	}
 
 	internal unsafe static int qow(CEZ_EinmalzahlungListe* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
@@ -459,7 +459,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&lvy), (void*)ptr);
+			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)ptr);
 			throw;
 		}
 		return (CObject*)result;
@@ -483,11 +483,11 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int qpm(CEZ_EinmalzahlungListe* b, uint lReturn, int pszReturn)
 	{
-		CEZ_MaerzklauselDlg* ptr = (CEZ_MaerzklauselDlg*)(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1264L));
-		CEZ_BruttoDlg* ptr2 = (CEZ_BruttoDlg*)(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1260L));
-		CEZ_BBGDlg* ptr3 = (CEZ_BBGDlg*)(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1256L));
-		CEZ_BBGDlg* ptr4 = (CEZ_BBGDlg*)(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1252L));
-		CEZ_EinmalzahlungDlg* ptr5 = (CEZ_EinmalzahlungDlg*)(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1248L));
+		CEZ_MaerzklauselDlg* ptr = (CEZ_MaerzklauselDlg*)(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1264L));
+		CEZ_BruttoDlg* ptr2 = (CEZ_BruttoDlg*)(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1260L));
+		CEZ_BBGDlg* ptr3 = (CEZ_BBGDlg*)(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1256L));
+		CEZ_BBGDlg* ptr4 = (CEZ_BBGDlg*)(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1252L));
+		CEZ_EinmalzahlungDlg* ptr5 = (CEZ_EinmalzahlungDlg*)(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1248L));
 		*(int*)((long)b + 332L) = pszReturn;
 		switch (*(int*)((long)b + 328L))
 		{
@@ -530,11 +530,11 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int qpn(CEZ_EinmalzahlungListe* b, uint lReturn, int pszReturn)
 	{
-		CEZ_MaerzklauselDlg* ptr = (CEZ_MaerzklauselDlg*)(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1264L));
-		CEZ_BruttoDlg* ptr2 = (CEZ_BruttoDlg*)(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1260L));
-		CEZ_BBGDlg* ptr3 = (CEZ_BBGDlg*)(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1256L));
-		CEZ_BBGDlg* ptr4 = (CEZ_BBGDlg*)(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1252L));
-		CEZ_EinmalzahlungDlg* ptr5 = (CEZ_EinmalzahlungDlg*)(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1248L));
+		CEZ_MaerzklauselDlg* ptr = (CEZ_MaerzklauselDlg*)(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1264L));
+		CEZ_BruttoDlg* ptr2 = (CEZ_BruttoDlg*)(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1260L));
+		CEZ_BBGDlg* ptr3 = (CEZ_BBGDlg*)(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1256L));
+		CEZ_BBGDlg* ptr4 = (CEZ_BBGDlg*)(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1252L));
+		CEZ_EinmalzahlungDlg* ptr5 = (CEZ_EinmalzahlungDlg*)(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1248L));
 		switch (*(int*)((long)b + 328L))
 		{
 		case 308:
@@ -573,7 +573,7 @@ internal partial class Module1
 
 	internal unsafe static int qpo(CEZ_EinmalzahlungListe* b, tagCREATESTRUCTW* cs)
 	{
-		return sol((CProFormView*)b, cs);
+		return ProFormViewPreCreateWindow((CProFormView*)b, cs);
 	}
 
 	internal unsafe static void qpr(CEZ_EinmalzahlungListe* b)
@@ -598,7 +598,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&lvy), (void*)ptr);
+			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)ptr);
 			throw;
 		}
 		return (CObject*)result;
@@ -642,13 +642,13 @@ internal partial class Module1
 
 	internal unsafe static int qql(CEZ_MaerzklauselDlg* b, uint wParam, int lParam)
 	{
-		shx(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1268L), 5);
+		ShowWindow(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1268L), 5);
 		return 0;
 	}
 
 	internal unsafe static int qqm(CEZ_MaerzklauselDlg* b, uint wParam, int lParam)
 	{
-		shx(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1268L), 0);
+		ShowWindow(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1268L), 0);
 		if (lParam != 0)
 		{
 			// Each of the four combos is closed unless it is the window that just received the
@@ -701,7 +701,7 @@ internal partial class Module1
 	internal unsafe static void qqw(CEZ_MaerzklauselDlg* b)
 	{
 		*(int*)((long)b + 2504L) = 0;
-		CAbrechnungView* ptr = (CAbrechnungView*)sld(GetParent(*(int*)((long)b + 32L)));
+		CAbrechnungView* ptr = (CAbrechnungView*)FromHandle(GetParent(*(int*)((long)b + 32L)));
 		if (*(int*)((long)ptr + 6868L) == 102)
 		{
 			*(int*)((long)b + 2504L) = 10067;
@@ -733,7 +733,7 @@ internal partial class Module1
 
 	internal unsafe static void qre(CEZ_MaerzklauselDlg* b, int iID)
 	{
-		CWnd* ptr = shw((CWnd*)b, iID);
+		CWnd* ptr = GetDlgItem((CWnd*)b, iID);
 		if (ptr != null)
 		{
 			qre(b, ptr, 0);
@@ -787,7 +787,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&lvy), (void*)ptr);
+			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)ptr);
 			throw;
 		}
 		return (CObject*)result;
@@ -819,13 +819,13 @@ internal partial class Module1
 
 	internal unsafe static int qtg(CZahlungsEmpfDlg* b, uint wParam, int lParam)
 	{
-		shx(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1244L), 5);
+		ShowWindow(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1244L), 5);
 		return 0;
 	}
 
 	internal unsafe static int qth(CZahlungsEmpfDlg* b, uint wParam, int lParam)
 	{
-		shx(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1244L), 0);
+		ShowWindow(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1244L), 0);
 		return 0;
 	}
 
@@ -848,7 +848,7 @@ internal partial class Module1
 	internal unsafe static void qty(CZahlungsEmpfDlg* b)
 	{
 		*(int*)((long)b + 712L) = 10024;
-		CAbrechnungView* ptr = (CAbrechnungView*)sld(GetParent(*(int*)((long)b + 32L)));
+		CAbrechnungView* ptr = (CAbrechnungView*)FromHandle(GetParent(*(int*)((long)b + 32L)));
 		if (*(int*)((long)b + 328L) == 315)
 		{
 			if (*(int*)((long)ptr + 6868L) == 108)
@@ -925,7 +925,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&lvy), (void*)ptr);
+			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)ptr);
 			throw;
 		}
 		return (CObject*)result;
@@ -943,7 +943,7 @@ internal partial class Module1
 
 	internal unsafe static int qup(CZahlungsEmpfListe* b, uint lReturn, int pszReturn)
 	{
-		CZahlungsEmpfDlg* ptr = (CZahlungsEmpfDlg*)(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1240L));
+		CZahlungsEmpfDlg* ptr = (CZahlungsEmpfDlg*)(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1240L));
 		if (ptr != null)
 		{
 			SendMessageW(*(int*)((long)ptr + 32L), 10040U, lReturn, pszReturn);
@@ -958,7 +958,7 @@ internal partial class Module1
 		// any other kind is ignored.
 		if (num >= 314 && (num <= 315 || num == 327))
 		{
-			CZahlungsEmpfDlg* ptr = (CZahlungsEmpfDlg*)(*(int*)((long)sld(GetParent(*(int*)((long)b + 32L))) + 1240L));
+			CZahlungsEmpfDlg* ptr = (CZahlungsEmpfDlg*)(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1240L));
 			if (ptr != null)
 			{
 				SendMessageW(*(int*)((long)ptr + 32L), 10026U, lReturn, pszReturn);
@@ -969,7 +969,7 @@ internal partial class Module1
 
 	internal unsafe static int qur(CZahlungsEmpfListe* b, tagCREATESTRUCTW* cs)
 	{
-		return sol((CProFormView*)b, cs);
+		return ProFormViewPreCreateWindow((CProFormView*)b, cs);
 	}
 
 	internal unsafe static void quu(CZahlungsEmpfListe* b)

@@ -16,11 +16,11 @@ internal partial class Module1
                     return null;
             }
 
-            // Static controls (CTLCOLOR_STATIC) are passed to slf with 1 before the hollow brush
+            // Static controls (CTLCOLOR_STATIC) are passed to SetBkMode with 1 before the hollow brush
             // is returned.
             if (nCtlColor == 6u)
             {
-                slf(pDC, 1);
+                SetBkMode(pDC, 1);
             }
             // Stock object 5 is NULL_BRUSH, so every control that reaches this line is painted
             // without a background fill.
@@ -40,7 +40,7 @@ internal partial class Module1
 
         /// <summary>
         /// This follows the same colour rule as AusbildungDlg_OnCtlColor: null for edit, list box
-        /// and button controls, and slf plus the hollow brush for everything else.
+        /// and button controls, and SetBkMode plus the hollow brush for everything else.
         /// </summary>
         internal static unsafe HBRUSH__* GefahrenklasseFrageDlg_OnCtlColor(CGefahrenklasseFrageDlg* b, CDC* pDC, CWnd* pWnd, uint nCtlColor)
         {
@@ -54,7 +54,7 @@ internal partial class Module1
 
             if (nCtlColor == 6u)
             {
-                slf(pDC, 1);
+                SetBkMode(pDC, 1);
             }
             return ((HBRUSH__*)GetStockObject(5));
         }
@@ -77,8 +77,8 @@ internal partial class Module1
                 e = 5;
             }
             int c = e;
-            shx((CWnd*)((long)b + (long)((ulong)616)), c);
-            shx((CWnd*)((long)b + (long)((ulong)744)), c);
+            ShowWindow((CWnd*)((long)b + (long)((ulong)616)), c);
+            ShowWindow((CWnd*)((long)b + (long)((ulong)744)), c);
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ internal partial class Module1
 
             if (nCtlColor == 6u)
             {
-                slf(pDC, 1);
+                SetBkMode(pDC, 1);
             }
             return ((HBRUSH__*)GetStockObject(5));
         }
@@ -148,7 +148,7 @@ internal partial class Module1
 
             if (nCtlColor == 6u)
             {
-                slf(pDC, 1);
+                SetBkMode(pDC, 1);
             }
             return ((HBRUSH__*)GetStockObject(5));
         }
@@ -175,7 +175,7 @@ internal partial class Module1
 
             if (nCtlColor == 6u)
             {
-                slf(pDC, 1);
+                SetBkMode(pDC, 1);
             }
             return ((HBRUSH__*)GetStockObject(5));
         }
@@ -214,7 +214,7 @@ internal partial class Module1
             e = (uint)c;
             // The brush is handed to the CGdiObject member at offset 472, which owns it from here
             // on.
-            sif((CGdiObject*)((long)b + (long)((ulong)472)), CreateSolidBrush(e));
+            Attach((CGdiObject*)((long)b + (long)((ulong)472)), CreateSolidBrush(e));
             return 0;
         }
 
@@ -240,7 +240,7 @@ internal partial class Module1
 
             if (nCtlColor == 6u)
             {
-                slf(pDC, 1);
+                SetBkMode(pDC, 1);
             }
             return ((HBRUSH__*)GetStockObject(5));
         }
@@ -266,7 +266,7 @@ internal partial class Module1
 
             if (nCtlColor == 6u)
             {
-                slf(pDC, 1);
+                SetBkMode(pDC, 1);
             }
             return ((HBRUSH__*)GetStockObject(5));
         }
@@ -335,18 +335,18 @@ internal partial class Module1
             c = (int)(color.R | f);
             *(int*)((long)b + (long)((ulong)3040)) = c;
             e = (uint)c;
-            sif((CGdiObject*)((long)b + (long)((ulong)3032)), CreateSolidBrush(e));
+            Attach((CGdiObject*)((long)b + (long)((ulong)3032)), CreateSolidBrush(e));
             return 0;
         }
 
         /// <summary>
-        /// The two shu calls bracket the whole update, with 1 before any field is written and 0
+        /// The two UpdateData calls bracket the whole update, with 1 before any field is written and 0
         /// after the last one. Every derived field is rewritten each time, so the method can be
         /// called repeatedly.
         /// </summary>
         internal static unsafe void SV_FreibetragDlg_Recalculate(CSV_FreibetragDlg* b)
         {
-            shu((CWnd*)b, 1);
+            UpdateData((CWnd*)b, 1);
             double c;
             double e;
 
@@ -383,7 +383,7 @@ internal partial class Module1
             f = c - e;
             *(double*)((long)b + (long)((ulong)952)) = f;
             *(double*)((long)b + (long)((ulong)960)) = f / 30L;
-            shu((CWnd*)b, 0);
+            UpdateData((CWnd*)b, 0);
         }
 
         internal static unsafe void SV_FreibetragDlg_OnOK(CSV_FreibetragDlg* b)
@@ -415,9 +415,9 @@ internal partial class Module1
             e = SendMessageW(*(int*)((long)b + (long)((ulong)200)), 327u, 0u, 0);
             c = (HWND__*)*(int*)((long)b + (long)((ulong)200));
             *(int*)((long)b + (long)((ulong)848)) = SendMessageW(c, 336u, (uint)e, 0);
-            // The chosen values are stored before sht runs, so they are already in place when the
+            // The chosen values are stored before DialogOnOK runs, so they are already in place when the
             // dialog closes.
-            sht((CDialog*)b);
+            DialogOnOK((CDialog*)b);
         }
 
         internal static unsafe void UVPrueflaufDlg_DoDataExchange(CUVPrueflaufDlg* b, CDataExchange* pDX)
@@ -452,7 +452,7 @@ internal partial class Module1
             c = (int)(color.R | f);
             *(int*)((long)b + (long)((ulong)984)) = c;
             e = (uint)c;
-            sif((CGdiObject*)((long)b + (long)((ulong)976)), CreateSolidBrush(e));
+            Attach((CGdiObject*)((long)b + (long)((ulong)976)), CreateSolidBrush(e));
             return 0;
         }
 
@@ -492,7 +492,7 @@ internal partial class Module1
             c = (int)(color.R | f);
             *(int*)((long)b + (long)((ulong)1536)) = c;
             e = (uint)c;
-            sif((CGdiObject*)((long)b + (long)((ulong)1528)), CreateSolidBrush(e));
+            Attach((CGdiObject*)((long)b + (long)((ulong)1528)), CreateSolidBrush(e));
             return 0;
         }
 
@@ -724,14 +724,14 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// shu is called with 1 before UpdateSelection and 0 after it, so the whole update runs
+        /// UpdateData is called with 1 before UpdateSelection and 0 after it, so the whole update runs
         /// between the two calls.
         /// </summary>
         internal static unsafe void ZeitraumBADlg_RefreshSelection(CZeitraumBADlg* b)
         {
-            shu((CWnd*)b, 1);
+            UpdateData((CWnd*)b, 1);
             ZeitraumBADlg_UpdateSelection(b);
-            shu((CWnd*)b, 0);
+            UpdateData((CWnd*)b, 0);
         }
 
         internal static unsafe void ZeitraumMonatDlg_DoDataExchange(CZeitraumMonatDlg* b, CDataExchange* pDX)
@@ -767,7 +767,7 @@ internal partial class Module1
             c = (int)(color.R | f);
             *(int*)((long)b + (long)((ulong)1012)) = c;
             e = (uint)c;
-            sif((CGdiObject*)((long)b + (long)((ulong)1004)), CreateSolidBrush(e));
+            Attach((CGdiObject*)((long)b + (long)((ulong)1004)), CreateSolidBrush(e));
             return 0;
         }
 
@@ -803,7 +803,7 @@ internal partial class Module1
             c = (int)(color.R | f);
             *(int*)((long)b + (long)((ulong)884)) = c;
             e = (uint)c;
-            sif((CGdiObject*)((long)b + (long)((ulong)876)), CreateSolidBrush(e));
+            Attach((CGdiObject*)((long)b + (long)((ulong)876)), CreateSolidBrush(e));
             return 0;
         }
 
@@ -879,7 +879,7 @@ internal partial class Module1
             {
                 if (!e)
                 {
-                    ___CxxCallUnwindDelDtor(&lvy, b);
+                    ___CxxCallUnwindDelDtor(&delete, b);
                 }
             }
             return (CObject*)c;
@@ -906,7 +906,7 @@ internal partial class Module1
             DDX_Control(pDX, 16123, (CWnd*)((long)b + (long)((ulong)1200)));
             // Control 16116 is bound only when the parent view's value at 6868 is 109. Every later
             // use of the member at 976 repeats the same check.
-            if (*(int*)((long)sld(GetParent(*(int*)((long)b + (long)((ulong)32)))) + (long)((ulong)6868)) == 109)
+            if (*(int*)((long)FromHandle(GetParent(*(int*)((long)b + (long)((ulong)32)))) + (long)((ulong)6868)) == 109)
             {
                 DDX_Control(pDX, 16116, (CWnd*)((long)b + (long)((ulong)976)));
             }
@@ -927,17 +927,17 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int UmlageBauDlg_ShowListe(CUmlageBauDlg* b, uint wParam, int lParam)
         {
-            shx((CWnd*)*(int*)((long)sld(GetParent(*(int*)((long)b + (long)((ulong)32)))) + (long)((ulong)1236)), 5);
+            ShowWindow((CWnd*)*(int*)((long)FromHandle(GetParent(*(int*)((long)b + (long)((ulong)32)))) + (long)((ulong)1236)), 5);
             return 0;
         }
 
         /// <summary>
-        /// The list is always hidden. With a non-zero lParam, srj is also called on each combo
+        /// The list is always hidden. With a non-zero lParam, CancelEditCtrl is also called on each combo
         /// whose snh value differs from lParam, so the combo matching lParam is left alone.
         /// </summary>
         internal static unsafe int UmlageBauDlg_HideListe(CUmlageBauDlg* b, uint wParam, int lParam)
         {
-            shx((CWnd*)*(int*)((long)sld(GetParent(*(int*)((long)b + (long)((ulong)32)))) + (long)((ulong)1236)), 0);
+            ShowWindow((CWnd*)*(int*)((long)FromHandle(GetParent(*(int*)((long)b + (long)((ulong)32)))) + (long)((ulong)1236)), 0);
             if (lParam != 0)
             {
                 CUmlageBauDlg* c;
@@ -945,19 +945,19 @@ internal partial class Module1
                 CUmlageBauDlg* f = (CUmlageBauDlg*)((long)b + (long)((ulong)336));
                 if (snh((CWnd*)f) != lParam)
                 {
-                    srj((CProComboBoxNet*)f);
+                    CancelEditCtrl((CProComboBoxNet*)f);
                 }
                 e = (CUmlageBauDlg*)((long)b + (long)((ulong)1200));
                 if (snh((CWnd*)e) != lParam)
                 {
-                    srj((CProComboBoxNet*)e);
+                    CancelEditCtrl((CProComboBoxNet*)e);
                 }
-                if (*(int*)((long)sld(GetParent(*(int*)((long)b + (long)((ulong)32)))) + (long)((ulong)6868)) == 109)
+                if (*(int*)((long)FromHandle(GetParent(*(int*)((long)b + (long)((ulong)32)))) + (long)((ulong)6868)) == 109)
                 {
                     c = (CUmlageBauDlg*)((long)b + (long)((ulong)976));
                     if (snh((CWnd*)c) != lParam)
                     {
-                        srj((CProComboBoxNet*)c);
+                        CancelEditCtrl((CProComboBoxNet*)c);
                     }
                 }
             }
@@ -970,7 +970,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int UmlageBauDlg_OnComboSelected(CUmlageBauDlg* b, uint wParam, int lParam)
         {
-            CAbrechnungView* c = (CAbrechnungView*)sld(GetParent(*(int*)((long)b + (long)((ulong)32))));
+            CAbrechnungView* c = (CAbrechnungView*)FromHandle(GetParent(*(int*)((long)b + (long)((ulong)32))));
             if (lParam != 0)
             {
                 if (*(int*)((long)c + (long)((ulong)6868)) == 109 && snh((CWnd*)((long)b + (long)((ulong)976))) == lParam)
@@ -1053,7 +1053,7 @@ internal partial class Module1
             {
                 if (!e)
                 {
-                    ___CxxCallUnwindDelDtor(&lvy, b);
+                    ___CxxCallUnwindDelDtor(&delete, b);
                 }
             }
             return (CObject*)c;
@@ -1075,7 +1075,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int UmlageBauListe_OnSelection(CUmlageBauListe* b, uint lReturn, int pszReturn)
         {
-            CUmlageBauDlg* c = (CUmlageBauDlg*)*(int*)((long)sld(GetParent(*(int*)((long)b + (long)((ulong)32)))) +
+            CUmlageBauDlg* c = (CUmlageBauDlg*)*(int*)((long)FromHandle(GetParent(*(int*)((long)b + (long)((ulong)32)))) +
                           (long)((ulong)1232));
             *(int*)((long)b + (long)((ulong)332)) = pszReturn;
             if (c != null)

@@ -10,7 +10,7 @@ internal partial class Module1
     {
         // The dialog pointer comes from the parent view at +1204 and may be null while no dialog
         // exists.
-        CLohnaufteilungDlg* dialog = (CLohnaufteilungDlg*)*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)list + 32))) + 1204);
+        CLohnaufteilungDlg* dialog = (CLohnaufteilungDlg*)*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)list + 32))) + 1204);
         *(int*)((System.IntPtr)list + 332) = pszReturn;
         if ((dialog != null))
         {
@@ -29,7 +29,7 @@ internal partial class Module1
     {
         if ((*(int*)((System.IntPtr)list + 328) == 303))
         {
-            CLohnaufteilungDlg* dialog = (CLohnaufteilungDlg*)*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)list + 32))) + 1204);
+            CLohnaufteilungDlg* dialog = (CLohnaufteilungDlg*)*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)list + 32))) + 1204);
             if ((dialog != null))
             {
                 SendMessageW(*(int*)((System.IntPtr)dialog + 32), 10026u, lReturn, pszReturn);
@@ -42,12 +42,12 @@ internal partial class Module1
 
     internal static unsafe int LohnaufteilungListe_PreCreateWindow(CLohnaufteilungListe* list, tagCREATESTRUCTW* cs)
     {
-        return sol((CProFormView*)list, cs);
+        return ProFormViewPreCreateWindow((CProFormView*)list, cs);
     }
 
     internal static unsafe void LohnaufteilungListe_RefreshGrid(CLohnaufteilungListe* list)
     {
-        soj((CProGridControl*)((System.IntPtr)list + 336));
+        UpdateGridControl((CProGridControl*)((System.IntPtr)list + 336));
     }
 
     internal static unsafe CRuntimeClass* LohnaufteilungListe_GetBaseClass()
@@ -90,7 +90,7 @@ internal partial class Module1
         colorRef = background.R | greenBlue;
         *(int*)((System.IntPtr)dialog + 476) = colorRef;
         brushColor = (uint)colorRef;
-        sif((CGdiObject*)((System.IntPtr)dialog + 468), (void*)CreateSolidBrush(brushColor));
+        Attach((CGdiObject*)((System.IntPtr)dialog + 468), (void*)CreateSolidBrush(brushColor));
         return 0;
     }
 
@@ -125,7 +125,7 @@ internal partial class Module1
         {
             if ((!constructed))
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&lvy), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)memory);
             }
 
         }
@@ -162,7 +162,7 @@ internal partial class Module1
         DDX_Control(pDX, 4183, (CWnd*)((System.IntPtr)dialog + 360));
         // Combo 16116 is bound only when the view mode at +6868 is 106. OnHideList and
         // OnComboSelectionChanged use the same test, so the three must change together.
-        if (*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 6868) == 106)
+        if (*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 6868) == 106)
         {
             DDX_Control(pDX, 16116, (CWnd*)((System.IntPtr)dialog + 1936));
         }
@@ -179,13 +179,13 @@ internal partial class Module1
     {
         // The list pointer at +1292 of the view is shown with 5 here and hidden with 0 in
         // OnHideList.
-        shx(*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1296), 5);
+        ShowWindow(*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1296), 5);
         return 0;
     }
 
     internal static unsafe int WinterausfallDlg_OnHideList(CWinterausfallDlg* dialog, uint wParam, int lParam)
     {
-        shx(*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1296), 0);
+        ShowWindow(*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1296), 0);
         // A nonzero lParam names the control that closed the list. Every other combo involved gets
         // sng, and the one equal to lParam is left alone.
         if ((lParam != 0))
@@ -198,7 +198,7 @@ internal partial class Module1
             }
 
             // The second combo exists only in view mode 106, the same test as in DoDataExchange.
-            if (*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 6868) == 106)
+            if (*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 6868) == 106)
             {
                 secondCombo = (CWinterausfallDlg*)((System.IntPtr)dialog + 1936);
                 if (snh((CWnd*)secondCombo) != lParam)
@@ -215,7 +215,7 @@ internal partial class Module1
 
     internal static unsafe int WinterausfallDlg_OnComboSelectionChanged(CWinterausfallDlg* dialog, uint wParam, int lParam)
     {
-        CAbrechnungView* view = (CAbrechnungView*)sld(GetParent(*(int*)((System.IntPtr)dialog + 32)));
+        CAbrechnungView* view = (CAbrechnungView*)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32)));
         // The two checks are independent: each combo handle compared with lParam triggers its own
         // follow-up, and lParam 0 triggers neither.
         if ((lParam != 0))
@@ -296,7 +296,7 @@ internal partial class Module1
         {
             if ((!constructed))
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&lvy), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)memory);
             }
 
         }
@@ -320,7 +320,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int WinterausfallListe_OnRowSelected(CWinterausfallListe* list, uint lReturn, int pszReturn)
     {
-        CWinterausfallDlg* dialog = (CWinterausfallDlg*)*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)list + 32))) + 1292);
+        CWinterausfallDlg* dialog = (CWinterausfallDlg*)*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)list + 32))) + 1292);
         *(int*)((System.IntPtr)list + 332) = pszReturn;
         if ((dialog != null))
         {
@@ -335,7 +335,7 @@ internal partial class Module1
         // Only list kind 324 forwards activations.
         if ((*(int*)((System.IntPtr)list + 328) == 324))
         {
-            CWinterausfallDlg* dialog = (CWinterausfallDlg*)*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)list + 32))) + 1292);
+            CWinterausfallDlg* dialog = (CWinterausfallDlg*)*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)list + 32))) + 1292);
             if ((dialog != null))
             {
                 SendMessageW(*(int*)((System.IntPtr)dialog + 32), 10026u, lReturn, pszReturn);
@@ -348,7 +348,7 @@ internal partial class Module1
 
     internal static unsafe int WinterausfallListe_PreCreateWindow(CWinterausfallListe* list, tagCREATESTRUCTW* cs)
     {
-        return sol((CProFormView*)list, cs);
+        return ProFormViewPreCreateWindow((CProFormView*)list, cs);
     }
 
     internal static unsafe void WinterausfallListe_RefreshGrid(CWinterausfallListe* list)
@@ -384,7 +384,7 @@ internal partial class Module1
         {
             if ((!constructed))
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&lvy), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)memory);
             }
 
         }
@@ -415,7 +415,7 @@ internal partial class Module1
         DDX_Radio(pDX, 2009, (int*)((System.IntPtr)dialog + 1704));
         // Combo 16116 is bound only in view mode 107; OnHideList and OnComboSelectionChanged test
         // the same value.
-        if (*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 6868) == 107)
+        if (*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 6868) == 107)
         {
             DDX_Control(pDX, 16116, (CWnd*)((System.IntPtr)dialog + 1488));
         }
@@ -443,18 +443,18 @@ internal partial class Module1
 
     internal static unsafe int FirmenwagenDlg_OnShowList(CFirmenwagenDlg* dialog, uint wParam, int lParam)
     {
-        shx(*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1216), 5);
+        ShowWindow(*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1216), 5);
         return 0;
     }
 
     internal static unsafe int FirmenwagenDlg_OnHideList(CFirmenwagenDlg* dialog, uint wParam, int lParam)
     {
-        shx(*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1216), 0);
+        ShowWindow(*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1216), 0);
         // Resets the combo at +1488 only when lParam is nonzero, the view mode is 107 and that
         // combo is not the control named by lParam.
-        if (((lParam != 0) && (*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 6868) == 107)) && (snh((CWnd*)((System.IntPtr)dialog + 1488)) != lParam))
+        if (((lParam != 0) && (*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 6868) == 107)) && (snh((CWnd*)((System.IntPtr)dialog + 1488)) != lParam))
         {
-            srj((CProComboBoxNet*)((System.IntPtr)dialog + 1488));
+            CancelEditCtrl((CProComboBoxNet*)((System.IntPtr)dialog + 1488));
         }
 
         return 0;
@@ -462,7 +462,7 @@ internal partial class Module1
 
     internal static unsafe int FirmenwagenDlg_OnComboSelectionChanged(CFirmenwagenDlg* dialog, uint wParam, int lParam)
     {
-        CAbrechnungView* view = (CAbrechnungView*)sld(GetParent(*(int*)((System.IntPtr)dialog + 32)));
+        CAbrechnungView* view = (CAbrechnungView*)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32)));
         // Reacts only to the combo at +1488 in view mode 107; all other sources are ignored.
         if (((lParam != 0) && (*(int*)((System.IntPtr)view + 6868) == 107)) && (snh((CWnd*)((System.IntPtr)dialog + 1488)) == lParam))
         {
@@ -490,7 +490,7 @@ internal partial class Module1
     internal static unsafe void FirmenwagenDlg_InitHelpId(CFirmenwagenDlg* dialog)
     {
         *(int*)((System.IntPtr)dialog + 1708) = 10027;
-        CAbrechnungView* view = (CAbrechnungView*)sld(GetParent(*(int*)((System.IntPtr)dialog + 32)));
+        CAbrechnungView* view = (CAbrechnungView*)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32)));
         if (*(int*)((System.IntPtr)view + 6868) == 107)
         {
             *(int*)((System.IntPtr)dialog + 1708) = 10027;
@@ -549,7 +549,7 @@ internal partial class Module1
         {
             if ((!constructed))
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&lvy), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)memory);
             }
 
         }
@@ -569,7 +569,7 @@ internal partial class Module1
 
     internal static unsafe int FirmenwagenListe_OnRowSelected(CFirmenwagenListe* list, uint lReturn, int pszReturn)
     {
-        CFirmenwagenDlg* dialog = (CFirmenwagenDlg*)*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)list + 32))) + 1212);
+        CFirmenwagenDlg* dialog = (CFirmenwagenDlg*)*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)list + 32))) + 1212);
         *(int*)((System.IntPtr)list + 332) = pszReturn;
         if ((dialog != null))
         {
@@ -584,7 +584,7 @@ internal partial class Module1
         // Only list kind 304 forwards activations.
         if ((*(int*)((System.IntPtr)list + 328) == 304))
         {
-            CFirmenwagenDlg* dialog = (CFirmenwagenDlg*)*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)list + 32))) + 1212);
+            CFirmenwagenDlg* dialog = (CFirmenwagenDlg*)*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)list + 32))) + 1212);
             if ((dialog != null))
             {
                 SendMessageW(*(int*)((System.IntPtr)dialog + 32), 10026u, lReturn, pszReturn);
@@ -597,7 +597,7 @@ internal partial class Module1
 
     internal static unsafe int FirmenwagenListe_PreCreateWindow(CFirmenwagenListe* list, tagCREATESTRUCTW* cs)
     {
-        return sol((CProFormView*)list, cs);
+        return ProFormViewPreCreateWindow((CProFormView*)list, cs);
     }
 
     internal static unsafe void FirmenwagenListe_RefreshGrid(CFirmenwagenListe* list)
@@ -639,7 +639,7 @@ internal partial class Module1
         {
             if ((!constructed))
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&lvy), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)memory);
             }
 
         }
@@ -658,28 +658,28 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Keep these three steps in this order: shu with 1, shu with 0, then qfr.
+    /// Keep these three steps in this order: UpdateData with 1, UpdateData with 0, then qfr.
     /// </summary>
     internal static unsafe void AltersversorgungDlg_RefreshData(CAltersversorgungDlg* dialog)
     {
-        shu((CWnd*)dialog, 1);
-        shu((CWnd*)dialog, 0);
+        UpdateData((CWnd*)dialog, 1);
+        UpdateData((CWnd*)dialog, 0);
         qfr(dialog);
     }
 
     internal static unsafe int AltersversorgungDlg_OnShowList(CAltersversorgungDlg* dialog, uint wParam, int lParam)
     {
-        shx(*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1228), 5);
+        ShowWindow(*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1228), 5);
         return 0;
     }
 
     internal static unsafe int AltersversorgungDlg_OnHideList(CAltersversorgungDlg* dialog, uint wParam, int lParam)
     {
-        shx(*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1228), 0);
+        ShowWindow(*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1228), 0);
         // Same reset rule as the company-car dialog, for mode 108 and the combo at +1680.
-        if (((lParam != 0) && (*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 6868) == 108)) && (snh((CWnd*)((System.IntPtr)dialog + 1680)) != lParam))
+        if (((lParam != 0) && (*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 6868) == 108)) && (snh((CWnd*)((System.IntPtr)dialog + 1680)) != lParam))
         {
-            srj((CProComboBoxNet*)((System.IntPtr)dialog + 1680));
+            CancelEditCtrl((CProComboBoxNet*)((System.IntPtr)dialog + 1680));
         }
 
         return 0;
@@ -687,7 +687,7 @@ internal partial class Module1
 
     internal static unsafe int AltersversorgungDlg_OnComboSelectionChanged(CAltersversorgungDlg* dialog, uint wParam, int lParam)
     {
-        CAbrechnungView* view = (CAbrechnungView*)sld(GetParent(*(int*)((System.IntPtr)dialog + 32)));
+        CAbrechnungView* view = (CAbrechnungView*)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32)));
         if (((lParam != 0) && (*(int*)((System.IntPtr)view + 6868) == 108)) && (snh((CWnd*)((System.IntPtr)dialog + 1680)) == lParam))
         {
             qgq(dialog);
@@ -714,7 +714,7 @@ internal partial class Module1
     internal static unsafe void AltersversorgungDlg_InitHelpId(CAltersversorgungDlg* dialog)
     {
         *(int*)((System.IntPtr)dialog + 1896) = 10025;
-        CAbrechnungView* view = (CAbrechnungView*)sld(GetParent(*(int*)((System.IntPtr)dialog + 32)));
+        CAbrechnungView* view = (CAbrechnungView*)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32)));
         if (*(int*)((System.IntPtr)view + 6868) == 108)
         {
             *(int*)((System.IntPtr)dialog + 1896) = 10025;
@@ -773,7 +773,7 @@ internal partial class Module1
         {
             if ((!constructed))
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&lvy), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)memory);
             }
 
         }
@@ -799,8 +799,8 @@ internal partial class Module1
     {
         int listKind;
         COffDienstDlg* offDienstDialog;
-        CAltersversorgungDlg* altersversorgungDialog = (CAltersversorgungDlg*)*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)list + 32))) + 1220);
-        offDienstDialog = (COffDienstDlg*)*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)list + 32))) + 1224);
+        CAltersversorgungDlg* altersversorgungDialog = (CAltersversorgungDlg*)*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)list + 32))) + 1220);
+        offDienstDialog = (COffDienstDlg*)*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)list + 32))) + 1224);
         *(int*)((System.IntPtr)list + 372) = pszReturn;
         listKind = *(int*)((System.IntPtr)list + 368);
         if (listKind != 305)
@@ -826,8 +826,8 @@ internal partial class Module1
     {
         int listKind;
         COffDienstDlg* offDienstDialog;
-        CAltersversorgungDlg* altersversorgungDialog = (CAltersversorgungDlg*)*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)list + 32))) + 1220);
-        offDienstDialog = (COffDienstDlg*)*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)list + 32))) + 1224);
+        CAltersversorgungDlg* altersversorgungDialog = (CAltersversorgungDlg*)*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)list + 32))) + 1220);
+        offDienstDialog = (COffDienstDlg*)*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)list + 32))) + 1224);
         listKind = *(int*)((System.IntPtr)list + 368);
         if (listKind != 305)
         {
@@ -873,10 +873,10 @@ internal partial class Module1
                 break;
         }
 
-        // Static controls (value 6) also get slf with 1 before the shared brush is returned.
+        // Static controls (value 6) also get SetBkMode with 1 before the shared brush is returned.
         if ((nCtlColor == 6u))
         {
-            slf(pDC, 1);
+            SetBkMode(pDC, 1);
         }
 
         // Stock object 5 is the hollow brush, so no background fill is painted.
@@ -904,7 +904,7 @@ internal partial class Module1
         {
             if ((!constructed))
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&lvy), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)memory);
             }
 
         }
@@ -942,13 +942,13 @@ internal partial class Module1
     {
         // The public-service dialog shows and hides the same list slot, +1228 of the view, as the
         // pension dialog.
-        shx(*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1228), 5);
+        ShowWindow(*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1228), 5);
         return 0;
     }
 
     internal static unsafe int OffDienstDlg_OnHideList(COffDienstDlg* dialog, uint wParam, int lParam)
     {
-        shx(*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1228), 0);
+        ShowWindow(*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1228), 0);
         return 0;
     }
 
@@ -981,7 +981,7 @@ internal partial class Module1
     internal static unsafe void OffDienstDlg_InitHelpId(COffDienstDlg* dialog)
     {
         *(int*)((System.IntPtr)dialog + 876) = 10025;
-        CAbrechnungView* view = (CAbrechnungView*)sld(GetParent(*(int*)((System.IntPtr)dialog + 32)));
+        CAbrechnungView* view = (CAbrechnungView*)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32)));
         if (*(int*)((System.IntPtr)view + 6868) == 108)
         {
             *(int*)((System.IntPtr)dialog + 876) = 10025;
@@ -1043,7 +1043,7 @@ internal partial class Module1
 
         if ((nCtlColor == 6u))
         {
-            slf(pDC, 1);
+            SetBkMode(pDC, 1);
         }
 
         return (HBRUSH__*)GetStockObject(5);
@@ -1075,7 +1075,7 @@ internal partial class Module1
         {
             if ((!constructed))
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&lvy), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)memory);
             }
 
         }
@@ -1118,13 +1118,13 @@ internal partial class Module1
 
     internal static unsafe int EZ_BBGDlg_OnShowList(CEZ_BBGDlg* dialog, uint wParam, int lParam)
     {
-        shx(*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1268), 5);
+        ShowWindow(*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1268), 5);
         return 0;
     }
 
     internal static unsafe int EZ_BBGDlg_OnHideList(CEZ_BBGDlg* dialog, uint wParam, int lParam)
     {
-        shx(*(int*)((System.IntPtr)sld(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1268), 0);
+        ShowWindow(*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1268), 0);
         return 0;
     }
 

@@ -75,8 +75,8 @@ internal partial class Module1
             {
                 // Same group as the row above: hide the group caption and separator.
                 int showCommand = siy((ATL.az*)(rowData - SchnellRowSize + 4), sik((ATL.ba*)(rowData + 4))) == 0 ? 0 : 5;
-                shx(shw((CWnd*)dialog, SchnellRowSeparators[row - 1]), showCommand);
-                shx(shw((CWnd*)dialog, ids[0]), showCommand);
+                ShowWindow(GetDlgItem((CWnd*)dialog, SchnellRowSeparators[row - 1]), showCommand);
+                ShowWindow(GetDlgItem((CWnd*)dialog, ids[0]), showCommand);
             }
             sie((ATL.az*)(rowData + 8), (ATL.az*)(entry + 40));
             *(double*)(rowData + 16) = *(double*)(entry + 48);
@@ -93,7 +93,7 @@ internal partial class Module1
             position = *(__POSITION**)position;
             number = number + 1;
         }
-        shu((CWnd*)dialog, 0);
+        UpdateData((CWnd*)dialog, 0);
     }
 
     internal static unsafe void oko(CEasySchnellDlg* dialog, uint nSBCode, uint nPos, CScrollBar* pScrollBar)
@@ -162,12 +162,12 @@ internal partial class Module1
             // entries rows 4 to 9 are hidden.
             int showCommand = count <= row ? 0 : 5;
             foreach (int column in SchnellVisibilityOrder)
-                shx(shw((CWnd*)dialog, SchnellRowControls[row][column]), showCommand);
-            shx(shw((CWnd*)dialog, SchnellRowSeparators[row]), showCommand);
+                ShowWindow(GetDlgItem((CWnd*)dialog, SchnellRowControls[row][column]), showCommand);
+            ShowWindow(GetDlgItem((CWnd*)dialog, SchnellRowSeparators[row]), showCommand);
         }
         // Control 16332 is shown only when there are more entries than rows, that is when
         // scrolling is possible.
-        shx(shw((CWnd*)dialog, 16332), count > SchnellRowCount ? 5 : 0);
+        ShowWindow(GetDlgItem((CWnd*)dialog, 16332), count > SchnellRowCount ? 5 : 0);
     }
 
     internal static unsafe void okv(CEasySchnellDlg* dialog)
@@ -184,9 +184,9 @@ internal partial class Module1
         // the newly shown bottom row.
         foreach (int id in new[] { 16373, 16374, 16375, 16053 })
         {
-            if (IsWindowVisible(*(int*)((byte*)shw((CWnd*)dialog, id) + 32)) != 0)
+            if (IsWindowVisible(*(int*)((byte*)GetDlgItem((CWnd*)dialog, id) + 32)) != 0)
             {
-                shs(shw((CWnd*)dialog, id));
+                shs(GetDlgItem((CWnd*)dialog, id));
                 break;
             }
         }

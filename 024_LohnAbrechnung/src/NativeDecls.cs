@@ -352,7 +352,6 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static AFX_MSGMAP* scu() => null;
 
 	// constructors and destructors
-	internal static void lvy(void* p) => delete(p);
 	internal static CAbrechnungDlg* oqh(CAbrechnungDlg* b) => b;
 	internal static CAbrechnungListe* ouc(CAbrechnungListe* b) => b;
 	internal static CWinterausfallDlg* pzm(CWinterausfallDlg* b) => b;
@@ -425,25 +424,14 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	// windows, dialogs, form views
 	internal static int shr(CWnd* b) => 0;
 	internal static void shs(CWnd* b) { }
-	internal static void sht(CDialog* b) => DialogOnOK(b);
-	internal static void sis(CDialog* b) => DialogOnCancel(b);
-	internal static int shu(CWnd* b, int bSaveAndValidate) => UpdateData(b, bSaveAndValidate);
-	internal static CWnd* shw(CWnd* b, int nID) => GetDlgItem(b, nID);
-	internal static int shx(CWnd* b, int nCmdShow) => ShowWindow(b, nCmdShow);
-	internal static int shx(int hWnd, int nCmdShow) => 0;
-	internal static int shx(uint hWnd, int nCmdShow) => 0;
-	internal static int sif(CGdiObject* b, void* hObject) => Attach(b, hObject);
-	internal static CWnd* sld(HWND__* hWnd) => FromHandle(hWnd);
-	internal static int slf(CDC* b, int nBkMode) => SetBkMode(b, nBkMode);
+	// ShowWindow on a window handle held as a number
+	internal static int ShowWindow(int hWnd, int nCmdShow) => 0;
+	internal static int ShowWindow(uint hWnd, int nCmdShow) => 0;
 	internal static void snd(CProFormView* b, uint nHelpId, int nCmd) { }
 	internal static void sng(CProComboBox_2* b) { }
 	internal static int snh(CWnd* b) => (int)GetSafeHwnd(b);
-	internal static void soj(CProGridControl* b) => UpdateGridControl(b);
-	internal static int sol(CProFormView* b, tagCREATESTRUCTW* cs) => ProFormViewPreCreateWindow(b, cs);
 	internal static int soo(CProFormView* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) => CreateWnd((CWnd*)b, pParentWnd);
 	internal static void sqq(CWnd* b, uint nSBCode, uint nPos, CScrollBar* pScrollBar) { }
-	internal static uint srb(CWnd* b, int nIDButton) => IsDlgButtonChecked(b, nIDButton);
-	internal static void srj(CProComboBoxNet* b) => CancelEditCtrl(b);
 	internal static void srq(CProGridNetListControl* b) { }
 	internal static void snn(CWnd* b, int nCheck) { }
 	internal static void qre(CEZ_MaerzklauselDlg* b, CWnd* pWnd, int bFlag) { }

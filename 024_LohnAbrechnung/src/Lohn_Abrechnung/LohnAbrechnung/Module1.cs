@@ -64,12 +64,12 @@ using Quanedex.TempClasses;
                 num65 = (uint)(*(int*)((byte*)b + 1184));
                 if (num65 != 0U)
                 {
-                    shx(num65, 0);
+                    ShowWindow(num65, 0);
                 }
                 num64 = (uint)(*(int*)((byte*)b + 1188));
                 if (num64 != 0U)
                 {
-                    shx(num64, 0);
+                    ShowWindow(num64, 0);
                     return;
                 }
                 return;
@@ -77,7 +77,7 @@ using Quanedex.TempClasses;
                 num67 = (uint)(*(int*)((byte*)b + 1192));
                 if (num67 != 0U)
                 {
-                    shx(num67, 0);
+                    ShowWindow(num67, 0);
                     return;
                 }
                 return;
@@ -85,12 +85,12 @@ using Quanedex.TempClasses;
                 num = (uint)(*(int*)((byte*)b + 1204));
                 if (num != 0U)
                 {
-                    shx(num, 0);
+                    ShowWindow(num, 0);
                 }
                 num2 = (uint)(*(int*)((byte*)b + 1208));
                 if (num2 != 0U)
                 {
-                    shx(num2, 0);
+                    ShowWindow(num2, 0);
                     return;
                 }
                 return;
@@ -98,12 +98,12 @@ using Quanedex.TempClasses;
                 num3 = (uint)(*(int*)((byte*)b + 1212));
                 if (num3 != 0U)
                 {
-                    shx(num3, 0);
+                    ShowWindow(num3, 0);
                 }
                 num4 = (uint)(*(int*)((byte*)b + 1216));
                 if (num4 != 0U)
                 {
-                    shx(num4, 0);
+                    ShowWindow(num4, 0);
                     return;
                 }
                 return;
@@ -111,14 +111,14 @@ using Quanedex.TempClasses;
                 num5 = (uint)(*(int*)((byte*)b + 1220));
                 if (num5 != 0U)
                 {
-                    shx(num5, 0);
+                    ShowWindow(num5, 0);
                 }
                 // The slot at 1228 is shared with page 307 (case 6), so closing either page passes
-                // that same handle to shx.
+                // that same handle to ShowWindow.
                 num6 = (uint)(*(int*)((byte*)b + 1228));
                 if (num6 != 0U)
                 {
-                    shx(num6, 0);
+                    ShowWindow(num6, 0);
                     return;
                 }
                 return;
@@ -128,12 +128,12 @@ using Quanedex.TempClasses;
                 num7 = (uint)(*(int*)((byte*)b + 1224));
                 if (num7 != 0U)
                 {
-                    shx(num7, 0);
+                    ShowWindow(num7, 0);
                 }
                 num8 = (uint)(*(int*)((byte*)b + 1228));
                 if (num8 != 0U)
                 {
-                    shx(num8, 0);
+                    ShowWindow(num8, 0);
                     return;
                 }
                 return;
@@ -141,14 +141,14 @@ using Quanedex.TempClasses;
                 num25 = (uint)(*(int*)((byte*)b + 1248));
                 if (num25 != 0U)
                 {
-                    shx(num25, 0);
+                    ShowWindow(num25, 0);
                 }
                 // Pages 308 to 312 (cases 7 to 11) all share the slot at 1268 as their second
                 // handle.
                 num24 = (uint)(*(int*)((byte*)b + 1268));
                 if (num24 != 0U)
                 {
-                    shx(num24, 0);
+                    ShowWindow(num24, 0);
                     return;
                 }
                 return;
@@ -156,12 +156,12 @@ using Quanedex.TempClasses;
                 num26 = (uint)(*(int*)((byte*)b + 1252));
                 if (num26 != 0U)
                 {
-                    shx(num26, 0);
+                    ShowWindow(num26, 0);
                 }
                 num27 = (uint)(*(int*)((byte*)b + 1268));
                 if (num27 != 0U)
                 {
-                    shx(num27, 0);
+                    ShowWindow(num27, 0);
                     return;
                 }
                 return;
@@ -169,12 +169,12 @@ using Quanedex.TempClasses;
                 num28 = (uint)(*(int*)((byte*)b + 1260));
                 if (num28 != 0U)
                 {
-                    shx(num28, 0);
+                    ShowWindow(num28, 0);
                 }
                 num29 = (uint)(*(int*)((byte*)b + 1268));
                 if (num29 != 0U)
                 {
-                    shx(num29, 0);
+                    ShowWindow(num29, 0);
                     return;
                 }
                 return;
@@ -182,12 +182,12 @@ using Quanedex.TempClasses;
                 num30 = (uint)(*(int*)((byte*)b + 1264));
                 if (num30 != 0U)
                 {
-                    shx(num30, 0);
+                    ShowWindow(num30, 0);
                 }
                 num31 = (uint)(*(int*)((byte*)b + 1268));
                 if (num31 != 0U)
                 {
-                    shx(num31, 0);
+                    ShowWindow(num31, 0);
                     return;
                 }
                 return;
@@ -195,12 +195,12 @@ using Quanedex.TempClasses;
                 num34 = (uint)(*(int*)((byte*)b + 1256));
                 if (num34 != 0U)
                 {
-                    shx(num34, 0);
+                    ShowWindow(num34, 0);
                 }
                 num33 = (uint)(*(int*)((byte*)b + 1268));
                 if (num33 != 0U)
                 {
-                    shx(num33, 0);
+                    ShowWindow(num33, 0);
                     return;
                 }
                 return;
@@ -214,12 +214,12 @@ using Quanedex.TempClasses;
                 num9 = (uint)(*(int*)((byte*)b + 1240));
                 if (num9 != 0U)
                 {
-                    shx(num9, 0);
+                    ShowWindow(num9, 0);
                 }
                 num10 = (uint)(*(int*)((byte*)b + 1244));
                 if (num10 != 0U)
                 {
-                    shx(num10, 0);
+                    ShowWindow(num10, 0);
                     return;
                 }
                 return;
@@ -235,7 +235,7 @@ using Quanedex.TempClasses;
                 num11 = (uint)(*(int*)((byte*)b + 1272));
                 if (num11 != 0U)
                 {
-                    shx(num11, 0);
+                    ShowWindow(num11, 0);
                     return;
                 }
                 return;
@@ -245,12 +245,12 @@ using Quanedex.TempClasses;
                 num12 = (uint)(*(int*)((byte*)b + 1276));
                 if (num12 != 0U)
                 {
-                    shx(num12, 0);
+                    ShowWindow(num12, 0);
                 }
                 num13 = (uint)(*(int*)((byte*)b + 1280));
                 if (num13 != 0U)
                 {
-                    shx(num13, 0);
+                    ShowWindow(num13, 0);
                     return;
                 }
                 return;
@@ -258,12 +258,12 @@ using Quanedex.TempClasses;
                 num14 = (uint)(*(int*)((byte*)b + 1300));
                 if (num14 != 0U)
                 {
-                    shx(num14, 0);
+                    ShowWindow(num14, 0);
                 }
                 num15 = (uint)(*(int*)((byte*)b + 1304));
                 if (num15 != 0U)
                 {
-                    shx(num15, 0);
+                    ShowWindow(num15, 0);
                     return;
                 }
                 return;
@@ -271,12 +271,12 @@ using Quanedex.TempClasses;
                 num16 = (uint)(*(int*)((byte*)b + 1292));
                 if (num16 != 0U)
                 {
-                    shx(num16, 0);
+                    ShowWindow(num16, 0);
                 }
                 num17 = (uint)(*(int*)((byte*)b + 1296));
                 if (num17 != 0U)
                 {
-                    shx(num17, 0);
+                    ShowWindow(num17, 0);
                     return;
                 }
                 return;
@@ -286,12 +286,12 @@ using Quanedex.TempClasses;
                 num18 = (uint)(*(int*)((byte*)b + 1232));
                 if (num18 != 0U)
                 {
-                    shx(num18, 0);
+                    ShowWindow(num18, 0);
                 }
                 num19 = (uint)(*(int*)((byte*)b + 1236));
                 if (num19 != 0U)
                 {
-                    shx(num19, 0);
+                    ShowWindow(num19, 0);
                     return;
                 }
                 return;
@@ -299,12 +299,12 @@ using Quanedex.TempClasses;
                 num20 = (uint)(*(int*)((byte*)b + 1284));
                 if (num20 != 0U)
                 {
-                    shx(num20, 0);
+                    ShowWindow(num20, 0);
                 }
                 num21 = (uint)(*(int*)((byte*)b + 1288));
                 if (num21 != 0U)
                 {
-                    shx(num21, 0);
+                    ShowWindow(num21, 0);
                     return;
                 }
                 return;
@@ -312,12 +312,12 @@ using Quanedex.TempClasses;
                 num22 = (uint)(*(int*)((byte*)b + 1308));
                 if (num22 != 0U)
                 {
-                    shx(num22, 0);
+                    ShowWindow(num22, 0);
                 }
                 num23 = (uint)(*(int*)((byte*)b + 1312));
                 if (num23 != 0U)
                 {
-                    shx(num23, 0);
+                    ShowWindow(num23, 0);
                     return;
                 }
                 return;
@@ -325,7 +325,7 @@ using Quanedex.TempClasses;
                 num32 = (uint)(*(int*)((byte*)b + 1200));
                 if (num32 != 0U)
                 {
-                    shx(num32, 0);
+                    ShowWindow(num32, 0);
                     return;
                 }
                 return;
@@ -337,12 +337,12 @@ using Quanedex.TempClasses;
                 num35 = (uint)(*(int*)((byte*)b + 1316));
                 if (num35 != 0U)
                 {
-                    shx(num35, 0);
+                    ShowWindow(num35, 0);
                 }
                 num36 = (uint)(*(int*)((byte*)b + 1320));
                 if (num36 != 0U)
                 {
-                    shx(num36, 0);
+                    ShowWindow(num36, 0);
                     return;
                 }
                 return;
@@ -366,7 +366,7 @@ using Quanedex.TempClasses;
                 {
                     // The other pages are passed to mxa before mwy opens the new one. Each list
                     // leaves out the selected page's own number, and often pages that share a
-                    // handle slot with it, so the chosen page's windows are not passed to shx.
+                    // handle slot with it, so the chosen page's windows are not passed to ShowWindow.
                     // When adding a page, add its number to every other branch's list.
                     mxa(b, 302);
                     mxa(b, 330);
