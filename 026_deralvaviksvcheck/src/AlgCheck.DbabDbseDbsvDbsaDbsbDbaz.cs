@@ -238,7 +238,7 @@ namespace de.ralvavik.svcheck
 		}
 
 		/// <exception cref="Misc.PfdMaxErrorException">.</exception>
-		internal static AlgCheck.pfd_svchk_dbsv_return ValidateContractRecord(Misc.ErrorRecord record, byte[] data, int offset, int length, int segment, int referenceDate, int emptyCount, int recordType, Misc.Return_pfd_svchk_get_verarbdate processing)
+		internal static AlgCheck.pfd_svchk_dbsv_return alg_dbsv(Misc.ErrorRecord record, byte[] data, int offset, int length, int segment, int referenceDate, int emptyCount, int recordType, Misc.Return_pfd_svchk_get_verarbdate processing)
 		{
 			AlgCheck.pfd_svchk_dbsv_return result = new AlgCheck.pfd_svchk_dbsv_return();
 			if (length < ALG_DBSV_LENGTH)
@@ -341,7 +341,7 @@ namespace de.ralvavik.svcheck
 		}
 
 		/// <exception cref="Misc.PfdMaxErrorException">.</exception>
-		internal static int ValidateFlagRecord(Misc.ErrorRecord record, byte[] data, int offset, int length, int segment, int referenceDate, int recordType, int subType, Misc.Return_pfd_svchk_get_verarbdate processing)
+		internal static int alg_dbsa(Misc.ErrorRecord record, byte[] data, int offset, int length, int segment, int referenceDate, int recordType, int subType, Misc.Return_pfd_svchk_get_verarbdate processing)
 		{
 			if (length < ALG_DBSA_LENGTH)
 			{
@@ -458,7 +458,7 @@ namespace de.ralvavik.svcheck
 		}
 
 		/// <exception cref="Misc.PfdMaxErrorException">.</exception>
-		internal static int ValidateStartRecord(Misc.ErrorRecord record, byte[] data, int offset, int length, int segment, int minimumDate, int recordType, Misc.Return_pfd_svchk_get_verarbdate processing)
+		internal static int alg_dbsb(Misc.ErrorRecord record, byte[] data, int offset, int length, int segment, int minimumDate, int recordType, Misc.Return_pfd_svchk_get_verarbdate processing)
 		{
 			if (length < 19)
 			{
@@ -535,7 +535,7 @@ namespace de.ralvavik.svcheck
 		}
 
 		/// <exception cref="Misc.PfdMaxErrorException">.</exception>
-		internal static AlgCheck.pfd_svchk_dbaz_return ValidateScheduleRecord(Misc.ErrorRecord record, byte[] data, int offset, int length, int segment, int emptyCount, Misc.Return_pfd_svchk_get_verarbdate processing, int recordType)
+		internal static AlgCheck.pfd_svchk_dbaz_return alg_dbaz(Misc.ErrorRecord record, byte[] data, int offset, int length, int segment, int emptyCount, Misc.Return_pfd_svchk_get_verarbdate processing, int recordType)
 		{
 			AlgCheck.pfd_svchk_dbaz_return result = new AlgCheck.pfd_svchk_dbaz_return();
 			if (length < 22)

@@ -3,7 +3,7 @@ namespace de.ralvavik.svcheck
 
 	public partial class AlgCheck : java.lang.Object
 	{
-		internal static int ValidateNameRecord(Misc.ErrorRecord state, byte[] data, int offset, int length, int variant, Misc.Return_pfd_svchk_get_verarbdate dateInfo)
+		internal static int alg_dbna(Misc.ErrorRecord state, byte[] data, int offset, int length, int variant, Misc.Return_pfd_svchk_get_verarbdate dateInfo)
 		{
 	
 			// byte verification 

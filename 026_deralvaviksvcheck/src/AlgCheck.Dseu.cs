@@ -450,7 +450,7 @@ namespace de.ralvavik.svcheck
 				{
 					return Misc.pfd_svchk_add_error(errors, 113);
 				}
-				if (AlgCheck.ValidateNameRecord(errors, data, pos, remaining, options, processingDate) == 9)
+				if (AlgCheck.alg_dbna(errors, data, pos, remaining, options, processingDate) == 9)
 				{
 					return 9;
 				}
@@ -541,7 +541,7 @@ namespace de.ralvavik.svcheck
 					{
 						return Misc.pfd_svchk_add_error(errors, 111);
 					}
-					if (AlgCheck.ValidateFlagRecord(errors, data, pos, remaining, options, birthDate, 2, 0, processingDate) == 9)
+					if (AlgCheck.alg_dbsa(errors, data, pos, remaining, options, birthDate, 2, 0, processingDate) == 9)
 					{
 						return 9;
 					}
@@ -559,7 +559,7 @@ namespace de.ralvavik.svcheck
 					{
 						return Misc.pfd_svchk_add_error(errors, 111);
 					}
-					if (AlgCheck.ValidateStartRecord(errors, data, pos, remaining, options, birthDate, 2, processingDate) == 9)
+					if (AlgCheck.alg_dbsb(errors, data, pos, remaining, options, birthDate, 2, processingDate) == 9)
 					{
 						return 9;
 					}
@@ -586,7 +586,7 @@ namespace de.ralvavik.svcheck
 					// Each call receives the previous result's empty-date marker, and its final
 					// value is tested after the loop. With one record the marker must not be 0;
 					// with several records it must be exactly 1.
-					contractResult = AlgCheck.ValidateContractRecord(errors, data, pos, remaining, options, birthDate, contractResult.m_iDatesAEEmpty, 2, processingDate);
+					contractResult = AlgCheck.alg_dbsv(errors, data, pos, remaining, options, birthDate, contractResult.m_iDatesAEEmpty, 2, processingDate);
 					if (contractResult.m_iErrorCount == 9)
 					{
 						return 9;

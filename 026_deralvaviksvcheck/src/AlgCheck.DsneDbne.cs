@@ -373,7 +373,7 @@ namespace de.ralvavik.svcheck
 				{
 					return Misc.pfd_svchk_add_error(errors, 150);
 				}
-				if (ValidateNameRecord(errors, data, offset, remaining, mode, processingDate) == 9)
+				if (alg_dbna(errors, data, offset, remaining, mode, processingDate) == 9)
 				{
 					return 9;
 				}
@@ -465,7 +465,7 @@ namespace de.ralvavik.svcheck
 					}
 					// m_iDatesAEEmpty from the previous DBSV record is fed into the next one, so
 					// the value left after the loop reflects the whole chain that error 331 tests.
-					contractResult = ValidateContractRecord(errors, data, offset, remaining, mode, birthDate, contractResult.m_iDatesAEEmpty, 3, processingDate);
+					contractResult = alg_dbsv(errors, data, offset, remaining, mode, birthDate, contractResult.m_iDatesAEEmpty, 3, processingDate);
 					if (contractResult.m_iErrorCount == 9)
 					{
 						return 9;
@@ -497,7 +497,7 @@ namespace de.ralvavik.svcheck
 				{
 					return Misc.pfd_svchk_add_error(errors, 148);
 				}
-				if (ValidateFlagRecord(errors, data, offset, remaining, mode, birthDate, 3, dbneResult.m_iSVBREGLFEmpty, processingDate) == 9)
+				if (alg_dbsa(errors, data, offset, remaining, mode, birthDate, 3, dbneResult.m_iSVBREGLFEmpty, processingDate) == 9)
 				{
 					return 9;
 				}

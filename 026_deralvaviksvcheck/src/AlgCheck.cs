@@ -454,7 +454,7 @@ namespace de.ralvavik.svcheck
 				{
 					return Misc.pfd_svchk_add_error(errors, 75);
 				}
-				if (ValidateNameRecord(errors, data, pos, remaining, mode, verarb) == 9)
+				if (alg_dbna(errors, data, pos, remaining, mode, verarb) == 9)
 				{
 					return 9;
 				}
@@ -570,7 +570,7 @@ namespace de.ralvavik.svcheck
 					}
 					// The empty-date state is passed from each DBSV block into the next, so the
 					// final value reflects the whole sequence.
-					dbsvReturn = ValidateContractRecord(errors, data, pos, remaining, mode, referenceDate, dbsvReturn.m_iDatesAEEmpty, 1, verarb);
+					dbsvReturn = alg_dbsv(errors, data, pos, remaining, mode, referenceDate, dbsvReturn.m_iDatesAEEmpty, 1, verarb);
 					if (dbsvReturn.m_iErrorCount == 9)
 					{
 						return 9;
@@ -602,7 +602,7 @@ namespace de.ralvavik.svcheck
 					{
 						return Misc.pfd_svchk_add_error(errors, 70);
 					}
-					if (ValidateFlagRecord(errors, data, pos, remaining, mode, referenceDate, 1, 0, verarb) == 9)
+					if (alg_dbsa(errors, data, pos, remaining, mode, referenceDate, 1, 0, verarb) == 9)
 					{
 						return 9;
 					}
@@ -624,7 +624,7 @@ namespace de.ralvavik.svcheck
 					{
 						return Misc.pfd_svchk_add_error(errors, 72);
 					}
-					if (ValidateStartRecord(errors, data, pos, remaining, mode, referenceDate, 1, verarb) == 9)
+					if (alg_dbsb(errors, data, pos, remaining, mode, referenceDate, 1, verarb) == 9)
 					{
 						return 9;
 					}
@@ -651,7 +651,7 @@ namespace de.ralvavik.svcheck
 				}
 				// The AZAEGR empty state is passed along the DBAZ chain in the same way, and from
 				// 20150101 it must end as 1.
-				dbazReturn = ValidateScheduleRecord(errors, data, pos, remaining, mode, dbazReturn.m_iAZAEGREmpty, verarb, version);
+				dbazReturn = alg_dbaz(errors, data, pos, remaining, mode, dbazReturn.m_iAZAEGREmpty, verarb, version);
 				if (dbazReturn.m_iErrorCount == 9)
 				{
 					return 9;

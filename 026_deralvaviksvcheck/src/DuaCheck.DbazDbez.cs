@@ -9,7 +9,7 @@ namespace de.ralvavik.svcheck {
 	/// is the only early return.
 	/// </summary>
 	[global::IKVM.Attributes.Throws(new String[] { "de.ralvavik.svcheck.Misc$PfdMaxErrorException" })]
-	internal static int ValidateDuaRecordAz(Misc.ErrorRecord errors, byte[] data, int offset, int length, int reasonCode, byte[] relatedRecord, byte[] statusField, Misc.Return_pfd_svchk_get_verarbdate processingDate, Misc.Return_pfd_svchk_svnr insuranceNumber) {
+	internal static int dua_dbaz(Misc.ErrorRecord errors, byte[] data, int offset, int length, int reasonCode, byte[] relatedRecord, byte[] statusField, Misc.Return_pfd_svchk_get_verarbdate processingDate, Misc.Return_pfd_svchk_svnr insuranceNumber) {
 		// Too short to hold every field, so no field is read at all; the only error reported is
 		// 834.
 		if (length < DUA_DBAZ_LENGTH) {
@@ -211,7 +211,7 @@ namespace de.ralvavik.svcheck {
 	/// length so the trailing one-byte fields can be read even when they are absent.
 	/// </summary>
 	[global::IKVM.Attributes.Throws(new String[] { "de.ralvavik.svcheck.Misc$PfdMaxErrorException" })]
-	internal static int ValidateDuaRecordEz(Misc.ErrorRecord errors, byte[] data, int offset, int length, int reasonCode, byte[] statusField, Misc.Return_pfd_svchk_get_verarbdate processingDate, Misc.Return_pfd_svchk_svnr insuranceNumber, int rateFlag) {
+	internal static int dua_dbez(Misc.ErrorRecord errors, byte[] data, int offset, int length, int reasonCode, byte[] statusField, Misc.Return_pfd_svchk_get_verarbdate processingDate, Misc.Return_pfd_svchk_svnr insuranceNumber, int rateFlag) {
 		// When bit 1 of m_iFlags is set, a shorter record is accepted down to DUA_DBEZ_MIN_LENGTH;
 		// otherwise at least 41 bytes are required.
 		if (length < 41) {

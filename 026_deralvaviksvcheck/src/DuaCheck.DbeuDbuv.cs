@@ -2,7 +2,7 @@ namespace de.ralvavik.svcheck
 {
     public partial class DuaCheck
     {
-        internal static int ValidateDuaHeader(Misc.ErrorRecord errorRecord, byte[] data, int offset, int length, Misc.Return_pfd_svchk_get_verarbdate verarbDate)
+        internal static int dua_dbeu(Misc.ErrorRecord errorRecord, byte[] data, int offset, int length, Misc.Return_pfd_svchk_get_verarbdate verarbDate)
         {
             // A short header is tolerated only when bit 1 of the flags is set. Even then it needs
             // at least 7 bytes: the 4-byte identifier plus the 3-digit country key.
@@ -44,7 +44,7 @@ namespace de.ralvavik.svcheck
             return errorRecord.m_iErrorCount;
         }
 
-        internal static DuaCheck.pfd_svchk_dua_dbuv_return ValidateDuaEntries(Misc.ErrorRecord errorRecord, byte[] data, int offset, int length, int reasonCode, int processingDate, int suppressCompanyCheck)
+        internal static DuaCheck.pfd_svchk_dua_dbuv_return dua_dbuv(Misc.ErrorRecord errorRecord, byte[] data, int offset, int length, int reasonCode, int processingDate, int suppressCompanyCheck)
         {
             DuaCheck.pfd_svchk_dua_dbuv_return result = new DuaCheck.pfd_svchk_dua_dbuv_return();
             // 41 bytes of fixed part are needed: 4 identifier, 15 company number, 20 name and 2

@@ -13,7 +13,7 @@ namespace de.ralvavik.svcheck
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     [IKVM.Attributes.ThrowsAttribute(new string[] { "de.ralvavik.svcheck.Misc$PfdMaxErrorException" })]
-    internal static int ValidateDuaRecord(Misc.ErrorRecord errors, byte[] data, Misc.Return_pfd_svchk_ds_ncsz sizeInfo, int procedure, byte[] additionalData, string processingDateText)
+    internal static int dua_dsae(Misc.ErrorRecord errors, byte[] data, Misc.Return_pfd_svchk_ds_ncsz sizeInfo, int procedure, byte[] additionalData, string processingDateText)
     {
         byte[] groupKey = new byte[3];
         Misc.Return_pfd_svchk_svnr insuranceNumber = new Misc.Return_pfd_svchk_svnr();
@@ -578,7 +578,7 @@ namespace de.ralvavik.svcheck
             }
             // A result of 9 from the AZ validator ends the whole check. The same is done for the
             // EZ and DBFE validators.
-            if (ValidateDuaRecordAz(errors, data, pos, remaining, procedure, insuranceNumberText, groupKey, processing, insuranceNumber) == 9)
+            if (dua_dbaz(errors, data, pos, remaining, procedure, insuranceNumberText, groupKey, processing, insuranceNumber) == 9)
             {
                 return 9;
             }
@@ -592,7 +592,7 @@ namespace de.ralvavik.svcheck
             {
                 return Misc.pfd_svchk_add_error(errors, 797);
             }
-            if (ValidateDuaRecordEz(errors, data, pos, remaining, procedure, groupKey, processing, insuranceNumber, agencyNumber) == 9)
+            if (dua_dbez(errors, data, pos, remaining, procedure, groupKey, processing, insuranceNumber, agencyNumber) == 9)
             {
                 return 9;
             }

@@ -348,7 +348,7 @@ namespace de.ralvavik.svcheck
 		/// <summary>
 		/// DBBG (95 bytes) of the DSKK: identifier, length and its N/J flag.
 		/// </summary>
-		internal static int ValidateDuaRecordExtended(Misc.ErrorRecord record, byte[] data, int pos, int length, int unused, Misc.Return_pfd_svchk_get_verarbdate processing, int insuranceKind, int a221)
+		internal static int dua_dbbg(Misc.ErrorRecord record, byte[] data, int pos, int length, int unused, Misc.Return_pfd_svchk_get_verarbdate processing, int insuranceKind, int a221)
 		{
 			if (length < DUA_DBBG_LENGTH)
 			{

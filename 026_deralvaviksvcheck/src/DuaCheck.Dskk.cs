@@ -8,7 +8,7 @@ namespace de.ralvavik.svcheck
 	public partial class DuaCheck : Object
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int ValidateDuaRecord(
+		internal static int dua_dskk(
 			  Misc.ErrorRecord b
 			, Misc.Return_pfd_svchk_ds_ncsz d
 			, byte[] dataP
@@ -678,7 +678,7 @@ namespace de.ralvavik.svcheck
 					return Misc.pfd_svchk_add_error(b, 1216);
 				}
 
-				if (ValidateDuaRecordExtended(b, dataP, iDataPos, iLengthTemp, unused77, verarbDate, versart, a221) == 9)
+				if (dua_dbbg(b, dataP, iDataPos, iLengthTemp, unused77, verarbDate, versart, a221) == 9)
 				{
 					return 9;
 				}

@@ -3157,7 +3157,7 @@ namespace de.ralvavik.svcheck
                 {
                     return Misc.pfd_svchk_add_error(errors, 240);
                 }
-                if (ValidateDuaHeader(errors, data, pos, remaining, processing) == 9)
+                if (dua_dbeu(errors, data, pos, remaining, processing) == 9)
                 {
                     return 9;
                 }
@@ -3177,7 +3177,7 @@ namespace de.ralvavik.svcheck
                 int entryLength;
                 if (version == 1)
                 {
-                    dbuvResult = ValidateDuaEntries(errors, data, pos, remaining, procedure, creationDate, cancellation);
+                    dbuvResult = dua_dbuv(errors, data, pos, remaining, procedure, creationDate, cancellation);
                     if (dbuvResult.m_iErrorCount == 9)
                     {
                         return 9;

@@ -599,7 +599,7 @@ namespace de.ralvavik.svcheck
 			pfd_svchk.m_iFlags = i2;
 			try
 			{
-				pfd_svchk_ds_ncsz.m_iErrorCount = ValidateDuaRecord(pfd_svchk, barr1, pfd_svchk_ds_ncsz, i3, barr2, str);
+				pfd_svchk_ds_ncsz.m_iErrorCount = dua_dsae(pfd_svchk, barr1, pfd_svchk_ds_ncsz, i3, barr2, str);
 			}
 			catch (de.ralvavik.svcheck.Misc.PfdMaxErrorException)
 			{
@@ -680,7 +680,7 @@ namespace de.ralvavik.svcheck
 			pfd_svchk.m_iFlags = i2;
 			try
 			{
-				pfd_svchk_ds_ncsz.m_iErrorCount = ValidateDuaRecord(pfd_svchk, pfd_svchk_ds_ncsz, barr1, i3, barr2, str);
+				pfd_svchk_ds_ncsz.m_iErrorCount = dua_dskk(pfd_svchk, pfd_svchk_ds_ncsz, barr1, i3, barr2, str);
 			}
 			catch (de.ralvavik.svcheck.Misc.PfdMaxErrorException)
 			{

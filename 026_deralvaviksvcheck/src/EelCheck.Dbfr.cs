@@ -45,7 +45,7 @@ namespace de.ralvavik.svcheck
             100, 109, 102, 109, 102, 235, 69, 165, 106, 173, 138, 132, 100, 205, 105, 203,
             165, 142, 99, 173, 136, 165, 106, 173, 138, 107, 173, 116, 235, 69,
         })]
-        internal static int ValidateEelRecord(Misc.ErrorRecord errors, byte[] data, int pos, int length, int previousDate)
+        internal static int eel_dbfr(Misc.ErrorRecord errors, byte[] data, int pos, int length, int previousDate)
         {
             // 203 is exactly the sum of the field widths read below: a 4-byte marker, 20
             // eight-digit dates, two periods of 8+8+2 bytes, one indicator byte and a 2-digit

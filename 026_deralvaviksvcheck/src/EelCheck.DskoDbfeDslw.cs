@@ -747,7 +747,7 @@ namespace de.ralvavik.svcheck
 					return Misc.pfd_svchk_add_error(errors, 59);
 				}
 
-				return EelCheck.ValidateDslwRecordV5(errors, result, data, pos, procedureCode, precedingRecord, processingDate, companyNumber);
+				return EelCheck.eel_dslw_v5(errors, result, data, pos, procedureCode, precedingRecord, processingDate, companyNumber);
 			}
 
 			if (version == 6)
@@ -757,7 +757,7 @@ namespace de.ralvavik.svcheck
 					return Misc.pfd_svchk_add_error(errors, 59);
 				}
 
-				return EelCheck.ValidateRecordV6(errors, result, data, pos, procedureCode, precedingRecord, processingDate, companyNumber);
+				return EelCheck.eel_dslw_v6(errors, result, data, pos, procedureCode, precedingRecord, processingDate, companyNumber);
 			}
 
 			if (version == 7)

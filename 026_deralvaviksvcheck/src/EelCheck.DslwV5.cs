@@ -3,7 +3,7 @@ namespace de.ralvavik.svcheck
 	public partial class EelCheck
 	{
 		[IKVM.Attributes.ThrowsAttribute(new string[] { "de.ralvavik.svcheck.Misc$PfdMaxErrorException" })]
-		internal static int ValidateDslwRecordV5(Misc.ErrorRecord errors, Misc.Return_pfd_svchk_ds_ncsz dataInfo, byte[] record, int pos, int procedure, byte[] unusedData, Misc.Return_pfd_svchk_get_verarbdate verarbDate, int expectedReceiverNumber)
+		internal static int eel_dslw_v5(Misc.ErrorRecord errors, Misc.Return_pfd_svchk_ds_ncsz dataInfo, byte[] record, int pos, int procedure, byte[] unusedData, Misc.Return_pfd_svchk_get_verarbdate verarbDate, int expectedReceiverNumber)
 		{
 			EelCheck.pfd_svchk_eel_dbae_return dbaeResult = new EelCheck.pfd_svchk_eel_dbae_return();
 			int dbalMarker = 0;
@@ -889,7 +889,7 @@ namespace de.ralvavik.svcheck
 				{
 					return Misc.pfd_svchk_add_error(errors, 189);
 				}
-				if (EelCheck.ValidateEelRecord(errors, record, pos, remaining, lastDayDate) == 9)
+				if (EelCheck.eel_dbfr(errors, record, pos, remaining, lastDayDate) == 9)
 				{
 					return 9;
 				}

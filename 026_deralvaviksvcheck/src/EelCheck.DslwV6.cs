@@ -5,7 +5,7 @@ namespace de.ralvavik.svcheck
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[IKVM.Attributes.ThrowsAttribute(new string[]{"de.ralvavik.svcheck.Misc$PfdMaxErrorException"})]
-		internal static int ValidateRecordV6(Misc.ErrorRecord errors, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, int offset, int mode, byte[] additionalData, Misc.Return_pfd_svchk_get_verarbdate processingDate, int receiverNumber)
+		internal static int eel_dslw_v6(Misc.ErrorRecord errors, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, int offset, int mode, byte[] additionalData, Misc.Return_pfd_svchk_get_verarbdate processingDate, int receiverNumber)
 		{
 			pfd_svchk_eel_dbal_return dbalResult = new pfd_svchk_eel_dbal_return();
 			pfd_svchk_eel_dbae_return dbaeResult = new pfd_svchk_eel_dbae_return();
@@ -1303,7 +1303,7 @@ namespace de.ralvavik.svcheck
 				{
 					return Misc.pfd_svchk_add_error(errors, 199);
 				}
-				if (ValidateEelRecord(errors, data, offset, len, lastDayDate) == 9)
+				if (eel_dbfr(errors, data, offset, len, lastDayDate) == 9)
 				{
 					return 9;
 				}

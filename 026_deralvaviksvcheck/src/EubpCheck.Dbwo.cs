@@ -11,7 +11,7 @@ namespace de.ralvavik.svcheck
 			"de.ralvavik.svcheck.Misc$PfdMaxErrorException"
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int ValidateSvRecord(Misc.ErrorRecord record, byte[] data, int i, int length, int version)
+		internal static int eubp_dbwo(Misc.ErrorRecord record, byte[] data, int i, int length, int version)
 		{
 			if (version < 4)
 			{

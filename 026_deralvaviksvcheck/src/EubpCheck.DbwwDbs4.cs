@@ -11,7 +11,7 @@ namespace de.ralvavik.svcheck
         /// blank. Returns the error count in check, or the result of Misc.pfd_svchk_add_error when
         /// the record is rejected outright.
         /// </summary>
-        internal static int ValidateVersionedRecord(Misc.ErrorRecord check, byte[] data, int pos, int len, int version)
+        internal static int eubp_dbww(Misc.ErrorRecord check, byte[] data, int pos, int len, int version)
         {
             // Version 4 and later add two amount pairs (codes 874/875 and 886/887), so each length
             // limit is 22 bytes higher than for older versions: 438 against 416 and 435 against
@@ -635,7 +635,7 @@ namespace de.ralvavik.svcheck
         /// pairs and nothing after them. This comes to 4 + 1 + 14 * 11 = 159 bytes, which matches
         /// the length limit below.
         /// </summary>
-        internal static int ValidateS4Record(Misc.ErrorRecord check, byte[] data, int pos, int len)
+        internal static int eubp_dbs4(Misc.ErrorRecord check, byte[] data, int pos, int len)
         {
             // There is no short-record allowance here, so a record under 159 bytes fails with 971
             // before any byte is read.

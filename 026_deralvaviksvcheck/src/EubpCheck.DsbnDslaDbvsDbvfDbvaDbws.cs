@@ -114,7 +114,7 @@ namespace de.ralvavik.svcheck
 		/// <summary>
 		/// DSBN, the contribution record of the payroll audit.
 		/// </summary>
-		internal static int ValidateRecord(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, int procedure, byte[] header, string processingDate)
+		internal static int eubp_dsbn(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, int procedure, byte[] header, string processingDate)
 		{
 			if (Misc.CompareBytes(data, 0, Misc.ho, 0, 4) != 0)
 			{

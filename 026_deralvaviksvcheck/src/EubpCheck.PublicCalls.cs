@@ -218,7 +218,7 @@ namespace de.ralvavik.svcheck
             pd.m_iFlags = i2;
             try
             {
-                ds.m_iErrorCount = ValidateRecord(pd, ds, barr1, i3, barr2, str);
+                ds.m_iErrorCount = eubp_dsbn(pd, ds, barr1, i3, barr2, str);
             }
             catch (Misc.PfdMaxErrorException)
             {
