@@ -83,8 +83,7 @@ namespace QUANEDEX.Olump.ConfigPage
       using (new DbAction())
       {
         var cert = CertStoreDatabase.LoadCert(absender, CertStoreEntryType.ItsgZertifikat, EveCertStoreStatus.Aktiv);
-        var ret = cert != null && cert.CertStoreBlob != null;
-        return ret;
+        return cert != null && cert.CertStoreBlob != null;
       }
     }
 
@@ -144,17 +143,15 @@ namespace QUANEDEX.Olump.ConfigPage
     {
       // Holding Ctrl forces the import button into import mode even when an active certificate
       // already exists.
-      var result = (_CtrlKeyPressed) || (
+      return (_CtrlKeyPressed) || (
         absender != null &&
         !string.IsNullOrEmpty(absender.Betriebsnummer) &&
         !HasCertificate(absender));
-      return result;
     }
 
     void UpdateCertImportButton()
     {
-      var info = GetSender();
-      UpdateCertImportButton(info);
+      UpdateCertImportButton(GetSender());
     }
 
     EveCertStore LoadLastActiveCertStoreEntry(AbsenderOnlineversand absender)
