@@ -8,7 +8,7 @@ internal partial class Module1
     // CBescheinigungA1AusnahmeTab2Dlg
     // ===================================================================
 
-    internal static unsafe int diu(
+    internal static unsafe int A1AusnahmeTab2Dlg_SelectComboEntry(
         CBescheinigungA1AusnahmeTab2Dlg* b, CComboBox* cb, int schluessel)
     {
         // Returns the list position of the given key and selects that item in the combo box. The
@@ -33,7 +33,7 @@ internal partial class Module1
         {
             // The position is counted by walking the dictionary's Values in enumeration order.
             // This must be the same order in which the combo items were added.
-            foreach (SchluesselBezeichnung schluesselBezeichnung in dbt((bt*)((nint)b + 928)).Values)
+            foreach (SchluesselBezeichnung schluesselBezeichnung in GetSchluesselMap((bt*)((nint)b + 928)).Values)
             {
                 if (schluesselBezeichnung.Schluessel == schluessel)
                 {
@@ -49,7 +49,7 @@ internal partial class Module1
             int zweiteListeHandle = zweiteListe == null ? 0 : *(int*)((nint)zweiteListe + 32);
             if (zweiteListeHandle == (int)comboHandle)
             {
-                foreach (SchluesselBezeichnung schluesselBezeichnung in dbt((bt*)((nint)b + 932)).Values)
+                foreach (SchluesselBezeichnung schluesselBezeichnung in GetSchluesselMap((bt*)((nint)b + 932)).Values)
                 {
                     if (schluesselBezeichnung.Schluessel == schluessel)
                     {
@@ -71,7 +71,7 @@ internal partial class Module1
     /// This overload ignores the combo box. It only passes the label on and always reports position
     /// 0.
     /// </summary>
-    internal static unsafe int diu(
+    internal static unsafe int A1AusnahmeTab2Dlg_SelectComboEntry(
         CBescheinigungA1AusnahmeTab2Dlg* b, CComboBox* cb, ATL.am* strBezeichnung)
     {
         euf(strBezeichnung);
@@ -82,7 +82,7 @@ internal partial class Module1
     // CBescheinigungA1AusnahmeTab6Dlg
     // ===================================================================
 
-    internal static unsafe void dja(
+    internal static unsafe void A1AusnahmeTab6Dlg_DoDataExchange(
         CBescheinigungA1AusnahmeTab6Dlg* b, CDataExchange* pDX)
     {
         // The field ids and member offsets must stay paired. Swapping two lines moves data between
@@ -108,7 +108,7 @@ internal partial class Module1
         DDX_Text(pDX, 20658, (ATL.am*)((nint)b + 228));
     }
 
-    internal static unsafe AFX_MSGMAP* djb(CBescheinigungA1AusnahmeTab6Dlg* b)
+    internal static unsafe AFX_MSGMAP* A1AusnahmeTab6Dlg_GetMessageMap(CBescheinigungA1AusnahmeTab6Dlg* b)
     {
         return djc();
     }
@@ -117,29 +117,29 @@ internal partial class Module1
     /// Copies the page's controls into the certificate record. It pulls control values into the
     /// members first, then writes the record. It always returns 1.
     /// </summary>
-    internal static unsafe int djf(
+    internal static unsafe int A1AusnahmeTab6Dlg_SaveData(
         CBescheinigungA1AusnahmeTab6Dlg* b, uint lReturn, int pszReturn)
     {
-        etn((CWnd*)b, 1);
+        UpdateData((CWnd*)b, 1);
         dk* bescheinigung = (dk*)((nint)b + 744);
         // A radio value of 0 (first button) is stored as 1. Any other value is stored as 2, so the
         // record never holds 0 here.
         if (*(int*)((nint)b + 168) == 0)
         {
-            dek(bescheinigung).Schriftwechsel = 1;
+            GetBescheinigung(bescheinigung).Schriftwechsel = 1;
         }
         else
         {
-            dek(bescheinigung).Schriftwechsel = 2;
+            GetBescheinigung(bescheinigung).Schriftwechsel = 2;
         }
 
-        dek(bescheinigung).BVS_Name = new string(etz((ATL.bp*)((nint)b + 172)));
-        dek(bescheinigung).BVS_Strasse = new string(etz((ATL.bp*)((nint)b + 176)));
-        dek(bescheinigung).BVS_Adresszusatz = new string(etz((ATL.bp*)((nint)b + 188)));
-        dek(bescheinigung).BVS_Plz = new string(etz((ATL.bp*)((nint)b + 180)));
-        dek(bescheinigung).BVS_Ort = new string(etz((ATL.bp*)((nint)b + 184)));
-        dek(bescheinigung).AG_KontaktNachname = new string(etz((ATL.bp*)((nint)b + 192)));
-        dek(bescheinigung).AG_KontaktVorname = new string(etz((ATL.bp*)((nint)b + 196)));
+        GetBescheinigung(bescheinigung).BVS_Name = new string(GetString((ATL.bp*)((nint)b + 172)));
+        GetBescheinigung(bescheinigung).BVS_Strasse = new string(GetString((ATL.bp*)((nint)b + 176)));
+        GetBescheinigung(bescheinigung).BVS_Adresszusatz = new string(GetString((ATL.bp*)((nint)b + 188)));
+        GetBescheinigung(bescheinigung).BVS_Plz = new string(GetString((ATL.bp*)((nint)b + 180)));
+        GetBescheinigung(bescheinigung).BVS_Ort = new string(GetString((ATL.bp*)((nint)b + 184)));
+        GetBescheinigung(bescheinigung).AG_KontaktNachname = new string(GetString((ATL.bp*)((nint)b + 192)));
+        GetBescheinigung(bescheinigung).AG_KontaktVorname = new string(GetString((ATL.bp*)((nint)b + 196)));
         // 327 is CB_GETCURSEL and 336 is CB_GETITEMDATA. The stored value is the item data, not
         // the visible index. With no selection, CB_GETCURSEL gives -1 and the item data read comes
         // back as CB_ERR (-1). That -1 is then written to the record unchecked.
@@ -168,15 +168,15 @@ internal partial class Module1
 
         // These writes must follow the three lookups above, because those lookups fill the members
         // read here.
-        dek(bescheinigung).AG_KontaktVorsatzwort = new string(etz((ATL.bp*)((nint)b + 200)));
-        dek(bescheinigung).AG_KontaktNamenszusatz = new string(etz((ATL.bp*)((nint)b + 204)));
-        dek(bescheinigung).AG_KontaktTitel = new string(etz((ATL.bp*)((nint)b + 208)));
-        dek(bescheinigung).AG_KontaktGeschlecht = *(int*)((nint)b + 212);
-        dek(bescheinigung).AG_KontaktTelefax = new string(etz((ATL.bp*)((nint)b + 216)));
-        dek(bescheinigung).AG_KontaktTelefon = new string(etz((ATL.bp*)((nint)b + 220)));
-        dek(bescheinigung).AG_KontaktEmail = new string(etz((ATL.bp*)((nint)b + 224)));
-        dek(bescheinigung).AG_KontaktAktenzeichen = new string(etz((ATL.bp*)((nint)b + 228)));
-        var parent = (CBescheinigungA1AusnahmeTabCtrl*)euo(GetParent(*(int*)((nint)b + 32)));
+        GetBescheinigung(bescheinigung).AG_KontaktVorsatzwort = new string(GetString((ATL.bp*)((nint)b + 200)));
+        GetBescheinigung(bescheinigung).AG_KontaktNamenszusatz = new string(GetString((ATL.bp*)((nint)b + 204)));
+        GetBescheinigung(bescheinigung).AG_KontaktTitel = new string(GetString((ATL.bp*)((nint)b + 208)));
+        GetBescheinigung(bescheinigung).AG_KontaktGeschlecht = *(int*)((nint)b + 212);
+        GetBescheinigung(bescheinigung).AG_KontaktTelefax = new string(GetString((ATL.bp*)((nint)b + 216)));
+        GetBescheinigung(bescheinigung).AG_KontaktTelefon = new string(GetString((ATL.bp*)((nint)b + 220)));
+        GetBescheinigung(bescheinigung).AG_KontaktEmail = new string(GetString((ATL.bp*)((nint)b + 224)));
+        GetBescheinigung(bescheinigung).AG_KontaktAktenzeichen = new string(GetString((ATL.bp*)((nint)b + 228)));
+        var parent = (CBescheinigungA1AusnahmeTabCtrl*)FromHandle(GetParent(*(int*)((nint)b + 32)));
         // The parent's value is only overwritten while it still holds -1. A value set earlier, by
         // this page or another, is kept.
         if (parent != null && *(int*)((nint)parent + 168) == -1)
@@ -191,7 +191,7 @@ internal partial class Module1
     /// Same position search as on the other page, but with a single list. If the combo is not that
     /// list, the result stays 0 and the first item is selected.
     /// </summary>
-    internal static unsafe int djh(
+    internal static unsafe int A1AusnahmeTab6Dlg_SelectComboEntry(
         CBescheinigungA1AusnahmeTab6Dlg* b, CComboBox* cb, int schluessel)
     {
         int ergebnis = 0;
@@ -199,7 +199,7 @@ internal partial class Module1
         int listeHandle = liste == null ? 0 : *(int*)((nint)liste + 32);
         if (listeHandle == *(int*)((nint)cb + 32))
         {
-            foreach (SchluesselBezeichnung schluesselBezeichnung in dbt((bt*)((nint)b + 1688)).Values)
+            foreach (SchluesselBezeichnung schluesselBezeichnung in GetSchluesselMap((bt*)((nint)b + 1688)).Values)
             {
                 if (schluesselBezeichnung.Schluessel == schluessel)
                 {
@@ -218,10 +218,10 @@ internal partial class Module1
     /// Creation handler. A nonzero result from the base call aborts creation with -1, before any
     /// brush is made.
     /// </summary>
-    internal static unsafe int dji(
+    internal static unsafe int A1AusnahmeTab6Dlg_OnCreate(
         CBescheinigungA1AusnahmeTab6Dlg* b, tagCREATESTRUCTW* lpcs)
     {
-        if (etp((CWnd*)b) != 0)
+        if (Default((CWnd*)b) != 0)
         {
             return -1;
         }
@@ -236,7 +236,7 @@ internal partial class Module1
         *(int*)((nint)b + 1700) = num3;
         // The packed colour is kept in a member and also turned into a solid brush attached to the
         // GDI object member. The same value must feed both so they match.
-        etu((CGdiObject*)((nint)b + 1692), (void*)CreateSolidBrush((uint)num3));
+        Attach((CGdiObject*)((nint)b + 1692), (void*)CreateSolidBrush((uint)num3));
 
         return 0;
     }
@@ -245,32 +245,32 @@ internal partial class Module1
     // CBescheinigungA1AusnahmeTab7Dlg
     // ===================================================================
 
-    internal static unsafe void djq(
+    internal static unsafe void A1AusnahmeTab7Dlg_DoDataExchange(
         CBescheinigungA1AusnahmeTab7Dlg* b, CDataExchange* pDX)
     {
         DDX_Control(pDX, 20550, (CWnd*)((nint)b + 176));
         DDX_Check(pDX, 20551, (int*)((nint)b + 168));
     }
 
-    internal static unsafe AFX_MSGMAP* djr(CBescheinigungA1AusnahmeTab7Dlg* b)
+    internal static unsafe AFX_MSGMAP* A1AusnahmeTab7Dlg_GetMessageMap(CBescheinigungA1AusnahmeTab7Dlg* b)
     {
         return djs();
     }
 
-    internal static unsafe int dju(
+    internal static unsafe int A1AusnahmeTab7Dlg_SaveData(
         CBescheinigungA1AusnahmeTab7Dlg* b, uint lReturn, int pszReturn)
     {
-        etn((CWnd*)b, 1);
+        UpdateData((CWnd*)b, 1);
         // Any nonzero check state, including the indeterminate state 2, counts as true.
         byte value = (byte)((*(int*)((nint)b + 168) != 0) ? 1 : 0);
-        dek((dk*)((nint)b + 172)).AntragPflichtversicherungRV = value != 0;
+        GetBescheinigung((dk*)((nint)b + 172)).AntragPflichtversicherungRV = value != 0;
         return 1;
     }
 
-    internal static unsafe int djv(
+    internal static unsafe int A1AusnahmeTab7Dlg_OnCreate(
         CBescheinigungA1AusnahmeTab7Dlg* b, tagCREATESTRUCTW* lpcs)
     {
-        if (etp((CWnd*)b) != 0)
+        if (Default((CWnd*)b) != 0)
         {
             return -1;
         }
@@ -281,7 +281,7 @@ internal partial class Module1
         int num2 = (backgroundColor.G | value) << 8;
         int num3 = backgroundColor.R | num2;
         *(int*)((nint)b + 500) = num3;
-        etu((CGdiObject*)((nint)b + 492), (void*)CreateSolidBrush((uint)num3));
+        Attach((CGdiObject*)((nint)b + 492), (void*)CreateSolidBrush((uint)num3));
 
         return 0;
     }
@@ -290,7 +290,7 @@ internal partial class Module1
     // CBescheinigungA1AusnahmeTab8Dlg
     // ===================================================================
 
-    internal static unsafe void dkd(
+    internal static unsafe void A1AusnahmeTab8Dlg_DoDataExchange(
         CBescheinigungA1AusnahmeTab8Dlg* b, CDataExchange* pDX)
     {
         DDX_Control(pDX, 20347, (CWnd*)((nint)b + 192));
@@ -301,7 +301,7 @@ internal partial class Module1
         DDX_Check(pDX, 20239, (int*)((nint)b + 184));
     }
 
-    internal static unsafe AFX_MSGMAP* dke(CBescheinigungA1AusnahmeTab8Dlg* b)
+    internal static unsafe AFX_MSGMAP* A1AusnahmeTab8Dlg_GetMessageMap(CBescheinigungA1AusnahmeTab8Dlg* b)
     {
         return dkf();
     }
@@ -309,29 +309,29 @@ internal partial class Module1
     /// <summary>
     /// Each of the five check boxes maps to one flag on the record. A nonzero state counts as set.
     /// </summary>
-    internal static unsafe int dkh(
+    internal static unsafe int A1AusnahmeTab8Dlg_SaveData(
         CBescheinigungA1AusnahmeTab8Dlg* b, uint lReturn, int pszReturn)
     {
-        etn((CWnd*)b, 1);
+        UpdateData((CWnd*)b, 1);
         dk* bescheinigung = (dk*)((nint)b + 188);
         byte angabenwahrheit = (byte)((*(int*)((nint)b + 168) != 0) ? 1 : 0);
-        dek(bescheinigung).Angabenwahrheit = angabenwahrheit != 0;
+        GetBescheinigung(bescheinigung).Angabenwahrheit = angabenwahrheit != 0;
         byte infopflicht1 = (byte)((*(int*)((nint)b + 172) != 0) ? 1 : 0);
-        dek(bescheinigung).Infopflicht1 = infopflicht1 != 0;
+        GetBescheinigung(bescheinigung).Infopflicht1 = infopflicht1 != 0;
         byte infopflicht2 = (byte)((*(int*)((nint)b + 176) != 0) ? 1 : 0);
-        dek(bescheinigung).Infopflicht2 = infopflicht2 != 0;
+        GetBescheinigung(bescheinigung).Infopflicht2 = infopflicht2 != 0;
         byte infopflicht3 = (byte)((*(int*)((nint)b + 180) != 0) ? 1 : 0);
-        dek(bescheinigung).Infopflicht3 = infopflicht3 != 0;
+        GetBescheinigung(bescheinigung).Infopflicht3 = infopflicht3 != 0;
         byte infopflicht4 = (byte)((*(int*)((nint)b + 184) != 0) ? 1 : 0);
-        dek(bescheinigung).Infopflicht4 = infopflicht4 != 0;
+        GetBescheinigung(bescheinigung).Infopflicht4 = infopflicht4 != 0;
 
         return 1;
     }
 
-    internal static unsafe int dki(
+    internal static unsafe int A1AusnahmeTab8Dlg_OnCreate(
         CBescheinigungA1AusnahmeTab8Dlg* b, tagCREATESTRUCTW* lpcs)
     {
-        if (etp((CWnd*)b) != 0)
+        if (Default((CWnd*)b) != 0)
         {
             return -1;
         }
@@ -342,7 +342,7 @@ internal partial class Module1
         int num2 = (backgroundColor.G | value) << 8;
         int num3 = backgroundColor.R | num2;
         *(int*)((nint)b + 516) = num3;
-        etu((CGdiObject*)((nint)b + 508), (void*)CreateSolidBrush((uint)num3));
+        Attach((CGdiObject*)((nint)b + 508), (void*)CreateSolidBrush((uint)num3));
 
         return 0;
     }
@@ -351,7 +351,7 @@ internal partial class Module1
     // CBescheinigungA1AusnahmeTabCtrl
     // ===================================================================
 
-    internal static unsafe AFX_MSGMAP* dkq(CBescheinigungA1AusnahmeTabCtrl* b)
+    internal static unsafe AFX_MSGMAP* A1AusnahmeTabCtrl_GetMessageMap(CBescheinigungA1AusnahmeTabCtrl* b)
     {
         return dkr();
     }
@@ -360,44 +360,44 @@ internal partial class Module1
     /// 4911 is TCM_GETCURSEL. The member at 160 holds the index of the page shown last. Pages are
     /// swapped only when the tab control's selection differs from it.
     /// </summary>
-    internal static unsafe void dkv(
+    internal static unsafe void A1AusnahmeTabCtrl_OnLButtonDown(
         CBescheinigungA1AusnahmeTabCtrl* b, uint nFlags, CPoint point)
     {
-        etp((CWnd*)b);
+        Default((CWnd*)b);
         int gewaehlterTab = SendMessageW(*(int*)((nint)b + 32), 4911u, 0u, 0);
         int bisherigerTab = *(int*)((nint)b + 160);
         if (bisherigerTab != gewaehlterTab)
         {
             // Page pointers sit in an array of 4-byte slots. The old page is handled with the
             // index stored before the switch, so the member must not be updated before this call.
-            etr((CWnd*)*(int*)(bisherigerTab * 4 + (nint)b + 128), 0);
+            ShowWindow((CWnd*)*(int*)(bisherigerTab * 4 + (nint)b + 128), 0);
             // The selection is read a second time and stored. Later calls use the stored index, so
             // it must match the page just shown.
             int neuerTab = SendMessageW(*(int*)((nint)b + 32), 4911u, 0u, 0);
             *(int*)((nint)b + 160) = neuerTab;
-            etr((CWnd*)*(int*)(neuerTab * 4 + (nint)b + 128), 5);
+            ShowWindow((CWnd*)*(int*)(neuerTab * 4 + (nint)b + 128), 5);
             etl((CWnd*)*(int*)(*(int*)((nint)b + 160) * 4 + (nint)b + 128));
         }
     }
 
-    internal static unsafe int dkw(CTabCtrl* b)
+    internal static unsafe int TabCtrl_GetCurSel(CTabCtrl* b)
     {
         return SendMessageW(*(int*)((nint)b + 32), 4911u, 0u, 0);
     }
 
-    internal static unsafe void dkx(CWnd* b, uint nFlags, CPoint point)
+    internal static unsafe void CWnd_OnLButtonDown(CWnd* b, uint nFlags, CPoint point)
     {
-        etp(b);
+        Default(b);
     }
 
-    internal static unsafe int dky(CTabCtrl* b, int nItem, tagRECT* lpRect)
+    internal static unsafe int TabCtrl_GetItemRect(CTabCtrl* b, int nItem, tagRECT* lpRect)
     {
         // 4874 is TCM_GETITEMRECT. lpRect receives that tab's rectangle, and the pointer is passed
         // through as a 32-bit value.
         return SendMessageW(*(int*)((nint)b + 32), 4874u, (uint)nItem, (int)lpRect);
     }
 
-    internal static unsafe void dkz(CWnd* b, tagRECT* lpRect)
+    internal static unsafe void CWnd_GetClientRect(CWnd* b, tagRECT* lpRect)
     {
         GetClientRect(*(int*)((nint)b + 32), lpRect);
     }
@@ -431,7 +431,7 @@ internal partial class Module1
     // CBescheinigungA1BeschaeftigungsstellenDlg
     // ===================================================================
 
-    internal static unsafe void dlk(
+    internal static unsafe void BeschaeftigungsstellenDlg_DoDataExchange(
         CBescheinigungA1BeschaeftigungsstellenDlg* b, CDataExchange* pDX)
     {
         // The six workplace blocks repeat the same pattern: one country combo and five text fields
@@ -488,7 +488,7 @@ internal partial class Module1
         DDX_Control(pDX, 20708, (CWnd*)((nint)b + 1856));
     }
 
-    internal static unsafe AFX_MSGMAP* dll(
+    internal static unsafe AFX_MSGMAP* BeschaeftigungsstellenDlg_GetMessageMap(
         CBescheinigungA1BeschaeftigungsstellenDlg* b)
     {
         return dlm();
@@ -498,51 +498,51 @@ internal partial class Module1
     /// Copies the workplace pages into the record, then closes the dialog through the base call at
     /// the end. The country lookups must run after the combo values are stored in the members.
     /// </summary>
-    internal static unsafe void dlp(
+    internal static unsafe void BeschaeftigungsstellenDlg_OnOK(
         CBescheinigungA1BeschaeftigungsstellenDlg* b)
     {
-        etn((CWnd*)b, 1);
+        UpdateData((CWnd*)b, 1);
         dk* bescheinigung = (dk*)((nint)b + 952);
-        dek(bescheinigung).BS4_Name = new string(etz((ATL.bp*)((nint)b + 168)));
-        dek(bescheinigung).BS4_Strasse = new string(etz((ATL.bp*)((nint)b + 172)));
-        dek(bescheinigung).BS4_Adresszusatz = new string(etz((ATL.bp*)((nint)b + 176)));
-        dek(bescheinigung).BS4_Ort = new string(etz((ATL.bp*)((nint)b + 180)));
-        dek(bescheinigung).BS4_Plz = new string(etz((ATL.bp*)((nint)b + 184)));
-        dek(bescheinigung).BS5_Name = new string(etz((ATL.bp*)((nint)b + 192)));
-        dek(bescheinigung).BS5_Strasse = new string(etz((ATL.bp*)((nint)b + 196)));
-        dek(bescheinigung).BS5_Adresszusatz = new string(etz((ATL.bp*)((nint)b + 200)));
-        dek(bescheinigung).BS5_Ort = new string(etz((ATL.bp*)((nint)b + 204)));
-        dek(bescheinigung).BS5_Plz = new string(etz((ATL.bp*)((nint)b + 208)));
-        dek(bescheinigung).BS6_Name = new string(etz((ATL.bp*)((nint)b + 216)));
-        dek(bescheinigung).BS6_Strasse = new string(etz((ATL.bp*)((nint)b + 220)));
-        dek(bescheinigung).BS6_Adresszusatz = new string(etz((ATL.bp*)((nint)b + 224)));
-        dek(bescheinigung).BS6_Ort = new string(etz((ATL.bp*)((nint)b + 228)));
-        dek(bescheinigung).BS6_Plz = new string(etz((ATL.bp*)((nint)b + 232)));
-        dek(bescheinigung).BS7_Name = new string(etz((ATL.bp*)((nint)b + 240)));
-        dek(bescheinigung).BS7_Strasse = new string(etz((ATL.bp*)((nint)b + 244)));
-        dek(bescheinigung).BS7_Adresszusatz = new string(etz((ATL.bp*)((nint)b + 248)));
-        dek(bescheinigung).BS7_Ort = new string(etz((ATL.bp*)((nint)b + 252)));
-        dek(bescheinigung).BS7_Plz = new string(etz((ATL.bp*)((nint)b + 256)));
-        dek(bescheinigung).BS8_Name = new string(etz((ATL.bp*)((nint)b + 264)));
-        dek(bescheinigung).BS8_Strasse = new string(etz((ATL.bp*)((nint)b + 268)));
-        dek(bescheinigung).BS8_Adresszusatz = new string(etz((ATL.bp*)((nint)b + 272)));
-        dek(bescheinigung).BS8_Ort = new string(etz((ATL.bp*)((nint)b + 276)));
-        dek(bescheinigung).BS8_Plz = new string(etz((ATL.bp*)((nint)b + 280)));
-        dek(bescheinigung).BS9_Name = new string(etz((ATL.bp*)((nint)b + 288)));
-        dek(bescheinigung).BS9_Strasse = new string(etz((ATL.bp*)((nint)b + 292)));
-        dek(bescheinigung).BS9_Adresszusatz = new string(etz((ATL.bp*)((nint)b + 296)));
-        dek(bescheinigung).BS9_Ort = new string(etz((ATL.bp*)((nint)b + 300)));
-        dek(bescheinigung).BS9_Plz = new string(etz((ATL.bp*)((nint)b + 304)));
-        dek(bescheinigung).BS10_Name = new string(etz((ATL.bp*)((nint)b + 312)));
-        dek(bescheinigung).BS10_Strasse = new string(etz((ATL.bp*)((nint)b + 316)));
-        dek(bescheinigung).BS10_Adresszusatz = new string(etz((ATL.bp*)((nint)b + 320)));
-        dek(bescheinigung).BS10_Ort = new string(etz((ATL.bp*)((nint)b + 324)));
-        dek(bescheinigung).BS10_Plz = new string(etz((ATL.bp*)((nint)b + 328)));
-        dek(bescheinigung).BS11_Name = new string(etz((ATL.bp*)((nint)b + 336)));
-        dek(bescheinigung).BS11_Strasse = new string(etz((ATL.bp*)((nint)b + 340)));
-        dek(bescheinigung).BS11_Adresszusatz = new string(etz((ATL.bp*)((nint)b + 344)));
-        dek(bescheinigung).BS11_Ort = new string(etz((ATL.bp*)((nint)b + 348)));
-        dek(bescheinigung).BS11_Plz = new string(etz((ATL.bp*)((nint)b + 352)));
+        GetBescheinigung(bescheinigung).BS4_Name = new string(GetString((ATL.bp*)((nint)b + 168)));
+        GetBescheinigung(bescheinigung).BS4_Strasse = new string(GetString((ATL.bp*)((nint)b + 172)));
+        GetBescheinigung(bescheinigung).BS4_Adresszusatz = new string(GetString((ATL.bp*)((nint)b + 176)));
+        GetBescheinigung(bescheinigung).BS4_Ort = new string(GetString((ATL.bp*)((nint)b + 180)));
+        GetBescheinigung(bescheinigung).BS4_Plz = new string(GetString((ATL.bp*)((nint)b + 184)));
+        GetBescheinigung(bescheinigung).BS5_Name = new string(GetString((ATL.bp*)((nint)b + 192)));
+        GetBescheinigung(bescheinigung).BS5_Strasse = new string(GetString((ATL.bp*)((nint)b + 196)));
+        GetBescheinigung(bescheinigung).BS5_Adresszusatz = new string(GetString((ATL.bp*)((nint)b + 200)));
+        GetBescheinigung(bescheinigung).BS5_Ort = new string(GetString((ATL.bp*)((nint)b + 204)));
+        GetBescheinigung(bescheinigung).BS5_Plz = new string(GetString((ATL.bp*)((nint)b + 208)));
+        GetBescheinigung(bescheinigung).BS6_Name = new string(GetString((ATL.bp*)((nint)b + 216)));
+        GetBescheinigung(bescheinigung).BS6_Strasse = new string(GetString((ATL.bp*)((nint)b + 220)));
+        GetBescheinigung(bescheinigung).BS6_Adresszusatz = new string(GetString((ATL.bp*)((nint)b + 224)));
+        GetBescheinigung(bescheinigung).BS6_Ort = new string(GetString((ATL.bp*)((nint)b + 228)));
+        GetBescheinigung(bescheinigung).BS6_Plz = new string(GetString((ATL.bp*)((nint)b + 232)));
+        GetBescheinigung(bescheinigung).BS7_Name = new string(GetString((ATL.bp*)((nint)b + 240)));
+        GetBescheinigung(bescheinigung).BS7_Strasse = new string(GetString((ATL.bp*)((nint)b + 244)));
+        GetBescheinigung(bescheinigung).BS7_Adresszusatz = new string(GetString((ATL.bp*)((nint)b + 248)));
+        GetBescheinigung(bescheinigung).BS7_Ort = new string(GetString((ATL.bp*)((nint)b + 252)));
+        GetBescheinigung(bescheinigung).BS7_Plz = new string(GetString((ATL.bp*)((nint)b + 256)));
+        GetBescheinigung(bescheinigung).BS8_Name = new string(GetString((ATL.bp*)((nint)b + 264)));
+        GetBescheinigung(bescheinigung).BS8_Strasse = new string(GetString((ATL.bp*)((nint)b + 268)));
+        GetBescheinigung(bescheinigung).BS8_Adresszusatz = new string(GetString((ATL.bp*)((nint)b + 272)));
+        GetBescheinigung(bescheinigung).BS8_Ort = new string(GetString((ATL.bp*)((nint)b + 276)));
+        GetBescheinigung(bescheinigung).BS8_Plz = new string(GetString((ATL.bp*)((nint)b + 280)));
+        GetBescheinigung(bescheinigung).BS9_Name = new string(GetString((ATL.bp*)((nint)b + 288)));
+        GetBescheinigung(bescheinigung).BS9_Strasse = new string(GetString((ATL.bp*)((nint)b + 292)));
+        GetBescheinigung(bescheinigung).BS9_Adresszusatz = new string(GetString((ATL.bp*)((nint)b + 296)));
+        GetBescheinigung(bescheinigung).BS9_Ort = new string(GetString((ATL.bp*)((nint)b + 300)));
+        GetBescheinigung(bescheinigung).BS9_Plz = new string(GetString((ATL.bp*)((nint)b + 304)));
+        GetBescheinigung(bescheinigung).BS10_Name = new string(GetString((ATL.bp*)((nint)b + 312)));
+        GetBescheinigung(bescheinigung).BS10_Strasse = new string(GetString((ATL.bp*)((nint)b + 316)));
+        GetBescheinigung(bescheinigung).BS10_Adresszusatz = new string(GetString((ATL.bp*)((nint)b + 320)));
+        GetBescheinigung(bescheinigung).BS10_Ort = new string(GetString((ATL.bp*)((nint)b + 324)));
+        GetBescheinigung(bescheinigung).BS10_Plz = new string(GetString((ATL.bp*)((nint)b + 328)));
+        GetBescheinigung(bescheinigung).BS11_Name = new string(GetString((ATL.bp*)((nint)b + 336)));
+        GetBescheinigung(bescheinigung).BS11_Strasse = new string(GetString((ATL.bp*)((nint)b + 340)));
+        GetBescheinigung(bescheinigung).BS11_Adresszusatz = new string(GetString((ATL.bp*)((nint)b + 344)));
+        GetBescheinigung(bescheinigung).BS11_Ort = new string(GetString((ATL.bp*)((nint)b + 348)));
+        GetBescheinigung(bescheinigung).BS11_Plz = new string(GetString((ATL.bp*)((nint)b + 352)));
         // For each workplace, the selected item's data is read from the combo box and stored as a
         // country id. A combo with no selection yields -1.
         int auswahl4 = SendMessageW(*(int*)((nint)b + 992), 327u, 0u, 0);
@@ -576,62 +576,62 @@ internal partial class Module1
         {
             // The country is loaded by primary key through the shared session. An id with no
             // matching row gives whatever Get returns for a missing row.
-            dek(bescheinigung).BS4_Land = dej((bu*)((nint)b + 1992)).Get<Staat>((object)staatId4);
+            GetBescheinigung(bescheinigung).BS4_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>((object)staatId4);
         }
 
         int staatId5 = *(int*)((nint)b + 212);
         if (staatId5 > 0)
         {
-            dek(bescheinigung).BS5_Land = dej((bu*)((nint)b + 1992)).Get<Staat>((object)staatId5);
+            GetBescheinigung(bescheinigung).BS5_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>((object)staatId5);
         }
 
         int staatId6 = *(int*)((nint)b + 236);
         if (staatId6 > 0)
         {
-            dek(bescheinigung).BS6_Land = dej((bu*)((nint)b + 1992)).Get<Staat>((object)staatId6);
+            GetBescheinigung(bescheinigung).BS6_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>((object)staatId6);
         }
 
         int staatId7 = *(int*)((nint)b + 260);
         if (staatId7 > 0)
         {
-            dek(bescheinigung).BS7_Land = dej((bu*)((nint)b + 1992)).Get<Staat>((object)staatId7);
+            GetBescheinigung(bescheinigung).BS7_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>((object)staatId7);
         }
 
         int staatId8 = *(int*)((nint)b + 284);
         if (staatId8 > 0)
         {
-            dek(bescheinigung).BS8_Land = dej((bu*)((nint)b + 1992)).Get<Staat>((object)staatId8);
+            GetBescheinigung(bescheinigung).BS8_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>((object)staatId8);
         }
 
         int staatId9 = *(int*)((nint)b + 308);
         if (staatId9 > 0)
         {
-            dek(bescheinigung).BS9_Land = dej((bu*)((nint)b + 1992)).Get<Staat>((object)staatId9);
+            GetBescheinigung(bescheinigung).BS9_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>((object)staatId9);
         }
 
         int staatId10 = *(int*)((nint)b + 332);
         if (staatId10 > 0)
         {
-            dek(bescheinigung).BS10_Land = dej((bu*)((nint)b + 1992)).Get<Staat>((object)staatId10);
+            GetBescheinigung(bescheinigung).BS10_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>((object)staatId10);
         }
 
         int staatId11 = *(int*)((nint)b + 356);
         if (staatId11 > 0)
         {
-            dek(bescheinigung).BS11_Land = dej((bu*)((nint)b + 1992)).Get<Staat>((object)staatId11);
+            GetBescheinigung(bescheinigung).BS11_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>((object)staatId11);
         }
 
         // Ends the dialog only after every field has been written to the record.
-        etk((CDialog*)b);
+        DialogOnOK((CDialog*)b);
     }
 
     /// <summary>
     /// Same creation and brush setup as the tab pages, with this dialog's own member offsets.
     /// </summary>
-    internal static unsafe int dlq(
+    internal static unsafe int BeschaeftigungsstellenDlg_OnCreate(
         CBescheinigungA1BeschaeftigungsstellenDlg* b, tagCREATESTRUCTW* lpcs)
     {
-        if (etp((CWnd*)b) != 0)
+        if (Default((CWnd*)b) != 0)
         {
             return -1;
         }
@@ -642,7 +642,7 @@ internal partial class Module1
         int num2 = (backgroundColor.G | value) << 8;
         int num3 = backgroundColor.R | num2;
         *(int*)((nint)b + 2036) = num3;
-        etu((CGdiObject*)((nint)b + 2028), (void*)CreateSolidBrush((uint)num3));
+        Attach((CGdiObject*)((nint)b + 2028), (void*)CreateSolidBrush((uint)num3));
 
         return 0;
     }

@@ -34,7 +34,7 @@ internal partial class Module1
         if ((cbStaat == null ? 0 : *(int*) ((nint)cbStaat + 32)) == *(int*) ((nint)cb + 32))
         {
             staatWerte = 
-                dbt((bt *) ((nint)b + 1996)).Values.GetEnumerator();
+                GetSchluesselMap((bt *) ((nint)b + 1996)).Values.GetEnumerator();
             
             // If the key is not found, index ends one past the last entry. For example, with 4
             // values and no match it is 4, and the selection request below fails and leaves the
@@ -54,7 +54,7 @@ internal partial class Module1
         if ((cbDtStaat == null ? 0 : *(int*) ((nint)cbDtStaat + 32)) == *(int*) ((nint)cb + 32))
         {
             dtStaatWerte = 
-                dbt((bt *) ((nint)b + 2000)).Values.GetEnumerator();
+                GetSchluesselMap((bt *) ((nint)b + 2000)).Values.GetEnumerator();
             
             if (dtStaatWerte.MoveNext()) {
                 while (dtStaatWerte.Current.Schluessel != schluessel)
@@ -71,7 +71,7 @@ internal partial class Module1
         if ((cbGeschlecht == null ? 0 : *(int*) ((nint)cbGeschlecht + 32)) == *(int*) ((nint)cb + 32))
         {
             geschlechtWerte = 
-                dbt((bt *) ((nint)b + 2004)).Values.GetEnumerator();
+                GetSchluesselMap((bt *) ((nint)b + 2004)).Values.GetEnumerator();
             
             if (geschlechtWerte.MoveNext()) {
                 while (geschlechtWerte.Current.Schluessel != schluessel)
@@ -88,7 +88,7 @@ internal partial class Module1
         if ((cbKennzeichnung == null ? 0 : *(int*) ((nint)cbKennzeichnung + 32)) == *(int*) ((nint)cb + 32))
         {
             kennzeichnungWerte = 
-                dbt((bt *) ((nint)b + 2008)).Values.GetEnumerator();
+                GetSchluesselMap((bt *) ((nint)b + 2008)).Values.GetEnumerator();
             
             if (kennzeichnungWerte.MoveNext()) {
                 while (kennzeichnungWerte.Current.Schluessel != schluessel)
@@ -105,7 +105,7 @@ internal partial class Module1
         if ((cbWsektor == null ? 0 : *(int*) ((nint)cbWsektor + 32)) == *(int*) ((nint)cb + 32))
         {
             wsektorWerte = 
-                dbt((bt *) ((nint)b + 2012)).Values.GetEnumerator();
+                GetSchluesselMap((bt *) ((nint)b + 2012)).Values.GetEnumerator();
             
             if (wsektorWerte.MoveNext()) {
                 while (wsektorWerte.Current.Schluessel != schluessel)
@@ -122,7 +122,7 @@ internal partial class Module1
         if ((cbAlkasse == null ? 0 : *(int*) ((nint)cbAlkasse + 32)) == *(int*) ((nint)cb + 32))
         {
             alkasseWerte = 
-                dbt((bt *) ((nint)b + 2016)).Values.GetEnumerator();
+                GetSchluesselMap((bt *) ((nint)b + 2016)).Values.GetEnumerator();
             
             if (alkasseWerte.MoveNext()) {
                 while (alkasseWerte.Current.Schluessel != schluessel)
@@ -139,7 +139,7 @@ internal partial class Module1
         if ((cbTaetigkeit == null ? 0 : *(int*) ((nint)cbTaetigkeit + 32)) == *(int*) ((nint)cb + 32))
         {
             taetigkeitWerte = 
-                dbt((bt *) ((nint)b + 2020)).Values.GetEnumerator();
+                GetSchluesselMap((bt *) ((nint)b + 2020)).Values.GetEnumerator();
             
             if (taetigkeitWerte.MoveNext()) {
                 while (taetigkeitWerte.Current.Schluessel != schluessel)
@@ -156,7 +156,7 @@ internal partial class Module1
         if ((cbSearchTaetigkeit == null ? 0 : *(int*) ((nint)cbSearchTaetigkeit + 32)) == *(int*) ((nint)cb + 32))
         {
             searchTaetigkeitWerte = 
-                dbt((bt *) ((nint)b + 2024)).Values.GetEnumerator();
+                GetSchluesselMap((bt *) ((nint)b + 2024)).Values.GetEnumerator();
             
             if (searchTaetigkeitWerte.MoveNext()) {
                 while (searchTaetigkeitWerte.Current.Schluessel != schluessel)
@@ -196,89 +196,89 @@ internal partial class Module1
         Quanedex.Entities.Person person;
         CBescheinigungA1Dlg *db = (CBescheinigungA1Dlg*) ((nint)b + 660);
         person = 
-            dej((bu *) db).Load<Quanedex.Entities.Person>(*(int*) ((nint)b + 344));
+            GetSessionTarget((bu *) db).Load<Quanedex.Entities.Person>(*(int*) ((nint)b + 344));
         
         if (person != null)
         {
             daten = (CBescheinigungA1Dlg*) ((nint)b + 656);
-            dek((dk *) daten).Person = person;
-            dek((dk *) daten).AN_Personalnummer = person.Personalnummer;
-            dek((dk *) daten).AN_Vorname = person.Vorname;
-            dek((dk *) daten).AN_Nachname = person.Nachname;
-            dek((dk *) daten).AN_Vorsatzwort = person.NamenVorsatz;
-            dek((dk *) daten).AN_Namenszusatz = person.NamenZusatz;
-            dek((dk *) daten).AN_Titel = person.Titel;
-            dek((dk *) daten).AN_Geburtsname = person.GeburtsName;
+            GetBescheinigung((dk *) daten).Person = person;
+            GetBescheinigung((dk *) daten).AN_Personalnummer = person.Personalnummer;
+            GetBescheinigung((dk *) daten).AN_Vorname = person.Vorname;
+            GetBescheinigung((dk *) daten).AN_Nachname = person.Nachname;
+            GetBescheinigung((dk *) daten).AN_Vorsatzwort = person.NamenVorsatz;
+            GetBescheinigung((dk *) daten).AN_Namenszusatz = person.NamenZusatz;
+            GetBescheinigung((dk *) daten).AN_Titel = person.Titel;
+            GetBescheinigung((dk *) daten).AN_Geburtsname = person.GeburtsName;
             System.Nullable<System.DateTime> gebdat = 
                 person.Gebdat;
             
-            dek((dk *) daten).AN_Geburtsdatum = gebdat;
-            dek((dk *) daten).AN_Geburtsort = person.GeburtsOrt;
+            GetBescheinigung((dk *) daten).AN_Geburtsdatum = gebdat;
+            GetBescheinigung((dk *) daten).AN_Geburtsort = person.GeburtsOrt;
             
             // When no birth country is stored, the Staat with id 1 is used as the default.
             if (person.Geburtsland != null)
             {
-                dek((dk *) daten).AN_Geburtsland = person.Geburtsland;
+                GetBescheinigung((dk *) daten).AN_Geburtsland = person.Geburtsland;
             }
             else
             {
                 
-                dek((dk *) daten).AN_Geburtsland = 
-                    dej((bu *) db).Get<Quanedex.Entities.Staat>(1);
+                GetBescheinigung((dk *) daten).AN_Geburtsland = 
+                    GetSessionTarget((bu *) db).Get<Quanedex.Entities.Staat>(1);
             }
             
             System.Nullable<int> geschlecht = 
                 person.Geschlecht;
             
-            dek((dk *) daten).AN_Geschlecht = geschlecht;
-            dek((dk *) daten).AN_Versicherungsnummer = person.RVN;
-            dek((dk *) daten).AN_Staatsangehoerigkeit = person.Staatsangehoerigkeit;
-            dek((dk *) daten).EntsendungTaetigkeit = person.TaetigkeitLFDNR;
-            dek((dk *) daten).Taetigkeit = person.TaetigkeitLFDNR;
+            GetBescheinigung((dk *) daten).AN_Geschlecht = geschlecht;
+            GetBescheinigung((dk *) daten).AN_Versicherungsnummer = person.RVN;
+            GetBescheinigung((dk *) daten).AN_Staatsangehoerigkeit = person.Staatsangehoerigkeit;
+            GetBescheinigung((dk *) daten).EntsendungTaetigkeit = person.TaetigkeitLFDNR;
+            GetBescheinigung((dk *) daten).Taetigkeit = person.TaetigkeitLFDNR;
             // The employment start is set only when an employment period for the current firm
             // (g_lIdxFirma) is found. Otherwise BeschaeftigtSeit keeps its previous value.
             Quanedex.Entities.PersonalBeschaeftigungszeit beschZeit = 
                 Quanedex.Lohn.Common.Legacy.Persondaten.
-                GetPersonBeschZeit(dbx((bu *) db), g_lIdxFirma, *(int*) ((nint)b + 344));
+                GetPersonBeschZeit(GetSession((bu *) db), g_lIdxFirma, *(int*) ((nint)b + 344));
             
             if (beschZeit != null)
             {
                 System.Nullable<System.DateTime> beschVon = 
                     beschZeit.BeschVon;
                 
-                dek((dk *) daten).BeschaeftigtSeit = beschVon;
+                GetBescheinigung((dk *) daten).BeschaeftigtSeit = beschVon;
             }
             
-            dek((dk *) daten).AN_Strasse = person.Strasse;
+            GetBescheinigung((dk *) daten).AN_Strasse = person.Strasse;
             // The house number is always left empty. The street is copied as stored.
-            dek((dk *) daten).AN_Hausnummer = "";
-            dek((dk *) daten).AN_Adresszusatz = person.AnschriftenZusatz;
-            dek((dk *) daten).AN_Plz = person.PLZ;
-            dek((dk *) daten).AN_Ort = person.Ort;
-            dek((dk *) daten).AN_Land = 
-                Quanedex.Lohn.Common.Legacy.Persondaten.GetStaat(dbx((bu *) db), 
+            GetBescheinigung((dk *) daten).AN_Hausnummer = "";
+            GetBescheinigung((dk *) daten).AN_Adresszusatz = person.AnschriftenZusatz;
+            GetBescheinigung((dk *) daten).AN_Plz = person.PLZ;
+            GetBescheinigung((dk *) daten).AN_Ort = person.Ort;
+            GetBescheinigung((dk *) daten).AN_Land = 
+                Quanedex.Lohn.Common.Legacy.Persondaten.GetStaat(GetSession((bu *) db), 
                         person.LandKennzeichen);
             
             // These form declarations, and the ones set further down, are pre-ticked as true for
             // every person. The user unticks them where they do not apply.
-            dek((dk *) daten).EntsendungBefristet = true;
-            dek((dk *) daten).SV_Gezahlt = true;
-            dek((dk *) daten).EntgeltAnspruch = true;
-            dek((dk *) daten).AG_UeberAnwerbung = true;
-            dek((dk *) daten).AG_UeberArbeitsvertrag = true;
-            dek((dk *) daten).AG_UeberEntlassung = true;
-            dek((dk *) daten).AG_UeberAufgaben = true;
-            dek((dk *) daten).AG_Umsatzanteil = true;
-            dek((dk *) daten).AG_Personalanteil = true;
+            GetBescheinigung((dk *) daten).EntsendungBefristet = true;
+            GetBescheinigung((dk *) daten).SV_Gezahlt = true;
+            GetBescheinigung((dk *) daten).EntgeltAnspruch = true;
+            GetBescheinigung((dk *) daten).AG_UeberAnwerbung = true;
+            GetBescheinigung((dk *) daten).AG_UeberArbeitsvertrag = true;
+            GetBescheinigung((dk *) daten).AG_UeberEntlassung = true;
+            GetBescheinigung((dk *) daten).AG_UeberAufgaben = true;
+            GetBescheinigung((dk *) daten).AG_Umsatzanteil = true;
+            GetBescheinigung((dk *) daten).AG_Personalanteil = true;
             
             if (person.Krankenkasse != null)
             {
-                dek((dk *) daten).KV_Name = person.Krankenkasse.Name1;
-                dek((dk *) daten).KV_Strasse = person.Krankenkasse.Strasse;
-                dek((dk *) daten).KV_Ort = person.Krankenkasse.Ort;
-                dek((dk *) daten).KV_Plz = person.Krankenkasse.PLZ;
-                dek((dk *) daten).KV_Krankenkasse = 
-                    dej((bu *) db).Get<Quanedex.Entities.Krankenkasse>(
+                GetBescheinigung((dk *) daten).KV_Name = person.Krankenkasse.Name1;
+                GetBescheinigung((dk *) daten).KV_Strasse = person.Krankenkasse.Strasse;
+                GetBescheinigung((dk *) daten).KV_Ort = person.Krankenkasse.Ort;
+                GetBescheinigung((dk *) daten).KV_Plz = person.Krankenkasse.PLZ;
+                GetBescheinigung((dk *) daten).KV_Krankenkasse = 
+                    GetSessionTarget((bu *) db).Get<Quanedex.Entities.Krankenkasse>(
                             person.Krankenkasse.Id);
                 
             }
@@ -287,69 +287,69 @@ internal partial class Module1
             // overwrites any health insurer data just copied with empty values.
             if (person.BeschArt == 5 || person.BeschArt == 18)
             {
-                dek((dk *) daten).KV_Name = "";
-                dek((dk *) daten).KV_Strasse = "";
-                dek((dk *) daten).KV_Ort = "";
-                dek((dk *) daten).KV_Plz = "";
-                dek((dk *) daten).KV_Krankenkasse = null;
+                GetBescheinigung((dk *) daten).KV_Name = "";
+                GetBescheinigung((dk *) daten).KV_Strasse = "";
+                GetBescheinigung((dk *) daten).KV_Ort = "";
+                GetBescheinigung((dk *) daten).KV_Plz = "";
+                GetBescheinigung((dk *) daten).KV_Krankenkasse = null;
             }
             
             // The person counts as statutorily insured unless KVSchluessel is 0 or less and
             // KKSatzart is 2.
             if (person.KVSchluessel > 0)
             {
-                dek((dk *) daten).IstGesetzlichversichert = true;
+                GetBescheinigung((dk *) daten).IstGesetzlichversichert = true;
             }
             else
             {
                 if (person.KKSatzart != 2)
                 {
-                    dek((dk *) daten).IstGesetzlichversichert = true;
+                    GetBescheinigung((dk *) daten).IstGesetzlichversichert = true;
                 }
                 else
                 {
-                    dek((dk *) daten).IstGesetzlichversichert = false;
+                    GetBescheinigung((dk *) daten).IstGesetzlichversichert = false;
                 }
                 
             }
             
             // The pension insurer is filled only for persons who are not statutorily insured and
             // have one assigned. Otherwise the RV_ fields keep their previous values.
-            if (!dek((dk *) daten).IstGesetzlichversichert && person.Rentenversicherungskasse != null)
+            if (!GetBescheinigung((dk *) daten).IstGesetzlichversichert && person.Rentenversicherungskasse != null)
             {
                 // Name1 and Name2 are joined with one space, so a missing Name2 leaves a trailing
                 // space.
-                dek((dk *) daten).RV_Name = person.Rentenversicherungskasse.Name1 + " " + person.Rentenversicherungskasse.Name2;
-                dek((dk *) daten).RV_Mitgliedsnummer = person.Rentenversicherungskasse.DummyMitgliedsnr;
-                dek((dk *) daten).RV_Strasse = person.Rentenversicherungskasse.Strasse;
-                dek((dk *) daten).RV_Ort = person.Rentenversicherungskasse.Ort;
-                dek((dk *) daten).RV_Plz = person.Rentenversicherungskasse.PLZ;
-                dek((dk *) daten).RV_Versorgungstraeger = 
-                    dej((bu *) db).
+                GetBescheinigung((dk *) daten).RV_Name = person.Rentenversicherungskasse.Name1 + " " + person.Rentenversicherungskasse.Name2;
+                GetBescheinigung((dk *) daten).RV_Mitgliedsnummer = person.Rentenversicherungskasse.DummyMitgliedsnr;
+                GetBescheinigung((dk *) daten).RV_Strasse = person.Rentenversicherungskasse.Strasse;
+                GetBescheinigung((dk *) daten).RV_Ort = person.Rentenversicherungskasse.Ort;
+                GetBescheinigung((dk *) daten).RV_Plz = person.Rentenversicherungskasse.PLZ;
+                GetBescheinigung((dk *) daten).RV_Versorgungstraeger = 
+                    GetSessionTarget((bu *) db).
                         Get<Quanedex.Entities.Rentenversicherungskasse>(
                             person.Rentenversicherungskasse.Id);
             }
             
-            dek((dk *) daten).AG_Name = person.Firma.Name1;
-            dek((dk *) daten).AG_Strasse = person.Firma.Strasse;
-            dek((dk *) daten).AG_Betriebsnummer = person.Firma.Betriebsnummer;
-            dek((dk *) daten).AG_Plz = person.Firma.PLZ;
-            dek((dk *) daten).AG_Ort = person.Firma.Ort;
-            dek((dk *) daten).AG_Land = 
-                Quanedex.Lohn.Common.Legacy.Persondaten.GetStaat(dbx((bu *) db), 
+            GetBescheinigung((dk *) daten).AG_Name = person.Firma.Name1;
+            GetBescheinigung((dk *) daten).AG_Strasse = person.Firma.Strasse;
+            GetBescheinigung((dk *) daten).AG_Betriebsnummer = person.Firma.Betriebsnummer;
+            GetBescheinigung((dk *) daten).AG_Plz = person.Firma.PLZ;
+            GetBescheinigung((dk *) daten).AG_Ort = person.Firma.Ort;
+            GetBescheinigung((dk *) daten).AG_Land = 
+                Quanedex.Lohn.Common.Legacy.Persondaten.GetStaat(GetSession((bu *) db), 
                         person.Firma.LandKennzeichen);
             
-            dek((dk *) daten).AG_Telefon = person.Firma.Telefon;
-            dek((dk *) daten).AG_Telefax = person.Firma.Fax;
-            dek((dk *) daten).AG_Email = person.Firma.Email;
-            dek((dk *) daten).Angabenwahrheit = true;
-            dek((dk *) daten).Infopflicht1 = true;
-            dek((dk *) daten).Infopflicht2 = true;
-            dek((dk *) daten).Infopflicht3 = true;
-            dek((dk *) daten).Infopflicht4 = true;
-            dek((dk *) daten).AG_Wirtschaftssektor = 
+            GetBescheinigung((dk *) daten).AG_Telefon = person.Firma.Telefon;
+            GetBescheinigung((dk *) daten).AG_Telefax = person.Firma.Fax;
+            GetBescheinigung((dk *) daten).AG_Email = person.Firma.Email;
+            GetBescheinigung((dk *) daten).Angabenwahrheit = true;
+            GetBescheinigung((dk *) daten).Infopflicht1 = true;
+            GetBescheinigung((dk *) daten).Infopflicht2 = true;
+            GetBescheinigung((dk *) daten).Infopflicht3 = true;
+            GetBescheinigung((dk *) daten).Infopflicht4 = true;
+            GetBescheinigung((dk *) daten).AG_Wirtschaftssektor = 
                 Quanedex.Lohn.Common.Legacy.A1Bescheinigung.
-                    GetWirtschafsektor(dbx((bu *) db));
+                    GetWirtschafsektor(GetSession((bu *) db));
             
         }
         
@@ -377,11 +377,11 @@ internal partial class Module1
             
         }
         
-        // Type 6 is CTLCOLOR_STATIC. For static controls, euh is also applied to the device
+        // Type 6 is CTLCOLOR_STATIC. For static controls, SetBkMode is also applied to the device
         // context with argument 1 before the brush is returned.
         if (nCtlColor == 6)
         {
-            euh(pDC, 1);
+            SetBkMode(pDC, 1);
         }
         
         return 
@@ -412,46 +412,46 @@ internal partial class Module1
         Quanedex.Entities.Person person;
         CBescheinigungA1MehrStaatenDlg *db = (CBescheinigungA1MehrStaatenDlg*) ((nint)b + 652);
         person = 
-            dej((bu *) db).Load<Quanedex.Entities.Person>(*(int*) ((nint)b + 336));
+            GetSessionTarget((bu *) db).Load<Quanedex.Entities.Person>(*(int*) ((nint)b + 336));
         
         if (person != null)
         {
             daten = (CBescheinigungA1MehrStaatenDlg*) ((nint)b + 648);
-            dek((dk *) daten).Person = person;
-            dek((dk *) daten).AN_Personalnummer = person.Personalnummer;
-            dek((dk *) daten).AN_Vorname = person.Vorname;
-            dek((dk *) daten).AN_Nachname = person.Nachname;
-            dek((dk *) daten).AN_Vorsatzwort = person.NamenVorsatz;
-            dek((dk *) daten).AN_Namenszusatz = person.NamenZusatz;
-            dek((dk *) daten).AN_Titel = person.Titel;
-            dek((dk *) daten).AN_Geburtsname = person.GeburtsName;
+            GetBescheinigung((dk *) daten).Person = person;
+            GetBescheinigung((dk *) daten).AN_Personalnummer = person.Personalnummer;
+            GetBescheinigung((dk *) daten).AN_Vorname = person.Vorname;
+            GetBescheinigung((dk *) daten).AN_Nachname = person.Nachname;
+            GetBescheinigung((dk *) daten).AN_Vorsatzwort = person.NamenVorsatz;
+            GetBescheinigung((dk *) daten).AN_Namenszusatz = person.NamenZusatz;
+            GetBescheinigung((dk *) daten).AN_Titel = person.Titel;
+            GetBescheinigung((dk *) daten).AN_Geburtsname = person.GeburtsName;
             System.Nullable<System.DateTime> gebdat = 
                 person.Gebdat;
             
-            dek((dk *) daten).AN_Geburtsdatum = gebdat;
-            dek((dk *) daten).AN_Geburtsort = person.GeburtsOrt;
+            GetBescheinigung((dk *) daten).AN_Geburtsdatum = gebdat;
+            GetBescheinigung((dk *) daten).AN_Geburtsort = person.GeburtsOrt;
             
             if (person.Geburtsland != null)
             {
-                dek((dk *) daten).AN_Geburtsland = person.Geburtsland;
+                GetBescheinigung((dk *) daten).AN_Geburtsland = person.Geburtsland;
             }
             else
             {
                 
-                dek((dk *) daten).AN_Geburtsland = 
-                    dej((bu *) db).Get<Quanedex.Entities.Staat>(1);
+                GetBescheinigung((dk *) daten).AN_Geburtsland = 
+                    GetSessionTarget((bu *) db).Get<Quanedex.Entities.Staat>(1);
             }
             
             System.Nullable<int> geschlecht = 
                 person.Geschlecht;
             
-            dek((dk *) daten).AN_Geschlecht = geschlecht;
-            dek((dk *) daten).AN_Versicherungsnummer = person.RVN;
-            dek((dk *) daten).AN_Staatsangehoerigkeit = person.Staatsangehoerigkeit;
-            dek((dk *) daten).EntsendungTaetigkeit = person.TaetigkeitLFDNR;
-            dek((dk *) daten).Taetigkeit = person.TaetigkeitLFDNR;
+            GetBescheinigung((dk *) daten).AN_Geschlecht = geschlecht;
+            GetBescheinigung((dk *) daten).AN_Versicherungsnummer = person.RVN;
+            GetBescheinigung((dk *) daten).AN_Staatsangehoerigkeit = person.Staatsangehoerigkeit;
+            GetBescheinigung((dk *) daten).EntsendungTaetigkeit = person.TaetigkeitLFDNR;
+            GetBescheinigung((dk *) daten).Taetigkeit = person.TaetigkeitLFDNR;
             Quanedex.Entities.PersonalBeschaeftigungszeit beschZeit = 
-                Quanedex.Lohn.Common.Legacy.Persondaten.GetPersonBeschZeit(dbx((bu *) db),
+                Quanedex.Lohn.Common.Legacy.Persondaten.GetPersonBeschZeit(GetSession((bu *) db),
                         g_lIdxFirma, *(int*) ((nint)b + 336));
             
             if (beschZeit != null)
@@ -459,36 +459,36 @@ internal partial class Module1
                 System.Nullable<System.DateTime> beschVon = 
                     beschZeit.BeschVon;
                 
-                dek((dk *) daten).BeschaeftigtSeit = beschVon;
+                GetBescheinigung((dk *) daten).BeschaeftigtSeit = beschVon;
             }
             
-            dek((dk *) daten).AN_Strasse = person.Strasse;
-            dek((dk *) daten).AN_Hausnummer = "";
-            dek((dk *) daten).AN_Adresszusatz = person.AnschriftenZusatz;
-            dek((dk *) daten).AN_Plz = person.PLZ;
-            dek((dk *) daten).AN_Ort = person.Ort;
-            dek((dk *) daten).AN_Land = 
-                Quanedex.Lohn.Common.Legacy.Persondaten.GetStaat(dbx((bu *) db),
+            GetBescheinigung((dk *) daten).AN_Strasse = person.Strasse;
+            GetBescheinigung((dk *) daten).AN_Hausnummer = "";
+            GetBescheinigung((dk *) daten).AN_Adresszusatz = person.AnschriftenZusatz;
+            GetBescheinigung((dk *) daten).AN_Plz = person.PLZ;
+            GetBescheinigung((dk *) daten).AN_Ort = person.Ort;
+            GetBescheinigung((dk *) daten).AN_Land = 
+                Quanedex.Lohn.Common.Legacy.Persondaten.GetStaat(GetSession((bu *) db),
                         person.LandKennzeichen);
             
-            dek((dk *) daten).EntsendungBefristet = true;
-            dek((dk *) daten).SV_Gezahlt = true;
-            dek((dk *) daten).EntgeltAnspruch = true;
-            dek((dk *) daten).AG_UeberAnwerbung = true;
-            dek((dk *) daten).AG_UeberArbeitsvertrag = true;
-            dek((dk *) daten).AG_UeberEntlassung = true;
-            dek((dk *) daten).AG_UeberAufgaben = true;
-            dek((dk *) daten).AG_Umsatzanteil = true;
-            dek((dk *) daten).AG_Personalanteil = true;
+            GetBescheinigung((dk *) daten).EntsendungBefristet = true;
+            GetBescheinigung((dk *) daten).SV_Gezahlt = true;
+            GetBescheinigung((dk *) daten).EntgeltAnspruch = true;
+            GetBescheinigung((dk *) daten).AG_UeberAnwerbung = true;
+            GetBescheinigung((dk *) daten).AG_UeberArbeitsvertrag = true;
+            GetBescheinigung((dk *) daten).AG_UeberEntlassung = true;
+            GetBescheinigung((dk *) daten).AG_UeberAufgaben = true;
+            GetBescheinigung((dk *) daten).AG_Umsatzanteil = true;
+            GetBescheinigung((dk *) daten).AG_Personalanteil = true;
             
             if (person.Krankenkasse != null)
             {
-                dek((dk *) daten).KV_Name = person.Krankenkasse.Name1;
-                dek((dk *) daten).KV_Strasse = person.Krankenkasse.Strasse;
-                dek((dk *) daten).KV_Ort = person.Krankenkasse.Ort;
-                dek((dk *) daten).KV_Plz = person.Krankenkasse.PLZ;
-                dek((dk *) daten).KV_Krankenkasse = 
-                    dej((bu *) db).Get<Quanedex.Entities.Krankenkasse>(
+                GetBescheinigung((dk *) daten).KV_Name = person.Krankenkasse.Name1;
+                GetBescheinigung((dk *) daten).KV_Strasse = person.Krankenkasse.Strasse;
+                GetBescheinigung((dk *) daten).KV_Ort = person.Krankenkasse.Ort;
+                GetBescheinigung((dk *) daten).KV_Plz = person.Krankenkasse.PLZ;
+                GetBescheinigung((dk *) daten).KV_Krankenkasse = 
+                    GetSessionTarget((bu *) db).Get<Quanedex.Entities.Krankenkasse>(
                             person.Krankenkasse.Id);
                 
             }
@@ -497,67 +497,67 @@ internal partial class Module1
             // health insurer data again.
             if (person.BeschArt == 5 || person.BeschArt == 18)
             {
-                dek((dk *) daten).KV_Name = "";
-                dek((dk *) daten).KV_Strasse = "";
-                dek((dk *) daten).KV_Ort = "";
-                dek((dk *) daten).KV_Plz = "";
-                dek((dk *) daten).KV_Krankenkasse = null;
+                GetBescheinigung((dk *) daten).KV_Name = "";
+                GetBescheinigung((dk *) daten).KV_Strasse = "";
+                GetBescheinigung((dk *) daten).KV_Ort = "";
+                GetBescheinigung((dk *) daten).KV_Plz = "";
+                GetBescheinigung((dk *) daten).KV_Krankenkasse = null;
             }
             
             // The person is not statutorily insured only when KVSchluessel is 0 or less and
             // KKSatzart is 2.
             if (person.KVSchluessel > 0)
             {
-                dek((dk *) daten).IstGesetzlichversichert = true;
+                GetBescheinigung((dk *) daten).IstGesetzlichversichert = true;
             }
             else
             {
                 if (person.KKSatzart != 2)
                 {
-                    dek((dk *) daten).IstGesetzlichversichert = true;
+                    GetBescheinigung((dk *) daten).IstGesetzlichversichert = true;
                 }
                 else
                 {
-                    dek((dk *) daten).IstGesetzlichversichert = false;
+                    GetBescheinigung((dk *) daten).IstGesetzlichversichert = false;
                 }
                 
             }
             
             // The pension insurer data is used only for persons who are not statutorily insured.
-            if (!dek((dk *) daten).IstGesetzlichversichert && person.Rentenversicherungskasse !=
+            if (!GetBescheinigung((dk *) daten).IstGesetzlichversichert && person.Rentenversicherungskasse !=
                          null)
             {
-                dek((dk *) daten).RV_Name = person.Rentenversicherungskasse.Name1 + " " + person.Rentenversicherungskasse.Name2;
-                dek((dk *) daten).RV_Mitgliedsnummer = person.Rentenversicherungskasse.DummyMitgliedsnr;
-                dek((dk *) daten).RV_Strasse = person.Rentenversicherungskasse.Strasse;
-                dek((dk *) daten).RV_Ort = person.Rentenversicherungskasse.Ort;
-                dek((dk *) daten).RV_Plz = person.Rentenversicherungskasse.PLZ;
-                dek((dk *) daten).RV_Versorgungstraeger = 
-                    dej((bu *) db).
+                GetBescheinigung((dk *) daten).RV_Name = person.Rentenversicherungskasse.Name1 + " " + person.Rentenversicherungskasse.Name2;
+                GetBescheinigung((dk *) daten).RV_Mitgliedsnummer = person.Rentenversicherungskasse.DummyMitgliedsnr;
+                GetBescheinigung((dk *) daten).RV_Strasse = person.Rentenversicherungskasse.Strasse;
+                GetBescheinigung((dk *) daten).RV_Ort = person.Rentenversicherungskasse.Ort;
+                GetBescheinigung((dk *) daten).RV_Plz = person.Rentenversicherungskasse.PLZ;
+                GetBescheinigung((dk *) daten).RV_Versorgungstraeger = 
+                    GetSessionTarget((bu *) db).
                         Get<Quanedex.Entities.Rentenversicherungskasse>(
                             person.Rentenversicherungskasse.Id);
             }
             
-            dek((dk *) daten).AG_Name = person.Firma.Name1;
-            dek((dk *) daten).AG_Strasse = person.Firma.Strasse;
-            dek((dk *) daten).AG_Betriebsnummer = person.Firma.Betriebsnummer;
-            dek((dk *) daten).AG_Plz = person.Firma.PLZ;
-            dek((dk *) daten).AG_Ort = person.Firma.Ort;
-            dek((dk *) daten).AG_Land = 
-                Quanedex.Lohn.Common.Legacy.Persondaten.GetStaat(dbx((bu *) db),
+            GetBescheinigung((dk *) daten).AG_Name = person.Firma.Name1;
+            GetBescheinigung((dk *) daten).AG_Strasse = person.Firma.Strasse;
+            GetBescheinigung((dk *) daten).AG_Betriebsnummer = person.Firma.Betriebsnummer;
+            GetBescheinigung((dk *) daten).AG_Plz = person.Firma.PLZ;
+            GetBescheinigung((dk *) daten).AG_Ort = person.Firma.Ort;
+            GetBescheinigung((dk *) daten).AG_Land = 
+                Quanedex.Lohn.Common.Legacy.Persondaten.GetStaat(GetSession((bu *) db),
                         person.Firma.LandKennzeichen);
             
-            dek((dk *) daten).AG_Telefon = person.Firma.Telefon;
-            dek((dk *) daten).AG_Telefax = person.Firma.Fax;
-            dek((dk *) daten).AG_Email = person.Firma.Email;
-            dek((dk *) daten).Angabenwahrheit = true;
-            dek((dk *) daten).Infopflicht1 = true;
-            dek((dk *) daten).Infopflicht2 = true;
-            dek((dk *) daten).Infopflicht3 = true;
-            dek((dk *) daten).Infopflicht4 = true;
-            dek((dk *) daten).AG_Wirtschaftssektor = 
+            GetBescheinigung((dk *) daten).AG_Telefon = person.Firma.Telefon;
+            GetBescheinigung((dk *) daten).AG_Telefax = person.Firma.Fax;
+            GetBescheinigung((dk *) daten).AG_Email = person.Firma.Email;
+            GetBescheinigung((dk *) daten).Angabenwahrheit = true;
+            GetBescheinigung((dk *) daten).Infopflicht1 = true;
+            GetBescheinigung((dk *) daten).Infopflicht2 = true;
+            GetBescheinigung((dk *) daten).Infopflicht3 = true;
+            GetBescheinigung((dk *) daten).Infopflicht4 = true;
+            GetBescheinigung((dk *) daten).AG_Wirtschaftssektor = 
                 Quanedex.Lohn.Common.Legacy.A1Bescheinigung.
-                    GetWirtschafsektor(dbx((bu *) db));
+                    GetWirtschafsektor(GetSession((bu *) db));
             
         }
         
@@ -586,7 +586,7 @@ internal partial class Module1
         
         if (nCtlColor == 6)
         {
-            euh(pDC, 1);
+            SetBkMode(pDC, 1);
         }
         
         return 
@@ -690,7 +690,7 @@ internal partial class Module1
         uint brushColor;
         int greenBlue, blueShifted;
         
-        if (etp((CWnd*)b) != 0)
+        if (Default((CWnd*)b) != 0)
         {
             return -1;
         }
@@ -707,7 +707,7 @@ internal partial class Module1
         brushColor = (uint) colorRef;
         // The new solid brush is attached to the GDI object member at offset 4120, and its colour
         // is also kept at offset 4128.
-        etu((CGdiObject*) ((nint)b + 4120), CreateSolidBrush(brushColor));
+        Attach((CGdiObject*) ((nint)b + 4120), CreateSolidBrush(brushColor));
         return 0;
     }
 }

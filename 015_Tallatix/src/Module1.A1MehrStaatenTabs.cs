@@ -12,7 +12,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	private static string TextAt(nint address)
 	{
-		return new string(etz((ATL.bp*)address));
+		return new string(GetString((ATL.bp*)address));
 	}
 
 	/// <summary>
@@ -63,7 +63,7 @@ internal unsafe partial class Module1
 	internal static int UpdateTabData(CBescheinigungA1MehrStaatenTab1Dlg* b, uint lReturn, int pszReturn)
 	{
 		// Pulls the current control contents into the member fields before they are copied.
-		etn((CWnd*)b, 1);
+		UpdateData((CWnd*)b, 1);
 
 		*(int*)((nint)b + 204) = GetSelectedItemData(*(HWND__**)((nint)b + 3432));
 		*(int*)((nint)b + 240) = GetSelectedItemData(*(HWND__**)((nint)b + 3688));
@@ -73,7 +73,7 @@ internal unsafe partial class Module1
 		*(int*)((nint)b + 424) = GetSelectedItemData(*(HWND__**)((nint)b + 592));
 		*(int*)((nint)b + 244) = GetSelectedItemData(*(HWND__**)((nint)b + 3944));
 
-		var bescheinigung = dek((dk*)((nint)b + 4060));
+		var bescheinigung = GetBescheinigung((dk*)((nint)b + 4060));
 		bu* datenbank = (bu*)((nint)b + 4072);
 
 		bescheinigung.AN_Vorname = TextAt((nint)b + 168);
@@ -90,14 +90,14 @@ internal unsafe partial class Module1
 		// record is kept, not cleared.
 		if (geburtsland > 0)
 		{
-			bescheinigung.AN_Geburtsland = dej(datenbank).Get<Staat>(geburtsland);
+			bescheinigung.AN_Geburtsland = GetSessionTarget(datenbank).Get<Staat>(geburtsland);
 		}
 		bescheinigung.AN_Geschlecht = *(int*)((nint)b + 200);
 
 		int staatsangehoerigkeit = *(int*)((nint)b + 204);
 		if (staatsangehoerigkeit > 0)
 		{
-			bescheinigung.AN_Staatsangehoerigkeit = dej(datenbank).Get<Staat>(staatsangehoerigkeit);
+			bescheinigung.AN_Staatsangehoerigkeit = GetSessionTarget(datenbank).Get<Staat>(staatsangehoerigkeit);
 		}
 
 		bescheinigung.AN_Strasse = TextAt((nint)b + 224);
@@ -108,7 +108,7 @@ internal unsafe partial class Module1
 		int land = *(int*)((nint)b + 240);
 		if (land > 0)
 		{
-			bescheinigung.AN_Land = dej(datenbank).Get<Staat>(land);
+			bescheinigung.AN_Land = GetSessionTarget(datenbank).Get<Staat>(land);
 		}
 
 		// CB_GETCURSEL returns -1 when nothing is selected. The text member then keeps its
@@ -142,7 +142,7 @@ internal unsafe partial class Module1
 		int esLand = *(int*)((nint)b + 392);
 		if (esLand > 0)
 		{
-			bescheinigung.AN_ES_Land = dej(datenbank).Get<Staat>(esLand);
+			bescheinigung.AN_ES_Land = GetSessionTarget(datenbank).Get<Staat>(esLand);
 		}
 
 		bescheinigung.KP_Vorname = TextAt((nint)b + 396);
@@ -155,7 +155,7 @@ internal unsafe partial class Module1
 		int kpLand = *(int*)((nint)b + 420);
 		if (kpLand > 0)
 		{
-			bescheinigung.KP_Land = dej(datenbank).Get<Staat>(kpLand);
+			bescheinigung.KP_Land = GetSessionTarget(datenbank).Get<Staat>(kpLand);
 		}
 		bescheinigung.KP_Geschlecht = *(int*)((nint)b + 424);
 
@@ -187,7 +187,7 @@ internal unsafe partial class Module1
 		int krankenkasse = *(int*)((nint)b + 728);
 		if (krankenkasse > 0)
 		{
-			bescheinigung.KV_Krankenkasse = dej(datenbank).Get<Krankenkasse>(krankenkasse);
+			bescheinigung.KV_Krankenkasse = GetSessionTarget(datenbank).Get<Krankenkasse>(krankenkasse);
 			// For statutory insurance the receiving office comes from the health insurer's
 			// Betriebsnummer for the reporting year. Meldejahr must have a value here, or .Value
 			// throws.
@@ -195,15 +195,15 @@ internal unsafe partial class Module1
 			{
 				bescheinigung.Empfaengernummer = bescheinigung.KV_Krankenkasse.Betriebsnummer;
 				int? meldejahr = bescheinigung.Meldejahr;
-				int annahmestelle = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetAnnahmestelleId(dbx(datenbank), Quanedex.Lohn.Common.Legacy.Annahmestellen.GetBetriebsnummerAnnahmestelle(dbx(datenbank), krankenkasse, meldejahr.Value));
-				bescheinigung.Annahmestelle = dej(datenbank).Get<Annahmestelle>(annahmestelle);
+				int annahmestelle = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetAnnahmestelleId(GetSession(datenbank), Quanedex.Lohn.Common.Legacy.Annahmestellen.GetBetriebsnummerAnnahmestelle(GetSession(datenbank), krankenkasse, meldejahr.Value));
+				bescheinigung.Annahmestelle = GetSessionTarget(datenbank).Get<Annahmestelle>(annahmestelle);
 			}
 			else if (*(int*)((nint)b + 4044) != 0)
 			{
 				int versorgungstraeger = *(int*)((nint)b + 704);
 				if (versorgungstraeger > 0)
 				{
-					bescheinigung.RV_Versorgungstraeger = dej(datenbank).Get<Rentenversicherungskasse>(versorgungstraeger);
+					bescheinigung.RV_Versorgungstraeger = GetSessionTarget(datenbank).Get<Rentenversicherungskasse>(versorgungstraeger);
 				}
 				// When no pension fund is selected, the record keeps any fund it already held. The
 				// fallback receiving number is used only when the record has none.
@@ -213,21 +213,21 @@ internal unsafe partial class Module1
 					// copied from the text field above.
 					bescheinigung.RV_Mitgliedsnummer = bescheinigung.Person.RVMitgliedsNr;
 					bescheinigung.Empfaengernummer = bescheinigung.RV_Versorgungstraeger.Betriebsnummer;
-					int annahmestelle = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetAnnahmestelleId(dbx(datenbank), "17625773");
-					bescheinigung.Annahmestelle = dej(datenbank).Get<Annahmestelle>(annahmestelle);
+					int annahmestelle = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetAnnahmestelleId(GetSession(datenbank), "17625773");
+					bescheinigung.Annahmestelle = GetSessionTarget(datenbank).Get<Annahmestelle>(annahmestelle);
 				}
 				else
 				{
 					bescheinigung.Empfaengernummer = "66667777";
-					int annahmestelle = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetAnnahmestelleId(dbx(datenbank), "66667777");
-					bescheinigung.Annahmestelle = dej(datenbank).Get<Annahmestelle>(annahmestelle);
+					int annahmestelle = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetAnnahmestelleId(GetSession(datenbank), "66667777");
+					bescheinigung.Annahmestelle = GetSessionTarget(datenbank).Get<Annahmestelle>(annahmestelle);
 				}
 			}
 		}
 
 		// Sets the parent tab control's state to 0 or -1 depending on dnk. The second tab page
 		// reads this state and only changes it while it is -1.
-		CBescheinigungA1MehrStaatenTabCtrl* tabCtrl = (CBescheinigungA1MehrStaatenTabCtrl*)euo(GetParent(*(HWND__**)((nint)b + 32)));
+		CBescheinigungA1MehrStaatenTabCtrl* tabCtrl = (CBescheinigungA1MehrStaatenTabCtrl*)FromHandle(GetParent(*(HWND__**)((nint)b + 32)));
 		if (tabCtrl != null)
 		{
 			*(int*)((nint)tabCtrl + 148) = dnk(b) == 0 ? 0 : -1;
@@ -242,7 +242,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void UpdateControlStates(CBescheinigungA1MehrStaatenTab1Dlg* b)
 	{
-		etn((CWnd*)b, 1);
+		UpdateData((CWnd*)b, 1);
 
 		// Statutory and private always come out opposite. Exactly one of them is 1.
 		int gesetzlich = *(int*)((nint)b + 4056) == 0 ? 1 : 0;
@@ -250,7 +250,7 @@ internal unsafe partial class Module1
 		int privat = gesetzlich == 0 ? 1 : 0;
 		*(int*)((nint)b + 4044) = privat;
 
-		var bescheinigung = dek((dk*)((nint)b + 4060));
+		var bescheinigung = GetBescheinigung((dk*)((nint)b + 4060));
 		int privatAnzeige;
 		int versorgungswerkAnzeige;
 		if (privat != 0)
@@ -280,13 +280,13 @@ internal unsafe partial class Module1
 		int[] privatControls = { 16539, 20348, 20250, 20669, 20233, 20670, 20234, 20671, 20673 };
 		foreach (int id in privatControls)
 		{
-			etr(etq((CWnd*)b, id), privatAnzeige);
+			ShowWindow(GetDlgItem((CWnd*)b, id), privatAnzeige);
 		}
 
 		int[] versorgungswerkControls = { 16541, 20674, 20666, 20240, 20672, 20244, 20667, 20241, 20668, 20242, 20243 };
 		foreach (int id in versorgungswerkControls)
 		{
-			etr(etq((CWnd*)b, id), versorgungswerkAnzeige);
+			ShowWindow(GetDlgItem((CWnd*)b, id), versorgungswerkAnzeige);
 		}
 	}
 
@@ -303,36 +303,36 @@ internal unsafe partial class Module1
 		// match rather than replacing it.
 		if (HandleOf((CWnd*)((nint)b + 3528)) == comboHandle)
 		{
-			index += IndexOfSchluessel(dbt((bt*)((nint)b + 4092)), schluessel);
+			index += IndexOfSchluessel(GetSchluesselMap((bt*)((nint)b + 4092)), schluessel);
 		}
 
 		if (HandleOf((CWnd*)((nint)b + 560)) == comboHandle)
 		{
-			index += IndexOfSchluessel(dbt((bt*)((nint)b + 4108)), schluessel);
+			index += IndexOfSchluessel(GetSchluesselMap((bt*)((nint)b + 4108)), schluessel);
 		}
 		else if (HandleOf((CWnd*)((nint)b + 3400)) == comboHandle)
 		{
-			index += IndexOfSchluessel(dbt((bt*)((nint)b + 4076)), schluessel);
+			index += IndexOfSchluessel(GetSchluesselMap((bt*)((nint)b + 4076)), schluessel);
 		}
 		else if (HandleOf((CWnd*)((nint)b + 3656)) == comboHandle)
 		{
-			index += IndexOfSchluessel(dbt((bt*)((nint)b + 4096)), schluessel);
+			index += IndexOfSchluessel(GetSchluesselMap((bt*)((nint)b + 4096)), schluessel);
 		}
 		else if (HandleOf((CWnd*)((nint)b + 3912)) == comboHandle)
 		{
-			index += IndexOfSchluessel(dbt((bt*)((nint)b + 4116)), schluessel);
+			index += IndexOfSchluessel(GetSchluesselMap((bt*)((nint)b + 4116)), schluessel);
 		}
 		else if (HandleOf((CWnd*)((nint)b + 264)) == comboHandle)
 		{
-			index += IndexOfSchluessel(dbt((bt*)((nint)b + 4100)), schluessel);
+			index += IndexOfSchluessel(GetSchluesselMap((bt*)((nint)b + 4100)), schluessel);
 		}
 		else if (HandleOf((CWnd*)((nint)b + 432)) == comboHandle)
 		{
-			index += IndexOfSchluessel(dbt((bt*)((nint)b + 4104)), schluessel);
+			index += IndexOfSchluessel(GetSchluesselMap((bt*)((nint)b + 4104)), schluessel);
 		}
 		else if (HandleOf((CWnd*)((nint)b + 3784)) == comboHandle)
 		{
-			index += IndexOfSchluessel(dbt((bt*)((nint)b + 4112)), schluessel);
+			index += IndexOfSchluessel(GetSchluesselMap((bt*)((nint)b + 4112)), schluessel);
 		}
 
 		// CB_SETCURSEL
@@ -377,13 +377,13 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int UpdateTabData(CBescheinigungA1MehrStaatenTab2Dlg* b, uint lReturn, int pszReturn)
 	{
-		etn((CWnd*)b, 1);
+		UpdateData((CWnd*)b, 1);
 
 		*(int*)((nint)b + 188) = GetSelectedItemData(*(HWND__**)((nint)b + 272));
 		*(int*)((nint)b + 220) = GetSelectedItemData(*(HWND__**)((nint)b + 400));
 		*(int*)((nint)b + 224) = GetSelectedItemData(*(HWND__**)((nint)b + 528));
 
-		var bescheinigung = dek((dk*)((nint)b + 928));
+		var bescheinigung = GetBescheinigung((dk*)((nint)b + 928));
 
 		bescheinigung.AG_Name = TextAt((nint)b + 168);
 		bescheinigung.AG_Strasse = TextAt((nint)b + 172);
@@ -394,7 +394,7 @@ internal unsafe partial class Module1
 		int land = *(int*)((nint)b + 188);
 		if (land > 0)
 		{
-			bescheinigung.AG_Land = dej((bu*)((nint)b + 940)).Get<Staat>(land);
+			bescheinigung.AG_Land = GetSessionTarget((bu*)((nint)b + 940)).Get<Staat>(land);
 		}
 
 		bescheinigung.AG_Telefon = TextAt((nint)b + 196);
@@ -410,7 +410,7 @@ internal unsafe partial class Module1
 		bescheinigung.AG_Personalanteil = *(int*)((nint)b + 232) != 0;
 		bescheinigung.AG_Wirtschaftssektor = *(int*)((nint)b + 224);
 
-		CBescheinigungA1MehrStaatenTabCtrl* tabCtrl = (CBescheinigungA1MehrStaatenTabCtrl*)euo(GetParent(*(HWND__**)((nint)b + 32)));
+		CBescheinigungA1MehrStaatenTabCtrl* tabCtrl = (CBescheinigungA1MehrStaatenTabCtrl*)FromHandle(GetParent(*(HWND__**)((nint)b + 32)));
 		// Changes the tab control state only while the first tab has left it at -1. It becomes -1
 		// or 1 depending on dob.
 		if (tabCtrl != null && *(int*)((nint)tabCtrl + 148) == -1)
@@ -426,7 +426,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int OnCreate(CBescheinigungA1MehrStaatenTab2Dlg* b, tagCREATESTRUCTW* lpcs)
 	{
-		if (etp((CWnd*)b) != 0)
+		if (Default((CWnd*)b) != 0)
 		{
 			return -1;
 		}
@@ -436,7 +436,7 @@ internal unsafe partial class Module1
 		// 0x302010.
 		int farbe = hintergrund.R | ((hintergrund.G | (hintergrund.B << 8)) << 8);
 		*(int*)((nint)b + 964) = farbe;
-		etu((CGdiObject*)((nint)b + 956), (void*)CreateSolidBrush((uint)farbe));
+		Attach((CGdiObject*)((nint)b + 956), (void*)CreateSolidBrush((uint)farbe));
 		return 0;
 	}
 
@@ -454,15 +454,15 @@ internal unsafe partial class Module1
 
 		if (HandleOf((CWnd*)((nint)b + 240)) == comboHandle)
 		{
-			index = IndexOfSchluessel(dbt((bt*)((nint)b + 944)), schluessel);
+			index = IndexOfSchluessel(GetSchluesselMap((bt*)((nint)b + 944)), schluessel);
 		}
 		else if (HandleOf((CWnd*)((nint)b + 368)) == comboHandle)
 		{
-			index = IndexOfSchluessel(dbt((bt*)((nint)b + 948)), schluessel);
+			index = IndexOfSchluessel(GetSchluesselMap((bt*)((nint)b + 948)), schluessel);
 		}
 		else if (HandleOf((CWnd*)((nint)b + 496)) == comboHandle)
 		{
-			index = IndexOfSchluessel(dbt((bt*)((nint)b + 952)), schluessel);
+			index = IndexOfSchluessel(GetSchluesselMap((bt*)((nint)b + 952)), schluessel);
 		}
 
 		// CB_SETCURSEL
@@ -488,7 +488,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void OnSelchangeTab(CBescheinigungA1MehrStaatenTabCtrl* b, uint nFlags, CPoint point)
 	{
-		etp((CWnd*)b);
+		Default((CWnd*)b);
 
 		HWND__* tabHandle = *(HWND__**)((nint)b + 32);
 		CWnd** seiten = (CWnd**)((nint)b + 128);
@@ -498,10 +498,10 @@ internal unsafe partial class Module1
 		int aktuelleSeite = *(int*)((nint)b + 140);
 		if (aktuelleSeite != auswahl)
 		{
-			etr(seiten[aktuelleSeite], 0);
+			ShowWindow(seiten[aktuelleSeite], 0);
 			int neueSeite = SendMessageW(tabHandle, 4911u, 0u, 0);
 			*(int*)((nint)b + 140) = neueSeite;
-			etr(seiten[neueSeite], 5);
+			ShowWindow(seiten[neueSeite], 5);
 			etl(seiten[*(int*)((nint)b + 140)]);
 		}
 	}

@@ -19,7 +19,7 @@ internal partial class Module1
 	internal unsafe static int A1Tab4Dlg_OnCreate(CBescheinigungA1Tab4Dlg* dialog, tagCREATESTRUCTW* lpcs)
 	{
 		// A -1 return aborts window creation when base creation fails.
-		if (etp((CWnd*)dialog) != 0)
+		if (Default((CWnd*)dialog) != 0)
 		{
 			return -1;
 		}
@@ -28,7 +28,7 @@ internal partial class Module1
 		// example, R=0x12, G=0x34 and B=0x56 give 0x00563412.
 		int colorRef = defaultDialogBackgroundColor.R | ((defaultDialogBackgroundColor.G | (defaultDialogBackgroundColor.B << 8)) << 8);
 		*(int*)((byte*)dialog + 964) = colorRef;
-		etu((CGdiObject*)((byte*)dialog + 956), (void*)CreateSolidBrush((uint)colorRef));
+		Attach((CGdiObject*)((byte*)dialog + 956), (void*)CreateSolidBrush((uint)colorRef));
 		return 0;
 	}
 
@@ -50,7 +50,7 @@ internal partial class Module1
 			// The combo items must be in the same order as this dictionary's Values, because the
 			// position found here is used as the combo index. If no entry matches, index ends at
 			// the entry count, one past the last item.
-			foreach (Quanedex.Lohn.Common.Legacy.Persondaten.SchluesselBezeichnung entry in dbt((bt*)((byte*)dialog + 944)).Values)
+			foreach (Quanedex.Lohn.Common.Legacy.Persondaten.SchluesselBezeichnung entry in GetSchluesselMap((bt*)((byte*)dialog + 944)).Values)
 			{
 				if (entry.Schluessel == schluessel)
 				{
@@ -65,7 +65,7 @@ internal partial class Module1
 			int secondHandle = secondCombo == null ? 0 : *(int*)((byte*)secondCombo + 32);
 			if (secondHandle == comboHandle)
 			{
-				foreach (Quanedex.Lohn.Common.Legacy.Persondaten.SchluesselBezeichnung entry in dbt((bt*)((byte*)dialog + 948)).Values)
+				foreach (Quanedex.Lohn.Common.Legacy.Persondaten.SchluesselBezeichnung entry in GetSchluesselMap((bt*)((byte*)dialog + 948)).Values)
 				{
 					if (entry.Schluessel == schluessel)
 					{
@@ -80,7 +80,7 @@ internal partial class Module1
 				int thirdHandle = thirdCombo == null ? 0 : *(int*)((byte*)thirdCombo + 32);
 				if (thirdHandle == comboHandle)
 				{
-					foreach (Quanedex.Lohn.Common.Legacy.Persondaten.SchluesselBezeichnung entry in dbt((bt*)((byte*)dialog + 952)).Values)
+					foreach (Quanedex.Lohn.Common.Legacy.Persondaten.SchluesselBezeichnung entry in GetSchluesselMap((bt*)((byte*)dialog + 952)).Values)
 					{
 						if (entry.Schluessel == schluessel)
 						{
@@ -121,16 +121,16 @@ internal partial class Module1
 
 	internal unsafe static int A1Tab5Dlg_OnApply(CBescheinigungA1Tab5Dlg* dialog, uint lReturn, int pszReturn)
 	{
-		etn((CWnd*)dialog, 1);
+		UpdateData((CWnd*)dialog, 1);
 		dk* data = (dk*)((byte*)dialog + 188);
 		// The five flags are read from the check fields at 168 to 184 in the order DoDataExchange
 		// binds them.
-		dek(data).Angabenwahrheit = *(int*)((byte*)dialog + 168) != 0;
-		dek(data).Infopflicht1 = *(int*)((byte*)dialog + 172) != 0;
-		dek(data).Infopflicht2 = *(int*)((byte*)dialog + 176) != 0;
-		dek(data).Infopflicht3 = *(int*)((byte*)dialog + 180) != 0;
-		dek(data).Infopflicht4 = *(int*)((byte*)dialog + 184) != 0;
-		CBescheinigungA1TabCtrl* tabCtrl = (CBescheinigungA1TabCtrl*)euo(GetParent(*(int*)((byte*)dialog + 32)));
+		GetBescheinigung(data).Angabenwahrheit = *(int*)((byte*)dialog + 168) != 0;
+		GetBescheinigung(data).Infopflicht1 = *(int*)((byte*)dialog + 172) != 0;
+		GetBescheinigung(data).Infopflicht2 = *(int*)((byte*)dialog + 176) != 0;
+		GetBescheinigung(data).Infopflicht3 = *(int*)((byte*)dialog + 180) != 0;
+		GetBescheinigung(data).Infopflicht4 = *(int*)((byte*)dialog + 184) != 0;
+		CBescheinigungA1TabCtrl* tabCtrl = (CBescheinigungA1TabCtrl*)FromHandle(GetParent(*(int*)((byte*)dialog + 32)));
 		// The page value is written only while it is still -1, so a value already recorded is not
 		// overwritten. If drw returns zero, this page records 4; otherwise it stays -1.
 		if (tabCtrl != null && *(int*)((byte*)tabCtrl + 156) == -1)
@@ -142,14 +142,14 @@ internal partial class Module1
 
 	internal unsafe static int A1Tab5Dlg_OnCreate(CBescheinigungA1Tab5Dlg* dialog, tagCREATESTRUCTW* lpcs)
 	{
-		if (etp((CWnd*)dialog) != 0)
+		if (Default((CWnd*)dialog) != 0)
 		{
 			return -1;
 		}
 		Color defaultDialogBackgroundColor = new Quanedex.Common.Dialogs.Configuration().DefaultDialogBackgroundColor;
 		int colorRef = defaultDialogBackgroundColor.R | ((defaultDialogBackgroundColor.G | (defaultDialogBackgroundColor.B << 8)) << 8);
 		*(int*)((byte*)dialog + 516) = colorRef;
-		etu((CGdiObject*)((byte*)dialog + 508), (void*)CreateSolidBrush((uint)colorRef));
+		Attach((CGdiObject*)((byte*)dialog + 508), (void*)CreateSolidBrush((uint)colorRef));
 		return 0;
 	}
 
@@ -160,8 +160,8 @@ internal partial class Module1
 
 	internal unsafe static void A1TabCtrl_OnLButtonDown(CBescheinigungA1TabCtrl* tabCtrl, uint nFlags, CPoint point)
 	{
-		etp((CWnd*)tabCtrl);
-		// etp runs first so the control's own selection has already changed. The stored page at
+		Default((CWnd*)tabCtrl);
+		// Default runs first so the control's own selection has already changed. The stored page at
 		// 148 is then compared with it.
 		int selected = SendMessageW(*(int*)((byte*)tabCtrl + 32), 4911u, 0u, 0);
 		int current = *(int*)((byte*)tabCtrl + 148);
@@ -169,10 +169,10 @@ internal partial class Module1
 		{
 			// Page handles sit in a table at offset 128, one int per page. Page 2 is at 128 + 2*4
 			// = 136, so the stored index must stay within the page count.
-			etr(*(int*)((byte*)tabCtrl + 128 + current * 4), 0);
+			ShowWindow(*(int*)((byte*)tabCtrl + 128 + current * 4), 0);
 			int newPage = SendMessageW(*(int*)((byte*)tabCtrl + 32), 4911u, 0u, 0);
 			*(int*)((byte*)tabCtrl + 148) = newPage;
-			etr(*(int*)((byte*)tabCtrl + 128 + newPage * 4), 5);
+			ShowWindow(*(int*)((byte*)tabCtrl + 128 + newPage * 4), 5);
 			etl(*(int*)((byte*)tabCtrl + 128 + *(int*)((byte*)tabCtrl + 148) * 4));
 		}
 	}
@@ -373,7 +373,7 @@ internal partial class Module1
 
 	internal unsafe static int AuswahlDlg_Create(CBescheinigungAuswahlDlg* dialog, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
 	{
-		return ewf((CProFormView*)dialog, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
+		return ProFormViewCreate((CProFormView*)dialog, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
 	}
 
 	internal unsafe static CBescheinigungAuswahlListe* View_GetAuswahlListe(CLohn_BescheinigungView* view)
@@ -427,14 +427,14 @@ internal partial class Module1
 
 	internal unsafe static void AuswahlDlg_OnPreviousYear(CBescheinigungAuswahlDlg* dialog)
 	{
-		etn((CWnd*)dialog, 1);
+		UpdateData((CWnd*)dialog, 1);
 		int yearCombo = *(int*)((byte*)dialog + 368);
 		int selection = SendMessageW(yearCombo, 327u, 0u, 0);
 		// Years are stored as item data (CB_GETITEMDATA), so the step is taken on the value, not
 		// the list position. With no selection, CB_GETITEMDATA returns -1, which gives -2, outside
 		// the range.
 		int year = SendMessageW(yearCombo, 336u, (uint)selection, 0) - 1;
-		// Only years 1995 to 2021 are accepted. From 2021, Next gives 2022 and is ignored, but etn
+		// Only years 1995 to 2021 are accepted. From 2021, Next gives 2022 and is ignored, but UpdateData
 		// and dul still run.
 		if (year >= 1995 && year <= 2021)
 		{
@@ -450,15 +450,15 @@ internal partial class Module1
 				}
 			}
 			// Control 4231 gets 0 when the new year equals the value at 468, and 1 otherwise.
-			evc(etq((CWnd*)dialog, 4231), *(int*)((byte*)dialog + 468) == year ? 0 : 1);
+			EnableWindow(GetDlgItem((CWnd*)dialog, 4231), *(int*)((byte*)dialog + 468) == year ? 0 : 1);
 		}
-		etn((CWnd*)dialog, 0);
+		UpdateData((CWnd*)dialog, 0);
 		dul(dialog);
 	}
 
 	internal unsafe static void AuswahlDlg_OnNextYear(CBescheinigungAuswahlDlg* dialog)
 	{
-		etn((CWnd*)dialog, 1);
+		UpdateData((CWnd*)dialog, 1);
 		int yearCombo = *(int*)((byte*)dialog + 368);
 		int selection = SendMessageW(yearCombo, 327u, 0u, 0);
 		// Same rule as the previous-year handler, stepping by +1 instead of -1.
@@ -474,9 +474,9 @@ internal partial class Module1
 					SendMessageW(yearCombo, 334u, (uint)i, 0);
 				}
 			}
-			evc(etq((CWnd*)dialog, 4231), *(int*)((byte*)dialog + 468) == year ? 0 : 1);
+			EnableWindow(GetDlgItem((CWnd*)dialog, 4231), *(int*)((byte*)dialog + 468) == year ? 0 : 1);
 		}
-		etn((CWnd*)dialog, 0);
+		UpdateData((CWnd*)dialog, 0);
 		dul(dialog);
 	}
 
@@ -487,27 +487,27 @@ internal partial class Module1
 
 	internal unsafe static void AuswahlDlg_OnCheckChanged(CBescheinigungAuswahlDlg* dialog)
 	{
-		etn((CWnd*)dialog, 1);
+		UpdateData((CWnd*)dialog, 1);
 		// While the flag at 328 is set, controls 4231, 16425 and 16424 get 0. Otherwise they get
 		// 1.
 		if (*(int*)((byte*)dialog + 328) != 0)
 		{
-			evc(etq((CWnd*)dialog, 4231), 0);
-			evc(etq((CWnd*)dialog, 16425), 0);
-			evc(etq((CWnd*)dialog, 16424), 0);
+			EnableWindow(GetDlgItem((CWnd*)dialog, 4231), 0);
+			EnableWindow(GetDlgItem((CWnd*)dialog, 16425), 0);
+			EnableWindow(GetDlgItem((CWnd*)dialog, 16424), 0);
 		}
 		else
 		{
-			evc(etq((CWnd*)dialog, 4231), 1);
-			evc(etq((CWnd*)dialog, 16425), 1);
-			evc(etq((CWnd*)dialog, 16424), 1);
+			EnableWindow(GetDlgItem((CWnd*)dialog, 4231), 1);
+			EnableWindow(GetDlgItem((CWnd*)dialog, 16425), 1);
+			EnableWindow(GetDlgItem((CWnd*)dialog, 16424), 1);
 		}
 		dul(dialog);
 	}
 
 	internal unsafe static int AuswahlDlg_OnReload(CBescheinigungAuswahlDlg* dialog, uint lReturn, int pszReturn)
 	{
-		evl((CProFormView*)dialog, 10089u, 0);
+		ProFormViewOnUpdateData((CProFormView*)dialog, 10089u, 0);
 		return 1;
 	}
 
@@ -605,27 +605,27 @@ internal partial class Module1
 
 	internal unsafe static int FormView_AccHitTest(CFormView* view, int xLeft, int yTop, tagVARIANT* pvarChild)
 	{
-		return evg((CWnd*)view, xLeft, yTop, pvarChild);
+		return CWnd_AccHitTest((CWnd*)view, xLeft, yTop, pvarChild);
 	}
 
 	internal unsafe static int FormView_AccLocation(CFormView* view, int* pxLeft, int* pyTop, int* pcxWidth, int* pcyHeight, tagVARIANT varChild)
 	{
-		return evh((CWnd*)view, varChild, pxLeft, pyTop, pcxWidth, pcyHeight);
+		return CWnd_AccLocation((CWnd*)view, varChild, pxLeft, pyTop, pcxWidth, pcyHeight);
 	}
 
 	internal unsafe static int FormView_GetAccName(CFormView* view, tagVARIANT varChild, char** pszName)
 	{
-		return evi((CWnd*)view, varChild, pszName);
+		return CWnd_GetAccName((CWnd*)view, varChild, pszName);
 	}
 
 	internal unsafe static int FormView_GetAccChild(CFormView* view, tagVARIANT varChild, IDispatch** ppdispChild)
 	{
-		return evj((CWnd*)view, varChild, ppdispChild);
+		return CWnd_GetAccChild((CWnd*)view, varChild, ppdispChild);
 	}
 
 	internal unsafe static int FormView_GetAccChildCount(CFormView* view, int* pcountChildren)
 	{
-		*pcountChildren = evk((CWnd*)view);
+		*pcountChildren = CWnd_GetAccChildCount((CWnd*)view);
 		return 0;
 	}
 
@@ -707,12 +707,12 @@ internal partial class Module1
 
 	internal unsafe static IProGridNetSourceUtils ProGridNetSource_GetSourceUtils(CProGridNetSource* source)
 	{
-		return dxu((kr*)((byte*)source + 8));
+		return GetSourceUtils((kr*)((byte*)source + 8));
 	}
 
 	internal unsafe static IGXNetListUtils ProGridNetSource_GetListUtils(CProGridNetSource* source)
 	{
-		return dxy((ks*)((byte*)source + 20));
+		return GetListUtils((ks*)((byte*)source + 20));
 	}
 
 	internal unsafe static int ProGridNetSource_GetCurrentIndex(CProGridNetSource* source)
@@ -754,7 +754,7 @@ internal partial class Module1
 	internal unsafe static void ProGridNetSource_GetData(CProGridNetSource* source, ATL.am* name, COleVariant* value)
 	{
 		kr* sourceUtils = (kr*)((byte*)source + 8);
-		object obj = GetCLRSourceUtils(sourceUtils).get_Data(GetCLRSourceUtils(sourceUtils).CurrentElement, new string(etz((ATL.bp*)name)));
+		object obj = GetCLRSourceUtils(sourceUtils).get_Data(GetCLRSourceUtils(sourceUtils).CurrentElement, new string(GetString((ATL.bp*)name)));
 		IntPtr variant = new IntPtr((void*)value);
 		Marshal.GetNativeVariantForObject(obj, variant);
 	}
@@ -773,7 +773,7 @@ internal partial class Module1
 		IntPtr variant = new IntPtr((void*)value);
 		object objectForNativeVariant = Marshal.GetObjectForNativeVariant(variant);
 		kr* sourceUtils = (kr*)((byte*)source + 8);
-		GetCLRSourceUtils(sourceUtils).set_Data(GetCLRSourceUtils(sourceUtils).CurrentElement, new string(etz((ATL.bp*)name)), objectForNativeVariant);
+		GetCLRSourceUtils(sourceUtils).set_Data(GetCLRSourceUtils(sourceUtils).CurrentElement, new string(GetString((ATL.bp*)name)), objectForNativeVariant);
 	}
 
 	internal unsafe static object ProGridNetSource_GetCurrentElement(CProGridNetSource* source)
@@ -785,7 +785,7 @@ internal partial class Module1
 	{
 		// A null list utility means no grid is bound, and nothing is done. Otherwise the same list
 		// is attached again to rebind the grid.
-		CGXNetListUtilsBase cGXNetListUtilsBase = (CGXNetListUtilsBase)(object)dxy((ks*)((byte*)source + 20));
+		CGXNetListUtilsBase cGXNetListUtilsBase = (CGXNetListUtilsBase)(object)GetListUtils((ks*)((byte*)source + 20));
 		if ((object)cGXNetListUtilsBase != null)
 		{
 			IList list = GetCLRIList((kx*)((byte*)source + 12));
@@ -795,7 +795,7 @@ internal partial class Module1
 
 	internal unsafe static void ProGridNetSourceDbCommand_RefreshGrid(CProGridNetSourceDbCommand* source)
 	{
-		CGXNetListUtilsBase cGXNetListUtilsBase = (CGXNetListUtilsBase)(object)dxy((ks*)((byte*)source + 20));
+		CGXNetListUtilsBase cGXNetListUtilsBase = (CGXNetListUtilsBase)(object)GetListUtils((ks*)((byte*)source + 20));
 		if ((object)cGXNetListUtilsBase != null)
 		{
 			IList list = GetCLRIList((kx*)((byte*)source + 12));
@@ -807,7 +807,7 @@ internal partial class Module1
 
 	internal unsafe static int AuswahlListe_Create(CBescheinigungAuswahlListe* list, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
 	{
-		return ewf((CProFormView*)list, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
+		return ProFormViewCreate((CProFormView*)list, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
 	}
 
 	internal unsafe static CBescheinigungAuswahlDlg* View_GetAuswahlDlg(CLohn_BescheinigungView* view)
@@ -840,7 +840,7 @@ internal partial class Module1
 	{
 		// Offset 784 in the parent view is the same slot View_GetAuswahlDlg reads. If the dialog
 		// is absent, the message is dropped but 1 is still returned.
-		CBescheinigungAuswahlDlg* pDialog = (CBescheinigungAuswahlDlg*)*(int*)((byte*)euo(GetParent(*(int*)((byte*)list + 32))) + 784);
+		CBescheinigungAuswahlDlg* pDialog = (CBescheinigungAuswahlDlg*)*(int*)((byte*)FromHandle(GetParent(*(int*)((byte*)list + 32))) + 784);
 		if (pDialog != null)
 		{
 			SendMessageW(*(int*)((byte*)pDialog + 32), 202u, lReturn, pszReturn);
@@ -850,7 +850,7 @@ internal partial class Module1
 
 	internal unsafe static int AuswahlListe_ForwardDataChanged(CBescheinigungAuswahlListe* list, uint lReturn, int pszReturn)
 	{
-		CBescheinigungAuswahlDlg* pDialog = (CBescheinigungAuswahlDlg*)*(int*)((byte*)euo(GetParent(*(int*)((byte*)list + 32))) + 784);
+		CBescheinigungAuswahlDlg* pDialog = (CBescheinigungAuswahlDlg*)*(int*)((byte*)FromHandle(GetParent(*(int*)((byte*)list + 32))) + 784);
 		if (pDialog != null)
 		{
 			SendMessageW(*(int*)((byte*)pDialog + 32), 10040u, lReturn, pszReturn);

@@ -85,7 +85,7 @@ internal partial class Module1
   /// </summary>
   internal static unsafe int Tab1OnCreate(CBescheinigungA1Tab1Dlg* dialog, tagCREATESTRUCTW* lpcs)
   {
-    if (etp((CWnd*) dialog) != 0)
+    if (Default((CWnd*) dialog) != 0)
       return -1;
     System.Windows.Media.Color defaultDialogBackgroundColor = new Quanedex.Common.Dialogs.Configuration().DefaultDialogBackgroundColor;
     // Packs the configured colour as a Win32 COLORREF, 0x00BBGGRR; for example R=240, G=240, B=240
@@ -98,7 +98,7 @@ internal partial class Module1
     uint crColor = (uint) *(int*) ((IntPtr) dialog + 4128);
     // The brush is handed to the GDI object at offset 4120, so it lasts as long as the dialog and
     // is not freed here.
-    etu((CGdiObject*) ((IntPtr) dialog + 4120), (void*) CreateSolidBrush(crColor));
+    Attach((CGdiObject*) ((IntPtr) dialog + 4120), (void*) CreateSolidBrush(crColor));
     return 0;
   }
 
@@ -111,7 +111,7 @@ internal partial class Module1
   {
     // Calls the base data update in save mode first, so the bound strings and dates hold what the
     // user typed before they are copied.
-    etn((CWnd*) dialog, 1);
+    UpdateData((CWnd*) dialog, 1);
     int selection = SendMessageW(*(int*) ((IntPtr) dialog + 3432), 327U, 0U, 0);
     *(int*) ((IntPtr) dialog + 204) = SendMessageW(*(int*) ((IntPtr) dialog + 3432), 336U, (uint) selection, 0);
     selection = SendMessageW(*(int*) ((IntPtr) dialog + 3688), 327U, 0U, 0);
@@ -128,134 +128,134 @@ internal partial class Module1
     *(int*) ((IntPtr) dialog + 244) = SendMessageW(*(int*) ((IntPtr) dialog + 3944), 336U, (uint) selection, 0);
     dk* data = (dk*) ((IntPtr) dialog + 4060);
     bu* session = (bu*) ((IntPtr) dialog + 4072);
-    dek(data).AN_Vorname = new string(etz((ATL.bp*) ((IntPtr) dialog + 168)));
-    dek(data).AN_Nachname = new string(etz((ATL.bp*) ((IntPtr) dialog + 172)));
-    dek(data).AN_Geburtsname = new string(etz((ATL.bp*) ((IntPtr) dialog + 188)));
-    dek(data).AN_Geburtsort = new string(etz((ATL.bp*) ((IntPtr) dialog + 192)));
-    dek(data).AN_Versicherungsnummer = new string(etz((ATL.bp*) ((IntPtr) dialog + 196)));
+    GetBescheinigung(data).AN_Vorname = new string(GetString((ATL.bp*) ((IntPtr) dialog + 168)));
+    GetBescheinigung(data).AN_Nachname = new string(GetString((ATL.bp*) ((IntPtr) dialog + 172)));
+    GetBescheinigung(data).AN_Geburtsname = new string(GetString((ATL.bp*) ((IntPtr) dialog + 188)));
+    GetBescheinigung(data).AN_Geburtsort = new string(GetString((ATL.bp*) ((IntPtr) dialog + 192)));
+    GetBescheinigung(data).AN_Versicherungsnummer = new string(GetString((ATL.bp*) ((IntPtr) dialog + 196)));
     // The birth date is always stored and never null; a date field that was never set still gives
     // the OLE date 0.
     DateTime? geburtsdatum = new DateTime?(DateTime.FromOADate(*(double*) ((IntPtr) dialog + 208)));
-    dek(data).AN_Geburtsdatum = geburtsdatum;
+    GetBescheinigung(data).AN_Geburtsdatum = geburtsdatum;
     int geburtslandId = *(int*) ((IntPtr) dialog + 244);
     // An id of zero or less means nothing was chosen, and the country already on the record is
     // then left unchanged.
     if (geburtslandId > 0)
-      dek(data).AN_Geburtsland = dej(session).Get<Quanedex.Entities.Staat>((object) geburtslandId);
+      GetBescheinigung(data).AN_Geburtsland = GetSessionTarget(session).Get<Quanedex.Entities.Staat>((object) geburtslandId);
     // Gender is stored as the raw item data of the combo box and is always set, even when nothing
     // was selected.
     int? geschlecht = new int?(*(int*) ((IntPtr) dialog + 200));
-    dek(data).AN_Geschlecht = geschlecht;
+    GetBescheinigung(data).AN_Geschlecht = geschlecht;
     int staatsangehoerigkeitId = *(int*) ((IntPtr) dialog + 204);
     if (staatsangehoerigkeitId > 0)
-      dek(data).AN_Staatsangehoerigkeit = dej(session).Get<Quanedex.Entities.Staat>((object) staatsangehoerigkeitId);
-    dek(data).AN_Strasse = new string(etz((ATL.bp*) ((IntPtr) dialog + 224)));
-    dek(data).AN_Plz = new string(etz((ATL.bp*) ((IntPtr) dialog + 228)));
-    dek(data).AN_Ort = new string(etz((ATL.bp*) ((IntPtr) dialog + 232)));
-    dek(data).AN_Adresszusatz = new string(etz((ATL.bp*) ((IntPtr) dialog + 236)));
+      GetBescheinigung(data).AN_Staatsangehoerigkeit = GetSessionTarget(session).Get<Quanedex.Entities.Staat>((object) staatsangehoerigkeitId);
+    GetBescheinigung(data).AN_Strasse = new string(GetString((ATL.bp*) ((IntPtr) dialog + 224)));
+    GetBescheinigung(data).AN_Plz = new string(GetString((ATL.bp*) ((IntPtr) dialog + 228)));
+    GetBescheinigung(data).AN_Ort = new string(GetString((ATL.bp*) ((IntPtr) dialog + 232)));
+    GetBescheinigung(data).AN_Adresszusatz = new string(GetString((ATL.bp*) ((IntPtr) dialog + 236)));
     int landId = *(int*) ((IntPtr) dialog + 240);
     if (landId > 0)
-      dek(data).AN_Land = dej(session).Get<Quanedex.Entities.Staat>((object) landId);
+      GetBescheinigung(data).AN_Land = GetSessionTarget(session).Get<Quanedex.Entities.Staat>((object) landId);
     // Title, prefix and name suffix are read as the text of the selected list entry; with no
     // selection (-1) the string bound earlier is kept.
     int titelIndex = SendMessageW(*(int*) ((IntPtr) dialog + 3048), 327U, 0U, 0);
     if (titelIndex > -1)
       eum((CComboBox*) ((IntPtr) dialog + 3016), titelIndex, (ATL.am*) ((IntPtr) dialog + 184));
-    dek(data).AN_Titel = new string(etz((ATL.bp*) ((IntPtr) dialog + 184)));
+    GetBescheinigung(data).AN_Titel = new string(GetString((ATL.bp*) ((IntPtr) dialog + 184)));
     int vorsatzwortIndex = SendMessageW(*(int*) ((IntPtr) dialog + 3176), 327U, 0U, 0);
     if (vorsatzwortIndex > -1)
       eum((CComboBox*) ((IntPtr) dialog + 3144), vorsatzwortIndex, (ATL.am*) ((IntPtr) dialog + 176));
-    dek(data).AN_Vorsatzwort = new string(etz((ATL.bp*) ((IntPtr) dialog + 176)));
+    GetBescheinigung(data).AN_Vorsatzwort = new string(GetString((ATL.bp*) ((IntPtr) dialog + 176)));
     int namenszusatzIndex = SendMessageW(*(int*) ((IntPtr) dialog + 3304), 327U, 0U, 0);
     if (namenszusatzIndex > -1)
       eum((CComboBox*) ((IntPtr) dialog + 3272), namenszusatzIndex, (ATL.am*) ((IntPtr) dialog + 180));
-    dek(data).AN_Namenszusatz = new string(etz((ATL.bp*) ((IntPtr) dialog + 180)));
-    dek(data).AN_ES_Strasse = new string(etz((ATL.bp*) ((IntPtr) dialog + 248)));
-    dek(data).AN_ES_Plz = new string(etz((ATL.bp*) ((IntPtr) dialog + 260)));
-    dek(data).AN_ES_Ort = new string(etz((ATL.bp*) ((IntPtr) dialog + 256)));
-    dek(data).AN_ES_Adresszusatz = new string(etz((ATL.bp*) ((IntPtr) dialog + 252)));
+    GetBescheinigung(data).AN_Namenszusatz = new string(GetString((ATL.bp*) ((IntPtr) dialog + 180)));
+    GetBescheinigung(data).AN_ES_Strasse = new string(GetString((ATL.bp*) ((IntPtr) dialog + 248)));
+    GetBescheinigung(data).AN_ES_Plz = new string(GetString((ATL.bp*) ((IntPtr) dialog + 260)));
+    GetBescheinigung(data).AN_ES_Ort = new string(GetString((ATL.bp*) ((IntPtr) dialog + 256)));
+    GetBescheinigung(data).AN_ES_Adresszusatz = new string(GetString((ATL.bp*) ((IntPtr) dialog + 252)));
     int esLandId = *(int*) ((IntPtr) dialog + 392);
     if (esLandId > 0)
-      dek(data).AN_ES_Land = dej(session).Get<Quanedex.Entities.Staat>((object) esLandId);
-    dek(data).KP_Vorname = new string(etz((ATL.bp*) ((IntPtr) dialog + 396)));
-    dek(data).KP_Nachname = new string(etz((ATL.bp*) ((IntPtr) dialog + 400)));
-    dek(data).KP_Strasse = new string(etz((ATL.bp*) ((IntPtr) dialog + 404)));
-    dek(data).KP_Plz = new string(etz((ATL.bp*) ((IntPtr) dialog + 416)));
-    dek(data).KP_Ort = new string(etz((ATL.bp*) ((IntPtr) dialog + 412)));
-    dek(data).KP_Adresszusatz = new string(etz((ATL.bp*) ((IntPtr) dialog + 408)));
+      GetBescheinigung(data).AN_ES_Land = GetSessionTarget(session).Get<Quanedex.Entities.Staat>((object) esLandId);
+    GetBescheinigung(data).KP_Vorname = new string(GetString((ATL.bp*) ((IntPtr) dialog + 396)));
+    GetBescheinigung(data).KP_Nachname = new string(GetString((ATL.bp*) ((IntPtr) dialog + 400)));
+    GetBescheinigung(data).KP_Strasse = new string(GetString((ATL.bp*) ((IntPtr) dialog + 404)));
+    GetBescheinigung(data).KP_Plz = new string(GetString((ATL.bp*) ((IntPtr) dialog + 416)));
+    GetBescheinigung(data).KP_Ort = new string(GetString((ATL.bp*) ((IntPtr) dialog + 412)));
+    GetBescheinigung(data).KP_Adresszusatz = new string(GetString((ATL.bp*) ((IntPtr) dialog + 408)));
     int kpLandId = *(int*) ((IntPtr) dialog + 420);
     if (kpLandId > 0)
-      dek(data).KP_Land = dej(session).Get<Quanedex.Entities.Staat>((object) kpLandId);
+      GetBescheinigung(data).KP_Land = GetSessionTarget(session).Get<Quanedex.Entities.Staat>((object) kpLandId);
     int? kpGeschlecht = new int?(*(int*) ((IntPtr) dialog + 424));
-    dek(data).KP_Geschlecht = kpGeschlecht;
-    dek(data).KV_Name = new string(etz((ATL.bp*) ((IntPtr) dialog + 688)));
-    dek(data).KV_Strasse = new string(etz((ATL.bp*) ((IntPtr) dialog + 692)));
-    dek(data).KV_Ort = new string(etz((ATL.bp*) ((IntPtr) dialog + 696)));
-    dek(data).KV_Plz = new string(etz((ATL.bp*) ((IntPtr) dialog + 700)));
+    GetBescheinigung(data).KP_Geschlecht = kpGeschlecht;
+    GetBescheinigung(data).KV_Name = new string(GetString((ATL.bp*) ((IntPtr) dialog + 688)));
+    GetBescheinigung(data).KV_Strasse = new string(GetString((ATL.bp*) ((IntPtr) dialog + 692)));
+    GetBescheinigung(data).KV_Ort = new string(GetString((ATL.bp*) ((IntPtr) dialog + 696)));
+    GetBescheinigung(data).KV_Plz = new string(GetString((ATL.bp*) ((IntPtr) dialog + 700)));
     // Radio index 0 means statutory cover, matching the rule in Tab1UpdateZustaendigkeit.
     bool istGesetzlich = *(int*) ((IntPtr) dialog + 4056) == 0;
-    dek(data).IstGesetzlichversichert = istGesetzlich;
+    GetBescheinigung(data).IstGesetzlichversichert = istGesetzlich;
     // Private insurer and pension fields are copied only while their controls are shown, so hidden
     // values are never written to the record.
     if ((IntPtr) (*(int*) ((IntPtr) dialog + 4044)) != IntPtr.Zero)
     {
-      dek(data).PKV_Name = new string(etz((ATL.bp*) ((IntPtr) dialog + 732)));
-      dek(data).PKV_Strasse = new string(etz((ATL.bp*) ((IntPtr) dialog + 736)));
-      dek(data).PKV_Ort = new string(etz((ATL.bp*) ((IntPtr) dialog + 740)));
-      dek(data).PKV_Plz = new string(etz((ATL.bp*) ((IntPtr) dialog + 744)));
+      GetBescheinigung(data).PKV_Name = new string(GetString((ATL.bp*) ((IntPtr) dialog + 732)));
+      GetBescheinigung(data).PKV_Strasse = new string(GetString((ATL.bp*) ((IntPtr) dialog + 736)));
+      GetBescheinigung(data).PKV_Ort = new string(GetString((ATL.bp*) ((IntPtr) dialog + 740)));
+      GetBescheinigung(data).PKV_Plz = new string(GetString((ATL.bp*) ((IntPtr) dialog + 744)));
       if ((IntPtr) (*(int*) ((IntPtr) dialog + 4052)) != IntPtr.Zero)
       {
-        dek(data).RV_Mitgliedsnummer = new string(etz((ATL.bp*) ((IntPtr) dialog + 724)));
-        dek(data).RV_Name = new string(etz((ATL.bp*) ((IntPtr) dialog + 708)));
-        dek(data).RV_Strasse = new string(etz((ATL.bp*) ((IntPtr) dialog + 712)));
-        dek(data).RV_Ort = new string(etz((ATL.bp*) ((IntPtr) dialog + 716)));
-        dek(data).RV_Plz = new string(etz((ATL.bp*) ((IntPtr) dialog + 720)));
+        GetBescheinigung(data).RV_Mitgliedsnummer = new string(GetString((ATL.bp*) ((IntPtr) dialog + 724)));
+        GetBescheinigung(data).RV_Name = new string(GetString((ATL.bp*) ((IntPtr) dialog + 708)));
+        GetBescheinigung(data).RV_Strasse = new string(GetString((ATL.bp*) ((IntPtr) dialog + 712)));
+        GetBescheinigung(data).RV_Ort = new string(GetString((ATL.bp*) ((IntPtr) dialog + 716)));
+        GetBescheinigung(data).RV_Plz = new string(GetString((ATL.bp*) ((IntPtr) dialog + 720)));
       }
     }
     // The insurer id is read as a raw field, not refreshed from a combo box in the loop above.
     int krankenkasseId = *(int*) ((IntPtr) dialog + 728);
     if (krankenkasseId > 0)
     {
-      dek(data).KV_Krankenkasse = dej(session).Get<Quanedex.Entities.Krankenkasse>((object) krankenkasseId);
+      GetBescheinigung(data).KV_Krankenkasse = GetSessionTarget(session).Get<Quanedex.Entities.Krankenkasse>((object) krankenkasseId);
       if (*(int*) ((IntPtr) dialog + 4048) != 0)
       {
         // For statutory cover the report goes to the health insurer's own Betriebsnummer, and the
         // receiving office is looked up for that insurer and the report year.
-        dek(data).Empfaengernummer = dek(data).KV_Krankenkasse.Betriebsnummer;
-        int? meldejahr = dek(data).Meldejahr;
+        GetBescheinigung(data).Empfaengernummer = GetBescheinigung(data).KV_Krankenkasse.Betriebsnummer;
+        int? meldejahr = GetBescheinigung(data).Meldejahr;
         // Meldejahr is read with .Value, so it must be set before saving with statutory cover and
         // an insurer chosen, or this throws InvalidOperationException.
-        string betriebsnummerAnnahmestelle = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetBetriebsnummerAnnahmestelle(dbx(session), *(int*) ((IntPtr) dialog + 728), meldejahr.Value);
-        int annahmestelleId = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetAnnahmestelleId(dbx(session), betriebsnummerAnnahmestelle);
-        dek(data).Annahmestelle = dej(session).Get<Quanedex.Entities.Annahmestelle>((object) annahmestelleId);
+        string betriebsnummerAnnahmestelle = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetBetriebsnummerAnnahmestelle(GetSession(session), *(int*) ((IntPtr) dialog + 728), meldejahr.Value);
+        int annahmestelleId = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetAnnahmestelleId(GetSession(session), betriebsnummerAnnahmestelle);
+        GetBescheinigung(data).Annahmestelle = GetSessionTarget(session).Get<Quanedex.Entities.Annahmestelle>((object) annahmestelleId);
       }
       else if (*(int*) ((IntPtr) dialog + 4044) != 0)
       {
         int versorgungstraegerId = *(int*) ((IntPtr) dialog + 704);
         if (versorgungstraegerId > 0)
-          dek(data).RV_Versorgungstraeger = dej(session).Get<Quanedex.Entities.Rentenversicherungskasse>((object) versorgungstraegerId);
+          GetBescheinigung(data).RV_Versorgungstraeger = GetSessionTarget(session).Get<Quanedex.Entities.Rentenversicherungskasse>((object) versorgungstraegerId);
         // A pension provider may still be set from an earlier load even when the id field is zero,
         // because the assignment above happens only for ids above zero.
-        if ((object) dek(data).RV_Versorgungstraeger != null)
+        if ((object) GetBescheinigung(data).RV_Versorgungstraeger != null)
         {
           // The membership number is taken from the person record here and overwrites any value
           // copied from the dialog field earlier in this method.
-          dek(data).RV_Mitgliedsnummer = dek(data).Person.RVMitgliedsNr;
-          dek(data).Empfaengernummer = dek(data).RV_Versorgungstraeger.Betriebsnummer;
-          int annahmestelleId = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetAnnahmestelleId(dbx(session), "17625773");
-          dek(data).Annahmestelle = dej(session).Get<Quanedex.Entities.Annahmestelle>((object) annahmestelleId);
+          GetBescheinigung(data).RV_Mitgliedsnummer = GetBescheinigung(data).Person.RVMitgliedsNr;
+          GetBescheinigung(data).Empfaengernummer = GetBescheinigung(data).RV_Versorgungstraeger.Betriebsnummer;
+          int annahmestelleId = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetAnnahmestelleId(GetSession(session), "17625773");
+          GetBescheinigung(data).Annahmestelle = GetSessionTarget(session).Get<Quanedex.Entities.Annahmestelle>((object) annahmestelleId);
         }
         else
         {
-          dek(data).Empfaengernummer = "66667777";
-          int annahmestelleId = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetAnnahmestelleId(dbx(session), "66667777");
-          dek(data).Annahmestelle = dej(session).Get<Quanedex.Entities.Annahmestelle>((object) annahmestelleId);
+          GetBescheinigung(data).Empfaengernummer = "66667777";
+          int annahmestelleId = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetAnnahmestelleId(GetSession(session), "66667777");
+          GetBescheinigung(data).Annahmestelle = GetSessionTarget(session).Get<Quanedex.Entities.Annahmestelle>((object) annahmestelleId);
         }
       }
     }
     // The parent tab control gets 0 or -1 in its flag field from the result of dpd, and the flag
     // is left alone when no parent is found.
-    CBescheinigungA1TabCtrl* parent = (CBescheinigungA1TabCtrl*) euo(GetParent(*(int*) ((IntPtr) dialog + 32)));
+    CBescheinigungA1TabCtrl* parent = (CBescheinigungA1TabCtrl*) FromHandle(GetParent(*(int*) ((IntPtr) dialog + 32)));
     if (parent != null)
     {
       if (dpd(dialog) == 0)
@@ -272,7 +272,7 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void Tab1UpdateZustaendigkeit(CBescheinigungA1Tab1Dlg* dialog)
   {
-    etn((CWnd*) dialog, 1);
+    UpdateData((CWnd*) dialog, 1);
     // Both flags are written together so that exactly one of statutory and private is set after
     // this call; SaveData and DoDataExchange branch on them.
     bool gesetzlich = *(int*) ((IntPtr) dialog + 4056) == 0;
@@ -286,10 +286,10 @@ internal partial class Module1
       // 5 and 0 are the Win32 ShowWindow values SW_SHOW and SW_HIDE.
       privatShow = 5;
       dk* data = (dk*) ((IntPtr) dialog + 4060);
-      dek(data).Zustaendigkeit = Quanedex.Entities.Enums.Zustaendigkeit.PKV;
+      GetBescheinigung(data).Zustaendigkeit = Quanedex.Entities.Enums.Zustaendigkeit.PKV;
       if ((IntPtr) (*(int*) ((IntPtr) dialog + 4052)) != IntPtr.Zero)
       {
-        dek(data).Zustaendigkeit = Quanedex.Entities.Enums.Zustaendigkeit.RV;
+        GetBescheinigung(data).Zustaendigkeit = Quanedex.Entities.Enums.Zustaendigkeit.RV;
         rentenShow = 5;
       }
       else
@@ -299,30 +299,30 @@ internal partial class Module1
     {
       privatShow = 0;
       rentenShow = 0;
-      dek((dk*) ((IntPtr) dialog + 4060)).Zustaendigkeit = Quanedex.Entities.Enums.Zustaendigkeit.GKV;
+      GetBescheinigung((dk*) ((IntPtr) dialog + 4060)).Zustaendigkeit = Quanedex.Entities.Enums.Zustaendigkeit.GKV;
     }
     // The private-insurance controls follow privatShow and the pension controls follow rentenShow;
     // pension fields are never shown without private cover.
-    etr(etq((CWnd*) dialog, 16539), privatShow);
-    etr(etq((CWnd*) dialog, 20348), privatShow);
-    etr(etq((CWnd*) dialog, 20250), privatShow);
-    etr(etq((CWnd*) dialog, 20669), privatShow);
-    etr(etq((CWnd*) dialog, 20233), privatShow);
-    etr(etq((CWnd*) dialog, 20670), privatShow);
-    etr(etq((CWnd*) dialog, 20234), privatShow);
-    etr(etq((CWnd*) dialog, 20671), privatShow);
-    etr(etq((CWnd*) dialog, 20673), privatShow);
-    etr(etq((CWnd*) dialog, 16541), rentenShow);
-    etr(etq((CWnd*) dialog, 20674), rentenShow);
-    etr(etq((CWnd*) dialog, 20666), rentenShow);
-    etr(etq((CWnd*) dialog, 20240), rentenShow);
-    etr(etq((CWnd*) dialog, 20672), rentenShow);
-    etr(etq((CWnd*) dialog, 20244), rentenShow);
-    etr(etq((CWnd*) dialog, 20667), rentenShow);
-    etr(etq((CWnd*) dialog, 20241), rentenShow);
-    etr(etq((CWnd*) dialog, 20668), rentenShow);
-    etr(etq((CWnd*) dialog, 20242), rentenShow);
-    etr(etq((CWnd*) dialog, 20243), rentenShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 16539), privatShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 20348), privatShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 20250), privatShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 20669), privatShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 20233), privatShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 20670), privatShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 20234), privatShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 20671), privatShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 20673), privatShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 16541), rentenShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 20674), rentenShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 20666), rentenShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 20240), rentenShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 20672), rentenShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 20244), rentenShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 20667), rentenShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 20241), rentenShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 20668), rentenShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 20242), rentenShow);
+    ShowWindow(GetDlgItem((CWnd*) dialog, 20243), rentenShow);
   }
 
   /// <summary>
@@ -347,7 +347,7 @@ internal partial class Module1
     {
       // The index is counted in dictionary value order, so it matches the combo only if the items
       // were added in that same order.
-      Dictionary<int, SchluesselBezeichnung>.ValueCollection.Enumerator enumerator = dbt((bt*) ((IntPtr) dialog + 4092)).Values.GetEnumerator();
+      Dictionary<int, SchluesselBezeichnung>.ValueCollection.Enumerator enumerator = GetSchluesselMap((bt*) ((IntPtr) dialog + 4092)).Values.GetEnumerator();
       if (enumerator.MoveNext())
       {
         while (enumerator.Current.Schluessel != schluessel)
@@ -366,7 +366,7 @@ internal partial class Module1
     uint comboHandle = (uint) *(int*) ((IntPtr) cb + 32);
     if (handle == (int) comboHandle)
     {
-      Dictionary<int, SchluesselBezeichnung>.ValueCollection.Enumerator enumerator = dbt((bt*) ((IntPtr) dialog + 4108)).Values.GetEnumerator();
+      Dictionary<int, SchluesselBezeichnung>.ValueCollection.Enumerator enumerator = GetSchluesselMap((bt*) ((IntPtr) dialog + 4108)).Values.GetEnumerator();
       if (enumerator.MoveNext())
       {
         while (enumerator.Current.Schluessel != schluessel)
@@ -386,7 +386,7 @@ internal partial class Module1
         handle = *(int*) ((IntPtr) control + 32);
       if (handle == (int) comboHandle)
       {
-        Dictionary<int, SchluesselBezeichnung>.ValueCollection.Enumerator enumerator = dbt((bt*) ((IntPtr) dialog + 4076)).Values.GetEnumerator();
+        Dictionary<int, SchluesselBezeichnung>.ValueCollection.Enumerator enumerator = GetSchluesselMap((bt*) ((IntPtr) dialog + 4076)).Values.GetEnumerator();
         if (enumerator.MoveNext())
         {
           while (enumerator.Current.Schluessel != schluessel)
@@ -406,7 +406,7 @@ internal partial class Module1
           handle = *(int*) ((IntPtr) control + 32);
         if (handle == (int) comboHandle)
         {
-          Dictionary<int, SchluesselBezeichnung>.ValueCollection.Enumerator enumerator = dbt((bt*) ((IntPtr) dialog + 4096)).Values.GetEnumerator();
+          Dictionary<int, SchluesselBezeichnung>.ValueCollection.Enumerator enumerator = GetSchluesselMap((bt*) ((IntPtr) dialog + 4096)).Values.GetEnumerator();
           if (enumerator.MoveNext())
           {
             while (enumerator.Current.Schluessel != schluessel)
@@ -426,7 +426,7 @@ internal partial class Module1
             handle = *(int*) ((IntPtr) control + 32);
           if (handle == (int) comboHandle)
           {
-            Dictionary<int, SchluesselBezeichnung>.ValueCollection.Enumerator enumerator = dbt((bt*) ((IntPtr) dialog + 4116)).Values.GetEnumerator();
+            Dictionary<int, SchluesselBezeichnung>.ValueCollection.Enumerator enumerator = GetSchluesselMap((bt*) ((IntPtr) dialog + 4116)).Values.GetEnumerator();
             if (enumerator.MoveNext())
             {
               while (enumerator.Current.Schluessel != schluessel)
@@ -446,7 +446,7 @@ internal partial class Module1
               handle = *(int*) ((IntPtr) control + 32);
             if (handle == (int) comboHandle)
             {
-              Dictionary<int, SchluesselBezeichnung>.ValueCollection.Enumerator enumerator = dbt((bt*) ((IntPtr) dialog + 4100)).Values.GetEnumerator();
+              Dictionary<int, SchluesselBezeichnung>.ValueCollection.Enumerator enumerator = GetSchluesselMap((bt*) ((IntPtr) dialog + 4100)).Values.GetEnumerator();
               if (enumerator.MoveNext())
               {
                 while (enumerator.Current.Schluessel != schluessel)
@@ -466,7 +466,7 @@ internal partial class Module1
                 handle = *(int*) ((IntPtr) control + 32);
               if (handle == (int) comboHandle)
               {
-                Dictionary<int, SchluesselBezeichnung>.ValueCollection.Enumerator enumerator = dbt((bt*) ((IntPtr) dialog + 4104)).Values.GetEnumerator();
+                Dictionary<int, SchluesselBezeichnung>.ValueCollection.Enumerator enumerator = GetSchluesselMap((bt*) ((IntPtr) dialog + 4104)).Values.GetEnumerator();
                 if (enumerator.MoveNext())
                 {
                   while (enumerator.Current.Schluessel != schluessel)
@@ -486,7 +486,7 @@ internal partial class Module1
                   handle = *(int*) ((IntPtr) control + 32);
                 if (handle == (int) comboHandle)
                 {
-                  Dictionary<int, SchluesselBezeichnung>.ValueCollection.Enumerator enumerator = dbt((bt*) ((IntPtr) dialog + 4112)).Values.GetEnumerator();
+                  Dictionary<int, SchluesselBezeichnung>.ValueCollection.Enumerator enumerator = GetSchluesselMap((bt*) ((IntPtr) dialog + 4112)).Values.GetEnumerator();
                   if (enumerator.MoveNext())
                   {
                     while (enumerator.Current.Schluessel != schluessel)

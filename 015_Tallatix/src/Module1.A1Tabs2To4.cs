@@ -10,9 +10,9 @@ internal partial class Module1
     /// Copies the Tab 2 controls into the certificate record. Returns 1 in every case. When the
     /// parent tab control has no failed tab recorded yet, it stores this tab's number (1) there.
     /// </summary>
-    internal static unsafe int dpu(CBescheinigungA1Tab2Dlg* b, uint lReturn, int pszReturn)
+    internal static unsafe int A1Tab2Dlg_SaveData(CBescheinigungA1Tab2Dlg* b, uint lReturn, int pszReturn)
     {
-        etn((CWnd*)b, 1);
+        UpdateData((CWnd*)b, 1);
         CBescheinigungA1Tab2Dlg* c2;
         CBescheinigungA1TabCtrl* e2;
         int staat3;
@@ -37,105 +37,105 @@ internal partial class Module1
         // a country already in the record.
         int num = *(int*)((nint)b + 168);
         if (num > 0)
-            dek((dk*)((nint)b + 1472)).EntsendungStaat = dej((bu*)((nint)b + 4440)).Get<Staat>((object)num);
+            GetBescheinigung((dk*)((nint)b + 1472)).EntsendungStaat = GetSessionTarget((bu*)((nint)b + 4440)).Get<Staat>((object)num);
         int metldgTatSchl = *(int*)((nint)b + 200);
         if (metldgTatSchl > 0)
-            dek((dk*)((nint)b + 1472)).EntsendungTaetigkeit = dej((bu*)((nint)b + 4440)).Get<MeldungTaetigkeitsschluesselLfdNr>((object)metldgTatSchl);
+            GetBescheinigung((dk*)((nint)b + 1472)).EntsendungTaetigkeit = GetSessionTarget((bu*)((nint)b + 4440)).Get<MeldungTaetigkeitsschluesselLfdNr>((object)metldgTatSchl);
         int befristet = *(int*)((nint)b + 172);
         c2 = (CBescheinigungA1Tab2Dlg*)((nint)b + 1472);
-        dek((dk*)c2).EntsendungBefristet = befristet != 0;
+        GetBescheinigung((dk*)c2).EntsendungBefristet = befristet != 0;
         // Each date is an OLE automation double. A control that was never set still converts to a
         // DateTime, never to null.
-        dek((dk*)c2).EntsendungBeginn = DateTime.FromOADate(*(double*)((nint)b + 176));
-        dek((dk*)c2).EntsendungEnde = DateTime.FromOADate(*(double*)((nint)b + 188));
+        GetBescheinigung((dk*)c2).EntsendungBeginn = DateTime.FromOADate(*(double*)((nint)b + 176));
+        GetBescheinigung((dk*)c2).EntsendungEnde = DateTime.FromOADate(*(double*)((nint)b + 188));
         int num4 = *(int*)((nint)b + 208);
         // Any nonzero radio value is stored as type 1; only 0 is stored as type 2.
         if (num4 != 0)
-            dek((dk*)c2).BeschaeftigungsstelleArt = 1;
+            GetBescheinigung((dk*)c2).BeschaeftigungsstelleArt = 1;
         else
-            dek((dk*)c2).BeschaeftigungsstelleArt = 2;
-        dek((dk*)c2).BS1_Name = new string(etz((ATL.bp*)((nint)b + 212)));
-        dek((dk*)c2).BS1_Strasse = new string(etz((ATL.bp*)((nint)b + 216)));
-        dek((dk*)c2).BS1_Adresszusatz = new string(etz((ATL.bp*)((nint)b + 220)));
-        dek((dk*)c2).BS1_Ort = new string(etz((ATL.bp*)((nint)b + 224)));
-        dek((dk*)c2).BS1_Plz = new string(etz((ATL.bp*)((nint)b + 228)));
-        dek((dk*)c2).BS2_Name = new string(etz((ATL.bp*)((nint)b + 236)));
-        dek((dk*)c2).BS2_Strasse = new string(etz((ATL.bp*)((nint)b + 240)));
-        dek((dk*)c2).BS2_Adresszusatz = new string(etz((ATL.bp*)((nint)b + 244)));
-        dek((dk*)c2).BS2_Ort = new string(etz((ATL.bp*)((nint)b + 248)));
-        dek((dk*)c2).BS2_Plz = new string(etz((ATL.bp*)((nint)b + 252)));
-        dek((dk*)c2).BS3_Name = new string(etz((ATL.bp*)((nint)b + 260)));
-        dek((dk*)c2).BS3_Strasse = new string(etz((ATL.bp*)((nint)b + 264)));
-        dek((dk*)c2).BS3_Adresszusatz = new string(etz((ATL.bp*)((nint)b + 268)));
-        dek((dk*)c2).BS3_Ort = new string(etz((ATL.bp*)((nint)b + 272)));
-        dek((dk*)c2).BS3_Plz = new string(etz((ATL.bp*)((nint)b + 276)));
+            GetBescheinigung((dk*)c2).BeschaeftigungsstelleArt = 2;
+        GetBescheinigung((dk*)c2).BS1_Name = new string(GetString((ATL.bp*)((nint)b + 212)));
+        GetBescheinigung((dk*)c2).BS1_Strasse = new string(GetString((ATL.bp*)((nint)b + 216)));
+        GetBescheinigung((dk*)c2).BS1_Adresszusatz = new string(GetString((ATL.bp*)((nint)b + 220)));
+        GetBescheinigung((dk*)c2).BS1_Ort = new string(GetString((ATL.bp*)((nint)b + 224)));
+        GetBescheinigung((dk*)c2).BS1_Plz = new string(GetString((ATL.bp*)((nint)b + 228)));
+        GetBescheinigung((dk*)c2).BS2_Name = new string(GetString((ATL.bp*)((nint)b + 236)));
+        GetBescheinigung((dk*)c2).BS2_Strasse = new string(GetString((ATL.bp*)((nint)b + 240)));
+        GetBescheinigung((dk*)c2).BS2_Adresszusatz = new string(GetString((ATL.bp*)((nint)b + 244)));
+        GetBescheinigung((dk*)c2).BS2_Ort = new string(GetString((ATL.bp*)((nint)b + 248)));
+        GetBescheinigung((dk*)c2).BS2_Plz = new string(GetString((ATL.bp*)((nint)b + 252)));
+        GetBescheinigung((dk*)c2).BS3_Name = new string(GetString((ATL.bp*)((nint)b + 260)));
+        GetBescheinigung((dk*)c2).BS3_Strasse = new string(GetString((ATL.bp*)((nint)b + 264)));
+        GetBescheinigung((dk*)c2).BS3_Adresszusatz = new string(GetString((ATL.bp*)((nint)b + 268)));
+        GetBescheinigung((dk*)c2).BS3_Ort = new string(GetString((ATL.bp*)((nint)b + 272)));
+        GetBescheinigung((dk*)c2).BS3_Plz = new string(GetString((ATL.bp*)((nint)b + 276)));
         staat3 = *(int*)((nint)b + 232);
         if (staat3 > 0)
-            dek((dk*)c2).BS1_Land = dej((bu*)((nint)b + 4440)).Get<Staat>((object)staat3);
+            GetBescheinigung((dk*)c2).BS1_Land = GetSessionTarget((bu*)((nint)b + 4440)).Get<Staat>((object)staat3);
         staat4 = *(int*)((nint)b + 256);
         if (staat4 > 0)
-            dek((dk*)c2).BS2_Land = dej((bu*)((nint)b + 4440)).Get<Staat>((object)staat4);
+            GetBescheinigung((dk*)c2).BS2_Land = GetSessionTarget((bu*)((nint)b + 4440)).Get<Staat>((object)staat4);
         staat5 = *(int*)((nint)b + 280);
         if (staat5 > 0)
-            dek((dk*)c2).BS3_Land = dej((bu*)((nint)b + 4440)).Get<Staat>((object)staat5);
+            GetBescheinigung((dk*)c2).BS3_Land = GetSessionTarget((bu*)((nint)b + 4440)).Get<Staat>((object)staat5);
         int num5 = *(int*)((nint)b + 284);
         bool bisherigerEinsatz = num5 != 0;
-        dek((dk*)c2).BisherigerEinsatz = bisherigerEinsatz;
-        dek((dk*)c2).ES_Beginn_1 = DateTime.FromOADate(*(double*)((nint)b + 288));
-        dek((dk*)c2).ES_Beginn_2 = DateTime.FromOADate(*(double*)((nint)b + 300));
-        dek((dk*)c2).ES_Beginn_3 = DateTime.FromOADate(*(double*)((nint)b + 312));
-        dek((dk*)c2).ES_Beginn_4 = DateTime.FromOADate(*(double*)((nint)b + 324));
-        dek((dk*)c2).ES_Beginn_5 = DateTime.FromOADate(*(double*)((nint)b + 336));
-        dek((dk*)c2).ES_Ende_1 = DateTime.FromOADate(*(double*)((nint)b + 348));
-        dek((dk*)c2).ES_Ende_2 = DateTime.FromOADate(*(double*)((nint)b + 360));
-        dek((dk*)c2).ES_Ende_3 = DateTime.FromOADate(*(double*)((nint)b + 372));
-        dek((dk*)c2).ES_Ende_4 = DateTime.FromOADate(*(double*)((nint)b + 384));
-        dek((dk*)c2).ES_Ende_5 = DateTime.FromOADate(*(double*)((nint)b + 396));
+        GetBescheinigung((dk*)c2).BisherigerEinsatz = bisherigerEinsatz;
+        GetBescheinigung((dk*)c2).ES_Beginn_1 = DateTime.FromOADate(*(double*)((nint)b + 288));
+        GetBescheinigung((dk*)c2).ES_Beginn_2 = DateTime.FromOADate(*(double*)((nint)b + 300));
+        GetBescheinigung((dk*)c2).ES_Beginn_3 = DateTime.FromOADate(*(double*)((nint)b + 312));
+        GetBescheinigung((dk*)c2).ES_Beginn_4 = DateTime.FromOADate(*(double*)((nint)b + 324));
+        GetBescheinigung((dk*)c2).ES_Beginn_5 = DateTime.FromOADate(*(double*)((nint)b + 336));
+        GetBescheinigung((dk*)c2).ES_Ende_1 = DateTime.FromOADate(*(double*)((nint)b + 348));
+        GetBescheinigung((dk*)c2).ES_Ende_2 = DateTime.FromOADate(*(double*)((nint)b + 360));
+        GetBescheinigung((dk*)c2).ES_Ende_3 = DateTime.FromOADate(*(double*)((nint)b + 372));
+        GetBescheinigung((dk*)c2).ES_Ende_4 = DateTime.FromOADate(*(double*)((nint)b + 384));
+        GetBescheinigung((dk*)c2).ES_Ende_5 = DateTime.FromOADate(*(double*)((nint)b + 396));
         int num16 = *(int*)((nint)b + 408);
-        dek((dk*)c2).AN_Ueberlassung = num16 != 0;
+        GetBescheinigung((dk*)c2).AN_Ueberlassung = num16 != 0;
         int num17 = *(int*)((nint)b + 412);
-        dek((dk*)c2).AN_Abloesung = num17 != 0;
-        dek((dk*)c2).AL_Vorname = new string(etz((ATL.bp*)((nint)b + 416)));
-        dek((dk*)c2).AL_Nachname = new string(etz((ATL.bp*)((nint)b + 420)));
-        dek((dk*)c2).AL_Geburtsdatum = DateTime.FromOADate(*(double*)((nint)b + 440));
-        dek((dk*)c2).AL_Geschlecht = *(int*)((nint)b + 436);
+        GetBescheinigung((dk*)c2).AN_Abloesung = num17 != 0;
+        GetBescheinigung((dk*)c2).AL_Vorname = new string(GetString((ATL.bp*)((nint)b + 416)));
+        GetBescheinigung((dk*)c2).AL_Nachname = new string(GetString((ATL.bp*)((nint)b + 420)));
+        GetBescheinigung((dk*)c2).AL_Geburtsdatum = DateTime.FromOADate(*(double*)((nint)b + 440));
+        GetBescheinigung((dk*)c2).AL_Geschlecht = *(int*)((nint)b + 436);
         // The title is read from the combobox text, not from item data. When nothing is selected
         // (-1), the string at 432 keeps its earlier content, and that earlier content is still
         // written to AL_Titel.
         int num18 = SendMessageW(*(int*)((nint)b + 488), 327u, 0u, 0);
         if (num18 > -1)
             eum((CComboBox*)((nint)b + 456), num18, (ATL.am*)((nint)b + 432));
-        dek((dk*)c2).AL_Titel = new string(etz((ATL.bp*)((nint)b + 432)));
+        GetBescheinigung((dk*)c2).AL_Titel = new string(GetString((ATL.bp*)((nint)b + 432)));
         int num19 = SendMessageW(*(int*)((nint)b + 616), 327u, 0u, 0);
         if (num19 > -1)
             eum((CComboBox*)((nint)b + 584), num19, (ATL.am*)((nint)b + 424));
-        dek((dk*)c2).AL_Vorsatzwort = new string(etz((ATL.bp*)((nint)b + 424)));
+        GetBescheinigung((dk*)c2).AL_Vorsatzwort = new string(GetString((ATL.bp*)((nint)b + 424)));
         int num20 = SendMessageW(*(int*)((nint)b + 744), 327u, 0u, 0);
         if (num20 > -1)
             eum((CComboBox*)((nint)b + 712), num20, (ATL.am*)((nint)b + 428));
-        dek((dk*)c2).AL_Namenszusatz = new string(etz((ATL.bp*)((nint)b + 428)));
-        dek((dk*)c2).AL_GeplantBeginn = DateTime.FromOADate(*(double*)((nint)b + 968));
-        dek((dk*)c2).AL_GeplantEnde = DateTime.FromOADate(*(double*)((nint)b + 980));
-        dek((dk*)c2).AL_TatsaechlichBegin = DateTime.FromOADate(*(double*)((nint)b + 992));
-        dek((dk*)c2).AL_TatsaechlichEnde = DateTime.FromOADate(*(double*)((nint)b + 1004));
+        GetBescheinigung((dk*)c2).AL_Namenszusatz = new string(GetString((ATL.bp*)((nint)b + 428)));
+        GetBescheinigung((dk*)c2).AL_GeplantBeginn = DateTime.FromOADate(*(double*)((nint)b + 968));
+        GetBescheinigung((dk*)c2).AL_GeplantEnde = DateTime.FromOADate(*(double*)((nint)b + 980));
+        GetBescheinigung((dk*)c2).AL_TatsaechlichBegin = DateTime.FromOADate(*(double*)((nint)b + 992));
+        GetBescheinigung((dk*)c2).AL_TatsaechlichEnde = DateTime.FromOADate(*(double*)((nint)b + 1004));
         // Turns the zero-based index at 1016 into a one-based code, so index 0 is stored as 1.
-        dek((dk*)c2).AL_Grund = *(int*)((nint)b + 1016) + 1;
+        GetBescheinigung((dk*)c2).AL_Grund = *(int*)((nint)b + 1016) + 1;
         // Several tabs share the slot at +156 of the parent tab control. A value of -1 means no
         // tab has claimed it. Only the first tab that finds it at -1 writes there. This tab writes
         // 1 when dpt returns 0. When dpt is nonzero the slot stays at -1.
-        e2 = (CBescheinigungA1TabCtrl*)euo(GetParent(*(int*)((nint)b + 32)));
+        e2 = (CBescheinigungA1TabCtrl*)FromHandle(GetParent(*(int*)((nint)b + 32)));
         if (e2 != null && *(int*)((nint)e2 + 156) == -1)
             *(int*)((nint)e2 + 156) = 1 * ((dpt(b) != 0) ? (-1) : 1);
         return 1;
     }
 
     /// <summary>
-    /// Creation handler. A nonzero result from etp aborts creation with -1. Otherwise the
+    /// Creation handler. A nonzero result from Default aborts creation with -1. Otherwise the
     /// configured background colour is cached and a solid brush is made from it.
     /// </summary>
-    internal static unsafe int dpy(CBescheinigungA1Tab2Dlg* b, tagCREATESTRUCTW* lpcs)
+    internal static unsafe int A1Tab2Dlg_OnCreate(CBescheinigungA1Tab2Dlg* b, tagCREATESTRUCTW* lpcs)
     {
-        if (etp((CWnd*)b) != 0)
+        if (Default((CWnd*)b) != 0)
             return -1;
         Color defaultDialogBackgroundColor = new Configuration().DefaultDialogBackgroundColor;
 
@@ -143,7 +143,7 @@ internal partial class Module1
         // 16. For example, R=240, G=240, B=240 gives 0x00F0F0F0.
         int num2 = ((int)defaultDialogBackgroundColor.R) | (((int)defaultDialogBackgroundColor.G << 8) | ((int)defaultDialogBackgroundColor.B << 8) << 8);
         *(int*)((nint)b + 4492) = num2;
-        etu((CGdiObject*)((nint)b + 4484), (void*)CreateSolidBrush((uint)num2));
+        Attach((CGdiObject*)((nint)b + 4484), (void*)CreateSolidBrush((uint)num2));
         return 0;
     }
 
@@ -153,7 +153,7 @@ internal partial class Module1
     /// list's Values, so the combobox must be filled in that same order. If the key is missing, the
     /// position equals the list length. A key of -1 returns 0 at once and changes no selection.
     /// </summary>
-    internal static unsafe int dqc(CBescheinigungA1Tab2Dlg* b, CComboBox* cb, int schluessel)
+    internal static unsafe int A1Tab2Dlg_SelectComboEntry(CBescheinigungA1Tab2Dlg* b, CComboBox* cb, int schluessel)
     {
         int num = 0;
         if (schluessel == -1)
@@ -168,7 +168,7 @@ internal partial class Module1
             handle = *(int*)((nint)ptr + 32);
         if (handle == *(int*)((nint)cb + 32))
         {
-            foreach (Persondaten.SchluesselBezeichnung item in dbt((bt*)((nint)b + 4452)).Values)
+            foreach (Persondaten.SchluesselBezeichnung item in GetSchluesselMap((bt*)((nint)b + 4452)).Values)
             {
                 if (item.Schluessel == schluessel)
                     break;
@@ -183,7 +183,7 @@ internal partial class Module1
             handle2 = *(int*)((nint)ptr2 + 32);
         if (handle2 == *(int*)((nint)cb + 32))
         {
-            foreach (Persondaten.SchluesselBezeichnung item in dbt((bt*)((nint)b + 4448)).Values)
+            foreach (Persondaten.SchluesselBezeichnung item in GetSchluesselMap((bt*)((nint)b + 4448)).Values)
             {
                 if (item.Schluessel == schluessel)
                     break;
@@ -198,7 +198,7 @@ internal partial class Module1
             handle3 = *(int*)((nint)ptr3 + 32);
         if (handle3 == *(int*)((nint)cb + 32))
         {
-            foreach (Persondaten.SchluesselBezeichnung item in dbt((bt*)((nint)b + 4456)).Values)
+            foreach (Persondaten.SchluesselBezeichnung item in GetSchluesselMap((bt*)((nint)b + 4456)).Values)
             {
                 if (item.Schluessel == schluessel)
                     break;
@@ -213,7 +213,7 @@ internal partial class Module1
             handle4 = *(int*)((nint)ptr4 + 32);
         if (handle4 == *(int*)((nint)cb + 32))
         {
-            foreach (Persondaten.SchluesselBezeichnung item in dbt((bt*)((nint)b + 4460)).Values)
+            foreach (Persondaten.SchluesselBezeichnung item in GetSchluesselMap((bt*)((nint)b + 4460)).Values)
             {
                 if (item.Schluessel == schluessel)
                     break;
@@ -228,7 +228,7 @@ internal partial class Module1
             handle5 = *(int*)((nint)ptr5 + 32);
         if (handle5 == *(int*)((nint)cb + 32))
         {
-            foreach (Persondaten.SchluesselBezeichnung item in dbt((bt*)((nint)b + 4464)).Values)
+            foreach (Persondaten.SchluesselBezeichnung item in GetSchluesselMap((bt*)((nint)b + 4464)).Values)
             {
                 if (item.Schluessel == schluessel)
                     break;
@@ -257,7 +257,7 @@ internal partial class Module1
         // lists is counted.
         if (handle6 == *(int*)((nint)cb + 32))
         {
-            foreach (Persondaten.SchluesselBezeichnung item in dbt((bt*)((nint)b + 4476)).Values)
+            foreach (Persondaten.SchluesselBezeichnung item in GetSchluesselMap((bt*)((nint)b + 4476)).Values)
             {
                 if (item.Schluessel == schluessel)
                     break;
@@ -266,7 +266,7 @@ internal partial class Module1
         }
         else if (handle7 == *(int*)((nint)cb + 32))
         {
-            foreach (Persondaten.SchluesselBezeichnung item in dbt((bt*)((nint)b + 4468)).Values)
+            foreach (Persondaten.SchluesselBezeichnung item in GetSchluesselMap((bt*)((nint)b + 4468)).Values)
             {
                 if (item.Schluessel == schluessel)
                     break;
@@ -275,7 +275,7 @@ internal partial class Module1
         }
         else if (handle8 == *(int*)((nint)cb + 32))
         {
-            foreach (Persondaten.SchluesselBezeichnung item in dbt((bt*)((nint)b + 4472)).Values)
+            foreach (Persondaten.SchluesselBezeichnung item in GetSchluesselMap((bt*)((nint)b + 4472)).Values)
             {
                 if (item.Schluessel == schluessel)
                     break;
@@ -290,7 +290,7 @@ internal partial class Module1
             handle9 = *(int*)((nint)ptr8 + 32);
         if (handle9 == *(int*)((nint)cb + 32))
         {
-            foreach (Persondaten.SchluesselBezeichnung item in dbt((bt*)((nint)b + 4480)).Values)
+            foreach (Persondaten.SchluesselBezeichnung item in GetSchluesselMap((bt*)((nint)b + 4480)).Values)
             {
                 if (item.Schluessel == schluessel)
                     break;
@@ -303,13 +303,13 @@ internal partial class Module1
 
     /// <summary>
     /// Refills the Tab 2 activity combobox. The radio value at 204 selects the key type: 0 uses
-    /// eBesStaat1, any other value uses eBesStaat2. The calls to euu and eut wrap the refill as a
+    /// eBesStaat1, any other value uses eBesStaat2. The calls to BeginWaitCursor and EndWaitCursor wrap the refill as a
     /// pair.
     /// </summary>
-    internal static unsafe void dqd(CBescheinigungA1Tab2Dlg* b)
+    internal static unsafe void A1Tab2Dlg_RefillCombo(CBescheinigungA1Tab2Dlg* b)
     {
-        euu((CCmdTarget*)b);
-        etn((CWnd*)b, 1);
+        BeginWaitCursor((CCmdTarget*)b);
+        UpdateData((CWnd*)b, 1);
         bool ersterStaat = *(int*)((nint)b + 204) == 0;
         // 331 is CB_RESETCONTENT. The old items are removed before the new list is loaded, so
         // entries are not appended twice.
@@ -319,46 +319,46 @@ internal partial class Module1
         if (ersterStaat)
         {
             Nullable<int> nullable = default(Nullable<int>);
-            dbu((bt*)((nint)b + 4448), Persondaten.GetSchluesselBezeichnung(dbx((bu*)((nint)b + 4440)), Persondaten.SchluesselArt.eBesStaat1, nullable));
+            SetSchluesselMap((bt*)((nint)b + 4448), Persondaten.GetSchluesselBezeichnung(GetSession((bu*)((nint)b + 4440)), Persondaten.SchluesselArt.eBesStaat1, nullable));
             c = (CBescheinigungA1Tab2Dlg*)((nint)b + 3376);
             dqb(b, (CComboBox*)c);
-            // Selects the key cached at 200 again. That key was last stored by dpu. It stays
+            // Selects the key cached at 200 again. That key was last stored by A1Tab2Dlg_SaveData. It stays
             // unselected if the new list does not contain it.
-            dqc(b, (CComboBox*)c, *(int*)((nint)b + 200));
+            A1Tab2Dlg_SelectComboEntry(b, (CComboBox*)c, *(int*)((nint)b + 200));
         }
         else
         {
             entsendungFolgeNummer = default(Nullable<int>);
-            dbu((bt*)((nint)b + 4448), Persondaten.GetSchluesselBezeichnung(dbx((bu*)((nint)b + 4440)), Persondaten.SchluesselArt.eBesStaat2, entsendungFolgeNummer));
+            SetSchluesselMap((bt*)((nint)b + 4448), Persondaten.GetSchluesselBezeichnung(GetSession((bu*)((nint)b + 4440)), Persondaten.SchluesselArt.eBesStaat2, entsendungFolgeNummer));
             c = (CBescheinigungA1Tab2Dlg*)((nint)b + 3376);
             dqb(b, (CComboBox*)c);
-            dqc(b, (CComboBox*)c, *(int*)((nint)b + 200));
+            A1Tab2Dlg_SelectComboEntry(b, (CComboBox*)c, *(int*)((nint)b + 200));
         }
-        eut((CCmdTarget*)b);
+        EndWaitCursor((CCmdTarget*)b);
     }
 
     /// <summary>
-    /// Calls etr on control 20620 with 5 only when euz is false for all three workplace names (212,
-    /// 236, 260). Otherwise it calls etr with 0.
+    /// Calls ShowWindow on control 20620 with 5 only when IsEmpty is false for all three workplace names (212,
+    /// 236, 260). Otherwise it calls ShowWindow with 0.
     /// </summary>
-    internal static unsafe void dqe(CBescheinigungA1Tab2Dlg* b)
+    internal static unsafe void A1Tab2Dlg_UpdateControlStates(CBescheinigungA1Tab2Dlg* b)
     {
-        etn((CWnd*)b, 1);
-        if (!euz((ATL.bp*)((nint)b + 212)) && !euz((ATL.bp*)((nint)b + 236)) && !euz((ATL.bp*)((nint)b + 260)))
+        UpdateData((CWnd*)b, 1);
+        if (!IsEmpty((ATL.bp*)((nint)b + 212)) && !IsEmpty((ATL.bp*)((nint)b + 236)) && !IsEmpty((ATL.bp*)((nint)b + 260)))
         {
-            etr(etq((CWnd*)b, 20620), 5);
+            ShowWindow(GetDlgItem((CWnd*)b, 20620), 5);
         }
         else
         {
-            etr(etq((CWnd*)b, 20620), 0);
+            ShowWindow(GetDlgItem((CWnd*)b, 20620), 0);
         }
     }
 
     /// <summary>
-    /// Data exchange for Tab 3. The radio at 172 is the group index that dqw reads to choose
+    /// Data exchange for Tab 3. The radio at 172 is the group index that A1Tab3Dlg_RefillCombo reads to choose
     /// between eBesStaat1 and eBesStaat2.
     /// </summary>
-    internal static unsafe void dql(CBescheinigungA1Tab3Dlg* b, CDataExchange* pDX)
+    internal static unsafe void A1Tab3Dlg_DoDataExchange(CBescheinigungA1Tab3Dlg* b, CDataExchange* pDX)
     {
         DDX_Control(pDX, 20350, (CWnd*)((nint)b + 480));
         ProDDX_Date(pDX, 20195, (ATL.COleDateTime*)((nint)b + 176), 0);
@@ -373,7 +373,7 @@ internal partial class Module1
         DDX_Check(pDX, 20204, (int*)((nint)b + 348));
     }
 
-    internal static unsafe AFX_MSGMAP* dqm(CBescheinigungA1Tab3Dlg* b)
+    internal static unsafe AFX_MSGMAP* A1Tab3Dlg_GetMessageMap(CBescheinigungA1Tab3Dlg* b)
     {
         return dqn();
     }
@@ -383,55 +383,55 @@ internal partial class Module1
     /// is still -1 and dqq returns 0, this tab stores its number (2) there. Returns 1 in every
     /// case.
     /// </summary>
-    internal static unsafe int dqp(CBescheinigungA1Tab3Dlg* b, uint lReturn, int pszReturn)
+    internal static unsafe int A1Tab3Dlg_SaveData(CBescheinigungA1Tab3Dlg* b, uint lReturn, int pszReturn)
     {
-        etn((CWnd*)b, 1);
+        UpdateData((CWnd*)b, 1);
         CBescheinigungA1Tab3Dlg* b2;
         CBescheinigungA1TabCtrl* e;
         b2 = (CBescheinigungA1Tab3Dlg*)((nint)b + 784);
-        dek((dk*)b2).BeschaeftigtSeit = DateTime.FromOADate(*(double*)((nint)b + 176));
+        GetBescheinigung((dk*)b2).BeschaeftigtSeit = DateTime.FromOADate(*(double*)((nint)b + 176));
         int num = SendMessageW(*(int*)((nint)b + 384), 327u, 0u, 0);
-        // The key is written back to 168 so that dqw can select it again after a refill. A key of
+        // The key is written back to 168 so that A1Tab3Dlg_RefillCombo can select it again after a refill. A key of
         // 0 or less leaves Taetigkeit unchanged.
         int num2 = SendMessageW(*(int*)((nint)b + 384), 336u, (uint)num, 0);
         *(int*)((nint)b + 168) = num2;
         if (num2 > 0)
-            dek((dk*)b2).Taetigkeit = dej((bu*)((nint)b + 796)).Get<MeldungTaetigkeitsschluesselLfdNr>((object)num2);
+            GetBescheinigung((dk*)b2).Taetigkeit = GetSessionTarget((bu*)((nint)b + 796)).Get<MeldungTaetigkeitsschluesselLfdNr>((object)num2);
         int num3 = *(int*)((nint)b + 328);
-        dek((dk*)b2).SV_Gezahlt = num3 != 0;
+        GetBescheinigung((dk*)b2).SV_Gezahlt = num3 != 0;
         num3 = *(int*)((nint)b + 332);
-        dek((dk*)b2).EntgeltAnspruch = num3 != 0;
+        GetBescheinigung((dk*)b2).EntgeltAnspruch = num3 != 0;
         num3 = *(int*)((nint)b + 336);
-        dek((dk*)b2).AG_UeberAnwerbung = num3 != 0;
+        GetBescheinigung((dk*)b2).AG_UeberAnwerbung = num3 != 0;
         num3 = *(int*)((nint)b + 340);
-        dek((dk*)b2).AG_UeberArbeitsvertrag = num3 != 0;
+        GetBescheinigung((dk*)b2).AG_UeberArbeitsvertrag = num3 != 0;
         num3 = *(int*)((nint)b + 344);
-        dek((dk*)b2).AG_UeberEntlassung = num3 != 0;
+        GetBescheinigung((dk*)b2).AG_UeberEntlassung = num3 != 0;
         num3 = *(int*)((nint)b + 348);
-        dek((dk*)b2).AG_UeberAufgaben = num3 != 0;
-        e = (CBescheinigungA1TabCtrl*)euo(GetParent(*(int*)((nint)b + 32)));
+        GetBescheinigung((dk*)b2).AG_UeberAufgaben = num3 != 0;
+        e = (CBescheinigungA1TabCtrl*)FromHandle(GetParent(*(int*)((nint)b + 32)));
         if (e != null && *(int*)((nint)e + 156) == -1)
             *(int*)((nint)e + 156) = (dqq(b) != 0) ? (-1) : 2;
         return 1;
     }
 
-    internal static unsafe int dqr(CBescheinigungA1Tab3Dlg* b, tagCREATESTRUCTW* lpcs)
+    internal static unsafe int A1Tab3Dlg_OnCreate(CBescheinigungA1Tab3Dlg* b, tagCREATESTRUCTW* lpcs)
     {
-        if (etp((CWnd*)b) != 0)
+        if (Default((CWnd*)b) != 0)
             return -1;
         Color defaultDialogBackgroundColor = new Configuration().DefaultDialogBackgroundColor;
 
         int num2 = ((int)defaultDialogBackgroundColor.R) | (((int)defaultDialogBackgroundColor.G << 8) | ((int)defaultDialogBackgroundColor.B << 8) << 8);
         *(int*)((nint)b + 812) = num2;
-        etu((CGdiObject*)((nint)b + 804), (void*)CreateSolidBrush((uint)num2));
+        Attach((CGdiObject*)((nint)b + 804), (void*)CreateSolidBrush((uint)num2));
         return 0;
     }
 
     /// <summary>
-    /// Same lookup as dqc, but Tab 3 has only one list. A key that is not found gives the list
+    /// Same lookup as A1Tab2Dlg_SelectComboEntry, but Tab 3 has only one list. A key that is not found gives the list
     /// length as the index.
     /// </summary>
-    internal static unsafe int dqv(CBescheinigungA1Tab3Dlg* b, CComboBox* cb, int schluessel)
+    internal static unsafe int A1Tab3Dlg_SelectComboEntry(CBescheinigungA1Tab3Dlg* b, CComboBox* cb, int schluessel)
     {
         int num = 0;
         if (schluessel == -1)
@@ -444,7 +444,7 @@ internal partial class Module1
             handle = *(int*)((nint)ptr + 32);
         if (handle == *(int*)((nint)cb + 32))
         {
-            foreach (Persondaten.SchluesselBezeichnung item in dbt((bt*)((nint)b + 800)).Values)
+            foreach (Persondaten.SchluesselBezeichnung item in GetSchluesselMap((bt*)((nint)b + 800)).Values)
             {
                 if (item.Schluessel == schluessel)
                     break;
@@ -455,10 +455,10 @@ internal partial class Module1
         return num;
     }
 
-    internal static unsafe void dqw(CBescheinigungA1Tab3Dlg* b)
+    internal static unsafe void A1Tab3Dlg_RefillCombo(CBescheinigungA1Tab3Dlg* b)
     {
-        euu((CCmdTarget*)b);
-        etn((CWnd*)b, 1);
+        BeginWaitCursor((CCmdTarget*)b);
+        UpdateData((CWnd*)b, 1);
         // The radio value at 172 chooses the key list: 0 uses eBesStaat1, any other value uses
         // eBesStaat2.
         bool ersterStaat = *(int*)((nint)b + 172) == 0;
@@ -468,28 +468,28 @@ internal partial class Module1
         if (ersterStaat)
         {
             Nullable<int> nullable = default(Nullable<int>);
-            dbu((bt*)((nint)b + 800), Persondaten.GetSchluesselBezeichnung(dbx((bu*)((nint)b + 796)), Persondaten.SchluesselArt.eBesStaat1, nullable));
+            SetSchluesselMap((bt*)((nint)b + 800), Persondaten.GetSchluesselBezeichnung(GetSession((bu*)((nint)b + 796)), Persondaten.SchluesselArt.eBesStaat1, nullable));
             c = (CBescheinigungA1Tab3Dlg*)((nint)b + 352);
             dqu(b, (CComboBox*)c);
-            // Selects again the key saved at 168 by dqp.
-            dqv(b, (CComboBox*)c, *(int*)((nint)b + 168));
+            // Selects again the key saved at 168 by A1Tab3Dlg_SaveData.
+            A1Tab3Dlg_SelectComboEntry(b, (CComboBox*)c, *(int*)((nint)b + 168));
         }
         else
         {
             beschaeftigungsstelleArt = default(Nullable<int>);
-            dbu((bt*)((nint)b + 800), Persondaten.GetSchluesselBezeichnung(dbx((bu*)((nint)b + 796)), Persondaten.SchluesselArt.eBesStaat2, beschaeftigungsstelleArt));
+            SetSchluesselMap((bt*)((nint)b + 800), Persondaten.GetSchluesselBezeichnung(GetSession((bu*)((nint)b + 796)), Persondaten.SchluesselArt.eBesStaat2, beschaeftigungsstelleArt));
             c = (CBescheinigungA1Tab3Dlg*)((nint)b + 352);
             dqu(b, (CComboBox*)c);
-            dqv(b, (CComboBox*)c, *(int*)((nint)b + 168));
+            A1Tab3Dlg_SelectComboEntry(b, (CComboBox*)c, *(int*)((nint)b + 168));
         }
-        eut((CCmdTarget*)b);
+        EndWaitCursor((CCmdTarget*)b);
     }
 
     /// <summary>
     /// Data exchange for Tab 4. The legal form is exchanged as a zero-based combobox index at 192,
     /// not as item data.
     /// </summary>
-    internal static unsafe void drc(CBescheinigungA1Tab4Dlg* b, CDataExchange* pDX)
+    internal static unsafe void A1Tab4Dlg_DoDataExchange(CBescheinigungA1Tab4Dlg* b, CDataExchange* pDX)
     {
         DDX_Control(pDX, 20351, (CWnd*)((nint)b + 624));
         DDX_Text(pDX, 20220, (ATL.am*)((nint)b + 168));
@@ -511,7 +511,7 @@ internal partial class Module1
         DDX_Control(pDX, 20231, (CWnd*)((nint)b + 496));
     }
 
-    internal static unsafe AFX_MSGMAP* drd(CBescheinigungA1Tab4Dlg* b)
+    internal static unsafe AFX_MSGMAP* A1Tab4Dlg_GetMessageMap(CBescheinigungA1Tab4Dlg* b)
     {
         return dre();
     }
@@ -520,9 +520,9 @@ internal partial class Module1
     /// Copies the Tab 4 employer fields into the record. When the shared slot is still -1 and drh
     /// returns 0, this tab stores its number (3) there. Returns 1 in every case.
     /// </summary>
-    internal static unsafe int drg(CBescheinigungA1Tab4Dlg* b, uint lReturn, int pszReturn)
+    internal static unsafe int A1Tab4Dlg_SaveData(CBescheinigungA1Tab4Dlg* b, uint lReturn, int pszReturn)
     {
-        etn((CWnd*)b, 1);
+        UpdateData((CWnd*)b, 1);
         CBescheinigungA1Tab4Dlg* b2;
         CBescheinigungA1TabCtrl* e2;
         int staat;
@@ -536,37 +536,37 @@ internal partial class Module1
         int q4 = SendMessageW(*(int*)((nint)b + 528), 327u, 0u, 0);
         *(int*)((nint)b + 224) = SendMessageW(*(int*)((nint)b + 528), 336u, (uint)q4, 0);
         b2 = (CBescheinigungA1Tab4Dlg*)((nint)b + 928);
-        dek((dk*)b2).AG_Name = new string(etz((ATL.bp*)((nint)b + 168)));
-        dek((dk*)b2).AG_Strasse = new string(etz((ATL.bp*)((nint)b + 172)));
+        GetBescheinigung((dk*)b2).AG_Name = new string(GetString((ATL.bp*)((nint)b + 168)));
+        GetBescheinigung((dk*)b2).AG_Strasse = new string(GetString((ATL.bp*)((nint)b + 172)));
         // The address strings are kept at non-sequential offsets: Plz at 176, Ort at 180 and
-        // Adresszusatz at 184. These offsets must match the DDX_Text bindings in drc.
-        dek((dk*)b2).AG_Adresszusatz = new string(etz((ATL.bp*)((nint)b + 184)));
-        dek((dk*)b2).AG_Ort = new string(etz((ATL.bp*)((nint)b + 180)));
-        dek((dk*)b2).AG_Plz = new string(etz((ATL.bp*)((nint)b + 176)));
+        // Adresszusatz at 184. These offsets must match the DDX_Text bindings in A1Tab4Dlg_DoDataExchange.
+        GetBescheinigung((dk*)b2).AG_Adresszusatz = new string(GetString((ATL.bp*)((nint)b + 184)));
+        GetBescheinigung((dk*)b2).AG_Ort = new string(GetString((ATL.bp*)((nint)b + 180)));
+        GetBescheinigung((dk*)b2).AG_Plz = new string(GetString((ATL.bp*)((nint)b + 176)));
         staat = *(int*)((nint)b + 188);
         if (staat > 0)
-            dek((dk*)b2).AG_Land = dej((bu*)((nint)b + 940)).Get<Staat>((object)staat);
-        dek((dk*)b2).AG_Telefon = new string(etz((ATL.bp*)((nint)b + 196)));
-        dek((dk*)b2).AG_Telefax = new string(etz((ATL.bp*)((nint)b + 200)));
-        dek((dk*)b2).AG_Email = new string(etz((ATL.bp*)((nint)b + 204)));
-        dek((dk*)b2).AG_Betriebsnummer = new string(etz((ATL.bp*)((nint)b + 208)));
+            GetBescheinigung((dk*)b2).AG_Land = GetSessionTarget((bu*)((nint)b + 940)).Get<Staat>((object)staat);
+        GetBescheinigung((dk*)b2).AG_Telefon = new string(GetString((ATL.bp*)((nint)b + 196)));
+        GetBescheinigung((dk*)b2).AG_Telefax = new string(GetString((ATL.bp*)((nint)b + 200)));
+        GetBescheinigung((dk*)b2).AG_Email = new string(GetString((ATL.bp*)((nint)b + 204)));
+        GetBescheinigung((dk*)b2).AG_Betriebsnummer = new string(GetString((ATL.bp*)((nint)b + 208)));
         num5 = *(int*)((nint)b + 192);
         // Turns the zero-based index into a one-based code. With no selection the index is -1, so
         // AG_Rechtsform becomes 0.
-        dek((dk*)b2).AG_Rechtsform = num5 + 1;
-        dek((dk*)b2).AG_KontaktNachname = new string(etz((ATL.bp*)((nint)b + 212)));
-        dek((dk*)b2).AG_KontaktVorname = new string(etz((ATL.bp*)((nint)b + 216)));
+        GetBescheinigung((dk*)b2).AG_Rechtsform = num5 + 1;
+        GetBescheinigung((dk*)b2).AG_KontaktNachname = new string(GetString((ATL.bp*)((nint)b + 212)));
+        GetBescheinigung((dk*)b2).AG_KontaktVorname = new string(GetString((ATL.bp*)((nint)b + 216)));
         num6 = *(int*)((nint)b + 220);
-        dek((dk*)b2).AG_KontaktGeschlecht = num6;
+        GetBescheinigung((dk*)b2).AG_KontaktGeschlecht = num6;
         num7 = *(int*)((nint)b + 228);
         bool agUmsatzanteil = num7 != 0;
-        dek((dk*)b2).AG_Umsatzanteil = agUmsatzanteil;
+        GetBescheinigung((dk*)b2).AG_Umsatzanteil = agUmsatzanteil;
         num7 = *(int*)((nint)b + 232);
         agUmsatzanteil = num7 != 0;
-        dek((dk*)b2).AG_Personalanteil = agUmsatzanteil;
+        GetBescheinigung((dk*)b2).AG_Personalanteil = agUmsatzanteil;
         num7 = *(int*)((nint)b + 224);
-        dek((dk*)b2).AG_Wirtschaftssektor = num7;
-        e2 = (CBescheinigungA1TabCtrl*)euo(GetParent(*(int*)((nint)b + 32)));
+        GetBescheinigung((dk*)b2).AG_Wirtschaftssektor = num7;
+        e2 = (CBescheinigungA1TabCtrl*)FromHandle(GetParent(*(int*)((nint)b + 32)));
         if (e2 != null && *(int*)((nint)e2 + 156) == -1)
             *(int*)((nint)e2 + 156) = (drh(b) != 0) ? (-1) : 3;
         return 1;

@@ -40,7 +40,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor(&dcx, view);
+                ___CxxCallUnwindDelDtor(&delete, view);
             }
         }
         return (CObject*)result;
@@ -71,7 +71,7 @@ internal partial class Module1
             uint handle = (uint)(*(int*)((nint)b + 0x310));
             if (handle != 0)
             {
-                etr(handle, 0);
+                ShowWindow(handle, 0);
             }
         }
     }
@@ -84,7 +84,7 @@ internal partial class Module1
             uint handle = (uint)(*(int*)((nint)b + 0x314));
             if (handle != 0)
             {
-                etr(handle, 0);
+                ShowWindow(handle, 0);
             }
         }
     }
@@ -120,7 +120,7 @@ internal partial class Module1
             uint handle = (uint)(*(int*)((nint)b + 0x314));
             if (handle != 0)
             {
-                etr(handle, 0);
+                ShowWindow(handle, 0);
             }
         }
     }
@@ -149,14 +149,14 @@ internal partial class Module1
 
     internal static unsafe void MeldungInfoDlgClose(CMeldungInfoDlg* b)
     {
-        etk((CDialog*)b);
+        DialogOnOK((CDialog*)b);
     }
 
     internal static unsafe int MeldungInfoDlgOnCreate(CMeldungInfoDlg* b, tagCREATESTRUCTW* lpcs)
     {
         // A non-zero result from the base create aborts window creation with -1, as MFC OnCreate
         // expects.
-        if (etp((CWnd*)b) != 0)
+        if (Default((CWnd*)b) != 0)
         {
             return -1;
         }
@@ -168,7 +168,7 @@ internal partial class Module1
         uint parameter = (uint)colorRef;
         // The brush is attached to the GDI object at 0x1d8, and the colour at 480 is kept beside
         // it.
-        etu((CGdiObject*)((nint)b + 0x1d8), (void*)CreateSolidBrush(parameter));
+        Attach((CGdiObject*)((nint)b + 0x1d8), (void*)CreateSolidBrush(parameter));
         return 0;
     }
 
@@ -184,12 +184,12 @@ internal partial class Module1
 
     internal static unsafe void MeldungStatusDlgClose(CMeldungStatusDlg* b)
     {
-        etk((CDialog*)b);
+        DialogOnOK((CDialog*)b);
     }
 
     internal static unsafe int MeldungStatusDlgOnCreate(CMeldungStatusDlg* b, tagCREATESTRUCTW* lpcs)
     {
-        if (etp((CWnd*)b) != 0)
+        if (Default((CWnd*)b) != 0)
         {
             return -1;
         }
@@ -198,7 +198,7 @@ internal partial class Module1
         int colorRef = backgroundColor.R | (backgroundColor.G << 8) | (backgroundColor.B << 16);
         *(int*)((nint)b + 480) = colorRef;
         uint parameter = (uint)colorRef;
-        etu((CGdiObject*)((nint)b + 0x1d8), (void*)CreateSolidBrush(parameter));
+        Attach((CGdiObject*)((nint)b + 0x1d8), (void*)CreateSolidBrush(parameter));
         return 0;
     }
 
@@ -245,7 +245,7 @@ internal partial class Module1
     internal static unsafe int InitCriticalSection(ATL.CComCriticalSection* b)
     {
         int result = 0;
-        if (exq((_RTL_CRITICAL_SECTION*)b, 0u, 0u) == 0)
+        if (InitializeCriticalSectionEx((_RTL_CRITICAL_SECTION*)b, 0u, 0u) == 0)
         {
             uint error = GetLastError();
             // Same conversion as HRESULT_FROM_WIN32, applied to the last Win32 error when
@@ -293,7 +293,7 @@ internal partial class Module1
         *(int*)b = (int)copy;
         if ((*(int*)src != 0) && (copy == null))
         {
-            dfa(-2147024882);
+            AtlThrow(-2147024882);
         }
         return b;
     }
@@ -325,7 +325,7 @@ internal partial class Module1
         {
             *(short*)b = 10;
             *(int*)((nint)b + 8) = result;
-            dfa(result);
+            AtlThrow(result);
         }
         return b;
     }
@@ -342,7 +342,7 @@ internal partial class Module1
         {
             *(short*)b = 10;
             *(int*)((nint)b + 8) = result;
-            dfa(result);
+            AtlThrow(result);
         }
     }
 
@@ -375,7 +375,7 @@ internal partial class Module1
 
     internal static unsafe CArchive* AssignArchive(CArchive* b, CArchive* arSrc)
     {
-        etm((ATL.am*)((nint)b + 0x14));
+        StringEmpty((ATL.am*)((nint)b + 0x14));
         return b;
     }
 
@@ -749,7 +749,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor(&dcx, view);
+                ___CxxCallUnwindDelDtor(&delete, view);
             }
         }
         return (CObject*)result;
@@ -858,12 +858,12 @@ internal partial class Module1
 
     internal static unsafe void ProSetDoubleRelease(CProSetDouble* b)
     {
-        ezh((CDaoRecordset*)b);
+        DaoRecordsetCleanup((CDaoRecordset*)b);
     }
 
     internal static unsafe void DoubleRecordsetRelease(jy* b)
     {
-        ezh((CDaoRecordset*)b);
+        DaoRecordsetCleanup((CDaoRecordset*)b);
     }
 
     internal static int IstMaschMeldFreigeschaltet(int bMessage)
@@ -1104,7 +1104,7 @@ internal partial class Module1
 
     internal static unsafe void DoubleRecordsetDestroy(jy* b)
     {
-        eyx((CDaoRecordset*)b);
+        DaoRecordsetClose((CDaoRecordset*)b);
     }
 
     internal static unsafe void StringRecordsetExchangeField(jv* b, CDaoFieldExchange* pFX, char* lpszName, ATL.am* value)
@@ -1113,19 +1113,19 @@ internal partial class Module1
 
     internal static unsafe void StringRecordsetDestroy(jv* b)
     {
-        eyx((CDaoRecordset*)b);
+        DaoRecordsetClose((CDaoRecordset*)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StringEqualsChar(ATL.am* str1, [MarshalAs(UnmanagedType.U2)] char ch2)
     {
         // True only for a string of exactly one character equal to ch2.
-        return (euy((ATL.bp*)str1) == 1) && (eyt((ATL.bp*)str1, 0) == ch2);
+        return (GetLength((ATL.bp*)str1) == 1) && (GetAt((ATL.bp*)str1, 0) == ch2);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StringIsGreater(ATL.am* str1, char* psz2)
     {
-        return etj(str1, psz2) > 0;
+        return StringCompare(str1, psz2) > 0;
     }
 }

@@ -738,7 +738,7 @@ internal unsafe partial class Module1
     }
     internal static int BaustelleDlgCreate(CBescheinigungBaustelleDlg* pThis, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
     {
-        return ewf((CProFormView*)pThis, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
+        return ProFormViewCreate((CProFormView*)pThis, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
     }
     internal static CObject* BaustelleDlgCreateObject()
     {
@@ -777,7 +777,7 @@ internal unsafe partial class Module1
     }
     internal static int DialogButtonViewOnCreate(CDialogButtonView* pThis, tagCREATESTRUCTW* lpCreateStruct)
     {
-        return etp((CWnd*)pThis) == -1 ? -1 : 0;
+        return Default((CWnd*)pThis) == -1 ? -1 : 0;
     }
     internal static int DialogButtonViewOnMessage(CDialogButtonView* pThis, uint wParam, int lParam)
     {
@@ -815,7 +815,7 @@ internal unsafe partial class Module1
     internal static void SendMeldungGotoItem(CDlgSendMeldung* pThis, int iID)
     {
         // An ID with no child window does nothing.
-        CWnd* item = etq((CWnd*)pThis, iID);
+        CWnd* item = GetDlgItem((CWnd*)pThis, iID);
         if (item != null)
         {
             eds(pThis, item, 0);
@@ -824,7 +824,7 @@ internal unsafe partial class Module1
     internal static int SendMeldungOnCreate(CDlgSendMeldung* pThis, tagCREATESTRUCTW* lpcs)
     {
         // Any nonzero result from the base create aborts, not just -1 as in the button views.
-        if (etp((CWnd*)pThis) != 0)
+        if (Default((CWnd*)pThis) != 0)
         {
             return -1;
         }
@@ -834,7 +834,7 @@ internal unsafe partial class Module1
         *(int*)((byte*)pThis + 948) = colorRef;
         // The brush at offset 940 is built from the same value stored at 948, so the two stay in
         // step.
-        etu((CGdiObject*)((byte*)pThis + 940), (void*)CreateSolidBrush((uint)colorRef));
+        Attach((CGdiObject*)((byte*)pThis + 940), (void*)CreateSolidBrush((uint)colorRef));
         return 0;
     }
     internal static void SendMeldungNoAction(CDlgSendMeldung* pThis)
@@ -875,7 +875,7 @@ internal unsafe partial class Module1
     }
     internal static int ListeButtonViewOnCreate(CListeButtonView* pThis, tagCREATESTRUCTW* lpCreateStruct)
     {
-        return etp((CWnd*)pThis) == -1 ? -1 : 0;
+        return Default((CWnd*)pThis) == -1 ? -1 : 0;
     }
     internal static int ListeButtonViewOnMessage(CListeButtonView* pThis, uint wParam, int lParam)
     {

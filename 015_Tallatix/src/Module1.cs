@@ -5,12 +5,12 @@ using Quanedex.Entities;
 
 internal partial class Module1
 {
-    internal unsafe static int dfl(CBescheinigungA1AusnahmeTab1Dlg* b, uint lReturn, int pszReturn)
+    internal unsafe static int A1AusnahmeTab1Dlg_SaveData(CBescheinigungA1AusnahmeTab1Dlg* b, uint lReturn, int pszReturn)
     {
         // Each block below reads the selection with CB_GETCURSEL (327) and then that entry's item
         // data with CB_GETITEMDATA (336). With no selection, both calls yield -1, which is why
         // later code treats only values above 0 as database keys.
-        etn((CWnd*)b, 1);
+        UpdateData((CWnd*)b, 1);
 
         // Staatsangehörigkeit
         int staatsangehoerigkeitIndex = SendMessageW(*(HWND__**)((uint)b + 2784), 327u, 0u, 0);
@@ -45,35 +45,35 @@ internal partial class Module1
         dk* antragsteller = (dk*)((uint)b + 3408);
         bu* datenbank = (bu*)((uint)b + 3420);
 
-        dek(antragsteller).AN_Vorname = new string(etz((ATL.bp*)((uint)b + 168)));
-        dek(antragsteller).AN_Nachname = new string(etz((ATL.bp*)((uint)b + 172)));
-        dek(antragsteller).AN_Geburtsname = new string(etz((ATL.bp*)((uint)b + 188)));
-        dek(antragsteller).AN_Geburtsort = new string(etz((ATL.bp*)((uint)b + 192)));
-        dek(antragsteller).AN_Versicherungsnummer = new string(etz((ATL.bp*)((uint)b + 196)));
+        GetBescheinigung(antragsteller).AN_Vorname = new string(GetString((ATL.bp*)((uint)b + 168)));
+        GetBescheinigung(antragsteller).AN_Nachname = new string(GetString((ATL.bp*)((uint)b + 172)));
+        GetBescheinigung(antragsteller).AN_Geburtsname = new string(GetString((ATL.bp*)((uint)b + 188)));
+        GetBescheinigung(antragsteller).AN_Geburtsort = new string(GetString((ATL.bp*)((uint)b + 192)));
+        GetBescheinigung(antragsteller).AN_Versicherungsnummer = new string(GetString((ATL.bp*)((uint)b + 196)));
         // The status word of the date is not consulted, so a zeroed value becomes the OLE epoch
         // rather than being left empty.
-        dek(antragsteller).AN_Geburtsdatum = DateTime.FromOADate(*(double*)((uint)b + 208));
+        GetBescheinigung(antragsteller).AN_Geburtsdatum = DateTime.FromOADate(*(double*)((uint)b + 208));
 
         int geburtsland = *(int*)((uint)b + 244);
         // A key of 0 or -1 means nothing was chosen, and the existing country reference is then
         // kept rather than cleared.
         if (geburtsland > 0)
-            dek(antragsteller).AN_Geburtsland = dej(datenbank).Get<Staat>(geburtsland);
+            GetBescheinigung(antragsteller).AN_Geburtsland = GetSessionTarget(datenbank).Get<Staat>(geburtsland);
 
-        dek(antragsteller).AN_Geschlecht = *(int*)((uint)b + 200);
+        GetBescheinigung(antragsteller).AN_Geschlecht = *(int*)((uint)b + 200);
 
         int staatsangehoerigkeit = *(int*)((uint)b + 204);
         if (staatsangehoerigkeit > 0)
-            dek(antragsteller).AN_Staatsangehoerigkeit = dej(datenbank).Get<Staat>(staatsangehoerigkeit);
+            GetBescheinigung(antragsteller).AN_Staatsangehoerigkeit = GetSessionTarget(datenbank).Get<Staat>(staatsangehoerigkeit);
 
-        dek(antragsteller).AN_Strasse = new string(etz((ATL.bp*)((uint)b + 224)));
-        dek(antragsteller).AN_Plz = new string(etz((ATL.bp*)((uint)b + 228)));
-        dek(antragsteller).AN_Ort = new string(etz((ATL.bp*)((uint)b + 232)));
-        dek(antragsteller).AN_Adresszusatz = new string(etz((ATL.bp*)((uint)b + 236)));
+        GetBescheinigung(antragsteller).AN_Strasse = new string(GetString((ATL.bp*)((uint)b + 224)));
+        GetBescheinigung(antragsteller).AN_Plz = new string(GetString((ATL.bp*)((uint)b + 228)));
+        GetBescheinigung(antragsteller).AN_Ort = new string(GetString((ATL.bp*)((uint)b + 232)));
+        GetBescheinigung(antragsteller).AN_Adresszusatz = new string(GetString((ATL.bp*)((uint)b + 236)));
 
         int land = *(int*)((uint)b + 240);
         if (land > 0)
-            dek(antragsteller).AN_Land = dej(datenbank).Get<Staat>(land);
+            GetBescheinigung(antragsteller).AN_Land = GetSessionTarget(datenbank).Get<Staat>(land);
 
         int titelIndex = SendMessageW(*(HWND__**)((uint)b + 2400), 327u, 0u, 0);
 
@@ -82,7 +82,7 @@ internal partial class Module1
         if (titelIndex > -1)
             eum((CComboBox*)((uint)b + 2368), titelIndex, (ATL.am*)((uint)b + 184));
 
-        dek(antragsteller).AN_Titel = new string(etz((ATL.bp*)((uint)b + 184)));
+        GetBescheinigung(antragsteller).AN_Titel = new string(GetString((ATL.bp*)((uint)b + 184)));
 
         int vorsatzwortIndex = SendMessageW(*(HWND__**)((uint)b + 2528), 327u, 0u, 0);
 
@@ -91,59 +91,59 @@ internal partial class Module1
         if (vorsatzwortIndex > -1)
             eum((CComboBox*)((uint)b + 2496), vorsatzwortIndex, (ATL.am*)((uint)b + 176));
 
-        dek(antragsteller).AN_Vorsatzwort = new string(etz((ATL.bp*)((uint)b + 176)));
+        GetBescheinigung(antragsteller).AN_Vorsatzwort = new string(GetString((ATL.bp*)((uint)b + 176)));
 
         int namenszusatzIndex = SendMessageW(*(HWND__**)((uint)b + 2656), 327u, 0u, 0);
 
         if (namenszusatzIndex > -1)
             eum((CComboBox*)((uint)b + 2624), namenszusatzIndex, (ATL.am*)((uint)b + 180));
 
-        dek(antragsteller).AN_Namenszusatz = new string(etz((ATL.bp*)((uint)b + 180)));
+        GetBescheinigung(antragsteller).AN_Namenszusatz = new string(GetString((ATL.bp*)((uint)b + 180)));
         // Offsets do not follow field order here (Plz +260, Ort +256, Adresszusatz +252), so keep
         // each pairing when editing.
-        dek(antragsteller).AN_ES_Strasse = new string(etz((ATL.bp*)((uint)b + 248)));
-        dek(antragsteller).AN_ES_Plz = new string(etz((ATL.bp*)((uint)b + 260)));
-        dek(antragsteller).AN_ES_Ort = new string(etz((ATL.bp*)((uint)b + 256)));
-        dek(antragsteller).AN_ES_Adresszusatz = new string(etz((ATL.bp*)((uint)b + 252)));
+        GetBescheinigung(antragsteller).AN_ES_Strasse = new string(GetString((ATL.bp*)((uint)b + 248)));
+        GetBescheinigung(antragsteller).AN_ES_Plz = new string(GetString((ATL.bp*)((uint)b + 260)));
+        GetBescheinigung(antragsteller).AN_ES_Ort = new string(GetString((ATL.bp*)((uint)b + 256)));
+        GetBescheinigung(antragsteller).AN_ES_Adresszusatz = new string(GetString((ATL.bp*)((uint)b + 252)));
 
         int esLand = *(int*)((uint)b + 392);
         if (esLand > 0)
-            dek(antragsteller).AN_ES_Land = dej(datenbank).Get<Staat>(esLand);
+            GetBescheinigung(antragsteller).AN_ES_Land = GetSessionTarget(datenbank).Get<Staat>(esLand);
 
         // The contact person's offsets also run backwards for Plz, Ort and Adresszusatz (+416,
         // +412, +408).
-        dek(antragsteller).KP_Vorname = new string(etz((ATL.bp*)((uint)b + 396)));
-        dek(antragsteller).KP_Nachname = new string(etz((ATL.bp*)((uint)b + 400)));
-        dek(antragsteller).KP_Strasse = new string(etz((ATL.bp*)((uint)b + 404)));
-        dek(antragsteller).KP_Plz = new string(etz((ATL.bp*)((uint)b + 416)));
-        dek(antragsteller).KP_Ort = new string(etz((ATL.bp*)((uint)b + 412)));
-        dek(antragsteller).KP_Adresszusatz = new string(etz((ATL.bp*)((uint)b + 408)));
+        GetBescheinigung(antragsteller).KP_Vorname = new string(GetString((ATL.bp*)((uint)b + 396)));
+        GetBescheinigung(antragsteller).KP_Nachname = new string(GetString((ATL.bp*)((uint)b + 400)));
+        GetBescheinigung(antragsteller).KP_Strasse = new string(GetString((ATL.bp*)((uint)b + 404)));
+        GetBescheinigung(antragsteller).KP_Plz = new string(GetString((ATL.bp*)((uint)b + 416)));
+        GetBescheinigung(antragsteller).KP_Ort = new string(GetString((ATL.bp*)((uint)b + 412)));
+        GetBescheinigung(antragsteller).KP_Adresszusatz = new string(GetString((ATL.bp*)((uint)b + 408)));
 
         int kpLand = *(int*)((uint)b + 420);
         if (kpLand > 0)
-            dek(antragsteller).KP_Land = dej(datenbank).Get<Staat>(kpLand);
+            GetBescheinigung(antragsteller).KP_Land = GetSessionTarget(datenbank).Get<Staat>(kpLand);
 
-        dek(antragsteller).KP_Geschlecht = *(int*)((uint)b + 424);
-        dek(antragsteller).KV_Name = new string(etz((ATL.bp*)((uint)b + 688)));
-        dek(antragsteller).KV_Strasse = new string(etz((ATL.bp*)((uint)b + 692)));
-        dek(antragsteller).KV_Ort = new string(etz((ATL.bp*)((uint)b + 696)));
-        dek(antragsteller).KV_Plz = new string(etz((ATL.bp*)((uint)b + 700)));
+        GetBescheinigung(antragsteller).KP_Geschlecht = *(int*)((uint)b + 424);
+        GetBescheinigung(antragsteller).KV_Name = new string(GetString((ATL.bp*)((uint)b + 688)));
+        GetBescheinigung(antragsteller).KV_Strasse = new string(GetString((ATL.bp*)((uint)b + 692)));
+        GetBescheinigung(antragsteller).KV_Ort = new string(GetString((ATL.bp*)((uint)b + 696)));
+        GetBescheinigung(antragsteller).KV_Plz = new string(GetString((ATL.bp*)((uint)b + 700)));
 
         // The insurer key at +704 is not read from a combo in this method, so it must already be
         // set when this runs.
         int krankenkasse = *(int*)((uint)b + 704);
         if (krankenkasse > 0)
-            dek(antragsteller).KV_Krankenkasse = dej(datenbank).Get<Krankenkasse>(krankenkasse);
+            GetBescheinigung(antragsteller).KV_Krankenkasse = GetSessionTarget(datenbank).Get<Krankenkasse>(krankenkasse);
 
         // The receiving office is fixed by this number and resolved through the database, so it
         // does not depend on any field in the form.
-        dek(antragsteller).Empfaengernummer = "93121302";
-        int annahmestelleId = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetAnnahmestelleId(dbx(datenbank), dek(antragsteller).Empfaengernummer);
-        dek(antragsteller).Annahmestelle = dej(datenbank).Get<Annahmestelle>(annahmestelleId);
+        GetBescheinigung(antragsteller).Empfaengernummer = "93121302";
+        int annahmestelleId = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetAnnahmestelleId(GetSession(datenbank), GetBescheinigung(antragsteller).Empfaengernummer);
+        GetBescheinigung(antragsteller).Annahmestelle = GetSessionTarget(datenbank).Get<Annahmestelle>(annahmestelleId);
 
         // The value at +168 of the tab control is reset here. Tab 4 only overwrites it while it is
         // still -1.
-        var tabCtrl = (CBescheinigungA1AusnahmeTabCtrl*)euo(GetParent(*(HWND__**)((uint)b + 32)));
+        var tabCtrl = (CBescheinigungA1AusnahmeTabCtrl*)FromHandle(GetParent(*(HWND__**)((uint)b + 32)));
         if (tabCtrl != null)
         {
             if (dfm(b) == 0)
@@ -154,7 +154,7 @@ internal partial class Module1
         return 1;
     }
 
-    internal unsafe static int dfp(CBescheinigungA1AusnahmeTab1Dlg* b, CComboBox* cb, int schluessel)
+    internal unsafe static int A1AusnahmeTab1Dlg_SelectComboEntry(CBescheinigungA1AusnahmeTab1Dlg* b, CComboBox* cb, int schluessel)
     {
         // If no key list matches the combo, index stays 0 and the first entry is selected.
         int index = 0;
@@ -183,7 +183,7 @@ internal partial class Module1
         {
             // The position in Values must match the combo's item order. If the key is missing,
             // index ends equal to the list's count.
-            foreach (var eintrag in dbt(schluesselListe).Values)
+            foreach (var eintrag in GetSchluesselMap(schluesselListe).Values)
             {
                 if (eintrag.Schluessel == schluessel)
                     break;
@@ -199,32 +199,32 @@ internal partial class Module1
 
     private unsafe static int ControlHwnd(CWnd* control)
     {
-        // A null control yields 0 so the comparisons in dfp simply fail.
+        // A null control yields 0 so the comparisons in A1AusnahmeTab1Dlg_SelectComboEntry simply fail.
         return control == null ? 0 : *(int*)((uint)control + 32);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool dfs(ATL.am* str1, char* psz2)
+    internal unsafe static bool StringsDiffer(ATL.am* str1, char* psz2)
     {
-        // This is true when etj returns nonzero. dcb is its exact negation.
-        return etj(str1, psz2) != 0;
+        // This is true when StringCompare returns nonzero. StringsEqual is its exact negation.
+        return StringCompare(str1, psz2) != 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool dcb(ATL.am* str1, char* psz2)
+    internal unsafe static bool StringsEqual(ATL.am* str1, char* psz2)
     {
-        return etj(str1, psz2) == 0;
+        return StringCompare(str1, psz2) == 0;
     }
 
 
-    internal unsafe static ATL.COleDateTime.DateTimeStatus dft(ATL.COleDateTime* b)
+    internal unsafe static ATL.COleDateTime.DateTimeStatus GetDateStatus(ATL.COleDateTime* b)
     {
-        // Offset +8 holds the status word, shared by dfu, dev and dew.
+        // Offset +8 holds the status word, shared by DateEquals and both InitDateTime overloads.
         return (ATL.COleDateTime.DateTimeStatus)(*(int*)((uint)b + 8));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool dfu(ATL.COleDateTime* b, ATL.COleDateTime* date)
+    internal unsafe static bool DateEquals(ATL.COleDateTime* b, ATL.COleDateTime* date)
     {
         // Dates are equal only if their statuses match. Two null dates (status 2) count as equal,
         // and two invalid ones never do.
@@ -244,25 +244,25 @@ internal partial class Module1
         return false;
     }
 
-    internal unsafe static ATL.COleDateTime* dev(ATL.COleDateTime* b, double dtSrc)
+    internal unsafe static ATL.COleDateTime* InitDateTime(ATL.COleDateTime* b, double dtSrc)
     {
         *(double*)b = dtSrc;
         *(int*)((uint)b + 8) = 0;
         return b;
     }
 
-    internal unsafe static CWnd* dfv(CWnd* b)
+    internal unsafe static CWnd* GetParentWnd(CWnd* b)
     {
-        return euo(GetParent(*(HWND__**)((uint)b + 32)));
+        return FromHandle(GetParent(*(HWND__**)((uint)b + 32)));
     }
 
-    internal unsafe static ATL.COleDateTime* dew(ATL.COleDateTime* b)
+    internal unsafe static ATL.COleDateTime* InitDateTime(ATL.COleDateTime* b)
     {
         *(double*)b = 0.0;
         *(int*)((uint)b + 8) = 0;
         return b;
     }
-    internal unsafe static void dgb(CBescheinigungA1AusnahmeTab4Dlg* b, CDataExchange* pDX)
+    internal unsafe static void A1AusnahmeTab4Dlg_DoDataExchange(CBescheinigungA1AusnahmeTab4Dlg* b, CDataExchange* pDX)
     {
         DDX_Control(pDX, 20552, (CWnd*)((uint)b + 384));
         DDX_Control(pDX, 20555, (CWnd*)((uint)b + 688));
@@ -322,14 +322,14 @@ internal partial class Module1
         DDX_Text(pDX, 20065, (ATL.am*)((uint)b + 1296));
     }
 
-    internal unsafe static AFX_MSGMAP* dgc(CBescheinigungA1AusnahmeTab4Dlg* b)
+    internal unsafe static AFX_MSGMAP* A1AusnahmeTab4Dlg_GetMessageMap(CBescheinigungA1AusnahmeTab4Dlg* b)
     {
         return dgd();
     }
 
-    internal unsafe static int dgg(CBescheinigungA1AusnahmeTab4Dlg* b, uint lReturn, int pszReturn)
+    internal unsafe static int A1AusnahmeTab4Dlg_SaveData(CBescheinigungA1AusnahmeTab4Dlg* b, uint lReturn, int pszReturn)
     {
-        etn((CWnd*)b, 1);
+        UpdateData((CWnd*)b, 1);
 
         // As on the first tab, CB_GETCURSEL then CB_GETITEMDATA give -1 when nothing is selected.
         int taetigkeitIndex = SendMessageW(*(HWND__**)((uint)b + 3112), 327u, 0u, 0);
@@ -357,80 +357,80 @@ internal partial class Module1
         // previous reference in place.
         int taetigkeit = *(int*)((uint)b + 192);
         if (taetigkeit > 0)
-            dek(meldung).EntsendungTaetigkeit = dej(datenbank).Get<MeldungTaetigkeitsschluesselLfdNr>(taetigkeit);
+            GetBescheinigung(meldung).EntsendungTaetigkeit = GetSessionTarget(datenbank).Get<MeldungTaetigkeitsschluesselLfdNr>(taetigkeit);
 
         // The status word is ignored here too, so an empty date converts to the OLE epoch.
         DateTime dtBeginn = DateTime.FromOADate(*(double*)((uint)b + 168));
-        dek(meldung).EntsendungBeginn = dtBeginn;
+        GetBescheinigung(meldung).EntsendungBeginn = dtBeginn;
         DateTime dtEnde = DateTime.FromOADate(*(double*)((uint)b + 180));
-        dek(meldung).EntsendungEnde = dtEnde;
+        GetBescheinigung(meldung).EntsendungEnde = dtEnde;
 
         // The flag is true when the first radio button of its group is checked (index 0), and
         // false for any other choice or for -1.
         byte vorherigeBeschaeftigung = (byte)(*(int*)((uint)b + 1704) == 0 ? 1 : 0);
-        dek(meldung).VorherigeBbeschaeftigung = vorherigeBeschaeftigung != 0;
+        GetBescheinigung(meldung).VorherigeBbeschaeftigung = vorherigeBeschaeftigung != 0;
         byte gesamtdauerUeber5Jahre = (byte)(*(int*)((uint)b + 1708) == 0 ? 1 : 0);
-        dek(meldung).GesamtdauerUeber5Jahre = gesamtdauerUeber5Jahre != 0;
+        GetBescheinigung(meldung).GesamtdauerUeber5Jahre = gesamtdauerUeber5Jahre != 0;
         byte unternehmensverbund = (byte)(*(int*)((uint)b + 1716) == 0 ? 1 : 0);
-        dek(meldung).Unternehmensverbund = unternehmensverbund != 0;
+        GetBescheinigung(meldung).Unternehmensverbund = unternehmensverbund != 0;
         byte abloesung = (byte)(*(int*)((uint)b + 1712) == 0 ? 1 : 0);
-        dek(meldung).AN_Abloesung = abloesung != 0;
+        GetBescheinigung(meldung).AN_Abloesung = abloesung != 0;
 
-        dek(meldung).ES_Name_1 = new string(etz((ATL.bp*)((uint)b + 200)));
-        dek(meldung).ES_Ort_1 = new string(etz((ATL.bp*)((uint)b + 204)));
-        dek(meldung).ES_Name_2 = new string(etz((ATL.bp*)((uint)b + 212)));
-        dek(meldung).ES_Ort_2 = new string(etz((ATL.bp*)((uint)b + 216)));
-        dek(meldung).ES_Name_3 = new string(etz((ATL.bp*)((uint)b + 224)));
-        dek(meldung).ES_Ort_3 = new string(etz((ATL.bp*)((uint)b + 228)));
-        dek(meldung).ES_Name_4 = new string(etz((ATL.bp*)((uint)b + 236)));
-        dek(meldung).ES_Ort_4 = new string(etz((ATL.bp*)((uint)b + 240)));
-        dek(meldung).ES_Name_5 = new string(etz((ATL.bp*)((uint)b + 248)));
-        dek(meldung).ES_Ort_5 = new string(etz((ATL.bp*)((uint)b + 252)));
+        GetBescheinigung(meldung).ES_Name_1 = new string(GetString((ATL.bp*)((uint)b + 200)));
+        GetBescheinigung(meldung).ES_Ort_1 = new string(GetString((ATL.bp*)((uint)b + 204)));
+        GetBescheinigung(meldung).ES_Name_2 = new string(GetString((ATL.bp*)((uint)b + 212)));
+        GetBescheinigung(meldung).ES_Ort_2 = new string(GetString((ATL.bp*)((uint)b + 216)));
+        GetBescheinigung(meldung).ES_Name_3 = new string(GetString((ATL.bp*)((uint)b + 224)));
+        GetBescheinigung(meldung).ES_Ort_3 = new string(GetString((ATL.bp*)((uint)b + 228)));
+        GetBescheinigung(meldung).ES_Name_4 = new string(GetString((ATL.bp*)((uint)b + 236)));
+        GetBescheinigung(meldung).ES_Ort_4 = new string(GetString((ATL.bp*)((uint)b + 240)));
+        GetBescheinigung(meldung).ES_Name_5 = new string(GetString((ATL.bp*)((uint)b + 248)));
+        GetBescheinigung(meldung).ES_Ort_5 = new string(GetString((ATL.bp*)((uint)b + 252)));
 
         int land1 = *(int*)((uint)b + 208);
         if (land1 > 0)
-            dek(meldung).ES_Land_1 = dej(datenbank).Get<Staat>(land1);
+            GetBescheinigung(meldung).ES_Land_1 = GetSessionTarget(datenbank).Get<Staat>(land1);
 
         int land2 = *(int*)((uint)b + 220);
         if (land2 > 0)
-            dek(meldung).ES_Land_2 = dej(datenbank).Get<Staat>(land2);
+            GetBescheinigung(meldung).ES_Land_2 = GetSessionTarget(datenbank).Get<Staat>(land2);
 
         int land3 = *(int*)((uint)b + 232);
         if (land3 > 0)
-            dek(meldung).ES_Land_3 = dej(datenbank).Get<Staat>(land3);
+            GetBescheinigung(meldung).ES_Land_3 = GetSessionTarget(datenbank).Get<Staat>(land3);
 
         int land4 = *(int*)((uint)b + 244);
         if (land4 > 0)
-            dek(meldung).ES_Land_4 = dej(datenbank).Get<Staat>(land4);
+            GetBescheinigung(meldung).ES_Land_4 = GetSessionTarget(datenbank).Get<Staat>(land4);
 
         int land5 = *(int*)((uint)b + 256);
         if (land5 > 0)
-            dek(meldung).ES_Land_5 = dej(datenbank).Get<Staat>(land5);
+            GetBescheinigung(meldung).ES_Land_5 = GetSessionTarget(datenbank).Get<Staat>(land5);
 
         DateTime dtESBeginn1 = DateTime.FromOADate(*(double*)((uint)b + 260));
-        dek(meldung).ES_Beginn_1 = dtESBeginn1;
+        GetBescheinigung(meldung).ES_Beginn_1 = dtESBeginn1;
         DateTime dtESBeginn2 = DateTime.FromOADate(*(double*)((uint)b + 272));
-        dek(meldung).ES_Beginn_2 = dtESBeginn2;
+        GetBescheinigung(meldung).ES_Beginn_2 = dtESBeginn2;
         DateTime dtESBeginn3 = DateTime.FromOADate(*(double*)((uint)b + 284));
-        dek(meldung).ES_Beginn_3 = dtESBeginn3;
+        GetBescheinigung(meldung).ES_Beginn_3 = dtESBeginn3;
         DateTime dtESBeginn4 = DateTime.FromOADate(*(double*)((uint)b + 296));
-        dek(meldung).ES_Beginn_4 = dtESBeginn4;
+        GetBescheinigung(meldung).ES_Beginn_4 = dtESBeginn4;
         DateTime dtESBeginn5 = DateTime.FromOADate(*(double*)((uint)b + 308));
-        dek(meldung).ES_Beginn_5 = dtESBeginn5;
+        GetBescheinigung(meldung).ES_Beginn_5 = dtESBeginn5;
         DateTime dtESEnde1 = DateTime.FromOADate(*(double*)((uint)b + 320));
-        dek(meldung).ES_Ende_1 = dtESEnde1;
+        GetBescheinigung(meldung).ES_Ende_1 = dtESEnde1;
         DateTime dtESEnde2 = DateTime.FromOADate(*(double*)((uint)b + 332));
-        dek(meldung).ES_Ende_2 = dtESEnde2;
+        GetBescheinigung(meldung).ES_Ende_2 = dtESEnde2;
         DateTime dtESEnde3 = DateTime.FromOADate(*(double*)((uint)b + 344));
-        dek(meldung).ES_Ende_3 = dtESEnde3;
+        GetBescheinigung(meldung).ES_Ende_3 = dtESEnde3;
         DateTime dtESEnde4 = DateTime.FromOADate(*(double*)((uint)b + 356));
-        dek(meldung).ES_Ende_4 = dtESEnde4;
+        GetBescheinigung(meldung).ES_Ende_4 = dtESEnde4;
         DateTime dtESEnde5 = DateTime.FromOADate(*(double*)((uint)b + 368));
-        dek(meldung).ES_Ende_5 = dtESEnde5;
+        GetBescheinigung(meldung).ES_Ende_5 = dtESEnde5;
 
-        dek(meldung).Begruendung = new string(etz((ATL.bp*)((uint)b + 1296)));
+        GetBescheinigung(meldung).Begruendung = new string(GetString((ATL.bp*)((uint)b + 1296)));
 
-        var tabCtrl = (CBescheinigungA1AusnahmeTabCtrl*)euo(GetParent(*(HWND__**)((uint)b + 32)));
+        var tabCtrl = (CBescheinigungA1AusnahmeTabCtrl*)FromHandle(GetParent(*(HWND__**)((uint)b + 32)));
         // A 0 set by the first tab survives. From -1 it becomes 3 when dgf returns 0, and
         // otherwise stays -1.
         if (tabCtrl != null && *(int*)((uint)tabCtrl + 168) == -1)
@@ -439,10 +439,10 @@ internal partial class Module1
         return 1;
     }
 
-    internal unsafe static int dgh(CBescheinigungA1AusnahmeTab4Dlg* b, tagCREATESTRUCTW* lpcs)
+    internal unsafe static int A1AusnahmeTab4Dlg_OnCreate(CBescheinigungA1AusnahmeTab4Dlg* b, tagCREATESTRUCTW* lpcs)
     {
         // A nonzero result makes this return -1, which stops the window from being created.
-        if (etp((CWnd*)b) != 0)
+        if (Default((CWnd*)b) != 0)
             return -1;
         var hintergrundfarbe = new Configuration().DefaultDialogBackgroundColor;
         // The colour is packed as COLORREF 0x00BBGGRR. For example, R=0x12, G=0x34, B=0x56 gives
@@ -450,7 +450,7 @@ internal partial class Module1
         int rgb = hintergrundfarbe.R | ((hintergrundfarbe.G | (hintergrundfarbe.B << 8)) << 8);
         *(int*)((uint)b + 3896) = rgb;
         // The brush is created from the same packed value kept at +3896, so both stay in step.
-        etu((CGdiObject*)((uint)b + 3888), (void*)CreateSolidBrush((uint)rgb));
+        Attach((CGdiObject*)((uint)b + 3888), (void*)CreateSolidBrush((uint)rgb));
 
         return 0;
     }

@@ -139,23 +139,21 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 
 	// module clean-up and the destructor of a view whose constructor threw
 	internal static void ekz() { }
-	internal static void dcx(void* p) => delete(p);
 
 	// strings (the part's CStringW, ATL.am, and its CSimpleStringW base, ATL.bp: the 4-byte reference of stubs/NativeMfc)
 	internal static void DDX_Text(CDataExchange* pDX, int nIDC, ATL.am* value) => Stubs.NativeMfc.Native.DDX_Text(pDX, nIDC, (ATL.CString*)value);
 
 	// windows
-	internal static void evc(CWnd* b, int bEnable) => EnableWindow(b, bEnable);
 
 	// std::list heads (the part's two lists of the grid sources)
 	internal static std.lc* dzr(std.ld* b, std.ld* next, std.ld* prev) => null;
 	internal static std.lf* dzx(std.lg* b, std.lg* next, std.lg* prev) => null;
 
 	// managed objects held by the dialogs (gcroot): key lists, the session, the certificate
-	internal static Dictionary<int, Persondaten.SchluesselBezeichnung> dbt(bt* b) => (Dictionary<int, Persondaten.SchluesselBezeichnung>)GcRootTarget(b);
-	internal static ISession dbx(bu* b) => (ISession)GcRootTarget(b);
-	internal static ISession dej(bu* b) => (ISession)GcRootTarget(b);
-	internal static Quanedex.Entities.BescheinigungA1 dek(dk* b) => (Quanedex.Entities.BescheinigungA1)GcRootTarget(b);
+	internal static Dictionary<int, Persondaten.SchluesselBezeichnung> GetSchluesselMap(bt* b) => (Dictionary<int, Persondaten.SchluesselBezeichnung>)GcRootTarget(b);
+	internal static ISession GetSession(bu* b) => (ISession)GcRootTarget(b);
+	internal static ISession GetSessionTarget(bu* b) => (ISession)GcRootTarget(b);
+	internal static Quanedex.Entities.BescheinigungA1 GetBescheinigung(dk* b) => (Quanedex.Entities.BescheinigungA1)GcRootTarget(b);
 
 	/// <summary>Puts a managed object in a gcroot slot (a GCHandle as a 32-bit int), freeing the one it held.</summary>
 	static void SetGcRoot(void* slot, object value)
@@ -168,8 +166,7 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	}
 
 	// everything else of the native half: windows that are never created, record sets that are not open
-	internal static void dbu(bt* b, System.Collections.Generic.Dictionary<int, Persondaten.SchluesselBezeichnung> value) => SetGcRoot(b, value);
-	internal static void dfa(int hr) => AtlThrow(hr);
+	internal static void SetSchluesselMap(bt* b, System.Collections.Generic.Dictionary<int, Persondaten.SchluesselBezeichnung> value) => SetGcRoot(b, value);
 	internal static int dfm(CBescheinigungA1AusnahmeTab1Dlg* a0) => default;
 	internal static void DFX_Text(CDaoFieldExchange* pFX, char* szName, ATL.am* value, int nMaxLength, uint dwBindOptions) { }
 	internal static AFX_MSGMAP* dgd() => default;
@@ -205,8 +202,8 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static void dul(CBescheinigungAuswahlDlg* a0) { }
 	internal static CObject* dws(CBescheinigungAuswahlListe* a0) => default;
 	internal static AFX_MSGMAP* dww() => default;
-	internal static Quanedex.ProCommon.DataSources.IProGridNetSourceUtils dxu(kr* b) => (Quanedex.ProCommon.DataSources.IProGridNetSourceUtils)GcRootTarget(b);
-	internal static IGXNetListUtils dxy(ks* b) => (IGXNetListUtils)GcRootTarget(b);
+	internal static Quanedex.ProCommon.DataSources.IProGridNetSourceUtils GetSourceUtils(kr* b) => (Quanedex.ProCommon.DataSources.IProGridNetSourceUtils)GcRootTarget(b);
+	internal static IGXNetListUtils GetListUtils(ks* b) => (IGXNetListUtils)GcRootTarget(b);
 	internal static void dyt(std.km* a0) { }
 	internal static void dyy(std.kp* a0) { }
 	internal static CObject* ecj(CBescheinigungBaustelleDlg* a0) => default;
@@ -226,39 +223,27 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static CTabView* eoi(CTabView* b) => b;
 	internal static AFX_MSGMAP* eom() => default;
 	internal static AFX_MSGMAP* eow() => default;
-	internal static int etj(ATL.am* b, char* psz) => StringCompare((ATL.CStringW*)b, psz);
-	internal static void etk(CDialog* b) => DialogOnOK(b);
+	internal static int StringCompare(ATL.am* b, char* psz) => StringCompare((ATL.CStringW*)b, psz);
 	internal static void etl(CWnd* a0) { }
 	internal static void etl(int a0) { }
-	internal static void etm(ATL.am* b) => StringEmpty((ATL.CStringW*)b);
-	internal static void etn(CWnd* a0, int a1) { }
-	internal static int etp(CWnd* b) => Default(b);
-	internal static CWnd* etq(CWnd* b, int nID) => GetDlgItem(b, nID);
-	internal static void etr(CWnd* b, int nCmdShow) => ShowWindow(b, nCmdShow);
-	internal static void etr(int a0, int a1) { }
-	internal static void etr(uint a0, int a1) { }
-	internal static void etu(CGdiObject* b, HBRUSH__* hObject) => Attach(b, hObject);
-	internal static void etu(CGdiObject* b, void* hObject) => Attach(b, hObject);
-	internal static char* etz(ATL.bp* b) => CStringChars(b);
+	internal static void StringEmpty(ATL.am* b) => StringEmpty((ATL.CStringW*)b);
+	internal static void ShowWindow(int a0, int a1) { }
+	internal static void ShowWindow(uint a0, int a1) { }
+	internal static char* GetString(ATL.bp* b) => CStringChars(b);
 	internal static void euf(ATL.am* a0) { }
-	internal static void euh(CDC* b, int nBkMode) => SetBkMode(b, nBkMode);
 	internal static void eum(CComboBox* a0, int a1, ATL.am* a2) { }
-	internal static CWnd* euo(HWND__* hWnd) => FromHandle(hWnd);
-	internal static void eut(CCmdTarget* a0) { }
-	internal static void euu(CCmdTarget* a0) { }
-	internal static int euy(ATL.bp* b) => new string(CStringChars(b)).Length;
-	internal static bool euz(ATL.bp* b) => *CStringChars(b) == 0;
-	internal static int evg(CWnd* a0, int a1, int a2, tagVARIANT* a3) => default;
-	internal static int evh(CWnd* a0, tagVARIANT a1, int* a2, int* a3, int* a4, int* a5) => default;
-	internal static int evi(CWnd* a0, tagVARIANT a1, char** a2) => default;
-	internal static int evj(CWnd* a0, tagVARIANT a1, IDispatch** a2) => default;
-	internal static int evk(CWnd* a0) => default;
-	internal static void evl(CProFormView* b, uint nMessage, int lParam) => ProFormViewOnUpdateData(b, nMessage, lParam);
+	internal static void EndWaitCursor(CCmdTarget* a0) { }
+	internal static void BeginWaitCursor(CCmdTarget* a0) { }
+	internal static int GetLength(ATL.bp* b) => new string(CStringChars(b)).Length;
+	internal static bool IsEmpty(ATL.bp* b) => *CStringChars(b) == 0;
+	internal static int CWnd_AccHitTest(CWnd* a0, int a1, int a2, tagVARIANT* a3) => default;
+	internal static int CWnd_AccLocation(CWnd* a0, tagVARIANT a1, int* a2, int* a3, int* a4, int* a5) => default;
+	internal static int CWnd_GetAccName(CWnd* a0, tagVARIANT a1, char** a2) => default;
+	internal static int CWnd_GetAccChild(CWnd* a0, tagVARIANT a1, IDispatch** a2) => default;
+	internal static int CWnd_GetAccChildCount(CWnd* a0) => default;
 	internal static void evn(CUIntArray* a0, int a1, uint a2) { }
 	internal static void ewa(CProFormView* a0) { }
 	internal static CRuntimeClass* ewd() => default;
-	internal static int ewf(CProFormView* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
-		=> ProFormViewCreate(b, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
 	internal static void ewj() { }
 	internal static void ewk(CProGridNetListControl* a0) { }
 	internal static void ewu(CStringArray* a0, int a1, ATL.am* a2) { }
@@ -266,10 +251,7 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static void exe(CDialog* a0) { }
 	internal static void exk(CWnd* a0) { }
 	internal static CRuntimeClass* exp() => default;
-	internal static int exq(_RTL_CRITICAL_SECTION* b, uint dwSpinCount, uint flags) => InitializeCriticalSectionEx(b, dwSpinCount, flags);
 	internal static void eyg(CWnd* a0, CWnd* a1) { }
-	internal static int eyt(ATL.bp* b, int iChar) => CStringChars(b)[iChar];
-	internal static void eyx(CDaoRecordset* b) => DaoRecordsetClose(b);
-	internal static void ezh(CDaoRecordset* b) => DaoRecordsetCleanup(b);
+	internal static int GetAt(ATL.bp* b, int iChar) => CStringChars(b)[iChar];
 	internal static void ezi(ATL.bp* a0) { }
 }

@@ -99,7 +99,7 @@ public unsafe class Module1Tests : IClassFixture<DatabaseFixture>
     var bescheinigung = new BescheinigungA1();
     Root(dialog, 3408, bescheinigung);
     Root(dialog, 3420, session);
-    Assert.Equal(1, Module1.dfl((CBescheinigungA1AusnahmeTab1Dlg*)dialog, 0, 0));
+    Assert.Equal(1, Module1.A1AusnahmeTab1Dlg_SaveData((CBescheinigungA1AusnahmeTab1Dlg*)dialog, 0, 0));
     Assert.Equal("Anna", bescheinigung.AN_Vorname);
     Assert.Equal("Berger", bescheinigung.AN_Nachname);
     Assert.Equal("12150385B123", bescheinigung.AN_Versicherungsnummer);
@@ -136,7 +136,7 @@ public unsafe class Module1Tests : IClassFixture<DatabaseFixture>
       *(int*)(dialog + combo + 32) = window++; // each combo box its own window
     }
     *(int*)(dialog + 204) = 1; // the second state
-    Module1.dqd((CBescheinigungA1Tab2Dlg*)dialog);
+    Module1.A1Tab2Dlg_RefillCombo((CBescheinigungA1Tab2Dlg*)dialog);
     var liste = (System.Collections.Generic.Dictionary<int, Persondaten.SchluesselBezeichnung>)Native.GcRootTarget(dialog + 4448);
     Assert.Equal(new[] { "Seeschiff", "Baustelle" }, liste.Values.Select(x => x.Bezeichnung).ToArray());
   }
@@ -181,8 +181,8 @@ public unsafe class Module1Tests : IClassFixture<DatabaseFixture>
         Assert.Equal(1000 + offset / 4, *(int*)(dialog + offset));
       }
     }
-    Check((b, dx) => Module1.dql((CBescheinigungA1Tab3Dlg*)b, dx), 172, 176, 180, 184, 328, 348); // date of 12 bytes at 176
-    Check((b, dx) => Module1.drc((CBescheinigungA1Tab4Dlg*)b, dx), 168, 184, 192, 216);
+    Check((b, dx) => Module1.A1Tab3Dlg_DoDataExchange((CBescheinigungA1Tab3Dlg*)b, dx), 172, 176, 180, 184, 328, 348); // date of 12 bytes at 176
+    Check((b, dx) => Module1.A1Tab4Dlg_DoDataExchange((CBescheinigungA1Tab4Dlg*)b, dx), 168, 184, 192, 216);
     Check((b, dx) => Module1.A1Tab5Dlg_DoDataExchange((CBescheinigungA1Tab5Dlg*)b, dx), 168, 184);
     Check((b, dx) => Module1.AuswahlDlg_DoDataExchange((CBescheinigungAuswahlDlg*)b, dx), 328, 332);
     Check((b, dx) => Module1.SendMeldungDoDataExchange((CDlgSendMeldung*)b, dx), 168, 176, 184);
