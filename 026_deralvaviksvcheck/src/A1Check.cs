@@ -4508,27 +4508,27 @@ namespace de.ralvavik.svcheck
 		}
 
 		/// <summary>
-		/// Public entry for the preliminary record. i1 is the character set and i2 the flags, with
-		/// bit 1 allowing shortened records and bit 2 allowing trailing spaces. barr is the record
-		/// and str the processing date text.
+		/// Public entry for the preliminary record. charset is the character set and flags the check flags, with
+		/// bit 1 allowing shortened records and bit 2 allowing trailing spaces. data is the record
+		/// and processingDate the processing date text.
 		/// </summary>
-		public static Misc.Return_pfd_svchk_vosz pfd_svchk_a1_vosx(int i1, int i2, byte[] barr, string str)
+		public static Misc.Return_pfd_svchk_vosz pfd_svchk_a1_vosx(int charset, int flags, byte[] data, string processingDate)
 		{
 			Misc.ErrorRecord rec = new Misc.ErrorRecord();
 			Misc.Return_pfd_svchk_vosz result = new Misc.Return_pfd_svchk_vosz();
 			// A non-null result means the character set was rejected. That is returned as a single
 			// error without running the checks.
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.VoszTable, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.VoszTable, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
 				return result;
 			}
-			rec.m_iCharset = i1;
-			rec.m_iFlags = i2;
+			rec.m_iCharset = charset;
+			rec.m_iFlags = flags;
 			try
 			{
-				result.m_iErrorCount = A1Check.a1_vosx(rec, result, barr, str);
+				result.m_iErrorCount = A1Check.a1_vosx(rec, result, data, processingDate);
 			}
 			catch (Misc.PfdMaxErrorException)
 			{
@@ -4543,21 +4543,21 @@ namespace de.ralvavik.svcheck
 			return result;
 		}
 
-		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_a1_dxko(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_a1_dxko(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
 		{
 			Misc.ErrorRecord rec = new Misc.ErrorRecord();
 			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.hu, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hu, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
 				return result;
 			}
-			rec.m_iCharset = i1;
-			rec.m_iFlags = i2;
+			rec.m_iCharset = charset;
+			rec.m_iFlags = flags;
 			try
 			{
-				result.m_iErrorCount = A1Check.a1_dxko(rec, result, barr1, i3, barr2, str);
+				result.m_iErrorCount = A1Check.a1_dxko(rec, result, data, vfmm, voszData, processingDate);
 			}
 			catch (Misc.PfdMaxErrorException)
 			{
@@ -4570,23 +4570,23 @@ namespace de.ralvavik.svcheck
 			return result;
 		}
 
-		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_a1_ncsx(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str, int i4)
+		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_a1_ncsx(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate, int recordCount)
 		{
 			Misc.ErrorRecord rec = new Misc.ErrorRecord();
 			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.jq, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.jq, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
 				return result;
 			}
-			rec.m_iCharset = i1;
-			rec.m_iFlags = i2;
+			rec.m_iCharset = charset;
+			rec.m_iFlags = flags;
 			try
 			{
-				// The closing record needs no processing date or position number; i4 is the
+				// The closing record needs no processing date or position number; recordCount is the
 				// expected record count, and 0 means none is expected.
-				result.m_iErrorCount = A1Check.a1_ncsx(rec, result, barr1, barr2, i4);
+				result.m_iErrorCount = A1Check.a1_ncsx(rec, result, data, voszData, recordCount);
 			}
 			catch (Misc.PfdMaxErrorException)
 			{
@@ -4599,21 +4599,21 @@ namespace de.ralvavik.svcheck
 			return result;
 		}
 
-		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_a1_dxa1(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_a1_dxa1(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
 		{
 			Misc.ErrorRecord rec = new Misc.ErrorRecord();
 			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.Dxa1Table, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.Dxa1Table, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
 				return result;
 			}
-			rec.m_iCharset = i1;
-			rec.m_iFlags = i2;
+			rec.m_iCharset = charset;
+			rec.m_iFlags = flags;
 			try
 			{
-				result.m_iErrorCount = A1Check.a1_dxa1(rec, result, barr1, i3, barr2, str);
+				result.m_iErrorCount = A1Check.a1_dxa1(rec, result, data, vfmm, voszData, processingDate);
 			}
 			catch (Misc.PfdMaxErrorException)
 			{
@@ -4626,21 +4626,21 @@ namespace de.ralvavik.svcheck
 			return result;
 		}
 
-		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_a1_dxav(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_a1_dxav(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
 		{
 			Misc.ErrorRecord rec = new Misc.ErrorRecord();
 			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.DxavTable, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.DxavTable, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
 				return result;
 			}
-			rec.m_iCharset = i1;
-			rec.m_iFlags = i2;
+			rec.m_iCharset = charset;
+			rec.m_iFlags = flags;
 			try
 			{
-				result.m_iErrorCount = A1Check.a1_dxav(rec, result, barr1, i3, barr2, str);
+				result.m_iErrorCount = A1Check.a1_dxav(rec, result, data, vfmm, voszData, processingDate);
 			}
 			catch (Misc.PfdMaxErrorException)
 			{
@@ -4653,21 +4653,21 @@ namespace de.ralvavik.svcheck
 			return result;
 		}
 
-		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_a1_dxab(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_a1_dxab(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
 		{
 			Misc.ErrorRecord rec = new Misc.ErrorRecord();
 			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.DxabTable, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.DxabTable, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
 				return result;
 			}
-			rec.m_iCharset = i1;
-			rec.m_iFlags = i2;
+			rec.m_iCharset = charset;
+			rec.m_iFlags = flags;
 			try
 			{
-				result.m_iErrorCount = A1Check.a1_dxab(rec, result, barr1, i3, barr2, str);
+				result.m_iErrorCount = A1Check.a1_dxab(rec, result, data, vfmm, voszData, processingDate);
 			}
 			catch (Misc.PfdMaxErrorException)
 			{
@@ -4680,21 +4680,21 @@ namespace de.ralvavik.svcheck
 			return result;
 		}
 
-		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_a1_dxaa(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_a1_dxaa(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
 		{
 			Misc.ErrorRecord rec = new Misc.ErrorRecord();
 			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.DxaaTable, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.DxaaTable, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
 				return result;
 			}
-			rec.m_iCharset = i1;
-			rec.m_iFlags = i2;
+			rec.m_iCharset = charset;
+			rec.m_iFlags = flags;
 			try
 			{
-				result.m_iErrorCount = A1Check.a1_dxaa(rec, result, barr1, i3, barr2, str);
+				result.m_iErrorCount = A1Check.a1_dxaa(rec, result, data, vfmm, voszData, processingDate);
 			}
 			catch (Misc.PfdMaxErrorException)
 			{

@@ -31,21 +31,21 @@ namespace de.ralvavik.svcheck {
     public const int PFD_SVCHK_BEA_DSBE_FEAN_POS = 65;
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static Misc.Return_pfd_svchk_vosz pfd_svchk_bea_vosz(int i1, int i2, byte[] barr, string str)
+    public static Misc.Return_pfd_svchk_vosz pfd_svchk_bea_vosz(int charset, int flags, byte[] data, string processingDate)
     {
       Misc.Return_pfd_svchk_vosz @return = new Misc.Return_pfd_svchk_vosz();
       Misc.ErrorRecord record = new Misc.ErrorRecord();
-      @return.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.VoszTable, PFD_SVCHK_BEA_DBFE_LENGTH);
+      @return.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.VoszTable, PFD_SVCHK_BEA_DBFE_LENGTH);
       if (@return.m_strarrayDbfe != null)
       {
         @return.m_iErrorCount = 1;
         return @return;
       }
-      record.m_iCharset = i1;
-      record.m_iFlags = i2;
+      record.m_iCharset = charset;
+      record.m_iFlags = flags;
       try
       {
-        @return.m_iErrorCount = bea_vosz(record, @return, barr, str);
+        @return.m_iErrorCount = bea_vosz(record, @return, data, processingDate);
       }
       catch (Misc.PfdMaxErrorException)
       {
@@ -61,21 +61,21 @@ namespace de.ralvavik.svcheck {
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_bea_ncsz(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str, int i4)
+    public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_bea_ncsz(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate, int recordCount)
     {
       Misc.Return_pfd_svchk_ds_ncsz @return = new Misc.Return_pfd_svchk_ds_ncsz();
       Misc.ErrorRecord record = new Misc.ErrorRecord();
-      @return.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.jq, PFD_SVCHK_BEA_DBFE_LENGTH);
+      @return.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.jq, PFD_SVCHK_BEA_DBFE_LENGTH);
       if (@return.m_strarrayDbfe != null)
       {
         @return.m_iErrorCount = 1;
         return @return;
       }
-      record.m_iCharset = i1;
-      record.m_iFlags = i2;
+      record.m_iCharset = charset;
+      record.m_iFlags = flags;
       try
       {
-        @return.m_iErrorCount = bea_ncsz(record, @return, barr1, barr2, i4);
+        @return.m_iErrorCount = bea_ncsz(record, @return, data, voszData, recordCount);
       }
       catch (Misc.PfdMaxErrorException)
       {
@@ -89,21 +89,21 @@ namespace de.ralvavik.svcheck {
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_bea_dsko(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+    public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_bea_dsko(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
     {
       Misc.ErrorRecord record = new Misc.ErrorRecord();
       Misc.Return_pfd_svchk_ds_ncsz @return = new Misc.Return_pfd_svchk_ds_ncsz();
-      @return.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.hu, PFD_SVCHK_BEA_DBFE_LENGTH);
+      @return.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hu, PFD_SVCHK_BEA_DBFE_LENGTH);
       if (@return.m_strarrayDbfe != null)
       {
         @return.m_iErrorCount = 1;
         return @return;
       }
-      record.m_iCharset = i1;
-      record.m_iFlags = i2;
+      record.m_iCharset = charset;
+      record.m_iFlags = flags;
       try
       {
-        @return.m_iErrorCount = bea_dsko(record, @return, barr1, i3, barr2, str);
+        @return.m_iErrorCount = bea_dsko(record, @return, data, vfmm, voszData, processingDate);
       }
       catch (Misc.PfdMaxErrorException)
       {
@@ -117,21 +117,21 @@ namespace de.ralvavik.svcheck {
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_bea_dsbe(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+    public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_bea_dsbe(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
     {
       Misc.ErrorRecord record = new Misc.ErrorRecord();
       Misc.Return_pfd_svchk_ds_ncsz @return = new Misc.Return_pfd_svchk_ds_ncsz();
-      @return.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.hm, PFD_SVCHK_BEA_DBFE_LENGTH);
+      @return.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hm, PFD_SVCHK_BEA_DBFE_LENGTH);
       if (@return.m_strarrayDbfe != null)
       {
         @return.m_iErrorCount = 1;
         return @return;
       }
-      record.m_iCharset = i1;
-      record.m_iFlags = i2;
+      record.m_iCharset = charset;
+      record.m_iFlags = flags;
       try
       {
-        @return.m_iErrorCount = bea_dsbe(record, @return, barr1, i3, barr2, str);
+        @return.m_iErrorCount = bea_dsbe(record, @return, data, vfmm, voszData, processingDate);
       }
       catch (Misc.PfdMaxErrorException)
       {

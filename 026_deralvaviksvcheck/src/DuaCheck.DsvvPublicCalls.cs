@@ -473,23 +473,23 @@ namespace de.ralvavik.svcheck
 		/// runs, with a maximum-error exception mapped to 9, and messages are written only when
 		/// errors were found.
 		/// </summary>
-		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_vosz pfd_svchk_dua_vosz(int i1, int i2, byte[] barr, string str)
+		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_vosz pfd_svchk_dua_vosz(int charset, int flags, byte[] data, string processingDate)
 		{
 			de.ralvavik.svcheck.Misc.Return_pfd_svchk_vosz pfd_svchk_vosz = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_vosz();
 			de.ralvavik.svcheck.Misc.ErrorRecord pfd_svchk = new de.ralvavik.svcheck.Misc.ErrorRecord();
-			// A non-null result here means the charset i1 was not accepted, so no record check is
+			// A non-null result here means the character set charset was not accepted, so no record check is
 			// done.
-			pfd_svchk_vosz.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.VoszTable, PFD_SVCHK_DUA_DBFE_LENGTH);
+			pfd_svchk_vosz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.VoszTable, PFD_SVCHK_DUA_DBFE_LENGTH);
 			if (pfd_svchk_vosz.m_strarrayDbfe != null)
 			{
 				pfd_svchk_vosz.m_iErrorCount = 1;
 				return pfd_svchk_vosz;
 			}
-			pfd_svchk.m_iCharset = i1;
-			pfd_svchk.m_iFlags = i2;
+			pfd_svchk.m_iCharset = charset;
+			pfd_svchk.m_iFlags = flags;
 			try
 			{
-				pfd_svchk_vosz.m_iErrorCount = ValidateVoszRecord(pfd_svchk, pfd_svchk_vosz, barr, str);
+				pfd_svchk_vosz.m_iErrorCount = ValidateVoszRecord(pfd_svchk, pfd_svchk_vosz, data, processingDate);
 			}
 			catch (de.ralvavik.svcheck.Misc.PfdMaxErrorException)
 			{
@@ -504,21 +504,21 @@ namespace de.ralvavik.svcheck
 			return pfd_svchk_vosz;
 		}
 
-		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_dua_ncsz(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str, int i4)
+		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_dua_ncsz(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate, int recordCount)
 		{
 			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_ds_ncsz = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
 			de.ralvavik.svcheck.Misc.ErrorRecord pfd_svchk = new de.ralvavik.svcheck.Misc.ErrorRecord();
-			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.jq, PFD_SVCHK_DUA_DBFE_LENGTH);
+			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.jq, PFD_SVCHK_DUA_DBFE_LENGTH);
 			if (pfd_svchk_ds_ncsz.m_strarrayDbfe != null)
 			{
 				pfd_svchk_ds_ncsz.m_iErrorCount = 1;
 				return pfd_svchk_ds_ncsz;
 			}
-			pfd_svchk.m_iCharset = i1;
-			pfd_svchk.m_iFlags = i2;
+			pfd_svchk.m_iCharset = charset;
+			pfd_svchk.m_iFlags = flags;
 			try
 			{
-				pfd_svchk_ds_ncsz.m_iErrorCount = ValidateNcszRecord(pfd_svchk, pfd_svchk_ds_ncsz, barr1, barr2, i4);
+				pfd_svchk_ds_ncsz.m_iErrorCount = ValidateNcszRecord(pfd_svchk, pfd_svchk_ds_ncsz, data, voszData, recordCount);
 			}
 			catch (de.ralvavik.svcheck.Misc.PfdMaxErrorException)
 			{
@@ -531,21 +531,21 @@ namespace de.ralvavik.svcheck
 			return pfd_svchk_ds_ncsz;
 		}
 
-		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_dua_dsko(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_dua_dsko(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord pfd_svchk = new de.ralvavik.svcheck.Misc.ErrorRecord();
 			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_ds_ncsz = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
-			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.hu, PFD_SVCHK_DUA_DBFE_LENGTH);
+			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hu, PFD_SVCHK_DUA_DBFE_LENGTH);
 			if (pfd_svchk_ds_ncsz.m_strarrayDbfe != null)
 			{
 				pfd_svchk_ds_ncsz.m_iErrorCount = 1;
 				return pfd_svchk_ds_ncsz;
 			}
-			pfd_svchk.m_iCharset = i1;
-			pfd_svchk.m_iFlags = i2;
+			pfd_svchk.m_iCharset = charset;
+			pfd_svchk.m_iFlags = flags;
 			try
 			{
-				pfd_svchk_ds_ncsz.m_iErrorCount = dua_dsko(pfd_svchk, pfd_svchk_ds_ncsz, barr1, i3, barr2, str);
+				pfd_svchk_ds_ncsz.m_iErrorCount = dua_dsko(pfd_svchk, pfd_svchk_ds_ncsz, data, vfmm, voszData, processingDate);
 			}
 			catch (de.ralvavik.svcheck.Misc.PfdMaxErrorException)
 			{
@@ -558,21 +558,21 @@ namespace de.ralvavik.svcheck
 			return pfd_svchk_ds_ncsz;
 		}
 
-		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_dua_dsme(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_dua_dsme(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord pfd_svchk = new de.ralvavik.svcheck.Misc.ErrorRecord();
 			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_ds_ncsz = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
-			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.hy, PFD_SVCHK_DUA_DBFE_LENGTH);
+			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hy, PFD_SVCHK_DUA_DBFE_LENGTH);
 			if (pfd_svchk_ds_ncsz.m_strarrayDbfe != null)
 			{
 				pfd_svchk_ds_ncsz.m_iErrorCount = 1;
 				return pfd_svchk_ds_ncsz;
 			}
-			pfd_svchk.m_iCharset = i1;
-			pfd_svchk.m_iFlags = i2;
+			pfd_svchk.m_iCharset = charset;
+			pfd_svchk.m_iFlags = flags;
 			try
 			{
-				pfd_svchk_ds_ncsz.m_iErrorCount = dua_dsme(pfd_svchk, pfd_svchk_ds_ncsz, barr1, i3, barr2, str);
+				pfd_svchk_ds_ncsz.m_iErrorCount = dua_dsme(pfd_svchk, pfd_svchk_ds_ncsz, data, vfmm, voszData, processingDate);
 			}
 			catch (de.ralvavik.svcheck.Misc.PfdMaxErrorException)
 			{
@@ -585,21 +585,21 @@ namespace de.ralvavik.svcheck
 			return pfd_svchk_ds_ncsz;
 		}
 
-		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_dua_dsae(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_dua_dsae(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord pfd_svchk = new de.ralvavik.svcheck.Misc.ErrorRecord();
 			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_ds_ncsz = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
-			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.hi, PFD_SVCHK_DUA_DBFE_LENGTH);
+			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hi, PFD_SVCHK_DUA_DBFE_LENGTH);
 			if (pfd_svchk_ds_ncsz.m_strarrayDbfe != null)
 			{
 				pfd_svchk_ds_ncsz.m_iErrorCount = 1;
 				return pfd_svchk_ds_ncsz;
 			}
-			pfd_svchk.m_iCharset = i1;
-			pfd_svchk.m_iFlags = i2;
+			pfd_svchk.m_iCharset = charset;
+			pfd_svchk.m_iFlags = flags;
 			try
 			{
-				pfd_svchk_ds_ncsz.m_iErrorCount = dua_dsae(pfd_svchk, barr1, pfd_svchk_ds_ncsz, i3, barr2, str);
+				pfd_svchk_ds_ncsz.m_iErrorCount = dua_dsae(pfd_svchk, data, pfd_svchk_ds_ncsz, vfmm, voszData, processingDate);
 			}
 			catch (de.ralvavik.svcheck.Misc.PfdMaxErrorException)
 			{
@@ -612,21 +612,21 @@ namespace de.ralvavik.svcheck
 			return pfd_svchk_ds_ncsz;
 		}
 
-		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_dua_dsqu(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_dua_dsqu(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord pfd_svchk = new de.ralvavik.svcheck.Misc.ErrorRecord();
 			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_ds_ncsz = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
-			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.ic, PFD_SVCHK_DUA_DBFE_LENGTH);
+			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.ic, PFD_SVCHK_DUA_DBFE_LENGTH);
 			if (pfd_svchk_ds_ncsz.m_strarrayDbfe != null)
 			{
 				pfd_svchk_ds_ncsz.m_iErrorCount = 1;
 				return pfd_svchk_ds_ncsz;
 			}
-			pfd_svchk.m_iCharset = i1;
-			pfd_svchk.m_iFlags = i2;
+			pfd_svchk.m_iCharset = charset;
+			pfd_svchk.m_iFlags = flags;
 			try
 			{
-				pfd_svchk_ds_ncsz.m_iErrorCount = dua_dsqu(pfd_svchk, barr1, pfd_svchk_ds_ncsz, i3, barr2, str);
+				pfd_svchk_ds_ncsz.m_iErrorCount = dua_dsqu(pfd_svchk, data, pfd_svchk_ds_ncsz, vfmm, voszData, processingDate);
 			}
 			catch (de.ralvavik.svcheck.Misc.PfdMaxErrorException)
 			{
@@ -639,21 +639,21 @@ namespace de.ralvavik.svcheck
 			return pfd_svchk_ds_ncsz;
 		}
 
-		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_dua_dsbd(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_dua_dsbd(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord pfd_svchk = new de.ralvavik.svcheck.Misc.ErrorRecord();
 			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_ds_ncsz = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
-			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.hn, PFD_SVCHK_DUA_DBFE_LENGTH);
+			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hn, PFD_SVCHK_DUA_DBFE_LENGTH);
 			if (pfd_svchk_ds_ncsz.m_strarrayDbfe != null)
 			{
 				pfd_svchk_ds_ncsz.m_iErrorCount = 1;
 				return pfd_svchk_ds_ncsz;
 			}
-			pfd_svchk.m_iCharset = i1;
-			pfd_svchk.m_iFlags = i2;
+			pfd_svchk.m_iCharset = charset;
+			pfd_svchk.m_iFlags = flags;
 			try
 			{
-				pfd_svchk_ds_ncsz.m_iErrorCount = dua_dsbd(pfd_svchk, barr1, pfd_svchk_ds_ncsz, i3, barr2, str);
+				pfd_svchk_ds_ncsz.m_iErrorCount = dua_dsbd(pfd_svchk, data, pfd_svchk_ds_ncsz, vfmm, voszData, processingDate);
 			}
 			catch (de.ralvavik.svcheck.Misc.PfdMaxErrorException)
 			{
@@ -666,21 +666,21 @@ namespace de.ralvavik.svcheck
 			return pfd_svchk_ds_ncsz;
 		}
 
-		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_dua_dskk(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_dua_dskk(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord pfd_svchk = new de.ralvavik.svcheck.Misc.ErrorRecord();
 			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_ds_ncsz = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
-			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.hv, PFD_SVCHK_DUA_DBFE_LENGTH);
+			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hv, PFD_SVCHK_DUA_DBFE_LENGTH);
 			if (pfd_svchk_ds_ncsz.m_strarrayDbfe != null)
 			{
 				pfd_svchk_ds_ncsz.m_iErrorCount = 1;
 				return pfd_svchk_ds_ncsz;
 			}
-			pfd_svchk.m_iCharset = i1;
-			pfd_svchk.m_iFlags = i2;
+			pfd_svchk.m_iCharset = charset;
+			pfd_svchk.m_iFlags = flags;
 			try
 			{
-				pfd_svchk_ds_ncsz.m_iErrorCount = dua_dskk(pfd_svchk, pfd_svchk_ds_ncsz, barr1, i3, barr2, str);
+				pfd_svchk_ds_ncsz.m_iErrorCount = dua_dskk(pfd_svchk, pfd_svchk_ds_ncsz, data, vfmm, voszData, processingDate);
 			}
 			catch (de.ralvavik.svcheck.Misc.PfdMaxErrorException)
 			{
@@ -693,21 +693,21 @@ namespace de.ralvavik.svcheck
 			return pfd_svchk_ds_ncsz;
 		}
 
-		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_dua_dsvv(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_dua_dsvv(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord pfd_svchk = new de.ralvavik.svcheck.Misc.ErrorRecord();
 			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_ds_ncsz = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
-			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.ik, PFD_SVCHK_DUA_DBFE_LENGTH);
+			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.ik, PFD_SVCHK_DUA_DBFE_LENGTH);
 			if (pfd_svchk_ds_ncsz.m_strarrayDbfe != null)
 			{
 				pfd_svchk_ds_ncsz.m_iErrorCount = 1;
 				return pfd_svchk_ds_ncsz;
 			}
-			pfd_svchk.m_iCharset = i1;
-			pfd_svchk.m_iFlags = i2;
+			pfd_svchk.m_iCharset = charset;
+			pfd_svchk.m_iFlags = flags;
 			try
 			{
-				pfd_svchk_ds_ncsz.m_iErrorCount = dua_dsvv(pfd_svchk, pfd_svchk_ds_ncsz, barr1, i3, barr2, str);
+				pfd_svchk_ds_ncsz.m_iErrorCount = dua_dsvv(pfd_svchk, pfd_svchk_ds_ncsz, data, vfmm, voszData, processingDate);
 			}
 			catch (de.ralvavik.svcheck.Misc.PfdMaxErrorException)
 			{

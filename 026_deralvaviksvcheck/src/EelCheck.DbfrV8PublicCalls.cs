@@ -302,11 +302,11 @@ public partial class EelCheck : java.lang.Object
     /// Otherwise the validation result becomes the error count, and a nonzero count makes the error
     /// texts be written from EelError.ErrorMessages. All four wrappers use the same width, 76.
     /// </summary>
-    public static global::de.ralvavik.svcheck.Misc.Return_pfd_svchk_vosz pfd_svchk_eel_vosz(int iCharset, int iFlags, byte[] barr, string str)
+    public static global::de.ralvavik.svcheck.Misc.Return_pfd_svchk_vosz pfd_svchk_eel_vosz(int charset, int flags, byte[] data, string processingDate)
     {
         Misc.Return_pfd_svchk_vosz result = new Misc.Return_pfd_svchk_vosz();
         Misc.ErrorRecord record = new Misc.ErrorRecord();
-        result.m_strarrayDbfe = Misc.pfd_svchk_charset(iCharset, Misc.VoszTable, 76);
+        result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.VoszTable, 76);
         if (result.m_strarrayDbfe != null)
         {
             result.m_iErrorCount = 1;
@@ -314,11 +314,11 @@ public partial class EelCheck : java.lang.Object
         }
         // The charset and flags must be set before validation, because checks such as the
         // short-length rule read m_iFlags.
-        record.m_iCharset = iCharset;
-        record.m_iFlags = iFlags;
+        record.m_iCharset = charset;
+        record.m_iFlags = flags;
         try
         {
-            result.m_iErrorCount = EelCheck.ValidateVosz(record, result, barr, str);
+            result.m_iErrorCount = EelCheck.ValidateVosz(record, result, data, processingDate);
         }
         catch (Misc.PfdMaxErrorException)
         {
@@ -334,23 +334,23 @@ public partial class EelCheck : java.lang.Object
         return result;
     }
     
-    public static global::de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_eel_ncsz(int iCharset, int iFlags, byte[] barr1, int iBarr1Len, byte[] barr2, string str, int iMaxParticipants)
+    public static global::de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_eel_ncsz(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate, int recordCount)
     {
         Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
         Misc.ErrorRecord record = new Misc.ErrorRecord();
         // The same pattern as pfd_svchk_eel_vosz, with the Misc.jq table and a participant limit
         // passed on to the check.
-        result.m_strarrayDbfe = Misc.pfd_svchk_charset(iCharset, Misc.jq, 76);
+        result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.jq, 76);
         if (result.m_strarrayDbfe != null)
         {
             result.m_iErrorCount = 1;
             return result;
         }
-        record.m_iCharset = iCharset;
-        record.m_iFlags = iFlags;
+        record.m_iCharset = charset;
+        record.m_iFlags = flags;
         try
         {
-            result.m_iErrorCount = EelCheck.ValidateNcsz(record, result, barr1, barr2, iMaxParticipants);
+            result.m_iErrorCount = EelCheck.ValidateNcsz(record, result, data, voszData, recordCount);
         }
         catch (Misc.PfdMaxErrorException)
         {
@@ -363,22 +363,22 @@ public partial class EelCheck : java.lang.Object
         return result;
     }
     
-    public static global::de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_eel_dsko(int iCharset, int iFlags, byte[] barr1, int iBarr1Len, byte[] barr2, string str)
+    public static global::de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_eel_dsko(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
     {
         Misc.ErrorRecord record = new Misc.ErrorRecord();
         Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-        // The same pattern, with the Misc.hu table. barr1 and iBarr1Len go to the check unchanged.
-        result.m_strarrayDbfe = Misc.pfd_svchk_charset(iCharset, Misc.hu, 76);
+        // The same pattern, with the Misc.hu table. data and vfmm go to the check unchanged.
+        result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hu, 76);
         if (result.m_strarrayDbfe != null)
         {
             result.m_iErrorCount = 1;
             return result;
         }
-        record.m_iCharset = iCharset;
-        record.m_iFlags = iFlags;
+        record.m_iCharset = charset;
+        record.m_iFlags = flags;
         try
         {
-            result.m_iErrorCount = EelCheck.eel_dsko(record, result, barr1, iBarr1Len, barr2, str);
+            result.m_iErrorCount = EelCheck.eel_dsko(record, result, data, vfmm, voszData, processingDate);
         }
         catch (Misc.PfdMaxErrorException)
         {
@@ -391,22 +391,22 @@ public partial class EelCheck : java.lang.Object
         return result;
     }
     
-    public static global::de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_eel_dslw(int iCharset, int iFlags, byte[] barr1, int iBarr1Len, byte[] barr2, string str)
+    public static global::de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_eel_dslw(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
     {
         Misc.ErrorRecord record = new Misc.ErrorRecord();
         Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
         // The same pattern, with the Misc.hx table and CheckDslwRecord as the check.
-        result.m_strarrayDbfe = Misc.pfd_svchk_charset(iCharset, Misc.hx, 76);
+        result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hx, 76);
         if (result.m_strarrayDbfe != null)
         {
             result.m_iErrorCount = 1;
             return result;
         }
-        record.m_iCharset = iCharset;
-        record.m_iFlags = iFlags;
+        record.m_iCharset = charset;
+        record.m_iFlags = flags;
         try
         {
-            result.m_iErrorCount = EelCheck.CheckDslwRecord(record, result, barr1, iBarr1Len, barr2, str);
+            result.m_iErrorCount = EelCheck.CheckDslwRecord(record, result, data, vfmm, voszData, processingDate);
         }
         catch (Misc.PfdMaxErrorException)
         {

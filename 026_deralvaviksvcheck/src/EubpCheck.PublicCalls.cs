@@ -12,14 +12,14 @@ namespace de.ralvavik.svcheck
         /// Return_pfd_svchk_ds_ncsz.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Misc.Return_pfd_svchk_dsan pfd_svchk_eubp_dsan(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+        public static Misc.Return_pfd_svchk_dsan pfd_svchk_eubp_dsan(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
         {
             Misc.ErrorRecord pd = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_dsan ds = new Misc.Return_pfd_svchk_dsan();
             // A non-null result means the requested character set is not accepted for this record
             // kind. That result is already the message list, so it is returned as is with a count
             // of 1 and the record is never examined.
-            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.hk, 76);
+            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hk, 76);
             if (ds.m_strarrayDbfe != null)
             {
                 ds.m_iErrorCount = 1;
@@ -27,11 +27,11 @@ namespace de.ralvavik.svcheck
             }
             // Charset and flags go into the error record only after the charset check passes,
             // because pd is used only from here on.
-            pd.m_iCharset = i1;
-            pd.m_iFlags = i2;
+            pd.m_iCharset = charset;
+            pd.m_iFlags = flags;
             try
             {
-                ds.m_iErrorCount = eubp_dsan(pd, ds, barr1, i3, barr2, str);
+                ds.m_iErrorCount = eubp_dsan(pd, ds, data, vfmm, voszData, processingDate);
             }
             catch (Misc.PfdMaxErrorException)
             {
@@ -53,12 +53,12 @@ namespace de.ralvavik.svcheck
         /// input arguments are never read. The result always carries error 1706 with a count of 1.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Misc.Return_pfd_svchk_ds_ncsz CheckEubpDskk(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+        public static Misc.Return_pfd_svchk_ds_ncsz CheckEubpDskk(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
         {
             Misc.ErrorRecord pd = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz ds = new Misc.Return_pfd_svchk_ds_ncsz();
-            pd.m_iCharset = i1;
-            pd.m_iFlags = i2;
+            pd.m_iCharset = charset;
+            pd.m_iFlags = flags;
             try
             {
                 // Adding a single error is not expected to reach the error limit. If it does, the
@@ -80,21 +80,21 @@ namespace de.ralvavik.svcheck
         /// Same charset, check and format sequence as the other entry points, for record kind dsek.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_eubp_dsek(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+        public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_eubp_dsek(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
         {
             Misc.ErrorRecord pd = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz ds = new Misc.Return_pfd_svchk_ds_ncsz();
-            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.hq, 76);
+            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hq, 76);
             if (ds.m_strarrayDbfe != null)
             {
                 ds.m_iErrorCount = 1;
                 return ds;
             }
-            pd.m_iCharset = i1;
-            pd.m_iFlags = i2;
+            pd.m_iCharset = charset;
+            pd.m_iFlags = flags;
             try
             {
-                ds.m_iErrorCount = eubp_dsek(pd, ds, barr1, i3, barr2, str);
+                ds.m_iErrorCount = eubp_dsek(pd, ds, data, vfmm, voszData, processingDate);
             }
             catch (Misc.PfdMaxErrorException)
             {
@@ -111,21 +111,21 @@ namespace de.ralvavik.svcheck
         /// Same charset, check and format sequence as the other entry points, for record kind dssm.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Misc.Return_pfd_svchk_ds_ncsz CheckEubpDssm(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+        public static Misc.Return_pfd_svchk_ds_ncsz CheckEubpDssm(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
         {
             Misc.ErrorRecord pd = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz ds = new Misc.Return_pfd_svchk_ds_ncsz();
-            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.ig, 76);
+            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.ig, 76);
             if (ds.m_strarrayDbfe != null)
             {
                 ds.m_iErrorCount = 1;
                 return ds;
             }
-            pd.m_iCharset = i1;
-            pd.m_iFlags = i2;
+            pd.m_iCharset = charset;
+            pd.m_iFlags = flags;
             try
             {
-                ds.m_iErrorCount = eubp_dssm(pd, ds, barr1, i3, barr2, str);
+                ds.m_iErrorCount = eubp_dssm(pd, ds, data, vfmm, voszData, processingDate);
             }
             catch (Misc.PfdMaxErrorException)
             {
@@ -142,21 +142,21 @@ namespace de.ralvavik.svcheck
         /// Same charset, check and format sequence as the other entry points, for record kind dsgm.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Misc.Return_pfd_svchk_ds_ncsz CheckEubpDsgm(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+        public static Misc.Return_pfd_svchk_ds_ncsz CheckEubpDsgm(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
         {
             Misc.ErrorRecord pd = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz ds = new Misc.Return_pfd_svchk_ds_ncsz();
-            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.ih, 76);
+            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.ih, 76);
             if (ds.m_strarrayDbfe != null)
             {
                 ds.m_iErrorCount = 1;
                 return ds;
             }
-            pd.m_iCharset = i1;
-            pd.m_iFlags = i2;
+            pd.m_iCharset = charset;
+            pd.m_iFlags = flags;
             try
             {
-                ds.m_iErrorCount = ValidateDsgm(pd, ds, barr1, i3, barr2, str);
+                ds.m_iErrorCount = ValidateDsgm(pd, ds, data, vfmm, voszData, processingDate);
             }
             catch (Misc.PfdMaxErrorException)
             {
@@ -173,21 +173,21 @@ namespace de.ralvavik.svcheck
         /// Same charset, check and format sequence as the other entry points, for record kind dsum.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_eubp_dsum(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+        public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_eubp_dsum(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
         {
             Misc.ErrorRecord pd = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz ds = new Misc.Return_pfd_svchk_ds_ncsz();
-            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.ii, 76);
+            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.ii, 76);
             if (ds.m_strarrayDbfe != null)
             {
                 ds.m_iErrorCount = 1;
                 return ds;
             }
-            pd.m_iCharset = i1;
-            pd.m_iFlags = i2;
+            pd.m_iCharset = charset;
+            pd.m_iFlags = flags;
             try
             {
-                ds.m_iErrorCount = eubp_dsum(pd, ds, barr1, i3, barr2, str);
+                ds.m_iErrorCount = eubp_dsum(pd, ds, data, vfmm, voszData, processingDate);
             }
             catch (Misc.PfdMaxErrorException)
             {
@@ -204,21 +204,21 @@ namespace de.ralvavik.svcheck
         /// Same charset, check and format sequence as the other entry points, for record kind dsbn.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Misc.Return_pfd_svchk_ds_ncsz CheckEubpDsbn(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+        public static Misc.Return_pfd_svchk_ds_ncsz CheckEubpDsbn(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
         {
             Misc.ErrorRecord pd = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz ds = new Misc.Return_pfd_svchk_ds_ncsz();
-            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.ho, 76);
+            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.ho, 76);
             if (ds.m_strarrayDbfe != null)
             {
                 ds.m_iErrorCount = 1;
                 return ds;
             }
-            pd.m_iCharset = i1;
-            pd.m_iFlags = i2;
+            pd.m_iCharset = charset;
+            pd.m_iFlags = flags;
             try
             {
-                ds.m_iErrorCount = eubp_dsbn(pd, ds, barr1, i3, barr2, str);
+                ds.m_iErrorCount = eubp_dsbn(pd, ds, data, vfmm, voszData, processingDate);
             }
             catch (Misc.PfdMaxErrorException)
             {
@@ -236,12 +236,12 @@ namespace de.ralvavik.svcheck
         /// 1707.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Misc.Return_pfd_svchk_ds_ncsz CheckEubpDssl(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+        public static Misc.Return_pfd_svchk_ds_ncsz CheckEubpDssl(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
         {
             Misc.ErrorRecord pd = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz ds = new Misc.Return_pfd_svchk_ds_ncsz();
-            pd.m_iCharset = i1;
-            pd.m_iFlags = i2;
+            pd.m_iCharset = charset;
+            pd.m_iFlags = flags;
             try
             {
                 EUBP_ADD_ERROR(pd, 1707);
@@ -259,21 +259,21 @@ namespace de.ralvavik.svcheck
         /// Same charset, check and format sequence as the other entry points, for record kind dsla.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_eubp_dsla(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+        public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_eubp_dsla(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
         {
             Misc.ErrorRecord pd = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz ds = new Misc.Return_pfd_svchk_ds_ncsz();
-            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.hw, 76);
+            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hw, 76);
             if (ds.m_strarrayDbfe != null)
             {
                 ds.m_iErrorCount = 1;
                 return ds;
             }
-            pd.m_iCharset = i1;
-            pd.m_iFlags = i2;
+            pd.m_iCharset = charset;
+            pd.m_iFlags = flags;
             try
             {
-                ds.m_iErrorCount = eubp_dsla(pd, ds, barr1, i3, barr2, str);
+                ds.m_iErrorCount = eubp_dsla(pd, ds, data, vfmm, voszData, processingDate);
             }
             catch (Misc.PfdMaxErrorException)
             {
@@ -290,21 +290,21 @@ namespace de.ralvavik.svcheck
         /// Same charset, check and format sequence as the other entry points, for record kind dskb.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Misc.Return_pfd_svchk_ds_ncsz CheckEubpDskb(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+        public static Misc.Return_pfd_svchk_ds_ncsz CheckEubpDskb(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
         {
             Misc.ErrorRecord pd = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz ds = new Misc.Return_pfd_svchk_ds_ncsz();
-            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.ht, 76);
+            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.ht, 76);
             if (ds.m_strarrayDbfe != null)
             {
                 ds.m_iErrorCount = 1;
                 return ds;
             }
-            pd.m_iCharset = i1;
-            pd.m_iFlags = i2;
+            pd.m_iCharset = charset;
+            pd.m_iFlags = flags;
             try
             {
-                ds.m_iErrorCount = eubp_dskb(pd, ds, barr1, i3, barr2, str);
+                ds.m_iErrorCount = eubp_dskb(pd, ds, data, vfmm, voszData, processingDate);
             }
             catch (Misc.PfdMaxErrorException)
             {

@@ -2842,27 +2842,27 @@ namespace de.ralvavik.svcheck
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static Misc.Return_pfd_svchk_vosz pfd_svchk_selretor_vosz(int i1, int i2, byte[] barr, string str)
+		public static Misc.Return_pfd_svchk_vosz pfd_svchk_selretor_vosz(int charset, int flags, byte[] data, string processingDate)
 		{
 			Misc.Return_pfd_svchk_vosz result = new Misc.Return_pfd_svchk_vosz();
 			Misc.ErrorRecord record = new Misc.ErrorRecord();
 			// The charset is validated before any record byte is read. A non-null result here is
 			// already the formatted error output, so the error count is forced to 1 and the record
 			// is never parsed.
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.VoszTable, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.VoszTable, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
 				return result;
 			}
-			record.m_iCharset = i1;
-			record.m_iFlags = i2;
+			record.m_iCharset = charset;
+			record.m_iFlags = flags;
 			try
 			{
 				// Error collection can end early by throwing PfdMaxErrorException. The catch
 				// below turns that into a count of 9, which is the same value the inner checks
 				// return when they stop.
-				result.m_iErrorCount = selretor_vosz(record, result, barr, str);
+				result.m_iErrorCount = selretor_vosz(record, result, data, processingDate);
 			}
 			catch (Misc.PfdMaxErrorException)
 			{
@@ -2878,23 +2878,23 @@ namespace de.ralvavik.svcheck
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_selretor_ncsz(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str, int i4, double d)
+		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_selretor_ncsz(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate, int recordCount, double totalAmount)
 		{
 			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
 			Misc.ErrorRecord record = new Misc.ErrorRecord();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.jq, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.jq, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
 				return result;
 			}
-			record.m_iCharset = i1;
-			record.m_iFlags = i2;
+			record.m_iCharset = charset;
+			record.m_iFlags = flags;
 			try
 			{
 				// The header, expected count and expected sum come from the caller and go straight
 				// to the trailer check. A null header skips every comparison against the header.
-				result.m_iErrorCount = selretor_ncsz(record, result, barr1, barr2, i4, d, str);
+				result.m_iErrorCount = selretor_ncsz(record, result, data, voszData, recordCount, totalAmount, processingDate);
 			}
 			catch (Misc.PfdMaxErrorException)
 			{
@@ -2908,23 +2908,23 @@ namespace de.ralvavik.svcheck
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_selretor_dsko(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_selretor_dsko(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
 		{
 			Misc.ErrorRecord record = new Misc.ErrorRecord();
 			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.hu, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hu, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
 				return result;
 			}
-			record.m_iCharset = i1;
-			record.m_iFlags = i2;
+			record.m_iCharset = charset;
+			record.m_iFlags = flags;
 			try
 			{
-				// i3 is the procedure code from the preceding header record. Only 48 passes the
+				// vfmm is the procedure code from the preceding header record. Only 48 passes the
 				// procedure check inside selretor_dsko.
-				result.m_iErrorCount = selretor_dsko(record, result, barr1, i3, barr2, str);
+				result.m_iErrorCount = selretor_dsko(record, result, data, vfmm, voszData, processingDate);
 			}
 			catch (Misc.PfdMaxErrorException)
 			{
@@ -2938,23 +2938,23 @@ namespace de.ralvavik.svcheck
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static Misc.Return_pfd_svchk_bnw pfd_svchk_selretor_bw02(int i1, int i2, byte[] barr1, int i3, byte[] barr2, string str)
+		public static Misc.Return_pfd_svchk_bnw pfd_svchk_selretor_bw02(int charset, int flags, byte[] data, int vfmm, byte[] voszData, string processingDate)
 		{
 			Misc.ErrorRecord record = new Misc.ErrorRecord();
 			Misc.Return_pfd_svchk_bnw result = new Misc.Return_pfd_svchk_bnw();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(i1, Misc.df, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.df, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
 				return result;
 			}
-			record.m_iCharset = i1;
-			record.m_iFlags = i2;
+			record.m_iCharset = charset;
+			record.m_iFlags = flags;
 			try
 			{
-				// i3 is the procedure code. With the newer layout, a value of 48 forbids any
+				// vfmm is the procedure code. With the newer layout, a value of 48 forbids any
 				// correction code other than 0.
-				result.m_iErrorCount = selretor_bw02(record, result, barr1, i3, barr2, str);
+				result.m_iErrorCount = selretor_bw02(record, result, data, vfmm, voszData, processingDate);
 			}
 			catch (Misc.PfdMaxErrorException)
 			{
