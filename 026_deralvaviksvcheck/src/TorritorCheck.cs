@@ -1,5 +1,4 @@
 namespace de.ralvavik.svcheck {
-    using CDataType = global::System.Byte;
     
     
     /// <summary>
@@ -66,7 +65,7 @@ namespace de.ralvavik.svcheck {
         /// digits plus 7 blanks), 15-byte receiver, 8-byte date, 6-byte number, 50 bytes not
         /// checked, and a 2-digit version "01". That gives 4+5+15+15+8+6+50+2 = 105 bytes.
         /// </summary>
-        internal static global::System.Int32 ValidateVoszRecord(Misc.ErrorRecord record, Misc.Return_pfd_svchk_vosz result, CDataType[] data, string processingDate) {
+        internal static global::System.Int32 ValidateVoszRecord(Misc.ErrorRecord record, Misc.Return_pfd_svchk_vosz result, byte[] data, string processingDate) {
             // Reset to 0 first, so an early length failure never leaves a stale procedure code in
             // the result.
             result.m_iVFMM = 0;
@@ -122,7 +121,7 @@ namespace de.ralvavik.svcheck {
             // date (8) and number (6). Callers hand this back as voszData. ValidateNcszRecord
             // compares its trailer against offsets 0, 5, 20, 35 and 43 of this copy, so the copy
             // length and the field order must stay in step with those offsets.
-            result.m_bytearrayVoszData = new CDataType[49];
+            result.m_bytearrayVoszData = new byte[49];
             {
                 global::System.Int32 index = 0;
                 for (
@@ -281,7 +280,7 @@ namespace de.ralvavik.svcheck {
         /// date and number must match the header copy byte for byte. When it is null, only the
         /// formats are checked and pos is moved forward by the same amounts.
         /// </summary>
-        internal static global::System.Int32 ValidateNcszRecord(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, CDataType[] data, CDataType[] voszData, global::System.Int32 expectedCount) {
+        internal static global::System.Int32 ValidateNcszRecord(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, byte[] voszData, global::System.Int32 expectedCount) {
             global::System.Int32 pos = 0;
             global::System.Int32 length = data.Length;
             if ((length != 63)) {
@@ -384,7 +383,7 @@ namespace de.ralvavik.svcheck {
         /// before checking, because they may be cut off. After the fixed part come errorCount error
         /// blocks of 76 bytes each.
         /// </summary>
-        internal static global::System.Int32 torritor_dsko(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, CDataType[] data, global::System.Int32 procedure, CDataType[] voszData, string processingDate) {
+        internal static global::System.Int32 torritor_dsko(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, global::System.Int32 procedure, byte[] voszData, string processingDate) {
             Misc.Return_pfd_svchk_get_verarbdate verarb = Misc.pfd_svchk_get_verarbdate(processingDate);
             global::System.Int32 length = data.Length;
             // remaining follows how much of the fixed part is actually present. It is used only to
@@ -629,7 +628,7 @@ namespace de.ralvavik.svcheck {
             // record leaves remaining = 40. That is less than 70, so the 40 bytes are copied into
             // a 70-byte buffer before the e-mail check.
             remaining = (remaining - 340);
-            CDataType[] padded;
+            byte[] padded;
             if ((remaining < 70)) {
                 padded = Misc.CopySegment(data, pos, remaining, 70);
             }
@@ -722,7 +721,7 @@ namespace de.ralvavik.svcheck {
         /// Error block check, 76 bytes. With flag bit 1 it may be as short as 11 bytes. Only the
         /// 4-byte identifier is checked.
         /// </summary>
-        internal static global::System.Int32 torritor_dbfe(Misc.ErrorRecord record, CDataType[] data, global::System.Int32 offset, global::System.Int32 length) {
+        internal static global::System.Int32 torritor_dbfe(Misc.ErrorRecord record, byte[] data, global::System.Int32 offset, global::System.Int32 length) {
             if ((length < PFD_SVCHK_TORRITOR_DBFE_LENGTH)) {
                 if (((record.m_iFlags & 1) 
                             != 0)) {
@@ -748,7 +747,7 @@ namespace de.ralvavik.svcheck {
         /// optional field-unit block (20 + 73 × n bytes) and the error blocks (76 bytes each), in
         /// exactly that order.
         /// </summary>
-        internal static global::System.Int32 ValidateDslnRecord(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, CDataType[] data, global::System.Int32 procedure, CDataType[] voszData, string processingDate) {
+        internal static global::System.Int32 ValidateDslnRecord(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, global::System.Int32 procedure, byte[] voszData, string processingDate) {
             Misc.Return_pfd_svchk_get_verarbdate verarb = Misc.pfd_svchk_get_verarbdate(processingDate);
             global::System.Int32 pos = 0;
             global::System.Int32 length = data.Length;
@@ -1340,7 +1339,7 @@ namespace de.ralvavik.svcheck {
         /// which case the 34-byte field starting at 245 is padded before it is checked. Only
         /// m_iErrorCount is set, and only on a length failure.
         /// </summary>
-        internal static TorritorCheck.pfd_svchk_torritor_dbap_return torritor_dbap(Misc.ErrorRecord record, CDataType[] data, global::System.Int32 offset, global::System.Int32 length) {
+        internal static TorritorCheck.pfd_svchk_torritor_dbap_return torritor_dbap(Misc.ErrorRecord record, byte[] data, global::System.Int32 offset, global::System.Int32 length) {
             TorritorCheck.pfd_svchk_torritor_dbap_return result = new TorritorCheck.pfd_svchk_torritor_dbap_return();
             global::System.Int32 remaining = length;
             if ((length < TORRITOR_DBAP_LENGTH)) {
@@ -1384,7 +1383,7 @@ namespace de.ralvavik.svcheck {
             // 245 bytes come before the 34-byte field. For example, a 260-byte block leaves 15
             // bytes, which are padded to 34.
             remaining = (remaining - 245);
-            CDataType[] padded;
+            byte[] padded;
             if ((remaining < 34)) {
                 padded = Misc.CopySegment(data, offset, remaining, 34);
             }
@@ -1406,7 +1405,7 @@ namespace de.ralvavik.svcheck {
         /// count entries of 73 bytes. Only the last byte of each entry is checked, and it must be
         /// '0' or '1'.
         /// </summary>
-        internal static TorritorCheck.pfd_svchk_torritor_dbfu_return ValidateDbfuBlock(Misc.ErrorRecord record, CDataType[] data, global::System.Int32 offset, global::System.Int32 length) {
+        internal static TorritorCheck.pfd_svchk_torritor_dbfu_return ValidateDbfuBlock(Misc.ErrorRecord record, byte[] data, global::System.Int32 offset, global::System.Int32 length) {
             TorritorCheck.pfd_svchk_torritor_dbfu_return result = new TorritorCheck.pfd_svchk_torritor_dbfu_return();
             if ((length < TORRITOR_DBFU_LENGTH)) {
                 if (((record.m_iFlags & 1) 
@@ -1468,7 +1467,7 @@ namespace de.ralvavik.svcheck {
         /// but the fixed part is 463 bytes and there are no wage blocks. After it come the contact,
         /// field-unit and error blocks, in that order.
         /// </summary>
-        internal static global::System.Int32 torritor_dsas(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, CDataType[] data, global::System.Int32 procedure, CDataType[] voszData, string processingDate) {
+        internal static global::System.Int32 torritor_dsas(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, global::System.Int32 procedure, byte[] voszData, string processingDate) {
             Misc.Return_pfd_svchk_get_verarbdate verarb = Misc.pfd_svchk_get_verarbdate(processingDate);
             global::System.Int32 pos = 0;
             global::System.Int32 length = data.Length;
@@ -1875,7 +1874,7 @@ namespace de.ralvavik.svcheck {
         /// bytes. Only the identifier and the total length are checked. All other fields are
         /// skipped by offset.
         /// </summary>
-        internal static global::System.Int32 ValidateDssdRecord(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, CDataType[] data, global::System.Int32 procedure, CDataType[] voszData, string processingDate) {
+        internal static global::System.Int32 ValidateDssdRecord(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, global::System.Int32 procedure, byte[] voszData, string processingDate) {
             global::System.Int32 pos = 0;
             global::System.Int32 length = data.Length;
             if ((length < 570)) {
@@ -1993,7 +1992,7 @@ namespace de.ralvavik.svcheck {
         /// the charset was rejected. In that case the result carries its texts with a count of 1
         /// and no validation is done.
         /// </summary>
-        public static Misc.Return_pfd_svchk_vosz CheckVosz(global::System.Int32 charset, global::System.Int32 flags, CDataType[] data, string processingDate) {
+        public static Misc.Return_pfd_svchk_vosz CheckVosz(global::System.Int32 charset, global::System.Int32 flags, byte[] data, string processingDate) {
             Misc.Return_pfd_svchk_vosz result = new Misc.Return_pfd_svchk_vosz();
             Misc.ErrorRecord record = new Misc.ErrorRecord();
             result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.VoszTable, PFD_SVCHK_TORRITOR_DBFE_LENGTH);
@@ -2021,7 +2020,7 @@ namespace de.ralvavik.svcheck {
         /// The procedure and processingDate parameters are not passed to the trailer check. Only
         /// voszData and expectedCount affect it.
         /// </summary>
-        public static Misc.Return_pfd_svchk_ds_ncsz CheckNcsz(global::System.Int32 charset, global::System.Int32 flags, CDataType[] data, global::System.Int32 procedure, CDataType[] voszData, string processingDate, global::System.Int32 expectedCount) {
+        public static Misc.Return_pfd_svchk_ds_ncsz CheckNcsz(global::System.Int32 charset, global::System.Int32 flags, byte[] data, global::System.Int32 procedure, byte[] voszData, string processingDate, global::System.Int32 expectedCount) {
             Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
             Misc.ErrorRecord record = new Misc.ErrorRecord();
             result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.jq, PFD_SVCHK_TORRITOR_DBFE_LENGTH);
@@ -2047,7 +2046,7 @@ namespace de.ralvavik.svcheck {
         /// Entry point for the master data record. The procedure from the header decides which
         /// procedure codes are allowed in it.
         /// </summary>
-        public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_torritor_dsko(global::System.Int32 charset, global::System.Int32 flags, CDataType[] data, global::System.Int32 procedure, CDataType[] voszData, string processingDate) {
+        public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_torritor_dsko(global::System.Int32 charset, global::System.Int32 flags, byte[] data, global::System.Int32 procedure, byte[] voszData, string processingDate) {
             Misc.ErrorRecord record = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
             result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hu, PFD_SVCHK_TORRITOR_DBFE_LENGTH);
@@ -2072,7 +2071,7 @@ namespace de.ralvavik.svcheck {
         /// <summary>
         /// Entry point for the wage notification record.
         /// </summary>
-        public static Misc.Return_pfd_svchk_ds_ncsz CheckDsln(global::System.Int32 charset, global::System.Int32 flags, CDataType[] data, global::System.Int32 procedure, CDataType[] voszData, string processingDate) {
+        public static Misc.Return_pfd_svchk_ds_ncsz CheckDsln(global::System.Int32 charset, global::System.Int32 flags, byte[] data, global::System.Int32 procedure, byte[] voszData, string processingDate) {
             Misc.ErrorRecord record = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
             result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.im, PFD_SVCHK_TORRITOR_DBFE_LENGTH);
@@ -2097,7 +2096,7 @@ namespace de.ralvavik.svcheck {
         /// <summary>
         /// Entry point for the request record.
         /// </summary>
-        public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_torritor_dsas(global::System.Int32 charset, global::System.Int32 flags, CDataType[] data, global::System.Int32 procedure, CDataType[] voszData, string processingDate) {
+        public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_torritor_dsas(global::System.Int32 charset, global::System.Int32 flags, byte[] data, global::System.Int32 procedure, byte[] voszData, string processingDate) {
             Misc.ErrorRecord record = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
             result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.ip, PFD_SVCHK_TORRITOR_DBFE_LENGTH);
@@ -2123,7 +2122,7 @@ namespace de.ralvavik.svcheck {
         /// Entry point for the 570-byte record. procedure, voszData and processingDate are passed
         /// on but not used by the check.
         /// </summary>
-        public static Misc.Return_pfd_svchk_ds_ncsz CheckDssd(global::System.Int32 charset, global::System.Int32 flags, CDataType[] data, global::System.Int32 procedure, CDataType[] voszData, string processingDate) {
+        public static Misc.Return_pfd_svchk_ds_ncsz CheckDssd(global::System.Int32 charset, global::System.Int32 flags, byte[] data, global::System.Int32 procedure, byte[] voszData, string processingDate) {
             Misc.ErrorRecord record = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
             result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.iq, PFD_SVCHK_TORRITOR_DBFE_LENGTH);
