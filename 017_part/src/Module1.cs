@@ -628,13 +628,13 @@ internal partial class Module1
     {
         CKorrespondenzDlg* postalCode = (CKorrespondenzDlg*)((nint)dialog + 564);
         diq((ATL.al*)postalCode);
-        return PlausibilityHandleGet((fu*)((nint)dialog + 684)).ValidatePostalCode(new string(dih((ATL.ce*)postalCode)), new string(dih((ATL.ce*)((nint)dialog + 560)))) ? 1 : 0;
+        return PlausibilityHandleGet((fu*)((nint)dialog + 684)).ValidatePostalCode(new string(CStringChars((ATL.ce*)postalCode)), new string(CStringChars((ATL.ce*)((nint)dialog + 560)))) ? 1 : 0;
     }
     internal static unsafe int KorrespondenzDlgValidatePostalCodeCity(CKorrespondenzDlg* dialog)
     {
         CKorrespondenzDlg* postalCode = (CKorrespondenzDlg*)((nint)dialog + 564);
         diq((ATL.al*)postalCode);
-        return PlausibilityHandleGet((fu*)((nint)dialog + 684)).ValidatePostalCodeCity(new string(dih((ATL.ce*)postalCode)), new string(dih((ATL.ce*)((nint)dialog + 560))), new string(dih((ATL.ce*)((nint)dialog + 556)))) ? 1 : 0;
+        return PlausibilityHandleGet((fu*)((nint)dialog + 684)).ValidatePostalCodeCity(new string(CStringChars((ATL.ce*)postalCode)), new string(CStringChars((ATL.ce*)((nint)dialog + 560))), new string(CStringChars((ATL.ce*)((nint)dialog + 556)))) ? 1 : 0;
     }
     /// <summary>
     /// The second address block uses its own postal-code, country and city fields but shares the
@@ -644,13 +644,13 @@ internal partial class Module1
     {
         CKorrespondenzDlg* postalCode = (CKorrespondenzDlg*)((nint)dialog + 572);
         diq((ATL.al*)postalCode);
-        return PlausibilityHandleGet((fu*)((nint)dialog + 684)).ValidatePostalCode(new string(dih((ATL.ce*)postalCode)), new string(dih((ATL.ce*)((nint)dialog + 580)))) ? 1 : 0;
+        return PlausibilityHandleGet((fu*)((nint)dialog + 684)).ValidatePostalCode(new string(CStringChars((ATL.ce*)postalCode)), new string(CStringChars((ATL.ce*)((nint)dialog + 580)))) ? 1 : 0;
     }
     internal static unsafe int KorrespondenzDlgValidateSecondPostalCodeCity(CKorrespondenzDlg* dialog)
     {
         CKorrespondenzDlg* postalCode = (CKorrespondenzDlg*)((nint)dialog + 572);
         diq((ATL.al*)postalCode);
-        return PlausibilityHandleGet((fu*)((nint)dialog + 684)).ValidatePostalCodeCity(new string(dih((ATL.ce*)postalCode)), new string(dih((ATL.ce*)((nint)dialog + 580))), new string(dih((ATL.ce*)((nint)dialog + 576)))) ? 1 : 0;
+        return PlausibilityHandleGet((fu*)((nint)dialog + 684)).ValidatePostalCodeCity(new string(CStringChars((ATL.ce*)postalCode)), new string(CStringChars((ATL.ce*)((nint)dialog + 580))), new string(CStringChars((ATL.ce*)((nint)dialog + 576)))) ? 1 : 0;
     }
     /// <summary>
     /// The two tables pair each current field with its saved copy; they must stay in the same order
@@ -662,7 +662,7 @@ internal partial class Module1
         int[] savedOffsets = { 588, 592, 596, 608, 600, 604, 612, 616, 620, 624 };
         for (int i = 0; i < currentOffsets.Length; i++)
         {
-            if (dis((ATL.al*)((nint)dialog + currentOffsets[i]), dih((ATL.ce*)((nint)dialog + savedOffsets[i]))) != 0)
+            if (dis((ATL.al*)((nint)dialog + currentOffsets[i]), CStringChars((ATL.ce*)((nint)dialog + savedOffsets[i]))) != 0)
             {
                 return 1;
             }
@@ -746,7 +746,7 @@ internal partial class Module1
     internal static unsafe bool StringNotEquals(ATL.al* str1, ATL.al* str2)
     {
         int result;
-        if (dis(str1, dih((ATL.ce*)str2)) == 0)
+        if (dis(str1, CStringChars((ATL.ce*)str2)) == 0)
         {
             result = 0;
         }

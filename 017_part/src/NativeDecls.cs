@@ -51,7 +51,6 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static void cjv(CProGridDaoSource* b) { }
 
 	// CString: GetString, Compare (as wcscmp), Trim, assignment
-	internal static char* dih(ATL.ce* b) => CStringChars(b);
 	internal static int dis(ATL.al* b, char* psz) => Math.Sign(string.CompareOrdinal(new string(CStringChars(b)), new string(psz)));
 	internal static void diq(ATL.al* b) => *(int*)b = CStringRef(new string(CStringChars(b)).Trim());
 	internal static ATL.al* dhx(ATL.al* b, ATL.al* src)

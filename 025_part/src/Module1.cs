@@ -65,7 +65,7 @@ internal unsafe partial class Module1
 
 internal unsafe partial class Module1
 {
-	internal static CObject* cmv() { CTabView* _p1 = ((CTabView*)(@new(184))); bool constructed = false; CTabView* result; try { if (_p1 != null) result = cmz(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cde), _p1); } return ((CObject*)(result)); }
+	internal static CObject* cmv() { CTabView* _p1 = ((CTabView*)(@new(184))); bool constructed = false; CTabView* result; try { if (_p1 != null) result = cmz(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), _p1); } return ((CObject*)(result)); }
 	
 	internal static CRuntimeClass* cmw() { return diz(); }
 	
@@ -115,7 +115,7 @@ internal unsafe partial class Module1
 	
 	internal static void coh(fc* b) { djb(((CDaoRecordset*)(b))); }
 	
-	internal static CObject* coi() { CWeitereDlg* _p1 = ((CWeitereDlg*)(@new(1192))); bool constructed = false; CWeitereDlg* result; try { if (_p1 != null) result = com(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cde), _p1); } return ((CObject*)(result)); }
+	internal static CObject* coi() { CWeitereDlg* _p1 = ((CWeitereDlg*)(@new(1192))); bool constructed = false; CWeitereDlg* result; try { if (_p1 != null) result = com(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), _p1); } return ((CObject*)(result)); }
 	
 	internal static CRuntimeClass* coj() { return dlh(); }
 	
@@ -237,7 +237,7 @@ internal unsafe partial class Module1
 	
 	internal static CWeitereDlg* csb(CLohn_PerSonstView* b) { return ((CWeitereDlg*)(*(((int*)((nint)b + 792) )))); }
 	
-	internal static CObject* csc() { CWeitereListe* _p1 = ((CWeitereListe*)(@new(2552))); bool constructed = false; CWeitereListe* result; try { if (_p1 != null) result = csg(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cde), _p1); } return ((CObject*)(result)); }
+	internal static CObject* csc() { CWeitereListe* _p1 = ((CWeitereListe*)(@new(2552))); bool constructed = false; CWeitereListe* result; try { if (_p1 != null) result = csg(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), _p1); } return ((CObject*)(result)); }
 	
 	internal static CRuntimeClass* csd() { return dlh(); }
 	
@@ -306,7 +306,7 @@ internal unsafe partial class Module1
 	
 	internal static CAdresseListe* cud(CLohn_PerSonstView* b) { return ((CAdresseListe*)(*(((int*)((nint)b + 788) )))); }
 	
-	internal static CObject* cue() { CAdressePerFinDlg* _p1 = ((CAdressePerFinDlg*)(@new(712))); bool constructed = false; CAdressePerFinDlg* result; try { if (_p1 != null) result = cui(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cde), _p1); } return ((CObject*)(result)); }
+	internal static CObject* cue() { CAdressePerFinDlg* _p1 = ((CAdressePerFinDlg*)(@new(712))); bool constructed = false; CAdressePerFinDlg* result; try { if (_p1 != null) result = cui(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), _p1); } return ((CObject*)(result)); }
 	
 	internal static CRuntimeClass* cuf() { return dlh(); }
 	
@@ -392,7 +392,7 @@ internal unsafe partial class Module1
 	
 	internal static CAdressePerFinDlg* cwe(CLohn_PerSonstView* b) { return ((CAdressePerFinDlg*)(*(((int*)((nint)b + 784) )))); }
 	
-	internal static CObject* cwf() { CAdresseListe* _p1 = ((CAdresseListe*)(@new(2552))); bool constructed = false; CAdresseListe* result; try { if (_p1 != null) result = cwj(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cde), _p1); } return ((CObject*)(result)); }
+	internal static CObject* cwf() { CAdresseListe* _p1 = ((CAdresseListe*)(@new(2552))); bool constructed = false; CAdresseListe* result; try { if (_p1 != null) result = cwj(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), _p1); } return ((CObject*)(result)); }
 	
 	internal static CRuntimeClass* cwg() { return dlh(); }
 	

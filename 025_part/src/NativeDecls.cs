@@ -54,7 +54,6 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static CRuntimeClass* dlh() => null;
 
 	// constructors and destructors
-	internal static void cde(void* p) => delete(p);
 	internal static CTabView* cmz(CTabView* b) => b;
 	internal static CWeitereDlg* com(CWeitereDlg* b) => b;
 	internal static CWeitereListe* csg(CWeitereListe* b) => b;
