@@ -578,22 +578,22 @@ internal partial class Module1 {
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool bvs(COfficeView* b) {
-		return cak((cn*)((byte*)b + 296)) != null;
+		return COfficeView_WpfCreationInfo_GetNc((cn*)((byte*)b + 296)) != null;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool bvt(COfficeView* b) {
 		COfficeView* ptr;
 		ptr = (COfficeView*)((byte*)b + 296);
-		if (cak((cn*)ptr) != null)
-			return caj((cn*)ptr).HwndSource != null;
+		if (COfficeView_WpfCreationInfo_GetNc((cn*)ptr) != null)
+			return COfficeView_WpfCreationInfo_Get((cn*)ptr).HwndSource != null;
 		return false;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool bvu(COfficeView* b) {
 		COfficeView* ptr;
 		ptr = (COfficeView*)((byte*)b + 292);
-		if (cak((cn*)ptr) != null)
-			return caj((cn*)ptr).HwndSource != null;
+		if (COfficeView_WpfCreationInfo_GetNc((cn*)ptr) != null)
+			return COfficeView_WpfCreationInfo_Get((cn*)ptr).HwndSource != null;
 		return false;
 	}
 	/// <summary>
@@ -690,7 +690,7 @@ internal partial class Module1 {
 	internal static unsafe bool bwy(COfficeView* b) {
 		if (*(int*)((byte*)b + 356) != 0)
 			return true;
-		if (cbx((he*)((byte*)b + 224)) != null)
+		if (OLOUEMPSession_Get((he*)((byte*)b + 224)) != null)
 			return true;
 		return false;
 	}
@@ -704,7 +704,7 @@ internal partial class Module1 {
 	internal static unsafe int bxb(COfficeView* b, int lPrg) {
 		BackgroundTaskScheduler backgroundTaskScheduler;
 		JobDataMap jobDataMap;
-		backgroundTaskScheduler = cac((gw*)((byte*)b + 452));
+		backgroundTaskScheduler = View_BackgroundTaskScheduler_Get((gw*)((byte*)b + 452));
 		if (backgroundTaskScheduler == null)
 			return 0;
 		jobDataMap = new JobDataMap();
@@ -761,10 +761,10 @@ internal partial class Module1 {
 		COfficeView* ptr;
 		CWnd* ptr3;
 		ptr = (COfficeView*)((byte*)b + 296);
-		if (cak((cn*)ptr) == null)
+		if (COfficeView_WpfCreationInfo_GetNc((cn*)ptr) == null)
 			return false;
 		COfficeView.WpfCreationInfo hwndSource;
-		hwndSource = cak((cn*)ptr);
+		hwndSource = COfficeView_WpfCreationInfo_GetNc((cn*)ptr);
 		if (!bvt(b)) {
 			CWnd* ptr2;
 			ptr2 = *(CWnd**)((byte*)b + 208);
@@ -780,7 +780,7 @@ internal partial class Module1 {
 		return true;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bxk(COfficeView* b, COfficeView.WpfCreationInfo info) {
+	internal static unsafe bool CloseQueryableWindow(COfficeView* b, COfficeView.WpfCreationInfo info) {
 		HwndSource hwndSource;
 		bool result;
 		Quanedex.Common.Dialogs.IQuanedexDialog quanedexDialog;
@@ -813,7 +813,7 @@ internal partial class Module1 {
 		[MarshalAs(UnmanagedType.U1)] bool checkPrecondition
 	) {
 		COfficeView.WpfCreationInfo info;
-		info = cak((cn*)((byte*)b + 292));
+		info = COfficeView_WpfCreationInfo_GetNc((cn*)((byte*)b + 292));
 		Debug.Assert(info != null);
 		if (!bxo(b, info, *(CWnd**)((byte*)b + 208), checkPrecondition))
 			return false;

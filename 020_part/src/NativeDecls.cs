@@ -180,13 +180,6 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	}
 	internal static int OLUEMP_StartApplication(COfficeView* b, MenuInfo menuInfo, bool checkPrecondition) => 0;
 
-	// the office view's managed members under their other names
-	internal static BackgroundTaskScheduler cac(gw* b) => View_BackgroundTaskScheduler_Get(b);
-	internal static COfficeView.WpfCreationInfo caj(cn* b) => COfficeView_WpfCreationInfo_Get(b);
-	internal static COfficeView.WpfCreationInfo cak(cn* b) => COfficeView_WpfCreationInfo_GetNc(b);
-	internal static ISession cbx(he* b) => OLOUEMPSession_Get(b);
-	internal static void CloseQueryableWindow(COfficeView* b, COfficeView.WpfCreationInfo info) => bxk(b, info);
-
 	internal static HashSet<int> View_ElstamCompanyIds_Get(hg* b)
 	{
 		return (HashSet<int>)((GCHandle)new IntPtr(*(int*)b)).Target;
