@@ -11,7 +11,7 @@ namespace dedraremexobtalixkernpruefungdeu.Tests
 	public class EinzelregelnTests
 	{
 		// Each DBKV field gets its own marker; the parser must hand each marker to the field
-		// that the enum order names (the short names bhv..bij are mapped in that order).
+		// that the enum order names (KENNUNG..RESERVE4 in that order).
 		[Fact]
 		public void DbkvParserLiestFelderInDeklarationsreihenfolge()
 		{
@@ -61,7 +61,7 @@ namespace dedraremexobtalixkernpruefungdeu.Tests
 			{
 				Assert.False(WertelistenVerwaltungDeuev.getInstance().getMap(typ).isEmpty(), typ.name());
 			}
-			Assert.True(WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.bwp).contains("000"));
+			Assert.True(WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.STAATSANGEHOERIGKEITEN).contains("000"));
 		}
 	}
 }

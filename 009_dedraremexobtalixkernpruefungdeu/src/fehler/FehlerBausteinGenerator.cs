@@ -92,7 +92,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.fehler
 			// Fehlerliste angehängt?
 			List alleMeldungen = null;
 			// Stays 1 only when there are errors and no hints. It selects which overflow notice an
-			// ai record gets.
+			// DSME record gets.
 			int nurFehler = 0;
 			if (fehlerListe.size() > 0)
 			{
@@ -157,34 +157,34 @@ namespace de.draremex.obtalix.kernpruefung.deuev.fehler
 					{
 						// Each record type has its own overflow notice. A record type not listed
 						// here gets no notice, but the loop still stops.
-						if (datensatzName == DatensatzName.ag)
+						if (datensatzName == DatensatzName.DSKO)
 						{
-							fehlerDatensatz.append(zuFehlerbaustein(new Fehler(FehlerNummerDSKO.abg)));
+							fehlerDatensatz.append(zuFehlerbaustein(new Fehler(FehlerNummerDSKO.DSKO920)));
 						}
-						else if (datensatzName == DatensatzName.ah)
+						else if (datensatzName == DatensatzName.DSBD)
 						{
-							fehlerDatensatz.append(zuFehlerbaustein(new Fehler(FehlerNummerDSBD.ail)));
+							fehlerDatensatz.append(zuFehlerbaustein(new Fehler(FehlerNummerDSBD.DSBD920)));
 						}
-						else if (datensatzName == DatensatzName.ai)
+						else if (datensatzName == DatensatzName.DSME)
 						{
-							// For ai records, an error-only list and a list that contains hints
+							// For DSME records, an error-only list and a list that contains hints
 							// get different notices.
 							if (nurFehler != 0)
 							{
-								fehlerDatensatz.append(zuFehlerbaustein(new Fehler(FehlerNummerDSME.awd)));
+								fehlerDatensatz.append(zuFehlerbaustein(new Fehler(FehlerNummerDSME.DSME920)));
 							}
 							else
 							{
-								fehlerDatensatz.append(zuFehlerbaustein(new Fehler(FehlerNummerDSME.awe)));
+								fehlerDatensatz.append(zuFehlerbaustein(new Fehler(FehlerNummerDSME.DSME922)));
 							}
 						}
-						else if (datensatzName == DatensatzName.aj)
+						else if (datensatzName == DatensatzName.DSAE)
 						{
-							fehlerDatensatz.append(zuFehlerbaustein(new Fehler(FehlerNummerDSAE.adq)));
+							fehlerDatensatz.append(zuFehlerbaustein(new Fehler(FehlerNummerDSAE.DSAE920)));
 						}
-						else if (datensatzName == DatensatzName.ak)
+						else if (datensatzName == DatensatzName.DSVV)
 						{
-							fehlerDatensatz.append(zuFehlerbaustein(new Fehler(FehlerNummerDSVV.alj)));
+							fehlerDatensatz.append(zuFehlerbaustein(new Fehler(FehlerNummerDSVV.DSVV920)));
 						}
 						break;
 					}
@@ -204,19 +204,19 @@ namespace de.draremex.obtalix.kernpruefung.deuev.fehler
 			// takes priority over the single cases.
 			if (fehlerListe.size() > 0 && hinweisListe.size() > 0) // FEHLER(1) + Hinweis(3)
 			{
-				r = ReturnCodesDeuev.yn;
+				r = ReturnCodesDeuev.FEHLER_HINWEISE_DATENSATZ;
 			}
 			else if (fehlerListe.size() > 0) // FEHLER
 			{
-				r = ReturnCodesDeuev.yi;
+				r = ReturnCodesDeuev.ERFOLG_MITFEHLER;
 			}
 			else if (hinweisListe.size() > 0) // HINWEIS
 			{
-				r = ReturnCodesDeuev.yo;
+				r = ReturnCodesDeuev.HINWEIS;
 			} // OK / Keine Meldung
 			else
 			{
-				r = ReturnCodesDeuev.yh;
+				r = ReturnCodesDeuev.ERFOLG_OHNEFEHLER;
 			}
 			return r;
 		}
@@ -235,12 +235,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.fehler
 			while (iterator.hasNext())
 			{
 				Fehler meldung = (Fehler) iterator.next();
-				// Messages whose type is neither ac nor ad are dropped and appear in no output.
-				if (meldung.getFehlerArt() == FehlerArt.ac) // FEHLER
+				// Messages whose type is neither FEHLER nor HINWEIS are dropped and appear in no output.
+				if (meldung.getFehlerArt() == FehlerArt.FEHLER) // FEHLER
 				{
 					this.fehlerListe.add(meldung);
 				}
-				else if (meldung.getFehlerArt() == FehlerArt.ad) // HINWEIS
+				else if (meldung.getFehlerArt() == FehlerArt.HINWEIS) // HINWEIS
 				{
 					hinweisListe.add(meldung);
 				}

@@ -34,27 +34,27 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen
 			// checks below never see null and count the field as not cancelled.
 			if (bausteinDbme != null)
 			{
-				feldDbmeKennzSt = bausteinDbme.getFeld(FeldNameDBME.blb);
+				feldDbmeKennzSt = bausteinDbme.getFeld(FeldNameDBME.KENNZ_STORNO);
 			}
 			else
 			{
-				feldDbmeKennzSt = new Feld(FeldNameDBME.blb, "invalid");
+				feldDbmeKennzSt = new Feld(FeldNameDBME.KENNZ_STORNO, "invalid");
 			}
 			if (bausteinDbso != null)
 			{
-				feldDbsoKennzStSofort = bausteinDbso.getFeld(FeldNameDBSO.bhr);
+				feldDbsoKennzStSofort = bausteinDbso.getFeld(FeldNameDBSO.KENNZ_STORNO_SOFORT);
 			}
 			else
 			{
-				feldDbsoKennzStSofort = new Feld(FeldNameDBSO.bhr, "invalid");
+				feldDbsoKennzStSofort = new Feld(FeldNameDBSO.KENNZ_STORNO_SOFORT, "invalid");
 			}
 			if (bausteinDbkv != null)
 			{
-				feldDbkvKennzSt = bausteinDbkv.getFeld(FeldNameDBKV.bhw);
+				feldDbkvKennzSt = bausteinDbkv.getFeld(FeldNameDBKV.KENNZ_STORNO);
 			}
 			else
 			{
-				feldDbkvKennzSt = new Feld(FeldNameDBKV.bhw, "invalid");
+				feldDbkvKennzSt = new Feld(FeldNameDBKV.KENNZ_STORNO, "invalid");
 			}
 		}
 

@@ -16,12 +16,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model
 	[Serializable]
 	public sealed class BausteinReihenfolgeDSBD : java.lang.Enum, de.draremex.obtalix.kernpruefung.deuev.basis.parser.BausteinReihenfolge
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static BausteinReihenfolgeDSBD xw => DSBD;
-		public static BausteinReihenfolgeDSBD xx => DBKA;
-		public static BausteinReihenfolgeDSBD xy => DBTN;
-
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final | Modifiers.Enum)]
 		internal static BausteinReihenfolgeDSBD dsbd;
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final | Modifiers.Enum)]

@@ -8,13 +8,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model
 	[global::IKVM.Attributes.Implements(new string[] { "de.draremex.obtalix.kernpruefung.deuev.basis.parser.BausteinReihenfolge" })]
 	public sealed class BausteinReihenfolgeDSVV : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.parser.BausteinReihenfolge
 	{
-        // Names the callers use for these constants: the short names handed out in declaration order,
-        // and the names other builds gave them.
-        public static BausteinReihenfolgeDSVV yb => DSVV;
-        public static BausteinReihenfolgeDSVV yc => DBNA;
-        public static BausteinReihenfolgeDSVV yd => DBGB;
-        public static BausteinReihenfolgeDSVV ye => DBAN;
-
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Enum)]
 		internal static BausteinReihenfolgeDSVV dsvv;
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Enum)]

@@ -8,12 +8,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model
 	[global::IKVM.Attributes.Implements(new string[] { "de.draremex.obtalix.kernpruefung.deuev.basis.aufruf.ReturnCodes" })]
 	public sealed class ReturnCodesDeuev : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.aufruf.ReturnCodes
 	{
-        // Names the callers use for these constants: the short names handed out in declaration order,
-        // and the names other builds gave them.
-        public static ReturnCodesDeuev yh => ERFOLG_OHNEFEHLER;
-        public static ReturnCodesDeuev yi => ERFOLG_MITFEHLER;
-        public static ReturnCodesDeuev yn => FEHLER_HINWEISE_DATENSATZ;
-        public static ReturnCodesDeuev yo => HINWEIS;
+        // Names the callers use for these constants: the names other builds gave them.
         public static ReturnCodesDeuev DATENSATZKENNUNG_UNGUELTIG => FEHLER_DATENSATZ_KENNUNG;
         public static ReturnCodesDeuev FEHLERKENNZEICHEN_UNGUELTIG => FEHLER_FEHLERKENNZEICHEN;
         public static ReturnCodesDeuev KEIN_FEHLER => ERFOLG_OHNEFEHLER;

@@ -53,7 +53,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefungen
 			{
 				// A separator closes the current segment. If the separator is the last character,
 				// no trailing segment is added.
-				if (Sonderzeichen.gp.equals(global::java.lang.Character.valueOf(inkompatibelBtrggrString[position])))
+				if (Sonderzeichen.semicolon.equals(global::java.lang.Character.valueOf(inkompatibelBtrggrString[position])))
 				{
 					string teil = inkompatibelBtrggrString.Substring(start, position - start);
 					fuelleBtrgsgruppen(gruppen, index, extrahiereKommaSepListe(teil));

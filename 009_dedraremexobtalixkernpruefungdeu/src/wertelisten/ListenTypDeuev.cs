@@ -47,23 +47,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.wertelisten
 		private static readonly ListenTypDeuev[] VALUES = { ABGABEGRUENDE, UV_TRAEGER_ANLAGE_19A, UV_TRAEGER_ANLAGE_19B, UV_GRUENDE, PERSONENGRUPPEN, BESTANDSFEHLER, UV_TRAEGER_ANLAGE_20, VORSATZWORTE, NAMENSZUSATZ, LAENDERKENNZEICHEN, EU_EWR_STAATEN, STAATSANGEHOERIGKEITEN, BEREICHE_VERGABEANSTALTEN, BEZUGSGROESSEN_DM, BEZUGSGROESSEN_EURO, BEREICHE_INTERIMS_VSNR, TEST_BETRIEBSNUMMERN, TEST_VSNR, BEREICHE_VSNR, BEITRAGSGRUPPEN_INKOMPATIBEL, BBG_DM, BBG_EURO, BBG_KV_EURO };
 
 		// Names the callers use for these lists (short names handed out in declaration order).
-		public static ListenTypDeuev bwa => ABGABEGRUENDE;
-		public static ListenTypDeuev bwc => UV_TRAEGER_ANLAGE_19A;
-		public static ListenTypDeuev bwd => UV_TRAEGER_ANLAGE_19B;
-		public static ListenTypDeuev bwe => UV_GRUENDE;
-		public static ListenTypDeuev bwf => PERSONENGRUPPEN;
-		public static ListenTypDeuev bwg => BESTANDSFEHLER;
-		public static ListenTypDeuev bwh => UV_TRAEGER_ANLAGE_20;
-		public static ListenTypDeuev BWL => VORSATZWORTE;
-		public static ListenTypDeuev bwn => LAENDERKENNZEICHEN;
-		public static ListenTypDeuev bwo => EU_EWR_STAATEN;
-		public static ListenTypDeuev bwp => STAATSANGEHOERIGKEITEN;
-		public static ListenTypDeuev bwt => BEZUGSGROESSEN_DM;
-		public static ListenTypDeuev bwu => BEZUGSGROESSEN_EURO;
-		public static ListenTypDeuev bwv => BEREICHE_INTERIMS_VSNR;
-		public static ListenTypDeuev bww => TEST_BETRIEBSNUMMERN;
-		public static ListenTypDeuev bwx => TEST_VSNR;
-		public static ListenTypDeuev bwy => BEREICHE_VSNR;
 		public static ListenTypDeuev BeitragsBemGr_NW => BBG_DM;
 		public static ListenTypDeuev BeitragsBemGr_NB => BBG_EURO;
 		public static ListenTypDeuev BeitragsBemGr_KV => BBG_KV_EURO;

@@ -37,11 +37,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.wertelisten
 		private static readonly MapTypDeuev[] VALUES = { PARAMETER, MITGLIEDSNUMMER_LAENGE, MITGLIEDSNUMMER_ZEICHEN, BEITRAGSSAETZE, VERSION };
 
 		// Names the callers use for these tables.
-		public static MapTypDeuev bvt => PARAMETER;
 		public static MapTypDeuev VERSIONSNUMMERN => PARAMETER;
-		public static MapTypDeuev bvu => MITGLIEDSNUMMER_LAENGE;
-		public static MapTypDeuev bvv => MITGLIEDSNUMMER_ZEICHEN;
-		public static MapTypDeuev bvw => BEITRAGSSAETZE;
 
 		private readonly string datei;
 

@@ -89,10 +89,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.fehler
 		/// <throws>  WertelistenException bei einem generellem Ex. </throws>
 		protected internal virtual System.String zuFehlerbaustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler fehler)
 		{
-			// A block is the name of BausteinName.bd followed by the error text. Whether cut or
+			// A block is the name of BausteinName.DBFE followed by the error text. Whether cut or
 			// padded, it always comes back exactly maxLaenge characters long.
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
-			sb.Append(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.bd.name());
+			sb.Append(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBFE.name());
 
 
 			System.String num = fehler.getFehlerNummer().getNummer();

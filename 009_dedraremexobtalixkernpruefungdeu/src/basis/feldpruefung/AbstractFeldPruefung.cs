@@ -14,7 +14,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung
 		// The class logger under the names subclasses use.
 		protected internal static global::java.util.logging.Logger log => logger;
 		protected internal static global::java.util.logging.Logger LOG => logger;
-		protected internal static global::java.util.logging.Logger w => logger;
 		protected internal static global::java.util.logging.Logger logger_ => logger;
 
 		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
@@ -80,12 +79,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung
 					{
 						arrayList.add(fehler);
 					}
-					// With mitAbbruch, the first failure whose Fehler has FehlerArt ac is kept,
+					// With mitAbbruch, the first failure whose Fehler has FehlerArt FEHLER is kept,
 					// marks the field not error-free and skips the checks after it. Without
 					// mitAbbruch the field flag is never touched here. For example, with three
-					// checks where the second fails with FehlerArt ac, only that Fehler is
+					// checks where the second fails with FehlerArt FEHLER, only that Fehler is
 					// returned and the third check never runs.
-					if (flag && fehler != null && fehler.getFehlerArt() == global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerArt.ac)
+					if (flag && fehler != null && fehler.getFehlerArt() == global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerArt.FEHLER)
 					{
 						getFeld().setFehlerfrei(false);
 						break;
@@ -97,7 +96,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung
 
 
 		/// <summary>
-		/// Always stops at the first FehlerArt ac failure, so a failing field is marked before the
+		/// Always stops at the first FehlerArt FEHLER failure, so a failing field is marked before the
 		/// cross-field and cross-block runs look at it.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]

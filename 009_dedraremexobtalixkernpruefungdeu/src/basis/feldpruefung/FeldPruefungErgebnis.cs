@@ -48,7 +48,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung
 
 
 		/// <summary>
-		/// True unless a Fehler with FehlerArt ac is present. A list holding only other kinds still
+		/// True unless a Fehler with FehlerArt FEHLER is present. A list holding only other kinds still
 		/// counts as success.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -65,7 +65,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung
 				while (iterator.hasNext())
 				{
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler fehler = (global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler)iterator.next();
-					if (fehler.getFehlerArt() == global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerArt.ac)
+					if (fehler.getFehlerArt() == global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerArt.FEHLER)
 					{
 						result = false;
 						break;

@@ -15,32 +15,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.model
     [Serializable]
     public sealed class BausteinName : java.lang.Enum
     {
-        // Names the callers use for these constants: the short names handed out in declaration order,
-        // and the names other builds gave them.
-        public static BausteinName ao => DSME;
-        public static BausteinName ap => DBME;
-        public static BausteinName aq => DBNA;
-        public static BausteinName ar => DBGB;
-        public static BausteinName at => DBAN;
-        public static BausteinName au => DBEU;
-        public static BausteinName av => DBUV;
-        public static BausteinName aw => DBKS;
-        public static BausteinName ax => DBSV;
-        public static BausteinName ay => DBVR;
-        public static BausteinName az => DBRG;
-        public static BausteinName ba => DBSO;
-        public static BausteinName bb => DBKV;
-        public static BausteinName bc => DBBF;
-        public static BausteinName bd => DBFE;
-        public static BausteinName bi => DSKO;
-        public static BausteinName bj => DSBD;
-        public static BausteinName bk => DBKA;
-        public static BausteinName bl => DBTN;
-        public static BausteinName bm => DSAE;
-        public static BausteinName bo => DBEZ;
-        public static BausteinName bp => DBAZ;
-        public static BausteinName bq => DSVV;
-        public static BausteinName br => VNIF;
+        // Names the callers use for these constants: the names other builds gave them.
         public static BausteinName BAUSTEIN_KA => DBKA;
         public static BausteinName BAUSTEIN_MMUV => DBUV;
         public static BausteinName FELD => DBTN;

@@ -7,14 +7,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.model
 	[Serializable]
 	public sealed class DatensatzName : java.lang.Enum
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static DatensatzName ag => DSKO;
-		public static DatensatzName ah => DSBD;
-		public static DatensatzName ai => DSME;
-		public static DatensatzName aj => DSAE;
-		public static DatensatzName ak => DSVV;
-
 		public static readonly DatensatzName DSKO = new DatensatzName("DSKO", 0);
 		public static readonly DatensatzName DSBD = new DatensatzName("DSBD", 1);
 		public static readonly DatensatzName DSME = new DatensatzName("DSME", 2);

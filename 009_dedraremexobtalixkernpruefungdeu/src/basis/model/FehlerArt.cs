@@ -7,11 +7,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.model
 	[Serializable]
 	public sealed class FehlerArt : java.lang.Enum
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FehlerArt ac => FEHLER;
-		public static FehlerArt ad => HINWEIS;
-
 		public static readonly FehlerArt FEHLER = new FehlerArt("FEHLER", 0);
 		public static readonly FehlerArt HINWEIS = new FehlerArt("HINWEIS", 1);
 

@@ -22,7 +22,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.parser
 		protected internal static readonly java.util.logging.Logger LOG = java.util.logging.Logger.getLogger(ikvm.@internal.ClassLiteral<AbstractDatensatzParser>.Value.getName());
 
 		// The same logger under the name some subclasses use.
-		protected internal static java.util.logging.Logger bu => LOG;
 
 		private readonly Fehler laengenFehler;
 

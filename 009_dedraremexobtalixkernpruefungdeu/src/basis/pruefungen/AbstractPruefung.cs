@@ -12,7 +12,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 		// The class logger under the names subclasses use.
 		protected internal static java.util.logging.Logger log => logger;
 		protected internal static java.util.logging.Logger LOG => logger;
-		protected internal static java.util.logging.Logger w => logger;
 
 		internal static java.util.logging.Logger logger;
 

@@ -34,7 +34,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen {
 
 		/// <summary>
 		/// Values that don't start with a digit pass. A digit-led value passes only if its first
-		/// non-digit is in Zeichen.mb or erlaubteZeichen, so an all-digit value fails. An empty
+		/// non-digit is in Zeichen.BUCHSTABEN or erlaubteZeichen, so an all-digit value fails. An empty
 		/// value returns false without throwing. erlaubteZeichen is used only in the digit branch.
 		/// </summary>
 		public override bool pruefe()
@@ -55,7 +55,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen {
 						{
 							string trimmedValue2 = base.getFeld().getTrimmedValue();
 							global::java.lang.Character erstesZeichenNachZiffernfolge = getErstesZeichenNachZiffernfolge(trimmedValue2);
-							if (erstesZeichenNachZiffernfolge != null && (Zeichen.mb.Contains(erstesZeichenNachZiffernfolge.ToString()) || erlaubteZeichen.contains(erstesZeichenNachZiffernfolge)))
+							if (erstesZeichenNachZiffernfolge != null && (Zeichen.BUCHSTABEN.Contains(erstesZeichenNachZiffernfolge.ToString()) || erlaubteZeichen.contains(erstesZeichenNachZiffernfolge)))
 							{
 								ergebnis = true;
 							}

@@ -7,7 +7,7 @@ using de.draremex.obtalix.kernpruefung.deuev.basis.model;
 namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 {
 	/// <summary>
-	/// Passes when every character is in Zeichen.mb or in erlaubteZeichen; an empty value passes.
+	/// Passes when every character is in Zeichen.BUCHSTABEN or in erlaubteZeichen; an empty value passes.
 	/// </summary>
 	public class PruefungBuchstabenZeichen : AbstractPruefung
 	{
@@ -28,7 +28,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 				for (int i = 0; i < global::java.lang.String.instancehelper_length(feldWert); i++)
 				{
 					global::java.lang.Character @char = global::java.lang.Character.valueOf(global::java.lang.String.instancehelper_charAt(feldWert, i));
-					string buchstabenZeichen = global::de.draremex.obtalix.kernpruefung.deuev.basis.utils.Zeichen.mb;
+					string buchstabenZeichen = global::de.draremex.obtalix.kernpruefung.deuev.basis.utils.Zeichen.BUCHSTABEN;
 					object zeichenText = @char.ToString();
 					global::java.lang.CharSequence zeichenfolge = global::java.lang.CharSequence.Cast(zeichenText);
 					// erlaubteZeichen must hold Character objects, because contains compares with

@@ -10,8 +10,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen {
 		}
 
 		/// <summary>
-		/// Returns false at the first character found in neither Zeichen.mb nor erlaubteZeichen, or
-		/// at the second occurrence of Sonderzeichen.gm. An empty value passes. A missing field,
+		/// Returns false at the first character found in neither Zeichen.BUCHSTABEN nor erlaubteZeichen, or
+		/// at the second occurrence of Sonderzeichen.fullStop. An empty value passes. A missing field,
 		/// value or list throws.
 		/// </summary>
 		public override bool pruefe()
@@ -24,12 +24,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen {
 				for (int i = 0; i < trimmedValue.Length; i++)
 				{
 					global::java.lang.Character c = global::java.lang.Character.valueOf(trimmedValue[i]);
-					if (!Zeichen.mb.Contains(c.ToString()) && !erlaubteZeichen.contains(c))
+					if (!Zeichen.BUCHSTABEN.Contains(c.ToString()) && !erlaubteZeichen.contains(c))
 					{
 						ergebnis = false;
 						break;
 					}
-					if ((object)c == (object)Sonderzeichen.gm)
+					if ((object)c == (object)Sonderzeichen.fullStop)
 					{
 						anzahlPunkte++;
 					}

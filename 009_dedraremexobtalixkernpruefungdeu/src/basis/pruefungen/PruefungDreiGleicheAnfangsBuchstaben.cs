@@ -10,7 +10,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen {
 
 		/// <summary>
 		/// Fails only when the first three characters are equal ignoring case and that character is
-		/// not in Zeichen.mb, so "AaA" fails. Values shorter than three characters pass.
+		/// not in Zeichen.BUCHSTABEN, so "AaA" fails. Values shorter than three characters pass.
 		/// </summary>
 		public override bool pruefe()
 		{
@@ -25,8 +25,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen {
 					int drittes = global::java.lang.Character.toUpperCase(trimmedValue[2]);
 					if (erstes == zweites && erstes == drittes)
 					{
-						// A triple of a character found in Zeichen.mb is accepted.
-						if (!Zeichen.mb.Contains(global::java.lang.Character.toString((char)erstes)))
+						// A triple of a character found in Zeichen.BUCHSTABEN is accepted.
+						if (!Zeichen.BUCHSTABEN.Contains(global::java.lang.Character.toString((char)erstes)))
 						{
 							ergebnis = true;
 						}

@@ -8,17 +8,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.utils
 	/// </summary>
 	sealed public class Sonderzeichen : java.lang.Object
 	{
-		// The same characters under the names other callers use: short names handed out in declaration order
-		// (fy = space ... gp = semicolon), German names and other spellings.
-		public static java.lang.Character fy => space;
-		public static java.lang.Character gf => apostrophe;
-		public static java.lang.Character gg => leftParenthesis;
-		public static java.lang.Character gh => rightParenthesis;
-		public static java.lang.Character gk => comma;
-		public static java.lang.Character gl => hyphenMinus;
-		public static java.lang.Character gm => fullStop;
-		public static java.lang.Character gn => solidus;
-		public static java.lang.Character gp => semicolon;
+		// The same characters under the names other callers use: German names and other spellings.
 		public static java.lang.Character LEERZEICHEN => space;
 		public static java.lang.Character leerzeichen => space;
 		public static java.lang.Character AUSRUFEZEICHEN => exclamationMark;

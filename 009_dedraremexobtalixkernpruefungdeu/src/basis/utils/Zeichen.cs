@@ -26,7 +26,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.utils
 		/// </summary>
 		public static readonly string BUCHSTABEN = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz\u00C4\u00D6\u00DC\u00E4\u00F6\u00FC\u00DF";
 
-		// The same characters under the names other callers use.
+		// The same characters under the names other callers use: German names and other spellings.
 		public static java.lang.Character UMLAUT_AE => GROSS_AE;
 		public static java.lang.Character UMLAUT_OE => GROSS_OE;
 		public static java.lang.Character UMLAUT_UE => GROSS_UE;
@@ -36,7 +36,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.utils
 		public static java.lang.Character OE_KLEIN => KLEIN_OE;
 		public static java.lang.Character UE_KLEIN => KLEIN_UE;
 		public static string buchstaben => BUCHSTABEN;
-		public static string mb => BUCHSTABEN;
 
 		private Zeichen()
 		{

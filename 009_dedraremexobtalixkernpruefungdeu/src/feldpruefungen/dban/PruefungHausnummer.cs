@@ -24,7 +24,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
 		/// <summary>
 		/// The only special characters allowed besides letters and digits in a house number.
 		/// </summary>
-		private static readonly List ERLAUBTE_ZEICHEN = Arrays.asList(new Character[] { Sonderzeichen.gk, Sonderzeichen.fy, Sonderzeichen.gl, Sonderzeichen.gn, Sonderzeichen.gm });
+		private static readonly List ERLAUBTE_ZEICHEN = Arrays.asList(new Character[] { Sonderzeichen.comma, Sonderzeichen.space, Sonderzeichen.hyphenMinus, Sonderzeichen.solidus, Sonderzeichen.fullStop });
 
 		/// <summary>
 		/// Erstellt den Pruefungs-Baustein. </summary>
@@ -49,16 +49,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
 				// The order matters: repeated special characters or blanks are checked first, then
 				// the allowed character set, then the characters at the start and the end.
 				PruefungMehrfachGleichesSonderOderLeerzeichen pG = new PruefungMehrfachGleichesSonderOderLeerzeichen(getFeld());
-				addPruefung(pG, new Fehler(FehlerNummerDBAN.amq));
+				addPruefung(pG, new Fehler(FehlerNummerDBAN.DBAN170));
 
-				// Characters outside ERLAUBTE_ZEICHEN, other than letters and digits, raise amr.
+				// Characters outside ERLAUBTE_ZEICHEN, other than letters and digits, raise DBAN174.
 				PruefungBuchstabenZiffernZeichen buchstabenZiffern = new PruefungBuchstabenZiffernZeichen(ERLAUBTE_ZEICHEN, getFeld());
-				addPruefung(buchstabenZiffern, new Fehler(FehlerNummerDBAN.amr));
+				addPruefung(buchstabenZiffern, new Fehler(FehlerNummerDBAN.DBAN174));
 
 				// The first and last characters must be a letter or a digit, so a value such as a
-				// leading hyphen raises ams.
+				// leading hyphen raises DBAN176.
 				PruefungBeginntEndetBuchstabeZiffer beginntUEndetMitZiffer = new PruefungBeginntEndetBuchstabeZiffer(getFeld());
-				addPruefung(beginntUEndetMitZiffer, new Fehler(FehlerNummerDBAN.ams));
+				addPruefung(beginntUEndetMitZiffer, new Fehler(FehlerNummerDBAN.DBAN176));
 			}
 		}
 	}

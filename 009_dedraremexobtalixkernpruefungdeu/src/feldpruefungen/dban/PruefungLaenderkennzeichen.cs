@@ -33,7 +33,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
 
         public PruefungLaenderkennzeichen(Feld feld, string vfmm) : base(feld)
         {
-            this.laenderkennzeichen = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.bwn);
+            this.laenderkennzeichen = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.LAENDERKENNZEICHEN);
             this.vfmm = vfmm;
         }
 
@@ -49,12 +49,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
                 // The value-list lookup is skipped for a blank code, so an empty field raises no
                 // error here.
                 var pruefung = new PruefungInList(arrayList, getFeld(), true);
-                addPruefung(pruefung, new Fehler(FehlerNummerDBAN.aln));
+                addPruefung(pruefung, new Fehler(FehlerNummerDBAN.DBAN012));
             }
             if (getFeld().getTrimmedValue().Length > 0)
             {
                 var pruefung = new PruefungNotInList(VERBOTENE_LDKZ, getFeld());
-                addPruefung(pruefung, new Fehler(FehlerNummerDBAN.alo));
+                addPruefung(pruefung, new Fehler(FehlerNummerDBAN.DBAN013));
             }
             // The comparison is ordinal and case-sensitive, so only exactly "OFW" triggers the
             // procedure check.
@@ -64,7 +64,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
                 // can read it.
                 var vfmmFeld = new Feld(this.vfmm);
                 var pruefung = new PruefungInList(ERLAUBTE_VFMM_OFW, vfmmFeld, true);
-                addPruefung(pruefung, new Fehler(FehlerNummerDBAN.alp));
+                addPruefung(pruefung, new Fehler(FehlerNummerDBAN.DBAN014));
             }
         }
     }

@@ -48,7 +48,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
 			Sonderzeichen.PUNKT});
 
         /// <summary>
-        /// Passed to the error amk check together with the allowed characters as the minimum count
+        /// Passed to the error DBAN158 check together with the allowed characters as the minimum count
         /// of letters, digits and characters.
         /// </summary>
         private const int MIN_LAENGE = 2;
@@ -67,29 +67,29 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
 
         public override void initialisierePruefungen() {
             // All single-field checks are skipped for a blank street, so an empty value produces
-            // none of the errors amg to amp; whether it may be empty is decided in the cross-field
+            // none of the errors DBAN150 to DBAN168; whether it may be empty is decided in the cross-field
             // checks alone.
             if(StringUtils.isNotBlank(getFeld().getTrimmedValue())) {
                 //Mehr als ein aufeinanderfolgendes Sonder- oder Leerzeichen ist unzulässig(DB-AN-64)
                 PruefungMehrfachGleichesSonderOderLeerzeichen pruefungMehrfachGleichesSonderUndLeerzeichen = new PruefungMehrfachGleichesSonderOderLeerzeichen(getFeld());
-                addPruefung(pruefungMehrfachGleichesSonderUndLeerzeichen, new Fehler(FehlerNummerDBAN.amg));
+                addPruefung(pruefungMehrfachGleichesSonderUndLeerzeichen, new Fehler(FehlerNummerDBAN.DBAN150));
 
                 //Drei aufeinanderfolgende gleiche Anfangsbuchstaben oder bestimmte Zeichenfolgen sind unzulässig(DB-AN-65)
                 PruefungDreiGleicheAnfangsBuchstabenOderZeichenfolge pruefungDreiGleicheAnfangsBuchstabenOderZeichenfolge = new PruefungDreiGleicheAnfangsBuchstabenOderZeichenfolge(ZULAESSIGE_ZEICHENFOLGE_AN151, getFeld());
-                addPruefung(pruefungDreiGleicheAnfangsBuchstabenOderZeichenfolge, new Fehler(FehlerNummerDBAN.amh));
+                addPruefung(pruefungDreiGleicheAnfangsBuchstabenOderZeichenfolge, new Fehler(FehlerNummerDBAN.DBAN151));
 
                 //Der Wert darf nur Buchstaben, Ziffern und folgende Sonderzeichen enthalten(DB-AN-66):
                 PruefungBuchstabenZiffernZeichen pruefungBuchstabenZiffernZeichen = new PruefungBuchstabenZiffernZeichen(ERLAUBTE_ZEICHEN, getFeld());
-                addPruefung(pruefungBuchstabenZiffernZeichen, new Fehler(FehlerNummerDBAN.amj));
+                addPruefung(pruefungBuchstabenZiffernZeichen, new Fehler(FehlerNummerDBAN.DBAN156));
 
                 //Es wird mindestens ein Grossbuchstabe bzw. mindestens zwei Buchstaben, Ziffern, Zeichen erwartet(DB-AN-67)
                 PruefungGrossbuchstabeOderMinZweiBuchstabenZiffernZeichen pruefungGrossbuchstabeOderMinZweiBuchstabenZiffernZeichen = new PruefungGrossbuchstabeOderMinZweiBuchstabenZiffernZeichen(ERLAUBTE_ZEICHEN, MIN_LAENGE, getFeld());
-                // Uses the same allowed characters as the error amj check, so a change to that
+                // Uses the same allowed characters as the error DBAN156 check, so a change to that
                 // list affects both errors.
-                addPruefung(pruefungGrossbuchstabeOderMinZweiBuchstabenZiffernZeichen, new Fehler(FehlerNummerDBAN.amk));
+                addPruefung(pruefungGrossbuchstabeOderMinZweiBuchstabenZiffernZeichen, new Fehler(FehlerNummerDBAN.DBAN158));
                 //Der Wert muss mit einem Grossbuchstaben, einer Ziffer oder einer zugelassenen Zeichenfolge beginnen(DB-AN-68)
                 PruefungBeginntMitBuchstabeZifferZeichen pruefungBeginntMitBuchstabeZifferZeichen = new PruefungBeginntMitBuchstabeZifferZeichen(ERLAUBTE_ZEICHEN_START, getFeld());
-                addPruefung(pruefungBeginntMitBuchstabeZifferZeichen, new Fehler(FehlerNummerDBAN.aml));
+                addPruefung(pruefungBeginntMitBuchstabeZifferZeichen, new Fehler(FehlerNummerDBAN.DBAN160));
 
                 //			 * Vor der ersten Ziffernfolge muss ein Grossbuchstabe,
                 //			 * Leerzeichen, oder Zeichen oder ein '-' oder ',' stehen
@@ -97,15 +97,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
                 PruefungBuchstabeZeichenVorErsterZiffer pruefungBuchstabeZeichenVorErsterZiffer = new PruefungBuchstabeZeichenVorErsterZiffer(ERLAUBTE_ZEICHEN_VOR_ZIFFERNFOLGE, getFeld());
                 // Only comma and hyphen are passed as the special characters allowed directly
                 // before the first digit run.
-                addPruefung(pruefungBuchstabeZeichenVorErsterZiffer, new Fehler(FehlerNummerDBAN.amn));
+                addPruefung(pruefungBuchstabeZeichenVorErsterZiffer, new Fehler(FehlerNummerDBAN.DBAN164));
 
-                // Reports error amo for the character in front of a full stop.
+                // Reports error DBAN166 for the character in front of a full stop.
                 PruefungVorPunktBuchstabeZiffer pruefungVorPunktBuchstabeZiffer = new PruefungVorPunktBuchstabeZiffer(getFeld());
-                addPruefung(pruefungVorPunktBuchstabeZiffer, new Fehler(FehlerNummerDBAN.amo));
+                addPruefung(pruefungVorPunktBuchstabeZiffer, new Fehler(FehlerNummerDBAN.DBAN166));
 
                 //Der Wert muss mit einem Buchstaben, einer Ziffer oder einem zugelassenen Zeichen enden
                 PruefungEndetMitBuchstabeZifferZeichen pruefungEndeMitBuchstabeZifferZeichen = new PruefungEndetMitBuchstabeZifferZeichen(getFeld(), ERLAUBTE_ZEICHEN_ENDE);
-                addPruefung(pruefungEndeMitBuchstabeZifferZeichen, new Fehler(FehlerNummerDBAN.amp));
+                addPruefung(pruefungEndeMitBuchstabeZifferZeichen, new Fehler(FehlerNummerDBAN.DBAN168));
             }
         }
 
@@ -120,14 +120,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
             // neither "D" nor "OFW"; a blank country code never triggers the check, so an unknown
             // country leaves the street optional.
             if (this.getFeld().getTrimmedValue() == null || StringUtils.isBlank(this.getFeld().getTrimmedValue())) {
-                // The non-empty rule is registered only if error ami may be checked against the
+                // The non-empty rule is registered only if error DBAN154 may be checked against the
                 // country field at all; otherwise a blank street passes.
-                if (this.isPruefbar(FehlerNummerDBAN.ami, feldLdkz)) {
+                if (this.isPruefbar(FehlerNummerDBAN.DBAN154, feldLdkz)) {
                     if (this.feldLdkz.getTrimmedValue() != null && !StringUtils.isBlank(this.feldLdkz.getTrimmedValue())
                         && !this.feldLdkz.getTrimmedValue().Equals(LDKZ_D) && !this.feldLdkz.getTrimmedValue().Equals(LDKZ_OFW) )
                     {
                         PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(this.getFeld());
-                        this.addPruefungFeldUebergreifend(pruefungNichtLeer, new Fehler(FehlerNummerDBAN.ami));
+                        this.addPruefungFeldUebergreifend(pruefungNichtLeer, new Fehler(FehlerNummerDBAN.DBAN154));
                     }
                 }
             } else {
@@ -140,7 +140,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
                 // This check runs only for a non-blank street; a foreign country code uses the
                 // wider foreign set of characters after a leading digit run, which also allows
                 // apostrophe and underscore.
-                this.addPruefungFeldUebergreifend(pruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen, new Fehler(FehlerNummerDBAN.amm));
+                this.addPruefungFeldUebergreifend(pruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen, new Fehler(FehlerNummerDBAN.DBAN162));
             }
         }
 

@@ -28,32 +28,32 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
         {
             ERLAUBTE_ZEICHEN = Arrays.asList(new java.lang.Character[]
 			{
-				Sonderzeichen.gm,
-				Sonderzeichen.gk,
-				Sonderzeichen.fy,
-				Sonderzeichen.gl,
-				Sonderzeichen.gn,
-				Sonderzeichen.gg,
-				Sonderzeichen.gh
+				Sonderzeichen.fullStop,
+				Sonderzeichen.comma,
+				Sonderzeichen.space,
+				Sonderzeichen.hyphenMinus,
+				Sonderzeichen.solidus,
+				Sonderzeichen.leftParenthesis,
+				Sonderzeichen.rightParenthesis
 			});
             // Only these special characters may end a name, in both the domestic and the foreign
             // rule set.
             ERLAUBTE_ZEICHEN_ENDE = Arrays.asList(new java.lang.Character[]
 			{
-				Sonderzeichen.gm,
-				Sonderzeichen.gh
+				Sonderzeichen.fullStop,
+				Sonderzeichen.rightParenthesis
 			});
-            // The foreign set adds Sonderzeichen.gf to the domestic set.
+            // The foreign set adds Sonderzeichen.apostrophe to the domestic set.
             ERLAUBTE_ZEICHEN_AUSLAND = Arrays.asList(new java.lang.Character[]
 			{
-				Sonderzeichen.fy,
-				Sonderzeichen.gm,
-				Sonderzeichen.gl,
-				Sonderzeichen.gk,
-				Sonderzeichen.gn,
-				Sonderzeichen.gf,
-				Sonderzeichen.gg,
-				Sonderzeichen.gh
+				Sonderzeichen.space,
+				Sonderzeichen.fullStop,
+				Sonderzeichen.hyphenMinus,
+				Sonderzeichen.comma,
+				Sonderzeichen.solidus,
+				Sonderzeichen.apostrophe,
+				Sonderzeichen.leftParenthesis,
+				Sonderzeichen.rightParenthesis
 			});
         }
 
@@ -70,25 +70,25 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
             if (StringUtils.isNotBlank(charSequence))
             {
                 var pruefung = new PruefungMehrfachGleichesSonderOderLeerzeichen(getFeld());
-                addPruefung(pruefung, new Fehler(FehlerNummerDBAN.alx));
+                addPruefung(pruefung, new Fehler(FehlerNummerDBAN.DBAN120));
                 var pruefung2 = new PruefungDreiGleicheAnfangsBuchstaben(getFeld());
-                addPruefung(pruefung2, new Fehler(FehlerNummerDBAN.aly));
+                addPruefung(pruefung2, new Fehler(FehlerNummerDBAN.DBAN121));
                 var pruefung3 = new PruefungBeginntMitBuchstabe(getFeld());
-                addPruefung(pruefung3, new Fehler(FehlerNummerDBAN.alz));
+                addPruefung(pruefung3, new Fehler(FehlerNummerDBAN.DBAN124));
                 var pruefung4 = new PruefungMindestensZweiBuchstaben(getFeld());
-                addPruefung(pruefung4, new Fehler(FehlerNummerDBAN.amc));
+                addPruefung(pruefung4, new Fehler(FehlerNummerDBAN.DBAN130));
             }
         }
 
         public override void initialisiereFeldUebergreifendePruefungen()
         {
             var feldNameDBAN = new LinkedList();
-            feldNameDBAN.add(FehlerNummerDBAN.alw);
-            feldNameDBAN.add(FehlerNummerDBAN.ama);
-            feldNameDBAN.add(FehlerNummerDBAN.amb);
-            feldNameDBAN.add(FehlerNummerDBAN.amd);
-            feldNameDBAN.add(FehlerNummerDBAN.ame);
-            feldNameDBAN.add(FehlerNummerDBAN.amf);
+            feldNameDBAN.add(FehlerNummerDBAN.DBAN118);
+            feldNameDBAN.add(FehlerNummerDBAN.DBAN126);
+            feldNameDBAN.add(FehlerNummerDBAN.DBAN128);
+            feldNameDBAN.add(FehlerNummerDBAN.DBAN132);
+            feldNameDBAN.add(FehlerNummerDBAN.DBAN140);
+            feldNameDBAN.add(FehlerNummerDBAN.DBAN144);
             // Cross-field rules run only when the country-code field is checkable for these error
             // numbers.
             if (isPruefbar(feldNameDBAN, new Feld[]
@@ -104,7 +104,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
                     if (!LDKZ_OFW.Equals(this.feldLdkz.getTrimmedValue()))
                     {
                         var pruefung = new PruefungNichtLeer(getFeld());
-                        addPruefungFeldUebergreifend(pruefung, new Fehler(FehlerNummerDBAN.alw));
+                        addPruefungFeldUebergreifend(pruefung, new Fehler(FehlerNummerDBAN.DBAN118));
                     }
                 }
                 else
@@ -115,11 +115,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
                     if (StringUtils.isBlank(charSequence) || LDKZ_D.Equals(this.feldLdkz.getTrimmedValue()))
                     {
                         var pruefungBuchstabenZeichen = new PruefungBuchstabenZeichen(ERLAUBTE_ZEICHEN, getFeld());
-                        addPruefungFeldUebergreifend(pruefungBuchstabenZeichen, new Fehler(FehlerNummerDBAN.ama));
+                        addPruefungFeldUebergreifend(pruefungBuchstabenZeichen, new Fehler(FehlerNummerDBAN.DBAN126));
                         var pruefung2 = new PruefungPunktOhneBuchstaben(getFeld());
-                        addPruefungFeldUebergreifend(pruefung2, new Fehler(FehlerNummerDBAN.amb));
+                        addPruefungFeldUebergreifend(pruefung2, new Fehler(FehlerNummerDBAN.DBAN128));
                         var pruefung3 = new PruefungEndetMitBuchstabeZeichen(getFeld(), ERLAUBTE_ZEICHEN_ENDE);
-                        addPruefungFeldUebergreifend(pruefung3, new Fehler(FehlerNummerDBAN.amd));
+                        addPruefungFeldUebergreifend(pruefung3, new Fehler(FehlerNummerDBAN.DBAN132));
                     }
                     charSequence = java.lang.CharSequence.Cast(this.feldLdkz.getTrimmedValue());
                     // "OFW" matches neither branch, so a place given with "OFW" gets no
@@ -128,9 +128,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dban
                     {
                         // Foreign places may also contain digits and may end with a digit.
                         var pruefung4 = new PruefungBuchstabenZiffernZeichen(ERLAUBTE_ZEICHEN_AUSLAND, getFeld());
-                        addPruefungFeldUebergreifend(pruefung4, new Fehler(FehlerNummerDBAN.ame));
+                        addPruefungFeldUebergreifend(pruefung4, new Fehler(FehlerNummerDBAN.DBAN140));
                         var pruefung5 = new PruefungEndetMitBuchstabeZifferZeichen(getFeld(), ERLAUBTE_ZEICHEN_ENDE);
-                        addPruefungFeldUebergreifend(pruefung5, new Fehler(FehlerNummerDBAN.amf));
+                        addPruefungFeldUebergreifend(pruefung5, new Fehler(FehlerNummerDBAN.DBAN144));
                     }
                 }
             }

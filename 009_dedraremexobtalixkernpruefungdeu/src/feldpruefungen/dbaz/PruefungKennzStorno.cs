@@ -24,11 +24,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbaz
 		[global::IKVM.Attributes.Throws(new string[] {"de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException"})]
 		public override void  initialisierePruefungen()
 		{
-			// Both checks report the same error yt, so an empty value and an unknown value cannot
+			// Both checks report the same error DBAZ010, so an empty value and an unknown value cannot
 			// be told apart by their error number.
-			base.addPruefung(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer(getFeld()), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.yt));
+			base.addPruefung(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer(getFeld()), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ010));
 			// The true argument is passed to the list check. Allowed values are only N and J.
-			base.addPruefung(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList(ZULAESSIGE_WERTE, getFeld(), true), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.yt));
+			base.addPruefung(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList(ZULAESSIGE_WERTE, getFeld(), true), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ010));
 		}
 	}
 }

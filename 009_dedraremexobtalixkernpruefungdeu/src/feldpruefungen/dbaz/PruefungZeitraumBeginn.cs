@@ -18,7 +18,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbaz
 			MAI_2003 = ((global::java.util.Calendar) new global::java.util.GregorianCalendar(2003, 4, 1)).getTime();
 			ANFANG_2009 = ((global::java.util.Calendar) new global::java.util.GregorianCalendar(2009, 0, 1)).getTime();
 			ANFANG_2011 = ((global::java.util.Calendar) new global::java.util.GregorianCalendar(2011, 0, 1)).getTime();
-			// Cancellation-flag values accepted by the zk check when the report is not a
+			// Cancellation-flag values accepted by the DBAZ038 check when the report is not a
 			// cancellation.
 			VSTR_KEINE_STORNIERUNG = global::java.util.Arrays.asList((object[]) new string[]{"0A", "0C"});
 		}
@@ -40,7 +40,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbaz
 		private global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein bausteinDsae;
 
 		/// <summary>
-		/// Reference date passed to DateUtils.getDatVsnr together with the brk field. The age
+		/// Reference date passed to DateUtils.getDatVsnr together with the VSNR field. The age
 		/// limits below are derived from its result.
 		/// </summary>
 		private global::java.util.Date verarbeitungsDatum;
@@ -60,9 +60,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbaz
 		public override void  initialisierePruefungen()
 		{
 			// The true argument is passed to the numeric check, and a non-numeric value is
-			// reported as za. The date check reports zb.
-			base.addPruefung(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch(getFeld(), true), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.za));
-			base.addPruefung(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumLogischRichtig(getFeld()), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zb));
+			// reported as DBAZ030. The date check reports DBAZ032.
+			base.addPruefung(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch(getFeld(), true), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ030));
+			base.addPruefung(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumLogischRichtig(getFeld()), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ032));
 		}
 
 		[global::IKVM.Attributes.LineNumberTable(new byte[] {30, 127, 20, 118, 182, 124, 119, 118, 182, 124, 119, 118, 179, 124, 119, 118, 147})]
@@ -73,21 +73,21 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbaz
 			// ANFANG_2009, 43 uses SEPTEMBER_2000 and 46 uses ANFANG_2011. Any other value adds no
 			// cutoff check. The checkability test and the value test are joined, so an unusable
 			// benefit-type field for one error number falls through to the next branch.
-			if (this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zd, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldLeistungsart}) && "42".Equals(this.feldLeistungsart.getTrimmedValue()))
+			if (this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ033, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldLeistungsart}) && "42".Equals(this.feldLeistungsart.getTrimmedValue()))
 			{
-				base.addPruefungFeldUebergreifend(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumNachDatum(getFeld(), MAI_2003), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zd));
+				base.addPruefungFeldUebergreifend(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumNachDatum(getFeld(), MAI_2003), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ033));
 			}
-			else if (this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zg, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldLeistungsart}) && "45".Equals(this.feldLeistungsart.getTrimmedValue()))
+			else if (this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ031, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldLeistungsart}) && "45".Equals(this.feldLeistungsart.getTrimmedValue()))
 			{
-				base.addPruefungFeldUebergreifend(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumNachDatum(getFeld(), ANFANG_2009), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zg));
+				base.addPruefungFeldUebergreifend(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumNachDatum(getFeld(), ANFANG_2009), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ031));
 			}
-			else if (this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zh, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldLeistungsart}) && "43".Equals(this.feldLeistungsart.getTrimmedValue()))
+			else if (this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ035, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldLeistungsart}) && "43".Equals(this.feldLeistungsart.getTrimmedValue()))
 			{
-				base.addPruefungFeldUebergreifend(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumNachDatum(getFeld(), SEPTEMBER_2000), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zh));
+				base.addPruefungFeldUebergreifend(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumNachDatum(getFeld(), SEPTEMBER_2000), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ035));
 			}
-			else if (this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zm, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldLeistungsart}) && "46".Equals(this.feldLeistungsart.getTrimmedValue()))
+			else if (this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ041, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldLeistungsart}) && "46".Equals(this.feldLeistungsart.getTrimmedValue()))
 			{
-				base.addPruefungFeldUebergreifend(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumNachDatum(getFeld(), ANFANG_2011), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zm));
+				base.addPruefungFeldUebergreifend(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumNachDatum(getFeld(), ANFANG_2011), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ041));
 			}
 		}
 
@@ -95,56 +95,56 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbaz
 		[global::IKVM.Attributes.Throws(new string[] {"de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException"})]
 		public override void  initialisiereBausteinUebergreifendePruefungen()
 		{
-			// These are all error numbers whose checks read the DSAE brk field. If brk is not
+			// These are all error numbers whose checks read the DSAE VSNR field. If VSNR is not
 			// checkable for any of them, no DSAE-based check is added at all.
 			global::java.util.LinkedList v = new global::java.util.LinkedList();
-			((global::java.util.List) v).add((object) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zf);
-			((global::java.util.List) v).add((object) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zi);
-			((global::java.util.List) v).add((object) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zj);
-			((global::java.util.List) v).add((object) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zk);
-			((global::java.util.List) v).add((object) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zl);
-			if (this.isPruefbar((global::java.util.List) v, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.bausteinDsae.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brk)}))
+			((global::java.util.List) v).add((object) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ034);
+			((global::java.util.List) v).add((object) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ036);
+			((global::java.util.List) v).add((object) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ037);
+			((global::java.util.List) v).add((object) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ038);
+			((global::java.util.List) v).add((object) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ039);
+			if (this.isPruefbar((global::java.util.List) v, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.bausteinDsae.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VSNR)}))
 			{
-				// The base date for all age limits below. It is computed once from brk and the
+				// The base date for all age limits below. It is computed once from VSNR and the
 				// processing date, then shifted by a different number of years per rule.
-				global::java.util.Date date = global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.getDatVsnr(this.bausteinDsae.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brk), this.verarbeitungsDatum);
+				global::java.util.Date date = global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.getDatVsnr(this.bausteinDsae.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VSNR), this.verarbeitungsDatum);
 				// Applies only when the flag is N and the benefit type is exactly 44 (ordinal
 				// comparison of the trimmed value). Each of the three fields must be checkable for
-				// zf.
-				if (this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zf, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldKennzSt}) && this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zf, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldLeistungsart}) && this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zf, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.bausteinDsae.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brk)}) && "N".Equals(this.feldKennzSt.getTrimmedValue()) && String.CompareOrdinal(this.feldLeistungsart.getTrimmedValue(), "44") == 0)
+				// DBAZ034.
+				if (this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ034, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldKennzSt}) && this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ034, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldLeistungsart}) && this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ034, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.bausteinDsae.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VSNR)}) && "N".Equals(this.feldKennzSt.getTrimmedValue()) && String.CompareOrdinal(this.feldLeistungsart.getTrimmedValue(), "44") == 0)
 				{
 					// Base date plus 17 years, for example base 1990-03-01 gives 2007-03-01. The
 					// period start is then checked against that date. The false argument is passed
 					// through to DateUtils unchanged.
 					global::java.util.Date date2 = global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.berechneNeuesDatumJahr(date, 17, false);
-					base.addPruefungBausteinUebergreifend(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumNachDatum(getFeld(), date2), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zf));
+					base.addPruefungBausteinUebergreifend(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumNachDatum(getFeld(), date2), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ034));
 				}
 				// Benefit type 42 gets a 58-year limit and 43 a 14-year limit. These two are
-				// exclusive, but this block runs independently of the zf check above and the zk
-				// and zl checks below.
-				if (this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zi, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldLeistungsart}) && this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zi, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.bausteinDsae.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brk)}) && "42".Equals(this.feldLeistungsart.getTrimmedValue()))
+				// exclusive, but this block runs independently of the DBAZ034 check above and the DBAZ038
+				// and DBAZ039 checks below.
+				if (this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ036, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldLeistungsart}) && this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ036, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.bausteinDsae.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VSNR)}) && "42".Equals(this.feldLeistungsart.getTrimmedValue()))
 				{
 					global::java.util.Date date3 = global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.berechneNeuesDatumJahr(date, 58, false);
-					base.addPruefungBausteinUebergreifend(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumNachDatum(getFeld(), date3), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zi));
+					base.addPruefungBausteinUebergreifend(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumNachDatum(getFeld(), date3), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ036));
 				}
-				else if (this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zj, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldLeistungsart}) && this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zj, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.bausteinDsae.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brk)}) && "43".Equals(this.feldLeistungsart.getTrimmedValue()))
+				else if (this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ037, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldLeistungsart}) && this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ037, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.bausteinDsae.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VSNR)}) && "43".Equals(this.feldLeistungsart.getTrimmedValue()))
 				{
 					global::java.util.Date date4 = global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.berechneNeuesDatumJahr(date, 14, false);
-					base.addPruefungBausteinUebergreifend(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumNachDatum(getFeld(), date4), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zj));
+					base.addPruefungBausteinUebergreifend(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumNachDatum(getFeld(), date4), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ037));
 				}
-				if (this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zk, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldKennzSt}) && this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zk, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.bausteinDsae.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brl)}) && "N".Equals(this.feldKennzSt.getTrimmedValue()) && String.CompareOrdinal(getFeld().getTrimmedValue(), "20041231") > 0)
+				if (this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ038, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldKennzSt}) && this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ038, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.bausteinDsae.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VSTR)}) && "N".Equals(this.feldKennzSt.getTrimmedValue()) && String.CompareOrdinal(getFeld().getTrimmedValue(), "20041231") > 0)
 				{
-					// When the period starts after 2004-12-31 and the flag is N, the DSAE brl
+					// When the period starts after 2004-12-31 and the flag is N, the DSAE VSTR
 					// field must be 0A or 0C.
-					global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld = this.bausteinDsae.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brl);
-					base.addPruefungBausteinUebergreifend(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList(VSTR_KEINE_STORNIERUNG, feld), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zk));
+					global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld = this.bausteinDsae.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VSTR);
+					base.addPruefungBausteinUebergreifend(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList(VSTR_KEINE_STORNIERUNG, feld), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ038));
 				}
 				// Benefit type 54 with flag N uses the same 17-year limit as type 44, but is
-				// reported as zl.
-				if (this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zl, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldKennzSt}) && this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zl, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.bausteinDsae.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brk)}) && this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zl, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldLeistungsart}) && "N".Equals(this.feldKennzSt.getTrimmedValue()) && "54".Equals(this.feldLeistungsart.getTrimmedValue()))
+				// reported as DBAZ039.
+				if (this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ039, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldKennzSt}) && this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ039, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.bausteinDsae.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VSNR)}) && this.isPruefbar(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ039, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.feldLeistungsart}) && "N".Equals(this.feldKennzSt.getTrimmedValue()) && "54".Equals(this.feldLeistungsart.getTrimmedValue()))
 				{
 					global::java.util.Date date5 = global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.berechneNeuesDatumJahr(date, 17, false);
-					base.addPruefungBausteinUebergreifend(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumNachDatum(getFeld(), date5), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.zl));
+					base.addPruefungBausteinUebergreifend(new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumNachDatum(getFeld(), date5), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ039));
 				}
 			}
 		}

@@ -61,8 +61,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbaz
 		{
 			// Numeric check comes before the date-validity check so that malformed input is
 			// reported with its own error.
-			this.addPruefung(new PruefungNumerisch(this.getFeld(), true), new Fehler(FehlerNummerDBAZ.zn));
-			this.addPruefung(new PruefungDatumLogischRichtig(this.getFeld()), new Fehler(FehlerNummerDBAZ.zo));
+			this.addPruefung(new PruefungNumerisch(this.getFeld(), true), new Fehler(FehlerNummerDBAZ.DBAZ040));
+			this.addPruefung(new PruefungDatumLogischRichtig(this.getFeld()), new Fehler(FehlerNummerDBAZ.DBAZ042));
 		}
 
 		[LineNumberTable(new byte[]
@@ -100,23 +100,23 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbaz
 		{
 			// End must not precede the period start; added only when the start field is itself
 			// checkable, so an invalid start yields no second error here.
-			if (this.isPruefbar(FehlerNummerDBAZ.zp, new Feld[]
+			if (this.isPruefbar(FehlerNummerDBAZ.DBAZ044, new Feld[]
 			{
 				this.feldZrbg
 			}))
 			{
-				this.addPruefungFeldUebergreifend(new PruefungDatumNachDatum(this.getFeld(), this.feldZrbg), new Fehler(FehlerNummerDBAZ.zp));
+				this.addPruefungFeldUebergreifend(new PruefungDatumNachDatum(this.getFeld(), this.feldZrbg), new Fehler(FehlerNummerDBAZ.DBAZ044));
 			}
 			// Same-year rule is skipped entirely for benefit type "54"; all three fields must be
 			// checkable first, otherwise the flag and type comparisons below would read unchecked
 			// values.
-			if (this.isPruefbar(FehlerNummerDBAZ.zq, new Feld[]
+			if (this.isPruefbar(FehlerNummerDBAZ.DBAZ046, new Feld[]
 			{
 				this.feldZrbg
-			}) && this.isPruefbar(FehlerNummerDBAZ.zq, new Feld[]
+			}) && this.isPruefbar(FehlerNummerDBAZ.DBAZ046, new Feld[]
 			{
 				this.feldLeistungsart
-			}) && this.isPruefbar(FehlerNummerDBAZ.zq, new Feld[]
+			}) && this.isPruefbar(FehlerNummerDBAZ.DBAZ046, new Feld[]
 			{
 				this.feldKennzSt
 			}) && !String.instancehelper_equals("54", this.feldLeistungsart.getTrimmedValue()))
@@ -127,20 +127,20 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbaz
 				// yyyyMMdd value, so string order matches date order.
 				if (String.instancehelper_equals("J", this.feldKennzSt.getTrimmedValue()) && String.instancehelper_compareTo(this.getFeld().getTrimmedValue(), "19990101") >= 0)
 				{
-					this.addPruefungFeldUebergreifend(new PruefungDatumGleichesJahr(this.getFeld(), this.feldZrbg), new Fehler(FehlerNummerDBAZ.zq));
+					this.addPruefungFeldUebergreifend(new PruefungDatumGleichesJahr(this.getFeld(), this.feldZrbg), new Fehler(FehlerNummerDBAZ.DBAZ046));
 				}
 				else
 				{
 					if (String.instancehelper_equals("N", this.feldKennzSt.getTrimmedValue()))
 					{
-						this.addPruefungFeldUebergreifend(new PruefungDatumGleichesJahr(this.getFeld(), this.feldZrbg), new Fehler(FehlerNummerDBAZ.zq));
+						this.addPruefungFeldUebergreifend(new PruefungDatumGleichesJahr(this.getFeld(), this.feldZrbg), new Fehler(FehlerNummerDBAZ.DBAZ046));
 					}
 				}
 			}
 			// Runs regardless of the same-year outcome above; only the benefit type must be
 			// checkable, since the limit is derived from the processing date, not the period
 			// start.
-			if (this.isPruefbar(FehlerNummerDBAZ.zq, new Feld[]
+			if (this.isPruefbar(FehlerNummerDBAZ.DBAZ046, new Feld[]
 			{
 				this.feldLeistungsart
 			}))
@@ -151,12 +151,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbaz
 				if (!String.instancehelper_equals("52", this.feldLeistungsart.getTrimmedValue()))
 				{
 					Date date = DateUtils.berechneNeuesDatumMonat(this.verarbeitungsDatum, 3, true);
-					this.addPruefungFeldUebergreifend(new PruefungDatumVorDatum(this.getFeld(), date), new Fehler(FehlerNummerDBAZ.zr));
+					this.addPruefungFeldUebergreifend(new PruefungDatumVorDatum(this.getFeld(), date), new Fehler(FehlerNummerDBAZ.DBAZ048));
 				}
 				else
 				{
 					Date date = DateUtils.berechneNeuesDatumMonat(this.verarbeitungsDatum, 5, true);
-					this.addPruefungFeldUebergreifend(new PruefungDatumVorDatum(this.getFeld(), date), new Fehler(FehlerNummerDBAZ.zs));
+					this.addPruefungFeldUebergreifend(new PruefungDatumVorDatum(this.getFeld(), date), new Fehler(FehlerNummerDBAZ.DBAZ050));
 				}
 			}
 		}

@@ -23,10 +23,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbbf
 		public override void initialisierePruefungen()
 		{
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBBF.aga));
+			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBBF.DBBF010));
 			// Accepts values from 1 to 9, so 0 and 10 fail.
 			PruefungInterval pruefungInterval = new PruefungInterval(1, 9, getFeld());
-			addPruefung(pruefungInterval, new Fehler(FehlerNummerDBBF.aga));
+			addPruefung(pruefungInterval, new Fehler(FehlerNummerDBBF.DBBF010));
 		}
 	}
 }

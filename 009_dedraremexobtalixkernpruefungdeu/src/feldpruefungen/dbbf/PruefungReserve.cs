@@ -16,9 +16,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbbf
 		public override void initialisierePruefungen()
 		{
 			// A required length of 0 means the reserve field must stay empty. Any character in it
-			// records agb.
+			// records DBBF020.
 			PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
-			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDBBF.agb));
+			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDBBF.DBBF020));
 		}
 	}
 }

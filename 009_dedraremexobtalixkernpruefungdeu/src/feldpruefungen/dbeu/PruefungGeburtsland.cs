@@ -17,20 +17,20 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbeu
 		public PruefungGeburtsland(Feld feld)
 			: base(feld)
 		{
-			// The valid codes are loaded once, when the check is built, from the bwp value list.
-			schlsslgueltig = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.bwp);
+			// The valid codes are loaded once, when the check is built, from the STAATSANGEHOERIGKEITEN value list.
+			schlsslgueltig = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.STAATSANGEHOERIGKEITEN);
 		}
 
 		public override void initialisierePruefungen()
 		{
 			PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
-			// An empty field and a non-numeric field both record bek. Only a numeric code that is
-			// missing from the list records bel.
-			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDBEU.bek));
+			// An empty field and a non-numeric field both record DBEU010. Only a numeric code that is
+			// missing from the list records DBEU012.
+			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDBEU.DBEU010));
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBEU.bek));
+			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBEU.DBEU010));
 			PruefungInList pruefungInList = new PruefungInList(schlsslgueltig, getFeld());
-			addPruefung(pruefungInList, new Fehler(FehlerNummerDBEU.bel));
+			addPruefung(pruefungInList, new Fehler(FehlerNummerDBEU.DBEU012));
 		}
 	}
 }

@@ -39,15 +39,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 		public override void initialisierePruefungen()
 		{
 			PruefungNumerisch.cg();
-			// The numeric check runs before the list check and has its own error number, aed, so
+			// The numeric check runs before the list check and has its own error number, DBEZ030, so
 			// "0X" is reported as non-numeric rather than as not allowed.
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBEZ.aed));
+			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBEZ.DBEZ030));
 			PruefungInList.dx();
 			// Unlike the Rechtskreis checks, no third argument is passed here. Only "02", "03" and
 			// "04" are allowed; the numbers are compared as text, so "2" does not match "02".
 			PruefungInList pruefungInList = new PruefungInList(PruefungAbgabegrund.ZULAESSIGE_WERTE, getFeld());
-			addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.aee));
+			addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.DBEZ032));
 		}
 
 		[LineNumberTable(new byte[] { 159, 137, 69, 31, 9 })]

@@ -50,7 +50,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
         public override void initialisierePruefungen()
         {
             PruefungNumerisch pNumerisch = new PruefungNumerisch(getFeld(), true);
-            addPruefung(pNumerisch, new Fehler(FehlerNummerDBEZ.afk));
+            addPruefung(pNumerisch, new Fehler(FehlerNummerDBEZ.DBEZ100));
 
         }
 
@@ -62,17 +62,17 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
         public override void initialisiereFeldUebergreifendePruefungen()
         {
             // For the service types in LEAT_GRUNDSTELLUNG the share must be exactly "0000000"; any
-            // other value records afl.
-            if (isPruefbar(FehlerNummerDBEZ.afl, feldLeistungsart) && LEAT_GRUNDSTELLUNG.contains(feldLeistungsart.getTrimmedValue()))
+            // other value records DBEZ102.
+            if (isPruefbar(FehlerNummerDBEZ.DBEZ102, feldLeistungsart) && LEAT_GRUNDSTELLUNG.contains(feldLeistungsart.getTrimmedValue()))
             {
                 PruefungInList pLeistungException = new PruefungInList(java.util.Arrays.asList("0000000"), getFeld());
-                addPruefungFeldUebergreifend(pLeistungException, new Fehler(FehlerNummerDBEZ.afl));
+                addPruefungFeldUebergreifend(pLeistungException, new Fehler(FehlerNummerDBEZ.DBEZ102));
             }
 
-            // Parsed before IsPruefbar runs, so the begin field is read even when the afm check is
+            // Parsed before IsPruefbar runs, so the begin field is read even when the DBEZ104 check is
             // then skipped.
             java.util.Date zeitraumBegin = DateUtils.parseDate(feldZeitraumBeginn);
-            if (isPruefbar(FehlerNummerDBEZ.afm, feldZeitraumBeginn, feldZeitraumEnde, feldWaehrungskennzeichen, feldEntgelt) && zeitraumBegin.after(ENDE_1991))
+            if (isPruefbar(FehlerNummerDBEZ.DBEZ104, feldZeitraumBeginn, feldZeitraumEnde, feldWaehrungskennzeichen, feldEntgelt) && zeitraumBegin.after(ENDE_1991))
             {
                 int ausgefuellterBeitrag;
                 try
@@ -81,20 +81,20 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
                     // compared with two decimal places via NACHKOMMASTELLEN.
                     ausgefuellterBeitrag = EntgeltUtil.getInstance().getBeitragsanteil(feldZeitraumBeginn, feldZeitraumEnde, feldWaehrungskennzeichen);
                     PruefungKleinerGleich pKleinerGleich = new PruefungKleinerGleich(getFeld(), (double)ausgefuellterBeitrag, NACHKOMMASTELLEN);
-                    addPruefungFeldUebergreifend(pKleinerGleich, new Fehler(FehlerNummerDBEZ.afm));
+                    addPruefungFeldUebergreifend(pKleinerGleich, new Fehler(FehlerNummerDBEZ.DBEZ104));
                 }
                 catch (WertelistenException e)
                 {
                     PruefungFuegeFehlerHinzu feuegeFehlerHinzu = new PruefungFuegeFehlerHinzu(getFeld());
-                    addPruefungFeldUebergreifend(feuegeFehlerHinzu, new Fehler(FehlerNummerDBEZ.afm));
+                    addPruefungFeldUebergreifend(feuegeFehlerHinzu, new Fehler(FehlerNummerDBEZ.DBEZ104));
                 }
             }
-            // A share of "0000000" needs no currency code; any other share requires one or afn is
+            // A share of "0000000" needs no currency code; any other share requires one or DBEZ106 is
             // recorded.
-            if (!"0000000".Equals(getFeld().getTrimmedValue()) && isPruefbar(FehlerNummerDBEZ.afn, feldWaehrungskennzeichen))
+            if (!"0000000".Equals(getFeld().getTrimmedValue()) && isPruefbar(FehlerNummerDBEZ.DBEZ106, feldWaehrungskennzeichen))
             {
                 PruefungNichtLeer pNichtLeer = new PruefungNichtLeer(feldWaehrungskennzeichen);
-                addPruefungFeldUebergreifend(pNichtLeer, new Fehler(FehlerNummerDBEZ.afn));
+                addPruefungFeldUebergreifend(pNichtLeer, new Fehler(FehlerNummerDBEZ.DBEZ106));
             }
         }
     }

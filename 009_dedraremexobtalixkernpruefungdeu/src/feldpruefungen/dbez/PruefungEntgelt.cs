@@ -66,12 +66,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 		public override void initialisierePruefungen()
 		{
 			PruefungNumerisch pr = new PruefungNumerisch(this.getFeld(), true);
-			this.addPruefung(pr, new Fehler(FehlerNummerDBEZ.afe));
+			this.addPruefung(pr, new Fehler(FehlerNummerDBEZ.DBEZ090));
 		}
 
 		public override void initialisiereFeldUebergreifendePruefungen()
 		{
-			if (this.isPruefbar(FehlerNummerDBEZ.afg, new Feld[]
+			if (this.isPruefbar(FehlerNummerDBEZ.DBEZ095, new Feld[]
 			{
 				this.feldWaehrungskennzeichen
 			}))
@@ -81,10 +81,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 				if (!"000000".Equals(this.getFeld().getTrimmedValue()))
 				{
 					PruefungNichtLeer pr = new PruefungNichtLeer(this.feldWaehrungskennzeichen);
-					this.addPruefungFeldUebergreifend(pr, new Fehler(FehlerNummerDBEZ.afg));
+					this.addPruefungFeldUebergreifend(pr, new Fehler(FehlerNummerDBEZ.DBEZ095));
 				}
 			}
-			if (this.isPruefbar(FehlerNummerDBEZ.aff, new Feld[]
+			if (this.isPruefbar(FehlerNummerDBEZ.DBEZ094, new Feld[]
 			{
 				this.feldZeitraumBeginn,
 				this.feldLeistungsart
@@ -100,13 +100,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 					{
 						"000000"
 					}), this.getFeld());
-					this.addPruefungFeldUebergreifend(pr, new Fehler(FehlerNummerDBEZ.aff));
+					this.addPruefungFeldUebergreifend(pr, new Fehler(FehlerNummerDBEZ.DBEZ094));
 				}
 			}
 			if (this.isPruefbar(Arrays.asList(new FehlerNummerDBEZ[]
 			{
-				FehlerNummerDBEZ.afi,
-				FehlerNummerDBEZ.afj
+				FehlerNummerDBEZ.DBEZ097,
+				FehlerNummerDBEZ.DBEZ098
 			}), new Feld[]
 			{
 				this.feldZeitraumBeginn,
@@ -114,7 +114,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 			}))
 			{
 				// The daily cap applies only to non-cancelled reports ("N") for benefit types 43
-				// and 44; both the afi and afj checks sit under this single gate.
+				// and 44; both the DBEZ097 and DBEZ098 checks sit under this single gate.
 				if (this.feldKennzSt.getTrimmedValue().Equals(KEIN_STORNO) && PruefungEntgelt.LEAT_ARBEITSLOSENGELD.contains(this.feldLeistungsart.getTrimmedValue()))
 				{
 					try
@@ -135,7 +135,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 							// amount. Example: 31 days gives 413.33, allowed up to 414.
 							int maxEntgelt = Convert.ToInt32(System.Math.Ceiling(entgeltGrenze));
 							PruefungInterval pr = new PruefungInterval(0, maxEntgelt, this.getFeld());
-							this.addPruefungFeldUebergreifend(pr, new Fehler(FehlerNummerDBEZ.afi));
+							this.addPruefungFeldUebergreifend(pr, new Fehler(FehlerNummerDBEZ.DBEZ097));
 						}
 						else
 						{
@@ -144,7 +144,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 							double entgeltGrenze = (double)anzahlTage * 2460.0 / 360.0;
 							int maxEntgelt = Convert.ToInt32(System.Math.Ceiling(entgeltGrenze));
 							PruefungInterval pr = new PruefungInterval(0, maxEntgelt, this.getFeld());
-							this.addPruefungFeldUebergreifend(pr, new Fehler(FehlerNummerDBEZ.afj));
+							this.addPruefungFeldUebergreifend(pr, new Fehler(FehlerNummerDBEZ.DBEZ098));
 						}
 					}
 					catch (ParseException ex)
@@ -160,8 +160,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 
 		public override void initialisiereBausteinUebergreifendePruefungen()
 		{
-			Feld feld = this.bausteinDsae.getFeld(FeldNameDSAE.brl);
-			if (this.isPruefbar(FehlerNummerDBEZ.afh, new Feld[]
+			Feld feld = this.bausteinDsae.getFeld(FeldNameDSAE.VSTR);
+			if (this.isPruefbar(FehlerNummerDBEZ.DBEZ096, new Feld[]
 			{
 				feld,
 				this.feldZeitraumBeginn,
@@ -174,15 +174,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 				try
 				{
 					// The overall maximum comes from reference tables and depends on period,
-					// currency, pension-branch and data fields plus the DSAE field brl.
+					// currency, pension-branch and data fields plus the DSAE field VSTR.
 					int maxEntgeltDbez = EntgeltUtil.getInstance().getMaxEntgeltDbez(this.feldZeitraumBeginn, this.feldZeitraumEnde, this.feldWaehrungskennzeichen, this.feldKennzRk, feld, this.feldBbnrvu, this.feldLeistungsart);
 					PruefungKleinerGleich pr = new PruefungKleinerGleich(this.getFeld(), java.lang.Double.valueOf((double)maxEntgeltDbez));
-					this.addPruefungBausteinUebergreifend(pr, new Fehler(FehlerNummerDBEZ.afh));
+					this.addPruefungBausteinUebergreifend(pr, new Fehler(FehlerNummerDBEZ.DBEZ096));
 				}
 				catch (WertelistenException)
 				{
 					PruefungFuegeFehlerHinzu pr = new PruefungFuegeFehlerHinzu(this.getFeld());
-					this.addPruefungBausteinUebergreifend(pr, new Fehler(FehlerNummerDBEZ.afh));
+					this.addPruefungBausteinUebergreifend(pr, new Fehler(FehlerNummerDBEZ.DBEZ096));
 				}
 			}
 		}

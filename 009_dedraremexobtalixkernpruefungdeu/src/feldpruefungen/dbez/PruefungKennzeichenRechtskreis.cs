@@ -55,12 +55,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 			// the indicator is empty or holds an unlisted value.
 			PruefungNichtLeer.dl();
 			PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
-			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDBEZ.afo));
+			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDBEZ.DBEZ160));
 			PruefungInList.dx();
 			// Only "W" and "O" are accepted; the true argument is passed the same way as in the
 			// cross-field checks below.
 			PruefungInList pruefungInList = new PruefungInList(PruefungKennzeichenRechtskreis.ZULAESSIGE_WERTE, getFeld(), true);
-			addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.afo));
+			addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.DBEZ160));
 		}
 
 		[LineNumberTable(new byte[] { 1, 127, 22, 119, 127, 6, 179, 119, 127, 6, 179 })]
@@ -70,7 +70,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 		{
 			// The cross-field rules are registered only when isPruefbar allows them for these two
 			// error numbers and the benefit-type field.
-			if (isPruefbar(Arrays.asList((object[])new FehlerNummerDBEZ[2] { FehlerNummerDBEZ.afp, FehlerNummerDBEZ.afq }), new Feld[] { feldLeistungsart }))
+			if (isPruefbar(Arrays.asList((object[])new FehlerNummerDBEZ[2] { FehlerNummerDBEZ.DBEZ164, FehlerNummerDBEZ.DBEZ166 }), new Feld[] { feldLeistungsart }))
 			{
 				// The benefit type is trimmed before lookup, so " 25" matches "25". The East list
 				// is tried first; the two lists share no code, so the order does not change the
@@ -79,17 +79,17 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 				{
 					PruefungInList.dx();
 					// Benefit types "25" and "26" require the indicator "O"; any other value is
-					// reported as afp.
+					// reported as DBEZ164.
 					PruefungInList pruefungInList = new PruefungInList((java.util.List)Arrays.asList((object[])new string[1] { "O" }), getFeld(), true);
-					addPruefungFeldUebergreifend(pruefungInList, new Fehler(FehlerNummerDBEZ.afp));
+					addPruefungFeldUebergreifend(pruefungInList, new Fehler(FehlerNummerDBEZ.DBEZ164));
 				}
 				else if (PruefungKennzeichenRechtskreis.LEAT_W.contains((object)feldLeistungsart.getTrimmedValue()))
 				{
 					PruefungInList.dx();
 					// Benefit types "23", "43" and "44" require the indicator "W"; any other value
-					// is reported as afq.
+					// is reported as DBEZ166.
 					PruefungInList pruefungInList = new PruefungInList((java.util.List)Arrays.asList((object[])new string[1] { "W" }), getFeld(), true);
-					addPruefungFeldUebergreifend(pruefungInList, new Fehler(FehlerNummerDBEZ.afq));
+					addPruefungFeldUebergreifend(pruefungInList, new Fehler(FehlerNummerDBEZ.DBEZ166));
 				}
 			}
 		}

@@ -26,14 +26,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
         /// <exception cref="UngueltigeDatenException"> </exception>
         public override void initialisierePruefungen()
         {
-            // Both checks report afr, so an empty field and a wrong value yield the same error
+            // Both checks report DBEZ180, so an empty field and a wrong value yield the same error
             // number.
             PruefungNichtLeer pNichtLeer = new PruefungNichtLeer(getFeld());
-            addPruefung(pNichtLeer, new Fehler(FehlerNummerDBEZ.afr));
+            addPruefung(pNichtLeer, new Fehler(FehlerNummerDBEZ.DBEZ180));
 
             // Runs even when the field is empty; an empty value then fails both checks.
             PruefungInList pInList = new PruefungInList(ZULAESSIGE_WERTE, getFeld(), true);
-            addPruefung(pInList, new Fehler(FehlerNummerDBEZ.afr));
+            addPruefung(pInList, new Fehler(FehlerNummerDBEZ.DBEZ180));
         }
 
     }

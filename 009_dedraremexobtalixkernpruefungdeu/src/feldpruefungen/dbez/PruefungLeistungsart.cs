@@ -82,24 +82,24 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void initialisierePruefungen()
 		{
-			// The four general checks all report adv, so an empty, non-numeric, out-of-range or
+			// The four general checks all report DBEZ020, so an empty, non-numeric, out-of-range or
 			// excluded value gives the same error.
 			PruefungNichtLeer.dl();
 			PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
-			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDBEZ.adv));
+			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDBEZ.DBEZ020));
 			PruefungNumerisch.cg();
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBEZ.adv));
+			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBEZ.DBEZ020));
 			PruefungInterval.cd();
 			// The range 0 to 50 matches MIN and MAX, but the literals are passed instead of the
 			// constants, so changing one does not change the other.
 			PruefungInterval pruefungInterval = new PruefungInterval(0, 50, getFeld());
-			addPruefung(pruefungInterval, new Fehler(FehlerNummerDBEZ.adv));
+			addPruefung(pruefungInterval, new Fehler(FehlerNummerDBEZ.DBEZ020));
 			PruefungNotInList.fl();
 			// Codes inside 0..50 that are never valid are rejected here. None of them appears in
 			// any agency list, so this check and the agency check do not overlap.
 			PruefungNotInList pruefungNotInList = new PruefungNotInList(PruefungLeistungsart.LEAT_UNZULAESSIGE_WERTE, getFeld());
-			addPruefung(pruefungNotInList, new Fehler(FehlerNummerDBEZ.adv));
+			addPruefung(pruefungNotInList, new Fehler(FehlerNummerDBEZ.DBEZ020));
 			// The string literal is the receiver, so a null vfmm gives false instead of throwing.
 			// A null or unknown vfmm matches no branch, and only the general checks apply.
 			if (java.lang.String.instancehelper_equals("PVTRV", vfmm))
@@ -108,19 +108,19 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 				// The care-insurance agency accepts only "12" and "13". Both also appear in the
 				// health-insurance list, but each agency gets its own error number.
 				PruefungInList pruefungInList = new PruefungInList(PruefungLeistungsart.LEAT_PFLEGE, getFeld());
-				addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.adw));
+				addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.DBEZ021));
 			}
 			else if (PruefungLeistungsart.VFMM_KRANKENKASSE.contains((object)vfmm))
 			{
 				PruefungInList.dx();
 				PruefungInList pruefungInList = new PruefungInList(PruefungLeistungsart.LEAT_KRANKENKASSE, getFeld());
-				addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.adx));
+				addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.DBEZ022));
 			}
 			else if (java.lang.String.instancehelper_equals("BWTRV", vfmm))
 			{
 				PruefungInList.dx();
 				PruefungInList pruefungInList = new PruefungInList(PruefungLeistungsart.LEAT_BUNDESWEHR, getFeld());
-				addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.ady));
+				addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.DBEZ023));
 			}
 			else if (java.lang.String.instancehelper_equals("BATRV", vfmm))
 			{
@@ -128,7 +128,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 				// PruefungKennzeichenRechtskreis ties to the West or East indicator.
 				PruefungInList.dx();
 				PruefungInList pruefungInList = new PruefungInList(PruefungLeistungsart.LEAT_BA, getFeld());
-				addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.adz));
+				addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.DBEZ024));
 			}
 			else if (java.lang.String.instancehelper_equals("KTTRV", vfmm))
 			{
@@ -136,7 +136,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 				// The municipal list, "43" and "44", is a subset of the employment-agency list,
 				// and both codes require indicator "W".
 				PruefungInList pruefungInList = new PruefungInList(PruefungLeistungsart.LEAT_KOMMUNE, getFeld());
-				addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.aea));
+				addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.DBEZ025));
 			}
 			else if (java.lang.String.instancehelper_equals("SOTBF", vfmm))
 			{
@@ -144,13 +144,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 				// "26" is the only code for this agency, and the Rechtskreis check requires
 				// indicator "O" for it.
 				PruefungInList pruefungInList = new PruefungInList(PruefungLeistungsart.LEAT_SOTBF, getFeld());
-				addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.aeb));
+				addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.DBEZ028));
 			}
 			else if (java.lang.String.instancehelper_equals("UETBF", vfmm))
 			{
 				PruefungInList.dx();
 				PruefungInList pruefungInList = new PruefungInList(PruefungLeistungsart.LEAT_UEBERGANGSGELD, getFeld());
-				addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.aec));
+				addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.DBEZ029));
 			}
 		}
 

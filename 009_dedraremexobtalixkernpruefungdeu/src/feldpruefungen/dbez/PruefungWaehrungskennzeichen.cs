@@ -43,7 +43,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
             if (StringUtils.isNotBlank(getFeld().getTrimmedValue()))
             {
                 PruefungInList pInList = new PruefungInList(ZULAESSIGE_WERTE, getFeld(), true);
-                addPruefung(pInList, new Fehler(FehlerNummerDBEZ.afb));
+                addPruefung(pInList, new Fehler(FehlerNummerDBEZ.DBEZ082));
             }
 
         }
@@ -56,18 +56,18 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
         {
             // Both date checks share one IsPruefbar gate on the period begin; values other than
             // "E" or "D" get no date check.
-            if (isPruefbar(java.util.Arrays.asList(FehlerNummerDBEZ.afc, FehlerNummerDBEZ.afd), feldZeitraumBeginn))
+            if (isPruefbar(java.util.Arrays.asList(FehlerNummerDBEZ.DBEZ084, FehlerNummerDBEZ.DBEZ086), feldZeitraumBeginn))
             {
-                // Euro ("E") is tied to a period begin relative to 1 Jan 2002 (afc).
+                // Euro ("E") is tied to a period begin relative to 1 Jan 2002 (DBEZ084).
                 if ("E".Equals(getFeld().getTrimmedValue()))
                 {
                     PruefungDatumNachDatum pNachDatum = new PruefungDatumNachDatum(feldZeitraumBeginn, JAN_2002);
-                    addPruefungFeldUebergreifend(pNachDatum, new Fehler(FehlerNummerDBEZ.afc));
+                    addPruefungFeldUebergreifend(pNachDatum, new Fehler(FehlerNummerDBEZ.DBEZ084));
                 }
                 else if ("D".Equals(getFeld().getTrimmedValue()))
                 {
                     PruefungDatumVorDatum pNachDatum = new PruefungDatumVorDatum(feldZeitraumBeginn, DEZ_2001);
-                    addPruefungFeldUebergreifend(pNachDatum, new Fehler(FehlerNummerDBEZ.afd));
+                    addPruefungFeldUebergreifend(pNachDatum, new Fehler(FehlerNummerDBEZ.DBEZ086));
                 }
             }
         }

@@ -59,22 +59,22 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
             // These single-field checks are registered in order: numeric first, then a real
             // calendar date, then the upper limit. The later checks assume the earlier ones hold.
             de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch pruefungNumerisch = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch(this.getFeld(), true);
-            this.addPruefung(pruefungNumerisch, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.aes));
+            this.addPruefung(pruefungNumerisch, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.DBEZ050));
             de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumLogischRichtig pruefungDatumLogisch = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumLogischRichtig(this.getFeld());
-            this.addPruefung(pruefungDatumLogisch, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.aet));
+            this.addPruefung(pruefungDatumLogisch, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.DBEZ052));
             // The end date may lie at most one month after the processing date. The flag passed to
             // berechneNeuesDatumMonat is part of how that limit is computed.
             global::java.util.Date grenzDatum = global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.berechneNeuesDatumMonat(this.verarbeitungsDatum, 1, true);
             de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumVorDatum pruefungVorDatum = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumVorDatum(this.getFeld(), grenzDatum);
-            this.addPruefung(pruefungVorDatum, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.aew));
+            this.addPruefung(pruefungVorDatum, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.DBEZ058));
         }
         
         public override void initialisiereFeldUebergreifendePruefungen() {
             // The start-date checks are added only when the start field can be checked for errors
-            // aeu and aev. This keeps a bad start field from producing follow-up errors here.
+            // DBEZ054 and DBEZ056. This keeps a bad start field from producing follow-up errors here.
             if (this.isPruefbar(global::java.util.Arrays.asList(new de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ[] {
-                            de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.aeu,
-                            de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.aev}), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[] {
+                            de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.DBEZ054,
+                            de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.DBEZ056}), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[] {
                         this.feldZeitraumBeginn})) {
                 global::java.text.SimpleDateFormat format = new global::java.text.SimpleDateFormat("yyyyMMdd", global::java.util.Locale.GERMANY);
                 // Non-lenient parsing makes impossible dates such as day 32 fail instead of
@@ -83,12 +83,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
                 global::java.util.Date zeitraumBeginn;
                 try {
                     zeitraumBeginn = format.parse(this.feldZeitraumBeginn.getTrimmedValue());
-                    // The end date must come after the parsed start date, or error aeu is
+                    // The end date must come after the parsed start date, or error DBEZ054 is
                     // reported.
                     de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumNachDatum pruefungNachDatum = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumNachDatum(this.getFeld(), zeitraumBeginn);
-                    this.addPruefungFeldUebergreifend(pruefungNachDatum, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.aeu));
+                    this.addPruefungFeldUebergreifend(pruefungNachDatum, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.DBEZ054));
                 } catch (global::java.text.ParseException parseException) {
-                    global::de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.w.log(global::java.util.logging.Level.WARNING, parseException.ToString());
+                    global::de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.logger.log(global::java.util.logging.Level.WARNING, parseException.ToString());
                     string meldung = "Zeitraumbeginn ist kein Datum.";
                     // An unparsable start date throws and stops the cross-field checks instead of
                     // being reported as a field error. This is reached only after isPruefbar has
@@ -96,16 +96,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
                     throw new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException(meldung, parseException);
                 }
                 // This is handed the start field itself rather than the parsed date, and reports
-                // aev when the years differ.
+                // DBEZ056 when the years differ.
                 de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumGleichesJahr pruefungGleichesJahr = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumGleichesJahr(this.getFeld(), this.feldZeitraumBeginn);
-                this.addPruefungFeldUebergreifend(pruefungGleichesJahr, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.aev));
+                this.addPruefungFeldUebergreifend(pruefungGleichesJahr, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.DBEZ056));
             }
             // The fixed cut-off checks run only when the benefit type field can be checked for
-            // aex, aey and aez.
+            // DBEZ060, DBEZ061 and DBEZ062.
             if (this.isPruefbar(global::java.util.Arrays.asList(new de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ[] {
-                            de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.aex,
-                            de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.aey,
-                            de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.aez}), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[] {
+                            de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.DBEZ060,
+                            de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.DBEZ061,
+                            de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.DBEZ062}), new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[] {
                         this.feldLeistungsart})) {
                 de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumVorDatum pruefungVorDatum;
                 // The benefit type is compared ordinally after trimming, and only the first
@@ -113,32 +113,32 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
                 // 2004, and "50" to end of 2013. Every other type gets no fixed cut-off.
                 if (global::System.StringComparer.Ordinal.Equals("42", ((global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld)this.feldLeistungsart).getTrimmedValue())) {
                     pruefungVorDatum = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumVorDatum(this.getFeld(), de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez.PruefungZeitraumEnde.MRZ_2003);
-                    this.addPruefungFeldUebergreifend(pruefungVorDatum, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.aex));
+                    this.addPruefungFeldUebergreifend(pruefungVorDatum, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.DBEZ060));
                 } else 
                     if (de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez.PruefungZeitraumEnde.LEAT_NACH_2004.contains(((global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld)this.feldLeistungsart).getTrimmedValue())) {
                         pruefungVorDatum = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumVorDatum(this.getFeld(), de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez.PruefungZeitraumEnde.ENDE_2004);
-                        this.addPruefungFeldUebergreifend(pruefungVorDatum, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.aey));
+                        this.addPruefungFeldUebergreifend(pruefungVorDatum, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.DBEZ061));
                     } else 
                         if (global::System.StringComparer.Ordinal.Equals("50", ((global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld)this.feldLeistungsart).getTrimmedValue())) {
                             pruefungVorDatum = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumVorDatum(this.getFeld(), de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez.PruefungZeitraumEnde.ENDE_2013);
-                            this.addPruefungFeldUebergreifend(pruefungVorDatum, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.aez));
+                            this.addPruefungFeldUebergreifend(pruefungVorDatum, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.DBEZ062));
                         }
             }
         }
         
         public override void initialisiereBausteinUebergreifendePruefungen() {
-            // The age check needs both the benefit type and the DSAE field brk to be checkable for
-            // error afa.
-            if (this.isPruefbar(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.afa, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[] {
+            // The age check needs both the benefit type and the DSAE field VSNR to be checkable for
+            // error DBEZ064.
+            if (this.isPruefbar(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.DBEZ064, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[] {
                             this.feldLeistungsart,
-                            this.bausteinDsae.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brk)})) {
+                            this.bausteinDsae.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VSNR)})) {
                 // Only the benefit types in LEAT_ARBEITSLOSENGELD ("43", "44") get the age-67
                 // limit. Any other value skips this check.
                 if (de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez.PruefungZeitraumEnde.LEAT_ARBEITSLOSENGELD.contains(((global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld)this.feldLeistungsart).getTrimmedValue())) {
-                    // The birth date is derived from the DSAE field brk together with the
+                    // The birth date is derived from the DSAE field VSNR together with the
                     // processing date. It is only read when this check applies, so other benefit
                     // types never touch that field.
-                    global::java.util.Date geburtsDatum = global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.getDatVsnr(((global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein)this.bausteinDsae).getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brk), this.verarbeitungsDatum);
+                    global::java.util.Date geburtsDatum = global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.getDatVsnr(((global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein)this.bausteinDsae).getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VSNR), this.verarbeitungsDatum);
                     global::java.util.Date grenzDatum = global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.berechneNeuesDatumJahr(geburtsDatum, de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez.PruefungZeitraumEnde.ALTER_67, false);
                     global::java.util.GregorianCalendar kalender = new global::java.util.GregorianCalendar();
                     ((global::java.util.Calendar)kalender).setLenient(false);
@@ -158,7 +158,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
                         grenzDatum = global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.berechneNeuesDatumMonat(grenzDatum, -1, true);
                     }
                     de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumVorDatum pruefungVorDatum = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumVorDatum(this.getFeld(), grenzDatum);
-                    this.addPruefungBausteinUebergreifend(pruefungVorDatum, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.afa));
+                    this.addPruefungBausteinUebergreifend(pruefungVorDatum, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.DBEZ064));
                 }
             }
         }

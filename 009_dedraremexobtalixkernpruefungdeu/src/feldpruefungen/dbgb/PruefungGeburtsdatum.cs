@@ -35,14 +35,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbgb
         {
             // Loaded on every construction from the shared list registry; IsItvsnr looks up the
             // first two characters of the insurance number in it.
-            itvsnrliste = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.bwv);
+            itvsnrliste = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.BEREICHE_INTERIMS_VSNR);
 
             // Without a DSME block both fields stay null, which disables the nationality
             // distinction and the insurance-number comparison.
             if (ReferenceEquals(bausteinDSME, null) == false)
             {
-                this.feldDSMESc = bausteinDSME.getFeld(FeldNameDSME.bjv);
-                this.vsnr = bausteinDSME.getFeld(FeldNameDSME.bjl);
+                this.feldDSMESc = bausteinDSME.getFeld(FeldNameDSME.STAATSANGEHOERIGKEITS_SC);
+                this.vsnr = bausteinDSME.getFeld(FeldNameDSME.VSNR);
             }
             this.verarbDatum = verarbDatum;
             this.kennung = kennung;
@@ -74,14 +74,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbgb
             var gebDatum = d.getTrimmedValue();
 
             // Feld der ITVSNR des DBGB DSME, Liste prüfen
-            if (isPruefbar(FehlerNummerDBGB.bfp, vsnr) && IsItvsnr(vsnr))
+            if (isPruefbar(FehlerNummerDBGB.DBGB110, vsnr) && IsItvsnr(vsnr))
             {
                 // Geburtsdatum aus der Versicherungsnummer (ttmmjj)
                 var vsnrdatum = vsnr.getTrimmedValue().Substring(2, 6);
                 var tag = vsnrdatum.Substring(0, 2);
                 var monat = vsnrdatum.Substring(2, 2);
                 // Insurance-number dates with day or month 00 are never compared, even when they
-                // pass the logical check, so no bfp error can arise from them.
+                // pass the logical check, so no DBGB110 error can arise from them.
                 if (IsVsnrDatumLogischRichtig(vsnrdatum) && !tag.Equals("00") && !monat.Equals("00"))
                 {
                     // Both sides are compared as yymmdd: the field's first two characters are
@@ -90,7 +90,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbgb
                     // rebuilt by GetKorrigiertesVsnrDatum into yy mm dd order before
                     // PruefungGleicherString runs.
                     var pruefungGleicherString = new PruefungGleicherString(new Feld(gebDatum.Substring(2, 6)), GetKorrigiertesVsnrDatum(vsnrdatum));
-                    addPruefungBausteinUebergreifend(pruefungGleicherString, new Fehler(FehlerNummerDBGB.bfp));
+                    addPruefungBausteinUebergreifend(pruefungGleicherString, new Fehler(FehlerNummerDBGB.DBGB110));
                 }
             }
         }
@@ -186,7 +186,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbgb
             Feld GebDatumFeld = new Feld(v);
 
             //Schritt 1: Geburtsdatum muss logisch richtig sein
-            if (isPruefbar(java.util.Arrays.asList(new FehlerNummerDBGB[] { FehlerNummerDBGB.bfl, FehlerNummerDBGB.bfm })))
+            if (isPruefbar(java.util.Arrays.asList(new FehlerNummerDBGB[] { FehlerNummerDBGB.DBGB102, FehlerNummerDBGB.DBGB104 })))
             {
                 //bei Meldungen von Nicht-Deutschen: Monat > 12 und sonstige logische Fehler unterscheiden
                 if ("DSME".Equals(kennung) && !ReferenceEquals(feldDSMESc, null) && !DEUTSCHER.Equals(feldDSMESc.getTrimmedValue()))
@@ -199,32 +199,32 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbgb
                     if (!istLogischRichtig && monat > 12)
                     {
                         var pruefungFehler = new PruefungFuegeFehlerHinzu(this.getFeld());
-                        addPruefungBausteinUebergreifend(pruefungFehler, new Fehler(FehlerNummerDBGB.bfm));
+                        addPruefungBausteinUebergreifend(pruefungFehler, new Fehler(FehlerNummerDBGB.DBGB104));
                     }
                     else if (!istLogischRichtig)
                     {
                         var pruefungFehler = new PruefungFuegeFehlerHinzu(this.getFeld());
-                        addPruefungBausteinUebergreifend(pruefungFehler, new Fehler(FehlerNummerDBGB.bfl));
+                        addPruefungBausteinUebergreifend(pruefungFehler, new Fehler(FehlerNummerDBGB.DBGB102));
                     }
                 }
                 else
                 {
                     var pruefungGebLogischRichtig = new PruefungDatumLogischRichtig(this.getFeld());
                     addPruefungBausteinUebergreifend(
-                        pruefungGebLogischRichtig, new Fehler(FehlerNummerDBGB.bfm));
+                        pruefungGebLogischRichtig, new Fehler(FehlerNummerDBGB.DBGB104));
                 }
             }
 
             // The birth date must not lie more than 150 years before the processing date.
             PruefungDatumJahreVorDatum pruefungDatPruef1 = new PruefungDatumJahreVorDatum(verarbDatum, INTERVAL_JAHRE, GebDatumFeld, true);
-            addPruefungBausteinUebergreifend(pruefungDatPruef1, new Fehler(FehlerNummerDBGB.bfn));
+            addPruefungBausteinUebergreifend(pruefungDatPruef1, new Fehler(FehlerNummerDBGB.DBGB106));
 
             // The birth date must not lie after the processing date.
             PruefungBevorDatum pruefungDatumVerarbeitung = new PruefungBevorDatum(verarbDatum, GebDatumFeld, true);
-            addPruefungBausteinUebergreifend(pruefungDatumVerarbeitung, new Fehler(FehlerNummerDBGB.bfo));
+            addPruefungBausteinUebergreifend(pruefungDatumVerarbeitung, new Fehler(FehlerNummerDBGB.DBGB107));
 
             // Runs last and is independent of the earlier results; it adds its own check only when
-            // bfp is checkable and the area code is listed.
+            // DBGB110 is checkable and the area code is listed.
             PruefeGB110(this.getFeld());
         }
 
@@ -239,11 +239,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbgb
         {
             // Pruefungen definieren
             AbstractPruefung pruefungNichtLeer = new PruefungNichtLeer(this.getFeld());
-            // Empty and non-numeric values share error bfk.
-            this.addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDBGB.bfk));
+            // Empty and non-numeric values share error DBGB100.
+            this.addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDBGB.DBGB100));
 
             AbstractPruefung pruefungNumerisch = new PruefungNumerisch(this.getFeld(), true);
-            this.addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBGB.bfk));
+            this.addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBGB.DBGB100));
         }
     }
 }

@@ -36,19 +36,19 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbgb
 		private de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldGbdt;
 		public PruefungGeschlecht(de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld, de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein bausteinDSME, de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldGBDatum) : base(feld)
 		{
-			this.itvsnrListe = de.draremex.obtalix.kernpruefung.deuev.wertelisten.WertelistenVerwaltungDeuev.getInstance().getWerteliste(de.draremex.obtalix.kernpruefung.deuev.wertelisten.ListenTypDeuev.bwv);
+			this.itvsnrListe = de.draremex.obtalix.kernpruefung.deuev.wertelisten.WertelistenVerwaltungDeuev.getInstance().getWerteliste(de.draremex.obtalix.kernpruefung.deuev.wertelisten.ListenTypDeuev.BEREICHE_INTERIMS_VSNR);
 			feldGbdt = feldGBDatum;
 			if (bausteinDSME != null)
 			{
-				vsnr = bausteinDSME.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjl);
-				feldGd = bausteinDSME.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bju);
+				vsnr = bausteinDSME.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.VSNR);
+				feldGd = bausteinDSME.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.ABGABEGRUND);
 			}
 		}
 		
 		public override void initialisierePruefungen()
 		{
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList pruefungInList = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList(ERLAUBTE_ZEICHEN_GB120, getFeld(), true);
-			addPruefungBausteinUebergreifend(pruefungInList, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.bfq));
+			addPruefungBausteinUebergreifend(pruefungInList, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.DBGB120));
 		}
 		
 		public override void initialisiereBausteinUebergreifendePruefungen()
@@ -56,7 +56,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbgb
 			// The cross-field checks run only when the listed errors are still checkable for the
 			// insurance number and notice fields, and the number's first two characters are in the
 			// area value list.
-			if (isPruefbar(java.util.Arrays.asList((object[])new de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB[] { de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.bfr, de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.bfs, de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.bft }), new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[] { vsnr, feldGd }) && isItvsnr(vsnr))
+			if (isPruefbar(java.util.Arrays.asList((object[])new de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB[] { de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.DBGB122, de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.DBGB124, de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.DBGB126 }), new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[] { vsnr, feldGd }) && isItvsnr(vsnr))
 			{
 				// Returns -1 when the number is too short or the digits are not numeric, so M, W
 				// and X all land outside their ranges.
@@ -70,7 +70,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbgb
 					if (snr < 0 || snr > MAX_M)
 					{
 						de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInterval intervalM = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInterval(0, MAX_M, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld(gB120));
-						addPruefungBausteinUebergreifend(intervalM, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.bfr));
+						addPruefungBausteinUebergreifend(intervalM, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.DBGB122));
 					}
 				}
 				else if (gB120.Equals("W") || gB120.Equals("X"))
@@ -78,7 +78,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbgb
 					if (snr < MIN_W || snr > MAX_W)
 					{
 						de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInterval intervallWX = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInterval(MIN_W, MAX_W, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld(gB120));
-						addPruefungBausteinUebergreifend(intervallWX, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.bfs));
+						addPruefungBausteinUebergreifend(intervallWX, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.DBGB124));
 					}
 				}
 				// Non-lenient parsing rejects dates such as 20130231 instead of rolling them over;
@@ -93,14 +93,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbgb
 					if (MELD126_GD.contains(feldGd.getTrimmedValue()) && geburtsdatum.before(neueRegelungRVbis))
 					{
 						de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtGleicherString pruefungGD126 = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtGleicherString(getFeld(), "X");
-						addPruefungBausteinUebergreifend(pruefungGD126, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.bft));
+						addPruefungBausteinUebergreifend(pruefungGD126, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.DBGB126));
 					}
 				}
 				catch (java.text.ParseException e)
 				{
-					if (w.isLoggable(java.util.logging.Level.FINE))
+					if (LOG.isLoggable(java.util.logging.Level.FINE))
 					{
-						w.log(java.util.logging.Level.FINE, e.ToString());
+						LOG.log(java.util.logging.Level.FINE, e.ToString());
 					}
 				}
 			}
@@ -151,7 +151,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbgb
 			}
 			catch (java.lang.NumberFormatException nfe)
 			{
-				w.log(java.util.logging.Level.FINE, "Fehler in der Pruefung >Geschlecht<. Der Wert des Feldes VSNR [{0}] hat ein nicht lesbares Format - {1}", new System.Object[] { nfe.getLocalizedMessage(), vsnr });
+				LOG.log(java.util.logging.Level.FINE, "Fehler in der Pruefung >Geschlecht<. Der Wert des Feldes VSNR [{0}] hat ein nicht lesbares Format - {1}", new System.Object[] { nfe.getLocalizedMessage(), vsnr });
 			}
 			return snr;
 		}

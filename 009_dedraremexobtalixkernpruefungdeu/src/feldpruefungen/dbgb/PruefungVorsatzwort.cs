@@ -14,7 +14,7 @@ using de.draremex.obtalix.kernpruefung.deuev.wertelisten;
 namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbgb
 {
 	/// <summary>
-	/// Registers the format checks for the name prefix; the value must also appear in the BWL list
+	/// Registers the format checks for the name prefix; the value must also appear in the VORSATZWORTE list
 	/// of permitted prefixes.
 	/// </summary>
 	[Signature("Lde/draremex/obtalix/kernpruefung/deuev/basis/feldpruefung/AbstractFeldPruefung<Lde/draremex/d" + "srv/kernpruefung/deuev/model/feld/FeldNameDBGB;Lde/draremex/obtalix/kernpruefung/deuev" 
@@ -44,7 +44,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbgb
 		{
 			// The permitted-prefix list is loaded once per instance from the shared list registry
 			// and reused by the membership check.
-			this.vorsatzworte = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.BWL
+			this.vorsatzworte = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.VORSATZWORTE
 				);
 		}
 
@@ -80,7 +80,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbgb
 						));
 					addPruefung(pruefung3, new Fehler(FehlerNummerDBGB.DBGB_006_ANFANGSBUCHSTABEND_VOR_PUNKT
 						));
-					// Membership in the BWL list is checked after the character rules, so a prefix
+					// Membership in the VORSATZWORTE list is checked after the character rules, so a prefix
 					// can be rejected both for its characters and for not being listed.
 					PruefungInListVosa pruefung4 = new PruefungInListVosa(vorsatzworte, getFeld());
 					addPruefung(pruefung4, new Fehler(FehlerNummerDBGB.DBGB_007_NICHT_IN_LISTE_VOSA)

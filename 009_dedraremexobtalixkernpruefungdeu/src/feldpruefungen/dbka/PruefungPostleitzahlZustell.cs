@@ -19,9 +19,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbka
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge pruefungLaenge = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge(LAENGE_PLZ, getFeld());
 			// Length and range failures report the same error number, so the message does not tell
 			// which rule failed.
-			addPruefung(pruefungLaenge, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKA.bcb));
+			addPruefung(pruefungLaenge, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKA.DBKA100));
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInterval pruefungIntervall = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInterval(PLZ_MIN, PLZ_MAX, getFeld());
-			addPruefung(pruefungIntervall, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKA.bcb));
+			addPruefung(pruefungIntervall, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKA.DBKA100));
 		}
 	}
 }

@@ -101,9 +101,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbks {
 		public override void initialisiereBausteinUebergreifendePruefungen()
 		{
 			LinkedList linkedList = new LinkedList();
-			linkedList.add(FehlerNummerDBKS.aaa);
-			linkedList.add(FehlerNummerDBKS.aab);
-			linkedList.add(FehlerNummerDBKS.aac);
+			linkedList.add(FehlerNummerDBKS.DBKS010);
+			linkedList.add(FehlerNummerDBKS.DBKS012);
+			linkedList.add(FehlerNummerDBKS.DBKS014);
 			// Ordinal comparison, so only an exact "S" after trimming passes, with no
 			// culture-dependent matching.
 			if (string.CompareOrdinal(feldKennzks.getTrimmedValue(), "S") != 0)
@@ -112,7 +112,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbks {
 			}
 			// A "KVTRV" process passes only with a listed sender number. Any other process must be
 			// in the base-setting list, otherwise nothing is registered.
-			if (!(string.CompareOrdinal(vfmm, "KVTRV") == 0 && BBNRAB.contains(bausteinDsme.getFeld(FeldNameDSME.bjf).getTrimmedValue())))
+			if (!(string.CompareOrdinal(vfmm, "KVTRV") == 0 && BBNRAB.contains(bausteinDsme.getFeld(FeldNameDSME.BBNR_ABSENDER).getTrimmedValue())))
 			{
 				if (!VFMM_GRUNDSTELLUNG.contains(vfmm))
 				{
@@ -121,11 +121,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbks {
 			}
 			// The error list groups all three error numbers so one test covers every check below.
 			// The sender field takes part in that test because it decides the branch above.
-			if (isPruefbar(linkedList, bausteinDsme.getFeld(FeldNameDSME.bjf)))
+			if (isPruefbar(linkedList, bausteinDsme.getFeld(FeldNameDSME.BBNR_ABSENDER)))
 			{
-				addPruefungBausteinUebergreifend(new PruefungNichtLeer(getFeld()), new Fehler(FehlerNummerDBKS.aaa));
-				addPruefungBausteinUebergreifend(new PruefungInList(GARVAREN_ZULAESSIGE_WERTE, getFeld()), new Fehler(FehlerNummerDBKS.aaa));
-				Feld feld = bausteinDsme.getFeld(FeldNameDSME.bjt);
+				addPruefungBausteinUebergreifend(new PruefungNichtLeer(getFeld()), new Fehler(FehlerNummerDBKS.DBKS010));
+				addPruefungBausteinUebergreifend(new PruefungInList(GARVAREN_ZULAESSIGE_WERTE, getFeld()), new Fehler(FehlerNummerDBKS.DBKS010));
+				Feld feld = bausteinDsme.getFeld(FeldNameDSME.PERSONENGRUPPE);
 				// The branch is chosen from the value at initialisation time. Only the checks for
 				// the matching group are registered, never both sets.
 				if (GARVAREN_ALTERSTEILZEIT.contains(getFeld().getTrimmedValue()))
@@ -136,7 +136,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbks {
 					// date check runs.
 					if (bausteinDbme != null)
 					{
-						feld2 = bausteinDbme.getFeld(FeldNameDBME.bld);
+						feld2 = bausteinDbme.getFeld(FeldNameDBME.ZEITRAUM_BEGINN);
 					}
 					else
 					{
@@ -144,13 +144,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbks {
 						feld2.setFehlerfrei(false);
 					}
 					// The person-group and date checks run only if both fields can be checked.
-					if (!isPruefbar(FehlerNummerDBKS.aab, feld, feld2))
+					if (!isPruefbar(FehlerNummerDBKS.DBKS012, feld, feld2))
 					{
 						return;
 					}
-					addPruefungBausteinUebergreifend(new PruefungNichtLeer(feld), new Fehler(FehlerNummerDBKS.aab));
-					addPruefungBausteinUebergreifend(new PruefungNichtLeer(feld2), new Fehler(FehlerNummerDBKS.aab));
-					addPruefungBausteinUebergreifend(new PruefungInList(PERSGR_ALTERSTEILZEIT, feld), new Fehler(FehlerNummerDBKS.aab));
+					addPruefungBausteinUebergreifend(new PruefungNichtLeer(feld), new Fehler(FehlerNummerDBKS.DBKS012));
+					addPruefungBausteinUebergreifend(new PruefungNichtLeer(feld2), new Fehler(FehlerNummerDBKS.DBKS012));
+					addPruefungBausteinUebergreifend(new PruefungInList(PERSGR_ALTERSTEILZEIT, feld), new Fehler(FehlerNummerDBKS.DBKS012));
 					try
 					{
 						// Strict parsing rejects dates such as "19960231" instead of rolling them
@@ -161,26 +161,26 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbks {
 						// The result is discarded. This parse only confirms the field holds a real
 						// yyyyMMdd date before the cut-off comparison is registered.
 						simpleDateFormat.parse(feld2.getTrimmedValue());
-						addPruefungBausteinUebergreifend(new PruefungDatumNachDatum(feld2, time), new Fehler(FehlerNummerDBKS.aab));
+						addPruefungBausteinUebergreifend(new PruefungDatumNachDatum(feld2, time), new Fehler(FehlerNummerDBKS.DBKS012));
 						return;
 					}
 					catch (ParseException ex)
 					{
-						if (w.isLoggable(Level.FINE))
+						if (LOG.isLoggable(Level.FINE))
 						{
-							w.log(Level.FINE, ex.toString());
+							LOG.log(Level.FINE, ex.toString());
 						}
 						return;
 					}
 				}
 				// Values outside both lists were already caught by the allowed-values check, so
 				// nothing further is registered for them.
-				if (!GARVAREN_AUSSERHALB_ALTERSTEILZEIT.contains(getFeld().getTrimmedValue()) || !isPruefbar(FehlerNummerDBKS.aac, feld))
+				if (!GARVAREN_AUSSERHALB_ALTERSTEILZEIT.contains(getFeld().getTrimmedValue()) || !isPruefbar(FehlerNummerDBKS.DBKS014, feld))
 				{
 					return;
 				}
-				addPruefungBausteinUebergreifend(new PruefungNichtLeer(feld), new Fehler(FehlerNummerDBKS.aac));
-				addPruefungBausteinUebergreifend(new PruefungInList(PERSGR_AUSSERHALB_ALTERSTEILZEIT, feld), new Fehler(FehlerNummerDBKS.aac));
+				addPruefungBausteinUebergreifend(new PruefungNichtLeer(feld), new Fehler(FehlerNummerDBKS.DBKS014));
+				addPruefungBausteinUebergreifend(new PruefungInList(PERSGR_AUSSERHALB_ALTERSTEILZEIT, feld), new Fehler(FehlerNummerDBKS.DBKS014));
 			}
 		}
 	}

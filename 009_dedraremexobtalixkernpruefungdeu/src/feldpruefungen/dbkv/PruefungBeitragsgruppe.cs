@@ -41,12 +41,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 		{
 			// Both DSME fields take part in the isPruefbar gate below. If either one is unusable,
 			// the contribution-group rules are skipped.
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld = this.bausteinDsme.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjt);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld2 = this.bausteinDsme.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjv);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld = this.bausteinDsme.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.PERSONENGRUPPE);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld2 = this.bausteinDsme.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.STAATSANGEHOERIGKEITS_SC);
 			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld3;
 			if (this.bausteinDbme != null)
 			{
-				feld3 = this.bausteinDbme.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.blb);
+				feld3 = this.bausteinDbme.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.KENNZ_STORNO);
 			}
 			else
 			{
@@ -55,17 +55,17 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 			}
 			// Both rules below are added together or not at all. Only the three gate fields decide
 			// this, not the value of this field.
-			if (isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.aoo, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[3] { feld, feld2, feld3 }))
+			if (isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV142, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[3] { feld, feld2, feld3 }))
 			{
 				de.draremex.obtalix.kernpruefung.deuev.pruefungen.PruefungIstBeitragsgruppe.bvm();
 				// The first rule checks that the field holds a valid contribution group.
 				de.draremex.obtalix.kernpruefung.deuev.pruefungen.PruefungIstBeitragsgruppe pruefungIstBeitragsgruppe = new de.draremex.obtalix.kernpruefung.deuev.pruefungen.PruefungIstBeitragsgruppe(this.getFeld());
-				this.addPruefungBausteinUebergreifend(pruefungIstBeitragsgruppe, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.aoo));
+				this.addPruefungBausteinUebergreifend(pruefungIstBeitragsgruppe, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV142));
 				de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList.fl();
 				// The second rule rejects the exact value "0000" even when it is a well-formed
 				// group. It reports under the same error code as the first rule.
 				de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList pruefungNotInList = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList(global::java.util.Arrays.asList((object[])new string[1] { "0000" }), this.getFeld());
-				this.addPruefungBausteinUebergreifend(pruefungNotInList, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.aoo));
+				this.addPruefungBausteinUebergreifend(pruefungNotInList, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV142));
 			}
 		}
 		

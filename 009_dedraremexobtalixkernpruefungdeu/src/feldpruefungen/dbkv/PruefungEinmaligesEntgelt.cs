@@ -28,9 +28,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
         {
             // Format Pruefung
             PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-            // A non-numeric value yields error AOM. The second argument of PruefungNumerisch is
+            // A non-numeric value yields error DBKV070. The second argument of PruefungNumerisch is
             // passed as true here, as in the other pay checks.
-            addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBKV.AOM));
+            addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBKV.DBKV070));
         }
     }
 }

@@ -70,12 +70,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 		public override void initialisierePruefungen()
 		{
 			PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
-			// An empty flag and a value outside the list both report the same error code anz.
-			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDBKV.anz));
+			// An empty flag and a value outside the list both report the same error code DBKV010.
+			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDBKV.DBKV010));
 			// Only "J" and "N" are accepted; comparison is against the fixed list, so lowercase
 			// values are not listed.
 			PruefungInList pruefungInList = new PruefungInList(PruefungKennzStorno.ERLAUBT, getFeld(), true);
-			addPruefung(pruefungInList, new Fehler(FehlerNummerDBKV.anz));
+			addPruefung(pruefungInList, new Fehler(FehlerNummerDBKV.DBKV010));
 		}
 	}
 }

@@ -37,16 +37,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
         public override void initialisiereFeldUebergreifendePruefungen()
         {
             List fehlers = new LinkedList();
-            fehlers.add(FehlerNummerDBKV.AOP);
-            // Both rules run only if the field is still checkable with respect to error AOP.
+            fehlers.add(FehlerNummerDBKV.DBKV150);
+            // Both rules run only if the field is still checkable with respect to error DBKV150.
             if (isPruefbar(fehlers))
             {
                 PruefungNichtLeer pruefung = new PruefungNichtLeer(getFeld());
-                addPruefungFeldUebergreifend(pruefung, new Fehler(FehlerNummerDBKV.AOP));
+                addPruefungFeldUebergreifend(pruefung, new Fehler(FehlerNummerDBKV.DBKV150));
                 // An empty value already fails the preceding check; both checks report the same
-                // error AOP, so an empty field can raise it twice.
+                // error DBKV150, so an empty field can raise it twice.
                 PruefungInList pruefung2 = new PruefungInList(ERLAUBTE_ZEICHEN_HEUTE, getFeld(), true);
-                addPruefungFeldUebergreifend(pruefung2, new Fehler(FehlerNummerDBKV.AOP));
+                addPruefungFeldUebergreifend(pruefung2, new Fehler(FehlerNummerDBKV.DBKV150));
             }
         }
     }

@@ -56,7 +56,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
         {
             // Format Pruefung
             PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-            addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBKV.AOU));
+            addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBKV.DBKV180));
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
             // always computed for that currency and not taken from the report.
             Feld feldWaehrung = new Feld("E");
             // Alle Felder pruefbar?
-            if (isPruefbar(FehlerNummerDBKV.AOV, feldZeitraumBeginn, feldZeitraumEnde, feldKennzRk, feldZeitraumBeginnBslg, feldZeitraumEndeBslg))
+            if (isPruefbar(FehlerNummerDBKV.DBKV182, feldZeitraumBeginn, feldZeitraumEnde, feldKennzRk, feldZeitraumBeginnBslg, feldZeitraumEndeBslg))
             {
                 // The day-count field is passed as a fresh field with "000" and is not read from
                 // the report.
@@ -91,15 +91,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
                     // The amount must be less than or equal to maxBeitrag; the third argument is
                     // passed as 2.
                     PruefungKleinerGleich pruefung = new PruefungKleinerGleich(getFeld(), maxBeitrag, 2);
-                    addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBKV.AOV));
+                    addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBKV.DBKV182));
                 }
                 catch (WertelistenException)
                 {
                     // Beitragsbemessungsgrenze nicht ermittelbar
                     PruefungFuegeFehlerHinzu pruefungAutoKorrekturAOM = new PruefungFuegeFehlerHinzu(getFeld());
-                    // When the ceiling cannot be determined from the value lists, error AOV is
+                    // When the ceiling cannot be determined from the value lists, error DBKV182 is
                     // attached unconditionally instead of silently skipping the check.
-                    addPruefungBausteinUebergreifend(pruefungAutoKorrekturAOM, new Fehler(FehlerNummerDBKV.AOV));
+                    addPruefungBausteinUebergreifend(pruefungAutoKorrekturAOM, new Fehler(FehlerNummerDBKV.DBKV182));
                 }
             }
         }

@@ -39,7 +39,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch pruefungNumerisch = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch(this.getFeld(), true);
 			// Only numeric format is checked per field here. The upper limit depends on the period
 			// fields and is added separately as a cross-block rule.
-			this.addPruefung(pruefungNumerisch, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.aoq));
+			this.addPruefung(pruefungNumerisch, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV160));
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -49,7 +49,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 		{
 			// The ceiling can only be computed from a usable period, so begin and end must both
 			// pass isPruefbar. If they don't, no ceiling rule is added.
-			if (isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.aor, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[2] { this.feldZeitraumBeginn, this.feldZeitraumEnde }))
+			if (isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV162, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[2] { this.feldZeitraumBeginn, this.feldZeitraumEnde }))
 			{
 				string text = "000";
 				// A temporary field holding "000" is built here instead of one taken from the
@@ -70,13 +70,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 					// The field must be less than or equal to the rounded ceiling. The ceiling is
 					// boxed as a Double together with the parameter 2.
 					de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich pruefungKleinerGleich = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich(this.getFeld(), global::java.lang.Double.valueOf(num2), 2);
-					this.addPruefungBausteinUebergreifend(pruefungKleinerGleich, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.aor));
+					this.addPruefungBausteinUebergreifend(pruefungKleinerGleich, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV162));
 				}
 				catch (de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten.WertelistenException)
 				{
 					de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu.dp();
 					de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu pruefungFuegeFehlerHinzu = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu(this.getFeld());
-					this.addPruefungBausteinUebergreifend(pruefungFuegeFehlerHinzu, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.aor));
+					this.addPruefungBausteinUebergreifend(pruefungFuegeFehlerHinzu, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV162));
 				}
 			}
 		}

@@ -17,7 +17,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
     using Fehler = de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler;
     
     /// <summary>
-    /// Same rules as the AV variant, applied to the RV pay field with errors AOS for format and AOT
+    /// Same rules as the AV variant, applied to the RV pay field with errors DBKV170 for format and DBKV172
     /// for the ceiling.
     /// </summary>
     public class PruefungLaufendesEntgeltRv : AbstractFeldPruefung
@@ -52,7 +52,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
         {
             // Format Pruefung
             PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-            addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBKV.AOS));
+            addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBKV.DBKV170));
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
             // currency given in the report.
             Feld feldWaehrung = new Feld("E");
             // Alle Felder pruefbar?
-            if (isPruefbar(FehlerNummerDBKV.AOT, feldZeitraumBeginn, feldZeitraumEnde, feldKennzRk, feldZeitraumBeginnBslg, feldZeitraumEndeBslg))
+            if (isPruefbar(FehlerNummerDBKV.DBKV172, feldZeitraumBeginn, feldZeitraumEnde, feldKennzRk, feldZeitraumBeginnBslg, feldZeitraumEndeBslg))
             {
                 Feld tagsberechnungsfeld = new Feld("000");
                 double beitrBemGrenze;
@@ -84,15 +84,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
                     // 1.033333 = 2583.74, which gives 2584.
                     maxBeitrag = (int)Math.Ceiling(beitrBemGrenze * faktor);
                     PruefungKleinerGleich pruefung = new PruefungKleinerGleich(getFeld(), maxBeitrag, 2);
-                    addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBKV.AOT));
+                    addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBKV.DBKV172));
                 }
                 catch (WertelistenException)
                 {
                     // Beitragsbemessungsgrenze nicht ermittelbar
                     PruefungFuegeFehlerHinzu pruefungAutoKorrekturAOM = new PruefungFuegeFehlerHinzu(getFeld());
-                    // A ceiling that cannot be looked up is reported as error AOT, so the record
+                    // A ceiling that cannot be looked up is reported as error DBKV172, so the record
                     // still fails rather than passing unchecked.
-                    addPruefungBausteinUebergreifend(pruefungAutoKorrekturAOM, new Fehler(FehlerNummerDBKV.AOT));
+                    addPruefungBausteinUebergreifend(pruefungAutoKorrekturAOM, new Fehler(FehlerNummerDBKV.DBKV172));
                 }
             }
         }

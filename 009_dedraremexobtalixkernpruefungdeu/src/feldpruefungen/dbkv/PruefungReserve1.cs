@@ -29,7 +29,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 			// Whether the value is trimmed first depends on PruefungGleicherString.
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungGleicherString pruefungGleicherString = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungGleicherString(this.getFeld(), "00");
 			// This is the only rule for the field. No cross-field checks are defined here.
-			this.addPruefung(pruefungGleicherString, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.aoa));
+			this.addPruefung(pruefungGleicherString, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV020));
 		}
 		
 		[global::IKVM.Attributes.HideFromJava]

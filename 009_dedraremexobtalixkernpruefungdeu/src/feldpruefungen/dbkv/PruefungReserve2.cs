@@ -27,7 +27,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv {
 		{
 			// The value must equal exactly eight zeros. Blanks or a shorter run of zeros fail, so
 			// an empty field is also reported.
-			addPruefung(new PruefungGleicherString(getFeld(), "00000000"), new Fehler(FehlerNummerDBKV.aol));
+			addPruefung(new PruefungGleicherString(getFeld(), "00000000"), new Fehler(FehlerNummerDBKV.DBKV060));
 		}
 		[HideFromJava]
 		static PruefungReserve2()

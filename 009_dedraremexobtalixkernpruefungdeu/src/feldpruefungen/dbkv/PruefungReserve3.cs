@@ -30,7 +30,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge pruefungLaenge = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge(0, this.getFeld());
 			// This is the only rule for this field. No cross-field or cross-block rules are
 			// defined for it.
-			this.addPruefung(pruefungLaenge, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.aon));
+			this.addPruefung(pruefungLaenge, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV080));
 		}
 		
 		[global::IKVM.Attributes.HideFromJava]

@@ -26,7 +26,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv {
 		public override void initialisierePruefungen()
 		{
 			// A required length of 0 means any non-empty content raises the reserve-field error.
-			addPruefung(new PruefungLaenge(0, getFeld()), new Fehler(FehlerNummerDBKV.aow));
+			addPruefung(new PruefungLaenge(0, getFeld()), new Fehler(FehlerNummerDBKV.DBKV290));
 		}
 		[HideFromJava]
 		static PruefungReserve4()

@@ -65,11 +65,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 			// separately.
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch.cg();
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch pruefungNumerisch = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch(this.getFeld(), true);
-			this.addPruefung(pruefungNumerisch, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.aob));
+			this.addPruefung(pruefungNumerisch, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV030));
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInterval.cd();
 			// Both bounds are given as 0 and 30, so a field holding "31" fails this rule.
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInterval pruefungInterval = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInterval(0, 30, this.getFeld());
-			this.addPruefung(pruefungInterval, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.aoc));
+			this.addPruefung(pruefungInterval, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV032));
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -79,7 +79,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 		{
 			// The rule is only built when isPruefbar accepts the indicator field and all three
 			// earnings fields. Otherwise no rule with this error code is added at all.
-			if (isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.aod, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[4] { this.feldKennzst, this.feldLaufendesEntgeltKv, this.feldLaufendesEntgeltRv, this.feldLaufendesEntgeltAv }))
+			if (isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV036, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[4] { this.feldKennzst, this.feldLaufendesEntgeltKv, this.feldLaufendesEntgeltRv, this.feldLaufendesEntgeltAv }))
 			{
 				try
 				{
@@ -96,7 +96,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 					{
 						de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList.fl();
 						de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList pruefungNotInList = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv.PruefungSvTage.GRUNDSTELLUNG, this.getFeld());
-						this.addPruefungFeldUebergreifend(pruefungNotInList, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.aod));
+						this.addPruefungFeldUebergreifend(pruefungNotInList, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV036));
 					}
 				}
 				catch (global::java.lang.NumberFormatException ex)
@@ -104,7 +104,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 					// A parse failure only produces a FINE log entry, and no error is reported
 					// under this code. The numeric rules on the earnings fields themselves are
 					// expected to flag such values.
-					de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.w.log(global::java.util.logging.Level.FINE, ex.toString());
+					de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.logger.log(global::java.util.logging.Level.FINE, ex.toString());
 				}
 			}
 		}

@@ -67,13 +67,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 			// The order of registration matters: the date checks assume a numeric value, so the
 			// numeric check comes first.
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBKV.aoe));
+			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBKV.DBKV040));
 			PruefungDatumLogischRichtig pruefungDatumLogischRichtig = new PruefungDatumLogischRichtig(getFeld());
-			addPruefung(pruefungDatumLogischRichtig, new Fehler(FehlerNummerDBKV.aof));
+			addPruefung(pruefungDatumLogischRichtig, new Fehler(FehlerNummerDBKV.DBKV042));
 			// The period start must lie after ANFANG_2015; this check runs last, once the value is
 			// known to be numeric and a real date.
 			PruefungDatumNachDatum pruefungDatumNachDatum = new PruefungDatumNachDatum(getFeld(), PruefungZeitraumBeginn.ANFANG_2015);
-			addPruefung(pruefungDatumNachDatum, new Fehler(FehlerNummerDBKV.aog));
+			addPruefung(pruefungDatumNachDatum, new Fehler(FehlerNummerDBKV.DBKV044));
 		}
 	}
 }

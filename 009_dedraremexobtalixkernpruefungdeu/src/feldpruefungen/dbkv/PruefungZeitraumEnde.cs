@@ -32,8 +32,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv {
 		{
 			// The numeric check comes first, so a non-numeric end is reported as that error rather
 			// than as an invalid date.
-			addPruefung(new PruefungNumerisch(getFeld(), true), new Fehler(FehlerNummerDBKV.aoh));
-			addPruefung(new PruefungDatumLogischRichtig(getFeld()), new Fehler(FehlerNummerDBKV.aoi));
+			addPruefung(new PruefungNumerisch(getFeld(), true), new Fehler(FehlerNummerDBKV.DBKV050));
+			addPruefung(new PruefungDatumLogischRichtig(getFeld()), new Fehler(FehlerNummerDBKV.DBKV052));
 		}
 		[Throws(new string[] { "de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException" })]
 		[LineNumberTable(new byte[]
@@ -47,8 +47,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv {
 			// Both cross-field errors depend on the start field. If the start cannot be checked,
 			// neither comparison is registered.
 			LinkedList linkedList = new LinkedList();
-			linkedList.add(FehlerNummerDBKV.aoj);
-			linkedList.add(FehlerNummerDBKV.aok);
+			linkedList.add(FehlerNummerDBKV.DBKV054);
+			linkedList.add(FehlerNummerDBKV.DBKV056);
 			if (!isPruefbar(linkedList, feldZeitraumBeginn))
 			{
 				return;
@@ -61,12 +61,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv {
 				Date time = simpleDateFormat.parse(feldZeitraumBeginn.getTrimmedValue());
 				// The end must come after the start and fall in the same month. For example, a
 				// start of 20230115 allows an end up to 20230131.
-				addPruefungFeldUebergreifend(new PruefungDatumNachDatum(getFeld(), time), new Fehler(FehlerNummerDBKV.aoj));
-				addPruefungFeldUebergreifend(new PruefungDatumSelberMonat(getFeld(), time), new Fehler(FehlerNummerDBKV.aok));
+				addPruefungFeldUebergreifend(new PruefungDatumNachDatum(getFeld(), time), new Fehler(FehlerNummerDBKV.DBKV054));
+				addPruefungFeldUebergreifend(new PruefungDatumSelberMonat(getFeld(), time), new Fehler(FehlerNummerDBKV.DBKV056));
 			}
 			catch (ParseException ex)
 			{
-				w.log(Level.FINE, ex.toString());
+				LOG.log(Level.FINE, ex.toString());
 			}
 		}
 		[HideFromJava]

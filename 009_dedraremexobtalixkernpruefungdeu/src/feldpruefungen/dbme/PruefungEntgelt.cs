@@ -483,11 +483,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			// not read them can then run.
 			if (bausteinDSME != null)
 			{
-				this.@feldDSMEbbnrvu = bausteinDSME.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.@bjn);
-				this.@feldDSMEPersgr = bausteinDSME.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.@bjt);
-				this.@feldDSMEGd = bausteinDSME.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.@bju);
-				this.@feldDSMESasc = bausteinDSME.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.@bjv);
-				this.@feldDSMEVstr = bausteinDSME.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.@bjm);
+				this.@feldDSMEbbnrvu = bausteinDSME.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.BBNR_VU);
+				this.@feldDSMEPersgr = bausteinDSME.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.PERSONENGRUPPE);
+				this.@feldDSMEGd = bausteinDSME.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.ABGABEGRUND);
+				this.@feldDSMESasc = bausteinDSME.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.STAATSANGEHOERIGKEITS_SC);
+				this.@feldDSMEVstr = bausteinDSME.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.VSTR);
 			}
 			this.@vfmm = vfmm;
 		}

@@ -60,9 +60,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			// null into isPruefbar and take meldeart as empty.
 			if (bausteinDSME != null)
 			{
-				feldDSMEPersgr = bausteinDSME.getFeld(FeldNameDSME.bjt);
-				feldDSMEGd = bausteinDSME.getFeld(FeldNameDSME.bju);
-				feldDSMEStaatsAng = bausteinDSME.getFeld(FeldNameDSME.bjv);
+				feldDSMEPersgr = bausteinDSME.getFeld(FeldNameDSME.PERSONENGRUPPE);
+				feldDSMEGd = bausteinDSME.getFeld(FeldNameDSME.ABGABEGRUND);
+				feldDSMEStaatsAng = bausteinDSME.getFeld(FeldNameDSME.STAATSANGEHOERIGKEITS_SC);
 			}
 		}
 

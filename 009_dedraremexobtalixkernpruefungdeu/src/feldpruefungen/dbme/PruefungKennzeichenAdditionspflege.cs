@@ -27,7 +27,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
         {
             if (bausteinDSME != null)
             {
-                feldDSMEPersgr = bausteinDSME.getFeld(FeldNameDSME.bjt);
+                feldDSMEPersgr = bausteinDSME.getFeld(FeldNameDSME.PERSONENGRUPPE);
             }
         }
 

@@ -66,7 +66,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 
 			// bausteinDsme is dereferenced without a null check, so this check needs a DSME block,
 			// unlike PruefungKennzStorno.
-			Feld gd = bausteinDsme.getFeld(FeldNameDSME.bju);
+			Feld gd = bausteinDsme.getFeld(FeldNameDSME.ABGABEGRUND);
 			// Reporting reason 92 requires the flag to be "N".
 			if (isPruefbar(FehlerNummerDBME.bbs, gd) && GD_UV.contains(gd.getTrimmedValue()))
 			{

@@ -32,8 +32,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		{
 			if (bausteinDSME != null)
 			{
-				feldDSMEGd = bausteinDSME.getFeld(FeldNameDSME.bju);
-				feldDSMEPersgr = bausteinDSME.getFeld(FeldNameDSME.bjt);
+				feldDSMEGd = bausteinDSME.getFeld(FeldNameDSME.ABGABEGRUND);
+				feldDSMEPersgr = bausteinDSME.getFeld(FeldNameDSME.PERSONENGRUPPE);
 			}
 		}
 

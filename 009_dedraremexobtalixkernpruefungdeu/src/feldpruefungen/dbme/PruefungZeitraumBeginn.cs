@@ -176,7 +176,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		private Datensatz datensatz;
 
 		/// <summary>
-		/// Field references from building blocks ao and ar stay null when the record lacks those
+		/// Field references from building blocks DSME and DBGB stay null when the record lacks those
 		/// blocks. Every later use depends on that block being present.
 		/// </summary>
 		public PruefungZeitraumBeginn(Feld feld, Feld feldDBMEKennzSto, Feld feldDBMEKennzGle, Datensatz datensatz, Date verarbDatum, string vfmm) : base(feld)									
@@ -185,22 +185,22 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			this.feldDBMEKennzSto = feldDBMEKennzSto;
 			this.feldDBMEKennzGle = feldDBMEKennzGle;
 
-			Baustein bausteinVt0201 = datensatz.getBaustein(BausteinName.ao);
+			Baustein bausteinVt0201 = datensatz.getBaustein(BausteinName.DSME);
 
 			if (bausteinVt0201 != null)
 			{
-				feldDSMEMmKnvSee = bausteinVt0201.getFeld(FeldNameDSME.bkc);
-				feldDSMEBbnrkk = bausteinVt0201.getFeld(FeldNameDSME.bjq);
-				feldDSMEGd = bausteinVt0201.getFeld(FeldNameDSME.bju);
-				feldDSMEKennzStat = bausteinVt0201.getFeld(FeldNameDSME.bkk);
-				feldDSMEPersgr = bausteinVt0201.getFeld(FeldNameDSME.bjt);				
-				feldDSMEVsnr = bausteinVt0201.getFeld(FeldNameDSME.bjl);
-				feldDSMEVstr = bausteinVt0201.getFeld(FeldNameDSME.bjm);
+				feldDSMEMmKnvSee = bausteinVt0201.getFeld(FeldNameDSME.MM_KNV_SEE);
+				feldDSMEBbnrkk = bausteinVt0201.getFeld(FeldNameDSME.BBNR_KK);
+				feldDSMEGd = bausteinVt0201.getFeld(FeldNameDSME.ABGABEGRUND);
+				feldDSMEKennzStat = bausteinVt0201.getFeld(FeldNameDSME.KENNZ_STATUS);
+				feldDSMEPersgr = bausteinVt0201.getFeld(FeldNameDSME.PERSONENGRUPPE);				
+				feldDSMEVsnr = bausteinVt0201.getFeld(FeldNameDSME.VSNR);
+				feldDSMEVstr = bausteinVt0201.getFeld(FeldNameDSME.VSTR);
 			}							
-			Baustein bausteinVt0401 = datensatz.getBaustein(BausteinName.ar);
+			Baustein bausteinVt0401 = datensatz.getBaustein(BausteinName.DBGB);
 			if (bausteinVt0401 != null)
 			{
-				feldDBGBGeburtsdatum = bausteinVt0401.getFeld(FeldNameDBGB.bpd);
+				feldDBGBGeburtsdatum = bausteinVt0401.getFeld(FeldNameDBGB.GEBURTSDATUM);
 			}
 			this.verarbDatum = verarbDatum;			
 			this.vfmm = vfmm;
@@ -306,12 +306,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 					PruefungDatumNachDatum pruefung41 = new PruefungDatumNachDatum(getFeld(), DAT_041);
 					addPruefungBausteinUebergreifend(pruefung41, new Fehler(FehlerNummerDBME.axw));					
 				}
-				// The period start is parsed here only to decide whether building block aw may be
+				// The period start is parsed here only to decide whether building block DBKS may be
 				// present. The registered check itself still works on the field.
 				Date datBeginnZeitraumKeT = DateUtils.parseDate(getFeld());
 				if (isPruefbar(FehlerNummerDBME.axk, feldDSMEMmKnvSee) && MELD_041_029.contains(persgr) && datBeginnZeitraumKeT.after(DAT_029)) 
 				{
-					PruefungBausteinNichtVorhanden pruefungAW = new PruefungBausteinNichtVorhanden(feldDSMEMmKnvSee, datensatz, BausteinName.aw);								
+					PruefungBausteinNichtVorhanden pruefungAW = new PruefungBausteinNichtVorhanden(feldDSMEMmKnvSee, datensatz, BausteinName.DBKS);								
 					addPruefungBausteinUebergreifend(pruefungAW, new Fehler(FehlerNummerDBME.axk));
 				}						
 				if (MELD_043.contains(persgr))
@@ -434,7 +434,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 					PruefungDatumVorDatum pruefung31 = new PruefungDatumVorDatum(getFeld(), DAT_031);
 					addPruefungBausteinUebergreifend(pruefung31, new Fehler(FehlerNummerDBME.axm));
 				}										
-				// The null check covers a missing building block ao. A blank insurance number for
+				// The null check covers a missing building block DSME. A blank insurance number for
 				// reason MELD_049 brings in the DAT_049 cut-off.
 				if (zberMeldegrund.Equals(MELD_049) && feldDSMEVsnr != null) 
 				{

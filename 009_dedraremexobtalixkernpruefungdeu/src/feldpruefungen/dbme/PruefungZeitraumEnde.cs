@@ -222,17 +222,17 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			this.feldDBMEZb = feldDBMEZb;
 			this.feldDBMEKennzSto = feldDBMEKennzSto;
 			this.feldDBMEKennzGle = feldDBMEKennzGle;
-			// When the block given by BausteinName.ao is missing, the four feldDSME fields stay
+			// When the block given by BausteinName.DSME is missing, the four feldDSME fields stay
 			// null. The isPruefbar calls that list them are expected to block the rules in that
 			// case. The MELD_058/060/063 branches in addPruefungenUngleichAnmeldung rely on that
 			// outer gate.
-			Baustein baustein_2 = datensatz.getBaustein(BausteinName.ao);
+			Baustein baustein_2 = datensatz.getBaustein(BausteinName.DSME);
 			if (baustein_2 != null)
 			{
-				feldDSMEMmKnvSee = baustein_2.getFeld(FeldNameDSME.bkc);
-				feldDSMEBbnrvu = baustein_2.getFeld(FeldNameDSME.bjn);
-				feldDSMEGd = baustein_2.getFeld(FeldNameDSME.bju);
-				feldDSMEPersgr = baustein_2.getFeld(FeldNameDSME.bjt);
+				feldDSMEMmKnvSee = baustein_2.getFeld(FeldNameDSME.MM_KNV_SEE);
+				feldDSMEBbnrvu = baustein_2.getFeld(FeldNameDSME.BBNR_VU);
+				feldDSMEGd = baustein_2.getFeld(FeldNameDSME.ABGABEGRUND);
+				feldDSMEPersgr = baustein_2.getFeld(FeldNameDSME.PERSONENGRUPPE);
 			}
 			this.verarbDatum = verarbDatum;
 			this.datensatz = datensatz;
@@ -281,11 +281,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 				if (isPruefbar(FehlerNummerDBME.axo, new Feld[]{feldDSMEMmKnvSee}))
 				{
 					// after() is strict. An end date on 31 March 2003 itself does not trigger the
-					// check that the block given by BausteinName.aw is absent.
+					// check that the block given by BausteinName.DBKS is absent.
 					if (MELD_033.contains(persgr) && wert.after(DAT_033))
 					{
                         PruefungBausteinNichtVorhanden.fc();
-						PruefungBausteinNichtVorhanden pruefungBausteinNichtVorhanden = new PruefungBausteinNichtVorhanden(feldDSMEMmKnvSee, datensatz, BausteinName.aw);
+						PruefungBausteinNichtVorhanden pruefungBausteinNichtVorhanden = new PruefungBausteinNichtVorhanden(feldDSMEMmKnvSee, datensatz, BausteinName.DBKS);
 						addPruefungBausteinUebergreifend(pruefungBausteinNichtVorhanden, new Fehler(FehlerNummerDBME.axo));
 					}
 				}

@@ -41,7 +41,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbna
 
 		static PruefungFamilienname()
 		{
-			// Characters allowed besides letters and digits in the character-set check (aiw).
+			// Characters allowed besides letters and digits in the character-set check (DBNA014).
 			ERLAUBTE_ZEICHEN_NA014 = ArraysAsList.asList(new Character[] { Character.valueOf(' '), Character.valueOf('-'), Character.valueOf('\''), Character.valueOf('('), Character.valueOf(')'), Character.valueOf('.') });
 			// The only extra character, besides a letter, that a name may start with.
 			ERLAUBTE_ZEICHEN_NA020 = ArraysAsList.asList(new Character[] { Sonderzeichen.YPSILON });
@@ -75,51 +75,51 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbna
 			PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
 			// Registered before the branch, so every value, including one that is empty or a lone
 			// '+', is checked for emptiness.
-			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDBNA.ais));
+			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDBNA.DBNA005));
 			// A trimmed value longer than one character that contains '+' is checked only against
-			// the plus-then-blank pattern (aja); none of the character, start or end rules apply
+			// the plus-then-blank pattern (DBNA021); none of the character, start or end rules apply
 			// to it.
 			if (getFeld().getValue().IndexOf(((Character) ZURECHT_NICHT_VORHANDENER_NAME.get(0)).charValue()) >= 0 &&
 				getFeld().getTrimmedValue().Length > 1)
 			{
 				//Unzulässiger Name
 				PruefungBeginntMitZeichenUndEndetMitLeer pruefungBeginntMitZeichenUndEndetMitLeer = new PruefungBeginntMitZeichenUndEndetMitLeer(ZURECHT_NICHT_VORHANDENER_NAME, getFeld());
-				addPruefung(pruefungBeginntMitZeichenUndEndetMitLeer, new Fehler(FehlerNummerDBNA.aja));
+				addPruefung(pruefungBeginntMitZeichenUndEndetMitLeer, new Fehler(FehlerNummerDBNA.DBNA021));
 			}
 			// Falls der Pflichtname NICHT zurechtgelegt ist: 
 			else if (getFeld().getValue().IndexOf(((Character) ZURECHT_NICHT_VORHANDENER_NAME.get(0)).charValue()) == -1)
 			{
 				//Mehrfache Sonder- oder Leerzeichen
 				PruefungMehrfachGleichesSonderOderLeerzeichen pruefungMehrfachGleichesSonderOderLeerzeichen = new PruefungMehrfachGleichesSonderOderLeerzeichen(getFeld());
-				addPruefung(pruefungMehrfachGleichesSonderOderLeerzeichen, new Fehler(FehlerNummerDBNA.ait));
+				addPruefung(pruefungMehrfachGleichesSonderOderLeerzeichen, new Fehler(FehlerNummerDBNA.DBNA010));
 				//Mehr als 3 gleiche Anfangsbuchstaben
 				PruefungDreiGleicheAnfangsBuchstaben pruefungDreiGleicheAnfangsBuchstaben = new PruefungDreiGleicheAnfangsBuchstaben(getFeld());
-				addPruefung(pruefungDreiGleicheAnfangsBuchstaben, new Fehler(FehlerNummerDBNA.aiu));
+				addPruefung(pruefungDreiGleicheAnfangsBuchstaben, new Fehler(FehlerNummerDBNA.DBNA011));
 				//Leerzeichen vor bzw. nach Bindestrichen
 				PruefungVorNachBindestrichenKeineLeerzeichen pruefungVorNachBindestrichenKeineLeerzeichen = new PruefungVorNachBindestrichenKeineLeerzeichen(getFeld());
-				addPruefung(pruefungVorNachBindestrichenKeineLeerzeichen, new Fehler(FehlerNummerDBNA.aiv));
+				addPruefung(pruefungVorNachBindestrichenKeineLeerzeichen, new Fehler(FehlerNummerDBNA.DBNA012));
 				//Zeichen nicht im eingestellten Zeichensatz
 				PruefungBuchstabenZiffernZeichenPunkt pruefungBuchstabenZiffernZeichenPunkt = new PruefungBuchstabenZiffernZeichenPunkt(ERLAUBTE_ZEICHEN_NA014, getFeld());
-				addPruefung(pruefungBuchstabenZiffernZeichenPunkt, new Fehler(FehlerNummerDBNA.aiw));
+				addPruefung(pruefungBuchstabenZiffernZeichenPunkt, new Fehler(FehlerNummerDBNA.DBNA014));
 				//Mehrfache Ziffernfolgen
 				PruefungMehrfachZiffern pruefungMehrfachZiffern = new PruefungMehrfachZiffern(getFeld());
-				addPruefung(pruefungMehrfachZiffern, new Fehler(FehlerNummerDBNA.aix));
+				addPruefung(pruefungMehrfachZiffern, new Fehler(FehlerNummerDBNA.DBNA015));
 				//Leerzeichen vor Ziffernfolgen
 				PruefungLeerzeichenVorZiffer pruefungLeerzeichenVorZiffer = new PruefungLeerzeichenVorZiffer(getFeld());
-				addPruefung(pruefungLeerzeichenVorZiffer, new Fehler(FehlerNummerDBNA.aiy));
+				addPruefung(pruefungLeerzeichenVorZiffer, new Fehler(FehlerNummerDBNA.DBNA018));
 				//Name beginnt nicht mit Buchstabe oder §
 				PruefungBeginntMitBuchstabeZeichen pruefungBeginntMitBuchstabeZeichen = new PruefungBeginntMitBuchstabeZeichen(ERLAUBTE_ZEICHEN_NA020, getFeld());
-				// Shares error code aiz with the next check, so a wrong first character is
+				// Shares error code DBNA020 with the next check, so a wrong first character is
 				// reported under one code whichever rule fails.
-				addPruefung(pruefungBeginntMitBuchstabeZeichen, new Fehler(FehlerNummerDBNA.aiz));
+				addPruefung(pruefungBeginntMitBuchstabeZeichen, new Fehler(FehlerNummerDBNA.DBNA020));
 				//Name beginnt mit verbotenem Zeichen
 				PruefungBeginntNichtMitZeichen pruefungBeginntNichtMitZeichen = new PruefungBeginntNichtMitZeichen(VERBOTENE_ZEICHEN, getFeld());
-				addPruefung(pruefungBeginntNichtMitZeichen, new Fehler(FehlerNummerDBNA.aiz));
+				addPruefung(pruefungBeginntNichtMitZeichen, new Fehler(FehlerNummerDBNA.DBNA020));
 				//Name endet nicht mit Buchstabe, Ziffer, ) oder .
 				PruefungEndetMitBuchstabeZifferZeichen pruefungEndetMitBuchstabeZifferZeichen = new PruefungEndetMitBuchstabeZifferZeichen(getFeld(), ERLAUBTE_ZEICHEN_NA022);
 				// The allowed end characters come second here, unlike the other checks, where the
 				// list comes first.
-				addPruefung(pruefungEndetMitBuchstabeZifferZeichen, new Fehler(FehlerNummerDBNA.ajb));
+				addPruefung(pruefungEndetMitBuchstabeZifferZeichen, new Fehler(FehlerNummerDBNA.DBNA022));
 			}
 		}
 	}

@@ -67,14 +67,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbna
 					PruefungInList pruefungInList = new PruefungInList(ERLAUBTE_ZEICHEN_NA090, getFeld(), true);
 					// Only "A" and "M" are allowed; the boolean flag is passed through to
 					// PruefungInList as given.
-					addPruefung(pruefungInList, new Fehler(FehlerNummerDBNA.ake));
+					addPruefung(pruefungInList, new Fehler(FehlerNummerDBNA.DBNA090));
 
 					// beim Verfahrensmerkmal AGDEU ist der Wert M nicht zulaessig
 					if (vfmm.Equals(VFMM))
 					{
-						// With AGDEU only "A" is left, and an "M" is reported under akf.
+						// With AGDEU only "A" is left, and an "M" is reported under DBNA092.
 						PruefungNichtGleicherString pruefungNichtGleicherString = new PruefungNichtGleicherString(getFeld(), "M");
-						addPruefung(pruefungNichtGleicherString, new Fehler(FehlerNummerDBNA.akf));
+						addPruefung(pruefungNichtGleicherString, new Fehler(FehlerNummerDBNA.DBNA092));
 					}
 				}
 			}

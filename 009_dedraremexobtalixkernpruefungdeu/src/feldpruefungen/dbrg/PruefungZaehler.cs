@@ -17,7 +17,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbrg
 	public class PruefungZaehler : AbstractFeldPruefung
 	{
 		/// <summary>
-		/// At most two characters, so a three-digit value is reported under afw even when its
+		/// At most two characters, so a three-digit value is reported under DBRG310 even when its
 		/// number would fit.
 		/// </summary>
 		private const int LAENGE = 2;
@@ -49,16 +49,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbrg
 
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
 			// Registered before the length and range checks, so a value like "A1" is reported
-			// under afv first.
-			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBRG.afv));
+			// under DBRG300 first.
+			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBRG.DBRG300));
 
 			PruefungLaenge pruefungLaenge = new PruefungLaenge(LAENGE, getFeld());
-			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDBRG.afw));
+			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDBRG.DBRG310));
 
 			PruefungInterval pruefungInterval = new PruefungInterval(INTERVAL_MIN, INTERVAL_MAX, getFeld());
 			// Uses the same code as the length check, so a value that is too long and one out of
-			// range both report afw.
-			addPruefung(pruefungInterval, new Fehler(FehlerNummerDBRG.afw));
+			// range both report DBRG310.
+			addPruefung(pruefungInterval, new Fehler(FehlerNummerDBRG.DBRG310));
 		}
 	}
 

@@ -47,13 +47,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbso
 		public override void initialisierePruefungen()
 		{
 			PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
-			// Mandatory field; an empty value is reported under ans.
-			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDBSO.ans));
+			// Mandatory field; an empty value is reported under DBSO010.
+			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDBSO.DBSO010));
 
 			PruefungInList pruefungInList = new PruefungInList(ERLAUBTE_WERTE, getFeld(), true);
-			// Uses the same ans code as the emptiness check, so an empty value and an unknown
+			// Uses the same DBSO010 code as the emptiness check, so an empty value and an unknown
 			// value report the same error.
-			addPruefung(pruefungInList, new Fehler(FehlerNummerDBSO.ans));
+			addPruefung(pruefungInList, new Fehler(FehlerNummerDBSO.DBSO010));
 		}
 	}
 

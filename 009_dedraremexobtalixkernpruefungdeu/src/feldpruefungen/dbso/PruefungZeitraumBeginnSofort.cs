@@ -38,17 +38,17 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbso
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
 			// The flag is passed to PruefungNumerisch as given; the date checks that follow also
 			// need a numeric value.
-			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBSO.ant));
+			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBSO.DBSO020));
 
 			// das Datum muss der Form JJJJMMTT entsprechen
 			PruefungDatumLogischRichtig pruefungDatumLogischRichtig = new PruefungDatumLogischRichtig(getFeld());
-			// A value such as 20090230 is numeric but not a real date, and is reported under anu.
-			addPruefung(pruefungDatumLogischRichtig, new Fehler(FehlerNummerDBSO.anu));
+			// A value such as 20090230 is numeric but not a real date, and is reported under DBSO022.
+			addPruefung(pruefungDatumLogischRichtig, new Fehler(FehlerNummerDBSO.DBSO022));
 			// erlauben nur Datumsangaben ab 2009.
 			PruefungDatumNachDatum pruefungDatumNachDatum = new PruefungDatumNachDatum(getFeld(), ANFANG_2009);
 			// Whether 20090101 itself is accepted depends on how PruefungDatumNachDatum compares
 			// with this midnight value.
-			addPruefung(pruefungDatumNachDatum, new Fehler(FehlerNummerDBSO.anv));
+			addPruefung(pruefungDatumNachDatum, new Fehler(FehlerNummerDBSO.DBSO024));
 		}
 	}
 

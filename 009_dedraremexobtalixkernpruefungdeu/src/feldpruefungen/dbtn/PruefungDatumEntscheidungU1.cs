@@ -48,21 +48,21 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbtn
 				// digits, and each failure is reported under its own error number.
 				PruefungNumerisch pruefungNumerisch;
 				pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-				addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBTN.apn));
+				addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBTN.DBTN200));
 			}
 			{
 				// Rejects digit strings that are not a real calendar date, so the comparison below
 				// only ever sees a valid date.
 				PruefungDatumLogischRichtig pruefungDatumLogischRichtig;
 				pruefungDatumLogischRichtig = new PruefungDatumLogischRichtig(getFeld());
-				addPruefung(pruefungDatumLogischRichtig, new Fehler(FehlerNummerDBTN.apo));
+				addPruefung(pruefungDatumLogischRichtig, new Fehler(FehlerNummerDBTN.DBTN202));
 			}
 			{
 				// The decision date must lie before the processing date passed to the constructor;
-				// a failure yields error app.
+				// a failure yields error DBTN204.
 				PruefungDatumVorDatum pruefungDatumVorDatum;
 				pruefungDatumVorDatum = new PruefungDatumVorDatum(getFeld(), verarbeitungsDatum);
-				addPruefung(pruefungDatumVorDatum, new Fehler(FehlerNummerDBTN.app));
+				addPruefung(pruefungDatumVorDatum, new Fehler(FehlerNummerDBTN.DBTN204));
 			}
 		}
 	}

@@ -57,7 +57,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbtn
 			{
 				PruefungInList pruefungInList;
 				pruefungInList = new PruefungInList(ZULAESSIGE_ZEICHEN, getFeld(), true);
-				addPruefung(pruefungInList, new Fehler(FehlerNummerDBTN.apa));
+				addPruefung(pruefungInList, new Fehler(FehlerNummerDBTN.DBTN030));
 			}
 		}
 	}

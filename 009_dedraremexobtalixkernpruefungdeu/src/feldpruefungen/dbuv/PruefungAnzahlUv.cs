@@ -29,14 +29,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 		[Throws(new string[] { "de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException" })]
 		public override void initialisierePruefungen()
 		{
-			// The numeric check runs first, so a non-numeric value reports bdg before the range is
+			// The numeric check runs first, so a non-numeric value reports DBUV020 before the range is
 			// considered.
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(this.getFeld(), true);
-			this.addPruefung(pruefungNumerisch, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.bdg));
+			this.addPruefung(pruefungNumerisch, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.DBUV020));
 			// Inclusive range INTERVAL_MIN..INTERVAL_MAX, that is 1 to 9; the constants are not
 			// referenced here.
 			PruefungInterval pruefungInterval = new PruefungInterval(1, 9, this.getFeld());
-			this.addPruefung(pruefungInterval, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.bdh));
+			this.addPruefung(pruefungInterval, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.DBUV022));
 		}
 	}
 }

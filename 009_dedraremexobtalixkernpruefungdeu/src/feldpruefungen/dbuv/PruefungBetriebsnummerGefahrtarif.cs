@@ -75,10 +75,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 			{
 				return;
 			}
-			global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld = this.bausteinDbme.getFeld(FeldNameDBME.bld);
+			global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld = this.bausteinDbme.getFeld(FeldNameDBME.ZEITRAUM_BEGINN);
 			// An empty company number is handled by the basic-position checks instead, so it is
 			// not compared here.
-			if (!this.isPruefbar(FehlerNummerDBUV.bdx, this.feldBbnrUv, feld) || this.getFeld().getTrimmedValue().Length == 0)
+			if (!this.isPruefbar(FehlerNummerDBUV.DBUV146, this.feldBbnrUv, feld) || this.getFeld().getTrimmedValue().Length == 0)
 			{
 				return;
 			}
@@ -90,7 +90,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 			}
 			// The field must match the insurer's company number exactly after trimming.
 			PruefungGleicherString pruefungGleicherString = new PruefungGleicherString(this.getFeld(), this.feldBbnrUv.getTrimmedValue());
-			this.addPruefungBausteinUebergreifend(pruefungGleicherString, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.bdx));
+			this.addPruefungBausteinUebergreifend(pruefungGleicherString, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.DBUV146));
 		}
 
 		[LineNumberTable(new byte[] { 159, 134, 101, 248, 69, 127, 41, 127, 9, 255, 67, 53 })]
@@ -131,7 +131,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 			// Both fields come from the same block; only feld is owned by the base class.
 			this.feldUvgd = feldUvgd;
 			this.feldBbnrUv = feldBbnrUv;
-			bbnrAnlage20 = (global::java.util.List)WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.bwh);
+			bbnrAnlage20 = (global::java.util.List)WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.UV_TRAEGER_ANLAGE_20);
 			this.bausteinDbme = bausteinDbme;
 		}
 
@@ -144,7 +144,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 			if (this.getFeld().getTrimmedValue().Length > 0)
 			{
 				PruefungInList pruefungInList = new PruefungInList(this.bbnrAnlage20, this.getFeld());
-				this.addPruefung(pruefungInList, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.bdu));
+				this.addPruefung(pruefungInList, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.DBUV140));
 			}
 		}
 
@@ -153,31 +153,31 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 		public override void initialisiereBausteinUebergreifendePruefungen()
 		{
 			LinkedList linkedList = new LinkedList();
-			linkedList.add(FehlerNummerDBUV.bdv);
-			linkedList.add(FehlerNummerDBUV.bdw);
-			linkedList.add(FehlerNummerDBUV.bdx);
+			linkedList.add(FehlerNummerDBUV.DBUV142);
+			linkedList.add(FehlerNummerDBUV.DBUV144);
+			linkedList.add(FehlerNummerDBUV.DBUV146);
 			// A missing reporting block skips the prerequisite check; FeldPruefungStornierungDsme
 			// still receives null in that case.
-			if (this.bausteinDbme == null || this.isPruefbar(linkedList, this.bausteinDbme.getFeld(FeldNameDBME.blb), this.feldUvgd))
+			if (this.bausteinDbme == null || this.isPruefbar(linkedList, this.bausteinDbme.getFeld(FeldNameDBME.KENNZ_STORNO), this.feldUvgd))
 			{
 				FeldPruefungStornierungDsme feldPruefungStornierungDsme = new FeldPruefungStornierungDsme(this.bausteinDbme);
 				// Cancelled reports are not checked at all.
 				if (!feldPruefungStornierungDsme.isStornierungDbme())
 				{
 					// An empty company number needs a non-empty code that is in UVG_GRUNDSTELLUNG;
-					// both failures report bdv.
+					// both failures report DBUV142.
 					if (this.getFeld().getTrimmedValue().Length == 0)
 					{
 						PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(this.feldUvgd);
-						this.addPruefungBausteinUebergreifend(pruefungNichtLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.bdv));
+						this.addPruefungBausteinUebergreifend(pruefungNichtLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.DBUV142));
 						PruefungInList pruefungInList = new PruefungInList(PruefungBetriebsnummerGefahrtarif.UVG_GRUNDSTELLUNG, this.feldUvgd, true);
-						this.addPruefungBausteinUebergreifend(pruefungInList, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.bdv));
+						this.addPruefungBausteinUebergreifend(pruefungInList, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.DBUV142));
 					}
 					// An empty code is not in the list, so it falls to the date-based check.
 					if (PruefungBetriebsnummerGefahrtarif.UVG_GRUNDSTELLUNG2.contains(this.feldUvgd.getTrimmedValue()))
 					{
 						PruefungLaenge pruefungLaenge = new PruefungLaenge(0, this.getFeld());
-						this.addPruefungBausteinUebergreifend(pruefungLaenge, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.bdw));
+						this.addPruefungBausteinUebergreifend(pruefungLaenge, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.DBUV144));
 					}
 					else
 					{

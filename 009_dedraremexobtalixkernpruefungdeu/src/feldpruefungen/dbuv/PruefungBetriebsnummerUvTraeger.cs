@@ -56,7 +56,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 			UVGD_ANLAGE19A = Arrays.asList(new string[]{"A08"});
 			UVGD_BBNR = Arrays.asList(new string[]{"A07", "A09"});
 			// Company numbers that are only accepted together with reason code A07 or A09 (rule
-			// bdp).
+			// DBUV105).
 			BBNR = Arrays.asList(new string[]{"01627953", "03701377", "09322747", "13385729", "18626026", "18645029", "21204943", "26125562", "28143238", "29086457", "29214533", "34239086", "44861264", "98705576"});
 		}
 
@@ -67,9 +67,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 			this.feldUvgd = feldUvgd;
 			// The official lists are fetched once, when the check is constructed, and reused for
 			// every rule below.
-			bbnrAnlage20 = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.bwh);
-			uvTraegerAnlage19a = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.bwc);
-			uvTraegerAnlage19b = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.bwd);
+			bbnrAnlage20 = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.UV_TRAEGER_ANLAGE_20);
+			uvTraegerAnlage19a = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.UV_TRAEGER_ANLAGE_19A);
+			uvTraegerAnlage19b = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.UV_TRAEGER_ANLAGE_19B);
 			this.bausteinDbme = bausteinDbme;
 		}
 
@@ -80,68 +80,68 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 			// These are all the errors this method can raise. The whole block runs only if
 			// isPruefbar accepts this list for the DBME cancellation field.
 			LinkedList linkedList = new LinkedList();
-			linkedList.add(FehlerNummerDBUV.bdl);
-			linkedList.add(FehlerNummerDBUV.bdm);
-			linkedList.add(FehlerNummerDBUV.bdo);
-			linkedList.add(FehlerNummerDBUV.bdq);
-			linkedList.add(FehlerNummerDBUV.bdn);
-			linkedList.add(FehlerNummerDBUV.bdp);
+			linkedList.add(FehlerNummerDBUV.DBUV100);
+			linkedList.add(FehlerNummerDBUV.DBUV102);
+			linkedList.add(FehlerNummerDBUV.DBUV104);
+			linkedList.add(FehlerNummerDBUV.DBUV106);
+			linkedList.add(FehlerNummerDBUV.DBUV103);
+			linkedList.add(FehlerNummerDBUV.DBUV105);
 			// With no DBME block the checks run without the isPruefbar gate, and the null block is
 			// passed on unchanged to the cancellation check.
-			if (bausteinDbme == null || isPruefbar((List)linkedList, new Feld[]{bausteinDbme.getFeld(FeldNameDBME.blb) })) {
+			if (bausteinDbme == null || isPruefbar((List)linkedList, new Feld[]{bausteinDbme.getFeld(FeldNameDBME.KENNZ_STORNO) })) {
 				FeldPruefungStornierungDsme feldPruefungStornierungDsme = new FeldPruefungStornierungDsme(bausteinDbme);
 				// A cancelled report skips every carrier-number rule.
 				if (!feldPruefungStornierungDsme.isStornierungDbme()) {
-					// A filled number must be in list bwh (bdl). An empty number is only accepted
-					// when the reason code is present and equals C01 (bdm).
+					// A filled number must be in list UV_TRAEGER_ANLAGE_20 (DBUV100). An empty number is only accepted
+					// when the reason code is present and equals C01 (DBUV102).
 					if (getFeld().getTrimmedValue().Length > 0) {
 						PruefungInList pruefungInList = new PruefungInList(bbnrAnlage20, getFeld());
-						addPruefungBausteinUebergreifend(pruefungInList, new Fehler(FehlerNummerDBUV.bdl));
+						addPruefungBausteinUebergreifend(pruefungInList, new Fehler(FehlerNummerDBUV.DBUV100));
 					}
-					else if (isPruefbar(FehlerNummerDBUV.bdm, new Feld[]{feldUvgd})) {
+					else if (isPruefbar(FehlerNummerDBUV.DBUV102, new Feld[]{feldUvgd})) {
 						PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(feldUvgd);
-						addPruefungBausteinUebergreifend(pruefungNichtLeer, new Fehler(FehlerNummerDBUV.bdm));
+						addPruefungBausteinUebergreifend(pruefungNichtLeer, new Fehler(FehlerNummerDBUV.DBUV102));
 						PruefungInList pruefungInList = new PruefungInList(UVGD_GRUNDSTELLUNG, feldUvgd, true);
-						addPruefungBausteinUebergreifend(pruefungInList, new Fehler(FehlerNummerDBUV.bdm));
+						addPruefungBausteinUebergreifend(pruefungInList, new Fehler(FehlerNummerDBUV.DBUV102));
 					}
 					LinkedList linkedList2 = new LinkedList();
-					linkedList2.add(FehlerNummerDBUV.bdo);
-					linkedList2.add(FehlerNummerDBUV.bdq);
-					linkedList2.add(FehlerNummerDBUV.bdn);
-					linkedList2.add(FehlerNummerDBUV.bdp);
+					linkedList2.add(FehlerNummerDBUV.DBUV104);
+					linkedList2.add(FehlerNummerDBUV.DBUV106);
+					linkedList2.add(FehlerNummerDBUV.DBUV103);
+					linkedList2.add(FehlerNummerDBUV.DBUV105);
 					// The pairings below run whether the number is filled or empty. With A08 or
-					// A09 an empty number therefore fails the not-empty check under bdo or bdq.
+					// A09 an empty number therefore fails the not-empty check under DBUV104 or DBUV106.
 					if (isPruefbar((List)linkedList2, new Feld[]{feldUvgd})) {
-						// Reason code A08 requires a number from list bwc (bdo), and A09 requires
-						// one from list bwd (bdq). The comparison is ordinal, so only an exact
+						// Reason code A08 requires a number from list UV_TRAEGER_ANLAGE_19A (DBUV104), and A09 requires
+						// one from list UV_TRAEGER_ANLAGE_19B (DBUV106). The comparison is ordinal, so only an exact
 						// character match counts.
 						if (string.CompareOrdinal(feldUvgd.getTrimmedValue(), "A08") == 0) {
 							PruefungNichtLeer pruefungNichtLeer2 = new PruefungNichtLeer(getFeld());
-							addPruefungBausteinUebergreifend(pruefungNichtLeer2, new Fehler(FehlerNummerDBUV.bdo));
+							addPruefungBausteinUebergreifend(pruefungNichtLeer2, new Fehler(FehlerNummerDBUV.DBUV104));
 							PruefungInList pruefungInList2 = new PruefungInList(uvTraegerAnlage19a, getFeld());
-							addPruefungBausteinUebergreifend(pruefungInList2, new Fehler(FehlerNummerDBUV.bdo));
+							addPruefungBausteinUebergreifend(pruefungInList2, new Fehler(FehlerNummerDBUV.DBUV104));
 						}
 						else if (string.CompareOrdinal(feldUvgd.getTrimmedValue(), "A09") == 0) {
 							PruefungNichtLeer pruefungNichtLeer2 = new PruefungNichtLeer(getFeld());
-							addPruefungBausteinUebergreifend(pruefungNichtLeer2, new Fehler(FehlerNummerDBUV.bdq));
+							addPruefungBausteinUebergreifend(pruefungNichtLeer2, new Fehler(FehlerNummerDBUV.DBUV106));
 							PruefungInList pruefungInList2 = new PruefungInList(uvTraegerAnlage19b, getFeld());
-							addPruefungBausteinUebergreifend(pruefungInList2, new Fehler(FehlerNummerDBUV.bdq));
+							addPruefungBausteinUebergreifend(pruefungInList2, new Fehler(FehlerNummerDBUV.DBUV106));
 						}
-						// This is the reverse direction: a number found in list bwc forces reason
-						// code A08 (bdn).
+						// This is the reverse direction: a number found in list UV_TRAEGER_ANLAGE_19A forces reason
+						// code A08 (DBUV103).
 						if (uvTraegerAnlage19a.contains((object)getFeld().getTrimmedValue())) {
 							PruefungNichtLeer pruefungNichtLeer2 = new PruefungNichtLeer(feldUvgd);
-							addPruefungBausteinUebergreifend(pruefungNichtLeer2, new Fehler(FehlerNummerDBUV.bdn));
+							addPruefungBausteinUebergreifend(pruefungNichtLeer2, new Fehler(FehlerNummerDBUV.DBUV103));
 							PruefungInList pruefungInList2 = new PruefungInList(UVGD_ANLAGE19A, feldUvgd);
-							addPruefungBausteinUebergreifend(pruefungInList2, new Fehler(FehlerNummerDBUV.bdn));
+							addPruefungBausteinUebergreifend(pruefungInList2, new Fehler(FehlerNummerDBUV.DBUV103));
 						}
-						// A number from BBNR forces reason code A07 or A09 (bdp). If a number is
-						// in both bwc and BBNR, both reverse rules are added.
+						// A number from BBNR forces reason code A07 or A09 (DBUV105). If a number is
+						// in both UV_TRAEGER_ANLAGE_19A and BBNR, both reverse rules are added.
 						if (BBNR.contains((object)getFeld().getTrimmedValue())) {
 							PruefungNichtLeer pruefungNichtLeer2 = new PruefungNichtLeer(feldUvgd);
-							addPruefungBausteinUebergreifend(pruefungNichtLeer2, new Fehler(FehlerNummerDBUV.bdp));
+							addPruefungBausteinUebergreifend(pruefungNichtLeer2, new Fehler(FehlerNummerDBUV.DBUV105));
 							PruefungInList pruefungInList2 = new PruefungInList(UVGD_BBNR, feldUvgd);
-							addPruefungBausteinUebergreifend(pruefungInList2, new Fehler(FehlerNummerDBUV.bdp));
+							addPruefungBausteinUebergreifend(pruefungInList2, new Fehler(FehlerNummerDBUV.DBUV105));
 						}
 					}
 				}

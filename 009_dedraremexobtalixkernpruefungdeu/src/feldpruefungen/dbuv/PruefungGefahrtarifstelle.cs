@@ -56,12 +56,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 		{
 			{
 				List fehlerNummern = new LinkedList();
-				fehlerNummern.add((object) FehlerNummerDBUV.bdy);
-				fehlerNummern.add((object) FehlerNummerDBUV.bdz);
+				fehlerNummern.add((object) FehlerNummerDBUV.DBUV160);
+				fehlerNummern.add((object) FehlerNummerDBUV.DBUV161);
 				// As in the pay check, a missing DBME block still lets the checks run; otherwise
-				// field blb must be checkable for bdy and bdz.
+				// field KENNZ_STORNO must be checkable for DBUV160 and DBUV161.
 				if (this.bausteinDbme == null || 
-						isPruefbar(fehlerNummern, new Feld[] {this.bausteinDbme.getFeld(FeldNameDBME.blb)}))
+						isPruefbar(fehlerNummern, new Feld[] {this.bausteinDbme.getFeld(FeldNameDBME.KENNZ_STORNO)}))
 				{
 					FeldPruefungStornierungDsme stornierungsPruefung;
 					stornierungsPruefung = new FeldPruefungStornierungDsme(this.bausteinDbme);
@@ -72,23 +72,23 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 						PruefungNichtLeer pruefungGtsNichtLeer;
 						string gefahrtarifstelle;
 						bbnrGts = this.feldBbnrGts.getTrimmedValue();
-						// A filled related number requires a filled hazard-tariff field (bdy); the
+						// A filled related number requires a filled hazard-tariff field (DBUV160); the
 						// trimmed length decides, so blanks count as empty.
 						if (global::java.lang.String.instancehelper_length(bbnrGts) > 0)
 						{
 							pruefungGtsNichtLeer = new PruefungNichtLeer(getFeld());
 							addPruefungBausteinUebergreifend(pruefungGtsNichtLeer, 
-								new Fehler(FehlerNummerDBUV.bdy));
+								new Fehler(FehlerNummerDBUV.DBUV160));
 						}
 						// The reverse direction: a filled hazard-tariff field requires the related
-						// number (bdz). Both errors can be registered for the same report.
+						// number (DBUV161). Both errors can be registered for the same report.
 						gefahrtarifstelle = getFeld().getTrimmedValue();
 						if (global::java.lang.String.instancehelper_length(gefahrtarifstelle) > 0)
 						{
 							PruefungNichtLeer pruefungBbnrNichtLeer;
 							pruefungBbnrNichtLeer = new PruefungNichtLeer(this.feldBbnrGts);
 							addPruefungBausteinUebergreifend(pruefungBbnrNichtLeer, 
-								new Fehler(FehlerNummerDBUV.bdz));
+								new Fehler(FehlerNummerDBUV.DBUV161));
 						}
 					}
 				}

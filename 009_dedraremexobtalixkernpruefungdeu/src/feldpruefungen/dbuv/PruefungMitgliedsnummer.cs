@@ -58,8 +58,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 			this.feldUvgd = feldUvgd;
 			this.feldBbnrUv = feldBbnrUv;
 			// Both maps are keyed by the insurer company number; values are strings.
-			this.mitgliedsnrLaenge = (global::java.util.Map)WertelistenVerwaltungDeuev.getInstance().getMap(MapTypDeuev.bvu);
-			this.mitgliedsnrZeichen = (global::java.util.Map)WertelistenVerwaltungDeuev.getInstance().getMap(MapTypDeuev.bvv);
+			this.mitgliedsnrLaenge = (global::java.util.Map)WertelistenVerwaltungDeuev.getInstance().getMap(MapTypDeuev.MITGLIEDSNUMMER_LAENGE);
+			this.mitgliedsnrZeichen = (global::java.util.Map)WertelistenVerwaltungDeuev.getInstance().getMap(MapTypDeuev.MITGLIEDSNUMMER_ZEICHEN);
 			this.bausteinDbme = bausteinDbme;
 		}
 
@@ -68,12 +68,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 		public override void initialisiereBausteinUebergreifendePruefungen()
 		{
 			LinkedList linkedList = new LinkedList();
-			linkedList.add(FehlerNummerDBUV.bdr);
-			linkedList.add(FehlerNummerDBUV.bds);
-			linkedList.add(FehlerNummerDBUV.bdt);
-			// Only the prerequisite field blb gates the three errors here; feldUvgd is checked
+			linkedList.add(FehlerNummerDBUV.DBUV120);
+			linkedList.add(FehlerNummerDBUV.DBUV122);
+			linkedList.add(FehlerNummerDBUV.DBUV124);
+			// Only the prerequisite field KENNZ_STORNO gates the three errors here; feldUvgd is checked
 			// separately below.
-			if (this.bausteinDbme == null || this.isPruefbar(linkedList, this.bausteinDbme.getFeld(FeldNameDBME.blb)))
+			if (this.bausteinDbme == null || this.isPruefbar(linkedList, this.bausteinDbme.getFeld(FeldNameDBME.KENNZ_STORNO)))
 			{
 				FeldPruefungStornierungDsme feldPruefungStornierungDsme = new FeldPruefungStornierungDsme(this.bausteinDbme);
 				if (!feldPruefungStornierungDsme.isStornierungDbme())
@@ -82,12 +82,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 					// UVGD_GRUNDSTELLUNG.
 					if (this.getFeld().getTrimmedValue().Length == 0)
 					{
-						if (this.isPruefbar(FehlerNummerDBUV.bdr, this.feldUvgd))
+						if (this.isPruefbar(FehlerNummerDBUV.DBUV120, this.feldUvgd))
 						{
 							PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(this.feldUvgd);
-							this.addPruefungBausteinUebergreifend(pruefungNichtLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.bdr));
+							this.addPruefungBausteinUebergreifend(pruefungNichtLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.DBUV120));
 							PruefungInList pruefungInList = new PruefungInList(PruefungMitgliedsnummer.UVGD_GRUNDSTELLUNG, this.feldUvgd, true);
-							this.addPruefungBausteinUebergreifend(pruefungInList, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.bdr));
+							this.addPruefungBausteinUebergreifend(pruefungInList, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.DBUV120));
 						}
 					}
 					else
@@ -97,7 +97,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 						string text = (string)this.mitgliedsnrLaenge.get(this.feldBbnrUv.getTrimmedValue());
 						// Insurers without an entry, or with a one-character entry, get no length
 						// check.
-						if (this.isPruefbar(FehlerNummerDBUV.bds, this.feldBbnrUv) && text != null && text.Length > 1)
+						if (this.isPruefbar(FehlerNummerDBUV.DBUV122, this.feldBbnrUv) && text != null && text.Length > 1)
 						{
 							// An entry without a comma or with non-numeric parts throws here
 							// rather than producing an error.
@@ -105,13 +105,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 							int startLength = global::java.lang.Integer.parseInt(array[0]);
 							int endLength = global::java.lang.Integer.parseInt(array[1]);
 							PruefungMinLaenge pruefungMinLaenge = new PruefungMinLaenge(startLength, this.getFeld());
-							this.addPruefungBausteinUebergreifend(pruefungMinLaenge, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.bds));
+							this.addPruefungBausteinUebergreifend(pruefungMinLaenge, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.DBUV122));
 							PruefungMaxLaenge pruefungMaxLaenge = new PruefungMaxLaenge(endLength, this.getFeld());
-							this.addPruefungBausteinUebergreifend(pruefungMaxLaenge, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.bds));
+							this.addPruefungBausteinUebergreifend(pruefungMaxLaenge, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.DBUV122));
 						}
 						// Character class for the insurer; a missing entry skips the check.
 						string text2 = (string)this.mitgliedsnrZeichen.get(this.feldBbnrUv.getTrimmedValue());
-						if (this.isPruefbar(FehlerNummerDBUV.bdt, this.feldBbnrUv) && text2 != null && text2.Length > 1)
+						if (this.isPruefbar(FehlerNummerDBUV.DBUV124, this.feldBbnrUv) && text2 != null && text2.Length > 1)
 						{
 							// Uppercasing mutates the stored field value, so later checks and
 							// output see the uppercased member number.
@@ -119,7 +119,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 							// The "+" makes the pattern require one or more characters from the
 							// class, e.g. "[0-9A-Z]" becomes "[0-9A-Z]+".
 							PruefungPattern pruefungPattern = new PruefungPattern(this.getFeld(), "" + text2 + "+");
-							this.addPruefungBausteinUebergreifend(pruefungPattern, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.bdt));
+							this.addPruefungBausteinUebergreifend(pruefungPattern, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.DBUV124));
 						}
 					}
 				}

@@ -25,9 +25,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 		[Throws(new string[] { "de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException" })]
 		public override void initialisierePruefungen()
 		{
-			// Length 0 means any content, including characters that are not blank, reports bdi.
+			// Length 0 means any content, including characters that are not blank, reports DBUV040.
 			PruefungLaenge pruefungLaenge = new PruefungLaenge(0, this.getFeld());
-			this.addPruefung(pruefungLaenge, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.bdi));
+			this.addPruefung(pruefungLaenge, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(FehlerNummerDBUV.DBUV040));
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 	using FeldNameDBUV = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBUV;
 
 	/// <summary>
-	/// Check for a reserved field in the DBUV block: the field must stay empty, otherwise error bef
+	/// Check for a reserved field in the DBUV block: the field must stay empty, otherwise error DBUV195
 	/// is reported.
 	/// </summary>
 	public class PruefungReserve2 : AbstractFeldPruefung
@@ -24,7 +24,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 		{
 			// Required length 0, so any content in the field fails this check.
 			PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
-			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDBUV.bef));
+			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDBUV.DBUV195));
 		}
 	}
 

@@ -99,7 +99,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 				pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
 				// Only the numeric check runs per field; everything depending on other blocks is
 				// registered in initialisiereBausteinUebergreifendePruefungen.
-				addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBUV.bea));
+				addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBUV.DBUV180));
 			}
 		}
 		
@@ -114,78 +114,78 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 				// Error numbers that make up this group; isPruefbar decides with them whether the
 				// DBME field is usable for these checks.
 				List fehlerNummern = new LinkedList();
-				fehlerNummern.add((object) FehlerNummerDBUV.beb);
-				fehlerNummern.add((object) FehlerNummerDBUV.bec);
-				fehlerNummern.add((object) FehlerNummerDBUV.bed);
-				fehlerNummern.add((object) FehlerNummerDBUV.bee);
+				fehlerNummern.add((object) FehlerNummerDBUV.DBUV182);
+				fehlerNummern.add((object) FehlerNummerDBUV.DBUV183);
+				fehlerNummern.add((object) FehlerNummerDBUV.DBUV184);
+				fehlerNummern.add((object) FehlerNummerDBUV.DBUV185);
 				// A missing DBME block does not skip the checks; otherwise they run only when
-				// field blb is checkable for this group.
+				// field KENNZ_STORNO is checkable for this group.
 				if (this.bausteinDbme == null || 
-						isPruefbar(fehlerNummern, new Feld[] {this.bausteinDbme.getFeld(FeldNameDBME.blb)}))
+						isPruefbar(fehlerNummern, new Feld[] {this.bausteinDbme.getFeld(FeldNameDBME.KENNZ_STORNO)}))
 				{
 					FeldPruefungStornierungDsme stornierungsPruefung;
 					stornierungsPruefung = new FeldPruefungStornierungDsme(this.bausteinDbme);
-					// Cancelled reports are not checked at all, so none of the errors beb to bee
+					// Cancelled reports are not checked at all, so none of the errors DBUV182 to DBUV185
 					// can occur for them.
 					if (!stornierungsPruefung.isStornierungDbme())
 					{
 						{
 							PruefungNotInList pruefungNotInList;
 							// Reason code 91 is compared after trimming; when the DSME field is
-							// not checkable, beb is never registered.
-							if (isPruefbar(FehlerNummerDBUV.beb, new Feld[] {
-										this.bausteinDsme.getFeld(FeldNameDSME.bju)}) && 
-									global::java.lang.String.instancehelper_equals(this.bausteinDsme.getFeld(FeldNameDSME.bju).
+							// not checkable, DBUV182 is never registered.
+							if (isPruefbar(FehlerNummerDBUV.DBUV182, new Feld[] {
+										this.bausteinDsme.getFeld(FeldNameDSME.ABGABEGRUND)}) && 
+									global::java.lang.String.instancehelper_equals(this.bausteinDsme.getFeld(FeldNameDSME.ABGABEGRUND).
 											getTrimmedValue(), (object) GD_SONDERMELDUNG))
 							{
 								pruefungNotInList = new PruefungNotInList(ERLAUBTE_WERTE_91, getFeld());
-								addPruefungBausteinUebergreifend(pruefungNotInList, new Fehler(FehlerNummerDBUV.beb));
+								addPruefungBausteinUebergreifend(pruefungNotInList, new Fehler(FehlerNummerDBUV.DBUV182));
 							}
 						}
 						{
 							List uvgdFehlerNummern = new LinkedList();
-							uvgdFehlerNummern.add((object) FehlerNummerDBUV.bec);
-							uvgdFehlerNummern.add((object) FehlerNummerDBUV.bed);
-							uvgdFehlerNummern.add((object) FehlerNummerDBUV.bee);
-							// bec, bed and bee all depend on the related field, so they are
+							uvgdFehlerNummern.add((object) FehlerNummerDBUV.DBUV183);
+							uvgdFehlerNummern.add((object) FehlerNummerDBUV.DBUV184);
+							uvgdFehlerNummern.add((object) FehlerNummerDBUV.DBUV185);
+							// DBUV183, DBUV184 and DBUV185 all depend on the related field, so they are
 							// registered only when that field is checkable.
 							if (isPruefbar(uvgdFehlerNummern, new Feld[] {this.feldUvgd}))
 							{
-								// Example: related value "A07" with pay "000123" yields bec,
+								// Example: related value "A07" with pay "000123" yields DBUV183,
 								// because these entries require pay "000000".
 								if (UVGD_GRUNDSTELLUNG.contains((object) this.feldUvgd.getTrimmedValue()))
 								{
 									PruefungInList pruefungEntgeltGrundstellung;
 									pruefungEntgeltGrundstellung = new PruefungInList(ERLAUBTE_WERTE_91, getFeld());
 									addPruefungBausteinUebergreifend(pruefungEntgeltGrundstellung, 
-										new Fehler(FehlerNummerDBUV.bec));
+										new Fehler(FehlerNummerDBUV.DBUV183));
 								}
 								// Pay "000000" requires the related field to be present and in the
-								// list; both failures report bed.
+								// list; both failures report DBUV184.
 								if (global::java.lang.String.instancehelper_equals("000000", (object) getFeld().getTrimmedValue()))
 								{
 									PruefungNichtLeer pruefungNichtLeer;
 									PruefungInList pruefungUvgdInList;
 									pruefungNichtLeer = new PruefungNichtLeer(this.feldUvgd);
 									addPruefungBausteinUebergreifend(pruefungNichtLeer, 
-										new Fehler(FehlerNummerDBUV.bed));
+										new Fehler(FehlerNummerDBUV.DBUV184));
 									pruefungUvgdInList = new PruefungInList(UVGD_GRUNDSTELLUNG, this.feldUvgd, true);
 									addPruefungBausteinUebergreifend(pruefungUvgdInList, 
-										new Fehler(FehlerNummerDBUV.bed));
+										new Fehler(FehlerNummerDBUV.DBUV184));
 								}
 								else
 								{
 									string uvgd;
 									uvgd = this.feldUvgd.getTrimmedValue();
 									// An empty related field with non-zero pay is allowed; only a
-									// filled value that is in the list yields bee.
+									// filled value that is in the list yields DBUV185.
 									if (global::java.lang.String.instancehelper_length(uvgd) > 0)
 									{
 										PruefungNotInList pruefungUvgdNotInList;
 										pruefungUvgdNotInList = new PruefungNotInList(
 												UVGD_GRUNDSTELLUNG, this.feldUvgd);
 										addPruefungBausteinUebergreifend(pruefungUvgdNotInList, 
-											new Fehler(FehlerNummerDBUV.bee));
+											new Fehler(FehlerNummerDBUV.DBUV185));
 									}
 								}
 							}

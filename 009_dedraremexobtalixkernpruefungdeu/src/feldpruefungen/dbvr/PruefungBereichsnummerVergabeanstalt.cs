@@ -44,22 +44,22 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbvr
 
 		public override void initialisierePruefungen()
 		{
-			// Numeric and list checks report separate errors, ang and anh, so a non-numeric value
+			// Numeric and list checks report separate errors, DBVR030 and DBVR032, so a non-numeric value
 			// can be told apart from a numeric but unknown one.
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(this.getFeld(), true);
-			this.addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBVR.ang));
+			this.addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBVR.DBVR030));
 
 			PruefungInList pruefungZulaessigeWerte = new PruefungInList(ZULAESSIGE_WERTE, this.getFeld());
-			this.addPruefung(pruefungZulaessigeWerte, new Fehler(FehlerNummerDBVR.anh));
+			this.addPruefung(pruefungZulaessigeWerte, new Fehler(FehlerNummerDBVR.DBVR032));
 
 			// --- Sonderregelung für ZFA (keinerlei Kommunikation mit anderen VKeDe-Anwendungen).  ---
 			if (string.CompareOrdinal(this.getFeld().getTrimmedValue(), BEREICHSNUMMER_ZFA) == 0)
 			{
 				Feld feldVerfahrenserkennung = new Feld(vfmm);
-				// For area 40 the procedure identifier must be ZFTRV or RVTZF, otherwise ani is
+				// For area 40 the procedure identifier must be ZFTRV or RVTZF, otherwise DBVR034 is
 				// reported.
 				PruefungInList pruefungVerfahrenserkennung = new PruefungInList(VFMM_ZFA, feldVerfahrenserkennung, true);
-				addPruefung(pruefungVerfahrenserkennung, new Fehler(FehlerNummerDBVR.ani));
+				addPruefung(pruefungVerfahrenserkennung, new Fehler(FehlerNummerDBVR.DBVR034));
 			}
 			// ------------------------------------------------------------------------------------
 		}

@@ -80,23 +80,23 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbvr
 		public override void initialisiereFeldUebergreifendePruefungen()
 		{
 			List fehlerNummern = new LinkedList();
-			fehlerNummern.add(FehlerNummerDBVR.anj);
-			fehlerNummern.add(FehlerNummerDBVR.ank);
-			fehlerNummern.add(FehlerNummerDBVR.anl);
+			fehlerNummern.add(FehlerNummerDBVR.DBVR080);
+			fehlerNummern.add(FehlerNummerDBVR.DBVR082);
+			fehlerNummern.add(FehlerNummerDBVR.DBVR083);
 
 			// Reason-dependent checks run only when the reason field itself can be checked against
-			// errors anj, ank and anl.
+			// errors DBVR080, DBVR082 and DBVR083.
 			if (isPruefbar(fehlerNummern, new Feld[] { feldAbgabegrund }))
 			{
 				if (GD_GRUNDSTELLUNG.contains(feldAbgabegrund.getTrimmedValue()))
 				{
 					// Prüfung feld.   DBVR2 muss leer sein.
-					addPruefungFeldUebergreifend(new PruefungLaenge(0, this.getFeld()), new Fehler(FehlerNummerDBVR.anj));
+					addPruefungFeldUebergreifend(new PruefungLaenge(0, this.getFeld()), new Fehler(FehlerNummerDBVR.DBVR080));
 				}
 				else if (GD_VSNR.contains(feldAbgabegrund.getTrimmedValue()))
 				{
 					// Prüfung aufbau
-					pruefeKorrekterAufbauUndInhalt(new Fehler(FehlerNummerDBVR.ank));
+					pruefeKorrekterAufbauUndInhalt(new Fehler(FehlerNummerDBVR.DBVR082));
 				}
 				else if ("05".Equals(feldAbgabegrund.getTrimmedValue()))
 				{
@@ -105,7 +105,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbvr
 					if (StringUtils.isNotBlank(java.lang.CharSequence.Cast(getFeld().getTrimmedValue())))
 					{
 						// Prüfung aufbau
-						pruefeKorrekterAufbauUndInhalt(new Fehler(FehlerNummerDBVR.anl));
+						pruefeKorrekterAufbauUndInhalt(new Fehler(FehlerNummerDBVR.DBVR083));
 					}
 				}
 			}
@@ -130,7 +130,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbvr
 			// 1. numerische Ziffern 1_8 (Geburtsdatum + lfd Nr)
 			Feld feldVsnrTeil1 = new Feld(getFeld().getTrimmedValue().Substring(INDEX_NUMERISCH1_BEGINN, INDEX_NUMERISCH1_ENDE - INDEX_NUMERISCH1_BEGINN));
 			// All partial checks are registered with the same error, so any structural fault
-			// reports ank or anl according to the reason.
+			// reports DBVR082 or DBVR083 according to the reason.
 			PruefungNumerisch pruefungVsnrTeil1 = new PruefungNumerisch(feldVsnrTeil1, true);
 			this.addPruefungFeldUebergreifend(pruefungVsnrTeil1, fehler);
 
@@ -150,35 +150,35 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbvr
 
 			// 4. Bereichsnummer in DBVR2 muss bekannte Vergabeanstalt sein
 			List bereiche = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.BEREICHE_VERGABEANSTALTEN);
-			// The first two digits form the issuing area number; an unknown area reports anm and
+			// The first two digits form the issuing area number; an unknown area reports DBVR084 and
 			// not the structural error.
 			Feld feldBereichsnummer = new Feld(getFeld().getTrimmedValue().Substring(INDEX_NUMERISCH1_BEGINN, 2));
 			PruefungInList pruefungBereichsnummer = new PruefungInList(bereiche, feldBereichsnummer);
-			this.addPruefungFeldUebergreifend(pruefungBereichsnummer, new Fehler(FehlerNummerDBVR.anm));
+			this.addPruefungFeldUebergreifend(pruefungBereichsnummer, new Fehler(FehlerNummerDBVR.DBVR084));
 
 			// 5. logische Prüfung des Geburtsdatums
 			Feld feldVsnrGeburtsdatum = new Feld(getFeld().getTrimmedValue().Substring(INDEX_GEBURTSDATUM_BEGINN, INDEX_GEBURTSDATUM_ENDE - INDEX_GEBURTSDATUM_BEGINN));
 			// Positions 2-7, for example "345678" from "12345678A123", are checked as a birth
 			// date.
 			PruefungVersicherungsnummerGeburtsdatum pruefungVersicherungsnummerGeburtsdatum = new PruefungVersicherungsnummerGeburtsdatum(feldVsnrGeburtsdatum);
-			this.addPruefungFeldUebergreifend(pruefungVersicherungsnummerGeburtsdatum, new Fehler(FehlerNummerDBVR.ann));
+			this.addPruefungFeldUebergreifend(pruefungVersicherungsnummerGeburtsdatum, new Fehler(FehlerNummerDBVR.DBVR086));
 
 			// 6.  Prüfung der Prüfziffer
 			int berechnePruefzifferDerVersicherungsnummer = Pruefziffer.berechnePruefzifferDerVersicherungsnummer(getFeld().getTrimmedValue());
 			// The computed digit is turned into a one-field value so the same list and interval
 			// checks can compare it with the last character.
 			Feld feldVsnrPruefziffer = new Feld("" + berechnePruefzifferDerVersicherungsnummer);
-			// A computed value outside 0-9 means no valid check digit exists and reports ano.
+			// A computed value outside 0-9 means no valid check digit exists and reports DBVR088.
 			PruefungInterval pruefungInterval = new PruefungInterval(0, 9, feldVsnrPruefziffer);
-			this.addPruefungFeldUebergreifend(pruefungInterval, new Fehler(FehlerNummerDBVR.ano));
+			this.addPruefungFeldUebergreifend(pruefungInterval, new Fehler(FehlerNummerDBVR.DBVR088));
 
 			// 7. 12. Stelle ist Prüfziffer
 			List prueflist = new ArrayList();
 			// Takes position 11, the last character, which must equal the computed check digit.
-			// Both checks here report ano.
+			// Both checks here report DBVR088.
 			prueflist.add(getFeld().getTrimmedValue().Substring(INDEX_NUMERISCH2_ENDE - 1, 1));
 			PruefungInList pruefung11Stelle = new PruefungInList(prueflist, feldVsnrPruefziffer);
-			this.addPruefungFeldUebergreifend(pruefung11Stelle, new Fehler(FehlerNummerDBVR.ano));
+			this.addPruefungFeldUebergreifend(pruefung11Stelle, new Fehler(FehlerNummerDBVR.DBVR088));
 
 		}
 

@@ -60,25 +60,25 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		public override void initialisierePruefungen()
 		{
 			// The general company-number check always runs first, whatever the procedure.
-			addPruefung(new PruefungBetriebsnummer(getFeld()), new Fehler(FehlerNummerDSAE.abp));
+			addPruefung(new PruefungBetriebsnummer(getFeld()), new Fehler(FehlerNummerDSAE.DSAE030));
 			// Procedures not named here get only the general company-number check.
 			if (String.instancehelper_compareTo(vfmm, "RVTBA") == 0)
 			{
-				addPruefung(new PruefungInList(BBNR_EMPF_76641777, getFeld()), new Fehler(FehlerNummerDSAE.abq));
+				addPruefung(new PruefungInList(BBNR_EMPF_76641777, getFeld()), new Fehler(FehlerNummerDSAE.DSAE032));
 			}
 			else if (String.instancehelper_compareTo(vfmm, "BATRV") == 0 || String.instancehelper_compareTo(vfmm, "KTTRV") == 0)
 			{
-				addPruefung(new PruefungInList(BBNR_EMPF_66667777, getFeld()), new Fehler(FehlerNummerDSAE.abq));
+				addPruefung(new PruefungInList(BBNR_EMPF_66667777, getFeld()), new Fehler(FehlerNummerDSAE.DSAE032));
 			}
 			else if (String.instancehelper_compareTo(vfmm, "KVTWL") == 0 || String.instancehelper_compareTo(vfmm, "KVTRV") == 0)
 			{
 				// These two procedures accept either of two numbers; the others listed accept
 				// exactly one.
-				addPruefung(new PruefungInList(BBNR_EMPF_66667777_98094032, getFeld()), new Fehler(FehlerNummerDSAE.abq));
+				addPruefung(new PruefungInList(BBNR_EMPF_66667777_98094032, getFeld()), new Fehler(FehlerNummerDSAE.DSAE032));
 			}
 			else if (String.instancehelper_compareTo(vfmm, "PVTRV") == 0)
 			{
-				addPruefung(new PruefungInList(BBNR_EMPF_66667777, getFeld()), new Fehler(FehlerNummerDSAE.abq));
+				addPruefung(new PruefungInList(BBNR_EMPF_66667777, getFeld()), new Fehler(FehlerNummerDSAE.DSAE032));
 			}
 			else if (String.instancehelper_compareTo(vfmm, "RVTPV") == 0)
 			{
@@ -94,15 +94,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 				{
 					f = new Feld("invalid");
 				}
-				addPruefung(new PruefungInList(BBNR_EMPF_996, f, true), new Fehler(FehlerNummerDSAE.abq));
+				addPruefung(new PruefungInList(BBNR_EMPF_996, f, true), new Fehler(FehlerNummerDSAE.DSAE032));
 			}
 			else if (String.instancehelper_compareTo(vfmm, "BWTRV") == 0)
 			{
-				addPruefung(new PruefungInList(BBNR_EMPF_66667777, getFeld()), new Fehler(FehlerNummerDSAE.abq));
+				addPruefung(new PruefungInList(BBNR_EMPF_66667777, getFeld()), new Fehler(FehlerNummerDSAE.DSAE032));
 			}
 			else if (String.instancehelper_compareTo(vfmm, "RVTBW") == 0)
 			{
-				addPruefung(new PruefungInList(BBNR_EMPF_32349289, getFeld()), new Fehler(FehlerNummerDSAE.abq));
+				addPruefung(new PruefungInList(BBNR_EMPF_32349289, getFeld()), new Fehler(FehlerNummerDSAE.DSAE032));
 			}
 		}
 	}

@@ -62,14 +62,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			// procedure; the branches below only add to it.
 			PruefungBetriebsnummer.bvo();
 			PruefungBetriebsnummer pruefungBetriebsnummer = new PruefungBetriebsnummer(getFeld());
-			addPruefung((AbstractPruefung)pruefungBetriebsnummer, new Fehler(FehlerNummerDSAE.acq));
+			addPruefung((AbstractPruefung)pruefungBetriebsnummer, new Fehler(FehlerNummerDSAE.DSAE142));
 			// String equality here compares values, so any procedure code other than the three
 			// named ones gets only the general check.
 			if (vfmm ==("UETBF"))
 			{
 				PruefungInList.dx();
 				PruefungInList pruefungInList = new PruefungInList(ERLAUBTE_BETRIEBSNR_UETBF, getFeld());
-				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.act));
+				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.DSAE158));
 			}
 			else
 			   if (vfmm ==("PVTRV"))
@@ -89,14 +89,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 				   PruefungInList.dx();
 				   // Checks a separate field built from the prefix, not the record field itself.
 				   PruefungInList pruefungInList = new PruefungInList(VFMM_PVTRV, feldInList, true);
-				   addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.acu));
+				   addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.DSAE159));
 			   }
 			   else
 			      if (vfmm ==("BWTRV"))
 			      {
 				      PruefungInList.dx();
 				      PruefungInList pruefungInList = new PruefungInList(ERLAUBTE_BETRIEBSNR_BWTRV, getFeld());
-				      addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.acs));
+				      addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.DSAE157));
 			      }
 		}
 		

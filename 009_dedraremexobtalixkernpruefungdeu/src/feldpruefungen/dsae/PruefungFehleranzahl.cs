@@ -38,14 +38,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			// The numeric check is added unconditionally, so a non-numeric count is reported even
 			// when the flag is not "0".
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-			addPruefung((AbstractPruefung)pruefungNumerisch, new Fehler(FehlerNummerDSAE.ace));
+			addPruefung((AbstractPruefung)pruefungNumerisch, new Fehler(FehlerNummerDSAE.DSAE070));
 			// With the flag at "0", the count must be exactly "0". Any other flag value leaves the
 			// count restricted only to digits.
 			if (feldFEKZ.getTrimmedValue() ==("0"))
 			{
 				PruefungInList.dx();
 				PruefungInList pruefungInList = new PruefungInList(ERLAUBTE_WERTE, getFeld());
-				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.acf));
+				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.DSAE072));
 			}
 		}
 

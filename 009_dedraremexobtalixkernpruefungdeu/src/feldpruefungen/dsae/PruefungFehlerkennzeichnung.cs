@@ -21,14 +21,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		public override void  initialisierePruefungen()
 		{
 			bool darfLeerSein = true;
-			// The field may be empty. Content that is present must be numeric, otherwise aca is
+			// The field may be empty. Content that is present must be numeric, otherwise DSAE060 is
 			// reported.
 			var pruefungNumerisch = new PruefungNumerisch(getFeld(), darfLeerSein);
-			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSAE.aca));
+			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSAE.DSAE060));
 			// The value is additionally checked against MIN_WERT and MAX_WERT. A fault is reported
-			// as acb.
+			// as DSAE062.
 			var pruefungInterval = new PruefungInterval(MIN_WERT, MAX_WERT, getFeld());
-			addPruefung(pruefungInterval, new Fehler(FehlerNummerDSAE.acb));
+			addPruefung(pruefungInterval, new Fehler(FehlerNummerDSAE.DSAE062));
 		}
 	}
 }

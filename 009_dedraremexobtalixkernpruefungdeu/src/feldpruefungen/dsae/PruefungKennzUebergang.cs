@@ -43,34 +43,34 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
             if (getFeld().getTrimmedValue().Length > 0)
             {
                 var pruefung = new PruefungInList(ERLAUBTE_ZEICHEN, getFeld(), true);
-                addPruefung(pruefung, new Fehler(FehlerNummerDSAE.adi));
+                addPruefung(pruefung, new Fehler(FehlerNummerDSAE.DSAE360));
             }
 
             // Values 1 to 7, 9 and A require vfmm to be one of BATRV, DSTBF or BFTDS, otherwise
-            // adj is reported. An empty value is not in this list.
+            // DSAE362 is reported. An empty value is not in this list.
             if (ERLAUBTE_ZEICHEN_OHNE_KOMMUNEN.contains(getFeld().getTrimmedValue()))
             {
                 var pruefungListDSAE = new PruefungInList(VFMM_GRUNDSTELLUNG_OHNE_KOMMUNEN, vfmmFeld, true);
-                addPruefung(pruefungListDSAE, new Fehler(FehlerNummerDSAE.adj));
+                addPruefung(pruefungListDSAE, new Fehler(FehlerNummerDSAE.DSAE362));
             }
             else if (getFeld().getValue().Equals(" ") && vfmm.Equals(VFMM_GRUNDSTELLUNG_OHNE_KOMMUNEN.get(0)))
             {
                 var pruefungFuegeFehler = new PruefungFuegeFehlerHinzu(getFeld());
-                addPruefung(pruefungFuegeFehler, new Fehler(FehlerNummerDSAE.adj));
+                addPruefung(pruefungFuegeFehler, new Fehler(FehlerNummerDSAE.DSAE362));
             }
 
-            // The value "8" requires vfmm from the KOMMUNE list, otherwise adk is reported. The
+            // The value "8" requires vfmm from the KOMMUNE list, otherwise DSAE365 is reported. The
             // comparison is ordinal.
             if (System.String.CompareOrdinal(getFeld().getTrimmedValue(), KOMMUNE) == 0)
             {
                 var pruefungListDSAE = new PruefungInList(VFMM_GRUNDSTELLUNG_KOMMUNE, vfmmFeld, true);
-                addPruefung(pruefungListDSAE, new Fehler(FehlerNummerDSAE.adk));
+                addPruefung(pruefungListDSAE, new Fehler(FehlerNummerDSAE.DSAE365));
             }
 
             else if (getFeld().getValue().Equals(" ") && vfmm.Equals(VFMM_GRUNDSTELLUNG_KOMMUNE.get(0)))
             {
                 var pruefungFuegeFehler = new PruefungFuegeFehlerHinzu(getFeld());
-                addPruefung(pruefungFuegeFehler, new Fehler(FehlerNummerDSAE.adk));
+                addPruefung(pruefungFuegeFehler, new Fehler(FehlerNummerDSAE.DSAE365));
             }
 		}
 	}

@@ -47,7 +47,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		{
 			// Registers the optional-field checks for this switch before the value-dependent rules
 			// below.
-			addPruefungenOptional((FehlerNummer)FehlerNummerDSAE.acy, (FehlerNummer)FehlerNummerDSAE.ada, BausteinName.bp);
+			addPruefungenOptional((FehlerNummer)FehlerNummerDSAE.DSAE400, (FehlerNummer)FehlerNummerDSAE.DSAE930, BausteinName.DBAZ);
 			// Compared after trimming, so padding around "J" still triggers the dependency rule.
 			if (getFeld().getTrimmedValue() ==("J"))
 			{
@@ -55,7 +55,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 				// When the switch is "J", the dependent field, not this one, is checked against
 				// the "N" list.
 				PruefungInList pruefungInList = new PruefungInList(MUSS_N, feldMmez);
-				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.acz));
+				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.DSAE402));
 			}
 			// For these four procedures the switch itself must be "N". Both rules can apply
 			// together, so "J" under such a procedure produces two errors.
@@ -63,7 +63,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			{
 				PruefungInList.dx();
 				PruefungInList pruefungInList = new PruefungInList(MUSS_N, getFeld(), true);
-				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.adb));
+				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.DSAE406));
 			}
 		}
 		

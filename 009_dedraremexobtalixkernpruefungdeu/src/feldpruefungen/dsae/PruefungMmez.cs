@@ -64,16 +64,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		[LineNumberTable(new byte[] { 159, 190, 149, 119, 118, 177, 127, 5, 127, 5, 119, 147 })]
 		public override void initialisierePruefungen()
 		{
-			addPruefungenOptional(FehlerNummerDSAE.adc, FehlerNummerDSAE.adf, BausteinName.bo);
+			addPruefungenOptional(FehlerNummerDSAE.DSAE410, FehlerNummerDSAE.DSAE931, BausteinName.DBEZ);
 			// Compared after trimming and with ordinal comparison, so " N" still counts as "N",
 			// while a lowercase "n" does not trigger the related-field check.
 			if (string.CompareOrdinal(getFeld().getTrimmedValue(), "N") == 0)
 			{
 				PruefungInList.dx();
 				// Here the list check targets feldMmaz rather than this field. A "N" in this field
-				// therefore reports error ade unless feldMmaz holds "J".
+				// therefore reports error DSAE412 unless feldMmaz holds "J".
 				PruefungInList pruefungInList = new PruefungInList(MUSS_J, feldMmaz);
-				addPruefung(pruefungInList, new Fehler(FehlerNummerDSAE.ade));
+				addPruefung(pruefungInList, new Fehler(FehlerNummerDSAE.DSAE412));
 			}
 			// Compared ordinally against a fixed set, so vfmm values with padding or different
 			// case never match. A null vfmm also never matches, because ordinal comparison orders
@@ -82,9 +82,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			{
 				PruefungInList.dx();
 				// The extra true argument is passed only here and not for feldMmaz above. Both
-				// checks register independently, so a record can raise ade and adg together.
+				// checks register independently, so a record can raise DSAE412 and DSAE416 together.
 				PruefungInList pruefungInList2 = new PruefungInList(MUSS_J, getFeld(), true);
-				addPruefung(pruefungInList2, new Fehler(FehlerNummerDSAE.adg));
+				addPruefung(pruefungInList2, new Fehler(FehlerNummerDSAE.DSAE416));
 			}
 		}
 	}
@@ -198,32 +198,32 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbvr
 		{
 			PruefungNumerisch.cg();
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBVR.amw));
+			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBVR.DBVR010));
 			PruefungInList.dx();
 			// The allowed-value check always applies. The vfmm-specific lists below narrow it
-			// further, so a value outside a group's list raises both amx and the group error only
+			// further, so a value outside a group's list raises both DBVR012 and the group error only
 			// when it is also not in ZULAESSIGE_WERTE.
 			PruefungInList pruefungInList = new PruefungInList(ZULAESSIGE_WERTE, getFeld());
-			addPruefung(pruefungInList, new Fehler(FehlerNummerDBVR.amx));
+			addPruefung(pruefungInList, new Fehler(FehlerNummerDBVR.DBVR012));
 			// The branches are exclusive, and any vfmm outside the three groups gets only the
 			// general checks. PVTRV is in VFMM_ARBEIT, so it never reaches the later branches.
 			if (VFMM_ARBEIT.contains(vfmm))
 			{
 				PruefungInList.dx();
 				PruefungInList pruefungInList2 = new PruefungInList(GD_ARBEIT, getFeld());
-				addPruefung(pruefungInList2, new Fehler(FehlerNummerDBVR.amy));
+				addPruefung(pruefungInList2, new Fehler(FehlerNummerDBVR.DBVR014));
 			}
 			else if (string.CompareOrdinal(vfmm, "KVTRV") == 0)
 			{
 				PruefungInList.dx();
 				PruefungInList pruefungInList3 = new PruefungInList(GD_KRANKENKASSE, getFeld());
-				addPruefung(pruefungInList3, new Fehler(FehlerNummerDBVR.amz));
+				addPruefung(pruefungInList3, new Fehler(FehlerNummerDBVR.DBVR015));
 			}
 			else if (VFMM_SONSTIGE_STELLEN.contains(vfmm))
 			{
 				PruefungInList.dx();
 				PruefungInList pruefungInList4 = new PruefungInList(GD_SONSTIGE_STELLEN, getFeld());
-				addPruefung(pruefungInList4, new Fehler(FehlerNummerDBVR.ana));
+				addPruefung(pruefungInList4, new Fehler(FehlerNummerDBVR.DBVR016));
 			}
 		}
 
@@ -243,15 +243,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbvr
 			Feld feld = new Feld("");
 			if (bausteinDbgb != null)
 			{
-				feld.setValue(DateUtils.korrigiereLeerDatum(bausteinDbgb.getFeld(FeldNameDBGB.bpd).getTrimmedValue()));
+				feld.setValue(DateUtils.korrigiereLeerDatum(bausteinDbgb.getFeld(FeldNameDBGB.GEBURTSDATUM).getTrimmedValue()));
 			}
 			string text;
-			// Uses the first two characters of the trimmed bjl value, for example "88" from
+			// Uses the first two characters of the trimmed VSNR value, for example "88" from
 			// "88123456". A value of length 0 or 1 yields "", and every later check then requires
 			// length 2 or "88", so none of them fires.
-			if (bausteinDsme.getFeld(FeldNameDSME.bjl).getTrimmedValue().Length > 1)
+			if (bausteinDsme.getFeld(FeldNameDSME.VSNR).getTrimmedValue().Length > 1)
 			{
-				text = bausteinDsme.getFeld(FeldNameDSME.bjl).getTrimmedValue().Substring(0, 2);
+				text = bausteinDsme.getFeld(FeldNameDSME.VSNR).getTrimmedValue().Substring(0, 2);
 			}
 			else
 			{
@@ -259,31 +259,31 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbvr
 				text = text2;
 			}
 			string text3 = text;
-			if (isPruefbar(FehlerNummerDBVR.anb, new Feld[] { bausteinDsme.getFeld(FeldNameDSME.bjl) }))
+			if (isPruefbar(FehlerNummerDBVR.DBVR020, new Feld[] { bausteinDsme.getFeld(FeldNameDSME.VSNR) }))
 			{
 				// The two conditions below are mirror images: an interim prefix requires a reason
 				// code from GD_INTERIMSVSNR, and a non-interim prefix forbids one. Both report the
-				// same error anb, and at most one can fire.
+				// same error DBVR020, and at most one can fire.
 				if (text3.Length == 2 && VSNR_INTERIMSNUMMER.contains(text3) && !GD_INTERIMSVSNR.contains(getFeld().getTrimmedValue()))
 				{
 					PruefungFuegeFehlerHinzu.dp();
 					PruefungFuegeFehlerHinzu pruefung = new PruefungFuegeFehlerHinzu(getFeld());
-					addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBVR.anb));
+					addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBVR.DBVR020));
 				}
 				if (text3.Length == 2 && !VSNR_INTERIMSNUMMER.contains(text3) && GD_INTERIMSVSNR.contains(getFeld().getTrimmedValue()))
 				{
 					PruefungFuegeFehlerHinzu.dp();
 					PruefungFuegeFehlerHinzu pruefung2 = new PruefungFuegeFehlerHinzu(getFeld());
-					addPruefungBausteinUebergreifend(pruefung2, new Fehler(FehlerNummerDBVR.anb));
+					addPruefungBausteinUebergreifend(pruefung2, new Fehler(FehlerNummerDBVR.DBVR020));
 				}
 			}
-			// Applies only when bpf is present but empty after trimming. In that case the reason
+			// Applies only when GB_ORT is present but empty after trimming. In that case the reason
 			// code must come from GD_GRUNDSTELLUNG_GEBURTSORT.
-			if (bausteinDbgb != null && isPruefbar(FehlerNummerDBVR.anc, new Feld[] { bausteinDbgb.getFeld(FeldNameDBGB.bpf) }) && bausteinDbgb.getFeld(FeldNameDBGB.bpf).getTrimmedValue().Length == 0)
+			if (bausteinDbgb != null && isPruefbar(FehlerNummerDBVR.DBVR022, new Feld[] { bausteinDbgb.getFeld(FeldNameDBGB.GB_ORT) }) && bausteinDbgb.getFeld(FeldNameDBGB.GB_ORT).getTrimmedValue().Length == 0)
 			{
 				PruefungInList.dx();
 				PruefungInList pruefungInList = new PruefungInList(GD_GRUNDSTELLUNG_GEBURTSORT, getFeld());
-				addPruefungBausteinUebergreifend(pruefungInList, new Fehler(FehlerNummerDBVR.anc));
+				addPruefungBausteinUebergreifend(pruefungInList, new Fehler(FehlerNummerDBVR.DBVR022));
 			}
 			// bausteinDbgb is tested before isPruefbar dereferences it. The order of the &&
 			// conditions must keep that null guard first.
@@ -291,14 +291,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbvr
 			    (string.CompareOrdinal(getFeld().getTrimmedValue(), "01") == 0 ||
 			     string.CompareOrdinal(getFeld().getTrimmedValue(), "99") == 0) &&
 			    bausteinDbgb != null &&
-			    isPruefbar(FehlerNummerDBVR.ane, new Feld[] { bausteinDbgb.getFeld(FeldNameDBGB.bpd) }))
+			    isPruefbar(FehlerNummerDBVR.DBVR024, new Feld[] { bausteinDbgb.getFeld(FeldNameDBGB.GEBURTSDATUM) }))
 			{
 					// Sets the reference date 14 years before the processing date, so a processing
-					// date of 2024-06-01 gives 2010-06-01. The check runs on the bpd copy in feld,
-					// and it is gated by isPruefbar for ane while reporting anf.
+					// date of 2024-06-01 gives 2010-06-01. The check runs on the GEBURTSDATUM copy in feld,
+					// and it is gated by isPruefbar for DBVR024 while reporting DBVR025.
 					Date date = DateUtils.berechneNeuesDatumJahr(verarbeitungsdatum, -14, false);
 					PruefungDatumVorDatum pruefung3 = new PruefungDatumVorDatum(feld, date);
-					addPruefungBausteinUebergreifend(pruefung3, new Fehler(FehlerNummerDBVR.anf));
+					addPruefungBausteinUebergreifend(pruefung3, new Fehler(FehlerNummerDBVR.DBVR025));
 			}
 		}
 	}

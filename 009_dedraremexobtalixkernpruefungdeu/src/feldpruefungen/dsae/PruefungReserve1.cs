@@ -37,10 +37,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		public override void initialisierePruefungen()
 		{
 			PruefungLaenge.ft();
-			// The required length is 0, so any content in the field reports acx. Whether padding
+			// The required length is 0, so any content in the field reports DSAE390. Whether padding
 			// spaces count depends on how PruefungLaenge measures the value.
 			PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
-			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSAE.acx));
+			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSAE.DSAE390));
 		}
 
 		[HideFromJava]

@@ -24,7 +24,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			PruefungLaenge.ft();
 			// Required length 0, so any content in the reserve field raises the error.
 			PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
-			addPruefung((AbstractPruefung)pruefungLaenge, new Fehler(FehlerNummerDSAE.adl));
+			addPruefung((AbstractPruefung)pruefungLaenge, new Fehler(FehlerNummerDSAE.DSAE430));
 		}
 
 		[LineNumberTable(new byte[]

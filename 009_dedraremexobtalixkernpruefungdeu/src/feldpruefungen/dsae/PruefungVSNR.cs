@@ -51,8 +51,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 
 		private void pruefungenVsnr()
 		{
-			addPruefung(new PruefungNotInList(testVsnr, getFeld()), new Fehler(FehlerNummerDSAE.ack));
-			addPruefung(new PruefungVersicherungsnummerGeburtsdatum(feldGeburtsdatum), new Fehler(FehlerNummerDSAE.acl));
+			addPruefung(new PruefungNotInList(testVsnr, getFeld()), new Fehler(FehlerNummerDSAE.DSAE089));
+			addPruefung(new PruefungVersicherungsnummerGeburtsdatum(feldGeburtsdatum), new Fehler(FehlerNummerDSAE.DSAE086));
 			// Only reached after the length is exactly 12 and the area code is known, so the
 			// substring calls here cannot run past the end.
 			int num = Pruefziffer.berechnePruefzifferDerVersicherungsnummer(getFeld().getTrimmedValue());
@@ -62,7 +62,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			addPruefung(new PruefungInList(Arrays.asList(new string[1]
 			{
 				num.ToString()
-			}), f), new Fehler(FehlerNummerDSAE.acm));
+			}), f), new Fehler(FehlerNummerDSAE.DSAE088));
 		}
 
 		static PruefungVSNR()
@@ -130,7 +130,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			: base(feld)
 		{
 			// Numbers on this value list are rejected by pruefungenVsnr.
-			testVsnr = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.bwx);
+			testVsnr = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.TEST_VSNR);
 		}
 
 		public override void initialisierePruefungen()
@@ -139,20 +139,20 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			// empty input fails both the non-empty and the length check with the same error.
 			if (getFeld().getTrimmedValue().Length != 12)
 			{
-				addPruefung(new PruefungNichtLeer(getFeld()), new Fehler(FehlerNummerDSAE.aci));
-				addPruefung(new PruefungLaenge(12, getFeld()), new Fehler(FehlerNummerDSAE.aci));
+				addPruefung(new PruefungNichtLeer(getFeld()), new Fehler(FehlerNummerDSAE.DSAE082));
+				addPruefung(new PruefungLaenge(12, getFeld()), new Fehler(FehlerNummerDSAE.DSAE082));
 				return;
 			}
 			// Characters 2 to 7 hold the birth date, checked later only if the area code is valid.
 			feldGeburtsdatum = new Feld(getFeld().getTrimmedValue().Substring(2, 6));
 			Feld f = new Feld(getFeld().getTrimmedValue().Substring(0, 8));
-			addPruefung(new PruefungNumerisch(f), new Fehler(FehlerNummerDSAE.aci));
+			addPruefung(new PruefungNumerisch(f), new Fehler(FehlerNummerDSAE.DSAE082));
 			Feld f2 = new Feld(getFeld().getTrimmedValue().Substring(9, 3));
-			addPruefung(new PruefungNumerisch(f2), new Fehler(FehlerNummerDSAE.aci));
+			addPruefung(new PruefungNumerisch(f2), new Fehler(FehlerNummerDSAE.DSAE082));
 			// Position 8 must be one uppercase letter; positions 0 to 7 and 9 to 11 must be
 			// digits.
 			Feld f3 = new Feld(getFeld().getTrimmedValue().Substring(8, 1));
-			addPruefung(new PruefungPattern(f3, "[A-Z]"), new Fehler(FehlerNummerDSAE.aci));
+			addPruefung(new PruefungPattern(f3, "[A-Z]"), new Fehler(FehlerNummerDSAE.DSAE082));
 			bereichsnummer = new Feld(getFeld().getTrimmedValue().Substring(0, 2));
 			// The further checks, including the birth date and the check digit, run only for a
 			// known area code; otherwise a single area-code error is recorded.
@@ -161,7 +161,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 				pruefungenVsnr();
 				return;
 			}
-			addPruefung(new PruefungInList(BEREICHSNUMMER, bereichsnummer), new Fehler(FehlerNummerDSAE.acj));
+			addPruefung(new PruefungInList(BEREICHSNUMMER, bereichsnummer), new Fehler(FehlerNummerDSAE.DSAE084));
 		}
 	}
 }

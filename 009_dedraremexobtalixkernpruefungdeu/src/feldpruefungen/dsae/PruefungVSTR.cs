@@ -83,21 +83,21 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			// well.
 			if (StringUtils.isBlank(CharSequence.Cast(obj)))
 			{
-				addPruefung(new PruefungNichtLeer(getFeld()), new Fehler(FehlerNummerDSAE.acn));
+				addPruefung(new PruefungNichtLeer(getFeld()), new Fehler(FehlerNummerDSAE.DSAE120));
 			}
 			else
 			{
-				addPruefung(new PruefungInList(ERLAUBTE_WERTE, getFeld(), true), new Fehler(FehlerNummerDSAE.acn));
+				addPruefung(new PruefungInList(ERLAUBTE_WERTE, getFeld(), true), new Fehler(FehlerNummerDSAE.DSAE120));
 			}
 			// The procedure-specific list check is added in addition to the general allowed-values
 			// check, so one value can raise both errors.
 			if (VFMM_SONDERFALL.contains(vfmm))
 			{
-				addPruefung(new PruefungInList(VFMM_SONDERFALL_WERTE, getFeld(), true), new Fehler(FehlerNummerDSAE.aco));
+				addPruefung(new PruefungInList(VFMM_SONDERFALL_WERTE, getFeld(), true), new Fehler(FehlerNummerDSAE.DSAE124));
 			}
 			else if (VFMM_SONDERFALL2.contains(vfmm))
 			{
-				addPruefung(new PruefungInList(VFMM_SONDERFALL_WERTE2, getFeld(), true), new Fehler(FehlerNummerDSAE.acp));
+				addPruefung(new PruefungInList(VFMM_SONDERFALL_WERTE2, getFeld(), true), new Fehler(FehlerNummerDSAE.DSAE132));
 			}
 		}
 	}

@@ -25,11 +25,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		public override void  initialisierePruefungen()
 		{
 			// The numeric check is added only for a non-empty field, so a blank field never gets
-			// adm.
+			// DSAE550.
 			if (getFeld().getTrimmedValue().Length > 0)
 			{
 				var pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-				addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSAE.adm));
+				addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSAE.DSAE550));
 			}
 
 			System.String VFMM = null;
@@ -46,11 +46,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			// Characters 2 to 4 of vfmm are compared. For "BATRV" this gives "TRV".
 			var VFMM_TRV = VFMM.Substring(VFMM_TO_START, VFMM_TO_ENDE - VFMM_TO_START);
             // Only when vfmm has "TRV" at positions 2 to 4 may the field be filled. For every
-            // other procedure the field must be empty, otherwise adn is reported.
+            // other procedure the field must be empty, otherwise DSAE555 is reported.
             if (System.String.CompareOrdinal(VFMM_TRV, "TRV") != 0)  
 			{
 				var pruefungVersionsnummerKP = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge(0, getFeld());
-				addPruefung(pruefungVersionsnummerKP, new Fehler(FehlerNummerDSAE.adn));
+				addPruefung(pruefungVersionsnummerKP, new Fehler(FehlerNummerDSAE.DSAE555));
             }
 		}
 	}

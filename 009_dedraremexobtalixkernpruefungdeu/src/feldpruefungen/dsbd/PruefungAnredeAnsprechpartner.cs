@@ -36,7 +36,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 				// Uses the trimmed-value check only for non-blank input. Accepted codes are the
 				// three listed below, and any other letter fails.
 				PruefungInList pruefungInList = new PruefungInList(ZULAESSIGE_WERTE, getFeld(), true);
-				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSBD.aic));
+				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSBD.DSBD500));
 			}
 		}
 

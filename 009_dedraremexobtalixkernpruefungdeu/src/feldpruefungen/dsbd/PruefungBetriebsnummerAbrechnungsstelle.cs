@@ -36,11 +36,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void initialisierePruefungen()
 		{
-			// Only a non-empty trimmed value is tested, so a blank field passes without error agu.
+			// Only a non-empty trimmed value is tested, so a blank field passes without error DSBD180.
 			if (String.instancehelper_length(getFeld().getTrimmedValue()) > 0)
 			{
 				PruefungBetriebsnummer pruefungBetriebsnummer = new PruefungBetriebsnummer(getFeld());
-				addPruefung(pruefungBetriebsnummer, new Fehler(FehlerNummerDSBD.agu));
+				addPruefung(pruefungBetriebsnummer, new Fehler(FehlerNummerDSBD.DSBD180));
 			}
 		}
 	}

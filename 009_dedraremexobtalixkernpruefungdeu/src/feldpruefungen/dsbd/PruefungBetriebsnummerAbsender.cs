@@ -37,9 +37,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 		public override void initialisierePruefungen()
 		{
 			// Whatever the shared rule rejects, including an empty value if it does so, is
-			// reported as error agg.
+			// reported as error DSBD020.
 			PruefungBetriebsnummer pruefungBetriebsnummer = new PruefungBetriebsnummer(getFeld());
-			addPruefung(pruefungBetriebsnummer, new Fehler(FehlerNummerDSBD.agg));
+			addPruefung(pruefungBetriebsnummer, new Fehler(FehlerNummerDSBD.DSBD020));
 		}
 	}
 }

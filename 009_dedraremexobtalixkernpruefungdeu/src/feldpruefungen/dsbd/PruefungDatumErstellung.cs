@@ -50,9 +50,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 		public override void initialisierePruefungen()
 		{
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSBD.agk));
+			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSBD.DSBD080));
 			PruefungLaenge pruefungLaenge = new PruefungLaenge(LAENGE, getFeld());
-			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSBD.agl));
+			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSBD.DSBD082));
 			// Date and time sub-checks are registered only when the trimmed value is exactly 20
 			// characters long, so the fixed substrings below cannot run past the end; any other
 			// length is reported through the numeric and length checks alone.
@@ -63,15 +63,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 				PruefungDatumLogischRichtig pruefungDatumLogischRichtig = new PruefungDatumLogischRichtig(feld);
 				// A date that is not a real calendar date reports the same error number as a wrong
 				// length.
-				addPruefung(pruefungDatumLogischRichtig, new Fehler(FehlerNummerDSBD.agl));
+				addPruefung(pruefungDatumLogischRichtig, new Fehler(FehlerNummerDSBD.DSBD082));
 				// The date part is compared against the processing date given to the constructor.
 				PruefungDatumVorDatum pruefung = new PruefungDatumVorDatum(feld, verarbeitungsDatum);
-				addPruefung(pruefung, new Fehler(FehlerNummerDSBD.agm));
+				addPruefung(pruefung, new Fehler(FehlerNummerDSBD.DSBD084));
 				// Characters 8 to 13 form the time part, six characters; characters 14 to 19 get
 				// no sub-check here.
 				Feld feld2 = new Feld(getFeld().getTrimmedValue().Substring(INDEX_UHRZEIT_START, INDEX_UHRZEIT_ENDE - INDEX_UHRZEIT_START));
 				PruefungUhrzeitLogischRichtig pruefung2 = new PruefungUhrzeitLogischRichtig(feld2);
-				addPruefung(pruefung2, new Fehler(FehlerNummerDSBD.agn));
+				addPruefung(pruefung2, new Fehler(FehlerNummerDSBD.DSBD086));
 			}
 		}
 	}

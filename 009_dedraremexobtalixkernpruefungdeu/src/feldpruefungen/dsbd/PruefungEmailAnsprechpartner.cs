@@ -50,10 +50,10 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 				// or one of the listed special characters; ß is not in the class.
 				PruefungPatternZeichen pruefungZeichen = new PruefungPatternZeichen(getFeld(), "[A-Z" + Zeichen.GROSS_AE + Zeichen.GROSS_OE + Zeichen.GROSS_UE + "a-z" + Zeichen.KLEIN_AE + Zeichen.KLEIN_OE + Zeichen.KLEIN_UE + "0-9]", ZULAESSIGE_ZEICHEN);
 				// Character check and format check are registered separately, so one value can
-				// raise both AID and AIE.
-				addPruefung(pruefungZeichen, new Fehler(FehlerNummerDSBD.AID));
+				// raise both DSBD580 and DSBD582.
+				addPruefung(pruefungZeichen, new Fehler(FehlerNummerDSBD.DSBD580));
 				PruefungEmail pruefung = new PruefungEmail(getFeld());
-				addPruefung(pruefung, new Fehler(FehlerNummerDSBD.AIE));
+				addPruefung(pruefung, new Fehler(FehlerNummerDSBD.DSBD582));
 			}
 		}
 	}

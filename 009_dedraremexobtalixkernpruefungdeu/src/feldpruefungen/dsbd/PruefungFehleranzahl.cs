@@ -31,7 +31,7 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 			// The numeric check runs regardless of the error-marking field.
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
 
-			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSBD.AGQ));
+			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSBD.DSBD120));
 
 			// Ordinal comparison after trimming, so only an exact "0" in the error-marking field
 			// adds the extra rule; " 0 " qualifies, "00" does not.
@@ -40,7 +40,7 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 				// With error marking "0" the count must be exactly the string "0", so "00" fails
 				// here even though it passes the numeric check.
 				PruefungInList pruefungInList = new PruefungInList(Arrays.asList("0"), getFeld());
-				addPruefung(pruefungInList, new Fehler(FehlerNummerDSBD.AGR));
+				addPruefung(pruefungInList, new Fehler(FehlerNummerDSBD.DSBD122));
 			}
 		}
 	}

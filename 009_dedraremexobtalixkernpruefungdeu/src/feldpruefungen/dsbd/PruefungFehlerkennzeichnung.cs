@@ -43,11 +43,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 		public override void initialisierePruefungen()
 		{
 			// The numeric rule runs first, with its own error ago; a non-numeric value can fail
-			// both rules and report ago and agp.
+			// both rules and report DSBD100 and DSBD102.
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSBD.ago));
+			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSBD.DSBD100));
 			PruefungInList pruefungInList = new PruefungInList(ZULAESSIGE_WERTE, getFeld());
-			addPruefung(pruefungInList, new Fehler(FehlerNummerDSBD.agp));
+			addPruefung(pruefungInList, new Fehler(FehlerNummerDSBD.DSBD102));
 		}
 
 		[LineNumberTable(new byte[]

@@ -28,7 +28,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 		static PruefungHausnummer()
 		{
 			// The only special characters allowed besides letters and digits; any other character
-			// triggers error ahx.
+			// triggers error DSBD402.
 			ERLAUBTE_ZEICHEN = Arrays.asList(new object[]
 			{
 				Sonderzeichen.BINDESTRICH,
@@ -68,15 +68,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 			if (StringUtils.isNotBlank(charSequence))
 			{
 				// Repeating the same special or blank character several times is reported as error
-				// ahw.
+				// DSBD400.
 				PruefungMehrfachGleichesSonderOderLeerzeichen pruefungMehrfachGleichesSonderOderLeerzeichen = new PruefungMehrfachGleichesSonderOderLeerzeichen(getFeld());
-				addPruefung(pruefungMehrfachGleichesSonderOderLeerzeichen, new Fehler(FehlerNummerDSBD.ahw));
+				addPruefung(pruefungMehrfachGleichesSonderOderLeerzeichen, new Fehler(FehlerNummerDSBD.DSBD400));
 				PruefungBuchstabenZiffernZeichen pruefungBuchstabenZiffernZeichen = new PruefungBuchstabenZiffernZeichen(ERLAUBTE_ZEICHEN, getFeld());
-				addPruefung(pruefungBuchstabenZiffernZeichen, new Fehler(FehlerNummerDSBD.ahx));
-				// Error ahy applies when the value starts or ends with anything other than a
+				addPruefung(pruefungBuchstabenZiffernZeichen, new Fehler(FehlerNummerDSBD.DSBD402));
+				// Error DSBD404 applies when the value starts or ends with anything other than a
 				// letter or digit, for example "12-".
 				PruefungBeginntEndetBuchstabeZiffer pruefungBeginntEndetBuchstabeZiffer = new PruefungBeginntEndetBuchstabeZiffer(getFeld());
-				addPruefung(pruefungBeginntEndetBuchstabeZiffer, new Fehler(FehlerNummerDSBD.ahy));
+				addPruefung(pruefungBeginntEndetBuchstabeZiffer, new Fehler(FehlerNummerDSBD.DSBD404));
 			}
 		}
 

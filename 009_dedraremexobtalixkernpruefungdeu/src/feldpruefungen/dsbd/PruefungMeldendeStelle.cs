@@ -39,7 +39,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 			if (StringUtils.isNotBlank(value))
 			{
 				PruefungBetriebsnummer pruefungBetriebsnummer = new PruefungBetriebsnummer(getFeld());
-				addPruefung(pruefungBetriebsnummer, new Fehler(FehlerNummerDSBD.aib));
+				addPruefung(pruefungBetriebsnummer, new Fehler(FehlerNummerDSBD.DSBD480));
 			}
 		}
 	}

@@ -55,16 +55,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void initialisierePruefungen()
 		{
-			// Shared rules for an optional switch field, with errors aii and ain.
-			addPruefungenOptional(FehlerNummerDSBD.aii, FehlerNummerDSBD.ain, BausteinName.FELD);
+			// Shared rules for an optional switch field, with errors DSBD700 and DSBD932.
+			addPruefungenOptional(FehlerNummerDSBD.DSBD700, FehlerNummerDSBD.DSBD932, BausteinName.FELD);
 			// The comparison is exact and case sensitive, so a lowercase "j" does not enable the
 			// procedure rule.
 			if (String.instancehelper_equals("J", (object)getFeld().getTrimmedValue()))
 			{
 				// This rule tests the procedure field, not the switch field, yet it reports as
-				// error aij for this check.
+				// error DSBD702 for this check.
 				PruefungInList pruefungInList = new PruefungInList(VERFAHREN_J, feldVerfahren);
-				addPruefung(pruefungInList, new Fehler(FehlerNummerDSBD.aij));
+				addPruefung(pruefungInList, new Fehler(FehlerNummerDSBD.DSBD702));
 			}
 		}
 

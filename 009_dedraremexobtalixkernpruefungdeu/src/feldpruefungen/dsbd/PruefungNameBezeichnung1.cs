@@ -11,7 +11,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 {
 	/// <summary>
 	/// Registers one rule for this field: the trimmed value must not be empty, reported as error
-	/// ahd.
+	/// DSBD240.
 	/// </summary>
 	[Signature("Lde/draremex/obtalix/kernpruefung/deuev/basis/feldpruefung/AbstractFeldPruefung<Lde/draremex/obtalix/kernpruefung/deuev/model/feld/FeldNameDSBD;Lde/draremex/obtalix/kernpruefung/deuev/model/fehler/FehlerNummerDSBD;>;")]
 	public class PruefungNameBezeichnung1 : AbstractFeldPruefung
@@ -37,7 +37,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 		{
 			// No other rule applies to this field, so any non-empty content passes here.
 			PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
-			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSBD.ahd));
+			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSBD.DSBD240));
 		}
 	}
 }

@@ -68,21 +68,21 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 			// Registered unconditionally, so a blank town produces this error rather than skipping
 			// all checks.
 			PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
-			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSBD.ahf));
+			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSBD.DSBD320));
 			PruefungMehrfachGleichesSonderOderLeerzeichen pruefungMehrfachGleichesSonderOderLeerzeichen = new PruefungMehrfachGleichesSonderOderLeerzeichen(getFeld());
-			addPruefung(pruefungMehrfachGleichesSonderOderLeerzeichen, new Fehler(FehlerNummerDSBD.ahg));
+			addPruefung(pruefungMehrfachGleichesSonderOderLeerzeichen, new Fehler(FehlerNummerDSBD.DSBD322));
 			PruefungDreiGleicheAnfangsBuchstaben pruefung = new PruefungDreiGleicheAnfangsBuchstaben(getFeld());
-			addPruefung(pruefung, new Fehler(FehlerNummerDSBD.ahh));
+			addPruefung(pruefung, new Fehler(FehlerNummerDSBD.DSBD324));
 			PruefungBeginntMitBuchstabe pruefung2 = new PruefungBeginntMitBuchstabe(getFeld());
-			addPruefung(pruefung2, new Fehler(FehlerNummerDSBD.ahi));
+			addPruefung(pruefung2, new Fehler(FehlerNummerDSBD.DSBD326));
 			PruefungMindestensZweiBuchstaben pruefung3 = new PruefungMindestensZweiBuchstaben(getFeld());
-			addPruefung(pruefung3, new Fehler(FehlerNummerDSBD.ahj));
+			addPruefung(pruefung3, new Fehler(FehlerNummerDSBD.DSBD328));
 			PruefungBuchstabenZeichen pruefung4 = new PruefungBuchstabenZeichen(ERLAUBTE_ZEICHEN, getFeld());
-			addPruefung(pruefung4, new Fehler(FehlerNummerDSBD.ahk));
+			addPruefung(pruefung4, new Fehler(FehlerNummerDSBD.DSBD330));
 			PruefungVorPunktBuchstabeZiffer pruefungVorPunktBuchstabeZiffer = new PruefungVorPunktBuchstabeZiffer(getFeld());
-			addPruefung(pruefungVorPunktBuchstabeZiffer, new Fehler(FehlerNummerDSBD.ahl));
+			addPruefung(pruefungVorPunktBuchstabeZiffer, new Fehler(FehlerNummerDSBD.DSBD332));
 			PruefungEndetMitBuchstabeZeichen pruefung5 = new PruefungEndetMitBuchstabeZeichen(getFeld(), ENDET_MIT);
-			addPruefung(pruefung5, new Fehler(FehlerNummerDSBD.ahm));
+			addPruefung(pruefung5, new Fehler(FehlerNummerDSBD.DSBD334));
 		}
 	}
 }

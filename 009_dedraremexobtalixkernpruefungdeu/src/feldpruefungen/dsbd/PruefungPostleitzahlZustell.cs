@@ -29,18 +29,18 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 
 		public override void initialisierePruefungen()
 		{
-			// All three checks report AHE, so callers cannot tell an empty, short or out-of-range
+			// All three checks report DSBD300, so callers cannot tell an empty, short or out-of-range
 			// postcode apart by number.
 			PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
-			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSBD.AHE));
+			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSBD.DSBD300));
 
 			PruefungLaenge pruefungLaenge = new PruefungLaenge(LAENGE_PLZ, getFeld());
-			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSBD.AHE));
+			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSBD.DSBD300));
 
 			// Range 1000 to 99999 inclusive; for example 00999 has five characters yet falls below
 			// the minimum.
 			PruefungInterval pruefungInterval = new PruefungInterval(PLZ_MIN, PLZ_MAX, getFeld());
-			addPruefung(pruefungInterval, new Fehler(FehlerNummerDSBD.AHE));
+			addPruefung(pruefungInterval, new Fehler(FehlerNummerDSBD.DSBD300));
 		}
 	}
 

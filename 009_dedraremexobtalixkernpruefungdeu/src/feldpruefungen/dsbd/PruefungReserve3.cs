@@ -22,10 +22,10 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 
 		public override void initialisierePruefungen()
 		{
-			// Expected length 0 means the reserve field must stay empty; any content reports AIK.
+			// Expected length 0 means the reserve field must stay empty; any content reports DSBD720.
 			PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
 
-			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSBD.AIK));
+			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSBD.DSBD720));
 		}
 	}
 

@@ -36,15 +36,15 @@ using FeldNameDSBD = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 
 			PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
 
-			// Empty and non-listed values both report AIA, so the error number alone does not tell
+			// Empty and non-listed values both report DSBD460, so the error number alone does not tell
 			// which rule failed.
-			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSBD.AIA));
+			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSBD.DSBD460));
 
 			// The third argument is passed as true in the same way as for the salutation, whose
 			// comment says the list check applies only to a non-empty value; emptiness is caught
 			// by the check above.
 			PruefungInList pruefungInList = new PruefungInList(ERLAUBTE_WERTE, getFeld(), true);
-			addPruefung(pruefungInList, new Fehler(FehlerNummerDSBD.AIA));
+			addPruefung(pruefungInList, new Fehler(FehlerNummerDSBD.DSBD460));
 		}
 	}
 

@@ -122,25 +122,25 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 			if (StringUtils.isNotBlank(value))
 			{
 				PruefungMehrfachGleichesSonderOderLeerzeichen pruefungMehrfachGleichesSonderOderLeerzeichen = new PruefungMehrfachGleichesSonderOderLeerzeichen(getFeld());
-				addPruefung(pruefungMehrfachGleichesSonderOderLeerzeichen, new Fehler(FehlerNummerDSBD.ahn));
+				addPruefung(pruefungMehrfachGleichesSonderOderLeerzeichen, new Fehler(FehlerNummerDSBD.DSBD360));
 				PruefungDreiGleicheAnfangsBuchstabenOderZeichenfolge pruefung = new PruefungDreiGleicheAnfangsBuchstabenOderZeichenfolge(ZULAESSIGER_ANFANG, getFeld());
-				addPruefung(pruefung, new Fehler(FehlerNummerDSBD.aho));
+				addPruefung(pruefung, new Fehler(FehlerNummerDSBD.DSBD362));
 				PruefungBuchstabenZiffernZeichen pruefung2 = new PruefungBuchstabenZiffernZeichen(ERLAUBTE_ZEICHEN, getFeld());
-				addPruefung(pruefung2, new Fehler(FehlerNummerDSBD.ahp));
+				addPruefung(pruefung2, new Fehler(FehlerNummerDSBD.DSBD364));
 				// The 2 is the minimum count passed to the check, read together with the allowed
 				// characters above.
 				PruefungGrossbuchstabeOderMinZweiBuchstabenZiffernZeichen pruefung3 = new PruefungGrossbuchstabeOderMinZweiBuchstabenZiffernZeichen(ERLAUBTE_ZEICHEN, 2, getFeld());
-				addPruefung(pruefung3, new Fehler(FehlerNummerDSBD.ahq));
+				addPruefung(pruefung3, new Fehler(FehlerNummerDSBD.DSBD366));
 				PruefungBeginntMitBuchstabeZifferZeichen pruefung4 = new PruefungBeginntMitBuchstabeZifferZeichen(BEGINNT_MIT, getFeld());
-				addPruefung(pruefung4, new Fehler(FehlerNummerDSBD.ahr));
+				addPruefung(pruefung4, new Fehler(FehlerNummerDSBD.DSBD368));
 				PruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen pruefung5 = new PruefungBeginntMitZiffernfolgeFolgtBuchstabeZeichen(ERLAUBTE_ZEICHEN_ZIFFERNFOLGE_BEGINN, getFeld());
-				addPruefung(pruefung5, new Fehler(FehlerNummerDSBD.ahs));
+				addPruefung(pruefung5, new Fehler(FehlerNummerDSBD.DSBD370));
 				PruefungBuchstabeZeichenVorErsterZiffer pruefung6 = new PruefungBuchstabeZeichenVorErsterZiffer(ERLAUBTE_ZEICHEN_ZIFFERNFOLGE_MITTE, getFeld());
-				addPruefung(pruefung6, new Fehler(FehlerNummerDSBD.aht));
+				addPruefung(pruefung6, new Fehler(FehlerNummerDSBD.DSBD372));
 				PruefungVorPunktBuchstabeZiffer pruefungVorPunktBuchstabeZiffer = new PruefungVorPunktBuchstabeZiffer(getFeld());
-				addPruefung(pruefungVorPunktBuchstabeZiffer, new Fehler(FehlerNummerDSBD.ahu));
+				addPruefung(pruefungVorPunktBuchstabeZiffer, new Fehler(FehlerNummerDSBD.DSBD374));
 				PruefungEndetMitBuchstabeZifferZeichen pruefung7 = new PruefungEndetMitBuchstabeZifferZeichen(getFeld(), ENDET_MIT);
-				addPruefung(pruefung7, new Fehler(FehlerNummerDSBD.ahv));
+				addPruefung(pruefung7, new Fehler(FehlerNummerDSBD.DSBD376));
 			}
 		}
 	}

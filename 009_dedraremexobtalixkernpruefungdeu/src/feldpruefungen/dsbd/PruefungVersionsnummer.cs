@@ -27,7 +27,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 		{
 			// The expected version is read once, at construction. Changes to the value list after
 			// that do not reach this instance.
-			global::java.util.Map map = WertelistenVerwaltungDeuev.getInstance().getMap(MapTypDeuev.bvt);
+			global::java.util.Map map = WertelistenVerwaltungDeuev.getInstance().getMap(MapTypDeuev.PARAMETER);
 			version = (String)map.get("dsbd.version");
 		}
 
@@ -42,14 +42,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 			// The numeric check and the exact-match check are separate, so a non-numeric value can
 			// report both errors.
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-			addPruefung((AbstractPruefung)pruefungNumerisch, new Fehler(FehlerNummerDSBD.agi));
+			addPruefung((AbstractPruefung)pruefungNumerisch, new Fehler(FehlerNummerDSBD.DSBD060));
 			PruefungInList.dx();
 			// Single-element list, so only the configured version string itself is accepted.
 			PruefungInList pruefungInList = new PruefungInList(java.util.Arrays.asList((Object[])new String[]
 			                                                                                     {
 				                                                                                     version
 			                                                                                     }), getFeld());
-			addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSBD.agj));
+			addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSBD.DSBD062));
 		}
 		
 		[Modifiers(Modifiers.Private | Modifiers.Final)]

@@ -45,24 +45,24 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 			if (String.instancehelper_equals("BTRAG", (object)feldVerfahren.getTrimmedValue()))
 			{
 				// A required length of 0 means the subclass must be empty for "BTRAG", reported as
-				// error aha.
+				// error DSBD220.
 				pruefungLaenge = new PruefungLaenge(0, getFeld());
-				addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSBD.aha));
+				addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSBD.DSBD220));
 			}
 			if (String.instancehelper_equals("BTRKS", (object)feldVerfahren.getTrimmedValue()))
 			{
 				// For "BTRKS" the subclass must be filled only when the reason is "02"; for any
-				// other reason, blank included, it must be empty (error ahb).
+				// other reason, blank included, it must be empty (error DSBD222).
 				if (!String.instancehelper_equals("02", (object)feldAbgabegrund.getTrimmedValue()))
 				{
 					pruefungLaenge = new PruefungLaenge(0, getFeld());
-					addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSBD.ahb));
+					addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSBD.DSBD222));
 				}
 				else
 				{
-					// With reason "02" an empty subclass is reported as error ahc.
+					// With reason "02" an empty subclass is reported as error DSBD224.
 					PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
-					addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSBD.ahc));
+					addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSBD.DSBD224));
 				}
 			}
 		}

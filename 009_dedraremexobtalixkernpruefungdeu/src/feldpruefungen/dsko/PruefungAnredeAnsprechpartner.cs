@@ -34,12 +34,12 @@ using FeldNameDSKO = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 		{
 
 			PruefungNichtLeer pruefungLeer = new PruefungNichtLeer(getFeld());
-			addPruefung(pruefungLeer, new Fehler(FehlerNummerDSKO.AAW));
+			addPruefung(pruefungLeer, new Fehler(FehlerNummerDSKO.DSKO570));
 
 			// Nur wenn Das Kennzeichen nicht leer ist, muss es in der Liste vorhanden sein.
 			PruefungInList pruefung = new PruefungInList(ZULAESSIGE_WERTE, getFeld(), true);
-			// Both the empty check and the list check report AAW.
-			addPruefung(pruefung, new Fehler(FehlerNummerDSKO.AAW));
+			// Both the empty check and the list check report DSKO570.
+			addPruefung(pruefung, new Fehler(FehlerNummerDSKO.DSKO570));
 		}
 	}
 

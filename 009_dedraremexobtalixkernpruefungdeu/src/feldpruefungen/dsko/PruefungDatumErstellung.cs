@@ -21,9 +21,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsko
 		public override void initialisierePruefungen()
 		{
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch pruefung = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch(getFeld(), true);
-			addPruefung(pruefung, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSKO.aal));
+			addPruefung(pruefung, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSKO.DSKO050));
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge pruefung2 = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge(LAENGE, getFeld());
-			addPruefung(pruefung2, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSKO.aam));
+			addPruefung(pruefung2, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSKO.DSKO052));
 			// The date and time checks are registered only when the trimmed value is exactly 20
 			// characters, so the substrings below cannot run past the end; a wrong length yields
 			// only the length error.
@@ -35,14 +35,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsko
 				de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumLogischRichtig pruefung3 = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumLogischRichtig(feld);
 				// A date that does not exist shares the length error code, so a caller cannot tell
 				// these two failures apart by code.
-				addPruefung(pruefung3, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSKO.aam));
+				addPruefung(pruefung3, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSKO.DSKO052));
 				// The date must not lie after the processing date passed to the constructor.
 				de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumVorDatum pruefung4 = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumVorDatum(feld, verarbeitungsDatum);
-				addPruefung(pruefung4, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSKO.aan));
+				addPruefung(pruefung4, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSKO.DSKO054));
 				// The time covers characters 8 to 13 (count 14 - 8 = 6).
 				de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld2 = new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld(getFeld().getTrimmedValue().Substring(INDEX_UHRZEIT_START, INDEX_UHRZEIT_ENDE - INDEX_UHRZEIT_START));
 				de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungUhrzeitLogischRichtig pruefung5 = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungUhrzeitLogischRichtig(feld2);
-				addPruefung(pruefung5, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSKO.aao));
+				addPruefung(pruefung5, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSKO.DSKO056));
 			}
 		}
 		

@@ -13,14 +13,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsko
 		public override void initialisierePruefungen()
 		{
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch pruefung = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch(getFeld(), true);
-			addPruefung(pruefung, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSKO.aar));
+			addPruefung(pruefung, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSKO.DSKO070));
 			// Only when the error flag is exactly "0" (ordinal comparison, no trimming of spaces
 			// inside the value) must the count also be "0"; otherwise only the numeric check
 			// applies.
 			if (string.CompareOrdinal(feldFEKZ.getTrimmedValue(), "0") == 0)
 			{
 				de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList pruefung2 = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList(ERLAUBTE_WERTE, getFeld());
-				addPruefung(pruefung2, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSKO.aas));
+				addPruefung(pruefung2, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSKO.DSKO072));
 			}
 		}
 		

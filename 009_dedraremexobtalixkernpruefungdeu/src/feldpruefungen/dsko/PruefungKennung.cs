@@ -57,7 +57,7 @@ using FeldNameDSKO = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameD
 				PruefungInList pruefungList = new PruefungInList(ZULAESSIGE_VFMM, feldVFMM, true);
 				// The error is raised against the procedure identifier even though this check
 				// belongs to the Kennung field.
-				addPruefung(pruefungList, new Fehler(FehlerNummerDSKO.AAI));
+				addPruefung(pruefungList, new Fehler(FehlerNummerDSKO.DSKO004));
 
 			}
 		}

@@ -13,7 +13,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
     /// <summary>
     /// Prüfung des 7.3.68 Abgabegrund in DSME
     ///
-    /// Validierung auf Werteliste bwa.
+    /// Validierung auf Werteliste ABGABEGRUENDE.
     ///
     /// Zudem findet eine abhängige Validierung anhand der vorliegenden Meldung statt.
     /// </summary>
@@ -447,11 +447,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
             this.vfmm = vfmm;
 
             versicherungsnummer =
-                WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.bwy);
+                WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.BEREICHE_VSNR);
             interimsVsnr =
-                WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.bwv);
+                WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.BEREICHE_INTERIMS_VSNR);
             abgabegd =
-                WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.bwa);
+                WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.ABGABEGRUENDE);
             this.schalttabelle = schalttabelle;
             this.bausteinDbme = bausteinDbme;
             this.bausteinDbso = bausteinDbso;
@@ -496,7 +496,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
             String bereichsnummer;
             // The area prefix is taken only when the insurance number is longer than two
             // characters. Otherwise the placeholder cannot match the interim list or pass the
-            // two-character length test at atl.
+            // two-character length test at DSME246.
             if (feldVsnr.getTrimmedValue().Length > 2)
             {
                 bereichsnummer = feldVsnr.getTrimmedValue().Substring(0, 2);
@@ -509,9 +509,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 
             // DEUEV 29-2 Name='Abgabegrund' Code='asv' Text='Abgabegrund muss verschlüsselt sein' Stelle='bwyy' Knot='{ME.11170}' Durchlauf='x'
             addPruefung(new PruefungNichtLeer(getFeld()),
-                        new Fehler(FehlerNummerDSME.asv));
+                        new Fehler(FehlerNummerDSME.DSME230));
 
-            // An empty reason code is reported only by the asv check above. None of the dependent
+            // An empty reason code is reported only by the DSME230 check above. None of the dependent
             // checks are registered, because they would only add follow-up errors.
             if (getFeld().getTrimmedValue().Length > 0)
             {
@@ -520,7 +520,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                 {
                     abgabeGrund = java.lang.Integer.parseInt(getFeld().getTrimmedValue());
 
-                    // Sets ersatzleistungAlter for the cases where the asz check requiring an
+                    // Sets ersatzleistungAlter for the cases where the DSME234 check requiring an
                     // insurance number is skipped: codes 10 to 13 or 58 with a basic
                     // pre-assignment, 20 with AGTRV, and 40 for person groups 110/210 with the
                     // second basic list.
@@ -556,27 +556,27 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                     ersatzleistungAlter = 0;
                 }
                 // DEUEV 14-12 Name='PruefungNumerisch' Code='asv' Text='Feldinhalt muss bwaN sein. Unteres WL-Ende' Stelle='bwaN' Knot='{ME.0080}' Durchlauf='x'
-                addPruefung(new PruefungNumerisch(getFeld(), true), new Fehler(FehlerNummerDSME.asv));
+                addPruefung(new PruefungNumerisch(getFeld(), true), new Fehler(FehlerNummerDSME.DSME230));
                 // DEUEV 14-12 Name='PruefungInList' Code='asx' Text='Gültige Abgabegründe für Vorbesetzung' Stelle='.;vahc::mmvf,.' Knot='{ME.0060}' Durchlauf='x'
-                addPruefung(new PruefungInList(abgabegd, getFeld()), new Fehler(FehlerNummerDSME.asx));
+                addPruefung(new PruefungInList(abgabegd, getFeld()), new Fehler(FehlerNummerDSME.DSME232));
 
                 // DEUEV 14-12 Name='PruefungInList' Code='asy' Text='Bei SOFORTMELDUNG muss Vorbesetzung 'AGTRV' sein' Stelle='regaabgD0=' Knot='{ME.11030};{MM.0233}' Durchlauf='x'
                 if (String.Compare(getFeld().getTrimmedValue(), SOFORTMELDUNG) == 0)
                 {
                     addPruefung(new PruefungInList(VFMM_AGTRV, vfmmFeld, true),
-                                new Fehler(FehlerNummerDSME.asy));
+                                new Fehler(FehlerNummerDSME.DSME233));
                 }
                 // DEUEV 14-12 Name='PruefungNotInList' Code='atc' Text='SOFORTMELDUNG' Stelle='regaabgD0=' Knot='{ME.11030};{MM.0233}' Durchlauf='x'
                 if (String.Compare(getFeld().getTrimmedValue(), SOFORTMELDUNG) != 0)
                 {
                     addPruefung(new PruefungNotInList(VFMM_AGTRV, vfmmFeld),
-                                new Fehler(FehlerNummerDSME.atc));
+                                new Fehler(FehlerNummerDSME.DSME237));
                 }
 
                 // DEUEV 14-12 Name='PruefungNichtLeer' Code='asz' Text='VSNR muss vorhanden sein' Stelle='bwyy' Knot='{ME.11200}' Durchlauf='x'
                 if (ersatzleistungAlter == 0)
                 {
-                    addPruefung(new PruefungNichtLeer(feldVsnr), new Fehler(FehlerNummerDSME.asz));
+                    addPruefung(new PruefungNichtLeer(feldVsnr), new Fehler(FehlerNummerDSME.DSME234));
                 }
 
                 // DEUEV 14-12 Name='PruefungInList' Code='ata' Stelle='0A00100000000' Knot='{ME.11070};{MM.0235}' Durchlauf='x'
@@ -584,16 +584,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                     && !GD_KUENSTLER_UNGLEICH.contains(getFeld().getTrimmedValue()))
                 {
                     // With an empty receiver number there is nothing to check against the list, so
-                    // the ata error is stored directly. It is returned only if all other checks
+                    // the DSME235 error is stored directly. It is returned only if all other checks
                     // pass (see pruefe).
                     if(!String.IsNullOrWhiteSpace(feldBbnrvu.getTrimmedValue()))
                     {
                         addPruefung(new PruefungInList(GD_KUENSTLER_BBNRVU, feldBbnrvu),
-                                    new Fehler(FehlerNummerDSME.ata));
+                                    new Fehler(FehlerNummerDSME.DSME235));
                     }
                     else
                     {
-                        pruefungFehler.addFehler(new Fehler(FehlerNummerDSME.ata));
+                        pruefungFehler.addFehler(new Fehler(FehlerNummerDSME.DSME235));
                     }
                 }
 
@@ -601,56 +601,56 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                 if (VFMM_99.contains(vfmm) || String.Compare(feldVF.getTrimmedValue(), "KVNR") == 0)
                 {
                     addPruefung(new PruefungInList(GD_99, getFeld()),
-                                new Fehler(FehlerNummerDSME.atb));
+                                new Fehler(FehlerNummerDSME.DSME236));
                 }
 
                 // DEUEV 14-12 Name='PruefungInList' Code='atd' Text='Bei Bundeswehr/Zivildienst muss GD aus Liste verwendet werden' Stelle='znst;rbvY' Knot='{ME.11210};{ME.11180}' Durchlauf='x'
                 if (VFMM_BUNDESWEHRZIVIL.contains(vfmm))
                 {
                     addPruefung(new PruefungInList(GD_BUNDESWEHRZIVIL, getFeld()),
-                                new Fehler(FehlerNummerDSME.atd));
+                                new Fehler(FehlerNummerDSME.DSME238));
                 }
 
                 // DEUEV 29-2 Name='PruefungInList' Code='ate' Text='Bei Vorbesetzung unständig Beschäftigte muss Abgabegrund in Liste sein' Stelle='rGF0cmJFieselnicht' Knot='{MM.0233}' Durchlauf='x'
                 if (abgabeGrund == ABGABEGRUND_59)
                 {
                     addPruefung(new PruefungInList(VFMM_UNSTAENDIG_BESCH, vfmmFeld),
-                                new Fehler(FehlerNummerDSME.ate));
+                                new Fehler(FehlerNummerDSME.DSME239));
                 }
 
                 // DEUEV 14-12 Name='PruefungInList' Code='atf' Text='Bei Vorbesetzung 'PVTRV' muss Abgabegrund aus Liste verwendet werden' Stelle='hcaVmmfv' Knot='{ME.11190}' Durchlauf='x'
                 if (vfmm.CompareTo("PVTRV") == 0)
                 {
                     addPruefung(new PruefungInList(GD_PRIVATE_PK, getFeld()),
-                                new Fehler(FehlerNummerDSME.atf));
+                                new Fehler(FehlerNummerDSME.DSME240));
                 }
 
                 // DEUEV 14-12 Name='PruefungInList' Code='atg' Text='Bei VSTR mit '#64#65#66#67#68#69#6A#6B' muss '60', '61', '62', '63', '80', '90' oder '99' sein' Stelle='ßstV0A=F30F|ßstVriselnicht=F30F' Knot='{ME.11000};{ME.11080}' Durchlauf='x'
                 if (GD_VSTR.contains(getFeld().getTrimmedValue()) && feldVstr.getTrimmedValue().Length > 0)
                 {
                     addPruefung(new PruefungInList(VSTR_GD, feldVstr, true),
-                                new Fehler(FehlerNummerDSME.atg));
+                                new Fehler(FehlerNummerDSME.DSME241));
                 }
 
                 // DEUEV 14-12 Name='PruefungInList' Code='ath' Text='Bei Zusatz-VSNR interimsweise GD = '99'' Stelle='VSNR=FF .247##Fi' Knot='{ME.11200}' Durchlauf='x'
                 if (interimsVsnr.contains(bereichsnummer))
                 {
                     addPruefung(new PruefungInList(GD_99, getFeld()),
-                                new Fehler(FehlerNummerDSME.ath));
+                                new Fehler(FehlerNummerDSME.DSME242));
                 }
 
                 // DEUEV 29-1 Name='PruefungInList' Code='ati' Text='Bei Personengruppen '#65#6£#6F' muss Abgabegrund '56' sein (Ersatzleistung Alter)' Stelle='PrsGr=~~. 114.144F56' Knot='{ME.11050}' Durchlauf='x'
                 if (abgabeGrund == 56)
                 {
                     addPruefung(new PruefungInList(PERSGR_ENTGELT_ALTER, feldPersGr),
-                                new Fehler(FehlerNummerDSME.ati));
+                                new Fehler(FehlerNummerDSME.DSME243));
                 }
 
                 // DEUEV 29-2 Name='PruefungInList' Code='atj' Text='Bei Personengruppe Pflichtgrundstellung muss Abgabegrund gesetzt sein' Stelle='PrsGr=visie000nicht' Knot='{ME.11050};{ME.11250}' Durchlauf='x'
                 if (String.Compare(feldPersGr.getTrimmedValue(), "000") == 0)
                 {
                     addPruefung(new PruefungInList(GD_PERSGR_GRUNDSTELLUNG, getFeld()),
-                                new Fehler(FehlerNummerDSME.atj));
+                                new Fehler(FehlerNummerDSME.DSME244));
                 }
 
                 // DEUEV 14-12 Name='PruefungInList' Code='atk' Text='Wenn 'PrsGr' = #67#69 und Bbnrvu nicht leer, dann muss Abgabegrund = '#66#67#6C#6F#71' sein' Stelle='IF PrsGr = rmreh???& !Bbnrvu = gF0cmviselnicht THEN....' Knot='{ME.11030};{ME.11250};{ME.11170}' Durchlauf='x'
@@ -659,21 +659,21 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                 {
                     Feld feldBbnrvu3Stellen = new Feld(feldBbnrvu.getTrimmedValue().Substring(0, Math.Min(LAENGE_BBNR_START, feldBbnrvu.getTrimmedValue().Length)));
                     addPruefung(new PruefungInList(BETRIEBSNUMMER_BEHIN_REHAB, feldBbnrvu3Stellen),
-                                new Fehler(FehlerNummerDSME.atk));
+                                new Fehler(FehlerNummerDSME.DSME245));
                 }
 
                 // DEUEV 14-12 Name='PruefungInList' Code='atl' Text='VSNR-Zeichn. = #67#67' Stelle='VSNRVJ==F30F##' Knot='{ME.11200}' Durchlauf='x'
                 if (feldVsnrBereichsnummer.getTrimmedValue().Length == 2 && !GD_VSNR_VERLANGT.contains(getFeld().getTrimmedValue()))
                 {
                     addPruefung(new PruefungInList(versicherungsnummer, feldVsnrBereichsnummer, true),
-                                new Fehler(FehlerNummerDSME.atl));
+                                new Fehler(FehlerNummerDSME.DSME246));
                 }
 
                 // DEUEV 14-12 Name='PruefungNotInList' Code='atm' Text='Wenn 'PrsGr' = #66#68, dann muss Abgabegrund <> '#63#90'' Stelle='IF PrsGr = ilfmc& !Abgabe grund = ffi115;?fi090; THEN...' Knot='{ME.11030};{ME.11250}' Durchlauf='x'
                 if (String.Compare(feldPersGr.getTrimmedValue(), PERS_KURZFRISTIG_BESCH) == 0)
                 {
                     addPruefung(new PruefungNotInList(GD_KURZFRISTIG_BESCH, getFeld()),
-                                new Fehler(FehlerNummerDSME.atm));
+                                new Fehler(FehlerNummerDSME.DSME247));
                 }
 
                 // Runs inside the non-empty branch, so the switch-table check is only registered
@@ -685,28 +685,28 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                 if (GD_ABMELDUNG_KRANKENKASSE.contains(getFeld().getTrimmedValue()))
                 {
                     addPruefung(new PruefungInList(VFMM_ABMELDUNG_KRANKENKASSE, vfmmFeld, true),
-                                new Fehler(FehlerNummerDSME.ato));
+                                new Fehler(FehlerNummerDSME.DSME249));
                 }
 
                 // DEUEV 14-12 Name='PruefungInList' Code='atq' Text='Bei PrsGr = '64H' muss GD '#66#67#6C#6F#71' sein' Stelle='PrsG=.~~=.N_x098::&Gr120' Knot='{ME.11250}' Durchlauf='x'
                 if (String.Compare(feldPersGr.getTrimmedValue(), PERS_GESETZL_UNFALLVERS) == 0)
                 {
                     addPruefung(new PruefungInList(GD_GESETZL_UNFALLVERS, getFeld()),
-                                new Fehler(FehlerNummerDSME.atq));
+                                new Fehler(FehlerNummerDSME.DSME251));
                 }
 
                 // DEUEV 29-1 Name='PruefungNotInList' Code='asw' Text='Wenn PrsGr = '#62#65#6A' < '58'' Stelle='AbGr=:.~::::.H58' Knot='{ME.11030}' Durchlauf='x'
                 if (PERS_MONATSMELD_UNZUL.contains(feldPersGr.getTrimmedValue()))
                 {
                     addPruefung(new PruefungNotInList(GD_MONATSMELD_UNZUL, getFeld()),
-                                new Fehler(FehlerNummerDSME.asw));
+                                new Fehler(FehlerNummerDSME.DSME231));
                 }
 
                 // DEUEV 14-12 Name='PruefungInList' Code='asu' Text='Bei Abgabegrund 58 muss Vorbesetzung 'AGDEU', 'WLTKV' oder 'KSTKV' sein' Stelle='WLTKVbnVm&&kibs&ViselnicLtH58' Knot='{ME.11000}' Durchlauf='x'
                 if (abgabeGrund == 58)
                 {
                     addPruefung(new PruefungInList(VFMM_MONATSMELDUNG, vfmmFeld, true),
-                                new Fehler(FehlerNummerDSME.asu));
+                                new Fehler(FehlerNummerDSME.DSME229));
                 }
             }
         }
@@ -742,10 +742,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                 //  'Schalte MM.0100 an
                 if (feldMmkv.getTrimmedValue().Length == 0)
                 {
-                    // The "N" is added when the DBME field blb or the DBSO field bhr is exactly
+                    // The "N" is added when the DBME field KENNZ_STORNO or the DBSO field KENNZ_STORNO_SOFORT is exactly
                     // "J". A null block is skipped rather than dereferenced.
-                    if (((bausteinDbme != null) && String.Compare(bausteinDbme.getFeld(FeldNameDBME.blb).getTrimmedValue(), "J") == 0
-                            || ((bausteinDbso != null) && String.Compare(bausteinDbso.getFeld(FeldNameDBSO.bhr).getTrimmedValue(), "J") == 0)))
+                    if (((bausteinDbme != null) && String.Compare(bausteinDbme.getFeld(FeldNameDBME.KENNZ_STORNO).getTrimmedValue(), "J") == 0
+                            || ((bausteinDbso != null) && String.Compare(bausteinDbso.getFeld(FeldNameDBSO.KENNZ_STORNO_SOFORT).getTrimmedValue(), "J") == 0)))
                     {
                         bereich.setValue(bereich.getTrimmedValue() + "N");
                     }
@@ -787,21 +787,21 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                             PruefungAehnlicherString pb =
                                 new PruefungAehnlicherString(bereich, "JJJNJNNmNNNNN",
                                                              SCHALTTABELLE_UEBERSPRINGEN);
-                            addPruefung(pb, new Fehler(FehlerNummerDSME.atn));
+                            addPruefung(pb, new Fehler(FehlerNummerDSME.DSME248));
                         }
                         else if (!String.IsNullOrWhiteSpace(feldPersonErsNr.getTrimmedValue()) && BETRIEBSNUMMER_KNAPPSCHAFT.contains(betriebsnummerStart))
                         {
                             PruefungAehnlicherString pb =
                                 new PruefungAehnlicherString(bereich, "JJJJJNNmNNNNN",
                                                              SCHALTTABELLE_UEBERSPRINGEN);
-                            addPruefung(pb, new Fehler(FehlerNummerDSME.atn));
+                            addPruefung(pb, new Fehler(FehlerNummerDSME.DSME248));
                         }
                         else if (String.IsNullOrWhiteSpace(feldPersonErsNr.getTrimmedValue()))
                         {
                             PruefungAehnlicherString pb =
                                 new PruefungAehnlicherString(bereich, "JJJJJKNmNNNNN",
                                                              SCHALTTABELLE_UEBERSPRINGEN);
-                            addPruefung(pb, new Fehler(FehlerNummerDSME.atn));
+                            addPruefung(pb, new Fehler(FehlerNummerDSME.DSME248));
                         }
 
                         break;
@@ -816,7 +816,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                                 new PruefungAehnlicherString(bereich,
                                                              "JNNNNNNNNJNNN",
                                                              SCHALTTABELLE_UEBERSPRINGEN);
-                            addPruefung(pb, new Fehler(FehlerNummerDSME.atn));
+                            addPruefung(pb, new Fehler(FehlerNummerDSME.DSME248));
                         }
                         else if (!String.IsNullOrWhiteSpace(feldPersonErsNr.getTrimmedValue()))
                         {
@@ -824,7 +824,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                                 new PruefungAehnlicherString(bereich,
                                                              "JNJNNNNNNNNJN",
                                                              SCHALTTABELLE_UEBERSPRINGEN);
-                            addPruefung(pb, new Fehler(FehlerNummerDSME.atn));
+                            addPruefung(pb, new Fehler(FehlerNummerDSME.DSME248));
                         }
                         else
                         {
@@ -832,7 +832,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                                 new PruefungAehnlicherString(bereich,
                                                              "JNJJJKNNNNNJN",
                                                              SCHALTTABELLE_UEBERSPRINGEN);
-                            addPruefung(pb, new Fehler(FehlerNummerDSME.atn));
+                            addPruefung(pb, new Fehler(FehlerNummerDSME.DSME248));
                         }
 
 
@@ -850,7 +850,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                             new PruefungAehnlicherString(bereich,
                                                          "JJkNkNNmNNNNN",
                                                          SCHALTTABELLE_UEBERSPRINGEN);
-                        addPruefung(pd, new Fehler(FehlerNummerDSME.atn));
+                        addPruefung(pd, new Fehler(FehlerNummerDSME.DSME248));
 
 
                         break;
@@ -862,21 +862,21 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                             PruefungAehnlicherString pb =
                                 new PruefungAehnlicherString(bereich, "JJJNJNNmNNNNN",
                                                              SCHALTTABELLE_UEBERSPRINGEN);
-                            addPruefung(pb, new Fehler(FehlerNummerDSME.atn));
+                            addPruefung(pb, new Fehler(FehlerNummerDSME.DSME248));
                         }
                         else if (!String.IsNullOrWhiteSpace(feldPersonErsNr.getTrimmedValue()) && BETRIEBSNUMMER_KNAPPSCHAFT.contains(betriebsnummerStart))
                         {
                             PruefungAehnlicherString pb =
                                new PruefungAehnlicherString(bereich, "JJJJJNNmNNNNN",
                                                             SCHALTTABELLE_UEBERSPRINGEN);
-                            addPruefung(pb, new Fehler(FehlerNummerDSME.atn));
+                            addPruefung(pb, new Fehler(FehlerNummerDSME.DSME248));
                         }
                         else if (String.IsNullOrWhiteSpace(feldPersonErsNr.getTrimmedValue()))
                         {
                             PruefungAehnlicherString pb =
                                new PruefungAehnlicherString(bereich, "JJJJJKNmNNNNN",
                                                             SCHALTTABELLE_UEBERSPRINGEN);
-                            addPruefung(pb, new Fehler(FehlerNummerDSME.atn));
+                            addPruefung(pb, new Fehler(FehlerNummerDSME.DSME248));
                         }
 
                         break;
@@ -894,7 +894,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                         PruefungAehnlicherString pe =
                             new PruefungAehnlicherString(bereich, "JJkNkNNmNNNNN",
                                                          SCHALTTABELLE_UEBERSPRINGEN);
-                        addPruefung(pe, new Fehler(FehlerNummerDSME.atn));
+                        addPruefung(pe, new Fehler(FehlerNummerDSME.DSME248));
 
 
                         break;
@@ -904,7 +904,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                         PruefungAehnlicherString pf = new PruefungAehnlicherString(bereich,
                                                                                    "JNJNNNNNNNNNJ",
                                                                                    SCHALTTABELLE_UEBERSPRINGEN);
-                        addPruefung(pf, new Fehler(FehlerNummerDSME.atn));
+                        addPruefung(pf, new Fehler(FehlerNummerDSME.DSME248));
 
 
                         break;
@@ -914,7 +914,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                         PruefungAehnlicherString pg = new PruefungAehnlicherString(bereich,
                                                                                    "JJNNNNNNNNNNN",
                                                                                    SCHALTTABELLE_UEBERSPRINGEN);
-                        addPruefung(pg, new Fehler(FehlerNummerDSME.atn));
+                        addPruefung(pg, new Fehler(FehlerNummerDSME.DSME248));
 
 
                         break;
@@ -924,7 +924,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                         PruefungAehnlicherString ph = new PruefungAehnlicherString(bereich,
                                                                                    "JNJNkNNNNNNNN",
                                                                                    SCHALTTABELLE_UEBERSPRINGEN);
-                        addPruefung(ph, new Fehler(FehlerNummerDSME.atn));
+                        addPruefung(ph, new Fehler(FehlerNummerDSME.DSME248));
 
 
                         break;
@@ -935,7 +935,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                             new PruefungAehnlicherString(bereich,
                                                          "JNNNJNNNNNNNN",
                                                          SCHALTTABELLE_UEBERSPRINGEN);
-                        addPruefung(pi, new Fehler(FehlerNummerDSME.atn));
+                        addPruefung(pi, new Fehler(FehlerNummerDSME.DSME248));
 
 
                         break;
@@ -946,7 +946,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                         PruefungAehnlicherString pj =
                             new PruefungAehnlicherString(bereich, "JNNNNNNNNNNNN",
                                                          SCHALTTABELLE_UEBERSPRINGEN);
-                        addPruefung(pj, new Fehler(FehlerNummerDSME.atn));
+                        addPruefung(pj, new Fehler(FehlerNummerDSME.DSME248));
                         break;
 
                     // '70 bis 72
@@ -956,7 +956,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                         PruefungAehnlicherString pk =
                             new PruefungAehnlicherString(bereich, "JJkNkNNmNNNNN",
                                                          SCHALTTABELLE_UEBERSPRINGEN);
-                        addPruefung(pk, new Fehler(FehlerNummerDSME.atn));
+                        addPruefung(pk, new Fehler(FehlerNummerDSME.DSME248));
                         break;
 
                     // '80
@@ -965,7 +965,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                             new PruefungAehnlicherString(bereich,
                                                          "JNNNNNNNNNJNN",
                                                          SCHALTTABELLE_UEBERSPRINGEN);
-                        addPruefung(pl, new Fehler(FehlerNummerDSME.atn));
+                        addPruefung(pl, new Fehler(FehlerNummerDSME.DSME248));
                         break;
 
                     // '90
@@ -974,7 +974,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                             new PruefungAehnlicherString(bereich,
                                                          "JNJNJNNNJNNNN",
                                                          SCHALTTABELLE_UEBERSPRINGEN);
-                        addPruefung(pmd, new Fehler(FehlerNummerDSME.atn));
+                        addPruefung(pmd, new Fehler(FehlerNummerDSME.DSME248));
                         break;
 
                     // '92
@@ -983,7 +983,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                             new PruefungAehnlicherString(bereich,
                                                          "JJNNNNJNNNNNN",
                                                          SCHALTTABELLE_UEBERSPRINGEN);
-                        addPruefung(pn, new Fehler(FehlerNummerDSME.atn));
+                        addPruefung(pn, new Fehler(FehlerNummerDSME.DSME248));
                         break;
 
                     // '94 bis '95
@@ -992,37 +992,37 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                         PruefungAehnlicherString po =
                             new PruefungAehnlicherString(bereich, "JJkNkNNmNNNNN",
                                                          SCHALTTABELLE_UEBERSPRINGEN);
-                        addPruefung(po, new Fehler(FehlerNummerDSME.atn));
+                        addPruefung(po, new Fehler(FehlerNummerDSME.DSME248));
                         break;
 
                     // '99
                     case ABGABEGRUND_99:
-                        // Without a DBVR block there is no bhl value to choose a pattern from, so
+                        // Without a DBVR block there is no ABGABEGRUND value to choose a pattern from, so
                         // the check runs against an empty pattern, as for unknown codes.
                         if (bausteinDbvr == null)
                         {
                             PruefungAehnlicherString pa =
                                 new PruefungAehnlicherString(bereich, "",
                                                              SCHALTTABELLE_UEBERSPRINGEN);
-                            addPruefung(pa, new Fehler(FehlerNummerDSME.atn));
+                            addPruefung(pa, new Fehler(FehlerNummerDSME.DSME248));
                         }
                         else
                         {
-                            Feld feldBhlDsbv = bausteinDbvr.getFeld(FeldNameDBVR.bhl);
+                            Feld feldBhlDsbv = bausteinDbvr.getFeld(FeldNameDBVR.ABGABEGRUND);
 
                             if (DBVR_GD_1.contains(feldBhlDsbv.getTrimmedValue()))
                             {
                                 PruefungAehnlicherString pa =
                                     new PruefungAehnlicherString(bereich, "JNJJJKNNNJNNN",
                                                                  SCHALTTABELLE_UEBERSPRINGEN);
-                                addPruefung(pa, new Fehler(FehlerNummerDSME.atn));
+                                addPruefung(pa, new Fehler(FehlerNummerDSME.DSME248));
                             }
                             else if (DBVR_GD_2.contains(feldBhlDsbv.getTrimmedValue()))
                             {
                                 PruefungAehnlicherString pa =
                                     new PruefungAehnlicherString(bereich, "JNkNkNNNNJNNN",
                                                                  SCHALTTABELLE_UEBERSPRINGEN);
-                                addPruefung(pa, new Fehler(FehlerNummerDSME.atn));
+                                addPruefung(pa, new Fehler(FehlerNummerDSME.DSME248));
                             }
                             else if (DBVR_GD_3.contains(feldBhlDsbv.getTrimmedValue()) &&
                                      (String.Equals(feldVF.getValue(), VF_DEUEV)))
@@ -1031,7 +1031,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                                 PruefungAehnlicherString pa =
                                     new PruefungAehnlicherString(bereich, "JNJKJKNNNJNNN",
                                                                  SCHALTTABELLE_UEBERSPRINGEN);
-                                addPruefung(pa, new Fehler(FehlerNummerDSME.atn));
+                                addPruefung(pa, new Fehler(FehlerNummerDSME.DSME248));
                             }
                             else if (DBVR_GD_3.contains(feldBhlDsbv.getTrimmedValue()) &&
                                      (String.Equals(feldVF.getValue(), VF_KVNR)))
@@ -1040,33 +1040,33 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
                                 PruefungAehnlicherString pa =
                                     new PruefungAehnlicherString(bereich, "JNJJJKNNNJNNN",
                                                                  SCHALTTABELLE_UEBERSPRINGEN);
-                                addPruefung(pa, new Fehler(FehlerNummerDSME.atn));
+                                addPruefung(pa, new Fehler(FehlerNummerDSME.DSME248));
                             }
                             else if (DBVR_GD_4.contains(feldBhlDsbv.getTrimmedValue()))
                             {
                                 PruefungAehnlicherString pa =
                                     new PruefungAehnlicherString(bereich, "JNJJJKNNNJNNN",
                                                                  SCHALTTABELLE_UEBERSPRINGEN);
-                                addPruefung(pa, new Fehler(FehlerNummerDSME.atn));
+                                addPruefung(pa, new Fehler(FehlerNummerDSME.DSME248));
                             }
                             else
                             {
                                 PruefungAehnlicherString pa =
                                     new PruefungAehnlicherString(bereich, "",
                                                                  SCHALTTABELLE_UEBERSPRINGEN);
-                                addPruefung(pa, new Fehler(FehlerNummerDSME.atn));
+                                addPruefung(pa, new Fehler(FehlerNummerDSME.DSME248));
                             }
                         }
 
                         break;
 
                     // Codes with no pattern of their own are checked against an empty pattern and
-                    // still report atn on failure. This also covers values such as 37 to 48 that
+                    // still report DSME248 on failure. This also covers values such as 37 to 48 that
                     // appear in other lists.
                     default:
                         PruefungAehnlicherString pc =
                             new PruefungAehnlicherString(bereich, "", SCHALTTABELLE_UEBERSPRINGEN);
-                        addPruefung(pc, new Fehler(FehlerNummerDSME.atn));
+                        addPruefung(pc, new Fehler(FehlerNummerDSME.DSME248));
 
 
                         break;
@@ -1076,7 +1076,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
             {
                 PruefungAehnlicherString pm =
                     new PruefungAehnlicherString(bereich, "", SCHALTTABELLE_UEBERSPRINGEN);
-                addPruefung(pm, new Fehler(FehlerNummerDSME.atn));
+                addPruefung(pm, new Fehler(FehlerNummerDSME.DSME248));
             }
         }
 

@@ -69,15 +69,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			{
 				// A value shorter than 15 characters would make the substring calls below throw.
 				// Such a value therefore only gets the non-empty and length checks, both reported
-				// as error arw.
+				// as error DSME160.
 				if (global::java.lang.String.instancehelper_length(getFeld().getTrimmedValue()) < LAENGE_BATRV)
 				{
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer.dl();
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer pruefungNichtLeer = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer(getFeld());
-					addPruefung(pruefungNichtLeer, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.arw));
+					addPruefung(pruefungNichtLeer, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME160));
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge.ft();
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge pruefungLaenge = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge(LAENGE_BATRV, getFeld());
-					addPruefung(pruefungLaenge, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.arw));
+					addPruefung(pruefungLaenge, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME160));
 				}
 				else
 				{
@@ -86,37 +86,37 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 					// 15 characters are inspected.
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldErsterTeil = new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld(global::java.lang.String.instancehelper_substring(getFeld().getTrimmedValue(), 0, 8));
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch pruefungErsterTeilNumerisch = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch(feldErsterTeil);
-					addPruefung(pruefungErsterTeilNumerisch, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.arw));
+					addPruefung(pruefungErsterTeilNumerisch, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME160));
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList.fl();
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList pruefungErsterTeilNichtNull = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList(global::java.util.Arrays.asList(new string[] { "00000000" }), feldErsterTeil);
-					addPruefung(pruefungErsterTeilNichtNull, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.arw));
+					addPruefung(pruefungErsterTeilNichtNull, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME160));
 					// Characters 9 to 14 form the second part, which has six digits and must not
 					// be "000000".
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldZweiterTeil = new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld(global::java.lang.String.instancehelper_substring(getFeld().getTrimmedValue(), 9, LAENGE_BATRV));
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch pruefungZweiterTeilNumerisch = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch(feldZweiterTeil);
-					addPruefung(pruefungZweiterTeilNumerisch, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.arw));
+					addPruefung(pruefungZweiterTeilNumerisch, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME160));
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList.fl();
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList pruefungZweiterTeilNichtNull = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList(global::java.util.Arrays.asList(new string[] { "000000" }), feldZweiterTeil);
-					addPruefung(pruefungZweiterTeilNichtNull, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.arw));
+					addPruefung(pruefungZweiterTeilNichtNull, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME160));
 					// The single character at index 8 separates the two numeric parts and must be
 					// an upper-case letter. For example, "12345678A123456" passes all three part
 					// checks.
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldBuchstabe = new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld(global::java.lang.String.instancehelper_substring(getFeld().getTrimmedValue(), 8, 9));
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungGrossbuchstabe pruefungBuchstabe = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungGrossbuchstabe(feldBuchstabe);
-					addPruefung(pruefungBuchstabe, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.arw));
+					addPruefung(pruefungBuchstabe, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME160));
 				}
 			}
 			// The cancellation state is derived from the three blocks. A cancellation skips the
 			// character check entirely.
 			global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.FeldPruefungStornierungDsme stornierungsPruefung = new global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.FeldPruefungStornierungDsme(bausteinDbme, bausteinDbso, bausteinDbkv);
 			// An empty field is not checked for characters, so emptiness is only reported through
-			// the BATRV branch. Character errors are reported as arx, distinct from the layout
-			// error arw.
+			// the BATRV branch. Character errors are reported as DSME161, distinct from the layout
+			// error DSME160.
 			if (!stornierungsPruefung.isStornierung() && global::java.lang.String.instancehelper_length(getFeld().getTrimmedValue()) > 0)
 			{
 				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungBuchstabeAZazZiffernZeichen.fb();
 				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungBuchstabeAZazZiffernZeichen pruefungZeichen = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungBuchstabeAZazZiffernZeichen(getFeld(), PruefungAktenzeichenVerursacher.ERLAUBTE_ZEICHEN);
-				addPruefung(pruefungZeichen, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.arx));
+				addPruefung(pruefungZeichen, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME161));
 			}
 		}
 
@@ -124,7 +124,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		static PruefungAktenzeichenVerursacher()
 		{
 			global::de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.y();
-			PruefungAktenzeichenVerursacher.ERLAUBTE_ZEICHEN = global::java.util.Arrays.asList(new global::java.lang.Character[] { global::de.draremex.obtalix.kernpruefung.deuev.basis.utils.Sonderzeichen.fy, global::de.draremex.obtalix.kernpruefung.deuev.basis.utils.Sonderzeichen.gm, global::de.draremex.obtalix.kernpruefung.deuev.basis.utils.Sonderzeichen.gl, global::de.draremex.obtalix.kernpruefung.deuev.basis.utils.Sonderzeichen.gn });
+			PruefungAktenzeichenVerursacher.ERLAUBTE_ZEICHEN = global::java.util.Arrays.asList(new global::java.lang.Character[] { global::de.draremex.obtalix.kernpruefung.deuev.basis.utils.Sonderzeichen.space, global::de.draremex.obtalix.kernpruefung.deuev.basis.utils.Sonderzeichen.fullStop, global::de.draremex.obtalix.kernpruefung.deuev.basis.utils.Sonderzeichen.hyphenMinus, global::de.draremex.obtalix.kernpruefung.deuev.basis.utils.Sonderzeichen.solidus });
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

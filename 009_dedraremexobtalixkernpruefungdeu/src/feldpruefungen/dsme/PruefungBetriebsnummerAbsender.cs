@@ -34,43 +34,43 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		public override void initialisierePruefungen()
 		{
 			de.draremex.obtalix.kernpruefung.deuev.pruefungen.PruefungBetriebsnummer pruefung = new de.draremex.obtalix.kernpruefung.deuev.pruefungen.PruefungBetriebsnummer(getFeld());
-			addPruefung(pruefung, new Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.apz));
-			// All procedure-specific mismatches report the same code aqa, so the procedure is not
+			addPruefung(pruefung, new Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME020));
+			// All procedure-specific mismatches report the same code DSME022, so the procedure is not
 			// visible from the error code alone.
 			if (string.CompareOrdinal(vfmm, "BATRV") == 0)
 			{
 				PruefungInList pruefung2 = new PruefungInList(VFMM_BATRV, getFeld(), true);
-				addPruefung(pruefung2, new Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.aqa));
+				addPruefung(pruefung2, new Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME022));
 			}
 			else if (string.CompareOrdinal(vfmm, "BWTRV") == 0)
 			{
 				PruefungInList pruefung3 = new PruefungInList(VFMM_BWTRV, getFeld(), true);
-				addPruefung(pruefung3, new Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.aqa));
+				addPruefung(pruefung3, new Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME022));
 			}
 			else if (string.CompareOrdinal(vfmm, "BZTRV") == 0)
 			{
 				PruefungInList pruefung4 = new PruefungInList(VFMM_BZTRV, getFeld(), true);
-				addPruefung(pruefung4, new Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.aqa));
+				addPruefung(pruefung4, new Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME022));
 			}
 			else if (string.CompareOrdinal(vfmm, "PVTRV") == 0)
 			{
 				// For PVTRV only the first three characters are compared, so any number starting
 				// with the listed prefix passes. The value must be longer than 3 characters; a
 				// shorter one is replaced by a placeholder that is not in the list, so it fails
-				// with aqa instead of throwing on Substring.
+				// with DSME022 instead of throwing on Substring.
 				Feld feld = (getFeld().getTrimmedValue().Length > INDEX_ENDE) ? new Feld(getFeld().getTrimmedValue().Substring(INDEX_START, INDEX_ENDE - INDEX_START)) : new Feld("invalid");
 				PruefungInList pruefung5 = new PruefungInList(VFMM_PVTRV, feld, true);
-				addPruefung(pruefung5, new Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.aqa));
+				addPruefung(pruefung5, new Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME022));
 			}
 			else if (string.CompareOrdinal(vfmm, "KSTRV") == 0)
 			{
 				PruefungInList pruefung6 = new PruefungInList(VFMM_KSTRV, getFeld(), true);
-				addPruefung(pruefung6, new Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.aqa));
+				addPruefung(pruefung6, new Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME022));
 			}
 			else if (string.CompareOrdinal(vfmm, "ZFTRV") == 0)
 			{
 				PruefungInList pruefung7 = new PruefungInList(VFMM_ZFTRV, getFeld(), true);
-				addPruefung(pruefung7, new Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.aqa));
+				addPruefung(pruefung7, new Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME022));
 			}
 		}
 		

@@ -43,26 +43,26 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			AbstractPruefung p;
 			// Prüfung BBNr -> definiert durch Long-Wert, d.h. bei entsprechend vielen Stellen "Zahl zu groß" möglich!
 			p = new PruefungBetriebsnummer(getFeld());
-			addPruefung(p, new Fehler(FehlerNummerDSME.aqb));
+			addPruefung(p, new Fehler(FehlerNummerDSME.DSME030));
 			if (VFMM_66667777.contains(vfmm))
 			{
 				// 2. Prüfung Empfänger BBNr -> 66667777
 				p = new PruefungInList(BBNR_EMPF_66667777, getFeld());
-				addPruefung(p, new Fehler(FehlerNummerDSME.aqc));
+				addPruefung(p, new Fehler(FehlerNummerDSME.DSME032));
 			}
 			else if(String.instancehelper_compareTo(vfmm, "ZFTRV") == 0)
 			{
 				// Sonderfall - nur für Vermerkverfahren ZFTRV:
 				p = new PruefungInList(BBNR_EMPF_90209055, getFeld());
-				// All three fixed-recipient cases report the same error aqc, so the error alone
+				// All three fixed-recipient cases report the same error DSME032, so the error alone
 				// does not show which expected number applied.
-				addPruefung(p, new Fehler(FehlerNummerDSME.aqc));
+				addPruefung(p, new Fehler(FehlerNummerDSME.DSME032));
 			}
 			// Sonderfall - nur für Vermerkverfahren RVTBA:
 			else if(String.instancehelper_compareTo(vfmm, "RVTBA") == 0)
 			{
 				p = new PruefungInList(BBNR_EMPF_76641777, getFeld());
-				addPruefung(p, new Fehler(FehlerNummerDSME.aqc));
+				addPruefung(p, new Fehler(FehlerNummerDSME.DSME032));
 			}
 		}
 	}

@@ -78,9 +78,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			this.feldBbnrvu = feldBbnrvu;
 			this.feldBbnrep = feldBbnrep;
 			this.feldVsnr = feldVsnr;
-			// The test company numbers come from the bww value list; P4 rejects them whenever the
+			// The test company numbers come from the TEST_BETRIEBSNUMMERN value list; P4 rejects them whenever the
 			// field is filled.
-			testBetriebsnummer = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.bww);
+			testBetriebsnummer = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.TEST_BETRIEBSNUMMERN);
 			this.vfmm = vfmm;
 		}
 		
@@ -90,14 +90,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			if (System.String.CompareOrdinal(this.vfmm, "ZFTRV") == 0)
 			{
 				PruefungLaenge pruefungMussLeerSein = new PruefungLaenge(0, getFeld());
-				addPruefung(pruefungMussLeerSein, new Fehler(FehlerNummerDSME.ary));
+				addPruefung(pruefungMussLeerSein, new Fehler(FehlerNummerDSME.DSME168));
 			}
 			
 			// P2. Soziales oekologisches Jahr Muss
 			if (System.String.CompareOrdinal(feldPersGr.getTrimmedValue(), FR_SOZIALES_OEKOLOGISCHES_JAHR) == 0)
 			{
 				PruefungNichtLeer pflichtPruefung = new PruefungNichtLeer(getFeld());
-				addPruefung(pflichtPruefung, new Fehler(FehlerNummerDSME.arz));
+				addPruefung(pflichtPruefung, new Fehler(FehlerNummerDSME.DSME169));
 			}
 			
 			System.String vsnrTeil;
@@ -116,30 +116,30 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			if (System.String.CompareOrdinal(feldGD.getTrimmedValue(), GD_SOFORTMELDUNG) != 0 && !PERSGR_GRUNDSTELLUNG.contains(feldPersGr.getTrimmedValue()) && System.String.CompareOrdinal(vsnrTeil, "88") != 0 && System.String.CompareOrdinal(this.vfmm, "ZFTRV") != 0)
 			{
 				PruefungBetriebsnummer pruefungBetriebsnummerDSME = new PruefungBetriebsnummer(getFeld());
-				addPruefung(pruefungBetriebsnummerDSME, new Fehler(FehlerNummerDSME.asa));
+				addPruefung(pruefungBetriebsnummerDSME, new Fehler(FehlerNummerDSME.DSME170));
 			}
 			
 			// P4
 			if (getFeld().getTrimmedValue().Length > 0)
 			{
 				PruefungNotInList pruefungNotInList = new PruefungNotInList(testBetriebsnummer, getFeld());
-				addPruefung(pruefungNotInList, new Fehler(FehlerNummerDSME.asb));
+				addPruefung(pruefungNotInList, new Fehler(FehlerNummerDSME.DSME171));
 			}
 			
 			// P5
 			if (System.String.CompareOrdinal(this.vfmm, "PVTRV") == 0 || System.String.CompareOrdinal(this.vfmm, "KSTRV") == 0)
 			{
 				// For PVTRV and KSTRV the field must be identical to BBNRVU; an empty BBNRVU means
-				// the field must also be empty. Both outcomes report asc.
+				// the field must also be empty. Both outcomes report DSME172.
 				if (feldBbnrvu.getTrimmedValue().Length == 0)
 				{
 					PruefungLaenge pruefungMussLeerSein = new PruefungLaenge(0, getFeld());
-					addPruefung(pruefungMussLeerSein, new Fehler(FehlerNummerDSME.asc));
+					addPruefung(pruefungMussLeerSein, new Fehler(FehlerNummerDSME.DSME172));
 				}
 				else
 				{
 					PruefungInList pruefungInList = new PruefungInList(Arrays.asList(new System.String[]{feldBbnrvu.getTrimmedValue()}), getFeld());
-					addPruefung(pruefungInList, new Fehler(FehlerNummerDSME.asc));
+					addPruefung(pruefungInList, new Fehler(FehlerNummerDSME.DSME172));
 				}
 			}
 			// P6
@@ -148,20 +148,20 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				if (getFeld().getTrimmedValue().Length > 0)
 				{
 					PruefungNotInList pruefungNotInList = new PruefungNotInList(UNZULAESSIGE_BETRIEBSNR_AGDEU, getFeld());
-					addPruefung(pruefungNotInList, new Fehler(FehlerNummerDSME.asd));
+					addPruefung(pruefungNotInList, new Fehler(FehlerNummerDSME.DSME174));
 				}
 				
 				// Under AGDEU the field has the same mirroring rule, but against BBNREP and
-				// reporting ase.
+				// reporting DSME176.
 				if (feldBbnrep.getTrimmedValue().Length == 0)
 				{
 					PruefungLaenge pruefungMussLeerSein = new PruefungLaenge(0, getFeld());
-					addPruefung(pruefungMussLeerSein, new Fehler(FehlerNummerDSME.ase));
+					addPruefung(pruefungMussLeerSein, new Fehler(FehlerNummerDSME.DSME176));
 				}
 				else
 				{
 					PruefungInList pruefungInList = new PruefungInList(Arrays.asList(new System.String[]{feldBbnrep.getTrimmedValue()}), getFeld());
-					addPruefung(pruefungInList, new Fehler(FehlerNummerDSME.ase));
+					addPruefung(pruefungInList, new Fehler(FehlerNummerDSME.DSME176));
 				}
 			}
 		}

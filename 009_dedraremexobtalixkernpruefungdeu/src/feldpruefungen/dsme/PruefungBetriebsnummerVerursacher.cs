@@ -55,7 +55,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			this.feldVSTR = feldVSTR;
 			// Value list of sender numbers that are not accepted here, checked by
 			// PruefungNotInList.
-			testBbnr = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.bww);
+			testBbnr = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.TEST_BETRIEBSNUMMERN);
 			this.vfmm = vfmm;
 		}
 
@@ -71,7 +71,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				// The sender number is mandatory unless the person group is 205. The group is
 				// compared after trimming.
 				AbstractPruefung p = new PruefungNichtLeer(getFeld());
-				addPruefung(p, new Fehler(FehlerNummerDSME.arl));
+				addPruefung(p, new Fehler(FehlerNummerDSME.DSME140));
 			}
 			// 1.2.
 			// Prüfung nur, falls Feld gefüllt!
@@ -80,10 +80,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				// The checks below run only for a non-empty number, so an empty field under group
 				// 205 raises no error.
 				AbstractPruefung p = new PruefungNotInList(testBbnr, getFeld());
-				addPruefung(p, new Fehler(FehlerNummerDSME.arm));
+				addPruefung(p, new Fehler(FehlerNummerDSME.DSME141));
 				// 2
 				p = new PruefungBetriebsnummer(getFeld());
-				addPruefung(p, new Fehler(FehlerNummerDSME.arn));
+				addPruefung(p, new Fehler(FehlerNummerDSME.DSME142));
 				// 3
 				Feld prualfeld;
 				// Hilfsfeld bilden
@@ -104,13 +104,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				if (String.instancehelper_compareTo(vfmm, "BWTRV") == 0)
 				{
 					p = new PruefungInList(ERLAUBTE_BETRIEBSNR_BWTRV, getFeld());
-					addPruefung(p, new Fehler(FehlerNummerDSME.arq));
+					addPruefung(p, new Fehler(FehlerNummerDSME.DSME146));
 				}
 				// Fall BZTRV
 				else if (String.instancehelper_compareTo(vfmm, "BZTRV") == 0)
 				{
 					p = new PruefungInList(ERLAUBTE_BETRIEBSNR_BZTRV, getFeld());
-					addPruefung(p, new Fehler(FehlerNummerDSME.arr));
+					addPruefung(p, new Fehler(FehlerNummerDSME.DSME148));
 				}
 				// Fall PVTRV
 				else if (String.instancehelper_compareTo(vfmm, "PVTRV") == 0)
@@ -118,37 +118,37 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 					// PVTRV checks only the first three digits, which must be 996. The other
 					// procedures require an exact full number.
 					p = new PruefungInList(ERLAUBTER_ANFANG_PVTRV, prualfeld);
-					addPruefung(p, new Fehler(FehlerNummerDSME.ars));
+					addPruefung(p, new Fehler(FehlerNummerDSME.DSME150));
 				}
 				// Fall KSTRV oder KSTKV
 				else if(String.instancehelper_compareTo(vfmm, "KSTKV") == 0 || String.instancehelper_compareTo(vfmm, "KSTRV") == 0)
 				{
 					p = new PruefungInList(ERLAUBTE_BETRIEBSNR_KSTRV_KSTKV, getFeld());
-					addPruefung(p, new Fehler(FehlerNummerDSME.art));
+					addPruefung(p, new Fehler(FehlerNummerDSME.DSME154));
 				}
 				// Fall ZFTRV
 				else if(String.instancehelper_compareTo(vfmm, "ZFTRV") == 0)
 				{
 					p = new PruefungInList(ERLAUBTE_BETRIEBSNR_ZFTRV, getFeld());
-					addPruefung(p, new Fehler(FehlerNummerDSME.aru));
+					addPruefung(p, new Fehler(FehlerNummerDSME.DSME155));
 				}
 				// Fall RVTZF
 				else if(String.instancehelper_compareTo(vfmm, "RVTZF") == 0)
 				{
 					p = new PruefungInList(ERLAUBTE_BETRIEBSNR_RVTZF, getFeld());
-					addPruefung(p, new Fehler(FehlerNummerDSME.arv));
+					addPruefung(p, new Fehler(FehlerNummerDSME.DSME159));
 				}
 					// Normalfall, d.h. Prüfung auf 0C, 0G
 				else if (String.instancehelper_compareTo(feldVSTR.getTrimmedValue(), "0C") == 0 || String.instancehelper_compareTo(feldVSTR.getTrimmedValue(), "0G") == 0)
 				{
 					p = new PruefungInList(ERLAUBTER_ANFANG, prualfeld);
-					addPruefung(p, new Fehler(FehlerNummerDSME.aro));
+					addPruefung(p, new Fehler(FehlerNummerDSME.DSME143));
 				}
 					// falls 0A, 0B darf die Betriebsnr nicht mit 098 oder 980 beginnen
 				else if (String.instancehelper_compareTo(feldVSTR.getTrimmedValue(), "0A") == 0 || String.instancehelper_compareTo(feldVSTR.getTrimmedValue(), "0B") == 0)
 				{
 					p = new PruefungNotInList(ERLAUBTER_ANFANG, prualfeld);
-					addPruefung(p, new Fehler(FehlerNummerDSME.arp));
+					addPruefung(p, new Fehler(FehlerNummerDSME.DSME144));
 				}
 			}
 		}

@@ -39,13 +39,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		/// </summary>
 		public override void initialisierePruefungen()
 		{
-			// The numeric check and the length check both report avr, so either failure yields the
+			// The numeric check and the length check both report DSME620, so either failure yields the
 			// same error number.
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSME.avr));
+			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSME.DSME620));
 
 			PruefungLaenge pruefungLaenge = new PruefungLaenge(LAENGE, getFeld());
-			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSME.avr));
+			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSME.DSME620));
 			// The value is only split when it is exactly 20 long. Otherwise the Substring calls
 			// below would throw.
 			if (getFeld().getTrimmedValue() != null && getFeld().getTrimmedValue().Length == LAENGE)
@@ -58,11 +58,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				PruefungDatumLogischRichtig pruefungDatumLogischRichtig = new PruefungDatumLogischRichtig(feldDatum);
 
 				// Both checks are evaluated here rather than registered. A failure is then
-				// re-added as an always-failing check so that avr appears in the result.
+				// re-added as an always-failing check so that DSME620 appears in the result.
 				if (!pruefungLeerNumerisch.pruefe() && !pruefungDatumLogischRichtig.pruefe())
 				{
 					PruefungFuegeFehlerHinzu pruefungFuegeFehlerHinzu = new PruefungFuegeFehlerHinzu(getFeld());
-					addPruefung(pruefungFuegeFehlerHinzu, new Fehler(FehlerNummerDSME.avr));
+					addPruefung(pruefungFuegeFehlerHinzu, new Fehler(FehlerNummerDSME.DSME620));
 				}
 
 				if (!pruefungLeerNumerisch.pruefe())
@@ -71,17 +71,17 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 					Feld feldUhrzeit = new Feld(getFeld().getTrimmedValue().Substring(INDEX_UHRZEIT_START, INDEX_UHRZEIT_ENDE - INDEX_UHRZEIT_START));
 
 					PruefungUhrzeitLogischRichtig pruefungUhrzeitLogischRichtig = new PruefungUhrzeitLogischRichtig(feldUhrzeit);
-					addPruefung(pruefungUhrzeitLogischRichtig, new Fehler(FehlerNummerDSME.avt));
+					addPruefung(pruefungUhrzeitLogischRichtig, new Fehler(FehlerNummerDSME.DSME624));
 
-					// The creation-date comparison is only added when isPruefbar allows it for avs
+					// The creation-date comparison is only added when isPruefbar allows it for DSME622
 					// and feldDatumErstellung. The processing date must then not lie before the
 					// creation date.
-					if (isPruefbar(FehlerNummerDSME.avs, feldDatumErstellung))
+					if (isPruefbar(FehlerNummerDSME.DSME622, feldDatumErstellung))
 					{
 						Feld feldDatumDav = new Feld(feldDatumErstellung.getTrimmedValue().Substring(INDEX_DATUM_START, INDEX_DATUM_ENDE));
 
 						PruefungDatumNachDatum pruefungDatumNachDatum = new PruefungDatumNachDatum(feldDatum, feldDatumDav);
-						addPruefung(pruefungDatumNachDatum, new Fehler(FehlerNummerDSME.avs));
+						addPruefung(pruefungDatumNachDatum, new Fehler(FehlerNummerDSME.DSME622));
 					}
 				}
 			}

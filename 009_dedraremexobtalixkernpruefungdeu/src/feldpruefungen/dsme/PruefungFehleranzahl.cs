@@ -60,7 +60,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			// The same numeric check is used in PruefungPersonenGruppe, with the flag set to true.
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
 
-			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSME.aqm));
+			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSME.DSME070));
 			// This only matches an exact trimmed "0". An empty or blank flag does not trigger the
 			// check.
 			if (String.instancehelper_compareTo(feldFEKZ.getTrimmedValue(), "0") == 0)
@@ -70,7 +70,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				// numeric value is zero.
 				PruefungInList pruefungFehlerAnzahlMitFEKZ =
 						new PruefungInList(ERLAUBTE_WERTE, getFeld());
-				addPruefung(pruefungFehlerAnzahlMitFEKZ, new Fehler(FehlerNummerDSME.aqn));
+				addPruefung(pruefungFehlerAnzahlMitFEKZ, new Fehler(FehlerNummerDSME.DSME072));
 			}
 		}
 	}

@@ -13,11 +13,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		public override void initialisierePruefungen()
 		{
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch pruefung = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch(getFeld(), true);
-			addPruefung(pruefung, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.aqk));
-			// A non-numeric value triggers both aqk and whatever PruefungInterval reports for it,
+			addPruefung(pruefung, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME060));
+			// A non-numeric value triggers both DSME060 and whatever PruefungInterval reports for it,
 			// since both checks are always registered.
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInterval pruefung2 = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInterval(MIN_WERT, MAX_WERT, getFeld());
-			addPruefung(pruefung2, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.aql));
+			addPruefung(pruefung2, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME062));
 		}
 		
 		public PruefungFehlerkennzeichnung(de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld)

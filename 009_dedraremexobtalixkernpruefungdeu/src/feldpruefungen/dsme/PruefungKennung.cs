@@ -36,7 +36,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			// The third argument is passed as true here and in PruefungMmvr, but not in
 			// PruefungKennzStatus. Its effect is defined in PruefungInList.
 			global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList pruefungInList = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList(PruefungKennung.ERLAUBTE_VFMM, feldVfmm, true);
-			addPruefung(pruefungInList, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.apx));
+			addPruefung(pruefungInList, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME004));
 		}
 
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 159, 138, 165, 73, 127, 160, 77, 255, 66, 61 })]

@@ -62,7 +62,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			{
 				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList.dx();
 				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList pruefungWerte = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList(PruefungKennzStatus.ERLAUBTE_WERTE, getFeld());
-				addPruefung(pruefungWerte, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.avi));
+				addPruefung(pruefungWerte, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME400));
 			}
 			global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.FeldPruefungStornierungDsme stornierungsPruefung = new global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.FeldPruefungStornierungDsme(bausteinDbme);
 			// All follow-up checks are skipped for a cancelled DBME block.
@@ -74,12 +74,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				{
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer.dl();
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer pruefungGdNichtLeer = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer(feldGd);
-					// Both the emptiness check and the list check report avj, so a missing Gd and
+					// Both the emptiness check and the list check report DSME401, so a missing Gd and
 					// a wrong Gd produce the same error number.
-					addPruefung(pruefungGdNichtLeer, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.avj));
+					addPruefung(pruefungGdNichtLeer, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME401));
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList.dx();
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList pruefungGdInList = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList(PruefungKennzStatus.GD_KEINE_STORNIERUNG_1_2, feldGd);
-					addPruefung(pruefungGdInList, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.avj));
+					addPruefung(pruefungGdInList, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME401));
 				}
 			}
 			// charAt(0) requires a non-empty person group value and throws on an empty one. The
@@ -88,9 +88,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			{
 				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge.ft();
 				// A required length of 0 means the indicator must be empty. For example, person
-				// group "2xx" with status "1" fails with error avk.
+				// group "2xx" with status "1" fails with error DSME402.
 				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge pruefungLaenge = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge(0, getFeld());
-				addPruefung(pruefungLaenge, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.avk));
+				addPruefung(pruefungLaenge, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME402));
 			}
 		}
 

@@ -18,7 +18,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 	{
 
 		/// <summary>
-		/// Any value outside this list fails with error auz. An empty value is not checked against
+		/// Any value outside this list fails with error DSME380. An empty value is not checked against
 		/// the list.
 		/// </summary>
 		private static readonly List ERLAUBTE_WERTE = Arrays.asList(new string[] { "1", "2", "4", "5", "6", "9" });
@@ -63,28 +63,28 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			if (getFeld().getTrimmedValue().Length > 0)
 			{
 				PruefungInList listePruefung = new PruefungInList(ERLAUBTE_WERTE, getFeld());
-				addPruefung(listePruefung, new Fehler(FehlerNummerDSME.auz));
+				addPruefung(listePruefung, new Fehler(FehlerNummerDSME.DSME380));
 			}
 
-			// A cancellation ("2") needs at least one of DBME blb, DBSO bhr or DBKV bhw to be "J".
+			// A cancellation ("2") needs at least one of DBME KENNZ_STORNO, DBSO KENNZ_STORNO_SOFORT or DBKV KENNZ_STORNO to be "J".
 			// A block that is null counts as not "J". For example, "2" with all three blocks null
-			// gives error avd.
-			if (getFeld().getTrimmedValue().CompareTo(STORNIERUNG) == 0 && ((bausteinDbme == null || bausteinDbme.getFeld(FeldNameDBME.blb).getTrimmedValue().CompareTo("J") != 0) && (bausteinDbso == null || bausteinDbso.getFeld(FeldNameDBSO.bhr).getTrimmedValue().CompareTo("J") != 0) && (bausteinDbkv == null || bausteinDbkv.getFeld(FeldNameDBKV.bhw).getTrimmedValue().CompareTo("J") != 0)))
+			// gives error DSME384.
+			if (getFeld().getTrimmedValue().CompareTo(STORNIERUNG) == 0 && ((bausteinDbme == null || bausteinDbme.getFeld(FeldNameDBME.KENNZ_STORNO).getTrimmedValue().CompareTo("J") != 0) && (bausteinDbso == null || bausteinDbso.getFeld(FeldNameDBSO.KENNZ_STORNO_SOFORT).getTrimmedValue().CompareTo("J") != 0) && (bausteinDbkv == null || bausteinDbkv.getFeld(FeldNameDBKV.KENNZ_STORNO).getTrimmedValue().CompareTo("J") != 0)))
 			{
-				pruefungErgebnis.addFehler(new Fehler(FehlerNummerDSME.avd));
+				pruefungErgebnis.addFehler(new Fehler(FehlerNummerDSME.DSME384));
 			}
 
 			if (getFeld().getTrimmedValue().CompareTo("4") == 0)
 			{
 				PruefungInList listePruefung = new PruefungInList(VFMM_4, feldVfmm, true);
-				addPruefung(listePruefung, new Fehler(FehlerNummerDSME.avb));
+				addPruefung(listePruefung, new Fehler(FehlerNummerDSME.DSME382));
 			}
 
 			// For these vfmm values the field must stay empty, whatever its content.
 			if (VFMM_GRUNDSTELLUNG.contains(vfmm))
 			{
 				PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
-				addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSME.ava));
+				addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSME.DSME381));
 			}
 		}
 
@@ -94,7 +94,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		/// </summary>
 		public override FeldPruefungErgebnis pruefe()
 		{
-			// An error found during initialisation, currently only avd, is returned alone. In that
+			// An error found during initialisation, currently only DSME384, is returned alone. In that
 			// case none of the registered checks run.
 			if (!pruefungErgebnis.getFehlerListe().isEmpty())
 			{

@@ -22,7 +22,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		}
 
 		/// <summary>
-		/// Both error cases use the aua number for a bad value and awi for a block that does not
+		/// Both error cases use the DSME290 number for a bad value and DSME933 for a block that does not
 		/// match.
 		/// </summary>
 		public override void initialisierePruefungen()
@@ -30,7 +30,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			// Checks run in order: the field must not be empty, it must be J or N, and it must
 			// agree with the at block. J requires the block to be present, and any other value
 			// requires it to be absent.
-			addPruefungenOptional(FehlerNummerDSME.aua, FehlerNummerDSME.awi, BausteinName.at);
+			addPruefungenOptional(FehlerNummerDSME.DSME290, FehlerNummerDSME.DSME933, BausteinName.DBAN);
 		}
 	}
 }

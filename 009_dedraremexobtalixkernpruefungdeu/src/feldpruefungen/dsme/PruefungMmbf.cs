@@ -34,15 +34,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 
 		public override void initialisierePruefungen()
 		{
-			// Adds the optional-switch checks tied to block bc, using error avy and awr.
-			addPruefungenOptional(FehlerNummerDSME.avy, FehlerNummerDSME.awr, BausteinName.bc);
+			// Adds the optional-switch checks tied to block DBBF, using error DSME655 and DSME942.
+			addPruefungenOptional(FehlerNummerDSME.DSME655, FehlerNummerDSME.DSME942, BausteinName.DBBF);
 			// SR 40720B03F1C03F1 SR 50630D5079E5079E
 			if (VFMM_N.contains(vfmm))
 			{
 				// For AGDEU and AGTRV the switch must be exactly "N". The meaning of the third
 				// argument, true, is defined in PruefungInList.
 				AbstractPruefung p = new PruefungInList(MUSS_N, getFeld(), true);
-				addPruefung(p, new Fehler(FehlerNummerDSME.avz));
+				addPruefung(p, new Fehler(FehlerNummerDSME.DSME657));
 			}
 		}
 	}

@@ -38,7 +38,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme {
         this.feldSasc = feldSasc;
         // The approved list is fetched once per instance at construction, so checks built later
         // use that list.
-        this.ldkzEZ = de.draremex.obtalix.kernpruefung.deuev.wertelisten.WertelistenVerwaltungDeuev.getInstance().getWerteliste(de.draremex.obtalix.kernpruefung.deuev.wertelisten.ListenTypDeuev.bwo);
+        this.ldkzEZ = de.draremex.obtalix.kernpruefung.deuev.wertelisten.WertelistenVerwaltungDeuev.getInstance().getWerteliste(de.draremex.obtalix.kernpruefung.deuev.wertelisten.ListenTypDeuev.EU_EWR_STAATEN);
         this.vfmm = vfmm;
     }
 
@@ -54,33 +54,33 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme {
         // A fresh result is created on every initialisation, so errors from a previous record do
         // not carry over into pruefe.
         this.pruefungErgebnis = new de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.FeldPruefungErgebnis();
-        this.addPruefungenOptional((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.auc, (de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.awj, de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.au);
+        this.addPruefungenOptional((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME300, (de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME934, de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBEU);
         // compareTo == 0 is an exact, case-sensitive match on the trimmed value, so "j" does not
         // count as "J".
         if (java.lang.String.instancehelper_compareTo(this.getFeld().getTrimmedValue(), "J") == 0)
         {
-            // With marker "J", an empty trimmed companion field is recorded at once as error aud
+            // With marker "J", an empty trimmed companion field is recorded at once as error DSME302
             // instead of being checked against the list, because an empty value would otherwise
             // reach the list check.
             if (java.lang.String.instancehelper_length(this.feldSasc.getTrimmedValue()) == 0)
             {
-                this.pruefungErgebnis.addFehler(new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.aud));
+                this.pruefungErgebnis.addFehler(new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME302));
             }
             else
             {
-                // The companion field must hold a value from the bwo list; a value not on the list
-                // also yields error aud.
+                // The companion field must hold a value from the EU_EWR_STAATEN list; a value not on the list
+                // also yields error DSME302.
                 de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList pruefungLdkz = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList(this.ldkzEZ, this.feldSasc, true);
-                this.addPruefung(pruefungLdkz, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.aud));
+                this.addPruefung(pruefungLdkz, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME302));
             }
         }
         // This check is independent of the "J" branch: for procedure codes BWTRV and BZTRV the
-        // marker must be exactly "N", else error aue. A marker of "J" under these codes adds both
+        // marker must be exactly "N", else error DSME304. A marker of "J" under these codes adds both
         // sets of checks.
         if (java.lang.String.instancehelper_compareTo(this.vfmm, "BWTRV") == 0 || java.lang.String.instancehelper_compareTo(this.vfmm, "BZTRV") == 0)
         {
             de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList pruefungMussN = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList(PruefungMmeu.MUSS_N, this.getFeld(), true);
-            this.addPruefung(pruefungMussN, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.aue));
+            this.addPruefung(pruefungMussN, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME304));
         }
     }
 

@@ -146,8 +146,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			this.feldMmme = feldMmme;
 			this.feldPersgr = feldPersgr;
 			this.vfmm = vfmm;
-			// The ap block is read once here and later used to detect a cancellation report.
-			this.bausteinDbme = datensatz.getBaustein(BausteinName.ap);
+			// The DBME block is read once here and later used to detect a cancellation report.
+			this.bausteinDbme = datensatz.getBaustein(BausteinName.DBME);
 		}
 
 		[Throws(new string[]
@@ -165,7 +165,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void initialisierePruefungen()
 		{
-			this.addPruefungenOptional(FehlerNummerDSME.auh, FehlerNummerDSME.awl, BausteinName.aw);
+			this.addPruefungenOptional(FehlerNummerDSME.DSME320, FehlerNummerDSME.DSME936, BausteinName.DBKS);
 			string text;
 			// Takes the first three characters of the trimmed employer number as its prefix. A
 			// value shorter than three characters yields an empty prefix, which is in none of the
@@ -185,16 +185,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			if (PruefungMmks.VFMM_N.contains(this.vfmm))
 			{
 				PruefungInList pruefung = new PruefungInList(PruefungMmks.MUSS_N, this.getFeld(), true);
-				this.addPruefung(pruefung, new Fehler(FehlerNummerDSME.aui));
+				this.addPruefung(pruefung, new Fehler(FehlerNummerDSME.DSME322));
 			}
 			// For AGDEU with "J", the prefix must be non-empty and one of BBNRVU_J. Both checks
-			// report auj, so a missing prefix and an unlisted prefix give the same error.
+			// report DSME324, so a missing prefix and an unlisted prefix give the same error.
 			if (this.vfmm.Equals("AGDEU") && this.getFeld().getTrimmedValue().Equals("J"))
 			{
 				PruefungNichtLeer pruefung2 = new PruefungNichtLeer(feld);
-				this.addPruefung(pruefung2, new Fehler(FehlerNummerDSME.auj));
+				this.addPruefung(pruefung2, new Fehler(FehlerNummerDSME.DSME324));
 				PruefungInList pruefung3 = new PruefungInList(PruefungMmks.BBNRVU_J, feld);
-				this.addPruefung(pruefung3, new Fehler(FehlerNummerDSME.auj));
+				this.addPruefung(pruefung3, new Fehler(FehlerNummerDSME.DSME324));
 			}
 			// Everything added above also applies to cancellations. Checks placed after this point
 			// are skipped for them, so order matters when adding checks.
@@ -208,21 +208,21 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			if (this.feldMmme.getTrimmedValue().Equals("J") && PruefungMmks.PERSGR_J_MMME.contains(this.feldPersgr.getTrimmedValue()))
 			{
 				PruefungInList pruefung4 = new PruefungInList(PruefungMmks.MUSS_J, this.getFeld(), true);
-				this.addPruefung(pruefung4, new Fehler(FehlerNummerDSME.auk));
+				this.addPruefung(pruefung4, new Fehler(FehlerNummerDSME.DSME325));
 			}
 			// Person groups in PERSGR_J must not carry "J" here. PERSGR_J and PERSGR_J_MMME share
 			// no entry, so this cannot contradict the check above.
 			if (PruefungMmks.PERSGR_J.contains(this.feldPersgr.getTrimmedValue()))
 			{
 				PruefungNotInList pruefung5 = new PruefungNotInList(PruefungMmks.MUSS_J, this.getFeld(), true);
-				this.addPruefung(pruefung5, new Fehler(FehlerNummerDSME.aul));
+				this.addPruefung(pruefung5, new Fehler(FehlerNummerDSME.DSME326));
 			}
 			// A "J" under a BBNRVU_MMME prefix requires the person group to be one of
 			// PERSGR_J_MMME.
 			if (PruefungMmks.BBNRVU_MMME.contains(text) && this.getFeld().getTrimmedValue().Equals("J"))
 			{
 				PruefungInList pruefung6 = new PruefungInList(PruefungMmks.PERSGR_J_MMME, this.feldPersgr);
-				this.addPruefung(pruefung6, new Fehler(FehlerNummerDSME.aum));
+				this.addPruefung(pruefung6, new Fehler(FehlerNummerDSME.DSME327));
 			}
 			if (this.feldMmme.getTrimmedValue().Equals("J"))
 			{
@@ -237,7 +237,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 						return;
 					}
 					PruefungInList pruefung7 = new PruefungInList(PruefungMmks.MUSS_J, this.getFeld(), true);
-					this.addPruefung(pruefung7, new Fehler(FehlerNummerDSME.aun));
+					this.addPruefung(pruefung7, new Fehler(FehlerNummerDSME.DSME328));
 				}
 			}
 		}

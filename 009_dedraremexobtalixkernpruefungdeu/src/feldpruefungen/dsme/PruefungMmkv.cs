@@ -34,20 +34,20 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		/// </summary>
 		public override void initialisierePruefungen()
 		{
-			// An empty marker is given the default "N" when the DBME field blb or the DBSO field
-			// bhr holds "J". This happens before the checks are registered, so those checks see
+			// An empty marker is given the default "N" when the DBME field KENNZ_STORNO or the DBSO field
+			// KENNZ_STORNO_SOFORT holds "J". This happens before the checks are registered, so those checks see
 			// the defaulted value.
 			if (getFeld().getTrimmedValue().Length == 0)
 			{
 				// && binds tighter than ||, so each null check guards only its own block's
 				// comparison. A missing block simply never triggers the default.
-				if (bausteinDbme != null && bausteinDbme.getFeld(FeldNameDBME.blb).getTrimmedValue().CompareTo("J") == 0 || bausteinDbso != null && bausteinDbso.getFeld(FeldNameDBSO.bhr).getTrimmedValue().CompareTo("J") == 0)
+				if (bausteinDbme != null && bausteinDbme.getFeld(FeldNameDBME.KENNZ_STORNO).getTrimmedValue().CompareTo("J") == 0 || bausteinDbso != null && bausteinDbso.getFeld(FeldNameDBSO.KENNZ_STORNO_SOFORT).getTrimmedValue().CompareTo("J") == 0)
 				{
 					getFeld().setValue("N");
 				}
 			}
 			// Registered on every call, whether or not the value was defaulted above.
-			addPruefungenOptional(FehlerNummerDSME.avp, FehlerNummerDSME.awq, BausteinName.bb);
+			addPruefungenOptional(FehlerNummerDSME.DSME560, FehlerNummerDSME.DSME941, BausteinName.DBKV);
 		}
 	}
 

@@ -17,12 +17,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		}
 
 		/// <summary>
-		/// Only the optional-switch checks apply: the switch is judged against whether block aq is
-		/// present, with error atw and awg.
+		/// Only the optional-switch checks apply: the switch is judged against whether block DBNA is
+		/// present, with error DSME270 and DSME931.
 		/// </summary>
 		public override void initialisierePruefungen()
 		{
-			addPruefungenOptional(FehlerNummerDSME.atw, FehlerNummerDSME.awg, BausteinName.aq);
+			addPruefungenOptional(FehlerNummerDSME.DSME270, FehlerNummerDSME.DSME931, BausteinName.DBNA);
 		}
 	}
 }

@@ -58,7 +58,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void initialisierePruefungen()
 		{
-			this.addPruefungenOptional(FehlerNummerDSME.aut, FehlerNummerDSME.awo, BausteinName.az);
+			this.addPruefungenOptional(FehlerNummerDSME.DSME350, FehlerNummerDSME.DSME939, BausteinName.DBRG);
 			// Only a "J" is restricted; any other value passes this check unchanged.
 			if (this.getFeld().getTrimmedValue().Equals("J"))
 			{
@@ -66,9 +66,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				// than this field's own value.
 				Feld fNVFMM_MATRIX_FELD_NAME = new Feld(this.vfmm);
 				// A "J" is accepted only when the procedure code is RVTKV or WLTKV; with any other
-				// code it is reported as auu.
+				// code it is reported as DSME352.
 				PruefungInList pruefung = new PruefungInList(PruefungMmrg.VFMM_J, fNVFMM_MATRIX_FELD_NAME, true);
-				this.addPruefung(pruefung, new Fehler(FehlerNummerDSME.auu));
+				this.addPruefung(pruefung, new Fehler(FehlerNummerDSME.DSME352));
 			}
 		}
 	}

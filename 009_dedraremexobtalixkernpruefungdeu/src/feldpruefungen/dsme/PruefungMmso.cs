@@ -33,7 +33,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			{
 				getFeld().setValue("N");
 			}
-			addPruefungenOptional(FehlerNummerDSME.avg, FehlerNummerDSME.awp, de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.ba);
+			addPruefungenOptional(FehlerNummerDSME.DSME387, FehlerNummerDSME.DSME940, de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBSO);
 			// The value is re-read after the default has been applied, so an empty field never
 			// reaches this branch.
 			if (string.CompareOrdinal(getFeld().getTrimmedValue(), "J") == 0)
@@ -42,7 +42,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				// because it is not a record field. Only AGTRV may have MMSO set to J.
 				Feld feld = new Feld(vfmm);
 				PruefungInList pruefungInList = new PruefungInList(VFMM_J, feld, true);
-				addPruefung(pruefungInList, new Fehler(FehlerNummerDSME.avh));
+				addPruefung(pruefungInList, new Fehler(FehlerNummerDSME.DSME388));
 			}
 		}
 

@@ -53,15 +53,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		{
 			// The base optional-field checks run for every procedure before the procedure-specific
 			// value checks.
-			addPruefungenOptional((global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.auq, (global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.awn, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.ay);
+			addPruefungenOptional((global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME340, (global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME938, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBVR);
 			// Exact string match, so a vfmm with extra whitespace or different case falls through
 			// both branches, and only the optional checks apply.
 			if (global::java.lang.String.instancehelper_compareTo(vfmm, "AGDEU") == 0 || global::java.lang.String.instancehelper_compareTo(vfmm, "KSTKV") == 0)
 			{
 				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList.dx();
 				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList pruefungMussN = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList(PruefungMmvr.MUSS_N, getFeld(), true);
-				// Error aur is reported when the flag is not "N".
-				addPruefung(pruefungMussN, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.aur));
+				// Error DSME342 is reported when the flag is not "N".
+				addPruefung(pruefungMussN, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME342));
 			}
 			if (global::java.lang.String.instancehelper_compareTo(vfmm, "BATRV") == 0 || global::java.lang.String.instancehelper_compareTo(vfmm, "KTTRV") == 0)
 			{
@@ -69,7 +69,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList pruefungMussJ = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList(PruefungMmvr.MUSS_J, getFeld(), true);
 				// Error aus is reported when the flag is not "J". The two sets of procedures are
 				// disjoint, so at most one of these checks is added.
-				addPruefung(pruefungMussJ, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.aus));
+				addPruefung(pruefungMussJ, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME344));
 			}
 		}
 	}

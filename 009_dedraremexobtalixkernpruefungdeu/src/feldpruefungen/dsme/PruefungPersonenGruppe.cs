@@ -156,13 +156,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 
 			// A copy of the shared value list is taken so that adding "000" below does not change
 			// the list that other users get from the registry.
-			this.persgr = new ArrayList((Collection)WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.bwf));
+			this.persgr = new ArrayList((Collection)WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.PERSONENGRUPPEN));
 			this.feldGd = feldGd;
 			this.bausteinDbme = bausteinDbme;
 			this.vfmm = vfmm;
-			if (AbstractFeldPruefung.w.isLoggable(Level.FINE))
+			if (AbstractFeldPruefung.logger.isLoggable(Level.FINE))
 			{
-				AbstractFeldPruefung.w.log(Level.FINE, "[DSME Personengruppe] \"" + feld.getValue() + "\"");
+				AbstractFeldPruefung.logger.log(Level.FINE, "[DSME Personengruppe] \"" + feld.getValue() + "\"");
 			}
 		}
 
@@ -173,7 +173,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			PruefungNumerisch.cg();
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
 
-			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSME.ash));
+			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSME.DSME200));
 			// The leading-character rule only applies under procedure AGDEU, and is skipped when
 			// the key in feldGd is "92".
 			if (String.instancehelper_compareTo(vfmm, "AGDEU") == 0 && !GD_AUSNAHME_202.contains((object)feldGd.getTrimmedValue()))
@@ -181,7 +181,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				PruefungBeginntMitZeichen.em();
 				PruefungBeginntMitZeichen pruefungBeginntMitSaeulenzeichen =
 						new PruefungBeginntMitZeichen(BEGINNT_MIT, getFeld());
-				addPruefung(pruefungBeginntMitSaeulenzeichen, new Fehler(FehlerNummerDSME.asi));
+				addPruefung(pruefungBeginntMitSaeulenzeichen, new Fehler(FehlerNummerDSME.DSME202));
 			}
 			// Adds the null value to the accepted keys. Each call of this method adds it again, so
 			// calling it twice leaves a duplicate entry; that has no effect on the membership
@@ -189,13 +189,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			persgr.@add((object)"000");
 			PruefungInList.dx();
 			PruefungInList pruefungPersonenGruppe = new PruefungInList(persgr, getFeld());
-			addPruefung(pruefungPersonenGruppe, new Fehler(FehlerNummerDSME.asj));
+			addPruefung(pruefungPersonenGruppe, new Fehler(FehlerNummerDSME.DSME204));
 			// With key "92", only the null value "000" is accepted.
 			if (ERLAUBTE_WERTE_GD_DSME205.contains((object)feldGd.getTrimmedValue()))
 			{
 				PruefungInList.dx();
 				PruefungInList pruefungNullstellung = new PruefungInList(ERLAUBTE_WERTE_NULLSTELLUNG, getFeld());
-				addPruefung(pruefungNullstellung, new Fehler(FehlerNummerDSME.ask));
+				addPruefung(pruefungNullstellung, new Fehler(FehlerNummerDSME.DSME205));
 			}
 
 			string bbnrvuAnfang;
@@ -216,7 +216,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				PruefungInList.dx();
 				PruefungInList pruefungNullstellungBBNRVU =
 						new PruefungInList(ERLAUBTE_WERTE_NULLSTELLUNG, getFeld());
-				addPruefung(pruefungNullstellungBBNRVU, new Fehler(FehlerNummerDSME.asp));
+				addPruefung(pruefungNullstellungBBNRVU, new Fehler(FehlerNummerDSME.DSME216));
 			}
 			// All of the cross checks below are skipped when the personnel group is the null
 			// value. The comparison uses the trimmed value, so " 000" is also skipped.
@@ -232,7 +232,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 					PruefungInList.dx();
 					PruefungInList pruefungPersonengruppeBankrenten =
 							new PruefungInList(ERLAUBTE_WERTE_PERSGR_DSME208, getFeld());
-					addPruefung(pruefungPersonengruppeBankrenten, new Fehler(FehlerNummerDSME.asl));
+					addPruefung(pruefungPersonengruppeBankrenten, new Fehler(FehlerNummerDSME.DSME208));
 				}
 
 				if (PERSGR_BBNRVU2.contains((object)getFeld().getTrimmedValue()))
@@ -240,7 +240,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 					PruefungInList.dx();
 					PruefungInList pruefungPersonengruppeKind =
 							new PruefungInList(ERLAUBTE_WERTE_PERSGR_DSME209, feldBBNRVUGrundstellung);
-					addPruefung(pruefungPersonengruppeKind, new Fehler(FehlerNummerDSME.asm));
+					addPruefung(pruefungPersonengruppeKind, new Fehler(FehlerNummerDSME.DSME209));
 				}
 
 				FeldPruefungStornierungDsme feldPruefungStornierungDsme =
@@ -253,7 +253,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 					PruefungInList.dx();
 					PruefungInList pruefungPersonengruppeVersicherungsnummer =
 							new PruefungInList(ERLAUBTE_WERTE_PERSGR_DSME210, getFeld());
-					addPruefung(pruefungPersonengruppeVersicherungsnummer, new Fehler(FehlerNummerDSME.asn));
+					addPruefung(pruefungPersonengruppeVersicherungsnummer, new Fehler(FehlerNummerDSME.DSME210));
 				}
 
 				// These two company numbers must be compared in full, not by prefix.
@@ -263,7 +263,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 					PruefungInList.dx();
 					PruefungInList pruefungPersonengruppeBbnrvuKind =
 							new PruefungInList(ERLAUBTE_WERTE_PERSGR_DSME212, getFeld());
-					addPruefung(pruefungPersonengruppeBbnrvuKind, new Fehler(FehlerNummerDSME.aso));
+					addPruefung(pruefungPersonengruppeBbnrvuKind, new Fehler(FehlerNummerDSME.DSME212));
 				}
 
 				// For these personnel groups, the full company number must match the only number
@@ -273,7 +273,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 					PruefungInList.dx();
 					PruefungInList pruefungPersgrWehrdienst =
 							new PruefungInList(ERLAUBTE_WERTE_BBNRVU_WEHRDIENST, feldBbnrvu);
-					addPruefung(pruefungPersgrWehrdienst, new Fehler(FehlerNummerDSME.asq));
+					addPruefung(pruefungPersgrWehrdienst, new Fehler(FehlerNummerDSME.DSME218));
 				}
 
 				if (PERSGR_ZIVILDIENST.contains((object)getFeld().getTrimmedValue()))
@@ -281,7 +281,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 					PruefungInList.dx();
 					PruefungInList pruefungPersgrZivildienst =
 							new PruefungInList(ERLAUBTE_WERTE_BBNRVU_ZIVILDIENST, feldBbnrvu);
-					addPruefung(pruefungPersgrZivildienst, new Fehler(FehlerNummerDSME.asr));
+					addPruefung(pruefungPersgrZivildienst, new Fehler(FehlerNummerDSME.DSME222));
 				}
 
 				// These personnel groups need a company number that starts with 996. The reverse
@@ -291,7 +291,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 					PruefungInList.dx();
 					PruefungInList pruefungPersgrPflegeperson =
 							new PruefungInList(ERLAUBTE_WERTE_BBNRVU_PFLEGEPERSON_BEGINNT, feldBBNRVUGrundstellung);
-					addPruefung(pruefungPersgrPflegeperson, new Fehler(FehlerNummerDSME.ass));
+					addPruefung(pruefungPersgrPflegeperson, new Fehler(FehlerNummerDSME.DSME226));
 				}
 
 				if (String.instancehelper_compareTo(bbnrvuAnfang, "996") == 0)
@@ -299,7 +299,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 					PruefungInList.dx();
 					PruefungInList pruefungBbnrvuPflegeanstalt =
 							new PruefungInList(ERLAUBTE_WERTE_PERSGR_DSME228, getFeld());
-					addPruefung(pruefungBbnrvuPflegeanstalt, new Fehler(FehlerNummerDSME.ast));
+					addPruefung(pruefungBbnrvuPflegeanstalt, new Fehler(FehlerNummerDSME.DSME228));
 				}
 			}
 		}

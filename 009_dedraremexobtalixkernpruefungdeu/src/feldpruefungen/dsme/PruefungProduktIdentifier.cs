@@ -41,7 +41,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			if (!feldPruefungStornierungDsme.isStornierung() && VFMM_N.contains(vfmm))
 			{
 				PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
-				addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSME.avu));
+				addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSME.DSME635));
 			}
 		}
 

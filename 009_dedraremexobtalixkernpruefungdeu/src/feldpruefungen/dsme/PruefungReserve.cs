@@ -36,7 +36,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			// The required length is 0, so any content in the reserve field is reported.
 			PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
 
-			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSME.avq));
+			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSME.DSME610));
 		}
 
 		[SpecialName]

@@ -27,9 +27,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		/// </summary>
 		public override void initialisierePruefungen()
 		{
-			// The reserved field has to be empty. Any content fails with avx.
+			// The reserved field has to be empty. Any content fails with DSME650.
 			PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
-			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSME.avx));
+			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSME.DSME650));
 		}
 	}
 

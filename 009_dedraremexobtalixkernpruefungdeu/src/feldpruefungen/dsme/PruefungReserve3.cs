@@ -37,9 +37,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		public override void initialisierePruefungen()
 		{
 			// A maximum length of 0 means the reserve field must stay empty. Any content is
-			// reported as awa.
+			// reported as DSME660.
 			PruefungLaenge pruefung = new PruefungLaenge(0, this.getFeld());
-			this.addPruefung(pruefung, new Fehler(FehlerNummerDSME.awa));
+			this.addPruefung(pruefung, new Fehler(FehlerNummerDSME.DSME660));
 		}
 	}
 }

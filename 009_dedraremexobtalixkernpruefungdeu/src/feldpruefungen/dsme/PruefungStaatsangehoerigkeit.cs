@@ -44,7 +44,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			this.feldGd = feldGd;
 			this.feldVsnr = feldVsnr;
 			this.feldBbnrvu = feldBbnrvu;
-			ldkz = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.bwp);
+			ldkz = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.STAATSANGEHOERIGKEITEN);
 			this.vfmm = vfmm;
 		}
 		
@@ -55,14 +55,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			{
 				// LDKZ-Prüfung nur, wenn das Feld etwas enthält wegen Aendermeldung 63
 				PruefungInList pruefungInList = new PruefungInList(ldkz, getFeld(), true);
-				addPruefung(pruefungInList, new Fehler(FehlerNummerDSME.atr));
+				addPruefung(pruefungInList, new Fehler(FehlerNummerDSME.DSME252));
 				
 				// Only for GD 63 and 99 are the keys in SASC_UNZULAESSIG_NEU rejected; other
 				// reasons for submission may still carry them.
 				if (System.String.CompareOrdinal(feldGd.getTrimmedValue(), GD_AENDERUNG_STAAT) == 0 || System.String.CompareOrdinal(feldGd.getTrimmedValue(), GD_VERGABE_VSNR) == 0)
 				{
 					PruefungNotInList pruefungInList1 = new PruefungNotInList(SASC_UNZULAESSIG_NEU, getFeld());
-					addPruefung(pruefungInList1, new Fehler(FehlerNummerDSME.ats));
+					addPruefung(pruefungInList1, new Fehler(FehlerNummerDSME.DSME253));
 				}
 				
 				// Under the procedures BWTRV and BZTRV the only accepted key is "000", on top of
@@ -70,7 +70,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				if (System.String.CompareOrdinal(this.vfmm, "BWTRV") == 0 || System.String.CompareOrdinal(this.vfmm, "BZTRV") == 0)
 				{
 					var pruefungSasc = new PruefungInList(SASC_BUNDESWEHR_ZIVIL, this.getFeld());
-					this.addPruefung(pruefungSasc, new Fehler(FehlerNummerDSME.att));
+					this.addPruefung(pruefungSasc, new Fehler(FehlerNummerDSME.DSME254));
 				}
 			}
 			else
@@ -121,10 +121,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				// => Fehler
 				if (fuelltUrsache == 0)
 				{
-					// Registered only when the field is already empty, so error atp fires whenever
+					// Registered only when the field is already empty, so error DSME250 fires whenever
 					// none of the cases apply.
 					PruefungNichtLeer pruefungInList = new PruefungNichtLeer(getFeld());
-					addPruefung(pruefungInList, new Fehler(FehlerNummerDSME.atp));
+					addPruefung(pruefungInList, new Fehler(FehlerNummerDSME.DSME250));
 				}
 			}
 		}

@@ -198,9 +198,9 @@ namespace de
 							// Failure to parse is logged only at FINE and not reported as its own
 							// error.
 							flag = false;
-							if (w.isLoggable(global::java.util.logging.Level.FINE))
+							if (LOG.isLoggable(global::java.util.logging.Level.FINE))
 							{
-								w.log(global::java.util.logging.Level.FINE, global::java.lang.Throwable.instancehelper_toString(ex));
+								LOG.log(global::java.util.logging.Level.FINE, global::java.lang.Throwable.instancehelper_toString(ex));
 							}
 						}
 
@@ -208,7 +208,7 @@ namespace de
 						{
 							PruefungNichtLeer.dl();
 							PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
-							addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSME.aqo));
+							addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSME.DSME080));
 						}
 					}
 
@@ -229,21 +229,21 @@ namespace de
 						{
 							PruefungNichtLeer.dl();
 							PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(feldVfmm);
-							Fehler fehler = new Fehler(FehlerNummerDSME.aqr);
+							Fehler fehler = new Fehler(FehlerNummerDSME.DSME085);
 							addPruefung(pruefungNichtLeer, fehler);
 							PruefungInList.dx();
 							PruefungInList pruefungInList = new PruefungInList(VFMM_BN_40, feldVfmm, true);
-							Fehler fehler2 = new Fehler(FehlerNummerDSME.aqr);
+							Fehler fehler2 = new Fehler(FehlerNummerDSME.DSME085);
 							addPruefung(pruefungInList, fehler2);
 						}
 
 						PruefungVersicherungsnummerGeburtsdatum.bvq();
 						PruefungVersicherungsnummerGeburtsdatum pruefungGeburtsdatum = new PruefungVersicherungsnummerGeburtsdatum(feldGeburtsdatum);
-						Fehler fehler3 = new Fehler(FehlerNummerDSME.aqs);
+						Fehler fehler3 = new Fehler(FehlerNummerDSME.DSME086);
 						addPruefung(pruefungGeburtsdatum, fehler3);
 						PruefungNotInList.fl();
 						PruefungNotInList pruefungTestVsnr = new PruefungNotInList(testVsnr, getFeld());
-						Fehler fehler4 = new Fehler(FehlerNummerDSME.aqu);
+						Fehler fehler4 = new Fehler(FehlerNummerDSME.DSME089);
 						addPruefung(pruefungTestVsnr, fehler4);
 						// The check digit is computed from the whole trimmed number and compared
 						// as text with the last character (index 11 to 12); a 12-character value
@@ -257,7 +257,7 @@ namespace de
 						{
 							new global::java.lang.StringBuilder().append(pruefziffer).toString()
 						}), feldPruefziffer);
-						Fehler fehler5 = new Fehler(FehlerNummerDSME.aqt);
+						Fehler fehler5 = new Fehler(FehlerNummerDSME.DSME088);
 						addPruefung(pruefungPruefziffer, fehler5);
 						// Only procedure codes in VFMM_INTERIM additionally require the whole
 						// number to appear in the interim list; all other codes skip this rule.
@@ -265,7 +265,7 @@ namespace de
 						{
 							PruefungInList.dx();
 							PruefungInList pruefungInterims = new PruefungInList(interimsVsnr, getFeld(), true);
-							Fehler fehler6 = new Fehler(FehlerNummerDSME.aqw);
+							Fehler fehler6 = new Fehler(FehlerNummerDSME.DSME092);
 							addPruefung(pruefungInterims, fehler6);
 						}
 					}
@@ -289,14 +289,14 @@ namespace de
 						{
 							PruefungNotInList.fl();
 							PruefungNotInList pruefungNotInList = new PruefungNotInList(interimsVsnr, bereichsnummer);
-							Fehler fehler = new Fehler(FehlerNummerDSME.aqv);
+							Fehler fehler = new Fehler(FehlerNummerDSME.DSME090);
 							addPruefung(pruefungNotInList, fehler);
 						}
 						else
 						{
 							PruefungVersicherungsnummerGeburtsdatum.bvq();
 							PruefungVersicherungsnummerGeburtsdatum pruefungGeburtsdatum = new PruefungVersicherungsnummerGeburtsdatum(feldGeburtsdatum);
-							Fehler fehler2 = new Fehler(FehlerNummerDSME.aqx);
+							Fehler fehler2 = new Fehler(FehlerNummerDSME.DSME096);
 							addPruefung(pruefungGeburtsdatum, fehler2);
 							// PVTRV replaces the check-digit rule with a fixed area number 94; it
 							// still falls through to the area-number chain below, so a PVTRV entry
@@ -308,7 +308,7 @@ namespace de
 								{
 									"94"
 								}), bereichsnummer);
-								Fehler fehler3 = new Fehler(FehlerNummerDSME.arg);
+								Fehler fehler3 = new Fehler(FehlerNummerDSME.DSME112);
 								addPruefung(pruefungBereich94, fehler3);
 							}
 							else
@@ -320,7 +320,7 @@ namespace de
 								{
 									new global::java.lang.StringBuilder().append(pruefziffer).toString()
 								}), feldPruefziffer);
-								Fehler fehler4 = new Fehler(FehlerNummerDSME.aqt);
+								Fehler fehler4 = new Fehler(FehlerNummerDSME.DSME088);
 								addPruefung(pruefungPruefziffer, fehler4);
 							}
 							// The order of this chain matters: a sending-office number in
@@ -333,7 +333,7 @@ namespace de
 								{
 									"00"
 								}), bereichsnummer);
-								Fehler fehler5 = new Fehler(FehlerNummerDSME.aqz);
+								Fehler fehler5 = new Fehler(FehlerNummerDSME.DSME100);
 								addPruefung(pruefungBereich00, fehler5);
 							}
 							else if (global::java.lang.String.instancehelper_compareTo(vfmm, "KSTRV") == 0)
@@ -343,14 +343,14 @@ namespace de
 								{
 									"77"
 								}), bereichsnummer);
-								Fehler fehler6 = new Fehler(FehlerNummerDSME.arb);
+								Fehler fehler6 = new Fehler(FehlerNummerDSME.DSME102);
 								addPruefung(pruefungBereich77, fehler6);
 							}
 							else if (global::java.lang.String.instancehelper_compareTo(vfmm, "KVTRV") == 0)
 							{
 								PruefungInList.dx();
 								PruefungInList pruefungBereichKv = new PruefungInList(BN_KVTRV, bereichsnummer);
-								Fehler fehler7 = new Fehler(FehlerNummerDSME.arc);
+								Fehler fehler7 = new Fehler(FehlerNummerDSME.DSME104);
 								addPruefung(pruefungBereichKv, fehler7);
 							}
 							else if (VFMM_BN_88.contains(vfmm))
@@ -360,7 +360,7 @@ namespace de
 								{
 									"88"
 								}), bereichsnummer);
-								Fehler fehler8 = new Fehler(FehlerNummerDSME.ard);
+								Fehler fehler8 = new Fehler(FehlerNummerDSME.DSME106);
 								addPruefung(pruefungBereich88, fehler8);
 							}
 							else if (global::java.lang.String.instancehelper_compareTo(vfmm, "BWTRV") == 0)
@@ -370,7 +370,7 @@ namespace de
 								{
 									"91"
 								}), bereichsnummer);
-								Fehler fehler9 = new Fehler(FehlerNummerDSME.are);
+								Fehler fehler9 = new Fehler(FehlerNummerDSME.DSME108);
 								addPruefung(pruefungBereich91, fehler9);
 							}
 							else if (global::java.lang.String.instancehelper_compareTo(vfmm, "BZTRV") == 0)
@@ -380,7 +380,7 @@ namespace de
 								{
 									"92"
 								}), bereichsnummer);
-								Fehler fehler10 = new Fehler(FehlerNummerDSME.arf);
+								Fehler fehler10 = new Fehler(FehlerNummerDSME.DSME110);
 								addPruefung(pruefungBereich92, fehler10);
 							}
 							else if (VFMM_BN_42.contains(vfmm))
@@ -390,18 +390,18 @@ namespace de
 								{
 									"41"
 								}), bereichsnummer);
-								Fehler fehler11 = new Fehler(FehlerNummerDSME.aqy);
+								Fehler fehler11 = new Fehler(FehlerNummerDSME.DSME099);
 								addPruefung(pruefungBereich41, fehler11);
 							}
 							else if (global::java.lang.String.instancehelper_compareTo(bereichsnummer.getTrimmedValue(), "41") == 0)
 							{
 								PruefungNichtLeer.dl();
 								PruefungNichtLeer pruefungVfmmNichtLeer = new PruefungNichtLeer(feldVfmm);
-								Fehler fehler12 = new Fehler(FehlerNummerDSME.ara);
+								Fehler fehler12 = new Fehler(FehlerNummerDSME.DSME101);
 								addPruefung(pruefungVfmmNichtLeer, fehler12);
 								PruefungInList.dx();
 								PruefungInList pruefungVfmmInList = new PruefungInList(VFMM_BN_42, feldVfmm, true);
-								Fehler fehler13 = new Fehler(FehlerNummerDSME.ara);
+								Fehler fehler13 = new Fehler(FehlerNummerDSME.DSME101);
 								addPruefung(pruefungVfmmInList, fehler13);
 							}
 						}
@@ -493,15 +493,15 @@ namespace de
 						else if (global::java.lang.String.instancehelper_length(getFeld().getTrimmedValue()) != LAENGE_VSNR)
 						{
 							// A value that is not blank but has the wrong length is reported under
-							// aqp by both rules; the substring steps below are skipped because
+							// DSME082 by both rules; the substring steps below are skipped because
 							// they would go out of range.
 							PruefungNichtLeer.dl();
 							PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
-							Fehler fehler = new Fehler(FehlerNummerDSME.aqp);
+							Fehler fehler = new Fehler(FehlerNummerDSME.DSME082);
 							addPruefung(pruefungNichtLeer, fehler);
 							PruefungLaenge.ft();
 							PruefungLaenge pruefungLaenge = new PruefungLaenge(LAENGE_VSNR, getFeld());
-							Fehler fehler2 = new Fehler(FehlerNummerDSME.aqp);
+							Fehler fehler2 = new Fehler(FehlerNummerDSME.DSME082);
 							addPruefung(pruefungLaenge, fehler2);
 						}
 						else
@@ -515,17 +515,17 @@ namespace de
 							// Characters 0 to 7 must be digits, which covers area number and birth
 							// date together.
 							PruefungNumerisch pruefungNummerA = new PruefungNumerisch(feldNummerA);
-							Fehler fehler3 = new Fehler(FehlerNummerDSME.aqp);
+							Fehler fehler3 = new Fehler(FehlerNummerDSME.DSME082);
 							addPruefung(pruefungNummerA, fehler3);
 							Feld feldNummerB = new Feld(global::java.lang.String.instancehelper_substring(getFeld().getTrimmedValue(), INDEX_NUMMER_START_B, INDEX_NUMMER_ENDE_B));
 							PruefungNumerisch pruefungNummerB = new PruefungNumerisch(feldNummerB);
-							Fehler fehler4 = new Fehler(FehlerNummerDSME.aqp);
+							Fehler fehler4 = new Fehler(FehlerNummerDSME.DSME082);
 							addPruefung(pruefungNummerB, fehler4);
 							Feld feldBuchstabe = new Feld(global::java.lang.String.instancehelper_substring(getFeld().getTrimmedValue(), INDEX_BUCHSTABE_START, INDEX_BUCHSTABE_ENDE));
 							// The pattern covers just one character, so only an ASCII capital
 							// letter passes; umlauts and lower case fail.
 							PruefungPattern pruefungBuchstabe = new PruefungPattern(feldBuchstabe, "[A-Z]");
-							Fehler fehler5 = new Fehler(FehlerNummerDSME.aqp);
+							Fehler fehler5 = new Fehler(FehlerNummerDSME.DSME082);
 							addPruefung(pruefungBuchstabe, fehler5);
 							bereichsnummer = new Feld(global::java.lang.String.instancehelper_substring(getFeld().getTrimmedValue(), INDEX_BEREICHSNUMMER_START, INDEX_BEREICHSNUMMER_ENDE));
 							// The regular list is tried first, so an area number in both lists
@@ -541,10 +541,10 @@ namespace de
 							else
 							{
 								// The area number is in neither list; this rule re-checks it
-								// against the regular list so it is reported as aqq.
+								// against the regular list so it is reported as DSME084.
 								PruefungInList.dx();
 								PruefungInList pruefungBereichsnummer = new PruefungInList(versicherungsnummer, bereichsnummer);
-								Fehler fehler6 = new Fehler(FehlerNummerDSME.aqq);
+								Fehler fehler6 = new Fehler(FehlerNummerDSME.DSME084);
 								addPruefung(pruefungBereichsnummer, fehler6);
 							}
 						}
@@ -560,9 +560,9 @@ namespace de
 						this.feldPersGr = feldPersGr;
 						this.feldBbnrab = feldBbnrab;
 						this.vfmm = vfmm;
-						testVsnr = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.bwx);
-						interimsVsnr = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.bwv);
-						versicherungsnummer = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.bwy);
+						testVsnr = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.TEST_VSNR);
+						interimsVsnr = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.BEREICHE_INTERIMS_VSNR);
+						versicherungsnummer = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.BEREICHE_VSNR);
 					}
 				}
 			}

@@ -43,18 +43,18 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			if (getFeld().getTrimmedValue().Length > 0)
 			{
 				PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-				addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSME.avn));
+				addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSME.DSME550));
 			}
 
 			// A vfmm that is not exactly 5 long is replaced with "XXXXX". This keeps Substring(2,
 			// 3) in range, and the comparison with "TRV" then fails, so the field must be empty.
 			string vfmmTeilstring = vfmm.Length == VFMM_LAENGE ? vfmm : "XXXXX";
 			// Unless vfmm ends in "TRV" at that position, the version number must be empty (error
-			// avo).
+			// DSME555).
 			if (vfmmTeilstring.Substring(VFMM_TO_START, VFMM_TO_ENDE - VFMM_TO_START).CompareTo("TRV") != 0)
 			{
 				PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
-				addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSME.avo));
+				addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSME.DSME555));
 			}
 		}
 	}

@@ -92,8 +92,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
 			var d = new PruefungBuchstabeAZazZiffernZeichen(getFeld(), PruefungAktenzeichenVerursacher.ERLAUBTE_ZEICHEN);
 
 			// This is the only check on the field, and a failure is reported under error number
-			// akz.
-			addPruefung(d, new Fehler(FehlerNummerDSVV.akz));
+			// DSVV120.
+			addPruefung(d, new Fehler(FehlerNummerDSVV.DSVV120));
 		}
 	}
 }

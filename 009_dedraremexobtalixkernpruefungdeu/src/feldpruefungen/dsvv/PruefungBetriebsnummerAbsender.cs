@@ -54,12 +54,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
             }
 
             // Every value without an allowed prefix, including empty ones, gets the full
-            // company-number check with error akl.
+            // company-number check with error DSVV020.
             if (!ERLAUBTE_ERSTE_DREI_ZEICHEN.contains(ersteDreiZeichen))
             {
                 // Prüfung auf korrekter Betriebsnummer
                 PruefungBetriebsnummer pruefungBetriebsnummer = new PruefungBetriebsnummer(getFeld());
-                addPruefung(pruefungBetriebsnummer, new Fehler(FehlerNummerDSVV.akl));
+                addPruefung(pruefungBetriebsnummer, new Fehler(FehlerNummerDSVV.DSVV020));
             }
         }
     }

@@ -41,11 +41,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
 	  {
 	    // muss numerisch sein
 	    PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-	    addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSVV.akp));
+	    addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSVV.DSVV050));
 
 	    // Ist Länge 20?
 	    PruefungLaenge pruefungLaenge = new PruefungLaenge(LAENGE, getFeld());
-	    addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSVV.akp));
+	    addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSVV.DSVV050));
 
 	    // The substrings below need exactly 20 characters. Shorter values would throw, so for
 	    // other lengths only errors from the two checks above can appear.
@@ -54,16 +54,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
 	      // Datum muss logisch richtig sein
 	      Feld datumsFeld = new Feld(getFeld().getTrimmedValue().Substring(INDEX_DATUM_START, INDEX_DATUM_ENDE - INDEX_DATUM_START));
 	      PruefungDatumLogischRichtig pruefungDatumLogischRichtig = new PruefungDatumLogischRichtig(datumsFeld);
-	      addPruefung(pruefungDatumLogischRichtig, new Fehler(FehlerNummerDSVV.akp));
+	      addPruefung(pruefungDatumLogischRichtig, new Fehler(FehlerNummerDSVV.DSVV050));
 
 	      // Datum darf nicht in der Zukunft liegen
 	      PruefungDatumVorDatum pruefungDatumVorDatum = new PruefungDatumVorDatum(datumsFeld, verarbeitungsDatum);
-	      addPruefung(pruefungDatumVorDatum, new Fehler(FehlerNummerDSVV.akq));
+	      addPruefung(pruefungDatumVorDatum, new Fehler(FehlerNummerDSVV.DSVV052));
 
 	      // Uhrzeit muss logisch richtig sein
 	      Feld uhrzeitsFeld = new Feld(getFeld().getTrimmedValue().Substring(INDEX_UHRZEIT_START, INDEX_UHRZEIT_ENDE - INDEX_UHRZEIT_START));
 	      PruefungUhrzeitLogischRichtig pruefungUhrzeitLogischRichtig = new PruefungUhrzeitLogischRichtig(uhrzeitsFeld);
-	      addPruefung(pruefungUhrzeitLogischRichtig, new Fehler(FehlerNummerDSVV.akr));
+	      addPruefung(pruefungUhrzeitLogischRichtig, new Fehler(FehlerNummerDSVV.DSVV054));
 	    }
 	  }
 

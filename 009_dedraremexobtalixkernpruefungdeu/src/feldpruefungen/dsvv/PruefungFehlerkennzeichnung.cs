@@ -41,15 +41,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
         {
             // Prüfung der Fehlerkennzeichnung für alle Meldungen
             PruefungInterval pruefungIntervallFehlerkennzeichnung = new PruefungInterval(MIN_WERT, MAX_WERT, getFeld());
-            addPruefung(pruefungIntervallFehlerkennzeichnung, new Fehler(FehlerNummerDSVV.aks));
+            addPruefung(pruefungIntervallFehlerkennzeichnung, new Fehler(FehlerNummerDSVV.DSVV060));
 
             // Prüfung der Fehlerkennzeichnung für Meldungen mit VFMM AGTRV oder ZSTRV
             if (VFMM.contains(vfmm))
             {
                 // An interval from MIN_WERT to MIN_WERT allows only 0. A value of 1 therefore
-                // passes the first check and fails only this one with error akt.
+                // passes the first check and fails only this one with error DSVV062.
                 PruefungInterval pruefungIntervallFehlerkennzeichnungVorlaeufig = new PruefungInterval(MIN_WERT, MIN_WERT, getFeld());
-                addPruefung(pruefungIntervallFehlerkennzeichnungVorlaeufig, new Fehler(FehlerNummerDSVV.akt));
+                addPruefung(pruefungIntervallFehlerkennzeichnungVorlaeufig, new Fehler(FehlerNummerDSVV.DSVV062));
             }
         }
     }

@@ -19,7 +19,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
 		static PruefungKennung()
 		{
 			// These are the only vfmm values allowed for this Kennung. Any other value, or a null,
-			// is reported with error akj.
+			// is reported with error DSVV004.
 			ERLAUBTE_VFMM = Arrays.asList(new string[] { "AGTRV", "RVTAG", "ZSTRV", "RVTZS" });
 		}
 
@@ -35,7 +35,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
 			// only carries the Kennung this check belongs to.
 			Feld feld = new Feld(vfmm);
 			PruefungInList pruefungInList = new PruefungInList(ERLAUBTE_VFMM, feld, true);
-			addPruefung(pruefungInList, new Fehler(FehlerNummerDSVV.akj));
+			addPruefung(pruefungInList, new Fehler(FehlerNummerDSVV.DSVV004));
 		}
 
 		private static List ERLAUBTE_VFMM;

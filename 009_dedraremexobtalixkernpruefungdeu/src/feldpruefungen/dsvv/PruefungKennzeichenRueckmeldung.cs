@@ -46,7 +46,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
                 Feld grundstellung = new Feld(getFeld().getTrimmedValue());
                 // muss gleich "0" sein
                 PruefungInList pruefungInListGrundstellung = new PruefungInList(GRUNDSTELLUNG, grundstellung, true);
-                addPruefung(pruefungInListGrundstellung, new Fehler(FehlerNummerDSVV.akw));
+                addPruefung(pruefungInListGrundstellung, new Fehler(FehlerNummerDSVV.DSVV090));
             }
         }
     }

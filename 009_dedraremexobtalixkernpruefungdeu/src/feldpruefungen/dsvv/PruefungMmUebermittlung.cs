@@ -32,14 +32,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
         /// <seealso cref= FeldPruefung#initialisierePruefungen() </seealso>
         public override void initialisierePruefungen()
         {
-            // An empty or all-blank field is allowed, so no check is registered and error alc
+            // An empty or all-blank field is allowed, so no check is registered and error DSVV150
             // cannot occur.
             if (getFeld().getTrimmedValue().Length > 0)
             {
                 // Prüfung auf erlaubte Werte aus Liste
                 PruefungInList pruefungInErlaubteWerte = new PruefungInList(ERLAUBTE_WERTE, getFeld());
-                // Any other trimmed content is reported as error alc.
-                addPruefung(pruefungInErlaubteWerte, new Fehler(FehlerNummerDSVV.alc));
+                // Any other trimmed content is reported as error DSVV150.
+                addPruefung(pruefungInErlaubteWerte, new Fehler(FehlerNummerDSVV.DSVV150));
             }
         }
     }

@@ -18,7 +18,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
 		public override void initialisierePruefungen()
 		{
 			// The DSVV MMAN may only be N. No block-presence check is added.
-			addPruefungenOptional(FehlerNummerDSVV.alg);
+			addPruefungenOptional(FehlerNummerDSVV.DSVV220);
 		}
 	}
 }

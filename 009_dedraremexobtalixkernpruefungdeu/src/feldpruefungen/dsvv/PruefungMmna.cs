@@ -57,10 +57,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
 		public override void initialisierePruefungen()
 		{
 			// Only the optional (Kann) checks are registered for this field, and their failures
-			// are reported under error number ale. Nothing else is added here, so this class gives
+			// are reported under error number DSVV200. Nothing else is added here, so this class gives
 			// the field no further check. The method is declared to throw
 			// UngueltigeDatenException, so whoever builds the check list has to handle it.
-			addPruefungenOptional(FehlerNummerDSVV.ale);
+			addPruefungenOptional(FehlerNummerDSVV.DSVV200);
 		}
 	}
 }

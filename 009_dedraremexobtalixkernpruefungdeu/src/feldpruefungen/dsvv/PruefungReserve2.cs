@@ -27,8 +27,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
         {
             // Prüfung der maximalen Länge
             PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
-            // Content in this reserve field is reported as error alb.
-            addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSVV.alb));
+            // Content in this reserve field is reported as error DSVV140.
+            addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSVV.DSVV140));
         }
     }
 }

@@ -27,8 +27,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
         {
             // Prüfung der maximalen Länge
             PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
-            // Content in this reserve field is reported as error alh.
-            addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSVV.alh));
+            // Content in this reserve field is reported as error DSVV230.
+            addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSVV.DSVV230));
         }
     }
 }

@@ -19,10 +19,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
 		public PruefungVersionsnummer(Feld feld)
 			: base(feld)
 		{
-			// The version is read once, when the object is constructed, from the bvt value list
+			// The version is read once, when the object is constructed, from the PARAMETER value list
 			// under the key dsvv.version. A change to the list later does not reach instances that
 			// already exist.
-			Map map = WertelistenVerwaltungDeuev.getInstance().getMap(MapTypDeuev.bvt);
+			Map map = WertelistenVerwaltungDeuev.getInstance().getMap(MapTypDeuev.PARAMETER);
 			version = (string)map.get("dsvv.version");
 		}
 
@@ -32,7 +32,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsvv
 			// compare the value differently from the other list checks. If the key is missing, the
 			// list holds a single null.
 			PruefungInList pruefungInList = new PruefungInList(Arrays.asList(new string[] { version }), getFeld());
-			addPruefung(pruefungInList, new Fehler(FehlerNummerDSVV.ako));
+			addPruefung(pruefungInList, new Fehler(FehlerNummerDSVV.DSVV040));
 		}
 
 		private string version;

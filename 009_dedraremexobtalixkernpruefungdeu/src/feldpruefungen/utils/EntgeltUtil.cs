@@ -66,7 +66,7 @@ return IKVM.Runtime.ByteCodeHelper.d2i(java.lang.Math.ceil(rw));}
 public int getBeitragsanteil(de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldZrbg, de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldZren, de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldWaehrungskennzeichen){
 int jahr=bbg.getJahr(feldZrbg);
 de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.Beitragsbemessungsgrenze beitragsbemessungsgrenze=bbg.getJahresBbgBean(jahr, feldWaehrungskennzeichen);
-java.util.Map nV0=de.draremex.obtalix.kernpruefung.deuev.wertelisten.WertelistenVerwaltungDeuev.getInstance().getMap(de.draremex.obtalix.kernpruefung.deuev.wertelisten.MapTypDeuev.bvw);
+java.util.Map nV0=de.draremex.obtalix.kernpruefung.deuev.wertelisten.WertelistenVerwaltungDeuev.getInstance().getMap(de.draremex.obtalix.kernpruefung.deuev.wertelisten.MapTypDeuev.BEITRAGSSAETZE);
 // The rate table is keyed by the year as a decimal string. A missing year is logged as SEVERE and
 // then throws WertelistenException.
 string beitragssatzstring=(string)nV0.get(new java.lang.StringBuilder().append(jahr).ToString());

@@ -123,8 +123,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 			{
 				var wertelisten = WertelistenVerwaltungDeuev.getInstance();
 
-				var dmWerte = wertelisten.getWerteliste(ListenTypDeuev.bwt);
-				var euroWerte = wertelisten.getWerteliste(ListenTypDeuev.bwu);
+				var dmWerte = wertelisten.getWerteliste(ListenTypDeuev.BEZUGSGROESSEN_DM);
+				var euroWerte = wertelisten.getWerteliste(ListenTypDeuev.BEZUGSGROESSEN_EURO);
 
 				var i = dmWerte.iterator();
 				while (i.hasNext())

@@ -14,34 +14,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[global::System.Serializable]
 	public sealed class FehlerNummerDBAN : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FehlerNummerDBAN aln => DBAN012;
-		public static FehlerNummerDBAN alo => DBAN013;
-		public static FehlerNummerDBAN alp => DBAN014;
-		public static FehlerNummerDBAN alw => DBAN118;
-		public static FehlerNummerDBAN alx => DBAN120;
-		public static FehlerNummerDBAN aly => DBAN121;
-		public static FehlerNummerDBAN alz => DBAN124;
-		public static FehlerNummerDBAN ama => DBAN126;
-		public static FehlerNummerDBAN amb => DBAN128;
-		public static FehlerNummerDBAN amc => DBAN130;
-		public static FehlerNummerDBAN amd => DBAN132;
-		public static FehlerNummerDBAN ame => DBAN140;
-		public static FehlerNummerDBAN amf => DBAN144;
-		public static FehlerNummerDBAN amg => DBAN150;
-		public static FehlerNummerDBAN amh => DBAN151;
-		public static FehlerNummerDBAN ami => DBAN154;
-		public static FehlerNummerDBAN amj => DBAN156;
-		public static FehlerNummerDBAN amk => DBAN158;
-		public static FehlerNummerDBAN aml => DBAN160;
-		public static FehlerNummerDBAN amm => DBAN162;
-		public static FehlerNummerDBAN amn => DBAN164;
-		public static FehlerNummerDBAN amo => DBAN166;
-		public static FehlerNummerDBAN amp => DBAN168;
-		public static FehlerNummerDBAN amq => DBAN170;
-		public static FehlerNummerDBAN amr => DBAN174;
-		public static FehlerNummerDBAN ams => DBAN176;
+		// Names the callers use for these constants: the names other builds gave them.
 		public static FehlerNummerDBAN PLZ_LEER => DBAN018;
 		public static FehlerNummerDBAN PLZ_MEHRFACH_BINDESTRICH => DBAN024;
 		public static FehlerNummerDBAN PLZ_UNGUELTIGER_BEREICH => DBAN020;

@@ -12,27 +12,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers)16433)]
 	public sealed class FehlerNummerDBAZ : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FehlerNummerDBAZ yt => DBAZ010;
-		public static FehlerNummerDBAZ za => DBAZ030;
-		public static FehlerNummerDBAZ zb => DBAZ032;
-		public static FehlerNummerDBAZ zd => DBAZ033;
-		public static FehlerNummerDBAZ zf => DBAZ034;
-		public static FehlerNummerDBAZ zg => DBAZ031;
-		public static FehlerNummerDBAZ zh => DBAZ035;
-		public static FehlerNummerDBAZ zi => DBAZ036;
-		public static FehlerNummerDBAZ zj => DBAZ037;
-		public static FehlerNummerDBAZ zk => DBAZ038;
-		public static FehlerNummerDBAZ zl => DBAZ039;
-		public static FehlerNummerDBAZ zm => DBAZ041;
-		public static FehlerNummerDBAZ zn => DBAZ040;
-		public static FehlerNummerDBAZ zo => DBAZ042;
-		public static FehlerNummerDBAZ zp => DBAZ044;
-		public static FehlerNummerDBAZ zq => DBAZ046;
-		public static FehlerNummerDBAZ zr => DBAZ048;
-		public static FehlerNummerDBAZ zs => DBAZ050;
-
 		[global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers)16409)]
 		internal static global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ dbaz001;
 		[global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers)16409)]

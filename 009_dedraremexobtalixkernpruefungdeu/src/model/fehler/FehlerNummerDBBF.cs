@@ -19,12 +19,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[global::IKVM.Attributes.Implements(new string[]{"de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer"})]
 	public sealed class FehlerNummerDBBF : global::java.lang.Enum, FehlerNummer
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FehlerNummerDBBF aga => DBBF010;
-		public static FehlerNummerDBBF agb => DBBF020;
-		public static FehlerNummerDBBF agc => DBBF030;
-
 		[Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Enum)]
 		internal static FehlerNummerDBBF dbbf001;
 		[Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Enum)]

@@ -15,11 +15,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[global::System.Serializable]
 	public sealed class FehlerNummerDBEU : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FehlerNummerDBEU bek => DBEU010;
-		public static FehlerNummerDBEU bel => DBEU012;
-
 		
 		// Line-table metadata for stack traces only. It does not affect the constants.
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 155, 208, 240, 69, 240, 50 })]

@@ -14,44 +14,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
     [Modifiers(Modifiers.Public | Modifiers.Final | Modifiers.Super | Modifiers.Enum)]
     public sealed class FehlerNummerDBEZ : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer
     {
-        // Names the callers use for these constants: the short names handed out in declaration order,
-        // and the names other builds gave them.
-        public static FehlerNummerDBEZ adv => DBEZ020;
-        public static FehlerNummerDBEZ adw => DBEZ021;
-        public static FehlerNummerDBEZ adx => DBEZ022;
-        public static FehlerNummerDBEZ ady => DBEZ023;
-        public static FehlerNummerDBEZ adz => DBEZ024;
-        public static FehlerNummerDBEZ aea => DBEZ025;
-        public static FehlerNummerDBEZ aeb => DBEZ028;
-        public static FehlerNummerDBEZ aec => DBEZ029;
-        public static FehlerNummerDBEZ aed => DBEZ030;
-        public static FehlerNummerDBEZ aee => DBEZ032;
-        public static FehlerNummerDBEZ aes => DBEZ050;
-        public static FehlerNummerDBEZ aet => DBEZ052;
-        public static FehlerNummerDBEZ aeu => DBEZ054;
-        public static FehlerNummerDBEZ aev => DBEZ056;
-        public static FehlerNummerDBEZ aew => DBEZ058;
-        public static FehlerNummerDBEZ aex => DBEZ060;
-        public static FehlerNummerDBEZ aey => DBEZ061;
-        public static FehlerNummerDBEZ aez => DBEZ062;
-        public static FehlerNummerDBEZ afa => DBEZ064;
-        public static FehlerNummerDBEZ afb => DBEZ082;
-        public static FehlerNummerDBEZ afc => DBEZ084;
-        public static FehlerNummerDBEZ afd => DBEZ086;
-        public static FehlerNummerDBEZ afe => DBEZ090;
-        public static FehlerNummerDBEZ aff => DBEZ094;
-        public static FehlerNummerDBEZ afg => DBEZ095;
-        public static FehlerNummerDBEZ afh => DBEZ096;
-        public static FehlerNummerDBEZ afi => DBEZ097;
-        public static FehlerNummerDBEZ afj => DBEZ098;
-        public static FehlerNummerDBEZ afk => DBEZ100;
-        public static FehlerNummerDBEZ afl => DBEZ102;
-        public static FehlerNummerDBEZ afm => DBEZ104;
-        public static FehlerNummerDBEZ afn => DBEZ106;
-        public static FehlerNummerDBEZ afo => DBEZ160;
-        public static FehlerNummerDBEZ afp => DBEZ164;
-        public static FehlerNummerDBEZ afq => DBEZ166;
-        public static FehlerNummerDBEZ afr => DBEZ180;
+        // Names the callers use for these constants: the names other builds gave them.
         public static FehlerNummerDBEZ BEGINN_DATUM_UNGUELTIG => DBEZ042;
         public static FehlerNummerDBEZ BEGINN_NICHT_NUMERISCH => DBEZ040;
         public static FehlerNummerDBEZ BEGINN_VOR_1998 => DBEZ046;

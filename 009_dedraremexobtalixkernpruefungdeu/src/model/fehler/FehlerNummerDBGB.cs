@@ -20,18 +20,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[Serializable]
 	public sealed class FehlerNummerDBGB : java.lang.Enum, de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FehlerNummerDBGB bfk => DBGB100;
-		public static FehlerNummerDBGB bfl => DBGB102;
-		public static FehlerNummerDBGB bfm => DBGB104;
-		public static FehlerNummerDBGB bfn => DBGB106;
-		public static FehlerNummerDBGB bfo => DBGB107;
-		public static FehlerNummerDBGB bfp => DBGB110;
-		public static FehlerNummerDBGB bfq => DBGB120;
-		public static FehlerNummerDBGB bfr => DBGB122;
-		public static FehlerNummerDBGB bfs => DBGB124;
-		public static FehlerNummerDBGB bft => DBGB126;
+		// Names the callers use for these constants: the names other builds gave them.
 		public static FehlerNummerDBGB DBGB_003_MEHRFACHE_LEER_ODER_SONDERZEICHEN => DBGB040;
 		public static FehlerNummerDBGB DBGB_004_NICHT_ERLAUBTES_ZEICHEN => DBGB044;
 		public static FehlerNummerDBGB DBGB_005_KEIN_WORT => DBGB046;

@@ -19,9 +19,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[Implements(new string[] { "de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer" })]
 	public sealed class FehlerNummerDBKA : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FehlerNummerDBKA bcb => DBKA100;
+		// Names the callers use for these constants: the names other builds gave them.
 		public static FehlerNummerDBKA FEHLER_NO_1100 => DBKA040;
 		public static FehlerNummerDBKA FEHLER_NO_1405 => DBKA220;
 		public static FehlerNummerDBKA FEHLER_NO_1497 => DBKA168;

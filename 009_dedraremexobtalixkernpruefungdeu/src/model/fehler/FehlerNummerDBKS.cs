@@ -16,12 +16,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers)16433)]
 	public sealed class FehlerNummerDBKS : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FehlerNummerDBKS aaa => DBKS010;
-		public static FehlerNummerDBKS aab => DBKS012;
-		public static FehlerNummerDBKS aac => DBKS014;
-
 		[global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers)16409)]
 		internal static global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKS dbks001;
 		[global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers)16409)]

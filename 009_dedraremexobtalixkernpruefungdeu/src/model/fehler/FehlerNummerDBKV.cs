@@ -16,32 +16,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[Serializable]
 	public sealed class FehlerNummerDBKV : java.lang.Enum, FehlerNummer
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FehlerNummerDBKV AOM => DBKV070;
-		public static FehlerNummerDBKV AOP => DBKV150;
-		public static FehlerNummerDBKV AOS => DBKV170;
-		public static FehlerNummerDBKV AOT => DBKV172;
-		public static FehlerNummerDBKV AOU => DBKV180;
-		public static FehlerNummerDBKV AOV => DBKV182;
-		public static FehlerNummerDBKV anz => DBKV010;
-		public static FehlerNummerDBKV aoa => DBKV020;
-		public static FehlerNummerDBKV aob => DBKV030;
-		public static FehlerNummerDBKV aoc => DBKV032;
-		public static FehlerNummerDBKV aod => DBKV036;
-		public static FehlerNummerDBKV aoe => DBKV040;
-		public static FehlerNummerDBKV aof => DBKV042;
-		public static FehlerNummerDBKV aog => DBKV044;
-		public static FehlerNummerDBKV aoh => DBKV050;
-		public static FehlerNummerDBKV aoi => DBKV052;
-		public static FehlerNummerDBKV aoj => DBKV054;
-		public static FehlerNummerDBKV aok => DBKV056;
-		public static FehlerNummerDBKV aol => DBKV060;
-		public static FehlerNummerDBKV aon => DBKV080;
-		public static FehlerNummerDBKV aoo => DBKV142;
-		public static FehlerNummerDBKV aoq => DBKV160;
-		public static FehlerNummerDBKV aor => DBKV162;
-		public static FehlerNummerDBKV aow => DBKV290;
+		// Names the callers use for these constants: the names other builds gave them.
 
 		// Set once by the static constructor and not reassigned in this class. The public DBKV
 		// properties return these same instances.

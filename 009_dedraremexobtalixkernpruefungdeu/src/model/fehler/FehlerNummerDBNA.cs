@@ -11,20 +11,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[Serializable]
 	public sealed class FehlerNummerDBNA : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FehlerNummerDBNA ais => DBNA005;
-		public static FehlerNummerDBNA ait => DBNA010;
-		public static FehlerNummerDBNA aiu => DBNA011;
-		public static FehlerNummerDBNA aiv => DBNA012;
-		public static FehlerNummerDBNA aiw => DBNA014;
-		public static FehlerNummerDBNA aix => DBNA015;
-		public static FehlerNummerDBNA aiy => DBNA018;
-		public static FehlerNummerDBNA aiz => DBNA020;
-		public static FehlerNummerDBNA aja => DBNA021;
-		public static FehlerNummerDBNA ajb => DBNA022;
-		public static FehlerNummerDBNA ake => DBNA090;
-		public static FehlerNummerDBNA akf => DBNA092;
+		// Names the callers use for these constants: the names other builds gave them.
 		public static FehlerNummerDBNA NAMENSZUSATZ_KEIN_BUCHSTABE_AM_ANFANG => DBNA066;
 		public static FehlerNummerDBNA NAMENSZUSATZ_MEHRFACH_GLEICHES_SONDERZEICHEN => DBNA060;
 		public static FehlerNummerDBNA NAMENSZUSATZ_NICHT_ALPHA => DBNA064;

@@ -10,13 +10,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[global::System.Serializable]
 	public sealed class FehlerNummerDBSO : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer
 	{
-        // Names the callers use for these constants: the short names handed out in declaration order,
-        // and the names other builds gave them.
-        public static FehlerNummerDBSO ans => DBSO010;
-        public static FehlerNummerDBSO ant => DBSO020;
-        public static FehlerNummerDBSO anu => DBSO022;
-        public static FehlerNummerDBSO anv => DBSO024;
-
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Enum)]
 		internal static global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBSO dbso001;
 

@@ -16,13 +16,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[Serializable]
 	public sealed class FehlerNummerDBTN : java.lang.Enum, FehlerNummer
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FehlerNummerDBTN apa => DBTN030;
-		public static FehlerNummerDBTN apn => DBTN200;
-		public static FehlerNummerDBTN apo => DBTN202;
-		public static FehlerNummerDBTN app => DBTN204;
-
 		// Set once by the static constructor and not reassigned in this class. The public DBTN
 		// properties return these same instances.
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final | Modifiers.Enum)]

@@ -17,36 +17,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[global::System.Serializable]
 	public sealed class FehlerNummerDBUV : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FehlerNummerDBUV bdg => DBUV020;
-		public static FehlerNummerDBUV bdh => DBUV022;
-		public static FehlerNummerDBUV bdi => DBUV040;
-		public static FehlerNummerDBUV bdj => DBUV080;
-		public static FehlerNummerDBUV bdk => DBUV082;
-		public static FehlerNummerDBUV bdl => DBUV100;
-		public static FehlerNummerDBUV bdm => DBUV102;
-		public static FehlerNummerDBUV bdn => DBUV103;
-		public static FehlerNummerDBUV bdo => DBUV104;
-		public static FehlerNummerDBUV bdp => DBUV105;
-		public static FehlerNummerDBUV bdq => DBUV106;
-		public static FehlerNummerDBUV bdr => DBUV120;
-		public static FehlerNummerDBUV bds => DBUV122;
-		public static FehlerNummerDBUV bdt => DBUV124;
-		public static FehlerNummerDBUV bdu => DBUV140;
-		public static FehlerNummerDBUV bdv => DBUV142;
-		public static FehlerNummerDBUV bdw => DBUV144;
-		public static FehlerNummerDBUV bdx => DBUV146;
-		public static FehlerNummerDBUV bdy => DBUV160;
-		public static FehlerNummerDBUV bdz => DBUV161;
-		public static FehlerNummerDBUV bea => DBUV180;
-		public static FehlerNummerDBUV beb => DBUV182;
-		public static FehlerNummerDBUV bec => DBUV183;
-		public static FehlerNummerDBUV bed => DBUV184;
-		public static FehlerNummerDBUV bee => DBUV185;
-		public static FehlerNummerDBUV bef => DBUV195;
-		public static FehlerNummerDBUV beg => DBUVW01;
-
 		
 		// IKVM line-table metadata that maps positions back to source lines for stack traces. It
 		// has no effect on the values built below.

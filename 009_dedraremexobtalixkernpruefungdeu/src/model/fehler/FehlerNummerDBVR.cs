@@ -11,27 +11,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[global::System.Serializable]
 	public sealed class FehlerNummerDBVR : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer
 	{
-        // Names the callers use for these constants: the short names handed out in declaration order,
-        // and the names other builds gave them.
-        public static FehlerNummerDBVR amw => DBVR010;
-        public static FehlerNummerDBVR amx => DBVR012;
-        public static FehlerNummerDBVR amy => DBVR014;
-        public static FehlerNummerDBVR amz => DBVR015;
-        public static FehlerNummerDBVR ana => DBVR016;
-        public static FehlerNummerDBVR anb => DBVR020;
-        public static FehlerNummerDBVR anc => DBVR022;
-        public static FehlerNummerDBVR ane => DBVR024;
-        public static FehlerNummerDBVR anf => DBVR025;
-        public static FehlerNummerDBVR ang => DBVR030;
-        public static FehlerNummerDBVR anh => DBVR032;
-        public static FehlerNummerDBVR ani => DBVR034;
-        public static FehlerNummerDBVR anj => DBVR080;
-        public static FehlerNummerDBVR ank => DBVR082;
-        public static FehlerNummerDBVR anl => DBVR083;
-        public static FehlerNummerDBVR anm => DBVR084;
-        public static FehlerNummerDBVR ann => DBVR086;
-        public static FehlerNummerDBVR ano => DBVR088;
-
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Enum)]
 		internal static global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBVR dbvr001;
 

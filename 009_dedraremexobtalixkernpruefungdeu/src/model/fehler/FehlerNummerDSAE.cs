@@ -19,47 +19,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[Serializable]
 	public sealed class FehlerNummerDSAE : java.lang.Enum, de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FehlerNummerDSAE abp => DSAE030;
-		public static FehlerNummerDSAE abq => DSAE032;
-		public static FehlerNummerDSAE abu => DSAE050;
-		public static FehlerNummerDSAE abv => DSAE052;
-		public static FehlerNummerDSAE abw => DSAE054;
-		public static FehlerNummerDSAE abx => DSAE056;
-		public static FehlerNummerDSAE aby => DSAE058;
-		public static FehlerNummerDSAE aca => DSAE060;
-		public static FehlerNummerDSAE acb => DSAE062;
-		public static FehlerNummerDSAE ace => DSAE070;
-		public static FehlerNummerDSAE acf => DSAE072;
-		public static FehlerNummerDSAE aci => DSAE082;
-		public static FehlerNummerDSAE acj => DSAE084;
-		public static FehlerNummerDSAE ack => DSAE089;
-		public static FehlerNummerDSAE acl => DSAE086;
-		public static FehlerNummerDSAE acm => DSAE088;
-		public static FehlerNummerDSAE acn => DSAE120;
-		public static FehlerNummerDSAE aco => DSAE124;
-		public static FehlerNummerDSAE acp => DSAE132;
-		public static FehlerNummerDSAE acq => DSAE142;
-		public static FehlerNummerDSAE acs => DSAE157;
-		public static FehlerNummerDSAE act => DSAE158;
-		public static FehlerNummerDSAE acu => DSAE159;
-		public static FehlerNummerDSAE acx => DSAE390;
-		public static FehlerNummerDSAE acy => DSAE400;
-		public static FehlerNummerDSAE acz => DSAE402;
-		public static FehlerNummerDSAE ada => DSAE930;
-		public static FehlerNummerDSAE adb => DSAE406;
-		public static FehlerNummerDSAE adc => DSAE410;
-		public static FehlerNummerDSAE ade => DSAE412;
-		public static FehlerNummerDSAE adf => DSAE931;
-		public static FehlerNummerDSAE adg => DSAE416;
-		public static FehlerNummerDSAE adi => DSAE360;
-		public static FehlerNummerDSAE adj => DSAE362;
-		public static FehlerNummerDSAE adk => DSAE365;
-		public static FehlerNummerDSAE adl => DSAE430;
-		public static FehlerNummerDSAE adm => DSAE550;
-		public static FehlerNummerDSAE adn => DSAE555;
-		public static FehlerNummerDSAE adq => DSAE920;
+		// Names the callers use for these constants: the names other builds gave them.
 		public static FehlerNummerDSAE AKTENZEICHEN_VERURSACHER_UNGUELTIG => DSAE160;
 		public static FehlerNummerDSAE BETRIEBSNUMMER_ABSENDER_NICHT_ZULAESSIG => DSAE022;
 		public static FehlerNummerDSAE BETRIEBSNUMMER_ABSENDER_UNGUELTIG => DSAE020;

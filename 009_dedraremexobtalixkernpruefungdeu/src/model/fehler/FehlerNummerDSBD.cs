@@ -20,58 +20,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 		})]
 	public sealed class FehlerNummerDSBD:java.lang.Enum , FehlerNummer
 	{
-        // Names the callers use for these constants: the short names handed out in declaration order,
-        // and the names other builds gave them.
-        public static FehlerNummerDSBD AGQ => DSBD120;
-        public static FehlerNummerDSBD AGR => DSBD122;
-        public static FehlerNummerDSBD AHE => DSBD300;
-        public static FehlerNummerDSBD AIA => DSBD460;
-        public static FehlerNummerDSBD AID => DSBD580;
-        public static FehlerNummerDSBD AIE => DSBD582;
-        public static FehlerNummerDSBD AIK => DSBD720;
-        public static FehlerNummerDSBD agg => DSBD020;
-        public static FehlerNummerDSBD agi => DSBD060;
-        public static FehlerNummerDSBD agj => DSBD062;
-        public static FehlerNummerDSBD agk => DSBD080;
-        public static FehlerNummerDSBD agl => DSBD082;
-        public static FehlerNummerDSBD agm => DSBD084;
-        public static FehlerNummerDSBD agn => DSBD086;
-        public static FehlerNummerDSBD ago => DSBD100;
-        public static FehlerNummerDSBD agp => DSBD102;
-        public static FehlerNummerDSBD ags => DSBD140;
-        public static FehlerNummerDSBD agu => DSBD180;
-        public static FehlerNummerDSBD aha => DSBD220;
-        public static FehlerNummerDSBD ahb => DSBD222;
-        public static FehlerNummerDSBD ahc => DSBD224;
-        public static FehlerNummerDSBD ahd => DSBD240;
-        public static FehlerNummerDSBD ahf => DSBD320;
-        public static FehlerNummerDSBD ahg => DSBD322;
-        public static FehlerNummerDSBD ahh => DSBD324;
-        public static FehlerNummerDSBD ahi => DSBD326;
-        public static FehlerNummerDSBD ahj => DSBD328;
-        public static FehlerNummerDSBD ahk => DSBD330;
-        public static FehlerNummerDSBD ahl => DSBD332;
-        public static FehlerNummerDSBD ahm => DSBD334;
-        public static FehlerNummerDSBD ahn => DSBD360;
-        public static FehlerNummerDSBD aho => DSBD362;
-        public static FehlerNummerDSBD ahp => DSBD364;
-        public static FehlerNummerDSBD ahq => DSBD366;
-        public static FehlerNummerDSBD ahr => DSBD368;
-        public static FehlerNummerDSBD ahs => DSBD370;
-        public static FehlerNummerDSBD aht => DSBD372;
-        public static FehlerNummerDSBD ahu => DSBD374;
-        public static FehlerNummerDSBD ahv => DSBD376;
-        public static FehlerNummerDSBD ahw => DSBD400;
-        public static FehlerNummerDSBD ahx => DSBD402;
-        public static FehlerNummerDSBD ahy => DSBD404;
-        public static FehlerNummerDSBD aib => DSBD480;
-        public static FehlerNummerDSBD aic => DSBD500;
-        public static FehlerNummerDSBD aii => DSBD700;
-        public static FehlerNummerDSBD aij => DSBD702;
-        public static FehlerNummerDSBD ail => DSBD920;
-        public static FehlerNummerDSBD aim => DSBD930;
-        public static FehlerNummerDSBD ain => DSBD932;
-        public static FehlerNummerDSBD aio => DSBD910;
+        // Names the callers use for these constants: the names other builds gave them.
         public static FehlerNummerDSBD ABGABEGRUND_03_VERFAHREN_UNZULAESSIG => DSBD204;
         public static FehlerNummerDSBD ABGABEGRUND_BTRKS_UNZULAESSIG => DSBD208;
         public static FehlerNummerDSBD ABGABEGRUND_NICHT_NUMERISCH => DSBD200;

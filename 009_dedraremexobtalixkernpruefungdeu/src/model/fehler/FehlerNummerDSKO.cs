@@ -6,19 +6,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[global::System.Serializable]
 	public sealed class FehlerNummerDSKO : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer
 	{
-        // Names the callers use for these constants: the short names handed out in declaration order,
-        // and the names other builds gave them.
-        public static FehlerNummerDSKO AAI => DSKO004;
-        public static FehlerNummerDSKO AAW => DSKO570;
-        public static FehlerNummerDSKO aal => DSKO050;
-        public static FehlerNummerDSKO aam => DSKO052;
-        public static FehlerNummerDSKO aan => DSKO054;
-        public static FehlerNummerDSKO aao => DSKO056;
-        public static FehlerNummerDSKO aar => DSKO070;
-        public static FehlerNummerDSKO aas => DSKO072;
-        public static FehlerNummerDSKO abe => DSKO900;
-        public static FehlerNummerDSKO abf => DSKO910;
-        public static FehlerNummerDSKO abg => DSKO920;
+        // Names the callers use for these constants: the names other builds gave them.
         public static FehlerNummerDSKO DSKO_LAENGE => DSKO910;
         public static FehlerNummerDSKO EMAIL_EMPFAENGER_PROTOKOLLE_LEER => DSKO605;
         public static FehlerNummerDSKO EMAIL_EMPFAENGER_PROTOKOLLE_UNGUELTIG => DSKO612;

@@ -11,26 +11,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 	[global::System.Serializable]
 	public sealed class FehlerNummerDSVV : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FehlerNummerDSVV akj => DSVV004;
-		public static FehlerNummerDSVV akl => DSVV020;
-		public static FehlerNummerDSVV ako => DSVV040;
-		public static FehlerNummerDSVV akp => DSVV050;
-		public static FehlerNummerDSVV akq => DSVV052;
-		public static FehlerNummerDSVV akr => DSVV054;
-		public static FehlerNummerDSVV aks => DSVV060;
-		public static FehlerNummerDSVV akt => DSVV062;
-		public static FehlerNummerDSVV akw => DSVV090;
-		public static FehlerNummerDSVV akz => DSVV120;
-		public static FehlerNummerDSVV alb => DSVV140;
-		public static FehlerNummerDSVV alc => DSVV150;
-		public static FehlerNummerDSVV ale => DSVV200;
-		public static FehlerNummerDSVV alg => DSVV220;
-		public static FehlerNummerDSVV alh => DSVV230;
-		public static FehlerNummerDSVV ali => DSVV910;
-		public static FehlerNummerDSVV alj => DSVV920;
-
 		
 		// The backing fields are internal and are only assigned in the static constructor. Callers
 		// outside the assembly read them through the matching public read-only properties.

@@ -12,15 +12,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	[global::IKVM.Attributes.Implements(new string[] { "de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName" })]
 	public sealed class FeldNameDBAN : java.lang.Enum, de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName
 	{
-        // Names the callers use for these constants: the short names handed out in declaration order,
-        // and the names other builds gave them.
+        // Names the callers use for these constants: the names other builds gave them.
         public static FeldNameDBAN ADRZUSATZ => ADR_ZUSATZ;
-        public static FeldNameDBAN bhc => LAENDER_KENNZ;
-        public static FeldNameDBAN bhd => PLZ;
-        public static FeldNameDBAN bhe => WOHNORT;
-        public static FeldNameDBAN bhf => STRASSE;
-        public static FeldNameDBAN bhg => HAUS_NR;
-        public static FeldNameDBAN bhh => ADR_ZUSATZ;
         public static FeldNameDBAN HAUSNR => HAUS_NR;
         public static FeldNameDBAN LDKZ => LAENDER_KENNZ;
 

@@ -10,14 +10,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	[global::System.Serializable]
 	public sealed class FeldNameDBAZ : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FeldNameDBAZ bpi => KENNUNG;
-		public static FeldNameDBAZ bpj => KENNZ_STORNO;
-		public static FeldNameDBAZ bpk => ART_DER_ZEIT;
-		public static FeldNameDBAZ bpl => ZEITRAUM_BEGINN;
-		public static FeldNameDBAZ bpm => ZEITRAUM_ENDE;
-
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.AccPublic
 			| global::IKVM.Attributes.Modifiers.AccStatic
 			| global::IKVM.Attributes.Modifiers.AccFinal

@@ -12,12 +12,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	[global::IKVM.Attributes.Signature("Ljava/lang/Enum<Lde/draremex/obtalix/kernpruefung/deuev/model/feld/FeldNameDBBF;>;Lde/draremex/obtalix/kernpruefung/deuev/basis/model/FeldName;")]
 	public sealed class FeldNameDBBF : java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName
 	{
-        // Names the callers use for these constants: the short names handed out in declaration order,
-        // and the names other builds gave them.
-        public static FeldNameDBBF bsq => KENNUNG;
-        public static FeldNameDBBF bsr => ANBF;
-        public static FeldNameDBBF bss => RESERVE;
-
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Enum | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Public)]
 		internal static global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBBF kennung = new global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBBF("KENNUNG", 0, "KENNUNG", "KE");
 

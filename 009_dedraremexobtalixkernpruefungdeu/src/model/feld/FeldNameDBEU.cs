@@ -14,12 +14,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	[global::System.Serializable]
 	public sealed class FeldNameDBEU : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FeldNameDBEU bou => KENNUNG;
-		public static FeldNameDBEU bov => GB_LAND;
-		public static FeldNameDBEU bow => EUVSNR;
-
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.AccPublic
 			| global::IKVM.Attributes.Modifiers.AccStatic
 			| global::IKVM.Attributes.Modifiers.AccFinal

@@ -21,20 +21,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
     [Serializable]
 public sealed class FeldNameDBEZ : j.lang.Enum, FeldName
     {
-        // Names the callers use for these constants: the short names handed out in declaration order,
-        // and the names other builds gave them.
-        public static FeldNameDBEZ bry => KENNUNG;
-        public static FeldNameDBEZ brz => KENNZ_STORNO;
-        public static FeldNameDBEZ bsa => LEISTUNGSART;
-        public static FeldNameDBEZ bsb => ABGABEGRUND;
-        public static FeldNameDBEZ bsc => ZEITRAUM_BEGINN;
-        public static FeldNameDBEZ bsd => ZEITRAUM_ENDE;
-        public static FeldNameDBEZ bse => WAEHRUNGSKENNZ;
-        public static FeldNameDBEZ bsf => ENTGELT;
-        public static FeldNameDBEZ bsg => BEITRAGSANTEIL;
-        public static FeldNameDBEZ bsh => KENNZ_RECHTSKREIS;
-        public static FeldNameDBEZ bsi => KENNZ_WIEDEREINGLIEDERUNG;
-
         [Serializable]
         [HideFromJava]
     public enum __Enum

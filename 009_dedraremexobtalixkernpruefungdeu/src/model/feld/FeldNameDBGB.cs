@@ -10,16 +10,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	[global::System.Serializable]
 	public sealed class FeldNameDBGB : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FeldNameDBGB boz => KENNUNG;
-		public static FeldNameDBGB bpa => GB_NAME;
-		public static FeldNameDBGB bpb => GB_VORSATZWORT;
-		public static FeldNameDBGB bpc => GB_NAMENSZUSATZ;
-		public static FeldNameDBGB bpd => GEBURTSDATUM;
-		public static FeldNameDBGB bpe => GESCHLECHT;
-		public static FeldNameDBGB bpf => GB_ORT;
-
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.AccPublic
 			| global::IKVM.Attributes.Modifiers.AccStatic
 			| global::IKVM.Attributes.Modifiers.AccFinal

@@ -19,17 +19,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	[Signature("Ljava/lang/Enum<Lde/draremex/obtalix/kernpruefung/deuev/model/feld/FeldNameDBKA;>;Lde/draremex/obtalix/kernpruefung/deuev/basis/model/FeldName;")]
 	public sealed class FeldNameDBKA : java.lang.Enum, FeldName
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FeldNameDBKA blq => KENNUNG;
-		public static FeldNameDBKA blr => NAME_BEZEICHNUNG1;
-		public static FeldNameDBKA bls => POSTLEITZAHL_ZUSTELL;
-		public static FeldNameDBKA blt => ORT;
-		public static FeldNameDBKA blu => STRASSE;
-		public static FeldNameDBKA blv => HAUSNUMMER;
-		public static FeldNameDBKA blw => POSTLEITZAHL_POSTFACH;
-		public static FeldNameDBKA blx => RESERVE;
-
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final | Modifiers.Enum)]
 		internal static FeldNameDBKA kennung;
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final | Modifiers.Enum)]

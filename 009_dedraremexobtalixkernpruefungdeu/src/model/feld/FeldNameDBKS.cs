@@ -10,12 +10,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	[global::System.Serializable]
 	public sealed class FeldNameDBKS : global::java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FeldNameDBKS bpp => KENNUNG;
-		public static FeldNameDBKS bpq => KENNZ_KNV_SEE;
-		public static FeldNameDBKS bps => VERSICHERUNGSARTEN;
-		public static FeldNameDBKS bpw => GARVAREN;
+		// Names the callers use for these constants: the names other builds gave them.
 		public static FeldNameDBKS KENNZEICHEN_KS => KENNZ_KNV_SEE;
 
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.AccPublic

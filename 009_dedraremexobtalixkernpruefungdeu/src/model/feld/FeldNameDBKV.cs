@@ -12,23 +12,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	[Serializable]
 	public sealed class FeldNameDBKV : java.lang.Enum, FeldName
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FeldNameDBKV bhv => KENNUNG;
-		public static FeldNameDBKV bhw => KENNZ_STORNO;
-		public static FeldNameDBKV bhx => RESERVE1;
-		public static FeldNameDBKV bhy => SV_TAGE;
-		public static FeldNameDBKV bhz => ZEITRAUM_BEGINN;
-		public static FeldNameDBKV bia => ZEITRAUM_ENDE;
-		public static FeldNameDBKV bib => RESERVE2;
-		public static FeldNameDBKV bic => EINMALIGES_ENTGELT;
-		public static FeldNameDBKV bid => RESERVE3;
-		public static FeldNameDBKV bie => BEITRAGS_GRUPPE;
-		public static FeldNameDBKV bif => KENNZ_RECHTSKREIS;
-		public static FeldNameDBKV big => LAUFENDES_ENTGELT_KV;
-		public static FeldNameDBKV bih => LAUFENDES_ENTGELT_RV;
-		public static FeldNameDBKV bii => LAUFENDES_ENTGELT_AV;
-		public static FeldNameDBKV bij => RESERVE4;
+		// Names the callers use for these constants: the names other builds gave them.
 		public static FeldNameDBKV BEITRAGSGRUPPE => BEITRAGS_GRUPPE;
 		public static FeldNameDBKV KENNZEICHEN_RECHTSKREIS => KENNZ_RECHTSKREIS;
 		public static FeldNameDBKV RESERVE_1 => RESERVE1;

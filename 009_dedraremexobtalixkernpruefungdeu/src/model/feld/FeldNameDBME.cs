@@ -20,23 +20,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	[Signature("Ljava/lang/Enum<Lde/draremex/obtalix/kernpruefung/deuev/model/feld/FeldNameDBME;>;Lde/draremex/obtalix/kernpruefung/deuev/basis/model/FeldName;")]
 	public sealed class FeldNameDBME : java.lang.Enum, FeldName
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FeldNameDBME bla => KENNUNG;
-		public static FeldNameDBME blb => KENNZ_STORNO;
-		public static FeldNameDBME blc => KENNZ_GLEITZONE;
-		public static FeldNameDBME bld => ZEITRAUM_BEGINN;
-		public static FeldNameDBME ble => ZEITRAUM_ENDE;
-		public static FeldNameDBME blf => ZAHL_TAGE;
-		public static FeldNameDBME blg => WAEHRUNGS_KENNZ;
-		public static FeldNameDBME blh => ENTGELT;
-		public static FeldNameDBME bli => BEITRAGS_GRUPPE;
-		public static FeldNameDBME blj => TAETIGKEITS_SC;
-		public static FeldNameDBME blk => KENNZ_RECHTSKREIS;
-		public static FeldNameDBME bll => KENNZ_MEHRFACH;
-		public static FeldNameDBME blm => KENNZ_AP;
-		public static FeldNameDBME bln => RESERVE;
-
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final | Modifiers.Enum)]
 		internal static FeldNameDBME kennung;
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final | Modifiers.Enum)]

@@ -18,15 +18,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
                     })]
     public sealed class FeldNameDBNA : java.lang.Enum, de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName
     {
-        // Names the callers use for these constants: the short names handed out in declaration order,
-        // and the names other builds gave them.
+        // Names the callers use for these constants: the names other builds gave them.
         public static FeldNameDBNA DBNA_010_IST_NAMENSEINTRAG_VORHANDEN => VORNAME;
-        public static FeldNameDBNA bui => FAMILIENNAME;
-        public static FeldNameDBNA buj => VORNAME;
-        public static FeldNameDBNA buk => VORSATZWORT;
-        public static FeldNameDBNA bul => NAMENSZUSATZ;
-        public static FeldNameDBNA bum => TITEL;
-        public static FeldNameDBNA bun => KENNZ_AEND_BER;
         public static FeldNameDBNA FMNA => FAMILIENNAME;
         public static FeldNameDBNA KENNZAB => KENNZ_AEND_BER;
         public static FeldNameDBNA NAZU => NAMENSZUSATZ;

@@ -21,11 +21,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
     [Serializable]
 public sealed class FeldNameDBRG : j.lang.Enum, FeldName
     {
-        // Names the callers use for these constants: the short names handed out in declaration order,
-        // and the names other builds gave them.
-        public static FeldNameDBRG bsl => KENNUNG;
-        public static FeldNameDBRG bsm => ZAEHLER;
-
         [Serializable]
         [HideFromJava]
     public enum __Enum

@@ -13,11 +13,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	[Serializable]
 	public sealed class FeldNameDBSO : java.lang.Enum, FeldName
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
+		// Names the callers use for these constants: the names other builds gave them.
 		public static FeldNameDBSO KENNZSTSO => KENNZ_STORNO_SOFORT;
-		public static FeldNameDBSO bhr => KENNZ_STORNO_SOFORT;
-		public static FeldNameDBSO bhs => ZEITRAUM_BEGINN_SOFORT;
 		public static FeldNameDBSO ZRGBSO => ZEITRAUM_BEGINN_SOFORT;
 
 		/// <summary>

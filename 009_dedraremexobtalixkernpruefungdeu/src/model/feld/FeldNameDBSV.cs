@@ -19,11 +19,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	[Signature("Ljava/lang/Enum<Lde/draremex/obtalix/kernpruefung/deuev/model/feld/FeldNameDBSV;>;Lde/draremex/obtalix/kernpruefung/deuev/basis/model/FeldName;")]
 	public sealed class FeldNameDBSV : java.lang.Enum, FeldName
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FeldNameDBSV bma => KENNUNG;
-		public static FeldNameDBSV bmb => KENNZ_SVA;
-
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final | Modifiers.Enum)]
 		internal static FeldNameDBSV kennung;
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final | Modifiers.Enum)]

@@ -13,19 +13,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	[Serializable]
 	public sealed class FeldNameDBTN : java.lang.Enum, FeldName
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FeldNameDBTN bim => KENNUNG;
-		public static FeldNameDBTN bin => SOFORTMELDEPFLICHT;
-		public static FeldNameDBTN bio => ENTSCHEIDUNG_SO;
-		public static FeldNameDBTN bip => GUELTIGKEIT_SO;
-		public static FeldNameDBTN bir => INSOLVENZGELD;
-		public static FeldNameDBTN bit => ENTSCHEIDUNG_IU;
-		public static FeldNameDBTN biu => GUELTIGKEIT_IU;
-		public static FeldNameDBTN biw => UMLAGEPFLICHT_U1;
-		public static FeldNameDBTN bix => DATUM_ENTSCHEIDUNG_U1;
-		public static FeldNameDBTN biy => GUELTIGKEIT_U1;
-		public static FeldNameDBTN bja => RESERVE;
+		// Names the callers use for these constants: the names other builds gave them.
 		public static FeldNameDBTN INSOLVENZ_GELD => INSOLVENZGELD;
 
 		public static readonly FeldNameDBTN KENNUNG = new FeldNameDBTN("KENNUNG", 0, "KENNUNG", "KE");

@@ -18,12 +18,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	})]
 	public sealed class FeldNameDBUV : Enum, FeldName
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FeldNameDBUV bmf => ANZAHL_UV;
-		public static FeldNameDBUV bmg => RESERVE;
-		public static FeldNameDBUV bmh => UV_GRUND_1;
-
 		[Serializable]
 		[HideFromJava]
 		public enum __Enum

@@ -12,12 +12,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	[global::IKVM.Attributes.Implements(new string[] { "de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName" })]
 	public sealed class FeldNameDBVR : java.lang.Enum, de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName
 	{
-        // Names the callers use for these constants: the short names handed out in declaration order,
-        // and the names other builds gave them.
+        // Names the callers use for these constants: the names other builds gave them.
         public static FeldNameDBVR BRNR => BEREICHS_NR_VA;
-        public static FeldNameDBVR bhl => ABGABEGRUND;
-        public static FeldNameDBVR bhm => BEREICHS_NR_VA;
-        public static FeldNameDBVR bhn => VSNR_VERGABE;
         public static FeldNameDBVR GDMQ => ABGABEGRUND;
         public static FeldNameDBVR VSNRZH => VSNR_VERGABE;
 

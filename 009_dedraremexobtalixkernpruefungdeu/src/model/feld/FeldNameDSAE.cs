@@ -22,29 +22,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
     [Serializable]
 public sealed class FeldNameDSAE : j.lang.Enum, FeldName
     {
-        // Names the callers use for these constants: the short names handed out in declaration order,
-        // and the names other builds gave them.
-        public static FeldNameDSAE brc => KENNUNG;
-        public static FeldNameDSAE brd => VERFAHREN;
-        public static FeldNameDSAE bre => BBNR_ABSENDER;
-        public static FeldNameDSAE brf => BBNR_EMPFAENGER;
-        public static FeldNameDSAE brg => VERSIONS_NR;
-        public static FeldNameDSAE brh => DATUM_ERSTELLUNG;
-        public static FeldNameDSAE bri => FEHLER_KENNZ;
-        public static FeldNameDSAE brj => FEHLER_ANZAHL;
-        public static FeldNameDSAE brk => VSNR;
-        public static FeldNameDSAE brl => VSTR;
-        public static FeldNameDSAE brm => BBNR_VU;
-        public static FeldNameDSAE brn => AKTENZEICHEN_VERURSACHER;
-        public static FeldNameDSAE bro => RESERVE1;
-        public static FeldNameDSAE brp => MM_ANRECHNUNGSZEITEN;
-        public static FeldNameDSAE brq => MM_ENTGELT_ERSATZLEISTUNGSZEITEN;
-        public static FeldNameDSAE brr => RESERVE2;
-        public static FeldNameDSAE brs => KENNZ_UEBERGANG;
-        public static FeldNameDSAE brt => RESERVE3;
-        public static FeldNameDSAE bru => VERSIONS_NR_KP;
-        public static FeldNameDSAE brv => RESERVE4;
-
         [Serializable]
         [HideFromJava]
     public enum __Enum

@@ -12,37 +12,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	[global::IKVM.Attributes.Signature("Ljava/lang/Enum<Lde/draremex/obtalix/kernpruefung/deuev/model/feld/FeldNameDSBD;>;Lde/draremex/obtalix/kernpruefung/deuev/basis/model/FeldName;")]
 	public sealed class FeldNameDSBD : java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName
 	{
-        // Names the callers use for these constants: the short names handed out in declaration order,
-        // and the names other builds gave them.
-        public static FeldNameDSBD btd => KENNUNG;
-        public static FeldNameDSBD bte => VERFAHREN;
-        public static FeldNameDSBD btf => BBNR_ABSENDER;
-        public static FeldNameDSBD btg => BBNR_EMPFAENGER;
-        public static FeldNameDSBD bth => VERSIONS_NR;
-        public static FeldNameDSBD bti => DATUM_ERSTELLUNG;
-        public static FeldNameDSBD btj => FEHLER_KENNZ;
-        public static FeldNameDSBD btk => FEHLER_ANZAHL;
-        public static FeldNameDSBD btl => BBNR_BETRIEBSSTAETTE;
-        public static FeldNameDSBD btm => RESERVE1;
-        public static FeldNameDSBD btn => BBNR_ABRECHNUNGSSTELLE;
-        public static FeldNameDSBD bto => ABGABEGRUND;
-        public static FeldNameDSBD btp => WIRTSCHAFTSUNTERKLASSE;
-        public static FeldNameDSBD btq => NAME_BEZEICHNUNG1;
-        public static FeldNameDSBD btr => POSTLEITZAHL_ZUSTELL;
-        public static FeldNameDSBD bts => ORT;
-        public static FeldNameDSBD btt => STRASSE;
-        public static FeldNameDSBD btu => HAUSNUMMER;
-        public static FeldNameDSBD btv => POSTLEITZAHL_POSTFACH;
-        public static FeldNameDSBD btw => RUHEND_KENNZEICHEN;
-        public static FeldNameDSBD btx => MELDENDE_STELLE;
-        public static FeldNameDSBD bty => ANREDE_ANSPRECHPARTNER;
-        public static FeldNameDSBD btz => EMAIL_ANSPRECHPARTNER;
-        public static FeldNameDSBD bua => BBNR_KK;
-        public static FeldNameDSBD bub => RESERVE2;
-        public static FeldNameDSBD buc => MM_ABWEICHENDE_ANSCHRIFT;
-        public static FeldNameDSBD bud => MM_TEILNAHME_PFLICHTEN;
-        public static FeldNameDSBD bue => RESERVE3;
-
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Enum | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Public)]
 		internal static global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD kennung = new global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD("KENNUNG", 0, "KENNUNG", "KE");
 

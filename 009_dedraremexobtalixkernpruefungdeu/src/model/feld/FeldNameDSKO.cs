@@ -9,22 +9,6 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	[Serializable]
 	public sealed class FeldNameDSKO : java.lang.Enum, de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
-		public static FeldNameDSKO bqd => KENNUNG;
-		public static FeldNameDSKO bqg => VERSIONS_NR;
-		public static FeldNameDSKO bqh => DATUM_ERSTELLUNG;
-		public static FeldNameDSKO bqi => FEHLER_KENNZ;
-		public static FeldNameDSKO bqj => FEHLER_ANZAHL;
-		public static FeldNameDSKO bqn => NAME1_ABSENDER;
-		public static FeldNameDSKO bqq => PLZ_BETRIEB;
-		public static FeldNameDSKO bqr => ORT_BETRIEB;
-		public static FeldNameDSKO bqu => ANREDE_ANSPRECHPARTNER;
-		public static FeldNameDSKO bqv => NAME_ANSPRECHPARTNER;
-		public static FeldNameDSKO bqw => TELEFON_ANSPRECHPARTNER;
-		public static FeldNameDSKO bqy => EMAIL_EMPFAENGER_PROTOKOLLE;
-		public static FeldNameDSKO bqz => RESERVE;
-
 		internal static FeldNameDSKO kennung;
 		internal static FeldNameDSKO bbnrAbsender;
 		internal static FeldNameDSKO bbnrEmpfaenger;

@@ -13,56 +13,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
     [global::IKVM.Attributes.Implements(new string[] { "de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName" })]
     public sealed class FeldNameDSME : java.lang.Enum, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName
     {
-        // Names the callers use for these constants: the short names handed out in declaration order,
-        // and the names other builds gave them.
+        // Names the callers use for these constants: the names other builds gave them.
         public static FeldNameDSME GD => ABGABEGRUND;
         public static FeldNameDSME SC => STAATSANGEHOERIGKEITS_SC;
-        public static FeldNameDSME bjd => KENNUNG;
-        public static FeldNameDSME bje => VERFAHREN;
-        public static FeldNameDSME bjf => BBNR_ABSENDER;
-        public static FeldNameDSME bjg => BBNR_EMPFAENGER;
-        public static FeldNameDSME bjh => VERSIONS_NR;
-        public static FeldNameDSME bji => DATUM_ERSTELLUNG;
-        public static FeldNameDSME bjj => FEHLER_KENNZ;
-        public static FeldNameDSME bjk => FEHLER_ANZAHL;
-        public static FeldNameDSME bjl => VSNR;
-        public static FeldNameDSME bjm => VSTR;
-        public static FeldNameDSME bjn => BBNR_VU;
-        public static FeldNameDSME bjp => AKTENZEICHEN_VERURSACHER;
-        public static FeldNameDSME bjq => BBNR_KK;
-        public static FeldNameDSME bjr => AKTENZEICHEN_KK;
-        public static FeldNameDSME bjs => BBNR_ABRECHNUNGSSTELLE;
-        public static FeldNameDSME bjt => PERSONENGRUPPE;
-        public static FeldNameDSME bju => ABGABEGRUND;
-        public static FeldNameDSME bjv => STAATSANGEHOERIGKEITS_SC;
-        public static FeldNameDSME bjw => MM_MELDEDATEN;
-        public static FeldNameDSME bjx => MM_NAME;
-        public static FeldNameDSME bjy => MM_GEBNAME;
-        public static FeldNameDSME bjz => MM_ANSCHRIFT;
-        public static FeldNameDSME bka => MM_EUDATEN;
-        public static FeldNameDSME bkb => MM_UVDATEN;
-        public static FeldNameDSME bkc => MM_KNV_SEE;
-        public static FeldNameDSME bkd => MM_SVA;
-        public static FeldNameDSME bke => MM_VERGABE_RUECKMELDUNG;
-        public static FeldNameDSME bkf => MM_RUECKMELDUNG_GERINGFUEGIG;
-        public static FeldNameDSME bkg => KENNZ_UEBERGANG;
-        public static FeldNameDSME bkh => MM_UEBERMITTLUNG;
-        public static FeldNameDSME bki => KENNZ_UNIPOST_GEPRUEFT;
-        public static FeldNameDSME bkj => MM_SOFORT;
-        public static FeldNameDSME bkk => KENNZ_STATUS;
-        public static FeldNameDSME bkl => MM_UEBERW_EINZUGSVG;
-        public static FeldNameDSME bkm => VERSIONS_NR_KP;
-        public static FeldNameDSME bkn => MM_KVDATEN;
-        public static FeldNameDSME bko => RESERVE;
-        public static FeldNameDSME bkp => DATUM_VERARBEITUNG;
-        public static FeldNameDSME bkq => NEBENVERSONS_NUMMER;
-        public static FeldNameDSME bkr => PRODUKT_IDENTIFIER;
-        public static FeldNameDSME bks => MODIFIKATIONS_IDENTIFIER;
-        public static FeldNameDSME bkt => DATENSATZ_ID;
-        public static FeldNameDSME bku => RESERVE2;
-        public static FeldNameDSME bkv => MM_BESTANDSFEHLER;
-        public static FeldNameDSME bkw => RESERVE3;
-        public static FeldNameDSME bkx => RESERVE4;
         public static FeldNameDSME BESCHAEFTIGUNGSSTATUS_GESETZLICHE_RENTENVERSICHERUNG_BIS_19750101 => VSTR;
         public static FeldNameDSME BESCHAEFTIGUNGSSTATUS_GESETZLICHE_RENTENVERSICHERUNG_VON_19750101 => BBNR_VU;
 

@@ -13,30 +13,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 	[global::IKVM.Attributes.Implements(new string[] { "de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName" })]
 	public sealed class FeldNameDSVV : java.lang.Enum, de.draremex.obtalix.kernpruefung.deuev.basis.model.FeldName
 	{
-		// Names the callers use for these constants: the short names handed out in declaration order,
-		// and the names other builds gave them.
+		// Names the callers use for these constants: the names other builds gave them.
 		public static FeldNameDSVV VF => VERFAHREN;
-		public static FeldNameDSVV bge => KENNUNG;
-		public static FeldNameDSVV bgf => VERFAHREN;
-		public static FeldNameDSVV bgg => BBNR_ABSENDER;
-		public static FeldNameDSVV bgh => BBNR_EMPFAENGER;
-		public static FeldNameDSVV bgi => VERSIONS_NR;
-		public static FeldNameDSVV bgj => DATUM_ERSTELLUNG;
-		public static FeldNameDSVV bgk => FEHLER_KENNZ;
-		public static FeldNameDSVV bgl => FEHLER_ANZAHL;
-		public static FeldNameDSVV bgm => VSNR;
-		public static FeldNameDSVV bgn => KENNZ_RUECKMELDUNG;
-		public static FeldNameDSVV bgo => RESERVE;
-		public static FeldNameDSVV bgp => BBNR_VU;
-		public static FeldNameDSVV bgq => AKTENZEICHEN_VERURSACHER;
-		public static FeldNameDSVV bgr => DATENSATZ_ID;
-		public static FeldNameDSVV bgs => RESERVE2;
-		public static FeldNameDSVV bgt => MM_UEBERMITTLUNG;
-		public static FeldNameDSVV bgu => RESERVE3;
-		public static FeldNameDSVV bgv => MM_NAME;
-		public static FeldNameDSVV bgw => MM_GEBNAME;
-		public static FeldNameDSVV bgx => MM_ANSCHRIFT;
-		public static FeldNameDSVV bgy => RESERVE4;
 		public static FeldNameDSVV AZ_VU => AKTENZEICHEN_VERURSACHER;
 		public static FeldNameDSVV BBNR_ABS => BBNR_ABSENDER;
 		public static FeldNameDSVV BBNR_EMP => BBNR_EMPFAENGER;

@@ -72,26 +72,26 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 		
 			List fList = new ArrayList();
 		
-			fList.add(parseFeld(FeldNameDBAZ.bpi, offset, offset + LAENGE_KENNUNG, datensatz));
+			fList.add(parseFeld(FeldNameDBAZ.KENNUNG, offset, offset + LAENGE_KENNUNG, datensatz));
 			// Each advance must follow its field. Reordering these pairs would shift every later
 			// field.
 			offset += LAENGE_KENNUNG;
 		
-			fList.add(parseFeld(FeldNameDBAZ.bpj, offset, offset + LAENGE_KENNZST, datensatz));
+			fList.add(parseFeld(FeldNameDBAZ.KENNZ_STORNO, offset, offset + LAENGE_KENNZST, datensatz));
 			offset += LAENGE_KENNZST;
 		
-			fList.add(parseFeld(FeldNameDBAZ.bpk, offset, offset + LAENGE_LEAT, datensatz));
+			fList.add(parseFeld(FeldNameDBAZ.ART_DER_ZEIT, offset, offset + LAENGE_LEAT, datensatz));
 			offset += LAENGE_LEAT;
 		
-			fList.add(parseFeld(FeldNameDBAZ.bpl, offset, offset + LAENGE_ZRBG, datensatz));
+			fList.add(parseFeld(FeldNameDBAZ.ZEITRAUM_BEGINN, offset, offset + LAENGE_ZRBG, datensatz));
 			offset += LAENGE_ZRBG;
 		
-			fList.add(parseFeld(FeldNameDBAZ.bpm, offset, offset + LAENGE_ZREN, datensatz));
+			fList.add(parseFeld(FeldNameDBAZ.ZEITRAUM_ENDE, offset, offset + LAENGE_ZREN, datensatz));
 			// After this step the offset is 23, which equals LAENGE_DBAZ.
 			offset += LAENGE_ZREN;
 		
 		
-			return new Baustein(BausteinName.bp, fList);
+			return new Baustein(BausteinName.DBAZ, fList);
 		}
 
 		/// <summary> {@inheritDoc} </summary>
@@ -107,7 +107,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 		public override Fehler getFehlerBausteinNichtVorhanden()
 		{
 			// The error reported when this block is absent is taken from the DSAE error numbers.
-			return new Fehler(FehlerNummerDSAE.ada);
+			return new Fehler(FehlerNummerDSAE.DSAE930);
 		}
 	}
 }

@@ -119,18 +119,18 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
             }
             offset = INDEX_ANZAHL;
             ArrayList felder = new ArrayList();
-            // The count is read first so the loop bound is known; bsq still keeps the raw digit as
+            // The count is read first so the loop bound is known; KENNUNG still keeps the raw digit as
             // a field.
             int anzahl = getAnzahlWiederholung(datensatz.Substring(offset, LAENGE_ANZAHL_BF));
-            felder.add(parseFeld(FeldNameDBBF.bsq, offset, offset + LAENGE_ANZAHL_BF, datensatz
+            felder.add(parseFeld(FeldNameDBBF.KENNUNG, offset, offset + LAENGE_ANZAHL_BF, datensatz
                                     ));
             offset += LAENGE_ANZAHL_BF;
-            felder.add(parseFeld(FeldNameDBBF.bsr, offset, offset + LAENGE_RESERVE, datensatz));
+            felder.add(parseFeld(FeldNameDBBF.ANBF, offset, offset + LAENGE_RESERVE, datensatz));
             offset += LAENGE_RESERVE;
-            // Repetition n is stored under the constant with ordinal(bss) + n. FeldNameDBBF must
-            // therefore declare the repeated fields consecutively from bss, at least nine of them
+            // Repetition n is stored under the constant with ordinal(RESERVE) + n. FeldNameDBBF must
+            // therefore declare the repeated fields consecutively from RESERVE, at least nine of them
             // for a count of 9.
-            int feldIndex = FeldNameDBBF.bss.ordinal();
+            int feldIndex = FeldNameDBBF.RESERVE.ordinal();
             for (int wiederholung = 0; wiederholung < anzahl; wiederholung++)
             {
                 felder.add(parseFeld(FeldNameDBBF.values()[feldIndex], offset,
@@ -139,8 +139,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
                 offset += LAENGE_BESTANDSFEHLER;
                 feldIndex++;
             }
-            // The field list is in record order: bsq, bsr, then the repetitions.
-            return new Baustein(BausteinName.bc, felder);
+            // The field list is in record order: KENNUNG, ANBF, then the repetitions.
+            return new Baustein(BausteinName.DBBF, felder);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -184,7 +184,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
         [LineNumberTable(104)]
         public override Fehler getFehlerBausteinNichtVorhanden()
         {
-            return new Fehler(FehlerNummerDSME.awk);
+            return new Fehler(FehlerNummerDSME.DSME935);
         }
 
         /// <summary>

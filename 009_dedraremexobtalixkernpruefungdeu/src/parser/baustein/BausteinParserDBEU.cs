@@ -42,10 +42,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			global::java.util.ArrayList arrayList = new global::java.util.ArrayList();
 			// The bounds are literals that repeat the INDEX constants, so they must be kept in
 			// step with them.
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBEU.bou, 0, 4, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBEU.bov, 4, 7, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBEU.bow, 7, 27, datensatz));
-			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(global::de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.au, arrayList);
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBEU.KENNUNG, 0, 4, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBEU.GB_LAND, 4, 7, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBEU.EUVSNR, 7, 27, datensatz));
+			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(global::de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBEU, arrayList);
 		}
 
 		/// <summary>
@@ -61,7 +61,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 		[MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(49)]
 		public override global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler getFehlerBausteinNichtVorhanden()
 		{
-			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.awj);
+			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME934);
 		}
 	}
 }

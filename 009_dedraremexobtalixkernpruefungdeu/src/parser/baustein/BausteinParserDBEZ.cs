@@ -27,18 +27,18 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein {
 		[LineNumberTable(new byte[] { 8, 102, 117, 117, 117, 118, 107, 33, 139, 107, 33, 139, 107, 33, 139, 119, 107, 33, 139, 119, 107, 33, 171 })]
 		public override Baustein parse(string datensatz) {
 			ArrayList arrayList = new ArrayList();
-			arrayList.add(this.parseFeld(FeldNameDBEZ.bry, 0, 4, datensatz));
-			arrayList.add(this.parseFeld(FeldNameDBEZ.brz, 4, 5, datensatz));
-			arrayList.add(this.parseFeld(FeldNameDBEZ.bsa, 5, 7, datensatz));
-			arrayList.add(this.parseFeld(FeldNameDBEZ.bsb, 7, 9, datensatz));
-			arrayList.add(this.parseFeld(FeldNameDBEZ.bsc, 9, 17, datensatz));
-			arrayList.add(this.parseFeld(FeldNameDBEZ.bsd, 17, 25, datensatz));
-			arrayList.add(this.parseFeld(FeldNameDBEZ.bse, 25, 26, datensatz));
-			arrayList.add(this.parseFeld(FeldNameDBEZ.bsf, 26, 32, datensatz));
-			arrayList.add(this.parseFeld(FeldNameDBEZ.bsg, 32, 39, datensatz));
-			arrayList.add(this.parseFeld(FeldNameDBEZ.bsh, 39, 40, datensatz));
-			arrayList.add(this.parseFeld(FeldNameDBEZ.bsi, 40, 41, datensatz));
-			return new Baustein(BausteinName.bo, arrayList);
+			arrayList.add(this.parseFeld(FeldNameDBEZ.KENNUNG, 0, 4, datensatz));
+			arrayList.add(this.parseFeld(FeldNameDBEZ.KENNZ_STORNO, 4, 5, datensatz));
+			arrayList.add(this.parseFeld(FeldNameDBEZ.LEISTUNGSART, 5, 7, datensatz));
+			arrayList.add(this.parseFeld(FeldNameDBEZ.ABGABEGRUND, 7, 9, datensatz));
+			arrayList.add(this.parseFeld(FeldNameDBEZ.ZEITRAUM_BEGINN, 9, 17, datensatz));
+			arrayList.add(this.parseFeld(FeldNameDBEZ.ZEITRAUM_ENDE, 17, 25, datensatz));
+			arrayList.add(this.parseFeld(FeldNameDBEZ.WAEHRUNGSKENNZ, 25, 26, datensatz));
+			arrayList.add(this.parseFeld(FeldNameDBEZ.ENTGELT, 26, 32, datensatz));
+			arrayList.add(this.parseFeld(FeldNameDBEZ.BEITRAGSANTEIL, 32, 39, datensatz));
+			arrayList.add(this.parseFeld(FeldNameDBEZ.KENNZ_RECHTSKREIS, 39, 40, datensatz));
+			arrayList.add(this.parseFeld(FeldNameDBEZ.KENNZ_WIEDEREINGLIEDERUNG, 40, 41, datensatz));
+			return new Baustein(BausteinName.DBEZ, arrayList);
 		}
 
 		/// <summary>
@@ -53,7 +53,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein {
 
 		[LineNumberTable(86)]
 		public override Fehler getFehlerBausteinNichtVorhanden() {
-			return new Fehler(FehlerNummerDSAE.adf);
+			return new Fehler(FehlerNummerDSAE.DSAE931);
 		}
 
 		/// <summary>

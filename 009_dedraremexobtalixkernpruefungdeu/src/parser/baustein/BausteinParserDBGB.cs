@@ -88,23 +88,23 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			List fList = new ArrayList();
 
 			// Kennung std
-			fList.add(parseFeld(FeldNameDBGB.boz, INDEX_KENNUNG_BEGINN, INDEX_KENNUNG_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDBGB.KENNUNG, INDEX_KENNUNG_BEGINN, INDEX_KENNUNG_ENDE, datensatz));
 
-			fList.add(parseFeld(FeldNameDBGB.bpa, INDEX_GBNAME_BEGINN, INDEX_GBNAME_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDBGB.GB_NAME, INDEX_GBNAME_BEGINN, INDEX_GBNAME_ENDE, datensatz));
 
-			fList.add(parseFeld(FeldNameDBGB.bpb, INDEX_GBVOSA_BEGINN, INDEX_GBVOSA_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDBGB.GB_VORSATZWORT, INDEX_GBVOSA_BEGINN, INDEX_GBVOSA_ENDE, datensatz));
 
-			fList.add(parseFeld(FeldNameDBGB.bpc, INDEX_NAZU_BEGINN, INDEX_NAZU_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDBGB.GB_NAMENSZUSATZ, INDEX_NAZU_BEGINN, INDEX_NAZU_ENDE, datensatz));
 
-			fList.add(parseFeld(FeldNameDBGB.bpd, INDEX_GBDT_BEGINN, INDEX_GBDT_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDBGB.GEBURTSDATUM, INDEX_GBDT_BEGINN, INDEX_GBDT_ENDE, datensatz));
 
-			fList.add(parseFeld(FeldNameDBGB.bpe, INDEX_GE_BEGINN, INDEX_GE_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDBGB.GESCHLECHT, INDEX_GE_BEGINN, INDEX_GE_ENDE, datensatz));
 
 			// The end is computed as 83 + 34 = 117, which is the same value as IDNEX_GBORT_ENDE
 			// and LAENGE_DBGB.
-			fList.add(parseFeld(FeldNameDBGB.bpf, INDEX_GBORT_BEGINN, INDEX_GBORT_BEGINN + 34, datensatz));
+			fList.add(parseFeld(FeldNameDBGB.GB_ORT, INDEX_GBORT_BEGINN, INDEX_GBORT_BEGINN + 34, datensatz));
 		
-			return new Baustein(BausteinName.ar, fList);
+			return new Baustein(BausteinName.DBGB, fList);
 		}
 
 
@@ -122,7 +122,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 		public override Fehler getFehlerBausteinNichtVorhanden()
 		{
 			// The error reported when this block is absent is taken from the DSME error numbers.
-			return new Fehler(FehlerNummerDSME.awh);
+			return new Fehler(FehlerNummerDSME.DSME932);
 		}
 	}
 }

@@ -63,18 +63,18 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 		public override global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein parse(string datensatz)
 		{
 			global::java.util.ArrayList arrayList = new global::java.util.ArrayList();
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKA.blq, 0, 4, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKA.KENNUNG, 0, 4, datensatz));
 			// This mixes named constants with literals, so the literal here and the matching INDEX
 			// constant must be changed together.
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKA.blr, 4, INDEX_NAME_BEZEICHNUNG_1_ENDE, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKA.bls, INDEX_POSTLEITZHAL_ZUSTELL_BEGINN, 104, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKA.blt, 104, 138, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKA.blu, 138, 171, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKA.blv, 171, 180, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKA.blw, 180, INDEX_POSTLEITZAHL_POSTFACH_ENDE, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKA.NAME_BEZEICHNUNG1, 4, INDEX_NAME_BEZEICHNUNG_1_ENDE, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKA.POSTLEITZAHL_ZUSTELL, INDEX_POSTLEITZHAL_ZUSTELL_BEGINN, 104, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKA.ORT, 104, 138, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKA.STRASSE, 138, 171, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKA.HAUSNUMMER, 171, 180, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKA.POSTLEITZAHL_POSTFACH, 180, INDEX_POSTLEITZAHL_POSTFACH_ENDE, datensatz));
 			// This field ends at 208, the same value that getLaenge returns.
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKA.blx, INDEX_RESERVE_BEGINN, 208, datensatz));
-			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(global::de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.bk, arrayList);
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKA.RESERVE, INDEX_RESERVE_BEGINN, 208, datensatz));
+			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(global::de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBKA, arrayList);
 		}
 
 		/// <summary>
@@ -91,7 +91,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 		public override global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler getFehlerBausteinNichtVorhanden()
 		{
 			// This is the error reported when the DBKA segment is absent from the record.
-			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSBD.aim);
+			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSBD.DSBD930);
 		}
 	}
 }

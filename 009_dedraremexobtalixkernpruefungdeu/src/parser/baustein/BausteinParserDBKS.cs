@@ -74,15 +74,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			List fList = new ArrayList();
 
 			// The fields are added in the order of their positions in the block.
-			fList.add(parseFeld(FeldNameDBKS.bpp, INDEX_KENNUNG_BEGINN, INDEX_KENNUNG_ENDE, datensatz));
-			fList.add(parseFeld(FeldNameDBKS.bpq, INDEX_KENNZKS_BEGINN, INDEX_KENNZKS_ENDE, datensatz));
-			fList.add(parseFeld(FeldNameDBKS.bps, INDEX_VERSICHERUNGSARTEN_BEGINN, INDEX_VERSICHERUNGSARTEN_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDBKS.KENNUNG, INDEX_KENNUNG_BEGINN, INDEX_KENNUNG_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDBKS.KENNZ_KNV_SEE, INDEX_KENNZKS_BEGINN, INDEX_KENNZKS_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDBKS.VERSICHERUNGSARTEN, INDEX_VERSICHERUNGSARTEN_BEGINN, INDEX_VERSICHERUNGSARTEN_ENDE, datensatz));
 
 			// Die Versichertenkontonummer/Versicherungsnummer des
 			// Versicherten wird einfach übergangen.
-			fList.add(parseFeld(FeldNameDBKS.bpw, INDEX_GARVAREN_BEGINN, INDEX_GARVAREN_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDBKS.GARVAREN, INDEX_GARVAREN_BEGINN, INDEX_GARVAREN_ENDE, datensatz));
 
-			return new Baustein(BausteinName.aw, fList);
+			return new Baustein(BausteinName.DBKS, fList);
 		}
 
 		/// <summary> {@inheritDoc} </summary>
@@ -99,7 +99,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 		public override Fehler getFehlerBausteinNichtVorhanden()
 		{
 			// The error reported when this block is absent is taken from the DSME error numbers.
-			return new Fehler(FehlerNummerDSME.awl);
+			return new Fehler(FehlerNummerDSME.DSME936);
 		}
 	}
 }

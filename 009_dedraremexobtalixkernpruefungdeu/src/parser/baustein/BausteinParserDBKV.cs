@@ -102,26 +102,26 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			ArrayList felder = new ArrayList();
 			// All indices are relative to the string passed in, so the caller must hand over a
 			// string that starts at this block.
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.bhv, INDEX_KENNUNG_BEGINN, INDEX_KENNUNG_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.bhw, INDEX_KENNZST_BEGINN, INDEX_KENNZST_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.bhx, INDEX_RESERVE1_BEGINN, INDEX_RESERVE1_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.bhy, INDEX_SVTAGE_BEGINN, INDEX_SVTAGE_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.bhz, INDEX_ZRBG_BEGINN, INDEX_ZRBG_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.bia, INDEX_ZREN_BEGINN, INDEX_ZREN_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.bib, INDEX_RESERVE2_BEGINN, INDEX_RESERVE2_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.bic, INDEX_EZEG_BEGINN, INDEX_EZEG_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.bid, INDEX_RESERVE3_BEGINN, INDEX_RESERVE3_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.bie, INDEX_BYGR_BEGINN, INDEX_BYGR_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.bif, INDEX_KENNZRK_BEGINN, INDEX_KENNZRK_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.big, INDEX_LFDKV_BEGINN, INDEX_LFDKV_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.bih, INDEX_LFDRV_BEGINN, INDEX_LFDRV_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.bii, INDEX_LFDAV_BEGINN, INDEX_LFDAV_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.KENNUNG, INDEX_KENNUNG_BEGINN, INDEX_KENNUNG_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.KENNZ_STORNO, INDEX_KENNZST_BEGINN, INDEX_KENNZST_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.RESERVE1, INDEX_RESERVE1_BEGINN, INDEX_RESERVE1_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.SV_TAGE, INDEX_SVTAGE_BEGINN, INDEX_SVTAGE_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.ZEITRAUM_BEGINN, INDEX_ZRBG_BEGINN, INDEX_ZRBG_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.ZEITRAUM_ENDE, INDEX_ZREN_BEGINN, INDEX_ZREN_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.RESERVE2, INDEX_RESERVE2_BEGINN, INDEX_RESERVE2_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.EINMALIGES_ENTGELT, INDEX_EZEG_BEGINN, INDEX_EZEG_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.RESERVE3, INDEX_RESERVE3_BEGINN, INDEX_RESERVE3_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.BEITRAGS_GRUPPE, INDEX_BYGR_BEGINN, INDEX_BYGR_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.KENNZ_RECHTSKREIS, INDEX_KENNZRK_BEGINN, INDEX_KENNZRK_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.LAUFENDES_ENTGELT_KV, INDEX_LFDKV_BEGINN, INDEX_LFDKV_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.LAUFENDES_ENTGELT_RV, INDEX_LFDRV_BEGINN, INDEX_LFDRV_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.LAUFENDES_ENTGELT_AV, INDEX_LFDAV_BEGINN, INDEX_LFDAV_ENDE, datensatz));
 			// The last reserve runs from 97 to 150 (53 characters) and closes the block at its
 			// full length.
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.bij, INDEX_RESERVE4_BEGINN, INDEX_RESERVE4_ENDE, datensatz));
-			// The block is registered under BausteinName.bb, not under a name spelled like the
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBKV.RESERVE4, INDEX_RESERVE4_BEGINN, INDEX_RESERVE4_ENDE, datensatz));
+			// The block is registered under BausteinName.DBKV, not under a name spelled like the
 			// class.
-			return new de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(BausteinName.bb, felder);
+			return new de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(BausteinName.DBKV, felder);
 		}
 
 		/// <summary>
@@ -147,7 +147,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 		{
 			// The error number comes from the FehlerNummerDSME set, not from a set named after
 			// this block.
-			return new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.awq);
+			return new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME941);
 		}
 	}
 

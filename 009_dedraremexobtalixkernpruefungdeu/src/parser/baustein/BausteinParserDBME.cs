@@ -92,21 +92,21 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			// The bounds below are literals that repeat the INDEX constants, so moving a field
 			// means changing both. Ends are exclusive, since adjacent ranges share a boundary:
 			// 0..4 covers four characters.
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.bla, 0, 4, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.blb, 4, 5, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.blc, 5, 6, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.bld, 6, 14, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.ble, 14, 22, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.blf, 22, 24, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.blg, 24, 25, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.blh, 25, 31, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.bli, 31, 35, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.blj, 35, 44, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.blk, 44, 45, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.bll, 45, 46, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.blm, 46, 47, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.bln, 47, 147, datensatz));
-			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(global::de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.ap, arrayList);
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.KENNUNG, 0, 4, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.KENNZ_STORNO, 4, 5, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.KENNZ_GLEITZONE, 5, 6, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.ZEITRAUM_BEGINN, 6, 14, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.ZEITRAUM_ENDE, 14, 22, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.ZAHL_TAGE, 22, 24, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.WAEHRUNGS_KENNZ, 24, 25, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.ENTGELT, 25, 31, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.BEITRAGS_GRUPPE, 31, 35, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.TAETIGKEITS_SC, 35, 44, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.KENNZ_RECHTSKREIS, 44, 45, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.KENNZ_MEHRFACH, 45, 46, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.KENNZ_AP, 46, 47, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBME.RESERVE, 47, 147, datensatz));
+			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(global::de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBME, arrayList);
 		}
 
 		/// <summary>
@@ -126,7 +126,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 		[global::IKVM.Attributes.Signature("()Lde/draremex/obtalix/kernpruefung/deuev/basis/model/Fehler<+Lde/draremex/obtalix/kernpruefung/deuev/basis/model/FehlerNummer;>;")]
 		public override global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler getFehlerBausteinNichtVorhanden()
 		{
-			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.awf);
+			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME930);
 		}
 	}
 }

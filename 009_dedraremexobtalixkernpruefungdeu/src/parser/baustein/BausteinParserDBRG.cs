@@ -71,9 +71,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein {
 			ArrayList arrayList = new ArrayList();
 			// Only the identifier and the counter become fields. The repeating parts count towards
 			// the length but are not split.
-			arrayList.add(parseFeld(FeldNameDBRG.bsl, 0, 4, datensatz));
-			arrayList.add(parseFeld(FeldNameDBRG.bsm, 206, 208, datensatz));
-			return new Baustein(BausteinName.az, arrayList);
+			arrayList.add(parseFeld(FeldNameDBRG.KENNUNG, 0, 4, datensatz));
+			arrayList.add(parseFeld(FeldNameDBRG.ZAEHLER, 206, 208, datensatz));
+			return new Baustein(BausteinName.DBRG, arrayList);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -87,7 +87,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein {
 
 		[LineNumberTable(87)]
 		public override Fehler getFehlerBausteinNichtVorhanden() {
-			return new Fehler(FehlerNummerDSME.awo);
+			return new Fehler(FehlerNummerDSME.DSME939);
 		}
 
 		private static Logger LOGGER;

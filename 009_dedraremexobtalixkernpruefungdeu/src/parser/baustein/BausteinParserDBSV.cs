@@ -35,9 +35,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 		public override global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein parse(string datensatz)
 		{
 			global::java.util.ArrayList arrayList = new global::java.util.ArrayList();
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBSV.bma, 0, 4, datensatz));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBSV.bmb, 4, 5, datensatz));
-			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(global::de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.ax, arrayList);
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBSV.KENNUNG, 0, 4, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBSV.KENNZ_SVA, 4, 5, datensatz));
+			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(global::de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBSV, arrayList);
 		}
 
 		/// <summary>
@@ -53,7 +53,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 		[MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(43)]
 		public override global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler getFehlerBausteinNichtVorhanden()
 		{
-			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.awm);
+			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME937);
 		}
 	}
 }

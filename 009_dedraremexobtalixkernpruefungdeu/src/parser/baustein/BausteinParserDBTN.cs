@@ -94,19 +94,19 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			// Field order follows position order. Skipped ranges produce no entry, so the list
 			// holds 11 fields.
 			ArrayList felder = new ArrayList();
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.bim, INDEX_KENNUNG_BEGINN, INDEX_KENNUNG_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.bin, INDEX_SOFORTMELDEPFLICHT_BEGINN, INDEX_SOFORTMELDEPFLICHT_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.bio, INDEX_ENTSCHEIDUNG_SO_BEGINN, INDEX_ENTSCHEIDUNG_SO_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.bip, INDEX_GUELTIGKEIT_SO_BEGINN, INDEX_GUELTIGKEIT_SO_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.bir, INDEX_INSOLVENZ_GELD_BEGINN, INDEX_INSOLVENZ_GELD_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.bit, INDEX_ENTSCHEIDUNG_IU_BEGINN, INDEX_ENTSCHEIDUNG_IU_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.biu, INDEX_GUELTIGKEIT_IU_BEGINN, INDEX_GUELTIGKEIT_IU_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.biw, INDEX_UMLAGEPFLICHT_U1_BEGINN, INDEX_UMLAGEPFLICHT_U1_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.bix, INDEX_DATUM_ENTSCHEIDUNG_U1_BEGINN, INDEX_DATUM_ENTSCHEIDUNG_U1_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.biy, INDEX_GUELTIGKEIT_U1_BEGINN, INDEX_GUELTIGKEIT_U1_ENDE, datensatz));
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.bja, INDEX_RESERVE_BEGINN, INDEX_RESERVE_ENDE, datensatz));
-			// The block is registered under BausteinName.bl.
-			return new de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(BausteinName.bl, felder);
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.KENNUNG, INDEX_KENNUNG_BEGINN, INDEX_KENNUNG_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.SOFORTMELDEPFLICHT, INDEX_SOFORTMELDEPFLICHT_BEGINN, INDEX_SOFORTMELDEPFLICHT_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.ENTSCHEIDUNG_SO, INDEX_ENTSCHEIDUNG_SO_BEGINN, INDEX_ENTSCHEIDUNG_SO_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.GUELTIGKEIT_SO, INDEX_GUELTIGKEIT_SO_BEGINN, INDEX_GUELTIGKEIT_SO_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.INSOLVENZGELD, INDEX_INSOLVENZ_GELD_BEGINN, INDEX_INSOLVENZ_GELD_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.ENTSCHEIDUNG_IU, INDEX_ENTSCHEIDUNG_IU_BEGINN, INDEX_ENTSCHEIDUNG_IU_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.GUELTIGKEIT_IU, INDEX_GUELTIGKEIT_IU_BEGINN, INDEX_GUELTIGKEIT_IU_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.UMLAGEPFLICHT_U1, INDEX_UMLAGEPFLICHT_U1_BEGINN, INDEX_UMLAGEPFLICHT_U1_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.DATUM_ENTSCHEIDUNG_U1, INDEX_DATUM_ENTSCHEIDUNG_U1_BEGINN, INDEX_DATUM_ENTSCHEIDUNG_U1_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.GUELTIGKEIT_U1, INDEX_GUELTIGKEIT_U1_BEGINN, INDEX_GUELTIGKEIT_U1_ENDE, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBTN.RESERVE, INDEX_RESERVE_BEGINN, INDEX_RESERVE_ENDE, datensatz));
+			// The block is registered under BausteinName.DBTN.
+			return new de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(BausteinName.DBTN, felder);
 		}
 
 		/// <summary>
@@ -130,7 +130,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 		public override de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler getFehlerBausteinNichtVorhanden()
 		{
 			// The error number comes from the FehlerNummerDSBD set.
-			return new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSBD.ain);
+			return new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSBD.DSBD932);
 		}
 	}
 

@@ -59,7 +59,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler getFehlerBausteinNichtVorhanden()
 		{
-			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.awk);
+			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME935);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining), Throws(new string[] { "de.draremex.obtalix.kernpruefung.deuev.basis.parser.DatensatzAufbauException" })]
@@ -79,14 +79,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			// The count is converted before any field is added, so a non-numeric count throws
 			// before any field is parsed.
 			int anzahlWiederholung = getAnzahlWiederholung(global::java.lang.String.instancehelper_substring(datensatz, offset, offset + 1));
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBUV.bmf, offset, offset + 1, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBUV.ANZAHL_UV, offset, offset + 1, datensatz));
 			offset++;
-			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBUV.bmg, offset, offset + 15, datensatz));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBUV.RESERVE, offset, offset + 15, datensatz));
 			offset += 15;
 			// Field names for the blocks are taken by ordinal, seven per repetition. Repetition k
-			// uses ordinals bmh+7k to bmh+7k+6, so FeldNameDBUV must declare the seven names after
-			// bmh in this order, once for each possible repetition.
-			int feldIndex = global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBUV.bmh.ordinal();
+			// uses ordinals UV_GRUND_1+7k to UV_GRUND_1+7k+6, so FeldNameDBUV must declare the seven names after
+			// UV_GRUND_1 in this order, once for each possible repetition.
+			int feldIndex = global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBUV.UV_GRUND_1.ordinal();
 			// With a count of 0 the loop is skipped, and only the count and reserve fields are
 			// added.
 			for (int i = 0; i < anzahlWiederholung; i++)
@@ -113,7 +113,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 				offset += 4;
 				feldIndex++;
 			}
-			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(global::de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.av, arrayList);
+			return new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(global::de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBUV, arrayList);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(new byte[] { 63, 130, 99, 116, 176, 105, 148, 37, 171, 98, 110, 34, 33, 194 }), Throws(new string[] { "de.draremex.obtalix.kernpruefung.deuev.basis.parser.DatensatzAufbauException" })]

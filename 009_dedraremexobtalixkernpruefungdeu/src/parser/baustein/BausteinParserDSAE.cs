@@ -145,60 +145,60 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			List fList = new ArrayList();
 
 			// Kennung std
-			fList.add(parseFeld(FeldNameDSAE.brc, INDEX_KENNUNG_BEGINN, INDEX_KENNUNG_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.KENNUNG, INDEX_KENNUNG_BEGINN, INDEX_KENNUNG_ENDE, datensatz));
 
 			// Verfahrenskennung
-			fList.add(parseFeld(FeldNameDSAE.brd, INDEX_VERFAHREN_BEGINN, INDEX_VERFAHREN_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.VERFAHREN, INDEX_VERFAHREN_BEGINN, INDEX_VERFAHREN_ENDE, datensatz));
 
 			// Positions 9 to 23 hold a 15-character field.
-			fList.add(parseFeld(FeldNameDSAE.bre, INDEX_BBNRAB_BEGINN, INDEX_BBNRAB_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.BBNR_ABSENDER, INDEX_BBNRAB_BEGINN, INDEX_BBNRAB_ENDE, datensatz));
 
-			fList.add(parseFeld(FeldNameDSAE.brf, INDEX_BBNREP_BEGINN, INDEX_BBNREP_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.BBNR_EMPFAENGER, INDEX_BBNREP_BEGINN, INDEX_BBNREP_ENDE, datensatz));
 
-			fList.add(parseFeld(FeldNameDSAE.brg, INDEX_VERNR_BEGINN, INDEX_VERNR_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.VERSIONS_NR, INDEX_VERNR_BEGINN, INDEX_VERNR_ENDE, datensatz));
 
 			// Erstelldatum
-			fList.add(parseFeld(FeldNameDSAE.brh, INDEX_ED_BEGINN, INDEX_ED_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.DATUM_ERSTELLUNG, INDEX_ED_BEGINN, INDEX_ED_ENDE, datensatz));
 
 			// Fehlerkennzeichen
-			fList.add(parseFeld(FeldNameDSAE.bri, INDEX_FEKZ_BEGINN, INDEX_FEKZ_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.FEHLER_KENNZ, INDEX_FEKZ_BEGINN, INDEX_FEKZ_ENDE, datensatz));
 
 			// Fehleranzahl
-			fList.add(parseFeld(FeldNameDSAE.brj, INDEX_FEAN_BEGINN, INDEX_FEAN_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.FEHLER_ANZAHL, INDEX_FEAN_BEGINN, INDEX_FEAN_ENDE, datensatz));
 
 			// Positions 63 to 74 hold a 12-character field.
-			fList.add(parseFeld(FeldNameDSAE.brk, INDEX_VSNR_BEGINN, INDEX_VSNR_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.VSNR, INDEX_VSNR_BEGINN, INDEX_VSNR_ENDE, datensatz));
 
-			fList.add(parseFeld(FeldNameDSAE.brl, INDEX_VSTR_BEGINN, INDEX_VSTR_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.VSTR, INDEX_VSTR_BEGINN, INDEX_VSTR_ENDE, datensatz));
 
-			fList.add(parseFeld(FeldNameDSAE.brm, INDEX_BBNRVU_BEGINN, INDEX_BBNRVU_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.BBNR_VU, INDEX_BBNRVU_BEGINN, INDEX_BBNRVU_ENDE, datensatz));
 
-			fList.add(parseFeld(FeldNameDSAE.brn, INDEX_AZ_VU_BEGINN, INDEX_AZ_VU_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.AKTENZEICHEN_VERURSACHER, INDEX_AZ_VU_BEGINN, INDEX_AZ_VU_ENDE, datensatz));
 
 			// Reserve1
-			fList.add(parseFeld(FeldNameDSAE.bro, INDEX_RESERVE1_BEGINN, INDEX_RESERVE1_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.RESERVE1, INDEX_RESERVE1_BEGINN, INDEX_RESERVE1_ENDE, datensatz));
 
 			// Positions 170 and 171 each hold a single character, one for this field and one for
 			// the next.
-			fList.add(parseFeld(FeldNameDSAE.brp, INDEX_MMAZ_BEGINN, INDEX_MMAZ_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.MM_ANRECHNUNGSZEITEN, INDEX_MMAZ_BEGINN, INDEX_MMAZ_ENDE, datensatz));
 
-			fList.add(parseFeld(FeldNameDSAE.brq, INDEX_MMEZ_BEGINN, INDEX_MMEZ_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.MM_ENTGELT_ERSATZLEISTUNGSZEITEN, INDEX_MMEZ_BEGINN, INDEX_MMEZ_ENDE, datensatz));
 
 			// Reserve2
-			fList.add(parseFeld(FeldNameDSAE.brr, INDEX_RESERVE2_BEGINN, INDEX_RESERVE2_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.RESERVE2, INDEX_RESERVE2_BEGINN, INDEX_RESERVE2_ENDE, datensatz));
 
-			fList.add(parseFeld(FeldNameDSAE.brs, INDEX_KENNZUE_BEGINN, INDEX_KENNZUE_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.KENNZ_UEBERGANG, INDEX_KENNZUE_BEGINN, INDEX_KENNZUE_ENDE, datensatz));
 
 			// Reserve3
-			fList.add(parseFeld(FeldNameDSAE.brt, INDEX_RESERVE3_BEGINN, INDEX_RESERVE3_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.RESERVE3, INDEX_RESERVE3_BEGINN, INDEX_RESERVE3_ENDE, datensatz));
 
-			fList.add(parseFeld(FeldNameDSAE.bru, INDEX_VERNRKP_BEGINN, INDEX_VERNRKP_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.VERSIONS_NR_KP, INDEX_VERNRKP_BEGINN, INDEX_VERNRKP_ENDE, datensatz));
 
 			// Reserve4
-			fList.add(parseFeld(FeldNameDSAE.brv, INDEX_RESERVE4_BEGINN, INDEX_RESERVE4_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSAE.RESERVE4, INDEX_RESERVE4_BEGINN, INDEX_RESERVE4_ENDE, datensatz));
 
 			// The Baustein holds twenty fields.
-			return new Baustein(BausteinName.bm, fList);
+			return new Baustein(BausteinName.DSAE, fList);
 		}
 
 		/// <summary> {@inheritDoc} </summary>

@@ -175,93 +175,93 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
             // No null or length check is made before the first parseFeld call. Fields are added in
             // ascending position.
             ArrayList d = new ArrayList();
-            d.add(parseFeld(FeldNameDSBD.btd, INDEX_KENNUNG_BEGINN,
+            d.add(parseFeld(FeldNameDSBD.KENNUNG, INDEX_KENNUNG_BEGINN,
                                    INDEX_KENNUNG_ENDE, datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.bte, INDEX_VERFAHREN_BEGINN,
+            d.add(parseFeld(FeldNameDSBD.VERFAHREN, INDEX_VERFAHREN_BEGINN,
                                    INDEX_VERFAHREN_ENDE, datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.btf,
+            d.add(parseFeld(FeldNameDSBD.BBNR_ABSENDER,
                                    INDEX_BBNR_ABSENDER_BEGINN, INDEX_BBNR_ABSENDER_ENDE,
                                    datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.btg,
+            d.add(parseFeld(FeldNameDSBD.BBNR_EMPFAENGER,
                                    INDEX_BBNR_EMPFAENGER_BEGINN, INDEX_BBNR_EMPFAENGER_ENDE,
                                    datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.bth, INDEX_VERSION_BEGINN, INDEX_VERSION_ENDE,
+            d.add(parseFeld(FeldNameDSBD.VERSIONS_NR, INDEX_VERSION_BEGINN, INDEX_VERSION_ENDE,
                                    datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.bti, INDEX_DATUM_ERSTELLUNG_BEGINN,
+            d.add(parseFeld(FeldNameDSBD.DATUM_ERSTELLUNG, INDEX_DATUM_ERSTELLUNG_BEGINN,
                                    INDEX_DATUM_ERSTELLUNG_ENDE, datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.btj,
+            d.add(parseFeld(FeldNameDSBD.FEHLER_KENNZ,
                                    INDEX_FEHLERKENNZEICHNUNG_BEGINN, INDEX_FEHLERKENNZEICHNUNG_ENDE,
                                    datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.btk, INDEX_FEHLERANZAHL_BEGINN,
+            d.add(parseFeld(FeldNameDSBD.FEHLER_ANZAHL, INDEX_FEHLERANZAHL_BEGINN,
                                    INDEX_FEHLERANZAHL_ENDE, datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.btl, INDEX_BBNR_BETRIEBSSTAETTE_BEGINN,
+            d.add(parseFeld(FeldNameDSBD.BBNR_BETRIEBSSTAETTE, INDEX_BBNR_BETRIEBSSTAETTE_BEGINN,
                                    INDEX_BBNR_BETRIEBSSTAETTE_ENDE, datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.btm, INDEX_RESERVE_1_BEGINN,
+            d.add(parseFeld(FeldNameDSBD.RESERVE1, INDEX_RESERVE_1_BEGINN,
                                    INDEX_RESERVE_1_ENDE, datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.btn, INDEX_BBNR_ABRECHNUNGSSTELLE_BEGINN,
+            d.add(parseFeld(FeldNameDSBD.BBNR_ABRECHNUNGSSTELLE, INDEX_BBNR_ABRECHNUNGSSTELLE_BEGINN,
                                    INDEX_BBNR_ABRECHNUNGSSTELLE_ENDE, datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.bto, INDEX_ABGABEGRUND_BEGINN, INDEX_ABGABEGRUND_ENDE,
+            d.add(parseFeld(FeldNameDSBD.ABGABEGRUND, INDEX_ABGABEGRUND_BEGINN, INDEX_ABGABEGRUND_ENDE,
                                    datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.btp, INDEX_WIRTSCHAFTSUNTERKLASSE_BEGINN,
+            d.add(parseFeld(FeldNameDSBD.WIRTSCHAFTSUNTERKLASSE, INDEX_WIRTSCHAFTSUNTERKLASSE_BEGINN,
                                    INDEX_WIRTSCHAFTSUNTERKLASSE_ENDE, datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.btq, INDEX_NAME_BEZEICHNUNG_1_BEGINN,
+            d.add(parseFeld(FeldNameDSBD.NAME_BEZEICHNUNG1, INDEX_NAME_BEZEICHNUNG_1_BEGINN,
                                    INDEX_NAME_BEZEICHNUNG_1_ENDE, datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.btr, INDEX_POSTLEITZAHL_ZUSTELL_BEGINN,
+            d.add(parseFeld(FeldNameDSBD.POSTLEITZAHL_ZUSTELL, INDEX_POSTLEITZAHL_ZUSTELL_BEGINN,
                                    INDEX_POSTLEITZAHL_ZUSTELL_ENDE, datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.bts, INDEX_ORT_BEGINN, INDEX_ORT_ENDE, datensatz
+            d.add(parseFeld(FeldNameDSBD.ORT, INDEX_ORT_BEGINN, INDEX_ORT_ENDE, datensatz
                                    ));
-            d.add(parseFeld(FeldNameDSBD.btt, INDEX_STRASSE_BEGINN, INDEX_STRASSE_ENDE,
+            d.add(parseFeld(FeldNameDSBD.STRASSE, INDEX_STRASSE_BEGINN, INDEX_STRASSE_ENDE,
                                    datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.btu, INDEX_HAUSNUMMER_BEGINN,
+            d.add(parseFeld(FeldNameDSBD.HAUSNUMMER, INDEX_HAUSNUMMER_BEGINN,
                                    INDEX_HAUSNUMMER_ENDE, datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.btv,
+            d.add(parseFeld(FeldNameDSBD.POSTLEITZAHL_POSTFACH,
                                    INDEX_POSTLEITZAHL_POSTFACH_BEGINN, INDEX_POSTLEITZAHL_POSTFACH_ENDE,
                                    datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.btw, INDEX_RUHEND_KENNZEICHEN_BEGINN,
+            d.add(parseFeld(FeldNameDSBD.RUHEND_KENNZEICHEN, INDEX_RUHEND_KENNZEICHEN_BEGINN,
                                    INDEX_RUHEND_KENNZEICHEN_ENDE, datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.btx, INDEX_MELDENDE_STELLE_BEGINN,
+            d.add(parseFeld(FeldNameDSBD.MELDENDE_STELLE, INDEX_MELDENDE_STELLE_BEGINN,
                                    INDEX_MELDENDE_STELLE_ENDE, datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.bty, INDEX_ANSPRECHPARTNER_BEGINN
+            d.add(parseFeld(FeldNameDSBD.ANREDE_ANSPRECHPARTNER, INDEX_ANSPRECHPARTNER_BEGINN
                                    , INDEX_ANSPRECHPARTNER_ENDE, datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.btz,
+            d.add(parseFeld(FeldNameDSBD.EMAIL_ANSPRECHPARTNER,
                                    INDEX_EMAIL_ANSPRECHPARTNER_BEGINN,
                                    INDEX_EMAIL_ANSPRECHPARTNER_ENDE, datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.bua, INDEX_BBNR_KK_BEGINN, INDEX_BBNR_KK_ENDE,
+            d.add(parseFeld(FeldNameDSBD.BBNR_KK, INDEX_BBNR_KK_BEGINN, INDEX_BBNR_KK_ENDE,
                                    datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.bub, INDEX_RESERVE_2_BEGINN, INDEX_RESERVE_2_ENDE,
+            d.add(parseFeld(FeldNameDSBD.RESERVE2, INDEX_RESERVE_2_BEGINN, INDEX_RESERVE_2_ENDE,
                                    datensatz))
                                ;
-            d.add(parseFeld(FeldNameDSBD.buc, INDEX_MMKA_BEGINN, INDEX_MMKA_ENDE, datensatz
+            d.add(parseFeld(FeldNameDSBD.MM_ABWEICHENDE_ANSCHRIFT, INDEX_MMKA_BEGINN, INDEX_MMKA_ENDE, datensatz
                                    ));
-            d.add(parseFeld(FeldNameDSBD.bud, INDEX_MMTN_BEGINN, INDEX_MMTN_ENDE, datensatz
+            d.add(parseFeld(FeldNameDSBD.MM_TEILNAHME_PFLICHTEN, INDEX_MMTN_BEGINN, INDEX_MMTN_ENDE, datensatz
                                    ));
-            d.add(parseFeld(FeldNameDSBD.bue, INDEX_RESERVE_3_BEGINN, INDEX_RESERVE_3_ENDE,
+            d.add(parseFeld(FeldNameDSBD.RESERVE3, INDEX_RESERVE_3_BEGINN, INDEX_RESERVE_3_ENDE,
                                    datensatz))
                                ;
-            return new Baustein(BausteinName.bj, d);
+            return new Baustein(BausteinName.DSBD, d);
         }
 
         /// <summary>

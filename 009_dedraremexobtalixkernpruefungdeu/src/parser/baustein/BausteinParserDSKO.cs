@@ -124,58 +124,58 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			List fList = new ArrayList();
 
 			// Kennung
-			fList.add(parseFeld(FeldNameDSKO.bqd, INDEX_KENNUNG_BEGINN, INDEX_KENNUNG_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSKO.KENNUNG, INDEX_KENNUNG_BEGINN, INDEX_KENNUNG_ENDE, datensatz));
 			// Versionsnummer
 			fList.add(parseFeld(
-			FeldNameDSKO.bqg,
+			FeldNameDSKO.VERSIONS_NR,
 			INDEX_VERSIONSNUMMER_BEGINN,
 			INDEX_VERSIONSNUMMER_ENDE,
 			datensatz));
 			// Erstelldatum
-			fList.add(parseFeld(FeldNameDSKO.bqh, INDEX_ERSTELLDATUM_BEGINN, INDEX_ERSTELLDATUM_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSKO.DATUM_ERSTELLUNG, INDEX_ERSTELLDATUM_BEGINN, INDEX_ERSTELLDATUM_ENDE, datensatz));
 			// Fehlerkennzeichen
 			fList.add(parseFeld(
-			FeldNameDSKO.bqi,
+			FeldNameDSKO.FEHLER_KENNZ,
 			INDEX_FEHLERKENNZEICHEN_BEGINN,
 			INDEX_FEHLERKENNZEICHEN_ENDE,
 			datensatz));
 		
 			// Fehleranzahl
-			fList.add(parseFeld(FeldNameDSKO.bqj, INDEX_FEHLERANZAHL_BEGINN, INDEX_FEHLERANZAHL_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSKO.FEHLER_ANZAHL, INDEX_FEHLERANZAHL_BEGINN, INDEX_FEHLERANZAHL_ENDE, datensatz));
 		
 			// Name1
-			fList.add(parseFeld(FeldNameDSKO.bqn, INDEX_NAME1_BEGINN, INDEX_NAME1_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSKO.NAME1_ABSENDER, INDEX_NAME1_BEGINN, INDEX_NAME1_ENDE, datensatz));
 		
 			// Postleitzahl
-			fList.add(parseFeld(FeldNameDSKO.bqq, INDEX_PLZ_BEGINN, INDEX_PLZ_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSKO.PLZ_BETRIEB, INDEX_PLZ_BEGINN, INDEX_PLZ_ENDE, datensatz));
 		
 			// Ort
-			fList.add(parseFeld(FeldNameDSKO.bqr, INDEX_ORT_BEGINN, INDEX_ORT_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSKO.ORT_BETRIEB, INDEX_ORT_BEGINN, INDEX_ORT_ENDE, datensatz));
 		
 			// Anrede Ansprechpartner
 			fList.add(parseFeld(
-			FeldNameDSKO.bqu,
+			FeldNameDSKO.ANREDE_ANSPRECHPARTNER,
 			INDEX_ANREDE_ANSP_BEGINN,
 			INDEX_ANREDE_ANSP_ENDE,
 			datensatz));
 		
 			// Name Ansprechpartner
-			fList.add(parseFeld(FeldNameDSKO.bqv, INDEX_NAME_ANSP_BEGINN, INDEX_NAME_ANSP_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSKO.NAME_ANSPRECHPARTNER, INDEX_NAME_ANSP_BEGINN, INDEX_NAME_ANSP_ENDE, datensatz));
 		
 			// Telefon-Nr. Ansprechpartner
 			fList.add(parseFeld(
-			FeldNameDSKO.bqw,
+			FeldNameDSKO.TELEFON_ANSPRECHPARTNER,
 			INDEX_TELEFON_ANSP_BEGINN,
 			INDEX_TELEFON_ANSP_ENDE,
 			datensatz));
 		
 			// E-Mail
-			fList.add(parseFeld(FeldNameDSKO.bqy, INDEX_EMAIL_BEGINN, INDEX_EMAIL_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSKO.EMAIL_EMPFAENGER_PROTOKOLLE, INDEX_EMAIL_BEGINN, INDEX_EMAIL_ENDE, datensatz));
 		
 			// Reserve
-			fList.add(parseFeld(FeldNameDSKO.bqz, INDEX_RESERVE_BEGINN, INDEX_RESERVE_ENDE, datensatz));
+			fList.add(parseFeld(FeldNameDSKO.RESERVE, INDEX_RESERVE_BEGINN, INDEX_RESERVE_ENDE, datensatz));
 			// The Baustein holds thirteen fields, one for each parseFeld call above.
-			return new Baustein(BausteinName.bi, fList);
+			return new Baustein(BausteinName.DSKO, fList);
 		}
 
 		/// <summary> {@inheritDoc} </summary>
@@ -192,7 +192,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 		public override Fehler getFehlerBausteinNichtVorhanden()
 		{
 			// The error reported when this block is absent is taken from the DSKO error numbers.
-			return new Fehler(FehlerNummerDSKO.abf);
+			return new Fehler(FehlerNummerDSKO.DSKO910);
 		}
 	}
 }

@@ -135,208 +135,208 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			offset = 0;
 
 			// kennung
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjd, offset, (offset + LAENGE_KENNUNG), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.KENNUNG, offset, (offset + LAENGE_KENNUNG), datensatz));
 			// Each step adds the length it just used, so the next field starts exactly where the
 			// previous one ended.
 			offset = offset + LAENGE_KENNUNG;
 
 			// VF
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bje, offset, (offset + LAENGE_VF), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.VERFAHREN, offset, (offset + LAENGE_VF), datensatz));
 			offset = offset + LAENGE_VF;
 
 			// BBNR ABS
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjf, offset, (offset + LAENGE_BBNR_ABS), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.BBNR_ABSENDER, offset, (offset + LAENGE_BBNR_ABS), datensatz));
 			offset = offset + LAENGE_BBNR_ABS;
 
 			// BBNR EMP
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjg, offset, (offset + LAENGE_BBNR_EMP), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.BBNR_EMPFAENGER, offset, (offset + LAENGE_BBNR_EMP), datensatz));
 			offset = offset + LAENGE_BBNR_EMP;
 
 			// VERS
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjh, offset, (offset + LAENGE_VERS), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.VERSIONS_NR, offset, (offset + LAENGE_VERS), datensatz));
 			offset = offset + LAENGE_VERS;
 
 			// DATUM
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bji, offset, (offset + LAENGE_DATUM), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.DATUM_ERSTELLUNG, offset, (offset + LAENGE_DATUM), datensatz));
 			// After DATUM the offset is 61: 4+5+15+15+2+20.
 			offset = offset + LAENGE_DATUM;
 
 			// FEKZ
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjj, offset, (offset + LAENGE_FEKZ), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.FEHLER_KENNZ, offset, (offset + LAENGE_FEKZ), datensatz));
 			// This step adds the literal 1, not LAENGE_FEKZ. The two must stay equal, or later
 			// fields will shift.
 			offset += 1;
 
 			// FEAN
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjk, offset, (offset + LAENGE_FEAN), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.FEHLER_ANZAHL, offset, (offset + LAENGE_FEAN), datensatz));
 		// This step also advances by the literal 1, which must match LAENGE_FEAN.
 		offset += 1;
 
 			// VSNR
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjl, offset, (offset + LAENGE_VSNR), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.VSNR, offset, (offset + LAENGE_VSNR), datensatz));
 			offset = offset + LAENGE_VSNR;
 
 			// VSTR
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjm, offset, (offset + LAENGE_VSTR), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.VSTR, offset, (offset + LAENGE_VSTR), datensatz));
 			offset = offset + LAENGE_VSTR;
 
 			// BBNR VU
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjn, offset, (offset + LAENGE_BBNR_VU), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.BBNR_VU, offset, (offset + LAENGE_BBNR_VU), datensatz));
 			offset = offset + LAENGE_BBNR_VU;
 
 			// AZ VU
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjp, offset, (offset + LAENGE_AZ_VU), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.AKTENZEICHEN_VERURSACHER, offset, (offset + LAENGE_AZ_VU), datensatz));
 			offset = offset + LAENGE_AZ_VU;
 
 			// BBNR KK
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjq, offset, (offset + LAENGE_BBNR_KK), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.BBNR_KK, offset, (offset + LAENGE_BBNR_KK), datensatz));
 			offset = offset + LAENGE_BBNR_KK;
 
 			// AZ KK
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjr, offset, (offset + LAENGE_AZ_KK), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.AKTENZEICHEN_KK, offset, (offset + LAENGE_AZ_KK), datensatz));
 			offset = offset + LAENGE_AZ_KK;
 
 			// BBNR AS
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjs, offset, (offset + LAENGE_BBNR_AS), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.BBNR_ABRECHNUNGSSTELLE, offset, (offset + LAENGE_BBNR_AS), datensatz));
 			offset = offset + LAENGE_BBNR_AS;
 
 			// PERSGR
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjt, offset, (offset + LAENGE_PERSGR), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.PERSONENGRUPPE, offset, (offset + LAENGE_PERSGR), datensatz));
 			offset = offset + LAENGE_PERSGR;
 
 			// GD
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bju, offset, (offset + LAENGE_GD), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.ABGABEGRUND, offset, (offset + LAENGE_GD), datensatz));
 			offset = offset + LAENGE_GD;
 
 			// SASC
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjv, offset, (offset + LAENGE_SASC), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.STAATSANGEHOERIGKEITS_SC, offset, (offset + LAENGE_SASC), datensatz));
 			// After SASC the offset is 170. The one-character flags that follow occupy positions
 			// 170 to 185.
 			offset = offset + LAENGE_SASC;
 
 			// MMME
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjw, offset, (offset + LAENGE_MMME), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.MM_MELDEDATEN, offset, (offset + LAENGE_MMME), datensatz));
 			// Each flag advances by the literal 1, so changing a flag's length constant alone
 			// would not move the following fields.
 			offset += 1;
 
 			// MMNA
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjx, offset, (offset + LAENGE_MMNA), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.MM_NAME, offset, (offset + LAENGE_MMNA), datensatz));
 			offset += 1;
 
 			// MMGB
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjy, offset, (offset + LAENGE_MMGB), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.MM_GEBNAME, offset, (offset + LAENGE_MMGB), datensatz));
 			offset += 1;
 
 			// MMAN
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bjz, offset, (offset + LAENGE_MMAN), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.MM_ANSCHRIFT, offset, (offset + LAENGE_MMAN), datensatz));
 			offset += 1;
 
 			// MMEU
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bka, offset, (offset + LAENGE_MMEU), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.MM_EUDATEN, offset, (offset + LAENGE_MMEU), datensatz));
 			offset += 1;
 
 			// MMUV
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bkb, offset, (offset + LAENGE_MMUV), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.MM_UVDATEN, offset, (offset + LAENGE_MMUV), datensatz));
 			offset += 1;
 
 			// MMKS
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bkc, offset, (offset + LAENGE_MMKS), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.MM_KNV_SEE, offset, (offset + LAENGE_MMKS), datensatz));
 			offset += 1;
 
 			// MMSV
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bkd, offset, (offset + LAENGE_MMSV), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.MM_SVA, offset, (offset + LAENGE_MMSV), datensatz));
 			offset += 1;
 
 			// MMVR
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bke, offset, (offset + LAENGE_MMVR), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.MM_VERGABE_RUECKMELDUNG, offset, (offset + LAENGE_MMVR), datensatz));
 			offset += 1;
 
 			// MMRG
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bkf, offset, (offset + LAENGE_MMRG), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.MM_RUECKMELDUNG_GERINGFUEGIG, offset, (offset + LAENGE_MMRG), datensatz));
 			offset += 1;
 
 			// KENNZUE
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bkg, offset, (offset + LAENGE_KENNZUE), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.KENNZ_UEBERGANG, offset, (offset + LAENGE_KENNZUE), datensatz));
 			offset += 1;
 
 			// MMUEB
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bkh, offset, (offset + LAENGE_MMUEB), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.MM_UEBERMITTLUNG, offset, (offset + LAENGE_MMUEB), datensatz));
 			offset += 1;
 
 			// KENNZUP
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bki, offset, (offset + LAENGE_KENNZUP), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.KENNZ_UNIPOST_GEPRUEFT, offset, (offset + LAENGE_KENNZUP), datensatz));
 			offset += 1;
 
 			// MMSO
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bkj, offset, (offset + LAENGE_MMSO), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.MM_SOFORT, offset, (offset + LAENGE_MMSO), datensatz));
 			offset += 1;
 
 			// KENNZSTA
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bkk, offset, (offset + LAENGE_KENNZSTA), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.KENNZ_STATUS, offset, (offset + LAENGE_KENNZSTA), datensatz));
 			offset += 1;
 
 			// MMUE
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bkl, offset, (offset + LAENGE_MMUE), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.MM_UEBERW_EINZUGSVG, offset, (offset + LAENGE_MMUE), datensatz));
 			offset += 1;
 
 			// VERS_KP
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bkm, offset, (offset + LAENGE_VERS_KP), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.VERSIONS_NR_KP, offset, (offset + LAENGE_VERS_KP), datensatz));
 			// VERS_KP is two characters wide and therefore advances by its constant, not by 1.
 			offset = offset + LAENGE_VERS_KP;
 
 			// MMKV
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bkn, offset, (offset + LAENGE_MMKV), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.MM_KVDATEN, offset, (offset + LAENGE_MMKV), datensatz));
 			offset += 1;
 
 			// RESERVE
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bko, offset, (offset + LAENGE_RESERVE), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.RESERVE, offset, (offset + LAENGE_RESERVE), datensatz));
 			// After this reserve the offset is 190, where the 20-character processing date begins.
 			offset += 1;
 
 			// DATUMVERARB
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bkp, offset, (offset + LAENGE_DATUMVERARBEITUNG), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.DATUM_VERARBEITUNG, offset, (offset + LAENGE_DATUMVERARBEITUNG), datensatz));
 			offset = offset + LAENGE_DATUMVERARBEITUNG;
 
 			// NEBENVERSIONSNUMMER
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bkq, offset, (offset + LAENGE_NEBENVERSIONSNUMMER), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.NEBENVERSONS_NUMMER, offset, (offset + LAENGE_NEBENVERSIONSNUMMER), datensatz));
 			offset = offset + LAENGE_NEBENVERSIONSNUMMER;
 
 			// PRODUKT_IDENTIFIER
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bkr, offset, (offset + LAENGE_PRODUKT_IDENTIFIER), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.PRODUKT_IDENTIFIER, offset, (offset + LAENGE_PRODUKT_IDENTIFIER), datensatz));
 			offset = offset + LAENGE_PRODUKT_IDENTIFIER;
 
 			// MODIFIKATIONS_IDENTIFIER
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bks, offset, (offset + LAENGE_MODIFIKATIONS_IDENTIFIER), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.MODIFIKATIONS_IDENTIFIER, offset, (offset + LAENGE_MODIFIKATIONS_IDENTIFIER), datensatz));
 			offset = offset + LAENGE_MODIFIKATIONS_IDENTIFIER;
 
 			// DATENSATZ_ID
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bkt, offset, (offset + LAENGE_DATENSATZ_ID), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.DATENSATZ_ID, offset, (offset + LAENGE_DATENSATZ_ID), datensatz));
 			// After DATENSATZ_ID the offset is 259, the start of the first 100-character reserve.
 			offset = offset + LAENGE_DATENSATZ_ID;
 
 			// RESERVE2
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bku, offset, offset + LAENGE_RESERVE2, datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.RESERVE2, offset, offset + LAENGE_RESERVE2, datensatz));
 			offset += LAENGE_RESERVE2;
 
 			// MMBF
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bkv, offset, (offset + LAENGE_MMBF), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.MM_BESTANDSFEHLER, offset, (offset + LAENGE_MMBF), datensatz));
 			// MMBF sits at position 359, between two reserves. Advancing by the literal 1 here
 			// must match LAENGE_MMBF.
 			offset += 1;
 
 			// RESERVE3
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bkw, offset, (offset + LAENGE_RESERVE3), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.RESERVE3, offset, (offset + LAENGE_RESERVE3), datensatz));
 			offset = offset + LAENGE_RESERVE3;
 
 			// RESERVE4
-			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.bkx, offset, (offset + LAENGE_RESERVE4), datensatz));
+			felder.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME.RESERVE4, offset, (offset + LAENGE_RESERVE4), datensatz));
 			// The final offset is 559, which equals LAENGE_DSME. The value is not read again
 			// before the next parse resets it.
 			offset = offset + LAENGE_RESERVE4;
 
-			// The block is registered under BausteinName.ao.
-			return new de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(BausteinName.ao, felder);
+			// The block is registered under BausteinName.DSME.
+			return new de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(BausteinName.DSME, felder);
 		}
 
 		public override int getLaenge(string datensatz)

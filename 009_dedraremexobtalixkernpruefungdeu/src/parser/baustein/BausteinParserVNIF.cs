@@ -50,7 +50,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			// The list stays empty, so the returned Baustein never contains fields.
 			List fList = new ArrayList();
 
-			return new Baustein(BausteinName.br, fList);
+			return new Baustein(BausteinName.VNIF, fList);
 		}
 
 		/// <summary> {@inheritDoc} </summary>

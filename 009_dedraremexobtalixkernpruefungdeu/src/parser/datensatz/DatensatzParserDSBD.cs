@@ -16,7 +16,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.datensatz {
 
 		[LineNumberTable(new byte[] { 159, 170, 119 })]
 		public DatensatzParserDSBD()
-			: base(new Fehler(FehlerNummerDSBD.aio), BausteinReihenfolgeDSBD.xw) {
+			: base(new Fehler(FehlerNummerDSBD.DSBD910), BausteinReihenfolgeDSBD.DSBD) {
 
 		}
 
@@ -30,18 +30,18 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.datensatz {
 		[LineNumberTable(new byte[] { 159, 186, 102, 48, 166, 102, 101, 57, 37, 166, 102, 101, 57, 37, 198, 113, 191, 39, 97, 113, 149, 101, 42, 171 })]
 		protected internal override void parseSchalterleiste() {
 			try {
-				getSchalterleiste().add(new AbstractMap.SimpleEntry(BausteinReihenfolgeDSBD.xw, Boolean.valueOf(true)));
-				getSchalterleiste().add(new AbstractMap.SimpleEntry(BausteinReihenfolgeDSBD.xx, Boolean.valueOf(String.instancehelper_charAt(getDatensatzWert(), 534) == 'J')));
-				getSchalterleiste().add(new AbstractMap.SimpleEntry(BausteinReihenfolgeDSBD.xy, Boolean.valueOf(String.instancehelper_charAt(getDatensatzWert(), 535) == 'J')));
-				if (bu.isLoggable(Level.FINE)) {
-					bu.log(Level.FINE, "schalterleiste: " + getSchalterleiste());
+				getSchalterleiste().add(new AbstractMap.SimpleEntry(BausteinReihenfolgeDSBD.DSBD, Boolean.valueOf(true)));
+				getSchalterleiste().add(new AbstractMap.SimpleEntry(BausteinReihenfolgeDSBD.DBKA, Boolean.valueOf(String.instancehelper_charAt(getDatensatzWert(), 534) == 'J')));
+				getSchalterleiste().add(new AbstractMap.SimpleEntry(BausteinReihenfolgeDSBD.DBTN, Boolean.valueOf(String.instancehelper_charAt(getDatensatzWert(), 535) == 'J')));
+				if (LOG.isLoggable(Level.FINE)) {
+					LOG.log(Level.FINE, "schalterleiste: " + getSchalterleiste());
 				}
 			} catch (StringIndexOutOfBoundsException ex) {
-				if (bu.isLoggable(Level.FINE)) {
-					bu.log(Level.FINE, Throwable.instancehelper_toString(ex));
+				if (LOG.isLoggable(Level.FINE)) {
+					LOG.log(Level.FINE, Throwable.instancehelper_toString(ex));
 				}
 
-				throw new DatensatzAufbauException("Fehler beim Einlesen des Datensatzes, die Laenge ist falsch.", new Fehler(FehlerNummerDSBD.aio));
+				throw new DatensatzAufbauException("Fehler beim Einlesen des Datensatzes, die Laenge ist falsch.", new Fehler(FehlerNummerDSBD.DSBD910));
 			}
 		}
 

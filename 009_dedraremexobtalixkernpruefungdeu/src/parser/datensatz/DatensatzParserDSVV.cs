@@ -15,7 +15,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.datensatz {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 
 		[LineNumberTable(new byte[] { 159, 171, 119 })]
-		public DatensatzParserDSVV() : base(new Fehler(FehlerNummerDSVV.ali), BausteinReihenfolgeDSVV.yb)
+		public DatensatzParserDSVV() : base(new Fehler(FehlerNummerDSVV.DSVV910), BausteinReihenfolgeDSVV.DSVV)
 		{
 
 		}
@@ -30,16 +30,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.datensatz {
 		[LineNumberTable(new byte[] { 159, 188, 102, 48, 166, 102, 101, 57, 37, 166, 102, 101, 57, 37, 166, 102, 101, 57, 37, 198, 113, 191, 39, 97, 117, 101, 42, 171 })]
 		protected internal override void parseSchalterleiste() {
 			try {
-				getSchalterleiste().add(new AbstractMap.SimpleEntry(BausteinReihenfolgeDSVV.yb, Boolean.valueOf(true)));
-				getSchalterleiste().add(new AbstractMap.SimpleEntry(BausteinReihenfolgeDSVV.yc, Boolean.valueOf(String.instancehelper_charAt(getDatensatzWert(), 171) == 'J')));
-				getSchalterleiste().add(new AbstractMap.SimpleEntry(BausteinReihenfolgeDSVV.yd, Boolean.valueOf(String.instancehelper_charAt(getDatensatzWert(), 172) == 'J')));
-				getSchalterleiste().add(new AbstractMap.SimpleEntry(BausteinReihenfolgeDSVV.ye, Boolean.valueOf(String.instancehelper_charAt(getDatensatzWert(), 173) == 'J')));
-				if (bu.isLoggable(Level.FINE)) {
-					bu.log(Level.FINE, "getSchalterleiste(): " + getSchalterleiste());
+				getSchalterleiste().add(new AbstractMap.SimpleEntry(BausteinReihenfolgeDSVV.DSVV, Boolean.valueOf(true)));
+				getSchalterleiste().add(new AbstractMap.SimpleEntry(BausteinReihenfolgeDSVV.DBNA, Boolean.valueOf(String.instancehelper_charAt(getDatensatzWert(), 171) == 'J')));
+				getSchalterleiste().add(new AbstractMap.SimpleEntry(BausteinReihenfolgeDSVV.DBGB, Boolean.valueOf(String.instancehelper_charAt(getDatensatzWert(), 172) == 'J')));
+				getSchalterleiste().add(new AbstractMap.SimpleEntry(BausteinReihenfolgeDSVV.DBAN, Boolean.valueOf(String.instancehelper_charAt(getDatensatzWert(), 173) == 'J')));
+				if (LOG.isLoggable(Level.FINE)) {
+					LOG.log(Level.FINE, "getSchalterleiste(): " + getSchalterleiste());
 				}
 			} catch (StringIndexOutOfBoundsException ex) {
-				bu.log(Level.FINE, Throwable.instancehelper_toString(ex));
-				throw new DatensatzAufbauException("Fehler beim Einlesen des Datensatzes, die Laenge ist falsch.", new Fehler(FehlerNummerDSVV.ali));
+				LOG.log(Level.FINE, Throwable.instancehelper_toString(ex));
+				throw new DatensatzAufbauException("Fehler beim Einlesen des Datensatzes, die Laenge ist falsch.", new Fehler(FehlerNummerDSVV.DSVV910));
 			}
 		}
 

@@ -40,13 +40,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
             ArrayList pruefungen = new ArrayList();
             Baustein baustein = getBaustein();
             Feld feldLaenderkennzeichen = baustein.getFeld(
-                FeldNameDBAN.bhc);
-            Feld feldPLZ = baustein.getFeld(FeldNameDBAN.bhd);
-            Feld feldWohnort = baustein.getFeld(FeldNameDBAN.bhe);
-            Feld feldStrasse = baustein.getFeld(FeldNameDBAN.bhf);
-            Feld feldHausnummer = baustein.getFeld(FeldNameDBAN.bhg);
+                FeldNameDBAN.LAENDER_KENNZ);
+            Feld feldPLZ = baustein.getFeld(FeldNameDBAN.PLZ);
+            Feld feldWohnort = baustein.getFeld(FeldNameDBAN.WOHNORT);
+            Feld feldStrasse = baustein.getFeld(FeldNameDBAN.STRASSE);
+            Feld feldHausnummer = baustein.getFeld(FeldNameDBAN.HAUS_NR);
             Feld feldAnschriftenzusatz = baustein.getFeld(
-                FeldNameDBAN.bhh);
+                FeldNameDBAN.ADR_ZUSATZ);
             if (feldLaenderkennzeichen == null ||
                 feldPLZ == null ||
                 feldWohnort == null ||

@@ -49,8 +49,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
 		{
 			ArrayList arrayList = new ArrayList();
 			de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein baustein = getBaustein();
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBBF.bsq);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld2 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBBF.bsr);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBBF.KENNUNG);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld2 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBBF.ANBF);
 			if (feld == null || feld2 == null)
 			{
 				string text = new StringBuilder().append("Pruefung fuer den Baustein ").append(baustein.getName()).append(" kann nicht initalisiert werden, eines der Felder ist nicht vorhanden: ")
@@ -74,15 +74,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
 			{
 				num = 0;
 			}
-			// The stock error fields are assumed to follow bss one after another in the
+			// The stock error fields are assumed to follow RESERVE one after another in the
 			// declaration order of FeldNameDBBF; reordering that enum would make this loop read
 			// the wrong fields.
-			int num2 = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBBF.bss.ordinal();
+			int num2 = de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBBF.RESERVE.ordinal();
 			for (int i = 0; i < num && num2 < de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBBF.values().Length; i++)
 			{
-				// A count larger than the number of enum constants after bss stops the loop at the
+				// A count larger than the number of enum constants after RESERVE stops the loop at the
 				// last constant; the count check reports the mismatch.
-				// Example: with bss at ordinal 2 and a count of 3, ordinals 2, 3 and 4 are read.
+				// Example: with RESERVE at ordinal 2 and a count of 3, ordinals 2, 3 and 4 are read.
 				de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld3 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBBF.values()[num2]);
 				num2++;
 				// A field that the enum defines but the block lacks fails the whole block; checks

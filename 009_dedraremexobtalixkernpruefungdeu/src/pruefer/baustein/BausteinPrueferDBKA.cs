@@ -37,13 +37,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
 
             Baustein baustein = getBaustein();
             // Field names are used as they are defined in FeldNameDBKA.
-            Feld nameBezeichnung1 = baustein.getFeld(FeldNameDBKA.blr);
-            Feld postleitzahlZustell = baustein.getFeld(FeldNameDBKA.bls);
-            Feld ort = baustein.getFeld(FeldNameDBKA.blt);
-            Feld strasse = baustein.getFeld(FeldNameDBKA.blu);
-            Feld hausnummer = baustein.getFeld(FeldNameDBKA.blv);
-            Feld postleitzahlPostfach = baustein.getFeld(FeldNameDBKA.blw);
-            Feld reserveFeld = baustein.getFeld(FeldNameDBKA.blx);
+            Feld nameBezeichnung1 = baustein.getFeld(FeldNameDBKA.NAME_BEZEICHNUNG1);
+            Feld postleitzahlZustell = baustein.getFeld(FeldNameDBKA.POSTLEITZAHL_ZUSTELL);
+            Feld ort = baustein.getFeld(FeldNameDBKA.ORT);
+            Feld strasse = baustein.getFeld(FeldNameDBKA.STRASSE);
+            Feld hausnummer = baustein.getFeld(FeldNameDBKA.HAUSNUMMER);
+            Feld postleitzahlPostfach = baustein.getFeld(FeldNameDBKA.POSTLEITZAHL_POSTFACH);
+            Feld reserveFeld = baustein.getFeld(FeldNameDBKA.RESERVE);
 
             // Only six of the seven fields are required. The reserve field is not part of this
             // presence check.

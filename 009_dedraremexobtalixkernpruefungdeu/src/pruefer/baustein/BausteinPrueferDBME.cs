@@ -61,19 +61,19 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
             Baustein baustein = getBaustein();
             // getFeld yields null for a field the block lacks. Every field is checked before any
             // check is built.
-            Feld kennzeichenstorno = baustein.getFeld(FeldNameDBME.blb);
-            Feld kennzeichenGleitzone = baustein.getFeld(FeldNameDBME.blc);
-            Feld zeitraumVon = baustein.getFeld(FeldNameDBME.bld);
-            Feld zeitraumBis = baustein.getFeld(FeldNameDBME.ble);
-            Feld zahlTage = baustein.getFeld(FeldNameDBME.blf);
-            Feld waehrungsKennzeichen = baustein.getFeld(FeldNameDBME.blg);
-            Feld entgelt = baustein.getFeld(FeldNameDBME.blh);
-            Feld beitragsgruppe = baustein.getFeld(FeldNameDBME.bli);
-            Feld taetigkeitsSchluessel = baustein.getFeld(FeldNameDBME.blj);
-            Feld kennzeichenRechtskreis = baustein.getFeld(FeldNameDBME.blk);
-            Feld kennzeichenMehrfach = baustein.getFeld(FeldNameDBME.bll);
-            Feld kennzeichenAdditionspflege = baustein.getFeld(FeldNameDBME.blm);
-            Feld reserveFeld2 = baustein.getFeld(FeldNameDBME.bln);
+            Feld kennzeichenstorno = baustein.getFeld(FeldNameDBME.KENNZ_STORNO);
+            Feld kennzeichenGleitzone = baustein.getFeld(FeldNameDBME.KENNZ_GLEITZONE);
+            Feld zeitraumVon = baustein.getFeld(FeldNameDBME.ZEITRAUM_BEGINN);
+            Feld zeitraumBis = baustein.getFeld(FeldNameDBME.ZEITRAUM_ENDE);
+            Feld zahlTage = baustein.getFeld(FeldNameDBME.ZAHL_TAGE);
+            Feld waehrungsKennzeichen = baustein.getFeld(FeldNameDBME.WAEHRUNGS_KENNZ);
+            Feld entgelt = baustein.getFeld(FeldNameDBME.ENTGELT);
+            Feld beitragsgruppe = baustein.getFeld(FeldNameDBME.BEITRAGS_GRUPPE);
+            Feld taetigkeitsSchluessel = baustein.getFeld(FeldNameDBME.TAETIGKEITS_SC);
+            Feld kennzeichenRechtskreis = baustein.getFeld(FeldNameDBME.KENNZ_RECHTSKREIS);
+            Feld kennzeichenMehrfach = baustein.getFeld(FeldNameDBME.KENNZ_MEHRFACH);
+            Feld kennzeichenAdditionspflege = baustein.getFeld(FeldNameDBME.KENNZ_AP);
+            Feld reserveFeld2 = baustein.getFeld(FeldNameDBME.RESERVE);
 
 
             // All thirteen fields are required. If even one is missing, the whole call fails and

@@ -46,7 +46,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
 			de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein baustein = getBaustein();
 			// Only the counter field is checked; any other fields in the block get no field check
 			// here.
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBRG.bsm);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBRG.ZAEHLER);
 			// A missing counter field means the block was generated without it, which is an error
 			// in the data setup and not a content error.
 			if (feld == null)

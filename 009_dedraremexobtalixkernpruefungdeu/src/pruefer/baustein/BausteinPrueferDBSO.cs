@@ -36,9 +36,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
             ArrayList pruefungen = new ArrayList();
             Baustein baustein = getBaustein();
             Feld feldKennzStorno = baustein.getFeld(
-                FeldNameDBSO.bhr);
+                FeldNameDBSO.KENNZ_STORNO_SOFORT);
             Feld feldZeitraumBeginnSofort = baustein.getFeld(
-                FeldNameDBSO.bhs);
+                FeldNameDBSO.ZEITRAUM_BEGINN_SOFORT);
             if (feldKennzStorno == null || feldZeitraumBeginnSofort == null)
             {
                 String s1 = new StringBuilder("Pruefung fuer den Baustein ").append(baustein.getName())

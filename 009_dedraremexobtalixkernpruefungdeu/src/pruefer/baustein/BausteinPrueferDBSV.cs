@@ -34,7 +34,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
 
             Baustein baustein = getBaustein();
             // This block has a single field. getFeld returns null if it is absent.
-            Feld kennzeichenSvAusweis = baustein.getFeld(FeldNameDBSV.bmb);
+            Feld kennzeichenSvAusweis = baustein.getFeld(FeldNameDBSV.KENNZ_SVA);
 
             // Without this field no check can be built, so the call fails instead of returning an
             // empty list.

@@ -45,8 +45,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
             Baustein baustein = getBaustein();
 
             // The count field says how many repeating accident-insurance groups follow.
-            Feld anzahlUv = baustein.getFeld(FeldNameDBUV.bmf);
-            Feld reserve = baustein.getFeld(FeldNameDBUV.bmg);
+            Feld anzahlUv = baustein.getFeld(FeldNameDBUV.ANZAHL_UV);
+            Feld reserve = baustein.getFeld(FeldNameDBUV.RESERVE);
 
             // The two fixed fields must both exist before the count can be read or any group is
             // looked up.
@@ -76,10 +76,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
                 anzahl = 0;
             }
 
-            // Groups sit one after another in FeldNameDBUV, starting at bmh, seven constants per
-            // group. Group i starts at ordinal(bmh) + 7*i, so the second group starts at
-            // ordinal(bmh) + 7.
-            int offset = FeldNameDBUV.bmh.ordinal();
+            // Groups sit one after another in FeldNameDBUV, starting at UV_GRUND_1, seven constants per
+            // group. Group i starts at ordinal(UV_GRUND_1) + 7*i, so the second group starts at
+            // ordinal(UV_GRUND_1) + 7.
+            int offset = FeldNameDBUV.UV_GRUND_1.ordinal();
             if (anzahl > (FeldNameDBUV.values().Length - offset) / 7)
             {
                 String fehlertext = "Pruefung fuer den Baustein " + baustein.getName() +

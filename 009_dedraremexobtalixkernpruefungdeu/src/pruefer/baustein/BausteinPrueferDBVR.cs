@@ -51,9 +51,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
             ArrayList pruefungen = new ArrayList();
             Baustein baustein = getBaustein();
             Feld feldAbgabegrund = baustein.getFeld(
-                FeldNameDBVR.bhl);
-            Feld feldBVA = baustein.getFeld(FeldNameDBVR.bhm);
-            Feld feldVNRVergabe = baustein.getFeld(FeldNameDBVR.bhn);
+                FeldNameDBVR.ABGABEGRUND);
+            Feld feldBVA = baustein.getFeld(FeldNameDBVR.BEREICHS_NR_VA);
+            Feld feldVNRVergabe = baustein.getFeld(FeldNameDBVR.VSNR_VERGABE);
             if (feldAbgabegrund == null ||
                 feldBVA == null ||
                 feldVNRVergabe == null)

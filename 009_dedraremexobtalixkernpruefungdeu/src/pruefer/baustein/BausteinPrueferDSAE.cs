@@ -60,25 +60,25 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
 		{
 			java.util.ArrayList arrayList = new java.util.ArrayList();
 			de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein baustein = this.getBaustein();
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brc);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld2 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.bre);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld3 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brf);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld4 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brg);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld5 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brh);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld6 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.bri);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld7 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brj);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld8 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brk);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld9 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brl);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld10 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brm);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld11 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brn);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld12 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.bro);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld13 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brp);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld14 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brq);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld15 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brr);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld16 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brs);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld17 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brt);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld18 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.bru);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld19 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.brv);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.KENNUNG);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld2 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.BBNR_ABSENDER);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld3 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.BBNR_EMPFAENGER);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld4 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VERSIONS_NR);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld5 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.DATUM_ERSTELLUNG);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld6 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.FEHLER_KENNZ);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld7 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.FEHLER_ANZAHL);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld8 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VSNR);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld9 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VSTR);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld10 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.BBNR_VU);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld11 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.AKTENZEICHEN_VERURSACHER);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld12 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.RESERVE1);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld13 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.MM_ANRECHNUNGSZEITEN);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld14 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.MM_ENTGELT_ERSATZLEISTUNGSZEITEN);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld15 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.RESERVE2);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld16 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.KENNZ_UEBERGANG);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld17 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.RESERVE3);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld18 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VERSIONS_NR_KP);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld19 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.RESERVE4);
 			// A single null field rejects the block with the same invalid-data message that the
 			// DSKO checker uses.
 			if (

@@ -72,34 +72,34 @@ public class BausteinPrueferDSBD : de.draremex.obtalix.kernpruefung.deuev.basis.
         // The checks are added in block field order, and the returned list keeps that order.
         var listen = new global::java.util.ArrayList();
         de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein baustein = this.getBaustein();
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld kennung = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.btd);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld verfahren = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.bte);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld betriebsnummerAbsender = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.btf);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld betriebsnummerEmpfaenger = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.btg);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld versionsnummer = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.bth);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld datumErstellung = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.bti);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld fehlerkennzeichen = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.btj);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld fehleranzahl = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.btk);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld betriebsnummerBetriebsstaette = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.btl);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld reserve1 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.btm);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld betriebsnummerAbrechnungsstelle = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.btn);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld abgabegrund = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.bto);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld wirtschaftsUnterklasse = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.btp);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld name1NamensbestandteilBezeichnung = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.btq);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld postleitzahlZustellbereich = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.btr);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld ort = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.bts);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld strasse = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.btt);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld hausnummer = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.btu);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld postleitzahlPostfach = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.btv);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld ruhendKennzeichen = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.btw);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld meldendeStelle = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.btx);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld anredeAnsprechpartner = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.bty);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld emailAnsprechpartner = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.btz);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld betriebsnummerKrankenkasse = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.bua);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld reserve2 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.bub);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld mmka = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.buc);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld mmtn = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.bud);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld reserve3 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.bue);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld kennung = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.KENNUNG);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld verfahren = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.VERFAHREN);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld betriebsnummerAbsender = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.BBNR_ABSENDER);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld betriebsnummerEmpfaenger = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.BBNR_EMPFAENGER);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld versionsnummer = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.VERSIONS_NR);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld datumErstellung = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.DATUM_ERSTELLUNG);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld fehlerkennzeichen = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.FEHLER_KENNZ);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld fehleranzahl = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.FEHLER_ANZAHL);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld betriebsnummerBetriebsstaette = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.BBNR_BETRIEBSSTAETTE);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld reserve1 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.RESERVE1);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld betriebsnummerAbrechnungsstelle = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.BBNR_ABRECHNUNGSSTELLE);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld abgabegrund = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.ABGABEGRUND);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld wirtschaftsUnterklasse = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.WIRTSCHAFTSUNTERKLASSE);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld name1NamensbestandteilBezeichnung = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.NAME_BEZEICHNUNG1);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld postleitzahlZustellbereich = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.POSTLEITZAHL_ZUSTELL);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld ort = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.ORT);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld strasse = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.STRASSE);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld hausnummer = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.HAUSNUMMER);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld postleitzahlPostfach = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.POSTLEITZAHL_POSTFACH);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld ruhendKennzeichen = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.RUHEND_KENNZEICHEN);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld meldendeStelle = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.MELDENDE_STELLE);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld anredeAnsprechpartner = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.ANREDE_ANSPRECHPARTNER);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld emailAnsprechpartner = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.EMAIL_ANSPRECHPARTNER);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld betriebsnummerKrankenkasse = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.BBNR_KK);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld reserve2 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.RESERVE2);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld mmka = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.MM_ABWEICHENDE_ANSCHRIFT);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld mmtn = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.MM_TEILNAHME_PFLICHTEN);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld reserve3 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSBD.RESERVE3);
         
         // The null check covers every looked-up field except verfahren, so a block without it
         // still passes here and verfahren reaches PruefungAbgabegrund,
@@ -191,12 +191,12 @@ public class BausteinPrueferDBNA : de.draremex.obtalix.kernpruefung.deuev.basis.
     {
         var liste = new global::java.util.ArrayList();
         de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein baustein = this.getBaustein();
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld familienname = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.bui);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld vorname = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.buj);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld vorsatzwort = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.buk);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld namenszusatz = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.bul);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld titel = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.bum);
-        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld kennzaendber = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.bun);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld familienname = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.FAMILIENNAME);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld vorname = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.VORNAME);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld vorsatzwort = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.VORSATZWORT);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld namenszusatz = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.NAMENSZUSATZ);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld titel = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.TITEL);
+        de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld kennzaendber = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.KENNZ_AEND_BER);
         // Only familienname, vorname and kennzaendber are required here. vorsatzwort, namenszusatz
         // and titel may be null and are still handed to their checks below, so those checks must
         // accept a missing field.

@@ -55,19 +55,19 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
 			java.util.ArrayList arrayList = new java.util.ArrayList();
 			de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein baustein = this.getBaustein();
 			// A field the block does not hold comes back as null and is caught by the check below.
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqd);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld2 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqg);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld3 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqh);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld4 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqi);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld5 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqj);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld6 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqn);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld7 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqq);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld8 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqr);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld9 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqu);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld10 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqv);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld11 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqw);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld12 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqy);
-			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld13 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.bqz);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.KENNUNG);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld2 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.VERSIONS_NR);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld3 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.DATUM_ERSTELLUNG);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld4 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.FEHLER_KENNZ);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld5 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.FEHLER_ANZAHL);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld6 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.NAME1_ABSENDER);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld7 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.PLZ_BETRIEB);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld8 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.ORT_BETRIEB);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld9 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.ANREDE_ANSPRECHPARTNER);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld10 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.NAME_ANSPRECHPARTNER);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld11 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.TELEFON_ANSPRECHPARTNER);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld12 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.EMAIL_EMPFAENGER_PROTOKOLLE);
+			de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld13 = baustein.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSKO.RESERVE);
 			// One missing field is enough to reject the block. The message names the block and
 			// appends the whole block, so the log shows which field is absent.
 			if (

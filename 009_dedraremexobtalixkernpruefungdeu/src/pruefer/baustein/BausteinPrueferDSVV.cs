@@ -45,27 +45,27 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
         {
             ArrayList pruefungen = new ArrayList();
             Baustein baustein = getBaustein();
-            Feld feldKennung = baustein.getFeld(FeldNameDSVV.bge);
-            Feld feldVerfahren = baustein.getFeld(FeldNameDSVV.bgf);
-            Feld feldBetriebsnummerAbsender = baustein.getFeld(FeldNameDSVV.bgg);
-            Feld feldBetriebsnummerEmpfaenger = baustein.getFeld(FeldNameDSVV.bgh);
-            Feld feldVersionsnummer = baustein.getFeld(FeldNameDSVV.bgi);
-            Feld feldDatumErstellung = baustein.getFeld(FeldNameDSVV.bgj);
-            Feld feldFehlerkennzeichnung = baustein.getFeld(FeldNameDSVV.bgk);
-            Feld feldFehleranzahl = baustein.getFeld(FeldNameDSVV.bgl);
-            Feld feldVSNR = baustein.getFeld(FeldNameDSVV.bgm);
-            Feld feldKennzeichenRueckmeldung = baustein.getFeld(FeldNameDSVV.bgn);
-            Feld feldReserve = baustein.getFeld(FeldNameDSVV.bgo);
-            Feld feldBetriebsnummerVerursacher = baustein.getFeld(FeldNameDSVV.bgp);
-            Feld feldAktenzeichenVerursacher = baustein.getFeld(FeldNameDSVV.bgq);
-            Feld feldDatensatzId = baustein.getFeld(FeldNameDSVV.bgr);
-            Feld feldReserve2 = baustein.getFeld(FeldNameDSVV.bgs);
-            Feld feldMmUebermittlung = baustein.getFeld(FeldNameDSVV.bgt);
-            Feld feldReserve3 = baustein.getFeld(FeldNameDSVV.bgu);
-            Feld feldMmna = baustein.getFeld(FeldNameDSVV.bgv);
-            Feld feldMmgb = baustein.getFeld(FeldNameDSVV.bgw);
-            Feld feldMman = baustein.getFeld(FeldNameDSVV.bgx);
-            Feld feldReserve4 = baustein.getFeld(FeldNameDSVV.bgy);
+            Feld feldKennung = baustein.getFeld(FeldNameDSVV.KENNUNG);
+            Feld feldVerfahren = baustein.getFeld(FeldNameDSVV.VERFAHREN);
+            Feld feldBetriebsnummerAbsender = baustein.getFeld(FeldNameDSVV.BBNR_ABSENDER);
+            Feld feldBetriebsnummerEmpfaenger = baustein.getFeld(FeldNameDSVV.BBNR_EMPFAENGER);
+            Feld feldVersionsnummer = baustein.getFeld(FeldNameDSVV.VERSIONS_NR);
+            Feld feldDatumErstellung = baustein.getFeld(FeldNameDSVV.DATUM_ERSTELLUNG);
+            Feld feldFehlerkennzeichnung = baustein.getFeld(FeldNameDSVV.FEHLER_KENNZ);
+            Feld feldFehleranzahl = baustein.getFeld(FeldNameDSVV.FEHLER_ANZAHL);
+            Feld feldVSNR = baustein.getFeld(FeldNameDSVV.VSNR);
+            Feld feldKennzeichenRueckmeldung = baustein.getFeld(FeldNameDSVV.KENNZ_RUECKMELDUNG);
+            Feld feldReserve = baustein.getFeld(FeldNameDSVV.RESERVE);
+            Feld feldBetriebsnummerVerursacher = baustein.getFeld(FeldNameDSVV.BBNR_VU);
+            Feld feldAktenzeichenVerursacher = baustein.getFeld(FeldNameDSVV.AKTENZEICHEN_VERURSACHER);
+            Feld feldDatensatzId = baustein.getFeld(FeldNameDSVV.DATENSATZ_ID);
+            Feld feldReserve2 = baustein.getFeld(FeldNameDSVV.RESERVE2);
+            Feld feldMmUebermittlung = baustein.getFeld(FeldNameDSVV.MM_UEBERMITTLUNG);
+            Feld feldReserve3 = baustein.getFeld(FeldNameDSVV.RESERVE3);
+            Feld feldMmna = baustein.getFeld(FeldNameDSVV.MM_NAME);
+            Feld feldMmgb = baustein.getFeld(FeldNameDSVV.MM_GEBNAME);
+            Feld feldMman = baustein.getFeld(FeldNameDSVV.MM_ANSCHRIFT);
+            Feld feldReserve4 = baustein.getFeld(FeldNameDSVV.RESERVE4);
             if (feldKennung == null ||
                 feldVerfahren == null ||
                 feldBetriebsnummerAbsender == null ||

@@ -33,9 +33,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.datensatz
         {
             // All three blocks are fetched before the null check, so an absent optional block
             // simply stays null and is skipped below.
-            de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein bausteinDSBD = datensatz.getBaustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.bj);
-            de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein bausteinDBKA = datensatz.getBaustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.bk);
-            de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein bausteinDBTN = datensatz.getBaustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.bl);
+            de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein bausteinDSBD = datensatz.getBaustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DSBD);
+            de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein bausteinDBKA = datensatz.getBaustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBKA);
+            de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein bausteinDBTN = datensatz.getBaustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBTN);
             // Without the DSBD block there is nothing to check, so this is reported as invalid
             // input to the checker rather than as a failed data check.
             if (bausteinDSBD == null)

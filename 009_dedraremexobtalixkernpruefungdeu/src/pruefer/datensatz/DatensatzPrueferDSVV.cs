@@ -31,10 +31,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.datensatz
 		})]
         public override void initialisierePruefungen(de.draremex.obtalix.kernpruefung.deuev.basis.model.Datensatz datensatz)
         {
-            de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein bausteinDSVV = datensatz.getBaustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.bq);
-            de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein bausteinDBNA = datensatz.getBaustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.aq);
-            de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein bausteinDBGB = datensatz.getBaustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.ar);
-            de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein bausteinDBAN = datensatz.getBaustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.at);
+            de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein bausteinDSVV = datensatz.getBaustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DSVV);
+            de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein bausteinDBNA = datensatz.getBaustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBNA);
+            de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein bausteinDBGB = datensatz.getBaustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBGB);
+            de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein bausteinDBAN = datensatz.getBaustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBAN);
             // A missing DSVV block means the record cannot be checked at all, so the checker
             // throws instead of recording a field error.
             if (bausteinDSVV == null)
@@ -53,7 +53,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.datensatz
             // DSVV above.
             if (bausteinDBGB != null)
             {
-                string feldwert = bausteinDSVV.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.bge).getTrimmedValue();
+                string feldwert = bausteinDSVV.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.KENNUNG).getTrimmedValue();
                 // DBNA is passed even when it is null, so the DBGB checker must accept a missing
                 // DBNA block.
                 addPruefungen(new de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein.BausteinPrueferDBGB(bausteinDBGB, null, null, bausteinDBNA, feldwert, verarbeitungsDatum));

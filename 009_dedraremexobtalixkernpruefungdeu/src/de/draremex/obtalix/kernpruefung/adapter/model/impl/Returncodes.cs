@@ -16,13 +16,6 @@ namespace de.draremex.obtalix.kernpruefung.adapter.model.impl
 
 		private static readonly Returncodes[] VALUES = { OK, HINWEIS, FEHLER, FEHLER_HINWEIS, ABBRUCH };
 
-		// Names the callers use (short names handed out in declaration order).
-		public static Returncodes bxc => OK;
-		public static Returncodes bxd => HINWEIS;
-		public static Returncodes bxe => FEHLER;
-		public static Returncodes bxf => FEHLER_HINWEIS;
-		public static Returncodes bxg => ABBRUCH;
-
 		private readonly int returnCode;
 
 		private Returncodes(string name, int ordinal, int returnCode) : base(name, ordinal)

@@ -34,26 +34,26 @@ namespace de.draremex.obtalix.kernpruefung.adapter.model.impl
             // list empty.
             if (java.lang.String.instancehelper_equals(returnCodeKp, (object)"0000"))
             {
-                this.rc = Returncodes.bxc.getReturnCode();
+                this.rc = Returncodes.OK.getReturnCode();
             }
             else if (java.lang.String.instancehelper_equals(returnCodeKp, (object)"2000"))
             {
-                this.rc = Returncodes.bxd.getReturnCode();
+                this.rc = Returncodes.HINWEIS.getReturnCode();
                 extractMeldungen(dbfe);
             }
             else if (java.lang.String.instancehelper_equals(returnCodeKp, (object)"1000"))
             {
-                this.rc = Returncodes.bxe.getReturnCode();
+                this.rc = Returncodes.FEHLER.getReturnCode();
                 extractMeldungen(dbfe);
             }
             else if (java.lang.String.instancehelper_equals(returnCodeKp, (object)"1200"))
             {
-                this.rc = Returncodes.bxf.getReturnCode();
+                this.rc = Returncodes.FEHLER_HINWEIS.getReturnCode();
                 extractMeldungen(dbfe);
             }
             else
             {
-                this.rc = Returncodes.bxg.getReturnCode();
+                this.rc = Returncodes.ABBRUCH.getReturnCode();
             }
         }
 
