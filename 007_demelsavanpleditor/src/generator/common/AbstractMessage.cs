@@ -64,8 +64,7 @@ namespace de.melsavan.pleditor.generator.common
             this.columnNumber = -1;
             if (pMessage == null)
             {
-                string s = "Die Nachricht darf nicht null sein!";
-                throw new java.lang.IllegalArgumentException(s);
+                throw new java.lang.IllegalArgumentException("Die Nachricht darf nicht null sein!");
             }
             this.messageContext = new DefaultMessageContext("Keine Informationen ueber den Kontext verfuegbar");
             this.messageText = pMessage;
@@ -83,8 +82,7 @@ namespace de.melsavan.pleditor.generator.common
             this.columnNumber = -1;
             if (pMessage == null)
             {
-                string s = "Die Nachricht darf nicht null sein!";
-                throw new java.lang.IllegalArgumentException(s);
+                throw new java.lang.IllegalArgumentException("Die Nachricht darf nicht null sein!");
             }
             this.messageContext = pContext;
             this.messageText = pMessage;

@@ -70,8 +70,7 @@ namespace de.melsavan.pleditor.generator.compare2
 			{
 				// A leaf that is not a custom entry has no code to compare, so the walk is stopped
 				// with an error.
-				string message = "Ausprägung muss MetaCustomAuspraegung sein!";
-				throw new IllegalArgumentException(message);
+				throw new IllegalArgumentException("Ausprägung muss MetaCustomAuspraegung sein!");
 			}
 		}
 	}

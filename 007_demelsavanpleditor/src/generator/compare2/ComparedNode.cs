@@ -1287,8 +1287,7 @@ namespace de.melsavan.pleditor.generator.compare2
 				}
 				else
 				{
-					string message = new StringBuffer().append("Ungültiges Format beim Setzten des neuen Werts. ").append(java.lang.Object.instancehelper_getClass(obj)).toString();
-					throw new RuntimeException(message);
+					throw new RuntimeException(new StringBuffer().append("Ungültiges Format beim Setzten des neuen Werts. ").append(java.lang.Object.instancehelper_getClass(obj)).toString());
 				}
 			}
 			string text2 = newValue.asString();

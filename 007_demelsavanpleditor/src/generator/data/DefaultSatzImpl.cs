@@ -256,8 +256,7 @@ namespace de.melsavan.pleditor.generator.data
 						{
 							throw;
 						}
-						string message = Throwable.instancehelper_getMessage(ex);
-						throw new WertNichtTypgerechtException(message);
+						throw new WertNichtTypgerechtException(Throwable.instancehelper_getMessage(ex));
 					}
 				}
 				else
@@ -309,8 +308,7 @@ namespace de.melsavan.pleditor.generator.data
 						{
 							throw;
 						}
-						string message = Throwable.instancehelper_getMessage(ex);
-						throw new WertNichtTypgerechtException(message);
+						throw new WertNichtTypgerechtException(Throwable.instancehelper_getMessage(ex));
 					}
 				}
 				else
@@ -353,8 +351,7 @@ namespace de.melsavan.pleditor.generator.data
 						{
 							throw;
 						}
-						string message = Throwable.instancehelper_getMessage(ex);
-						throw new WertNichtTypgerechtException(message);
+						throw new WertNichtTypgerechtException(Throwable.instancehelper_getMessage(ex));
 					}
 				}
 				else

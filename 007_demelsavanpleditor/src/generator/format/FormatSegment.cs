@@ -66,8 +66,7 @@ namespace de.melsavan.pleditor.generator.format
 			}
 			if (!known)
 			{
-				string message = new StringBuffer("Unbekannter Formattyp: ").append(type).toString();
-				throw new IllegalArgumentException(message);
+				throw new IllegalArgumentException(new StringBuffer("Unbekannter Formattyp: ").append(type).toString());
 			}
 			this.type = type;
 			this.formatedSegment = destination;

@@ -93,8 +93,7 @@ namespace de.melsavan.pleditor.generator.format
 				// An unknown type throws before its opening tag is written, so this segment leaves
 				// no unbalanced tag behind.
 				default:
-					string message = new java.lang.StringBuffer("Invalid segment type: ").append(segment.getType()).toString();
-					throw new java.lang.IllegalStateException(message);
+					throw new java.lang.IllegalStateException(new java.lang.StringBuffer("Invalid segment type: ").append(segment.getType()).toString());
 			}
 			append(new java.lang.StringBuffer("<").append(tag).append(">").toString());
 			// Child segments are visited between the opening and closing tags, so nested formats

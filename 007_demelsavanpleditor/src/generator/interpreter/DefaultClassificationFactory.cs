@@ -71,8 +71,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             // wrote it. An empty code string would throw here instead.
             if (!this.isClassificationRegistered(code))
             {
-                string text = new StringBuffer("Die Ausprägungsgruppe ").append(code.Substring(1)).append(" ist nicht definiert.").toString();
-                throw new RuntimeException(text);
+                throw new RuntimeException(new StringBuffer("Die Ausprägungsgruppe ").append(code.Substring(1)).append(" ist nicht definiert.").toString());
             }
             return (Value)this.classificationsByCode.get(code);
         }
@@ -87,8 +86,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             // Same guard and message as the code lookup, with the value table read afterwards.
             if (!this.isClassificationRegistered(value))
             {
-                string text = new StringBuffer("Die Ausprägungsgruppe ").append(value.Substring(1)).append(" ist nicht definiert.").toString();
-                throw new RuntimeException(text);
+                throw new RuntimeException(new StringBuffer("Die Ausprägungsgruppe ").append(value.Substring(1)).append(" ist nicht definiert.").toString());
             }
             return (Classification)this.classificationsByValue.get(value);
         }

@@ -80,8 +80,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 			        {
 			            // The name is rethrown as an unchecked exception with a German message, so
 			            // callers need not handle NoSuchFieldException.
-			            string s = "Feld " + currentName + " ist in diesem Gültigkeitsbereich nicht definiert.";
-			            throw new java.lang.RuntimeException(s);
+			            throw new java.lang.RuntimeException("Feld " + currentName + " ist in diesem Gültigkeitsbereich nicht definiert.");
 			        }
 			    }
 			}
@@ -98,8 +97,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                 }
                 catch (java.lang.NoSuchFieldException)
                 {
-                    string s = "Feld " + currentName + " ist in diesem Gültigkeitsbereich nicht definiert.";
-                    throw new java.lang.RuntimeException(s);
+                    throw new java.lang.RuntimeException("Feld " + currentName + " ist in diesem Gültigkeitsbereich nicht definiert.");
                 }
             }
 			// Referenced fields are recorded only when the context's own factory is in use, not a

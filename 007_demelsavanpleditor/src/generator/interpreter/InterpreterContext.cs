@@ -156,8 +156,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             // declared again here. A name held only by a calling program can be.
             if (this.isVariableDeclared(name))
             {
-                string message = (new StringBuilder("Die Variable ")).Append(name).Append(" ist in diesem Gültigkeitsbereich bereits definiert.").ToString();
-                throw new global::java.lang.RuntimeException(message);
+                throw new global::java.lang.RuntimeException((new StringBuilder("Die Variable ")).Append(name).Append(" ist in diesem Gültigkeitsbereich bereits definiert.").ToString());
             }
             global::java.util.HashMap scope = this.getCurrentScope();
             // The plain name is always stored, even for arrays. findScopeFromVariable looks up
@@ -264,8 +263,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             global::java.util.HashMap scope = this.findScopeFromVariable(name);
             if (scope == null)
             {
-                string message = (new StringBuilder("Die Variable ")).Append(name).Append(" ist in diesem Gültigkeitsbereich nicht definiert.").ToString();
-                throw new global::java.lang.RuntimeException(message);
+                throw new global::java.lang.RuntimeException((new StringBuilder("Die Variable ")).Append(name).Append(" ist in diesem Gültigkeitsbereich nicht definiert.").ToString());
             }
             else
             {
@@ -327,8 +325,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             global::java.util.HashMap scope = this.findScopeFromVariable(name);
             if (scope == null)
             {
-                string message = (new StringBuilder("Die Variable ")).Append(name).Append(" ist in diesem Gültigkeitsbereich nicht definiert.").ToString();
-                throw new global::java.lang.RuntimeException(message);
+                throw new global::java.lang.RuntimeException((new StringBuilder("Die Variable ")).Append(name).Append(" ist in diesem Gültigkeitsbereich nicht definiert.").ToString());
             }
             else
             {

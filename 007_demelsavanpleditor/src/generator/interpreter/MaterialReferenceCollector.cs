@@ -47,8 +47,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                 string text = (string)this.materialNamen.get(name);
                 if (!text.Equals(name2))
                 {
-                    string message = new StringBuffer("Name der Materialreferenz '").append(name).append("' nicht eindeutig. Wird für Referenz auf die Materialen '").append(text).append("' und '").append(name2).append("' verwendet").toString();
-                    throw new IllegalArgumentException(message);
+                    throw new IllegalArgumentException(new StringBuffer("Name der Materialreferenz '").append(name).append("' nicht eindeutig. Wird für Referenz auf die Materialen '").append(text).append("' und '").append(name2).append("' verwendet").toString());
                 }
             }
             this.materialNamen.put(name, name2);

@@ -42,13 +42,11 @@ namespace de.melsavan.pleditor.generator.interpreter
         {
             if (reference == null || reference.Length == 0)
             {
-                string message = "Name der Material-Refrenz erforderlich";
-                throw new IllegalArgumentException(message);
+                throw new IllegalArgumentException("Name der Material-Refrenz erforderlich");
             }
             if (!this.materialNamen.containsKey(reference))
             {
-                string message2 = new StringBuffer("Material-Refrenz ").append(reference).append(" unbekannt").toString();
-                throw new IllegalArgumentException(message2);
+                throw new IllegalArgumentException(new StringBuffer("Material-Refrenz ").append(reference).append(" unbekannt").toString());
             }
             string result = (string)this.materialNamen.get(reference);
             return result;

@@ -86,8 +86,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             }
             // Thrown when a path step names no field of the topic in scope, so every caller can
             // throw NoSuchFieldException.
-            string text = new StringBuffer("Feld ").append(context.getFeldNameTB()).append(" ist in diesem Gültigkeitsbereich nicht definiert.").toString();
-            throw new NoSuchFieldException(text);
+            throw new NoSuchFieldException(new StringBuffer("Feld ").append(context.getFeldNameTB()).append(" ist in diesem Gültigkeitsbereich nicht definiert.").toString());
         }
 
         [LineNumberTable(272)]

@@ -203,8 +203,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 				ProgramDescriptor programDescriptor = context.getProgramFactory().getFlow(name, fieldDescriptor);
 				if (programDescriptor == null)
 				{
-					string aMessage = new StringBuffer().append("Der Ablauf ").append(name).append(" ist in diesem Kontext nicht definiert.").toString();
-					throw new RuntimeException(aMessage);
+					throw new RuntimeException(new StringBuffer().append("Der Ablauf ").append(name).append(" ist in diesem Kontext nicht definiert.").toString());
 				}
 				int parameterCount = 0;
 				if (programDescriptor.getParameters() != null)
@@ -213,8 +212,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 				}
 				if (parameterCount != aStatement.numberOfParameters())
 				{
-					string aMessage2 = new StringBuffer().append("Die Anzahl der Parameter beim Aufruf des Ablaufs ").append(name).append(" stimmt nicht mit der Anzahl der Initialisierungswerte überein.").toString();
-					throw new RuntimeException(aMessage2);
+					throw new RuntimeException(new StringBuffer().append("Die Anzahl der Parameter beim Aufruf des Ablaufs ").append(name).append(" stimmt nicht mit der Anzahl der Initialisierungswerte überein.").toString());
 				}
 				// The resolvers are rebuilt so that the parameter expressions below are evaluated
 				// against aContext before the flow's scope is entered.
@@ -288,8 +286,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 				ProgramDescriptor programDescriptor = context.getProgramFactory().getFunction(name, fieldDescriptor);
 				if (programDescriptor == null)
 				{
-					string aMessage = new StringBuffer().append("Die Funktion ").append(name).append(" ist in diesem Kontext nicht definiert.").toString();
-					throw new RuntimeException(aMessage);
+					throw new RuntimeException(new StringBuffer().append("Die Funktion ").append(name).append(" ist in diesem Kontext nicht definiert.").toString());
 				}
 				int parameterCount = 0;
 				if (programDescriptor.getParameters() != null)
@@ -298,8 +295,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 				}
 				if (parameterCount != aStatement.numberOfParameters())
 				{
-					string aMessage2 = new StringBuffer().append("Die Anzahl der Parameter beim Aufruf der Funktion ").append(name).append(" stimmt nicht mit der definierten Anzahl der Parameter überein.").toString();
-					throw new RuntimeException(aMessage2);
+					throw new RuntimeException(new StringBuffer().append("Die Anzahl der Parameter beim Aufruf der Funktion ").append(name).append(" stimmt nicht mit der definierten Anzahl der Parameter überein.").toString());
 				}
 				context = aContext;
 				valueResolver = new ValueResolver(aContext);
@@ -372,8 +368,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 				ProgramDescriptor fieldCheck = context.getProgramFactory().getFieldCheck(name, vorgaenger);
 				if (fieldCheck == null)
 				{
-					string aMessage = new StringBuffer().append("Das Feld ").append(name).append(" ist in diesem Kontext nicht definiert.").toString();
-					throw new RuntimeException(aMessage);
+					throw new RuntimeException(new StringBuffer().append("Das Feld ").append(name).append(" ist in diesem Kontext nicht definiert.").toString());
 				}
 				context = aContext;
 				this.valueResolver = new ValueResolver(aContext);
@@ -424,8 +419,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 				ProgramDescriptor check = context.getProgramFactory().getCheck(name, fieldDescriptor);
 				if (check == null)
 				{
-					string aMessage = new StringBuffer().append("Die Prüfung ").append(name).append(" ist in diesem Kontext nicht definiert.").toString();
-					throw new RuntimeException(aMessage);
+					throw new RuntimeException(new StringBuffer().append("Die Prüfung ").append(name).append(" ist in diesem Kontext nicht definiert.").toString());
 				}
 				context = aContext;
 				valueResolver = new ValueResolver(aContext);
@@ -857,8 +851,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 						}
 						else
 						{
-							string aMessage = "Kein Index vorhanden.";
-							throw new RuntimeException(aMessage);
+							throw new RuntimeException("Kein Index vorhanden.");
 						}
 					}
 				}

@@ -203,8 +203,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             }
             else
             {
-                string message = fieldName;
-                throw new NoSuchFieldException(message);
+                throw new NoSuchFieldException(fieldName);
             }
             return result;
         }

@@ -211,8 +211,7 @@ namespace de.melsavan.pleditor.generator.masken {
                 var aMaske = new DatumMaske();
                 if (maske == null || java.lang.String.instancehelper_length(maske) == 0)
                 {
-                    var messageMissing = "Maske soll angegeben werden";
-                    throw new MaskeException(messageMissing);
+                    throw new MaskeException("Maske soll angegeben werden");
                 }
                 if (isSegmentGueltig(maske, fehler))
                 {
@@ -234,8 +233,7 @@ namespace de.melsavan.pleditor.generator.masken {
                 }
                 else
                 {
-                    string messageWrong = fehler.ToString();
-                    throw new MaskeException(messageWrong);
+                    throw new MaskeException(fehler.ToString());
                 }
                 return aMaske;
             }

@@ -287,8 +287,7 @@ namespace de.melsavan.pleditor.generator.masken
 			// The mask text is stored before this check, so it is kept even on an empty mask.
 			if (maske == null || maske.Length == 0)
 			{
-				string message = "Maske soll angegeben werden";
-				throw new MaskeException(message);
+				throw new MaskeException("Maske soll angegeben werden");
 			}
 			StringBuffer stringBuffer = new StringBuffer();
 			if (isSegmentGueltig(maske, stringBuffer) && maskeVollstaendig(maske))

@@ -40,8 +40,7 @@ namespace de.melsavan.pleditor.generator.masken
 				// so integer and fraction parts keep mask order.
 				if (this.nachkommalist != null)
 				{
-					string message = "Vorkommazahl unerwartet";
-					throw new java.lang.RuntimeException(message);
+					throw new java.lang.RuntimeException("Vorkommazahl unerwartet");
 				}
 				vorkommalist.fuegeAusdruckHinzu(text);
 			}

@@ -288,8 +288,7 @@ namespace de.melsavan.pleditor.generator.masken
 			zeichenketteMaske.setzeMaskeAlsString(maske);
 			if (maske == null || maske.Length == 0)
 			{
-				string message = "Maske soll angegeben werden";
-				throw new MaskeException(message);
+				throw new MaskeException("Maske soll angegeben werden");
 			}
 			StringBuffer meldung = new StringBuffer();
 			// Syntax is checked on the whole mask before alignment and fill are removed, so
@@ -301,8 +300,7 @@ namespace de.melsavan.pleditor.generator.masken
 				// A mask made only of alignment and fill has no body left.
 				if (maske.Length == 0)
 				{
-					string message2 = "Maske fuer Zeichenkette ist unvollständig.";
-					throw new MaskeException(message2);
+					throw new MaskeException("Maske fuer Zeichenkette ist unvollständig.");
 				}
 				string newRegexMaske = erzeugePatternString(zeichenketteMaske, maske);
 				Pattern pattern = Pattern.compile(newRegexMaske);
@@ -310,8 +308,7 @@ namespace de.melsavan.pleditor.generator.masken
 			}
 			else
 			{
-				string message3 = "Maske fuer Zeichenkette ist falsch beschrieben. " + meldung.toString();
-				throw new MaskeException(message3);
+				throw new MaskeException("Maske fuer Zeichenkette ist falsch beschrieben. " + meldung.toString());
 			}
 			return zeichenketteMaske;
 		}

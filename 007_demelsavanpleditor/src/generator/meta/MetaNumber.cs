@@ -24,8 +24,7 @@ internal class MetaNumber : MetaValue, MetaCanBeFactor
 		// reached.
 		if (myValue.isNaN())
 		{
-			string message = new StringBuffer(String.valueOf((object)val)).append(" ist keine Zahl.").ToString();
-			throw new NumberFormatException(message);
+			throw new NumberFormatException(new StringBuffer(String.valueOf((object)val)).append(" ist keine Zahl.").ToString());
 		}
 		else
 		{
@@ -33,8 +32,7 @@ internal class MetaNumber : MetaValue, MetaCanBeFactor
 			// literal "Infinity" also lands here, so both are reported as too long.
 			if (myValue.isInfinite())
 			{
-				string message = new StringBuffer("Die Zahl ist zu lang: ").append(val).ToString();
-				throw new NumberFormatException(message);
+				throw new NumberFormatException(new StringBuffer("Die Zahl ist zu lang: ").append(val).ToString());
 			}
 			else
 			{
@@ -43,8 +41,7 @@ internal class MetaNumber : MetaValue, MetaCanBeFactor
 				// 1e19, are rejected with the same message used for infinity.
 				if (myValue.doubleValue() > 9.223372036854776E+18 || myValue.doubleValue() < -9.223372036854776E+18)
 				{
-					string message = new StringBuffer("Die Zahl ist zu lang: ").append(val).ToString();
-					throw new NumberFormatException(message);
+					throw new NumberFormatException(new StringBuffer("Die Zahl ist zu lang: ").append(val).ToString());
 				}
 			}
 		}

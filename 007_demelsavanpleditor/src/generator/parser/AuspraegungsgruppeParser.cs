@@ -57,8 +57,7 @@ namespace de.melsavan.pleditor.generator.parser
 				string text = attributes.getValue("name");
 				if (text == null)
 				{
-					string text2 = "Fuer die Auspraegungsgruppe ist kein Name definiert!";
-					throw new ILParseException(text2);
+					throw new ILParseException("Fuer die Auspraegungsgruppe ist kein Name definiert!");
 				}
 				// This assumes startElement has already created currentAg for this classification.
 				currentAg.setName(java.lang.String.instancehelper_trim(text));

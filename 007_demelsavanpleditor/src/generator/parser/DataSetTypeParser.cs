@@ -82,8 +82,7 @@ namespace de.melsavan.pleditor.generator.parser
                 if (v != null) {
                     currentDsb.setName(v.Trim());
                 } else {
-                    System.String h = "Fuer die Datensatzbeschreibung ist kein Name definiert!";
-                    throw new ILParseException(h);
+                    throw new ILParseException("Fuer die Datensatzbeschreibung ist kein Name definiert!");
                 }
                 System.String cs = i.getValue("class");
                 System.String e = i.getValue("id");

@@ -118,8 +118,7 @@ namespace de.melsavan.pleditor.generator.parser
 			// here.
 			if (tag == null)
 			{
-				System.String l = "Es ist nicht angegeben was fuer Tag geparst werden soll.";
-				throw new ILParseException(l);
+				throw new ILParseException("Es ist nicht angegeben was fuer Tag geparst werden soll.");
 			}
 			if (java.lang.String.instancehelper_equalsIgnoreCase(tag, c))
 			{

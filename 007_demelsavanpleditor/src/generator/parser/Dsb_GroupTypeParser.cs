@@ -70,8 +70,7 @@ namespace de.melsavan.pleditor.generator.parser
 				value = attributes.getValue("name");
 				if (value == null)
 				{
-					string mess = "Fuer groupType-Element ist kein Name definiert!";
-					throw new global::de.melsavan.pleditor.generator.parser.ILParseException(mess);
+					throw new global::de.melsavan.pleditor.generator.parser.ILParseException("Fuer groupType-Element ist kein Name definiert!");
 				}
 				this.currentEf.setName(java.lang.String.instancehelper_trim(value));
 				string text = attributes.getValue("id");
@@ -90,8 +89,7 @@ namespace de.melsavan.pleditor.generator.parser
 				value = attributes.getValue("occurrence");
 				if (value == null)
 				{
-					string mess = "Fuer groupType-Element ist kein occurence-Attribut definiert!";
-					throw new global::de.melsavan.pleditor.generator.parser.ILParseException(mess);
+					throw new global::de.melsavan.pleditor.generator.parser.ILParseException("Fuer groupType-Element ist kein occurence-Attribut definiert!");
 				}
 				// An occurrence that is only whitespace counts as 0 repetitions. Any other
 				// non-numeric text is rejected.
@@ -107,8 +105,7 @@ namespace de.melsavan.pleditor.generator.parser
 					}
 					catch (global::java.lang.NumberFormatException)
 					{
-						string mess = "occurence-Attribut ist kein Zahl!";
-						throw new global::de.melsavan.pleditor.generator.parser.ILParseException(mess);
+						throw new global::de.melsavan.pleditor.generator.parser.ILParseException("occurence-Attribut ist kein Zahl!");
 					}
 				}
 				string text2 = attributes.getValue("type");
@@ -157,16 +154,14 @@ namespace de.melsavan.pleditor.generator.parser
 					}
 					catch (global::java.lang.NumberFormatException)
 					{
-						string mess = "Von-Position ist keine Zahl!";
-						throw new global::de.melsavan.pleditor.generator.parser.ILParseException(mess);
+						throw new global::de.melsavan.pleditor.generator.parser.ILParseException("Von-Position ist keine Zahl!");
 					}
 					this.currentEf.setSatzVon(num);
 				}
 				value = attributes.getValue("length");
 				if (value == null)
 				{
-					string mess = "Fuer die Gruppe ist keine Laenge definiert!";
-					throw new global::de.melsavan.pleditor.generator.parser.ILParseException(mess);
+					throw new global::de.melsavan.pleditor.generator.parser.ILParseException("Fuer die Gruppe ist keine Laenge definiert!");
 				}
 				int num2;
 				try
@@ -184,8 +179,7 @@ namespace de.melsavan.pleditor.generator.parser
 				}
 				catch (global::java.lang.NumberFormatException)
 				{
-					string mess = "Laenge ist keine Zahl!";
-					throw new global::de.melsavan.pleditor.generator.parser.ILParseException(mess);
+					throw new global::de.melsavan.pleditor.generator.parser.ILParseException("Laenge ist keine Zahl!");
 				}
 				this.currentEf.setSatzAnz(num2);
 				// The end position is inclusive. Offset 10 with length 5 gives positions 10 to 14.

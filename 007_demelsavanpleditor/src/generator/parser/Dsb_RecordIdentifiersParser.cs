@@ -57,8 +57,7 @@ internal class Dsb_RecordIdentifiersParser : SubParser {
          // The selector name is required in both modes because it is always passed to the resolver
          // with the reference.
          if(recordSelector == null) {
-          string message = "Fuer das Satzartauswahlfeld ist kein Name definiert!";
-          throw new ILParseException(message);
+          throw new ILParseException("Fuer das Satzartauswahlfeld ist kein Name definiert!");
         }
         string recordSelectorId = attributes.getValue("record-selector-id");
         string reference = null;

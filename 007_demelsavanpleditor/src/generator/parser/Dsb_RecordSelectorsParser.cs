@@ -24,8 +24,7 @@ namespace de.melsavan.pleditor.generator.parser
 				string value = attributes.getValue("name");
 				if (value == null)
 				{
-					string mess = "Fuer das Satzartauswahlfeld ist kein Name definiert!";
-					throw new global::de.melsavan.pleditor.generator.parser.ILParseException(mess);
+					throw new global::de.melsavan.pleditor.generator.parser.ILParseException("Fuer das Satzartauswahlfeld ist kein Name definiert!");
 				}
 			}
 		}

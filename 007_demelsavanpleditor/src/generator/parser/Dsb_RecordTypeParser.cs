@@ -51,8 +51,7 @@ namespace de.melsavan.pleditor.generator.parser
 				{
 					if (text == null || java.lang.String.instancehelper_length(java.lang.String.instancehelper_trim(text)) == 0)
 					{
-						string text2 = "Fuer die Satzart ist kein Name definiert!";
-						throw new ILParseException(text2);
+						throw new ILParseException("Fuer die Satzart ist kein Name definiert!");
 					}
 					currentSatzart.setName(java.lang.String.instancehelper_trim(text));
 				}
@@ -76,8 +75,7 @@ namespace de.melsavan.pleditor.generator.parser
 					}
 					catch (NumberFormatException)
 					{
-						string text4 = "Wert des Attributes length ist keine Zahl!";
-						throw new ILParseException(text4);
+						throw new ILParseException("Wert des Attributes length ist keine Zahl!");
 					}
 					// With no MetaSatzart the length goes to currentDsb, so setCurrentDsb must be
 					// called before parsing in that mode.
@@ -119,8 +117,7 @@ namespace de.melsavan.pleditor.generator.parser
 					string text5 = attributes.getValue("name");
 					if (text5 == null)
 					{
-						string text6 = "Fuer den Zeichensatz ist kein Name definiert!";
-						throw new ILParseException(text6);
+						throw new ILParseException("Fuer den Zeichensatz ist kein Name definiert!");
 					}
 					attributes.getValue("class");
 				}

@@ -163,8 +163,7 @@ namespace de.melsavan.pleditor.generator.parser
                 // A missing name is fatal, while a blank name is accepted and trimmed to empty.
                 if (text == null)
                 {
-                    string text2 = "Für das Feld ist kein Name definiert!";
-                    throw new ILParseException(text2);
+                    throw new ILParseException("Für das Feld ist kein Name definiert!");
                 }
                 currentFeld.setName(String.instancehelper_trim(text));
                 string value = attributes.getValue("id");
@@ -182,8 +181,7 @@ namespace de.melsavan.pleditor.generator.parser
                 string value2 = attributes.getValue("type");
                 if (value2 == null)
                 {
-                    string text3 = new StringBuffer("Für das Feld ").append(text).append(" ist kein Typ definiert!").toString();
-                    throw new ILParseException(text3);
+                    throw new ILParseException(new StringBuffer("Für das Feld ").append(text).append(" ist kein Typ definiert!").toString());
                 }
                 // Type values are compared case-sensitively, unlike tag names. Art 2 stands for
                 // statisticVariable and 1 for topic, and later steps branch on these numbers.

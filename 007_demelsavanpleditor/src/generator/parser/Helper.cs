@@ -36,8 +36,7 @@ namespace de.melsavan.pleditor.generator.parser
                 string token = global::java.lang.String.instancehelper_trim(tokenizer.nextToken());
                 if (global::java.lang.String.instancehelper_length(token) == 0)
                 {
-                    string message = new global::java.lang.StringBuffer("Ungültige Dimensionsangabe: ").append(spec).toString();
-                    throw new global::java.lang.IllegalArgumentException(message);
+                    throw new global::java.lang.IllegalArgumentException(new global::java.lang.StringBuffer("Ungültige Dimensionsangabe: ").append(spec).toString());
                 }
                 else
                 {
@@ -52,14 +51,12 @@ namespace de.melsavan.pleditor.generator.parser
                             dimensions[i] = global::java.lang.Integer.parseInt(token);
                             if (dimensions[i] < 1)
                             {
-                                string message0 = new global::java.lang.StringBuffer("Ungültige Dimensionsangabe: ").append(spec).toString();
-                                throw new global::java.lang.IllegalArgumentException(message0);
+                                throw new global::java.lang.IllegalArgumentException(new global::java.lang.StringBuffer("Ungültige Dimensionsangabe: ").append(spec).toString());
                             }
                         }
                         catch (global::java.lang.NumberFormatException)
                         {
-                            string message2 = new global::java.lang.StringBuffer("Ungültige Dimensionsangabe: ").append(spec).toString();
-                            throw new global::java.lang.IllegalArgumentException(message2);
+                            throw new global::java.lang.IllegalArgumentException(new global::java.lang.StringBuffer("Ungültige Dimensionsangabe: ").append(spec).toString());
                         }
                     }
                 }
@@ -99,8 +96,7 @@ namespace de.melsavan.pleditor.generator.parser
                 }
             }
 
-            string message = new global::java.lang.StringBuffer("Ungueltiger Typ '").append(type).append("'").toString();
-            throw new global::java.lang.IllegalArgumentException(message);
+            throw new global::java.lang.IllegalArgumentException(new global::java.lang.StringBuffer("Ungueltiger Typ '").append(type).append("'").toString());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -247,8 +243,7 @@ namespace de.melsavan.pleditor.generator.parser
 
                 if (insideCode)
                 {
-                    string message = "Das Einfügen von Werten muss vom Zeichen \'$\' umschlossen werden.";
-                    throw new global::java.lang.IllegalArgumentException(message);
+                    throw new global::java.lang.IllegalArgumentException("Das Einfügen von Werten muss vom Zeichen \'$\' umschlossen werden.");
                 }
 
                 if (insideQuote)
@@ -282,8 +277,7 @@ namespace de.melsavan.pleditor.generator.parser
                 return false;
             }
 
-            string message = new global::java.lang.StringBuffer("Ungueltiger boolscher Wert '").append(boolspec).append("'").toString();
-            throw new global::java.lang.IllegalArgumentException(message);
+            throw new global::java.lang.IllegalArgumentException(new global::java.lang.StringBuffer("Ungueltiger boolscher Wert '").append(boolspec).append("'").toString());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -298,8 +292,7 @@ namespace de.melsavan.pleditor.generator.parser
                 global::de.melsavan.pleditor.generator.meta.MetaProgram metaProg = metaStructureFor(ctx, query);
                 if (metaProg.containsHierarchicalFunction())
                 {
-                    string message = "Fehlertext darf keine hierarchischen Spezifikationen enthalten.";
-                    throw new global::java.lang.IllegalArgumentException(message);
+                    throw new global::java.lang.IllegalArgumentException("Fehlertext darf keine hierarchischen Spezifikationen enthalten.");
                 }
 
                 return metaProg;

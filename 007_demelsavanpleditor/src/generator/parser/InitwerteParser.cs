@@ -32,8 +32,7 @@ namespace de.melsavan.pleditor.generator.parser
 				string name = attributes.getValue("name");
 				if (name == null)
 				{
-					string message = "Fuer den Parameter (Initwert) ist kein Name definiert!";
-					throw new ILParseException(message);
+					throw new ILParseException("Fuer den Parameter (Initwert) ist kein Name definiert!");
 				}
 				// Name and type are mandatory: a missing attribute aborts parsing, while an empty
 				// one passes on to the setters.
@@ -41,8 +40,7 @@ namespace de.melsavan.pleditor.generator.parser
 				string type = attributes.getValue("type");
 				if (type == null)
 				{
-					string typeMessage = new StringBuffer("Fuer den Parameter (Initwert) ").append(name).append(" ist kein Typ definiert!").toString();
-					throw new ILParseException(typeMessage);
+					throw new ILParseException(new StringBuffer("Fuer den Parameter (Initwert) ").append(name).append(" ist kein Typ definiert!").toString());
 				}
 				this.currentInitwert.setTyp(Helper.typeByName(String.instancehelper_trim(type)));
 				attributes.getValue("nr");

@@ -38,8 +38,7 @@ namespace de.melsavan.pleditor.generator.parser
                 // A mapping without a name attribute aborts parsing.
                 if (name == null)
                 {
-                    string message = "Fuer die Mapping ist kein Name definiert!";
-                    throw new ILParseException(message);
+                    throw new ILParseException("Fuer die Mapping ist kein Name definiert!");
                 }
                 currentMapping.setName(name.Trim());
                 

@@ -71,8 +71,7 @@ namespace de.melsavan.pleditor.generator.parser
 				// ILParseException.
 				if (name == null)
 				{
-					string message = "Fuer das Merkmal ist kein Name definiert!";
-					throw new global::de.melsavan.pleditor.generator.parser.ILParseException(message);
+					throw new global::de.melsavan.pleditor.generator.parser.ILParseException("Fuer das Merkmal ist kein Name definiert!");
 				}
 				this.currentMerkmal.setName(global::java.lang.String.instancehelper_trim(name));
 				string id = attributes.getValue("id");
@@ -89,15 +88,13 @@ namespace de.melsavan.pleditor.generator.parser
 				string type = attributes.getValue("type");
 				if (type == null)
 				{
-					string message = (new global::java.lang.StringBuffer()).append("Fuer das Merkmal ").append(name).append(" ist kein Typ definiert").toString();
-					throw new global::de.melsavan.pleditor.generator.parser.ILParseException(message);
+					throw new global::de.melsavan.pleditor.generator.parser.ILParseException((new global::java.lang.StringBuffer()).append("Fuer das Merkmal ").append(name).append(" ist kein Typ definiert").toString());
 				}
 				this.currentMerkmal.setTyp(global::de.melsavan.pleditor.generator.parser.Helper.typeByName(global::java.lang.String.instancehelper_trim(type)));
 				string length = attributes.getValue("length");
 				if (length == null)
 				{
-					string message = (new global::java.lang.StringBuffer()).append("Fuer das Merkmal ").append(name).append(" ist keine Laenge angegeben!").toString();
-					throw new global::de.melsavan.pleditor.generator.parser.ILParseException(message);
+					throw new global::de.melsavan.pleditor.generator.parser.ILParseException((new global::java.lang.StringBuffer()).append("Fuer das Merkmal ").append(name).append(" ist keine Laenge angegeben!").toString());
 				}
 				// Long.parseLong throws NumberFormatException on non-numeric text, not
 				// ILParseException.
@@ -369,8 +366,7 @@ namespace de.melsavan.pleditor.generator.parser
 						}
 						catch (global::de.melsavan.pleditor.generator.masken.MaskeException maskeException)
 						{
-							string message = (new global::java.lang.StringBuffer()).append("Maske '").append(maske).append("' konnte nicht interpretiert werden! ").append(global::java.lang.Throwable.instancehelper_getMessage(maskeException)).toString();
-							throw new global::de.melsavan.pleditor.generator.parser.ILParseException(message);
+							throw new global::de.melsavan.pleditor.generator.parser.ILParseException((new global::java.lang.StringBuffer()).append("Maske '").append(maske).append("' konnte nicht interpretiert werden! ").append(global::java.lang.Throwable.instancehelper_getMessage(maskeException)).toString());
 						}
 					}
 					catch (global::System.Exception e)
@@ -544,8 +540,7 @@ namespace de.melsavan.pleditor.generator.parser
 				break;
 			
 			default: 
-				string message = (new global::java.lang.StringBuffer()).append("Der Typ ").append(typ).append(" hat keine Entsprechung in ").append("der Zwischensprache").toString();
-				throw new global::de.melsavan.pleditor.generator.parser.ILParseException(message);
+				throw new global::de.melsavan.pleditor.generator.parser.ILParseException((new global::java.lang.StringBuffer()).append("Der Typ ").append(typ).append(" hat keine Entsprechung in ").append("der Zwischensprache").toString());
 			
 			}
 			return constant;

@@ -86,8 +86,7 @@ internal class PruefungParser : SubParser, SuperParser {
       {
         string name = attributes.getValue("name");
          if(name == null) {
-          string message = "Fuer die Prüfung ist kein Name definiert!";
-          throw new ILParseException(message);
+          throw new ILParseException("Fuer die Prüfung ist kein Name definiert!");
         }
        // The check name is required and, trimmed, becomes the check key and the name the
        // documentation and the rule-set diff show. The id falls back to the
@@ -113,8 +112,7 @@ internal class PruefungParser : SubParser, SuperParser {
        
         string methodId = attributes.getValue("method-id");
          if(methodId == null) {
-          string message = new java.lang.StringBuffer("Fuer die Prüfung ").append(name).append(" ist keine Methoden-ID definiert!").toString();
-          throw new ILParseException(message);
+          throw new ILParseException(new java.lang.StringBuffer("Fuer die Prüfung ").append(name).append(" ist keine Methoden-ID definiert!").toString());
         }
        // method-id and correction-id are required and must fit a short (-32768..32767), otherwise
        // parsing fails.
@@ -122,8 +120,7 @@ internal class PruefungParser : SubParser, SuperParser {
        
         string correctionId = attributes.getValue("correction-id");
          if(correctionId == null) {
-          string message = new java.lang.StringBuffer("Fuer die Prüfung ").append(name).append(" ist keine Korrektur-ID definiert!").toString();
-          throw new ILParseException(message);
+          throw new ILParseException(new java.lang.StringBuffer("Fuer die Prüfung ").append(name).append(" ist keine Korrektur-ID definiert!").toString());
         }
        currentPruefung.setKorrekturart(java.lang.Short.parseShort(correctionId));
        

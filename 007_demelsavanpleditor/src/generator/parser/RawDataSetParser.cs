@@ -37,8 +37,7 @@ namespace de.melsavan.pleditor.generator.parser
 				}
 				else
 				{
-					string message = "Fuer die Datensatzbeschreibung ist kein Name definiert!";
-					throw new ILParseException(message);
+					throw new ILParseException("Fuer die Datensatzbeschreibung ist kein Name definiert!");
 				}
 				string id = attributes.getValue("id");
 				// The id falls back to the untrimmed name unless a non-blank id is given and the

@@ -43,8 +43,7 @@ namespace de.melsavan.pleditor.generator.parser
 				}
 				else
 				{
-					var bla = "Fuer das RawField ist kein Name definiert!";
-					throw new ILParseException(bla);
+					throw new ILParseException("Fuer das RawField ist kein Name definiert!");
 				}
 
 				string strId = attributes.getValue("id");
@@ -66,8 +65,7 @@ namespace de.melsavan.pleditor.generator.parser
 				}
 				else
 				{
-					var bla = "Fuer das RawFieldGroup ist kein Typ definiert!";
-					throw new ILParseException(bla);
+					throw new ILParseException("Fuer das RawFieldGroup ist kein Typ definiert!");
 				}
 
 				string strDimensions = attributes.getValue("dimensions");

@@ -28,8 +28,7 @@ namespace de.melsavan.pleditor.generator.parser
 				}
 				else
 				{
-					string message = "Fuer das RawField ist kein Name definiert!";
-					throw new ILParseException(message);
+					throw new ILParseException("Fuer das RawField ist kein Name definiert!");
 				}
 				string id = attributes.getValue("id");
 				// The trimmed id is used only if it is non-blank and the resolver uses ids as
@@ -50,8 +49,7 @@ namespace de.melsavan.pleditor.generator.parser
 				}
 				else
 				{
-					string typeMessage = "Fuer das RawField ist kein Typ definiert!";
-					throw new ILParseException(typeMessage);
+					throw new ILParseException("Fuer das RawField ist kein Typ definiert!");
 				}
 				string dimensions = attributes.getValue("dimensions");
 				// The raw string is stored untouched. Only the parsed dimension spec uses the

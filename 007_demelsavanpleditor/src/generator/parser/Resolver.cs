@@ -180,8 +180,7 @@ namespace de.melsavan.pleditor.generator.parser
 			// ResolveException, one line per reference, rather than failing on the first one.
 			if (notSolved.Length > 0)
 			{
-				System.String notSolvedStr = "Es existieren nicht aufloesbare Referenzen:" + notSolved.ToString();
-				throw new ResolveException(notSolvedStr);
+				throw new ResolveException("Es existieren nicht aufloesbare Referenzen:" + notSolved.ToString());
 			}
 		}
 		
@@ -471,8 +470,7 @@ namespace de.melsavan.pleditor.generator.parser
 					}
 					else
 					{
-						System.String message = "Unbekannter Verweis";
-						throw new java.lang.IllegalArgumentException(message);
+						throw new java.lang.IllegalArgumentException("Unbekannter Verweis");
 					}
 				}
 			}
@@ -603,8 +601,7 @@ namespace de.melsavan.pleditor.generator.parser
 					}
 					else
 					{
-						System.String message = "Unbekannter Verweis";
-						throw new java.lang.IllegalArgumentException(message);
+						throw new java.lang.IllegalArgumentException("Unbekannter Verweis");
 					}
 				}
 			}
@@ -850,8 +847,7 @@ namespace de.melsavan.pleditor.generator.parser
 					}
 					else
 					{
-						System.String message = "Unbekannter Verweis";
-						throw new java.lang.IllegalArgumentException(message);
+						throw new java.lang.IllegalArgumentException("Unbekannter Verweis");
 					}
 					// This is reached only after a recognised hint, because an unknown hint has
 					// already thrown. Each later material resolved against this topic area

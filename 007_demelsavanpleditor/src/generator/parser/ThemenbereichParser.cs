@@ -60,8 +60,7 @@ namespace de.melsavan.pleditor.generator.parser
 				System.String l = i.getValue("name");
 				if (l == null)
 				{
-					System.String x = "Fuer den Themenbereich ist kein Name definiert!";
-					throw new ILParseException(x);
+					throw new ILParseException("Fuer den Themenbereich ist kein Name definiert!");
 				}
 				currentTb.setName(l.Trim());
 				System.String m = i.getValue("id");

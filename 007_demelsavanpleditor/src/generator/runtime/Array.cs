@@ -96,8 +96,7 @@ namespace de.melsavan.pleditor.generator.runtime
 				{
 					if (indices[position] < 0)
 					{
-						string text = new StringBuffer("Die angegebenen Indizes ").append(this.getIndizesAsString(indices)).append(" sind ungültig.").ToString();
-						throw new ArrayIndexOutOfBoundsException(text);
+						throw new ArrayIndexOutOfBoundsException(new StringBuffer("Die angegebenen Indizes ").append(this.getIndizesAsString(indices)).append(" sind ungültig.").ToString());
 					}
 					if (context.isCheckArrayIndices())
 					{
@@ -114,8 +113,7 @@ namespace de.melsavan.pleditor.generator.runtime
 						{
 							// The message reports a one-based index, so index 5 against length 5
 							// reads "6 ... (5)".
-							string text2 = new StringBuffer("Der angegebene Index ").append(indices[position] + 1).append(" übersteigt die Anzahl der Sätze (").append(length).append(").").ToString();
-							throw new ArrayIndexOutOfBoundsException(text2);
+							throw new ArrayIndexOutOfBoundsException(new StringBuffer("Der angegebene Index ").append(indices[position] + 1).append(" übersteigt die Anzahl der Sätze (").append(length).append(").").ToString());
 						}
 					}
 				}
@@ -145,8 +143,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				if (indices != null && indices.Length != 0)
 				{
-					string text = new StringBuffer("Die angegebene Anzahl der Dimensionen ").append(indices.Length).append(" übersteigt die des Arrays (0).").ToString();
-					throw new IllegalArgumentException(text);
+					throw new IllegalArgumentException(new StringBuffer("Die angegebene Anzahl der Dimensionen ").append(indices.Length).append(" übersteigt die des Arrays (0).").ToString());
 				}
 				return 1;
 			}
@@ -154,8 +151,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				if (indices != null && indices.Length > this.dimension.Length)
 				{
-					string text2 = new StringBuffer("Die angegebene Anzahl der Dimensionen ").append(indices.Length).append(" übersteigt die des Arrays (").append(this.dimension.Length).append(").").ToString();
-					throw new IllegalArgumentException(text2);
+					throw new IllegalArgumentException(new StringBuffer("Die angegebene Anzahl der Dimensionen ").append(indices.Length).append(" übersteigt die des Arrays (").append(this.dimension.Length).append(").").ToString());
 				}
 				if (indices == null)
 				{
@@ -216,14 +212,12 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				if (!this.isFirstIndex(indices))
 				{
-					string text = new StringBuffer("Die angegebenen Indizes ").append(indizesAsString).append(" übersteigt die Anzahl der Dimensionen (0).").ToString();
-					throw new IndexOutOfBoundsException(text);
+					throw new IndexOutOfBoundsException(new StringBuffer("Die angegebenen Indizes ").append(indizesAsString).append(" übersteigt die Anzahl der Dimensionen (0).").ToString());
 				}
 			}
 			else if (!this.isIndexValidElementAccess(indices))
 			{
-				string text2 = new StringBuffer("Die angegebenen Indizes ").append(indizesAsString).append(" passen nicht zur definierten Dimension (").append(this.getIndizesAsString(this.dimension)).append(").").ToString();
-				throw new IndexOutOfBoundsException(text2);
+				throw new IndexOutOfBoundsException(new StringBuffer("Die angegebenen Indizes ").append(indizesAsString).append(" passen nicht zur definierten Dimension (").append(this.getIndizesAsString(this.dimension)).append(").").ToString());
 			}
 			this.ensureIndicesInRange(context, indices);
 			// Writes go into the same cache getElement reads, so a set value hides the value
@@ -238,8 +232,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				if (!this.isFirstIndex(indices))
 				{
-					string text = new StringBuffer("Die angegebenen Indizes ").append(indizesAsString).append(" übersteigt die Anzahl der Dimensionen (0).").ToString();
-					throw new IndexOutOfBoundsException(text);
+					throw new IndexOutOfBoundsException(new StringBuffer("Die angegebenen Indizes ").append(indizesAsString).append(" übersteigt die Anzahl der Dimensionen (0).").ToString());
 				}
 			}
 			else
@@ -253,8 +246,7 @@ namespace de.melsavan.pleditor.generator.runtime
 				}
 				if (!this.isIndexValidElementAccess(indices))
 				{
-					string text2 = new StringBuffer("Die angegebenen Indizes ").append(indizesAsString).append(" passen nicht zur definierten Dimension (").append(this.getIndizesAsString(this.dimension)).append(").").ToString();
-					throw new IndexOutOfBoundsException(text2);
+					throw new IndexOutOfBoundsException(new StringBuffer("Die angegebenen Indizes ").append(indizesAsString).append(" passen nicht zur definierten Dimension (").append(this.getIndizesAsString(this.dimension)).append(").").ToString());
 				}
 			}
 			this.ensureIndicesInRange(context, indices);

@@ -32,8 +32,7 @@ namespace de.melsavan.pleditor.generator.runtime {
             this.currentElement = this.nextElement;
             this.getNext();
             if (!(this.currentElement is global::de.melsavan.pleditor.generator.runtime.Variable)) {
-                string message = "Das nächste Element ist keine Variable.";
-                throw new global::java.lang.RuntimeException(message);
+                throw new global::java.lang.RuntimeException("Das nächste Element ist keine Variable.");
             }
             return (global::de.melsavan.pleditor.generator.runtime.Variable) this.currentElement;
         }
@@ -112,8 +111,7 @@ namespace de.melsavan.pleditor.generator.runtime {
         /// </summary>
         private int[] subArray(int[] source, int length) {
             if (length > source.Length) {
-                string message = new global::java.lang.StringBuffer().append("Die angegebene Länge ").append(length).append(" übersteigt die Länge des Arrays ").append(source.Length).toString();
-                throw new global::java.lang.IllegalArgumentException(message);
+                throw new global::java.lang.IllegalArgumentException(new global::java.lang.StringBuffer().append("Die angegebene Länge ").append(length).append(" übersteigt die Länge des Arrays ").append(source.Length).toString());
             }
             int[] result = new int[length];
             for (int j = 0; j < length; j++) {
@@ -152,8 +150,7 @@ namespace de.melsavan.pleditor.generator.runtime {
         /// </summary>
         public virtual global::de.melsavan.pleditor.generator.runtime.Variable lastVariable() {
             if (this.currentElement == null) {
-                string message = "Der Iterator wurde noch nicht benutzt.";
-                throw new global::java.lang.IllegalStateException(message);
+                throw new global::java.lang.IllegalStateException("Der Iterator wurde noch nicht benutzt.");
             }
             if (!global::de.melsavan.pleditor.generator.runtime.ArrayIterator.assertionsDisabled && !(this.currentElement is global::de.melsavan.pleditor.generator.runtime.Variable)) {
                 throw new global::java.lang.AssertionError();
@@ -231,8 +228,7 @@ namespace de.melsavan.pleditor.generator.runtime {
                     // Rejects values with a fractional part, such as 2.5. NaN is rejected too,
                     // because the difference is NaN.
                     if (n - a != 0) {
-                        string message = "Kein ganzzahliger Index.";
-                        throw new global::java.lang.IllegalArgumentException(message);
+                        throw new global::java.lang.IllegalArgumentException("Kein ganzzahliger Index.");
                     }
                     return n - 1;
                 }

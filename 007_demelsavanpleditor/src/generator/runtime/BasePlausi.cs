@@ -157,8 +157,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if (this.getPlausiSystemVersion() < 2.1)
 			{
-				string message = "Die Version der generierten Plausi-Klasse ist alt und unterstützt daher nicht alle Funktionalitäten.";
-				throw new java.lang.RuntimeException(message);
+				throw new java.lang.RuntimeException("Die Version der generierten Plausi-Klasse ist alt und unterstützt daher nicht alle Funktionalitäten.");
 			}
 		}
 
@@ -171,8 +170,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			FeatureVariable fieldDef = this.plausiDescriptor().getFeldDeskriptor(getFeldId);
 			if (fieldDef == null)
 			{
-				string message = "Kein Feld mit dem Namen " + getFeldId + " in der Plausibilisierung " + this.plausiDescriptor().name() + " gefunden.";
-				throw new java.lang.RuntimeException(message);
+				throw new java.lang.RuntimeException("Kein Feld mit dem Namen " + getFeldId + " in der Plausibilisierung " + this.plausiDescriptor().name() + " gefunden.");
 			}
 			return fieldDef;
 		}
@@ -183,8 +181,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if (this.plausiMappings() == null)
 			{
-				string message = "Es wurde kein DSB-Mapping für die Plausibilisierung " + this.plausiDescriptor().name() + " definiert.";
-				throw new java.lang.RuntimeException(message);
+				throw new java.lang.RuntimeException("Es wurde kein DSB-Mapping für die Plausibilisierung " + this.plausiDescriptor().name() + " definiert.");
 			}
 			// Bracketed indices are stripped only for the lookup, so "a.b[3]" is matched against a
 			// mapping value "a.b". Mapping values are compared exactly, case included.
@@ -205,8 +202,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			}
 			if (mappedName == null)
 			{
-				string message = "Kein Feld mit dem DSB-Namen " + getDsbName + " in der Plausibilisierung " + this.plausiDescriptor().name() + " gefunden.";
-				throw new java.lang.RuntimeException(message);
+				throw new java.lang.RuntimeException("Kein Feld mit dem DSB-Namen " + getDsbName + " in der Plausibilisierung " + this.plausiDescriptor().name() + " gefunden.");
 			}
 			java.lang.StringBuffer result = new java.lang.StringBuffer();
 			// The mapped internal name must have at least as many dot-separated parts as the DSB
@@ -239,8 +235,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			string methodName = ((PlausiDescriptorExt)this.plausiDescriptor()).getCheckMethod(getFeldId);
 			if (methodName == null || methodName.Length == 0)
 			{
-				string message = "Keine Feldplausi fuer das Feld " + getFeldId + " in der Plausibilisierung " + this.plausiDescriptor().name() + " gefunden.";
-				throw new java.lang.RuntimeException(message);
+				throw new java.lang.RuntimeException("Keine Feldplausi fuer das Feld " + getFeldId + " in der Plausibilisierung " + this.plausiDescriptor().name() + " gefunden.");
 			}
 			try
 			{
@@ -414,15 +409,13 @@ namespace de.melsavan.pleditor.generator.runtime
 				currentFlow = this.plausiDescriptor().standardFlow();
 				if (currentFlow == null)
 				{
-					string message = "Es wurde kein Ablauf vorgegeben und es konnte kein Standard-Ablauf ermittelt werden.";
-					throw new java.lang.RuntimeException(message);
+					throw new java.lang.RuntimeException("Es wurde kein Ablauf vorgegeben und es konnte kein Standard-Ablauf ermittelt werden.");
 				}
 			} else {
 				currentFlow = this.plausiDescriptor().flow(getKontext.getPlausiAblauf());
 				if (currentFlow == null)
 				{
-					string message = "Kein Ablauf mit dem Namen " + getKontext.getPlausiAblauf() + " in der Plausibilisierung " + this.plausiDescriptor().name() + " gefunden.";
-					throw new java.lang.RuntimeException(message);
+					throw new java.lang.RuntimeException("Kein Ablauf mit dem Namen " + getKontext.getPlausiAblauf() + " in der Plausibilisierung " + this.plausiDescriptor().name() + " gefunden.");
 				}
 			}
 
@@ -491,15 +484,13 @@ namespace de.melsavan.pleditor.generator.runtime
 			// '#'. For example, "A.B#K7" yields key "K7".
 			if (getFehlerId.LastIndexOf('#') == -1)
 			{
-				string message = "Ungueltige Fehler-Id";
-				throw new java.lang.IllegalArgumentException(message);
+				throw new java.lang.IllegalArgumentException("Ungueltige Fehler-Id");
 			}
 			string KeyCode = getFehlerId.Substring(getFehlerId.LastIndexOf('#') + 1);
 			string spezifikationsKey = this.plausiDescriptor().getCode(KeyCode);
 			if (spezifikationsKey == null)
 			{
-				string message = "Der Pruefschluessel " + KeyCode + " wurde in dieser Plausibilisierung " + "nicht gefunden.";
-				throw new java.lang.IllegalArgumentException(message);
+				throw new java.lang.IllegalArgumentException("Der Pruefschluessel " + KeyCode + " wurde in dieser Plausibilisierung " + "nicht gefunden.");
 			}
 			return spezifikationsKey;
 		}
@@ -515,8 +506,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			}
 			if (getFehlerId.LastIndexOf('#') == -1)
 			{
-				string message = "Ungueltige Fehler-Id";
-				throw new java.lang.IllegalArgumentException(message);
+				throw new java.lang.IllegalArgumentException("Ungueltige Fehler-Id");
 			}
 			string FehlerKey = getFehlerId.Substring(getFehlerId.LastIndexOf('#') + 1);
 			PlausiFehler plausiFehler = this.createPlausiFehler(FehlerKey);
@@ -567,14 +557,12 @@ namespace de.melsavan.pleditor.generator.runtime
 				}
 				else
 				{
-					string message = "Fehler beim Aufruf der Externen Funktion '" + fName + "': Methode in externer Funktionen-Factory nicht vorhanden.";
-					throw new java.lang.IllegalArgumentException(message);
+					throw new java.lang.IllegalArgumentException("Fehler beim Aufruf der Externen Funktion '" + fName + "': Methode in externer Funktionen-Factory nicht vorhanden.");
 				}
 			}
 			else
 			{
-				string message = "Fehler beim Aufruf der Externen Funktion '" + fName + "': Keine externe Funktionen-Factory vorgegeben.";
-				throw new java.lang.IllegalArgumentException(message);
+				throw new java.lang.IllegalArgumentException("Fehler beim Aufruf der Externen Funktion '" + fName + "': Keine externe Funktionen-Factory vorgegeben.");
 			}
 			return result;
 		}

@@ -42,8 +42,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				// The conversion failure is rethrown with a German prefix. The original message is
 				// kept at the end, so the rule author sees both texts.
-				global::System.String t = new global::java.lang.StringBuffer("Nur Zahlen dürfen gerundet werden. ").append((global::System.String)global::java.lang.Throwable.instancehelper_getMessage(exception)).toString();
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(t);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(new global::java.lang.StringBuffer("Nur Zahlen dürfen gerundet werden. ").append((global::System.String)global::java.lang.Throwable.instancehelper_getMessage(exception)).toString());
 			}
 			// With no place count the basis stays 1, and the value is rounded to a whole number.
 			global::System.Double basis = 1f;
@@ -98,8 +97,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				msg = "MODULO: Division durch Null-Wert.";
 				((global::de.melsavan.pleditor.generator.runtime.PlausiRuntimeContext)context).getLogger().error(msg);
-				global::System.String s = msg;
-				throw new global::java.lang.IllegalArgumentException(s);
+				throw new global::java.lang.IllegalArgumentException(msg);
 			}
 			// Zero is detected with the Value eq comparison against 0.0, not by comparing doubles
 			// directly.
@@ -107,8 +105,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				msg = new global::java.lang.StringBuffer("MODULO: Division durch Null (").append((global::System.Object)divisor).append((global::System.String)").").toString();
 				((global::de.melsavan.pleditor.generator.runtime.PlausiRuntimeContext)context).getLogger().error(msg);
-				global::System.String s0 = msg;
-				throw new global::java.lang.IllegalArgumentException(s0);
+				throw new global::java.lang.IllegalArgumentException(msg);
 			}
 			// A missing dividend returns InvalidValue rather than throwing.
 			if ((object)wert == null || !((global::de.melsavan.pleditor.generator.runtime.Value)wert).isValid() || (object)wert == (object)global::de.melsavan.pleditor.generator.runtime.NilValue.instance())
@@ -148,8 +145,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			// Only Range values are accepted; anything else throws.
 			if (!((object)reihe is global::de.melsavan.pleditor.generator.runtime.Range))
 			{
-				global::System.String msg = "Der Wert ist keine Reihe oder Sequenz";
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Der Wert ist keine Reihe oder Sequenz");
 			}
 			// The range is first copied in full, because the element count must be known before an
 			// index can be drawn. An empty range returns InvalidValue.
@@ -200,11 +196,9 @@ namespace de.melsavan.pleditor.generator.runtime
 						return global::de.melsavan.pleditor.generator.runtime.ValueFactory.instance().valueFor(result);
 					}
 				}
-				global::System.String msg = "Jahrwert ist im Datumswert nicht enthalten.";
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Jahrwert ist im Datumswert nicht enthalten.");
 			}
-			global::System.String msg0 = "Jahrwert kann nur aus Datumswert berechnet werden.";
-			throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg0);
+			throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Jahrwert kann nur aus Datumswert berechnet werden.");
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -231,11 +225,9 @@ namespace de.melsavan.pleditor.generator.runtime
 						return global::de.melsavan.pleditor.generator.runtime.ValueFactory.instance().valueFor(((global::java.text.DateFormat)df).format(((global::de.melsavan.pleditor.generator.runtime.DateValue)(object)datum).date()));
 					}
 				}
-				global::System.String msg = "Jahrwert ist im Datumswert nicht enthalten.";
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Jahrwert ist im Datumswert nicht enthalten.");
 			}
-			global::System.String msg0 = "Jahrwert kann nur aus Datumswert berechnet werden.";
-			throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg0);
+			throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Jahrwert kann nur aus Datumswert berechnet werden.");
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -255,11 +247,9 @@ namespace de.melsavan.pleditor.generator.runtime
 					global::java.lang.Double result = new global::java.lang.Double(((global::java.text.DateFormat)df).format(((global::de.melsavan.pleditor.generator.runtime.DateValue)(object)datum).date()));
 					return global::de.melsavan.pleditor.generator.runtime.ValueFactory.instance().valueFor(result);
 				}
-				global::System.String msg = "Monatswert ist im Datumswert nicht enthalten.";
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Monatswert ist im Datumswert nicht enthalten.");
 			}
-			global::System.String msg0 = "Monatswert kann nur aus Datumswert berechnet werden.";
-			throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg0);
+			throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Monatswert kann nur aus Datumswert berechnet werden.");
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -276,11 +266,9 @@ namespace de.melsavan.pleditor.generator.runtime
 					global::java.text.SimpleDateFormat df = global::de.melsavan.pleditor.generator.masken.DatumMaske.createSimpleDateFormat("MM");
 					return global::de.melsavan.pleditor.generator.runtime.ValueFactory.instance().valueFor(((global::java.text.DateFormat)df).format(((global::de.melsavan.pleditor.generator.runtime.DateValue)(object)datum).date()));
 				}
-				global::System.String msg = "Monatswert ist im Datumswert nicht enthalten.";
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Monatswert ist im Datumswert nicht enthalten.");
 			}
-			global::System.String msg0 = "Monatswert kann nur aus Datumswert berechnet werden.";
-			throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg0);
+			throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Monatswert kann nur aus Datumswert berechnet werden.");
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -299,11 +287,9 @@ namespace de.melsavan.pleditor.generator.runtime
 					global::java.lang.Double result = new global::java.lang.Double(((global::java.text.DateFormat)df).format(((global::de.melsavan.pleditor.generator.runtime.DateValue)(object)datum).date()));
 					return global::de.melsavan.pleditor.generator.runtime.ValueFactory.instance().valueFor(result);
 				}
-				global::System.String msg = "Tageswert ist im Datumswert nicht enthalten.";
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Tageswert ist im Datumswert nicht enthalten.");
 			}
-			global::System.String msg0 = "Tageswert kann nur aus Datumswert berechnet werden.";
-			throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg0);
+			throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Tageswert kann nur aus Datumswert berechnet werden.");
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -320,11 +306,9 @@ namespace de.melsavan.pleditor.generator.runtime
 					global::java.text.SimpleDateFormat df = global::de.melsavan.pleditor.generator.masken.DatumMaske.createSimpleDateFormat("dd");
 					return global::de.melsavan.pleditor.generator.runtime.ValueFactory.instance().valueFor(((global::java.text.DateFormat)df).format(((global::de.melsavan.pleditor.generator.runtime.DateValue)(object)datum).date()));
 				}
-				global::System.String msg = "Tageswert ist im Datumswert nicht enthalten.";
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Tageswert ist im Datumswert nicht enthalten.");
 			}
-			global::System.String msg0 = "Tageswert kann nur aus Datumswert berechnet werden.";
-			throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg0);
+			throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Tageswert kann nur aus Datumswert berechnet werden.");
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -349,20 +333,17 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if ((object)datum == null || !((object)datum is global::de.melsavan.pleditor.generator.runtime.DateValue))
 			{
-				global::System.String msg = "Datumsverschiebung kann nur bei Datumswert berechnet werden.";
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Datumsverschiebung kann nur bei Datumswert berechnet werden.");
 			}
 			// The delta may be fractional, because asLong drops the fraction before the int cast.
 			// Only values above Int32.MaxValue are rejected.
 			if ((object)deltaVal == null || ((global::de.melsavan.pleditor.generator.runtime.Value)deltaVal).asLong() > global::System.Int32.MaxValue)
 			{
-				global::System.String msg = new global::java.lang.StringBuffer("Das Delta der Datumsverschiebung ist ungueltig: ").append((global::System.Object)deltaVal).toString();
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(new global::java.lang.StringBuffer("Das Delta der Datumsverschiebung ist ungueltig: ").append((global::System.Object)deltaVal).toString());
 			}
 			if ((object)einheit == null || ((global::de.melsavan.pleditor.generator.runtime.Value)einheit).asString() == null)
 			{
-				global::System.String msg = new global::java.lang.StringBuffer("Die Einheit der Datumsverschiebung ist ungueltig: ").append((global::System.Object)einheit).toString();
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(new global::java.lang.StringBuffer("Die Einheit der Datumsverschiebung ist ungueltig: ").append((global::System.Object)einheit).toString());
 			}
 			global::System.String unit = ((global::de.melsavan.pleditor.generator.runtime.Value)einheit).asString();
 			global::System.Int32 calUnit = default(global::System.Int32);
@@ -390,8 +371,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			}
 			else
 			{
-				global::System.String msg = new global::java.lang.StringBuffer("Die Einheit der Datumsverschiebung ist ungueltig: ").append((global::System.Object)einheit).toString();
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(new global::java.lang.StringBuffer("Die Einheit der Datumsverschiebung ist ungueltig: ").append((global::System.Object)einheit).toString());
 			}
 			// Calendar.getInstance uses the default time zone and locale. Month shifts follow
 			// Calendar rules: a month-end date moved into a shorter month lands on that month's
@@ -438,13 +418,11 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if ((object)datum1 == null || !((object)datum1 is global::de.melsavan.pleditor.generator.runtime.DateValue) || (object)datum2 == null || !((object)datum2 is global::de.melsavan.pleditor.generator.runtime.DateValue))
 			{
-				global::System.String msg = "Datumsdifferenz kann nur bei Datumswerten berechnet werden.";
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Datumsdifferenz kann nur bei Datumswerten berechnet werden.");
 			}
 			if ((object)einheit == null || ((global::de.melsavan.pleditor.generator.runtime.Value)einheit).asString() == null)
 			{
-				global::System.String msg = new global::java.lang.StringBuffer("Die Berechnungseinheit der Datumsdifferenz ist ungueltig: ").append((global::System.Object)einheit).toString();
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(new global::java.lang.StringBuffer("Die Berechnungseinheit der Datumsdifferenz ist ungueltig: ").append((global::System.Object)einheit).toString());
 			}
 			global::java.util.Date date1 = ((global::de.melsavan.pleditor.generator.runtime.DateValue)(object)datum1).date();
 			global::java.util.Date date2 = ((global::de.melsavan.pleditor.generator.runtime.DateValue)(object)datum2).date();
@@ -495,8 +473,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			}
 			else
 			{
-				global::System.String msg = new global::java.lang.StringBuffer("Die Berechnungseinheit der Datumsdifferenz ist ungueltig: ").append((global::System.Object)einheit).toString();
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(new global::java.lang.StringBuffer("Die Berechnungseinheit der Datumsdifferenz ist ungueltig: ").append((global::System.Object)einheit).toString());
 			}
 		}
 		
@@ -511,13 +488,11 @@ namespace de.melsavan.pleditor.generator.runtime
 				// not exceeding Int32.MaxValue.
 				if ((object)start == null || ((global::de.melsavan.pleditor.generator.runtime.Value)start).asLong() > global::System.Int32.MaxValue)
 				{
-					global::System.String msg = new global::java.lang.StringBuffer("Der Startindex ist ungueltig: ").append((global::System.Object)start).toString();
-					throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+					throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(new global::java.lang.StringBuffer("Der Startindex ist ungueltig: ").append((global::System.Object)start).toString());
 				}
 				if ((object)laenge == null || ((global::de.melsavan.pleditor.generator.runtime.Value)laenge).asLong() > global::System.Int32.MaxValue)
 				{
-					global::System.String msg = new global::java.lang.StringBuffer("Der Laenge des Teilstrings ist ungueltig: ").append((global::System.Object)laenge).toString();
-					throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+					throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(new global::java.lang.StringBuffer("Der Laenge des Teilstrings ist ungueltig: ").append((global::System.Object)laenge).toString());
 				}
 				global::System.String str = ((global::de.melsavan.pleditor.generator.runtime.Value)zeichenkette).asString();
 				global::System.String part = "";
@@ -548,8 +523,7 @@ namespace de.melsavan.pleditor.generator.runtime
 				}
 				return global::de.melsavan.pleditor.generator.runtime.ValueFactory.instance().valueFor(part);
 			}
-			global::System.String msg0 = "Die Zeichenkette kann nur aus einer Zeichenkette ausgelesen werden.";
-			throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg0);
+			throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Die Zeichenkette kann nur aus einer Zeichenkette ausgelesen werden.");
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -795,8 +769,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			}
 			catch (global::de.melsavan.pleditor.generator.runtime.ValueConversionException e)
 			{
-				global::System.String message = new global::java.lang.StringBuffer("Der Absolutwert kann nur bei Zahlen berechnet werden. ").append((global::System.String)global::java.lang.Throwable.instancehelper_getMessage(e)).toString();
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(message);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(new global::java.lang.StringBuffer("Der Absolutwert kann nur bei Zahlen berechnet werden. ").append((global::System.String)global::java.lang.Throwable.instancehelper_getMessage(e)).toString());
 			}
 			// The result is always a NumberValue, so Math.Abs runs even when the input arrived as
 			// a string that could be parsed as a number.
@@ -823,8 +796,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			}
 			catch (global::de.melsavan.pleditor.generator.runtime.ValueConversionException e)
 			{
-				global::System.String message = new global::java.lang.StringBuffer("Der Logarithmus kann nur bei Zahlen berechnet werden. ").append((global::System.String)global::java.lang.Throwable.instancehelper_getMessage(e)).toString();
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(message);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(new global::java.lang.StringBuffer("Der Logarithmus kann nur bei Zahlen berechnet werden. ").append((global::System.String)global::java.lang.Throwable.instancehelper_getMessage(e)).toString());
 			}
 			global::System.Double basisWert;
 			try
@@ -833,20 +805,17 @@ namespace de.melsavan.pleditor.generator.runtime
 			}
 			catch (global::de.melsavan.pleditor.generator.runtime.ValueConversionException e)
 			{
-				global::System.String message = new global::java.lang.StringBuffer("Der Logarithmus kann nur bei Zahlen berechnet werden. ").append((global::System.String)global::java.lang.Throwable.instancehelper_getMessage(e)).toString();
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(message);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(new global::java.lang.StringBuffer("Der Logarithmus kann nur bei Zahlen berechnet werden. ").append((global::System.String)global::java.lang.Throwable.instancehelper_getMessage(e)).toString());
 			}
 			// The operand is checked before the base, so when both are invalid the operand's
 			// message wins.
 			if (operand <= 0f)
 			{
-				global::System.String msg = "Der Logarithmus kann nur für Zahlen größer 0 berechnet werden.";
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Der Logarithmus kann nur für Zahlen größer 0 berechnet werden.");
 			}
 			if (basisWert <= 0f)
 			{
-				global::System.String msg = "Die Basis muss größer 0 sein.";
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Die Basis muss größer 0 sein.");
 			}
 			// The change of base is ln(x) / ln(b). Log of 8 to base 2 is 2.079 / 0.693 = 3. Both
 			// operands must be greater than 0. A missing operand or base returns the value
@@ -869,14 +838,12 @@ namespace de.melsavan.pleditor.generator.runtime
 			}
 			catch (global::de.melsavan.pleditor.generator.runtime.ValueConversionException e)
 			{
-				global::System.String t = new global::java.lang.StringBuffer("Der natürliche Logarithmus kann nur bei Zahlen berechnet werden. ").append((global::System.String)global::java.lang.Throwable.instancehelper_getMessage(e)).toString();
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(t);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(new global::java.lang.StringBuffer("Der natürliche Logarithmus kann nur bei Zahlen berechnet werden. ").append((global::System.String)global::java.lang.Throwable.instancehelper_getMessage(e)).toString());
 			}
 			// Zero and negative numbers throw rather than producing -Infinity or NaN.
 			if (operand <= 0f)
 			{
-				global::System.String msg = "Der natürliche Logarithmus kann nur für Zahlen größer 0 berechnet werden.";
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Der natürliche Logarithmus kann nur für Zahlen größer 0 berechnet werden.");
 			}
 			return new global::de.melsavan.pleditor.generator.runtime.NumberValue(global::System.Math.Log((System.Double) operand));
 		}
@@ -933,8 +900,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if (!((object)reihe is global::de.melsavan.pleditor.generator.runtime.Range))
 			{
-				global::System.String msg = "Der Wert ist keine Reihe oder Sequenz";
-				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+				throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException("Der Wert ist keine Reihe oder Sequenz");
 			}
 			global::de.melsavan.pleditor.generator.runtime.PlausiRuntimeIterator it = ((global::de.melsavan.pleditor.generator.runtime.Range)(object)reihe).iterator();
 			global::de.melsavan.pleditor.generator.runtime.Value value = default(global::de.melsavan.pleditor.generator.runtime.Value);
@@ -962,8 +928,7 @@ namespace de.melsavan.pleditor.generator.runtime
 				}
 				catch (global::de.melsavan.pleditor.generator.runtime.ValueConversionException e)
 				{
-					global::System.String msg = new global::java.lang.StringBuffer("Maximum kann nur von Zahlen berechnet werden. ").append((global::System.String)global::java.lang.Throwable.instancehelper_getMessage(e)).toString();
-					throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(msg);
+					throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(new global::java.lang.StringBuffer("Maximum kann nur von Zahlen berechnet werden. ").append((global::System.String)global::java.lang.Throwable.instancehelper_getMessage(e)).toString());
 				}
 				return result;
 			}

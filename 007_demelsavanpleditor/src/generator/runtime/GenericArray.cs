@@ -22,14 +22,12 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if (index < 0)
 			{
-				string message = new java.lang.StringBuffer("Falscher Index (").append(java.lang.Integer.toString(index)).append(" kleiner 0)").toString();
-				throw new OutOfBoundsException(message);
+				throw new OutOfBoundsException(new java.lang.StringBuffer("Falscher Index (").append(java.lang.Integer.toString(index)).append(" kleiner 0)").toString());
 			}
 			// Valid indices are 0 to length() - 1; with size 3, index 3 is rejected as too large.
 			if (index >= this.length())
 			{
-				string message = new java.lang.StringBuffer("Falscher Index (").append(java.lang.Integer.toString(index)).append(" groesser ").append(java.lang.Integer.toString(this.length())).toString();
-				throw new OutOfBoundsException(message);
+				throw new OutOfBoundsException(new java.lang.StringBuffer("Falscher Index (").append(java.lang.Integer.toString(index)).append(" groesser ").append(java.lang.Integer.toString(this.length())).toString());
 			}
 		}
 

@@ -14,8 +14,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected internal override int getLengthOfDimensionImpl(PlausiRuntimeContext context, int[] indices)
 		{
-			string text = "Array von globalen Variablen untertützt keine unendlichen Dimensionen.";
-			throw new java.lang.IllegalArgumentException(text);
+			throw new java.lang.IllegalArgumentException("Array von globalen Variablen untertützt keine unendlichen Dimensionen.");
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected internal override object getElementImpl(PlausiRuntimeContext context, int[] indices)

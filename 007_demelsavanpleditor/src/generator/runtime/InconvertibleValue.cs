@@ -14,23 +14,19 @@ namespace de.melsavan.pleditor.generator.runtime {
         }
         
         public override double asDouble() {
-            string message = new global::java.lang.StringBuffer().append("Dieser Wert ist nicht verfuegbar: ").append(this.reason).toString();
-            throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(message);
+            throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(new global::java.lang.StringBuffer().append("Dieser Wert ist nicht verfuegbar: ").append(this.reason).toString());
         }
         
         public override long asLong() {
-            string message = new global::java.lang.StringBuffer().append("Dieser Wert ist nicht verfuegbar: ").append(this.reason).toString();
-            throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(message);
+            throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(new global::java.lang.StringBuffer().append("Dieser Wert ist nicht verfuegbar: ").append(this.reason).toString());
         }
         
         public override bool asBoolean() {
-            string message = new global::java.lang.StringBuffer().append("Dieser Wert ist nicht verfuegbar: ").append(this.reason).toString();
-            throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(message);
+            throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(new global::java.lang.StringBuffer().append("Dieser Wert ist nicht verfuegbar: ").append(this.reason).toString());
         }
         
         public override string asString() {
-            string message = new global::java.lang.StringBuffer().append("Dieser Wert ist nicht verfuegbar: ").append(this.reason).toString();
-            throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(message);
+            throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(new global::java.lang.StringBuffer().append("Dieser Wert ist nicht verfuegbar: ").append(this.reason).toString());
         }
         
         protected internal override int operatorLevel() {

@@ -59,26 +59,22 @@ namespace de.melsavan.pleditor.generator.runtime
 
 		public override global::de.melsavan.pleditor.generator.runtime.PlausiRuntimeIterator iterator()
 		{
-			string text = "Ueber Intervalle kann nicht iteriert werden!";
-			throw new UnsupportedOperationException(text);
+			throw new UnsupportedOperationException("Ueber Intervalle kann nicht iteriert werden!");
 		}
 
 		public override double asDouble()
 		{
-			string text = "Der numerische Wert eines Intervalls kann nicht ermittelt werden!";
-			throw new ValueConversionException(text);
+			throw new ValueConversionException("Der numerische Wert eines Intervalls kann nicht ermittelt werden!");
 		}
 
 		public override long asLong()
 		{
-			string text = "Der numerische Wert eines Intervalls kann nicht ermittelt werden!";
-			throw new ValueConversionException(text);
+			throw new ValueConversionException("Der numerische Wert eines Intervalls kann nicht ermittelt werden!");
 		}
 
 		public override bool asBoolean()
 		{
-			string text = "Der boolsche Wert eines Intervalls  kann nicht ermittelt werden!";
-			throw new ValueConversionException(text);
+			throw new ValueConversionException("Der boolsche Wert eines Intervalls  kann nicht ermittelt werden!");
 		}
 
 		public override string asString()

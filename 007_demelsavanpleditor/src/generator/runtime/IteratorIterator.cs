@@ -98,8 +98,7 @@ namespace de.melsavan.pleditor.generator.runtime
 				}
 				catch (ClassNotFoundException ex)
 				{
-					string message = ex.getMessage();
-					throw new NoClassDefFoundError(message);
+					throw new NoClassDefFoundError(ex.getMessage());
 				}
 				iteratorClass = class1;
 			}

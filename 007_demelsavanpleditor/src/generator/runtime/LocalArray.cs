@@ -8,8 +8,7 @@ namespace de.melsavan.pleditor.generator.runtime {
         
         protected internal override int getLengthOfDimensionImpl(global::de.melsavan.pleditor.generator.runtime.PlausiRuntimeContext context, int[] indizes) {
             // Every call throws; this array cannot supply a dimension length itself.
-            string message = "Array von lokalen Variablen untertützt keine unendlichen Dimensionen.";
-            throw new global::java.lang.IllegalArgumentException(message);
+            throw new global::java.lang.IllegalArgumentException("Array von lokalen Variablen untertützt keine unendlichen Dimensionen.");
         }
         
         protected internal override object getElementImpl(global::de.melsavan.pleditor.generator.runtime.PlausiRuntimeContext context, int[] indizes) {

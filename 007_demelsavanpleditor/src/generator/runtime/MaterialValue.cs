@@ -15,8 +15,7 @@ namespace de.melsavan.pleditor.generator.runtime {
                 // Only FeldDeskriptorImpl can read a value from the record. Other descriptor types
                 // throw, and the message names the field and the descriptor class.
                 if (!(this.feld is global::de.melsavan.pleditor.generator.runtime.FeldDeskriptorImpl)) {
-                    string message = new global::java.lang.StringBuffer().append("Der Feld-Deskriptor ist zum Zugriff auf den Wert des Feldes nicht geeignet (Feld: ").append(this.feld.getFeldNameTB()).append(", Deskriptor-Typ: ").append(((global::java.lang.Object) this.feld).getClass().getName()).append(")").toString();
-                    throw new global::java.lang.RuntimeException(message);
+                    throw new global::java.lang.RuntimeException(new global::java.lang.StringBuffer().append("Der Feld-Deskriptor ist zum Zugriff auf den Wert des Feldes nicht geeignet (Feld: ").append(this.feld.getFeldNameTB()).append(", Deskriptor-Typ: ").append(((global::java.lang.Object) this.feld).getClass().getName()).append(")").toString());
                 }
                 // If the read throws or returns null, nothing is kept, so the next access reads
                 // again.

@@ -62,8 +62,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			// For example, {5} gives 5.0 while {} and {1, 2} throw.
 			if (this.fieldValues.Length != 1)
 			{
-				string message = "Der numerische Wert einer Reihe von ((Material-)Werten kann nicht ermittelt werden.";
-				throw new ValueConversionException(message);
+				throw new ValueConversionException("Der numerische Wert einer Reihe von ((Material-)Werten kann nicht ermittelt werden.");
 			}
 			return this.fieldValues[0].asDouble();
 		}
@@ -81,8 +80,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if (this.fieldValues.Length != 1)
 			{
-				string message = "Der numerische Wert einer Reihe von ((Material-)Werten kann nicht ermittelt werden.";
-				throw new ValueConversionException(message);
+				throw new ValueConversionException("Der numerische Wert einer Reihe von ((Material-)Werten kann nicht ermittelt werden.");
 			}
 			return this.fieldValues[0].asLong();
 		}
@@ -100,8 +98,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if (this.fieldValues.Length != 1)
 			{
-				string message = "Der boolesche Wert einer Reihe von (Material-)Werten kann nicht ermittelt werden.";
-				throw new ValueConversionException(message);
+				throw new ValueConversionException("Der boolesche Wert einer Reihe von (Material-)Werten kann nicht ermittelt werden.");
 			}
 			return this.fieldValues[0].asBoolean();
 		}
@@ -119,8 +116,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if (this.fieldValues.Length != 1)
 			{
-				string message = "Der String-Wert einer Reihe von (Material-)Werten kann nicht ermittelt werden.";
-				throw new ValueConversionException(message);
+				throw new ValueConversionException("Der String-Wert einer Reihe von (Material-)Werten kann nicht ermittelt werden.");
 			}
 			return this.fieldValues[0].asString();
 		}

@@ -24,20 +24,17 @@ namespace de.melsavan.pleditor.generator.runtime
 
 		public override double asDouble()
 		{
-			string text = "Der Wert ist nicht initialisiert.";
-			throw new ValueConversionException(text);
+			throw new ValueConversionException("Der Wert ist nicht initialisiert.");
 		}
 
 		public override long asLong()
 		{
-			string text = "Der Wert ist nicht initialisiert.";
-			throw new ValueConversionException(text);
+			throw new ValueConversionException("Der Wert ist nicht initialisiert.");
 		}
 
 		public override bool asBoolean()
 		{
-			string text = "Der Wert ist nicht initialisiert.";
-			throw new ValueConversionException(text);
+			throw new ValueConversionException("Der Wert ist nicht initialisiert.");
 		}
 
 		public override string asString()

@@ -299,8 +299,7 @@ namespace de.melsavan.pleditor.generator.runtime
 								// is left to the Double parse.
 								if (!char.IsDigit(character) && character != '.' && character != '-' && character != '+')
 								{
-									string message = new java.lang.StringBuffer("Der Wert \"").append(text).append("\" enthält unerlaubte Zeichen und konnte nicht in eine Zahl gewandelt werden.").toString();
-									throw new java.lang.NumberFormatException(message);
+									throw new java.lang.NumberFormatException(new java.lang.StringBuffer("Der Wert \"").append(text).append("\" enthält unerlaubte Zeichen und konnte nicht in eine Zahl gewandelt werden.").toString());
 								}
 							}
 						}
@@ -309,8 +308,7 @@ namespace de.melsavan.pleditor.generator.runtime
 				}
 				catch (Exception ex)
 				{
-					string message = new java.lang.StringBuffer("Der String \"").append(myValueAsString).append("\" konnte nicht als Zahl ").append("interpretiert werden (").append(ex.Message).append(").").toString();
-					throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(message);
+					throw new global::de.melsavan.pleditor.generator.runtime.ValueConversionException(new java.lang.StringBuffer("Der String \"").append(myValueAsString).append("\" konnte nicht als Zahl ").append("interpretiert werden (").append(ex.Message).append(").").toString());
 				}
 			}
 		}

@@ -25,8 +25,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				string text = new java.lang.StringBuffer("Gleich-Operator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
 				context.getLogger().error(text);
-				string message = text;
-				throw new java.lang.IllegalArgumentException(message);
+				throw new java.lang.IllegalArgumentException(text);
 			}
 			// Equality semantics, including how missing or invalid values compare, are decided by
 			// Value.eq; this method only guards against null references.
@@ -45,8 +44,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				string text = new java.lang.StringBuffer("Ungleich-Operator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
 				context.getLogger().error(text);
-				string message = text;
-				throw new java.lang.IllegalArgumentException(message);
+				throw new java.lang.IllegalArgumentException(text);
 			}
 			return ValueFactory.instance().valueFor(a.ne(b));
 		}
@@ -63,8 +61,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				string text = new java.lang.StringBuffer("Größer-Als-Operator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
 				context.getLogger().error(text);
-				string message = text;
-				throw new java.lang.IllegalArgumentException(message);
+				throw new java.lang.IllegalArgumentException(text);
 			}
 			return ValueFactory.instance().valueFor(a.gt(b));
 		}
@@ -81,8 +78,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				string text = new java.lang.StringBuffer("Größer-Oder-Gleich-Operator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
 				context.getLogger().error(text);
-				string message = text;
-				throw new java.lang.IllegalArgumentException(message);
+				throw new java.lang.IllegalArgumentException(text);
 			}
 			return ValueFactory.instance().valueFor(a.ge(b));
 		}
@@ -99,8 +95,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				string text = new java.lang.StringBuffer("Kleiner-Als-Operator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
 				context.getLogger().error(text);
-				string message = text;
-				throw new java.lang.IllegalArgumentException(message);
+				throw new java.lang.IllegalArgumentException(text);
 			}
 			return ValueFactory.instance().valueFor(a.lt(b));
 		}
@@ -117,8 +112,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				string text = new java.lang.StringBuffer("Kleiner-Oder-Gleich-Operator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
 				context.getLogger().error(text);
-				string message = text;
-				throw new java.lang.IllegalArgumentException(message);
+				throw new java.lang.IllegalArgumentException(text);
 			}
 			return ValueFactory.instance().valueFor(a.le(b));
 		}
@@ -134,8 +128,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				string text = new java.lang.StringBuffer("IN-Operator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
 				context.getLogger().error(text);
-				string message = text;
-				throw new java.lang.IllegalArgumentException(message);
+				throw new java.lang.IllegalArgumentException(text);
 			}
 			return ValueFactory.instance().valueFor(a.contains(b));
 		}
@@ -153,8 +146,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				string text = new java.lang.StringBuffer("ODER-Operator: Ungültige Parameter a = ").append((object)a).append(".").toString();
 				context.getLogger().error(text);
-				string message = text;
-				throw new java.lang.IllegalArgumentException(message);
+				throw new java.lang.IllegalArgumentException(text);
 			}
 			ValueFactory valueFactory = ValueFactory.instance();
 			int flag;
@@ -186,8 +178,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				string text = new java.lang.StringBuffer("Plusoperator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
 				context.getLogger().error(text);
-				string message = text;
-				throw new java.lang.IllegalArgumentException(message);
+				throw new java.lang.IllegalArgumentException(text);
 			}
 			if (!a.isValid() || a == NilValue.instance())
 			{
@@ -223,8 +214,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				string text = new java.lang.StringBuffer("Minusoperator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
 				context.getLogger().error(text);
-				string message = text;
-				throw new java.lang.IllegalArgumentException(message);
+				throw new java.lang.IllegalArgumentException(text);
 			}
 			// An absent a acts like 0 for subtraction: nil - 4 gives -4.0. An absent b returns a
 			// unchanged; both absent gives InvalidValue.
@@ -260,8 +250,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				string text = new java.lang.StringBuffer("Multiplikationsoperator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
 				context.getLogger().error(text);
-				string message = text;
-				throw new java.lang.IllegalArgumentException(message);
+				throw new java.lang.IllegalArgumentException(text);
 			}
 			// Unlike plus and minus, multiplication has no neutral substitute: any absent operand
 			// yields InvalidValue.
@@ -285,8 +274,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				string text = new java.lang.StringBuffer("Divisionsoperator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
 				context.getLogger().error(text);
-				string message = text;
-				throw new java.lang.IllegalArgumentException(message);
+				throw new java.lang.IllegalArgumentException(text);
 			}
 			// The divisor is checked before the dividend so that division by a missing value
 			// always throws, even when a is also missing.
@@ -294,8 +282,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				string text = "Divisionsoperator: Division durch Null-Wert.";
 				context.getLogger().error(text);
-				string message = text;
-				throw new java.lang.IllegalArgumentException(message);
+				throw new java.lang.IllegalArgumentException(text);
 			}
 			// Zero is detected through Value.eq against 0.0, so any value that compares equal to
 			// zero (such as 0 or 0.0) is rejected before the double division would produce
@@ -304,8 +291,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				string text = new java.lang.StringBuffer("Divisionsoperator: Division durch Null (").append((object)b).append(").").toString();
 				context.getLogger().error(text);
-				string message = text;
-				throw new java.lang.IllegalArgumentException(message);
+				throw new java.lang.IllegalArgumentException(text);
 			}
 			// A missing dividend with a valid nonzero divisor is not an error; the result is
 			// InvalidValue.

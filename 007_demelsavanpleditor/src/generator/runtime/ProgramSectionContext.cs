@@ -115,8 +115,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			Variable variable = (Variable)variables.get(name);
 			if (!assertionsDisabled && variable == null)
 			{
-				string message = new StringBuffer("Variable ").append(name).append(" ist in diesem Kontext nicht definiert.").toString();
-				throw new AssertionError(message);
+				throw new AssertionError(new StringBuffer("Variable ").append(name).append(" ist in diesem Kontext nicht definiert.").toString());
 			}
 			return variable;
 		}
@@ -133,8 +132,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			Array array = (Array)variables.get(name);
 			if (!assertionsDisabled && (object)array == null)
 			{
-				string message = new StringBuffer("Array ").append(name).append(" ist in diesem Kontext nicht definiert.").toString();
-				throw new AssertionError(message);
+				throw new AssertionError(new StringBuffer("Array ").append(name).append(" ist in diesem Kontext nicht definiert.").toString());
 			}
 			return array;
 		}
@@ -147,8 +145,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if (!assertionsDisabled && field == null)
 			{
-				string message = "Feld ist null";
-				throw new AssertionError(message);
+				throw new AssertionError("Feld ist null");
 			}
 			fields.push(field);
 			if (parent != null)
@@ -167,8 +164,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if (!assertionsDisabled && field == null)
 			{
-				string message = "Feld ist null";
-				throw new AssertionError(message);
+				throw new AssertionError("Feld ist null");
 			}
 			// Within a chain of PL-check contexts only the outermost one records the field. For
 			// A(PL) > B(PL) > C, an access in C is stored in C and A but not B. A non-PL context

@@ -41,8 +41,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			// A zero step would never reach last and would loop forever.
 			if (this.distance == (double) ((double) 0))
 			{
-				string text = "Schrittweite der Sequenz ist 0.";
-				throw new java.lang.RuntimeException(text);
+				throw new java.lang.RuntimeException("Schrittweite der Sequenz ist 0.");
 			}
 			// The first element is always produced, even when it already lies beyond last.
 			this.hasMoreElements = true;

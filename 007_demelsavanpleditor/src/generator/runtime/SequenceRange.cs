@@ -61,8 +61,7 @@ namespace de.melsavan.pleditor.generator.runtime
 
 		public override bool asBoolean()
 		{
-			string text = "Der boolsche Wert einer Sequenz kann nicht ermittelt werden!";
-			throw new ValueConversionException(text);
+			throw new ValueConversionException("Der boolsche Wert einer Sequenz kann nicht ermittelt werden!");
 		}
 
 		public override string asString()

@@ -33,8 +33,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				if (!(@object is Value))
 				{
-					string text = new java.lang.StringBuffer("kein Iterator fuer Objekte vom Typ ").append(java.lang.Object.instancehelper_getClass(@object).getName()).toString();
-					throw new java.lang.RuntimeException(text);
+					throw new java.lang.RuntimeException(new java.lang.StringBuffer("kein Iterator fuer Objekte vom Typ ").append(java.lang.Object.instancehelper_getClass(@object).getName()).toString());
 				}
 				obj = new SingleValueIterator((Value)@object);
 			}

@@ -22,13 +22,11 @@ namespace de.melsavan.pleditor.generator.xml
 		{
 			if (stream == null)
 			{
-				string message = "Der Ausgabe-Stream muss angegeben werden.";
-				throw new Exception(message);
+				throw new Exception("Der Ausgabe-Stream muss angegeben werden.");
 			}
 			if (indent == null)
 			{
-				string message = "Der Abstand muss angegeben werden.";
-				throw new Exception(message);
+				throw new Exception("Der Abstand muss angegeben werden.");
 			}
 			stream.print(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("dataSetType")).toString());
 			printAttribut(stream, "class", "");

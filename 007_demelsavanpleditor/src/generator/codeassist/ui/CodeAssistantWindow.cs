@@ -972,8 +972,7 @@ namespace de.melsavan.pleditor.generator.codeassist.ui
 				}
 				else
 				{
-					string x = new global::java.lang.StringBuffer().append("Ungueltiger Typ: ").append(this.resizeType).toString();
-					throw new global::java.lang.IllegalArgumentException(x);
+					throw new global::java.lang.IllegalArgumentException(new global::java.lang.StringBuffer().append("Ungueltiger Typ: ").append(this.resizeType).toString());
 				}
 				setOpaque(false);
 				// Two pixels thick across the axes this handle resizes, zero along the others, so

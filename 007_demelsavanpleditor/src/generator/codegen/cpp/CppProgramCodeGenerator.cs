@@ -243,8 +243,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			// A negative depth means enter and leave calls are unbalanced.
 			if (this.loopCount < 0)
 			{
-				string message = "Fataler Fehler: Inkonsitenz, Schleifen-Tiefe kleiner 0";
-				throw new CodegenException(message);
+				throw new CodegenException("Fataler Fehler: Inkonsitenz, Schleifen-Tiefe kleiner 0");
 			}
 		}
 
@@ -1482,8 +1481,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			/// </summary>
 			public virtual void visitStructureAcccess(MetaStructureAccess pAccess)
 			{
-				string message = "Fataler Fehler: Inkonsitenz, Struktur innerhalb einer Struktur?";
-				throw new CodegenException(message);
+				throw new CodegenException("Fataler Fehler: Inkonsitenz, Struktur innerhalb einer Struktur?");
 			}
 		}
 	}

@@ -69,8 +69,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 
 		public virtual void visitStructureAcccess(MetaStructureAccess msa)
 		{
-			string text = "Fataler Fehler: Zugriffe auf Strukturen werden an dieser Stelle nicht unterstuetzt!";
-			throw new CodegenException(text);
+			throw new CodegenException("Fataler Fehler: Zugriffe auf Strukturen werden an dieser Stelle nicht unterstuetzt!");
 		}
 
 		/// <summary>

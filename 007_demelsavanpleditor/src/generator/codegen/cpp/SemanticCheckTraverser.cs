@@ -43,8 +43,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			base.visitThemenbereich(b);
 			if (!CppCodegenFacade.assertionsDisabled && prgScope == null)
 			{
-				string text = new global::java.lang.StringBuffer().append("kein Scope fuer Tb ").append(b.getName()).ToString();
-				throw new global::java.lang.AssertionError(text);
+				throw new global::java.lang.AssertionError(new global::java.lang.StringBuffer().append("kein Scope fuer Tb ").append(b.getName()).ToString());
 			}
 		}
 
@@ -71,8 +70,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			// assertions disabled a null scope reaches the check.
 			if (!CppCodegenFacade.assertionsDisabled && prgScope == null)
 			{
-				string text = "kein Programm-Scope";
-				throw new global::java.lang.AssertionError(text);
+				throw new global::java.lang.AssertionError("kein Programm-Scope");
 			}
 			try
 			{

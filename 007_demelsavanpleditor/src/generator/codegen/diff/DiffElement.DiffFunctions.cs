@@ -26,8 +26,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			// that class is not MetaCustomInitwert.
 			if ((object)((object)left).GetType() != (object)((object)right).GetType())
 			{
-				global::System.String message = "Klassen müssen gleich sein!";
-				throw new global::java.lang.IllegalArgumentException(message);
+				throw new global::java.lang.IllegalArgumentException("Klassen müssen gleich sein!");
 			}
 			// The list returned by the facade is passed through unchanged; an exception from the
 			// facade propagates to the caller.
@@ -53,8 +52,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			}
 			if ((object)((object)left).GetType() != (object)((object)right).GetType())
 			{
-				global::System.String message = "Klassen müssen gleich sein!";
-				throw new global::java.lang.IllegalArgumentException(message);
+				throw new global::java.lang.IllegalArgumentException("Klassen müssen gleich sein!");
 			}
 			return global::de.melsavan.pleditor.generator.codegen.diff.EdtDiffFacade.diffElement((global::de.melsavan.pleditor.generator.meta.MetaCustomMerkmal) left, (global::de.melsavan.pleditor.generator.meta.MetaCustomMerkmal) right, config);
 		}
@@ -77,8 +75,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			}
 			if ((object)((object)left).GetType() != (object)((object)right).GetType())
 			{
-				global::System.String message = "Klassen müssen gleich sein!";
-				throw new global::java.lang.IllegalArgumentException(message);
+				throw new global::java.lang.IllegalArgumentException("Klassen müssen gleich sein!");
 			}
 			return global::de.melsavan.pleditor.generator.codegen.diff.EdtDiffFacade.diffElement((global::de.melsavan.pleditor.generator.meta.MetaCustomPruefung) left, (global::de.melsavan.pleditor.generator.meta.MetaCustomPruefung) right, config);
 		}
@@ -101,8 +98,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			}
 			if ((object)((object)left).GetType() != (object)((object)right).GetType())
 			{
-				global::System.String message = "Klassen müssen gleich sein!";
-				throw new global::java.lang.IllegalArgumentException(message);
+				throw new global::java.lang.IllegalArgumentException("Klassen müssen gleich sein!");
 			}
 			return global::de.melsavan.pleditor.generator.codegen.diff.EdtDiffFacade.diffElement((global::de.melsavan.pleditor.generator.meta.MetaCustomTBFeld) left, (global::de.melsavan.pleditor.generator.meta.MetaCustomTBFeld) right, config);
 		}
@@ -125,8 +121,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			}
 			if ((object)((object)left).GetType() != (object)((object)right).GetType())
 			{
-				global::System.String message = "Klassen müssen gleich sein!";
-				throw new global::java.lang.IllegalArgumentException(message);
+				throw new global::java.lang.IllegalArgumentException("Klassen müssen gleich sein!");
 			}
 			return global::de.melsavan.pleditor.generator.codegen.diff.EdtDiffFacade.diffElement((global::de.melsavan.pleditor.generator.meta.MetaCustomThemenbereich) left, (global::de.melsavan.pleditor.generator.meta.MetaCustomThemenbereich) right, config);
 		}
@@ -150,8 +145,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			}
 			if ((object)((object)left).GetType() != (object)((object)right).GetType())
 			{
-				global::System.String message = "Klassen müssen gleich sein!";
-				throw new global::java.lang.IllegalArgumentException(message);
+				throw new global::java.lang.IllegalArgumentException("Klassen müssen gleich sein!");
 			}
 			// The element is cast first to MetaCustomPLMaterial and then to the generated
 			// MetaPLMaterial, which selects the facade overload for the generated type; dropping
@@ -177,8 +171,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			}
 			if ((object)((object)left).GetType() != (object)((object)right).GetType())
 			{
-				global::System.String message = "Klassen müssen gleich sein!";
-				throw new global::java.lang.IllegalArgumentException(message);
+				throw new global::java.lang.IllegalArgumentException("Klassen müssen gleich sein!");
 			}
 			return global::de.melsavan.pleditor.generator.codegen.diff.EdtDiffFacade.diffElement((global::de.melsavan.pleditor.generator.meta.MetaCustomVariable) left, (global::de.melsavan.pleditor.generator.meta.MetaCustomVariable) right, config);
 		}

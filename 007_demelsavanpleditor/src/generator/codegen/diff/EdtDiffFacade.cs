@@ -287,8 +287,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 				// it. A missing name aborts the whole diff.
 				if (metaPlausibilisierung.getPLName() == null || metaPlausibilisierung2.getPLName() == null)
 				{
-					string detailMessage = "Für die Plausibilisierung ist kein Name definiert!";
-					throw new NullPointerException(detailMessage);
+					throw new NullPointerException("Für die Plausibilisierung ist kein Name definiert!");
 				}
 				// This check must stay after the null check on the names above, because both this
 				// line and line 260 dereference the old name.
@@ -527,8 +526,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 				// reading starts.
 				if (!oldXmlFile.exists() || !newXmlFile.exists())
 				{
-					string detailMessage = "Dateien muessen existieren!";
-					throw new IllegalArgumentException(detailMessage);
+					throw new IllegalArgumentException("Dateien muessen existieren!");
 				}
 				if (diffConfig == null)
 				{

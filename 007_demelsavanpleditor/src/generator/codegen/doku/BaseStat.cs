@@ -69,8 +69,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
                 DokuElement element;
                 if ((element = this.getElement(str)) == null)
                 {
-                    string message = new java.lang.StringBuffer("Element mit der ID ").append(str).append(" wurde nicht gefunden.").toString();
-                    throw new java.lang.IllegalArgumentException(message);
+                    throw new java.lang.IllegalArgumentException(new java.lang.StringBuffer("Element mit der ID ").append(str).append(" wurde nicht gefunden.").toString());
                 }
                 objList.add((object) element);
             }

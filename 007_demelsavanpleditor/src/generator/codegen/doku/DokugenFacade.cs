@@ -68,8 +68,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
             // InvalidCastException instead of this AssertionError. The same holds for every
             // getAndPrint method in this class.
             if (!DokugenFacade.assertionsDisabled && !(plausi is global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)) {
-                string msg = @"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.";
-                throw new global::java.lang.AssertionError(msg);
+                throw new global::java.lang.AssertionError(@"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.");
             }
             // A new generator per call means no sorted data or output target carries over between
             // requests. Two calls on the same facade may therefore use different writers.
@@ -94,8 +93,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
                 159, 54, 98, 159, 0, 113, 103, 127, 1, 109, 104})]
         public virtual void getAndPrintFieldAnalysisOnly(de.melsavan.pleditor.generator.meta.generated.MetaPlausibilisierung plausi, bool isLocalExtern, global::java.io.Writer workWriter) {
             if (!DokugenFacade.assertionsDisabled && !(plausi is global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)) {
-                string msg = @"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.";
-                throw new global::java.lang.AssertionError(msg);
+                throw new global::java.lang.AssertionError(@"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.");
             }
             de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator dokugen = new de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator(this.escapeCsv);
             dokugen.setOutput(workWriter);
@@ -113,8 +111,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
                 159, 94, 130, 159, 0, 113, 103, 127, 1, 109, 104})]
         public virtual void getAndPrintCheckAnalysisOnly(de.melsavan.pleditor.generator.meta.generated.MetaPlausibilisierung plausi, bool isLocalExtern, global::java.io.Writer workWriter) {
             if (!DokugenFacade.assertionsDisabled && !(plausi is global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)) {
-                string msg = @"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.";
-                throw new global::java.lang.AssertionError(msg);
+                throw new global::java.lang.AssertionError(@"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.");
             }
             de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator dokugen = new de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator(this.escapeCsv);
             dokugen.setOutput(workWriter);
@@ -131,8 +128,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
                 159, 101, 98, 159, 0, 113, 103, 127, 1, 109, 104})]
         public virtual void getAndPrintAnnotationAnalysisOnly(de.melsavan.pleditor.generator.meta.generated.MetaPlausibilisierung plausi, bool isLocalExtern, global::java.io.Writer workWriter) {
             if (!DokugenFacade.assertionsDisabled && !(plausi is global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)) {
-                string msg = @"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.";
-                throw new global::java.lang.AssertionError(msg);
+                throw new global::java.lang.AssertionError(@"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.");
             }
             de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator dokugen = new de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator(this.escapeCsv);
             dokugen.setOutput(workWriter);
@@ -149,8 +145,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
                 159, 61, 66, 159, 0, 113, 103, 127, 1, 109, 104})]
         public virtual void getAndPrintDataSetTypeDocOnly(de.melsavan.pleditor.generator.meta.generated.MetaPlausibilisierung plausi, bool isLocalExtern, global::java.io.Writer workWriter) {
             if (!DokugenFacade.assertionsDisabled && !(plausi is global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)) {
-                string msg = @"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.";
-                throw new global::java.lang.AssertionError(msg);
+                throw new global::java.lang.AssertionError(@"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.");
             }
             de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator dokugen = new de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator(this.escapeCsv);
             dokugen.setOutput(workWriter);
@@ -167,8 +162,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
                 159, 69, 130, 159, 0, 113, 103, 127, 1, 109, 106})]
         public virtual void getAndPrintClassificationDocOnly(de.melsavan.pleditor.generator.meta.generated.MetaPlausibilisierung plausi, bool isLocalExtern, global::java.io.Writer workWriter, string[] superClassifications) {
             if (!DokugenFacade.assertionsDisabled && !(plausi is global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)) {
-                string msg = @"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.";
-                throw new global::java.lang.AssertionError(msg);
+                throw new global::java.lang.AssertionError(@"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.");
             }
             de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator dokugen = new de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator(this.escapeCsv);
             dokugen.setOutput(workWriter);
@@ -186,8 +180,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
                 159, 46, 98, 159, 0, 113, 103, 127, 1, 109, 106})]
         public virtual void getAndPrintFlowDocOnly(de.melsavan.pleditor.generator.meta.generated.MetaPlausibilisierung plausi, bool isLocalExtern, global::java.io.Writer workWriter, string flowName) {
             if (!DokugenFacade.assertionsDisabled && !(plausi is global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)) {
-                string msg = @"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.";
-                throw new global::java.lang.AssertionError(msg);
+                throw new global::java.lang.AssertionError(@"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.");
             }
             de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator dokugen = new de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator(this.escapeCsv);
             dokugen.setOutput(workWriter);
@@ -205,8 +198,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
                 159, 86, 130, 159, 0, 113, 103, 127, 1, 109, 106})]
         public virtual void getAndPrintCheckDocOnly(de.melsavan.pleditor.generator.meta.generated.MetaPlausibilisierung plausi, bool isLocalExtern, global::java.io.Writer workWriter, string checkName) {
             if (!DokugenFacade.assertionsDisabled && !(plausi is global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)) {
-                string msg = @"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.";
-                throw new global::java.lang.AssertionError(msg);
+                throw new global::java.lang.AssertionError(@"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.");
             }
             de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator dokugen = new de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator(this.escapeCsv);
             dokugen.setOutput(workWriter);
@@ -224,8 +216,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
                 159, 78, 130, 159, 0, 113, 103, 127, 1, 109, 106})]
         public virtual void getAndPrintCheckOrderOnly(de.melsavan.pleditor.generator.meta.generated.MetaPlausibilisierung plausi, bool isLocalExtern, global::java.io.Writer workWriter, string checkName) {
             if (!DokugenFacade.assertionsDisabled && !(plausi is global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)) {
-                string msg = @"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.";
-                throw new global::java.lang.AssertionError(msg);
+                throw new global::java.lang.AssertionError(@"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.");
             }
             de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator dokugen = new de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator(this.escapeCsv);
             dokugen.setOutput(workWriter);
@@ -243,8 +234,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
                 159, 32, 162, 159, 0, 113, 103, 127, 1, 109, 104})]
         public virtual void getAndPrintStatVarDocOnly(de.melsavan.pleditor.generator.meta.generated.MetaPlausibilisierung plausi, bool isLocalExtern, global::java.io.Writer workWriter) {
             if (!DokugenFacade.assertionsDisabled && !(plausi is global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)) {
-                string msg = @"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.";
-                throw new global::java.lang.AssertionError(msg);
+                throw new global::java.lang.AssertionError(@"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.");
             }
             de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator dokugen = new de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator(this.escapeCsv);
             dokugen.setOutput(workWriter);
@@ -283,8 +273,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
                 159, 108, 66, 159, 0, 113, 103, 127, 1, 109, 104})]
         public virtual void getAndPrintAllAnalysisOnly(de.melsavan.pleditor.generator.meta.generated.MetaPlausibilisierung plausi, bool isLocalExtern, global::java.io.Writer workWriter) {
             if (!DokugenFacade.assertionsDisabled && !(plausi is global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)) {
-                string msg = @"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.";
-                throw new global::java.lang.AssertionError(msg);
+                throw new global::java.lang.AssertionError(@"Parameter ""plausi"" ist nicht vom Typ MetaCustomPlausibilisierung.");
             }
             de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator dokugen = new de.melsavan.pleditor.generator.codegen.doku.PlausiDokuGenerator(this.escapeCsv);
             dokugen.setOutput(workWriter);

@@ -499,8 +499,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
             {
                 return;
             }
-            string message = "Fataler Fehler: Inkonsitenz, Schleifen-Tiefe kleiner 0";
-            throw new CodegenException(message);
+            throw new CodegenException("Fataler Fehler: Inkonsitenz, Schleifen-Tiefe kleiner 0");
         }
 
         /// <summary>
@@ -2739,8 +2738,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 
             public virtual void visitStructureAcccess(MetaStructureAccess structureAccess)
             {
-                string message = "Fataler Fehler: Inkonsitenz, Struktur innerhalb einer Struktur?";
-                throw new CodegenException(message);
+                throw new CodegenException("Fataler Fehler: Inkonsitenz, Struktur innerhalb einer Struktur?");
             }
         }
     }

@@ -24,18 +24,15 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			// half-initialised; an empty rule-set name is rejected like a null one.
 			if (plausi == null)
 			{
-				string message = "Keine Plausibilisierung angegeben.";
-				throw new global::java.lang.IllegalArgumentException(message);
+				throw new global::java.lang.IllegalArgumentException("Keine Plausibilisierung angegeben.");
 			}
 			if (plausi.getPLName() == null || global::java.lang.String.instancehelper_length(plausi.getPLName()) == 0)
 			{
-				string message = "Kein Name der Plausibilisierung angegeben.";
-				throw new global::java.lang.IllegalArgumentException(message);
+				throw new global::java.lang.IllegalArgumentException("Kein Name der Plausibilisierung angegeben.");
 			}
 			if (outputStream == null)
 			{
-				string message = "Kein Ausgabe-Stream angegeben.";
-				throw new global::java.lang.IllegalArgumentException(message);
+				throw new global::java.lang.IllegalArgumentException("Kein Ausgabe-Stream angegeben.");
 			}
 			this.plausi = plausi;
 			@out = outputStream;

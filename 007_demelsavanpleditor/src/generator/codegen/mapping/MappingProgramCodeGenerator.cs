@@ -1083,8 +1083,7 @@ internal class MappingProgramCodeGenerator : global::java.lang.Object
             valid = 1;
         } else
         {
-            string detail = new StringBuffer("Die vorgegebene Mappingrichtung wird nicht unterstützt. (").append(mappingDirection).append(")").toString();
-            throw new IllegalArgumentException(detail);
+            throw new IllegalArgumentException(new StringBuffer("Die vorgegebene Mappingrichtung wird nicht unterstützt. (").append(mappingDirection).append(")").toString());
         }
         return valid != 0;
     }

@@ -99,8 +99,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
 			// keys.
 			if (!this.literals.containsKey(value))
 			{
-				string message = new global::java.lang.StringBuffer("no literal defined for value ").append(((global::de.melsavan.pleditor.generator.meta.MetaElement)value).toString()).toString();
-				throw new global::java.lang.IllegalArgumentException(message);
+				throw new global::java.lang.IllegalArgumentException(new global::java.lang.StringBuffer("no literal defined for value ").append(((global::de.melsavan.pleditor.generator.meta.MetaElement)value).toString()).toString());
 			}
 			return (string)this.literals.get(value);
 		}

@@ -105,8 +105,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
 			// An undefined symbol fails with IllegalArgumentException instead of returning null.
 			if (!isDefined(ident, scope))
 			{
-				global::System.String str = (new System.Text.StringBuilder().Append(global::java.lang.String.valueOf((global::System.Object)ident.value())).Append(" ist in diesem Geltungsbereich ").Append("nicht definiert").ToString());
-				throw new java.lang.IllegalArgumentException(str);
+				throw new java.lang.IllegalArgumentException((new System.Text.StringBuilder().Append(global::java.lang.String.valueOf((global::System.Object)ident.value())).Append(" ist in diesem Geltungsbereich ").Append("nicht definiert").ToString()));
 			}
 			return propertyImpl(ident, scope, key);
 		}

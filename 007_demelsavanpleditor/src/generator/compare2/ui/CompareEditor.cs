@@ -1080,8 +1080,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 			int num = (bSe ? 1 : 0);
 			if (pFehler == null)
 			{
-				string crString = "PlausiFehler nicht vorgegeben!";
-				throw new IllegalArgumentException(crString);
+				throw new IllegalArgumentException("PlausiFehler nicht vorgegeben!");
 			}
 			PLErrorDialog plErrorDialog = null;
 			Window windowAncestor = SwingUtilities.getWindowAncestor(this);

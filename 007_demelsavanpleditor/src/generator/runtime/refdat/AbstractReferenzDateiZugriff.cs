@@ -47,20 +47,17 @@ namespace de.melsavan.pleditor.generator.runtime.refdat
 					}
 					else
 					{
-						string text = "Materialdeskriptor leer.";
-						throw new global::java.lang.NoSuchFieldException(text);
+						throw new global::java.lang.NoSuchFieldException("Materialdeskriptor leer.");
 					}
 				}
 				else
 				{
-					string text2 = "Liste der Werte und Felder nicht gleich lang.";
-					throw new global::java.lang.NoSuchFieldException(text2);
+					throw new global::java.lang.NoSuchFieldException("Liste der Werte und Felder nicht gleich lang.");
 				}
 			}
 			else
 			{
-				string text3 = "Keine Werte oder Felder vorgegeben.";
-				throw new global::java.lang.NoSuchFieldException(text3);
+				throw new global::java.lang.NoSuchFieldException("Keine Werte oder Felder vorgegeben.");
 			}
 
 			return flag;
@@ -83,8 +80,7 @@ namespace de.melsavan.pleditor.generator.runtime.refdat
 			}
 			else
 			{
-				string text = "Materialdeskriptor leer.";
-				throw new global::java.lang.NoSuchFieldException(text);
+				throw new global::java.lang.NoSuchFieldException("Materialdeskriptor leer.");
 			}
 
 			return flag;

@@ -235,8 +235,7 @@ namespace de.melsavan.pleditor.generator.runtime.test
                             }
                             else
                             {
-                                string jstring2 = new global::java.lang.StringBuffer("Felddeskriptor für Feld \"").append(refFeldDeskriptoren[j].getFeldNameTB()).append("\" nicht FeldDeskriptorImpl.").toString();
-                                throw new global::java.lang.NoSuchFieldException(jstring2);
+                                throw new global::java.lang.NoSuchFieldException(new global::java.lang.StringBuffer("Felddeskriptor für Feld \"").append(refFeldDeskriptoren[j].getFeldNameTB()).append("\" nicht FeldDeskriptorImpl.").toString());
                             }
                         }
 

@@ -244,8 +244,7 @@ namespace de.melsavan.pleditor.generator.test.runtime
 			java.util.List laufzeiten = (java.util.List) laufzeitMap.get(programmName);
 			if (laufzeiten == null)
 			{
-				string meldung = new java.lang.StringBuffer("Programm '").append(programmName).append("' nicht vorhanden").toString();
-				throw new java.lang.RuntimeException(meldung);
+				throw new java.lang.RuntimeException(new java.lang.StringBuffer("Programm '").append(programmName).append("' nicht vorhanden").toString());
 			}
 			return laufzeiten;
 		}

@@ -367,8 +367,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff.dialog
 																																									// Unrecognised names fail loudly, so a name added to
 																																									// the list but not to this chain shows up as an
 																																									// exception instead of a silent zero.
-																																									string message = new global::java.lang.StringBuffer("Unbekannte Elementeinstellung: ").append(propertyName).toString();
-																																									throw new global::java.lang.IllegalArgumentException(message);
+																																									throw new global::java.lang.IllegalArgumentException(new global::java.lang.StringBuffer("Unbekannte Elementeinstellung: ").append(propertyName).toString());
 																																								}
 																																							}
 																																						}
@@ -611,8 +610,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff.dialog
 				return;
 			}
 			// Reached only when no key matched, so config has not been modified at this point.
-			string message = new global::java.lang.StringBuffer("Unbekannte Elementeinstellung: ").append(propertyName).toString();
-			throw new global::java.lang.IllegalArgumentException(message);
+			throw new global::java.lang.IllegalArgumentException(new global::java.lang.StringBuffer("Unbekannte Elementeinstellung: ").append(propertyName).toString());
 		}
 
 		/// <summary>

@@ -39,8 +39,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
 			// hasNext.
 			if (!MappingDSBDataGenerator.assertionsDisabled && iterator == null)
 			{
-				string message = "Iterator ist null";
-				throw new global::java.lang.AssertionError(message);
+				throw new global::java.lang.AssertionError("Iterator ist null");
 			}
 			while (iterator.hasNext())
 			{

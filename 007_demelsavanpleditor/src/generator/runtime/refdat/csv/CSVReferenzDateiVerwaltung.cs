@@ -67,8 +67,7 @@ namespace de.melsavan.pleditor.generator.runtime.refdat.csv
 				catch (System.Exception ex)
 				{
 					Throwable.instancehelper_printStackTrace(ex);
-					string message = new StringBuffer("Referenzdatei \"").append(getMaterialBezeichner(materialDeskriptor)).append("\" konnte im Ressource-Pfad ").append(resourcePath).append(" nicht gelesen werden: ").append(Throwable.instancehelper_getMessage(ex)).toString();
-					throw new NoSuchFieldException(message);
+					throw new NoSuchFieldException(new StringBuffer("Referenzdatei \"").append(getMaterialBezeichner(materialDeskriptor)).append("\" konnte im Ressource-Pfad ").append(resourcePath).append(" nicht gelesen werden: ").append(Throwable.instancehelper_getMessage(ex)).toString());
 				}
 				// The table is cached only after a complete read; a failure part way through
 				// leaves no partial entry behind.
@@ -190,8 +189,7 @@ namespace de.melsavan.pleditor.generator.runtime.refdat.csv
 							}
 							else
 							{
-								string message = new StringBuffer("Felddeskriptor für Referenzdateifeld \"").append(array[j].feld.getFeldNameTB()).append("\" nicht FeldDeskriptorImpl.").toString();
-								throw new NoSuchFieldException(message);
+								throw new NoSuchFieldException(new StringBuffer("Felddeskriptor für Referenzdateifeld \"").append(array[j].feld.getFeldNameTB()).append("\" nicht FeldDeskriptorImpl.").toString());
 							}
 						}
 					}
@@ -304,8 +302,7 @@ namespace de.melsavan.pleditor.generator.runtime.refdat.csv
 							passt = false;
 							break;
 						}
-						string message = new StringBuffer("Felddeskriptor für Feld \"").append(felder[j].getFeldNameTB()).append("\" nicht FeldDeskriptorImpl.").toString();
-						throw new NoSuchFieldException(message);
+						throw new NoSuchFieldException(new StringBuffer("Felddeskriptor für Feld \"").append(felder[j].getFeldNameTB()).append("\" nicht FeldDeskriptorImpl.").toString());
 					}
 					if (passt)
 					{

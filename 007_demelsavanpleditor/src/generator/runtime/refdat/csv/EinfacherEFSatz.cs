@@ -72,26 +72,22 @@ namespace de.melsavan.pleditor.generator.runtime.refdat.csv
 						}
 						catch (global::java.lang.NumberFormatException)
 						{
-							string str = "Nummer des DSB-Feld (EFn) kann nicht abgetrennt werden:" + text;
-							throw new global::java.lang.NoSuchFieldException(str);
+							throw new global::java.lang.NoSuchFieldException("Nummer des DSB-Feld (EFn) kann nicht abgetrennt werden:" + text);
 						}
 					}
 					else
 					{
-						string text2 = "DSB-Feld beginnt nicht mit EF.";
-						throw new global::java.lang.NoSuchFieldException(text2);
+						throw new global::java.lang.NoSuchFieldException("DSB-Feld beginnt nicht mit EF.");
 					}
 				}
 				else
 				{
-					string text3 = "Kein DSB-Feld vorgegeben.";
-					throw new global::java.lang.NoSuchFieldException(text3);
+					throw new global::java.lang.NoSuchFieldException("Kein DSB-Feld vorgegeben.");
 				}
 			}
 			else
 			{
-				string text4 = "Leerer Felddeskriptor vorgegeben.";
-				throw new global::java.lang.NoSuchFieldException(text4);
+				throw new global::java.lang.NoSuchFieldException("Leerer Felddeskriptor vorgegeben.");
 			}
 
 			return result;
@@ -139,14 +135,12 @@ namespace de.melsavan.pleditor.generator.runtime.refdat.csv
 				}
 				else
 				{
-					string text2 = "Werte leer.";
-					throw new global::java.lang.NoSuchFieldException(text2);
+					throw new global::java.lang.NoSuchFieldException("Werte leer.");
 				}
 			}
 			else
 			{
-				string text3 = "Keine Werte vorhanden.";
-				throw new global::java.lang.NoSuchFieldException(text3);
+				throw new global::java.lang.NoSuchFieldException("Keine Werte vorhanden.");
 			}
 
 			return result;

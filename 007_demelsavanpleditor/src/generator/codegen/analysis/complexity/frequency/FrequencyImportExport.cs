@@ -463,8 +463,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency
                             // text can miss exactly 1 and throw.
                             if (freqDANN.doubleValue() + freqSONST.doubleValue() != 1)
                             {
-                                string exceptionString = new java.lang.StringBuffer("Fehlerhafte Frequency-Angaben für Condition ").append(conditionalIndex).toString();
-                                throw new java.lang.RuntimeException(exceptionString);
+                                throw new java.lang.RuntimeException(new java.lang.StringBuffer("Fehlerhafte Frequency-Angaben für Condition ").append(conditionalIndex).toString());
                             }
                         }
                         else if (freqDANN != null)
@@ -494,8 +493,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency
                         {
                             if (freqDANN.doubleValue() + freqSONST.doubleValue() != 1)
                             {
-                                string exceptionString = new java.lang.StringBuffer("Fehlerhafte Frequency-Angaben für Condition ").append(conditionalIndex).toString();
-                                throw new java.lang.RuntimeException(exceptionString);
+                                throw new java.lang.RuntimeException(new java.lang.StringBuffer("Fehlerhafte Frequency-Angaben für Condition ").append(conditionalIndex).toString());
                             }
                         }
                         else if (freqDANN != null)

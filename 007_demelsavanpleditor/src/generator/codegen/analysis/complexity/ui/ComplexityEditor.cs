@@ -443,8 +443,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui {
         /// </summary>
         public virtual void setPlausibilisierung(de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung plausibilisierung) {
             if (object.ReferenceEquals(plausibilisierung, null)) {
-                string text = "Plausibilisierung muss angegeben werden.";
-                throw new java.lang.IllegalArgumentException(text);
+                throw new java.lang.IllegalArgumentException("Plausibilisierung muss angegeben werden.");
             }
             bool flag = this.complexityEditorInitiator.isFrequencyEditable();
             this.programPanel.setPlausibilisierung(plausibilisierung, flag);

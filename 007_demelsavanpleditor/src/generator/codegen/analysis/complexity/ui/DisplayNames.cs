@@ -35,8 +35,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui
 			// unset, so meta_El.toString() below never runs on null.
 			if (obj == null)
 			{
-				string text = new global::java.lang.StringBuffer("Kein Namen für ").append(meta_El.toString()).append(" definiert.").toString();
-				throw new global::java.lang.IllegalArgumentException(text);
+				throw new global::java.lang.IllegalArgumentException(new global::java.lang.StringBuffer("Kein Namen für ").append(meta_El.toString()).append(" definiert.").toString());
 			}
 			return (string)obj;
 		}

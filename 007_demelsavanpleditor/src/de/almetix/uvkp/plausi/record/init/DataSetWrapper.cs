@@ -131,8 +131,7 @@ namespace de.almetix.uvkp.plausi.@record.init
             catch (NumberFormatException)
             {
                 // The message quotes the untrimmed value so stray spaces stay visible.
-                string m1 = new StringBuilder().append("Auslesen einer Ganzzahl: Feld \"").append(fdi.getFeldNameTB()).append("\" Wert: \"").append(this.dataRecord.getValue(fdi)).append("\" kann nicht in eine Ganzzahl geparst werden.").toString();
-                throw new WertNichtTypgerechtException(m1);
+                throw new WertNichtTypgerechtException(new StringBuilder().append("Auslesen einer Ganzzahl: Feld \"").append(fdi.getFeldNameTB()).append("\" Wert: \"").append(this.dataRecord.getValue(fdi)).append("\" kann nicht in eine Ganzzahl geparst werden.").toString());
             }
         }
         
@@ -172,8 +171,7 @@ namespace de.almetix.uvkp.plausi.@record.init
             }
             catch (NumberFormatException)
             {
-                string m1 = new StringBuilder().append("Auslesen einer Doubles: Feld \"").append(fdi.getFeldNameTB()).append("\" Wert: \"").append(this.dataRecord.getValue(fdi)).append("\" kann nicht in eine Doubles geparst werden.").toString();
-                throw new WertNichtTypgerechtException(m1);
+                throw new WertNichtTypgerechtException(new StringBuilder().append("Auslesen einer Doubles: Feld \"").append(fdi.getFeldNameTB()).append("\" Wert: \"").append(this.dataRecord.getValue(fdi)).append("\" kann nicht in eine Doubles geparst werden.").toString());
             }
         }
         
@@ -214,8 +212,7 @@ namespace de.almetix.uvkp.plausi.@record.init
             }
             catch (NumberFormatException)
             {
-                string m1 = new StringBuilder().append("Auslesen einer Booleans: Feld \"").append(fdi.getFeldNameTB()).append("\" Wert: \"").append(this.dataRecord.getValue(fdi)).append("\" kann nicht in eine Booleans geparst werden.").toString();
-                throw new WertNichtTypgerechtException(m1);
+                throw new WertNichtTypgerechtException(new StringBuilder().append("Auslesen einer Booleans: Feld \"").append(fdi.getFeldNameTB()).append("\" Wert: \"").append(this.dataRecord.getValue(fdi)).append("\" kann nicht in eine Booleans geparst werden.").toString());
             }
         }
         

@@ -213,8 +213,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 			// with this exception.
 			if ((object) n.getElement() != (object) ce)
 			{
-				System.String msg = "Fehler!!!";
-				throw new java.lang.RuntimeException(msg);
+				throw new java.lang.RuntimeException("Fehler!!!");
 			}
 		}
 

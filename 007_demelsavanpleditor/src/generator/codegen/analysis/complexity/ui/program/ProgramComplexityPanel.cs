@@ -132,8 +132,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 			int _editable = editable ? 1 : 0;
 			if (plausi == null)
 			{
-				string text = "Plausibilisierung muss angegeben werden.";
-				throw new IllegalArgumentException(text);
+				throw new IllegalArgumentException("Plausibilisierung muss angegeben werden.");
 			}
 
 			ProgramComplexityNodeBuilder programComplexityNodeBuilder = new ProgramComplexityNodeBuilder();
