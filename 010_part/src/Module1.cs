@@ -200,25 +200,25 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* StatusDlgGetMessageMap(CAAGMeldungStatusDlg* l)
     {
-        return cdi();
+        return AAGMeldungStatusDlgMessageMap();
     }
 
     internal static void StatusDlgOnOK(CAAGMeldungStatusDlg* l)
     {
         // Pulls the radio selection into m_sel before it is saved, and closes the dialog only
         // after the status has been stored.
-        djz((CWnd*)l, 1);
+        UpdateData((CWnd*)l, 1);
 
         Quanedex.Lohn.Common.Legacy.ErstattungsAAG.SetStatusErstattung(
             GetSession(&(*l).DbSession), (*l).rowid, (*l).m_sel);
 
-        djy((CDialog*)l);
+        DialogOnOK((CDialog*)l);
     }
 
     internal static int StatusDlgOnCreate(CAAGMeldungStatusDlg* l, tagCREATESTRUCTW* lpcs)
     {
         // Returning -1 aborts window creation when the base creation fails.
-        if (djx((CWnd*)l) != 0)
+        if (Default((CWnd*)l) != 0)
             return -1;
 
         Quanedex.Common.Dialogs.Configuration config = new Quanedex.Common.Dialogs.Configuration();
@@ -230,7 +230,7 @@ internal unsafe partial class Module1
         *&((*l).m_rgbBackground) = rgbResult;
         // The same packed value is stored in m_rgbBackground and used for the brush, so the stored
         // colour and the painted colour always match.
-        dkf((CGdiObject*)&(*l).m_backgroundBrush, (void*)CreateSolidBrush((UInt32)rgbResult));
+        Attach((CGdiObject*)&(*l).m_backgroundBrush, (void*)CreateSolidBrush((UInt32)rgbResult));
 
         return 0;
     }
@@ -384,7 +384,7 @@ internal unsafe partial class Module1
         {
             if (res != null)
             {
-                (res) = cen(res);
+                (res) = ConstructAppView(res);
                 handled = true;
                 return (CObject*)res;
             }
@@ -403,11 +403,11 @@ internal unsafe partial class Module1
     }
     internal static CRuntimeClass* GetAppViewRuntimeClass()
     {
-        return dku();
+        return AppViewRuntimeClass();
     }
     internal static AFX_MSGMAP* AppViewGetMessageMap(CAppView* l)
     {
-        return cer();
+        return AppViewMessageMap();
     }
     /// <summary>
     /// Creates the page object for notebook index nNr (0 to 9) and stores it in the matching
@@ -426,7 +426,7 @@ internal unsafe partial class Module1
                 // half-built object.
                 if (pPointer1 != null)
                 {
-                    pDlg1 = cqv(pPointer1);
+                    pDlg1 = ConstructDlgU1(pPointer1);
                 }
                 handled1 = true;
             }
@@ -448,7 +448,7 @@ internal unsafe partial class Module1
             {
                 if (pPointer2 != null)
                 {
-                    pDlg2 = cwg(pPointer2);
+                    pDlg2 = ConstructDlgU1Festlohn(pPointer2);
                 }
                 handled2 = true;
             }
@@ -470,7 +470,7 @@ internal unsafe partial class Module1
             {
                 if (pPointer3 != null)
                 {
-                    pDlg3 = csx(pPointer3);
+                    pDlg3 = ConstructDlgU1AGB(pPointer3);
                 }
                 handled3 = true;
             }
@@ -492,7 +492,7 @@ internal unsafe partial class Module1
             {
                 if (pPointer4 != null)
                 {
-                    pDlg4 = cvl(pPointer4);
+                    pDlg4 = ConstructDlgU1Bank(pPointer4);
                 }
                 handled4 = true;
             }
@@ -514,7 +514,7 @@ internal unsafe partial class Module1
             {
                 if (pPointer5 != null)
                 {
-                    pDlg5 = cxg(pPointer5);
+                    pDlg5 = ConstructDlgU1Nachweis(pPointer5);
                 }
                 handled5 = true;
             }
@@ -536,7 +536,7 @@ internal unsafe partial class Module1
             {
                 if (pPointer6 != null)
                 {
-                    pDlg6 = cun(pPointer6);
+                    pDlg6 = ConstructDlgU1Archiv(pPointer6);
                 }
                 handled6 = true;
             }
@@ -558,7 +558,7 @@ internal unsafe partial class Module1
             {
                 if (pPointer7 != null)
                 {
-                    pDlg7 = cyv(pPointer7);
+                    pDlg7 = ConstructDlgU1Stundenlohn(pPointer7);
                 }
                 handled7 = true;
             }
@@ -580,7 +580,7 @@ internal unsafe partial class Module1
             {
                 if (pPointer8 != null)
                 {
-                    pDlg8 = czv(pPointer8);
+                    pDlg8 = ConstructDlgU1Ueberstd(pPointer8);
                 }
                 handled8 = true;
             }
@@ -602,7 +602,7 @@ internal unsafe partial class Module1
             {
                 if (pPointer9 != null)
                 {
-                    pDlg9 = cto(pPointer9);
+                    pDlg9 = ConstructDlgU1Akkord(pPointer9);
                 }
                 handled9 = true;
             }
@@ -624,7 +624,7 @@ internal unsafe partial class Module1
             {
                 if (pPointer10 != null)
                 {
-                    pDlg10 = cxy(pPointer10);
+                    pDlg10 = ConstructDlgU1Sonder(pPointer10);
                 }
                 handled10 = true;
             }
@@ -639,7 +639,7 @@ internal unsafe partial class Module1
         }
 
         // The base call runs for every index, after the page member has been set.
-        return dcf((CAppParent*)l, nNr);
+        return AppParentCreateNotebookDlg((CAppParent*)l, nNr);
     }
 
 
@@ -648,7 +648,7 @@ internal unsafe partial class Module1
         uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd,
         uint nID, CCreateContext* pContext)
     {
-        return dmw((CProFormView*)l, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID,
+        return ProFormViewCreate((CProFormView*)l, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID,
                     pContext);
     }
 
@@ -719,7 +719,7 @@ internal unsafe partial class Module1
 
     internal static CRuntimeClass* GetProSetRuntimeClass()
     {
-        return dmt();
+        return ProSetRuntimeClass();
     }
 
     internal static void DlgBasisShowHelp(CDlgBasis* l)
@@ -729,7 +729,7 @@ internal unsafe partial class Module1
         // A help id of 0 means no help topic, so nothing is shown.
         if (tempid != 0)
         {
-            dmo((CProFormView*)l, (int)tempid);
+            ProFormViewShowHelp((CProFormView*)l, (int)tempid);
         }
     }
     internal static void DlgBasisOnContextHelp(CDlgBasis* l)
@@ -737,22 +737,22 @@ internal unsafe partial class Module1
     }
     internal static void DlgBasisOnInitialUpdate(CDlgBasis* l)
     {
-        dml((CProFormView*)l);
+        ProFormViewOnInitialUpdate((CProFormView*)l);
 
         // The parent view's left and top positions are copied into shared fields. The parent is
         // looked up again each time.
-        CAppView* pParentView = (CAppView*)dmn(GetParent((*l).m_hWnd));
-        awr = (*pParentView).m_nLeft;
+        CAppView* pParentView = (CAppView*)FromHandle(GetParent((*l).m_hWnd));
+        parentViewLeft = (*pParentView).m_nLeft;
 
-        pParentView = (CAppView*)dmn(GetParent((*l).m_hWnd));
-        awq = (*pParentView).m_nTop;
+        pParentView = (CAppView*)FromHandle(GetParent((*l).m_hWnd));
+        parentViewTop = (*pParentView).m_nTop;
     }
     internal static void DlgBasisDoDataExchange(CDlgBasis* l, CDataExchange* pDX)
     {
     }
     internal static AFX_MSGMAP* DlgBasisGetMessageMap(CDlgBasis* l)
     {
-        return clo();
+        return DlgBasisMessageMap();
     }
     internal static void DlgBasisShowHelpAndRefresh(CDlgBasis* l)
     {
@@ -760,11 +760,11 @@ internal unsafe partial class Module1
 
         if (tempid != 0)
         {
-            dmo((CProFormView*)l, (int)tempid);
+            ProFormViewShowHelp((CProFormView*)l, (int)tempid);
         }
 
         // The help id is checked first, then the dialog's data is refreshed in every case.
-        djz((CWnd*)l, 0);
+        UpdateData((CWnd*)l, 0);
     }
     internal static void DlgBasisOnVScroll(CDlgBasis* l, int nID)
     {
@@ -774,7 +774,7 @@ internal unsafe partial class Module1
     }
     internal static int DlgBasisOnCreate(CDlgBasis* l, tagCREATESTRUCTW* cs)
     {
-        return dmh((CProFormView*)l, cs);
+        return ProFormViewOnCreate((CProFormView*)l, cs);
     }
     /// <summary>
     /// Returns the uncapped continued salary and writes the capped one through
@@ -783,7 +783,7 @@ internal unsafe partial class Module1
     internal static double CalculateContinuedSalary(CDlgBasis* l, CSetU1* pDuplikat, double* pdFortgezGehaltGekappt)
     {
         LevyCalculation cCalc = new LevyCalculation(
-            (*pDuplikat).m_Level, cpj(&(*pDuplikat).m_gueltig_ab), cpi(&(*pDuplikat).m_gueltig_ab));
+            (*pDuplikat).m_Level, GetYear(&(*pDuplikat).m_gueltig_ab), GetMonth(&(*pDuplikat).m_gueltig_ab));
 
         double dFortgezGehalt = 0.0;
         double dFortgezGehaltGekappt = 0.0;
@@ -803,19 +803,19 @@ internal unsafe partial class Module1
         // after CalculateKappungBBG, with the same dates and factor.
         if (0 == (*pDuplikat).m_mutterschutz)
         {
-            DateTime cccEnd = cnp(l, (*pDuplikat).m_gueltig_bis);
-            DateTime cccNachweisStart = cnp(l, (*pDuplikat).m_gueltig_ab);
+            DateTime cccEnd = ToDateTime(l, (*pDuplikat).m_gueltig_bis);
+            DateTime cccNachweisStart = ToDateTime(l, (*pDuplikat).m_gueltig_ab);
 
             dFortgezGehalt = cCalc.FortgezGehaltU1FestlohnAT(cccNachweisStart, cccEnd, 1.0, (*pDuplikat).m_entgelt,
                 0, workHours);
 
-            DateTime cccGueltigab = cnp(l, (*pDuplikat).m_gueltig_ab);
+            DateTime cccGueltigab = ToDateTime(l, (*pDuplikat).m_gueltig_ab);
 
             double dGebuehrensatz = cCalc.CalculateKappungBBG(cccGueltigab,
                 (*pDuplikat).m_entgelt, false);
 
-            DateTime cccEnd2 = cnp(l, (*pDuplikat).m_gueltig_bis);
-            DateTime cccNachweisStart2 = cnp(l, (*pDuplikat).m_gueltig_ab);
+            DateTime cccEnd2 = ToDateTime(l, (*pDuplikat).m_gueltig_bis);
+            DateTime cccNachweisStart2 = ToDateTime(l, (*pDuplikat).m_gueltig_ab);
 
             dFortgezGehaltGekappt = cCalc.FortgezGehaltU1FestlohnAT(cccNachweisStart2, cccEnd2, 1.0,
                 dGebuehrensatz, 0, workHours);
@@ -823,19 +823,19 @@ internal unsafe partial class Module1
 
         if ((*pDuplikat).m_mutterschutz == 1)
         {
-            DateTime cccEnd1 = cnp(l, (*pDuplikat).m_gueltig_bis);
-            DateTime cccNachweisStart1 = cnp(l, (*pDuplikat).m_gueltig_ab);
+            DateTime cccEnd1 = ToDateTime(l, (*pDuplikat).m_gueltig_bis);
+            DateTime cccNachweisStart1 = ToDateTime(l, (*pDuplikat).m_gueltig_ab);
 
             dFortgezGehalt = cCalc.FortgezGehaltU1FestlohnKT30(cccNachweisStart1, cccEnd1, 1.0,
                 (*pDuplikat).m_entgelt, 0);
 
-            DateTime cccGueltigab2 = cnp(l, (*pDuplikat).m_gueltig_ab);
+            DateTime cccGueltigab2 = ToDateTime(l, (*pDuplikat).m_gueltig_ab);
 
             double dGebuehrensatz = cCalc.CalculateKappungBBG(cccGueltigab2,
                 (*pDuplikat).m_entgelt, false);
 
-            DateTime cccEnd = cnp(l, (*pDuplikat).m_gueltig_bis);
-            DateTime cccNachweisStart = cnp(l, (*pDuplikat).m_gueltig_ab);
+            DateTime cccEnd = ToDateTime(l, (*pDuplikat).m_gueltig_bis);
+            DateTime cccNachweisStart = ToDateTime(l, (*pDuplikat).m_gueltig_ab);
 
             dFortgezGehaltGekappt = cCalc.FortgezGehaltU1FestlohnKT30(cccNachweisStart, cccEnd,
                 1.0, dGebuehrensatz, 0);
@@ -843,19 +843,19 @@ internal unsafe partial class Module1
 
         if ((*pDuplikat).m_mutterschutz == 2)
         {
-            DateTime cccEnd = cnp(l, (*pDuplikat).m_gueltig_bis);
-            DateTime cccNachweisStart = cnp(l, (*pDuplikat).m_gueltig_ab);
+            DateTime cccEnd = ToDateTime(l, (*pDuplikat).m_gueltig_bis);
+            DateTime cccNachweisStart = ToDateTime(l, (*pDuplikat).m_gueltig_ab);
 
             dFortgezGehalt = cCalc.FortgezGehaltU1FestlohnKTWahr(cccNachweisStart, cccEnd,
                 1.0, (*pDuplikat).m_entgelt, 0);
 
-            DateTime cccGueltigab = cnp(l, (*pDuplikat).m_gueltig_ab);
+            DateTime cccGueltigab = ToDateTime(l, (*pDuplikat).m_gueltig_ab);
 
             double dGebuehrensatz = cCalc.CalculateKappungBBG(cccGueltigab,
                 (*pDuplikat).m_entgelt, false);
 
-            DateTime cccEnd1 = cnp(l, (*pDuplikat).m_gueltig_bis);
-            DateTime cccNachweisStart1 = cnp(l, (*pDuplikat).m_gueltig_ab);
+            DateTime cccEnd1 = ToDateTime(l, (*pDuplikat).m_gueltig_bis);
+            DateTime cccNachweisStart1 = ToDateTime(l, (*pDuplikat).m_gueltig_ab);
 
             dFortgezGehaltGekappt = cCalc.FortgezGehaltU1FestlohnKTWahr(cccNachweisStart1,
                 cccEnd1, 1.0, dGebuehrensatz, 0);
@@ -872,7 +872,7 @@ internal unsafe partial class Module1
     internal static double CalculateContribution(CDlgBasis* l, CSetU1* pDuplikat, double dFortgezGehalt,
         double dFortgezGehaltGekappt)
     {
-        LevyCalculation cCalc = new LevyCalculation((*pDuplikat).m_Level, cpj(&(*pDuplikat).m_gueltig_ab), cpi(&(*pDuplikat).m_gueltig_ab));
+        LevyCalculation cCalc = new LevyCalculation((*pDuplikat).m_Level, GetYear(&(*pDuplikat).m_gueltig_ab), GetMonth(&(*pDuplikat).m_gueltig_ab));
 
         // Recomputes both salaries with the KT30 method and the first-sick-day flag. This happens
         // only under this combination of module flags, and only when capping actually changed the
@@ -881,21 +881,21 @@ internal unsafe partial class Module1
         {
             ATL.COleDateTime* pGueltigBis = &(*pDuplikat).m_gueltig_bis;
 
-            DateTime cccEnd4 = cnp(l, *pGueltigBis);
+            DateTime cccEnd4 = ToDateTime(l, *pGueltigBis);
 
-            DateTime cccGueltigab4 = cnp(l, (*pDuplikat).m_gueltig_ab);
+            DateTime cccGueltigab4 = ToDateTime(l, (*pDuplikat).m_gueltig_ab);
 
             dFortgezGehalt = cCalc.FortgezGehaltU1FestlohnKT30(cccGueltigab4, cccEnd4, 1.0,
                  (*pDuplikat).m_entgelt, (*pDuplikat).m_bAmErstenKrankheitstag);
 
-            DateTime cccGueltigab5 = cnp(l, (*pDuplikat).m_gueltig_ab);
+            DateTime cccGueltigab5 = ToDateTime(l, (*pDuplikat).m_gueltig_ab);
 
             double dGebuehrensatz = cCalc.CalculateKappungBBG(cccGueltigab5,
                 (*pDuplikat).m_entgelt, false);
 
-            DateTime cccEnd3 = cnp(l, *pGueltigBis);
+            DateTime cccEnd3 = ToDateTime(l, *pGueltigBis);
 
-            DateTime cccGueltigab3 = cnp(l, (*pDuplikat).m_gueltig_ab);
+            DateTime cccGueltigab3 = ToDateTime(l, (*pDuplikat).m_gueltig_ab);
 
             dFortgezGehaltGekappt = cCalc.FortgezGehaltU1FestlohnKT30(cccGueltigab3, cccEnd3, 1.0,
                 dGebuehrensatz, (*pDuplikat).m_bAmErstenKrankheitstag);
@@ -922,7 +922,7 @@ internal unsafe partial class Module1
         // the initial contribution.
         if (1 == iZahlungsweise)
         {
-            DateTime cccGueltigab = cnp(l, (*pDuplikat).m_gueltig_ab);
+            DateTime cccGueltigab = ToDateTime(l, (*pDuplikat).m_gueltig_ab);
 
             if (cCalc.CheckConcurrentEmployment(cccGueltigab, out dBeitragsbemessungsgrenze))
             {
@@ -931,7 +931,7 @@ internal unsafe partial class Module1
                 // division by a sum that could be zero.
                 if (Math.Abs(dBeitragsbemessungsgrenze) > 0.0)
                 {
-                    DateTime cccGueltigab2 = cnp(l, (*pDuplikat).m_gueltig_ab);
+                    DateTime cccGueltigab2 = ToDateTime(l, (*pDuplikat).m_gueltig_ab);
 
                     // Caps the sum of the other salary and this salary together, not this salary
                     // alone.
@@ -975,7 +975,7 @@ internal unsafe partial class Module1
     {
         ATL.COleDateTime* pGueltigAb = &(*pDuplikat).m_gueltig_ab;
 
-        LevyCalculation cCalc = new LevyCalculation((*pDuplikat).m_Level, cpj(pGueltigAb), cpi(pGueltigAb));
+        LevyCalculation cCalc = new LevyCalculation((*pDuplikat).m_Level, GetYear(pGueltigAb), GetMonth(pGueltigAb));
 
         int iZahlungsweise = (*pDuplikat).m_zahlungsweise;
         double dGehaltFuerBeitrag;
@@ -994,13 +994,13 @@ internal unsafe partial class Module1
 
         if (1 == iZahlungsweise)
         {
-            DateTime cccGueltigab = cnp(l, *pGueltigAb);
+            DateTime cccGueltigab = ToDateTime(l, *pGueltigAb);
 
             if (cCalc.CheckConcurrentEmployment(cccGueltigab, out dBeitragsbemessungsgrenze))
             {
                 if (Math.Abs(dBeitragsbemessungsgrenze) > 0.0)
                 {
-                    DateTime cccGueltigab2 = cnp(l, *pGueltigAb);
+                    DateTime cccGueltigab2 = ToDateTime(l, *pGueltigAb);
 
                     double dTempKappung = cCalc.CalculateKappungBBG(cccGueltigab2,
                         dBeitragsbemessungsgrenze + dFortgezGehalt, false);

@@ -85,47 +85,41 @@ internal unsafe struct CSetU1
 internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 {
 	// the parent view's position, and the module's settings of the contribution calculation
-	internal static int awr;
-	internal static int awq;
+	internal static int parentViewLeft;
+	internal static int parentViewTop;
 	internal static int aoy;
 	internal static int atb;
 	internal static int atc;
 
 	// runtime classes and message maps
-	internal static AFX_MSGMAP* cdi() => null;
-	internal static AFX_MSGMAP* cer() => null;
-	internal static AFX_MSGMAP* clo() => null;
-	internal static CRuntimeClass* dku() => null;
-	internal static CRuntimeClass* dmt() => null;
+	internal static AFX_MSGMAP* AAGMeldungStatusDlgMessageMap() => null;
+	internal static AFX_MSGMAP* AppViewMessageMap() => null;
+	internal static AFX_MSGMAP* DlgBasisMessageMap() => null;
+	internal static CRuntimeClass* AppViewRuntimeClass() => null;
+	internal static CRuntimeClass* ProSetRuntimeClass() => null;
 
 	// constructors
-	internal static CAppView* cen(CAppView* b) => b;
-	internal static CDlgU1* cqv(CDlgU1* b) => b;
-	internal static CDlgU1Festlohn* cwg(CDlgU1Festlohn* b) => b;
-	internal static CDlgU1AGB* csx(CDlgU1AGB* b) => b;
-	internal static CDlgU1Bank* cvl(CDlgU1Bank* b) => b;
-	internal static CDlgU1Nachweis* cxg(CDlgU1Nachweis* b) => b;
-	internal static CDlgU1Archiv* cun(CDlgU1Archiv* b) => b;
-	internal static CDlgU1Stundenlohn* cyv(CDlgU1Stundenlohn* b) => b;
-	internal static CDlgU1Ueberstd* czv(CDlgU1Ueberstd* b) => b;
-	internal static CDlgU1Akkord* cto(CDlgU1Akkord* b) => b;
-	internal static CDlgU1Sonder* cxy(CDlgU1Sonder* b) => b;
+	internal static CAppView* ConstructAppView(CAppView* b) => b;
+	internal static CDlgU1* ConstructDlgU1(CDlgU1* b) => b;
+	internal static CDlgU1Festlohn* ConstructDlgU1Festlohn(CDlgU1Festlohn* b) => b;
+	internal static CDlgU1AGB* ConstructDlgU1AGB(CDlgU1AGB* b) => b;
+	internal static CDlgU1Bank* ConstructDlgU1Bank(CDlgU1Bank* b) => b;
+	internal static CDlgU1Nachweis* ConstructDlgU1Nachweis(CDlgU1Nachweis* b) => b;
+	internal static CDlgU1Archiv* ConstructDlgU1Archiv(CDlgU1Archiv* b) => b;
+	internal static CDlgU1Stundenlohn* ConstructDlgU1Stundenlohn(CDlgU1Stundenlohn* b) => b;
+	internal static CDlgU1Ueberstd* ConstructDlgU1Ueberstd(CDlgU1Ueberstd* b) => b;
+	internal static CDlgU1Akkord* ConstructDlgU1Akkord(CDlgU1Akkord* b) => b;
+	internal static CDlgU1Sonder* ConstructDlgU1Sonder(CDlgU1Sonder* b) => b;
 
 	// dates: the OLE date as a DateTime, its year and month
-	internal static DateTime cnp(CDlgBasis* b, COleDateTime date) => DateTime.FromOADate(date.m_dt);
-	internal static int cpj(COleDateTime* b) => DateTime.FromOADate(b->m_dt).Year;
-	internal static int cpi(COleDateTime* b) => DateTime.FromOADate(b->m_dt).Month;
+	internal static DateTime ToDateTime(CDlgBasis* b, COleDateTime date) => DateTime.FromOADate(date.m_dt);
+	internal static int GetYear(COleDateTime* b) => DateTime.FromOADate(b->m_dt).Year;
+	internal static int GetMonth(COleDateTime* b) => DateTime.FromOADate(b->m_dt).Month;
 
 	// windows, views, record sets
-	internal static int dcf(CAppParent* b, int nNr) => 0;
-	internal static int djx(CWnd* b) => 0;
-	internal static void djy(CDialog* b) { }
-	internal static int djz(CWnd* b, int bSaveAndValidate) => 1;
-	internal static int dkf(CGdiObject* b, void* hObject) => 1;
-	internal static int dmh(CProFormView* b, tagCREATESTRUCTW* cs) => 0;
-	internal static void dml(CProFormView* b) { }
-	internal static CWnd* dmn(HWND__* hWnd) => null;
-	internal static void dmo(CProFormView* b, int helpId) { }
+	internal static int AppParentCreateNotebookDlg(CAppParent* b, int nNr) => 0;
+	internal static int ProFormViewOnCreate(CProFormView* b, tagCREATESTRUCTW* cs) => 0;
+	internal static void ProFormViewOnInitialUpdate(CProFormView* b) { }
+	internal static void ProFormViewShowHelp(CProFormView* b, int helpId) { }
 	internal static void dmv(CDaoRecordset* b) { }
-	internal static int dmw(CProFormView* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) => 0;
 }
