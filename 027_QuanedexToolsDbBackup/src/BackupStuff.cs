@@ -163,11 +163,11 @@ namespace Quanedex.Tools.DbBackup
             Directory.CreateDirectory(Path.GetDirectoryName(compressedFile));
 
             // Erst die Datenbankdateien entflattern!
-            var routines = new DFileCollection();
-            routines.AddDynDbs(DConfiguration.SysDbDir, true);
+            var fileCollection = new DFileCollection();
+            fileCollection.AddDynDbs(DConfiguration.SysDbDir, true);
             List<string> dbFiles = new List<string>();
             string compressDir;
-            if (routines.DataDirVersion >= 3)
+            if (fileCollection.DataDirVersion >= 3)
             {
                 if (safeBackup || DConfiguration.SysDbType == DDatabaseType.Firebird)
                 {
@@ -184,7 +184,7 @@ namespace Quanedex.Tools.DbBackup
                     steps.Add(new ServerBackup(DatabaseHelper.DatabaseName, backupFile, true));
 
                     // Alle Dateien auf einen gemeinsamen Pfad ziehen.
-                    foreach (var dbFile in routines.GetFiles().Where(x => !String.Equals(Path.GetFileName(x), "office.fdb", StringComparison.OrdinalIgnoreCase)).ToList())
+                    foreach (var dbFile in fileCollection.GetFiles().Where(x => !String.Equals(Path.GetFileName(x), "office.fdb", StringComparison.OrdinalIgnoreCase)).ToList())
                     {
                         var fileName = Path.GetFileName(dbFile);
                         var targetFile = Path.Combine(backupPath, fileName);
@@ -202,13 +202,13 @@ namespace Quanedex.Tools.DbBackup
                 }
                 else
                 {
-                    dbFiles = routines.GetFiles().ToList();
+                    dbFiles = fileCollection.GetFiles().ToList();
                     compressDir = DConfiguration.SysDbDir;
                 }
             }
             else
             {
-                dbFiles = routines.GetFiles().ToList();
+                dbFiles = fileCollection.GetFiles().ToList();
                 compressDir = DConfiguration.SysDbDir;
             }
             // Komprimieren...
@@ -269,13 +269,13 @@ namespace Quanedex.Tools.DbBackup
             // DB nun zusammensetzen
             var steps = new List<IBackupStep>();
 
-            var routines = new DFileCollection();
-            routines.AddDynDbs(DConfiguration.SysDbDir, true);
+            var fileCollection = new DFileCollection();
+            fileCollection.AddDynDbs(DConfiguration.SysDbDir, true);
             List<string> dbFiles = new List<string>();
             string compressDir;
             // Single & evaluates both sides; either a Firebird server database or a version 3 data
             // directory with safeBackup takes the server backup path.
-            if (DConfiguration.SysDbType == DDatabaseType.Firebird || (routines.DataDirVersion >= 3 & safeBackup))
+            if (DConfiguration.SysDbType == DDatabaseType.Firebird || (fileCollection.DataDirVersion >= 3 & safeBackup))
             {
                 if (safeBackup && DConfiguration.SysDbType == DDatabaseType.Local && DOffice.CanWriteDynDbs())
                     steps.Add(new FixDatabase(DatabaseHelper.DatabaseName));
@@ -288,7 +288,7 @@ namespace Quanedex.Tools.DbBackup
                  steps.Add(new ServerBackup(DatabaseHelper.DatabaseName, backupFile, true));
 
                  // Alle Dateien auf einen gemeinsamen Pfad ziehen.
-                 foreach (var dbFile in routines.GetFiles().Where(x => !String.Equals(Path.GetFileName(x), "office.fdb", StringComparison.OrdinalIgnoreCase)).ToList())
+                 foreach (var dbFile in fileCollection.GetFiles().Where(x => !String.Equals(Path.GetFileName(x), "office.fdb", StringComparison.OrdinalIgnoreCase)).ToList())
                  {
                      var fileName = Path.GetFileName(dbFile);
                      var targetFile = Path.Combine(backupPath, fileName);
@@ -301,7 +301,7 @@ namespace Quanedex.Tools.DbBackup
             }
             else
             {
-                dbFiles = routines.GetFiles().ToList();
+                dbFiles = fileCollection.GetFiles().ToList();
                 compressDir = DConfiguration.SysDbDir;
             }
             // The name is normalised with the password flag, so a password-protected archive can
