@@ -5,48 +5,48 @@ namespace de.ralvavik.svcheck
 	public partial class Misc : java.lang.Object
 	{
 		/// <summary>
-		/// Checks the member number in barr, from offset i2 and at most i3 bytes long, against the
-		/// format for accident insurer i1 on reporting date i4 (yyyymmdd). Returns -1 if the length
+		/// Checks the member number in data, from offset and at most length bytes long, against the
+		/// format for accident insurer carrierNumber on reporting date processingDate (yyyymmdd). Returns -1 if the length
 		/// is wrong, -2 if there is a disallowed character, and 0 if it passes. Insurers not listed
 		/// always pass.
 		/// </summary>
-		public static int pfd_svchk_anl20_TeilB(int i1, byte[] barr, int i2, int i3, int i4, int i5, int i6)
+		public static int pfd_svchk_anl20_TeilB(int carrierNumber, byte[] data, int offset, int length, int processingDate, int i5, int i6)
 		{
-			// i3 is overwritten with the measured length, so every later length test uses the real
+			// length is overwritten with the measured length, so every later length test uses the real
 			// content length and not the buffer size.
-			i3 = Misc.pfd_svchk_string_length(barr, i2, i3);
-			switch (i1)
+			length = Misc.pfd_svchk_string_length(data, offset, length);
+			switch (carrierNumber)
 			{
 			case 1064065:
 			case 87661207:
 			case 88270171:
-				if (i3 != 6)
+				if (length != 6)
 				{
 					return -1;
 				}
-				if (!Misc.pfd_svchk_is_num(barr, i2, i3))
+				if (!Misc.pfd_svchk_is_num(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 7235792:
 			case 44861264:
-				if (i3 < 10 || i3 > 13)
+				if (length < 10 || length > 13)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_slash_point(barr, i2, i3))
+				if (!Misc.is_num_slash_point(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 15087927:
 			case 29036720:
-				if (i3 < 10 || i3 > Misc.ShortMaxLength)
+				if (length < 10 || length > Misc.ShortMaxLength)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_blank_point_m(barr, i2, i3))
+				if (!Misc.is_num_blank_point_m(data, offset, length))
 				{
 					return -2;
 				}
@@ -56,31 +56,31 @@ namespace de.ralvavik.svcheck
 			case 52717470:
 				// The newer rule applies from 20181101 when i6 is 1, and for everyone from
 				// 20190101. The same split is used for 29029801, 31608112 and 61635458.
-				if (i4 >= 20181101 && i6 == 1 || i4 >= 20190101)
+				if (processingDate >= 20181101 && i6 == 1 || processingDate >= 20190101)
 				{
-					if (i3 < 7 || i3 > Misc.ExtendedMaxLength)
+					if (length < 7 || length > Misc.ExtendedMaxLength)
 					{
 						return -1;
 					}
-					if (!Misc.is_num_blank_point_m_hyphen(barr, i2, i3))
+					if (!Misc.is_num_blank_point_m_hyphen(data, offset, length))
 					{
 						return -2;
 					}
 				}
 				else
 				{
-					if (i4 >= 20141201)
+					if (processingDate >= 20141201)
 					{
-						if (i3 < 7 || i3 > 9)
+						if (length < 7 || length > 9)
 						{
 							return -1;
 						}
 					}
-					else if (i3 != 9)
+					else if (length != 9)
 					{
 						return -1;
 					}
-					if (!Misc.pfd_svchk_is_num(barr, i2, i3))
+					if (!Misc.pfd_svchk_is_num(data, offset, length))
 					{
 						return -2;
 					}
@@ -93,84 +93,84 @@ namespace de.ralvavik.svcheck
 			case 34364283:
 			case 52742028:
 			case 90276713:
-				if (i3 != 9)
+				if (length != 9)
 				{
 					return -1;
 				}
-				if (!Misc.pfd_svchk_is_num(barr, i2, i3))
+				if (!Misc.pfd_svchk_is_num(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 18626026:
 			case 29086457:
-				if (i3 != 14)
+				if (length != 14)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_point(barr, i2, i3))
+				if (!Misc.is_num_point(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 49005902:
-				if (i4 < 20170101)
+				if (processingDate < 20170101)
 				{
-					if (i3 != 4)
+					if (length != 4)
 					{
 						return -1;
 					}
 				}
-				else if (i3 < 4 || i3 > 10)
+				else if (length < 4 || length > 10)
 				{
 					return -1;
 				}
-				if (!Misc.pfd_svchk_is_num(barr, i2, i3))
+				if (!Misc.pfd_svchk_is_num(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 66337061:
-				if (i3 != 4)
+				if (length != 4)
 				{
 					return -1;
 				}
-				if (!Misc.pfd_svchk_is_num(barr, i2, i3))
+				if (!Misc.pfd_svchk_is_num(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 63886548:
 			case 99011352:
-				if (i3 != 8)
+				if (length != 8)
 				{
 					return -1;
 				}
-				if (!Misc.pfd_svchk_is_num(barr, i2, i3))
+				if (!Misc.pfd_svchk_is_num(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 63800761:
-				if (i4 >= 20160701)
+				if (processingDate >= 20160701)
 				{
-					if (i3 < 11 || i3 > Misc.ExtendedMaxLength)
+					if (length < 11 || length > Misc.ExtendedMaxLength)
 					{
 						return -1;
 					}
 				}
-				else if (i3 < 11 || i3 > Misc.ShortMaxLength)
+				else if (length < 11 || length > Misc.ShortMaxLength)
 				{
 					return -1;
 				}
-				if (i4 >= 20170101)
+				if (processingDate >= 20170101)
 				{
-					if (!Misc.is_num_blank_point_m_hyphen(barr, i2, i3))
+					if (!Misc.is_num_blank_point_m_hyphen(data, offset, length))
 					{
 						return -2;
 					}
 				}
-				else if (!Misc.is_num_blank_point_m(barr, i2, i3))
+				else if (!Misc.is_num_blank_point_m(data, offset, length))
 				{
 					return -2;
 				}
@@ -178,357 +178,357 @@ namespace de.ralvavik.svcheck
 			case 67350937:
 				// From this date the number is no longer checked and any content passes. The same
 				// holds for the other cases that return 0 on a date alone.
-				if (i4 >= 20160701)
+				if (processingDate >= 20160701)
 				{
 					return 0;
 				}
-				if (i3 < 11 || i3 > Misc.ShortMaxLength)
+				if (length < 11 || length > Misc.ShortMaxLength)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_blank_point_m(barr, i2, i3))
+				if (!Misc.is_num_blank_point_m(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 1681222:
-				if (i3 < 7 || i3 > 12)
+				if (length < 7 || length > 12)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_slash_hyphen_p(barr, i2, i3))
+				if (!Misc.is_num_slash_hyphen_p(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 2379637:
-				if (i4 >= 20160101)
+				if (processingDate >= 20160101)
 				{
 					return 0;
 				}
-				if (i3 != 5)
+				if (length != 5)
 				{
 					return -1;
 				}
-				if (!Misc.pfd_svchk_is_num(barr, i2, i3))
+				if (!Misc.pfd_svchk_is_num(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 15186676:
-				if (i3 != 10)
+				if (length != 10)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_atom_s_anl20(barr, i2, i3))
+				if (!Misc.is_num_atom_s_anl20(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 15250094:
-				if (i3 != 10)
+				if (length != 10)
 				{
 					return -1;
 				}
-				if (!Misc.pfd_svchk_is_num(barr, i2, i3))
+				if (!Misc.pfd_svchk_is_num(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 16716004:
-				if (i3 < 5 || i3 > 11)
+				if (length < 5 || length > 11)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_point(barr, i2, i3))
+				if (!Misc.is_num_point(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 18477668:
-				if (i3 < 5 || i3 > 9)
+				if (length < 5 || length > 9)
 				{
 					return -1;
 				}
-				if (!Misc.pfd_svchk_is_num(barr, i2, i3))
+				if (!Misc.pfd_svchk_is_num(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 29029801:
-				if (i4 >= 20181101 && i6 == 1 || i4 >= 20190101)
+				if (processingDate >= 20181101 && i6 == 1 || processingDate >= 20190101)
 				{
-					if (i3 < 7 || i3 > Misc.ExtendedMaxLength)
+					if (length < 7 || length > Misc.ExtendedMaxLength)
 					{
 						return -1;
 					}
-					if (!Misc.is_num_blank_point_m_hyphen(barr, i2, i3))
+					if (!Misc.is_num_blank_point_m_hyphen(data, offset, length))
 					{
 						return -2;
 					}
 				}
 				else
 				{
-					if (i4 >= 20140601)
+					if (processingDate >= 20140601)
 					{
-						if (i4 < 20141201)
+						if (processingDate < 20141201)
 						{
-							if (i3 < 9 || i3 > 11)
+							if (length < 9 || length > 11)
 							{
 								return -1;
 							}
 						}
-						else if (i3 < 7 || i3 > 11)
+						else if (length < 7 || length > 11)
 						{
 							return -1;
 						}
 					}
-					else if (i3 != 11)
+					else if (length != 11)
 					{
 						return -1;
 					}
-					if (!Misc.is_num_point(barr, i2, i3))
+					if (!Misc.is_num_point(data, offset, length))
 					{
 						return -2;
 					}
 				}
 				return 0;
 			case 31608112:
-				if (i4 >= 20181101 && i6 == 1 || i4 >= 20190101)
+				if (processingDate >= 20181101 && i6 == 1 || processingDate >= 20190101)
 				{
-					if (i3 < 7 || i3 > Misc.ExtendedMaxLength)
+					if (length < 7 || length > Misc.ExtendedMaxLength)
 					{
 						return -1;
 					}
-					if (!Misc.is_num_blank_point_m_hyphen(barr, i2, i3))
+					if (!Misc.is_num_blank_point_m_hyphen(data, offset, length))
 					{
 						return -2;
 					}
 				}
 				else
 				{
-					if (i4 >= 20140601)
+					if (processingDate >= 20140601)
 					{
-						if (i4 < 20141201)
+						if (processingDate < 20141201)
 						{
-							if (i3 < 9 || i3 > 11)
+							if (length < 9 || length > 11)
 							{
 								return -1;
 							}
 						}
-						else if (i3 < 7 || i3 > 11)
+						else if (length < 7 || length > 11)
 						{
 							return -1;
 						}
 					}
-					else if (i3 != 11)
+					else if (length != 11)
 					{
 						return -1;
 					}
-					if (!Misc.is_num_hyphen(barr, i2, i3))
+					if (!Misc.is_num_hyphen(data, offset, length))
 					{
 						return -2;
 					}
 				}
 				return 0;
 			case 32064004:
-				if (i3 != 10)
+				if (length != 10)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_hyphen(barr, i2, i3))
+				if (!Misc.is_num_hyphen(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 34364294:
-				if (i3 < 6 || i3 > 8)
+				if (length < 6 || length > 8)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_slash(barr, i2, i3))
+				if (!Misc.is_num_slash(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 37916971:
-				if (i3 < 8 || i3 > 16)
+				if (length < 8 || length > 16)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_blank_hyphen(barr, i2, i3))
+				if (!Misc.is_num_blank_hyphen(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 44888436:
-				if (i4 >= 20160701)
+				if (processingDate >= 20160701)
 				{
 					return 0;
 				}
-				if (i3 < 10 || i3 > Misc.ShortMaxLength)
+				if (length < 10 || length > Misc.ShortMaxLength)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_blank_m(barr, i2, i3))
+				if (!Misc.is_num_blank_m(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 48626018:
-				if (i3 < 10 || i3 > 12)
+				if (length < 10 || length > 12)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_blank_hyphen(barr, i2, i3))
+				if (!Misc.is_num_blank_hyphen(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 52738475:
-				if (i3 < 7 || i3 > 8)
+				if (length < 7 || length > 8)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_point_comma(barr, i2, i3))
+				if (!Misc.is_num_point_comma(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 53149588:
-				if (i3 < 10 || i3 > 11)
+				if (length < 10 || length > 11)
 				{
 					return -1;
 				}
 				// This is the only format check that takes i5.
-				if (!Misc.is_ualpha_num(barr, i2, i3, i5))
+				if (!Misc.is_ualpha_num(data, offset, length, i5))
 				{
 					return -2;
 				}
 				return 0;
 			case 55423519:
-				if (i3 != 3)
+				if (length != 3)
 				{
 					return -1;
 				}
-				if (!Misc.pfd_svchk_is_num(barr, i2, i3))
+				if (!Misc.pfd_svchk_is_num(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 61635458:
-				if (i4 >= 20181101 && i6 == 1 || i4 >= 20190101)
+				if (processingDate >= 20181101 && i6 == 1 || processingDate >= 20190101)
 				{
-					if (i3 < 7 || i3 > Misc.ExtendedMaxLength)
+					if (length < 7 || length > Misc.ExtendedMaxLength)
 					{
 						return -1;
 					}
-					if (!Misc.is_num_blank_point_m_slash_hyphen(barr, i2, i3))
+					if (!Misc.is_num_blank_point_m_slash_hyphen(data, offset, length))
 					{
 						return -2;
 					}
 				}
 				else
 				{
-					if (i3 < 7 || i3 > 9)
+					if (length < 7 || length > 9)
 					{
 						return -1;
 					}
-					if (!Misc.is_num_slash(barr, i2, i3))
+					if (!Misc.is_num_slash(data, offset, length))
 					{
 						return -2;
 					}
 				}
 				return 0;
 			case 62279404:
-				if (i4 >= 20160701)
+				if (processingDate >= 20160701)
 				{
 					return 0;
 				}
-				if (i3 < 10 || i3 > Misc.ShortMaxLength)
+				if (length < 10 || length > Misc.ShortMaxLength)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_blank_point_m_slash_hyphen(barr, i2, i3))
+				if (!Misc.is_num_blank_point_m_slash_hyphen(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 67334480:
-				if (i3 < 10 || i3 > Misc.ShortMaxLength)
+				if (length < 10 || length > Misc.ShortMaxLength)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_blank(barr, i2, i3))
+				if (!Misc.is_num_blank(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 87661138:
-				if (i4 >= 20160701)
+				if (processingDate >= 20160701)
 				{
 					return 0;
 				}
-				if (i3 < 7 || i3 > Misc.ShortMaxLength)
+				if (length < 7 || length > Misc.ShortMaxLength)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_blank_point_m(barr, i2, i3))
+				if (!Misc.is_num_blank_point_m(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 87661183:
-				if (i4 >= 20160701)
+				if (processingDate >= 20160701)
 				{
 					return 0;
 				}
-				if (i3 < 7 || i3 > Misc.ShortMaxLength)
+				if (length < 7 || length > Misc.ShortMaxLength)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_blank_point_m_k_l_hyphen(barr, i2, i3))
+				if (!Misc.is_num_blank_point_m_k_l_hyphen(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 87741942:
-				if (i3 < 9 || i3 > 11)
+				if (length < 9 || length > 11)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_blank(barr, i2, i3))
+				if (!Misc.is_num_blank(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 14066582:
-				if (i4 >= 20160701)
+				if (processingDate >= 20160701)
 				{
-					if (i3 < 7 || i3 > Misc.ExtendedMaxLength)
+					if (length < 7 || length > Misc.ExtendedMaxLength)
 					{
 						return -1;
 					}
 				}
-				else if (i3 < 7 || i3 > Misc.ShortMaxLength)
+				else if (length < 7 || length > Misc.ShortMaxLength)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_special(barr, i2, i3))
+				if (!Misc.is_num_special(data, offset, length))
 				{
 					return -2;
 				}
 				return 0;
 			case 42884688:
-				if (i4 >= 20160701)
+				if (processingDate >= 20160701)
 				{
 					return 0;
 				}
-				if (i3 < 9 || i3 > Misc.ShortMaxLength)
+				if (length < 9 || length > Misc.ShortMaxLength)
 				{
 					return -1;
 				}
-				if (!Misc.is_num_special(barr, i2, i3))
+				if (!Misc.is_num_special(data, offset, length))
 				{
 					return -2;
 				}
@@ -542,9 +542,9 @@ namespace de.ralvavik.svcheck
 		/// Returns 0 for the insurers listed and 1 for all others. 14066582 counts as unlisted for
 		/// reporting dates before 20111201.
 		/// </summary>
-		public static int pfd_svchk_anl20_TeilA(int i1, int i2)
+		public static int pfd_svchk_anl20_TeilA(int companyNumber, int processingDate)
 		{
-			switch (i1)
+			switch (companyNumber)
 			{
 			case 1064065:
 			case 1627953:
@@ -617,7 +617,7 @@ namespace de.ralvavik.svcheck
 			case 90276713:
 			case 98705576:
 			case 99011352:
-				if (i1 == 14066582 && i2 < 20111201)
+				if (companyNumber == 14066582 && processingDate < 20111201)
 				{
 					return 1;
 				}
@@ -631,9 +631,9 @@ namespace de.ralvavik.svcheck
 		/// Returns 0 for the insurers listed and 1 for all others. For 49005902 it returns 1 only
 		/// after 20101201, so 20101201 itself still gives 0.
 		/// </summary>
-		public static int pfd_svchk_anl19_TeilB(int i1, int i2)
+		public static int pfd_svchk_anl19_TeilB(int companyNumber, int processingDate)
 		{
-			switch (i1)
+			switch (companyNumber)
 			{
 			case 1064065:
 			case 1627953:
@@ -663,7 +663,7 @@ namespace de.ralvavik.svcheck
 			case 88270171:
 			case 90276713:
 			case 98705576:
-				if (i1 == 49005902 && i2 > 20101201)
+				if (companyNumber == 49005902 && processingDate > 20101201)
 				{
 					return 1;
 				}
@@ -674,12 +674,12 @@ namespace de.ralvavik.svcheck
 		}
 
 		/// <summary>
-		/// True for the codes in either group and for 99011352, false for everything else. i2 is
-		/// compared as a year.
+		/// True for the codes in either group and for 99011352, false for everything else. year is
+		/// the calendar year.
 		/// </summary>
-		public static bool IsTorritorAccidentCode(int i1, int i2)
+		public static bool IsTorritorAccidentCode(int carrierNumber, int year)
 		{
-			switch (i1)
+			switch (carrierNumber)
 			{
 			case 1064065:
 			case 1681222:
@@ -688,7 +688,7 @@ namespace de.ralvavik.svcheck
 			case 7235792:
 				break;
 			default:
-				switch (i1)
+				switch (carrierNumber)
 				{
 				case 14066582:
 				case 15141364:
@@ -725,7 +725,7 @@ namespace de.ralvavik.svcheck
 				case 90276713:
 					break;
 				default:
-					if (i1 != 99011352)
+					if (carrierNumber != 99011352)
 					{
 						return false;
 					}
@@ -733,7 +733,7 @@ namespace de.ralvavik.svcheck
 				}
 				// 18477668 counts only up to year 2018. This check sits inside the second group
 				// only, so it never affects the first group.
-				if (i1 == 18477668 && i2 > 2018)
+				if (carrierNumber == 18477668 && year > 2018)
 				{
 					return false;
 				}
@@ -743,12 +743,12 @@ namespace de.ralvavik.svcheck
 		}
 
 		/// <summary>
-		/// Returns 1 if the 12 bytes at barr[i] equal any one of the twelve fixed tables, otherwise
+		/// Returns 1 if the 12 bytes at data[offset] equal any one of the twelve fixed tables, otherwise
 		/// 0.
 		/// </summary>
-		public static int MatchesKnownBlock(byte[] barr, int i)
+		public static int MatchesKnownBlock(byte[] data, int offset)
 		{
-			if (Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray12140421E115, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray12140441E119, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray12140461E114, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray12140481E118, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray13010181R009, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray13010481R002, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray13010581R003, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray13130681R007, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray13160481R002, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray39180607P581, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray39180607S584, 0, 12) == 0 || Misc.pfd_svchk_cmp(barr, i, Misc.m_bytearray65010166L519, 0, 12) == 0)
+			if (Misc.pfd_svchk_cmp(data, offset, Misc.m_bytearray12140421E115, 0, 12) == 0 || Misc.pfd_svchk_cmp(data, offset, Misc.m_bytearray12140441E119, 0, 12) == 0 || Misc.pfd_svchk_cmp(data, offset, Misc.m_bytearray12140461E114, 0, 12) == 0 || Misc.pfd_svchk_cmp(data, offset, Misc.m_bytearray12140481E118, 0, 12) == 0 || Misc.pfd_svchk_cmp(data, offset, Misc.m_bytearray13010181R009, 0, 12) == 0 || Misc.pfd_svchk_cmp(data, offset, Misc.m_bytearray13010481R002, 0, 12) == 0 || Misc.pfd_svchk_cmp(data, offset, Misc.m_bytearray13010581R003, 0, 12) == 0 || Misc.pfd_svchk_cmp(data, offset, Misc.m_bytearray13130681R007, 0, 12) == 0 || Misc.pfd_svchk_cmp(data, offset, Misc.m_bytearray13160481R002, 0, 12) == 0 || Misc.pfd_svchk_cmp(data, offset, Misc.m_bytearray39180607P581, 0, 12) == 0 || Misc.pfd_svchk_cmp(data, offset, Misc.m_bytearray39180607S584, 0, 12) == 0 || Misc.pfd_svchk_cmp(data, offset, Misc.m_bytearray65010166L519, 0, 12) == 0)
 			{
 				return 1;
 			}
@@ -756,30 +756,30 @@ namespace de.ralvavik.svcheck
 		}
 
 		/// <summary>
-		/// Checks an interim insurance number of 12 characters at barr[i]: 8 digits, an uppercase
+		/// Checks an interim insurance number of 12 characters at data[offset]: 8 digits, an uppercase
 		/// letter A to Z, then 3 digits, the last being the check digit. Returns -1 for bad
 		/// characters, -3 for an impossible day or month, -4 for a wrong check digit, and 0
 		/// otherwise.
 		/// </summary>
-		public static int pfd_svchk_svnr_interim(byte[] barr, int i)
+		public static int pfd_svchk_svnr_interim(byte[] data, int offset)
 		{
 			byte[] array = new byte[13];
-			if (!Misc.pfd_svchk_is_num(barr, i, 8))
+			if (!Misc.pfd_svchk_is_num(data, offset, 8))
 			{
 				return -1;
 			}
-			if ((sbyte)barr[i + 8] < 65 || (sbyte)barr[i + 8] > 90)
+			if ((sbyte)data[offset + 8] < 65 || (sbyte)data[offset + 8] > 90)
 			{
 				return -1;
 			}
-			if (!Misc.pfd_svchk_is_num(barr, i + 9, 3))
+			if (!Misc.pfd_svchk_is_num(data, offset + 9, 3))
 			{
 				return -1;
 			}
 			// Characters 2 and 3 give the day. Values above 95 are rejected outright. Larger
 			// values that still pass are brought down in steps of 32 until they are no more than
 			// MaxDayOfMonth.
-			int num = ((sbyte)barr[i + 2] - Misc.PFD_SVCHK_VFMM_BWNAC) * 10 + ((sbyte)barr[i + 3] - Misc.PFD_SVCHK_VFMM_BWNAC);
+			int num = ((sbyte)data[offset + 2] - Misc.PFD_SVCHK_VFMM_BWNAC) * 10 + ((sbyte)data[offset + 3] - Misc.PFD_SVCHK_VFMM_BWNAC);
 			if (num > 95)
 			{
 				return -3;
@@ -788,7 +788,7 @@ namespace de.ralvavik.svcheck
 			{
 				num -= 32;
 			}
-			int num2 = ((sbyte)barr[i + 4] - Misc.PFD_SVCHK_VFMM_BWNAC) * 10 + ((sbyte)barr[i + 5] - Misc.PFD_SVCHK_VFMM_BWNAC);
+			int num2 = ((sbyte)data[offset + 4] - Misc.PFD_SVCHK_VFMM_BWNAC) * 10 + ((sbyte)data[offset + 5] - Misc.PFD_SVCHK_VFMM_BWNAC);
 			if (num2 > 12)
 			{
 				return -3;
@@ -817,19 +817,19 @@ namespace de.ralvavik.svcheck
 			}
 			for (int i2 = 0; i2 < 8; i2++)
 			{
-				array[i2] = (byte)((sbyte)barr[i + i2] - Misc.PFD_SVCHK_VFMM_BWNAC);
+				array[i2] = (byte)((sbyte)data[offset + i2] - Misc.PFD_SVCHK_VFMM_BWNAC);
 			}
 			// The letter becomes its position in the alphabet, A=1 to Z=26, written as two digits.
 			// For example, K=11 gives 1,1. This widens the 12 characters to the 13 digits in
 			// array.
-			int letterIndex = (sbyte)barr[i + 8] - 65 + 1;
+			int letterIndex = (sbyte)data[offset + 8] - 65 + 1;
 			array[8] = (byte)(letterIndex / 10);
 			array[9] = (byte)(letterIndex % 10);
 			// The last three characters land in array[10..12], shifted by one because the letter
 			// took two slots.
 			for (int j = 9; j < 12; j++)
 			{
-				array[j + 1] = (byte)((sbyte)barr[i + j] - Misc.PFD_SVCHK_VFMM_BWNAC);
+				array[j + 1] = (byte)((sbyte)data[offset + j] - Misc.PFD_SVCHK_VFMM_BWNAC);
 			}
 			// The weights are 2,1,2,5,7,1,2,1,2,1,2,1 over array[0..11], and each weighted product
 			// goes through QUERSUM. The sum modulo 10 must equal array[12], which comes from the
@@ -850,15 +850,15 @@ namespace de.ralvavik.svcheck
 		}
 
 		/// <summary>
-		/// Returns 1 when an entry for insurer i1 has a dummy member number whose first 5 bytes
-		/// match barr at i2. The loop counts by m_iBvn but indexes m_iBNR and m_bytearrayDummyMnr,
+		/// Returns 1 when an entry for insurer companyNumber has a dummy member number whose first 5 bytes
+		/// match data at offset. The loop counts by m_iBvn but indexes m_iBNR and m_bytearrayDummyMnr,
 		/// so the three tables are read as parallel arrays.
 		/// </summary>
-		public static int pfd_svchk_bv_is_dummy(int i1, byte[] barr, int i2)
+		public static int pfd_svchk_bv_is_dummy(int companyNumber, byte[] data, int offset)
 		{
 			for (int i = 0; i < BvTable.m_iBvn.Length; i++)
 			{
-				if (BvTable.m_iBNR[i] == i1 && Misc.pfd_svchk_cmp(BvTable.m_bytearrayDummyMnr[i], 0, barr, i2, 5) == 0)
+				if (BvTable.m_iBNR[i] == companyNumber && Misc.pfd_svchk_cmp(BvTable.m_bytearrayDummyMnr[i], 0, data, offset, 5) == 0)
 				{
 					return 1;
 				}
@@ -867,11 +867,11 @@ namespace de.ralvavik.svcheck
 		}
 
 		/// <summary>
-		/// Returns true only for the listed codes. i2 does not affect the result.
+		/// Returns true only for the listed codes. processingDate does not affect the result.
 		/// </summary>
-		public static bool pfd_svchk_is_anl8_TeilB(int i1, int i2)
+		public static bool pfd_svchk_is_anl8_TeilB(int stateKey, int processingDate)
 		{
-			switch (i1)
+			switch (stateKey)
 			{
 			case 132:
 			case 133:
@@ -897,10 +897,10 @@ namespace de.ralvavik.svcheck
 		/// next year, so 20231115 becomes 20240115, while 20230815 becomes 20231015. The day is not
 		/// checked against the new month.
 		/// </summary>
-		public static int pfd_svchk_add_2months(int i)
+		public static int pfd_svchk_add_2months(int date)
 		{
-			int num = i / 10000;
-			int num3 = i / 100 % 100;
+			int num = date / 10000;
+			int num3 = date / 100 % 100;
 			if (num3 > 10)
 			{
 				num3 -= 10;
@@ -912,29 +912,29 @@ namespace de.ralvavik.svcheck
 			}
 			num *= 10000;
 			num3 *= 100;
-			return num + num3 + i % 100;
+			return num + num3 + date % 100;
 		}
 
 		/// <summary>
 		/// Adds two years and keeps the month and day, so 20230315 becomes 20250315.
 		/// </summary>
-		public static int pfd_svchk_add_2years(int i)
+		public static int pfd_svchk_add_2years(int date)
 		{
-			int num = i / 10000;
-			int num3 = i / 100 % 100;
+			int num = date / 10000;
+			int num3 = date / 100 % 100;
 			num += 2;
 			num *= 10000;
 			num3 *= 100;
-			return num + num3 + i % 100;
+			return num + num3 + date % 100;
 		}
 
 		/// <summary>
 		/// Returns December of the year two later, with day MaxDayOfMonth. The input's month and
 		/// day are ignored.
 		/// </summary>
-		public static int pfd_svchk_add_2years_to_end(int i)
+		public static int pfd_svchk_add_2years_to_end(int date)
 		{
-			int num = i / 10000;
+			int num = date / 10000;
 			num += 2;
 			int num2 = 12;
 			int num3 = Misc.MaxDayOfMonth;

@@ -5,20 +5,20 @@ namespace de.ralvavik.svcheck {
     public partial class Misc : java.lang.Object {
 
     /// <summary>
-    /// A single leading '+' is skipped, but it still counts toward i2, so i2 is the full field
+    /// A single leading '+' is skipped, but it still counts toward length, so length is the full field
     /// length including the sign.
     /// </summary>
-    public static bool pfd_svchk_is_num_hypen_slash_parenthesis_blank_plus(byte[] barr, int i1, int i2)
+    public static bool pfd_svchk_is_num_hypen_slash_parenthesis_blank_plus(byte[] data, int offset, int length)
     {
         int pos = 0;
-        if ((sbyte)barr[i1] == Plus)
+        if ((sbyte)data[offset] == Plus)
         {
             pos++;
         }
 
-        while (pos < i2)
+        while (pos < length)
         {
-            int c = (sbyte)barr[i1 + pos];
+            int c = (sbyte)data[offset + pos];
             if (!isdigit((byte)c) && c != 32 && c != OpenParenthesis && c != CloseParenthesis && c != Hyphen && c != Slash)
             {
                 return false;
@@ -30,9 +30,9 @@ namespace de.ralvavik.svcheck {
         return true;
     }
 
-    public static int pfd_svchk_is_anl1_TeilA(int i)
+    public static int pfd_svchk_is_anl1_TeilA(int key)
     {
-        switch (i)
+        switch (key)
         {
             case 10:
             case 11:
@@ -83,29 +83,29 @@ namespace de.ralvavik.svcheck {
     /// Subtracting 50000 from a yyyymmdd value lowers the year by 5 and keeps month and day, so no
     /// day correction happens.
     /// </summary>
-    public static int pfd_svchk_sub_5years(int i)
+    public static int pfd_svchk_sub_5years(int date)
     {
-        return i - 50000;
+        return date - 50000;
     }
 
-    public static int pfd_svchk_add_5years(int i)
+    public static int pfd_svchk_add_5years(int date)
     {
         // The value is packed as yyyymmdd. Only the year moves, with no day correction: 20240229
         // becomes 20290229.
-        int year = i / 10000;
-        int month = i / 100 % 100;
-        int day = i % 100;
+        int year = date / 10000;
+        int month = date / 100 % 100;
+        int day = date % 100;
         year += 5;
         return year * 10000 + month * 100 + day;
     }
 
-    public static bool pfd_svchk_is_eel_uvt_ik(int i1, int i2)
+    public static bool pfd_svchk_is_eel_uvt_ik(int ikNumber, int processingDate)
     {
         for (int index = 0; index < EelIkEntryCount; index++)
         {
-            if (EelUvtIkTable.m_iaIkNummer[index] == i1)
+            if (EelUvtIkTable.m_iaIkNummer[index] == ikNumber)
             {
-                return EelUvtIkTable.m_iaGueltigAb[index] <= i2;
+                return EelUvtIkTable.m_iaGueltigAb[index] <= processingDate;
             }
         }
 
@@ -116,11 +116,11 @@ namespace de.ralvavik.svcheck {
     /// Returns 0 when valid and 1 when not, so callers must test for zero rather than treat the
     /// result as a bool.
     /// </summary>
-    public static int pfd_svchk_iknr(int i)
+    public static int pfd_svchk_iknr(int ikNumber)
     {
         // Numbers under nine digits fail at once; only the check digit and the six digits before
         // it are weighed, and the two leading digits never enter the sum.
-        if (i < 100000000L)
+        if (ikNumber < 100000000L)
         {
             return 1;
         }
@@ -128,18 +128,18 @@ namespace de.ralvavik.svcheck {
         // Worked example with 123456789: the check digit is 9, and the digits 8,7,6,5,4,3 get
         // weights 1,2,1,2,1,2. That gives 8 + (14 -> 1+4=5) + 6 + (10 -> 1) + 4 + 6 = 30, and 30 %
         // 10 = 0 differs from 9, so the number fails.
-        int checkDigit = i % 10;
+        int checkDigit = ikNumber % 10;
         int sum = 0;
         for (int j = 0; j < 6; j++)
         {
-            i /= 10;
+            ikNumber /= 10;
             if (j % 2 == 0)
             {
-                sum += i % 10;
+                sum += ikNumber % 10;
             }
             else
             {
-                int doubled = i % 10 * 2;
+                int doubled = ikNumber % 10 * 2;
                 if (doubled > 9)
                 {
                     // A doubled digit over 9 adds its own digit sum, e.g. 7*2=14 adds 5.
@@ -165,59 +165,59 @@ namespace de.ralvavik.svcheck {
     /// order changes which code a caller sees for input with several faults. Returns 0 when all
     /// pass.
     /// </summary>
-    public static int pfd_svchk_ort_elena(byte[] barr, int i1, int i2, int i3, int i4)
+    public static int pfd_svchk_ort_elena(byte[] data, int offset, int length, int addressType, int charset)
     {
         // The length is replaced by the trimmed length, so every later check sees only that part
         // of the field.
-        i2 = pfd_svchk_string_length(barr, i1, i2);
-        if (i2 == 0)
+        length = pfd_svchk_string_length(data, offset, length);
+        if (length == 0)
         {
             return -11;
         }
 
         // Passing 0 as the date means a doubled double quote is never flagged here, because that
         // rule only applies from 20100601 on.
-        if (has_double_special_chars(barr, i1, i2, 0))
+        if (has_double_special_chars(data, offset, length, 0))
         {
             return -2;
         }
 
-        if (begins_with_three_same_chars(barr, i1, i2, i4))
+        if (begins_with_three_same_chars(data, offset, length, charset))
         {
             return -3;
         }
 
-        if (is_dot_wrongly_used2(barr, i1, i2, i4))
+        if (is_dot_wrongly_used2(data, offset, length, charset))
         {
             return -8;
         }
 
         // The last character may be a letter, ')', '.' or a digit, which is looser than the rule
         // for the first character.
-        int c = (sbyte)barr[i1 + (i2 - 1)];
-        if (!is_allowed_alpha((byte)c, i4) && c != 41 && c != 46 && !isdigit((byte)c))
+        int c = (sbyte)data[offset + (length - 1)];
+        if (!is_allowed_alpha((byte)c, charset) && c != 41 && c != 46 && !isdigit((byte)c))
         {
             return -13;
         }
 
-        if (!is_allowed_alpha((byte)(sbyte)barr[i1], i4))
+        if (!is_allowed_alpha((byte)(sbyte)data[offset], charset))
         {
             return -4;
         }
 
         // A one-character field that is a letter gets here and returns -5; a non-letter one has
         // already returned -4.
-        if (i2 < 2)
+        if (length < 2)
         {
             return -5;
         }
 
         // Apart from letters of the chosen character set, only space ( ) , - . / may appear
         // anywhere in the field.
-        for (int i = 0; i < i2; i++)
+        for (int i = 0; i < length; i++)
         {
-            c = (sbyte)barr[i1 + i];
-            if (is_allowed_alpha((byte)c, i4))
+            c = (sbyte)data[offset + i];
+            if (is_allowed_alpha((byte)c, charset))
             {
                 continue;
             }
@@ -240,7 +240,7 @@ namespace de.ralvavik.svcheck {
         return 0;
     }
 
-    public static bool pfd_svchk_is_anl5c(int i)
+    public static bool pfd_svchk_is_anl5c(int code)
     {
         int index = 0;
         while (true)
@@ -250,7 +250,7 @@ namespace de.ralvavik.svcheck {
                 break;
             }
 
-            if (BascTable.m_iPfdSvchkBascTable[index] == i)
+            if (BascTable.m_iPfdSvchkBascTable[index] == code)
             {
                 return true;
             }
@@ -261,9 +261,9 @@ namespace de.ralvavik.svcheck {
         return false;
     }
 
-    public static bool pfd_svchk_is_evpt_testbnr(int i)
+    public static bool pfd_svchk_is_evpt_testbnr(int companyNumber)
     {
-        switch (i)
+        switch (companyNumber)
         {
             case 99300001:
             case 99300911:
@@ -372,9 +372,9 @@ namespace de.ralvavik.svcheck {
     /// <summary>
     /// Subtracting 120000 lowers the year of a yyyymmdd value by 12.
     /// </summary>
-    public static int pfd_svchk_sub_12years(int i)
+    public static int pfd_svchk_sub_12years(int date)
     {
-        return i - 120000;
+        return date - 120000;
     }
 
     /// <summary>
@@ -754,27 +754,27 @@ namespace de.ralvavik.svcheck {
 
     /// <summary>
     /// Returns 0 when equal, otherwise the 1-based position of the first difference, negative when
-    /// the byte of barr1 is the larger.
+    /// the byte of data1 is the larger.
     /// </summary>
-    public static int pfd_svchk_cmp_nocase(byte[] barr1, int i1, byte[] barr2, int i2, int i3, int i4)
+    public static int pfd_svchk_cmp_nocase(byte[] data1, int offset1, byte[] data2, int offset2, int length, int charset)
     {
-        for (int pos = 0; pos < i3; pos++)
+        for (int pos = 0; pos < length; pos++)
         {
-            int c1 = (sbyte)barr1[pos + i1];
-            int c2 = (sbyte)barr2[pos + i2];
+            int c1 = (sbyte)data1[pos + offset1];
+            int c2 = (sbyte)data2[pos + offset2];
             if (c1 == c2)
             {
                 continue;
             }
 
             bool matches;
-            if (islower((byte)c1, i4))
+            if (islower((byte)c1, charset))
             {
-                matches = c1 == (sbyte)tolower((byte)c2, i4);
+                matches = c1 == (sbyte)tolower((byte)c2, charset);
             }
             else
             {
-                matches = c1 == (sbyte)toupper((byte)c2, i4);
+                matches = c1 == (sbyte)toupper((byte)c2, charset);
             }
 
             if (!matches)
