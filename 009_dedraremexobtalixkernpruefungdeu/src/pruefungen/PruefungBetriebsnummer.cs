@@ -14,7 +14,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefungen
 		private const int LAENGE = 8;
 
 		// Class-initialisation trigger that IKVM callers invoke before first use.
-		public static void bvo() { }
+		public static void ClassInit() { }
 
 		public PruefungBetriebsnummer(Feld feld) : base(feld)
 		{

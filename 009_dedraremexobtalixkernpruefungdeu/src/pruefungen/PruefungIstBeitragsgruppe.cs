@@ -11,7 +11,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefungen
     public class PruefungIstBeitragsgruppe : de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung
 	{
 		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
-		public static void bvm() { }
+		public static void ClassInit() { }
 
 		private const int INDEX_0 = 0;
 

@@ -17,7 +17,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung
 		protected internal static global::java.util.logging.Logger logger_ => logger;
 
 		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
-		public static void y() { }
+		public static void ClassInit() { }
 
 		/// <summary>
 		/// Named after this class, so subclasses log under the same name; LOGGER exposes it to

@@ -2,7 +2,7 @@ using de.draremex.obtalix.kernpruefung.deuev.basis.model;
 namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen {
 	public class PruefungBausteinNichtVorhanden : AbstractPruefung {
 		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
-		public static void fc() { }
+		public static void ClassInit() { }
 
 		private const string ZULAESSIGER_WERT_N = "N";
 		private readonly BausteinName bausteinName;

@@ -9,7 +9,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	public class PruefungBeginntMitZeichen : AbstractPruefung
 	{
 		// Class-initialisation trigger that IKVM callers invoke before first use.
-		public static void em() { }
+		public static void ClassInit() { }
 
 		private readonly java.util.List zeichen;
 

@@ -3,7 +3,7 @@ using de.draremex.obtalix.kernpruefung.deuev.basis.model;
 namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen {
 	public class PruefungBuchstabeAZazZiffernZeichen : AbstractPruefung {
 		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
-		public static void fb() { }
+		public static void ClassInit() { }
 
 		private readonly global::java.util.List erlaubteZeichen;
 

@@ -8,7 +8,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	public class PruefungDatumEndeDesJahres : AbstractPruefung
 	{
 		// Class-initialisation trigger that IKVM callers invoke before first use.
-		public static void eg() { }
+		public static void ClassInit() { }
 
 		public PruefungDatumEndeDesJahres(Feld feld) : base(feld)
 		{

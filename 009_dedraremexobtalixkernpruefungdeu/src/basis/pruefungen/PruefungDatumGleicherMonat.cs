@@ -7,7 +7,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
     public class PruefungDatumGleicherMonat : de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung
     {
         // Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
-        public static void ck() { }
+        public static void ClassInit() { }
 
         public PruefungDatumGleicherMonat(de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld, de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld2) : base(feld)
         {

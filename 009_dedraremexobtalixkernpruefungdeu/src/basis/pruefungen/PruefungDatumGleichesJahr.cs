@@ -8,7 +8,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	public class PruefungDatumGleichesJahr : AbstractPruefung
 	{
 		// Class-initialisation trigger that IKVM callers invoke before first use.
-		public static void cv() { }
+		public static void ClassInit() { }
 
 		private readonly Feld vergleichsfeld;
 

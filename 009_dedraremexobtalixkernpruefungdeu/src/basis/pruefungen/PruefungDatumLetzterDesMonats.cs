@@ -9,7 +9,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	public class PruefungDatumLetzterDesMonats : AbstractPruefung
 	{
 		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
-		public static void fe() { }
+		public static void ClassInit() { }
 
 		private java.text.DateFormat dateFormat;
 

@@ -7,7 +7,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	public class PruefungDatumLogischRichtig : AbstractPruefung
 	{
 		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
-		public static void cn() { }
+		public static void ClassInit() { }
 
 		private DateFormat dateFormat = new SimpleDateFormat("yyyyMMdd", Locale.GERMANY);
 		

@@ -12,7 +12,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	public class PruefungDatumNachDatum : AbstractPruefung
 	{
 		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
-		public static void dk() { }
+		public static void ClassInit() { }
 
 		private global::java.util.Date datO;
 

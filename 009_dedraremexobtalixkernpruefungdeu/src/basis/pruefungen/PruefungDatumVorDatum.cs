@@ -9,7 +9,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	public class PruefungDatumVorDatum : AbstractPruefung
 	{
 		// Class-initialisation trigger that IKVM callers invoke before first use.
-		public static void el() { }
+		public static void ClassInit() { }
 
 		private readonly java.util.Date datumsObergrenze;
 

@@ -11,7 +11,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	public class PruefungFuegeFehlerHinzu : AbstractPruefung
 	{
 		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
-		public static void dp() { }
+		public static void ClassInit() { }
 
 		public PruefungFuegeFehlerHinzu(Feld feld) : base(feld)
 		{

@@ -9,7 +9,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	public class PruefungGleicherString : AbstractPruefung
 	{
 		// Class-initialisation trigger that IKVM callers invoke before first use.
-		public static void da() { }
+		public static void ClassInit() { }
 
 		private readonly string vergleichswert;
 

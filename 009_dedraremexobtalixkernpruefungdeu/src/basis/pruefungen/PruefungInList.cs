@@ -15,7 +15,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	public class PruefungInList : AbstractPruefung
 	{
 		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
-		public static void dx() { }
+		public static void ClassInit() { }
 
 
 		/// <summary>

@@ -7,7 +7,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
     public class PruefungInterval : de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung
     {
         // Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
-        public static void cd() { }
+        public static void ClassInit() { }
 
         public PruefungInterval(int von, int bis, de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feld) : base(feld)
         {

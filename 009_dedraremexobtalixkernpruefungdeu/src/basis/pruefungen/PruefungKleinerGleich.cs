@@ -10,7 +10,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	public class PruefungKleinerGleich : AbstractPruefung
 	{
 		// Class-initialisation trigger that IKVM callers invoke before first use.
-		public static void cx() { }
+		public static void ClassInit() { }
 
 		private readonly double grenze;
 

@@ -9,7 +9,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	public class PruefungLaenge : global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung
 	{
 		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
-		public static void ft() { }
+		public static void ClassInit() { }
 
 		[global::System.NonSerialized]
 		private int laenge;

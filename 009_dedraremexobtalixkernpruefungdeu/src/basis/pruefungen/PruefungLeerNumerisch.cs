@@ -5,7 +5,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	public class PruefungLeerNumerisch : AbstractPruefung
 	{
 		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
-		public static void fk() { }
+		public static void ClassInit() { }
 
 		public PruefungLeerNumerisch(Feld feld) : base(feld)
 		{

@@ -13,7 +13,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	public class PruefungNichtLeer : AbstractPruefung
 	{
 		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
-		public static void dl() { }
+		public static void ClassInit() { }
 
 		public PruefungNichtLeer(Feld feld) : base(feld)
 		{

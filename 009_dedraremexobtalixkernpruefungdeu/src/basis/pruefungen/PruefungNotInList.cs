@@ -6,7 +6,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 	public class PruefungNotInList : AbstractPruefung
 	{
 		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
-		public static void fl() { }
+		public static void ClassInit() { }
 
 		private java.util.List unerlaubteWerte;
 

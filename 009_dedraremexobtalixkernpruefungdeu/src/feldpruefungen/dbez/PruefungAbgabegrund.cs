@@ -21,7 +21,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void nw()
+		public static void ClassInit()
 		{
 		}
 
@@ -38,12 +38,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 		[LineNumberTable(new byte[] { 159, 176, 114, 145, 118, 115 })]
 		public override void initialisierePruefungen()
 		{
-			PruefungNumerisch.cg();
+			PruefungNumerisch.ClassInit();
 			// The numeric check runs before the list check and has its own error number, DBEZ030, so
 			// "0X" is reported as non-numeric rather than as not allowed.
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
 			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBEZ.DBEZ030));
-			PruefungInList.dx();
+			PruefungInList.ClassInit();
 			// Unlike the Rechtskreis checks, no third argument is passed here. Only "02", "03" and
 			// "04" are allowed; the numbers are compared as text, so "2" does not match "02".
 			PruefungInList pruefungInList = new PruefungInList(PruefungAbgabegrund.ZULAESSIGE_WERTE, getFeld());
@@ -53,7 +53,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 		[LineNumberTable(new byte[] { 159, 137, 69, 31, 9 })]
 		static PruefungAbgabegrund()
 		{
-			AbstractFeldPruefung.y();
+			AbstractFeldPruefung.ClassInit();
 			// The valid reason codes are held as two-digit strings because the list check compares
 			// text.
 			PruefungAbgabegrund.ZULAESSIGE_WERTE = (java.util.List)Arrays.asList((object[])new string[3] { "02", "03", "04" });

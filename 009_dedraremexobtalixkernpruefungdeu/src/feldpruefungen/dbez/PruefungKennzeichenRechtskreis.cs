@@ -33,7 +33,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void nv()
+		public static void ClassInit()
 		{
 		}
 
@@ -53,10 +53,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 		{
 			// Both field checks report the same error number, so a caller sees one code whether
 			// the indicator is empty or holds an unlisted value.
-			PruefungNichtLeer.dl();
+			PruefungNichtLeer.ClassInit();
 			PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
 			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDBEZ.DBEZ160));
-			PruefungInList.dx();
+			PruefungInList.ClassInit();
 			// Only "W" and "O" are accepted; the true argument is passed the same way as in the
 			// cross-field checks below.
 			PruefungInList pruefungInList = new PruefungInList(PruefungKennzeichenRechtskreis.ZULAESSIGE_WERTE, getFeld(), true);
@@ -77,7 +77,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 				// result.
 				if (PruefungKennzeichenRechtskreis.LEAT_O.contains((object)feldLeistungsart.getTrimmedValue()))
 				{
-					PruefungInList.dx();
+					PruefungInList.ClassInit();
 					// Benefit types "25" and "26" require the indicator "O"; any other value is
 					// reported as DBEZ164.
 					PruefungInList pruefungInList = new PruefungInList((java.util.List)Arrays.asList((object[])new string[1] { "O" }), getFeld(), true);
@@ -85,7 +85,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 				}
 				else if (PruefungKennzeichenRechtskreis.LEAT_W.contains((object)feldLeistungsart.getTrimmedValue()))
 				{
-					PruefungInList.dx();
+					PruefungInList.ClassInit();
 					// Benefit types "23", "43" and "44" require the indicator "W"; any other value
 					// is reported as DBEZ166.
 					PruefungInList pruefungInList = new PruefungInList((java.util.List)Arrays.asList((object[])new string[1] { "W" }), getFeld(), true);
@@ -97,7 +97,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 		[LineNumberTable(new byte[] { 159, 137, 69, 127, 1, 127, 9, 255, 1, 60 })]
 		static PruefungKennzeichenRechtskreis()
 		{
-			AbstractFeldPruefung.y();
+			AbstractFeldPruefung.ClassInit();
 			// The codes in LEAT_W and LEAT_O must stay in step with the benefit-type lists in
 			// PruefungLeistungsart, or a cross-field rule can never fire.
 			PruefungKennzeichenRechtskreis.ZULAESSIGE_WERTE = (java.util.List)Arrays.asList((object[])new string[2] { "W", "O" });

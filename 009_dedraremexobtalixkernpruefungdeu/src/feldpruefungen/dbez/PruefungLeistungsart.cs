@@ -60,7 +60,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void nx()
+		public static void ClassInit()
 		{
 		}
 
@@ -84,18 +84,18 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 		{
 			// The four general checks all report DBEZ020, so an empty, non-numeric, out-of-range or
 			// excluded value gives the same error.
-			PruefungNichtLeer.dl();
+			PruefungNichtLeer.ClassInit();
 			PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
 			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDBEZ.DBEZ020));
-			PruefungNumerisch.cg();
+			PruefungNumerisch.ClassInit();
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
 			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBEZ.DBEZ020));
-			PruefungInterval.cd();
+			PruefungInterval.ClassInit();
 			// The range 0 to 50 matches MIN and MAX, but the literals are passed instead of the
 			// constants, so changing one does not change the other.
 			PruefungInterval pruefungInterval = new PruefungInterval(0, 50, getFeld());
 			addPruefung(pruefungInterval, new Fehler(FehlerNummerDBEZ.DBEZ020));
-			PruefungNotInList.fl();
+			PruefungNotInList.ClassInit();
 			// Codes inside 0..50 that are never valid are rejected here. None of them appears in
 			// any agency list, so this check and the agency check do not overlap.
 			PruefungNotInList pruefungNotInList = new PruefungNotInList(PruefungLeistungsart.LEAT_UNZULAESSIGE_WERTE, getFeld());
@@ -104,7 +104,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 			// A null or unknown vfmm matches no branch, and only the general checks apply.
 			if (java.lang.String.instancehelper_equals("PVTRV", vfmm))
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				// The care-insurance agency accepts only "12" and "13". Both also appear in the
 				// health-insurance list, but each agency gets its own error number.
 				PruefungInList pruefungInList = new PruefungInList(PruefungLeistungsart.LEAT_PFLEGE, getFeld());
@@ -112,13 +112,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 			}
 			else if (PruefungLeistungsart.VFMM_KRANKENKASSE.contains((object)vfmm))
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				PruefungInList pruefungInList = new PruefungInList(PruefungLeistungsart.LEAT_KRANKENKASSE, getFeld());
 				addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.DBEZ022));
 			}
 			else if (java.lang.String.instancehelper_equals("BWTRV", vfmm))
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				PruefungInList pruefungInList = new PruefungInList(PruefungLeistungsart.LEAT_BUNDESWEHR, getFeld());
 				addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.DBEZ023));
 			}
@@ -126,13 +126,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 			{
 				// The employment-agency list also holds "23", "25", "43" and "44", which
 				// PruefungKennzeichenRechtskreis ties to the West or East indicator.
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				PruefungInList pruefungInList = new PruefungInList(PruefungLeistungsart.LEAT_BA, getFeld());
 				addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.DBEZ024));
 			}
 			else if (java.lang.String.instancehelper_equals("KTTRV", vfmm))
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				// The municipal list, "43" and "44", is a subset of the employment-agency list,
 				// and both codes require indicator "W".
 				PruefungInList pruefungInList = new PruefungInList(PruefungLeistungsart.LEAT_KOMMUNE, getFeld());
@@ -140,7 +140,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 			}
 			else if (java.lang.String.instancehelper_equals("SOTBF", vfmm))
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				// "26" is the only code for this agency, and the Rechtskreis check requires
 				// indicator "O" for it.
 				PruefungInList pruefungInList = new PruefungInList(PruefungLeistungsart.LEAT_SOTBF, getFeld());
@@ -148,7 +148,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 			}
 			else if (java.lang.String.instancehelper_equals("UETBF", vfmm))
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				PruefungInList pruefungInList = new PruefungInList(PruefungLeistungsart.LEAT_UEBERGANGSGELD, getFeld());
 				addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.DBEZ029));
 			}
@@ -157,7 +157,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 		[LineNumberTable(new byte[] { 159, 137, 165, 73, 127, 1, 127, 116, 127, 33, 73, 127, 42, 127, 66, 127, 1, 127, 1, 120, 127, 9, 255, 1, 69, 255, 1, 48 })]
 		static PruefungLeistungsart()
 		{
-			AbstractFeldPruefung.y();
+			AbstractFeldPruefung.ClassInit();
 			// Twenty codes between 0 and 50 are barred outright. A new code added to an agency
 			// list must not also be listed here, or it can never pass.
 			PruefungLeistungsart.LEAT_UNZULAESSIGE_WERTE = (java.util.List)Arrays.asList((object[])new string[20]

@@ -25,13 +25,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbks {
 		private string vfmm;
 		[SpecialName]
 		[method: MethodImpl(MethodImplOptions.NoInlining)]
-		public static void ov()
+		public static void ClassInit()
 		{
 		}
 		[LineNumberTable(new byte[] { 159, 135, 165, 127, 9, 127, 17, 127, 1, 127, 1, 120, 72, 127, 1, 112, 255, 1, 55 })]
 		static PruefungGarvaren()
 		{
-			AbstractFeldPruefung.y();
+			AbstractFeldPruefung.ClassInit();
 			// Sender numbers for which the "KVTRV" process also enables these checks.
 			BBNRAB = Arrays.asList(new string[3]
 			{

@@ -21,7 +21,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public static void ph()
+		public static void ClassInit()
 		{
 		}
 		
@@ -57,11 +57,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 			// this, not the value of this field.
 			if (isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV142, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[3] { feld, feld2, feld3 }))
 			{
-				de.draremex.obtalix.kernpruefung.deuev.pruefungen.PruefungIstBeitragsgruppe.bvm();
+				de.draremex.obtalix.kernpruefung.deuev.pruefungen.PruefungIstBeitragsgruppe.ClassInit();
 				// The first rule checks that the field holds a valid contribution group.
 				de.draremex.obtalix.kernpruefung.deuev.pruefungen.PruefungIstBeitragsgruppe pruefungIstBeitragsgruppe = new de.draremex.obtalix.kernpruefung.deuev.pruefungen.PruefungIstBeitragsgruppe(this.getFeld());
 				this.addPruefungBausteinUebergreifend(pruefungIstBeitragsgruppe, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV142));
-				de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList.fl();
+				de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList.ClassInit();
 				// The second rule rejects the exact value "0000" even when it is a well-formed
 				// group. It reports under the same error code as the first rule.
 				de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList pruefungNotInList = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList(global::java.util.Arrays.asList((object[])new string[1] { "0000" }), this.getFeld());
@@ -72,7 +72,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 		[global::IKVM.Attributes.HideFromJava]
 		static PruefungBeitragsgruppe()
 		{
-			de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.y();
+			de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.ClassInit();
 		}
 	}
 }

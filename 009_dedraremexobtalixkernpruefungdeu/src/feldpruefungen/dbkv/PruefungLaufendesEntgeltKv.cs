@@ -17,7 +17,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public static void pe()
+		public static void ClassInit()
 		{
 		}
 		
@@ -35,7 +35,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 182, 114, 115 })]
 		public override void initialisierePruefungen()
 		{
-			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch.cg();
+			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch.ClassInit();
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch pruefungNumerisch = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch(this.getFeld(), true);
 			// Only numeric format is checked per field here. The upper limit depends on the period
 			// fields and is added separately as a cross-block rule.
@@ -66,7 +66,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 					// The double is truncated to int by Java semantics. A value above int range
 					// saturates at 2147483647 instead of wrapping.
 					int num2 = global::IKVM.Runtime.ByteCodeHelper.d2i(value2);
-					de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich.cx();
+					de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich.ClassInit();
 					// The field must be less than or equal to the rounded ceiling. The ceiling is
 					// boxed as a Double together with the parameter 2.
 					de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich pruefungKleinerGleich = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich(this.getFeld(), global::java.lang.Double.valueOf(num2), 2);
@@ -74,7 +74,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 				}
 				catch (de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten.WertelistenException)
 				{
-					de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu.dp();
+					de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu.ClassInit();
 					de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu pruefungFuegeFehlerHinzu = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu(this.getFeld());
 					this.addPruefungBausteinUebergreifend(pruefungFuegeFehlerHinzu, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV162));
 				}
@@ -84,7 +84,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 		[global::IKVM.Attributes.HideFromJava]
 		static PruefungLaufendesEntgeltKv()
 		{
-			de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.y();
+			de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.ClassInit();
 		}
 	}
 }

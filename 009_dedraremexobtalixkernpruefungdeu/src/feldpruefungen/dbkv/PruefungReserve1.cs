@@ -8,7 +8,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 	{
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public static void pg()
+		public static void ClassInit()
 		{
 		}
 		
@@ -24,7 +24,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 171, 118, 243, 69 })]
 		public override void initialisierePruefungen()
 		{
-			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungGleicherString.da();
+			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungGleicherString.ClassInit();
 			// The comparison is against the exact string "00", so "0", "  " or "000" all fail.
 			// Whether the value is trimmed first depends on PruefungGleicherString.
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungGleicherString pruefungGleicherString = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungGleicherString(this.getFeld(), "00");
@@ -35,7 +35,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 		[global::IKVM.Attributes.HideFromJava]
 		static PruefungReserve1()
 		{
-			de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.y();
+			de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.ClassInit();
 		}
 	}
 }

@@ -10,7 +10,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv {
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void oy()
+		public static void ClassInit()
 		{
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -32,7 +32,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv {
 		[HideFromJava]
 		static PruefungReserve2()
 		{
-			AbstractFeldPruefung.y();
+			AbstractFeldPruefung.ClassInit();
 		}
 	}
 }

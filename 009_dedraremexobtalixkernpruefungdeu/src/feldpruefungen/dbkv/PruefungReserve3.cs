@@ -8,7 +8,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 	{
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public static void pf()
+		public static void ClassInit()
 		{
 		}
 		
@@ -24,7 +24,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 171, 114, 115 })]
 		public override void initialisierePruefungen()
 		{
-			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge.ft();
+			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge.ClassInit();
 			// The length parameter is 0. Any content that this rule measures as longer fails with
 			// the reserve error code.
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge pruefungLaenge = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge(0, this.getFeld());
@@ -36,7 +36,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 		[global::IKVM.Attributes.HideFromJava]
 		static PruefungReserve3()
 		{
-			de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.y();
+			de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.ClassInit();
 		}
 	}
 }

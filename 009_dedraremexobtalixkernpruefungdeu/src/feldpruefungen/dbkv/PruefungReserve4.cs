@@ -10,7 +10,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv {
 	{
 		[SpecialName]
 		[method: MethodImpl(MethodImplOptions.NoInlining)]
-		public static void ow()
+		public static void ClassInit()
 		{
 		}
 		[LineNumberTable(new byte[] { 159, 166, 105 })]
@@ -31,7 +31,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv {
 		[HideFromJava]
 		static PruefungReserve4()
 		{
-			AbstractFeldPruefung.y();
+			AbstractFeldPruefung.ClassInit();
 		}
 	}
 }

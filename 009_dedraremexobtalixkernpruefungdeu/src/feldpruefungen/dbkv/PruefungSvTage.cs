@@ -29,14 +29,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public static void pd()
+		public static void ClassInit()
 		{
 		}
 		
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 137, 133, 24 })]
 		static PruefungSvTage()
 		{
-			de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.y();
+			de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.ClassInit();
 			// This is a single-entry list, so only the exact text "00" counts as a match. Values
 			// such as "0" or " 0" are not in the list.
 			PruefungSvTage.GRUNDSTELLUNG = global::java.util.Arrays.asList((object[])new string[1] { "00" });
@@ -63,10 +63,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 			// Both single-field rules are registered against the field of this check. Each one has
 			// its own error code, so a value that is both non-numeric and out of range can report
 			// separately.
-			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch.cg();
+			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch.ClassInit();
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch pruefungNumerisch = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch(this.getFeld(), true);
 			this.addPruefung(pruefungNumerisch, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV030));
-			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInterval.cd();
+			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInterval.ClassInit();
 			// Both bounds are given as 0 and 30, so a field holding "31" fails this rule.
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInterval pruefungInterval = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInterval(0, 30, this.getFeld());
 			this.addPruefung(pruefungInterval, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV032));
@@ -94,7 +94,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 					// any is negative, no rule is added.
 					if (entgeltKv > 0 || entgeltRv > 0 || entgeltAv > 0)
 					{
-						de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList.fl();
+						de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList.ClassInit();
 						de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList pruefungNotInList = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv.PruefungSvTage.GRUNDSTELLUNG, this.getFeld());
 						this.addPruefungFeldUebergreifend(pruefungNotInList, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV036));
 					}

@@ -14,7 +14,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv {
 		private Feld feldZeitraumBeginn;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void ox()
+		public static void ClassInit()
 		{
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -72,7 +72,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv {
 		[HideFromJava]
 		static PruefungZeitraumEnde()
 		{
-			AbstractFeldPruefung.y();
+			AbstractFeldPruefung.ClassInit();
 		}
 	}
 }

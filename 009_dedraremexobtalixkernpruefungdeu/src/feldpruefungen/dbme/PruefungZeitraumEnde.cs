@@ -25,7 +25,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 	[Signature("Lde/draremex/obtalix/kernpruefung/deuev/basis/feldpruefung/AbstractFeldPruefung<Lde/draremex/obtalix/kernpruefung/deuev/model/feld/FeldNameDBME;Lde/draremex/obtalix/kernpruefung/deuev/model/fehler/FehlerNummerDBME;>;")]
 	public class PruefungZeitraumEnde:AbstractFeldPruefung
 	{
-		public static void  pk()
+		public static void  ClassInit()
 		{
 		}
 		/// <summary>
@@ -39,10 +39,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			// (aym). Both comparisons need feldDBMEZb.
 			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[]{FehlerNummerDBME.ayl, FehlerNummerDBME.aym}), new Feld[]{feldDBMEZb}))
 			{
-                PruefungDatumNachDatum.dk();
+                PruefungDatumNachDatum.ClassInit();
 				PruefungDatumNachDatum prueferDatum = new PruefungDatumNachDatum(getFeld(), feldDBMEZb);
 				addPruefungBausteinUebergreifend(prueferDatum, new Fehler(FehlerNummerDBME.ayl));
-			    PruefungDatumGleichesJahr.cv();
+			    PruefungDatumGleichesJahr.ClassInit();
 				PruefungDatumGleichesJahr datumGleichesJahr = new PruefungDatumGleichesJahr(getFeld(), feldDBMEZb);
 				addPruefungBausteinUebergreifend(datumGleichesJahr, new Fehler(FehlerNummerDBME.aym));
 			}
@@ -56,14 +56,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 				// processing date of 15 May, the limit is 15 May two years later. All other groups
 				// get a 1-month window.
 				Date datum_3 = DateUtils.berechneNeuesDatumJahr(verarbDatum, 2, true);
-                PruefungDatumVorDatum.el();
+                PruefungDatumVorDatum.ClassInit();
 				PruefungDatumVorDatum prueferDatum_3_JAHR = new PruefungDatumVorDatum(getFeld(), datum_3);
 				addPruefungBausteinUebergreifend(prueferDatum_3_JAHR, new Fehler(FehlerNummerDBME.ayn));
 			}
 			else
 			{
 				Date datum_2 = DateUtils.berechneNeuesDatumMonat(verarbDatum, 1, true);
-                PruefungDatumVorDatum.el();
+                PruefungDatumVorDatum.ClassInit();
 				PruefungDatumVorDatum prueferDatum_2 = new PruefungDatumVorDatum(getFeld(), datum_2);
 				addPruefungBausteinUebergreifend(prueferDatum_2, new Fehler(FehlerNummerDBME.ayo));
 			}
@@ -71,7 +71,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			// lie before the processing date itself.
 			if (MELD_060.Equals(persgr))
 			{
-                PruefungDatumVorDatum.el();
+                PruefungDatumVorDatum.ClassInit();
 				PruefungDatumVorDatum prueferDatum_4 = new PruefungDatumVorDatum(getFeld(), verarbDatum);
 				addPruefungBausteinUebergreifend(prueferDatum_4, new Fehler(FehlerNummerDBME.ayp));
 			}
@@ -81,7 +81,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 				// Betriebsnummer is one of the two listed in MELD_061_VU.
 				if (MELD_061_UV.contains(persgr) || (MELD_061_GD.contains(persgr) && !MELD_061_VU.contains(feldDSMEBbnrvu.getTrimmedValue())))
 				{
-                    PruefungDatumEndeDesJahres.eg();
+                    PruefungDatumEndeDesJahres.ClassInit();
 					PruefungDatumEndeDesJahres datumEndeDesJahres = new PruefungDatumEndeDesJahres(getFeld());
 					addPruefungBausteinUebergreifend(datumEndeDesJahres, new Fehler(FehlerNummerDBME.ayq));
 				}
@@ -90,7 +90,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			{
 				if (MELD_062.contains(persgr))
 				{
-                    PruefungDatumGleicherMonat.ck();
+                    PruefungDatumGleicherMonat.ClassInit();
 					PruefungDatumGleicherMonat datumGleicherMonat = new PruefungDatumGleicherMonat(getFeld(), feldDBMEZb);
 					addPruefungBausteinUebergreifend(datumGleicherMonat, new Fehler(FehlerNummerDBME.ayr));
 				}
@@ -99,7 +99,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			// same month as the start date and the last day of a month.
 			if (MELD_063.contains(persgr))
 			{
-                PruefungDatumLetzterDesMonats.fe();
+                PruefungDatumLetzterDesMonats.ClassInit();
 				PruefungDatumLetzterDesMonats datumLetzterDesMonats = new PruefungDatumLetzterDesMonats(getFeld());
 				addPruefungBausteinUebergreifend(datumLetzterDesMonats, new Fehler(FehlerNummerDBME.ays));
 			}
@@ -142,7 +142,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		/// </summary>
 		static PruefungZeitraumEnde()
 		{
-            AbstractFeldPruefung.y();
+            AbstractFeldPruefung.ClassInit();
 			MELD_054 = Arrays.asList(new System.String[]{"10", "11", "12", "13"});
 			// MELD_065_PG is a constant, so it already holds "210" when this list is built. A
 			// static field in this slot would still be null at this point.
@@ -241,10 +241,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		[Throws(new System.String[]{"de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException"})]
 		public override void  initialisierePruefungen()
 		{
-            PruefungNichtLeer.dl();
+            PruefungNichtLeer.ClassInit();
 			PruefungNichtLeer pruefer = new PruefungNichtLeer(getFeld());
 			addPruefung(pruefer, new Fehler(FehlerNummerDBME.ayf));
-		    PruefungNumerisch.cg();
+		    PruefungNumerisch.ClassInit();
 			PruefungNumerisch nummernpruefer = new PruefungNumerisch(getFeld(), true);
 			addPruefung(nummernpruefer, new Fehler(FehlerNummerDBME.ayf));
 		}
@@ -256,13 +256,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			{
 				if (MELD_054.contains(feldDSMEGd.getTrimmedValue()))
 				{
-                    PruefungLeerNumerisch.fk();
+                    PruefungLeerNumerisch.ClassInit();
 					PruefungLeerNumerisch pruefer = new PruefungLeerNumerisch(getFeld());
 					addPruefungBausteinUebergreifend(pruefer, new Fehler(FehlerNummerDBME.ayj));
 				}
 				else
 				{
-                    PruefungDatumLogischRichtig.cn();
+                    PruefungDatumLogischRichtig.ClassInit();
 					PruefungDatumLogischRichtig pruefer = new PruefungDatumLogischRichtig(getFeld());
 					addPruefungBausteinUebergreifend(pruefer, new Fehler(FehlerNummerDBME.ayh));
 				}
@@ -284,7 +284,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 					// check that the block given by BausteinName.DBKS is absent.
 					if (MELD_033.contains(persgr) && wert.after(DAT_033))
 					{
-                        PruefungBausteinNichtVorhanden.fc();
+                        PruefungBausteinNichtVorhanden.ClassInit();
 						PruefungBausteinNichtVorhanden pruefungBausteinNichtVorhanden = new PruefungBausteinNichtVorhanden(feldDSMEMmKnvSee, datensatz, BausteinName.DBKS);
 						addPruefungBausteinUebergreifend(pruefungBausteinNichtVorhanden, new Fehler(FehlerNummerDBME.axo));
 					}
@@ -296,7 +296,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 					// rule.
 					if (KEINESTORNIERUNG.Equals(feldDBMEKennzSto.getTrimmedValue()) && MELD_037.Equals(persgr))
 					{
-                        PruefungDatumVorDatum.el();
+                        PruefungDatumVorDatum.ClassInit();
 						PruefungDatumVorDatum pruefer = new PruefungDatumVorDatum(getFeld(), DAT_037);
 						addPruefungBausteinUebergreifend(pruefer, new Fehler(FehlerNummerDBME.axs));
 					}
@@ -305,7 +305,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 				{
 					if (MELD_065_PG.Equals(persgr) && wert.after(DAT_065))
 					{
-                        PruefungNotInList.fl();
+                        PruefungNotInList.ClassInit();
 						PruefungNotInList pruefer = new PruefungNotInList(MELD_065_GD, feldDSMEGd);
 						addPruefungBausteinUebergreifend(pruefer, new Fehler(FehlerNummerDBME.ayu));
 					}
@@ -328,7 +328,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 				// for the person-group field.
 				if (MELD_064.Equals(persgr))
 				{
-                    PruefungDatumVorDatum.el();
+                    PruefungDatumVorDatum.ClassInit();
 					PruefungDatumVorDatum pruefer = new PruefungDatumVorDatum(getFeld(), DAT_064);
 					addPruefungBausteinUebergreifend(pruefer, new Fehler(FehlerNummerDBME.ayt));
 				}
@@ -346,7 +346,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			    bool feldIstDatum = DateUtils.isLogischKorrektesDatum(getFeld(), new SimpleDateFormat("yyyyMMdd", Locale.GERMANY));
 			    if (feldIstDatum && MELD_069.contains(feldDBMEKennzGle.getTrimmedValue()) && KEINESTORNIERUNG.Equals(StringUtils.stripToEmpty(feldDBMEKennzSto.getTrimmedValue()).ToUpper()))
 				{
-                    PruefungDatumNachDatum.dk();
+                    PruefungDatumNachDatum.ClassInit();
 					PruefungDatumNachDatum pruefer = new PruefungDatumNachDatum(getFeld(), DAT_069);
 					addPruefungFeldUebergreifend(pruefer, new Fehler(FehlerNummerDBME.ayy));
 				}

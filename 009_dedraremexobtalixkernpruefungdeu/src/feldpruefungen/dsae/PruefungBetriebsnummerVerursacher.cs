@@ -19,7 +19,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		/// </summary>
 		static PruefungBetriebsnummerVerursacher()
 		{
-			AbstractFeldPruefung.y();
+			AbstractFeldPruefung.ClassInit();
 			// Sender establishment numbers accepted when the procedure is UETBF.
 			ERLAUBTE_BETRIEBSNR_UETBF = java.util.Arrays.asList((object[])new String[]
 			                                                               {
@@ -60,14 +60,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		{
 			// The general establishment-number check is always added first, whatever the
 			// procedure; the branches below only add to it.
-			PruefungBetriebsnummer.bvo();
+			PruefungBetriebsnummer.ClassInit();
 			PruefungBetriebsnummer pruefungBetriebsnummer = new PruefungBetriebsnummer(getFeld());
 			addPruefung((AbstractPruefung)pruefungBetriebsnummer, new Fehler(FehlerNummerDSAE.DSAE142));
 			// String equality here compares values, so any procedure code other than the three
 			// named ones gets only the general check.
 			if (vfmm ==("UETBF"))
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				PruefungInList pruefungInList = new PruefungInList(ERLAUBTE_BETRIEBSNR_UETBF, getFeld());
 				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.DSAE158));
 			}
@@ -86,7 +86,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 				   {
 					   feldInList = new Feld("invalid");
 				   }
-				   PruefungInList.dx();
+				   PruefungInList.ClassInit();
 				   // Checks a separate field built from the prefix, not the record field itself.
 				   PruefungInList pruefungInList = new PruefungInList(VFMM_PVTRV, feldInList, true);
 				   addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.DSAE159));
@@ -94,7 +94,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			   else
 			      if (vfmm ==("BWTRV"))
 			      {
-				      PruefungInList.dx();
+				      PruefungInList.ClassInit();
 				      PruefungInList pruefungInList = new PruefungInList(ERLAUBTE_BETRIEBSNR_BWTRV, getFeld());
 				      addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.DSAE157));
 			      }
@@ -121,7 +121,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void rz()
+		public static void ClassInit()
 		{
 		}
 	}

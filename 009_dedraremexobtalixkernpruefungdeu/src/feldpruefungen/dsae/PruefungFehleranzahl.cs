@@ -34,7 +34,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		[Throws(new [] {"de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException"})]
 		public override void initialisierePruefungen()
 		{
-			PruefungNumerisch.cg();
+			PruefungNumerisch.ClassInit();
 			// The numeric check is added unconditionally, so a non-numeric count is reported even
 			// when the flag is not "0".
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
@@ -43,7 +43,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			// count restricted only to digits.
 			if (feldFEKZ.getTrimmedValue() ==("0"))
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				PruefungInList pruefungInList = new PruefungInList(ERLAUBTE_WERTE, getFeld());
 				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.DSAE072));
 			}
@@ -51,7 +51,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 
 		static PruefungFehleranzahl()
 		{
-			AbstractFeldPruefung.y();
+			AbstractFeldPruefung.ClassInit();
 			// Only "0" is accepted here, so "00" fails the list check even though it is numeric.
 			ERLAUBTE_WERTE = java.util.Arrays.asList((object[])new String[]
 			                                                  {
@@ -69,7 +69,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void sb()
+		public static void ClassInit()
 		{
 		}
 	}

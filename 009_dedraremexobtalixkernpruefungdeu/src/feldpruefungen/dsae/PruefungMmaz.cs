@@ -18,7 +18,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 	{
 		static PruefungMmaz()
 		{
-			AbstractPruefungSchalterleisteFeld.vk();
+			AbstractPruefungSchalterleisteFeld.ClassInit();
 			MUSS_N = java.util.Arrays.asList((object[])new String[]
 			                                           {
 				                                           "N"
@@ -51,7 +51,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			// Compared after trimming, so padding around "J" still triggers the dependency rule.
 			if (getFeld().getTrimmedValue() ==("J"))
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				// When the switch is "J", the dependent field, not this one, is checked against
 				// the "N" list.
 				PruefungInList pruefungInList = new PruefungInList(MUSS_N, feldMmez);
@@ -61,7 +61,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			// together, so "J" under such a procedure produces two errors.
 			if (vfmm ==("SOTBF") || vfmm == ("UETBF") || vfmm == ("PVTRV") || vfmm == ("BWTRV"))
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				PruefungInList pruefungInList = new PruefungInList(MUSS_N, getFeld(), true);
 				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.DSAE406));
 			}
@@ -80,7 +80,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void sa()
+		public static void ClassInit()
 		{
 		}
 	}

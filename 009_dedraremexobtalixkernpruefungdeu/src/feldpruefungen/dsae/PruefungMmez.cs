@@ -36,14 +36,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void rj()
+		public static void ClassInit()
 		{
 		}
 
 		[LineNumberTable(new byte[] { 159, 137, 101, 24 })]
 		static PruefungMmez()
 		{
-			AbstractPruefungSchalterleisteFeld.vk();
+			AbstractPruefungSchalterleisteFeld.ClassInit();
 			// The only accepted value in both cross-checks. Because "J" is the single entry, a
 			// check against this list amounts to an equality test.
 			MUSS_J = Arrays.asList(new string[1] { "J" });
@@ -69,7 +69,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			// while a lowercase "n" does not trigger the related-field check.
 			if (string.CompareOrdinal(getFeld().getTrimmedValue(), "N") == 0)
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				// Here the list check targets feldMmaz rather than this field. A "N" in this field
 				// therefore reports error DSAE412 unless feldMmaz holds "J".
 				PruefungInList pruefungInList = new PruefungInList(MUSS_J, feldMmaz);
@@ -80,7 +80,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			// null below any string.
 			if (string.CompareOrdinal(vfmm, "SOTBF") == 0 || string.CompareOrdinal(vfmm, "UETBF") == 0 || string.CompareOrdinal(vfmm, "PVTRV") == 0 || string.CompareOrdinal(vfmm, "BWTRV") == 0)
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				// The extra true argument is passed only here and not for feldMmaz above. Both
 				// checks register independently, so a record can raise DSAE412 and DSAE416 together.
 				PruefungInList pruefungInList2 = new PruefungInList(MUSS_J, getFeld(), true);
@@ -147,7 +147,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbvr
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void ri()
+		public static void ClassInit()
 		{
 		}
 
@@ -159,7 +159,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbvr
 		[LineNumberTable(new byte[] { 159, 136, 165, 73, 127, 33, 127, 30, 127, 17, 159, 9, 127, 17, 127, 25, 127, 1, 127, 41, 72, 127, 17, 152, 73, 127, 25, 255, 20, 49 })]
 		static PruefungAbgabegrund()
 		{
-			AbstractFeldPruefung.y();
+			AbstractFeldPruefung.ClassInit();
 			ZULAESSIGE_WERTE = Arrays.asList(new string[14]
 			{
 				"01", "02", "03", "04", "05", "10", "11", "80", "81", "82",
@@ -196,10 +196,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbvr
 		[LineNumberTable(new byte[] { 23, 114, 145, 118, 145, 114, 118, 182, 114, 118, 179, 114, 118, 147 })]
 		public override void initialisierePruefungen()
 		{
-			PruefungNumerisch.cg();
+			PruefungNumerisch.ClassInit();
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
 			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBVR.DBVR010));
-			PruefungInList.dx();
+			PruefungInList.ClassInit();
 			// The allowed-value check always applies. The vfmm-specific lists below narrow it
 			// further, so a value outside a group's list raises both DBVR012 and the group error only
 			// when it is also not in ZULAESSIGE_WERTE.
@@ -209,19 +209,19 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbvr
 			// general checks. PVTRV is in VFMM_ARBEIT, so it never reaches the later branches.
 			if (VFMM_ARBEIT.contains(vfmm))
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				PruefungInList pruefungInList2 = new PruefungInList(GD_ARBEIT, getFeld());
 				addPruefung(pruefungInList2, new Fehler(FehlerNummerDBVR.DBVR014));
 			}
 			else if (string.CompareOrdinal(vfmm, "KVTRV") == 0)
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				PruefungInList pruefungInList3 = new PruefungInList(GD_KRANKENKASSE, getFeld());
 				addPruefung(pruefungInList3, new Fehler(FehlerNummerDBVR.DBVR015));
 			}
 			else if (VFMM_SONSTIGE_STELLEN.contains(vfmm))
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				PruefungInList pruefungInList4 = new PruefungInList(GD_SONSTIGE_STELLEN, getFeld());
 				addPruefung(pruefungInList4, new Fehler(FehlerNummerDBVR.DBVR016));
 			}
@@ -266,13 +266,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbvr
 				// same error DBVR020, and at most one can fire.
 				if (text3.Length == 2 && VSNR_INTERIMSNUMMER.contains(text3) && !GD_INTERIMSVSNR.contains(getFeld().getTrimmedValue()))
 				{
-					PruefungFuegeFehlerHinzu.dp();
+					PruefungFuegeFehlerHinzu.ClassInit();
 					PruefungFuegeFehlerHinzu pruefung = new PruefungFuegeFehlerHinzu(getFeld());
 					addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBVR.DBVR020));
 				}
 				if (text3.Length == 2 && !VSNR_INTERIMSNUMMER.contains(text3) && GD_INTERIMSVSNR.contains(getFeld().getTrimmedValue()))
 				{
-					PruefungFuegeFehlerHinzu.dp();
+					PruefungFuegeFehlerHinzu.ClassInit();
 					PruefungFuegeFehlerHinzu pruefung2 = new PruefungFuegeFehlerHinzu(getFeld());
 					addPruefungBausteinUebergreifend(pruefung2, new Fehler(FehlerNummerDBVR.DBVR020));
 				}
@@ -281,7 +281,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbvr
 			// code must come from GD_GRUNDSTELLUNG_GEBURTSORT.
 			if (bausteinDbgb != null && isPruefbar(FehlerNummerDBVR.DBVR022, new Feld[] { bausteinDbgb.getFeld(FeldNameDBGB.GB_ORT) }) && bausteinDbgb.getFeld(FeldNameDBGB.GB_ORT).getTrimmedValue().Length == 0)
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				PruefungInList pruefungInList = new PruefungInList(GD_GRUNDSTELLUNG_GEBURTSORT, getFeld());
 				addPruefungBausteinUebergreifend(pruefungInList, new Fehler(FehlerNummerDBVR.DBVR022));
 			}

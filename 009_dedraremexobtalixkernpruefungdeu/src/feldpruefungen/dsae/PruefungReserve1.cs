@@ -19,7 +19,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void rk()
+		public static void ClassInit()
 		{
 		}
 
@@ -36,7 +36,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		[LineNumberTable(new byte[] { 159, 170, 114, 115 })]
 		public override void initialisierePruefungen()
 		{
-			PruefungLaenge.ft();
+			PruefungLaenge.ClassInit();
 			// The required length is 0, so any content in the field reports DSAE390. Whether padding
 			// spaces count depends on how PruefungLaenge measures the value.
 			PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
@@ -46,7 +46,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		[HideFromJava]
 		static PruefungReserve1()
 		{
-			AbstractFeldPruefung.y();
+			AbstractFeldPruefung.ClassInit();
 		}
 	}
 }

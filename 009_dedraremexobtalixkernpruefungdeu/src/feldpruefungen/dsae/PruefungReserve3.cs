@@ -21,7 +21,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		[Throws(new [] {"de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException"})]
 		public override void initialisierePruefungen()
 		{
-			PruefungLaenge.ft();
+			PruefungLaenge.ClassInit();
 			// Required length 0, so any content in the reserve field raises the error.
 			PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
 			addPruefung((AbstractPruefung)pruefungLaenge, new Fehler(FehlerNummerDSAE.DSAE430));
@@ -38,14 +38,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void sc()
+		public static void ClassInit()
 		{
 		}
 
 		[HideFromJava]
 		static PruefungReserve3()
 		{
-			AbstractFeldPruefung.y();
+			AbstractFeldPruefung.ClassInit();
 		}
 	}
 }

@@ -32,7 +32,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 			// reported here.
 			if (StringUtils.isNotBlank(value))
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				// Uses the trimmed-value check only for non-blank input. Accepted codes are the
 				// three listed below, and any other letter fails.
 				PruefungInList pruefungInList = new PruefungInList(ZULAESSIGE_WERTE, getFeld(), true);
@@ -51,7 +51,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 
 		static PruefungAnredeAnsprechpartner()
 		{
-			AbstractFeldPruefung.y();
+			AbstractFeldPruefung.ClassInit();
 			// Codes are matched exactly as listed. A lowercase entry is not in this list.
 			ZULAESSIGE_WERTE = java.util.Arrays.asList((object[])new String[]
 			                                                      {
@@ -67,7 +67,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void sd()
+		public static void ClassInit()
 		{
 		}
 	}

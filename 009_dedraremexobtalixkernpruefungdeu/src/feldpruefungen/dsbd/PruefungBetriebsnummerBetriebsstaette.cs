@@ -23,7 +23,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 		[Throws(new [] {"de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException"})]
 		public override void initialisierePruefungen()
 		{
-			PruefungBetriebsnummer.bvo();
+			PruefungBetriebsnummer.ClassInit();
 			// No procedure-specific list applies to this field, unlike the sender establishment
 			// number.
 			PruefungBetriebsnummer pruefungBetriebsnummer = new PruefungBetriebsnummer(getFeld());
@@ -41,14 +41,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void sf()
+		public static void ClassInit()
 		{
 		}
 
 		[HideFromJava]
 		static PruefungBetriebsnummerBetriebsstaette()
 		{
-			AbstractFeldPruefung.y();
+			AbstractFeldPruefung.ClassInit();
 		}
 	}
 }

@@ -38,12 +38,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 		[Throws(new [] {"de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException"})]
 		public override void initialisierePruefungen()
 		{
-			PruefungNumerisch.cg();
+			PruefungNumerisch.ClassInit();
 			// The numeric check and the exact-match check are separate, so a non-numeric value can
 			// report both errors.
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
 			addPruefung((AbstractPruefung)pruefungNumerisch, new Fehler(FehlerNummerDSBD.DSBD060));
-			PruefungInList.dx();
+			PruefungInList.ClassInit();
 			// Single-element list, so only the configured version string itself is accepted.
 			PruefungInList pruefungInList = new PruefungInList(java.util.Arrays.asList((Object[])new String[]
 			                                                                                     {
@@ -57,14 +57,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void se()
+		public static void ClassInit()
 		{
 		}
 
 		[HideFromJava]
 		static PruefungVersionsnummer()
 		{
-			AbstractFeldPruefung.y();
+			AbstractFeldPruefung.ClassInit();
 		}
 	}
 }

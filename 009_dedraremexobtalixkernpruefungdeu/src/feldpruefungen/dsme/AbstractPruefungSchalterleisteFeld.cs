@@ -23,7 +23,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 	public abstract class AbstractPruefungSchalterleisteFeld : AbstractFeldPruefung
 	{
 		// Class-initialisation trigger that IKVM callers invoke before first use; the static initialisers do the work.
-		public static void vk() { }
+		public static void ClassInit() { }
 
 		internal const string WERT_N = "N";
 

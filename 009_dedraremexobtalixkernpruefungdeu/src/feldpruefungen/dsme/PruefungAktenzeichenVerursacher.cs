@@ -72,10 +72,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				// as error DSME160.
 				if (global::java.lang.String.instancehelper_length(getFeld().getTrimmedValue()) < LAENGE_BATRV)
 				{
-					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer.dl();
+					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer.ClassInit();
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer pruefungNichtLeer = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer(getFeld());
 					addPruefung(pruefungNichtLeer, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME160));
-					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge.ft();
+					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge.ClassInit();
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge pruefungLaenge = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge(LAENGE_BATRV, getFeld());
 					addPruefung(pruefungLaenge, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME160));
 				}
@@ -87,7 +87,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldErsterTeil = new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld(global::java.lang.String.instancehelper_substring(getFeld().getTrimmedValue(), 0, 8));
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch pruefungErsterTeilNumerisch = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch(feldErsterTeil);
 					addPruefung(pruefungErsterTeilNumerisch, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME160));
-					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList.fl();
+					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList.ClassInit();
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList pruefungErsterTeilNichtNull = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList(global::java.util.Arrays.asList(new string[] { "00000000" }), feldErsterTeil);
 					addPruefung(pruefungErsterTeilNichtNull, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME160));
 					// Characters 9 to 14 form the second part, which has six digits and must not
@@ -95,7 +95,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldZweiterTeil = new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld(global::java.lang.String.instancehelper_substring(getFeld().getTrimmedValue(), 9, LAENGE_BATRV));
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch pruefungZweiterTeilNumerisch = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch(feldZweiterTeil);
 					addPruefung(pruefungZweiterTeilNumerisch, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME160));
-					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList.fl();
+					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList.ClassInit();
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList pruefungZweiterTeilNichtNull = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList(global::java.util.Arrays.asList(new string[] { "000000" }), feldZweiterTeil);
 					addPruefung(pruefungZweiterTeilNichtNull, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME160));
 					// The single character at index 8 separates the two numeric parts and must be
@@ -114,7 +114,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			// error DSME160.
 			if (!stornierungsPruefung.isStornierung() && global::java.lang.String.instancehelper_length(getFeld().getTrimmedValue()) > 0)
 			{
-				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungBuchstabeAZazZiffernZeichen.fb();
+				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungBuchstabeAZazZiffernZeichen.ClassInit();
 				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungBuchstabeAZazZiffernZeichen pruefungZeichen = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungBuchstabeAZazZiffernZeichen(getFeld(), PruefungAktenzeichenVerursacher.ERLAUBTE_ZEICHEN);
 				addPruefung(pruefungZeichen, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME161));
 			}
@@ -123,13 +123,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 159, 135, 133, 72, 112, 248, 60 })]
 		static PruefungAktenzeichenVerursacher()
 		{
-			global::de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.y();
+			global::de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.ClassInit();
 			PruefungAktenzeichenVerursacher.ERLAUBTE_ZEICHEN = global::java.util.Arrays.asList(new global::java.lang.Character[] { global::de.draremex.obtalix.kernpruefung.deuev.basis.utils.Sonderzeichen.space, global::de.draremex.obtalix.kernpruefung.deuev.basis.utils.Sonderzeichen.fullStop, global::de.draremex.obtalix.kernpruefung.deuev.basis.utils.Sonderzeichen.hyphenMinus, global::de.draremex.obtalix.kernpruefung.deuev.basis.utils.Sonderzeichen.solidus });
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public static void uh()
+		public static void ClassInit()
 		{
 		}
 	}

@@ -32,7 +32,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 
 		[SpecialName]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void va()
+		public static void ClassInit()
 		{
 		}
 
@@ -41,7 +41,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		/// </summary>
 		static PruefungFehleranzahl()
 		{
-			AbstractFeldPruefung.y();
+			AbstractFeldPruefung.ClassInit();
 			ERLAUBTE_WERTE = Arrays.asList((object[])new string[] { "0" });
 		}
 
@@ -56,7 +56,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void initialisierePruefungen()
 		{
-			PruefungNumerisch.cg();
+			PruefungNumerisch.ClassInit();
 			// The same numeric check is used in PruefungPersonenGruppe, with the flag set to true.
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
 
@@ -65,7 +65,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			// check.
 			if (String.instancehelper_compareTo(feldFEKZ.getTrimmedValue(), "0") == 0)
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				// The comparison is against the text "0", so "00" is rejected even though its
 				// numeric value is zero.
 				PruefungInList pruefungFehlerAnzahlMitFEKZ =

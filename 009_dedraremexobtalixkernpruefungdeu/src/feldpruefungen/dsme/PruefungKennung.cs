@@ -32,7 +32,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			// The check runs on a new field wrapping vfmm rather than on this check's own field,
 			// so the error refers to the procedure value.
 			global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldVfmm = new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld(vfmm);
-			global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList.dx();
+			global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList.ClassInit();
 			// The third argument is passed as true here and in PruefungMmvr, but not in
 			// PruefungKennzStatus. Its effect is defined in PruefungInList.
 			global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList pruefungInList = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList(PruefungKennung.ERLAUBTE_VFMM, feldVfmm, true);
@@ -42,7 +42,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 159, 138, 165, 73, 127, 160, 77, 255, 66, 61 })]
 		static PruefungKennung()
 		{
-			global::de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.y();
+			global::de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.ClassInit();
 			// The codes come in mirrored pairs, for example "AGTRV" and "RVTAG", covering both
 			// directions of each exchange. A new procedure needs both entries.
 			PruefungKennung.ERLAUBTE_VFMM = global::java.util.Arrays.asList(new string[] { "AGDEU", "KVDEU", "AGTRV", "RVTAG", "WLTKV", "KVTWL", "KVTRV", "RVTKV", "WLTRV", "RVTWL", "BATRV", "RVTBA", "KTTRV", "RVTKT", "BWTRV", "RVTBW", "BZTRV", "RVTBZ", "PVTRV", "RVTPV", "KSTRV", "RVTKS", "KSTKV", "KVTKS", "BFTDS", "DSTBF", "ZFTRV", "RVTZF", "BDTKV", "KVTBD" });
@@ -50,7 +50,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::System.Runtime.CompilerServices.SpecialName]
-        public static void ui()
+        public static void ClassInit()
         {
         }
 	}

@@ -37,7 +37,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 159, 136, 69, 127, 1, 255, 1, 61 })]
 		static PruefungKennzStatus()
 		{
-			global::de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.y();
+			global::de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.ClassInit();
 			PruefungKennzStatus.ERLAUBTE_WERTE = global::java.util.Arrays.asList(new string[] { "1", "2" });
 			PruefungKennzStatus.GD_KEINE_STORNIERUNG_1_2 = global::java.util.Arrays.asList(new string[] { "10", "40" });
 		}
@@ -60,7 +60,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			// An empty indicator is allowed at this point. Only a filled one must be "1" or "2".
 			if (global::java.lang.String.instancehelper_length(getFeld().getTrimmedValue()) > 0)
 			{
-				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList.dx();
+				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList.ClassInit();
 				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList pruefungWerte = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList(PruefungKennzStatus.ERLAUBTE_WERTE, getFeld());
 				addPruefung(pruefungWerte, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME400));
 			}
@@ -72,12 +72,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				// "01" does not.
 				if (global::java.lang.String.instancehelper_compareTo(getFeld().getTrimmedValue(), "1") == 0 || global::java.lang.String.instancehelper_compareTo(getFeld().getTrimmedValue(), "2") == 0)
 				{
-					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer.dl();
+					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer.ClassInit();
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer pruefungGdNichtLeer = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer(feldGd);
 					// Both the emptiness check and the list check report DSME401, so a missing Gd and
 					// a wrong Gd produce the same error number.
 					addPruefung(pruefungGdNichtLeer, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME401));
-					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList.dx();
+					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList.ClassInit();
 					global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList pruefungGdInList = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList(PruefungKennzStatus.GD_KEINE_STORNIERUNG_1_2, feldGd);
 					addPruefung(pruefungGdInList, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME401));
 				}
@@ -86,7 +86,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			// condition is evaluated only when the notification is not a cancellation.
 			if (!stornierungsPruefung.isStornierungDbme() && global::java.lang.String.instancehelper_charAt(feldPersgr.getValue(), 0) != '1')
 			{
-				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge.ft();
+				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge.ClassInit();
 				// A required length of 0 means the indicator must be empty. For example, person
 				// group "2xx" with status "1" fails with error DSME402.
 				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge pruefungLaenge = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLaenge(0, getFeld());
@@ -96,7 +96,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::System.Runtime.CompilerServices.SpecialName]
-        public static void uk()
+        public static void ClassInit()
         {
         }
 	}

@@ -22,7 +22,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::System.Runtime.CompilerServices.SpecialName]
-        public static void ul()
+        public static void ClassInit()
         {
         }
 
@@ -32,7 +32,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 159, 137, 69, 120, 248, 61 })]
 		static PruefungMmvr()
 		{
-			global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme.AbstractPruefungSchalterleisteFeld.vk();
+			global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme.AbstractPruefungSchalterleisteFeld.ClassInit();
 			PruefungMmvr.MUSS_N = global::java.util.Arrays.asList(new string[] { "N" });
 			PruefungMmvr.MUSS_J = global::java.util.Arrays.asList(new string[] { "J" });
 		}
@@ -58,14 +58,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			// both branches, and only the optional checks apply.
 			if (global::java.lang.String.instancehelper_compareTo(vfmm, "AGDEU") == 0 || global::java.lang.String.instancehelper_compareTo(vfmm, "KSTKV") == 0)
 			{
-				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList.dx();
+				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList.ClassInit();
 				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList pruefungMussN = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList(PruefungMmvr.MUSS_N, getFeld(), true);
 				// Error DSME342 is reported when the flag is not "N".
 				addPruefung(pruefungMussN, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME342));
 			}
 			if (global::java.lang.String.instancehelper_compareTo(vfmm, "BATRV") == 0 || global::java.lang.String.instancehelper_compareTo(vfmm, "KTTRV") == 0)
 			{
-				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList.dx();
+				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList.ClassInit();
 				global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList pruefungMussJ = new global::de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungInList(PruefungMmvr.MUSS_J, getFeld(), true);
 				// Error aus is reported when the flag is not "J". The two sets of procedures are
 				// disjoint, so at most one of these checks is added.

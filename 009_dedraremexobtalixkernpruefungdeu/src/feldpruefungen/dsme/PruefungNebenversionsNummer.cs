@@ -28,12 +28,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		static PruefungNebenversionsNummer()
 		{
 			// Runs the base class static setup, as the other checks in this package do.
-			global::de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.y();
+			global::de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.ClassInit();
 		}
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::System.Runtime.CompilerServices.SpecialName]
-        public static void uj()
+        public static void ClassInit()
         {
         }
 	}

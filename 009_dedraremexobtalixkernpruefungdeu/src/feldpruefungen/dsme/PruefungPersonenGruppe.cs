@@ -122,7 +122,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		/// </summary>
 		static PruefungPersonenGruppe()
 		{
-			AbstractFeldPruefung.y();
+			AbstractFeldPruefung.ClassInit();
 			// The required first character of the personnel group for procedure AGDEU.
 			BEGINNT_MIT = Arrays.asList((object[])(new Character[] { Character.valueOf('1') }));
 			ERLAUBTE_WERTE_GD_DSME205 = Arrays.asList((object[])new string[] { "92" });
@@ -170,7 +170,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void initialisierePruefungen()
 		{
-			PruefungNumerisch.cg();
+			PruefungNumerisch.ClassInit();
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
 
 			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSME.DSME200));
@@ -178,7 +178,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			// the key in feldGd is "92".
 			if (String.instancehelper_compareTo(vfmm, "AGDEU") == 0 && !GD_AUSNAHME_202.contains((object)feldGd.getTrimmedValue()))
 			{
-				PruefungBeginntMitZeichen.em();
+				PruefungBeginntMitZeichen.ClassInit();
 				PruefungBeginntMitZeichen pruefungBeginntMitSaeulenzeichen =
 						new PruefungBeginntMitZeichen(BEGINNT_MIT, getFeld());
 				addPruefung(pruefungBeginntMitSaeulenzeichen, new Fehler(FehlerNummerDSME.DSME202));
@@ -187,13 +187,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			// calling it twice leaves a duplicate entry; that has no effect on the membership
 			// check.
 			persgr.@add((object)"000");
-			PruefungInList.dx();
+			PruefungInList.ClassInit();
 			PruefungInList pruefungPersonenGruppe = new PruefungInList(persgr, getFeld());
 			addPruefung(pruefungPersonenGruppe, new Fehler(FehlerNummerDSME.DSME204));
 			// With key "92", only the null value "000" is accepted.
 			if (ERLAUBTE_WERTE_GD_DSME205.contains((object)feldGd.getTrimmedValue()))
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				PruefungInList pruefungNullstellung = new PruefungInList(ERLAUBTE_WERTE_NULLSTELLUNG, getFeld());
 				addPruefung(pruefungNullstellung, new Fehler(FehlerNummerDSME.DSME205));
 			}
@@ -213,7 +213,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			// Procedures BATRV and KTTRV accept only "000" as the personnel group.
 			if (String.instancehelper_compareTo(vfmm, "BATRV") == 0 || String.instancehelper_compareTo(vfmm, "KTTRV") == 0)
 			{
-				PruefungInList.dx();
+				PruefungInList.ClassInit();
 				PruefungInList pruefungNullstellungBBNRVU =
 						new PruefungInList(ERLAUBTE_WERTE_NULLSTELLUNG, getFeld());
 				addPruefung(pruefungNullstellungBBNRVU, new Fehler(FehlerNummerDSME.DSME216));
@@ -229,7 +229,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				if (String.instancehelper_compareTo(bbnrvuAnfang, "985") == 0 || String.instancehelper_compareTo(
 					bbnrvuAnfang, "987") == 0)
 				{
-					PruefungInList.dx();
+					PruefungInList.ClassInit();
 					PruefungInList pruefungPersonengruppeBankrenten =
 							new PruefungInList(ERLAUBTE_WERTE_PERSGR_DSME208, getFeld());
 					addPruefung(pruefungPersonengruppeBankrenten, new Fehler(FehlerNummerDSME.DSME208));
@@ -237,7 +237,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 
 				if (PERSGR_BBNRVU2.contains((object)getFeld().getTrimmedValue()))
 				{
-					PruefungInList.dx();
+					PruefungInList.ClassInit();
 					PruefungInList pruefungPersonengruppeKind =
 							new PruefungInList(ERLAUBTE_WERTE_PERSGR_DSME209, feldBBNRVUGrundstellung);
 					addPruefung(pruefungPersonengruppeKind, new Fehler(FehlerNummerDSME.DSME209));
@@ -250,7 +250,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				if (!feldPruefungStornierungDsme.isStornierungDbme() && GD_KEINE_STORNIERUNG.contains(
 					(object)feldGd.getTrimmedValue()) && BBNRVU_GRUNDSTELLUNG.contains((object)bbnrvuAnfang))
 				{
-					PruefungInList.dx();
+					PruefungInList.ClassInit();
 					PruefungInList pruefungPersonengruppeVersicherungsnummer =
 							new PruefungInList(ERLAUBTE_WERTE_PERSGR_DSME210, getFeld());
 					addPruefung(pruefungPersonengruppeVersicherungsnummer, new Fehler(FehlerNummerDSME.DSME210));
@@ -260,7 +260,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				if (String.instancehelper_compareTo(feldBbnrvu.getTrimmedValue(), "01085914") == 0 || String.instancehelper_compareTo(
 					feldBbnrvu.getTrimmedValue(), "28180427") == 0)
 				{
-					PruefungInList.dx();
+					PruefungInList.ClassInit();
 					PruefungInList pruefungPersonengruppeBbnrvuKind =
 							new PruefungInList(ERLAUBTE_WERTE_PERSGR_DSME212, getFeld());
 					addPruefung(pruefungPersonengruppeBbnrvuKind, new Fehler(FehlerNummerDSME.DSME212));
@@ -270,7 +270,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				// in the list exactly.
 				if (PERSGR_WEHRDIENST.contains((object)getFeld().getTrimmedValue()))
 				{
-					PruefungInList.dx();
+					PruefungInList.ClassInit();
 					PruefungInList pruefungPersgrWehrdienst =
 							new PruefungInList(ERLAUBTE_WERTE_BBNRVU_WEHRDIENST, feldBbnrvu);
 					addPruefung(pruefungPersgrWehrdienst, new Fehler(FehlerNummerDSME.DSME218));
@@ -278,7 +278,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 
 				if (PERSGR_ZIVILDIENST.contains((object)getFeld().getTrimmedValue()))
 				{
-					PruefungInList.dx();
+					PruefungInList.ClassInit();
 					PruefungInList pruefungPersgrZivildienst =
 							new PruefungInList(ERLAUBTE_WERTE_BBNRVU_ZIVILDIENST, feldBbnrvu);
 					addPruefung(pruefungPersgrZivildienst, new Fehler(FehlerNummerDSME.DSME222));
@@ -288,7 +288,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				// check follows below.
 				if (PERSGR_PFLEGEPERSON.contains((object)getFeld().getTrimmedValue()))
 				{
-					PruefungInList.dx();
+					PruefungInList.ClassInit();
 					PruefungInList pruefungPersgrPflegeperson =
 							new PruefungInList(ERLAUBTE_WERTE_BBNRVU_PFLEGEPERSON_BEGINNT, feldBBNRVUGrundstellung);
 					addPruefung(pruefungPersgrPflegeperson, new Fehler(FehlerNummerDSME.DSME226));
@@ -296,7 +296,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 
 				if (String.instancehelper_compareTo(bbnrvuAnfang, "996") == 0)
 				{
-					PruefungInList.dx();
+					PruefungInList.ClassInit();
 					PruefungInList pruefungBbnrvuPflegeanstalt =
 							new PruefungInList(ERLAUBTE_WERTE_PERSGR_DSME228, getFeld());
 					addPruefung(pruefungBbnrvuPflegeanstalt, new Fehler(FehlerNummerDSME.DSME228));
@@ -306,7 +306,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 
 		[SpecialName]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void uy()
+		public static void ClassInit()
 		{
 		}
 	}

@@ -30,9 +30,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void initialisierePruefungen()
 		{
-			// Called before the check object is created. PruefungNumerisch.cg, PruefungInList.dx
-			// and PruefungBeginntMitZeichen.em are called the same way.
-			PruefungLaenge.ft();
+			// Called before the check object is created. PruefungNumerisch.ClassInit, PruefungInList.ClassInit
+			// and PruefungBeginntMitZeichen.ClassInit are called the same way.
+			PruefungLaenge.ClassInit();
 			// The required length is 0, so any content in the reserve field is reported.
 			PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
 
@@ -41,14 +41,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 
 		[SpecialName]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void uz()
+		public static void ClassInit()
 		{
 		}
 
 		[HideFromJava]
 		static PruefungReserve()
 		{
-			AbstractFeldPruefung.y();
+			AbstractFeldPruefung.ClassInit();
 		}
 	}
 }

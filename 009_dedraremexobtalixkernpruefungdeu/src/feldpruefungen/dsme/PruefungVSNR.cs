@@ -206,7 +206,7 @@ namespace de
 
 						if (!flag)
 						{
-							PruefungNichtLeer.dl();
+							PruefungNichtLeer.ClassInit();
 							PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
 							addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDSME.DSME080));
 						}
@@ -227,21 +227,21 @@ namespace de
 						// "40" only.
 						if (global::java.lang.Integer.parseInt(bereichsnummer.getTrimmedValue()) == AN_UND_ABMELDUNG)
 						{
-							PruefungNichtLeer.dl();
+							PruefungNichtLeer.ClassInit();
 							PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(feldVfmm);
 							Fehler fehler = new Fehler(FehlerNummerDSME.DSME085);
 							addPruefung(pruefungNichtLeer, fehler);
-							PruefungInList.dx();
+							PruefungInList.ClassInit();
 							PruefungInList pruefungInList = new PruefungInList(VFMM_BN_40, feldVfmm, true);
 							Fehler fehler2 = new Fehler(FehlerNummerDSME.DSME085);
 							addPruefung(pruefungInList, fehler2);
 						}
 
-						PruefungVersicherungsnummerGeburtsdatum.bvq();
+						PruefungVersicherungsnummerGeburtsdatum.ClassInit();
 						PruefungVersicherungsnummerGeburtsdatum pruefungGeburtsdatum = new PruefungVersicherungsnummerGeburtsdatum(feldGeburtsdatum);
 						Fehler fehler3 = new Fehler(FehlerNummerDSME.DSME086);
 						addPruefung(pruefungGeburtsdatum, fehler3);
-						PruefungNotInList.fl();
+						PruefungNotInList.ClassInit();
 						PruefungNotInList pruefungTestVsnr = new PruefungNotInList(testVsnr, getFeld());
 						Fehler fehler4 = new Fehler(FehlerNummerDSME.DSME089);
 						addPruefung(pruefungTestVsnr, fehler4);
@@ -252,7 +252,7 @@ namespace de
 						// This substring cannot go out of range because initialisierePruefungen
 						// only calls this method after the length equals LAENGE_VSNR.
 						Feld feldPruefziffer = new Feld(global::java.lang.String.instancehelper_substring(getFeld().getTrimmedValue(), INDEX_PRUEFZIFFER_START, LAENGE_VSNR));
-						PruefungInList.dx();
+						PruefungInList.ClassInit();
 						PruefungInList pruefungPruefziffer = new PruefungInList(global::java.util.Arrays.asList(new string[]
 						{
 							new global::java.lang.StringBuilder().append(pruefziffer).toString()
@@ -263,7 +263,7 @@ namespace de
 						// number to appear in the interim list; all other codes skip this rule.
 						if (VFMM_INTERIM.contains(vfmm))
 						{
-							PruefungInList.dx();
+							PruefungInList.ClassInit();
 							PruefungInList pruefungInterims = new PruefungInList(interimsVsnr, getFeld(), true);
 							Fehler fehler6 = new Fehler(FehlerNummerDSME.DSME092);
 							addPruefung(pruefungInterims, fehler6);
@@ -287,14 +287,14 @@ namespace de
 						// registered for them.
 						if (VFMM_KEINE_INTERIM.contains(vfmm))
 						{
-							PruefungNotInList.fl();
+							PruefungNotInList.ClassInit();
 							PruefungNotInList pruefungNotInList = new PruefungNotInList(interimsVsnr, bereichsnummer);
 							Fehler fehler = new Fehler(FehlerNummerDSME.DSME090);
 							addPruefung(pruefungNotInList, fehler);
 						}
 						else
 						{
-							PruefungVersicherungsnummerGeburtsdatum.bvq();
+							PruefungVersicherungsnummerGeburtsdatum.ClassInit();
 							PruefungVersicherungsnummerGeburtsdatum pruefungGeburtsdatum = new PruefungVersicherungsnummerGeburtsdatum(feldGeburtsdatum);
 							Fehler fehler2 = new Fehler(FehlerNummerDSME.DSME096);
 							addPruefung(pruefungGeburtsdatum, fehler2);
@@ -303,7 +303,7 @@ namespace de
 							// can carry two area rules.
 							if (global::java.lang.String.instancehelper_compareTo(vfmm, "PVTRV") == 0)
 							{
-								PruefungInList.dx();
+								PruefungInList.ClassInit();
 								PruefungInList pruefungBereich94 = new PruefungInList(global::java.util.Arrays.asList(new string[]
 								{
 									"94"
@@ -315,7 +315,7 @@ namespace de
 							{
 								int pruefziffer = Pruefziffer.berechnePruefzifferDerVersicherungsnummer(getFeld().getTrimmedValue());
 								Feld feldPruefziffer = new Feld(global::java.lang.String.instancehelper_substring(getFeld().getTrimmedValue(), INDEX_PRUEFZIFFER_START, LAENGE_VSNR));
-								PruefungInList.dx();
+								PruefungInList.ClassInit();
 								PruefungInList pruefungPruefziffer = new PruefungInList(global::java.util.Arrays.asList(new string[]
 								{
 									new global::java.lang.StringBuilder().append(pruefziffer).toString()
@@ -328,7 +328,7 @@ namespace de
 							// and only the first matching branch registers a rule.
 							if (BBNRAB_BN_00.contains(feldBbnrab.getTrimmedValue()))
 							{
-								PruefungInList.dx();
+								PruefungInList.ClassInit();
 								PruefungInList pruefungBereich00 = new PruefungInList(global::java.util.Arrays.asList(new string[]
 								{
 									"00"
@@ -338,7 +338,7 @@ namespace de
 							}
 							else if (global::java.lang.String.instancehelper_compareTo(vfmm, "KSTRV") == 0)
 							{
-								PruefungInList.dx();
+								PruefungInList.ClassInit();
 								PruefungInList pruefungBereich77 = new PruefungInList(global::java.util.Arrays.asList(new string[]
 								{
 									"77"
@@ -348,14 +348,14 @@ namespace de
 							}
 							else if (global::java.lang.String.instancehelper_compareTo(vfmm, "KVTRV") == 0)
 							{
-								PruefungInList.dx();
+								PruefungInList.ClassInit();
 								PruefungInList pruefungBereichKv = new PruefungInList(BN_KVTRV, bereichsnummer);
 								Fehler fehler7 = new Fehler(FehlerNummerDSME.DSME104);
 								addPruefung(pruefungBereichKv, fehler7);
 							}
 							else if (VFMM_BN_88.contains(vfmm))
 							{
-								PruefungInList.dx();
+								PruefungInList.ClassInit();
 								PruefungInList pruefungBereich88 = new PruefungInList(global::java.util.Arrays.asList(new string[]
 								{
 									"88"
@@ -365,7 +365,7 @@ namespace de
 							}
 							else if (global::java.lang.String.instancehelper_compareTo(vfmm, "BWTRV") == 0)
 							{
-								PruefungInList.dx();
+								PruefungInList.ClassInit();
 								PruefungInList pruefungBereich91 = new PruefungInList(global::java.util.Arrays.asList(new string[]
 								{
 									"91"
@@ -375,7 +375,7 @@ namespace de
 							}
 							else if (global::java.lang.String.instancehelper_compareTo(vfmm, "BZTRV") == 0)
 							{
-								PruefungInList.dx();
+								PruefungInList.ClassInit();
 								PruefungInList pruefungBereich92 = new PruefungInList(global::java.util.Arrays.asList(new string[]
 								{
 									"92"
@@ -385,7 +385,7 @@ namespace de
 							}
 							else if (VFMM_BN_42.contains(vfmm))
 							{
-								PruefungInList.dx();
+								PruefungInList.ClassInit();
 								PruefungInList pruefungBereich41 = new PruefungInList(global::java.util.Arrays.asList(new string[]
 								{
 									"41"
@@ -395,11 +395,11 @@ namespace de
 							}
 							else if (global::java.lang.String.instancehelper_compareTo(bereichsnummer.getTrimmedValue(), "41") == 0)
 							{
-								PruefungNichtLeer.dl();
+								PruefungNichtLeer.ClassInit();
 								PruefungNichtLeer pruefungVfmmNichtLeer = new PruefungNichtLeer(feldVfmm);
 								Fehler fehler12 = new Fehler(FehlerNummerDSME.DSME101);
 								addPruefung(pruefungVfmmNichtLeer, fehler12);
-								PruefungInList.dx();
+								PruefungInList.ClassInit();
 								PruefungInList pruefungVfmmInList = new PruefungInList(VFMM_BN_42, feldVfmm, true);
 								Fehler fehler13 = new Fehler(FehlerNummerDSME.DSME101);
 								addPruefung(pruefungVfmmInList, fehler13);
@@ -415,7 +415,7 @@ namespace de
 					[LineNumberTable(new byte[] { 159, 134, 69, 127, 17, 127, 9, 127, 1, 127, 1, 127, 1, 127, 9, 159, 1, 127, 9, 255, 25, 53 })]
 					static PruefungVSNR()
 					{
-						AbstractFeldPruefung.y();
+						AbstractFeldPruefung.ClassInit();
 						GRUNDST_FALL1 = global::java.util.Arrays.asList(new string[]
 						{
 							"AGDEU",
@@ -473,7 +473,7 @@ namespace de
 
 
 					[MethodImpl(MethodImplOptions.NoInlining)]
-					public static void us()
+					public static void ClassInit()
 					{
 					}
 
@@ -495,11 +495,11 @@ namespace de
 							// A value that is not blank but has the wrong length is reported under
 							// DSME082 by both rules; the substring steps below are skipped because
 							// they would go out of range.
-							PruefungNichtLeer.dl();
+							PruefungNichtLeer.ClassInit();
 							PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
 							Fehler fehler = new Fehler(FehlerNummerDSME.DSME082);
 							addPruefung(pruefungNichtLeer, fehler);
-							PruefungLaenge.ft();
+							PruefungLaenge.ClassInit();
 							PruefungLaenge pruefungLaenge = new PruefungLaenge(LAENGE_VSNR, getFeld());
 							Fehler fehler2 = new Fehler(FehlerNummerDSME.DSME082);
 							addPruefung(pruefungLaenge, fehler2);
@@ -542,7 +542,7 @@ namespace de
 							{
 								// The area number is in neither list; this rule re-checks it
 								// against the regular list so it is reported as DSME084.
-								PruefungInList.dx();
+								PruefungInList.ClassInit();
 								PruefungInList pruefungBereichsnummer = new PruefungInList(versicherungsnummer, bereichsnummer);
 								Fehler fehler6 = new Fehler(FehlerNummerDSME.DSME084);
 								addPruefung(pruefungBereichsnummer, fehler6);

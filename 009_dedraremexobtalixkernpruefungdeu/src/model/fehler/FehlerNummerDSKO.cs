@@ -101,7 +101,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public static void abi()
+		public static void ClassInit()
 		{
 		}
 		
