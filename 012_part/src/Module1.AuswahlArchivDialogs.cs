@@ -25,7 +25,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* PDFArchivDlg_GetMessageMap(CPDFArchivDlg* e)
 	{
-		return gge();
+		return GetPDFArchivDlgThisMessageMap();
 	}
 
 	internal unsafe static void PDFArchivDlg_OnOK(CPDFArchivDlg* e)
@@ -84,7 +84,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* PersonenListeDlg_GetMessageMap(CPersonenListeDlg* e)
 	{
-		return ggr();
+		return GetPersonenListeDlgThisMessageMap();
 	}
 
 	internal unsafe static int PersonenListeDlg_OnCreate(CPersonenListeDlg* e, tagCREATESTRUCTW* lpcs)
@@ -293,7 +293,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = gkm(ptr);
+				result = ConstructTabView(ptr);
 			}
 			else
 			{
@@ -323,7 +323,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* TabView_GetMessageMap(CTabView* e)
 	{
-		return gkq();
+		return GetTabViewThisMessageMap();
 	}
 
 	internal unsafe static int TabView_OnCreate(CTabView* e, tagCREATESTRUCTW* lpCreateStruct)
@@ -363,7 +363,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* AbrDeleteDlg_GetMessageMap(CAbrDeleteDlg* e)
 	{
-		return glc();
+		return GetAbrDeleteDlgThisMessageMap();
 	}
 
 	internal unsafe static void AbrDeleteDlg_OnRadioChanged(CAbrDeleteDlg* e)
@@ -453,7 +453,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* AnzDruckModalDlg_GetMessageMap(CAnzDruckModalDlg* e)
 	{
-		return gls();
+		return GetAnzDruckModalDlgThisMessageMap();
 	}
 
 	internal unsafe static int AnzDruckModalDlg_OnCreate(CAnzDruckModalDlg* e, tagCREATESTRUCTW* lpcs)
@@ -504,7 +504,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = gml(ptr);
+				result = ConstructAuswahlDlg(ptr);
 			}
 			else
 			{
@@ -547,7 +547,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* AuswahlDlg_GetMessageMap(CAuswahlDlg* e)
 	{
-		return gmr();
+		return GetAuswahlDlgThisMessageMap();
 	}
 
 	internal unsafe static void AuswahlDlg_OnCheckExclusive(CAuswahlDlg* e)
@@ -847,7 +847,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = gpd(ptr);
+				result = ConstructAuswahlListe(ptr);
 			}
 			else
 			{
@@ -874,7 +874,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* AuswahlListe_GetMessageMap(CAuswahlListe* e)
 	{
-		return gph();
+		return GetAuswahlListeThisMessageMap();
 	}
 
 	internal unsafe static int AuswahlListe_OnSelect(CAuswahlListe* e, uint lReturn, int pszReturn)
@@ -919,7 +919,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* BN_DifferenzDlg_GetMessageMap(CBN_DifferenzDlg* e)
 	{
-		return gpr();
+		return GetBN_DifferenzDlgThisMessageMap();
 	}
 
 	internal unsafe static HBRUSH__* BN_DifferenzDlg_OnCtlColor(CBN_DifferenzDlg* e, CDC* pDC, CWnd* pWnd, uint nCtlColor)

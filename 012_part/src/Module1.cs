@@ -460,7 +460,7 @@ internal unsafe partial class Module1 {
     }
 
     internal static AFX_MSGMAP* GetProgressDialogMessageMap(CAbschlussProgressDialog* dialog) {
-        return fwo();
+        return GetAbschlussProgressDialogThisMessageMap();
     }
 
     internal static int InitProgressDialog(CAbschlussProgressDialog* dialog) {
@@ -613,7 +613,7 @@ internal unsafe partial class Module1 {
         CAbschlussView* result;
         try {
             if (view != null) {
-                result = fxf(view, 101);
+                result = ConstructAbschlussView(view, 101);
             } else {
                 result = null;
             }
@@ -631,7 +631,7 @@ internal unsafe partial class Module1 {
     }
 
     internal static AFX_MSGMAP* GetAbschlussViewMessageMap(CAbschlussView* view) {
-        return fxj();
+        return GetAbschlussViewThisMessageMap();
     }
 
     internal static int IsSelectionOk(CAbschlussView* view) {

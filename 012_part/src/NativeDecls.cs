@@ -82,16 +82,16 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static AFX_MSGMAP* GetErstattungDlgThisMessageMap() => null;
 	internal static AFX_MSGMAP* GetErstattungListeThisMessageMap() => null;
 	internal static AFX_MSGMAP* GetHistoryEditThisMessageMap() => null;
-	internal static AFX_MSGMAP* fwo() => null;
-	internal static AFX_MSGMAP* fxj() => null;
-	internal static AFX_MSGMAP* gge() => null;
-	internal static AFX_MSGMAP* ggr() => null;
-	internal static AFX_MSGMAP* gkq() => null;
-	internal static AFX_MSGMAP* glc() => null;
-	internal static AFX_MSGMAP* gls() => null;
-	internal static AFX_MSGMAP* gmr() => null;
-	internal static AFX_MSGMAP* gph() => null;
-	internal static AFX_MSGMAP* gpr() => null;
+	internal static AFX_MSGMAP* GetAbschlussProgressDialogThisMessageMap() => null;
+	internal static AFX_MSGMAP* GetAbschlussViewThisMessageMap() => null;
+	internal static AFX_MSGMAP* GetPDFArchivDlgThisMessageMap() => null;
+	internal static AFX_MSGMAP* GetPersonenListeDlgThisMessageMap() => null;
+	internal static AFX_MSGMAP* GetTabViewThisMessageMap() => null;
+	internal static AFX_MSGMAP* GetAbrDeleteDlgThisMessageMap() => null;
+	internal static AFX_MSGMAP* GetAnzDruckModalDlgThisMessageMap() => null;
+	internal static AFX_MSGMAP* GetAuswahlDlgThisMessageMap() => null;
+	internal static AFX_MSGMAP* GetAuswahlListeThisMessageMap() => null;
+	internal static AFX_MSGMAP* GetBN_DifferenzDlgThisMessageMap() => null;
 
 	// constructors and destructors
 	internal static CBuchungDlg* ConstructBuchungDlg(CBuchungDlg* b) => b;
@@ -102,10 +102,10 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static CDTAListe* ConstructDTAListe(CDTAListe* b) => b;
 	internal static CErstattungDlg* ConstructErstattungDlg(CErstattungDlg* b) => b;
 	internal static CErstattungListe* ConstructErstattungListe(CErstattungListe* b) => b;
-	internal static CAbschlussView* fxf(CAbschlussView* b, int nIDTemplate) => b;
-	internal static CTabView* gkm(CTabView* b) => b;
-	internal static CAuswahlDlg* gml(CAuswahlDlg* b) => b;
-	internal static CAuswahlListe* gpd(CAuswahlListe* b) => b;
+	internal static CAbschlussView* ConstructAbschlussView(CAbschlussView* b, int nIDTemplate) => b;
+	internal static CTabView* ConstructTabView(CTabView* b) => b;
+	internal static CAuswahlDlg* ConstructAuswahlDlg(CAuswahlDlg* b) => b;
+	internal static CAuswahlListe* ConstructAuswahlListe(CAuswahlListe* b) => b;
 	internal static void gkg() { }
 	internal static void htb(CDaoRecordset* b) { }
 	internal static void hto(CDaoRecordset* b) { }
