@@ -190,7 +190,7 @@ internal partial class Module1
 		{
 			if (dialog != null)
 			{
-				result = cex(dialog);
+				result = ConstructFirmaBankDlg(dialog);
 				constructed = true;
 			}
 			else
@@ -241,7 +241,7 @@ internal partial class Module1
 
 	internal static unsafe AFX_MSGMAP* FirmaBankDlg_GetMessageMap(CFirmaBankDlg* self)
 	{
-		return cfc();
+		return GetFirmaBankDlgThisMessageMap();
 	}
 
 	/// <summary>
@@ -385,7 +385,7 @@ internal partial class Module1
 		{
 			if (dialog != null)
 			{
-				result = cgf(dialog);
+				result = ConstructKontenplanDlg(dialog);
 				constructed = true;
 			}
 			else
@@ -417,7 +417,7 @@ internal partial class Module1
 
 	internal static unsafe AFX_MSGMAP* KontenplanDlg_GetMessageMap(CKontenplanDlg* self)
 	{
-		return cgk();
+		return GetKontenplanDlgThisMessageMap();
 	}
 
 	internal static unsafe int cgn(CKontenplanDlg* self)
@@ -464,7 +464,7 @@ internal partial class Module1
 		{
 			if (dialog != null)
 			{
-				result = chd(dialog);
+				result = ConstructKorrespondenzDlg(dialog);
 				constructed = true;
 			}
 			else
@@ -490,7 +490,7 @@ internal partial class Module1
 
 	internal static unsafe AFX_MSGMAP* KorrespondenzDlg_GetMessageMap(CKorrespondenzDlg* self)
 	{
-		return chj();
+		return GetKorrespondenzDlgThisMessageMap();
 	}
 
 	/// <summary>

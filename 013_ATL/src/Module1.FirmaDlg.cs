@@ -6,69 +6,69 @@ internal partial class Module1
 {
     /// <summary>
     /// Returns its argument unchanged; the category name is ignored. The same holds for the
-    /// functions through cal.
+    /// other overloads below.
     /// </summary>
-    internal static unsafe ATL.kg* bzr(ATL.kg* b, char* pszCategoryName) {
+    internal static unsafe ATL.kg* ConstructTraceCategory(ATL.kg* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.ki* bzs(ATL.ki* b, char* pszCategoryName) {
+    internal static unsafe ATL.ki* ConstructTraceCategory(ATL.ki* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.kk* bzt(ATL.kk* b, char* pszCategoryName) {
+    internal static unsafe ATL.kk* ConstructTraceCategory(ATL.kk* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.km* bzu(ATL.km* b, char* pszCategoryName) {
+    internal static unsafe ATL.km* ConstructTraceCategory(ATL.km* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.ko* bzv(ATL.ko* b, char* pszCategoryName) {
+    internal static unsafe ATL.ko* ConstructTraceCategory(ATL.ko* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.kq* bzw(ATL.kq* b, char* pszCategoryName) {
+    internal static unsafe ATL.kq* ConstructTraceCategory(ATL.kq* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.ks* bzx(ATL.ks* b, char* pszCategoryName) {
+    internal static unsafe ATL.ks* ConstructTraceCategory(ATL.ks* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.ku* bzy(ATL.ku* b, char* pszCategoryName) {
+    internal static unsafe ATL.ku* ConstructTraceCategory(ATL.ku* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.kw* bzz(ATL.kw* b, char* pszCategoryName) {
+    internal static unsafe ATL.kw* ConstructTraceCategory(ATL.kw* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.ky* caa(ATL.ky* b, char* pszCategoryName) {
+    internal static unsafe ATL.ky* ConstructTraceCategory(ATL.ky* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.la* cab(ATL.la* b, char* pszCategoryName) {
+    internal static unsafe ATL.la* ConstructTraceCategory(ATL.la* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.lc* cac(ATL.lc* b, char* pszCategoryName) {
+    internal static unsafe ATL.lc* ConstructTraceCategory(ATL.lc* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.le* cad(ATL.le* b, char* pszCategoryName) {
+    internal static unsafe ATL.le* ConstructTraceCategory(ATL.le* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.lg* cae(ATL.lg* b, char* pszCategoryName) {
+    internal static unsafe ATL.lg* ConstructTraceCategory(ATL.lg* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.li* caf(ATL.li* b, char* pszCategoryName) {
+    internal static unsafe ATL.li* ConstructTraceCategory(ATL.li* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.lk* cag(ATL.lk* b, char* pszCategoryName) {
+    internal static unsafe ATL.lk* ConstructTraceCategory(ATL.lk* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.lm* cah(ATL.lm* b, char* pszCategoryName) {
+    internal static unsafe ATL.lm* ConstructTraceCategory(ATL.lm* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.lo* cai(ATL.lo* b, char* pszCategoryName) {
+    internal static unsafe ATL.lo* ConstructTraceCategory(ATL.lo* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.lr* caj(ATL.lr* b, char* pszCategoryName) {
+    internal static unsafe ATL.lr* ConstructTraceCategory(ATL.lr* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.lt* cak(ATL.lt* b, char* pszCategoryName) {
+    internal static unsafe ATL.lt* ConstructTraceCategory(ATL.lt* b, char* pszCategoryName) {
         return b;
     }
-    internal static unsafe ATL.lv* cal(ATL.lv* b, char* pszCategoryName) {
+    internal static unsafe ATL.lv* ConstructTraceCategory(ATL.lv* b, char* pszCategoryName) {
         return b;
     }
     /// <summary>
@@ -145,7 +145,7 @@ internal partial class Module1
         CFirmaDlg* result;
         try {
             if (h != null) {
-                result = cbi(h);
+                result = ConstructFirmaDlg(h);
                 l = true;
             }
             else {
@@ -164,7 +164,7 @@ internal partial class Module1
         return cpf();
     }
     internal static unsafe AFX_MSGMAP* FirmaDlg_GetMessageMap(CFirmaDlg* b) {
-        return cbo();
+        return GetFirmaDlgThisMessageMap();
     }
     /// <summary>
     /// Copies the live company fields (offsets 640 to 732, 852 to 860, 1008) into the snapshot area

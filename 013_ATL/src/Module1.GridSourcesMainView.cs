@@ -488,7 +488,7 @@ internal partial class Module1
     internal static unsafe CProGridDataSource* GetDataSource(CProListView* b)
         => (CProGridDataSource*)*(int*)((nint)b + 332);
     /// <summary>
-    /// Allocates 912 raw bytes and runs bmm on them. flag is set only after bmm returns, so if bmm
+    /// Allocates 912 raw bytes and runs ConstructDllMainView on them. flag is set only after ConstructDllMainView returns, so if ConstructDllMainView
     /// throws, finally frees the memory. On success the pointer passes to the caller. A failed
     /// allocation yields null.
     /// </summary>
@@ -501,7 +501,7 @@ internal partial class Module1
         {
             if ((nint)pDDDV != (nint)0)
             {
-                result = bmm(pDDDV);
+                result = ConstructDllMainView(pDDDV);
                 flag = true;
             }
             else
@@ -525,7 +525,7 @@ internal partial class Module1
     }
     internal static unsafe AFX_MSGMAP* GetMessageMap(CDllMainView* b)
     {
-        return bmu();
+        return GetDllMainViewThisMessageMap();
     }
     internal static unsafe void SetActiveTab(CDllMainView* b, int lTab)
     {

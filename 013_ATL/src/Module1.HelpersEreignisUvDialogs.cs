@@ -554,7 +554,7 @@ internal unsafe partial class Module1
     }
     internal static AFX_MSGMAP* GetEreignisMessageMap(CEreignisDatumDlg* self)
     {
-        return bss();
+        return GetEreignisDatumDlgThisMessageMap();
     }
     /// <summary>
     /// A nonzero result from the base create step returns -1, which in MFC makes window creation
@@ -667,7 +667,7 @@ internal unsafe partial class Module1
     }
     internal static AFX_MSGMAP* GetUvMessageMap(CUVMeldungFrageDlg* self)
     {
-        return btt();
+        return GetUVMeldungFrageDlgThisMessageMap();
     }
     /// <summary>
     /// Message 327 is the same message GetComboCurSel sends.

@@ -178,24 +178,24 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	}
 
 	// runtime classes and message maps
-	internal static AFX_MSGMAP* bmu() => null;
-	internal static AFX_MSGMAP* bss() => null;
-	internal static AFX_MSGMAP* btt() => null;
-	internal static AFX_MSGMAP* cbo() => null;
-	internal static AFX_MSGMAP* cfc() => null;
-	internal static AFX_MSGMAP* cgk() => null;
-	internal static AFX_MSGMAP* chj() => null;
+	internal static AFX_MSGMAP* GetDllMainViewThisMessageMap() => null;
+	internal static AFX_MSGMAP* GetEreignisDatumDlgThisMessageMap() => null;
+	internal static AFX_MSGMAP* GetUVMeldungFrageDlgThisMessageMap() => null;
+	internal static AFX_MSGMAP* GetFirmaDlgThisMessageMap() => null;
+	internal static AFX_MSGMAP* GetFirmaBankDlgThisMessageMap() => null;
+	internal static AFX_MSGMAP* GetKontenplanDlgThisMessageMap() => null;
+	internal static AFX_MSGMAP* GetKorrespondenzDlgThisMessageMap() => null;
 	internal static CRuntimeClass* clv() => null;
 	internal static CRuntimeClass* cpf() => null;
 	internal static CRuntimeClass* cqa() => null;
 
 	// constructors and destructors
 	internal static void bkm(CProDllInit* b) { }
-	internal static CDllMainView* bmm(CDllMainView* b) => b;
-	internal static CFirmaDlg* cbi(CFirmaDlg* b) => b;
-	internal static CFirmaBankDlg* cex(CFirmaBankDlg* b) => b;
-	internal static CKontenplanDlg* cgf(CKontenplanDlg* b) => b;
-	internal static CKorrespondenzDlg* chd(CKorrespondenzDlg* b) => b;
+	internal static CDllMainView* ConstructDllMainView(CDllMainView* b) => b;
+	internal static CFirmaDlg* ConstructFirmaDlg(CFirmaDlg* b) => b;
+	internal static CFirmaBankDlg* ConstructFirmaBankDlg(CFirmaBankDlg* b) => b;
+	internal static CKontenplanDlg* ConstructKontenplanDlg(CKontenplanDlg* b) => b;
+	internal static CKorrespondenzDlg* ConstructKorrespondenzDlg(CKorrespondenzDlg* b) => b;
 	internal static void bph(void* b) { }
 	internal static void bpm(void* b) { }
 	internal static void bze(jm* b) { }
