@@ -110,7 +110,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* A1AusnahmeTab6Dlg_GetMessageMap(CBescheinigungA1AusnahmeTab6Dlg* b)
     {
-        return djc();
+        return GetBescheinigungA1AusnahmeTab6DlgThisMessageMap();
     }
 
     /// <summary>
@@ -254,7 +254,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* A1AusnahmeTab7Dlg_GetMessageMap(CBescheinigungA1AusnahmeTab7Dlg* b)
     {
-        return djs();
+        return GetBescheinigungA1AusnahmeTab7DlgThisMessageMap();
     }
 
     internal static unsafe int A1AusnahmeTab7Dlg_SaveData(
@@ -303,7 +303,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* A1AusnahmeTab8Dlg_GetMessageMap(CBescheinigungA1AusnahmeTab8Dlg* b)
     {
-        return dkf();
+        return GetBescheinigungA1AusnahmeTab8DlgThisMessageMap();
     }
 
     /// <summary>
@@ -353,7 +353,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* A1AusnahmeTabCtrl_GetMessageMap(CBescheinigungA1AusnahmeTabCtrl* b)
     {
-        return dkr();
+        return GetBescheinigungA1AusnahmeTabCtrlThisMessageMap();
     }
 
     /// <summary>
@@ -491,7 +491,7 @@ internal partial class Module1
     internal static unsafe AFX_MSGMAP* BeschaeftigungsstellenDlg_GetMessageMap(
         CBescheinigungA1BeschaeftigungsstellenDlg* b)
     {
-        return dlm();
+        return GetBescheinigungA1BeschaeftigungsstellenDlgThisMessageMap();
     }
 
     /// <summary>

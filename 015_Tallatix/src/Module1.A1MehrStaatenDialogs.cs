@@ -184,7 +184,7 @@ internal partial class Module1
     }
     unsafe internal static AFX_MSGMAP *A1Dlg_GetMessageMap(CBescheinigungA1Dlg *b)
     {
-        return dmc();
+        return GetBescheinigungA1DlgThisMessageMap();
     }
     /// <summary>
     /// Prefills the A1 form data from the person whose id is stored at offset 344. It always
@@ -399,7 +399,7 @@ internal partial class Module1
     }
     unsafe internal static AFX_MSGMAP *A1MehrStaatenDlg_GetMessageMap(CBescheinigungA1MehrStaatenDlg *b)
     {
-        return dmr();
+        return GetBescheinigungA1MehrStaatenDlgThisMessageMap();
     }
     /// <summary>
     /// Same prefill as A1Dlg_LoadPersonData, but on the multi-state dialog's layout: person id at
@@ -677,7 +677,7 @@ internal partial class Module1
     }
     unsafe internal static AFX_MSGMAP *A1MehrStaatenTab1Dlg_GetMessageMap(CBescheinigungA1MehrStaatenTab1Dlg *b)
     {
-        return dng();
+        return GetBescheinigungA1MehrStaatenTab1DlgThisMessageMap();
     }
     /// <summary>
     /// Runs window creation, then stores the configured dialog background colour and creates the

@@ -368,7 +368,7 @@ internal unsafe partial class Module1
 
 	internal static AFX_MSGMAP* GetMessageMap(CBescheinigungA1MehrStaatenTab2Dlg* b)
 	{
-		return dny();
+		return GetBescheinigungA1MehrStaatenTab2DlgThisMessageMap();
 	}
 
 	/// <summary>
@@ -478,7 +478,7 @@ internal unsafe partial class Module1
 
 	internal static AFX_MSGMAP* GetMessageMap(CBescheinigungA1MehrStaatenTabCtrl* b)
 	{
-		return don();
+		return GetBescheinigungA1MehrStaatenTabCtrlThisMessageMap();
 	}
 
 	/// <summary>

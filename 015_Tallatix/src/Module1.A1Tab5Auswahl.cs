@@ -116,7 +116,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* A1Tab5Dlg_GetMessageMap(CBescheinigungA1Tab5Dlg* dialog)
 	{
-		return dru();
+		return GetBescheinigungA1Tab5DlgThisMessageMap();
 	}
 
 	internal unsafe static int A1Tab5Dlg_OnApply(CBescheinigungA1Tab5Dlg* dialog, uint lReturn, int pszReturn)
@@ -155,7 +155,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* A1TabCtrl_GetMessageMap(CBescheinigungA1TabCtrl* tabCtrl)
 	{
-		return dsh();
+		return GetBescheinigungA1TabCtrlThisMessageMap();
 	}
 
 	internal unsafe static void A1TabCtrl_OnLButtonDown(CBescheinigungA1TabCtrl* tabCtrl, uint nFlags, CPoint point)
@@ -405,7 +405,7 @@ internal partial class Module1
 		{
 			return null;
 		}
-		return (CObject*)dto(dialog);
+		return (CObject*)ConstructBescheinigungAuswahlDlg(dialog);
 	}
 
 	internal unsafe static CRuntimeClass* AuswahlDlg_GetRuntimeClass()
@@ -422,7 +422,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* AuswahlDlg_GetMessageMap(CBescheinigungAuswahlDlg* dialog)
 	{
-		return dtv();
+		return GetBescheinigungAuswahlDlgThisMessageMap();
 	}
 
 	internal unsafe static void AuswahlDlg_OnPreviousYear(CBescheinigungAuswahlDlg* dialog)
@@ -823,7 +823,7 @@ internal partial class Module1
 		{
 			return null;
 		}
-		return (CObject*)dws(list);
+		return (CObject*)ConstructBescheinigungAuswahlListe(list);
 	}
 
 	internal unsafe static CRuntimeClass* AuswahlListe_GetRuntimeClass()
@@ -833,7 +833,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* AuswahlListe_GetMessageMap(CBescheinigungAuswahlListe* list)
 	{
-		return dww();
+		return GetBescheinigungAuswahlListeThisMessageMap();
 	}
 
 	internal unsafe static int AuswahlListe_ForwardSelection(CBescheinigungAuswahlListe* list, uint lReturn, int pszReturn)

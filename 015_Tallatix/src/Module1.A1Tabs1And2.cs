@@ -77,7 +77,7 @@ internal partial class Module1
     DDX_Text(pDX, 20242, (ATL.am*) ((IntPtr) dialog + 720));
   }
 
-  internal static unsafe AFX_MSGMAP* Tab1GetMessageMap(CBescheinigungA1Tab1Dlg* dialog) => doz();
+  internal static unsafe AFX_MSGMAP* Tab1GetMessageMap(CBescheinigungA1Tab1Dlg* dialog) => GetBescheinigungA1Tab1DlgThisMessageMap();
 
   /// <summary>
   /// Returns -1 to abort window creation when the base create call fails, which is the OnCreate
@@ -587,5 +587,5 @@ internal partial class Module1
     DDX_CBIndex(pDX, 20144, (int*) ((IntPtr) dialog + 1016));
   }
 
-  internal static unsafe AFX_MSGMAP* Tab2GetMessageMap(CBescheinigungA1Tab2Dlg* dialog) => dpr();
+  internal static unsafe AFX_MSGMAP* Tab2GetMessageMap(CBescheinigungA1Tab2Dlg* dialog) => GetBescheinigungA1Tab2DlgThisMessageMap();
 }

@@ -375,7 +375,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* A1Tab3Dlg_GetMessageMap(CBescheinigungA1Tab3Dlg* b)
     {
-        return dqn();
+        return GetBescheinigungA1Tab3DlgThisMessageMap();
     }
 
     /// <summary>
@@ -513,7 +513,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* A1Tab4Dlg_GetMessageMap(CBescheinigungA1Tab4Dlg* b)
     {
-        return dre();
+        return GetBescheinigungA1Tab4DlgThisMessageMap();
     }
 
     /// <summary>

@@ -28,7 +28,7 @@ internal partial class Module1
         {
             if (view != null)
             {
-                result = (CLohn_BescheinigungView*)egf(view);
+                result = (CLohn_BescheinigungView*)ConstructLohn_BescheinigungView(view);
             }
             else
             {
@@ -53,7 +53,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetLohnBescheinigungViewMessageMap(CLohn_BescheinigungView* b)
     {
-        return egj();
+        return GetLohn_BescheinigungViewThisMessageMap();
     }
 
     internal static unsafe int LohnBescheinigungViewCanClose(CLohn_BescheinigungView* b)
@@ -144,7 +144,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetMeldungInfoDlgMessageMap(CMeldungInfoDlg* b)
     {
-        return ehh();
+        return GetMeldungInfoDlgThisMessageMap();
     }
 
     internal static unsafe void MeldungInfoDlgClose(CMeldungInfoDlg* b)
@@ -179,7 +179,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetMeldungStatusDlgMessageMap(CMeldungStatusDlg* b)
     {
-        return ehu();
+        return GetMeldungStatusDlgThisMessageMap();
     }
 
     internal static unsafe void MeldungStatusDlgClose(CMeldungStatusDlg* b)
@@ -737,7 +737,7 @@ internal partial class Module1
         {
             if (view != null)
             {
-                result = (CTabView*)eoi(view);
+                result = (CTabView*)ConstructTabView(view);
             }
             else
             {
@@ -762,7 +762,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetTabViewMessageMap(CTabView* b)
     {
-        return eom();
+        return GetTabViewThisMessageMap();
     }
 
     internal static unsafe int TabViewOnMessage(CTabView* b, uint wParam, int lParam)
@@ -780,7 +780,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* GetHistoryEditMessageMap(CHistoryEdit* b)
     {
-        return eow();
+        return GetHistoryEditThisMessageMap();
     }
 
     internal static unsafe void HistoryEditOnSetFocus(CHistoryEdit* b, CWnd* pOldWnd)

@@ -744,7 +744,7 @@ internal unsafe partial class Module1
     {
         // The constructor runs only on non-null memory, so a failed allocation returns null.
         CBescheinigungBaustelleDlg* memory = (CBescheinigungBaustelleDlg*)@new(328u);
-        return (CObject*)(memory != null ? ecj(memory) : null);
+        return (CObject*)(memory != null ? ConstructBescheinigungBaustelleDlg(memory) : null);
     }
     internal static CRuntimeClass* BaustelleDlgGetBaseClass()
     {
@@ -759,13 +759,13 @@ internal unsafe partial class Module1
     }
     internal static AFX_MSGMAP* BaustelleDlgGetMessageMap(CBescheinigungBaustelleDlg* pThis)
     {
-        return ecq();
+        return GetBescheinigungBaustelleDlgThisMessageMap();
     }
     internal static CObject* DialogButtonViewCreateObject()
     {
         // 192 bytes are reserved for the view object before its constructor runs.
         CDialogButtonView* memory = (CDialogButtonView*)@new(192u);
-        return (CObject*)(memory != null ? ecy(memory) : null);
+        return (CObject*)(memory != null ? ConstructDialogButtonView(memory) : null);
     }
     internal static CRuntimeClass* DialogButtonViewGetBaseClass()
     {
@@ -773,7 +773,7 @@ internal unsafe partial class Module1
     }
     internal static AFX_MSGMAP* DialogButtonViewGetMessageMap(CDialogButtonView* pThis)
     {
-        return edc();
+        return GetDialogButtonViewThisMessageMap();
     }
     internal static int DialogButtonViewOnCreate(CDialogButtonView* pThis, tagCREATESTRUCTW* lpCreateStruct)
     {
@@ -810,7 +810,7 @@ internal unsafe partial class Module1
     }
     internal static AFX_MSGMAP* SendMeldungGetMessageMap(CDlgSendMeldung* pThis)
     {
-        return edp();
+        return GetDlgSendMeldungThisMessageMap();
     }
     internal static void SendMeldungGotoItem(CDlgSendMeldung* pThis, int iID)
     {
@@ -863,7 +863,7 @@ internal unsafe partial class Module1
     internal static CObject* ListeButtonViewCreateObject()
     {
         CListeButtonView* memory = (CListeButtonView*)@new(192u);
-        return (CObject*)(memory != null ? eem(memory) : null);
+        return (CObject*)(memory != null ? ConstructListeButtonView(memory) : null);
     }
     internal static CRuntimeClass* ListeButtonViewGetBaseClass()
     {
@@ -871,7 +871,7 @@ internal unsafe partial class Module1
     }
     internal static AFX_MSGMAP* ListeButtonViewGetMessageMap(CListeButtonView* pThis)
     {
-        return eeq();
+        return GetListeButtonViewThisMessageMap();
     }
     internal static int ListeButtonViewOnCreate(CListeButtonView* pThis, tagCREATESTRUCTW* lpCreateStruct)
     {

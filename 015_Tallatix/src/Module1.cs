@@ -324,7 +324,7 @@ internal partial class Module1
 
     internal unsafe static AFX_MSGMAP* A1AusnahmeTab4Dlg_GetMessageMap(CBescheinigungA1AusnahmeTab4Dlg* b)
     {
-        return dgd();
+        return GetBescheinigungA1AusnahmeTab4DlgThisMessageMap();
     }
 
     internal unsafe static int A1AusnahmeTab4Dlg_SaveData(CBescheinigungA1AusnahmeTab4Dlg* b, uint lReturn, int pszReturn)

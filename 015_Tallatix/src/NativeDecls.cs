@@ -169,60 +169,60 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static void SetSchluesselMap(bt* b, System.Collections.Generic.Dictionary<int, Persondaten.SchluesselBezeichnung> value) => SetGcRoot(b, value);
 	internal static int dfm(CBescheinigungA1AusnahmeTab1Dlg* a0) => default;
 	internal static void DFX_Text(CDaoFieldExchange* pFX, char* szName, ATL.am* value, int nMaxLength, uint dwBindOptions) { }
-	internal static AFX_MSGMAP* dgd() => default;
+	internal static AFX_MSGMAP* GetBescheinigungA1AusnahmeTab4DlgThisMessageMap() => default;
 	internal static int dgf(CBescheinigungA1AusnahmeTab4Dlg* a0) => default;
-	internal static AFX_MSGMAP* djc() => default;
+	internal static AFX_MSGMAP* GetBescheinigungA1AusnahmeTab6DlgThisMessageMap() => default;
 	internal static int dje(CBescheinigungA1AusnahmeTab6Dlg* a0) => default;
-	internal static AFX_MSGMAP* djs() => default;
-	internal static AFX_MSGMAP* dkf() => default;
-	internal static AFX_MSGMAP* dkr() => default;
-	internal static AFX_MSGMAP* dlm() => default;
-	internal static AFX_MSGMAP* dmc() => default;
-	internal static AFX_MSGMAP* dmr() => default;
-	internal static AFX_MSGMAP* dng() => default;
+	internal static AFX_MSGMAP* GetBescheinigungA1AusnahmeTab7DlgThisMessageMap() => default;
+	internal static AFX_MSGMAP* GetBescheinigungA1AusnahmeTab8DlgThisMessageMap() => default;
+	internal static AFX_MSGMAP* GetBescheinigungA1AusnahmeTabCtrlThisMessageMap() => default;
+	internal static AFX_MSGMAP* GetBescheinigungA1BeschaeftigungsstellenDlgThisMessageMap() => default;
+	internal static AFX_MSGMAP* GetBescheinigungA1DlgThisMessageMap() => default;
+	internal static AFX_MSGMAP* GetBescheinigungA1MehrStaatenDlgThisMessageMap() => default;
+	internal static AFX_MSGMAP* GetBescheinigungA1MehrStaatenTab1DlgThisMessageMap() => default;
 	internal static int dnk(CBescheinigungA1MehrStaatenTab1Dlg* a0) => default;
-	internal static AFX_MSGMAP* dny() => default;
+	internal static AFX_MSGMAP* GetBescheinigungA1MehrStaatenTab2DlgThisMessageMap() => default;
 	internal static int dob(CBescheinigungA1MehrStaatenTab2Dlg* a0) => default;
-	internal static AFX_MSGMAP* don() => default;
-	internal static AFX_MSGMAP* doz() => default;
+	internal static AFX_MSGMAP* GetBescheinigungA1MehrStaatenTabCtrlThisMessageMap() => default;
+	internal static AFX_MSGMAP* GetBescheinigungA1Tab1DlgThisMessageMap() => default;
 	internal static int dpd(CBescheinigungA1Tab1Dlg* a0) => default;
-	internal static AFX_MSGMAP* dpr() => default;
+	internal static AFX_MSGMAP* GetBescheinigungA1Tab2DlgThisMessageMap() => default;
 	internal static int dpt(CBescheinigungA1Tab2Dlg* a0) => default;
 	internal static void dqb(CBescheinigungA1Tab2Dlg* a0, CComboBox* a1) { }
-	internal static AFX_MSGMAP* dqn() => default;
+	internal static AFX_MSGMAP* GetBescheinigungA1Tab3DlgThisMessageMap() => default;
 	internal static int dqq(CBescheinigungA1Tab3Dlg* a0) => default;
 	internal static void dqu(CBescheinigungA1Tab3Dlg* a0, CComboBox* a1) { }
-	internal static AFX_MSGMAP* dre() => default;
+	internal static AFX_MSGMAP* GetBescheinigungA1Tab4DlgThisMessageMap() => default;
 	internal static int drh(CBescheinigungA1Tab4Dlg* a0) => default;
-	internal static AFX_MSGMAP* dru() => default;
+	internal static AFX_MSGMAP* GetBescheinigungA1Tab5DlgThisMessageMap() => default;
 	internal static int drw(CBescheinigungA1Tab5Dlg* a0) => default;
-	internal static AFX_MSGMAP* dsh() => default;
-	internal static CObject* dto(CBescheinigungAuswahlDlg* a0) => default;
-	internal static AFX_MSGMAP* dtv() => default;
+	internal static AFX_MSGMAP* GetBescheinigungA1TabCtrlThisMessageMap() => default;
+	internal static CObject* ConstructBescheinigungAuswahlDlg(CBescheinigungAuswahlDlg* a0) => default;
+	internal static AFX_MSGMAP* GetBescheinigungAuswahlDlgThisMessageMap() => default;
 	internal static void dul(CBescheinigungAuswahlDlg* a0) { }
-	internal static CObject* dws(CBescheinigungAuswahlListe* a0) => default;
-	internal static AFX_MSGMAP* dww() => default;
+	internal static CObject* ConstructBescheinigungAuswahlListe(CBescheinigungAuswahlListe* a0) => default;
+	internal static AFX_MSGMAP* GetBescheinigungAuswahlListeThisMessageMap() => default;
 	internal static Quanedex.ProCommon.DataSources.IProGridNetSourceUtils GetSourceUtils(kr* b) => (Quanedex.ProCommon.DataSources.IProGridNetSourceUtils)GcRootTarget(b);
 	internal static IGXNetListUtils GetListUtils(ks* b) => (IGXNetListUtils)GcRootTarget(b);
 	internal static void dyt(std.km* a0) { }
 	internal static void dyy(std.kp* a0) { }
-	internal static CObject* ecj(CBescheinigungBaustelleDlg* a0) => default;
-	internal static AFX_MSGMAP* ecq() => default;
-	internal static CObject* ecy(CDialogButtonView* a0) => default;
-	internal static AFX_MSGMAP* edc() => default;
-	internal static AFX_MSGMAP* edp() => default;
+	internal static CObject* ConstructBescheinigungBaustelleDlg(CBescheinigungBaustelleDlg* a0) => default;
+	internal static AFX_MSGMAP* GetBescheinigungBaustelleDlgThisMessageMap() => default;
+	internal static CObject* ConstructDialogButtonView(CDialogButtonView* a0) => default;
+	internal static AFX_MSGMAP* GetDialogButtonViewThisMessageMap() => default;
+	internal static AFX_MSGMAP* GetDlgSendMeldungThisMessageMap() => default;
 	internal static void eds(CDlgSendMeldung* a0, CWnd* a1, int a2) { }
-	internal static CObject* eem(CListeButtonView* a0) => default;
-	internal static AFX_MSGMAP* eeq() => default;
+	internal static CObject* ConstructListeButtonView(CListeButtonView* a0) => default;
+	internal static AFX_MSGMAP* GetListeButtonViewThisMessageMap() => default;
 	internal static void efb(CProDllInit* a0) { }
-	internal static CLohn_BescheinigungView* egf(CLohn_BescheinigungView* b) => b;
-	internal static AFX_MSGMAP* egj() => default;
-	internal static AFX_MSGMAP* ehh() => default;
-	internal static AFX_MSGMAP* ehu() => default;
+	internal static CLohn_BescheinigungView* ConstructLohn_BescheinigungView(CLohn_BescheinigungView* b) => b;
+	internal static AFX_MSGMAP* GetLohn_BescheinigungViewThisMessageMap() => default;
+	internal static AFX_MSGMAP* GetMeldungInfoDlgThisMessageMap() => default;
+	internal static AFX_MSGMAP* GetMeldungStatusDlgThisMessageMap() => default;
 	internal static void elh() { }
-	internal static CTabView* eoi(CTabView* b) => b;
-	internal static AFX_MSGMAP* eom() => default;
-	internal static AFX_MSGMAP* eow() => default;
+	internal static CTabView* ConstructTabView(CTabView* b) => b;
+	internal static AFX_MSGMAP* GetTabViewThisMessageMap() => default;
+	internal static AFX_MSGMAP* GetHistoryEditThisMessageMap() => default;
 	internal static int StringCompare(ATL.am* b, char* psz) => StringCompare((ATL.CStringW*)b, psz);
 	internal static void etl(CWnd* a0) { }
 	internal static void etl(int a0) { }
