@@ -24,7 +24,7 @@ internal partial class Module1
             // memory.
             if (memory != null)
             {
-                view = cdg(memory);
+                view = ConstructDialogButtonView(memory);
             }
             else
             {
@@ -45,18 +45,18 @@ internal partial class Module1
     }
     internal static unsafe CRuntimeClass* DialogButtonViewGetRuntimeClass()
     {
-        return dhc();
+        return DialogButtonViewRuntimeClass();
     }
     internal static unsafe AFX_MSGMAP* DialogButtonViewGetMessageMap(CDialogButtonView* view)
     {
-        return cdk();
+        return DialogButtonViewMessageMap();
     }
     internal static unsafe int DialogButtonViewOnCreate(CDialogButtonView* view, tagCREATESTRUCTW* lpCreateStruct)
     {
         // Returns -1 when base creation fails; otherwise ~(-1) gives 0, the success value for a
         // create handler.
         int result = -1;
-        if (dgy((CProView*)view, lpCreateStruct) != -1)
+        if (ProViewOnCreate((CProView*)view, lpCreateStruct) != -1)
         {
             result = ~result;
         }
@@ -209,11 +209,11 @@ internal partial class Module1
     }
     internal static unsafe AFX_MSGMAP* DlgSendMeldungGetMessageMap(CDlgSendMeldung* dialog)
     {
-        return cen();
+        return DlgSendMeldungMessageMap();
     }
     internal static unsafe void DlgSendMeldungSetItemState(CDlgSendMeldung* dialog, int iID)
     {
-        CWnd* item = dif((CWnd*)dialog, iID);
+        CWnd* item = GetDlgItem((CWnd*)dialog, iID);
         if (item != null)
         {
             ceq(dialog, item, 0);
@@ -223,7 +223,7 @@ internal partial class Module1
     {
         // A non-zero result from the base create aborts creation; -1 tells Windows to destroy the
         // window.
-        if (dhm((CWnd*)dialog) != 0)
+        if (Default((CWnd*)dialog) != 0)
         {
             return -1;
         }
@@ -240,7 +240,7 @@ internal partial class Module1
         brushColor = (uint) colorRef;
         // The brush handle is attached to the dialog's GDI object, which then owns it; the call
         // runs only after base creation succeeded.
-        dhw((CGdiObject*)((nint)dialog + 1088), (void*)CreateSolidBrush(brushColor));
+        Attach((CGdiObject*)((nint)dialog + 1088), (void*)CreateSolidBrush(brushColor));
         return 0;
     }
     internal static unsafe void DlgSendMeldungEmptyHandler(CDlgSendMeldung* dialog)
@@ -367,7 +367,7 @@ internal partial class Module1
     }
     internal static unsafe int WndOnCreate(CWnd* wnd, tagCREATESTRUCTW* lpCreateStruct)
     {
-        return dhm(wnd);
+        return Default(wnd);
     }
     internal static unsafe int SendMessage(HWND__* hWnd, uint Msg, uint wParam, int lParam)
     {
@@ -403,7 +403,7 @@ internal partial class Module1
     }
     internal static unsafe int BrushCreateSolid(CBrush* brush, uint crColor)
     {
-        return dhw((CGdiObject*)brush, (void*)CreateSolidBrush(crColor));
+        return Attach((CGdiObject*)brush, (void*)CreateSolidBrush(crColor));
     }
     internal static unsafe int UIntArrayGetSize(CUIntArray* array)
     {
@@ -446,11 +446,11 @@ internal partial class Module1
     }
     internal static unsafe AFX_MSGMAP* EreignisDatumDlgGetMessageMap(CEreignisDatumDlg* dialog)
     {
-        return cgo();
+        return EreignisDatumDlgMessageMap();
     }
     internal static unsafe int EreignisDatumDlgOnCreate(CEreignisDatumDlg* dialog, tagCREATESTRUCTW* lpcs)
     {
-        if (dhm((CWnd*)dialog) != 0)
+        if (Default((CWnd*)dialog) != 0)
         {
             return -1;
         }
@@ -465,7 +465,7 @@ internal partial class Module1
         colorRef = color.R | greenBlue;
         *(int*)((nint)dialog + 624) = colorRef;
         brushColor = (uint) colorRef;
-        dhw((CGdiObject*)((nint)dialog + 616), (void*)CreateSolidBrush(brushColor));
+        Attach((CGdiObject*)((nint)dialog + 616), (void*)CreateSolidBrush(brushColor));
         return 0;
     }
     internal static unsafe ATL.COleDateTime.DateTimeStatus DateTimeGetStatus(ATL.COleDateTime* dateTime)
@@ -538,7 +538,7 @@ internal partial class Module1
         {
             if (memory != null)
             {
-                dialog = chk(memory);
+                dialog = ConstructKorrespondenzDlg(memory);
             }
             else
             {
@@ -561,7 +561,7 @@ internal partial class Module1
     }
     internal static unsafe AFX_MSGMAP* KorrespondenzDlgGetMessageMap(CKorrespondenzDlg* dialog)
     {
-        return chr();
+        return KorrespondenzDlgMessageMap();
     }
     /// <summary>
     /// When the flag at 672 is set the record is always saved; otherwise only ids above zero are
@@ -571,7 +571,7 @@ internal partial class Module1
     {
         if (*(int*)((nint)dialog + 672) != 0)
         {
-            if (chx(dialog, 0, *(int*)((nint)dialog + 664)) == 0)
+            if (KorrespondenzDlgSaveRecord(dialog, 0, *(int*)((nint)dialog + 664)) == 0)
             {
                 return 0;
             }
@@ -579,7 +579,7 @@ internal partial class Module1
         else
         {
             int recordId = *(int*)((nint)dialog + 664);
-            if (recordId > 0 && chx(dialog, 0, recordId) == 0)
+            if (recordId > 0 && KorrespondenzDlgSaveRecord(dialog, 0, recordId) == 0)
             {
                 return 0;
             }
@@ -588,7 +588,7 @@ internal partial class Module1
     }
     internal static unsafe int KorrespondenzDlgSave(CKorrespondenzDlg* dialog)
     {
-        return chx(dialog, 0, *(int*)((nint)dialog + 664));
+        return KorrespondenzDlgSaveRecord(dialog, 0, *(int*)((nint)dialog + 664));
     }
     internal static unsafe int KorrespondenzDlgApply(CKorrespondenzDlg* dialog)
     {
@@ -616,8 +616,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int KorrespondenzDlgOnReload(CKorrespondenzDlg* dialog, uint lReturn, int pszReturn)
     {
-        chs(dialog);
-        dhp((CWnd*)dialog, 0);
+        KorrespondenzDlgReload(dialog);
+        UpdateData((CWnd*)dialog, 0);
         return 1;
     }
     /// <summary>
@@ -627,13 +627,13 @@ internal partial class Module1
     internal static unsafe int KorrespondenzDlgValidatePostalCode(CKorrespondenzDlg* dialog)
     {
         CKorrespondenzDlg* postalCode = (CKorrespondenzDlg*)((nint)dialog + 564);
-        diq((ATL.al*)postalCode);
+        StringTrim((ATL.al*)postalCode);
         return PlausibilityHandleGet((fu*)((nint)dialog + 684)).ValidatePostalCode(new string(CStringChars((ATL.ce*)postalCode)), new string(CStringChars((ATL.ce*)((nint)dialog + 560)))) ? 1 : 0;
     }
     internal static unsafe int KorrespondenzDlgValidatePostalCodeCity(CKorrespondenzDlg* dialog)
     {
         CKorrespondenzDlg* postalCode = (CKorrespondenzDlg*)((nint)dialog + 564);
-        diq((ATL.al*)postalCode);
+        StringTrim((ATL.al*)postalCode);
         return PlausibilityHandleGet((fu*)((nint)dialog + 684)).ValidatePostalCodeCity(new string(CStringChars((ATL.ce*)postalCode)), new string(CStringChars((ATL.ce*)((nint)dialog + 560))), new string(CStringChars((ATL.ce*)((nint)dialog + 556)))) ? 1 : 0;
     }
     /// <summary>
@@ -643,13 +643,13 @@ internal partial class Module1
     internal static unsafe int KorrespondenzDlgValidateSecondPostalCode(CKorrespondenzDlg* dialog)
     {
         CKorrespondenzDlg* postalCode = (CKorrespondenzDlg*)((nint)dialog + 572);
-        diq((ATL.al*)postalCode);
+        StringTrim((ATL.al*)postalCode);
         return PlausibilityHandleGet((fu*)((nint)dialog + 684)).ValidatePostalCode(new string(CStringChars((ATL.ce*)postalCode)), new string(CStringChars((ATL.ce*)((nint)dialog + 580)))) ? 1 : 0;
     }
     internal static unsafe int KorrespondenzDlgValidateSecondPostalCodeCity(CKorrespondenzDlg* dialog)
     {
         CKorrespondenzDlg* postalCode = (CKorrespondenzDlg*)((nint)dialog + 572);
-        diq((ATL.al*)postalCode);
+        StringTrim((ATL.al*)postalCode);
         return PlausibilityHandleGet((fu*)((nint)dialog + 684)).ValidatePostalCodeCity(new string(CStringChars((ATL.ce*)postalCode)), new string(CStringChars((ATL.ce*)((nint)dialog + 580))), new string(CStringChars((ATL.ce*)((nint)dialog + 576)))) ? 1 : 0;
     }
     /// <summary>
@@ -662,7 +662,7 @@ internal partial class Module1
         int[] savedOffsets = { 588, 592, 596, 608, 600, 604, 612, 616, 620, 624 };
         for (int i = 0; i < currentOffsets.Length; i++)
         {
-            if (dis((ATL.al*)((nint)dialog + currentOffsets[i]), CStringChars((ATL.ce*)((nint)dialog + savedOffsets[i]))) != 0)
+            if (StringCompare((ATL.al*)((nint)dialog + currentOffsets[i]), CStringChars((ATL.ce*)((nint)dialog + savedOffsets[i]))) != 0)
             {
                 return 1;
             }
@@ -676,16 +676,16 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void KorrespondenzDlgStoreOriginalValues(CKorrespondenzDlg* dialog)
     {
-        dhx((ATL.al*)((nint)dialog + 588), (ATL.al*)((nint)dialog + 544));
-        dhx((ATL.al*)((nint)dialog + 592), (ATL.al*)((nint)dialog + 548));
-        dhx((ATL.al*)((nint)dialog + 596), (ATL.al*)((nint)dialog + 552));
-        dhx((ATL.al*)((nint)dialog + 600), (ATL.al*)((nint)dialog + 556));
-        dhx((ATL.al*)((nint)dialog + 608), (ATL.al*)((nint)dialog + 560));
-        dhx((ATL.al*)((nint)dialog + 604), (ATL.al*)((nint)dialog + 564));
-        dhx((ATL.al*)((nint)dialog + 612), (ATL.al*)((nint)dialog + 568));
-        dhx((ATL.al*)((nint)dialog + 616), (ATL.al*)((nint)dialog + 572));
-        dhx((ATL.al*)((nint)dialog + 620), (ATL.al*)((nint)dialog + 576));
-        dhx((ATL.al*)((nint)dialog + 624), (ATL.al*)((nint)dialog + 580));
+        StringAssign((ATL.al*)((nint)dialog + 588), (ATL.al*)((nint)dialog + 544));
+        StringAssign((ATL.al*)((nint)dialog + 592), (ATL.al*)((nint)dialog + 548));
+        StringAssign((ATL.al*)((nint)dialog + 596), (ATL.al*)((nint)dialog + 552));
+        StringAssign((ATL.al*)((nint)dialog + 600), (ATL.al*)((nint)dialog + 556));
+        StringAssign((ATL.al*)((nint)dialog + 608), (ATL.al*)((nint)dialog + 560));
+        StringAssign((ATL.al*)((nint)dialog + 604), (ATL.al*)((nint)dialog + 564));
+        StringAssign((ATL.al*)((nint)dialog + 612), (ATL.al*)((nint)dialog + 568));
+        StringAssign((ATL.al*)((nint)dialog + 616), (ATL.al*)((nint)dialog + 572));
+        StringAssign((ATL.al*)((nint)dialog + 620), (ATL.al*)((nint)dialog + 576));
+        StringAssign((ATL.al*)((nint)dialog + 624), (ATL.al*)((nint)dialog + 580));
         *(int*)((nint)dialog + 628) = *(int*)((nint)dialog + 584);
     }
     [System.Security.SecuritySafeCritical]
@@ -732,7 +732,7 @@ internal partial class Module1
     internal static unsafe bool StringNotEquals(ATL.al* str1, char* psz2)
     {
         int result;
-        if (dis(str1, psz2) == 0)
+        if (StringCompare(str1, psz2) == 0)
         {
             result = 0;
         }
@@ -746,7 +746,7 @@ internal partial class Module1
     internal static unsafe bool StringNotEquals(ATL.al* str1, ATL.al* str2)
     {
         int result;
-        if (dis(str1, CStringChars((ATL.ce*)str2)) == 0)
+        if (StringCompare(str1, CStringChars((ATL.ce*)str2)) == 0)
         {
             result = 0;
         }
@@ -762,30 +762,30 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool StringEquals(ATL.al* str1, char* psz2)
     {
-        return (dis(str1, psz2) == 0 ? 1 : 0) != 0;
+        return (StringCompare(str1, psz2) == 0 ? 1 : 0) != 0;
     }
     internal static unsafe int FormViewAccHitTest(CFormView* view, int xLeft, int yTop, tagVARIANT* pvarChild)
     {
-        return div((CWnd*)view, xLeft, yTop, pvarChild);
+        return WndAccHitTest((CWnd*)view, xLeft, yTop, pvarChild);
     }
     internal static unsafe int FormViewAccLocation(CFormView* view, int* pxLeft, int* pyTop, int* pcxWidth, int* pcyHeight, tagVARIANT varChild)
     {
-        return diw((CWnd*)view, varChild, pxLeft, pyTop, pcxWidth, pcyHeight);
+        return WndAccLocation((CWnd*)view, varChild, pxLeft, pyTop, pcxWidth, pcyHeight);
     }
     internal static unsafe int FormViewAccName(CFormView* view, tagVARIANT varChild, char** pszName)
     {
-        return dix((CWnd*)view, varChild, pszName);
+        return WndAccName((CWnd*)view, varChild, pszName);
     }
     internal static unsafe int FormViewAccChild(CFormView* view, tagVARIANT varChild, IDispatch** ppdispChild)
     {
-        return diy((CWnd*)view, varChild, ppdispChild);
+        return WndAccChild((CWnd*)view, varChild, ppdispChild);
     }
     /// <summary>
     /// Stores the child count and always returns 0 for success.
     /// </summary>
     internal static unsafe int FormViewAccChildCount(CFormView* view, int* pcountChildren)
     {
-        *pcountChildren = diz((CWnd*)view);
+        *pcountChildren = WndAccChildCount((CWnd*)view);
         return 0;
     }
     internal static unsafe int GridControlGetState(CProGridControl* grid)
@@ -810,7 +810,7 @@ internal partial class Module1
     }
     internal static unsafe CWnd* WndGetParent(CWnd* wnd)
     {
-        return dka(GetParent(*(int*)((nint)wnd + 32)));
+        return FromHandle(GetParent(*(int*)((nint)wnd + 32)));
     }
     internal static unsafe int DaoRecordsetGetState(CDaoRecordset* recordset)
     {
@@ -832,11 +832,11 @@ internal partial class Module1
     }
     internal static unsafe int DaoSourceGetRecordsetInfo(CProGridDaoSource* source)
     {
-        return dlh(*(int*)((nint)source + 12));
+        return GetRecordsetInfo(*(int*)((nint)source + 12));
     }
     internal static unsafe int DaoSourceGetRecordsetState(CProGridDaoSource* source)
     {
-        return dkz(*(int*)((nint)source + 12));
+        return GetRecordsetState(*(int*)((nint)source + 12));
     }
     internal static unsafe CProSet* SetSourceGetSet(CProGridSetSource* source)
     {
@@ -844,7 +844,7 @@ internal partial class Module1
     }
     internal static unsafe void SetSourceDestroy(CProGridSetSource* source)
     {
-        cjv((CProGridDaoSource*)source);
+        DestroyProGridDaoSource((CProGridDaoSource*)source);
     }
     internal static unsafe CProGridSet* GridSetSourceGetSet(CProGridGridSetSource* source)
     {
@@ -852,11 +852,11 @@ internal partial class Module1
     }
     internal static unsafe void GridSetSourceDestroy(CProGridGridSetSource* source)
     {
-        cjv((CProGridDaoSource*)source);
+        DestroyProGridDaoSource((CProGridDaoSource*)source);
     }
     internal static unsafe int KorrespondenzListeCreate(CKorrespondenzListe* list, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
     {
-        return dkw((CProFormView*)list, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
+        return ProFormViewCreate((CProFormView*)list, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
     }
     internal static unsafe CKorrespondenzDlg* AdresseViewGetKorrespondenzDlg(CAdresseView* view)
     {
@@ -872,7 +872,7 @@ internal partial class Module1
         {
             if (memory != null)
             {
-                list = cky(memory);
+                list = ConstructKorrespondenzListe(memory);
             }
             else
             {
@@ -895,7 +895,7 @@ internal partial class Module1
     }
     internal static unsafe AFX_MSGMAP* KorrespondenzListeGetMessageMap(CKorrespondenzListe* list)
     {
-        return clc();
+        return KorrespondenzListeMessageMap();
     }
     /// <summary>
     /// Forwards the selection to the correspondence dialog held by the parent view; nothing is sent
@@ -903,7 +903,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int KorrespondenzListeOnSelect(CKorrespondenzListe* list, uint lReturn, int pszReturn)
     {
-        CKorrespondenzDlg* dialog = (CKorrespondenzDlg*)*(int*)((nint)dka(GetParent(*(int*)((nint)list + 32))) + 792);
+        CKorrespondenzDlg* dialog = (CKorrespondenzDlg*)*(int*)((nint)FromHandle(GetParent(*(int*)((nint)list + 32))) + 792);
         if (dialog != null)
         {
             SendMessageW(*(int*)((nint)dialog + 32), 10040, lReturn, pszReturn);
@@ -912,7 +912,7 @@ internal partial class Module1
     }
     internal static unsafe void KorrespondenzListeRefresh(CKorrespondenzListe* list)
     {
-        dkl((CProGridControl*)((nint)list + 336));
+        UpdateGridControl((CProGridControl*)((nint)list + 336));
     }
     internal static unsafe ATL.al* StringArrayElementAt(CStringArray* array, int nIndex)
     {

@@ -36,24 +36,24 @@ namespace std
 internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 {
 	// runtime classes and message maps
-	internal static AFX_MSGMAP* cdk() => null;
-	internal static AFX_MSGMAP* cen() => null;
-	internal static AFX_MSGMAP* cgo() => null;
-	internal static AFX_MSGMAP* chr() => null;
-	internal static AFX_MSGMAP* clc() => null;
-	internal static CRuntimeClass* dhc() => null;
+	internal static AFX_MSGMAP* DialogButtonViewMessageMap() => null;
+	internal static AFX_MSGMAP* DlgSendMeldungMessageMap() => null;
+	internal static AFX_MSGMAP* EreignisDatumDlgMessageMap() => null;
+	internal static AFX_MSGMAP* KorrespondenzDlgMessageMap() => null;
+	internal static AFX_MSGMAP* KorrespondenzListeMessageMap() => null;
+	internal static CRuntimeClass* DialogButtonViewRuntimeClass() => null;
 	internal static CRuntimeClass* dkg() => null;
 
 	// constructors and destructors
-	internal static CDialogButtonView* cdg(CDialogButtonView* b) => b;
-	internal static CKorrespondenzDlg* chk(CKorrespondenzDlg* b) => b;
-	internal static CKorrespondenzListe* cky(CKorrespondenzListe* b) => b;
-	internal static void cjv(CProGridDaoSource* b) { }
+	internal static CDialogButtonView* ConstructDialogButtonView(CDialogButtonView* b) => b;
+	internal static CKorrespondenzDlg* ConstructKorrespondenzDlg(CKorrespondenzDlg* b) => b;
+	internal static CKorrespondenzListe* ConstructKorrespondenzListe(CKorrespondenzListe* b) => b;
+	internal static void DestroyProGridDaoSource(CProGridDaoSource* b) { }
 
 	// CString: GetString, Compare (as wcscmp), Trim, assignment
-	internal static int dis(ATL.al* b, char* psz) => Math.Sign(string.CompareOrdinal(new string(CStringChars(b)), new string(psz)));
-	internal static void diq(ATL.al* b) => *(int*)b = CStringRef(new string(CStringChars(b)).Trim());
-	internal static ATL.al* dhx(ATL.al* b, ATL.al* src)
+	internal static int StringCompare(ATL.al* b, char* psz) => Math.Sign(string.CompareOrdinal(new string(CStringChars(b)), new string(psz)));
+	internal static void StringTrim(ATL.al* b) => *(int*)b = CStringRef(new string(CStringChars(b)).Trim());
+	internal static ATL.al* StringAssign(ATL.al* b, ATL.al* src)
 	{
 		*(int*)b = *(int*)src;
 		return b;
@@ -63,27 +63,20 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static void DDX_Text(CDataExchange* pDX, int nIDC, ATL.al* value) => DDX_Text(pDX, nIDC, (ATL.CString*)value);
 
 	// the correspondence record: save, reload
-	internal static int chx(CKorrespondenzDlg* b, int bNew, int recordId) => 0;
-	internal static void chs(CKorrespondenzDlg* b) { }
+	internal static int KorrespondenzDlgSaveRecord(CKorrespondenzDlg* b, int bNew, int recordId) => 0;
+	internal static void KorrespondenzDlgReload(CKorrespondenzDlg* b) { }
 
 	// windows, views, record sets
 	internal static void ceq(CDlgSendMeldung* b, CWnd* item, int state) { }
 	internal static int cfk(CDialog* b, ushort nIDTemplate, CWnd* pParentWnd) => 0;
-	internal static int dgy(CProView* b, tagCREATESTRUCTW* lpCreateStruct) => 0;
+	internal static int ProViewOnCreate(CProView* b, tagCREATESTRUCTW* lpCreateStruct) => 0;
 	internal static void dhf(CDialog* b) { }
-	internal static int dhm(CWnd* b) => 0;
-	internal static int dhp(CWnd* b, int bSaveAndValidate) => 1;
-	internal static int dhw(CGdiObject* b, void* hObject) => 1;
-	internal static CWnd* dif(CWnd* b, int nID) => null;
-	internal static int div(CWnd* b, int xLeft, int yTop, tagVARIANT* pvarChild) => 0;
-	internal static int diw(CWnd* b, tagVARIANT varChild, int* pxLeft, int* pyTop, int* pcxWidth, int* pcyHeight) => 0;
-	internal static int dix(CWnd* b, tagVARIANT varChild, char** pszName) => 0;
-	internal static int diy(CWnd* b, tagVARIANT varChild, IDispatch** ppdispChild) => 0;
-	internal static int diz(CWnd* b) => 0;
+	internal static int WndAccHitTest(CWnd* b, int xLeft, int yTop, tagVARIANT* pvarChild) => 0;
+	internal static int WndAccLocation(CWnd* b, tagVARIANT varChild, int* pxLeft, int* pyTop, int* pcxWidth, int* pcyHeight) => 0;
+	internal static int WndAccName(CWnd* b, tagVARIANT varChild, char** pszName) => 0;
+	internal static int WndAccChild(CWnd* b, tagVARIANT varChild, IDispatch** ppdispChild) => 0;
+	internal static int WndAccChildCount(CWnd* b) => 0;
 	internal static void djl(CProFormView* b, int nMessage, int lParam) { }
-	internal static CWnd* dka(HWND__* hWnd) => null;
-	internal static int dkw(CProFormView* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) => 0;
-	internal static void dkl(CProGridControl* b) { }
-	internal static int dkz(int recordset) => 0;
-	internal static int dlh(int recordset) => 0;
+	internal static int GetRecordsetState(int recordset) => 0;
+	internal static int GetRecordsetInfo(int recordset) => 0;
 }
