@@ -539,8 +539,7 @@ namespace de.melsavan.pleditor.generator.compare
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 98, 98, 108 })]
 		public virtual int getChildCount()
 		{
-			int result = children.size();
-			return result;
+			return children.size();
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -73,8 +73,7 @@ namespace de.melsavan.pleditor.generator.compare2
 			catch (ComparedNode.BreakException)
 			{
 			}
-			string result = displayvalueBuffer.toString();
-			return result;
+			return displayvalueBuffer.toString();
 		}
 
 		public virtual void addChild(ComparedNode node)

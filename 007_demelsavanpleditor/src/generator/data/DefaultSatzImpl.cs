@@ -199,8 +199,7 @@ namespace de.melsavan.pleditor.generator.data
 		public virtual string getString(FeldDeskriptorInterface pDeskriptor)
 		{
 			object value = getValue(pDeskriptor);
-			string result = ((value == null) ? "" : ((!(value is Number)) ? Object.instancehelper_toString(value) : new NumberValue(((Number)value).doubleValue()).asString()));
-			return result;
+			return ((value == null) ? "" : ((!(value is Number)) ? Object.instancehelper_toString(value) : new NumberValue(((Number)value).doubleValue()).asString()));
 		}
 
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining), IKVM.Attributes.Throws(new string[] { "java.lang.NoSuchFieldException", "java.lang.ArrayIndexOutOfBoundsException" }), IKVM.Attributes.LineNumberTable(new byte[] { 160, 178, 131, 109, 163, 146, 105, 114, 131, 200, 162, 138 })]

@@ -48,8 +48,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             {
                 throw new IllegalArgumentException(new StringBuffer("Material-Refrenz ").append(reference).append(" unbekannt").toString());
             }
-            string result = (string)this.materialNamen.get(reference);
-            return result;
+            return (string)this.materialNamen.get(reference);
         }
     }
 }

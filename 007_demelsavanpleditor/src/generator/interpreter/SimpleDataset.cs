@@ -203,8 +203,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         /// </summary>
         private string getThousandPointEscaped()
         {
-            var value = getThousandPoint() == null ? null : getThousandPoint() == (".") ? "\\." : getThousandPoint();
-            return value;
+            return getThousandPoint() == null ? null : getThousandPoint() == (".") ? "\\." : getThousandPoint();
         }
 
         /// <summary>

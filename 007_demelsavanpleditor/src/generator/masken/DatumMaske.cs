@@ -101,8 +101,7 @@ namespace de.melsavan.pleditor.generator.masken
 			try
 			{
 				SimpleDateFormat simpleDateFormat = DatumMaske.createSimpleDateFormat(this.maske);
-				Date result = simpleDateFormat.parse(text);
-				return result;
+				return simpleDateFormat.parse(text);
 			}
 			catch (System.Exception ex)
 			{

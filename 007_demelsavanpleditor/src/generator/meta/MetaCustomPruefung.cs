@@ -154,8 +154,7 @@ namespace de.melsavan.pleditor.generator.meta
 				java.lang.Integer value = (java.lang.Integer) (System.Object) feldID_position.get(feld.getId());
 				if (value != null)
 				{
-					int ipos = value.intValue();
-					return ipos;
+					return value.intValue();
 				}
 				else
 				{

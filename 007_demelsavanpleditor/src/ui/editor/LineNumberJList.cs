@@ -129,8 +129,7 @@ namespace de.melsavan.pleditor.ui.editor
 			javax.swing.text.Document document = textComponent.getDocument();
 			Element root = document.getDefaultRootElement();
 			int caretPosition = textComponent.getCaretPosition();
-			int cursorLine = root.getElementIndex(caretPosition);
-			return cursorLine;
+			return root.getElementIndex(caretPosition);
 		}
 
 		/// <summary>

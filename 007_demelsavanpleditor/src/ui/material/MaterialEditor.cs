@@ -45,8 +45,7 @@ namespace de.melsavan.pleditor.ui.material
                     stringBuffer.append(']');
                 }
             }
-            string name = stringBuffer.toString();
-            return name;
+            return stringBuffer.toString();
         }
 
         public MaterialTableModel(global::java.util.List _structure, ReferenzMaterialienInterface _refInterface)

@@ -60,8 +60,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
         [LineNumberTable(137)]
         public virtual string getName()
         {
-            string fullName = new StringBuffer().append(this.name).append(this.getDimensionenAlsString()).toString();
-            return fullName;
+            return new StringBuffer().append(this.name).append(this.getDimensionenAlsString()).toString();
         }
 
         public virtual string getZusatz()
@@ -80,8 +79,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
         public virtual string getBaseName()
         {
             int start = global::java.lang.String.instancehelper_lastIndexOf(this.getName(), '.') + 1;
-            string baseName = global::java.lang.String.instancehelper_substring(this.getName(), start, global::java.lang.String.instancehelper_length(this.getName()));
-            return baseName;
+            return global::java.lang.String.instancehelper_substring(this.getName(), start, global::java.lang.String.instancehelper_length(this.getName()));
         }
         
         public virtual int[] getDimensionen()
@@ -165,22 +163,19 @@ namespace de.melsavan.pleditor.generator.codegen.doku
         [LineNumberTable(225)]
         public virtual int compareTo(object other)
         {
-            int result = global::java.lang.String.instancehelper_compareTo(this.toString(), global::java.lang.Object.instancehelper_toString(other));
-            return result;
+            return global::java.lang.String.instancehelper_compareTo(this.toString(), global::java.lang.Object.instancehelper_toString(other));
         }
 
         [LineNumberTable(233)]
         public override bool equals(object other)
         {
-            bool result = global::java.lang.String.instancehelper_equals(this.id, other is DokuElement ? ((DokuElement)other).id : other);
-            return result;
+            return global::java.lang.String.instancehelper_equals(this.id, other is DokuElement ? ((DokuElement)other).id : other);
         }
 
         [LineNumberTable(243)]
         public override int hashCode()
         {
-            int result = global::java.lang.String.instancehelper_hashCode(this.id);
-            return result;
+            return global::java.lang.String.instancehelper_hashCode(this.id);
         }
 
         // Lets .NET sorting use the same order as compareTo.

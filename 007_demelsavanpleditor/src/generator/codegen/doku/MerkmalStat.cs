@@ -426,8 +426,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
         /// </summary>
         public virtual ArrayList getTopicReferences(string merkmalId)
         {
-            ArrayList arrayList = new ArrayList((HashSet) this.topicReferences.get(merkmalId));
-            return arrayList;
+            return new ArrayList((HashSet) this.topicReferences.get(merkmalId));
         }
     }
 }

@@ -1151,8 +1151,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
         protected internal virtual Scope createPlausiScopes(MetaPlausibilisierung p, Hashtable kontexte)
         {
             TbScopeBuilder tbsb = new TbScopeBuilder(new GenericSymbolDescriptorFactory());
-            Scope rootScope = tbsb.createScopes(p, kontexte, true);
-            return rootScope;
+            return tbsb.createScopes(p, kontexte, true);
         }
 
         private void processPlausiThemenBereiche(MetaPlausibilisierung p)

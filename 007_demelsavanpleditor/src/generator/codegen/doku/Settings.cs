@@ -427,8 +427,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
 			// minutes. The quotes make the hyphen literal rather than a pattern letter, and
 			// Locale.GERMANY fixes the locale.
 			java.text.SimpleDateFormat simpleDateFormat = new java.text.SimpleDateFormat("dd.MM.yyyy '-' HH:mm", java.util.Locale.GERMANY);
-			string result = simpleDateFormat.format(date);
-			return result;
+			return simpleDateFormat.format(date);
 		}
 	}
 }

@@ -1055,8 +1055,7 @@ internal class MappingProgramCodeGenerator : global::java.lang.Object
 
     public virtual string createMappingProgram(MetaPlausibilisierung plausi, int mappingDirection)
     {
-        string ret = createMappingProgram(plausi, mappingDirection, null, null);
-        return ret;
+        return createMappingProgram(plausi, mappingDirection, null, null);
     }
 
     public virtual string createMappingProgram(MetaPLMaterial plausi, int mappingDirection)

@@ -53,8 +53,7 @@ namespace de.melsavan.pleditor.generator.codegen.mapping
 		})]
 		public virtual string createMappingProgram(Mapping @in)
 		{
-			string result = this.createMappingProgram(@in, null, null);
-			return result;
+			return this.createMappingProgram(@in, null, null);
 		}
 		
 		[LineNumberTable(103)]
@@ -103,8 +102,7 @@ namespace de.melsavan.pleditor.generator.codegen.mapping
 		{
 			MappingProgramGenerator.MappingCodeGenerator mappingCodeGenerator = new MappingProgramGenerator.MappingCodeGenerator(this, collection, collection2);
 			mappingCodeGenerator.generate(@in);
-			string result = mappingCodeGenerator.getMappingCode();
-			return result;
+			return mappingCodeGenerator.getMappingCode();
 		}
 		
 		[LineNumberTable(new byte[]

@@ -18,8 +18,7 @@ public PrettyPrinterUtil(string code) {
 
 public virtual string getAllCommentsPreviousToken(int position, bool keepFormatting) {
     int start = findCommentPreviousToken(position);
-    string comment = getCommentFromPosition(start, position, keepFormatting);
-    return comment;
+    return getCommentFromPosition(start, position, keepFormatting);
 }
 
 public virtual int findTokenEnd(int position) {

@@ -89,8 +89,7 @@ namespace de.melsavan.pleditor.generator.runtime.refdat
 		public virtual global::de.melsavan.pleditor.generator.runtime.plausi.SatzInterface[] gibSaetzeGefiltert(global::de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorInterface[] felder, global::de.melsavan.pleditor.generator.runtime.plausi.SatzFilter satzFilter, global::de.melsavan.pleditor.generator.runtime.plausi.MaterialDeskriptorInterface deskriptor)
 		{
 			ReferenzDateiZugriffInterface referenzdateiZugriff = this.getReferenzdateiZugriff(deskriptor);
-			global::de.melsavan.pleditor.generator.runtime.plausi.SatzInterface[] array = referenzdateiZugriff.gibSaetzeGefiltert(felder, satzFilter, deskriptor);
-			return array;
+			return referenzdateiZugriff.gibSaetzeGefiltert(felder, satzFilter, deskriptor);
 		}
 
 		public virtual string getAktuelleVersion(string referenzMaterialName)

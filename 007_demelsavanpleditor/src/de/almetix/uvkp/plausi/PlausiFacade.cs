@@ -49,8 +49,7 @@ namespace de.almetix.uvkp.plausi
 		public virtual global::de.almetix.uvkp.plausi.PlausiResult doPlausi(string str1, string str2)
 		{
 			global::de.almetix.uvkp.plausi.runtime.PlausiPerformer plausiPerformer = new global::de.almetix.uvkp.plausi.runtime.PlausiPerformer();
-			global::de.almetix.uvkp.plausi.PlausiResult result = plausiPerformer.doPlausi(str1, str2);
-			return result;
+			return plausiPerformer.doPlausi(str1, str2);
 		}
 
 		[LineNumberTable(new byte[] { 17, 104 })]

@@ -150,8 +150,7 @@ namespace de.melsavan.pleditor.generator.runtime.refdat.csv
 		[Throws(new string[] { "java.lang.NoSuchFieldException", "java.lang.ArrayIndexOutOfBoundsException", "de.melsavan.pleditor.generator.runtime.plausi.WertNichtTypgerechtException" })]
 		public virtual string getString(global::de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorInterface feld)
 		{
-			string value = this.getValue(feld);
-			return value;
+			return this.getValue(feld);
 		}
 
 		/// <summary>

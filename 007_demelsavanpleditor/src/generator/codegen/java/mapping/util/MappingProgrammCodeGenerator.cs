@@ -251,8 +251,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping.util
 				this.error(id, new StringBuffer(String.valueOf((object)id.toString())).append(" ist nicht in diesem Gueltigkeitsbereich definiert ").append("(Scope:").append(this.hvNamespace()).append(")").toString());
 				return null;
 			}
-			SymbolDescriptor result = this.hvScope().symbolDescriptor(id, this.hvNamespace());
-			return result;
+			return this.hvScope().symbolDescriptor(id, this.hvNamespace());
 		}
 
 		private ScopeImpl scope;
