@@ -65,11 +65,11 @@ internal unsafe partial class Module1
 
 internal unsafe partial class Module1
 {
-	internal static CObject* cmv() { CTabView* _p1 = ((CTabView*)(@new(184))); bool constructed = false; CTabView* result; try { if (_p1 != null) result = cmz(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), _p1); } return ((CObject*)(result)); }
+	internal static CObject* cmv() { CTabView* _p1 = ((CTabView*)(@new(184))); bool constructed = false; CTabView* result; try { if (_p1 != null) result = ConstructTabView(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), _p1); } return ((CObject*)(result)); }
 	
 	internal static CRuntimeClass* cmw() { return diz(); }
 	
-	internal static AFX_MSGMAP* cnc(CTabView* b) { return cnd(); }
+	internal static AFX_MSGMAP* cnc(CTabView* b) { return TabViewMessageMap(); }
 	
 	internal static int cnf(CTabView* b, uint wParam, int lParam) { return 0; }
 	
@@ -91,7 +91,7 @@ internal unsafe partial class Module1
 	
 	internal static ETSLayoutMgr.layResizeMode cnt(ETSLayoutMgr.layResizeMode m1, ETSLayoutMgr.layResizeMode m2) { return m1 | m2; }
 	
-	internal static int cnw(CWeitereDlg* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) { return dlj(((CProFormView*)(b)), lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext); }
+	internal static int cnw(CWeitereDlg* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) { return ProFormViewCreate(((CProFormView*)(b)), lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext); }
 	
 	/// <summary>
 	/// Stores the selected employee both in the view and in the shared configuration, so other
@@ -115,7 +115,7 @@ internal unsafe partial class Module1
 	
 	internal static void coh(fc* b) { djb(((CDaoRecordset*)(b))); }
 	
-	internal static CObject* coi() { CWeitereDlg* _p1 = ((CWeitereDlg*)(@new(1192))); bool constructed = false; CWeitereDlg* result; try { if (_p1 != null) result = com(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), _p1); } return ((CObject*)(result)); }
+	internal static CObject* coi() { CWeitereDlg* _p1 = ((CWeitereDlg*)(@new(1192))); bool constructed = false; CWeitereDlg* result; try { if (_p1 != null) result = ConstructWeitereDlg(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), _p1); } return ((CObject*)(result)); }
 	
 	internal static CRuntimeClass* coj() { return dlh(); }
 	
@@ -125,7 +125,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void cor(CWeitereDlg* b, CDataExchange* pDX) { DDX_Control(pDX, 17012, ((CWnd*)((nint)b + 392) )); DDX_Text(pDX, 17014, ((CString*)((nint)b + 356) )); ProDDX_Date(pDX, 17015, ((ATL.COleDateTime*)((nint)b + 328) ), 0); DDX_Control(pDX, 17015, ((CWnd*)((nint)b + 912) )); DDX_Text(pDX, 17017, ((CString*)((nint)b + 352) )); ProDDX_Date(pDX, 17018, ((ATL.COleDateTime*)((nint)b + 340) ), 0); DDX_Control(pDX, 17018, ((CWnd*)((nint)b + 1048) )); DDX_Check(pDX, 3006, ((int*)((nint)b + 368) )); DDX_CBIndex(pDX, 1025, ((int*)((nint)b + 372) )); DDX_Check(pDX, 3007, ((int*)((nint)b + 376) )); DDX_CBIndex(pDX, 1026, ((int*)((nint)b + 380) )); DDX_CBIndex(pDX, 3008, ((int*)((nint)b + 384) )); }
 	
-	internal static AFX_MSGMAP* cos(CWeitereDlg* b) { return cot(); }
+	internal static AFX_MSGMAP* cos(CWeitereDlg* b) { return WeitereDlgMessageMap(); }
 	
 	internal static int cpd(CWeitereDlg* b) { return 1; }
 	
@@ -148,21 +148,21 @@ internal unsafe partial class Module1
 	internal static int cpk(CWeitereDlg* b) { if ((*(((int*)((nint)b + 900) ))) != 0) { if (cpj(b, 0, (*(((int*)((nint)b + 892) )))) != 0) { return 1; } return 0; } int n = (*(((int*)((nint)b + 892) ))); if (n > 0 && cpj(b, 0, n) == 0) return 0; return 1; }
 	
 	/// <summary>
-	/// Clears the parent view's list at offset 796 with dia(..., 0). A non-zero lParam names the
+	/// Clears the parent view's list at offset 796 with ShowWindow(..., 0). A non-zero lParam names the
 	/// wanted entry, and the combo box at offset 392 is updated only when its value differs, so a
 	/// matching selection triggers no redundant refresh.
 	/// </summary>
-	internal static int cpl(CWeitereDlg* b, uint wParam, int lParam) { CWnd* pAnfView = dkw(GetParent(*(((int*)((nint)b + 32) )))); if ((*(((int*)((nint)pAnfView + 796) ))) != 0) dia(((CWnd*)((nint)(*(((int*)((nint)pAnfView + 796) ))))), 0); if (lParam != 0) { CWnd* pField = ((CWnd*)((nint)b + 392) ); if (djv(pField) != lParam) dju(((CProComboBoxNet*)(pField))); } return 0; }
+	internal static int cpl(CWeitereDlg* b, uint wParam, int lParam) { CWnd* pAnfView = FromHandle(GetParent(*(((int*)((nint)b + 32) )))); if ((*(((int*)((nint)pAnfView + 796) ))) != 0) ShowWindow(((CWnd*)((nint)(*(((int*)((nint)pAnfView + 796) ))))), 0); if (lParam != 0) { CWnd* pField = ((CWnd*)((nint)b + 392) ); if (djv(pField) != lParam) dju(((CProComboBoxNet*)(pField))); } return 0; }
 	
-	internal static int cpm(CWeitereDlg* b, uint wParam, int lParam) { CWnd* pAnfView = dkw(GetParent(*(((int*)((nint)b + 32) )))); if ((*(((int*)((nint)pAnfView + 796) ))) != 0) dia(((CWnd*)((nint)(*(((int*)((nint)pAnfView + 796) ))))), 5); return 0; }
+	internal static int cpm(CWeitereDlg* b, uint wParam, int lParam) { CWnd* pAnfView = FromHandle(GetParent(*(((int*)((nint)b + 32) )))); if ((*(((int*)((nint)pAnfView + 796) ))) != 0) ShowWindow(((CWnd*)((nint)(*(((int*)((nint)pAnfView + 796) ))))), 5); return 0; }
 	
 	internal static int cpo(CWeitereDlg* b, uint wParam, int lParam) { djt(((CProFormView*)(b)), 10035, 0); return 1; }
 	
 	/// <summary>
-	/// Passes 5 or 0 as the show command to dia (SW_SHOW or SW_HIDE), so the child-bonus controls
+	/// Passes 5 or 0 as the show command to ShowWindow (SW_SHOW or SW_HIDE), so the child-bonus controls
 	/// are shown or hidden together.
 	/// </summary>
-	internal static void cpu(CWeitereDlg* b, int bKinderBonus) { int bEnable = (bKinderBonus != 0) ? 5 : 0; dia(dll(((CWnd*)(b)), 1026), bEnable); dia(dll(((CWnd*)(b)), 3086), bEnable); dia(dll(((CWnd*)(b)), 3087), bEnable); dia(dll(((CWnd*)(b)), 3008), bEnable); }
+	internal static void cpu(CWeitereDlg* b, int bKinderBonus) { int bEnable = (bKinderBonus != 0) ? 5 : 0; ShowWindow(GetDlgItem(((CWnd*)(b)), 1026), bEnable); ShowWindow(GetDlgItem(((CWnd*)(b)), 3086), bEnable); ShowWindow(GetDlgItem(((CWnd*)(b)), 3087), bEnable); ShowWindow(GetDlgItem(((CWnd*)(b)), 3008), bEnable); }
 	
 	/// <summary>
 	/// Updates run with the flag from dki set to 1 and end by setting it back to 0, so change
@@ -171,7 +171,7 @@ internal unsafe partial class Module1
 	/// parent view's value at offset 816 minus one, which is a zero-based index. In every other
 	/// case the index is reset to 0 when the child bonus is off.
 	/// </summary>
-	internal static void cpv(CWeitereDlg* b) { dki(((CWnd*)(b)), 1); cpu(b, (*(((int*)((nint)b + 376) )))); int bKinder = (*(((int*)((nint)b + 376) ))); if (bKinder != 0 && (*(((int*)((nint)b + 380) ))) == 0) *(((int*)((nint)b + 380) )) = (*(((int*)((nint)b + 372) ))); else if (bKinder == 0) *(((int*)((nint)b + 380) )) = 0; if (bKinder != 0 && (*(((int*)((nint)b + 384) ))) == 0) { CWnd* pAnfView = dkw(GetParent(*(((int*)((nint)b + 32) )))); *(((int*)((nint)b + 384) )) = ((*(((int*)((nint)pAnfView + 816) ))) - 1); } else if (bKinder == 0) *(((int*)((nint)b + 384) )) = 0; dki(((CWnd*)(b)), 0); }
+	internal static void cpv(CWeitereDlg* b) { dki(((CWnd*)(b)), 1); cpu(b, (*(((int*)((nint)b + 376) )))); int bKinder = (*(((int*)((nint)b + 376) ))); if (bKinder != 0 && (*(((int*)((nint)b + 380) ))) == 0) *(((int*)((nint)b + 380) )) = (*(((int*)((nint)b + 372) ))); else if (bKinder == 0) *(((int*)((nint)b + 380) )) = 0; if (bKinder != 0 && (*(((int*)((nint)b + 384) ))) == 0) { CWnd* pAnfView = FromHandle(GetParent(*(((int*)((nint)b + 32) )))); *(((int*)((nint)b + 384) )) = ((*(((int*)((nint)pAnfView + 816) ))) - 1); } else if (bKinder == 0) *(((int*)((nint)b + 384) )) = 0; dki(((CWnd*)(b)), 0); }
 	
 	internal static void cpw(fc* b, CDaoFieldExchange* pFX, char* lpszName, int* value) { }
 	
@@ -179,15 +179,15 @@ internal unsafe partial class Module1
 	
 	internal static bool cpz(CString* str1, CString* str2) { return djf(str1, dhx(((CSimpleString*)(str2)))) != 0; }
 	
-	internal static int cqh(CFormView* b, int xLeft, int yTop, tagVARIANT* pvarChild) { return djm(((CWnd*)(b)), xLeft, yTop, pvarChild); }
+	internal static int cqh(CFormView* b, int xLeft, int yTop, tagVARIANT* pvarChild) { return WndAccHitTest(((CWnd*)(b)), xLeft, yTop, pvarChild); }
 	
-	internal static int cqi(CFormView* b, int* pxLeft, int* pyTop, int* pcxWidth, int* pcyHeight, tagVARIANT varChild) { return djn(((CWnd*)(b)), varChild, pxLeft, pyTop, pcxWidth, pcyHeight); }
+	internal static int cqi(CFormView* b, int* pxLeft, int* pyTop, int* pcxWidth, int* pcyHeight, tagVARIANT varChild) { return WndAccLocation(((CWnd*)(b)), varChild, pxLeft, pyTop, pcxWidth, pcyHeight); }
 	
-	internal static int cqj(CFormView* b, tagVARIANT varChild, char** pszName) { return djo(((CWnd*)(b)), varChild, pszName); }
+	internal static int cqj(CFormView* b, tagVARIANT varChild, char** pszName) { return WndAccName(((CWnd*)(b)), varChild, pszName); }
 	
-	internal static int cqk(CFormView* b, tagVARIANT varChild, IDispatch** ppdispChild) { return djp(((CWnd*)(b)), varChild, ppdispChild); }
+	internal static int cqk(CFormView* b, tagVARIANT varChild, IDispatch** ppdispChild) { return WndAccChild(((CWnd*)(b)), varChild, ppdispChild); }
 	
-	internal static int cql(CFormView* b, int* pcountChildren) { *pcountChildren = ((int)(djq(((CWnd*)(b))))); return 0; }
+	internal static int cql(CFormView* b, int* pcountChildren) { *pcountChildren = ((int)(WndAccChildCount(((CWnd*)(b))))); return 0; }
 	
 	internal static void cqm() { }
 	
@@ -213,7 +213,7 @@ internal unsafe partial class Module1
 	
 	internal static void cqv(AFX_EXCEPTION_LINK* b) { AfxTryCleanup(); }
 	
-	internal static CWnd* cqw(CWnd* b) { return dkw(GetParent(*(((int*)((nint)b + 32) )))); }
+	internal static CWnd* cqw(CWnd* b) { return FromHandle(GetParent(*(((int*)((nint)b + 32) )))); }
 	
 	internal static CSize* cqx(CSize* b, int initCX, int initCY) { *((int*)(b)) = initCX; *(((int*)((nint)b + 4) )) = initCY; return b; }
 	
@@ -227,29 +227,29 @@ internal unsafe partial class Module1
 	
 	internal static CProSet* crr(CProGridSetSource* b) { return ((CProSet*)(*(((int*)((nint)b + 12) )))); }
 	
-	internal static void crt(CProGridSetSource* b) { crd(((CProGridDaoSource*)(b))); }
+	internal static void crt(CProGridSetSource* b) { DestroyProGridDaoSource(((CProGridDaoSource*)(b))); }
 	
 	internal static CProGridSet* crv(CProGridGridSetSource* b) { return ((CProGridSet*)(*(((int*)((nint)b + 12) )))); }
 	
-	internal static void crx(CProGridGridSetSource* b) { crd(((CProGridDaoSource*)(b))); }
+	internal static void crx(CProGridGridSetSource* b) { DestroyProGridDaoSource(((CProGridDaoSource*)(b))); }
 	
-	internal static int crz(CWeitereListe* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) { return dlj(((CProFormView*)(b)), lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext); }
+	internal static int crz(CWeitereListe* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) { return ProFormViewCreate(((CProFormView*)(b)), lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext); }
 	
 	internal static CWeitereDlg* csb(CLohn_PerSonstView* b) { return ((CWeitereDlg*)(*(((int*)((nint)b + 792) )))); }
 	
-	internal static CObject* csc() { CWeitereListe* _p1 = ((CWeitereListe*)(@new(2552))); bool constructed = false; CWeitereListe* result; try { if (_p1 != null) result = csg(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), _p1); } return ((CObject*)(result)); }
+	internal static CObject* csc() { CWeitereListe* _p1 = ((CWeitereListe*)(@new(2552))); bool constructed = false; CWeitereListe* result; try { if (_p1 != null) result = ConstructWeitereListe(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), _p1); } return ((CObject*)(result)); }
 	
 	internal static CRuntimeClass* csd() { return dlh(); }
 	
-	internal static AFX_MSGMAP* csj(CWeitereListe* b) { return csk(); }
+	internal static AFX_MSGMAP* csj(CWeitereListe* b) { return WeitereListeMessageMap(); }
 	
 	/// <summary>
 	/// Forwards the list's return to the detail dialog with message 10040. Nothing is sent when the
 	/// view holds no dialog, yet the call still reports 1 as handled.
 	/// </summary>
-	internal static int csl(CWeitereListe* b, uint lReturn, int pszReturn) { CWnd* weitereView = dkw(GetParent(*(((int*)((nint)b + 32) )))); CWeitereDlg* weitereDlg = ((CWeitereDlg*)(*(((int*)((nint)weitereView + 792) )))); if (weitereDlg != null) SendMessageW(*(((int*)((nint)weitereDlg + 32) )), 10040, lReturn, pszReturn); return 1; }
+	internal static int csl(CWeitereListe* b, uint lReturn, int pszReturn) { CWnd* weitereView = FromHandle(GetParent(*(((int*)((nint)b + 32) )))); CWeitereDlg* weitereDlg = ((CWeitereDlg*)(*(((int*)((nint)weitereView + 792) )))); if (weitereDlg != null) SendMessageW(*(((int*)((nint)weitereDlg + 32) )), 10040, lReturn, pszReturn); return 1; }
 	
-	internal static void csn(CWeitereListe* b) { dlq(((CProGridControl*)((nint)b + 336) )); }
+	internal static void csn(CWeitereListe* b) { UpdateGridControl(((CProGridControl*)((nint)b + 336) )); }
 	
 	internal static CObject* csp(CObject* b) { return b; }
 	
@@ -264,9 +264,9 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Appends at index count, so the returned index is the old size; for an empty array it is 0.
 	/// </summary>
-	internal static int csw(CStringArray* b, CString* newElement) { int nIndex = *(((int*)((nint)b + 8) )); dlt(b, nIndex, newElement); return nIndex; }
+	internal static int csw(CStringArray* b, CString* newElement) { int nIndex = *(((int*)((nint)b + 8) )); SetAtGrow(b, nIndex, newElement); return nIndex; }
 	
-	internal static int csx(CUIntArray* b, uint newElement) { int nIndex = *(((int*)((nint)b + 8) )); dlu(b, nIndex, newElement); return nIndex; }
+	internal static int csx(CUIntArray* b, uint newElement) { int nIndex = *(((int*)((nint)b + 8) )); SetAtGrow(b, nIndex, newElement); return nIndex; }
 	
 	internal static void csy(CProGridSet* b, int bSQLDynamisch) { *(((int*)((nint)b + 224) )) = bSQLDynamisch; }
 	
@@ -296,17 +296,17 @@ internal unsafe partial class Module1
 	
 	internal static int ctn(CAdresseBasisDlg* b) { return 1; }
 	
-	internal static int cto(CAdresseBasisDlg* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) { return dlj(((CProFormView*)(b)), lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext); }
+	internal static int cto(CAdresseBasisDlg* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) { return ProFormViewCreate(((CProFormView*)(b)), lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext); }
 
 	internal static void ctp(CAdresseBasisDlg* b) { }
 	
 	internal static int ctr(CAdresseBasisDlg* b, uint lReturn, int pszReturn) { return 1; }
 
-	internal static AFX_MSGMAP* ctv(CAdresseBasisDlg* b) { return ctw(); }
+	internal static AFX_MSGMAP* ctv(CAdresseBasisDlg* b) { return AdresseBasisDlgMessageMap(); }
 	
 	internal static CAdresseListe* cud(CLohn_PerSonstView* b) { return ((CAdresseListe*)(*(((int*)((nint)b + 788) )))); }
 	
-	internal static CObject* cue() { CAdressePerFinDlg* _p1 = ((CAdressePerFinDlg*)(@new(712))); bool constructed = false; CAdressePerFinDlg* result; try { if (_p1 != null) result = cui(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), _p1); } return ((CObject*)(result)); }
+	internal static CObject* cue() { CAdressePerFinDlg* _p1 = ((CAdressePerFinDlg*)(@new(712))); bool constructed = false; CAdressePerFinDlg* result; try { if (_p1 != null) result = ConstructAdressePerFinDlg(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), _p1); } return ((CObject*)(result)); }
 	
 	internal static CRuntimeClass* cuf() { return dlh(); }
 	
@@ -316,7 +316,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void cun(CAdressePerFinDlg* b, CDataExchange* pDX) { DDX_Control(pDX, 4003, ((CWnd*)((nint)b + 464) )); DDX_Text(pDX, 4003, ((CString*)((nint)b + 332) )); DDX_Text(pDX, 4004, ((CString*)((nint)b + 340) )); DDX_Text(pDX, 4009, ((CString*)((nint)b + 348) )); DDX_Text(pDX, 4308, ((CString*)((nint)b + 356) )); DDX_Text(pDX, 4006, ((CString*)((nint)b + 364) )); DDX_Text(pDX, 4002, ((CString*)((nint)b + 372) )); DDX_Text(pDX, 7000, ((CString*)((nint)b + 380) )); DDX_Check(pDX, 4317, ((int*)((nint)b + 436) )); DDX_Text(pDX, 4305, ((CString*)((nint)b + 388) )); DDX_Text(pDX, 4312, ((CString*)((nint)b + 396) )); DDX_Text(pDX, 4315, ((CString*)((nint)b + 404) )); DDX_Text(pDX, 4062, ((CString*)((nint)b + 412) )); DDX_Text(pDX, 4011, ((CString*)((nint)b + 420) )); DDX_Text(pDX, 4310, ((CString*)((nint)b + 428) )); }
 	
-	internal static AFX_MSGMAP* cuo(CAdressePerFinDlg* b) { return cup(); }
+	internal static AFX_MSGMAP* cuo(CAdressePerFinDlg* b) { return AdressePerFinDlgMessageMap(); }
 }
 
 internal unsafe partial class Module1
@@ -326,82 +326,82 @@ internal unsafe partial class Module1
 	/// box at 436 to 440. Comparing against this snapshot later shows which fields were edited; a
 	/// field added to cun needs a matching line here.
 	/// </summary>
-	internal static void cuz(CAdressePerFinDlg* b) { dhu(((CString*)((nint)b + 336) ), ((CString*)((nint)b + 332) )); dhu(((CString*)((nint)b + 344) ), ((CString*)((nint)b + 340) )); dhu(((CString*)((nint)b + 352) ), ((CString*)((nint)b + 348) )); dhu(((CString*)((nint)b + 360) ), ((CString*)((nint)b + 356) )); dhu(((CString*)((nint)b + 368) ), ((CString*)((nint)b + 364) )); dhu(((CString*)((nint)b + 376) ), ((CString*)((nint)b + 372) )); dhu(((CString*)((nint)b + 384) ), ((CString*)((nint)b + 380) )); *(((int*)((nint)b + 440) )) = ((int)((*(((int*)((nint)b + 436) ))))); dhu(((CString*)((nint)b + 392) ), ((CString*)((nint)b + 388) )); dhu(((CString*)((nint)b + 400) ), ((CString*)((nint)b + 396) )); dhu(((CString*)((nint)b + 408) ), ((CString*)((nint)b + 404) )); dhu(((CString*)((nint)b + 416) ), ((CString*)((nint)b + 412) )); dhu(((CString*)((nint)b + 424) ), ((CString*)((nint)b + 420) )); dhu(((CString*)((nint)b + 432) ), ((CString*)((nint)b + 428) )); }
+	internal static void cuz(CAdressePerFinDlg* b) { StringAssign(((CString*)((nint)b + 336) ), ((CString*)((nint)b + 332) )); StringAssign(((CString*)((nint)b + 344) ), ((CString*)((nint)b + 340) )); StringAssign(((CString*)((nint)b + 352) ), ((CString*)((nint)b + 348) )); StringAssign(((CString*)((nint)b + 360) ), ((CString*)((nint)b + 356) )); StringAssign(((CString*)((nint)b + 368) ), ((CString*)((nint)b + 364) )); StringAssign(((CString*)((nint)b + 376) ), ((CString*)((nint)b + 372) )); StringAssign(((CString*)((nint)b + 384) ), ((CString*)((nint)b + 380) )); *(((int*)((nint)b + 440) )) = ((int)((*(((int*)((nint)b + 436) ))))); StringAssign(((CString*)((nint)b + 392) ), ((CString*)((nint)b + 388) )); StringAssign(((CString*)((nint)b + 400) ), ((CString*)((nint)b + 396) )); StringAssign(((CString*)((nint)b + 408) ), ((CString*)((nint)b + 404) )); StringAssign(((CString*)((nint)b + 416) ), ((CString*)((nint)b + 412) )); StringAssign(((CString*)((nint)b + 424) ), ((CString*)((nint)b + 420) )); StringAssign(((CString*)((nint)b + 432) ), ((CString*)((nint)b + 428) )); }
 	
 	/// <summary>
-	/// The pointer at offset 788 is checked for null before dia(..., 5), because the list may not
+	/// The pointer at offset 788 is checked for null before ShowWindow(..., 5), because the list may not
 	/// exist yet.
 	/// </summary>
-	internal static int cvc(CAdressePerFinDlg* b, uint wParam, int lParam) { CWnd* addrView = dkw(GetParent(*(((int*)((nint)b + 32) )))); if ((*(((int*)((nint)addrView + 788) ))) == 0) return 0; dia(((CWnd*)((nint)(*(((int*)((nint)addrView + 788) ))))), 5); return 0; }
+	internal static int cvc(CAdressePerFinDlg* b, uint wParam, int lParam) { CWnd* addrView = FromHandle(GetParent(*(((int*)((nint)b + 32) )))); if ((*(((int*)((nint)addrView + 788) ))) == 0) return 0; ShowWindow(((CWnd*)((nint)(*(((int*)((nint)addrView + 788) ))))), 5); return 0; }
 	
 	/// <summary>
 	/// Works like the list handler in the additional-data dialog, but it does not check the view's
 	/// list pointer at offset 788 for null. It also always sets the flag at offset 684.
 	/// </summary>
-	internal static int cvd(CAdressePerFinDlg* b, uint wParam, int lParam) { CWnd* addrView = dkw(GetParent(*(((int*)((nint)b + 32) )))); dia(((CWnd*)((nint)(*(((int*)((nint)addrView + 788) ))))), 0); if (lParam != 0) { CWnd* pField = ((CWnd*)((nint)b + 464) ); if (djv(pField) != lParam) dju(((CProComboBoxNet*)(pField))); } *(((int*)((nint)b + 684) )) = 1; return 0; }
+	internal static int cvd(CAdressePerFinDlg* b, uint wParam, int lParam) { CWnd* addrView = FromHandle(GetParent(*(((int*)((nint)b + 32) )))); ShowWindow(((CWnd*)((nint)(*(((int*)((nint)addrView + 788) ))))), 0); if (lParam != 0) { CWnd* pField = ((CWnd*)((nint)b + 464) ); if (djv(pField) != lParam) dju(((CProComboBoxNet*)(pField))); } *(((int*)((nint)b + 684) )) = 1; return 0; }
 	
 	internal static int cvi(CAdressePerFinDlg* b, uint lReturn, int pszReturn) { djt(((CProFormView*)(b)), 90008, 0); return 1; }
 	
 	[global::System.Security.SecuritySafeCritical]
 	internal static NHibernate.ISession cvj(fm* b) { IntPtr handle = new IntPtr(*((int*)(b))); System.Runtime.InteropServices.GCHandle session = (System.Runtime.InteropServices.GCHandle)handle; return ((NHibernate.ISession)session.Target); }
 	
-	internal static global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils cvn(CProGridNetSource* b) { return cxm(((dd*)((nint)b + 8) )); }
+	internal static global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils cvn(CProGridNetSource* b) { return GetSourceUtils(((dd*)((nint)b + 8) )); }
 	
-	internal static IGXNetListUtils cvo(CProGridNetSource* b) { return cxq(((de*)((nint)b + 20) )); }
+	internal static IGXNetListUtils cvo(CProGridNetSource* b) { return GetListUtils(((de*)((nint)b + 20) )); }
 	
 	/// <summary>
 	/// Returns -1 when there is no result collection or no current element. Otherwise it returns
 	/// the element's index, which is also -1 when the element is not in the collection.
 	/// </summary>
-	internal static int cvp(CProGridNetSource* b) { global::System.Collections.IList resultCollection = cey(((dj*)((nint)b + 12) )); if (resultCollection == null) { return -1; } object currentElement = cet(((dd*)((nint)b + 8) )).CurrentElement; if (currentElement == null) { return -1; } return resultCollection.IndexOf(currentElement); }
+	internal static int cvp(CProGridNetSource* b) { global::System.Collections.IList resultCollection = GetBoundList(((dj*)((nint)b + 12) )); if (resultCollection == null) { return -1; } object currentElement = GetSourceUtils(((dd*)((nint)b + 8) )).CurrentElement; if (currentElement == null) { return -1; } return resultCollection.IndexOf(currentElement); }
 	
-	internal static int cvq(CProGridNetSource* b) { return cet(((dd*)((nint)b + 8) )).GetRecordCount(); }
+	internal static int cvq(CProGridNetSource* b) { return GetSourceUtils(((dd*)((nint)b + 8) )).GetRecordCount(); }
 	
-	internal static int cvr(CProGridNetSource* b) { return cet(((dd*)((nint)b + 8) )).GetFieldCount(); }
+	internal static int cvr(CProGridNetSource* b) { return GetSourceUtils(((dd*)((nint)b + 8) )).GetFieldCount(); }
 	
 	/// <summary>
 	/// The grid sees the value as a COM VARIANT written into the caller's buffer. Any value the
 	/// buffer held before is not cleared first.
 	/// </summary>
-	internal static void cvt(CProGridNetSource* b, int index, COleVariant* value) { CProGridNetSource* t = ((CProGridNetSource*)((nint)b + 8) ); object objValue = cet(((dd*)(t))).get_Data(cet(((dd*)(t))).CurrentElement, index); IntPtr pValue = new IntPtr(value); System.Runtime.InteropServices.Marshal.GetNativeVariantForObject(objValue, pValue); }
+	internal static void cvt(CProGridNetSource* b, int index, COleVariant* value) { CProGridNetSource* t = ((CProGridNetSource*)((nint)b + 8) ); object objValue = GetSourceUtils(((dd*)(t))).get_Data(GetSourceUtils(((dd*)(t))).CurrentElement, index); IntPtr pValue = new IntPtr(value); System.Runtime.InteropServices.Marshal.GetNativeVariantForObject(objValue, pValue); }
 	
-	internal static void cvt(CProGridNetSource* b, CString* name, COleVariant* value) { CProGridNetSource* t = ((CProGridNetSource*)((nint)b + 8) ); object objValue = cet(((dd*)(t))).get_Data(cet(((dd*)(t))).CurrentElement, new string(dhx(((CSimpleString*)(name))))); IntPtr pValue = new IntPtr(value); System.Runtime.InteropServices.Marshal.GetNativeVariantForObject(objValue, pValue); }
+	internal static void cvt(CProGridNetSource* b, CString* name, COleVariant* value) { CProGridNetSource* t = ((CProGridNetSource*)((nint)b + 8) ); object objValue = GetSourceUtils(((dd*)(t))).get_Data(GetSourceUtils(((dd*)(t))).CurrentElement, new string(dhx(((CSimpleString*)(name))))); IntPtr pValue = new IntPtr(value); System.Runtime.InteropServices.Marshal.GetNativeVariantForObject(objValue, pValue); }
 	
 	/// <summary>
 	/// Converts the caller's VARIANT to a managed object and writes it to the current element. The
 	/// VARIANT stays owned by the caller.
 	/// </summary>
-	internal static void cvu(CProGridNetSource* b, int index, COleVariant* value) { IntPtr pValue = new IntPtr(value); object objValue = System.Runtime.InteropServices.Marshal.GetObjectForNativeVariant(pValue); CProGridNetSource* t = ((CProGridNetSource*)((nint)b + 8) ); cet(((dd*)(t))).set_Data(cet(((dd*)(t))).CurrentElement, index, objValue); }
+	internal static void cvu(CProGridNetSource* b, int index, COleVariant* value) { IntPtr pValue = new IntPtr(value); object objValue = System.Runtime.InteropServices.Marshal.GetObjectForNativeVariant(pValue); CProGridNetSource* t = ((CProGridNetSource*)((nint)b + 8) ); GetSourceUtils(((dd*)(t))).set_Data(GetSourceUtils(((dd*)(t))).CurrentElement, index, objValue); }
 	
-	internal static void cvu(CProGridNetSource* b, CString* name, COleVariant* value) { IntPtr pValue = new IntPtr(value); object objValue = System.Runtime.InteropServices.Marshal.GetObjectForNativeVariant(pValue); CProGridNetSource* t = ((CProGridNetSource*)((nint)b + 8) ); cet(((dd*)(t))).set_Data(cet(((dd*)(t))).CurrentElement, new string(dhx(((CSimpleString*)(name)))), objValue); }
+	internal static void cvu(CProGridNetSource* b, CString* name, COleVariant* value) { IntPtr pValue = new IntPtr(value); object objValue = System.Runtime.InteropServices.Marshal.GetObjectForNativeVariant(pValue); CProGridNetSource* t = ((CProGridNetSource*)((nint)b + 8) ); GetSourceUtils(((dd*)(t))).set_Data(GetSourceUtils(((dd*)(t))).CurrentElement, new string(dhx(((CSimpleString*)(name)))), objValue); }
 	
-	internal static object cvv(CProGridNetSource* b) { return cet(((dd*)((nint)b + 8) )).CurrentElement; }
+	internal static object cvv(CProGridNetSource* b) { return GetSourceUtils(((dd*)((nint)b + 8) )).CurrentElement; }
 	
 	/// <summary>
 	/// Rebinds the grid to the current result collection without a list source. Nothing happens
 	/// when the utils object is not a CGXNetListUtilsBase.
 	/// </summary>
-	internal static void cvw(CProGridNetSource* b) { CGXNetListUtilsBase utilsBase = ((CGXNetListUtilsBase)((object)(cxq(((de*)((nint)b + 20) ))))); if (utilsBase != null) { global::System.Collections.IList resultCollection = cey(((dj*)((nint)b + 12) )); cdu(((CGXNetListGrid*)(utilsBase.Grid)), ((global::System.ComponentModel.IListSource)(null)), resultCollection); } }
+	internal static void cvw(CProGridNetSource* b) { CGXNetListUtilsBase utilsBase = ((CGXNetListUtilsBase)((object)(GetListUtils(((de*)((nint)b + 20) ))))); if (utilsBase != null) { global::System.Collections.IList resultCollection = GetBoundList(((dj*)((nint)b + 12) )); SetGridDataSource(((CGXNetListGrid*)(utilsBase.Grid)), ((global::System.ComponentModel.IListSource)(null)), resultCollection); } }
 	
 	/// <summary>
 	/// Same as cvw, but the command's IListSource is passed as well.
 	/// </summary>
-	internal static void cwa(CProGridNetSourceDbCommand* b) { CGXNetListUtilsBase utilsBase = ((CGXNetListUtilsBase)((object)(cxq(((de*)((nint)b + 20) ))))); if (utilsBase != null) { global::System.Collections.IList resultCollection = cey(((dj*)((nint)b + 12) )); cdu(((CGXNetListGrid*)(utilsBase.Grid)), ((global::System.ComponentModel.IListSource)(cef(b))), resultCollection); } }
+	internal static void cwa(CProGridNetSourceDbCommand* b) { CGXNetListUtilsBase utilsBase = ((CGXNetListUtilsBase)((object)(GetListUtils(((de*)((nint)b + 20) ))))); if (utilsBase != null) { global::System.Collections.IList resultCollection = GetBoundList(((dj*)((nint)b + 12) )); SetGridDataSource(((CGXNetListGrid*)(utilsBase.Grid)), ((global::System.ComponentModel.IListSource)(GetResultTable(b))), resultCollection); } }
 	
-	internal static int cwc(CAdresseListe* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) { return dlj(((CProFormView*)(b)), lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext); }
+	internal static int cwc(CAdresseListe* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) { return ProFormViewCreate(((CProFormView*)(b)), lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext); }
 	
 	internal static CAdressePerFinDlg* cwe(CLohn_PerSonstView* b) { return ((CAdressePerFinDlg*)(*(((int*)((nint)b + 784) )))); }
 	
-	internal static CObject* cwf() { CAdresseListe* _p1 = ((CAdresseListe*)(@new(2552))); bool constructed = false; CAdresseListe* result; try { if (_p1 != null) result = cwj(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), _p1); } return ((CObject*)(result)); }
+	internal static CObject* cwf() { CAdresseListe* _p1 = ((CAdresseListe*)(@new(2552))); bool constructed = false; CAdresseListe* result; try { if (_p1 != null) result = ConstructAdresseListe(_p1); else result = null; constructed = true; } finally { if (!constructed) ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), _p1); } return ((CObject*)(result)); }
 	
 	internal static CRuntimeClass* cwg() { return dlh(); }
 	
-	internal static AFX_MSGMAP* cwm(CAdresseListe* b) { return cwn(); }
+	internal static AFX_MSGMAP* cwm(CAdresseListe* b) { return AdresseListeMessageMap(); }
 	
 	/// <summary>
 	/// Forwards to the address dialog with message 10026 under the same null rule.
 	/// </summary>
-	internal static int cwp(CAdresseListe* b, uint lReturn, int pszReturn) { CWnd* addrView = dkw(GetParent(*(((int*)((nint)b + 32) )))); CAdressePerFinDlg* adrDlg = ((CAdressePerFinDlg*)(*(((int*)((nint)addrView + 784) )))); if (adrDlg != null) SendMessageW(*(((int*)((nint)adrDlg + 32) )), 10026, lReturn, pszReturn); return 1; }
+	internal static int cwp(CAdresseListe* b, uint lReturn, int pszReturn) { CWnd* addrView = FromHandle(GetParent(*(((int*)((nint)b + 32) )))); CAdressePerFinDlg* adrDlg = ((CAdressePerFinDlg*)(*(((int*)((nint)addrView + 784) )))); if (adrDlg != null) SendMessageW(*(((int*)((nint)adrDlg + 32) )), 10026, lReturn, pszReturn); return 1; }
 	
 	internal static void cws(CAdresseListe* b) { dmu(((CProGridNetListControl*)((nint)b + 336) )); }
 	
