@@ -26,9 +26,9 @@ namespace de.ralvavik.svcheck
 			offset += 4;
 			if (!Misc.pfd_svchk_is_num(data, offset, 4))
 			{
-				// This field reports under PFD_SVCHK_ALG_DBFE_LENGTH, not under the running 355 to
+				// This field reports 354, not one of the running 355 to
 				// 359 series used by the fields after it.
-				ALG_ADD_ERROR(errors, PFD_SVCHK_ALG_DBFE_LENGTH);
+				ALG_ADD_ERROR(errors, 354);
 			}
 			offset += 4;
 			if (!Misc.pfd_svchk_is_num(data, offset, 4))

@@ -473,7 +473,7 @@ namespace de.ralvavik.svcheck
                         if (reason == 70 || reason == DUA_DBBF_FEHLER_LENGTH)
                         {
                             if (endDate > Misc.pfd_svchk_add_2years_to_end(processing.m_iVerarbDate))
-                                DUA_ADD_ERROR(record, DUA_DSKO_MIN_LENGTH_V2);
+                                DUA_ADD_ERROR(record, 341);
                         }
                         if (version < 3)
                         {
@@ -546,7 +546,7 @@ namespace de.ralvavik.svcheck
                     if (currency == 69 && startDate < 19990101)
                         DUA_ADD_ERROR(record, 359);
                     else if (currency == 68 && startDate >= 20020101)
-                        DUA_ADD_ERROR(record, DUA_DSME_MIN_LENGTH_V3);
+                        DUA_ADD_ERROR(record, 360);
                 }
             }
             ++pos;
@@ -962,7 +962,7 @@ namespace de.ralvavik.svcheck
                     if (personGroup == 203 && senderType == 16 && (groupValue != 100 && groupValue != DUA_DSVV_LENGTH) && groupValue != 300)
                         DUA_ADD_ERROR(record, 410);
                     if (senderType == DUA_DBSO_LENGTH && personGroup == 203 && startDate >= 20050101 && groupKey != 100)
-                        DUA_ADD_ERROR(record, DUA_DSKO_MIN_LENGTH);
+                        DUA_ADD_ERROR(record, 412);
                     if ((personGroup == 207 || personGroup == 208) && (groupKey != 100 && groupKey != 200))
                         DUA_ADD_ERROR(record, 411);
                     // The allowed group keys depend on the version and the start date. From 2007
@@ -1203,7 +1203,7 @@ namespace de.ralvavik.svcheck
                             case 0:
                                 break;
                             case -1:
-                                DUA_ADD_ERROR(record, DUA_DSKO_LENGTH);
+                                DUA_ADD_ERROR(record, 415);
                                 break;
                             case -3:
                                 DUA_ADD_ERROR(record, 416);
@@ -1226,7 +1226,7 @@ namespace de.ralvavik.svcheck
                                 DUA_ADD_ERROR(record, 421);
                                 break;
                             default:
-                                DUA_ADD_ERROR(record, DUA_DSKO_LENGTH);
+                                DUA_ADD_ERROR(record, 415);
                                 break;
                         }
                         if (senderType == DUA_DBSO_LENGTH || senderType == 16)

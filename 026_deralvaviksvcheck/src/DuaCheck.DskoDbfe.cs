@@ -101,13 +101,13 @@ int createTime;
 // The 20-byte block is date (8), time (6) and 6 further bytes. When the block is not numeric it is
 // skipped whole, so the date rules are not run.
 if (!Misc.pfd_svchk_is_num(data, pos, 20)) {pos += 20;DUA_ADD_ERROR(record, 20);
-} else {createDate = Misc.pfd_svchk_get_date(data, pos, 1);if (createDate == -1) {DUA_ADD_ERROR(record, DUA_DBBF_MIN_LENGTH);
+} else {createDate = Misc.pfd_svchk_get_date(data, pos, 1);if (createDate == -1) {DUA_ADD_ERROR(record, 21);
 } else if (processing.m_iVerarbDate != -1) {if (processing.m_iVerarbDate < 20090101 && createDate > 20080531 && version < 2) {DUA_ADD_ERROR(record, 24);
 }if (createDate > processing.m_iVerarbDate) {DUA_ADD_ERROR(record, 22);
 }if (special == 1 && header != null) {headerDate = Misc.pfd_svchk_get_date(header, DUA_DBME_MIN_LENGTH, 1); 
 // For procedures 55 and 59 the creation date may not be later than the date held in the header.
 if (headerDate != -1 && createDate > headerDate) {DUA_ADD_ERROR(record, 56);
-}}}pos += 8;createTime = Misc.pfd_svchk_get_time(data, pos);if (createTime == -1) {DUA_ADD_ERROR(record, DUA_DBAZ_LENGTH);
+}}}pos += 8;createTime = Misc.pfd_svchk_get_time(data, pos);if (createTime == -1) {DUA_ADD_ERROR(record, 23);
 } else if (processing.m_iVerarbDate != -1 && processing.m_iVerarbTime != -1 && createDate == processing.m_iVerarbDate && createTime > processing.m_iVerarbTime) {DUA_ADD_ERROR(record, 22);
 }pos += 6;pos += 6;}int blockFlag; 
 // On an invalid flag blockFlag is forced to 0, so no sub-blocks are read and a nonzero count is
@@ -117,12 +117,12 @@ DUA_ADD_ERROR(record, 25);
 } else {blockFlag = data[pos] - DUA_DBKS_S_MIN_LENGTH;if (blockFlag != 0 && blockFlag != 1) {blockFlag = 0;
 DUA_ADD_ERROR(record, 26);
 }if (procedure == 3 || procedure == 55) {if (blockFlag != 0) {if (procedure == 55) {DUA_ADD_ERROR(record, 53);
-} else {DUA_ADD_ERROR(record, DUA_DBME_LENGTH);
+} else {DUA_ADD_ERROR(record, 46);
 }}}}pos++;int blockCount; 
 if (!Misc.pfd_svchk_is_num(data, pos, 1)) {blockCount = 0;
-DUA_ADD_ERROR(record, DUA_DBEU_LENGTH);
+DUA_ADD_ERROR(record, 27);
 } else {blockCount = data[pos] - DUA_DBKS_S_MIN_LENGTH;if (blockFlag == 0) {if (blockCount != 0) {DUA_ADD_ERROR(record, 28);
-}} else {if (blockCount == 0) {DUA_ADD_ERROR(record, DUA_DBME_MIN_LENGTH_V3);
+}} else {if (blockCount == 0) {DUA_ADD_ERROR(record, 47);
 }if (procedure == 55) {DUA_ADD_ERROR(record, 55);
 }}}pos++;if (special == 0) {companyNumber = Misc.pfd_svchk_get_bbnr(data, pos, 8);if (companyNumber == -1) {DUA_ADD_ERROR(record, 49);
 } else if (processing.m_iVerarbDate >= 20180101 && data[pos] == 0x41) {if (Misc.pfd_svchk_special_betrnr(companyNumber, 0) != 0) {DUA_ADD_ERROR(record, 49);
@@ -134,7 +134,7 @@ DUA_ADD_ERROR(record, DUA_DBEU_LENGTH);
 }pos += 10;if (Misc.pfd_svchk_is_empty(data, pos, DUA_DBNA_MIN_LENGTH)) {DUA_ADD_ERROR(record, 31);
 }pos += DUA_DBNA_MIN_LENGTH;pos += 33;pos += 9;if (data[pos] != 77 && data[pos] != DUA_DBUV_MIN_LENGTH_V2A) {DUA_ADD_ERROR(record, 32);
 }pos++;if (Misc.pfd_svchk_is_empty(data, pos, 30)) {DUA_ADD_ERROR(record, 33);
-}pos += 30;if (Misc.pfd_svchk_is_empty(data, pos, 20)) {DUA_ADD_ERROR(record, DUA_DBNA_MIN_LENGTH);
+}pos += 30;if (Misc.pfd_svchk_is_empty(data, pos, 20)) {DUA_ADD_ERROR(record, 34);
 }pos += 20;pos += 20;bufferLength += -340; 
 // Bytes 340 onward belong to the e-mail and the closing fields. When the record ends early,
 // CopySegment supplies a buffer of the full field width, so no read goes past data.
@@ -143,7 +143,7 @@ if (bufferLength < 70) {tail = Misc.CopySegment(data, pos, bufferLength, 70);
 } else {tail = null;
 }int mailResult = Misc.pfd_svchk_email(tail != null ? tail : data, tail != null ? 0 : pos, 70, record.m_iCharset); 
 // Each negative e-mail result maps to its own error code. Other values pass.
-if (mailResult == -1) {DUA_ADD_ERROR(record, DUA_DBME_MIN_LENGTH);
+if (mailResult == -1) {DUA_ADD_ERROR(record, 35);
 } else if (mailResult == -2) {DUA_ADD_ERROR(record, 36);
 } else if (mailResult == -3) {DUA_ADD_ERROR(record, 37);
 }pos += 70;bufferLength += -70;if (version < 4) {if (bufferLength < 1) {tail = Misc.CopySegment(data, pos, bufferLength, 1);
@@ -154,9 +154,9 @@ if (mailResult == -1) {DUA_ADD_ERROR(record, DUA_DBME_MIN_LENGTH);
 }byte marker = tail != null ? tail[0] : data[pos]; 
 // The N marker is refused from 20110601 onward. From that date procedures 55 and 59 also accept
 // only K or P.
-if (marker != 74 && marker != 78 && marker != 75 && marker != 80) {DUA_ADD_ERROR(record, DUA_DBEZ_MIN_LENGTH);
-} else if (marker == 78) {if (processing.m_iVerarbDate >= 20110601) {DUA_ADD_ERROR(record, DUA_DBEZ_MIN_LENGTH);
-}} else if (special == 1 && processing.m_iVerarbDate >= 20110601) {if (marker != 75) {if (marker != 80) {DUA_ADD_ERROR(record, DUA_DBEZ_MIN_LENGTH);
+if (marker != 74 && marker != 78 && marker != 75 && marker != 80) {DUA_ADD_ERROR(record, 39);
+} else if (marker == 78) {if (processing.m_iVerarbDate >= 20110601) {DUA_ADD_ERROR(record, 39);
+}} else if (special == 1 && processing.m_iVerarbDate >= 20110601) {if (marker != 75) {if (marker != 80) {DUA_ADD_ERROR(record, 39);
 }}}pos++;bufferLength += -1;} else {if (bufferLength < 2) {tail = Misc.CopySegment(data, pos, bufferLength, 2);
 } else {tail = null;
 }if (!Misc.pfd_svchk_is_empty(tail != null ? tail : data, tail != null ? 0 : pos, 2)) {DUA_ADD_ERROR(record, 40);

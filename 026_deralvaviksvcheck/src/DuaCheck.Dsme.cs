@@ -244,35 +244,35 @@ namespace de.ralvavik.svcheck
             {
                 if (receiverNumber != 66667777)
                 {
-                    DUA_ADD_ERROR(errors, DUA_DSQU_MIN_LENGTH);
+                    DUA_ADD_ERROR(errors, 65);
                 }
             }
             else if (procedure == 14)
             {
                 if (receiverNumber != 90209055)
                 {
-                    DUA_ADD_ERROR(errors, DUA_DSQU_MIN_LENGTH);
+                    DUA_ADD_ERROR(errors, 65);
                 }
             }
             else if (procedure == 8 || procedure == 9)
             {
                 if (receiverNumber != 66667777)
                 {
-                    DUA_ADD_ERROR(errors, DUA_DSQU_MIN_LENGTH);
+                    DUA_ADD_ERROR(errors, 65);
                 }
             }
             else if (procedure == DUA_DBEZ_MIN_LENGTH)
             {
                 if (receiverNumber != 76641777)
                 {
-                    DUA_ADD_ERROR(errors, DUA_DSQU_MIN_LENGTH);
+                    DUA_ADD_ERROR(errors, 65);
                 }
             }
             else if (procedure == 10 || procedure == DUA_DBFE_MIN_LENGTH || procedure == 15)
             {
                 if (receiverNumber != 66667777)
                 {
-                    DUA_ADD_ERROR(errors, DUA_DSQU_MIN_LENGTH);
+                    DUA_ADD_ERROR(errors, 65);
                 }
             }
             else if (procedure == 55 && Misc.pfd_bv_get_bvn(receiverNumber) == -1)
@@ -388,7 +388,7 @@ namespace de.ralvavik.svcheck
                 int creationTime = Misc.pfd_svchk_get_time(data, pos);
                 if (creationTime == -1)
                 {
-                    DUA_ADD_ERROR(errors, DUA_DBBF_FEHLER_LENGTH);
+                    DUA_ADD_ERROR(errors, 72);
                 }
                 else if (processing.m_iVerarbDate != -1 && processing.m_iVerarbTime != -1)
                 {
@@ -469,7 +469,7 @@ namespace de.ralvavik.svcheck
             int errorBlockCount;
             if (!Misc.pfd_svchk_is_num(data, pos, 1))
             {
-                DUA_ADD_ERROR(errors, PFD_SVCHK_DUA_DBFE_LENGTH);
+                DUA_ADD_ERROR(errors, 76);
                 errorBlockCount = 0;
             }
             else
@@ -591,7 +591,7 @@ namespace de.ralvavik.svcheck
                 // stays 0, which falls into the interim branch below.
                 if (!Misc.pfd_svchk_is_num(data, pos, 2))
                 {
-                    DUA_ADD_ERROR(errors, DUA_DBBM_MIN_LENGTH);
+                    DUA_ADD_ERROR(errors, 79);
                 }
                 else
                 {
@@ -604,14 +604,14 @@ namespace de.ralvavik.svcheck
                     interimNumber = 1;
                     if (procedure == 3 || procedure == 15 || procedure == 16)
                     {
-                        DUA_ADD_ERROR(errors, DUA_DBTN_MIN_LENGTH);
+                        DUA_ADD_ERROR(errors, 85);
                     }
                     else
                     {
                         switch (Misc.pfd_svchk_svnr_interim(data, pos))
                         {
                             case -1:
-                                DUA_ADD_ERROR(errors, DUA_DBBM_MIN_LENGTH);
+                                DUA_ADD_ERROR(errors, 79);
                                 break;
                             case -2:
                                 DUA_ADD_ERROR(errors, 80);
@@ -677,7 +677,7 @@ namespace de.ralvavik.svcheck
                             }
                             else if (procedure == 12 && areaNumber != 94)
                             {
-                                DUA_ADD_ERROR(errors, DUA_DBKV_MIN_LENGTH_V254);
+                                DUA_ADD_ERROR(errors, 97);
                             }
                         }
                     }
@@ -700,7 +700,7 @@ namespace de.ralvavik.svcheck
                     switch (insuranceNumberInfo.m_iReturn)
                     {
                         case -1:
-                            DUA_ADD_ERROR(errors, DUA_DBBM_MIN_LENGTH);
+                            DUA_ADD_ERROR(errors, 79);
                             break;
                         case -2:
                             DUA_ADD_ERROR(errors, 80);
@@ -858,7 +858,7 @@ namespace de.ralvavik.svcheck
                 {
                     if (employerNumber != 38065304)
                     {
-                        DUA_ADD_ERROR(errors, DUA_DBTN_LENGTH);
+                        DUA_ADD_ERROR(errors, 108);
                     }
                 }
                 else if (procedure == 12)
@@ -960,7 +960,7 @@ namespace de.ralvavik.svcheck
                         default:
                             if (areaNumber != 88)
                             {
-                                DUA_ADD_ERROR(errors, DUA_DBGB_LENGTH);
+                                DUA_ADD_ERROR(errors, 117);
                             }
                             break;
                     }
@@ -971,7 +971,7 @@ namespace de.ralvavik.svcheck
                 secondaryNumber = Misc.pfd_svchk_get_int(data, pos, 8);
                 if (secondaryNumber == -1)
                 {
-                    DUA_ADD_ERROR(errors, DUA_DBGB_LENGTH);
+                    DUA_ADD_ERROR(errors, 117);
                 }
                 else if (procedure == 14)
                 {
@@ -979,7 +979,7 @@ namespace de.ralvavik.svcheck
                 }
                 else if (Misc.pfd_svchk_betrnr(secondaryNumber, 2L, 0) != 0)
                 {
-                    DUA_ADD_ERROR(errors, DUA_DBGB_LENGTH);
+                    DUA_ADD_ERROR(errors, 117);
                 }
                 else if (secondaryNumber == 15000002 || secondaryNumber == 33333330 || secondaryNumber == 80000008 || secondaryNumber == 80000031 || secondaryNumber == 99999993)
                 {
@@ -1010,7 +1010,7 @@ namespace de.ralvavik.svcheck
             pos += 8;
             if (!Misc.pfd_svchk_is_empty(data, pos, 7))
             {
-                DUA_ADD_ERROR(errors, DUA_DBGB_LENGTH);
+                DUA_ADD_ERROR(errors, 117);
             }
             pos += 7;
 
@@ -1089,7 +1089,7 @@ namespace de.ralvavik.svcheck
                 // is exempt.
                 if (version < 3 && procedure == 3 && (sbyte)data[pos] != 49)
                 {
-                    DUA_ADD_ERROR(errors, DUA_DBNA_LENGTH);
+                    DUA_ADD_ERROR(errors, 125);
                 }
                 if (personGroup != 0)
                 {
@@ -1143,7 +1143,7 @@ namespace de.ralvavik.svcheck
                 }
                 if ((personGroup == 301 || personGroup == 302 || personGroup == 305) && employerNumber != 32349289)
                 {
-                    DUA_ADD_ERROR(errors, DUA_DBAN_LENGTH);
+                    DUA_ADD_ERROR(errors, 133);
                 }
                 if ((personGroup == 303 || personGroup == 304) && employerNumber != 38065304)
                 {
@@ -1315,7 +1315,7 @@ namespace de.ralvavik.svcheck
                 }
                 else if (version >= 3 && procedure == 3 && personGroup / 100 != 1)
                 {
-                    DUA_ADD_ERROR(errors, DUA_DBNA_LENGTH);
+                    DUA_ADD_ERROR(errors, 125);
                 }
                 if (reason == 91 && version >= 3)
                 {
@@ -1414,7 +1414,7 @@ namespace de.ralvavik.svcheck
                         case 19:
                             break;
                         default:
-                            DUA_ADD_ERROR(errors, DUA_DBME_LENGTH_V3);
+                            DUA_ADD_ERROR(errors, 147);
                             break;
                     }
                 }
@@ -1452,7 +1452,7 @@ namespace de.ralvavik.svcheck
                 }
                 if (procedure != 3 && procedure != 4 && procedure != 15 && procedure != 37 && interimNumber == 1 && reason != 99)
                 {
-                    DUA_ADD_ERROR(errors, DUA_DBKV_LENGTH_V254);
+                    DUA_ADD_ERROR(errors, 150);
                 }
                 if (reason == 56 && personGroup != 103 && personGroup != 142)
                 {
@@ -1555,7 +1555,7 @@ namespace de.ralvavik.svcheck
                 {
                     if (personGroup == 109 || personGroup == 110 || personGroup == 190)
                     {
-                        DUA_ADD_ERROR(errors, DUA_DBPA_MIN_LENGTH);
+                        DUA_ADD_ERROR(errors, 139);
                     }
                     else if (procedure != 3 && procedure != 5 && procedure != 16)
                     {
@@ -1848,7 +1848,7 @@ namespace de.ralvavik.svcheck
             }
             else
             {
-                DUA_ADD_ERROR(errors, DUA_DSVV_MIN_LENGTH);
+                DUA_ADD_ERROR(errors, 174);
                 hasDbuv = 0;
             }
             if ((sbyte)data[pos] == 74)
@@ -1891,7 +1891,7 @@ namespace de.ralvavik.svcheck
             }
             else
             {
-                DUA_ADD_ERROR(errors, DUA_DSKK_MIN_LENGTH);
+                DUA_ADD_ERROR(errors, 177);
                 hasDbks = 0;
             }
             if ((sbyte)data[pos] == 74)
@@ -2136,7 +2136,7 @@ namespace de.ralvavik.svcheck
                         case 14:
                             if (digitChar != 32)
                             {
-                                DUA_ADD_ERROR(errors, DUA_DSVV_LENGTH);
+                                DUA_ADD_ERROR(errors, 200);
                             }
                             break;
                     }
@@ -2362,7 +2362,7 @@ namespace de.ralvavik.svcheck
                         int sentTime = Misc.pfd_svchk_get_time(data, pos);
                         if (sentTime == -1)
                         {
-                            DUA_ADD_ERROR(errors, DUA_DBKS_LENGTH);
+                            DUA_ADD_ERROR(errors, 220);
                         }
                         pos += 6;
                         pos += 6;
@@ -3032,11 +3032,11 @@ namespace de.ralvavik.svcheck
                             {
                                 if (processing.m_iVerarbDate < 20121201)
                                 {
-                                    DUA_ADD_ERROR(errors, DUA_DSME_MIN_LENGTH);
+                                    DUA_ADD_ERROR(errors, 184);
                                 }
                                 else if (cancellation == 0)
                                 {
-                                    DUA_ADD_ERROR(errors, DUA_DSME_MIN_LENGTH);
+                                    DUA_ADD_ERROR(errors, 184);
                                 }
                             }
                         }

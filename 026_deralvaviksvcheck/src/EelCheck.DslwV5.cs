@@ -38,7 +38,7 @@ namespace de.ralvavik.svcheck
 			if (!Misc.pfd_svchk_is_num(record, pos, 20))
 			{
 				creationDate = -1;
-				EelCheck.EEL_ADD_ERROR(errors, EEL_DBZA_LENGTH_V7);
+				EelCheck.EEL_ADD_ERROR(errors, 60);
 				pos += 20;
 			}
 			else
@@ -56,7 +56,7 @@ namespace de.ralvavik.svcheck
 				int creationTime = Misc.pfd_svchk_get_time(record, pos);
 				if (creationTime == -1)
 				{
-					EelCheck.EEL_ADD_ERROR(errors, EEL_NCSZ_LENGTH);
+					EelCheck.EEL_ADD_ERROR(errors, 63);
 				}
 				else if (verarbDate.m_iVerarbDate != -1 && verarbDate.m_iVerarbTime != -1 && creationDate == verarbDate.m_iVerarbDate && creationTime > verarbDate.m_iVerarbTime)
 				{
@@ -109,7 +109,7 @@ namespace de.ralvavik.svcheck
 				{
 					if (feCount != 0)
 					{
-						EelCheck.EEL_ADD_ERROR(errors, EEL_DBFR_MIN_LENGTH_V8);
+						EelCheck.EEL_ADD_ERROR(errors, 68);
 					}
 				}
 				else if (feCount == 0)
@@ -157,7 +157,7 @@ namespace de.ralvavik.svcheck
 				int birthDate = Misc.pfd_svchk_get_gebdat(record, pos, 1);
 				if (birthDate == -1)
 				{
-					EelCheck.EEL_ADD_ERROR(errors, EEL_DBUN_LENGTH_V7);
+					EelCheck.EEL_ADD_ERROR(errors, 79);
 				}
 				else if (verarbDate.m_iVerarbDate != -1)
 				{
@@ -244,7 +244,7 @@ namespace de.ralvavik.svcheck
 			pos += EEL_DBEE_LENGTH;
 			if (Misc.pfd_svchk_is_empty(record, pos, 20))
 			{
-				EelCheck.EEL_ADD_ERROR(errors, EEL_DBAL_LENGTH_V7);
+				EelCheck.EEL_ADD_ERROR(errors, 100);
 			}
 			pos += 20;
 			pos += 20;
@@ -264,7 +264,7 @@ namespace de.ralvavik.svcheck
 			pos++;
 			if (record[pos] != 32 || record[pos + 1] != 32)
 			{
-				EelCheck.EEL_ADD_ERROR(errors, EEL_VOSZ_LENGTH);
+				EelCheck.EEL_ADD_ERROR(errors, 105);
 			}
 			pos += 2;
 			int reasonCode;
@@ -432,7 +432,7 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				EelCheck.EEL_ADD_ERROR(errors, EEL_DBAE_LENGTH_V9);
+				EelCheck.EEL_ADD_ERROR(errors, 165);
 				hasDbze = 0;
 			}
 			switch (reasonCode)
@@ -540,7 +540,7 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				EelCheck.EEL_ADD_ERROR(errors, EEL_DBMU_LENGTH_V6);
+				EelCheck.EEL_ADD_ERROR(errors, 204);
 				hasDbmu = 0;
 			}
 			switch (reasonCode)
@@ -570,7 +570,7 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				EelCheck.EEL_ADD_ERROR(errors, EEL_DBMU_LENGTH_V7);
+				EelCheck.EEL_ADD_ERROR(errors, 216);
 				hasDbav = 0;
 			}
 			switch (reasonCode)
@@ -844,7 +844,7 @@ namespace de.ralvavik.svcheck
 			{
 				if (Misc.pfd_svchk_isdb(Misc.hb, 0, record, pos, remaining) == 0)
 				{
-					return Misc.pfd_svchk_add_error(errors, EEL_DBAE_LENGTH_V8);
+					return Misc.pfd_svchk_add_error(errors, 157);
 				}
 				EelCheck.pfd_svchk_eel_dbza_return dbzaResult = EelCheck.ValidateDbzaRecord(errors, record, pos, remaining, dbaeResult, 5);
 				if (dbzaResult.m_iErrorCount == 9)
@@ -972,7 +972,7 @@ namespace de.ralvavik.svcheck
 			{
 				if (Misc.pfd_svchk_isdb(Misc.ef, 0, record, pos, remaining) == 0)
 				{
-					return Misc.pfd_svchk_add_error(errors, EEL_DSLW_MIN_LENGTH_V5);
+					return Misc.pfd_svchk_add_error(errors, 244);
 				}
 				if (EelCheck.eel_dbbe(errors, record, pos, remaining, 5) == 9)
 				{

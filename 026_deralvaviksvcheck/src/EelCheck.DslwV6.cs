@@ -44,7 +44,7 @@ namespace de.ralvavik.svcheck
 			{
 				// -1 marks an unknown creation date. It is passed on to the DBAL and DBUN checks.
 				createDate = - 1;
-				EEL_ADD_ERROR(errors, EEL_DBZA_LENGTH_V7);
+				EEL_ADD_ERROR(errors, 60);
 				offset += 20;
 			}
 			else
@@ -62,7 +62,7 @@ namespace de.ralvavik.svcheck
 				createTime = Misc.pfd_svchk_get_time(data, offset);
 				if (createTime == - 1)
 				{
-					EEL_ADD_ERROR(errors, EEL_NCSZ_LENGTH);
+					EEL_ADD_ERROR(errors, 63);
 				}
 				else if (processingDate.m_iVerarbDate != - 1 && processingDate.m_iVerarbTime != - 1 && createDate == processingDate.m_iVerarbDate && createTime > processingDate.m_iVerarbTime)
 				{
@@ -74,7 +74,7 @@ namespace de.ralvavik.svcheck
 			if (!Misc.pfd_svchk_is_num(data, offset, 1))
 			{
 				hasErrorBlocks = 0;
-				EEL_ADD_ERROR(errors, EEL_DBZE_LENGTH);
+				EEL_ADD_ERROR(errors, 64);
 			}
 			else if (mode == 1)
 			{
@@ -110,7 +110,7 @@ namespace de.ralvavik.svcheck
 				{
 					if (errorBlockCount != 0)
 					{
-						EEL_ADD_ERROR(errors, EEL_DBFR_MIN_LENGTH_V8);
+						EEL_ADD_ERROR(errors, 68);
 					}
 				}
 				else if (errorBlockCount == 0)
@@ -167,7 +167,7 @@ namespace de.ralvavik.svcheck
 				birthDate = Misc.pfd_svchk_get_gebdat(data, offset, 1);
 				if (birthDate == - 1)
 				{
-					EEL_ADD_ERROR(errors, EEL_DBUN_LENGTH_V7);
+					EEL_ADD_ERROR(errors, 79);
 				}
 				else if (processingDate.m_iVerarbDate != - 1)
 				{
@@ -205,7 +205,7 @@ namespace de.ralvavik.svcheck
 			insurerNumber = Misc.pfd_svchk_get_int(data, offset, 8);
 			if (insurerNumber == - 1 || Misc.pfd_svchk_betrnr(insurerNumber, 2L, 0) != 0)
 			{
-				EEL_ADD_ERROR(errors, EEL_DBAL_LENGTH_V5);
+				EEL_ADD_ERROR(errors, 92);
 			}
 			else if (mode == 1)
 			{
@@ -226,7 +226,7 @@ namespace de.ralvavik.svcheck
 			offset += 8;
 			if (!Misc.pfd_svchk_is_empty(data, offset, 7))
 			{
-				EEL_ADD_ERROR(errors, EEL_DBAL_LENGTH_V5);
+				EEL_ADD_ERROR(errors, 92);
 			}
 			offset += 7;
 			offset += 20;
@@ -259,7 +259,7 @@ namespace de.ralvavik.svcheck
 			// later logic.
 			if (data[offset] != 'M' && data[offset] != 'V')
 			{
-				EEL_ADD_ERROR(errors, EEL_DBAL_LENGTH_V8);
+				EEL_ADD_ERROR(errors, 99);
 			}
 			offset += 1;
 			if (Misc.pfd_svchk_is_empty(data, offset, EEL_DBEE_LENGTH))
@@ -408,7 +408,7 @@ namespace de.ralvavik.svcheck
 				}
 				if (mode == 1 && reasonCode == 41 && specialFlag == 1)
 				{
-					EEL_ADD_ERROR(errors, EEL_DBAL_LENGTH_V6);
+					EEL_ADD_ERROR(errors, 108);
 				}
 			}
 			// The correction flag relaxes several later rules, such as the DBUN requirement and
@@ -418,7 +418,7 @@ namespace de.ralvavik.svcheck
 				correctionFlag = 1;
 				if (processingDate.m_iVerarbDate >= 20130101 && mode == 2)
 				{
-					EEL_ADD_ERROR(errors, EEL_DBUN_LENGTH);
+					EEL_ADD_ERROR(errors, 127);
 				}
 			}
 			else if (data[offset] == 'N')
@@ -428,7 +428,7 @@ namespace de.ralvavik.svcheck
 			else
 			{
 				correctionFlag = 0;
-				EEL_ADD_ERROR(errors, EEL_DBNA_LENGTH);
+				EEL_ADD_ERROR(errors, 125);
 			}
 			offset += 1;
 			// The flags from here on announce the optional blocks, one byte each, in the same
@@ -451,7 +451,7 @@ namespace de.ralvavik.svcheck
 			// byte.
 			if (mode == 1 && data[offset] != 'J')
 			{
-				EEL_ADD_ERROR(errors, EEL_DBAN_LENGTH);
+				EEL_ADD_ERROR(errors, 133);
 			}
 			offset += 1;
 			if (data[offset] == 'N')
@@ -619,7 +619,7 @@ namespace de.ralvavik.svcheck
 					
 					if (data[offset] != 'J')
 					{
-						EEL_ADD_ERROR(errors, EEL_DBAE_LENGTH_V5);
+						EEL_ADD_ERROR(errors, 181);
 					}
 					break;
 				
@@ -1021,7 +1021,7 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				EEL_ADD_ERROR(errors, EEL_DSLW_LENGTH_V5);
+				EEL_ADD_ERROR(errors, 261);
 				hasDblt = 0;
 			}
 			switch (reasonCode)
@@ -1118,7 +1118,7 @@ namespace de.ralvavik.svcheck
 				case 71: 
 					if (data[offset] != 'N')
 					{
-						EEL_ADD_ERROR(errors, EEL_DSLW_MIN_LENGTH_V6);
+						EEL_ADD_ERROR(errors, 274);
 					}
 					break;
 				
@@ -1450,7 +1450,7 @@ namespace de.ralvavik.svcheck
 			{
 				if (Misc.pfd_svchk_isdb(Misc.ez, 0, data, offset, len) == 0)
 				{
-					return Misc.pfd_svchk_add_error(errors, EEL_DBAP_MIN_LENGTH);
+					return Misc.pfd_svchk_add_error(errors, 245);
 				}
 				if (eel_dbhe(errors, data, offset, len, 6, reasonCode) == 9)
 				{

@@ -52,7 +52,7 @@ namespace de.ralvavik.svcheck
                 creationDate = -1;
                 if (version < 9)
                 {
-                    EEL_ADD_ERROR(errors, EEL_DBZA_LENGTH_V7);
+                    EEL_ADD_ERROR(errors, 60);
                 }
                 else
                 {
@@ -75,7 +75,7 @@ namespace de.ralvavik.svcheck
                 int creationTime = Misc.pfd_svchk_get_time(data, offset);
                 if (creationTime == -1)
                 {
-                    EEL_ADD_ERROR(errors, EEL_NCSZ_LENGTH);
+                    EEL_ADD_ERROR(errors, 63);
                 }
                 else if (processing.m_iVerarbDate != -1 && processing.m_iVerarbTime != -1 && creationDate == processing.m_iVerarbDate && creationTime > processing.m_iVerarbTime)
                 {
@@ -91,7 +91,7 @@ namespace de.ralvavik.svcheck
                 feFlag = 0;
                 if (version < 9)
                 {
-                    EEL_ADD_ERROR(errors, EEL_DBZE_LENGTH);
+                    EEL_ADD_ERROR(errors, 64);
                 }
                 else
                 {
@@ -137,7 +137,7 @@ namespace de.ralvavik.svcheck
                 {
                     if (feCount != 0)
                     {
-                        EEL_ADD_ERROR(errors, EEL_DBFR_MIN_LENGTH_V8);
+                        EEL_ADD_ERROR(errors, 68);
                     }
                 }
                 else if (feCount == 0)
@@ -148,7 +148,7 @@ namespace de.ralvavik.svcheck
                     }
                     else
                     {
-                        EEL_ADD_ERROR(errors, EEL_DBFR_LENGTH_V8);
+                        EEL_ADD_ERROR(errors, 69);
                     }
                 }
             }
@@ -188,7 +188,7 @@ namespace de.ralvavik.svcheck
                 }
                 else
                 {
-                    EEL_ADD_ERROR(errors, EEL_DBUN_LENGTH_V7);
+                    EEL_ADD_ERROR(errors, 79);
                 }
             }
             else
@@ -196,7 +196,7 @@ namespace de.ralvavik.svcheck
                 int birthDate = Misc.pfd_svchk_get_gebdat(data, offset, 1);
                 if (birthDate == -1)
                 {
-                    EEL_ADD_ERROR(errors, EEL_DBUN_LENGTH_V7);
+                    EEL_ADD_ERROR(errors, 79);
                 }
                 else if (processing.m_iVerarbDate != -1)
                 {
@@ -249,7 +249,7 @@ namespace de.ralvavik.svcheck
             {
                 if (!Misc.pfd_svchk_is_num(data, offset, 20))
                 {
-                    EEL_ADD_ERROR(errors, EEL_DBUN_LENGTH_V8);
+                    EEL_ADD_ERROR(errors, 87);
                     offset += 20;
                 }
                 else
@@ -257,7 +257,7 @@ namespace de.ralvavik.svcheck
                     int endDate = Misc.pfd_svchk_get_date(data, offset, 1);
                     if (endDate == -1)
                     {
-                        EEL_ADD_ERROR(errors, EEL_DBUN_LENGTH_V8);
+                        EEL_ADD_ERROR(errors, 87);
                     }
                     else if (creationDate != -1 && endDate < creationDate)
                     {
@@ -282,7 +282,7 @@ namespace de.ralvavik.svcheck
             {
                 if ((int)data[offset] != 48 || (int)data[offset + 1] != 48)
                 {
-                    EEL_ADD_ERROR(errors, EEL_DBAL_LENGTH_V9);
+                    EEL_ADD_ERROR(errors, 90);
                 }
             }
             else if (!Misc.pfd_svchk_is_empty(data, offset, 2))
@@ -295,7 +295,7 @@ namespace de.ralvavik.svcheck
             // check is error 92. The listed numbers are refused only for senderType 1.
             if (senderNumber == -1 || Misc.pfd_svchk_betrnr(senderNumber, 2L, 0) != 0)
             {
-                EEL_ADD_ERROR(errors, EEL_DBAL_LENGTH_V5);
+                EEL_ADD_ERROR(errors, 92);
             }
             else if (senderType == 1)
             {
@@ -307,7 +307,7 @@ namespace de.ralvavik.svcheck
             offset += 8;
             if (!Misc.pfd_svchk_is_empty(data, offset, 7))
             {
-                EEL_ADD_ERROR(errors, EEL_DBAL_LENGTH_V5);
+                EEL_ADD_ERROR(errors, 92);
             }
             offset += 7;
             // This 15-byte block is optional. When present, its first 8 bytes must be a valid
@@ -380,7 +380,7 @@ namespace de.ralvavik.svcheck
                 secondIndicator = 1;
                 if (version < 9 && senderType == 2)
                 {
-                    EEL_ADD_ERROR(errors, EEL_DBUN_LENGTH);
+                    EEL_ADD_ERROR(errors, 127);
                 }
             }
             else if ((int)data[offset] == 78)
@@ -392,7 +392,7 @@ namespace de.ralvavik.svcheck
                 // An invalid byte gives -1 rather than 0, so the checks that test secondIndicator
                 // == 0 do not run for it.
                 secondIndicator = -1;
-                EEL_ADD_ERROR(errors, EEL_DBNA_LENGTH);
+                EEL_ADD_ERROR(errors, 125);
             }
             offset++;
             // The checks on the two blank-field flags and the name are only made when
@@ -451,7 +451,7 @@ namespace de.ralvavik.svcheck
             {
                 if (reasonCode == 41 || reasonCode == 42)
                 {
-                    EEL_ADD_ERROR(errors, EEL_DBAL_LENGTH_V6);
+                    EEL_ADD_ERROR(errors, 108);
                 }
             }
             if (recipientNumber == 76641777 && (reasonCode == 41 || reasonCode == 42))
@@ -671,7 +671,7 @@ namespace de.ralvavik.svcheck
             {
                 if ((int)data[offset] != 74 && secondIndicator == 0)
                 {
-                    EEL_ADD_ERROR(errors, EEL_DBLT_LENGTH);
+                    EEL_ADD_ERROR(errors, 212);
                 }
             }
             else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 31 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
@@ -689,7 +689,7 @@ namespace de.ralvavik.svcheck
             // From the first threshold on, this recipient requires the block announced here.
             if (processing.m_iVerarbDate >= 20160701 && recipientNumber == 22672327 && hasDbun == 0)
             {
-                EEL_ADD_ERROR(errors, EEL_DBMU_LENGTH_V9);
+                EEL_ADD_ERROR(errors, 214);
             }
             if (processing.m_iVerarbDate >= 20180701 && reasonCode == EEL_DBAL_LENGTH_V8 && recipientNumber != 22672327 && hasDbun != 0)
             {
@@ -823,7 +823,7 @@ namespace de.ralvavik.svcheck
             }
             else
             {
-                EEL_ADD_ERROR(errors, EEL_DSLW_LENGTH_V5);
+                EEL_ADD_ERROR(errors, 261);
                 hasDblt = 0;
             }
             if (reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 22 || reasonCode == 31)
@@ -885,7 +885,7 @@ namespace de.ralvavik.svcheck
                     // N requirement from the later processing-date threshold on.
                     if (!((reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5) && processing.m_iVerarbDate >= 20180701) && (int)data[offset] != 78)
                     {
-                        EEL_ADD_ERROR(errors, EEL_DSLW_MIN_LENGTH_V6);
+                        EEL_ADD_ERROR(errors, 274);
                     }
                 }
             }
@@ -1276,7 +1276,7 @@ namespace de.ralvavik.svcheck
                 {
                     if (Misc.pfd_svchk_isdb(Misc.ez, 0, data, offset, remaining) == 0)
                     {
-                        return Misc.pfd_svchk_add_error(errors, EEL_DBAP_MIN_LENGTH);
+                        return Misc.pfd_svchk_add_error(errors, 245);
                     }
                     if (eel_dbhe(errors, data, offset, remaining, version, reasonCode) == 9)
                     {

@@ -143,7 +143,7 @@ namespace de.ralvavik.svcheck
       if (length!=EEL_VOSZ_LENGTH) {
         result.m_iDataLength = EEL_VOSZ_LENGTH;
         if (! ((length > EEL_VOSZ_LENGTH) && ((errors.m_iFlags & 2) > 0)) ) {
-          return Misc.pfd_svchk_add_error(errors, EEL_DBAV_LENGTH_V6);
+          return Misc.pfd_svchk_add_error(errors, 13);
         }
       }
       if (Misc.CompareBytes(data, pos, Misc.VoszTable, 0, 4) != 0) {
@@ -297,7 +297,7 @@ namespace de.ralvavik.svcheck
       // This runs even when the numeric check failed, so a bad version can report both error 11
       // and error 12.
       if ((data[pos] != '0') || (data[pos+1] != '1')) {
-        EEL_ADD_ERROR(errors, EEL_DBAV_LENGTH_V5);
+        EEL_ADD_ERROR(errors, 12);
       }
       pos+=2;
       // Bytes past position 105 are accepted only as spaces. The first non-space ends the check at
@@ -306,7 +306,7 @@ namespace de.ralvavik.svcheck
         remainder = length-EEL_VOSZ_LENGTH;
         while (remainder > 0) {
           if (data[pos] != ' ') {
-            return Misc.pfd_svchk_add_error(errors, EEL_DBAV_LENGTH_V6);
+            return Misc.pfd_svchk_add_error(errors, 13);
           }
           remainder--;
           pos++;

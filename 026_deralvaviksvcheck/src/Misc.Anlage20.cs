@@ -779,7 +779,7 @@ namespace de.ralvavik.svcheck
 			// Characters 2 and 3 give the day. Values above 95 are rejected outright. Larger
 			// values that still pass are brought down in steps of 32 until they are no more than
 			// MaxDayOfMonth.
-			int num = ((sbyte)data[offset + 2] - Misc.PFD_SVCHK_VFMM_BWNAC) * 10 + ((sbyte)data[offset + 3] - Misc.PFD_SVCHK_VFMM_BWNAC);
+			int num = ((sbyte)data[offset + 2] - Misc.ASCII_0) * 10 + ((sbyte)data[offset + 3] - Misc.ASCII_0);
 			if (num > 95)
 			{
 				return -3;
@@ -788,7 +788,7 @@ namespace de.ralvavik.svcheck
 			{
 				num -= 32;
 			}
-			int num2 = ((sbyte)data[offset + 4] - Misc.PFD_SVCHK_VFMM_BWNAC) * 10 + ((sbyte)data[offset + 5] - Misc.PFD_SVCHK_VFMM_BWNAC);
+			int num2 = ((sbyte)data[offset + 4] - Misc.ASCII_0) * 10 + ((sbyte)data[offset + 5] - Misc.ASCII_0);
 			if (num2 > 12)
 			{
 				return -3;
@@ -801,11 +801,11 @@ namespace de.ralvavik.svcheck
 				{
 					return -3;
 				}
-				// February uses its own limit, PFD_SVCHK_VFMM_BATWL, instead of the
+				// February uses its own limit, 29, instead of the
 				// DaysInMonth entry.
 				if (num2 == 2)
 				{
-					if (num > Misc.PFD_SVCHK_VFMM_BATWL)
+					if (num > 29)
 					{
 						return -3;
 					}
@@ -817,7 +817,7 @@ namespace de.ralvavik.svcheck
 			}
 			for (int i2 = 0; i2 < 8; i2++)
 			{
-				array[i2] = (byte)((sbyte)data[offset + i2] - Misc.PFD_SVCHK_VFMM_BWNAC);
+				array[i2] = (byte)((sbyte)data[offset + i2] - Misc.ASCII_0);
 			}
 			// The letter becomes its position in the alphabet, A=1 to Z=26, written as two digits.
 			// For example, K=11 gives 1,1. This widens the 12 characters to the 13 digits in
@@ -829,7 +829,7 @@ namespace de.ralvavik.svcheck
 			// took two slots.
 			for (int j = 9; j < 12; j++)
 			{
-				array[j + 1] = (byte)((sbyte)data[offset + j] - Misc.PFD_SVCHK_VFMM_BWNAC);
+				array[j + 1] = (byte)((sbyte)data[offset + j] - Misc.ASCII_0);
 			}
 			// The weights are 2,1,2,5,7,1,2,1,2,1,2,1 over array[0..11], and each weighted product
 			// goes through QUERSUM. The sum modulo 10 must equal array[12], which comes from the

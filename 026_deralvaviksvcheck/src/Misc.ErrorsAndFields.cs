@@ -123,7 +123,7 @@ namespace de.ralvavik.svcheck
 					return -1;
 				}
 				value *= 10;
-				value += (sbyte)data[offset + index] - PFD_SVCHK_VFMM_BWNAC;
+				value += (sbyte)data[offset + index] - ASCII_0;
 				index++;
 			}
 			return value;
@@ -160,7 +160,7 @@ namespace de.ralvavik.svcheck
 					return -1;
 				}
 				value *= 10;
-				value += (sbyte)data[offset + index] - PFD_SVCHK_VFMM_BWNAC;
+				value += (sbyte)data[offset + index] - ASCII_0;
 				index++;
 			}
 			return value;
@@ -293,7 +293,7 @@ namespace de.ralvavik.svcheck
 			{
 				if (parsed.m_iYear % 4 == 0 && (parsed.m_iYear % 100 != 0 || parsed.m_iYear % 400 == 0))
 				{
-					maxDay = PFD_SVCHK_VFMM_BATWL;
+					maxDay = 29;
 				}
 				else
 				{
@@ -333,18 +333,18 @@ namespace de.ralvavik.svcheck
 
 		public static int pfd_svchk_get_time(byte[] data, int offset)
 		{
-			int hours = ((sbyte)data[offset] - PFD_SVCHK_VFMM_BWNAC) * 10;
+			int hours = ((sbyte)data[offset] - ASCII_0) * 10;
 			offset++;
-			hours += (sbyte)data[offset] - PFD_SVCHK_VFMM_BWNAC;
+			hours += (sbyte)data[offset] - ASCII_0;
 			offset++;
-			int minutes = ((sbyte)data[offset] - PFD_SVCHK_VFMM_BWNAC) * 10;
+			int minutes = ((sbyte)data[offset] - ASCII_0) * 10;
 			offset++;
-			minutes += (sbyte)data[offset] - PFD_SVCHK_VFMM_BWNAC;
+			minutes += (sbyte)data[offset] - ASCII_0;
 			offset++;
-			int seconds = ((sbyte)data[offset] - PFD_SVCHK_VFMM_BWNAC) * 10;
+			int seconds = ((sbyte)data[offset] - ASCII_0) * 10;
 			offset++;
-			seconds += (sbyte)data[offset] - PFD_SVCHK_VFMM_BWNAC;
-			if (hours < 0 || hours > PFD_SVCHK_VFMM_BFTUE)
+			seconds += (sbyte)data[offset] - ASCII_0;
+			if (hours < 0 || hours > 23)
 			{
 				return -1;
 			}
@@ -471,7 +471,7 @@ namespace de.ralvavik.svcheck
 					}
 					else
 					{
-						if (c == PFD_SVCHK_VFMM_BFTSO)
+						if (c == 21)
 						{
 							atCount++;
 							if (position == 0 || position == length - 1)
@@ -513,7 +513,7 @@ namespace de.ralvavik.svcheck
 				{
 					continue;
 				}
-				if (c >= PFD_SVCHK_VFMM_BWNAC && c <= PFD_SVCHK_VFMM_AGAAG)
+				if (c >= 48 && c <= 57)
 				{
 					continue;
 				}

@@ -88,7 +88,7 @@ namespace de.ralvavik.svcheck
 				{
 					return -1L;
 				}
-				value = value * 10L + ((sbyte)data[offset + index] - PFD_SVCHK_VFMM_BWNAC);
+				value = value * 10L + ((sbyte)data[offset + index] - ASCII_0);
 			}
 			return value;
 		}

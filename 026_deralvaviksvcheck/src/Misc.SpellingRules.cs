@@ -363,7 +363,7 @@ namespace de.ralvavik.svcheck {
         {
             // Each byte is turned into a digit by subtracting a fixed offset, so a non-digit byte
             // yields a wrong value instead of an error.
-            value = value * 10 + ((sbyte)bytes[offset + k] - PFD_SVCHK_VFMM_BWNAC);
+            value = value * 10 + ((sbyte)bytes[offset + k] - ASCII_0);
         }
 
         return value;

@@ -405,8 +405,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 100))
 			{
-				// RVBEA_DXAR_BLOCK_LENGTH_1 is passed here only as the error code 15.
-				RVBEA_ADD_ERROR(errors, RVBEA_DXAR_BLOCK_LENGTH_1);
+				RVBEA_ADD_ERROR(errors, 15);
 			}
 			pos += 100;
 			remaining += -100;
@@ -689,8 +688,7 @@ namespace de.ralvavik.svcheck
 				}
 				if (!de.ralvavik.svcheck.Misc.pfd_svchk_is_empty((padded != null) ? padded : data, (padded != null) ? 0 : pos, 100))
 				{
-					// RVBEA_DXRR_MIN_BLOCK_LENGTH is passed here only as the error code 31.
-					RVBEA_ADD_ERROR(errors, RVBEA_DXRR_MIN_BLOCK_LENGTH);
+					RVBEA_ADD_ERROR(errors, 31);
 				}
 				pos += 100;
 				remaining += -100;

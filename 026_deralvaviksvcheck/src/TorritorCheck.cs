@@ -244,9 +244,7 @@ namespace de.ralvavik.svcheck {
             // Skips the 50 unchecked bytes so that pos lands on the version at offset 103.
             pos = (pos + 50);
             if (!(Misc.pfd_svchk_is_num(data, pos, 2))) {
-                // Error 11 is passed through the constant TORRITOR_DBFE_MIN_LENGTH, which equals 11.
-                // The number is an error code here, not a length.
-                TORRITOR_ADD_ERROR(record, TORRITOR_DBFE_MIN_LENGTH);
+                TORRITOR_ADD_ERROR(record, 11);
             }
             else {
                 if (((((global::System.SByte)(data[pos])) != '0') 
@@ -476,11 +474,10 @@ namespace de.ralvavik.svcheck {
                 TORRITOR_ADD_ERROR(record, 19);
             }
             else {
-                // Only version 4 is accepted. Error 20 is passed through TORRITOR_DBFU_LENGTH, which
-                // equals 20.
+                // Only version 4 is accepted.
                 version = Misc.pfd_svchk_get_int(data, pos, 2);
                 if ((version != 4)) {
-                    TORRITOR_ADD_ERROR(record, TORRITOR_DBFU_LENGTH);
+                    TORRITOR_ADD_ERROR(record, 20);
                 }
             }
             pos = (pos + 2);
@@ -837,9 +834,7 @@ namespace de.ralvavik.svcheck {
             else {
                 creationDate = Misc.pfd_svchk_get_date(data, pos, 1);
                 if ((creationDate == -1)) {
-                    // Error 59 is passed through TORRITOR_DSLN_BLOCK_LENGTH, which equals 59. This is
-                    // an error code, not a length.
-                    TORRITOR_ADD_ERROR(record, TORRITOR_DSLN_BLOCK_LENGTH);
+                    TORRITOR_ADD_ERROR(record, 59);
                 }
                 else {
                     if (((verarb.m_iVerarbDate != -1) 
@@ -900,8 +895,7 @@ namespace de.ralvavik.svcheck {
             else {
                 errorCount = ((((global::System.SByte)(data[pos])) 
                             - '0'));
-                // A count is required exactly when the error flag is above 0. Error 67 is passed
-                // through PFD_SVCHK_TORRITOR_DSAS_FEKZ_POS, which equals 67.
+                // A count is required exactly when the error flag is above 0.
                 if ((errorFlag == 0)) {
                     if ((errorCount != 0)) {
                         TORRITOR_ADD_ERROR(record, 66);
@@ -910,16 +904,14 @@ namespace de.ralvavik.svcheck {
                 else {
                     if (((errorFlag > 0) 
                                 && (errorCount == 0))) {
-                        TORRITOR_ADD_ERROR(record, PFD_SVCHK_TORRITOR_DSAS_FEKZ_POS);
+                        TORRITOR_ADD_ERROR(record, 67);
                     }
                 }
             }
             pos = (pos + 1);
             pos = (pos + 100);
             if (Misc.pfd_svchk_is_empty(data, pos, 7)) {
-                // Error 68 is passed through PFD_SVCHK_TORRITOR_DSAS_FEAN_POS, which equals 68. Error
-                // 73 below is passed through TORRITOR_DBFU_BLOCK_LENGTH, which equals 73.
-                TORRITOR_ADD_ERROR(record, PFD_SVCHK_TORRITOR_DSAS_FEAN_POS);
+                TORRITOR_ADD_ERROR(record, 68);
             }
             pos = (pos + 7);
             if (Misc.pfd_svchk_is_empty(data, pos, 8)) {
@@ -927,7 +919,7 @@ namespace de.ralvavik.svcheck {
             }
             pos = (pos + 8);
             if (Misc.pfd_svchk_is_empty(data, pos, 32)) {
-                TORRITOR_ADD_ERROR(record, TORRITOR_DBFU_BLOCK_LENGTH);
+                TORRITOR_ADD_ERROR(record, 73);
             }
             else {
                 if ((Misc.pfd_svchk_azvu(data, pos, 32, record.m_iCharset) != 0)) {
@@ -940,8 +932,7 @@ namespace de.ralvavik.svcheck {
             }
             else {
                 if ((Misc.pfd_svchk_azvu(data, pos, 32, record.m_iCharset) != 0)) {
-                    // Error 76 is passed through PFD_SVCHK_TORRITOR_DBFE_LENGTH, which equals 76.
-                    TORRITOR_ADD_ERROR(record, PFD_SVCHK_TORRITOR_DBFE_LENGTH);
+                    TORRITOR_ADD_ERROR(record, 76);
                 }
             }
             pos = (pos + 32);
@@ -999,10 +990,9 @@ namespace de.ralvavik.svcheck {
             }
             pos = (pos + TORRITOR_DBFU_LENGTH);
             global::System.Int32 memberNumber;
-            // Error 89 is passed through TORRITOR_DSSD_BLOCK_LENGTH, which equals 89. A five-digit
-            // value of 9999 or less fails, so it must lie between 10000 and 99999.
+            // A five-digit value of 9999 or less fails, so it must lie between 10000 and 99999.
             if (!(Misc.pfd_svchk_is_num(data, pos, 5))) {
-                TORRITOR_ADD_ERROR(record, TORRITOR_DSSD_BLOCK_LENGTH);
+                TORRITOR_ADD_ERROR(record, 89);
             }
             else {
                 memberNumber = Misc.pfd_svchk_get_int(data, pos, 5);
