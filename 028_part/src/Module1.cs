@@ -15,7 +15,7 @@ internal partial class Module1
 
 	public unsafe static AFX_MSGMAP* CMyDoubleCtrl_GetMessageMap(CMyDoubleCtrl* b)
 	{
-		return Module1.cka();
+		return Module1.CMyDoubleCtrlMessageMap();
 	}
 
 	/// <summary>
@@ -27,7 +27,7 @@ internal partial class Module1
 		bool bDo = nChar != 45U || *(int*)((long)b + 136L) != 0;
 		if (bDo)
 		{
-			Module1.dxb((CProDoubleCtrl_2*)b, nChar, nRepCnt, nFlags);
+			Module1.ProDoubleCtrlOnChar((CProDoubleCtrl_2*)b, nChar, nRepCnt, nFlags);
 		}
 	}
 
@@ -150,7 +150,7 @@ internal partial class Module1
 	public unsafe static int CComCriticalSection_Init(CComCriticalSection* b)
 	{
 		uint num = 0U;
-		bool flag = Module1.dxf((_RTL_CRITICAL_SECTION*)b, 0U, 0U) == 0;
+		bool flag = Module1.InitializeCriticalSectionEx((_RTL_CRITICAL_SECTION*)b, 0U, 0U) == 0;
 		if (flag)
 		{
 			num = GetLastError();
@@ -737,7 +737,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The constructor's success flag is set only after cqu returns. If it throws, the finally
+	/// The constructor's success flag is set only after ConstructAppParent returns. If it throws, the finally
 	/// block releases the 992 raw bytes through OperatorDelete, so nothing leaks. A failed
 	/// allocation returns null without constructing.
 	/// </summary>
@@ -751,7 +751,7 @@ internal partial class Module1
 			bool flag2 = ptr != null;
 			if (flag2)
 			{
-				result = Module1.cqu(ptr);
+				result = Module1.ConstructAppParent(ptr);
 				flag = true;
 			}
 			else
@@ -773,12 +773,12 @@ internal partial class Module1
 
 	public unsafe static CRuntimeClass* CAppParent_GetRuntimeClass()
 	{
-		return Module1.dxy();
+		return Module1.AppParentRuntimeClass();
 	}
 
 	public unsafe static AFX_MSGMAP* CAppParent_GetMessageMap(CAppParent* b)
 	{
-		return Module1.cqy();
+		return Module1.AppParentMessageMap();
 	}
 
 	/// <summary>
@@ -867,13 +867,13 @@ internal partial class Module1
 			bool flag2 = num6 != 0U;
 			if (flag2)
 			{
-				Module1.dxt(num6, 0);
+				Module1.ShowWindow(num6, 0);
 			}
 			uint num7 = (uint)(*(int*)((long)b + 952L));
 			bool flag9 = num7 != 0U;
 			if (flag9)
 			{
-				Module1.dxt(num7, 0);
+				Module1.ShowWindow(num7, 0);
 			}
 		}
 		else
@@ -885,13 +885,13 @@ internal partial class Module1
 				bool flag4 = num != 0U;
 				if (flag4)
 				{
-					Module1.dxt(num, 0);
+					Module1.ShowWindow(num, 0);
 				}
 				uint num8 = (uint)(*(int*)((long)b + 960L));
 				bool flag10 = num8 != 0U;
 				if (flag10)
 				{
-					Module1.dxt(num8, 0);
+					Module1.ShowWindow(num8, 0);
 				}
 			}
 			else
@@ -903,13 +903,13 @@ internal partial class Module1
 					bool flag6 = num2 != 0U;
 					if (flag6)
 					{
-						Module1.dxt(num2, 0);
+						Module1.ShowWindow(num2, 0);
 					}
 					uint num9 = (uint)(*(int*)((long)b + 968L));
 					bool flag11 = num9 != 0U;
 					if (flag11)
 					{
-						Module1.dxt(num9, 0);
+						Module1.ShowWindow(num9, 0);
 					}
 				}
 				else
@@ -918,13 +918,13 @@ internal partial class Module1
 					bool flag7 = num3 != 0U;
 					if (flag7)
 					{
-						Module1.dxt(num3, 0);
+						Module1.ShowWindow(num3, 0);
 					}
 					uint num4 = (uint)(*(int*)((long)b + 944L));
 					bool flag8 = num4 != 0U;
 					if (flag8)
 					{
-						Module1.dxt(num4, 0);
+						Module1.ShowWindow(num4, 0);
 					}
 				}
 			}
@@ -1042,15 +1042,15 @@ internal partial class Module1
 			Module1.cre(b, nNr);
 			// The tab control counts from 1 while the stored index counts from 0, so index 2 shows
 			// as tab 3.
-			Module1.dxs((CProViewRegister*)((long)b + 216L), Module1.CAppParent_GetTabNumber(b));
+			Module1.ProViewRegisterSelectTab((CProViewRegister*)((long)b + 216L), Module1.CAppParent_GetTabNumber(b));
 		}
 	}
 
 	public unsafe static void CAppParent_SetTabActive(CAppParent* b, int iLasche, int bAktiv)
 	{
 		CAppParent* ptr = (CAppParent*)((long)b + 216L);
-		Module1.dad((CTabView*)ptr, iLasche, iLasche, bAktiv);
-		Module1.dxs((CProViewRegister*)ptr, Module1.CAppParent_GetTabNumber(b));
+		Module1.TabViewSetTabRangeActive((CTabView*)ptr, iLasche, iLasche, bAktiv);
+		Module1.ProViewRegisterSelectTab((CProViewRegister*)ptr, Module1.CAppParent_GetTabNumber(b));
 	}
 	
 	public unsafe static void CAppParent_OnCommand(CAppParent* b, char* command, char* args)
@@ -1059,7 +1059,7 @@ internal partial class Module1
 
 	public unsafe static void CAppParent_OnSize(CAppParent* b, uint nType, int cx, int cy)
 	{
-		Module1.dxr((ETSLayoutProView*)b, nType, cx, cy);
+		Module1.ETSLayoutProViewOnSize((ETSLayoutProView*)b, nType, cx, cy);
 	}
 
 	public unsafe static void CAppParent_Draw(CAppParent* b)
@@ -1153,7 +1153,7 @@ internal partial class Module1
 			bool flag2 = ptr != null;
 			if (flag2)
 			{
-				result = Module1.csl(ptr);
+				result = Module1.ConstructAppView(ptr);
 				flag = true;
 			}
 			else
@@ -1175,12 +1175,12 @@ internal partial class Module1
 
 	public unsafe static CRuntimeClass* CAppView_GetRuntimeClass()
 	{
-		return Module1.cqs();
+		return Module1.AppViewRuntimeClass();
 	}
 
 	public unsafe static AFX_MSGMAP* CAppView_GetMessageMap(CAppView* b)
 	{
-		return Module1.csp();
+		return Module1.AppViewMessageMap();
 	}
 
 	/// <summary>
@@ -1202,7 +1202,7 @@ internal partial class Module1
 				bool flag3 = ptr != null;
 				if (flag3)
 				{
-					result = Module1.dde(ptr);
+					result = Module1.ConstructDlgBeschaeftigung(ptr);
 					flag2 = true;
 				}
 				else
@@ -1234,7 +1234,7 @@ internal partial class Module1
 					bool flag7 = ptr2 != null;
 					if (flag7)
 					{
-						result = Module1.dfk(ptr2);
+						result = Module1.ConstructDlgSchwankendesAE(ptr2);
 						flag6 = true;
 					}
 					else
@@ -1266,7 +1266,7 @@ internal partial class Module1
 						bool flag11 = ptr3 != null;
 						if (flag11)
 						{
-							result = Module1.dsa(ptr3);
+							result = Module1.ConstructDlgErgebnis(ptr3);
 							flag10 = true;
 						}
 						else
@@ -1298,7 +1298,7 @@ internal partial class Module1
 							bool flag15 = ptr4 != null;
 							if (flag15)
 							{
-								result = Module1.dgx(ptr4);
+								result = Module1.ConstructDlgWeitereBeschaeftigung(ptr4);
 								flag14 = true;
 							}
 							else
@@ -1330,7 +1330,7 @@ internal partial class Module1
 								bool flag19 = ptr5 != null;
 								if (flag19)
 								{
-									result = Module1.dkn(ptr5);
+									result = Module1.ConstructDlgUeberschreiten(ptr5);
 									flag18 = true;
 								}
 								else
@@ -1362,7 +1362,7 @@ internal partial class Module1
 									bool flag23 = ptr6 != null;
 									if (flag23)
 									{
-										result = Module1.dnt(ptr6);
+										result = Module1.ConstructDlgArbeitstage(ptr6);
 										flag22 = true;
 									}
 									else
@@ -1387,7 +1387,7 @@ internal partial class Module1
 			}
 		}
 		// Runs for every nNr, after the slot is filled, so the shared step sees the new dialog.
-		return Module1.crc((CAppParent*)b, nNr);
+		return Module1.AppParentCreateDialog((CAppParent*)b, nNr);
 	}
 
 	public unsafe static CObject* CDialogButtonView_CreateObject()
@@ -1400,7 +1400,7 @@ internal partial class Module1
 			bool flag2 = ptr != null;
 			if (flag2)
 			{
-				result = Module1.csy(ptr);
+				result = Module1.ConstructDialogButtonView(ptr);
 				flag = true;
 			}
 			else
@@ -1422,12 +1422,12 @@ internal partial class Module1
 
 	public unsafe static CRuntimeClass* CDialogButtonView_GetRuntimeClass()
 	{
-		return Module1.dym();
+		return Module1.DialogButtonViewRuntimeClass();
 	}
 
 	public unsafe static AFX_MSGMAP* CDialogButtonView_GetMessageMap(CDialogButtonView* b)
 	{
-		return Module1.ctc();
+		return Module1.DialogButtonViewMessageMap();
 	}
 
 	/// <summary>
@@ -1472,17 +1472,17 @@ internal partial class Module1
 
 	public unsafe static void CDialogButtonView_OnSize(CDialogButtonView* b, uint nType, int cx, int cy)
 	{
-		Module1.dyf((CProView*)b, nType, cx, cy);
+		Module1.ProViewOnSize((CProView*)b, nType, cx, cy);
 	}
 
 	public unsafe static int CWnd_OnCreate(CWnd* b, tagCREATESTRUCTW* lpCreateStruct)
 	{
-		return Module1.dyj(b);
+		return Module1.Default(b);
 	}
 
 	public unsafe static void CDialogButtonView_SetButtonState(CDialogButtonView* b, int lNr, int bState)
 	{
-		Module1.eab((CProViewFktLaschen*)b, lNr, bState);
+		Module1.ProViewFktLaschenSetButtonState((CProViewFktLaschen*)b, lNr, bState);
 	}
 
 	public unsafe static CWrapListe* CAppParent_GetListe(CAppParent* b)
@@ -1502,7 +1502,7 @@ internal partial class Module1
 
 	public unsafe static int CDlgBasis_Create(CDlgBasis* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
 	{
-		return Module1.eaa((CProFormView*)b, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
+		return Module1.ProFormViewCreate((CProFormView*)b, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
 	}
 
 	public unsafe static void CProSetLong_Reset(CProSetLong* b)
@@ -1572,8 +1572,8 @@ internal partial class Module1
 		{
 			Module1.CDlgBasis_ApplyResource(b);
 		}
-		CAppParent* ptr = (CAppParent*)Module1.dzt(GetParent(*(int*)((long)b + 32L)));
-		Module1.dxs((CProViewRegister*)((long)ptr + 216L), *(int*)((long)ptr + 980L) + 1);
+		CAppParent* ptr = (CAppParent*)Module1.FromHandle(GetParent(*(int*)((long)b + 32L)));
+		Module1.ProViewRegisterSelectTab((CProViewRegister*)((long)ptr + 216L), *(int*)((long)ptr + 980L) + 1);
 		Module1.cvc(b);
 	}
 

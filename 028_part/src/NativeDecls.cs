@@ -64,50 +64,46 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static bool art;
 
 	// runtime classes and message maps
-	internal static AFX_MSGMAP* cka() => null;
-	internal static AFX_MSGMAP* cqy() => null;
-	internal static AFX_MSGMAP* csp() => null;
-	internal static AFX_MSGMAP* ctc() => null;
-	internal static CRuntimeClass* cqs() => null;
-	internal static CRuntimeClass* dxy() => null;
-	internal static CRuntimeClass* dym() => null;
+	internal static AFX_MSGMAP* CMyDoubleCtrlMessageMap() => null;
+	internal static AFX_MSGMAP* AppParentMessageMap() => null;
+	internal static AFX_MSGMAP* AppViewMessageMap() => null;
+	internal static AFX_MSGMAP* DialogButtonViewMessageMap() => null;
+	internal static CRuntimeClass* AppViewRuntimeClass() => null;
+	internal static CRuntimeClass* AppParentRuntimeClass() => null;
+	internal static CRuntimeClass* DialogButtonViewRuntimeClass() => null;
 	internal static CRuntimeClass* dzx() => null;
 
 	// constructors
-	internal static CAppParent* cqu(CAppParent* b) => b;
-	internal static CAppView* csl(CAppView* b) => b;
-	internal static CDialogButtonView* csy(CDialogButtonView* b) => b;
-	internal static CDlgBeschaeftigung* dde(CDlgBeschaeftigung* b) => b;
-	internal static CDlgSchwankendesAE* dfk(CDlgSchwankendesAE* b) => b;
-	internal static CDlgWeitereBeschaeftigung* dgx(CDlgWeitereBeschaeftigung* b) => b;
-	internal static CDlgUeberschreiten* dkn(CDlgUeberschreiten* b) => b;
-	internal static CDlgArbeitstage* dnt(CDlgArbeitstage* b) => b;
-	internal static CDlgErgebnis* dsa(CDlgErgebnis* b) => b;
+	internal static CAppParent* ConstructAppParent(CAppParent* b) => b;
+	internal static CAppView* ConstructAppView(CAppView* b) => b;
+	internal static CDialogButtonView* ConstructDialogButtonView(CDialogButtonView* b) => b;
+	internal static CDlgBeschaeftigung* ConstructDlgBeschaeftigung(CDlgBeschaeftigung* b) => b;
+	internal static CDlgSchwankendesAE* ConstructDlgSchwankendesAE(CDlgSchwankendesAE* b) => b;
+	internal static CDlgWeitereBeschaeftigung* ConstructDlgWeitereBeschaeftigung(CDlgWeitereBeschaeftigung* b) => b;
+	internal static CDlgUeberschreiten* ConstructDlgUeberschreiten(CDlgUeberschreiten* b) => b;
+	internal static CDlgArbeitstage* ConstructDlgArbeitstage(CDlgArbeitstage* b) => b;
+	internal static CDlgErgebnis* ConstructDlgErgebnis(CDlgErgebnis* b) => b;
 
 	// the tabs' dialogs: unsaved-changes checks, showing, creating, switching
 	internal static int cvq(uint pDlg) => 0;
 	internal static int dhx(uint pDlg) => 0;
 	internal static int dlm(uint pDlg) => 0;
 	internal static int dot(uint pDlg) => 0;
-	internal static void dxt(uint pWnd, int nCmdShow) { }
-	internal static int crc(CAppParent* b, int nNr) => 0;
+	internal static void ShowWindow(uint pWnd, int nCmdShow) { }
+	internal static int AppParentCreateDialog(CAppParent* b, int nNr) => 0;
 	internal static void cre(CAppParent* b, int nNr) { }
 	internal static void cvc(CDlgBasis* b) { }
 
 	// ProCommon, ETSLayout and MFC base-class calls
 	internal static void cnj() { }
 	internal static void cnr() { }
-	internal static void dad(CTabView* b, int nFirst, int nLast, int bAktiv) { }
-	internal static void dxb(CProDoubleCtrl_2* b, uint nChar, uint nRepCnt, uint nFlags) { }
-	internal static int dxf(_RTL_CRITICAL_SECTION* b, uint dwSpinCount, uint flags) => 1;
+	internal static void TabViewSetTabRangeActive(CTabView* b, int nFirst, int nLast, int bAktiv) { }
+	internal static void ProDoubleCtrlOnChar(CProDoubleCtrl_2* b, uint nChar, uint nRepCnt, uint nFlags) { }
 	internal static void dxk(ATL.cq* b) { }
-	internal static void dxr(ETSLayoutProView* b, uint nType, int cx, int cy) { }
-	internal static void dxs(CProViewRegister* b, int nTab) { }
-	internal static void dyf(CProView* b, uint nType, int cx, int cy) { }
-	internal static int dyj(CWnd* b) => 0;
-	internal static CWnd* dzt(HWND__* hWnd) => null;
+	internal static void ETSLayoutProViewOnSize(ETSLayoutProView* b, uint nType, int cx, int cy) { }
+	internal static void ProViewRegisterSelectTab(CProViewRegister* b, int nTab) { }
+	internal static void ProViewOnSize(CProView* b, uint nType, int cx, int cy) { }
 	internal static void dzu(CProFormView* b, int nResource) { }
 	internal static void dzz(CDaoRecordset* b) { }
-	internal static int eaa(CProFormView* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) => 0;
-	internal static void eab(CProViewFktLaschen* b, int lNr, int bState) { }
+	internal static void ProViewFktLaschenSetButtonState(CProViewFktLaschen* b, int lNr, int bState) { }
 }
