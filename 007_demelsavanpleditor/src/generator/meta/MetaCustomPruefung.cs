@@ -226,7 +226,7 @@ namespace de.melsavan.pleditor.generator.meta
 			int pos;
 			do 
 			{
-				pos = toBeDone.IndexOf(((System.String) ".")[0]);
+				pos = toBeDone.IndexOf("."[0]);
 				string id;
 				// The last segment has no dot after it and is taken whole; an empty remainder
 				// after a trailing dot is not added.

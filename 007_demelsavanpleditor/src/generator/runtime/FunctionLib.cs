@@ -103,7 +103,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			// directly.
 			if (((global::de.melsavan.pleditor.generator.runtime.Value)divisor).eq(global::de.melsavan.pleditor.generator.runtime.ValueFactory.instance().valueFor((global::System.Double)0f)))
 			{
-				msg = new global::java.lang.StringBuffer("MODULO: Division durch Null (").append((global::System.Object)divisor).append((global::System.String)").").toString();
+				msg = new global::java.lang.StringBuffer("MODULO: Division durch Null (").append((global::System.Object)divisor).append(").").toString();
 				((global::de.melsavan.pleditor.generator.runtime.PlausiRuntimeContext)context).getLogger().error(msg);
 				throw new global::java.lang.IllegalArgumentException(msg);
 			}
@@ -180,7 +180,7 @@ namespace de.melsavan.pleditor.generator.runtime
 					// "JJJJ" must be tested before "JJ", because every four-digit format also
 					// contains "JJ". The two-digit branch formats with "yy" and so yields only the
 					// last two digits as a number.
-					if (((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat().IndexOf((global::System.String)"JJJJ", global::System.StringComparison.Ordinal) >= 0)
+					if (((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat().IndexOf("JJJJ", global::System.StringComparison.Ordinal) >= 0)
 					{
 						global::java.text.SimpleDateFormat df = global::de.melsavan.pleditor.generator.masken.DatumMaske.createSimpleDateFormat("yyyy");
 						// The formatted text is parsed back into a number, so leading zeros
@@ -189,7 +189,7 @@ namespace de.melsavan.pleditor.generator.runtime
 						global::java.lang.Double result = new global::java.lang.Double(((global::java.text.DateFormat)df).format(((global::de.melsavan.pleditor.generator.runtime.DateValue)(object)datum).date()));
 						return global::de.melsavan.pleditor.generator.runtime.ValueFactory.instance().valueFor(result);
 					}
-					else if (((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat().IndexOf((global::System.String)"JJ", global::System.StringComparison.Ordinal) >= 0)
+					else if (((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat().IndexOf("JJ", global::System.StringComparison.Ordinal) >= 0)
 					{
 						global::java.text.SimpleDateFormat df = global::de.melsavan.pleditor.generator.masken.DatumMaske.createSimpleDateFormat("yy");
 						global::java.lang.Double result = new global::java.lang.Double(((global::java.text.DateFormat)df).format(((global::de.melsavan.pleditor.generator.runtime.DateValue)(object)datum).date()));
@@ -212,14 +212,14 @@ namespace de.melsavan.pleditor.generator.runtime
 				global::de.melsavan.pleditor.generator.runtime.DateValue dateDatum = (global::de.melsavan.pleditor.generator.runtime.DateValue)(object)datum;
 				if (((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat() != null && ((global::System.String)((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat()).Length > 0)
 				{
-					if (((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat().IndexOf((global::System.String)"JJJJ", global::System.StringComparison.Ordinal) >= 0)
+					if (((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat().IndexOf("JJJJ", global::System.StringComparison.Ordinal) >= 0)
 					{
 						global::java.text.SimpleDateFormat df = global::de.melsavan.pleditor.generator.masken.DatumMaske.createSimpleDateFormat("yyyy");
 						// This returns the year as text: four digits for "JJJJ", two digits for
 						// "JJ".
 						return global::de.melsavan.pleditor.generator.runtime.ValueFactory.instance().valueFor(((global::java.text.DateFormat)df).format(((global::de.melsavan.pleditor.generator.runtime.DateValue)(object)datum).date()));
 					}
-					else if (((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat().IndexOf((global::System.String)"JJ", global::System.StringComparison.Ordinal) >= 0)
+					else if (((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat().IndexOf("JJ", global::System.StringComparison.Ordinal) >= 0)
 					{
 						global::java.text.SimpleDateFormat df = global::de.melsavan.pleditor.generator.masken.DatumMaske.createSimpleDateFormat("yy");
 						return global::de.melsavan.pleditor.generator.runtime.ValueFactory.instance().valueFor(((global::java.text.DateFormat)df).format(((global::de.melsavan.pleditor.generator.runtime.DateValue)(object)datum).date()));
@@ -239,7 +239,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			if ((object)datum != null && (object)datum is global::de.melsavan.pleditor.generator.runtime.DateValue)
 			{
 				global::de.melsavan.pleditor.generator.runtime.DateValue dateDatum = (global::de.melsavan.pleditor.generator.runtime.DateValue)(object)datum;
-				if (((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat() != null && ((global::System.String)((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat()).Length > 0 && ((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat().IndexOf((global::System.String)"MM", global::System.StringComparison.Ordinal) >= 0)
+				if (((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat() != null && ((global::System.String)((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat()).Length > 0 && ((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat().IndexOf("MM", global::System.StringComparison.Ordinal) >= 0)
 				{
 					// Only the presence of "MM" is checked; its position in the format does not
 					// matter.
@@ -261,7 +261,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			if ((object)datum != null && (object)datum is global::de.melsavan.pleditor.generator.runtime.DateValue)
 			{
 				global::de.melsavan.pleditor.generator.runtime.DateValue dateDatum = (global::de.melsavan.pleditor.generator.runtime.DateValue)(object)datum;
-				if (((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat() != null && ((global::System.String)((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat()).Length > 0 && ((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat().IndexOf((global::System.String)"MM", global::System.StringComparison.Ordinal) >= 0)
+				if (((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat() != null && ((global::System.String)((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat()).Length > 0 && ((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat().IndexOf("MM", global::System.StringComparison.Ordinal) >= 0)
 				{
 					global::java.text.SimpleDateFormat df = global::de.melsavan.pleditor.generator.masken.DatumMaske.createSimpleDateFormat("MM");
 					return global::de.melsavan.pleditor.generator.runtime.ValueFactory.instance().valueFor(((global::java.text.DateFormat)df).format(((global::de.melsavan.pleditor.generator.runtime.DateValue)(object)datum).date()));
@@ -280,7 +280,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			if ((object)datum != null && (object)datum is global::de.melsavan.pleditor.generator.runtime.DateValue)
 			{
 				global::de.melsavan.pleditor.generator.runtime.DateValue dateDatum = (global::de.melsavan.pleditor.generator.runtime.DateValue)(object)datum;
-				if (((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat() != null && ((global::System.String)((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat()).Length > 0 && ((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat().IndexOf((global::System.String)"TT", global::System.StringComparison.Ordinal) >= 0)
+				if (((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat() != null && ((global::System.String)((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat()).Length > 0 && ((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat().IndexOf("TT", global::System.StringComparison.Ordinal) >= 0)
 				{
 					// "TT" in the date format corresponds to the "dd" pattern of SimpleDateFormat.
 					global::java.text.SimpleDateFormat df = global::de.melsavan.pleditor.generator.masken.DatumMaske.createSimpleDateFormat("dd");
@@ -301,7 +301,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			if ((object)datum != null && (object)datum is global::de.melsavan.pleditor.generator.runtime.DateValue)
 			{
 				global::de.melsavan.pleditor.generator.runtime.DateValue dateDatum = (global::de.melsavan.pleditor.generator.runtime.DateValue)(object)datum;
-				if (((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat() != null && ((global::System.String)((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat()).Length > 0 && ((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat().IndexOf((global::System.String)"TT", global::System.StringComparison.Ordinal) >= 0)
+				if (((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat() != null && ((global::System.String)((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat()).Length > 0 && ((global::de.melsavan.pleditor.generator.runtime.DateValue)dateDatum).getFormat().IndexOf("TT", global::System.StringComparison.Ordinal) >= 0)
 				{
 					global::java.text.SimpleDateFormat df = global::de.melsavan.pleditor.generator.masken.DatumMaske.createSimpleDateFormat("dd");
 					return global::de.melsavan.pleditor.generator.runtime.ValueFactory.instance().valueFor(((global::java.text.DateFormat)df).format(((global::de.melsavan.pleditor.generator.runtime.DateValue)(object)datum).date()));
@@ -577,7 +577,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 146, 98, 134, 131, 167, 131, 167 })]
 		public static global::de.melsavan.pleditor.generator.runtime.Value WERTLAENGE(global::de.melsavan.pleditor.generator.runtime.PlausiRuntimeContext context, global::de.melsavan.pleditor.generator.runtime.Value wert)
 		{
-			global::System.Int32 result = (int)0;
+			global::System.Int32 result = 0;
 			global::System.String str = "";
 			if ((object)wert != null)
 			{
@@ -596,7 +596,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 175, 130, 131, 131, 114, 162, 194 })]
 		public static global::de.melsavan.pleditor.generator.runtime.Value ENDET_AUF(global::de.melsavan.pleditor.generator.runtime.PlausiRuntimeContext context, global::de.melsavan.pleditor.generator.runtime.Value wert, global::de.melsavan.pleditor.generator.runtime.Value suffix)
 		{
-			global::System.Int32 result = (int)0;
+			global::System.Int32 result = 0;
 			if ((object)wert != null)
 			{
 				if ((object)suffix != null)
@@ -607,7 +607,7 @@ namespace de.melsavan.pleditor.generator.runtime
 				}
 				else
 				{
-					result = (int)1;
+					result = 1;
 				}
 			}
 			return global::de.melsavan.pleditor.generator.runtime.ValueFactory.instance().valueFor((global::System.Boolean)(result != 0));
@@ -617,7 +617,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 205, 130, 131, 131, 114, 162, 194 })]
 		public static global::de.melsavan.pleditor.generator.runtime.Value BEGINNT_MIT(global::de.melsavan.pleditor.generator.runtime.PlausiRuntimeContext context, global::de.melsavan.pleditor.generator.runtime.Value wert, global::de.melsavan.pleditor.generator.runtime.Value prefix)
 		{
-			global::System.Int32 result = (int)0;
+			global::System.Int32 result = 0;
 			if ((object)wert != null)
 			{
 				if ((object)prefix != null)
@@ -628,7 +628,7 @@ namespace de.melsavan.pleditor.generator.runtime
 				}
 				else
 				{
-					result = (int)1;
+					result = 1;
 				}
 			}
 			return global::de.melsavan.pleditor.generator.runtime.ValueFactory.instance().valueFor((global::System.Boolean)(result != 0));
@@ -667,14 +667,14 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				str = ((global::de.melsavan.pleditor.generator.runtime.Value)zeichenkette).asString();
 			}
-			global::System.Int32 result = (int)1;
+			global::System.Int32 result = 1;
 			// The empty string and a null argument both give true, because there is no character
 			// to reject. Character.isDigit also accepts digits from other Unicode scripts.
 			foreach (global::System.Char c in ((global::System.String)str).ToCharArray())
 			{
 				if (!global::java.lang.Character.isDigit((global::System.Char)c))
 				{
-					result = (int)0;
+					result = 0;
 					break;
 				}
 			}
@@ -858,7 +858,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			global::System.Double max = default(global::System.Double);
 			if (anzahl > 0)
 			{
-				val = (global::de.melsavan.pleditor.generator.runtime.Variable)((global::de.melsavan.pleditor.generator.runtime.Array)liste).getElement(context, new global::System.Int32 [] {(int)0});
+				val = (global::de.melsavan.pleditor.generator.runtime.Variable)((global::de.melsavan.pleditor.generator.runtime.Array)liste).getElement(context, new global::System.Int32 [] {0});
 				value = ((global::de.melsavan.pleditor.generator.runtime.Variable)val).get(context);
 				global::de.melsavan.pleditor.generator.runtime.Value result;
 				try
@@ -866,7 +866,7 @@ namespace de.melsavan.pleditor.generator.runtime
 					// A single non-numeric element anywhere aborts the whole search with a
 					// conversion error. An empty list returns InvalidValue.
 					max = ((global::de.melsavan.pleditor.generator.runtime.Value)value).asDouble();
-					for (global::System.Int32 i = (int)1; i < anzahl; i++)
+					for (global::System.Int32 i = 1; i < anzahl; i++)
 					{
 						val = (global::de.melsavan.pleditor.generator.runtime.Variable)((global::de.melsavan.pleditor.generator.runtime.Array)liste).getElement(context, new global::System.Int32 [] {i});
 						value = ((global::de.melsavan.pleditor.generator.runtime.Variable)val).get(context);

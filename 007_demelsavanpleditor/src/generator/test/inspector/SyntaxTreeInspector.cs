@@ -97,7 +97,7 @@ namespace de.melsavan.pleditor.generator.test.inspector {
                 // window.
                 java.lang.Throwable.instancehelper_printStackTrace(ex);
                 java.lang.StringBuffer stringBuffer = new java.lang.StringBuffer();
-                stringBuffer.append((string)"There where parse errors:\n");
+                stringBuffer.append("There where parse errors:\n");
                 stringBuffer.append((string)java.lang.Throwable.instancehelper_getMessage(ex));
                 // A parse exception adds its individual messages after the summary message.
                 stringBuffer.append((string)ex.messagesAsText());
@@ -105,7 +105,7 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             } catch (java.lang.Exception ex) {
                 java.lang.Throwable.instancehelper_printStackTrace(ex);
                 java.lang.StringBuffer stringBuffer2 = new java.lang.StringBuffer();
-                stringBuffer2.append((string)"There where errors:\n");
+                stringBuffer2.append("There where errors:\n");
                 stringBuffer2.append((string)java.lang.Throwable.instancehelper_getMessage(ex));
                 this.showErrors((string)stringBuffer2.toString());
             } finally {
@@ -134,7 +134,7 @@ namespace de.melsavan.pleditor.generator.test.inspector {
                     this.sourceCurrentDirectory = jFileChooser.getSelectedFile().getParentFile();
                 } catch (java.io.IOException ex) {
                     // Message type 0 is JOptionPane.ERROR_MESSAGE.
-                    javax.swing.JOptionPane.showMessageDialog((java.awt.Component)this.theSourceFrame, (object)java.lang.Throwable.instancehelper_getMessage(ex), "Error during save operation!", (int)0);
+                    javax.swing.JOptionPane.showMessageDialog((java.awt.Component)this.theSourceFrame, (object)java.lang.Throwable.instancehelper_getMessage(ex), "Error during save operation!", 0);
                 }
             }
         }
@@ -169,7 +169,7 @@ namespace de.melsavan.pleditor.generator.test.inspector {
                     // the new text.
                     this.parseSource();
                 } catch (java.io.IOException ex) {
-                    javax.swing.JOptionPane.showMessageDialog((java.awt.Component)this.theSourceFrame, (object)java.lang.Throwable.instancehelper_getMessage(ex), "Error during open operation!", (int)0);
+                    javax.swing.JOptionPane.showMessageDialog((java.awt.Component)this.theSourceFrame, (object)java.lang.Throwable.instancehelper_getMessage(ex), "Error during open operation!", 0);
                 }
             }
         }
@@ -177,7 +177,7 @@ namespace de.melsavan.pleditor.generator.test.inspector {
         private void createTreeWindow() {
             // Builds the tree window with two cards, "TREE" and "ERRORS", and a button row below
             // them.
-            this.theTreeFrame = new javax.swing.JFrame((string)"Syntax Tree Inspector");
+            this.theTreeFrame = new javax.swing.JFrame("Syntax Tree Inspector");
             ((java.awt.Window)this.theTreeFrame).addWindowListener((java.awt.@event.WindowListener)new SyntaxTreeInspector.InspectorWindowListener((SyntaxTreeInspector)this));
             SyntaxTreeInspector.InspectorActionListener inspectorActionListener = new SyntaxTreeInspector.InspectorActionListener((SyntaxTreeInspector)this);
             javax.swing.JPanel jPanel = new javax.swing.JPanel((java.awt.LayoutManager)new java.awt.GridBagLayout());
@@ -192,54 +192,54 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             javax.swing.JScrollPane jScrollPane2 = new javax.swing.JScrollPane();
             ((java.awt.Container)jScrollPane2.getViewport()).add((java.awt.Component)this.errorMessages);
             ((java.awt.Container)jPanel2).add((java.awt.Component)jScrollPane2, (object)"ERRORS");
-            javax.swing.JButton jButton = new javax.swing.JButton((string)"Exit");
-            ((javax.swing.AbstractButton)jButton).setActionCommand((string)"EXIT");
+            javax.swing.JButton jButton = new javax.swing.JButton("Exit");
+            ((javax.swing.AbstractButton)jButton).setActionCommand("EXIT");
             ((javax.swing.AbstractButton)jButton).addActionListener((java.awt.@event.ActionListener)inspectorActionListener);
             // Without source support, only the Exit button is created and added.
             if (this.withSource) {
-                this.showSourceButton = new javax.swing.JButton((string)"show sourcecode");
-                ((javax.swing.AbstractButton)this.showSourceButton).setActionCommand((string)"SHOW_SOURCE");
+                this.showSourceButton = new javax.swing.JButton("show sourcecode");
+                ((javax.swing.AbstractButton)this.showSourceButton).setActionCommand("SHOW_SOURCE");
                 ((javax.swing.AbstractButton)this.showSourceButton).addActionListener((java.awt.@event.ActionListener)inspectorActionListener);
                 ((javax.swing.AbstractButton)this.showSourceButton).setEnabled(true);
-                this.parseButton = new javax.swing.JButton((string)"parse sourcecode");
-                ((javax.swing.AbstractButton)this.parseButton).setActionCommand((string)"PARSE_SOURCE");
+                this.parseButton = new javax.swing.JButton("parse sourcecode");
+                ((javax.swing.AbstractButton)this.parseButton).setActionCommand("PARSE_SOURCE");
                 ((javax.swing.AbstractButton)this.parseButton).addActionListener((java.awt.@event.ActionListener)inspectorActionListener);
                 ((javax.swing.AbstractButton)this.parseButton).setEnabled(true);
             }
             java.awt.GridBagConstraints gridBagConstraints = new java.awt.GridBagConstraints();
-            gridBagConstraints.gridx = (int)0;
-            gridBagConstraints.gridy = (int)0;
+            gridBagConstraints.gridx = 0;
+            gridBagConstraints.gridy = 0;
             // fill 1 is BOTH and anchor 18 is NORTHWEST. With both weights at 1, the card panel
             // takes all extra space.
-            gridBagConstraints.fill = (int)1;
-            gridBagConstraints.anchor = (int)18;
-            gridBagConstraints.ipady = (int)0;
-            gridBagConstraints.ipadx = (int)0;
+            gridBagConstraints.fill = 1;
+            gridBagConstraints.anchor = 18;
+            gridBagConstraints.ipady = 0;
+            gridBagConstraints.ipadx = 0;
             gridBagConstraints.weightx = (double)1;
             gridBagConstraints.weighty = (double)1;
-            gridBagConstraints.gridwidth = (int)1;
+            gridBagConstraints.gridwidth = 1;
             // The same constraints object is reused for the button row below. GridBagLayout copies
             // constraints on add, so every field is reset there.
-            gridBagConstraints.insets = new java.awt.Insets((int)5, (int)5, (int)5, (int)5);
+            gridBagConstraints.insets = new java.awt.Insets(5, 5, 5, 5);
             ((java.awt.Container)jPanel).add((java.awt.Component)jPanel2, (object)gridBagConstraints);
             // FlowLayout alignment 1 is CENTER, with 5-pixel gaps.
-            javax.swing.JPanel jPanel3 = new javax.swing.JPanel((java.awt.LayoutManager)new java.awt.FlowLayout((int)1, (int)5, (int)5));
+            javax.swing.JPanel jPanel3 = new javax.swing.JPanel((java.awt.LayoutManager)new java.awt.FlowLayout(1, 5, 5));
             ((java.awt.Container)jPanel3).add((java.awt.Component)jButton);
             if (this.withSource) {
                 ((java.awt.Container)jPanel3).add((java.awt.Component)this.showSourceButton);
                 ((java.awt.Container)jPanel3).add((java.awt.Component)this.parseButton);
             }
-            gridBagConstraints.gridx = (int)0;
-            gridBagConstraints.gridy = (int)1;
+            gridBagConstraints.gridx = 0;
+            gridBagConstraints.gridy = 1;
             // fill 0 is NONE and anchor 10 is CENTER, so the button row keeps its preferred size.
-            gridBagConstraints.fill = (int)0;
-            gridBagConstraints.anchor = (int)10;
-            gridBagConstraints.ipady = (int)0;
-            gridBagConstraints.ipadx = (int)0;
+            gridBagConstraints.fill = 0;
+            gridBagConstraints.anchor = 10;
+            gridBagConstraints.ipady = 0;
+            gridBagConstraints.ipadx = 0;
             gridBagConstraints.weightx = 0;
             gridBagConstraints.weighty = 0;
-            gridBagConstraints.gridwidth = (int)1;
-            gridBagConstraints.insets = new java.awt.Insets((int)5, (int)5, (int)5, (int)5);
+            gridBagConstraints.gridwidth = 1;
+            gridBagConstraints.insets = new java.awt.Insets(5, 5, 5, 5);
             ((java.awt.Container)jPanel).add((java.awt.Component)jPanel3, (object)gridBagConstraints);
             this.treeView.addTreeSelectionListener((javax.swing.@event.TreeSelectionListener)new SyntaxTreeInspector.TreeSourceConnector((SyntaxTreeInspector)this));
             // A CardLayout starts on its first added card ("TREE"), so the flag starts true. That
@@ -273,66 +273,66 @@ namespace de.melsavan.pleditor.generator.test.inspector {
         /// Close/Open/Save row, stacked in rows 0 to 2.
         /// </summary>
         private void createSourceWindow(string sourceContent) {
-            this.theSourceFrame = new javax.swing.JFrame((string)"Source Code");
+            this.theSourceFrame = new javax.swing.JFrame("Source Code");
             ((java.awt.Window)this.theSourceFrame).addWindowListener((java.awt.@event.WindowListener)new SyntaxTreeInspector.InspectorWindowListener((SyntaxTreeInspector)this));
             javax.swing.JPanel jPanel = new javax.swing.JPanel((java.awt.LayoutManager)new java.awt.GridBagLayout());
             this.theSourceFrame.getContentPane().add((java.awt.Component)jPanel);
             SyntaxTreeInspector.InspectorActionListener inspectorActionListener = new SyntaxTreeInspector.InspectorActionListener((SyntaxTreeInspector)this);
-            this.sourceStatusLine = new javax.swing.JLabel((string)"");
-            javax.swing.JButton jButton = new javax.swing.JButton((string)"Close");
-            ((javax.swing.AbstractButton)jButton).setActionCommand((string)"CLOSE_SOURCE");
+            this.sourceStatusLine = new javax.swing.JLabel("");
+            javax.swing.JButton jButton = new javax.swing.JButton("Close");
+            ((javax.swing.AbstractButton)jButton).setActionCommand("CLOSE_SOURCE");
             ((javax.swing.AbstractButton)jButton).addActionListener((java.awt.@event.ActionListener)inspectorActionListener);
-            javax.swing.JButton jButton2 = new javax.swing.JButton((string)"Save");
-            ((javax.swing.AbstractButton)jButton2).setActionCommand((string)"SAVE_SOURCE");
+            javax.swing.JButton jButton2 = new javax.swing.JButton("Save");
+            ((javax.swing.AbstractButton)jButton2).setActionCommand("SAVE_SOURCE");
             ((javax.swing.AbstractButton)jButton2).addActionListener((java.awt.@event.ActionListener)inspectorActionListener);
-            javax.swing.JButton jButton3 = new javax.swing.JButton((string)"Open");
-            ((javax.swing.AbstractButton)jButton3).setActionCommand((string)"OPEN_SOURCE");
+            javax.swing.JButton jButton3 = new javax.swing.JButton("Open");
+            ((javax.swing.AbstractButton)jButton3).setActionCommand("OPEN_SOURCE");
             ((javax.swing.AbstractButton)jButton3).addActionListener((java.awt.@event.ActionListener)inspectorActionListener);
             this.sourceEditor = new javax.swing.JTextArea((string)sourceContent);
             // The code assistant is attached to the editor and uses this inspector as its scope
             // provider.
             new de.melsavan.pleditor.generator.codeassist.ui.CodeAssistantWindow((javax.swing.text.JTextComponent)this.sourceEditor, (de.melsavan.pleditor.generator.codeassist.ui.ScopeProvider)this);
             ((javax.swing.text.JTextComponent)this.sourceEditor).setUI((javax.swing.plaf.TextUI)new de.melsavan.pleditor.generator.parser.speclanguage.ui.PLSyntaxTextAreaUI());
-            ((javax.swing.text.JTextComponent)this.sourceEditor).setCaretPosition((int)0);
+            ((javax.swing.text.JTextComponent)this.sourceEditor).setCaretPosition(0);
             this.sourceEditor.setFont((java.awt.Font)SOURCE_FONT);
             java.awt.GridBagConstraints gridBagConstraints = new java.awt.GridBagConstraints();
-            gridBagConstraints.gridx = (int)0;
-            gridBagConstraints.gridy = (int)0;
+            gridBagConstraints.gridx = 0;
+            gridBagConstraints.gridy = 0;
             // fill 3 is VERTICAL. With weighty 0 the status line keeps its height while the editor
             // row absorbs extra vertical space.
-            gridBagConstraints.fill = (int)3;
-            gridBagConstraints.anchor = (int)18;
-            gridBagConstraints.ipady = (int)0;
-            gridBagConstraints.ipadx = (int)0;
+            gridBagConstraints.fill = 3;
+            gridBagConstraints.anchor = 18;
+            gridBagConstraints.ipady = 0;
+            gridBagConstraints.ipadx = 0;
             gridBagConstraints.weightx = (double)1;
             gridBagConstraints.weighty = (double)0;
-            gridBagConstraints.insets = new java.awt.Insets((int)5, (int)5, (int)5, (int)5);
+            gridBagConstraints.insets = new java.awt.Insets(5, 5, 5, 5);
             ((java.awt.Container)jPanel).add((java.awt.Component)this.sourceStatusLine, (object)gridBagConstraints);
-            gridBagConstraints.gridx = (int)0;
-            gridBagConstraints.gridy = (int)1;
-            gridBagConstraints.fill = (int)1;
-            gridBagConstraints.anchor = (int)18;
-            gridBagConstraints.ipady = (int)0;
-            gridBagConstraints.ipadx = (int)0;
+            gridBagConstraints.gridx = 0;
+            gridBagConstraints.gridy = 1;
+            gridBagConstraints.fill = 1;
+            gridBagConstraints.anchor = 18;
+            gridBagConstraints.ipady = 0;
+            gridBagConstraints.ipadx = 0;
             gridBagConstraints.weightx = (double)1;
             gridBagConstraints.weighty = (double)1;
-            gridBagConstraints.insets = new java.awt.Insets((int)5, (int)5, (int)5, (int)5);
+            gridBagConstraints.insets = new java.awt.Insets(5, 5, 5, 5);
             javax.swing.JScrollPane jScrollPane = new javax.swing.JScrollPane();
             ((java.awt.Container)jScrollPane.getViewport()).add((java.awt.Component)this.sourceEditor);
             ((java.awt.Container)jPanel).add((java.awt.Component)jScrollPane, (object)gridBagConstraints);
-            javax.swing.JPanel jPanel2 = new javax.swing.JPanel((java.awt.LayoutManager)new java.awt.FlowLayout((int)1, (int)5, (int)5));
+            javax.swing.JPanel jPanel2 = new javax.swing.JPanel((java.awt.LayoutManager)new java.awt.FlowLayout(1, 5, 5));
             ((java.awt.Container)jPanel2).add((java.awt.Component)jButton);
             ((java.awt.Container)jPanel2).add((java.awt.Component)jButton3);
             ((java.awt.Container)jPanel2).add((java.awt.Component)jButton2);
-            gridBagConstraints.gridx = (int)0;
-            gridBagConstraints.gridy = (int)2;
-            gridBagConstraints.fill = (int)0;
-            gridBagConstraints.anchor = (int)10;
-            gridBagConstraints.ipady = (int)0;
-            gridBagConstraints.ipadx = (int)0;
+            gridBagConstraints.gridx = 0;
+            gridBagConstraints.gridy = 2;
+            gridBagConstraints.fill = 0;
+            gridBagConstraints.anchor = 10;
+            gridBagConstraints.ipady = 0;
+            gridBagConstraints.ipadx = 0;
             gridBagConstraints.weightx = 0;
             gridBagConstraints.weighty = 0;
-            gridBagConstraints.insets = new java.awt.Insets((int)5, (int)5, (int)5, (int)5);
+            gridBagConstraints.insets = new java.awt.Insets(5, 5, 5, 5);
             ((java.awt.Container)jPanel).add((java.awt.Component)jPanel2, (object)gridBagConstraints);
         }
         
@@ -345,10 +345,10 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             // Relies on the add order above: the first child of the content pane is the grid
             // panel, and its first child is the card panel. Reordering those adds breaks both
             // showTree and showErrors.
-            javax.swing.JPanel jPanel = (javax.swing.JPanel)this.theTreeFrame.getContentPane().getComponent((int)0);
-            javax.swing.JPanel jPanel2 = (javax.swing.JPanel)((java.awt.Container)jPanel).getComponent((int)0);
+            javax.swing.JPanel jPanel = (javax.swing.JPanel)this.theTreeFrame.getContentPane().getComponent(0);
+            javax.swing.JPanel jPanel2 = (javax.swing.JPanel)((java.awt.Container)jPanel).getComponent(0);
             java.awt.CardLayout cardLayout = (java.awt.CardLayout)((java.awt.Container)jPanel2).getLayout();
-            cardLayout.show((java.awt.Container)jPanel2, (string)"TREE");
+            cardLayout.show((java.awt.Container)jPanel2, "TREE");
             this.treeIsShown = true;
         }
         
@@ -357,10 +357,10 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             if (!this.treeIsShown) {
                 return ;
             }
-            javax.swing.JPanel jPanel = (javax.swing.JPanel)this.theTreeFrame.getContentPane().getComponent((int)0);
-            javax.swing.JPanel jPanel2 = (javax.swing.JPanel)((java.awt.Container)jPanel).getComponent((int)0);
+            javax.swing.JPanel jPanel = (javax.swing.JPanel)this.theTreeFrame.getContentPane().getComponent(0);
+            javax.swing.JPanel jPanel2 = (javax.swing.JPanel)((java.awt.Container)jPanel).getComponent(0);
             java.awt.CardLayout cardLayout = (java.awt.CardLayout)((java.awt.Container)jPanel2).getLayout();
-            cardLayout.show((java.awt.Container)jPanel2, (string)"ERRORS");
+            cardLayout.show((java.awt.Container)jPanel2, "ERRORS");
             this.treeIsShown = false;
         }
         
@@ -375,8 +375,8 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             this.errorMessages = (javax.swing.JTextArea)null;
             this.sourceWindowSize = (java.awt.Dimension)null;
             this.sourceWindowPosition = (java.awt.Point)null;
-            this.sourceWindowContent = (string)"";
-            this.sourceCurrentDirectory = new java.io.File((string)".");
+            this.sourceWindowContent = "";
+            this.sourceCurrentDirectory = new java.io.File(".");
             // Must be set before createTreeWindow, which creates the show and parse buttons only
             // when withSource is true.
             this.withSource = true;
@@ -419,11 +419,11 @@ namespace de.melsavan.pleditor.generator.test.inspector {
         }
         
         static SyntaxTreeInspector() {
-            SyntaxTreeInspector.DEFAULT_SIZE = new java.awt.Dimension((int)400, (int)500);
-            SyntaxTreeInspector.DEFAULT_POSITION = new java.awt.Point((int)100, (int)50);
-            SyntaxTreeInspector.DEFAULT_SOURCE_WIDTH = (int)500;
+            SyntaxTreeInspector.DEFAULT_SIZE = new java.awt.Dimension(400, 500);
+            SyntaxTreeInspector.DEFAULT_POSITION = new java.awt.Point(100, 50);
+            SyntaxTreeInspector.DEFAULT_SOURCE_WIDTH = 500;
             // Font style 0 is Font.PLAIN.
-            SyntaxTreeInspector.SOURCE_FONT = new java.awt.Font((string)"Monospaced", (int)0, (int)12);
+            SyntaxTreeInspector.SOURCE_FONT = new java.awt.Font("Monospaced", 0, 12);
         }
         
         public SyntaxTreeInspector(de.melsavan.pleditor.generator.meta.MetaElement syntax) {
@@ -437,8 +437,8 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             this.errorMessages = (javax.swing.JTextArea)null;
             this.sourceWindowSize = (java.awt.Dimension)null;
             this.sourceWindowPosition = (java.awt.Point)null;
-            this.sourceWindowContent = (string)"";
-            this.sourceCurrentDirectory = new java.io.File((string)".");
+            this.sourceWindowContent = "";
+            this.sourceCurrentDirectory = new java.io.File(".");
             // Without source, showSourceButton and parseButton stay null and show() never opens
             // the source window.
             this.withSource = false;
@@ -539,13 +539,13 @@ namespace de.melsavan.pleditor.generator.test.inspector {
                 if (element.startLine() != -1 && element.startColumn() != -1) {
                     int num = this.inspector.getSourcePosition(element.startLine(), element.startColumn());
                     if (num == -1) {
-                        this.inspector.sourceStatusLine.setText((string)new java.lang.StringBuffer().append((string)"Unable to locate source position line ").append((int)element.startLine()).append((string)" column ").append((int)element.startColumn()).toString());
+                        this.inspector.sourceStatusLine.setText((string)new java.lang.StringBuffer().append("Unable to locate source position line ").append((int)element.startLine()).append(" column ").append((int)element.startColumn()).toString());
                         return ;
                     }
                     ((javax.swing.text.JTextComponent)this.inspector.sourceEditor).setCaretPosition((int)num);
                     ((javax.swing.text.JTextComponent)this.inspector.sourceEditor).moveCaretPosition((int)num + 1);
                 } else {
-                    this.inspector.sourceStatusLine.setText((string)"No position specified for this element");
+                    this.inspector.sourceStatusLine.setText("No position specified for this element");
                 }
             }
             
@@ -569,7 +569,7 @@ namespace de.melsavan.pleditor.generator.test.inspector {
                     if (this.inspector.sourceEditor != null) {
                         // Clears any earlier "unable to locate" or "no position" message before
                         // the new lookup.
-                        this.inspector.sourceStatusLine.setText((string)"");
+                        this.inspector.sourceStatusLine.setText("");
                         this.indicateSourcePosition(element);
                     }
                 }

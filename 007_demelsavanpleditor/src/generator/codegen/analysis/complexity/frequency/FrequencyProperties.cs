@@ -81,7 +81,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency
             // Sorting happens on a copy, so the table's own storage is left unchanged and each
             // call pays the cost of copying and sorting. The ordering comes entirely from ToStringComparator, whose
             // code is not in this file.
-            Collections.sort(vector, (Comparator) new ToStringComparator(this));
+            Collections.sort(vector, new ToStringComparator(this));
             return vector.elements();
         }
 
