@@ -4547,7 +4547,7 @@ namespace de.ralvavik.svcheck
 		{
 			Misc.ErrorRecord rec = new Misc.ErrorRecord();
 			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hu, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSKO, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -4574,7 +4574,7 @@ namespace de.ralvavik.svcheck
 		{
 			Misc.ErrorRecord rec = new Misc.ErrorRecord();
 			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.jq, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayNCSZ, A1Check.PFD_SVCHK_A1_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;

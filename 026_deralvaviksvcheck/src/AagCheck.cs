@@ -109,13 +109,13 @@ namespace de.ralvavik.svcheck
             // The sender code selects the procedure number (57, 58, 5 or 6). Later checks and the
             // DSKO, DSER and DSRA validators branch on this number, so an unknown code is stored
             // as 0.
-            if (Misc.CompareBytes(data, pos, Misc.cd, 0, /* AAG_ABSENDER_PIN */5) == 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayAGAAG, 0, /* AAG_ABSENDER_PIN */5) == 0)
                 vfmm = 57;
-            else if (Misc.CompareBytes(data, pos, Misc.ja, 0, /* AAG_ABSENDER_PIN */5) == 0)
+            else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayKVAAG, 0, /* AAG_ABSENDER_PIN */5) == 0)
                 vfmm = 58;
             else if (Misc.CompareBytes(data, pos, Misc.WltkvTable, 0, /* AAG_ABSENDER_PIN */5) == 0)
                 vfmm = 5;
-            else if (Misc.CompareBytes(data, pos, Misc.jl, 0, /* AAG_ABSENDER_PIN */5) == 0)
+            else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayKVTWL, 0, /* AAG_ABSENDER_PIN */5) == 0)
                 vfmm = 6;
             else
             {
@@ -267,7 +267,7 @@ namespace de.ralvavik.svcheck
                     return Misc.pfd_svchk_add_error(errors, /* KEINE_aag_NCSZ_SATZLAENGE */468);
             }
 
-            if (Misc.CompareBytes(data, pos, Misc.jq, 0, /* AAG_RECORD_ID_NCSZ */4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayNCSZ, 0, /* AAG_RECORD_ID_NCSZ */4) != 0)
                 AAG_ADD_ERROR(errors, /* KEIN_aag_NCSZ_RECID */456);
             pos += /* AAG_RECORD_ID_NCSZ */4;
 
@@ -376,13 +376,13 @@ namespace de.ralvavik.svcheck
                     return Misc.pfd_svchk_add_error(errors, /* KEINE_DSKO_SATZLAENGE */39);
             }
 
-            if (Misc.CompareBytes(data, pos, Misc.hu, 0, /* AAG_RECORD_ID_DSKO */4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSKO, 0, /* AAG_RECORD_ID_DSKO */4) != 0)
                 AAG_ADD_ERROR(errors, 40);
             if (vfmm != 57 && vfmm != 58 && vfmm != 5 && vfmm != 6)
                 AAG_ADD_ERROR(errors, 13);
             pos += /* AAG_RECORD_ID_DSKO */4;
 
-            if (Misc.CompareBytes(data, pos, Misc.cc, 0, /* AAG_ABSENDER_PIN */5) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayAAGER, 0, /* AAG_ABSENDER_PIN */5) != 0)
                 AAG_ADD_ERROR(errors, /* IMMER_DSKO_ABSENDER_PIN */41);
             pos += /* AAG_ABSENDER_PIN */5;
 
@@ -658,7 +658,7 @@ namespace de.ralvavik.svcheck
                     {
                         // Every announced error record must start with the DBFE tag and has a
                         // fixed length of 354 bytes. The loop stops at the first missing tag.
-                        if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, len) == 0)
+                        if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, len) == 0)
                             return Misc.pfd_svchk_add_error(errors, /* KEINE_DSKO_SATZLAENGE */39);
                         if (aag_dbfe(errors, data, pos, len) == 9)
                             return 9;
@@ -708,7 +708,7 @@ namespace de.ralvavik.svcheck
                 else
                     return Misc.pfd_svchk_add_error(errors, /* KEINE_DBFE_SATZLAENGE */454);
             }
-            if (Misc.CompareBytes(data, pos, Misc.eq, 0, /* AAG_RECORD_ID_DBFE */4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBFE, 0, /* AAG_RECORD_ID_DBFE */4) != 0)
                 if (Misc.pfd_svchk_add_error(errors, 455) == 9) return 9;
             return errors.m_iErrorCount;
         }
@@ -764,13 +764,13 @@ namespace de.ralvavik.svcheck
                 }
             }
 
-            if (Misc.CompareBytes(data, pos, Misc.hp, 0, /* AAG_RECORD_ID_DSER */4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSER, 0, /* AAG_RECORD_ID_DSER */4) != 0)
                 AAG_ADD_ERROR(errors, /* KEIN_aag_DSER_RECID */127);
             if (vfmm != 5 && vfmm != 6 && vfmm != 57 && vfmm != 58)
                 AAG_ADD_ERROR(errors, 51);
             pos += /* AAG_RECORD_ID_DSER */4;
 
-            if (Misc.CompareBytes(data, pos, Misc.cc, 0, /* AAG_ABSENDER_PIN */5) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayAAGER, 0, /* AAG_ABSENDER_PIN */5) != 0)
                 AAG_ADD_ERROR(errors, 128);
             pos += /* AAG_ABSENDER_PIN */5;
 
@@ -981,8 +981,8 @@ namespace de.ralvavik.svcheck
                     // An unreadable birth date is still accepted when its day is "00", or when its
                     // month and day are "0000", as matched against the Misc tables. Other
                     // unreadable dates give code 76 before 2011-12-01 and code 75 after.
-                    if (Misc.CompareBytes(data, pos + 6, Misc.ak, 0, 2) != 0
-                        && Misc.CompareBytes(data, pos + 4, Misc.am, 0, 4) != 0)
+                    if (Misc.CompareBytes(data, pos + 6, Misc.m_bytearray00, 0, 2) != 0
+                        && Misc.CompareBytes(data, pos + 4, Misc.m_bytearray0000, 0, 4) != 0)
                     {
                         if (verarb.m_iVerarbDate < 20111201)
                             AAG_ADD_ERROR(errors, 76);
@@ -1417,7 +1417,7 @@ namespace de.ralvavik.svcheck
 
             if (hasDbau == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.eb, 0, data, pos, len) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAU, 0, data, pos, len) == 0)
                     return Misc.pfd_svchk_add_error(errors, 98);
                 // The cancellation flag comes from the last detail block that was read. It decides
                 // later whether the block-combination and text checks apply.
@@ -1444,7 +1444,7 @@ namespace de.ralvavik.svcheck
             int blockLen;
             if (hasDbbt == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.ej, 0, data, pos, len) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBBT, 0, data, pos, len) == 0)
                     return Misc.pfd_svchk_add_error(errors, 101);
                 sub = CheckDbbtBlock(errors, data, pos, len, nsDate, priorDate, version, verarb);
                 if (sub.m_iErrorCount == 9)
@@ -1466,7 +1466,7 @@ namespace de.ralvavik.svcheck
             }
             if (hasDbzu == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.hf, 0, data, pos, len) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBZU, 0, data, pos, len) == 0)
                     return Misc.pfd_svchk_add_error(errors, 104);
                 sub = CheckDbzuBlock(errors, data, pos, len, nsDate, priorDate, version, verarb);
                 if (sub.m_iErrorCount == 9)
@@ -1533,7 +1533,7 @@ namespace de.ralvavik.svcheck
 
             if (hasDbbv == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.ek, 0, data, pos, len) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBBV, 0, data, pos, len) == 0)
                     return Misc.pfd_svchk_add_error(errors, 107);
                 if (CheckDbbvBlock(errors, data, pos, len, storno, verarb, nsDate, version) == 9)
                     return 9;
@@ -1563,7 +1563,7 @@ namespace de.ralvavik.svcheck
             }
             if (hasDbaa == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.dm, 0, data, pos, len) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAA, 0, data, pos, len) == 0)
                     return Misc.pfd_svchk_add_error(errors, 113);
                 if (CheckDbaaBlock(errors, data, pos, len, vfmm, verarb) == 9)
                     return 9;
@@ -1574,7 +1574,7 @@ namespace de.ralvavik.svcheck
 
             if (hasDbbf == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.eg, 0, data, pos, len) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBBF, 0, data, pos, len) == 0)
                     return Misc.pfd_svchk_add_error(errors, 122);
                 sub = CheckDbbfBlock(errors, data, pos, len, verarb);
                 if (sub.m_iErrorCount == 9)
@@ -1591,7 +1591,7 @@ namespace de.ralvavik.svcheck
             {
                 while (errorRecordCount > 0)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, len) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, len) == 0)
                         return Misc.pfd_svchk_add_error(errors, 126);
                     if (aag_dbfe(errors, data, pos, len) == 9)
                         return 9;
@@ -1601,7 +1601,7 @@ namespace de.ralvavik.svcheck
                     errorRecordCount--;
                 }
             }
-            else if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, len) != 0)
+            else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, len) != 0)
                 return Misc.pfd_svchk_add_error(errors, 126);
 
             if (len > 0)
@@ -1663,7 +1663,7 @@ namespace de.ralvavik.svcheck
 
             // A wrong tag aborts the block, because the field offsets after it would have no
             // meaning.
-            if (Misc.CompareBytes(data, pos, Misc.eb, 0, 4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBAU, 0, 4) != 0)
             {
                 ret.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 201);
                 return ret;
@@ -1995,7 +1995,7 @@ namespace de.ralvavik.svcheck
                 }
             }
 
-            if (Misc.CompareBytes(data, pos, Misc.ej, 0, /* AAG_RECORD_ID_DBBT */4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBBT, 0, /* AAG_RECORD_ID_DBBT */4) != 0)
             {
                 ret.m_iErrorCount = Misc.pfd_svchk_add_error(errors,
                                   /* KEIN_aag_DBBT_RECID */252);
@@ -2242,7 +2242,7 @@ namespace de.ralvavik.svcheck
                 }
             }
 
-            if (Misc.CompareBytes(data, pos, Misc.hf, 0, /* AAG_RECORD_ID_DBZU */4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBZU, 0, /* AAG_RECORD_ID_DBZU */4) != 0)
             {
                 ret.m_iErrorCount = Misc.pfd_svchk_add_error(errors,
                                   /* KEIN_aag_DBZU_RECID */288);
@@ -2469,7 +2469,7 @@ namespace de.ralvavik.svcheck
                                   /* KEINE_aag_DBBV_SATZLAENGE */343);
             }
 
-            if (Misc.CompareBytes(data, pos, Misc.ek, 0, /* AAG_RECORD_ID_DBBV */4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBBV, 0, /* AAG_RECORD_ID_DBBV */4) != 0)
                 return Misc.pfd_svchk_add_error(errors, /* KEIN_aag_DBBV_RECID */325);
             pos += 4;
             len -= 4;
@@ -3149,7 +3149,7 @@ namespace de.ralvavik.svcheck
                     return Misc.pfd_svchk_add_error(errors, /* KEINE_aag_DBAA_SATZLAENGE */437);
             }
 
-            if (Misc.CompareBytes(data, pos, Misc.dm, 0, /* AAG_RECORD_ID_DBAA */4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBAA, 0, /* AAG_RECORD_ID_DBAA */4) != 0)
                 return Misc.pfd_svchk_add_error(errors, /* KEIN_aag_DBAA_RECID */434);
             pos += 4;
             len -= 4;
@@ -3196,7 +3196,7 @@ namespace de.ralvavik.svcheck
                 return ret;
             }
 
-            if (Misc.CompareBytes(data, pos, Misc.eg, 0, /* AAG_RECORD_ID_DBBF */4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBBF, 0, /* AAG_RECORD_ID_DBBF */4) != 0)
             {
                 ret.m_iErrorCount = Misc.pfd_svchk_add_error(errors, /* KEIN_aag_DBBF_RECID */438);
                 return ret;
@@ -3247,7 +3247,7 @@ namespace de.ralvavik.svcheck
                     return Misc.pfd_svchk_add_error(errors, /* KEINE_aag_DSRA_SATZLAENGE */172);
             }
 
-            if (Misc.CompareBytes(data, pos, Misc.id, 0, /* AAG_RECORD_ID_DSRA */4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSRA, 0, /* AAG_RECORD_ID_DSRA */4) != 0)
                 AAG_ADD_ERROR(errors, /* KEIN_aag_DSRA_RECID */171);
 
             if (vfmm != 5 &&
@@ -3257,7 +3257,7 @@ namespace de.ralvavik.svcheck
                 AAG_ADD_ERROR(errors, 138);
             pos += /* AAG_RECORD_ID_DSRA */4;
 
-            if (Misc.CompareBytes(data, pos, Misc.cc, 0, /* AAG_ABSENDER_PIN */5) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayAAGER, 0, /* AAG_ABSENDER_PIN */5) != 0)
                 AAG_ADD_ERROR(errors, /* KEIN_aag_DSRA_PIN */170);
             pos += /* AAG_ABSENDER_PIN */5;
 
@@ -3515,7 +3515,7 @@ namespace de.ralvavik.svcheck
 
             if (hasDbra == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.fy, 0, data, pos, len) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBRA, 0, data, pos, len) == 0)
                     return Misc.pfd_svchk_add_error(errors, 161);
                 if (aag_dbra(errors, data, pos, len, anzwbz, verarb, version) == /* PFD_SVCHK_FEHLER */9)
                     return /* PFD_SVCHK_FEHLER */9;
@@ -3525,7 +3525,7 @@ namespace de.ralvavik.svcheck
             }
             if (hasDbap == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.dt, 0, data, pos, len) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAP, 0, data, pos, len) == 0)
                     return Misc.pfd_svchk_add_error(errors, 163);
                 if (aag_dbap(errors, data, pos, len, vfmm, verarb) == /* PFD_SVCHK_FEHLER */9)
                     return /* PFD_SVCHK_FEHLER */9;
@@ -3547,7 +3547,7 @@ namespace de.ralvavik.svcheck
             {
                 while (errorRecordCount > 0)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, len) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, len) == 0)
                         return Misc.pfd_svchk_add_error(errors, 172);
                     if (aag_dbfe(errors, data, pos, len) == /* PFD_SVCHK_FEHLER */9)
                         return /* PFD_SVCHK_FEHLER */9;
@@ -3557,7 +3557,7 @@ namespace de.ralvavik.svcheck
                     errorRecordCount--;
                 }
             }
-            else if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, len) != 0)
+            else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, len) != 0)
                 return Misc.pfd_svchk_add_error(errors, 172);
 
             if (len > 0)
@@ -3597,7 +3597,7 @@ namespace de.ralvavik.svcheck
                     return Misc.pfd_svchk_add_error(errors, 200);
             }
 
-            if (Misc.CompareBytes(data, pos, Misc.fy, 0, 4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBRA, 0, 4) != 0)
                 AAG_ADD_ERROR(errors, 174);
             pos += 4;
 
@@ -3802,7 +3802,7 @@ namespace de.ralvavik.svcheck
                     return Misc.pfd_svchk_add_error(errors, /* KEIN_aag_DBAP_SATZLAENGE */453);
             }
 
-            if (Misc.CompareBytes(data, pos, Misc.dt, 0, /* AAG_RECORD_ID_DBAP */4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBAP, 0, /* AAG_RECORD_ID_DBAP */4) != 0)
                 return Misc.pfd_svchk_add_error(errors, /* KEIN_aag_DBAP_RECID */443);
             pos += 4;
             len -= 4;
@@ -3916,7 +3916,7 @@ namespace de.ralvavik.svcheck
         {
             Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
             Misc.ErrorRecord errors = new Misc.ErrorRecord();
-            result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.jq, PFD_SVCHK_AAG_DBFE_LENGTH);
+            result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayNCSZ, PFD_SVCHK_AAG_DBFE_LENGTH);
             if (result.m_strarrayDbfe != null)
             {
                 result.m_iErrorCount = 1;
@@ -3946,7 +3946,7 @@ namespace de.ralvavik.svcheck
         {
             Misc.ErrorRecord errors = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-            result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hu, PFD_SVCHK_AAG_DBFE_LENGTH);
+            result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSKO, PFD_SVCHK_AAG_DBFE_LENGTH);
             if (result.m_strarrayDbfe != null)
             {
                 result.m_iErrorCount = 1;
@@ -3972,7 +3972,7 @@ namespace de.ralvavik.svcheck
         {
             Misc.ErrorRecord errors = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-            result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hp, PFD_SVCHK_AAG_DBFE_LENGTH);
+            result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSER, PFD_SVCHK_AAG_DBFE_LENGTH);
             if (result.m_strarrayDbfe != null)
             {
                 result.m_iErrorCount = 1;
@@ -3998,7 +3998,7 @@ namespace de.ralvavik.svcheck
         {
             Misc.ErrorRecord errors = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-            result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.id, PFD_SVCHK_AAG_DBFE_LENGTH);
+            result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSRA, PFD_SVCHK_AAG_DBFE_LENGTH);
             if (result.m_strarrayDbfe != null)
             {
                 result.m_iErrorCount = 1;

@@ -17,9 +17,9 @@ namespace de.ralvavik.svcheck
 					return Misc.pfd_svchk_add_error(record, 282);
 				}
 			}
-			// The first four bytes must match Misc.dn; without that match nothing else in the
+			// The first four bytes must match Misc.m_bytearrayDBAB; without that match nothing else in the
 			// segment is checked and only error 266 is recorded.
-			if (Misc.CompareBytes(data, offset, Misc.dn, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBAB, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(record, 266);
 			}
@@ -136,7 +136,7 @@ namespace de.ralvavik.svcheck
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(record, 327);
 				return result;
 			}
-			if (Misc.CompareBytes(data, offset, Misc.gj, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBSE, 0, 4) != 0)
 			{
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(record, 316);
 				return result;
@@ -246,7 +246,7 @@ namespace de.ralvavik.svcheck
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(record, 335);
 				return result;
 			}
-			if (Misc.CompareBytes(data, offset, Misc.gm, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBSV, 0, 4) != 0)
 			{
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(record, 328);
 				return result;
@@ -347,7 +347,7 @@ namespace de.ralvavik.svcheck
 			{
 				return Misc.pfd_svchk_add_error(record, 346);
 			}
-			if (Misc.CompareBytes(data, offset, Misc.gg, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBSA, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(record, 336);
 			}
@@ -464,7 +464,7 @@ namespace de.ralvavik.svcheck
 			{
 				return Misc.pfd_svchk_add_error(record, 352);
 			}
-			if (Misc.CompareBytes(data, offset, Misc.gh, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBSB, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(record, 347);
 			}
@@ -543,7 +543,7 @@ namespace de.ralvavik.svcheck
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(record, 380);
 				return result;
 			}
-			if (Misc.CompareBytes(data, offset, Misc.ee, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBAZ, 0, 4) != 0)
 			{
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(record, 368);
 				return result;

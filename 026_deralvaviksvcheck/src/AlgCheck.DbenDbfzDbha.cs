@@ -9,7 +9,7 @@ namespace de.ralvavik.svcheck
 		internal static AlgCheck.pfd_svchk_dben_return alg_dben(Misc.ErrorRecord errorRecord, byte[] data, int offset, int length, int reserved, int minDate, Misc.Return_pfd_svchk_get_verarbdate processingDate)
 		{
 			// A value of -1 in these fields means the value could not be determined. The two
-			// STBREG flags become 1 only when the old-rule field equals Misc.ar.
+			// STBREG flags become 1 only when the old-rule field equals Misc.m_bytearray0000000000.
 			AlgCheck.pfd_svchk_dben_return result = new AlgCheck.pfd_svchk_dben_return();
 			result.m_iMeldemonatBeginn = -1;
 			result.m_iMeldemonatEnde = -1;
@@ -25,7 +25,7 @@ namespace de.ralvavik.svcheck
 				return result;
 			}
 
-			if (Misc.CompareBytes(data, offset, Misc.em, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBEN, 0, 4) != 0)
 			{
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(errorRecord, 381);
 				return result;
@@ -144,7 +144,7 @@ namespace de.ralvavik.svcheck
 				{
 					ALG_ADD_ERROR(errorRecord, 386);
 				}
-				else if (Misc.CompareBytes(data, offset, Misc.ar, 0, 10) == 0)
+				else if (Misc.CompareBytes(data, offset, Misc.m_bytearray0000000000, 0, 10) == 0)
 				{
 					result.m_iSTBREGLFEmpty = 1;
 				}
@@ -154,7 +154,7 @@ namespace de.ralvavik.svcheck
 				{
 					ALG_ADD_ERROR(errorRecord, 388);
 				}
-				else if (Misc.CompareBytes(data, offset, Misc.ar, 0, 10) == 0)
+				else if (Misc.CompareBytes(data, offset, Misc.m_bytearray0000000000, 0, 10) == 0)
 				{
 					result.m_iSTBREGSOEmpty = 1;
 				}
@@ -210,7 +210,7 @@ namespace de.ralvavik.svcheck
 				}
 				else if (deductionType == 1 || deductionType == 2)
 				{
-					if (Misc.CompareBytes(data, offset, Misc.ar, 0, 10) == 0)
+					if (Misc.CompareBytes(data, offset, Misc.m_bytearray0000000000, 0, 10) == 0)
 					{
 						ALG_ADD_ERROR(errorRecord, 384);
 					}
@@ -266,7 +266,7 @@ namespace de.ralvavik.svcheck
 				leavePayEmpty = -1;
 				ALG_ADD_ERROR(errorRecord, 405);
 			}
-			else if (Misc.CompareBytes(data, offset, Misc.ar, 0, 10) == 0)
+			else if (Misc.CompareBytes(data, offset, Misc.m_bytearray0000000000, 0, 10) == 0)
 			{
 				leavePayEmpty = 1;
 			}
@@ -286,7 +286,7 @@ namespace de.ralvavik.svcheck
 			}
 
 			// A non-empty pay field requires one of two indicator values. A pay field equal to
-			// Misc.ar requires the third one.
+			// Misc.m_bytearray0000000000 requires the third one.
 			if (leavePayEmpty == 0)
 			{
 				if ((sbyte) data[offset] != 49 && (sbyte) data[offset] != 50)
@@ -387,7 +387,7 @@ namespace de.ralvavik.svcheck
 				return result;
 			}
 
-			if (Misc.CompareBytes(data, offset, Misc.es, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBFZ, 0, 4) != 0)
 			{
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(errorRecord, 453);
 				return result;
@@ -555,7 +555,7 @@ namespace de.ralvavik.svcheck
 				return Misc.pfd_svchk_add_error(errorRecord, 471);
 			}
 
-			if (Misc.CompareBytes(data, offset, Misc.ew, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBHA, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errorRecord, 469);
 			}

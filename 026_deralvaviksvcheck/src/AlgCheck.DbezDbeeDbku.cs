@@ -33,7 +33,7 @@ namespace de.ralvavik.svcheck
 			}
 			// A marker mismatch returns at once, since the offsets that follow only hold for this
 			// block kind.
-			if (Misc.CompareBytes(data, pos, Misc.ep, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBEZ, 0, 4) != 0)
 			{
 				returnValue.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 419);
 				return returnValue;
@@ -242,7 +242,7 @@ namespace de.ralvavik.svcheck
 				returnValue.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 452);
 				return returnValue;
 			}
-			if (Misc.CompareBytes(data, pos, Misc.el, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBEE, 0, 4) != 0)
 			{
 				returnValue.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 435);
 				return returnValue;
@@ -331,7 +331,7 @@ namespace de.ralvavik.svcheck
 			{
 				ALG_ADD_ERROR(errors, 440);
 			}
-			else if (processingDate.m_iVerarbDate < 20150101 && Misc.CompareBytes(data, pos, Misc.ar, 0, 10) == 0)
+			else if (processingDate.m_iVerarbDate < 20150101 && Misc.CompareBytes(data, pos, Misc.m_bytearray0000000000, 0, 10) == 0)
 			{
 				returnValue.m_iSTBREGLFEmpty = 1;
 			}
@@ -340,7 +340,7 @@ namespace de.ralvavik.svcheck
 			{
 				ALG_ADD_ERROR(errors, 441);
 			}
-			else if (processingDate.m_iVerarbDate < 20150101 && Misc.CompareBytes(data, pos, Misc.ar, 0, 10) == 0)
+			else if (processingDate.m_iVerarbDate < 20150101 && Misc.CompareBytes(data, pos, Misc.m_bytearray0000000000, 0, 10) == 0)
 			{
 				returnValue.m_iSTBREGSOEmpty = 1;
 			}
@@ -370,7 +370,7 @@ namespace de.ralvavik.svcheck
 				}
 				else if (kind == 1 || kind == 2)
 				{
-					if (Misc.CompareBytes(data, pos, Misc.ar, 0, 10) == 0)
+					if (Misc.CompareBytes(data, pos, Misc.m_bytearray0000000000, 0, 10) == 0)
 					{
 						ALG_ADD_ERROR(errors, 438);
 					}
@@ -423,7 +423,7 @@ namespace de.ralvavik.svcheck
 			{
 				return Misc.pfd_svchk_add_error(errors, 523);
 			}
-			if (Misc.CompareBytes(data, pos, Misc.fg, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBKU, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 472);
 			}
@@ -678,7 +678,7 @@ namespace de.ralvavik.svcheck
 			pos++;
 			if (Misc.pfd_svchk_is_num(data, pos, 10))
 			{
-				if (Misc.CompareBytes(data, pos, Misc.ar, 0, 10) == 0)
+				if (Misc.CompareBytes(data, pos, Misc.m_bytearray0000000000, 0, 10) == 0)
 				{
 					if (fourthFlag == 1)
 					{
@@ -820,7 +820,7 @@ namespace de.ralvavik.svcheck
 				{
 					ALG_ADD_ERROR(errors, 516);
 				}
-				else if (Misc.CompareBytes(data, pos, Misc.ar, 0, 10) == 0 && sixthFlag == 1)
+				else if (Misc.CompareBytes(data, pos, Misc.m_bytearray0000000000, 0, 10) == 0 && sixthFlag == 1)
 				{
 					ALG_ADD_ERROR(errors, 515);
 				}

@@ -30,9 +30,9 @@ namespace de.ralvavik.svcheck
 			{
 				return Misc.pfd_svchk_add_error(record, 623);
 			}
-			// The first 4 bytes must match Misc.fd. A mismatch stops checking here, because the
+			// The first 4 bytes must match Misc.m_bytearrayDBKE. A mismatch stops checking here, because the
 			// field offsets below would not line up.
-			if (Misc.CompareBytes(data, pos, Misc.fd, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBKE, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(record, 524);
 			}
@@ -711,11 +711,11 @@ namespace de.ralvavik.svcheck
 				ALG_ADD_ERROR(record, 598);
 			}
 			pos++;
-			// The 10 bytes matching Misc.ar reject flag11 J. Any other numeric value, from
+			// The 10 bytes matching Misc.m_bytearray0000000000 reject flag11 J. Any other numeric value, from
 			// 20150101, rejects flag11 N or U.
 			if (Misc.pfd_svchk_is_num(data, pos, 10))
 			{
-				if (Misc.CompareBytes(data, pos, Misc.ar, 0, 10) == 0)
+				if (Misc.CompareBytes(data, pos, Misc.m_bytearray0000000000, 0, 10) == 0)
 				{
 					if (flag11 == 1)
 					{
@@ -865,7 +865,7 @@ namespace de.ralvavik.svcheck
 				{
 					ALG_ADD_ERROR(record, 615);
 				}
-				else if (Misc.CompareBytes(data, pos, Misc.ar, 0, 10) == 0 && flag14 == 1)
+				else if (Misc.CompareBytes(data, pos, Misc.m_bytearray0000000000, 0, 10) == 0 && flag14 == 1)
 				{
 					ALG_ADD_ERROR(record, 616);
 				}
@@ -925,7 +925,7 @@ namespace de.ralvavik.svcheck
 				{
 					ALG_ADD_ERROR(record, 615);
 				}
-				else if (flag14 == 1 && Misc.CompareBytes(data, pos, Misc.an, 0, 5) == 0)
+				else if (flag14 == 1 && Misc.CompareBytes(data, pos, Misc.m_bytearray00000, 0, 5) == 0)
 				{
 					ALG_ADD_ERROR(record, 616);
 				}

@@ -682,7 +682,7 @@ namespace de.ralvavik.svcheck
 			}
 	
 			// verify algorithm 
-			if (Misc.CompareBytes(data, offset, Misc.dq, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBAG, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(state, 223);
 			}

@@ -14,9 +14,9 @@ namespace de.ralvavik.svcheck
 			{
 				return Misc.pfd_svchk_add_error(errors, 360);
 			}
-			// The first four bytes must equal Misc.fs. On a mismatch the method returns at once
+			// The first four bytes must equal Misc.m_bytearrayDBNB. On a mismatch the method returns at once
 			// and the numeric checks are skipped.
-			if (Misc.CompareBytes(data, offset, Misc.fs, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBNB, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 353);
 			}
@@ -91,7 +91,7 @@ namespace de.ralvavik.svcheck
 					return Misc.pfd_svchk_add_error(errors, 367);
 				}
 			}
-			if (Misc.CompareBytes(data, offset, Misc.ey, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBHN, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 361);
 			}
@@ -225,7 +225,7 @@ namespace de.ralvavik.svcheck
 		{
 			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
 			Misc.ErrorRecord errors = new Misc.ErrorRecord();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.jq, PFD_SVCHK_ALG_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayNCSZ, PFD_SVCHK_ALG_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -254,7 +254,7 @@ namespace de.ralvavik.svcheck
 		{
 			Misc.ErrorRecord errors = new Misc.ErrorRecord();
 			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hu, PFD_SVCHK_ALG_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSKO, PFD_SVCHK_ALG_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -281,7 +281,7 @@ namespace de.ralvavik.svcheck
 		{
 			Misc.ErrorRecord errors = new Misc.ErrorRecord();
 			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hl, PFD_SVCHK_ALG_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSAB, PFD_SVCHK_ALG_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -308,7 +308,7 @@ namespace de.ralvavik.svcheck
 		{
 			Misc.ErrorRecord errors = new Misc.ErrorRecord();
 			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hr, PFD_SVCHK_ALG_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSEU, PFD_SVCHK_ALG_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -335,7 +335,7 @@ namespace de.ralvavik.svcheck
 		{
 			Misc.ErrorRecord errors = new Misc.ErrorRecord();
 			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.ia, PFD_SVCHK_ALG_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSNE, PFD_SVCHK_ALG_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;

@@ -48,7 +48,7 @@ namespace de.ralvavik.svcheck
 					return Misc.pfd_svchk_add_error(errors, 111);
 				}
 			}
-			if (Misc.CompareBytes(data, pos, Misc.hr, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSEU, 0, 4) != 0)
 			{
 				AlgCheck.ALG_ADD_ERROR(errors, 77);
 			}
@@ -85,7 +85,7 @@ namespace de.ralvavik.svcheck
 				}
 				pos += 2;
 			}
-			if (Misc.CompareBytes(data, pos, Misc.ca, 0, 5) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayALG__, 0, 5) != 0)
 			{
 				AlgCheck.ALG_ADD_ERROR(errors, 78);
 			}
@@ -474,7 +474,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbag == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.dq, 0, data, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAG, 0, data, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 98);
 				}
@@ -488,7 +488,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbab == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.dn, 0, data, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAB, 0, data, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 100);
 				}
@@ -510,7 +510,7 @@ namespace de.ralvavik.svcheck
 					{
 						return Misc.pfd_svchk_add_error(errors, 111);
 					}
-					if (Misc.pfd_svchk_isdb(Misc.gj, 0, data, pos, remaining) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBSE, 0, data, pos, remaining) == 0)
 					{
 						return Misc.pfd_svchk_add_error(errors, 111);
 					}
@@ -537,7 +537,7 @@ namespace de.ralvavik.svcheck
 					{
 						return Misc.pfd_svchk_add_error(errors, 111);
 					}
-					if (Misc.pfd_svchk_isdb(Misc.gg, 0, data, pos, remaining) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBSA, 0, data, pos, remaining) == 0)
 					{
 						return Misc.pfd_svchk_add_error(errors, 111);
 					}
@@ -555,7 +555,7 @@ namespace de.ralvavik.svcheck
 					{
 						return Misc.pfd_svchk_add_error(errors, 111);
 					}
-					if (Misc.pfd_svchk_isdb(Misc.gh, 0, data, pos, remaining) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBSB, 0, data, pos, remaining) == 0)
 					{
 						return Misc.pfd_svchk_add_error(errors, 111);
 					}
@@ -579,7 +579,7 @@ namespace de.ralvavik.svcheck
 					{
 						return Misc.pfd_svchk_add_error(errors, 111);
 					}
-					if (Misc.pfd_svchk_isdb(Misc.gm, 0, data, pos, remaining) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBSV, 0, data, pos, remaining) == 0)
 					{
 						return Misc.pfd_svchk_add_error(errors, 111);
 					}
@@ -615,7 +615,7 @@ namespace de.ralvavik.svcheck
 				{
 					return Misc.pfd_svchk_add_error(errors, 111);
 				}
-				if (Misc.pfd_svchk_isdb(Misc.ep, 0, data, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBEZ, 0, data, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 111);
 				}
@@ -685,7 +685,7 @@ namespace de.ralvavik.svcheck
 				{
 					return Misc.pfd_svchk_add_error(errors, 111);
 				}
-				if (Misc.pfd_svchk_isdb(Misc.el, 0, data, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBEE, 0, data, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 111);
 				}
@@ -712,7 +712,7 @@ namespace de.ralvavik.svcheck
 				{
 					return Misc.pfd_svchk_add_error(errors, 111);
 				}
-				if (Misc.pfd_svchk_isdb(Misc.es, 0, data, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFZ, 0, data, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 106);
 				}
@@ -778,7 +778,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbku == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.fg, 0, data, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBKU, 0, data, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 108);
 				}
@@ -817,7 +817,7 @@ namespace de.ralvavik.svcheck
 					{
 						break;
 					}
-					if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) == 0)
 					{
 						return Misc.pfd_svchk_add_error(errors, 111);
 					}
@@ -831,7 +831,7 @@ namespace de.ralvavik.svcheck
 					dbfeCount += -1;
 				}
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 111);
 			}

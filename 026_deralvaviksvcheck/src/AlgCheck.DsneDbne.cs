@@ -41,7 +41,7 @@ namespace de.ralvavik.svcheck
 					return Misc.pfd_svchk_add_error(errors, 148);
 				}
 			}
-			if (Misc.CompareBytes(data, offset, Misc.ia, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDSNE, 0, 4) != 0)
 			{
 				ALG_ADD_ERROR(errors, 115);
 			}
@@ -77,7 +77,7 @@ namespace de.ralvavik.svcheck
 				}
 				offset += 2;
 			}
-			if (Misc.CompareBytes(data, offset, Misc.ca, 0, 5) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayALG__, 0, 5) != 0)
 			{
 				ALG_ADD_ERROR(errors, 116);
 			}
@@ -397,7 +397,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbag == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.dq, 0, data, offset, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAG, 0, data, offset, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 136);
 				}
@@ -411,7 +411,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbab == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.dn, 0, data, offset, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAB, 0, data, offset, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 138);
 				}
@@ -425,7 +425,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbne == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.ft, 0, data, offset, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBNE, 0, data, offset, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 141);
 				}
@@ -459,7 +459,7 @@ namespace de.ralvavik.svcheck
 					{
 						return Misc.pfd_svchk_add_error(errors, 148);
 					}
-					if (Misc.pfd_svchk_isdb(Misc.gm, 0, data, offset, remaining) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBSV, 0, data, offset, remaining) == 0)
 					{
 						return Misc.pfd_svchk_add_error(errors, 148);
 					}
@@ -493,7 +493,7 @@ namespace de.ralvavik.svcheck
 				{
 					return Misc.pfd_svchk_add_error(errors, 147);
 				}
-				if (Misc.pfd_svchk_isdb(Misc.gg, 0, data, offset, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBSA, 0, data, offset, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 148);
 				}
@@ -507,7 +507,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbnb == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.fs, 0, data, offset, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBNB, 0, data, offset, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 145);
 				}
@@ -521,7 +521,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbhn == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.ey, 0, data, offset, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBHN, 0, data, offset, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 143);
 				}
@@ -550,7 +550,7 @@ namespace de.ralvavik.svcheck
 			{
 				while (errorRecordCount > 0)
 				{
-					if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, offset, remaining) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, offset, remaining) == 0)
 					{
 						return Misc.pfd_svchk_add_error(errors, 148);
 					}
@@ -564,7 +564,7 @@ namespace de.ralvavik.svcheck
 					errorRecordCount += - 1;
 				}
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, offset, remaining) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, offset, remaining) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 148);
 			}
@@ -590,7 +590,7 @@ namespace de.ralvavik.svcheck
 		
 		/// <summary>
 		/// Validates the DBNE sub-block at offset. m_iSVBREGLFEmpty is 1 when the first amount
-		/// field equals Misc.ar.
+		/// field equals Misc.m_bytearray0000000000.
 		/// </summary>
 		internal static AlgCheck.pfd_svchk_dbne_return alg_dbne(Misc.ErrorRecord errors, byte[] data, int offset, int remaining, int mode, int birthDate, Misc.Return_pfd_svchk_get_verarbdate processingDate, int version)
 		{
@@ -632,7 +632,7 @@ namespace de.ralvavik.svcheck
 					return result;
 				}
 			}
-			if (Misc.CompareBytes(data, offset, Misc.ft, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBNE, 0, 4) != 0)
 			{
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 283);
 				return result;
@@ -732,12 +732,12 @@ namespace de.ralvavik.svcheck
 			{
 				ALG_ADD_ERROR(errors, 296);
 			}
-			else if (Misc.CompareBytes(data, offset, Misc.ar, 0, 10) == 0)
+			else if (Misc.CompareBytes(data, offset, Misc.m_bytearray0000000000, 0, 10) == 0)
 			{
 				result.m_iSVBREGLFEmpty = 1;
 			}
 			offset += 10;
-			// amountState: -1 when not numeric, 1 when equal to Misc.ar, else 0. The period and
+			// amountState: -1 when not numeric, 1 when equal to Misc.m_bytearray0000000000, else 0. The period and
 			// amount rules below depend on it.
 			int amountState = 0;
 			if (!Misc.pfd_svchk_is_num(data, offset, 10))
@@ -745,7 +745,7 @@ namespace de.ralvavik.svcheck
 				amountState = - 1;
 				ALG_ADD_ERROR(errors, 297);
 			}
-			else if (Misc.CompareBytes(data, offset, Misc.ar, 0, 10) == 0)
+			else if (Misc.CompareBytes(data, offset, Misc.m_bytearray0000000000, 0, 10) == 0)
 			{
 				amountState = 1;
 			}
@@ -795,7 +795,7 @@ namespace de.ralvavik.svcheck
 				{
 					ALG_ADD_ERROR(errors, 306);
 				}
-				else if (Misc.CompareBytes(data, offset, Misc.ar, 0, 10) == 0)
+				else if (Misc.CompareBytes(data, offset, Misc.m_bytearray0000000000, 0, 10) == 0)
 				{
 					if (amountState == 0)
 					{

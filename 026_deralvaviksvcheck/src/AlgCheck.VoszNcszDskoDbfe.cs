@@ -70,7 +70,7 @@ namespace de.ralvavik.svcheck
 				ALG_ADD_ERROR(record, 0);
 			}
 			pos += 4;
-			if (Misc.CompareBytes(data, pos, Misc.cn, 0, 5) == 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayAGTBA, 0, 5) == 0)
 			{
 				result.m_iVFMM = Misc.PFD_SVCHK_VFMM_AGTBA;
 			}
@@ -129,7 +129,7 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			int pos = 0;
-			if (Misc.CompareBytes(data, pos, Misc.jq, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayNCSZ, 0, 4) != 0)
 			{
 				ALG_ADD_ERROR(record, 626);
 			}
@@ -189,12 +189,12 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			int pos = 0;
-			if (Misc.CompareBytes(data, pos, Misc.hu, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSKO, 0, 4) != 0)
 			{
 				ALG_ADD_ERROR(record, 8);
 			}
 			pos += 4;
-			if (Misc.CompareBytes(data, pos, Misc.ca, 0, 5) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayALG__, 0, 5) != 0)
 			{
 				ALG_ADD_ERROR(record, 9);
 			}
@@ -313,7 +313,7 @@ namespace de.ralvavik.svcheck
 			{
 				return Misc.pfd_svchk_add_error(record, 624);
 			}
-			if (Misc.CompareBytes(data, pos, Misc.eq, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBFE, 0, 4) != 0)
 			{
 				ALG_ADD_ERROR(record, 625);
 			}

@@ -39,7 +39,7 @@ namespace de.ralvavik.svcheck
 					return Misc.pfd_svchk_add_error(errors, 73);
 				}
 			}
-			if (Misc.CompareBytes(data, pos, Misc.hl, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSAB, 0, 4) != 0)
 			{
 				ALG_ADD_ERROR(errors, 35);
 			}
@@ -72,7 +72,7 @@ namespace de.ralvavik.svcheck
 				}
 				pos += 2;
 			}
-			if (Misc.CompareBytes(data, pos, Misc.ca, 0, 5) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayALG__, 0, 5) != 0)
 			{
 				ALG_ADD_ERROR(errors, 36);
 			}
@@ -480,7 +480,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbag == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.dq, 0, data, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAG, 0, data, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 56);
 				}
@@ -494,7 +494,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbab == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.dn, 0, data, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAB, 0, data, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 58);
 				}
@@ -518,7 +518,7 @@ namespace de.ralvavik.svcheck
 				{
 					return Misc.pfd_svchk_add_error(errors, 73);
 				}
-				if (Misc.pfd_svchk_isdb(Misc.gj, 0, data, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBSE, 0, data, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 73);
 				}
@@ -564,7 +564,7 @@ namespace de.ralvavik.svcheck
 					{
 						return Misc.pfd_svchk_add_error(errors, 73);
 					}
-					if (Misc.pfd_svchk_isdb(Misc.gm, 0, data, pos, remaining) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBSV, 0, data, pos, remaining) == 0)
 					{
 						return Misc.pfd_svchk_add_error(errors, 73);
 					}
@@ -598,7 +598,7 @@ namespace de.ralvavik.svcheck
 			{
 				if (hasDbsa == 1)
 				{
-					if (Misc.pfd_svchk_isdb(Misc.gg, 0, data, pos, remaining) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBSA, 0, data, pos, remaining) == 0)
 					{
 						return Misc.pfd_svchk_add_error(errors, 70);
 					}
@@ -620,7 +620,7 @@ namespace de.ralvavik.svcheck
 					{
 						return Misc.pfd_svchk_add_error(errors, 73);
 					}
-					if (Misc.pfd_svchk_isdb(Misc.gh, 0, data, pos, remaining) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBSB, 0, data, pos, remaining) == 0)
 					{
 						return Misc.pfd_svchk_add_error(errors, 72);
 					}
@@ -645,7 +645,7 @@ namespace de.ralvavik.svcheck
 				{
 					return Misc.pfd_svchk_add_error(errors, 73);
 				}
-				if (Misc.pfd_svchk_isdb(Misc.ee, 0, data, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAZ, 0, data, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 73);
 				}
@@ -677,7 +677,7 @@ namespace de.ralvavik.svcheck
 				{
 					return Misc.pfd_svchk_add_error(errors, 73);
 				}
-				if (Misc.pfd_svchk_isdb(Misc.em, 0, data, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBEN, 0, data, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 73);
 				}
@@ -748,7 +748,7 @@ namespace de.ralvavik.svcheck
 				{
 					return Misc.pfd_svchk_add_error(errors, 73);
 				}
-				if (Misc.pfd_svchk_isdb(Misc.es, 0, data, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFZ, 0, data, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 64);
 				}
@@ -817,7 +817,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbha == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.ew, 0, data, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBHA, 0, data, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 66);
 				}
@@ -831,7 +831,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbke == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.fd, 0, data, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBKE, 0, data, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 68);
 				}
@@ -863,7 +863,7 @@ namespace de.ralvavik.svcheck
 					{
 						break;
 					}
-					if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) == 0)
 					{
 						return Misc.pfd_svchk_add_error(errors, 73);
 					}
@@ -877,7 +877,7 @@ namespace de.ralvavik.svcheck
 					dbfeCount--;
 				}
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 73);
 			}

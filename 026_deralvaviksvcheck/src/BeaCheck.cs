@@ -65,7 +65,7 @@ namespace de.ralvavik.svcheck {
     {
       Misc.Return_pfd_svchk_ds_ncsz @return = new Misc.Return_pfd_svchk_ds_ncsz();
       Misc.ErrorRecord record = new Misc.ErrorRecord();
-      @return.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.jq, PFD_SVCHK_BEA_DBFE_LENGTH);
+      @return.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayNCSZ, PFD_SVCHK_BEA_DBFE_LENGTH);
       if (@return.m_strarrayDbfe != null)
       {
         @return.m_iErrorCount = 1;
@@ -93,7 +93,7 @@ namespace de.ralvavik.svcheck {
     {
       Misc.ErrorRecord record = new Misc.ErrorRecord();
       Misc.Return_pfd_svchk_ds_ncsz @return = new Misc.Return_pfd_svchk_ds_ncsz();
-      @return.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hu, PFD_SVCHK_BEA_DBFE_LENGTH);
+      @return.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSKO, PFD_SVCHK_BEA_DBFE_LENGTH);
       if (@return.m_strarrayDbfe != null)
       {
         @return.m_iErrorCount = 1;
@@ -121,7 +121,7 @@ namespace de.ralvavik.svcheck {
     {
       Misc.ErrorRecord record = new Misc.ErrorRecord();
       Misc.Return_pfd_svchk_ds_ncsz @return = new Misc.Return_pfd_svchk_ds_ncsz();
-      @return.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hm, PFD_SVCHK_BEA_DBFE_LENGTH);
+      @return.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSBE, PFD_SVCHK_BEA_DBFE_LENGTH);
       if (@return.m_strarrayDbfe != null)
       {
         @return.m_iErrorCount = 1;
@@ -176,11 +176,11 @@ namespace de.ralvavik.svcheck {
 
       position_2 += 4;
       int dataStream;
-      if (Misc.CompareBytes(data, position_2, Misc.cf, 0, 5) == 0)
+      if (Misc.CompareBytes(data, position_2, Misc.m_bytearrayAGBVD, 0, 5) == 0)
       {
         dataStream = 54;
       }
-      else if (Misc.CompareBytes(data, position_2, Misc.cj, 0, 5) == 0)
+      else if (Misc.CompareBytes(data, position_2, Misc.m_bytearrayAGDEU, 0, 5) == 0)
       {
         // This procedure code is accepted only before processing date 2016-01-01.
         if (return_VarbDate.m_iVerarbDate >= 20160101)
@@ -193,11 +193,11 @@ namespace de.ralvavik.svcheck {
           dataStream = 54;
         }
       }
-      else if (Misc.CompareBytes(data, position_2, Misc.ce, 0, 5) == 0)
+      else if (Misc.CompareBytes(data, position_2, Misc.m_bytearrayAGBVB, 0, 5) == 0)
       {
         dataStream = 54;
       }
-      else if (Misc.CompareBytes(data, position_2, Misc.cy, 0, 5) == 0)
+      else if (Misc.CompareBytes(data, position_2, Misc.m_bytearrayBVAGB, 0, 5) == 0)
       {
         dataStream = 56;
       }
@@ -362,7 +362,7 @@ namespace de.ralvavik.svcheck {
         }
       }
 
-      if (Misc.CompareBytes(data, position_2, Misc.jq, 0, 4) != 0)
+      if (Misc.CompareBytes(data, position_2, Misc.m_bytearrayNCSZ, 0, 4) != 0)
       {
         BEA_ADD_ERROR(record, 175);
       }
@@ -465,13 +465,13 @@ namespace de.ralvavik.svcheck {
         }
       }
 
-      if (Misc.CompareBytes(data, position_2, Misc.hu, 0, 4) != 0)
+      if (Misc.CompareBytes(data, position_2, Misc.m_bytearrayDSKO, 0, 4) != 0)
       {
         BEA_ADD_ERROR(record, 33);
       }
 
       position_2 += 4;
-      if (Misc.CompareBytes(data, position_2, Misc.da, 0, 5) != 0)
+      if (Misc.CompareBytes(data, position_2, Misc.m_bytearrayBVBEI, 0, 5) != 0)
       {
         BEA_ADD_ERROR(record, 11);
       }
@@ -785,7 +785,7 @@ namespace de.ralvavik.svcheck {
           // padding.
           while (faultCount > 0)
           {
-            if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, position_2, remaining) == 0)
+            if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, position_2, remaining) == 0)
             {
               return Misc.pfd_svchk_add_error(record, 31);
             }
@@ -839,7 +839,7 @@ namespace de.ralvavik.svcheck {
       int hasBfRecord = 0;
       int length = data.Length;
       int creationDate = 0;
-      if (Misc.CompareBytes(data, position, Misc.hm, 0, 4) != 0)
+      if (Misc.CompareBytes(data, position, Misc.m_bytearrayDSBE, 0, 4) != 0)
       {
         BEA_ADD_ERROR(record, 111);
       }
@@ -852,7 +852,7 @@ namespace de.ralvavik.svcheck {
       // Before 2016 the old layout is always assumed.
       if (return_VarbDate.m_iVerarbDate >= 20160101)
       {
-        if (Misc.CompareBytes(data, position, Misc.da, 0, 5) == 0)
+        if (Misc.CompareBytes(data, position, Misc.m_bytearrayBVBEI, 0, 5) == 0)
         {
           if (return_VarbDate.m_iVerarbDate > 20160331)
           {
@@ -890,7 +890,7 @@ namespace de.ralvavik.svcheck {
       int receiverNumber;
       if (version <= 1)
       {
-        if (Misc.CompareBytes(data, position, Misc.da, 0, 5) != 0)
+        if (Misc.CompareBytes(data, position, Misc.m_bytearrayBVBEI, 0, 5) != 0)
         {
           BEA_ADD_ERROR(record, 44);
         }
@@ -1039,7 +1039,7 @@ namespace de.ralvavik.svcheck {
         }
 
         position += 2;
-        if (Misc.CompareBytes(data, position, Misc.da, 0, 5) != 0)
+        if (Misc.CompareBytes(data, position, Misc.m_bytearrayBVBEI, 0, 5) != 0)
         {
           BEA_ADD_ERROR(record, 44);
         }
@@ -1731,7 +1731,7 @@ namespace de.ralvavik.svcheck {
       // data length the caller sees.
       if (hasDbmi == 1)
       {
-        if (Misc.pfd_svchk_isdb(Misc.fm, 0, data, position, length) == 0)
+        if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBMI, 0, data, position, length) == 0)
         {
           return Misc.pfd_svchk_add_error(record, 94);
         }
@@ -1748,7 +1748,7 @@ namespace de.ralvavik.svcheck {
 
       if (hasDbhb == 1)
       {
-        if (Misc.pfd_svchk_isdb(Misc.ex, 0, data, position, length) == 0)
+        if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBHB, 0, data, position, length) == 0)
         {
           return Misc.pfd_svchk_add_error(record, 97);
         }
@@ -1767,7 +1767,7 @@ namespace de.ralvavik.svcheck {
       {
         while (faultCount > 0)
         {
-          if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, position, length) == 0)
+          if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, position, length) == 0)
           {
             return Misc.pfd_svchk_add_error(record, 109);
           }
@@ -1783,14 +1783,14 @@ namespace de.ralvavik.svcheck {
           faultCount += -1;
         }
       }
-      else if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, position, length) != 0)
+      else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, position, length) != 0)
       {
         return Misc.pfd_svchk_add_error(record, 109);
       }
 
       if (hasBfRecord == 1)
       {
-        if (Misc.pfd_svchk_isdb(Misc.eg, 0, data, position, length) == 0)
+        if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBBF, 0, data, position, length) == 0)
         {
           return Misc.pfd_svchk_add_error(record, 109);
         }
@@ -1846,7 +1846,7 @@ namespace de.ralvavik.svcheck {
         return Misc.pfd_svchk_add_error(record, 166);
       }
 
-      if (Misc.CompareBytes(data, position, Misc.eq, 0, 4) != 0)
+      if (Misc.CompareBytes(data, position, Misc.m_bytearrayDBFE, 0, 4) != 0)
       {
         int errorCount;
         errorCount = Misc.pfd_svchk_add_error(record, 167);
@@ -1868,7 +1868,7 @@ namespace de.ralvavik.svcheck {
       }
 
       int nameFlag = 0;
-      if (Misc.CompareBytes(data, position, Misc.fm, 0, 4) != 0)
+      if (Misc.CompareBytes(data, position, Misc.m_bytearrayDBMI, 0, 4) != 0)
       {
         BEA_ADD_ERROR(record, 122);
       }
@@ -2036,10 +2036,10 @@ namespace de.ralvavik.svcheck {
         if (birthDate == -1)
         {
           // An invalid birth date is accepted only when the month and day parts match the
-          // placeholder patterns in Misc.ak or Misc.am. In that case the year, read digit by
+          // placeholder patterns in Misc.m_bytearray00 or Misc.m_bytearray0000. In that case the year, read digit by
           // digit, must be at least 1850. For example, "1849" gives 1*1000 + 8*100 + 4*10 + 9 =
           // 1849 and is rejected.
-          if (Misc.CompareBytes(data, position + 4, Misc.ak, 0, 2) != 0 && Misc.CompareBytes(data, position + 4, Misc.am, 0, 4) != 0)
+          if (Misc.CompareBytes(data, position + 4, Misc.m_bytearray00, 0, 2) != 0 && Misc.CompareBytes(data, position + 4, Misc.m_bytearray0000, 0, 4) != 0)
           {
             BEA_ADD_ERROR(record, 155);
           }
@@ -2079,7 +2079,7 @@ namespace de.ralvavik.svcheck {
         return Misc.pfd_svchk_add_error(record, 165);
       }
 
-      if (Misc.CompareBytes(data, position, Misc.ex, 0, 4) != 0)
+      if (Misc.CompareBytes(data, position, Misc.m_bytearrayDBHB, 0, 4) != 0)
       {
         BEA_ADD_ERROR(record, 161);
       }
@@ -2113,7 +2113,7 @@ namespace de.ralvavik.svcheck {
         return result;
       }
 
-      if (Misc.CompareBytes(data, position, Misc.eg, 0, 4) != 0)
+      if (Misc.CompareBytes(data, position, Misc.m_bytearrayDBBF, 0, 4) != 0)
       {
         result.m_iErrorCount = Misc.pfd_svchk_add_error(record, 173);
         return result;

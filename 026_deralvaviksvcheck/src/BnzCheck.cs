@@ -31,7 +31,7 @@ namespace de.ralvavik.svcheck {
 			pos += 4;
 			// A match sets the procedure code to 49. On a mismatch it stays 0, so later checks
 			// that key on 49 treat the record as foreign.
-			if (Misc.CompareBytes(data, pos, Misc.dh, 0, 5) == 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBWBNV, 0, 5) == 0)
 			{
 				result.m_iVFMM = 49;
 			}
@@ -184,7 +184,7 @@ namespace de.ralvavik.svcheck {
 			}
 			pos += 4;
 			int vfmm;
-			if (Misc.CompareBytes(data, pos, Misc.dh, 0, 5) == 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBWBNV, 0, 5) == 0)
 			{
 				vfmm = 49;
 			}
@@ -193,7 +193,7 @@ namespace de.ralvavik.svcheck {
 				// Besides procedure 49, this layout also accepts procedure 60. Anything else
 				// leaves the procedure code at 0 and skips the procedure-specific number rules
 				// below.
-				if (Misc.CompareBytes(data, pos, Misc.jm, 0, 5) == 0)
+				if (Misc.CompareBytes(data, pos, Misc.m_bytearrayKVTZS, 0, 5) == 0)
 				{
 					vfmm = 60;
 				}
@@ -420,7 +420,7 @@ namespace de.ralvavik.svcheck {
 					return Misc.pfd_svchk_add_error(state, 278);
 				}
 			}
-			if (Misc.CompareBytes(data, pos, Misc.jq, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayNCSZ, 0, 4) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 257);
 			}
@@ -588,7 +588,7 @@ namespace de.ralvavik.svcheck {
 					return Misc.pfd_svchk_add_error(state, 278);
 				}
 			}
-			if (Misc.CompareBytes(data, pos, Misc.jq, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayNCSZ, 0, 4) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 257);
 			}
@@ -729,7 +729,7 @@ namespace de.ralvavik.svcheck {
 					return Misc.pfd_svchk_add_error(state, 39);
 				}
 			}
-			if (Misc.CompareBytes(data, pos, Misc.hu, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSKO, 0, 4) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 40);
 			}
@@ -740,7 +740,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 14);
 			}
 			pos += 4;
-			if (Misc.CompareBytes(data, pos, Misc.dh, 0, 5) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBWBNV, 0, 5) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 41);
 			}
@@ -1164,7 +1164,7 @@ namespace de.ralvavik.svcheck {
 				{
 					while (errorCount > 0)
 					{
-						if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) == 0)
+						if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) == 0)
 						{
 							return Misc.pfd_svchk_add_error(state, 39);
 						}
@@ -1237,7 +1237,7 @@ namespace de.ralvavik.svcheck {
 			}
 			// The second condition runs only after a mismatch. It returns 9 only when adding this
 			// error reaches the error limit.
-			if (Misc.CompareBytes(data, pos, Misc.eq, 0, 4) != 0 && Misc.pfd_svchk_add_error(state, 256) == 9)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBFE, 0, 4) != 0 && Misc.pfd_svchk_add_error(state, 256) == 9)
 			{
 				return 9;
 			}
@@ -1267,12 +1267,12 @@ namespace de.ralvavik.svcheck {
 					return Misc.pfd_svchk_add_error(state, 50);
 				}
 			}
-			if (Misc.CompareBytes(data, pos, Misc.dg, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBW03, 0, 4) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 249);
 			}
 			pos += 4;
-			if (Misc.CompareBytes(data, pos, Misc.dh, 0, 5) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBWBNV, 0, 5) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 52);
 			}
@@ -1815,12 +1815,12 @@ namespace de.ralvavik.svcheck {
 					return Misc.pfd_svchk_add_error(state, 50);
 				}
 			}
-			if (Misc.CompareBytes(data, pos, Misc.dg, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBW03, 0, 4) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 249);
 			}
 			pos += 4;
-			if (Misc.CompareBytes(data, pos, Misc.dh, 0, 5) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBWBNV, 0, 5) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 250);
 			}
@@ -2279,7 +2279,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 114);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 116);
 			}
@@ -2290,7 +2290,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 118);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 120);
 			}
@@ -2312,7 +2312,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 126);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 128);
 			}
@@ -2327,7 +2327,7 @@ namespace de.ralvavik.svcheck {
 			// may hold a value only for statements starting in 2015 or later.
 			if (version < 11)
 			{
-				if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+				if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 132);
 				}
@@ -2336,7 +2336,7 @@ namespace de.ralvavik.svcheck {
 			{
 				if (beginDate != -1 && beginDate < 20150101)
 				{
-					if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+					if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 					{
 						BnzCheck.BNZ_ADD_ERROR(state, 134);
 					}
@@ -2356,7 +2356,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 136);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 138);
 			}
@@ -2367,7 +2367,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 140);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 142);
 			}
@@ -2378,7 +2378,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 144);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 146);
 			}
@@ -2389,7 +2389,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 148);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 150);
 			}
@@ -2400,7 +2400,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 152);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 154);
 			}
@@ -2411,7 +2411,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 156);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 158);
 			}
@@ -2422,7 +2422,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 160);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 162);
 			}
@@ -2433,7 +2433,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 164);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 166);
 			}
@@ -2444,7 +2444,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 168);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 170);
 			}
@@ -2472,7 +2472,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 176);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 178);
 			}
@@ -2483,7 +2483,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 180);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 182);
 			}
@@ -2494,7 +2494,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 184);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 186);
 			}
@@ -2505,7 +2505,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 188);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 189);
 			}
@@ -2516,7 +2516,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 192);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 194);
 			}
@@ -2527,7 +2527,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 196);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 198);
 			}
@@ -2588,7 +2588,7 @@ namespace de.ralvavik.svcheck {
 						{
 							if (beginDate > 20081231)
 							{
-								if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) == 0 && Misc.CompareBytes(data, 138, Misc.at, 0, 11) != 0 && processing.m_iVerarbDate < 20140101)
+								if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) == 0 && Misc.CompareBytes(data, 138, Misc.m_bytearray00000000000, 0, 11) != 0 && processing.m_iVerarbDate < 20140101)
 								{
 									BnzCheck.BNZ_ADD_ERROR(state, 211);
 								}
@@ -2605,7 +2605,7 @@ namespace de.ralvavik.svcheck {
 				}
 				else
 				{
-					if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+					if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 					{
 						BnzCheck.BNZ_ADD_ERROR(state, 209);
 					}
@@ -2616,7 +2616,7 @@ namespace de.ralvavik.svcheck {
 					BnzCheck.BNZ_ADD_ERROR(state, 213);
 				}
 				pos++;
-				if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+				if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 216);
 				}
@@ -2626,7 +2626,7 @@ namespace de.ralvavik.svcheck {
 					BnzCheck.BNZ_ADD_ERROR(state, 218);
 				}
 				pos++;
-				if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+				if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 				{
 					BnzCheck.BNZ_ADD_ERROR(state, 220);
 				}
@@ -2763,7 +2763,7 @@ namespace de.ralvavik.svcheck {
 				BnzCheck.BNZ_ADD_ERROR(state, 246);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				BnzCheck.BNZ_ADD_ERROR(state, 247);
 			}
@@ -2856,7 +2856,7 @@ namespace de.ralvavik.svcheck {
 		{
 			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
 			Misc.ErrorRecord state = new Misc.ErrorRecord();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.jq, 76);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayNCSZ, 76);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -2882,7 +2882,7 @@ namespace de.ralvavik.svcheck {
 		{
 			Misc.ErrorRecord state = new Misc.ErrorRecord();
 			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hu, 76);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSKO, 76);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -2908,7 +2908,7 @@ namespace de.ralvavik.svcheck {
 		{
 			Misc.ErrorRecord state = new Misc.ErrorRecord();
 			Misc.Return_pfd_svchk_bnw result = new Misc.Return_pfd_svchk_bnw();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.dg, 76);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayBW03, 76);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;

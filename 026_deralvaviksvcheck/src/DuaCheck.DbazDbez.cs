@@ -15,7 +15,7 @@ namespace de.ralvavik.svcheck {
 		if (length < DUA_DBAZ_LENGTH) {
 			return Misc.pfd_svchk_add_error(errors, 834);
 		}
-		if (Misc.CompareBytes(data, offset, Misc.ee, 0, 4) != 0) {
+		if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBAZ, 0, 4) != 0) {
 			de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 809);
 		}
 
@@ -224,7 +224,7 @@ namespace de.ralvavik.svcheck {
 				return Misc.pfd_svchk_add_error(errors, 888);
 			}
 		}
-		if (Misc.CompareBytes(data, offset, Misc.ep, 0, 4) != 0) {
+		if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBEZ, 0, 4) != 0) {
 			de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 837);
 		}
 

@@ -23,7 +23,7 @@ namespace de.ralvavik.svcheck
                 return Misc.pfd_svchk_add_error(errors, 1427);
             }
 
-            if (Misc.CompareBytes(data, offset, Misc.ei, 0, 4) != 0)
+            if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBBM, 0, 4) != 0)
             {
                 return Misc.pfd_svchk_add_error(errors, 1393);
             }

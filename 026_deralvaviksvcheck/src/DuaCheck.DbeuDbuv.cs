@@ -20,7 +20,7 @@ namespace de.ralvavik.svcheck
                     return Misc.pfd_svchk_add_error(errorRecord, 593);
                 }
             }
-            if (Misc.CompareBytes(data, offset, Misc.en, 0, 4) != 0)
+            if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBEU, 0, 4) != 0)
             {
                 return Misc.pfd_svchk_add_error(errorRecord, 590);
             }
@@ -54,7 +54,7 @@ namespace de.ralvavik.svcheck
                 result.m_iErrorCount = Misc.pfd_svchk_add_error(errorRecord, 644);
                 return result;
             }
-            if (Misc.CompareBytes(data, offset, Misc.gq, 0, 4) != 0)
+            if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBUV, 0, 4) != 0)
             {
                 result.m_iErrorCount = Misc.pfd_svchk_add_error(errorRecord, 594);
                 return result;
@@ -161,14 +161,14 @@ namespace de.ralvavik.svcheck
                 {
                     // The bq key is allowed only for reason codes 5, 6, 7 and 38. It is also the
                     // only key that may go with an empty company number.
-                    if (Misc.CompareBytes(data, offset, Misc.bq, 0, 8) == 0)
+                    if (Misc.CompareBytes(data, offset, Misc.m_bytearray66666666, 0, 8) == 0)
                     {
                         if (reasonCode != 5 && reasonCode != 6 && reasonCode != 7 && reasonCode != 38)
                         {
                             DUA_ADD_ERROR(errorRecord, 618);
                         }
                     }
-                    else if (Misc.CompareBytes(data, offset, Misc.bs, 0, 8) == 0)
+                    else if (Misc.CompareBytes(data, offset, Misc.m_bytearray88888888, 0, 8) == 0)
                     {
                         if (Misc.pfd_svchk_anl19_TeilA(entryCompanyNumber) != 0)
                         {
@@ -184,7 +184,7 @@ namespace de.ralvavik.svcheck
                         }
                         zeroAmountRequired = 1;
                     }
-                    else if (Misc.CompareBytes(data, offset, Misc.br, 0, 8) == 0)
+                    else if (Misc.CompareBytes(data, offset, Misc.m_bytearray77777777, 0, 8) == 0)
                     {
                         zeroAmountRequired = 1;
                     }
@@ -193,11 +193,11 @@ namespace de.ralvavik.svcheck
                         DUA_ADD_ERROR(errorRecord, 619);
                     }
 
-                    if (companyNumber == 0 && Misc.CompareBytes(data, offset, Misc.bq, 0, 8) != 0)
+                    if (companyNumber == 0 && Misc.CompareBytes(data, offset, Misc.m_bytearray66666666, 0, 8) != 0)
                     {
                         DUA_ADD_ERROR(errorRecord, 624);
                     }
-                    if (entryCompanyNumber == 0 && Misc.CompareBytes(data, offset, Misc.bq, 0, 8) != 0)
+                    if (entryCompanyNumber == 0 && Misc.CompareBytes(data, offset, Misc.m_bytearray66666666, 0, 8) != 0)
                     {
                         DUA_ADD_ERROR(errorRecord, 625);
                     }

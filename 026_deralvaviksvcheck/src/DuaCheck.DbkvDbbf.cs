@@ -44,7 +44,7 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			result.m_iVersion255 = version255;
-			if (Misc.CompareBytes(data, pos, Misc.fi, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBKV, 0, 4) != 0)
 			{
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(check, 693);
 				return result;
@@ -440,7 +440,7 @@ namespace de.ralvavik.svcheck
 								{
 									DUA_ADD_ERROR(check, 734);
 								}
-								if (verarbDate.m_iVerarbDate >= 20130601 && Misc.CompareBytes((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, Misc.am, 0, 4) == 0)
+								if (verarbDate.m_iVerarbDate >= 20130601 && Misc.CompareBytes((buffer != null) ? buffer : data, (buffer != null) ? 0 : pos, Misc.m_bytearray0000, 0, 4) == 0)
 								{
 									DUA_ADD_ERROR(check, 734);
 								}
@@ -597,7 +597,7 @@ namespace de.ralvavik.svcheck
 				{
 					DUA_ADD_ERROR(check, 734);
 				}
-				if (Misc.CompareBytes(data, pos, Misc.am, 0, 4) == 0)
+				if (Misc.CompareBytes(data, pos, Misc.m_bytearray0000, 0, 4) == 0)
 				{
 					DUA_ADD_ERROR(check, 734);
 				}
@@ -697,7 +697,7 @@ namespace de.ralvavik.svcheck
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(check, 1392);
 				return result;
 			}
-			if (Misc.CompareBytes(data, pos, Misc.eg, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBBF, 0, 4) != 0)
 			{
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(check, 1388);
 				return result;

@@ -52,7 +52,7 @@ namespace de.ralvavik.svcheck
             }
             // Every later offset assumes the four-byte block identifier at pos. A mismatch returns
             // at once with no dates filled in.
-            if (Misc.CompareBytes(data, pos, Misc.fl, 0, 4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBME, 0, 4) != 0)
             {
                 result.m_iErrorCount = Misc.pfd_svchk_add_error(record, 293);
                 return result;
@@ -284,7 +284,7 @@ namespace de.ralvavik.svcheck
                         DUA_ADD_ERROR(record, 307);
                     if (processing.m_iVerarbDate < 20170701 && personGroup == 120 && (startDate < 19990101 || startDate > 20021231))
                         DUA_ADD_ERROR(record, 326);
-                    if (cancelFlag == 0 && Misc.CompareBytes(keyCode, 0, Misc.jr, 0, 2) == 0 && startDate > 20041231)
+                    if (cancelFlag == 0 && Misc.CompareBytes(keyCode, 0, Misc.m_bytearray0B, 0, 2) == 0 && startDate > 20041231)
                         DUA_ADD_ERROR(record, 312);
                     if (personGroup == 207 || personGroup == 208)
                     {
@@ -1231,14 +1231,14 @@ namespace de.ralvavik.svcheck
                         }
                         if (senderType == DUA_DBSO_LENGTH || senderType == 16)
                         {
-                            if (Misc.CompareBytes(buffer != null ? buffer : data, buffer != null ? 0 : pos, Misc.bl, 0, 5) != 0)
+                            if (Misc.CompareBytes(buffer != null ? buffer : data, buffer != null ? 0 : pos, Misc.m_bytearray99147, 0, 5) != 0)
                                 DUA_ADD_ERROR(record, 414);
                         }
                         if (senderType == 12)
                         {
-                            if (Misc.CompareBytes(buffer != null ? buffer : data, buffer != null ? 0 : pos, Misc.bj, 0, 9) != 0 && Misc.CompareBytes(buffer != null ? buffer : data, buffer != null ? 0 : pos, Misc.bk, 0, 9) != 0)
+                            if (Misc.CompareBytes(buffer != null ? buffer : data, buffer != null ? 0 : pos, Misc.m_bytearray85417____, 0, 9) != 0 && Misc.CompareBytes(buffer != null ? buffer : data, buffer != null ? 0 : pos, Misc.m_bytearray85427____, 0, 9) != 0)
                                 DUA_ADD_ERROR(record, 423);
-                            else if (Misc.CompareBytes(buffer != null ? buffer : data, buffer != null ? 0 : pos, Misc.bk, 0, 9) == 0 && startDate > 20041231)
+                            else if (Misc.CompareBytes(buffer != null ? buffer : data, buffer != null ? 0 : pos, Misc.m_bytearray85427____, 0, 9) == 0 && startDate > 20041231)
                                 DUA_ADD_ERROR(record, 426);
                         }
                         break;

@@ -298,7 +298,7 @@ namespace de.ralvavik.svcheck
                     return result;
                 }
             }
-            if (Misc.CompareBytes(data, offset, Misc.eu, 0, 4) != 0)
+            if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBGB, 0, 4) != 0)
             {
                 result.m_iErrorCount = Misc.pfd_svchk_add_error(errorRecord, 500);
                 return result;

@@ -27,7 +27,7 @@ namespace de.ralvavik.svcheck
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(record, 644);
 				return result;
 			}
-			if (Misc.CompareBytes(data, offset, Misc.gq, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBUV, 0, 4) != 0)
 			{
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(record, 594);
 				return result;
@@ -201,7 +201,7 @@ namespace de.ralvavik.svcheck
 				}
 				// The code check is done first so that later tests can rely on the markers in
 				// code[0].
-				if (cancellation == 0 && processingDate.m_iVerarbDate >= 20121201 && (sbyte)code[0] == DuaCheck.DUA_DSQU_MIN_LENGTH && Misc.CompareBytes(code, 0, Misc.bu, 0, 3) == 0 && Misc.pfd_svchk_is_anl19_TeilC(companyNumber, processingDate.m_iVerarbDate) == 0)
+				if (cancellation == 0 && processingDate.m_iVerarbDate >= 20121201 && (sbyte)code[0] == DuaCheck.DUA_DSQU_MIN_LENGTH && Misc.CompareBytes(code, 0, Misc.m_bytearrayA07, 0, 3) == 0 && Misc.pfd_svchk_is_anl19_TeilC(companyNumber, processingDate.m_iVerarbDate) == 0)
 				{
 					DUA_ADD_ERROR(record, 649);
 				}
@@ -234,11 +234,11 @@ namespace de.ralvavik.svcheck
 					{
 						if (cancellation == 0)
 						{
-							if (Misc.CompareBytes(code, 0, Misc.bv, 0, 3) == 0 && Misc.pfd_svchk_anl19_TeilA(carrierNumber) != 0)
+							if (Misc.CompareBytes(code, 0, Misc.m_bytearrayA08, 0, 3) == 0 && Misc.pfd_svchk_anl19_TeilA(carrierNumber) != 0)
 							{
 								DUA_ADD_ERROR(record, 613);
 							}
-							if (Misc.pfd_svchk_anl19_TeilA(carrierNumber) == 0 && processingDate.m_iVerarbDate >= 20121201 && Misc.CompareBytes(code, 0, Misc.bv, 0, 3) != 0)
+							if (Misc.pfd_svchk_anl19_TeilA(carrierNumber) == 0 && processingDate.m_iVerarbDate >= 20121201 && Misc.CompareBytes(code, 0, Misc.m_bytearrayA08, 0, 3) != 0)
 							{
 								if (processingDate.m_iVerarbDate < 20130601)
 								{
@@ -249,12 +249,12 @@ namespace de.ralvavik.svcheck
 									DUA_ADD_ERROR(record, 610);
 								}
 							}
-							if (Misc.CompareBytes(code, 0, Misc.bw, 0, 3) == 0 && Misc.pfd_svchk_anl19_TeilB(carrierNumber, processingDate.m_iVerarbDate) != 0)
+							if (Misc.CompareBytes(code, 0, Misc.m_bytearrayA09, 0, 3) == 0 && Misc.pfd_svchk_anl19_TeilB(carrierNumber, processingDate.m_iVerarbDate) != 0)
 							{
 								DUA_ADD_ERROR(record, 615);
 							}
 						}
-						if (processingDate.m_iVerarbDate >= 20120601 && processingDate.m_iVerarbDate < 20121201 && Misc.CompareBytes(code, 0, Misc.bv, 0, 3) != 0 && cancellation == 0 && carrierNumber == 47009510)
+						if (processingDate.m_iVerarbDate >= 20120601 && processingDate.m_iVerarbDate < 20121201 && Misc.CompareBytes(code, 0, Misc.m_bytearrayA08, 0, 3) != 0 && cancellation == 0 && carrierNumber == 47009510)
 						{
 							DUA_ADD_ERROR(record, 612);
 						}
@@ -288,7 +288,7 @@ namespace de.ralvavik.svcheck
 						int carrier = carrierNumber;
 						if (carrier == 1627953 || carrier == 3701377 || carrier == 9322747 || carrier == 13385729 || carrier == 18626026 || carrier == 18645029 || carrier == 21204943 || carrier == 26125562 || carrier == 28143238 || carrier == 29086457 || carrier == 29214533 || carrier == 34239086 || carrier == 44861264 || carrier == 98705576)
 						{
-							if (Misc.CompareBytes(code, 0, Misc.bw, 0, 3) != 0 && Misc.CompareBytes(code, 0, Misc.bu, 0, 3) != 0)
+							if (Misc.CompareBytes(code, 0, Misc.m_bytearrayA09, 0, 3) != 0 && Misc.CompareBytes(code, 0, Misc.m_bytearrayA07, 0, 3) != 0)
 							{
 								DUA_ADD_ERROR(record, 614);
 							}
@@ -514,7 +514,7 @@ namespace de.ralvavik.svcheck
 							{
 								if (codeKind == 67)
 								{
-									if (cancellation == 0 && processingDate.m_iVerarbDate >= 20131201 && Misc.CompareBytes(code, 0, Misc.dl, 0, 3) == 0)
+									if (cancellation == 0 && processingDate.m_iVerarbDate >= 20131201 && Misc.CompareBytes(code, 0, Misc.m_bytearrayC01, 0, 3) == 0)
 									{
 										DUA_ADD_ERROR(record, 640);
 									}
@@ -562,7 +562,7 @@ namespace de.ralvavik.svcheck
 						{
 							if ((sbyte)code[0] == 67)
 							{
-								if (Misc.CompareBytes(code, 0, Misc.dl, 0, 3) != 0)
+								if (Misc.CompareBytes(code, 0, Misc.m_bytearrayC01, 0, 3) != 0)
 								{
 									DUA_ADD_ERROR(record, 639);
 								}
@@ -614,7 +614,7 @@ namespace de.ralvavik.svcheck
 					else if (processingDate.m_iVerarbDate >= 20130601)
 					{
 						int hours = Misc.pfd_svchk_get_int(data, offset, 4);
-						if (cancellation == 0 && hours > 0 && ((sbyte)code[0] == DuaCheck.DUA_DSQU_MIN_LENGTH || (sbyte)code[0] == 66) && (Misc.CompareBytes(code, 0, Misc.bx, 0, 3) != 0 && Misc.CompareBytes(code, 0, Misc.bz, 0, 3) != 0))
+						if (cancellation == 0 && hours > 0 && ((sbyte)code[0] == DuaCheck.DUA_DSQU_MIN_LENGTH || (sbyte)code[0] == 66) && (Misc.CompareBytes(code, 0, Misc.m_bytearrayB04, 0, 3) != 0 && Misc.CompareBytes(code, 0, Misc.m_bytearrayB06, 0, 3) != 0))
 						{
 							DUA_ADD_ERROR(record, 643);
 						}
@@ -646,7 +646,7 @@ namespace de.ralvavik.svcheck
                     return Misc.pfd_svchk_add_error(record, 658);
                 }
             }
-            if (Misc.CompareBytes(data, offset, Misc.fh, 0, 4) != 0)
+            if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBKS, 0, 4) != 0)
             {
                 DUA_ADD_ERROR(record, 650);
             }
@@ -772,7 +772,7 @@ namespace de.ralvavik.svcheck
 			{
 				return Misc.pfd_svchk_add_error(record, 661);
 			}
-			if (Misc.CompareBytes(data, offset, Misc.gm, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBSV, 0, 4) != 0)
 			{
 				DUA_ADD_ERROR(record, 659);
 			}

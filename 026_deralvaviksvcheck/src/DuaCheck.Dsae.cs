@@ -43,7 +43,7 @@ namespace de.ralvavik.svcheck
                 }
             }
         }
-        if (Misc.CompareBytes(data, pos, Misc.hi, 0, 4) != 0)
+        if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSAE, 0, 4) != 0)
         {
             DUA_ADD_ERROR(errors, 798);
         }
@@ -80,7 +80,7 @@ namespace de.ralvavik.svcheck
             break;
         }
         pos += 4;
-        if (Misc.CompareBytes(data, pos, Misc.hh, 0, 5) != 0)
+        if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDEUEV, 0, 5) != 0)
         {
             DUA_ADD_ERROR(errors, 799);
         }
@@ -572,7 +572,7 @@ namespace de.ralvavik.svcheck
         {
             // The block type is recognized by its marker at pos. If the announced block is
             // missing, checking stops.
-            if (Misc.pfd_svchk_isdb(Misc.ee, 0, data, pos, remaining) == 0)
+            if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAZ, 0, data, pos, remaining) == 0)
             {
                 return Misc.pfd_svchk_add_error(errors, 796);
             }
@@ -588,7 +588,7 @@ namespace de.ralvavik.svcheck
         }
         if (hasEzBlock)
         {
-            if (Misc.pfd_svchk_isdb(Misc.ep, 0, data, pos, remaining) == 0)
+            if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBEZ, 0, data, pos, remaining) == 0)
             {
                 return Misc.pfd_svchk_add_error(errors, 797);
             }
@@ -606,7 +606,7 @@ namespace de.ralvavik.svcheck
         {
             while (blockCount > 0)
             {
-                if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) == 0)
                 {
                     return Misc.pfd_svchk_add_error(errors, 794);
                 }
@@ -620,7 +620,7 @@ namespace de.ralvavik.svcheck
                 blockCount--;
             }
         }
-        else if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) != 0)
+        else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) != 0)
         {
             return Misc.pfd_svchk_add_error(errors, 794);
         }

@@ -35,7 +35,7 @@ namespace de.ralvavik.svcheck
 				return Misc.pfd_svchk_add_error(record, 1049);
 			}
 			int pos = 0;
-			if (Misc.CompareBytes(data, pos, Misc.hn, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSBD, 0, 4) != 0)
 			{
 				DUA_ADD_ERROR(record, 1053);
 			}
@@ -128,7 +128,7 @@ namespace de.ralvavik.svcheck
 			int remaining = length - DUA_DSBD_LENGTH;
 			if (hasDbka == 1)
 			{
-				if (remaining < DUA_DBKA_LENGTH || Misc.pfd_svchk_isdb(Misc.fb, 0, data, pos, remaining) == 0)
+				if (remaining < DUA_DBKA_LENGTH || Misc.pfd_svchk_isdb(Misc.m_bytearrayDBKA, 0, data, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(record, 1050);
 				}
@@ -142,7 +142,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbpa == 1)
 			{
-				if (remaining < DUA_DBPA_LENGTH || Misc.pfd_svchk_isdb(Misc.fc, 0, data, pos, remaining) == 0)
+				if (remaining < DUA_DBPA_LENGTH || Misc.pfd_svchk_isdb(Misc.m_bytearrayDBPA, 0, data, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(record, 1051);
 				}
@@ -156,7 +156,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbtn == 1)
 			{
-				if (remaining < DUA_DBTN_LENGTH || Misc.pfd_svchk_isdb(Misc.go, 0, data, pos, remaining) == 0)
+				if (remaining < DUA_DBTN_LENGTH || Misc.pfd_svchk_isdb(Misc.m_bytearrayDBTN, 0, data, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(record, 1052);
 				}
@@ -170,7 +170,7 @@ namespace de.ralvavik.svcheck
 			}
 			for (; errorFlag == 1 && errorCount > 0; errorCount--)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(record, 1060);
 				}
@@ -212,7 +212,7 @@ namespace de.ralvavik.svcheck
 			{
 				return Misc.pfd_svchk_add_error(record, 681);
 			}
-			if (Misc.CompareBytes(data, pos, Misc.gu, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBVR, 0, 4) != 0)
 			{
 				DUA_ADD_ERROR(record, 662);
 			}
@@ -274,7 +274,7 @@ namespace de.ralvavik.svcheck
 			{
 				return Misc.pfd_svchk_add_error(record, 686);
 			}
-			if (Misc.CompareBytes(data, pos, Misc.ga, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBRG, 0, 4) != 0)
 			{
 				DUA_ADD_ERROR(record, 683);
 			}
@@ -302,7 +302,7 @@ namespace de.ralvavik.svcheck
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(record, 692);
 				return result;
 			}
-			if (Misc.CompareBytes(data, pos, Misc.gl, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBSO, 0, 4) != 0)
 			{
 				DUA_ADD_ERROR(record, 687);
 			}
@@ -338,7 +338,7 @@ namespace de.ralvavik.svcheck
 			{
 				return Misc.pfd_svchk_add_error(record, 1291);
 			}
-			if (Misc.CompareBytes(data, pos, Misc.ev, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBGZ, 0, 4) != 0)
 			{
 				DUA_ADD_ERROR(record, 1257);
 			}
@@ -354,7 +354,7 @@ namespace de.ralvavik.svcheck
 			{
 				return Misc.pfd_svchk_add_error(record, 1351);
 			}
-			if (Misc.CompareBytes(data, pos, Misc.eh, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBBG, 0, 4) != 0)
 			{
 				DUA_ADD_ERROR(record, 1292);
 			}

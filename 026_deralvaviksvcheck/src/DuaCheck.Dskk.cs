@@ -56,7 +56,7 @@ namespace de.ralvavik.svcheck
 			int unused77 = 0;
 			int plusUsedVona = 0;
 
-			if (Misc.CompareBytes(dataP, iDataPos, Misc.hv, 0, 4) != 0)
+			if (Misc.CompareBytes(dataP, iDataPos, Misc.m_bytearrayDSKK, 0, 4) != 0)
 			{
 				DUA_ADD_ERROR(b, 1220);
 			}
@@ -82,7 +82,7 @@ namespace de.ralvavik.svcheck
 					break;
 			}
 			iDataPos += 4;
-			if (Misc.CompareBytes(dataP, iDataPos, Misc.hh, 0, 5) != 0)
+			if (Misc.CompareBytes(dataP, iDataPos, Misc.m_bytearrayDEUEV, 0, 5) != 0)
 			{
 				DUA_ADD_ERROR(b, 1221);
 			}
@@ -622,7 +622,7 @@ namespace de.ralvavik.svcheck
 
 			if (see == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.fo, 0, dataP, iDataPos, iLengthTemp) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBMM, 0, dataP, iDataPos, iLengthTemp) == 0)
 				{
 					return Misc.pfd_svchk_add_error(b, 1213);
 				}
@@ -639,7 +639,7 @@ namespace de.ralvavik.svcheck
 
 			if (apv == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.fq, 0, dataP, iDataPos, iLengthTemp) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBMS, 0, dataP, iDataPos, iLengthTemp) == 0)
 				{
 					return Misc.pfd_svchk_add_error(b, 1214);
 				}
@@ -656,7 +656,7 @@ namespace de.ralvavik.svcheck
 
 			if (gpfl == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.ev, 0, dataP, iDataPos, iLengthTemp) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBGZ, 0, dataP, iDataPos, iLengthTemp) == 0)
 				{
 					return Misc.pfd_svchk_add_error(b, 1215);
 				}
@@ -673,7 +673,7 @@ namespace de.ralvavik.svcheck
 
 			if (geringfug == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.eh, 0, dataP, iDataPos, iLengthTemp) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBBG, 0, dataP, iDataPos, iLengthTemp) == 0)
 				{
 					return Misc.pfd_svchk_add_error(b, 1216);
 				}
@@ -709,7 +709,7 @@ namespace de.ralvavik.svcheck
 
 			if (wehrdre == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.eu, 0, dataP, iDataPos, iLengthTemp) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBGB, 0, dataP, iDataPos, iLengthTemp) == 0)
 				{
 					return Misc.pfd_svchk_add_error(b, 1218);
 				}
@@ -766,7 +766,7 @@ namespace de.ralvavik.svcheck
 			{
 				while (postausv > 0)
 				{
-					if (Misc.pfd_svchk_isdb(Misc.eq, 0, dataP, iDataPos, iLengthTemp) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, dataP, iDataPos, iLengthTemp) == 0)
 					{
 						return Misc.pfd_svchk_add_error(b, 1212);
 					}
@@ -784,7 +784,7 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				if (0 != Misc.pfd_svchk_isdb(Misc.eq, 0, dataP, iDataPos, iLengthTemp))
+				if (0 != Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, dataP, iDataPos, iLengthTemp))
 				{
 					return Misc.pfd_svchk_add_error(b, 1212);
 				}
@@ -829,7 +829,7 @@ namespace de.ralvavik.svcheck
 			{
 				return Misc.pfd_svchk_add_error(b, 1243);
 			}
-			if (Misc.CompareBytes(dataP, iDataPos, Misc.fo, 0, 4) != 0)
+			if (Misc.CompareBytes(dataP, iDataPos, Misc.m_bytearrayDBMM, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(b, 1229);
 			}
@@ -951,7 +951,7 @@ namespace de.ralvavik.svcheck
 				return Misc.pfd_svchk_add_error(b, 1256);
 			}
 
-			if (Misc.CompareBytes(dataP, iDataPos, Misc.fq, 0, 4) != 0)
+			if (Misc.CompareBytes(dataP, iDataPos, Misc.m_bytearrayDBMS, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(b, 1244);
 			}

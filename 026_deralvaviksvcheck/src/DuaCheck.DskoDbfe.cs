@@ -49,7 +49,7 @@ bool accepted;
 if (restLength < DUA_DSKO_LENGTH) {accepted = (record.m_iFlags & 1) != 0 && restLength >= DUA_DSKO_MIN_LENGTH_V2;
 } else {accepted = (record.m_iFlags & 2) != 0;
 }if (!accepted) {return Misc.pfd_svchk_add_error(record, 41);
-}}if (Misc.CompareBytes(data, pos, Misc.hu, 0, 4) != 0) {DUA_ADD_ERROR(record, 42);
+}}if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSKO, 0, 4) != 0) {DUA_ADD_ERROR(record, 42);
 }pos += 4; 
 // special is 1 only for procedures 55 and 59. It switches both company-number fields from number
 // checks to a 15-byte copy compared with the header.
@@ -71,7 +71,7 @@ case 62:case 63:case 64:case 65:case 66:case 67:case 68:case 69:
 // Unlisted procedures fall into default and are refused the same way as the listed ones.
 case 70:case 71:case 72:default:DUA_ADD_ERROR(record, 17);
 special = 0; 
-break;}if (Misc.CompareBytes(data, pos, Misc.hh, 0, 5) != 0) {DUA_ADD_ERROR(record, 43);
+break;}if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDEUEV, 0, 5) != 0) {DUA_ADD_ERROR(record, 43);
 }pos += 5;if (header != null && Misc.CompareBytes(header, 5, data, pos, 15) != 0) {DUA_ADD_ERROR(record, 44);
 }pos += 15; 
 // A company number with 0x41 as its first byte is checked by the special rule only from 20180101;
@@ -167,7 +167,7 @@ if (marker != 74 && marker != 78 && marker != 75 && marker != 80) {DUA_ADD_ERROR
 // After the 415-byte fixed part, one 76-byte sub-block is checked per counted block. Each must
 // start with the eq tag, and a return of 9 from dua_dbfe stops at once.
 if (restLength > 0) {if (blockFlag > 0) {while (true) {if (blockCount <= 0) {break;
-}if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, restLength) == 0) {return Misc.pfd_svchk_add_error(record, 41);
+}if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, restLength) == 0) {return Misc.pfd_svchk_add_error(record, 41);
 }if (dua_dbfe(record, data, pos, restLength) == 9) {return 9;
 }pos += PFD_SVCHK_DUA_DBFE_LENGTH;restLength += -76;result.m_iDataLength += PFD_SVCHK_DUA_DBFE_LENGTH;blockCount += -1;
 }}} else if (blockFlag > 0) {return Misc.pfd_svchk_add_error(record, 41);
@@ -189,7 +189,7 @@ internal static int dua_dbfe(Misc.ErrorRecord record, byte[] data, int offset, i
 // it is refused with 1428 before the tag is read.
 if (length < PFD_SVCHK_DUA_DBFE_LENGTH) {if ((record.m_iFlags & 1) != 0) {if (length < DUA_DBFE_MIN_LENGTH) {return Misc.pfd_svchk_add_error(record, 1428);
 }} else {return Misc.pfd_svchk_add_error(record, 1428);
-}}if (Misc.CompareBytes(data, offset, Misc.eq, 0, 4) != 0) {if (Misc.pfd_svchk_add_error(record, 1429) == 9) {return 9;
+}}if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBFE, 0, 4) != 0) {if (Misc.pfd_svchk_add_error(record, 1429) == 9) {return 9;
 }}return record.m_iErrorCount;
 }}
 }

@@ -48,7 +48,7 @@ namespace de.ralvavik.svcheck
             }
             // The first 4 bytes must match the record tag. A mismatch is only recorded, because
             // the field positions further on are fixed anyway.
-            if (Misc.CompareBytes(data, pos, Misc.hy, 0, 4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSME, 0, 4) != 0)
             {
                 DUA_ADD_ERROR(errors, 250);
             }
@@ -107,16 +107,16 @@ namespace de.ralvavik.svcheck
             // unrecognised header counts as variant 0 after the error, so later rules that depend
             // on variant 1 do not fire.
             int headerVariant;
-            if (Misc.CompareBytes(data, pos, Misc.hh, 0, 5) != 0 && Misc.CompareBytes(data, pos, Misc.jf, 0, 5) != 0 && Misc.CompareBytes(data, pos, Misc.ka, 0, 5) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDEUEV, 0, 5) != 0 && Misc.CompareBytes(data, pos, Misc.m_bytearrayKVNR_, 0, 5) != 0 && Misc.CompareBytes(data, pos, Misc.m_bytearrayRVSNR, 0, 5) != 0)
             {
                 headerVariant = 0;
                 DUA_ADD_ERROR(errors, 251);
             }
-            else if (Misc.CompareBytes(data, pos, Misc.hh, 0, 5) == 0)
+            else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDEUEV, 0, 5) == 0)
             {
                 headerVariant = 0;
             }
-            else if (Misc.CompareBytes(data, pos, Misc.jf, 0, 5) == 0)
+            else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayKVNR_, 0, 5) == 0)
             {
                 headerVariant = 1;
             }
@@ -198,7 +198,7 @@ namespace de.ralvavik.svcheck
             }
             else if (procedure == 12)
             {
-                if (Misc.CompareBytes(data, pos, Misc.bi, 0, 3) != 0)
+                if (Misc.CompareBytes(data, pos, Misc.m_bytearray996, 0, 3) != 0)
                 {
                     DUA_ADD_ERROR(errors, 62);
                 }
@@ -842,7 +842,7 @@ namespace de.ralvavik.svcheck
                 }
                 else if (procedure == 3 || procedure == 5 || procedure == 55)
                 {
-                    if (statusKey[0] == DUA_DBKS_S_MIN_LENGTH && (statusKey[1] == 67 || statusKey[1] == 71) && Misc.CompareBytes(data, pos, Misc.bh, 0, 3) != 0 && Misc.CompareBytes(data, pos, Misc.ay, 0, 3) != 0)
+                    if (statusKey[0] == DUA_DBKS_S_MIN_LENGTH && (statusKey[1] == 67 || statusKey[1] == 71) && Misc.CompareBytes(data, pos, Misc.m_bytearray980, 0, 3) != 0 && Misc.CompareBytes(data, pos, Misc.m_bytearray098, 0, 3) != 0)
                     {
                         DUA_ADD_ERROR(errors, 105);
                     }
@@ -863,7 +863,7 @@ namespace de.ralvavik.svcheck
                 }
                 else if (procedure == 12)
                 {
-                    if (Misc.CompareBytes(data, pos, Misc.bi, 0, 3) != 0)
+                    if (Misc.CompareBytes(data, pos, Misc.m_bytearray996, 0, 3) != 0)
                     {
                         DUA_ADD_ERROR(errors, 109);
                     }
@@ -886,10 +886,10 @@ namespace de.ralvavik.svcheck
                 {
                     DUA_ADD_ERROR(errors, 112);
                 }
-                // The 3-byte prefix comparisons with Misc.bh and Misc.ay go with particular status
+                // The 3-byte prefix comparisons with Misc.m_bytearray980 and Misc.m_bytearray098 go with particular status
                 // keys in both directions. Error 105 covers the status without the prefix, and
                 // error 106 covers the prefix with the wrong status.
-                if ((Misc.CompareBytes(data, pos, Misc.bh, 0, 3) == 0 || Misc.CompareBytes(data, pos, Misc.ay, 0, 3) == 0)
+                if ((Misc.CompareBytes(data, pos, Misc.m_bytearray980, 0, 3) == 0 || Misc.CompareBytes(data, pos, Misc.m_bytearray098, 0, 3) == 0)
                     && statusKey[0] == DUA_DBKS_S_MIN_LENGTH
                     && (statusKey[1] == DUA_DSQU_MIN_LENGTH || statusKey[1] == 66))
                 {
@@ -2934,7 +2934,7 @@ namespace de.ralvavik.svcheck
             {
                 // Each flagged block must start with its tag. A missing tag is fatal, because the
                 // lengths of the blocks after it cannot be determined.
-                if (Misc.pfd_svchk_isdb(Misc.fl, 0, data, pos, remaining) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBME, 0, data, pos, remaining) == 0)
                 {
                     return Misc.pfd_svchk_add_error(errors, 236);
                 }
@@ -3110,7 +3110,7 @@ namespace de.ralvavik.svcheck
             int birthPlace;
             if (hasDbgb == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.eu, 0, data, pos, remaining) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBGB, 0, data, pos, remaining) == 0)
                 {
                     return Misc.pfd_svchk_add_error(errors, 238);
                 }
@@ -3153,7 +3153,7 @@ namespace de.ralvavik.svcheck
             }
             if (hasDbeu == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.en, 0, data, pos, remaining) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBEU, 0, data, pos, remaining) == 0)
                 {
                     return Misc.pfd_svchk_add_error(errors, 240);
                 }
@@ -3167,7 +3167,7 @@ namespace de.ralvavik.svcheck
             }
             if (hasDbuv == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.gq, 0, data, pos, remaining) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBUV, 0, data, pos, remaining) == 0)
                 {
                     return Misc.pfd_svchk_add_error(errors, 241);
                 }
@@ -3205,7 +3205,7 @@ namespace de.ralvavik.svcheck
             }
             if (hasDbks == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.fh, 0, data, pos, remaining) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBKS, 0, data, pos, remaining) == 0)
                 {
                     return Misc.pfd_svchk_add_error(errors, 242);
                 }
@@ -3219,7 +3219,7 @@ namespace de.ralvavik.svcheck
             }
             if (hasDbsv == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.gm, 0, data, pos, remaining) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBSV, 0, data, pos, remaining) == 0)
                 {
                     return Misc.pfd_svchk_add_error(errors, 243);
                 }
@@ -3233,7 +3233,7 @@ namespace de.ralvavik.svcheck
             }
             if (hasDbvr == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.gu, 0, data, pos, remaining) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBVR, 0, data, pos, remaining) == 0)
                 {
                     return Misc.pfd_svchk_add_error(errors, 244);
                 }
@@ -3247,7 +3247,7 @@ namespace de.ralvavik.svcheck
             }
             if (hasDbrg == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.ga, 0, data, pos, remaining) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBRG, 0, data, pos, remaining) == 0)
                 {
                     return Misc.pfd_svchk_add_error(errors, 245);
                 }
@@ -3261,7 +3261,7 @@ namespace de.ralvavik.svcheck
             }
             if (hasDbso == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.gl, 0, data, pos, remaining) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBSO, 0, data, pos, remaining) == 0)
                 {
                     return Misc.pfd_svchk_add_error(errors, 246);
                 }
@@ -3310,7 +3310,7 @@ namespace de.ralvavik.svcheck
             }
             if (hasDbkv == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.fi, 0, data, pos, remaining) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBKV, 0, data, pos, remaining) == 0)
                 {
                     return Misc.pfd_svchk_add_error(errors, 247);
                 }
@@ -3371,7 +3371,7 @@ namespace de.ralvavik.svcheck
             }
             if (hasDbbf == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.eg, 0, data, pos, remaining) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBBF, 0, data, pos, remaining) == 0)
                 {
                     return Misc.pfd_svchk_add_error(errors, 248);
                 }
@@ -3388,7 +3388,7 @@ namespace de.ralvavik.svcheck
             }
             if (hasDbbm == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.ei, 0, data, pos, remaining) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBBM, 0, data, pos, remaining) == 0)
                 {
                     return Misc.pfd_svchk_add_error(errors, 249);
                 }
@@ -3406,7 +3406,7 @@ namespace de.ralvavik.svcheck
             {
                 while (errorBlockCount > 0)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) == 0)
                     {
                         return Misc.pfd_svchk_add_error(errors, 234);
                     }
@@ -3420,7 +3420,7 @@ namespace de.ralvavik.svcheck
                     errorBlockCount--;
                 }
             }
-            else if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) != 0)
+            else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) != 0)
             {
                 return Misc.pfd_svchk_add_error(errors, 234);
             }

@@ -49,7 +49,7 @@ namespace de.ralvavik.svcheck
             // width, that field has to be read through a padded copy.
             int maxLength = length;
 
-		    if(Misc.CompareBytes(data, offset, Misc.ic, 0, 4) != 0)
+		    if(Misc.CompareBytes(data, offset, Misc.m_bytearrayDSQU, 0, 4) != 0)
 		    {
 		        DUA_ADD_ERROR(errors, 891);
 		    }
@@ -502,7 +502,7 @@ namespace de.ralvavik.svcheck
             // plus two 76-byte repeated blocks gives 190 + 63 + 2 * 76 = 405.
             if (srcInlandKz == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.fv, 0, data, offset, length) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBQD, 0, data, offset, length) == 0)
                     return Misc.pfd_svchk_add_error(errors, 919);
 
                 // A result of 9 from a block check is passed straight back to the caller, and no
@@ -520,7 +520,7 @@ namespace de.ralvavik.svcheck
 
             if(datLanKennz == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.fw, 0, data, offset, length) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBQK, 0, data, offset, length) == 0)
                     return Misc.pfd_svchk_add_error(errors, 922);
 
                 if (ValidateDbqkBlock(errors, data, offset, length) == 9)
@@ -536,7 +536,7 @@ namespace de.ralvavik.svcheck
 
             if (davaAusKennz == 1)
             {
-                if (Misc.pfd_svchk_isdb(Misc.fx, 0, data, offset, length) == 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBQV, 0, data, offset, length) == 0)
                     return Misc.pfd_svchk_add_error(errors, 924);
 
                 if (ValidateDbqvBlock(errors, data, offset, length) == 9)
@@ -557,7 +557,7 @@ namespace de.ralvavik.svcheck
             {
                 while (verarbKz2 > 0)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, offset, length) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, offset, length) == 0)
                         return Misc.pfd_svchk_add_error(errors, 928);
 
                     if (dua_dbfe(errors, data, offset, length) == 9)
@@ -573,7 +573,7 @@ namespace de.ralvavik.svcheck
                     verarbKz2 += -1;
                 }
             }
-            else if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, offset, length) != 0)
+            else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, offset, length) != 0)
             {
                 return Misc.pfd_svchk_add_error(errors, 928);
             }
@@ -612,10 +612,10 @@ namespace de.ralvavik.svcheck
 		{
 			if (length < 63)
 				return Misc.pfd_svchk_add_error(errors, 930);
-			if (Misc.CompareBytes(data, offset, Misc.fv, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBQD, 0, 4) != 0)
 				DUA_ADD_ERROR(errors, 929);
 			offset += 4;
-			if (Misc.CompareBytes(data, offset, Misc.hh, 0, 5) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDEUEV, 0, 5) != 0)
 				DUA_ADD_ERROR(errors, 931);
 			offset += 5;
 			if (!Misc.pfd_svchk_is_num(data, offset, 8))
@@ -645,10 +645,10 @@ namespace de.ralvavik.svcheck
 		{
 			if (length < 63)
 				return Misc.pfd_svchk_add_error(errors, 941);
-			if (Misc.CompareBytes(data, offset, Misc.fw, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBQK, 0, 4) != 0)
 				DUA_ADD_ERROR(errors, 940);
 			offset += 4;
-			if (Misc.CompareBytes(data, offset, Misc.jd, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayKVDR, 0, 4) != 0)
 				DUA_ADD_ERROR(errors, 942);
 			offset += 5;
 			if (!Misc.pfd_svchk_is_num(data, offset, 8))
@@ -678,10 +678,10 @@ namespace de.ralvavik.svcheck
 		{
 			if (length < 63)
 				return Misc.pfd_svchk_add_error(errors, 952);
-			if (Misc.CompareBytes(data, offset, Misc.fx, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBQV, 0, 4) != 0)
 				DUA_ADD_ERROR(errors, 951);
 			offset += 4;
-			if (Misc.CompareBytes(data, offset, Misc.jg, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayKVNR, 0, 4) != 0)
 				DUA_ADD_ERROR(errors, 953);
 			offset += 5;
 			if (!Misc.pfd_svchk_is_num(data, offset, 8))

@@ -23,7 +23,7 @@ namespace de.ralvavik.svcheck
 			{
 				return (Misc.pfd_svchk_add_error(errors, 1384));
 			}
-			if (Misc.CompareBytes(data, offset, Misc.ik, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDSVV, 0, 4) != 0)
 			{
 				DUA_ADD_ERROR(errors, 1352);
 			}
@@ -36,7 +36,7 @@ namespace de.ralvavik.svcheck
 				DUA_ADD_ERROR(errors, 1353);
 			}
 			offset += 4;
-			if (Misc.CompareBytes(data, offset, Misc.hh, 0, 5) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDEUEV, 0, 5) != 0)
 			{
 				DUA_ADD_ERROR(errors, 1354);
 			}
@@ -335,7 +335,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasBirthSegment == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.eu, 0, data, offset, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBGB, 0, data, offset, remaining) == 0)
 				{
 					return (Misc.pfd_svchk_add_error(errors, 1386));
 				}
@@ -370,7 +370,7 @@ namespace de.ralvavik.svcheck
 				// tag. A missing tag is reported as a length error (1384).
 				while (errorSegmentCount > 0)
 				{
-					if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, offset, remaining) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, offset, remaining) == 0)
 					{
 						return (Misc.pfd_svchk_add_error(errors, 1384));
 					}
@@ -388,7 +388,7 @@ namespace de.ralvavik.svcheck
 			{
 				// With no error indicator set, an error segment that follows anyway counts as a
 				// length error.
-				if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, offset, remaining) != 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, offset, remaining) != 0)
 				{
 					return (Misc.pfd_svchk_add_error(errors, 1384));
 				}
@@ -508,7 +508,7 @@ namespace de.ralvavik.svcheck
 		{
 			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_ds_ncsz = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
 			de.ralvavik.svcheck.Misc.ErrorRecord pfd_svchk = new de.ralvavik.svcheck.Misc.ErrorRecord();
-			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.jq, PFD_SVCHK_DUA_DBFE_LENGTH);
+			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayNCSZ, PFD_SVCHK_DUA_DBFE_LENGTH);
 			if (pfd_svchk_ds_ncsz.m_strarrayDbfe != null)
 			{
 				pfd_svchk_ds_ncsz.m_iErrorCount = 1;
@@ -535,7 +535,7 @@ namespace de.ralvavik.svcheck
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord pfd_svchk = new de.ralvavik.svcheck.Misc.ErrorRecord();
 			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_ds_ncsz = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
-			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hu, PFD_SVCHK_DUA_DBFE_LENGTH);
+			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSKO, PFD_SVCHK_DUA_DBFE_LENGTH);
 			if (pfd_svchk_ds_ncsz.m_strarrayDbfe != null)
 			{
 				pfd_svchk_ds_ncsz.m_iErrorCount = 1;
@@ -562,7 +562,7 @@ namespace de.ralvavik.svcheck
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord pfd_svchk = new de.ralvavik.svcheck.Misc.ErrorRecord();
 			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_ds_ncsz = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
-			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hy, PFD_SVCHK_DUA_DBFE_LENGTH);
+			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSME, PFD_SVCHK_DUA_DBFE_LENGTH);
 			if (pfd_svchk_ds_ncsz.m_strarrayDbfe != null)
 			{
 				pfd_svchk_ds_ncsz.m_iErrorCount = 1;
@@ -589,7 +589,7 @@ namespace de.ralvavik.svcheck
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord pfd_svchk = new de.ralvavik.svcheck.Misc.ErrorRecord();
 			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_ds_ncsz = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
-			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hi, PFD_SVCHK_DUA_DBFE_LENGTH);
+			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSAE, PFD_SVCHK_DUA_DBFE_LENGTH);
 			if (pfd_svchk_ds_ncsz.m_strarrayDbfe != null)
 			{
 				pfd_svchk_ds_ncsz.m_iErrorCount = 1;
@@ -616,7 +616,7 @@ namespace de.ralvavik.svcheck
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord pfd_svchk = new de.ralvavik.svcheck.Misc.ErrorRecord();
 			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_ds_ncsz = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
-			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.ic, PFD_SVCHK_DUA_DBFE_LENGTH);
+			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSQU, PFD_SVCHK_DUA_DBFE_LENGTH);
 			if (pfd_svchk_ds_ncsz.m_strarrayDbfe != null)
 			{
 				pfd_svchk_ds_ncsz.m_iErrorCount = 1;
@@ -643,7 +643,7 @@ namespace de.ralvavik.svcheck
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord pfd_svchk = new de.ralvavik.svcheck.Misc.ErrorRecord();
 			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_ds_ncsz = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
-			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hn, PFD_SVCHK_DUA_DBFE_LENGTH);
+			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSBD, PFD_SVCHK_DUA_DBFE_LENGTH);
 			if (pfd_svchk_ds_ncsz.m_strarrayDbfe != null)
 			{
 				pfd_svchk_ds_ncsz.m_iErrorCount = 1;
@@ -670,7 +670,7 @@ namespace de.ralvavik.svcheck
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord pfd_svchk = new de.ralvavik.svcheck.Misc.ErrorRecord();
 			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_ds_ncsz = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
-			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hv, PFD_SVCHK_DUA_DBFE_LENGTH);
+			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSKK, PFD_SVCHK_DUA_DBFE_LENGTH);
 			if (pfd_svchk_ds_ncsz.m_strarrayDbfe != null)
 			{
 				pfd_svchk_ds_ncsz.m_iErrorCount = 1;
@@ -697,7 +697,7 @@ namespace de.ralvavik.svcheck
 		{
 			de.ralvavik.svcheck.Misc.ErrorRecord pfd_svchk = new de.ralvavik.svcheck.Misc.ErrorRecord();
 			de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_ds_ncsz = new de.ralvavik.svcheck.Misc.Return_pfd_svchk_ds_ncsz();
-			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.ik, PFD_SVCHK_DUA_DBFE_LENGTH);
+			pfd_svchk_ds_ncsz.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSVV, PFD_SVCHK_DUA_DBFE_LENGTH);
 			if (pfd_svchk_ds_ncsz.m_strarrayDbfe != null)
 			{
 				pfd_svchk_ds_ncsz.m_iErrorCount = 1;

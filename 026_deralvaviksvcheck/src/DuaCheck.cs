@@ -121,19 +121,19 @@ namespace de.ralvavik.svcheck
 			pos += 4;
 			int isSpecial = 0;
 			int procedure = 0;
-			if (Misc.CompareBytes(data, pos, Misc.cj, 0, 5) == 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayAGDEU, 0, 5) == 0)
 			{
 				procedure = 3;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.jc, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayKVDEU, 0, 5) == 0)
 			{
 				procedure = 4;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.cp, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayAGTRV, 0, 5) == 0)
 			{
 				procedure = 15;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.kb, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayRVTAG, 0, 5) == 0)
 			{
 				procedure = 37;
 			}
@@ -141,15 +141,15 @@ namespace de.ralvavik.svcheck
 			{
 				procedure = 5;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.jl, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayKVTWL, 0, 5) == 0)
 			{
 				procedure = 6;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.jk, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayKVTRV, 0, 5) == 0)
 			{
 				procedure = 7;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.ki, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayRVTKV, 0, 5) == 0)
 			{
 				procedure = 38;
 			}
@@ -161,71 +161,71 @@ namespace de.ralvavik.svcheck
 			{
 				procedure = 24;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.kj, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayRVTWL, 0, 5) == 0)
 			{
 				procedure = 46;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.cq, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBATRV, 0, 5) == 0)
 			{
 				procedure = 8;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.kc, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayRVTBA, 0, 5) == 0)
 			{
 				procedure = 39;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.iz, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayKTTRV, 0, 5) == 0)
 			{
 				procedure = 9;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.kh, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayRVTKT, 0, 5) == 0)
 			{
 				procedure = 40;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.dj, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBWTRV, 0, 5) == 0)
 			{
 				procedure = 10;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.ke, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayRVTBW, 0, 5) == 0)
 			{
 				procedure = 41;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.dk, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBZTRV, 0, 5) == 0)
 			{
 				procedure = 11;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.kf, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayRVTBZ, 0, 5) == 0)
 			{
 				procedure = 42;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.jt, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayPVTRV, 0, 5) == 0)
 			{
 				procedure = 12;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.kd, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayRVTBV, 0, 5) == 0)
 			{
 				procedure = 47;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.iy, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayKSTRV, 0, 5) == 0)
 			{
 				procedure = 13;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.kg, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayRVTKS, 0, 5) == 0)
 			{
 				procedure = 44;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.ix, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayKSTKV, 0, 5) == 0)
 			{
 				procedure = 16;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.jj, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayKVTKS, 0, 5) == 0)
 			{
 				procedure = 17;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.ct, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBFTDS, 0, 5) == 0)
 			{
 				procedure = 18;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.ij, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSTBF, 0, 5) == 0)
 			{
 				procedure = 19;
 			}
@@ -233,7 +233,7 @@ namespace de.ralvavik.svcheck
 			{
 				procedure = 20;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.cu, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBFTSO, 0, 5) == 0)
 			{
 				procedure = 21;
 			}
@@ -241,7 +241,7 @@ namespace de.ralvavik.svcheck
 			{
 				procedure = 22;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.cv, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBFTUE, 0, 5) == 0)
 			{
 				procedure = 23;
 			}
@@ -249,15 +249,15 @@ namespace de.ralvavik.svcheck
 			{
 				procedure = 14;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.kk, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayRVTZF, 0, 5) == 0)
 			{
 				procedure = 45;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.cr, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBDTKV, 0, 5) == 0)
 			{
 				procedure = 25;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.ji, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayKVTBD, 0, 5) == 0)
 			{
 				procedure = 36;
 			}
@@ -275,22 +275,22 @@ namespace de.ralvavik.svcheck
 				// A receiver matching bm marks the file as special even when the procedure code is
 				// unknown, which turns error 1 into error 14.
 				pos += 20;
-				if (Misc.CompareBytes(data, pos, Misc.bm, 0, 8) == 0)
+				if (Misc.CompareBytes(data, pos, Misc.m_bytearray17625773, 0, 8) == 0)
 				{
 					isSpecial = 1;
 				}
 				pos += -20;
-				if (Misc.CompareBytes(data, pos, Misc.cf, 0, 5) == 0)
+				if (Misc.CompareBytes(data, pos, Misc.m_bytearrayAGBVD, 0, 5) == 0)
 				{
 					isSpecial = 1;
 					procedure = 55;
 				}
-				else if (Misc.CompareBytes(data, pos, Misc.ce, 0, 5) == 0)
+				else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayAGBVB, 0, 5) == 0)
 				{
 					isSpecial = 1;
 					procedure = 54;
 				}
-				else if (Misc.CompareBytes(data, pos, Misc.cz, 0, 5) == 0)
+				else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBVAGD, 0, 5) == 0)
 				{
 					isSpecial = 1;
 					procedure = 59;
@@ -561,7 +561,7 @@ namespace de.ralvavik.svcheck
 					return Misc.pfd_svchk_add_error(record, 1442);
 				}
 			}
-			if (Misc.CompareBytes(data, pos, Misc.jq, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayNCSZ, 0, 4) != 0)
 			{
 				DUA_ADD_ERROR(record, 1430);
 			}

@@ -50,9 +50,9 @@ namespace de.ralvavik.svcheck
 					return result;
 				}
 			}
-			// The block must open with the same 4 bytes as Misc.dp; without that tag none of the
+			// The block must open with the same 4 bytes as Misc.m_bytearrayDBAE; without that tag none of the
 			// fixed offsets below mean anything.
-			if (Misc.CompareBytes(data, offset, Misc.dp, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBAE, 0, 4) != 0)
 			{
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 469); // DBAE Begin
 				return result;
@@ -632,8 +632,8 @@ namespace de.ralvavik.svcheck
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 798); // Minimale Länge DBFR
 				return result;
 			}
-			// The block must open with the same 4 bytes as Misc.er.
-			if (Misc.CompareBytes(data, offset, Misc.er, 0, 4) != 0)
+			// The block must open with the same 4 bytes as Misc.m_bytearrayDBFR.
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBFR, 0, 4) != 0)
 			{
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 687); // FR Begin
 				return result;

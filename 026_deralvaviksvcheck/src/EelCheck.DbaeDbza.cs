@@ -37,9 +37,9 @@ namespace de.ralvavik.svcheck
 				return result;
 			}
 			
-			// The first 4 bytes must match Misc.dp; m_iDBAE is set only after this check passes,
+			// The first 4 bytes must match Misc.m_bytearrayDBAE; m_iDBAE is set only after this check passes,
 			// so DBZA checking can tell whether a valid DBAE record was read.
-			if (Misc.CompareBytes(data, pos, Misc.dp, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBAE, 0, 4) != 0)
 			{
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 469);
 				return result;
@@ -744,7 +744,7 @@ namespace de.ralvavik.svcheck
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 607);
 				return result;
 			}
-			if (Misc.CompareBytes(data, pos, Misc.hb, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBZA, 0, 4) != 0)
 			{
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 571);
 				return result;

@@ -28,23 +28,23 @@ namespace de.ralvavik.svcheck
 
 		internal static int eel_dbaw(Misc.ErrorRecord errors, byte[] data, int offset, int length, pfd_svchk_eel_dbae_return dbae, int begin2, int begin3, int version)
 		{
-			return eel_block(errors, data, offset, length, Misc.ed, version < 7 ? EEL_DBAW_LENGTH : EEL_DBAW_LENGTH_V7, 652, version < 7 ? 668 : 669);
+			return eel_block(errors, data, offset, length, Misc.m_bytearrayDBAW, version < 7 ? EEL_DBAW_LENGTH : EEL_DBAW_LENGTH_V7, 652, version < 7 ? 668 : 669);
 		}
 
 		internal static int eel_dbsf(Misc.ErrorRecord errors, byte[] data, int offset, int length, pfd_svchk_eel_dbae_return dbae, int comparisonNet, int correction, Misc.Return_pfd_svchk_get_verarbdate processing, int version)
 		{
-			return eel_block(errors, data, offset, length, Misc.gk, version < 7 ? EEL_DBSF_LENGTH : EEL_DBSF_V7_LENGTH, 1257, version < 7 ? 1279 : 1280);
+			return eel_block(errors, data, offset, length, Misc.m_bytearrayDBSF, version < 7 ? EEL_DBSF_LENGTH : EEL_DBSF_V7_LENGTH, 1257, version < 7 ? 1279 : 1280);
 		}
 
 		internal static int eel_dbtk(Misc.ErrorRecord errors, byte[] data, int offset, int length, int ezkv, int version)
 		{
-			return eel_block(errors, data, offset, length, Misc.gn, version < 7 ? EEL_DBTK_LENGTH : EEL_DBTK_V7_LENGTH, 1281, version < 7 ? 1291 : 1292);
+			return eel_block(errors, data, offset, length, Misc.m_bytearrayDBTK, version < 7 ? EEL_DBTK_LENGTH : EEL_DBTK_V7_LENGTH, 1281, version < 7 ? 1291 : 1292);
 		}
 
 		internal static pfd_svchk_eel_dbmu_return ValidateDbmuV7(Misc.ErrorRecord errors, byte[] data, int offset, int length, int senderType, int reasonCode, int hasDbae, Misc.Return_pfd_svchk_get_verarbdate processing, int secondIndicator, int version)
 		{
 			pfd_svchk_eel_dbmu_return result = new pfd_svchk_eel_dbmu_return();
-			result.m_iErrorCount = eel_block(errors, data, offset, length, Misc.fp, version < 9 ? 215 : 214, 853, 965);
+			result.m_iErrorCount = eel_block(errors, data, offset, length, Misc.m_bytearrayDBMU, version < 9 ? 215 : 214, 853, 965);
 			return result;
 		}
 

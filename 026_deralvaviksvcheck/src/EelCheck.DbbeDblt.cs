@@ -20,7 +20,7 @@ namespace de.ralvavik.svcheck
 
             // A wrong marker means the field layout cannot be trusted, so the check stops here
             // instead of reporting follow-on errors.
-            if(Misc.CompareBytes(byte_ptr, src_ndx, Misc.ef, 0, 4) != 0) {
+            if(Misc.CompareBytes(byte_ptr, src_ndx, Misc.m_bytearrayDBBE, 0, 4) != 0) {
                 return Misc.pfd_svchk_add_error(b,1144);
             }
 
@@ -93,7 +93,7 @@ namespace de.ralvavik.svcheck
 
             // As in the header block, a wrong marker ends the check at once because every later
             // offset depends on it.
-            if (Misc.CompareBytes(byte_ptr, src_ndx, Misc.fk, 0, 4) != 0) {
+            if (Misc.CompareBytes(byte_ptr, src_ndx, Misc.m_bytearrayDBLT, 0, 4) != 0) {
                 return Misc.pfd_svchk_add_error(b, 1150);
             }
             src_ndx += 4;

@@ -57,7 +57,7 @@ namespace de.ralvavik.svcheck
             }
             // A wrong marker also returns at once, because the rest of the layout cannot be
             // trusted.
-            if (Misc.CompareBytes(data, pos, Misc.er, 0, 4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBFR, 0, 4) != 0)
             {
                 return Misc.pfd_svchk_add_error(errors, 687);
             }

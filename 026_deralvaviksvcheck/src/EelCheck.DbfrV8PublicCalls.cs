@@ -59,8 +59,8 @@ public partial class EelCheck : java.lang.Object
                 return Misc.pfd_svchk_add_error(record, 797);
             }
         }
-        // The first four bytes must equal Misc.er. Nothing after this is checked when they differ.
-        if (Misc.CompareBytes(data, pos, Misc.er, 0, 4) != 0)
+        // The first four bytes must equal Misc.m_bytearrayDBFR. Nothing after this is checked when they differ.
+        if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBFR, 0, 4) != 0)
         {
             return Misc.pfd_svchk_add_error(record, 687);
         }
@@ -338,9 +338,9 @@ public partial class EelCheck : java.lang.Object
     {
         Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
         Misc.ErrorRecord record = new Misc.ErrorRecord();
-        // The same pattern as pfd_svchk_eel_vosz, with the Misc.jq table and a participant limit
+        // The same pattern as pfd_svchk_eel_vosz, with the Misc.m_bytearrayNCSZ table and a participant limit
         // passed on to the check.
-        result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.jq, 76);
+        result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayNCSZ, 76);
         if (result.m_strarrayDbfe != null)
         {
             result.m_iErrorCount = 1;
@@ -367,8 +367,8 @@ public partial class EelCheck : java.lang.Object
     {
         Misc.ErrorRecord record = new Misc.ErrorRecord();
         Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-        // The same pattern, with the Misc.hu table. data and vfmm go to the check unchanged.
-        result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hu, 76);
+        // The same pattern, with the Misc.m_bytearrayDSKO table. data and vfmm go to the check unchanged.
+        result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSKO, 76);
         if (result.m_strarrayDbfe != null)
         {
             result.m_iErrorCount = 1;
@@ -395,8 +395,8 @@ public partial class EelCheck : java.lang.Object
     {
         Misc.ErrorRecord record = new Misc.ErrorRecord();
         Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-        // The same pattern, with the Misc.hx table and CheckDslwRecord as the check.
-        result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hx, 76);
+        // The same pattern, with the Misc.m_bytearrayDSLW table and CheckDslwRecord as the check.
+        result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSLW, 76);
         if (result.m_strarrayDbfe != null)
         {
             result.m_iErrorCount = 1;

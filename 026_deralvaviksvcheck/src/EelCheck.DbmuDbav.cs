@@ -36,9 +36,9 @@ namespace de.ralvavik.svcheck
 					return result;
 				}
 			}
-			// The block must start with the four identifier bytes held in Misc.fp; if they differ,
+			// The block must start with the four identifier bytes held in Misc.m_bytearrayDBMU; if they differ,
 			// no further field is checked.
-			if (Misc.CompareBytes(data, offset, Misc.fp, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBMU, 0, 4) != 0)
 			{
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 853);
 				return result;
@@ -800,7 +800,7 @@ namespace de.ralvavik.svcheck
 		}
 		
 		/// <summary>
-		/// Checks the short block that follows: its identifier (Misc.ec) and, for version 6, an
+		/// Checks the short block that follows: its identifier (Misc.m_bytearrayDBAV) and, for version 6, an
 		/// extra flag byte in front of the date. Returns the running error count from the record.
 		/// </summary>
 		internal static int eel_dbav(Misc.ErrorRecord errors, byte[] data, int offset, int length, int version)
@@ -819,7 +819,7 @@ namespace de.ralvavik.svcheck
 					return Misc.pfd_svchk_add_error(errors, 970);
 				}
 			}
-			if (Misc.CompareBytes(data, offset, Misc.ec, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBAV, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 966);
 			}

@@ -5,7 +5,7 @@ namespace de.ralvavik.svcheck
 	public partial class EelCheck : global::java.lang.Object
 	{
 		/// <summary>
-		/// Validates one fixed-width record that must open with the Misc.gj tag. Each field is
+		/// Validates one fixed-width record that must open with the Misc.m_bytearrayDBSE tag. Each field is
 		/// checked in sequence, and a bad field adds its own error number while the remaining
 		/// fields are still checked. The return value is the running error count held in errors.
 		/// </summary>
@@ -23,7 +23,7 @@ namespace de.ralvavik.svcheck
 			}
 			// A wrong record tag ends the check at once, because the remaining offsets only make
 			// sense for this record layout.
-			if (global::de.ralvavik.svcheck.Misc.CompareBytes(data, pos, global::de.ralvavik.svcheck.Misc.gj, 0, 4) != 0)
+			if (global::de.ralvavik.svcheck.Misc.CompareBytes(data, pos, global::de.ralvavik.svcheck.Misc.m_bytearrayDBSE, 0, 4) != 0)
 			{
 				return global::de.ralvavik.svcheck.Misc.pfd_svchk_add_error(errors, 1245);
 			}

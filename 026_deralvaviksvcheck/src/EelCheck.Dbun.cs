@@ -34,9 +34,9 @@ namespace de.ralvavik.svcheck
 				}
 			}
 
-			// The block must open with the 4-byte marker held in Misc.gp; without it nothing else
+			// The block must open with the 4-byte marker held in Misc.m_bytearrayDBUN; without it nothing else
 			// is checked.
-			if (Misc.CompareBytes(d, i, Misc.gp, 0, 4) != 0)
+			if (Misc.CompareBytes(d, i, Misc.m_bytearrayDBUN, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(b, 799);
 			}

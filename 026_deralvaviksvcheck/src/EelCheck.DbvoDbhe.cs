@@ -24,7 +24,7 @@ namespace de.ralvavik.svcheck
 			}
 			// If the block tag does not match, stop here. The later offsets would be meaningless
 			// for any other kind of block.
-			if (Misc.CompareBytes(data, i, Misc.gt, 0, 4) != 0)
+			if (Misc.CompareBytes(data, i, Misc.m_bytearrayDBVO, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(record, 971);
 			}
@@ -991,7 +991,7 @@ namespace de.ralvavik.svcheck
 				// An early return here prevents reads past the block for too-short input.
 				return Misc.pfd_svchk_add_error(record, 1143);
 			}
-			if (Misc.CompareBytes(data, i, Misc.ez, 0, 4) != 0)
+			if (Misc.CompareBytes(data, i, Misc.m_bytearrayDBHE, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(record, 1132);
 			}

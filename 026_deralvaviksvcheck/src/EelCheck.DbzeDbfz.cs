@@ -26,10 +26,10 @@ namespace de.ralvavik.svcheck
 		        if (length < EEL_DBZE_LENGTH_V7)
 			        return Misc.pfd_svchk_add_error(errors, 651);
 	        }
-	        // The segment must start with the 4-byte marker held in Misc.hd. A wrong length or
+	        // The segment must start with the 4-byte marker held in Misc.m_bytearrayDBZE. A wrong length or
 	        // marker ends the check at once with a single error, because the field offsets below
 	        // would be meaningless.
-	        if (Misc.CompareBytes(data, pos, Misc.hd, 0, 4) != 0)
+	        if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBZE, 0, 4) != 0)
 		        return Misc.pfd_svchk_add_error(errors, 608);
 	        pos += 4;
 	        // The payment type is one ASCII digit '1'..'3' stored as 1..3. On error it becomes 0,
@@ -356,7 +356,7 @@ namespace de.ralvavik.svcheck
 
         /// <summary>
         /// Validates the FZ segment, which has a fixed minimum length of 58 bytes and starts with
-        /// the marker in Misc.es. Unlike the ZE check, every period date here must equal the
+        /// the marker in Misc.m_bytearrayDBFZ. Unlike the ZE check, every period date here must equal the
         /// earlier parsed value exactly, including 0 and -1.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -364,7 +364,7 @@ namespace de.ralvavik.svcheck
         {
 	        if (length < 58)
 		        return Misc.pfd_svchk_add_error(errors, 686);
-	        if (Misc.CompareBytes(data, pos, Misc.es, 0, 4) != 0)
+	        if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBFZ, 0, 4) != 0)
 		        return Misc.pfd_svchk_add_error(errors, 670);
 	        pos += 4;
 	        if (!Misc.pfd_svchk_is_num(data, pos, 8))

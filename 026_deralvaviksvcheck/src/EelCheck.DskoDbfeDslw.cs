@@ -29,7 +29,7 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			
-			if (Misc.CompareBytes(data, pos, Misc.hu, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSKO, 0, 4) != 0)
 			{
 				EelCheck.EEL_ADD_ERROR(errors, 40);
 			}
@@ -52,7 +52,7 @@ namespace de.ralvavik.svcheck
 
 			pos += 4;
 
-			if (Misc.CompareBytes(data, pos, Misc.jn, 0, 5) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayLEIST, 0, 5) != 0)
 			{
 				EelCheck.EEL_ADD_ERROR(errors, 41);
 			}
@@ -513,7 +513,7 @@ namespace de.ralvavik.svcheck
 						// Every announced block must start with the error-block identifier. If it
 						// does not, or if the record ends before all announced blocks are read,
 						// the record is rejected as having the wrong length.
-						if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) == 0)
+						if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) == 0)
 						{
 							return Misc.pfd_svchk_add_error(errors, 38);
 						}
@@ -583,7 +583,7 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			
-			if (Misc.CompareBytes(data, offset, Misc.eq, 0, 4) != 0 && Misc.pfd_svchk_add_error(errors, 1307) == 9)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBFE, 0, 4) != 0 && Misc.pfd_svchk_add_error(errors, 1307) == 9)
 			{
 				return 9;
 			}
@@ -624,7 +624,7 @@ namespace de.ralvavik.svcheck
 				return Misc.pfd_svchk_add_error(errors, 286);
 			}
 			
-			if (Misc.CompareBytes(data, pos, Misc.hx, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSLW, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 287);
 			}
@@ -636,7 +636,7 @@ namespace de.ralvavik.svcheck
 
 			pos += 4;
 
-			if (Misc.CompareBytes(data, pos, Misc.jn, 0, 5) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayLEIST, 0, 5) != 0)
 			{
 				EelCheck.EEL_ADD_ERROR(errors, 288);
 			}

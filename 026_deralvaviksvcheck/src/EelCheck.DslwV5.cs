@@ -809,7 +809,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbae == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.dp, 0, record, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAE, 0, record, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 148);
 				}
@@ -842,7 +842,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbza == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.hb, 0, record, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBZA, 0, record, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 157);
 				}
@@ -857,7 +857,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbze == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.hd, 0, record, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBZE, 0, record, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 167);
 				}
@@ -871,7 +871,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbfz == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.es, 0, record, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFZ, 0, record, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 177);
 				}
@@ -885,7 +885,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbfr == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.er, 0, record, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFR, 0, record, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 189);
 				}
@@ -899,7 +899,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbun == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.gp, 0, record, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBUN, 0, record, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 198);
 				}
@@ -913,7 +913,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbmu == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.fp, 0, record, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBMU, 0, record, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 206);
 				}
@@ -928,7 +928,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbav == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.ec, 0, record, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAV, 0, record, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 218);
 				}
@@ -942,7 +942,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbvo == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.gt, 0, record, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBVO, 0, record, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 227);
 				}
@@ -956,7 +956,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbhe == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.ez, 0, record, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBHE, 0, record, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 236);
 				}
@@ -970,7 +970,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbbe == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.ef, 0, record, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBBE, 0, record, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 244);
 				}
@@ -984,7 +984,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDblt == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.fk, 0, record, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBLT, 0, record, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 253);
 				}
@@ -998,7 +998,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbse == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.gj, 0, record, pos, remaining) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBSE, 0, record, pos, remaining) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 262);
 				}
@@ -1017,7 +1017,7 @@ namespace de.ralvavik.svcheck
 			{
 				while (feCount > 0)
 				{
-					if (Misc.pfd_svchk_isdb(Misc.eq, 0, record, pos, remaining) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, record, pos, remaining) == 0)
 					{
 						return Misc.pfd_svchk_add_error(errors, 286);
 					}
@@ -1031,7 +1031,7 @@ namespace de.ralvavik.svcheck
 					feCount--;
 				}
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.eq, 0, record, pos, remaining) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, record, pos, remaining) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 286);
 			}

@@ -1200,7 +1200,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (hasDbae == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.dp, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAE, 0, data, offset, len) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 158);
 				}
@@ -1237,14 +1237,14 @@ namespace de.ralvavik.svcheck
 				dbaeResult.m_iEZALV = 0;
 				dbaeResult.m_iUMGEWAE = 0;
 				dbaeResult.m_iBrutto1 = 0;
-				if (Misc.pfd_svchk_isdb(Misc.dp, 0, data, offset, len) != 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAE, 0, data, offset, len) != 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 164);
 				}
 			}
 			if (hasDbza == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.hb, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBZA, 0, data, offset, len) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 168);
 				}
@@ -1257,13 +1257,13 @@ namespace de.ralvavik.svcheck
 				len += - 76;
 				result.m_iDataLength += 76;
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.hb, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBZA, 0, data, offset, len) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 172);
 			}
 			if (hasDbze == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.hd, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBZE, 0, data, offset, len) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 178);
 				}
@@ -1275,13 +1275,13 @@ namespace de.ralvavik.svcheck
 				len += - 64;
 				result.m_iDataLength += EEL_DBZE_LENGTH;
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.hd, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBZE, 0, data, offset, len) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 185);
 			}
 			if (hasDbaw == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.ed, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAW, 0, data, offset, len) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 190);
 				}
@@ -1293,13 +1293,13 @@ namespace de.ralvavik.svcheck
 				len += - 58;
 				result.m_iDataLength += 58;
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.ed, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAW, 0, data, offset, len) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 194);
 			}
 			if (hasDbfr == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.er, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFR, 0, data, offset, len) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 199);
 				}
@@ -1311,13 +1311,13 @@ namespace de.ralvavik.svcheck
 				len += - 203;
 				result.m_iDataLength += 203;
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.er, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFR, 0, data, offset, len) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 203);
 			}
 			if (hasDbun == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.gp, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBUN, 0, data, offset, len) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 207);
 				}
@@ -1329,13 +1329,13 @@ namespace de.ralvavik.svcheck
 				len += - 127;
 				result.m_iDataLength += EEL_DBUN_LENGTH;
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.gp, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBUN, 0, data, offset, len) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 210);
 			}
 			if (hasDbmu == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.fp, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBMU, 0, data, offset, len) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 219);
 				}
@@ -1406,13 +1406,13 @@ namespace de.ralvavik.svcheck
 					}
 				}
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.fp, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBMU, 0, data, offset, len) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 224);
 			}
 			if (hasDbav == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.ec, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAV, 0, data, offset, len) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 228);
 				}
@@ -1424,13 +1424,13 @@ namespace de.ralvavik.svcheck
 				len += - 13;
 				result.m_iDataLength += EEL_DBAV_LENGTH_V6;
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.ec, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAV, 0, data, offset, len) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 232);
 			}
 			if (hasDbvo == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.gt, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBVO, 0, data, offset, len) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 237);
 				}
@@ -1442,13 +1442,13 @@ namespace de.ralvavik.svcheck
 				len += - 253;
 				result.m_iDataLength += EEL_DBVO_LENGTH;
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.gt, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBVO, 0, data, offset, len) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 241);
 			}
 			if (hasDbhe == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.ez, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBHE, 0, data, offset, len) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 245);
 				}
@@ -1460,13 +1460,13 @@ namespace de.ralvavik.svcheck
 				len += - 29;
 				result.m_iDataLength += EEL_DBHE_LENGTH_V6;
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.ez, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBHE, 0, data, offset, len) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 250);
 			}
 			if (hasDbbe == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.ef, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBBE, 0, data, offset, len) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 254);
 				}
@@ -1478,13 +1478,13 @@ namespace de.ralvavik.svcheck
 				len += - 28;
 				result.m_iDataLength += 28;
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.ef, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBBE, 0, data, offset, len) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 259);
 			}
 			if (hasDblt == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.fk, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBLT, 0, data, offset, len) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 263);
 				}
@@ -1496,13 +1496,13 @@ namespace de.ralvavik.svcheck
 				len += - 212;
 				result.m_iDataLength += EEL_DBLT_LENGTH;
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.fk, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBLT, 0, data, offset, len) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 267);
 			}
 			if (hasDbsf == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.gk, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBSF, 0, data, offset, len) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 269);
 				}
@@ -1514,13 +1514,13 @@ namespace de.ralvavik.svcheck
 				len += - 61;
 				result.m_iDataLength += 61;
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.gk, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBSF, 0, data, offset, len) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 271);
 			}
 			if (hasDbtk == 1)
 			{
-				if (Misc.pfd_svchk_isdb(Misc.gn, 0, data, offset, len) == 0)
+				if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBTK, 0, data, offset, len) == 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 273);
 				}
@@ -1532,7 +1532,7 @@ namespace de.ralvavik.svcheck
 				len += - 44;
 				result.m_iDataLength += 44;
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.gn, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBTK, 0, data, offset, len) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 277);
 			}
@@ -1546,7 +1546,7 @@ namespace de.ralvavik.svcheck
 					{
 						break;
 					}
-					if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, offset, len) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, offset, len) == 0)
 					{
 						return Misc.pfd_svchk_add_error(errors, 286);
 					}
@@ -1560,7 +1560,7 @@ namespace de.ralvavik.svcheck
 					errorBlockCount += - 1;
 				}
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, offset, len) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, offset, len) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 286);
 			}

@@ -242,10 +242,10 @@ namespace de.ralvavik.svcheck
                 field8Empty = 1;
             }
             offset += 8;
-            // When the 20 bytes equal Misc.aw, the field is skipped unchecked. Otherwise it is
+            // When the 20 bytes equal Misc.m_bytearray00000000000000000000, the field is skipped unchecked. Otherwise it is
             // parsed like the creation stamp: 8 date digits, 6 time digits, then 6 more bytes. The
             // end date must not be before a valid creation date.
-            if (Misc.CompareBytes(data, offset, Misc.aw, 0, 20) != 0)
+            if (Misc.CompareBytes(data, offset, Misc.m_bytearray00000000000000000000, 0, 20) != 0)
             {
                 if (!Misc.pfd_svchk_is_num(data, offset, 20))
                 {
@@ -1025,7 +1025,7 @@ namespace de.ralvavik.svcheck
                 }
                 if (hasDbae == 1)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.dp, 0, data, offset, remaining) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAE, 0, data, offset, remaining) == 0)
                     {
                         return Misc.pfd_svchk_add_error(errors, 158);
                     }
@@ -1076,7 +1076,7 @@ namespace de.ralvavik.svcheck
                 }
                 if (hasDbza == 1)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.hb, 0, data, offset, remaining) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBZA, 0, data, offset, remaining) == 0)
                     {
                         return Misc.pfd_svchk_add_error(errors, 168);
                     }
@@ -1095,7 +1095,7 @@ namespace de.ralvavik.svcheck
                 }
                 if (hasDbee == 1)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.el, 0, data, offset, remaining) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBEE, 0, data, offset, remaining) == 0)
                     {
                         return Misc.pfd_svchk_add_error(errors, 179);
                     }
@@ -1107,13 +1107,13 @@ namespace de.ralvavik.svcheck
                     remaining -= 30;
                     dataSetInfo.m_iDataLength += EEL_DBEE_LENGTH;
                 }
-                else if (Misc.pfd_svchk_isdb(Misc.el, 0, data, offset, remaining) != 0)
+                else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBEE, 0, data, offset, remaining) != 0)
                 {
                     return Misc.pfd_svchk_add_error(errors, 184);
                 }
                 if (hasDbaw == 1)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.ed, 0, data, offset, remaining) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAW, 0, data, offset, remaining) == 0)
                     {
                         return Misc.pfd_svchk_add_error(errors, 190);
                     }
@@ -1127,7 +1127,7 @@ namespace de.ralvavik.svcheck
                 }
                 if (hasDbfr == 1)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.er, 0, data, offset, remaining) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFR, 0, data, offset, remaining) == 0)
                     {
                         return Misc.pfd_svchk_add_error(errors, 199);
                     }
@@ -1156,7 +1156,7 @@ namespace de.ralvavik.svcheck
                 }
                 if (hasDbun == 1)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.gp, 0, data, offset, remaining) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBUN, 0, data, offset, remaining) == 0)
                     {
                         return Misc.pfd_svchk_add_error(errors, 207);
                     }
@@ -1179,7 +1179,7 @@ namespace de.ralvavik.svcheck
                 }
                 if (hasDbmu == 1)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.fp, 0, data, offset, remaining) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBMU, 0, data, offset, remaining) == 0)
                     {
                         return Misc.pfd_svchk_add_error(errors, 219);
                     }
@@ -1246,7 +1246,7 @@ namespace de.ralvavik.svcheck
                 }
                 if (hasDbvo == 1)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.gt, 0, data, offset, remaining) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBVO, 0, data, offset, remaining) == 0)
                     {
                         return Misc.pfd_svchk_add_error(errors, 237);
                     }
@@ -1274,7 +1274,7 @@ namespace de.ralvavik.svcheck
                 }
                 if (hasDbhe == 1)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.ez, 0, data, offset, remaining) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBHE, 0, data, offset, remaining) == 0)
                     {
                         return Misc.pfd_svchk_add_error(errors, 245);
                     }
@@ -1290,7 +1290,7 @@ namespace de.ralvavik.svcheck
                 }
                 if (hasDbbe == 1)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.ef, 0, data, offset, remaining) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBBE, 0, data, offset, remaining) == 0)
                     {
                         return Misc.pfd_svchk_add_error(errors, 254);
                     }
@@ -1304,7 +1304,7 @@ namespace de.ralvavik.svcheck
                 }
                 if (hasDblt == 1)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.fk, 0, data, offset, remaining) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBLT, 0, data, offset, remaining) == 0)
                     {
                         return Misc.pfd_svchk_add_error(errors, 263);
                     }
@@ -1318,7 +1318,7 @@ namespace de.ralvavik.svcheck
                 }
                 if (hasDbsf == 1)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.gk, 0, data, offset, remaining) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBSF, 0, data, offset, remaining) == 0)
                     {
                         return Misc.pfd_svchk_add_error(errors, 269);
                     }
@@ -1332,7 +1332,7 @@ namespace de.ralvavik.svcheck
                 }
                 if (hasDbtk == 1)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.gn, 0, data, offset, remaining) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBTK, 0, data, offset, remaining) == 0)
                     {
                         return Misc.pfd_svchk_add_error(errors, 273);
                     }
@@ -1346,7 +1346,7 @@ namespace de.ralvavik.svcheck
                 }
                 if (hasDbap == 1)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.dt, 0, data, offset, remaining) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAP, 0, data, offset, remaining) == 0)
                     {
                         return Misc.pfd_svchk_add_error(errors, 280);
                     }
@@ -1358,13 +1358,13 @@ namespace de.ralvavik.svcheck
                     remaining -= 321;
                     dataSetInfo.m_iDataLength += EEL_DBAP_LENGTH;
                 }
-                else if (processing.m_iVerarbDate >= 20180701 && Misc.pfd_svchk_isdb(Misc.dt, 0, data, offset, remaining) != 0)
+                else if (processing.m_iVerarbDate >= 20180701 && Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAP, 0, data, offset, remaining) != 0)
                 {
                     return Misc.pfd_svchk_add_error(errors, 282);
                 }
                 if (hasDbid == 1)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.fa, 0, data, offset, remaining) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBID, 0, data, offset, remaining) == 0)
                     {
                         return Misc.pfd_svchk_add_error(errors, 285);
                     }
@@ -1376,7 +1376,7 @@ namespace de.ralvavik.svcheck
                     remaining -= 44;
                     dataSetInfo.m_iDataLength += 44;
                 }
-                else if (Misc.pfd_svchk_isdb(Misc.fa, 0, data, offset, remaining) != 0)
+                else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBID, 0, data, offset, remaining) != 0)
                 {
                     return Misc.pfd_svchk_add_error(errors, 284);
                 }
@@ -1387,7 +1387,7 @@ namespace de.ralvavik.svcheck
                 {
                     while (feCount > 0)
                     {
-                        if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, offset, remaining) == 0)
+                        if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, offset, remaining) == 0)
                         {
                             return Misc.pfd_svchk_add_error(errors, 286);
                         }
@@ -1401,7 +1401,7 @@ namespace de.ralvavik.svcheck
                         feCount--;
                     }
                 }
-                else if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, offset, remaining) != 0)
+                else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, offset, remaining) != 0)
                 {
                     return Misc.pfd_svchk_add_error(errors, 286);
                 }

@@ -153,7 +153,7 @@ namespace de.ralvavik.svcheck
       pos += 4;
       // Two different procedure codes both map to 28. An unknown code gives procedure 0, which
       // matches none of the procedure-specific branches below.
-      if (Misc.CompareBytes(data, pos, Misc.ck, 0, 5) == 0) {
+      if (Misc.CompareBytes(data, pos, Misc.m_bytearrayAGEEL, 0, 5) == 0) {
         procedure = 1;
       } else if (Misc.CompareBytes(data, pos, Misc.SveelTable, 0, 5) == 0) {
         procedure = 2;
@@ -163,11 +163,11 @@ namespace de.ralvavik.svcheck
         procedure = 24;
       } else if (Misc.CompareBytes(data, pos, Misc.WltuvTable, 0, 5) == 0) {
         procedure = 28;
-      } else if (Misc.CompareBytes(data, pos, Misc.kc, 0, 5) == 0) {
+      } else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayRVTBA, 0, 5) == 0) {
         procedure = 28;
-      } else if (Misc.CompareBytes(data, pos, Misc.jl, 0, 5) == 0) {
+      } else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayKVTWL, 0, 5) == 0) {
         procedure = 6;
-      } else if (Misc.CompareBytes(data, pos, Misc.kj, 0, 5) == 0) {
+      } else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayRVTWL, 0, 5) == 0) {
         procedure = 46;
       } else if (Misc.CompareBytes(data, pos, Misc.UvtwlTable, 0, 5) == 0) {
         procedure = 31;
@@ -342,7 +342,7 @@ namespace de.ralvavik.svcheck
           return Misc.pfd_svchk_add_error(errors, 1320);
         }
       }
-      if (Misc.CompareBytes(data, pos, Misc.jq, 0, 4) != 0) {
+      if (Misc.CompareBytes(data, pos, Misc.m_bytearrayNCSZ, 0, 4) != 0) {
         EEL_ADD_ERROR(errors, 1308);
       }
       pos+=4;

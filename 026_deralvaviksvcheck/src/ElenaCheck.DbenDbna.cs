@@ -48,7 +48,7 @@ namespace de.ralvavik.svcheck
 					return result;
 				}
 			}
-			if (Misc.CompareBytes(d, i, Misc.em, 0, 4) != 0)
+			if (Misc.CompareBytes(d, i, Misc.m_bytearrayDBEN, 0, 4) != 0)
 			{
 				result.m_iErrorCount = Misc.pfd_svchk_add_error(b, 150);
 				return result;
@@ -139,9 +139,9 @@ namespace de.ralvavik.svcheck
 			}
 			if (checkCodeField)
 			{
-				// A field that is blank or equal to Misc.ao counts as absent. That is an error
+				// A field that is blank or equal to Misc.m_bytearray00000____ counts as absent. That is an error
 				// only when Art_BAV is 0.
-				if (Misc.CompareBytes(d, i, Misc.ao, 0, 9) == 0 || Misc.pfd_svchk_is_empty(d, i, 9))
+				if (Misc.CompareBytes(d, i, Misc.m_bytearray00000____, 0, 9) == 0 || Misc.pfd_svchk_is_empty(d, i, 9))
 				{
 					if (Art_BAV == 0)
 					{

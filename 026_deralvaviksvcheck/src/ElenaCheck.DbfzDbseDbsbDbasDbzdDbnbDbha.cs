@@ -33,7 +33,7 @@ namespace de.ralvavik.svcheck
                 return ergebnis;
             }
 
-            if (Misc.CompareBytes(d, i, Misc.es, 0, 4) != 0)
+            if (Misc.CompareBytes(d, i, Misc.m_bytearrayDBFZ, 0, 4) != 0)
             {
                 ergebnis.m_iErrorCount = Misc.pfd_svchk_add_error(b, 381);
                 return ergebnis;
@@ -146,9 +146,9 @@ namespace de.ralvavik.svcheck
                 int num3;
                 if (Misc.pfd_svchk_is_num(d, i, 8))
                 {
-                    // An end-date field equal to the Misc.ap pattern is stored as 0 and means "no
+                    // An end-date field equal to the Misc.m_bytearray00000000 pattern is stored as 0 and means "no
                     // end date". The overlap loop below depends on 0 meaning an open period.
-                    if (Misc.CompareBytes(d, i, Misc.ap, 0, 8) == 0)
+                    if (Misc.CompareBytes(d, i, Misc.m_bytearray00000000, 0, 8) == 0)
                     {
                         num3 = 0;
                     }
@@ -272,7 +272,7 @@ namespace de.ralvavik.svcheck
                 return ergebnis;
             }
 
-            if (Misc.CompareBytes(d, i, Misc.gj, 0, 4) != 0)
+            if (Misc.CompareBytes(d, i, Misc.m_bytearrayDBSE, 0, 4) != 0)
             {
                 ergebnis.m_iErrorCount = Misc.pfd_svchk_add_error(b, 395);
                 return ergebnis;
@@ -416,7 +416,7 @@ namespace de.ralvavik.svcheck
                 return ergebnis;
             }
 
-            if (Misc.CompareBytes(d, i, Misc.gh, 0, 4) != 0)
+            if (Misc.CompareBytes(d, i, Misc.m_bytearrayDBSB, 0, 4) != 0)
             {
                 ergebnis.m_iErrorCount = Misc.pfd_svchk_add_error(b, 404);
                 return ergebnis;
@@ -549,7 +549,7 @@ namespace de.ralvavik.svcheck
                 return Misc.pfd_svchk_add_error(b, 424);
             }
 
-            if (Misc.CompareBytes(d, i, Misc.ea, 0, 4) != 0)
+            if (Misc.CompareBytes(d, i, Misc.m_bytearrayDBAS, 0, 4) != 0)
             {
                 return Misc.pfd_svchk_add_error(b, 413);
             }
@@ -667,7 +667,7 @@ namespace de.ralvavik.svcheck
                 return Misc.pfd_svchk_add_error(b, 447);
             }
 
-            if (Misc.CompareBytes(d, i, Misc.hc, 0, 4) != 0)
+            if (Misc.CompareBytes(d, i, Misc.m_bytearrayDBZD, 0, 4) != 0)
             {
                 return Misc.pfd_svchk_add_error(b, 448);
             }
@@ -860,7 +860,7 @@ namespace de.ralvavik.svcheck
                 }
             }
 
-            if (Misc.CompareBytes(d, i, Misc.fs, 0, 4) != 0)
+            if (Misc.CompareBytes(d, i, Misc.m_bytearrayDBNB, 0, 4) != 0)
             {
                 return Misc.pfd_svchk_add_error(b, 449);
             }
@@ -923,7 +923,7 @@ namespace de.ralvavik.svcheck
                 return Misc.pfd_svchk_add_error(b, 464);
             }
 
-            if (Misc.CompareBytes(d, i, Misc.ew, 0, 4) != 0)
+            if (Misc.CompareBytes(d, i, Misc.m_bytearrayDBHA, 0, 4) != 0)
             {
                 return Misc.pfd_svchk_add_error(b, 457);
             }

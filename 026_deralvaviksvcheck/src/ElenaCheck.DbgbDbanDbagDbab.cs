@@ -34,7 +34,7 @@ namespace de.ralvavik.svcheck
 			}
 			// A wrong tag ends the check at once, because the remaining offsets would not describe
 			// this record.
-			if (Misc.CompareBytes(data, pos, Misc.eu, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBGB, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 256);
 			}
@@ -474,7 +474,7 @@ namespace de.ralvavik.svcheck
 					return Misc.pfd_svchk_add_error(errors, 364);
 				}
 			}
-			if (Misc.CompareBytes(data, pos, Misc.dq, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBAG, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 329);
 			}
@@ -750,7 +750,7 @@ namespace de.ralvavik.svcheck
 					return Misc.pfd_svchk_add_error(errors, 380);
 				}
 			}
-			if (Misc.CompareBytes(data, pos, Misc.dn, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBAB, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 365);
 			}

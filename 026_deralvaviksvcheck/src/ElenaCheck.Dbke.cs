@@ -39,7 +39,7 @@ namespace de.ralvavik.svcheck
                 }
 			}
 			
-			if (Misc.CompareBytes(data, offset, Misc.fd, 0, 4) != 0) {
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBKE, 0, 4) != 0) {
 				return Misc.pfd_svchk_add_error(record, 465);
             }
 			
@@ -112,7 +112,7 @@ namespace de.ralvavik.svcheck
 				ELENA_ADD_ERROR(record, 471);
 			} else {
 					date = Misc.pfd_svchk_get_date(data, offset, 1);
-					if (typeFlag == 0 && Misc.CompareBytes(data, offset, Misc.ap, 0, 8) != 0) {
+					if (typeFlag == 0 && Misc.CompareBytes(data, offset, Misc.m_bytearray00000000, 0, 8) != 0) {
 						ELENA_ADD_ERROR(record, 473);
 					} else if (date == -1 && typeFlag == 1) {
 						ELENA_ADD_ERROR(record, 472);
@@ -146,10 +146,10 @@ namespace de.ralvavik.svcheck
 			} else {
 				date = Misc.pfd_svchk_get_date(data, offset, 1);
 				if (typeFlag == 1 || typeFlag == 2) {
-					if (date == -1 && Misc.CompareBytes(data, offset, Misc.ap, 0, 8) != 0) {
+					if (date == -1 && Misc.CompareBytes(data, offset, Misc.m_bytearray00000000, 0, 8) != 0) {
 						ELENA_ADD_ERROR(record, 477);
 					}
-				} else if (Misc.CompareBytes(data, offset, Misc.ap, 0, 8) != 0) {
+				} else if (Misc.CompareBytes(data, offset, Misc.m_bytearray00000000, 0, 8) != 0) {
 					ELENA_ADD_ERROR(record, 477);
 				}
 			}
@@ -165,7 +165,7 @@ namespace de.ralvavik.svcheck
 			offset++;
 			length += -1;
 
-			// endDate is 0 for a non-numeric field or one equal to Misc.ap, and -1 for an
+			// endDate is 0 for a non-numeric field or one equal to Misc.m_bytearray00000000, and -1 for an
 			// unreadable date. Later rules treat both as "no end date".
 			int endDate;
 			if (!Misc.pfd_svchk_is_num(data, offset, 8)) {
@@ -173,7 +173,7 @@ namespace de.ralvavik.svcheck
 				ELENA_ADD_ERROR(record, 480);
 			} else {
 				endDate = Misc.pfd_svchk_get_date(data, offset, 1);
-				if (Misc.CompareBytes(data, offset, Misc.ap, 0, 8) == 0) {
+				if (Misc.CompareBytes(data, offset, Misc.m_bytearray00000000, 0, 8) == 0) {
 					endDate = 0;
 				} else if (endDate == -1) {
 					ELENA_ADD_ERROR(record, 480);
@@ -239,11 +239,11 @@ namespace de.ralvavik.svcheck
 			if (!Misc.pfd_svchk_is_num(data, offset, 6)) {
 				ELENA_ADD_ERROR(record, 488);
 			} else {
-				// Month-level date (format 3). From 20101201 a value equal to Misc.ax is accepted
+				// Month-level date (format 3). From 20101201 a value equal to Misc.m_bytearray000000 is accepted
 				// even though it is not a date.
 				date = Misc.pfd_svchk_get_date(data, offset, 3);
 				if (date == -1) {
-					if (verarbDate.m_iVerarbDate >= 20101201 && Misc.CompareBytes(data, offset, Misc.ax, 0, 6) != 0) {
+					if (verarbDate.m_iVerarbDate >= 20101201 && Misc.CompareBytes(data, offset, Misc.m_bytearray000000, 0, 6) != 0) {
 						ELENA_ADD_ERROR(record, 488);
 					} else if (verarbDate.m_iVerarbDate < 20101201) {
 						ELENA_ADD_ERROR(record, 488);
@@ -444,7 +444,7 @@ namespace de.ralvavik.svcheck
 			}
 
 			// Before 20100701 a zero or positive integer decides between "empty" and "must be a
-			// date". Later, any content other than Misc.ap must parse as a date.
+			// date". Later, any content other than Misc.m_bytearray00000000 must parse as a date.
 			if (verarbDate.m_iVerarbDate < 20100701) {
 				value = Misc.pfd_svchk_get_int(data, offset, 8);
 				if (value == -1) {
@@ -457,7 +457,7 @@ namespace de.ralvavik.svcheck
 					ELENA_ADD_ERROR(record, 514);
                 }
 			} else {
-				if (Misc.CompareBytes(data, offset, Misc.ap, 0, 8) != 0) {
+				if (Misc.CompareBytes(data, offset, Misc.m_bytearray00000000, 0, 8) != 0) {
 					value = Misc.pfd_svchk_get_date(data, offset, 1);
 					if (value == -1) {
 						ELENA_ADD_ERROR(record, 513);
@@ -480,7 +480,7 @@ namespace de.ralvavik.svcheck
 					ELENA_ADD_ERROR(record, 516);
                 }
 			} else {
-				if (Misc.CompareBytes(data, offset, Misc.ap, 0, 8) != 0) {
+				if (Misc.CompareBytes(data, offset, Misc.m_bytearray00000000, 0, 8) != 0) {
 					value = Misc.pfd_svchk_get_date(data, offset, 1);
 					if (value == -1) {
 						ELENA_ADD_ERROR(record, 515);

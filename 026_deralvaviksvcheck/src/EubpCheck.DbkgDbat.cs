@@ -26,7 +26,7 @@ namespace de.ralvavik.svcheck {
             }
             // Header in bytes 0..3. Checking it before any field keeps a record of another type
             // from producing dozens of field errors.
-            if(Misc.CompareBytes(data, offset, Misc.fe, 0, 4) != 0) {
+            if(Misc.CompareBytes(data, offset, Misc.m_bytearrayDBKG, 0, 4) != 0) {
                 return Misc.pfd_svchk_add_error(record, 696);
             }
             offset += 4;
@@ -107,10 +107,10 @@ namespace de.ralvavik.svcheck {
                 EUBP_ADD_ERROR(record, 714);
             }
             offset++;
-            // Before version 4 this field must match Misc.ar exactly. From version 4 on it must be
+            // Before version 4 this field must match Misc.m_bytearray0000000000 exactly. From version 4 on it must be
             // numeric.
             if(version < 4) {
-                if(Misc.CompareBytes(data, offset, Misc.ar, 0, 10) != 0) {
+                if(Misc.CompareBytes(data, offset, Misc.m_bytearray0000000000, 0, 10) != 0) {
                     EUBP_ADD_ERROR(record, 715);
                 }
             } else {
@@ -123,8 +123,8 @@ namespace de.ralvavik.svcheck {
                 EUBP_ADD_ERROR(record, 717);
             }
             offset++;
-            // The last two amounts must always match Misc.ar, whatever the version.
-            if(Misc.CompareBytes(data, offset, Misc.ar, 0, 10) != 0) {
+            // The last two amounts must always match Misc.m_bytearray0000000000, whatever the version.
+            if(Misc.CompareBytes(data, offset, Misc.m_bytearray0000000000, 0, 10) != 0) {
                 EUBP_ADD_ERROR(record, 718);
             }
             offset += 10;
@@ -132,7 +132,7 @@ namespace de.ralvavik.svcheck {
                 EUBP_ADD_ERROR(record, 719);
             }
             offset++;
-            if(Misc.CompareBytes(data, offset, Misc.ar, 0, 10) != 0) {
+            if(Misc.CompareBytes(data, offset, Misc.m_bytearray0000000000, 0, 10) != 0) {
                 EUBP_ADD_ERROR(record, 720);
             }
             // offset is now offset+125. The fixed fields take 4+1+5+5 = 15 bytes, plus 10 pairs of
@@ -179,7 +179,7 @@ namespace de.ralvavik.svcheck {
                 }
             }
             // A header mismatch ends the check at once, as a length error does.
-            if(Misc.CompareBytes(data, offset, Misc.ds, 0, 4) != 0) {
+            if(Misc.CompareBytes(data, offset, Misc.m_bytearrayDBAT, 0, 4) != 0) {
                 return Misc.pfd_svchk_add_error(record, 723);
             }
             offset += 4;

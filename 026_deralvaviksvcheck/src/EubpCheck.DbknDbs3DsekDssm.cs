@@ -26,7 +26,7 @@ namespace de.ralvavik.svcheck
                     return Misc.pfd_svchk_add_error(record, 203);
                 }
             }
-            if (Misc.CompareBytes(data, offset, Misc.ff, 0, 4) != 0)
+            if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBKN, 0, 4) != 0)
             {
                 return Misc.pfd_svchk_add_error(record, 202);
             }
@@ -90,7 +90,7 @@ namespace de.ralvavik.svcheck
             {
                 return Misc.pfd_svchk_add_error(record, 209);
             }
-            if (Misc.CompareBytes(data, offset, Misc.gd, 0, 4) != 0)
+            if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBS3, 0, 4) != 0)
             {
                 return Misc.pfd_svchk_add_error(record, 208);
             }
@@ -148,7 +148,7 @@ namespace de.ralvavik.svcheck
             {
                 return Misc.pfd_svchk_add_error(record, 219);
             }
-            if (Misc.CompareBytes(data, pos, Misc.hq, 0, 4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSEK, 0, 4) != 0)
             {
                 return Misc.pfd_svchk_add_error(record, 217);
             }
@@ -165,7 +165,7 @@ namespace de.ralvavik.svcheck
                     break;
             }
             pos += 4;
-            if (Misc.CompareBytes(data, pos, Misc.it, 0, 5) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayEUBP_, 0, 5) != 0)
             {
                 EUBP_ADD_ERROR(record, 220);
             }
@@ -393,7 +393,7 @@ namespace de.ralvavik.svcheck
             {
                 while (blockCount > 0)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) == 0)
                     {
                         return Misc.pfd_svchk_add_error(record, 219);
                     }
@@ -409,7 +409,7 @@ namespace de.ralvavik.svcheck
             }
             else
             {
-                if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) != 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) != 0)
                 {
                     return Misc.pfd_svchk_add_error(record, 219);
                 }
@@ -470,7 +470,7 @@ namespace de.ralvavik.svcheck
             {
                 return Misc.pfd_svchk_add_error(record, 1578);
             }
-            if (Misc.CompareBytes(data, pos, Misc.ig, 0, 4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSSM, 0, 4) != 0)
             {
                 return Misc.pfd_svchk_add_error(record, 1576);
             }
@@ -486,7 +486,7 @@ namespace de.ralvavik.svcheck
                     }
             }
             pos += 4;
-            if (Misc.CompareBytes(data, pos, Misc.it, 0, 5) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayEUBP_, 0, 5) != 0)
             {
                 EUBP_ADD_ERROR(record, 1579);
             }
@@ -682,7 +682,7 @@ namespace de.ralvavik.svcheck
             {
                 while (blockCount > 0)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) == 0)
                     {
                         return Misc.pfd_svchk_add_error(record, 1578);
                     }
@@ -698,7 +698,7 @@ namespace de.ralvavik.svcheck
             }
             else
             {
-                if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) != 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) != 0)
                 {
                     return Misc.pfd_svchk_add_error(record, 1578);
                 }

@@ -36,7 +36,7 @@ namespace de {
 					}
 					// This test must stay after the length test, which guarantees the bytes that
 					// every later fixed-offset read uses.
-					if (Misc.CompareBytes(d, i, Misc.dw, 0, 4) != 0) {
+					if (Misc.CompareBytes(d, i, Misc.m_bytearrayDBOA, 0, 4) != 0) {
 						return Misc.pfd_svchk_add_error(b, 1261);
 					}
 					

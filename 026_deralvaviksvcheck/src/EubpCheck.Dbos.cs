@@ -80,7 +80,7 @@ namespace de.ralvavik.svcheck
 
             // An identifier mismatch also stops the check. Every later error code only makes sense
             // for this record type.
-            if (Misc.CompareBytes(d, i, Misc.dv, 0, 4) != 0)
+            if (Misc.CompareBytes(d, i, Misc.m_bytearrayDBOS, 0, 4) != 0)
             {
                 return Misc.pfd_svchk_add_error(b, 1176);
             }

@@ -56,7 +56,7 @@ namespace de.ralvavik.svcheck
 			}
 			// A wrong tag returns at once, since the later offsets only make sense for this
 			// segment type.
-			if (de.ralvavik.svcheck.Misc.CompareBytes(d, i, de.ralvavik.svcheck.Misc.fz, 0, 4) != 0)
+			if (de.ralvavik.svcheck.Misc.CompareBytes(d, i, de.ralvavik.svcheck.Misc.m_bytearrayDBRB, 0, 4) != 0)
 			{
 				return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(b, 417);
 			}
@@ -125,11 +125,11 @@ namespace de.ralvavik.svcheck
 			}
 			++i;
 			// This field is the one place where the versions differ before the tail. Before
-			// version 4, it must match Misc.at byte for byte. From version 4 on, it must be
+			// version 4, it must match Misc.m_bytearray00000000000 byte for byte. From version 4 on, it must be
 			// numeric, and a blank field fails.
 			if (version < 4)
 			{
-				if (de.ralvavik.svcheck.Misc.CompareBytes(d, i, de.ralvavik.svcheck.Misc.at, 0, EUBP_DBFE_MIN_LENGTH) != 0)
+				if (de.ralvavik.svcheck.Misc.CompareBytes(d, i, de.ralvavik.svcheck.Misc.m_bytearray00000000000, 0, EUBP_DBFE_MIN_LENGTH) != 0)
 				{
 					EUBP_ADD_ERROR(b, 429);
 				}
@@ -235,8 +235,8 @@ namespace de.ralvavik.svcheck
 				EUBP_ADD_ERROR(b, 447);
 			}
 			++i;
-			// In every version, this field must equal Misc.at.
-			if (de.ralvavik.svcheck.Misc.CompareBytes(d, i, de.ralvavik.svcheck.Misc.at, 0, EUBP_DBFE_MIN_LENGTH) != 0)
+			// In every version, this field must equal Misc.m_bytearray00000000000.
+			if (de.ralvavik.svcheck.Misc.CompareBytes(d, i, de.ralvavik.svcheck.Misc.m_bytearray00000000000, 0, EUBP_DBFE_MIN_LENGTH) != 0)
 			{
 				EUBP_ADD_ERROR(b, 448);
 			}
@@ -493,8 +493,8 @@ namespace de.ralvavik.svcheck
 					return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(b, 475);
 				}
 			}
-			// The tag must match Misc.gc, or error 462 ends the check.
-			if (de.ralvavik.svcheck.Misc.CompareBytes(d, i, de.ralvavik.svcheck.Misc.gc, 0, 4) != 0)
+			// The tag must match Misc.m_bytearrayDBS2, or error 462 ends the check.
+			if (de.ralvavik.svcheck.Misc.CompareBytes(d, i, de.ralvavik.svcheck.Misc.m_bytearrayDBS2, 0, 4) != 0)
 			{
 				return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(b, 462);
 			}

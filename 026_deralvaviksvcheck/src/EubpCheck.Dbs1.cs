@@ -14,7 +14,7 @@ namespace de.ralvavik.svcheck
                 obj.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 91);
                 return obj;
             }
-            if (Misc.CompareBytes(data, offset, Misc.gb, 0, 4) != 0)
+            if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBS1, 0, 4) != 0)
             {
                 obj.m_iErrorCount = Misc.pfd_svchk_add_error(errors, 90);
                 return obj;

@@ -35,9 +35,9 @@ namespace de.ralvavik.svcheck {
                     }
                 }
             }
-            // The first 4 bytes must equal Misc.gi exactly; a mismatch aborts before any field is
+            // The first 4 bytes must equal Misc.m_bytearrayDBSC exactly; a mismatch aborts before any field is
             // read.
-            if ((Misc.CompareBytes(data, offset, Misc.gi, 0, 4) != 0)) {
+            if ((Misc.CompareBytes(data, offset, Misc.m_bytearrayDBSC, 0, 4) != 0)) {
                 return Misc.pfd_svchk_add_error(record, 372);
             }
             offset += 4;
@@ -77,10 +77,10 @@ namespace de.ralvavik.svcheck {
             if ((data[offset] != 32) && (data[offset] != 43) && (data[offset] != 45))
                 EUBP_ADD_ERROR(record, 383);
             offset++;
-            // This slot changes meaning with the version: below 4 it must match Misc.at byte for
+            // This slot changes meaning with the version: below 4 it must match Misc.m_bytearray00000000000 byte for
             // byte (384), from 4 on it must be numeric and may not be empty (385).
             if ((version < 4)) {
-                if ((Misc.CompareBytes(data, offset, Misc.at, 0, EUBP_DBFE_MIN_LENGTH) != 0)) {
+                if ((Misc.CompareBytes(data, offset, Misc.m_bytearray00000000000, 0, EUBP_DBFE_MIN_LENGTH) != 0)) {
                     EUBP_ADD_ERROR(record, 384);
                 }
             }
@@ -140,9 +140,9 @@ namespace de.ralvavik.svcheck {
             if ((data[offset] != 32) && (data[offset] != 43) && (data[offset] != 45))
                 EUBP_ADD_ERROR(record, 402);
             offset++;
-            // Must match Misc.at regardless of version; its sign byte was checked just before with
+            // Must match Misc.m_bytearray00000000000 regardless of version; its sign byte was checked just before with
             // code 402.
-            if ((Misc.CompareBytes(data, offset, Misc.at, 0, EUBP_DBFE_MIN_LENGTH) != 0)) {
+            if ((Misc.CompareBytes(data, offset, Misc.m_bytearray00000000000, 0, EUBP_DBFE_MIN_LENGTH) != 0)) {
                 EUBP_ADD_ERROR(record, 403);
             }
             offset += EUBP_DBFE_MIN_LENGTH;

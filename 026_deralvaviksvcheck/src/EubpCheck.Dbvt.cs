@@ -35,9 +35,9 @@ namespace de.ralvavik.svcheck
 					return result;
 				}
 			}
-			// The first four bytes must equal the tag in Misc.gw. On a mismatch every later offset
+			// The first four bytes must equal the tag in Misc.m_bytearrayDBVT. On a mismatch every later offset
 			// would be meaningless, so the check stops at once instead of collecting field errors.
-			if( ( Misc.CompareBytes( data, offset, Misc.gw, 0, 4 ) != 0 ) ) {
+			if( ( Misc.CompareBytes( data, offset, Misc.m_bytearrayDBVT, 0, 4 ) != 0 ) ) {
 				result.m_iErrorCount = Misc.pfd_svchk_add_error( record, 972 );
 				return result;
 			}
@@ -418,7 +418,7 @@ namespace de.ralvavik.svcheck
 			if( hasDbvk == 1 ) {
 				// pfd_svchk_isdb returning 0 means the expected tag is not at offset. The check
 				// then stops, because the following blocks cannot be located.
-				if( Misc.pfd_svchk_isdb( Misc.gs, 0, data, offset, length ) == 0 ) {
+				if( Misc.pfd_svchk_isdb( Misc.m_bytearrayDBVK, 0, data, offset, length ) == 0 ) {
 					result.m_iErrorCount = Misc.pfd_svchk_add_error( record, 1007 );
 					return result;
 				}
@@ -433,7 +433,7 @@ namespace de.ralvavik.svcheck
 				result.m_iDataLength += 128;
 			}
 			if( hasDbvs == 1 ) {
-				if( Misc.pfd_svchk_isdb( Misc.gv, 0, data, offset, length ) == 0 ) {
+				if( Misc.pfd_svchk_isdb( Misc.m_bytearrayDBVS, 0, data, offset, length ) == 0 ) {
 					result.m_iErrorCount = Misc.pfd_svchk_add_error( record, 1009 );
 					return result;
 				}
@@ -447,7 +447,7 @@ namespace de.ralvavik.svcheck
 			}
 			// DBVF and DBVA blocks are 250 bytes in every version.
 			if( hasDbvf == 1 ) {
-				if( Misc.pfd_svchk_isdb( Misc.du, 0, data, offset, length ) == 0 ) {
+				if( Misc.pfd_svchk_isdb( Misc.m_bytearrayDBVF, 0, data, offset, length ) == 0 ) {
 					result.m_iErrorCount = Misc.pfd_svchk_add_error( record, 1011 );
 					return result;
 				}
@@ -460,7 +460,7 @@ namespace de.ralvavik.svcheck
 				result.m_iDataLength += 250;
 			}
 			if( hasDbva == 1 ) {
-				if( Misc.pfd_svchk_isdb( Misc.gr, 0, data, offset, length ) == 0 ) {
+				if( Misc.pfd_svchk_isdb( Misc.m_bytearrayDBVA, 0, data, offset, length ) == 0 ) {
 					result.m_iErrorCount = Misc.pfd_svchk_add_error( record, 1013 );
 					return result;
 				}
@@ -473,7 +473,7 @@ namespace de.ralvavik.svcheck
 				result.m_iDataLength += 250;
 			}
 			if( hasDbos == 1 ) {
-				if( Misc.pfd_svchk_isdb( Misc.dv, 0, data, offset, length ) == 0 ) {
+				if( Misc.pfd_svchk_isdb( Misc.m_bytearrayDBOS, 0, data, offset, length ) == 0 ) {
 					result.m_iErrorCount = Misc.pfd_svchk_add_error( record, 1015 );
 					return result;
 				}
@@ -494,7 +494,7 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			if( hasDboa == 1 ) {
-				if( Misc.pfd_svchk_isdb( Misc.dw, 0, data, offset, length ) == 0 ) {
+				if( Misc.pfd_svchk_isdb( Misc.m_bytearrayDBOA, 0, data, offset, length ) == 0 ) {
 					result.m_iErrorCount = Misc.pfd_svchk_add_error( record, 1017 );
 					return result;
 				}
@@ -513,7 +513,7 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			if( hasDbws == 1 ) {
-				if( Misc.pfd_svchk_isdb( Misc.dx, 0, data, offset, length ) == 0 ) {
+				if( Misc.pfd_svchk_isdb( Misc.m_bytearrayDBWS, 0, data, offset, length ) == 0 ) {
 					result.m_iErrorCount = Misc.pfd_svchk_add_error( record, 1019 );
 					return result;
 				}
@@ -532,7 +532,7 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			if( hasDbwa == 1 ) {
-				if( Misc.pfd_svchk_isdb( Misc.dy, 0, data, offset, length ) == 0 ) {
+				if( Misc.pfd_svchk_isdb( Misc.m_bytearrayDBWA, 0, data, offset, length ) == 0 ) {
 					result.m_iErrorCount = Misc.pfd_svchk_add_error( record, 1021 );
 					return result;
 				}
@@ -551,7 +551,7 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			if( hasDbs5 == 1 ) {
-				if( Misc.pfd_svchk_isdb( Misc.gf, 0, data, offset, length ) == 0 ) {
+				if( Misc.pfd_svchk_isdb( Misc.m_bytearrayDBS5, 0, data, offset, length ) == 0 ) {
 					result.m_iErrorCount = Misc.pfd_svchk_add_error( record, 1023 );
 					return result;
 				}

@@ -27,9 +27,9 @@ namespace de.ralvavik.svcheck
             {
                 return Misc.pfd_svchk_add_error(record, 1515);
             }
-            // The four-byte record identifier must match Misc.dy. The fields cannot be located in
+            // The four-byte record identifier must match Misc.m_bytearrayDBWA. The fields cannot be located in
             // a foreign record, so this also ends validation.
-            if (Misc.CompareBytes(data, offset, Misc.dy, 0, 4) != 0)
+            if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBWA, 0, 4) != 0)
             {
                 return Misc.pfd_svchk_add_error(record, 1431);
             }
@@ -265,10 +265,10 @@ namespace de.ralvavik.svcheck
                 EUBP_ADD_ERROR(record, 1475);
             }
             offset++;
-            // Set when the first amount of the following pair is empty or equals Misc.ar, in
+            // Set when the first amount of the following pair is empty or equals Misc.m_bytearray0000000000, in
             // versions before 4 only. It is read by the next amount check.
             int firstFieldZero = 0;
-            // Older versions tell "empty" and "equal to Misc.ar" apart here, because the pair rule
+            // Older versions tell "empty" and "equal to Misc.m_bytearray0000000000" apart here, because the pair rule
             // below needs both. Version 4 and later only require numeric or empty.
             if (version < 4)
             {
@@ -280,7 +280,7 @@ namespace de.ralvavik.svcheck
                 {
                     EUBP_ADD_ERROR(record, 1476);
                 }
-                else if (Misc.CompareBytes(data, offset, Misc.ar, 0, 10) == 0)
+                else if (Misc.CompareBytes(data, offset, Misc.m_bytearray0000000000, 0, 10) == 0)
                 {
                     firstFieldZero = 1;
                 }
@@ -296,7 +296,7 @@ namespace de.ralvavik.svcheck
             }
             offset++;
             // In versions before 4, error 1480 is raised when both amounts are empty or equal to
-            // Misc.ar; one of them alone is accepted. A non-numeric second amount gives 1479
+            // Misc.m_bytearray0000000000; one of them alone is accepted. A non-numeric second amount gives 1479
             // instead, whatever the first held.
             if (version < 4)
             {
@@ -311,7 +311,7 @@ namespace de.ralvavik.svcheck
                 {
                     EUBP_ADD_ERROR(record, 1479);
                 }
-                else if (Misc.CompareBytes(data, offset, Misc.ar, 0, 10) == 0 && firstFieldZero == 1)
+                else if (Misc.CompareBytes(data, offset, Misc.m_bytearray0000000000, 0, 10) == 0 && firstFieldZero == 1)
                 {
                     EUBP_ADD_ERROR(record, 1480);
                 }
@@ -519,7 +519,7 @@ namespace de.ralvavik.svcheck
             {
                 return Misc.pfd_svchk_add_error(record, 1521);
             }
-            if (Misc.CompareBytes(data, offset, Misc.gf, 0, 4) != 0)
+            if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBS5, 0, 4) != 0)
             {
                 return Misc.pfd_svchk_add_error(record, 1516);
             }
@@ -594,7 +594,7 @@ namespace de.ralvavik.svcheck
         }
 
         /// <summary>
-        /// Same flow as CheckVosz, with the charset validated against Misc.jq. The i3 and str
+        /// Same flow as CheckVosz, with the charset validated against Misc.m_bytearrayNCSZ. The i3 and str
         /// arguments are not passed on to eubp_ncsz.
         /// </summary>
         public static Misc.Return_pfd_svchk_ds_ncsz CheckNcsz(int charset,
@@ -604,7 +604,7 @@ namespace de.ralvavik.svcheck
                 = new Misc.Return_pfd_svchk_ds_ncsz();
             Misc.ErrorRecord record = new Misc.ErrorRecord();
             result.m_strarrayDbfe =
-                Misc.pfd_svchk_charset(charset, Misc.jq, 76);
+                Misc.pfd_svchk_charset(charset, Misc.m_bytearrayNCSZ, 76);
             if (result.m_strarrayDbfe != null)
             {
                 result.m_iErrorCount = 1;
@@ -630,7 +630,7 @@ namespace de.ralvavik.svcheck
         }
 
         /// <summary>
-        /// Same flow, with the charset validated against Misc.hu. All inputs except i4-style extras
+        /// Same flow, with the charset validated against Misc.m_bytearrayDSKO. All inputs except i4-style extras
         /// go to eubp_dsko.
         /// </summary>
         public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_eubp_dsko(int charset, int flags,
@@ -640,7 +640,7 @@ namespace de.ralvavik.svcheck
             Misc.Return_pfd_svchk_ds_ncsz result
                 = new Misc.Return_pfd_svchk_ds_ncsz();
             result.m_strarrayDbfe =
-                Misc.pfd_svchk_charset(charset, Misc.hu, 76);
+                Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSKO, 76);
             if (result.m_strarrayDbfe != null)
             {
                 result.m_iErrorCount = 1;
@@ -666,7 +666,7 @@ namespace de.ralvavik.svcheck
         }
 
         /// <summary>
-        /// Same flow, with the charset validated against Misc.hj, delegating to eubp_dsag.
+        /// Same flow, with the charset validated against Misc.m_bytearrayDSAG, delegating to eubp_dsag.
         /// </summary>
         public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_eubp_dsag(int charset, int flags,
             byte[] barr1, int i3, byte[] barr2, string str)
@@ -675,7 +675,7 @@ namespace de.ralvavik.svcheck
             Misc.Return_pfd_svchk_ds_ncsz result
                 = new Misc.Return_pfd_svchk_ds_ncsz();
             result.m_strarrayDbfe =
-                Misc.pfd_svchk_charset(charset, Misc.hj, 76);
+                Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSAG, 76);
             if (result.m_strarrayDbfe != null)
             {
                 result.m_iErrorCount = 1;

@@ -24,7 +24,7 @@ namespace de.ralvavik.svcheck
 			{
 				return Misc.pfd_svchk_add_error(record, 855);
 			}
-			if (Misc.CompareBytes(data, i, Misc.gy, 0, 4) != 0)
+			if (Misc.CompareBytes(data, i, Misc.m_bytearrayDBWO, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(record, 771);
 			}
@@ -266,7 +266,7 @@ namespace de.ralvavik.svcheck
 				{
 					EUBP_ADD_ERROR(record, 816);
 				}
-				else if (Misc.CompareBytes(data, i, Misc.ar, 0, 10) == 0)
+				else if (Misc.CompareBytes(data, i, Misc.m_bytearray0000000000, 0, 10) == 0)
 				{
 					firstFieldZero = 1;
 				}
@@ -294,7 +294,7 @@ namespace de.ralvavik.svcheck
 				{
 					EUBP_ADD_ERROR(record, 819);
 				}
-				else if (Misc.CompareBytes(data, i, Misc.ar, 0, 10) == 0 && firstFieldZero == 1)
+				else if (Misc.CompareBytes(data, i, Misc.m_bytearray0000000000, 0, 10) == 0 && firstFieldZero == 1)
 				{
 					EUBP_ADD_ERROR(record, 817);
 				}

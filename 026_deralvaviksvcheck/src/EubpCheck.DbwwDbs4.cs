@@ -6,7 +6,7 @@ namespace de.ralvavik.svcheck
     {
 
         /// <summary>
-        /// Checks one fixed-width record tagged Misc.ha: a 4-byte tag, a one-digit flag, then
+        /// Checks one fixed-width record tagged Misc.m_bytearrayDBWW: a 4-byte tag, a one-digit flag, then
         /// sign-plus-10-digit amount pairs, one trailing digit and a 3-byte field that must be
         /// blank. Returns the error count in check, or the result of Misc.pfd_svchk_add_error when
         /// the record is rejected outright.
@@ -59,7 +59,7 @@ namespace de.ralvavik.svcheck
 
             // A wrong tag ends the check with 856. None of the field checks run, because the
             // layout cannot be trusted.
-            if (Misc.CompareBytes(data, pos, Misc.ha, 0, 4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBWW, 0, 4) != 0)
             {
                 return Misc.pfd_svchk_add_error(check, 856);
             }
@@ -631,7 +631,7 @@ namespace de.ralvavik.svcheck
         }
 
         /// <summary>
-        /// Checks one record tagged Misc.ge: a 4-byte tag, a one-digit flag, 14 sign-plus-10-digit
+        /// Checks one record tagged Misc.m_bytearrayDBS4: a 4-byte tag, a one-digit flag, 14 sign-plus-10-digit
         /// pairs and nothing after them. This comes to 4 + 1 + 14 * 11 = 159 bytes, which matches
         /// the length limit below.
         /// </summary>
@@ -645,7 +645,7 @@ namespace de.ralvavik.svcheck
             }
 
             // A wrong tag ends the check with 941. The field checks do not run.
-            if (Misc.CompareBytes(data, pos, Misc.ge, 0, 4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBS4, 0, 4) != 0)
             {
                 return Misc.pfd_svchk_add_error(check, 941);
             }

@@ -39,9 +39,9 @@ namespace de.ralvavik.svcheck
 			{
 				return Misc.pfd_svchk_add_error(pfd_svchk, 99);
 			}
-			// The first four bytes must equal Misc.hk; anything else is fatal because no offset
+			// The first four bytes must equal Misc.m_bytearrayDSAN; anything else is fatal because no offset
 			// after it can be trusted.
-			if (Misc.CompareBytes(dsnr, num, Misc.hk, 0, 4) != 0)
+			if (Misc.CompareBytes(dsnr, num, Misc.m_bytearrayDSAN, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(pfd_svchk, 97);
 			}
@@ -53,7 +53,7 @@ namespace de.ralvavik.svcheck
 			}
 			num += 4;
 			num3 -= 4;
-			if (Misc.CompareBytes(dsnr, num, Misc.it, 0, 5) != 0)
+			if (Misc.CompareBytes(dsnr, num, Misc.m_bytearrayEUBP_, 0, 5) != 0)
 			{
 				EubpCheck.EUBP_ADD_ERROR(pfd_svchk, EUBP_DSEK_MIN_LENGTH);
 			}
@@ -502,9 +502,9 @@ namespace de.ralvavik.svcheck
 				}
 				if (!Misc.pfd_svchk_is_empty(array, 0, 9))
 				{
-					// When bytes 5 to 7 of the copy equal Misc.az, a zero result from the
+					// When bytes 5 to 7 of the copy equal Misc.m_bytearray___, a zero result from the
 					// fixed-date variant is required; otherwise the check must return 1.
-					if (Misc.CompareBytes(array, 5, Misc.az, 0, 3) == 0)
+					if (Misc.CompareBytes(array, 5, Misc.m_bytearray___, 0, 3) == 0)
 					{
 						if (Misc.pfd_svchk_ttsc_anl5(array, 0, 20111001, 20111002, 50, num11) != 0)
 						{
@@ -947,7 +947,7 @@ namespace de.ralvavik.svcheck
 				{
 					// The flagged block must be present, or checking stops. Its length is added to
 					// dsan.m_iDataLength so the caller can account for the extra bytes.
-					if (Misc.pfd_svchk_isdb(Misc.ff, 0, dsnr, num, num2) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBKN, 0, dsnr, num, num2) == 0)
 					{
 						return Misc.pfd_svchk_add_error(pfd_svchk, 190);
 					}
@@ -961,7 +961,7 @@ namespace de.ralvavik.svcheck
 				}
 				if (num14 == 1)
 				{
-					if (Misc.pfd_svchk_isdb(Misc.gd, 0, dsnr, num, num2) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBS3, 0, dsnr, num, num2) == 0)
 					{
 						return Misc.pfd_svchk_add_error(pfd_svchk, 192);
 					}
@@ -984,7 +984,7 @@ namespace de.ralvavik.svcheck
 			{
 				while (num7 > 0)
 				{
-					if (Misc.pfd_svchk_isdb(Misc.eq, 0, dsnr, num, num2) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, dsnr, num, num2) == 0)
 					{
 						return Misc.pfd_svchk_add_error(pfd_svchk, 99);
 					}
@@ -998,7 +998,7 @@ namespace de.ralvavik.svcheck
 					num7--;
 				}
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.eq, 0, dsnr, num, num2) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, dsnr, num, num2) != 0)
 			{
 				return Misc.pfd_svchk_add_error(pfd_svchk, 99);
 			}

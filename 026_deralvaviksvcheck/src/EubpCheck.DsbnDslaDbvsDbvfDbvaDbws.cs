@@ -28,7 +28,7 @@ namespace de.ralvavik.svcheck
 				EUBP_ADD_ERROR(record, first + 1);
 			}
 			pos += 4;
-			if (Misc.CompareBytes(data, pos, Misc.it, 0, 5) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayEUBP_, 0, 5) != 0)
 			{
 				EUBP_ADD_ERROR(record, first + 3);
 			}
@@ -116,7 +116,7 @@ namespace de.ralvavik.svcheck
 		/// </summary>
 		internal static int eubp_dsbn(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, int procedure, byte[] header, string processingDate)
 		{
-			if (Misc.CompareBytes(data, 0, Misc.ho, 0, 4) != 0)
+			if (Misc.CompareBytes(data, 0, Misc.m_bytearrayDSBN, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(record, 248);
 			}
@@ -128,7 +128,7 @@ namespace de.ralvavik.svcheck
 		/// </summary>
 		internal static int eubp_dsla(Misc.ErrorRecord record, Misc.Return_pfd_svchk_ds_ncsz result, byte[] data, int procedure, byte[] header, string processingDate)
 		{
-			if (Misc.CompareBytes(data, 0, Misc.hw, 0, 4) != 0)
+			if (Misc.CompareBytes(data, 0, Misc.m_bytearrayDSLA, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(record, 476);
 			}
@@ -150,22 +150,22 @@ namespace de.ralvavik.svcheck
 
 		internal static int eubp_dbvs(Misc.ErrorRecord record, byte[] data, int offset, int length, int version)
 		{
-			return eubp_block(record, data, offset, length, Misc.gv, EUBP_DBVS_MIN_LENGTH, 1053, 1079);
+			return eubp_block(record, data, offset, length, Misc.m_bytearrayDBVS, EUBP_DBVS_MIN_LENGTH, 1053, 1079);
 		}
 
 		internal static int eubp_dbvf(Misc.ErrorRecord record, byte[] data, int offset, int length)
 		{
-			return eubp_block(record, data, offset, length, Misc.du, EUBP_DBVF_MIN_LENGTH, 1080, 1127);
+			return eubp_block(record, data, offset, length, Misc.m_bytearrayDBVF, EUBP_DBVF_MIN_LENGTH, 1080, 1127);
 		}
 
 		internal static int eubp_dbva(Misc.ErrorRecord record, byte[] data, int offset, int length)
 		{
-			return eubp_block(record, data, offset, length, Misc.gr, EUBP_DBVA_MIN_LENGTH, 1128, 1175);
+			return eubp_block(record, data, offset, length, Misc.m_bytearrayDBVA, EUBP_DBVA_MIN_LENGTH, 1128, 1175);
 		}
 
 		internal static int ValidateDbwsRecord(Misc.ErrorRecord record, byte[] data, int offset, int length, int version)
 		{
-			return eubp_block(record, data, offset, length, Misc.dx, version < 4 ? EUBP_DBWS_MIN_LENGTH : EUBP_DBWS_MIN_LENGTH_V2, 1346, 1430);
+			return eubp_block(record, data, offset, length, Misc.m_bytearrayDBWS, version < 4 ? EUBP_DBWS_MIN_LENGTH : EUBP_DBWS_MIN_LENGTH_V2, 1346, 1430);
 		}
 	}
 }

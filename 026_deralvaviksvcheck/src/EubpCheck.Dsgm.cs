@@ -18,12 +18,12 @@ namespace de.ralvavik.svcheck
 			int number;
 			if (data_rec_length < EUBP_DSGM_MIN_LENGTH)
 				return Misc.pfd_svchk_add_error(record, 1602);
-			if (Misc.CompareBytes(data, offset, Misc.ih, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDSGM, 0, 4) != 0)
 				return Misc.pfd_svchk_add_error(record, 1600);
 			if ((recordType != 63) && (recordType != 64))
 				EUBP_ADD_ERROR(record, 1601);
 			offset += 4;
-			if (Misc.CompareBytes(data, offset, Misc.it, 0, 5) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayEUBP_, 0, 5) != 0)
 			{
 				EUBP_ADD_ERROR(record, 1603);
 			}
@@ -458,9 +458,9 @@ namespace de.ralvavik.svcheck
 			{
 				while (trailerCount > 0)
 				{
-					// Each trailer must start with the Misc.eq marker. eubp_dbfe returning 9 ends
+					// Each trailer must start with the Misc.m_bytearrayDBFE marker. eubp_dbfe returning 9 ends
 					// the whole check.
-					if ((Misc.pfd_svchk_isdb(Misc.eq, 0, data, offset, data_rec_length) == 0))
+					if ((Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, offset, data_rec_length) == 0))
 					{
 						return Misc.pfd_svchk_add_error(record, 1602);
 					}
@@ -474,7 +474,7 @@ namespace de.ralvavik.svcheck
 					trailerCount += -1;
 				}
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, offset, data_rec_length) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, offset, data_rec_length) != 0)
 			{
 				return Misc.pfd_svchk_add_error(record, 1602);
 			}

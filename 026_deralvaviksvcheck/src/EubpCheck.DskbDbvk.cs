@@ -21,14 +21,14 @@ namespace de.ralvavik.svcheck
             if (remaining < EUBP_DSKB_MIN_LENGTH)
                 return Misc.pfd_svchk_add_error(errors, 1524);
 
-            if (Misc.CompareBytes(data, pos, Misc.ht, 0, 4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSKB, 0, 4) != 0)
                 return Misc.pfd_svchk_add_error(errors, 1522);
             pos += 4;
 
             if (procedure < 61 || procedure > 64)
                 EUBP_ADD_ERROR(errors, 1523);
 
-            if (Misc.CompareBytes(data, pos, Misc.it, 0, 5) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayEUBP_, 0, 5) != 0)
                 EUBP_ADD_ERROR(errors, 1525);
             pos += 5;
 
@@ -377,7 +377,7 @@ namespace de.ralvavik.svcheck
                 // is treated as a length error.
                 for (; attachmentCount > 0; attachmentCount--)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) == 0)
                         return Misc.pfd_svchk_add_error(errors, 1524);
                     // A 9 from the sub-record check is passed straight back and stops all further
                     // checking.
@@ -388,7 +388,7 @@ namespace de.ralvavik.svcheck
                     result.m_iDataLength += 76;
                 }
             }
-            else if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) != 0)
+            else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) != 0)
             {
                 return Misc.pfd_svchk_add_error(errors, 1524);
             }
@@ -428,7 +428,7 @@ namespace de.ralvavik.svcheck
             if (length < 128 && !(shortRecordAllowed && length >= 125))
                 return Misc.pfd_svchk_add_error(errors, 1052);
 
-            if (Misc.CompareBytes(data, pos, Misc.gs, 0, 4) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBVK, 0, 4) != 0)
                 return Misc.pfd_svchk_add_error(errors, 1026);
             pos += 4;
 
@@ -468,7 +468,7 @@ namespace de.ralvavik.svcheck
             // to be numeric.
             if (version < 4)
             {
-                if (Misc.CompareBytes(data, pos, Misc.ar, 0, 10) != 0)
+                if (Misc.CompareBytes(data, pos, Misc.m_bytearray0000000000, 0, 10) != 0)
                     EUBP_ADD_ERROR(errors, 1045);
             }
             else if (!Misc.pfd_svchk_is_num(data, pos, 10))
@@ -480,14 +480,14 @@ namespace de.ralvavik.svcheck
             if (data[pos] != ' ' && data[pos] != '+' && data[pos] != '-')
                 EUBP_ADD_ERROR(errors, 1047);
             pos++;
-            if (Misc.CompareBytes(data, pos, Misc.ar, 0, 10) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearray0000000000, 0, 10) != 0)
                 EUBP_ADD_ERROR(errors, 1048);
             pos += 10;
 
             if (data[pos] != ' ' && data[pos] != '+' && data[pos] != '-')
                 EUBP_ADD_ERROR(errors, 1049);
             pos++;
-            if (Misc.CompareBytes(data, pos, Misc.ar, 0, 10) != 0)
+            if (Misc.CompareBytes(data, pos, Misc.m_bytearray0000000000, 0, 10) != 0)
                 EUBP_ADD_ERROR(errors, 1050);
             pos += 10;
 

@@ -45,14 +45,14 @@ namespace de.ralvavik.svcheck
             }
             //-------------
             // Nachrichtentyp
-            if (Misc.CompareBytes(i, i_p, Misc.hu, 0, 4) != 0)
+            if (Misc.CompareBytes(i, i_p, Misc.m_bytearrayDSKO, 0, 4) != 0)
                 EUBP_ADD_ERROR(b, 16);
             // Kopfsatzinformation
             if (l != 61 && l != 62 && l != 63 && l != 64)
                 EUBP_ADD_ERROR(b, 18);
             i_p += 4;
             // Namespace
-            if (Misc.CompareBytes(i, i_p, Misc.it, 0, 5) != 0)
+            if (Misc.CompareBytes(i, i_p, Misc.m_bytearrayEUBP_, 0, 5) != 0)
                 EUBP_ADD_ERROR(b, 19);
             i_p += 5;
             // IK Softwarehaus
@@ -337,7 +337,7 @@ namespace de.ralvavik.svcheck
                     // block found also raises the expected data length by 76.
                     while (pf_atyp > 0)
                     {
-                        if (Misc.pfd_svchk_isdb(Misc.eq, 0, i, i_p, d_dd) == 0)
+                        if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, i, i_p, d_dd) == 0)
                             return Misc.pfd_svchk_add_error(b, 17);
                         if (eubp_dbfe(b, i, i_p, d_dd) == 9)
                             return 9;
@@ -401,7 +401,7 @@ namespace de.ralvavik.svcheck
                 return Misc.pfd_svchk_add_error(b, 52);
             // A wrong message type ends the check at once, since the rest of the layout cannot be
             // trusted.
-            if (Misc.CompareBytes(i, i_p, Misc.hj, 0, 4) != 0)
+            if (Misc.CompareBytes(i, i_p, Misc.m_bytearrayDSAG, 0, 4) != 0)
                 return Misc.pfd_svchk_add_error(b, 50);
             switch (l)
             {
@@ -415,7 +415,7 @@ namespace de.ralvavik.svcheck
                     break;
             }
             i_p += 4;
-            if (Misc.CompareBytes(i, i_p, Misc.it, 0, 5) != 0)
+            if (Misc.CompareBytes(i, i_p, Misc.m_bytearrayEUBP_, 0, 5) != 0)
                 EUBP_ADD_ERROR(b, 53);
             i_p += 5;
             tmp_int = Misc.pfd_svchk_get_bbnr(i, i_p, 8);
@@ -749,7 +749,7 @@ namespace de.ralvavik.svcheck
                 // pruefkassen geben durchsatzinformation an
                 if (pf_ktyp == 1)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.gb, 0, i, i_p, d_dd) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBS1, 0, i, i_p, d_dd) == 0)
                         return Misc.pfd_svchk_add_error(b, 84);
                     pfd_svchk_eubp_dbs1_return retEBS = new pfd_svchk_eubp_dbs1_return();
                     retEBS = ValidateEubpDbs1(b, i, i_p, d_dd);
@@ -769,7 +769,7 @@ namespace de.ralvavik.svcheck
                 // ergZusatz serves as the number of 76-byte DBFE blocks required when ergTyp is 1.
                 while (ergZusatz > 0)
                 {
-                    if (Misc.pfd_svchk_isdb(Misc.eq, 0, i, i_p, d_dd) == 0)
+                    if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, i, i_p, d_dd) == 0)
                         return Misc.pfd_svchk_add_error(b, 52);
                     if (eubp_dbfe(b, i, i_p, d_dd) == 9)
                         return 9;
@@ -782,7 +782,7 @@ namespace de.ralvavik.svcheck
             else
             {
                 // With ergTyp 0, or -1 after an error, a DBFE block found here is an error.
-                if (Misc.pfd_svchk_isdb(Misc.eq, 0, i, i_p, d_dd) != 0)
+                if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, i, i_p, d_dd) != 0)
                     return Misc.pfd_svchk_add_error(b, 52);
             }
             if (d_dd > 0)

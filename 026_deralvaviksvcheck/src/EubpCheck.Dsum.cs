@@ -15,7 +15,7 @@ namespace de.ralvavik.svcheck
 			{
 				return Misc.pfd_svchk_add_error(errors, 1654);
 			}
-			if (Misc.CompareBytes(data, pos, Misc.ii, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSUM, 0, 4) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 1652);
 			}
@@ -24,7 +24,7 @@ namespace de.ralvavik.svcheck
 				EUBP_ADD_ERROR(errors, 1653);
 			}
 			pos += 4;
-			if (Misc.CompareBytes(data, pos, Misc.it, 0, 5) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayEUBP_, 0, 5) != 0)
 			{
 				EUBP_ADD_ERROR(errors, 1655);
 			}
@@ -573,7 +573,7 @@ namespace de.ralvavik.svcheck
 					}
 					// Each announced block must start where the last entry ended. A failed block
 					// check with result 9 ends the whole check, and each block takes 76 bytes.
-					if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) == 0)
+					if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) == 0)
 					{
 						return Misc.pfd_svchk_add_error(errors, 1654);
 					}
@@ -587,7 +587,7 @@ namespace de.ralvavik.svcheck
 					blockCount--;
 				}
 			}
-			else if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) != 0)
+			else if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) != 0)
 			{
 				return Misc.pfd_svchk_add_error(errors, 1654);
 			}

@@ -19,7 +19,7 @@ namespace de.ralvavik.svcheck
             // A non-null result means the requested character set is not accepted for this record
             // kind. That result is already the message list, so it is returned as is with a count
             // of 1 and the record is never examined.
-            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hk, 76);
+            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSAN, 76);
             if (ds.m_strarrayDbfe != null)
             {
                 ds.m_iErrorCount = 1;
@@ -84,7 +84,7 @@ namespace de.ralvavik.svcheck
         {
             Misc.ErrorRecord pd = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz ds = new Misc.Return_pfd_svchk_ds_ncsz();
-            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hq, 76);
+            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSEK, 76);
             if (ds.m_strarrayDbfe != null)
             {
                 ds.m_iErrorCount = 1;
@@ -115,7 +115,7 @@ namespace de.ralvavik.svcheck
         {
             Misc.ErrorRecord pd = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz ds = new Misc.Return_pfd_svchk_ds_ncsz();
-            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.ig, 76);
+            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSSM, 76);
             if (ds.m_strarrayDbfe != null)
             {
                 ds.m_iErrorCount = 1;
@@ -146,7 +146,7 @@ namespace de.ralvavik.svcheck
         {
             Misc.ErrorRecord pd = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz ds = new Misc.Return_pfd_svchk_ds_ncsz();
-            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.ih, 76);
+            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSGM, 76);
             if (ds.m_strarrayDbfe != null)
             {
                 ds.m_iErrorCount = 1;
@@ -177,7 +177,7 @@ namespace de.ralvavik.svcheck
         {
             Misc.ErrorRecord pd = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz ds = new Misc.Return_pfd_svchk_ds_ncsz();
-            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.ii, 76);
+            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSUM, 76);
             if (ds.m_strarrayDbfe != null)
             {
                 ds.m_iErrorCount = 1;
@@ -208,7 +208,7 @@ namespace de.ralvavik.svcheck
         {
             Misc.ErrorRecord pd = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz ds = new Misc.Return_pfd_svchk_ds_ncsz();
-            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.ho, 76);
+            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSBN, 76);
             if (ds.m_strarrayDbfe != null)
             {
                 ds.m_iErrorCount = 1;
@@ -263,7 +263,7 @@ namespace de.ralvavik.svcheck
         {
             Misc.ErrorRecord pd = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz ds = new Misc.Return_pfd_svchk_ds_ncsz();
-            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hw, 76);
+            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSLA, 76);
             if (ds.m_strarrayDbfe != null)
             {
                 ds.m_iErrorCount = 1;
@@ -294,7 +294,7 @@ namespace de.ralvavik.svcheck
         {
             Misc.ErrorRecord pd = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz ds = new Misc.Return_pfd_svchk_ds_ncsz();
-            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.ht, 76);
+            ds.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSKB, 76);
             if (ds.m_strarrayDbfe != null)
             {
                 ds.m_iErrorCount = 1;

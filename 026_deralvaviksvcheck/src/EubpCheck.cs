@@ -155,13 +155,13 @@ namespace de.ralvavik.svcheck
 			// An unknown five-byte identifier still logs error 1 and leaves vfmm at 0. With vfmm
 			// 0, the role-specific sender and receiver checks and the timestamp check below are
 			// all skipped.
-			if (Misc.CompareBytes(data, pos, Misc.ch, 0, 5) == 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayAGBPL, 0, 5) == 0)
 				vfmm = 61;
-			else if (Misc.CompareBytes(data, pos, Misc.cg, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayAGBPF, 0, 5) == 0)
 				vfmm = 62;
-			else if (Misc.CompareBytes(data, pos, Misc.jz, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayRVBPL, 0, 5) == 0)
 				vfmm = 63;
-			else if (Misc.CompareBytes(data, pos, Misc.jy, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayRVBPF, 0, 5) == 0)
 				vfmm = 64;
 			else
 			{
@@ -396,9 +396,9 @@ namespace de.ralvavik.svcheck
 			{
 				if (v >= 4)
 				{
-				    if (Misc.CompareBytes((xxx == null?data:xxx), (xxx == null?pos:0), Misc.bd, 0, 8) != 0)
+				    if (Misc.CompareBytes((xxx == null?data:xxx), (xxx == null?pos:0), Misc.m_bytearray3_0_0___, 0, 8) != 0)
 				    {
-                        if (Misc.CompareBytes((xxx == null?data:xxx), (xxx == null?pos:0), Misc.be, 0, 8) != 0)
+                        if (Misc.CompareBytes((xxx == null?data:xxx), (xxx == null?pos:0), Misc.m_bytearray3_1_0___, 0, 8) != 0)
                         {
                             EubpCheck.EUBP_ADD_ERROR(chk, 14);
                         }
@@ -406,7 +406,7 @@ namespace de.ralvavik.svcheck
 				}
 				else
 				{
-                    if (Misc.CompareBytes((xxx == null?data:xxx), (xxx == null?pos:0), Misc.bd, 0, 8) != 0)
+                    if (Misc.CompareBytes((xxx == null?data:xxx), (xxx == null?pos:0), Misc.m_bytearray3_0_0___, 0, 8) != 0)
                         EubpCheck.EUBP_ADD_ERROR(chk, 14);
 				}
 			}
@@ -414,9 +414,9 @@ namespace de.ralvavik.svcheck
 			{
                 if (v >= 4)
                 {
-                    if (Misc.CompareBytes((xxx == null?data:xxx), (xxx == null?pos:0), Misc.bf, 0, 8) != 0)
+                    if (Misc.CompareBytes((xxx == null?data:xxx), (xxx == null?pos:0), Misc.m_bytearray1_0_0___, 0, 8) != 0)
                     {
-                        if (Misc.CompareBytes((xxx == null?data:xxx), (xxx == null?pos:0), Misc.bg, 0, 8) != 0)
+                        if (Misc.CompareBytes((xxx == null?data:xxx), (xxx == null?pos:0), Misc.m_bytearray1_1_0___, 0, 8) != 0)
                         {
                             EubpCheck.EUBP_ADD_ERROR(chk, 14);
                         }
@@ -424,7 +424,7 @@ namespace de.ralvavik.svcheck
                 }
                 else
                 {
-                    if (Misc.CompareBytes((xxx == null?data:xxx), (xxx == null?pos:0), Misc.bf, 0, 8) != 0)
+                    if (Misc.CompareBytes((xxx == null?data:xxx), (xxx == null?pos:0), Misc.m_bytearray1_0_0___, 0, 8) != 0)
                         EubpCheck.EUBP_ADD_ERROR(chk, 14);
                 }
 			}
@@ -449,10 +449,10 @@ namespace de.ralvavik.svcheck
 				{
 					if ((int)data[pos] != ' ')
 					{
-						// A block must start with the identifier in Misc.eq. Any other non-blank
+						// A block must start with the identifier in Misc.m_bytearrayDBFE. Any other non-blank
 						// byte ends the check at once with error 1722, and later bytes are not
 						// looked at.
-						if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, left) != 0)
+						if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, left) != 0)
 						    return Misc.pfd_svchk_add_error(chk, 1722);
 						// A return of 9 from the block check is passed straight up and ends the
 						// scan. Any other return, even after an error was logged, lets the loop go
@@ -499,7 +499,7 @@ namespace de.ralvavik.svcheck
 			}
 			// A wrong block identifier logs error 1708. The stop result 9 from that call is passed
 			// on so the caller ends its scan.
-			if (Misc.CompareBytes(data, offset, Misc.eq, 0, 4) != 0)
+			if (Misc.CompareBytes(data, offset, Misc.m_bytearrayDBFE, 0, 4) != 0)
 			{
 				if (Misc.pfd_svchk_add_error(chk, 1708) == 9)
 					return 9;
@@ -529,7 +529,7 @@ namespace de.ralvavik.svcheck
 				}
 			}
 
-			if (Misc.CompareBytes(data, pos, Misc.jq, 0, 4) != 0) EubpCheck.EUBP_ADD_ERROR(chk, 1710);
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayNCSZ, 0, 4) != 0) EubpCheck.EUBP_ADD_ERROR(chk, 1710);
 			pos += 4;
 
 			// If header data is given, each trailer field must match the same field saved from the
@@ -605,7 +605,7 @@ namespace de.ralvavik.svcheck
 				{
 					if ((int)data[pos] != ' ')
 					{
-						if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, left) != 0)
+						if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, left) != 0)
 							return Misc.pfd_svchk_add_error(chk, 1722);
 						if (eubp_dbfe(chk, data, pos, left) == 9)
 							return 9;

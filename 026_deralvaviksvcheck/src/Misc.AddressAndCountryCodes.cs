@@ -2,7 +2,7 @@ namespace de.ralvavik.svcheck
 {
 	/// <summary>
 	/// Address fields (street, house number, postal code, city, address supplement) with the
-	/// PFD_SVCHK_STR_/HAUSNR_/PLZ_/ORT_/ADRZUS_ codes of Misc.cs, and the country codes of
+	/// PFD_SVCHK_STR_/HAUSNR_/PLZ_/ORT_/ADRZUS_ codes of Misc.m_bytearrayBEMEL, and the country codes of
 	/// LkzTable. Address type 0 is a German address (country code "D"), 1 a foreign one.
 	/// </summary>
 	public partial class Misc : java.lang.Object
@@ -42,7 +42,7 @@ namespace de.ralvavik.svcheck
 			length = pfd_svchk_string_length(data, offset, length);
 			result.m_iLength = length;
 			result.m_iAddressType = 1;
-			if (length == 3 && CompareBytes(data, offset, js, 0, 3) == 0)
+			if (length == 3 && CompareBytes(data, offset, m_bytearrayOFW, 0, 3) == 0)
 			{
 				result.m_iReturn = PFD_SVCHK_LDKZ_OFW;
 				return result;

@@ -3,7 +3,7 @@ using System.Text;
 namespace de.ralvavik.svcheck
 {
 	/// <summary>
-	/// The data that Misc.cs declares and leaves unfilled: the byte tags (their contents are the
+	/// The data that Misc.m_bytearrayBEMEL declares and leaves unfilled: the byte tags (their contents are the
 	/// names of the Misc.TagProperties* properties that hand them out, "_" standing for a blank, or a dot
 	/// between digits), the month lengths, the name words and the character tables for
 	/// ISO-8859-1 and CP850, plus the descriptive names some callers use for the same tags.

@@ -45,7 +45,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 0);
 			}
 			pos += 4;
-			if (Misc.CompareBytes(data, pos, Misc.di, 0, 5) == 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBWNAC, 0, 5) == 0)
 			{
 				// m_iVFMM stays 0 unless the procedure field matches, so callers can read 0 as
 				// "procedure not recognised".
@@ -192,11 +192,11 @@ namespace de.ralvavik.svcheck
 			int procedure;
 			// Two procedure codes are accepted. The numeric value stored in m_iVFMM (48 or 59)
 			// tells later record checks which procedure the file belongs to.
-			if (Misc.CompareBytes(data, pos, Misc.di, 0, 5) == 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBWNAC, 0, 5) == 0)
 			{
 				procedure = 48;
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.jh, 0, 5) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearrayKVTAG, 0, 5) == 0)
 			{
 				procedure = 59;
 			}
@@ -405,7 +405,7 @@ namespace de.ralvavik.svcheck
 					return Misc.pfd_svchk_add_error(record, 302);
 				}
 			}
-			if (Misc.CompareBytes(data, pos, Misc.jq, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayNCSZ, 0, 4) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 280);
 			}
@@ -573,7 +573,7 @@ namespace de.ralvavik.svcheck
 					return Misc.pfd_svchk_add_error(record, 302);
 				}
 			}
-			if (Misc.CompareBytes(data, pos, Misc.jq, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayNCSZ, 0, 4) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 280);
 			}
@@ -712,7 +712,7 @@ namespace de.ralvavik.svcheck
 					return Misc.pfd_svchk_add_error(record, 38);
 				}
 			}
-			if (Misc.CompareBytes(data, pos, Misc.hu, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSKO, 0, 4) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 40);
 			}
@@ -723,7 +723,7 @@ namespace de.ralvavik.svcheck
 			{
 				SELRETOR_ADD_ERROR(record, 14);
 			}
-			if (Misc.CompareBytes(data, pos, Misc.di, 0, 5) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBWNAC, 0, 5) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 41);
 			}
@@ -1120,11 +1120,11 @@ namespace de.ralvavik.svcheck
 				if (dbfeFlag > 0)
 				{
 					// Each announced sub-record is 76 bytes and must start with the identifier in
-					// Misc.eq. m_iDataLength grows by 76 for each one, so callers get the total
+					// Misc.m_bytearrayDBFE. m_iDataLength grows by 76 for each one, so callers get the total
 					// consumed length. Example: a count of 2 turns 415 into 567.
 					while (dbfeCount > 0)
 					{
-						if (Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, remaining) == 0)
+						if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, remaining) == 0)
 						{
 							return Misc.pfd_svchk_add_error(record, 38);
 						}
@@ -1186,7 +1186,7 @@ namespace de.ralvavik.svcheck
 			}
 			// add_error returns 9 when the maximum error count is reached. Only then does this
 			// method return 9 instead of the current count.
-			if (Misc.CompareBytes(data, pos, Misc.eq, 0, 4) != 0 && Misc.pfd_svchk_add_error(record, 279) == 9)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDBFE, 0, 4) != 0 && Misc.pfd_svchk_add_error(record, 279) == 9)
 			{
 				return 9;
 			}
@@ -1221,12 +1221,12 @@ namespace de.ralvavik.svcheck
 					return Misc.pfd_svchk_add_error(record, 50);
 				}
 			}
-			if (Misc.CompareBytes(data, pos, Misc.df, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBW02, 0, 4) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 272);
 			}
 			pos += 4;
-			if (Misc.CompareBytes(data, pos, Misc.di, 0, 5) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBWNAC, 0, 5) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 52);
 			}
@@ -1429,9 +1429,9 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 127);
 			}
 			pos++;
-			// This field must equal the fixed 11-byte pattern in Misc.at. The same rule applies at
-			// the two other fields that are compared with Misc.at.
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			// This field must equal the fixed 11-byte pattern in Misc.m_bytearray00000000000. The same rule applies at
+			// the two other fields that are compared with Misc.m_bytearray00000000000.
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 129);
 			}
@@ -1521,7 +1521,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 165);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 167);
 			}
@@ -1571,7 +1571,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 189);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 191);
 			}
@@ -1778,12 +1778,12 @@ namespace de.ralvavik.svcheck
 					return Misc.pfd_svchk_add_error(record, 50);
 				}
 			}
-			if (Misc.CompareBytes(data, pos, Misc.df, 0, 4) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBW02, 0, 4) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 272);
 			}
 			pos += 4;
-			if (Misc.CompareBytes(data, pos, Misc.di, 0, 5) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearrayBWNAC, 0, 5) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 273);
 			}
@@ -2007,12 +2007,12 @@ namespace de.ralvavik.svcheck
 			pos++;
 			int companyNumber = Misc.pfd_svchk_get_int(data, pos, 8);
 			// The company number must also not begin with any of the three 3-byte prefixes in
-			// Misc.ba, Misc.bb and Misc.bc.
+			// Misc.m_bytearray106, Misc.m_bytearray107 and Misc.m_bytearray108.
 			if (companyNumber == -1 || Misc.pfd_svchk_betrnr(companyNumber, 1L, 0) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 94);
 			}
-			else if (Misc.CompareBytes(data, pos, Misc.ba, 0, 3) == 0 || Misc.CompareBytes(data, pos, Misc.bb, 0, 3) == 0 || Misc.CompareBytes(data, pos, Misc.bc, 0, 3) == 0)
+			else if (Misc.CompareBytes(data, pos, Misc.m_bytearray106, 0, 3) == 0 || Misc.CompareBytes(data, pos, Misc.m_bytearray107, 0, 3) == 0 || Misc.CompareBytes(data, pos, Misc.m_bytearray108, 0, 3) == 0)
 			{
 				SELRETOR_ADD_ERROR(record, 94);
 			}
@@ -2256,19 +2256,19 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 136);
 			}
 			pos++;
-			// Before version 11 this field must equal the Misc.at pattern. From version 11 it must
+			// Before version 11 this field must equal the Misc.m_bytearray00000000000 pattern. From version 11 it must
 			// be numeric, unless the start date lies before 2015, in which case the pattern is
 			// still required.
 			if (recordVersion < 11)
 			{
-				if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+				if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 				{
 					SELRETOR_ADD_ERROR(record, 138);
 				}
 			}
 			else if (periodStart != -1 && periodStart < 20150101)
 			{
-				if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+				if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 				{
 					SELRETOR_ADD_ERROR(record, 140);
 				}
@@ -2420,7 +2420,7 @@ namespace de.ralvavik.svcheck
 				SELRETOR_ADD_ERROR(record, 178);
 			}
 			pos++;
-			if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+			if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 			{
 				SELRETOR_ADD_ERROR(record, 180);
 			}
@@ -2484,14 +2484,14 @@ namespace de.ralvavik.svcheck
 			pos++;
 			if (recordVersion < 11)
 			{
-				if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+				if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 				{
 					SELRETOR_ADD_ERROR(record, 200);
 				}
 			}
 			else if (periodStart != -1 && periodStart < 20150101)
 			{
-				if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+				if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 				{
 					SELRETOR_ADD_ERROR(record, 202);
 				}
@@ -2580,7 +2580,7 @@ namespace de.ralvavik.svcheck
 					}
 					else if (periodStart > 20081231)
 					{
-						if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) == 0 && Misc.CompareBytes(data, 138, Misc.at, 0, 11) != 0 && processing.m_iVerarbDate < 20140101)
+						if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) == 0 && Misc.CompareBytes(data, 138, Misc.m_bytearray00000000000, 0, 11) != 0 && processing.m_iVerarbDate < 20140101)
 						{
 							SELRETOR_ADD_ERROR(record, 223);
 						}
@@ -2590,7 +2590,7 @@ namespace de.ralvavik.svcheck
 						}
 					}
 				}
-				else if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+				else if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 				{
 					SELRETOR_ADD_ERROR(record, 221);
 				}
@@ -2613,7 +2613,7 @@ namespace de.ralvavik.svcheck
 							SELRETOR_ADD_ERROR(record, 231);
 						}
 					}
-					else if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) == 0 && Misc.CompareBytes(data, 162, Misc.at, 0, 11) != 0 && processing.m_iVerarbDate < 20140101)
+					else if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) == 0 && Misc.CompareBytes(data, 162, Misc.m_bytearray00000000000, 0, 11) != 0 && processing.m_iVerarbDate < 20140101)
 					{
 						SELRETOR_ADD_ERROR(record, 232);
 					}
@@ -2622,7 +2622,7 @@ namespace de.ralvavik.svcheck
 						SELRETOR_ADD_ERROR(record, 233);
 					}
 				}
-				else if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+				else if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 				{
 					SELRETOR_ADD_ERROR(record, 230);
 				}
@@ -2645,7 +2645,7 @@ namespace de.ralvavik.svcheck
 							SELRETOR_ADD_ERROR(record, 239);
 						}
 					}
-					else if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) == 0 && Misc.CompareBytes(data, 330, Misc.at, 0, 11) != 0 && processing.m_iVerarbDate < 20140101)
+					else if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) == 0 && Misc.CompareBytes(data, 330, Misc.m_bytearray00000000000, 0, 11) != 0 && processing.m_iVerarbDate < 20140101)
 					{
 						SELRETOR_ADD_ERROR(record, 240);
 					}
@@ -2654,7 +2654,7 @@ namespace de.ralvavik.svcheck
 						SELRETOR_ADD_ERROR(record, 241);
 					}
 				}
-				else if (Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+				else if (Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 				{
 					SELRETOR_ADD_ERROR(record, 238);
 				}
@@ -2800,10 +2800,10 @@ namespace de.ralvavik.svcheck
 				if (receiverNumber != -1)
 				{
 					// This exemption list is applied to the final amount, which must match the
-					// Misc.at pattern unless the receiver is exempt. An unreadable receiver (-1)
+					// Misc.m_bytearray00000000000 pattern unless the receiver is exempt. An unreadable receiver (-1)
 					// skips the check.
 					bool exempt = receiverNumber == 98000001 || receiverNumber == 98000006 || receiverNumber == 98094032 || receiverNumber == 98094037 || receiverNumber == 99086875 || ((record.m_iFlags & 4) != 0 && receiverNumber == 99300933);
-					if (!exempt && Misc.CompareBytes(data, pos, Misc.at, 0, 11) != 0)
+					if (!exempt && Misc.CompareBytes(data, pos, Misc.m_bytearray00000000000, 0, 11) != 0)
 					{
 						SELRETOR_ADD_ERROR(record, 270);
 					}
@@ -2882,7 +2882,7 @@ namespace de.ralvavik.svcheck
 		{
 			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
 			Misc.ErrorRecord record = new Misc.ErrorRecord();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.jq, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayNCSZ, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -2912,7 +2912,7 @@ namespace de.ralvavik.svcheck
 		{
 			Misc.ErrorRecord record = new Misc.ErrorRecord();
 			Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hu, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSKO, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;
@@ -2942,7 +2942,7 @@ namespace de.ralvavik.svcheck
 		{
 			Misc.ErrorRecord record = new Misc.ErrorRecord();
 			Misc.Return_pfd_svchk_bnw result = new Misc.Return_pfd_svchk_bnw();
-			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.df, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
+			result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayBW02, PFD_SVCHK_SELRETOR_DBFE_LENGTH);
 			if (result.m_strarrayDbfe != null)
 			{
 				result.m_iErrorCount = 1;

@@ -290,7 +290,7 @@ namespace de.ralvavik.svcheck {
                     return Misc.pfd_svchk_add_error(record, 205);
                 }
             }
-            if ((Misc.CompareBytes(data, pos, Misc.jq, 0, 4) != 0)) {
+            if ((Misc.CompareBytes(data, pos, Misc.m_bytearrayNCSZ, 0, 4) != 0)) {
                 TORRITOR_ADD_ERROR(record, 193);
             }
             pos = (pos + 4);
@@ -402,7 +402,7 @@ namespace de.ralvavik.svcheck {
                     }
                 }
             }
-            if ((Misc.CompareBytes(data, pos, Misc.hu, 0, 4) != 0)) {
+            if ((Misc.CompareBytes(data, pos, Misc.m_bytearrayDSKO, 0, 4) != 0)) {
                 TORRITOR_ADD_ERROR(record, 14);
             }
             pos = (pos + 4);
@@ -670,10 +670,10 @@ namespace de.ralvavik.svcheck {
                     for (
                     ; (errorCount > 0); 
                     errorCount = (errorCount - 1)) {
-                        // Each error block must start with its identifier (Misc.eq). If that is
+                        // Each error block must start with its identifier (Misc.m_bytearrayDBFE). If that is
                         // missing, the whole record is rejected with error 48 and no further
                         // checks are made.
-                        if ((Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, length) == 0)) {
+                        if ((Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, length) == 0)) {
                             return Misc.pfd_svchk_add_error(record, 48);
                         }
                         // torritor_dbfe returns 9 only when the error list is full, so the value is
@@ -730,7 +730,7 @@ namespace de.ralvavik.svcheck {
                     return Misc.pfd_svchk_add_error(record, 192);
                 }
             }
-            if ((Misc.CompareBytes(data, offset, Misc.eq, 0, 4) != 0)) {
+            if ((Misc.CompareBytes(data, offset, Misc.m_bytearrayDBFE, 0, 4) != 0)) {
                 if ((Misc.pfd_svchk_add_error(record, 191) == 9)) {
                     return 9;
                 }
@@ -752,7 +752,7 @@ namespace de.ralvavik.svcheck {
             if ((length < 494)) {
                 return Misc.pfd_svchk_add_error(record, 119);
             }
-            if ((Misc.CompareBytes(data, pos, Misc.im, 0, 4) != 0)) {
+            if ((Misc.CompareBytes(data, pos, Misc.m_bytearrayDSLN, 0, 4) != 0)) {
                 TORRITOR_ADD_ERROR(record, 50);
             }
             pos = (pos + 4);
@@ -1106,12 +1106,12 @@ namespace de.ralvavik.svcheck {
                 }
                 pos = (pos + 2);
             }
-            // The 3-byte field may be blank. If it is not blank, it must equal Misc.bw, and then
+            // The 3-byte field may be blank. If it is not blank, it must equal Misc.m_bytearrayA09, and then
             // hasMarker is 1. A marker also forbids non-zero amounts in the wage blocks (error
             // 115).
             global::System.Int32 hasMarker = 0;
             if (!(Misc.pfd_svchk_is_empty(data, pos, 3))) {
-                if ((Misc.CompareBytes(data, pos, Misc.bw, 0, 3) != 0)) {
+                if ((Misc.CompareBytes(data, pos, Misc.m_bytearrayA09, 0, 3) != 0)) {
                     TORRITOR_ADD_ERROR(record, 104);
                 }
                 else {
@@ -1257,7 +1257,7 @@ namespace de.ralvavik.svcheck {
             // padding.
             length = (length - (494 + (TORRITOR_DSLN_BLOCK_LENGTH * blockCount)));
             if ((hasContactBlock == 1)) {
-                if ((Misc.pfd_svchk_isdb(Misc.dt, 0, data, pos, length) == 0)) {
+                if ((Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAP, 0, data, pos, length) == 0)) {
                     return Misc.pfd_svchk_add_error(record, 119);
                 }
                 // torritor_dbap reports 9 only when the error list is full. The count it returns
@@ -1272,7 +1272,7 @@ namespace de.ralvavik.svcheck {
                 result.m_iDataLength = (result.m_iDataLength + TORRITOR_DBAP_LENGTH);
             }
             if ((hasFieldUnits == 1)) {
-                if ((Misc.pfd_svchk_isdb(Misc.eo, 0, data, pos, length) == 0)) {
+                if ((Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFU, 0, data, pos, length) == 0)) {
                     return Misc.pfd_svchk_add_error(record, 119);
                 }
                 TorritorCheck.pfd_svchk_torritor_dbfu_return fieldUnitResult = ValidateDbfuBlock(record, data, pos, length);
@@ -1290,7 +1290,7 @@ namespace de.ralvavik.svcheck {
                 for (
                 ; (errorCount > 0); 
                 errorCount = (errorCount - 1)) {
-                    if ((Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, length) == 0)) {
+                    if ((Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, length) == 0)) {
                         return Misc.pfd_svchk_add_error(record, 119);
                     }
                     if ((torritor_dbfe(record, data, pos, length) == 9)) {
@@ -1304,7 +1304,7 @@ namespace de.ralvavik.svcheck {
             else {
                 // With the error flag at 0 (or unreadable), an error block found here is rejected.
                 // pfd_svchk_isdb is assumed to return non-zero when the identifier is present.
-                if ((Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, length) != 0)) {
+                if ((Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, length) != 0)) {
                     return Misc.pfd_svchk_add_error(record, 119);
                 }
             }
@@ -1345,7 +1345,7 @@ namespace de.ralvavik.svcheck {
                     return result;
                 }
             }
-            if ((Misc.CompareBytes(data, offset, Misc.dt, 0, 4) != 0)) {
+            if ((Misc.CompareBytes(data, offset, Misc.m_bytearrayDBAP, 0, 4) != 0)) {
                 TORRITOR_ADD_ERROR(record, 179);
             }
             offset = (offset + 4);
@@ -1410,7 +1410,7 @@ namespace de.ralvavik.svcheck {
                     return result;
                 }
             }
-            if ((Misc.CompareBytes(data, offset, Misc.eo, 0, 4) != 0)) {
+            if ((Misc.CompareBytes(data, offset, Misc.m_bytearrayDBFU, 0, 4) != 0)) {
                 TORRITOR_ADD_ERROR(record, 186);
             }
             offset = (offset + 4);
@@ -1464,7 +1464,7 @@ namespace de.ralvavik.svcheck {
             if ((length < 463)) {
                 return Misc.pfd_svchk_add_error(record, 175);
             }
-            if ((Misc.CompareBytes(data, pos, Misc.ip, 0, 4) != 0)) {
+            if ((Misc.CompareBytes(data, pos, Misc.m_bytearrayDSAS, 0, 4) != 0)) {
                 TORRITOR_ADD_ERROR(record, 121);
             }
             pos = (pos + 4);
@@ -1799,7 +1799,7 @@ namespace de.ralvavik.svcheck {
             // tail rules apply as in ValidateDslnRecord.
             length = (length - 463);
             if ((hasContactBlock == 1)) {
-                if ((Misc.pfd_svchk_isdb(Misc.dt, 0, data, pos, length) == 0)) {
+                if ((Misc.pfd_svchk_isdb(Misc.m_bytearrayDBAP, 0, data, pos, length) == 0)) {
                     return Misc.pfd_svchk_add_error(record, 175);
                 }
                 TorritorCheck.pfd_svchk_torritor_dbap_return contactResult = torritor_dbap(record, data, pos, length);
@@ -1811,7 +1811,7 @@ namespace de.ralvavik.svcheck {
                 result.m_iDataLength = (result.m_iDataLength + TORRITOR_DBAP_LENGTH);
             }
             if ((hasFieldUnits == 1)) {
-                if ((Misc.pfd_svchk_isdb(Misc.eo, 0, data, pos, length) == 0)) {
+                if ((Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFU, 0, data, pos, length) == 0)) {
                     return Misc.pfd_svchk_add_error(record, 175);
                 }
                 TorritorCheck.pfd_svchk_torritor_dbfu_return fieldUnitResult = ValidateDbfuBlock(record, data, pos, length);
@@ -1827,7 +1827,7 @@ namespace de.ralvavik.svcheck {
                 for (
                 ; (errorCount > 0); 
                 errorCount = (errorCount - 1)) {
-                    if ((Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, length) == 0)) {
+                    if ((Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, length) == 0)) {
                         return Misc.pfd_svchk_add_error(record, 175);
                     }
                     if ((torritor_dbfe(record, data, pos, length) == 9)) {
@@ -1839,7 +1839,7 @@ namespace de.ralvavik.svcheck {
                 }
             }
             else {
-                if ((Misc.pfd_svchk_isdb(Misc.eq, 0, data, pos, length) != 0)) {
+                if ((Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, length) != 0)) {
                     return Misc.pfd_svchk_add_error(record, 175);
                 }
             }
@@ -1878,7 +1878,7 @@ namespace de.ralvavik.svcheck {
                     return Misc.pfd_svchk_add_error(record, 178);
                 }
             }
-            if ((Misc.CompareBytes(data, pos, Misc.iq, 0, 4) != 0)) {
+            if ((Misc.CompareBytes(data, pos, Misc.m_bytearrayDSSD, 0, 4) != 0)) {
                 TORRITOR_ADD_ERROR(record, 177);
             }
             pos = (pos + 4);
@@ -2013,7 +2013,7 @@ namespace de.ralvavik.svcheck {
         public static Misc.Return_pfd_svchk_ds_ncsz CheckNcsz(global::System.Int32 charset, global::System.Int32 flags, byte[] data, global::System.Int32 procedure, byte[] voszData, string processingDate, global::System.Int32 expectedCount) {
             Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
             Misc.ErrorRecord record = new Misc.ErrorRecord();
-            result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.jq, PFD_SVCHK_TORRITOR_DBFE_LENGTH);
+            result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayNCSZ, PFD_SVCHK_TORRITOR_DBFE_LENGTH);
             if ((result.m_strarrayDbfe != null)) {
                 result.m_iErrorCount = 1;
                 return result;
@@ -2039,7 +2039,7 @@ namespace de.ralvavik.svcheck {
         public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_torritor_dsko(global::System.Int32 charset, global::System.Int32 flags, byte[] data, global::System.Int32 procedure, byte[] voszData, string processingDate) {
             Misc.ErrorRecord record = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-            result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.hu, PFD_SVCHK_TORRITOR_DBFE_LENGTH);
+            result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSKO, PFD_SVCHK_TORRITOR_DBFE_LENGTH);
             if ((result.m_strarrayDbfe != null)) {
                 result.m_iErrorCount = 1;
                 return result;
@@ -2064,7 +2064,7 @@ namespace de.ralvavik.svcheck {
         public static Misc.Return_pfd_svchk_ds_ncsz CheckDsln(global::System.Int32 charset, global::System.Int32 flags, byte[] data, global::System.Int32 procedure, byte[] voszData, string processingDate) {
             Misc.ErrorRecord record = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-            result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.im, PFD_SVCHK_TORRITOR_DBFE_LENGTH);
+            result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSLN, PFD_SVCHK_TORRITOR_DBFE_LENGTH);
             if ((result.m_strarrayDbfe != null)) {
                 result.m_iErrorCount = 1;
                 return result;
@@ -2089,7 +2089,7 @@ namespace de.ralvavik.svcheck {
         public static Misc.Return_pfd_svchk_ds_ncsz pfd_svchk_torritor_dsas(global::System.Int32 charset, global::System.Int32 flags, byte[] data, global::System.Int32 procedure, byte[] voszData, string processingDate) {
             Misc.ErrorRecord record = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-            result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.ip, PFD_SVCHK_TORRITOR_DBFE_LENGTH);
+            result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSAS, PFD_SVCHK_TORRITOR_DBFE_LENGTH);
             if ((result.m_strarrayDbfe != null)) {
                 result.m_iErrorCount = 1;
                 return result;
@@ -2115,7 +2115,7 @@ namespace de.ralvavik.svcheck {
         public static Misc.Return_pfd_svchk_ds_ncsz CheckDssd(global::System.Int32 charset, global::System.Int32 flags, byte[] data, global::System.Int32 procedure, byte[] voszData, string processingDate) {
             Misc.ErrorRecord record = new Misc.ErrorRecord();
             Misc.Return_pfd_svchk_ds_ncsz result = new Misc.Return_pfd_svchk_ds_ncsz();
-            result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.iq, PFD_SVCHK_TORRITOR_DBFE_LENGTH);
+            result.m_strarrayDbfe = Misc.pfd_svchk_charset(charset, Misc.m_bytearrayDSSD, PFD_SVCHK_TORRITOR_DBFE_LENGTH);
             if ((result.m_strarrayDbfe != null)) {
                 result.m_iErrorCount = 1;
                 return result;
