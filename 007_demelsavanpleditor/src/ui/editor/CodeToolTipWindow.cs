@@ -678,14 +678,14 @@ namespace de.melsavan.pleditor.ui.editor
 							// Each prefix ends in a newline, so columns are not shifted.
 							switch (CodeToolTipWindow.editorTypeOf(window))
 							{
-							case 10:
+							case PLCodeEditorConfig.CONDITION_EDITOR:
 								@string = new global::java.lang.StringBuffer().append("RUECKGABE\n").append(CodeToolTipWindow.codeTextAreaOf(window).getText()).toString();
 								break;
-							case 20:
+							case PLCodeEditorConfig.RANGE_EDITOR:
 								@string = new global::java.lang.StringBuffer().append("RUECKGABE 1 IN {\n").append(CodeToolTipWindow.codeTextAreaOf(window).getText()).append("}")
 									.toString();
 								break;
-							case 30:
+							case PLCodeEditorConfig.SEQUENCE_EDITOR:
 								@string = new global::java.lang.StringBuffer().append("GIB\n").append(CodeToolTipWindow.codeTextAreaOf(window).getText()).append("\nAUS")
 									.toString();
 								break;

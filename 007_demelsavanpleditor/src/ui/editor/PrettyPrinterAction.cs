@@ -47,15 +47,15 @@ namespace de.melsavan.pleditor.ui.editor
                 // 1 IN {x}".
                 switch (global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessEditorType(editor))
                 {
-                    case 10:
+                    case global::de.melsavan.pleditor.ui.editor.PLCodeEditorConfig.CONDITION_EDITOR:
                         code = (new global::java.lang.StringBuffer()).append("RUECKGABE ").append(text).toString();
                         break;
 
-                    case 20:
+                    case global::de.melsavan.pleditor.ui.editor.PLCodeEditorConfig.RANGE_EDITOR:
                         code = (new global::java.lang.StringBuffer()).append("RUECKGABE 1 IN {").append(text).append("}").toString();
                         break;
 
-                    case 30:
+                    case global::de.melsavan.pleditor.ui.editor.PLCodeEditorConfig.SEQUENCE_EDITOR:
                         code = (new global::java.lang.StringBuffer()).append("GIB ").append(text).append(" AUS").toString();
                         break;
 
@@ -81,16 +81,16 @@ namespace de.melsavan.pleditor.ui.editor
                 // ends with the suffix unchanged.
                 switch (global::de.melsavan.pleditor.ui.editor.PLCodeEditor.accessEditorType(editor))
                 {
-                    case 10:
+                    case global::de.melsavan.pleditor.ui.editor.PLCodeEditorConfig.CONDITION_EDITOR:
                         formatted = global::java.lang.String.instancehelper_substring(formatted, global::java.lang.String.instancehelper_length("RUECKGABE "));
                         break;
 
-                    case 20:
+                    case global::de.melsavan.pleditor.ui.editor.PLCodeEditorConfig.RANGE_EDITOR:
                         // Drops the prefix and the single closing brace at the end.
                         formatted = global::java.lang.String.instancehelper_substring(formatted, global::java.lang.String.instancehelper_length("RUECKGABE 1 IN {"), global::java.lang.String.instancehelper_length(formatted) - 1);
                         break;
 
-                    case 30:
+                    case global::de.melsavan.pleditor.ui.editor.PLCodeEditorConfig.SEQUENCE_EDITOR:
                         // Drops "GIB " at the start and " AUS" at the end.
                         formatted = global::java.lang.String.instancehelper_substring(formatted, global::java.lang.String.instancehelper_length("GIB "), global::java.lang.String.instancehelper_length(formatted) - global::java.lang.String.instancehelper_length(" AUS"));
                         break;

@@ -104,7 +104,7 @@ namespace de.melsavan.pleditor.ui.editor {
         }
 
         static Ruler() {
-            Ruler.FONT = new Font("SansSerif", 0, 10);
+            Ruler.FONT = new Font("SansSerif", Font.PLAIN, 10);
             Ruler.FONT_METRICS = new JLabel().getFontMetrics(Ruler.FONT);
             Ruler.FONT_HEIGHT = Ruler.FONT_METRICS.getHeight();
             // Ruler height is the label font height plus room for the tallest tick (8).

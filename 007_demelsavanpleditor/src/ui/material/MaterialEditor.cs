@@ -259,14 +259,14 @@ namespace de.melsavan.pleditor.ui.material
             this.toolBar.add(this.addAction);
             this.removeAction = new MaterialEditor.RemoveValueAction(this);
             this.toolBar.add(this.removeAction);
-            gridBagConstraints.fill = 2;
+            gridBagConstraints.fill = global::java.awt.GridBagConstraints.HORIZONTAL;
             gridBagConstraints.weightx = 1.0;
             gridBagConstraints.gridy = 0;
             gridBagConstraints.gridx = 0;
             this.add(jPanel, gridBagConstraints);
             // Second row: BOTH fill, NORTHEAST anchor, and weighty 1.0, so the table takes all
             // remaining height.
-            gridBagConstraints.fill = 1;
+            gridBagConstraints.fill = global::java.awt.GridBagConstraints.BOTH;
             gridBagConstraints.anchor = 12;
             gridBagConstraints.weightx = 1.0;
             gridBagConstraints.gridy++;

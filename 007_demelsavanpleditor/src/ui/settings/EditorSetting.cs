@@ -148,14 +148,14 @@ namespace de.melsavan.pleditor.ui.settings
 			gridBagConstraints.anchor = 21;
 			gridBagConstraints.gridx = 1;
 			gridBagConstraints.gridy = 1;
-			gridBagConstraints.fill = 2;
+			gridBagConstraints.fill = GridBagConstraints.HORIZONTAL;
 			JLabel c = new JLabel("Farbprofil");
 			((Container)this).add(c, gridBagConstraints);
 			gridBagConstraints.gridy++;
 			gridBagConstraints.weightx = 1.0;
 			gridBagConstraints.weighty = 1.0;
 			// fill 1 is BOTH, so together with the weights the table takes the spare space.
-			gridBagConstraints.fill = 1;
+			gridBagConstraints.fill = GridBagConstraints.BOTH;
 			this.table = new JTable();
 			this.table.setModel(this);
 			((Component)this.table).addMouseListener(this);
@@ -171,8 +171,8 @@ namespace de.melsavan.pleditor.ui.settings
 			gridBagConstraints.insets.right = 10;
 			gridBagConstraints.weightx = 0.0;
 			gridBagConstraints.weighty = 0.0;
-			gridBagConstraints.anchor = 11;
-			gridBagConstraints.fill = 0;
+			gridBagConstraints.anchor = GridBagConstraints.NORTH;
+			gridBagConstraints.fill = GridBagConstraints.NONE;
 			JButton button = this.getEditButton();
 			((AbstractButton)button).addActionListener(new EditorSettingEditListener(this));
 			((Container)this).add(button, gridBagConstraints);
@@ -183,7 +183,7 @@ namespace de.melsavan.pleditor.ui.settings
 			gridBagConstraints2.gridx++;
 			gridBagConstraints2.gridy++;
 			gridBagConstraints2.weightx = 2.0;
-			gridBagConstraints2.fill = 2;
+			gridBagConstraints2.fill = GridBagConstraints.HORIZONTAL;
 			JLabel component2 = new JLabel("Einrückung");
 			c2.add(component2, gridBagConstraints2);
 			JTextField textField = new JTextField();
@@ -191,7 +191,7 @@ namespace de.melsavan.pleditor.ui.settings
 			gridBagConstraints2.gridx++;
 			gridBagConstraints2.weightx = 3.0;
 			c2.add(textField, gridBagConstraints2);
-			gridBagConstraints.fill = 2;
+			gridBagConstraints.fill = GridBagConstraints.HORIZONTAL;
 			((Container)this).add(c2, gridBagConstraints);
 			gridBagConstraints.gridx = 1;
 			gridBagConstraints.gridy++;
@@ -207,7 +207,7 @@ namespace de.melsavan.pleditor.ui.settings
 			c3.add(this.cancelButton);
 			gridBagConstraints.gridx = 1;
 			gridBagConstraints.gridy++;
-			gridBagConstraints.fill = 0;
+			gridBagConstraints.fill = GridBagConstraints.NONE;
 			gridBagConstraints.anchor = 13;
 			// The button row has no right inset so that it sits against the reset button, and the
 			// next cell restores 10.
@@ -215,7 +215,7 @@ namespace de.melsavan.pleditor.ui.settings
 			((Container)this).add(c3, gridBagConstraints);
 			gridBagConstraints.gridx++;
 			gridBagConstraints.insets.right = 10;
-			gridBagConstraints.anchor = 17;
+			gridBagConstraints.anchor = GridBagConstraints.WEST;
 			this.restorebutton = new JButton("Zurücksetzen");
 			((AbstractButton)this.restorebutton).addActionListener(new EditorSettingRestoreListener(this, textField, jCheckBox));
 			((Container)this).add(this.restorebutton, gridBagConstraints);

@@ -85,8 +85,8 @@ namespace de.melsavan.pleditor.generator.compare2.pdf
             // the grey 200/200/200 header background colour by default.
             DEFAULT_BORDER_COLOR = DEFAULT_HEADER_BG_COLOR;
             BORDER_WIDTH = ITextUtil.totalWidth(1);
-            DEFAULT_FONT = new global::java.awt.Font("Arial", 0, 12);
-            DEFAULT_TOC_FONT = new global::java.awt.Font("Arial", 0, 12);
+            DEFAULT_FONT = new global::java.awt.Font("Arial", global::java.awt.Font.PLAIN, 12);
+            DEFAULT_TOC_FONT = new global::java.awt.Font("Arial", global::java.awt.Font.PLAIN, 12);
         }
 
         /// <summary>

@@ -211,8 +211,8 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             gridBagConstraints.gridy = 0;
             // fill 1 is BOTH and anchor 18 is NORTHWEST. With both weights at 1, the card panel
             // takes all extra space.
-            gridBagConstraints.fill = 1;
-            gridBagConstraints.anchor = 18;
+            gridBagConstraints.fill = java.awt.GridBagConstraints.BOTH;
+            gridBagConstraints.anchor = java.awt.GridBagConstraints.NORTHWEST;
             gridBagConstraints.ipady = 0;
             gridBagConstraints.ipadx = 0;
             gridBagConstraints.weightx = (double)1;
@@ -223,7 +223,7 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             gridBagConstraints.insets = new java.awt.Insets(5, 5, 5, 5);
             ((java.awt.Container)jPanel).add((java.awt.Component)jPanel2, (object)gridBagConstraints);
             // FlowLayout alignment 1 is CENTER, with 5-pixel gaps.
-            javax.swing.JPanel jPanel3 = new javax.swing.JPanel((java.awt.LayoutManager)new java.awt.FlowLayout(1, 5, 5));
+            javax.swing.JPanel jPanel3 = new javax.swing.JPanel((java.awt.LayoutManager)new java.awt.FlowLayout(java.awt.FlowLayout.CENTER, 5, 5));
             ((java.awt.Container)jPanel3).add((java.awt.Component)jButton);
             if (this.withSource) {
                 ((java.awt.Container)jPanel3).add((java.awt.Component)this.showSourceButton);
@@ -232,8 +232,8 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             gridBagConstraints.gridx = 0;
             gridBagConstraints.gridy = 1;
             // fill 0 is NONE and anchor 10 is CENTER, so the button row keeps its preferred size.
-            gridBagConstraints.fill = 0;
-            gridBagConstraints.anchor = 10;
+            gridBagConstraints.fill = java.awt.GridBagConstraints.NONE;
+            gridBagConstraints.anchor = java.awt.GridBagConstraints.CENTER;
             gridBagConstraints.ipady = 0;
             gridBagConstraints.ipadx = 0;
             gridBagConstraints.weightx = 0;
@@ -300,8 +300,8 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             gridBagConstraints.gridy = 0;
             // fill 3 is VERTICAL. With weighty 0 the status line keeps its height while the editor
             // row absorbs extra vertical space.
-            gridBagConstraints.fill = 3;
-            gridBagConstraints.anchor = 18;
+            gridBagConstraints.fill = java.awt.GridBagConstraints.VERTICAL;
+            gridBagConstraints.anchor = java.awt.GridBagConstraints.NORTHWEST;
             gridBagConstraints.ipady = 0;
             gridBagConstraints.ipadx = 0;
             gridBagConstraints.weightx = (double)1;
@@ -310,8 +310,8 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             ((java.awt.Container)jPanel).add((java.awt.Component)this.sourceStatusLine, (object)gridBagConstraints);
             gridBagConstraints.gridx = 0;
             gridBagConstraints.gridy = 1;
-            gridBagConstraints.fill = 1;
-            gridBagConstraints.anchor = 18;
+            gridBagConstraints.fill = java.awt.GridBagConstraints.BOTH;
+            gridBagConstraints.anchor = java.awt.GridBagConstraints.NORTHWEST;
             gridBagConstraints.ipady = 0;
             gridBagConstraints.ipadx = 0;
             gridBagConstraints.weightx = (double)1;
@@ -320,14 +320,14 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             javax.swing.JScrollPane jScrollPane = new javax.swing.JScrollPane();
             ((java.awt.Container)jScrollPane.getViewport()).add((java.awt.Component)this.sourceEditor);
             ((java.awt.Container)jPanel).add((java.awt.Component)jScrollPane, (object)gridBagConstraints);
-            javax.swing.JPanel jPanel2 = new javax.swing.JPanel((java.awt.LayoutManager)new java.awt.FlowLayout(1, 5, 5));
+            javax.swing.JPanel jPanel2 = new javax.swing.JPanel((java.awt.LayoutManager)new java.awt.FlowLayout(java.awt.FlowLayout.CENTER, 5, 5));
             ((java.awt.Container)jPanel2).add((java.awt.Component)jButton);
             ((java.awt.Container)jPanel2).add((java.awt.Component)jButton3);
             ((java.awt.Container)jPanel2).add((java.awt.Component)jButton2);
             gridBagConstraints.gridx = 0;
             gridBagConstraints.gridy = 2;
-            gridBagConstraints.fill = 0;
-            gridBagConstraints.anchor = 10;
+            gridBagConstraints.fill = java.awt.GridBagConstraints.NONE;
+            gridBagConstraints.anchor = java.awt.GridBagConstraints.CENTER;
             gridBagConstraints.ipady = 0;
             gridBagConstraints.ipadx = 0;
             gridBagConstraints.weightx = 0;
@@ -423,7 +423,7 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             SyntaxTreeInspector.DEFAULT_POSITION = new java.awt.Point(100, 50);
             SyntaxTreeInspector.DEFAULT_SOURCE_WIDTH = 500;
             // Font style 0 is Font.PLAIN.
-            SyntaxTreeInspector.SOURCE_FONT = new java.awt.Font("Monospaced", 0, 12);
+            SyntaxTreeInspector.SOURCE_FONT = new java.awt.Font("Monospaced", java.awt.Font.PLAIN, 12);
         }
         
         public SyntaxTreeInspector(de.melsavan.pleditor.generator.meta.MetaElement syntax) {
