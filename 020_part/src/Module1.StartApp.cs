@@ -52,7 +52,7 @@ internal unsafe partial class Module1
             length = (uint)(int)((nint)end - (nint)windowName >> 1);
         }
 
-        cih((std.jk*)((nint)splash + 28), windowName, length);
+        WStringAssign((std.jk*)((nint)splash + 28), windowName, length);
     }
 
     internal static void SplashSetProgress(CSplashWnd* splash, uint procent)
@@ -76,7 +76,7 @@ internal unsafe partial class Module1
             {
                 if (text != null)
                 {
-                    message = chm(text, msg);
+                    message = ConstructWString(text, msg);
                 }
                 else
                 {
@@ -152,7 +152,7 @@ internal unsafe partial class Module1
             length = (uint)(int)((nint)end - (nint)_Ptr >> 1);
         }
 
-        return cih(str, _Ptr, length);
+        return WStringAssign(str, _Ptr, length);
     }
 
     /// <summary>
@@ -162,7 +162,7 @@ internal unsafe partial class Module1
     {
         if (str != _Right)
         {
-            cih(str, _Right, 0u, uint.MaxValue);
+            WStringAssign(str, _Right, 0u, uint.MaxValue);
         }
 
         return str;
@@ -258,12 +258,12 @@ internal unsafe partial class Module1
             length = (uint)(int)((nint)end - (nint)_Ptr >> 1);
         }
 
-        return cih(str, _Ptr, length);
+        return WStringAssign(str, _Ptr, length);
     }
 
     internal static std.jk* WStringAssign(std.jk* str, std.jk* _Right)
     {
-        return cih(str, _Right, 0u, uint.MaxValue);
+        return WStringAssign(str, _Right, 0u, uint.MaxValue);
     }
 
     internal static std.kt* WideBaseGetAlloc(std.kn* stringBase)
@@ -628,7 +628,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool WStringEquals(std.jk* _Left, std.jk* _Right)
     {
-        return (clm(_Left, _Right) == 0) ? true : false;
+        return (WStringCompare(_Left, _Right) == 0) ? true : false;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -818,7 +818,7 @@ internal unsafe partial class Module1
 
         if (uint.MaxValue / _Sz < _Count)
         {
-            dbc();
+            _Xbad_alloc();
         }
 
         void* result;
@@ -835,7 +835,7 @@ internal unsafe partial class Module1
             // catches the overflow.
             if (blockSize <= size)
             {
-                dbc();
+                _Xbad_alloc();
             }
 
             block = (uint)@new(blockSize);
@@ -1041,7 +1041,7 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* StartAppGetMessageMap(CStartApp* app)
     {
-        return cnl();
+        return StartAppMessageMap();
     }
 
     /// <summary>
@@ -1192,7 +1192,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void* SplashDeletingDestructor(CSplashWnd* splash, uint flags)
     {
-        cgv(splash);
+        DestroySplashWnd(splash);
         if ((flags & 1u) != 0u)
         {
             delete((void*)splash, 92u);

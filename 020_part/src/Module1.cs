@@ -33,7 +33,7 @@ internal partial class Module1 {
 		return;
 	}
 	internal static unsafe AFX_MSGMAP* brd(CBlubberMeldDlg* b) {
-		return bre();
+		return BlubberMeldDlgMessageMap();
 	}
 	/// <summary>
 	/// The control-color type 1 gets no brush, so default handling applies. Every other type gets
@@ -42,8 +42,8 @@ internal partial class Module1 {
 	internal static unsafe HBRUSH__* brf(CBlubberMeldDlg* b, CDC* pDC, CWnd* pWnd, uint nCtlColor) {
 		if (nCtlColor == 1u)
 			return null;
-		cxr((CWnd*)b, pDC, pWnd, nCtlColor);
-		cxq(pDC, 1);
+		WndOnCtlColor((CWnd*)b, pDC, pWnd, nCtlColor);
+		SetBkMode(pDC, 1);
 		return (HBRUSH__*)GetStockObject(5);
 	}
 	internal static unsafe void brj(CBlubberMeldDlg* b) {
@@ -175,7 +175,7 @@ internal partial class Module1 {
 			if (ptr == null)
 				result = null;
 			else
-				result = bsr(ptr);
+				result = ConstructDialogView(ptr);
 			constructed = true;
 		} finally {
 			if (!constructed)
@@ -187,7 +187,7 @@ internal partial class Module1 {
 		return cyg();
 	}
 	internal static unsafe AFX_MSGMAP* bsu(CDialogView* b) {
-		return bsv();
+		return DialogViewMessageMap();
 	}
 	internal static unsafe void bsy(CProView* b, char* command, char* args) {
 		return;
@@ -196,12 +196,12 @@ internal partial class Module1 {
 	/// Converts the rectangle's corners to a position plus size. Left 10, top 20, right 110, bottom
 	/// 70 give x 10, y 20, width 100, height 50.
 	/// </summary>
-	internal static unsafe void bsz(CWnd* b, tagRECT* lpRect, int bRepaint) {
+	internal static unsafe void MoveWindow(CWnd* b, tagRECT* lpRect, int bRepaint) {
 		int num2;
 		int num3;
 		num2 = *(int*)((byte*)lpRect + 4);
 		num3 = *(int*)lpRect;
-		bsz(
+		MoveWindow(
 			b,
 			num3,
 			num2,
@@ -216,7 +216,7 @@ internal partial class Module1 {
 		return;
 	}
 	internal static unsafe CWnd* btb(CWnd* b, uint nCmd) {
-		return cyc(GetWindow(*(int*)((byte*)b + 32), nCmd));
+		return FromHandle(GetWindow(*(int*)((byte*)b + 32), nCmd));
 	}
 	internal static unsafe int btc(CRect* b) {
 		return *(int*)((byte*)b + 8) - *(int*)b;
@@ -242,16 +242,16 @@ internal partial class Module1 {
 		return;
 	}
 	internal static unsafe AFX_MSGMAP* btj(CDlgSpacer* b) {
-		return btk();
+		return DlgSpacerMessageMap();
 	}
 	/// <summary>
 	/// Starts timer 859 at 300 ms and shrinks the dialog to 1x1 pixel at the origin. Returns 1 from
 	/// the init handler.
 	/// </summary>
 	internal static unsafe int btl(CDlgSpacer* b) {
-		cxj((CDialog*)b);
+		DialogOnInitDialog((CDialog*)b);
 		*(int*)((byte*)b + 168) = (int)SetTimer(*(int*)((byte*)b + 32), 859u, 300u, null);
-		bsz((CWnd*)b, 0, 0, 1, 1, 0);
+		MoveWindow((CWnd*)b, 0, 0, 1, 1, 0);
 		return 1;
 	}
 	/// <summary>
@@ -259,12 +259,12 @@ internal partial class Module1 {
 	/// </summary>
 	internal static unsafe void btm(CDlgSpacer* b, uint nIDEvent) {
 		KillTimer(*(int*)((byte*)b + 32), 859u);
-		cyi((CWnd*)b);
+		Default((CWnd*)b);
 		cyh((CDialog*)b);
 		return;
 	}
 	internal static unsafe void btn(CWnd* b, uint nIDEvent) {
-		cyi(b);
+		Default(b);
 		return;
 	}
 	internal static unsafe int bto(CWnd* b, uint nIDEvent) {
@@ -451,16 +451,16 @@ internal partial class Module1 {
 		return cza();
 	}
 	internal static unsafe AFX_MSGMAP* buk(CMainFrame* b) {
-		return bul();
+		return MainFrameMessageMap();
 	}
 	/// <summary>
-	/// Calls cyw only when the value at offset 288 is non-zero.
+	/// Calls SetFocus only when the value at offset 288 is non-zero.
 	/// </summary>
 	internal static unsafe void buq(CMainFrame* b, CWnd* pOldWnd) {
 		uint num;
 		num = *(uint*)((byte*)b + 288);
 		if (num != 0)
-			cyw(num);
+			SetFocus(num);
 		return;
 	}
 	internal static unsafe int buu(CMainFrame* b, CDC* pDC) {
@@ -476,8 +476,8 @@ internal partial class Module1 {
 	/// </summary>
 	internal static unsafe int EnumChildProc(HWND__* hwnd, int lParam) {
 		CWnd* ptr;
-		ptr = cyc(hwnd);
-		if (ptr != null && cyp((CObject*)ptr, cyo()) != 0)
+		ptr = FromHandle(hwnd);
+		if (ptr != null && IsKindOf((CObject*)ptr, cyo()) != 0)
 			PostMessageW(*(int*)((byte*)ptr + 32), 10039u, 0u, 0);
 		return 1;
 	}
@@ -669,7 +669,7 @@ internal partial class Module1 {
 			if (ptr == null)
 				result = null;
 			else
-				result = bwm(ptr);
+				result = ConstructOfficeView(ptr);
 			constructed = true;
 		} finally {
 			if (!constructed)
@@ -681,7 +681,7 @@ internal partial class Module1 {
 		return dam();
 	}
 	internal static unsafe AFX_MSGMAP* bwp(COfficeView* b) {
-		return bwq();
+		return OfficeViewMessageMap();
 	}
 	/// <summary>
 	/// True when a database pointer is set at offset 356 or the member at offset 224 is non-null.
@@ -773,7 +773,7 @@ internal partial class Module1 {
 				value = null;
 			else
 				value = (void*)*(int*)((byte*)ptr2 + 32);
-			ptr3 = cyc((HWND__*)value);
+			ptr3 = FromHandle((HWND__*)value);
 			if (!bxo(b, hwndSource, ptr3, false))
 				return false;
 		}

@@ -104,39 +104,39 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static int aja;
 
 	// runtime classes and message maps
-	internal static AFX_MSGMAP* bre() => null;
-	internal static AFX_MSGMAP* bsv() => null;
-	internal static AFX_MSGMAP* btk() => null;
-	internal static AFX_MSGMAP* bul() => null;
-	internal static AFX_MSGMAP* bwq() => null;
-	internal static AFX_MSGMAP* cnl() => null;
+	internal static AFX_MSGMAP* BlubberMeldDlgMessageMap() => null;
+	internal static AFX_MSGMAP* DialogViewMessageMap() => null;
+	internal static AFX_MSGMAP* DlgSpacerMessageMap() => null;
+	internal static AFX_MSGMAP* MainFrameMessageMap() => null;
+	internal static AFX_MSGMAP* OfficeViewMessageMap() => null;
+	internal static AFX_MSGMAP* StartAppMessageMap() => null;
 	internal static CRuntimeClass* cyg() => null;
 	internal static CRuntimeClass* cyo() => null;
 	internal static CRuntimeClass* cza() => null;
 	internal static CRuntimeClass* dam() => null;
-	internal static int cyp(CObject* b, CRuntimeClass* pClass) => 0;
+	internal static int IsKindOf(CObject* b, CRuntimeClass* pClass) => 0;
 
 	// constructors and destructors
-	internal static CDialogView* bsr(CDialogView* b) => b;
-	internal static COfficeView* bwm(COfficeView* b) => b;
-	internal static std.jk* chm(std.jk* b, char* text) => b;
-	internal static void cgv(CSplashWnd* b)
+	internal static CDialogView* ConstructDialogView(CDialogView* b) => b;
+	internal static COfficeView* ConstructOfficeView(COfficeView* b) => b;
+	internal static std.jk* ConstructWString(std.jk* b, char* text) => b;
+	internal static void DestroySplashWnd(CSplashWnd* b)
 	{
 	}
 
 	// std::wstring assign and compare
-	internal static std.jk* cih(std.jk* b, char* ptr, uint count) => b;
-	internal static std.jk* cih(std.jk* b, std.jk* right, uint offset, uint count) => b;
-	internal static int clm(std.jk* left, std.jk* right) => 0;
+	internal static std.jk* WStringAssign(std.jk* b, char* ptr, uint count) => b;
+	internal static std.jk* WStringAssign(std.jk* b, std.jk* right, uint offset, uint count) => b;
+	internal static int WStringCompare(std.jk* left, std.jk* right) => 0;
 
 	/// <summary>std::_Xbad_alloc: an allocation size that overflows.</summary>
-	internal static void dbc() => throw new OutOfMemoryException();
+	internal static void _Xbad_alloc() => throw new OutOfMemoryException();
 
 	// dialogs and windows that are never created
 	internal static void cxg(CDialog* b)
 	{
 	}
-	internal static void cxj(CDialog* b)
+	internal static void DialogOnInitDialog(CDialog* b)
 	{
 	}
 	internal static void cxx(CDialog* b)
@@ -145,19 +145,14 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static void cyh(CDialog* b)
 	{
 	}
-	internal static void cyi(CWnd* b)
+	internal static void MoveWindow(CWnd* b, int x, int y, int nWidth, int nHeight, int bRepaint)
 	{
 	}
-	internal static void bsz(CWnd* b, int x, int y, int nWidth, int nHeight, int bRepaint)
-	{
-	}
-	internal static CWnd* cyc(HWND__* hWnd) => null;
-	internal static void cyw(uint hWnd)
+	internal static void SetFocus(uint hWnd)
 	{
 	}
 	internal static int cxl(CGdiObject* b, void* hObject) => 0;
-	internal static int cxq(CDC* b, int nBkMode) => 0;
-	internal static HBRUSH__* cxr(CWnd* b, CDC* pDC, CWnd* pWnd, uint nCtlColor) => null;
+	internal static HBRUSH__* WndOnCtlColor(CWnd* b, CDC* pDC, CWnd* pWnd, uint nCtlColor) => null;
 	internal static void ETSLayoutProView_OnSize(ETSLayoutProView* b, uint nType, int cx, int cy)
 	{
 	}
