@@ -445,9 +445,9 @@ namespace de.ralvavik.svcheck
             record_length = record_length - 20;
 
             int sfsk;
-            // A single digit whose upper bound is the byte value EEL_DBTK_V7_LENGTH. sfsk keeps
+            // A single digit from '0' to '4' (48 to 52). sfsk keeps
             // the digit value for the name check below, or -1 when invalid.
-            if((byte_ptr[src_ndx] < 48) || (byte_ptr[src_ndx] > EEL_DBTK_V7_LENGTH)) {
+            if((byte_ptr[src_ndx] < 48) || (byte_ptr[src_ndx] > 52)) {
                 sfsk = -1;
                 if(eel_version < 7) {
                     EEL_ADD_ERROR(b,1196);

@@ -216,8 +216,8 @@ namespace de.ralvavik.svcheck
 			offset += 8;
 			int terminated;
 			// The two-digit field must start with '0'. The upper bound on the second byte is
-			// EelCheck.EEL_DBTK_V7_LENGTH, compared as a character code.
-			if (data[offset] != 48 || data[offset + 1] < 48 || data[offset + 1] > EelCheck.EEL_DBTK_V7_LENGTH)
+			// '4' (52).
+			if (data[offset] != 48 || data[offset + 1] < 48 || data[offset + 1] > 52)
 			{
 				terminated = -1;
 				EEL_ADD_ERROR(errors, 873);

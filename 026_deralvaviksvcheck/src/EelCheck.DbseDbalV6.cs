@@ -94,8 +94,8 @@ namespace de.ralvavik.svcheck
 			}
 			pos += 2;
 			// A single-character field. Its lower bound is the ASCII digit '0' (48), and its upper
-			// bound is taken from EEL_DBTK_V7_LENGTH.
-			if (data[pos] < 48 || data[pos] > EelCheck.EEL_DBTK_V7_LENGTH)
+			// bound is '4' (52).
+			if (data[pos] < 48 || data[pos] > 52)
 			{
 				EEL_ADD_ERROR(errors, 1252);
 			}
@@ -463,7 +463,7 @@ namespace de.ralvavik.svcheck
 			// period start needs a code other than 00. An empty start allows only 00 or 03.
 			if (version == 6)
 			{
-				if (data[pos] != 48 || data[pos + 1] < 48 || data[pos + 1] > EelCheck.EEL_DBTK_V7_LENGTH)
+				if (data[pos] != 48 || data[pos + 1] < 48 || data[pos + 1] > 52)
 				{
 					EEL_ADD_ERROR(errors, 416);
 				}

@@ -34,7 +34,7 @@ namespace de.ralvavik.svcheck
 			int _iArt;
 			// 49 is the ASCII digit '1'. A valid kind byte is turned into its numeric value in
 			// _iArt.
-			if (data[i] < 49 || data[i] > EEL_DBTK_V7_LENGTH)
+			if (data[i] < 49 || data[i] > 52)
 			{
 				// A kind of 0 matches neither 1 nor 4. An invalid kind therefore also triggers the
 				// rule at 976 when the start field holds the maximum date.

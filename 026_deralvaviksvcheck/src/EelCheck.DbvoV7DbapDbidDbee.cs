@@ -86,7 +86,7 @@ namespace de.ralvavik.svcheck
 
             i += 8;
 
-            if ((sbyte)d[i] != 48 && (sbyte)d[i] != EEL_DBTK_V7_LENGTH)
+            if ((sbyte)d[i] != 48 && (sbyte)d[i] != 52)
             {
                 m = -1;
                 EEL_ADD_ERROR(b, 984);

@@ -294,10 +294,10 @@ namespace de.ralvavik.svcheck
 	        }
 	        pos += 2;
 	        int amountKind;
-	        // Only ASCII digits from '1' up to the bound EEL_DBTK_V7_LENGTH are taken as the
+	        // Only ASCII digits from '1' up to '4' (52) are taken as the
 	        // amount kind; anything else becomes kind 0, which no later rule matches, so the
 	        // amount fields get only the numeric-format checks.
-	        if (((sbyte) (int) data[pos] < 49) || ((sbyte) (int) data[pos] > EEL_DBTK_V7_LENGTH))
+	        if (((sbyte) (int) data[pos] < 49) || ((sbyte) (int) data[pos] > 52))
 	        {
 		        amountKind = 0;
 		        EEL_ADD_ERROR(errors, 644);
