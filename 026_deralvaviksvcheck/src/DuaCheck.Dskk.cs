@@ -222,7 +222,7 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				wp = dataP[iDataPos] - (int)'0';
+				wp = dataP[iDataPos] - '0';
 				if ((wp != 0) && (wp != 1))
 				{
 					DUA_ADD_ERROR(b, 1180);
@@ -254,7 +254,7 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				postausv = dataP[iDataPos] - (int)'0';
+				postausv = dataP[iDataPos] - '0';
 				// postausv must be 0 when wp is 0 and nonzero when wp is 1, because it counts the
 				// blocks consumed in the wp loop at the end.
 				if (wp == 0)

@@ -34,14 +34,14 @@ namespace de.ralvavik.svcheck
 	        pos += 4;
 	        // The payment type is one ASCII digit '1'..'3' stored as 1..3. On error it becomes 0,
 	        // so the day-count rules tied to a kind are skipped.
-	        if (((sbyte) (int) data[pos] < 49) || ((sbyte) (int) data[pos] > 51))
+	        if (((sbyte) data[pos] < 49) || ((sbyte) data[pos] > 51))
 	        {
 		        kind = 0;
 		        EEL_ADD_ERROR(errors, 609);
 	        }
 	        else
 	        {
-		        kind = ((sbyte) (int) data[pos] - 48);
+		        kind = ((sbyte) data[pos] - 48);
 	        }
 	        pos += 1;
 	        int dayCount;
@@ -297,14 +297,14 @@ namespace de.ralvavik.svcheck
 	        // Only ASCII digits from '1' up to '4' (52) are taken as the
 	        // amount kind; anything else becomes kind 0, which no later rule matches, so the
 	        // amount fields get only the numeric-format checks.
-	        if (((sbyte) (int) data[pos] < 49) || ((sbyte) (int) data[pos] > 52))
+	        if (((sbyte) data[pos] < 49) || ((sbyte) data[pos] > 52))
 	        {
 		        amountKind = 0;
 		        EEL_ADD_ERROR(errors, 644);
 	        }
 	        else
 	        {
-		        amountKind = ((sbyte) (int) data[pos] - 48);
+		        amountKind = ((sbyte) data[pos] - 48);
 	        }
 	        // Kind 4 exists only in version 7. Older versions reject it here and reset it to 0, so
 	        // the count rules below treat it like an invalid kind.

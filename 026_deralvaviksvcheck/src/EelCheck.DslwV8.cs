@@ -100,7 +100,7 @@ namespace de.ralvavik.svcheck
             }
             else if (senderType != 1)
             {
-                feFlag = (int)(data[offset] - 48);
+                feFlag = data[offset] - 48;
                 if (feFlag != 0 && feFlag != 1)
                 {
                     EEL_ADD_ERROR(errors, 65);
@@ -109,7 +109,7 @@ namespace de.ralvavik.svcheck
             }
             else
             {
-                if ((int)data[offset] != 48)
+                if (data[offset] != 48)
                 {
                     if (version == 8)
                     {
@@ -131,7 +131,7 @@ namespace de.ralvavik.svcheck
             }
             else
             {
-                feCount = (int)(data[offset] - 48);
+                feCount = data[offset] - 48;
                 // The count must be 0 when feFlag is 0 and nonzero when feFlag is 1.
                 if (feFlag == 0)
                 {
@@ -280,7 +280,7 @@ namespace de.ralvavik.svcheck
             // For version 8 this 2-byte field must be "00". For other versions it must be blank.
             if (version == 8)
             {
-                if ((int)data[offset] != 48 || (int)data[offset + 1] != 48)
+                if (data[offset] != 48 || data[offset + 1] != 48)
                 {
                     EEL_ADD_ERROR(errors, 90);
                 }
@@ -333,7 +333,7 @@ namespace de.ralvavik.svcheck
             int firstIndicator;
             // For senderType 1 a byte other than 'J' or 'N' is error 106. 'J' from senderType 2 is
             // error 107.
-            if ((int)data[offset] == 74)
+            if (data[offset] == 74)
             {
                 firstIndicator = 1;
                 if (senderType == 2)
@@ -341,7 +341,7 @@ namespace de.ralvavik.svcheck
                     EEL_ADD_ERROR(errors, 107);
                 }
             }
-            else if ((int)data[offset] == 78)
+            else if (data[offset] == 78)
             {
                 firstIndicator = 0;
             }
@@ -375,7 +375,7 @@ namespace de.ralvavik.svcheck
             }
             offset += 2;
             int secondIndicator;
-            if ((int)data[offset] == 74)
+            if (data[offset] == 74)
             {
                 secondIndicator = 1;
                 if (version < 9 && senderType == 2)
@@ -383,7 +383,7 @@ namespace de.ralvavik.svcheck
                     EEL_ADD_ERROR(errors, 127);
                 }
             }
-            else if ((int)data[offset] == 78)
+            else if (data[offset] == 78)
             {
                 secondIndicator = 0;
             }
@@ -468,7 +468,7 @@ namespace de.ralvavik.svcheck
             // follow the base part.
             int hasDbna;
             // This indicator and the next one must always be 'J'. Even 'N' is an error for them.
-            if ((int)data[offset] == 74)
+            if (data[offset] == 74)
             {
                 hasDbna = 1;
             }
@@ -479,7 +479,7 @@ namespace de.ralvavik.svcheck
             }
             offset++;
             int hasDban;
-            if ((int)data[offset] == 74)
+            if (data[offset] == 74)
             {
                 hasDban = 1;
             }
@@ -490,11 +490,11 @@ namespace de.ralvavik.svcheck
             }
             offset++;
             int hasDbal;
-            if ((int)data[offset] == 78)
+            if (data[offset] == 78)
             {
                 hasDbal = 0;
             }
-            else if ((int)data[offset] == 74)
+            else if (data[offset] == 74)
             {
                 hasDbal = 1;
             }
@@ -507,25 +507,25 @@ namespace de.ralvavik.svcheck
             // neither list are not constrained here.
             if (reasonCode == 1 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 21 || reasonCode == 22 || reasonCode == 31)
             {
-                if ((int)data[offset] != 74)
+                if (data[offset] != 74)
                 {
                     EEL_ADD_ERROR(errors, 151);
                 }
             }
             else if (reasonCode == 2 || reasonCode == 3 || reasonCode == 23 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71)
             {
-                if ((int)data[offset] != 78)
+                if (data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 153);
                 }
             }
             offset++;
             int hasDbae;
-            if ((int)data[offset] == 78)
+            if (data[offset] == 78)
             {
                 hasDbae = 0;
             }
-            else if ((int)data[offset] == 74)
+            else if (data[offset] == 74)
             {
                 hasDbae = 1;
             }
@@ -536,7 +536,7 @@ namespace de.ralvavik.svcheck
             }
             if (reasonCode == 1 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 21 || reasonCode == 22 || reasonCode == 31)
             {
-                if ((int)data[offset] != 74)
+                if (data[offset] != 74)
                 {
                     EEL_ADD_ERROR(errors, 160);
                 }
@@ -545,18 +545,18 @@ namespace de.ralvavik.svcheck
             {
                 // For this reason code, versions below 9 leave the indicator unconstrained. The
                 // same exemption recurs in the checks that follow.
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && (int)data[offset] != 78)
+                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 161);
                 }
             }
             offset++;
             int hasDbza;
-            if ((int)data[offset] == 78)
+            if (data[offset] == 78)
             {
                 hasDbza = 0;
             }
-            else if ((int)data[offset] == 74)
+            else if (data[offset] == 74)
             {
                 hasDbza = 1;
             }
@@ -567,18 +567,18 @@ namespace de.ralvavik.svcheck
             }
             if (reasonCode == 2 || reasonCode == 23 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71)
             {
-                if ((int)data[offset] != 78)
+                if (data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 170);
                 }
             }
             offset++;
             int hasDbee;
-            if ((int)data[offset] == 78)
+            if (data[offset] == 78)
             {
                 hasDbee = 0;
             }
-            else if ((int)data[offset] == 74)
+            else if (data[offset] == 74)
             {
                 hasDbee = 1;
             }
@@ -589,25 +589,25 @@ namespace de.ralvavik.svcheck
             }
             if (reasonCode == 42 || reasonCode == 62)
             {
-                if ((int)data[offset] != 74)
+                if (data[offset] != 74)
                 {
                     EEL_ADD_ERROR(errors, 186);
                 }
             }
             else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 21 || reasonCode == 22 || reasonCode == 23 || reasonCode == 31 || reasonCode == 41 || reasonCode == 51 || reasonCode == 61 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
             {
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && (int)data[offset] != 78)
+                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 182);
                 }
             }
             offset++;
             int hasDbaw;
-            if ((int)data[offset] == 78)
+            if (data[offset] == 78)
             {
                 hasDbaw = 0;
             }
-            else if ((int)data[offset] == 74)
+            else if (data[offset] == 74)
             {
                 hasDbaw = 1;
             }
@@ -618,18 +618,18 @@ namespace de.ralvavik.svcheck
             }
             if (reasonCode == 2 || reasonCode == 23 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
             {
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && (int)data[offset] != 78)
+                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 192);
                 }
             }
             offset++;
             int hasDbfr;
-            if ((int)data[offset] == 78)
+            if (data[offset] == 78)
             {
                 hasDbfr = 0;
             }
-            else if ((int)data[offset] == 74)
+            else if (data[offset] == 74)
             {
                 hasDbfr = 1;
             }
@@ -640,25 +640,25 @@ namespace de.ralvavik.svcheck
             }
             if (reasonCode == 2 || reasonCode == 23)
             {
-                if ((int)data[offset] != 74)
+                if (data[offset] != 74)
                 {
                     EEL_ADD_ERROR(errors, 201);
                 }
             }
             else if (reasonCode == 1 || reasonCode == 3 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 21 || reasonCode == 22 || reasonCode == 31 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
             {
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && (int)data[offset] != 78)
+                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 202);
                 }
             }
             offset++;
             int hasDbun;
-            if ((int)data[offset] == 78)
+            if (data[offset] == 78)
             {
                 hasDbun = 0;
             }
-            else if ((int)data[offset] == 74)
+            else if (data[offset] == 74)
             {
                 hasDbun = 1;
             }
@@ -669,7 +669,7 @@ namespace de.ralvavik.svcheck
             }
             if (reasonCode == 21 || reasonCode == 22 || reasonCode == 23)
             {
-                if ((int)data[offset] != 74 && secondIndicator == 0)
+                if (data[offset] != 74 && secondIndicator == 0)
                 {
                     EEL_ADD_ERROR(errors, 212);
                 }
@@ -681,7 +681,7 @@ namespace de.ralvavik.svcheck
                 // threshold on.
                 if (!(reasonCode == 51 && processing.m_iVerarbDate >= 20160701)
                     && !(reasonCode == EEL_DBAL_LENGTH_V8 && (version < 9 || processing.m_iVerarbDate >= 20180701))
-                    && (int)data[offset] != 78)
+                    && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 209);
                 }
@@ -697,11 +697,11 @@ namespace de.ralvavik.svcheck
             }
             offset++;
             int hasDbmu;
-            if ((int)data[offset] == 78)
+            if (data[offset] == 78)
             {
                 hasDbmu = 0;
             }
-            else if ((int)data[offset] == 74)
+            else if (data[offset] == 74)
             {
                 hasDbmu = 1;
             }
@@ -712,25 +712,25 @@ namespace de.ralvavik.svcheck
             }
             if (reasonCode == 3)
             {
-                if ((int)data[offset] != 74)
+                if (data[offset] != 74)
                 {
                     EEL_ADD_ERROR(errors, 221);
                 }
             }
             else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 21 || reasonCode == 22 || reasonCode == 23 || reasonCode == 31 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
             {
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && (int)data[offset] != 78)
+                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 223);
                 }
             }
             offset++;
             int hasDbvo;
-            if ((int)data[offset] == 78)
+            if (data[offset] == 78)
             {
                 hasDbvo = 0;
             }
-            else if ((int)data[offset] == 74)
+            else if (data[offset] == 74)
             {
                 hasDbvo = 1;
             }
@@ -741,25 +741,25 @@ namespace de.ralvavik.svcheck
             }
             if (reasonCode == 41 || reasonCode == 61)
             {
-                if ((int)data[offset] != 74)
+                if (data[offset] != 74)
                 {
                     EEL_ADD_ERROR(errors, 239);
                 }
             }
             else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 21 || reasonCode == 22 || reasonCode == 23 || reasonCode == 31 || reasonCode == 42 || reasonCode == 51 || reasonCode == 62 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
             {
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && (int)data[offset] != 78)
+                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 240);
                 }
             }
             offset++;
             int hasDbhe;
-            if ((int)data[offset] == 78)
+            if (data[offset] == 78)
             {
                 hasDbhe = 0;
             }
-            else if ((int)data[offset] == 74)
+            else if (data[offset] == 74)
             {
                 hasDbhe = 1;
             }
@@ -770,25 +770,25 @@ namespace de.ralvavik.svcheck
             }
             if (reasonCode == 71)
             {
-                if ((int)data[offset] != 74)
+                if (data[offset] != 74)
                 {
                     EEL_ADD_ERROR(errors, 247);
                 }
             }
             else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 21 || reasonCode == 22 || reasonCode == 23 || reasonCode == 31 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == EEL_DBAL_LENGTH_V8)
             {
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && (int)data[offset] != 78)
+                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 249);
                 }
             }
             offset++;
             int hasDbbe;
-            if ((int)data[offset] == 78)
+            if (data[offset] == 78)
             {
                 hasDbbe = 0;
             }
-            else if ((int)data[offset] == 74)
+            else if (data[offset] == 74)
             {
                 hasDbbe = 1;
             }
@@ -799,25 +799,25 @@ namespace de.ralvavik.svcheck
             }
             if (reasonCode == 51)
             {
-                if ((int)data[offset] != 74)
+                if (data[offset] != 74)
                 {
                     EEL_ADD_ERROR(errors, 256);
                 }
             }
             else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 21 || reasonCode == 22 || reasonCode == 23 || reasonCode == 31 || reasonCode == 41 || reasonCode == 42 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
             {
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && (int)data[offset] != 78)
+                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 258);
                 }
             }
             offset++;
             int hasDblt;
-            if ((int)data[offset] == 78)
+            if (data[offset] == 78)
             {
                 hasDblt = 0;
             }
-            else if ((int)data[offset] == 74)
+            else if (data[offset] == 74)
             {
                 hasDblt = 1;
             }
@@ -828,25 +828,25 @@ namespace de.ralvavik.svcheck
             }
             if (reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 22 || reasonCode == 31)
             {
-                if ((int)data[offset] != 74)
+                if (data[offset] != 74)
                 {
                     EEL_ADD_ERROR(errors, 265);
                 }
             }
             else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 21 || reasonCode == 23 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
             {
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && (int)data[offset] != 78)
+                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 266);
                 }
             }
             offset++;
             int hasDbsf;
-            if ((int)data[offset] == 78)
+            if (data[offset] == 78)
             {
                 hasDbsf = 0;
             }
-            else if ((int)data[offset] == 74)
+            else if (data[offset] == 74)
             {
                 hasDbsf = 1;
             }
@@ -857,18 +857,18 @@ namespace de.ralvavik.svcheck
             }
             if (reasonCode == 2 || reasonCode == 23 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
             {
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && (int)data[offset] != 78)
+                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 270);
                 }
             }
             offset++;
             int hasDbtk;
-            if ((int)data[offset] == 78)
+            if (data[offset] == 78)
             {
                 hasDbtk = 0;
             }
-            else if ((int)data[offset] == 74)
+            else if (data[offset] == 74)
             {
                 hasDbtk = 1;
             }
@@ -883,7 +883,7 @@ namespace de.ralvavik.svcheck
                 {
                     // Reason codes 11 and the one equal to EEL_DBAV_LENGTH_V5 are exempt from the
                     // N requirement from the later processing-date threshold on.
-                    if (!((reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5) && processing.m_iVerarbDate >= 20180701) && (int)data[offset] != 78)
+                    if (!((reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5) && processing.m_iVerarbDate >= 20180701) && data[offset] != 78)
                     {
                         EEL_ADD_ERROR(errors, 274);
                     }
@@ -896,7 +896,7 @@ namespace de.ralvavik.svcheck
             int hasDbap;
             if (processing.m_iVerarbDate < 20180701)
             {
-                if ((int)data[offset] == 74)
+                if (data[offset] == 74)
                 {
                     hasDbap = 1;
                 }
@@ -906,11 +906,11 @@ namespace de.ralvavik.svcheck
                     hasDbap = 0;
                 }
             }
-            else if ((int)data[offset] == 74)
+            else if (data[offset] == 74)
             {
                 hasDbap = 1;
             }
-            else if ((int)data[offset] == 78)
+            else if (data[offset] == 78)
             {
                 hasDbap = 0;
             }
@@ -921,11 +921,11 @@ namespace de.ralvavik.svcheck
             }
             offset++;
             int hasDbid;
-            if ((int)data[offset] == 78)
+            if (data[offset] == 78)
             {
                 hasDbid = 0;
             }
-            else if ((int)data[offset] == 74)
+            else if (data[offset] == 74)
             {
                 hasDbid = 1;
             }
@@ -1416,7 +1416,7 @@ namespace de.ralvavik.svcheck
                     }
                     while (remaining > 0)
                     {
-                        if ((int)data[offset] != 32)
+                        if (data[offset] != 32)
                         {
                             return Misc.pfd_svchk_add_error(errors, 286);
                         }

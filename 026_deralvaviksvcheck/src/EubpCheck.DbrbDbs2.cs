@@ -63,7 +63,7 @@ namespace de.ralvavik.svcheck
 			i += 4;
 			// Sign errors are recorded and the check goes on, so one record can report many field
 			// errors. The sign byte must be a blank, '+' or '-'.
-			if (!(d[i] == (int)(' ')) && !(d[i] == (int)('+')) && !(d[i] == (int)('-')))
+			if (!(d[i] == ' ') && !(d[i] == '+') && !(d[i] == '-'))
 			{
 				EUBP_ADD_ERROR(b, 418);
 			}
@@ -75,7 +75,7 @@ namespace de.ralvavik.svcheck
 				EUBP_ADD_ERROR(b, 419);
 			}
 			i += EUBP_DBFE_MIN_LENGTH;
-			if (!(d[i] == (int)(' ')) && !(d[i] == (int)('+')) && !(d[i] == (int)('-')))
+			if (!(d[i] == ' ') && !(d[i] == '+') && !(d[i] == '-'))
 			{
 				EUBP_ADD_ERROR(b, 420);
 			}
@@ -86,7 +86,7 @@ namespace de.ralvavik.svcheck
 				EUBP_ADD_ERROR(b, 421);
 			}
 			i += EUBP_DBFE_MIN_LENGTH;
-			if (!(d[i] == (int)(' ')) && !(d[i] == (int)('+')) && !(d[i] == (int)('-')))
+			if (!(d[i] == ' ') && !(d[i] == '+') && !(d[i] == '-'))
 			{
 				EUBP_ADD_ERROR(b, 422);
 			}
@@ -97,7 +97,7 @@ namespace de.ralvavik.svcheck
 				EUBP_ADD_ERROR(b, 423);
 			}
 			i += EUBP_DBFE_MIN_LENGTH;
-			if (!(d[i] == (int)(' ')) && !(d[i] == (int)('+')) && !(d[i] == (int)('-')))
+			if (!(d[i] == ' ') && !(d[i] == '+') && !(d[i] == '-'))
 			{
 				EUBP_ADD_ERROR(b, 424);
 			}
@@ -108,7 +108,7 @@ namespace de.ralvavik.svcheck
 				EUBP_ADD_ERROR(b, 425);
 			}
 			i += EUBP_DBFE_MIN_LENGTH;
-			if (!(d[i] == (int)(' ')) && !(d[i] == (int)('+')) && !(d[i] == (int)('-')))
+			if (!(d[i] == ' ') && !(d[i] == '+') && !(d[i] == '-'))
 			{
 				EUBP_ADD_ERROR(b, 426);
 			}
@@ -119,7 +119,7 @@ namespace de.ralvavik.svcheck
 				EUBP_ADD_ERROR(b, 427);
 			}
 			i += EUBP_DBFE_MIN_LENGTH;
-			if (!(d[i] == (int)(' ')) && !(d[i] == (int)('+')) && !(d[i] == (int)('-')))
+			if (!(d[i] == ' ') && !(d[i] == '+') && !(d[i] == '-'))
 			{
 				EUBP_ADD_ERROR(b, 428);
 			}
@@ -142,7 +142,7 @@ namespace de.ralvavik.svcheck
 				}
 			}
 			i += EUBP_DBFE_MIN_LENGTH;
-			if (!(d[i] == (int)(' ')) && !(d[i] == (int)('+')) && !(d[i] == (int)('-')))
+			if (!(d[i] == ' ') && !(d[i] == '+') && !(d[i] == '-'))
 			{
 				EUBP_ADD_ERROR(b, 431);
 			}
@@ -153,7 +153,7 @@ namespace de.ralvavik.svcheck
 				EUBP_ADD_ERROR(b, 432);
 			}
 			i += EUBP_DBFE_MIN_LENGTH;
-			if (!(d[i] == (int)(' ')) && !(d[i] == (int)('+')) && !(d[i] == (int)('-')))
+			if (!(d[i] == ' ') && !(d[i] == '+') && !(d[i] == '-'))
 			{
 				EUBP_ADD_ERROR(b, 433);
 			}
@@ -164,7 +164,7 @@ namespace de.ralvavik.svcheck
 				EUBP_ADD_ERROR(b, 434);
 			}
 			i += EUBP_DBFE_MIN_LENGTH;
-			if (!(d[i] == (int)(' ')) && !(d[i] == (int)('+')) && !(d[i] == (int)('-')))
+			if (!(d[i] == ' ') && !(d[i] == '+') && !(d[i] == '-'))
 			{
 				EUBP_ADD_ERROR(b, 435);
 			}
@@ -175,7 +175,7 @@ namespace de.ralvavik.svcheck
 				EUBP_ADD_ERROR(b, 436);
 			}
 			i += EUBP_DBFE_MIN_LENGTH;
-			if (!(d[i] == (int)(' ')) && !(d[i] == (int)('+')) && !(d[i] == (int)('-')))
+			if (!(d[i] == ' ') && !(d[i] == '+') && !(d[i] == '-'))
 			{
 				EUBP_ADD_ERROR(b, 437);
 			}
@@ -186,7 +186,7 @@ namespace de.ralvavik.svcheck
 				EUBP_ADD_ERROR(b, 438);
 			}
 			i += EUBP_DBFE_MIN_LENGTH;
-			if (!(d[i] == (int)(' ')) && !(d[i] == (int)('+')) && !(d[i] == (int)('-')))
+			if (!(d[i] == ' ') && !(d[i] == '+') && !(d[i] == '-'))
 			{
 				EUBP_ADD_ERROR(b, 439);
 			}
@@ -197,7 +197,7 @@ namespace de.ralvavik.svcheck
 				EUBP_ADD_ERROR(b, 440);
 			}
 			i += EUBP_DBFE_MIN_LENGTH;
-			if (!(d[i] == (int)(' ')) && !(d[i] == (int)('+')) && !(d[i] == (int)('-')))
+			if (!(d[i] == ' ') && !(d[i] == '+') && !(d[i] == '-'))
 			{
 				EUBP_ADD_ERROR(b, 441);
 			}
@@ -208,7 +208,7 @@ namespace de.ralvavik.svcheck
 				EUBP_ADD_ERROR(b, 442);
 			}
 			i += EUBP_DBFE_MIN_LENGTH;
-			if (!(d[i] == (int)(' ')) && !(d[i] == (int)('+')) && !(d[i] == (int)('-')))
+			if (!(d[i] == ' ') && !(d[i] == '+') && !(d[i] == '-'))
 			{
 				EUBP_ADD_ERROR(b, 443);
 			}
@@ -219,7 +219,7 @@ namespace de.ralvavik.svcheck
 				EUBP_ADD_ERROR(b, 444);
 			}
 			i += EUBP_DBFE_MIN_LENGTH;
-			if (!(d[i] == (int)(' ')) && !(d[i] == (int)('+')) && !(d[i] == (int)('-')))
+			if (!(d[i] == ' ') && !(d[i] == '+') && !(d[i] == '-'))
 			{
 				EUBP_ADD_ERROR(b, 445);
 			}
@@ -230,7 +230,7 @@ namespace de.ralvavik.svcheck
 				EUBP_ADD_ERROR(b, 446);
 			}
 			i += EUBP_DBFE_MIN_LENGTH;
-			if (!(d[i] == (int)(' ')) && !(d[i] == (int)('+')) && !(d[i] == (int)('-')))
+			if (!(d[i] == ' ') && !(d[i] == '+') && !(d[i] == '-'))
 			{
 				EUBP_ADD_ERROR(b, 447);
 			}
@@ -258,9 +258,9 @@ namespace de.ralvavik.svcheck
 				{
 					x = null;
 				}
-				if (!(((x != null ? x[0] : d[i])) == (int)(' '))
-					&& !(((x != null ? x[0] : d[i])) == (int)('+'))
-					&& !(((x != null ? x[0] : d[i])) == (int)('-')))
+				if (!(((x != null ? x[0] : d[i])) == ' ')
+					&& !(((x != null ? x[0] : d[i])) == '+')
+					&& !(((x != null ? x[0] : d[i])) == '-'))
 				{
 					EUBP_ADD_ERROR(b, 449);
 				}
@@ -296,9 +296,9 @@ namespace de.ralvavik.svcheck
 			{
 				x_1 = null;
 			}
-			if (!(((x_1 != null ? x_1[0] : d[i])) == (int)(' '))
-				&& !(((x_1 != null ? x_1[0] : d[i])) == (int)('+'))
-				&& !(((x_1 != null ? x_1[0] : d[i])) == (int)('-')))
+			if (!(((x_1 != null ? x_1[0] : d[i])) == ' ')
+				&& !(((x_1 != null ? x_1[0] : d[i])) == '+')
+				&& !(((x_1 != null ? x_1[0] : d[i])) == '-'))
 			{
 				EUBP_ADD_ERROR(b, 451);
 			}
@@ -328,9 +328,9 @@ namespace de.ralvavik.svcheck
 			{
 				x_2 = null;
 			}
-			if (!(((x_2 != null ? x_2[0] : d[i])) == (int)(' '))
-				&& !(((x_2 != null ? x_2[0] : d[i])) == (int)('+'))
-				&& !(((x_2 != null ? x_2[0] : d[i])) == (int)('-')))
+			if (!(((x_2 != null ? x_2[0] : d[i])) == ' ')
+				&& !(((x_2 != null ? x_2[0] : d[i])) == '+')
+				&& !(((x_2 != null ? x_2[0] : d[i])) == '-'))
 			{
 				EUBP_ADD_ERROR(b, 453);
 			}
@@ -356,7 +356,7 @@ namespace de.ralvavik.svcheck
 			{
 				// This sign byte and the next field are read straight from d, with no padding.
 				// Their positions are below the lenient minimum of 220.
-				if (!(d[i] == (int)(' ')) && !(d[i] == (int)('+')) && !(d[i] == (int)('-')))
+				if (!(d[i] == ' ') && !(d[i] == '+') && !(d[i] == '-'))
 				{
 					EUBP_ADD_ERROR(b, 455);
 				}
@@ -378,9 +378,9 @@ namespace de.ralvavik.svcheck
 				{
 					x_3 = null;
 				}
-				if (!(((x_3 != null ? x_3[0] : d[i])) == (int)(' '))
-					&& !(((x_3 != null ? x_3[0] : d[i])) == (int)('+'))
-					&& !(((x_3 != null ? x_3[0] : d[i])) == (int)('-')))
+				if (!(((x_3 != null ? x_3[0] : d[i])) == ' ')
+					&& !(((x_3 != null ? x_3[0] : d[i])) == '+')
+					&& !(((x_3 != null ? x_3[0] : d[i])) == '-'))
 				{
 					EUBP_ADD_ERROR(b, 457);
 				}
@@ -410,9 +410,9 @@ namespace de.ralvavik.svcheck
 				{
 					x_4 = null;
 				}
-				if (!(((x_4 != null ? x_4[0] : d[i])) == (int)(' '))
-					&& !(((x_4 != null ? x_4[0] : d[i])) == (int)('+'))
-					&& !(((x_4 != null ? x_4[0] : d[i])) == (int)('-')))
+				if (!(((x_4 != null ? x_4[0] : d[i])) == ' ')
+					&& !(((x_4 != null ? x_4[0] : d[i])) == '+')
+					&& !(((x_4 != null ? x_4[0] : d[i])) == '-'))
 				{
 					EUBP_ADD_ERROR(b, 459);
 				}
@@ -442,9 +442,9 @@ namespace de.ralvavik.svcheck
 				{
 					x_5 = null;
 				}
-				if (!(((x_5 != null ? x_5[0] : d[i])) == (int)(' '))
-					&& !(((x_5 != null ? x_5[0] : d[i])) == (int)('+'))
-					&& !(((x_5 != null ? x_5[0] : d[i])) == (int)('-')))
+				if (!(((x_5 != null ? x_5[0] : d[i])) == ' ')
+					&& !(((x_5 != null ? x_5[0] : d[i])) == '+')
+					&& !(((x_5 != null ? x_5[0] : d[i])) == '-'))
 				{
 					// This pair reports codes 449 and 450, the same codes as the first tail pair
 					// before version 4. The two cannot both occur for one record.
@@ -499,7 +499,7 @@ namespace de.ralvavik.svcheck
 				return de.ralvavik.svcheck.Misc.pfd_svchk_add_error(b, 462);
 			}
 			i += 4;
-			if (!(d[i] == (int)(' ')) && !(d[i] == (int)('+')) && !(d[i] == (int)('-')))
+			if (!(d[i] == ' ') && !(d[i] == '+') && !(d[i] == '-'))
 			{
 				EUBP_ADD_ERROR(b, 463);
 			}
@@ -510,7 +510,7 @@ namespace de.ralvavik.svcheck
 				EUBP_ADD_ERROR(b, 464);
 			}
 			i += EUBP_DBFE_MIN_LENGTH;
-			if (!(d[i] == (int)(' ')) && !(d[i] == (int)('+')) && !(d[i] == (int)('-')))
+			if (!(d[i] == ' ') && !(d[i] == '+') && !(d[i] == '-'))
 			{
 				EUBP_ADD_ERROR(b, 465);
 			}
@@ -534,9 +534,9 @@ namespace de.ralvavik.svcheck
 			{
 				x = null;
 			}
-			if (!(((x != null ? x[0] : d[i])) == (int)(' '))
-				&& !(((x != null ? x[0] : d[i])) == (int)('+'))
-				&& !(((x != null ? x[0] : d[i])) == (int)('-')))
+			if (!(((x != null ? x[0] : d[i])) == ' ')
+				&& !(((x != null ? x[0] : d[i])) == '+')
+				&& !(((x != null ? x[0] : d[i])) == '-'))
 			{
 				EUBP_ADD_ERROR(b, 467);
 			}
@@ -568,9 +568,9 @@ namespace de.ralvavik.svcheck
 			{
 				x_1 = null;
 			}
-			if (!(((x_1 != null ? x_1[0] : d[i])) == (int)(' '))
-				&& !(((x_1 != null ? x_1[0] : d[i])) == (int)('+'))
-				&& !(((x_1 != null ? x_1[0] : d[i])) == (int)('-')))
+			if (!(((x_1 != null ? x_1[0] : d[i])) == ' ')
+				&& !(((x_1 != null ? x_1[0] : d[i])) == '+')
+				&& !(((x_1 != null ? x_1[0] : d[i])) == '-'))
 			{
 				EUBP_ADD_ERROR(b, 469);
 			}
@@ -600,9 +600,9 @@ namespace de.ralvavik.svcheck
 			{
 				x_2 = null;
 			}
-			if (!(((x_2 != null ? x_2[0] : d[i])) == (int)(' '))
-				&& !(((x_2 != null ? x_2[0] : d[i])) == (int)('+'))
-				&& !(((x_2 != null ? x_2[0] : d[i])) == (int)('-')))
+			if (!(((x_2 != null ? x_2[0] : d[i])) == ' ')
+				&& !(((x_2 != null ? x_2[0] : d[i])) == '+')
+				&& !(((x_2 != null ? x_2[0] : d[i])) == '-'))
 			{
 				EUBP_ADD_ERROR(b, 471);
 			}
@@ -632,9 +632,9 @@ namespace de.ralvavik.svcheck
 			{
 				x_3 = null;
 			}
-			if (!(((x_3 != null ? x_3[0] : d[i])) == (int)(' '))
-				&& !(((x_3 != null ? x_3[0] : d[i])) == (int)('+'))
-				&& !(((x_3 != null ? x_3[0] : d[i])) == (int)('-')))
+			if (!(((x_3 != null ? x_3[0] : d[i])) == ' ')
+				&& !(((x_3 != null ? x_3[0] : d[i])) == '+')
+				&& !(((x_3 != null ? x_3[0] : d[i])) == '-'))
 			{
 				EUBP_ADD_ERROR(b, 473);
 			}

@@ -214,7 +214,7 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				num7 = (int)((sbyte)dsnr[num] - 48);
+				num7 = (sbyte)dsnr[num] - 48;
 				if (num6 == 0)
 				{
 					if (num7 != 0)
@@ -836,7 +836,7 @@ namespace de.ralvavik.svcheck
 							}
 							else
 							{
-								int num18 = (int)((sbyte)dsnr[num]);
+								int num18 = (sbyte)dsnr[num];
 								if (num18 != 65)
 								{
 									if (num18 != 66)

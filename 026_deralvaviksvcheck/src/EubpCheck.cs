@@ -192,7 +192,7 @@ namespace de.ralvavik.svcheck
 			{
 				// From processing date 20180101 on, an operator number starting with 'A' is
 				// checked by the special-number rule rather than the ordinary one.
-				if (vdt.m_iVerarbDate >= 20180101 && (int)data[pos] == 'A')
+				if (vdt.m_iVerarbDate >= 20180101 && data[pos] == 'A')
 				{
 					if (Misc.pfd_svchk_special_betrnr(found_bbnrNura, 0) != 0)
 						EubpCheck.EUBP_ADD_ERROR(chk, 2);
@@ -244,7 +244,7 @@ namespace de.ralvavik.svcheck
 				EubpCheck.EUBP_ADD_ERROR(chk, 3);
 			else
 			{
-				if (vdt.m_iVerarbDate >= 20180101 && (int)data[pos] == 'A')
+				if (vdt.m_iVerarbDate >= 20180101 && data[pos] == 'A')
 				{
 					if (Misc.pfd_svchk_special_betrnr(found_bbnrNura, 0) != 0)
 						EubpCheck.EUBP_ADD_ERROR(chk, 3);
@@ -350,8 +350,8 @@ namespace de.ralvavik.svcheck
 			if (left < 1)
 				xxx = Misc.CopySegment(data, pos, left, 1);
 			else xxx = null;
-			if ((xxx == null ? (int)data[pos] : (int)xxx[0]) != (int) 'N')
-				if ((xxx == null ? (int)data[pos] : (int)xxx[0]) != (int) 'J')
+			if ((xxx == null ? data[pos] : xxx[0]) != 'N')
+				if ((xxx == null ? data[pos] : xxx[0]) != 'J')
 					EubpCheck.EUBP_ADD_ERROR(chk, 11);
 			pos += 1; left -= 1;
 			
@@ -360,8 +360,8 @@ namespace de.ralvavik.svcheck
 			if (left < 1)
 				xxx = Misc.CopySegment(data, pos, left, 1);
 			else xxx = null;
-			if ((xxx == null ? (int)data[pos] : (int)xxx[0]) != (int) 'N')
-				if ((xxx == null ? (int)data[pos] : (int)xxx[0]) != (int) 'J')
+			if ((xxx == null ? data[pos] : xxx[0]) != 'N')
+				if ((xxx == null ? data[pos] : xxx[0]) != 'J')
 					EubpCheck.EUBP_ADD_ERROR(chk, 12);
 			pos += 1; left -= 1;
 			
@@ -447,7 +447,7 @@ namespace de.ralvavik.svcheck
 				// stepped over one at a time.
 				while (left > 0)
 				{
-					if ((int)data[pos] != ' ')
+					if (data[pos] != ' ')
 					{
 						// A block must start with the identifier in Misc.m_bytearrayDBFE. Any other non-blank
 						// byte ends the check at once with error 1722, and later bytes are not
@@ -592,7 +592,7 @@ namespace de.ralvavik.svcheck
 			// other digit pairs give error 1720.
 			if (!Misc.pfd_svchk_is_num(data, pos, 2))
 				EubpCheck.EUBP_ADD_ERROR(chk, 1721);
-			else if ((int)data[pos] != '0' || (int)data[pos + 1] != '1')
+			else if (data[pos] != '0' || data[pos + 1] != '1')
 				EubpCheck.EUBP_ADD_ERROR(chk, 1720);
 			pos += 2;
 
@@ -603,7 +603,7 @@ namespace de.ralvavik.svcheck
 				left -= EubpCheck.EUBP_NCSZ_LENGTH;
 				while (left > 0)
 				{
-					if ((int)data[pos] != ' ')
+					if (data[pos] != ' ')
 					{
 						if (Misc.pfd_svchk_isdb(Misc.m_bytearrayDBFE, 0, data, pos, left) != 0)
 							return Misc.pfd_svchk_add_error(chk, 1722);

@@ -200,7 +200,7 @@ namespace de.ralvavik.svcheck {
             return -13;
         }
 
-        if (!is_allowed_alpha((byte)(sbyte)data[offset], charset))
+        if (!is_allowed_alpha(data[offset], charset))
         {
             return -4;
         }
