@@ -141,17 +141,17 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
                     global::java.util.Date geburtsDatum = global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.getDatVsnr(((global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein)this.bausteinDsae).getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VSNR), this.verarbeitungsDatum);
                     global::java.util.Date grenzDatum = global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.berechneNeuesDatumJahr(geburtsDatum, de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez.PruefungZeitraumEnde.ALTER_67, false);
                     global::java.util.GregorianCalendar kalender = new global::java.util.GregorianCalendar();
-                    ((global::java.util.Calendar)kalender).setLenient(false);
-                    ((global::java.util.Calendar)kalender).setTime(geburtsDatum);
-                    // Calendar field 5 is DAY_OF_MONTH. The limit is shifted depending on whether
+                    kalender.setLenient(false);
+                    kalender.setTime(geburtsDatum);
+                    // The limit is shifted depending on whether
                     // the birth date falls on the first day of its month.
-                    int keinMonatsErster = ((global::java.util.Calendar)kalender).get(5) != 1 ? 1 : 0;
+                    int keinMonatsErster = kalender.get(global::java.util.Calendar.DAY_OF_MONTH) != 1 ? 1 : 0;
                     if (keinMonatsErster != 0) {
                         // For a birth date not on the first of the month, the limit moves forward
                         // by the days left in the birth month. The count uses the birth month's
                         // length, not the limit's month. Example: born 15 June 1960 gives a 67th
                         // birthday of 15 June 2027, plus 30 - 15 = 15 days, which is 30 June 2027.
-                        grenzDatum = global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.berechneNeuesDatumTag(grenzDatum, ((global::java.util.Calendar)kalender).getActualMaximum(5) - ((global::java.util.Calendar)kalender).get(5));
+                        grenzDatum = global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.berechneNeuesDatumTag(grenzDatum, kalender.getActualMaximum(global::java.util.Calendar.DAY_OF_MONTH) - kalender.get(global::java.util.Calendar.DAY_OF_MONTH));
                     } else {
                         // For a birth date on the first of the month, the limit moves back one
                         // month from the 67th birthday.

@@ -15,9 +15,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 	using global::java.util.logging;
 
 	/// <summary>
-	/// Static date helpers, with the private constructor blocking instances. The numeric Calendar
-	/// field codes used are 1 for YEAR, 2 for MONTH, 5 for DAY_OF_MONTH, 11 for HOUR_OF_DAY, 12 for
-	/// MINUTE and 13 for SECOND.
+	/// Static date helpers, with the private constructor blocking instances.
 	/// </summary>
 	public sealed class DateUtils : global::java.lang.Object
 	{
@@ -68,14 +66,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 		{
 			int num = monatsende ? 1 : 0;
 			global::java.util.GregorianCalendar gregorianCalendar = new global::java.util.GregorianCalendar();
-			((global::java.util.Calendar)gregorianCalendar).setLenient(false);
-			((global::java.util.Calendar)gregorianCalendar).setTime(datum);
-			((global::java.util.Calendar)gregorianCalendar).add(2, monatsAenderung);
+			gregorianCalendar.setLenient(false);
+			gregorianCalendar.setTime(datum);
+			gregorianCalendar.add(global::java.util.Calendar.MONTH, monatsAenderung);
 			if (num != 0)
 			{
 				setMonatsEnde(gregorianCalendar);
 			}
-			return ((global::java.util.Calendar)gregorianCalendar).getTime();
+			return gregorianCalendar.getTime();
 		}
 
 		[Signature("(Lde/draremex/obtalix/kernpruefung/deuev/basis/model/Feld<*>;Ljava/util/Date;)Ljava/util/Date;")]
@@ -90,12 +88,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 			global::java.util.Date result = null;
 			// Only a trimmed length of exactly 12 is processed. Any other length returns null and
 			// is logged at FINE only.
-			if (12 == global::java.lang.String.instancehelper_length(feld.getTrimmedValue()))
+			if (VSNR_LAENGE == global::java.lang.String.instancehelper_length(feld.getTrimmedValue()))
 			{
 				// Characters 2 to 7 hold the date as TTMMJJ. Example: "651285" becomes "011285",
 				// then "851201", then is parsed. "120085" becomes "000085", then "850000", then
 				// "850701".
-				string text = global::java.lang.String.instancehelper_substring(feld.getTrimmedValue(), 2, 8);
+				string text = global::java.lang.String.instancehelper_substring(feld.getTrimmedValue(), VSNR_START_TT, VSNR_ENDE_JJ);
 				string text2 = berechneVsnrDatum(text);
 				string text3 = changeDateFormat(text2);
 				string text4 = korrigiereLeerDatum(text3);
@@ -144,16 +142,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 		{
 			int num = jahresende ? 1 : 0;
 			global::java.util.GregorianCalendar gregorianCalendar = new global::java.util.GregorianCalendar();
-			((global::java.util.Calendar)gregorianCalendar).setLenient(false);
-			((global::java.util.Calendar)gregorianCalendar).setTime(datum);
+			gregorianCalendar.setLenient(false);
+			gregorianCalendar.setTime(datum);
 			// The year end is set before adding. 10 March with jahresende and +2 becomes 31
 			// December two years later.
 			if (num != 0)
 			{
 				setJahresEnde(gregorianCalendar);
 			}
-			((global::java.util.Calendar)gregorianCalendar).add(1, jahresAenderung);
-			return ((global::java.util.Calendar)gregorianCalendar).getTime();
+			gregorianCalendar.add(global::java.util.Calendar.YEAR, jahresAenderung);
+			return gregorianCalendar.getTime();
 		}
 
 		[Signature("(Lde/draremex/obtalix/kernpruefung/deuev/basis/model/Feld<*>;)Ljava/util/Date;")]
@@ -176,10 +174,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 		public static global::java.util.Date berechneNeuesDatumTag(global::java.util.Date datum, int tagesAenderung)
 		{
 			global::java.util.GregorianCalendar gregorianCalendar = new global::java.util.GregorianCalendar();
-			((global::java.util.Calendar)gregorianCalendar).setLenient(false);
-			((global::java.util.Calendar)gregorianCalendar).setTime(datum);
-			((global::java.util.Calendar)gregorianCalendar).add(5, tagesAenderung);
-			return ((global::java.util.Calendar)gregorianCalendar).getTime();
+			gregorianCalendar.setLenient(false);
+			gregorianCalendar.setTime(datum);
+			gregorianCalendar.add(global::java.util.Calendar.DAY_OF_MONTH, tagesAenderung);
+			return gregorianCalendar.getTime();
 		}
 
 		[LineNumberTable(new byte[]
@@ -191,9 +189,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 		{
 			// The input is ordered as day, month, year in two-digit pairs, and the output keeps
 			// that order.
-			string text = global::java.lang.String.instancehelper_substring(datumVsnr, 2, 4);
-			global::java.lang.Integer integer = global::java.lang.Integer.valueOf(global::java.lang.String.instancehelper_substring(datumVsnr, 0, 2));
-			if ("00" == text)
+			string text = global::java.lang.String.instancehelper_substring(datumVsnr, INDEX_VSNR_START_MM, INDEX_VSNR_ENDE_MM);
+			global::java.lang.Integer integer = global::java.lang.Integer.valueOf(global::java.lang.String.instancehelper_substring(datumVsnr, 0, INDEX_VSNR_ENDE_TT));
+			if (OHNE_MONAT == text)
 			{
 				integer = global::java.lang.Integer.valueOf(0);
 			}
@@ -204,7 +202,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 				// day and month.
 				integer = global::java.lang.Integer.valueOf(integer.intValue() % VSNR_MODULO_TAG);
 			}
-			global::java.text.DecimalFormat decimalFormat = new global::java.text.DecimalFormat("00");
+			global::java.text.DecimalFormat decimalFormat = new global::java.text.DecimalFormat(VSNR_FORMAT_TAG);
 			return new global::java.lang.StringBuilder(String.valueOf(decimalFormat.format(integer))).append(global::java.lang.String.instancehelper_substring(datumVsnr, 2, global::java.lang.String.instancehelper_length(datumVsnr))).toString();
 		}
 
@@ -217,26 +215,26 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 		public static string korrigiereLeerDatum(string datum)
 		{
 			global::java.lang.StringBuilder stringBuilder = new global::java.lang.StringBuilder();
-			int num = 4;
-			int num2 = 6;
+			int num = INDEX_ENDE_YYYY;
+			int num2 = INDEX_ENDE_MM;
 			// A length of 6 is treated as yyMMdd, and any other length as yyyyMMdd.
-			if (global::java.lang.String.instancehelper_length(datum) == 6)
+			if (global::java.lang.String.instancehelper_length(datum) == LAENGE_DATUM_YY)
 			{
-				num = 2;
-				num2 = 4;
+				num = INDEX_ENDE_YY;
+				num2 = INDEX_ENDE_MM_YY;
 			}
 			// The "0000" test must come before the "00" test, because "850000" also ends in "00".
 			// In the other order it would become "850015" instead of "850701". Only the trailing
 			// digits are checked, so a zero month followed by a nonzero day passes through
 			// unchanged.
-			if (global::java.lang.String.instancehelper_endsWith(datum, "0000"))
+			if (global::java.lang.String.instancehelper_endsWith(datum, OHNE_MONAT_TAG))
 			{
-				stringBuilder.append(global::java.lang.String.instancehelper_substring(datum, 0, num)).append("0701");
+				stringBuilder.append(global::java.lang.String.instancehelper_substring(datum, 0, num)).append(KORREKTUR_MONAT_TAG);
 			}
-			else if (global::java.lang.String.instancehelper_endsWith(datum, "00"))
+			else if (global::java.lang.String.instancehelper_endsWith(datum, OHNE_TAG))
 			{
 				// A missing day becomes the 15th, so "851200" becomes "851215".
-				stringBuilder.append(global::java.lang.String.instancehelper_substring(datum, 0, num2)).append("15");
+				stringBuilder.append(global::java.lang.String.instancehelper_substring(datum, 0, num2)).append(KORREKTUR_TAG);
 			}
 			else
 			{
@@ -292,10 +290,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 			// Strict parsing rejects impossible dates such as day 30 in month 02 instead of
 			// rolling them over.
 			global::java.text.SimpleDateFormat simpleDateFormat = new global::java.text.SimpleDateFormat("yyyyMMdd", global::java.util.Locale.GERMANY);
-			((global::java.text.DateFormat)simpleDateFormat).setLenient(false);
+			simpleDateFormat.setLenient(false);
 			try
 			{
-				((global::java.text.DateFormat)simpleDateFormat).parse(datum);
+				simpleDateFormat.parse(datum);
 				num = 1;
 			}
 			catch (global::java.text.ParseException)
@@ -329,7 +327,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 			int num = 0;
 			// A null or non-six-character time, a non-numeric time or a null datum each yield
 			// null, with no exception and no log.
-			if (uhrzeit == null || global::java.lang.String.instancehelper_length(uhrzeit) != 6)
+			if (uhrzeit == null || global::java.lang.String.instancehelper_length(uhrzeit) != LAENGE_UHRZEIT)
 			{
 				num = 1;
 			}
@@ -357,9 +355,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 				// Milliseconds from datum are kept, since only hour, minute and second are set.
 				global::java.util.Calendar instance = global::java.util.Calendar.getInstance();
 				instance.setTime(datum);
-				instance.set(11, global::java.lang.Integer.parseInt(global::java.lang.String.instancehelper_substring(uhrzeit, 0, 2)));
-				instance.set(12, global::java.lang.Integer.parseInt(global::java.lang.String.instancehelper_substring(uhrzeit, 2, 4)));
-				instance.set(13, global::java.lang.Integer.parseInt(global::java.lang.String.instancehelper_substring(uhrzeit, 4, 6)));
+				instance.set(global::java.util.Calendar.HOUR_OF_DAY, global::java.lang.Integer.parseInt(global::java.lang.String.instancehelper_substring(uhrzeit, INDEX_STUNDE_START, INDEX_STUNDE_ENDE)));
+				instance.set(global::java.util.Calendar.MINUTE, global::java.lang.Integer.parseInt(global::java.lang.String.instancehelper_substring(uhrzeit, INDEX_MINUTE_START, INDEX_MINUTE_ENDE)));
+				instance.set(global::java.util.Calendar.SECOND, global::java.lang.Integer.parseInt(global::java.lang.String.instancehelper_substring(uhrzeit, INDEX_SEKUNDE_START, INDEX_SEKUNDE_ENDE)));
 				return instance.getTime();
 			}
 			return null;
@@ -374,12 +372,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 		public static global::java.util.Date parseDate(string datum)
 		{
 			global::java.text.SimpleDateFormat simpleDateFormat = new global::java.text.SimpleDateFormat("yyyyMMdd", global::java.util.Locale.GERMANY);
-			((global::java.text.DateFormat)simpleDateFormat).setLenient(false);
+			simpleDateFormat.setLenient(false);
 			global::java.util.Date result = null;
 			try
 			{
 				// Invalid text gives null rather than an exception.
-				result = ((global::java.text.DateFormat)simpleDateFormat).parse(datum);
+				result = simpleDateFormat.parse(datum);
 			}
 			catch (global::java.text.ParseException ex)
 			{
@@ -403,8 +401,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 		public static void setJahresAnfang(global::java.util.Calendar cal)
 		{
 			// Only day and month change, while year and time of day stay as they were.
-			cal.set(5, 1);
-			cal.set(2, 0);
+			cal.set(global::java.util.Calendar.DAY_OF_MONTH, 1);
+			cal.set(global::java.util.Calendar.MONTH, 0);
 		}
 
 		[LineNumberTable(new byte[]
@@ -415,7 +413,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 		public static void setMonatsEnde(global::java.util.Calendar cal)
 		{
 			// getActualMaximum respects month length and leap years.
-			cal.set(5, cal.getActualMaximum(5));
+			cal.set(global::java.util.Calendar.DAY_OF_MONTH, cal.getActualMaximum(global::java.util.Calendar.DAY_OF_MONTH));
 		}
 
 		[LineNumberTable(new byte[]
@@ -426,7 +424,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 		public static void setJahresEnde(global::java.util.Calendar cal)
 		{
 			// The month is set to December first, so the maximum day computed afterwards is 31.
-			cal.set(2, cal.getActualMaximum(2));
+			cal.set(global::java.util.Calendar.MONTH, cal.getActualMaximum(global::java.util.Calendar.MONTH));
 			setMonatsEnde(cal);
 		}
 
@@ -461,19 +459,19 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 			{
 				date = dateFormat.parse(datum);
 				global::java.util.GregorianCalendar gregorianCalendar = new global::java.util.GregorianCalendar(global::java.util.Locale.GERMANY);
-				((global::java.util.Calendar)gregorianCalendar).setLenient(false);
-				((global::java.util.Calendar)gregorianCalendar).setTime(date);
+				gregorianCalendar.setLenient(false);
+				gregorianCalendar.setTime(date);
 				global::java.util.GregorianCalendar gregorianCalendar2 = new global::java.util.GregorianCalendar(global::java.util.Locale.GERMANY);
-				((global::java.util.Calendar)gregorianCalendar2).setLenient(false);
-				((global::java.util.Calendar)gregorianCalendar2).setTime(verarbeitungsdatum);
+				gregorianCalendar2.setLenient(false);
+				gregorianCalendar2.setTime(verarbeitungsdatum);
 				// Only the year is compared. If the pattern resolved the two-digit year to a year
 				// after the processing year, the date is moved back one century. A year read as
 				// three years past the processing year ends up 97 years before it. A later month
 				// or day within the processing year is kept.
-				if (((global::java.util.Calendar)gregorianCalendar).get(1) > ((global::java.util.Calendar)gregorianCalendar2).get(1))
+				if (gregorianCalendar.get(global::java.util.Calendar.YEAR) > gregorianCalendar2.get(global::java.util.Calendar.YEAR))
 				{
-					gregorianCalendar.add(1, -100);
-					date = ((global::java.util.Calendar)gregorianCalendar).getTime();
+					gregorianCalendar.add(global::java.util.Calendar.YEAR, -JAHRHUNDERT);
+					date = gregorianCalendar.getTime();
 				}
 			}
 			catch (global::java.text.ParseException ex)

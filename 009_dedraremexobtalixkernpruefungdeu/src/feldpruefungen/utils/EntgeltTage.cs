@@ -48,9 +48,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 		[LineNumberTable(274)]
 		private bool isGleicherMonat(Calendar datum1, Calendar datum2)
 		{
-			// Field 2 is Calendar.MONTH, zero-based with January as 0. Field 5 in the other
-			// helpers is DAY_OF_MONTH.
-			if (datum1.get(2) == datum2.get(2))
+			// Calendar.MONTH is zero-based, with January as 0.
+			if (datum1.get(java.util.Calendar.MONTH) == datum2.get(java.util.Calendar.MONTH))
 			{
 				return true;
 			}
@@ -79,8 +78,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 			}
 			else
 			{
-				int tag1 = datum2.get(5);
-				int tag2 = datum1.get(5);
+				int tag1 = datum2.get(java.util.Calendar.DAY_OF_MONTH);
+				int tag2 = datum1.get(java.util.Calendar.DAY_OF_MONTH);
 				tage = tag1 - tag2 + 1;
 			}
 			return tage;
@@ -102,13 +101,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 			// Walks from the start month to the end month. The first month gives its remaining
 			// days, the last its elapsed days, and each month in between a flat 30. Example: 15
 			// January to 10 March 2021 gives 17 + 30 + 10 = 57.
-			for (int i = datum1.get(2); i <= datum2.get(2); ++i)
+			for (int i = datum1.get(java.util.Calendar.MONTH); i <= datum2.get(java.util.Calendar.MONTH); ++i)
 			{
-				if (i == datum1.get(2))
+				if (i == datum1.get(java.util.Calendar.MONTH))
 				{
 					tage = getTageZrbgMonatsuebergreifend(datum1, datum2);
 				}
-				else if (i == datum2.get(2))
+				else if (i == datum2.get(java.util.Calendar.MONTH))
 				{
 					tage += getTageZrenMonatsuebergreifend(datum1, datum2);
 				}
@@ -134,7 +133,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 			else
 			{
 				// The start day itself counts, so starting on 20 January gives 31 - 20 + 1 = 12.
-				tage = datum1.getActualMaximum(5) - datum1.get(5) + 1;
+				tage = datum1.getActualMaximum(java.util.Calendar.DAY_OF_MONTH) - datum1.get(java.util.Calendar.DAY_OF_MONTH) + 1;
 			}
 			return tage;
 		}
@@ -154,7 +153,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 			{
 				// The end day counts, so ending on 27 February gives 27. Ending on 28 February
 				// 2021, the last day, gives 30.
-				tage = datum2.get(5);
+				tage = datum2.get(java.util.Calendar.DAY_OF_MONTH);
 			}
 			return tage;
 		}
@@ -166,7 +165,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 		[LineNumberTable(261)]
 		private bool isErsterDesMonats(Calendar datum)
 		{
-			if (datum.get(5) == datum.getActualMinimum(5))
+			if (datum.get(java.util.Calendar.DAY_OF_MONTH) == datum.getActualMinimum(java.util.Calendar.DAY_OF_MONTH))
 			{
 				return true;
 			}
@@ -180,7 +179,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 		[LineNumberTable(285)]
 		private bool isLetzterDesMonats(Calendar datum)
 		{
-			if (datum.get(5) == datum.getActualMaximum(5))
+			if (datum.get(java.util.Calendar.DAY_OF_MONTH) == datum.getActualMaximum(java.util.Calendar.DAY_OF_MONTH))
 			{
 				return true;
 			}

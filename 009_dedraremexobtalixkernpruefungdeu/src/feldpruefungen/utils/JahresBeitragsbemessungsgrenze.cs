@@ -100,7 +100,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 			java.util.Date utilDate = DateUtils.parseDate(jahrFeld);
 			java.util.Calendar calJahr = java.util.Calendar.getInstance();
 			calJahr.setTime(utilDate);
-			return calJahr.get(1); // Calendar.YEAR
+			return calJahr.get(java.util.Calendar.YEAR);
 		}
 
 		internal virtual Beitragsbemessungsgrenze getJahresBbgBean(int jahr, Feld waehrungsFeld)

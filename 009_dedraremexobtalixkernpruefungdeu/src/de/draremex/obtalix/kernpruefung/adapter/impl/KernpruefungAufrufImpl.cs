@@ -48,19 +48,19 @@ namespace de.draremex.obtalix.kernpruefung.adapter.impl
             // record.
             GregorianCalendar gregorianCalendar = new GregorianCalendar();
             string str = de.draremex.obtalix.kernpruefung.adapter.commons.StringUtils.leftPad(
-                java.lang.Integer.toString(gregorianCalendar.get(1)), 4, '0');
+                java.lang.Integer.toString(gregorianCalendar.get(global::java.util.Calendar.YEAR)), 4, '0');
             string str2 = de.draremex.obtalix.kernpruefung.adapter.commons.StringUtils.leftPad(
-                java.lang.Integer.toString(((java.util.Calendar)gregorianCalendar).get(2) + 1), 2, '0');
+                java.lang.Integer.toString(gregorianCalendar.get(global::java.util.Calendar.MONTH) + 1), 2, '0');
             string str3 = de.draremex.obtalix.kernpruefung.adapter.commons.StringUtils.leftPad(
-                java.lang.Integer.toString(((java.util.Calendar)gregorianCalendar).get(5)), 2, '0');
+                java.lang.Integer.toString(gregorianCalendar.get(global::java.util.Calendar.DAY_OF_MONTH)), 2, '0');
             string str4 = de.draremex.obtalix.kernpruefung.adapter.commons.StringUtils.leftPad(
-                java.lang.Integer.toString(((java.util.Calendar)gregorianCalendar).get(11)), 2, '0');
+                java.lang.Integer.toString(gregorianCalendar.get(global::java.util.Calendar.HOUR_OF_DAY)), 2, '0');
             string str5 = de.draremex.obtalix.kernpruefung.adapter.commons.StringUtils.leftPad(
-                java.lang.Integer.toString(((java.util.Calendar)gregorianCalendar).get(12)), 2, '0');
+                java.lang.Integer.toString(gregorianCalendar.get(global::java.util.Calendar.MINUTE)), 2, '0');
             string str6 = de.draremex.obtalix.kernpruefung.adapter.commons.StringUtils.leftPad(
-                java.lang.Integer.toString(((java.util.Calendar)gregorianCalendar).get(13)), 2, '0');
+                java.lang.Integer.toString(gregorianCalendar.get(global::java.util.Calendar.SECOND)), 2, '0');
             string str7 = de.draremex.obtalix.kernpruefung.adapter.commons.StringUtils.leftPad(
-                java.lang.Integer.toString(((java.util.Calendar)gregorianCalendar).get(14)), 3, '0');
+                java.lang.Integer.toString(gregorianCalendar.get(global::java.util.Calendar.MILLISECOND)), 3, '0');
             // Date is yyyyMMdd, e.g. 20240305 for 5 March 2024.
             string verarbeitungsDatum = new java.lang.StringBuilder().append(str).append(str2).append(str3).toString();
             // Time is HHmmss plus milliseconds plus "000", 12 digits in all, e.g. 143005123000.
