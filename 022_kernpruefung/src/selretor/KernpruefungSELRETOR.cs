@@ -247,7 +247,7 @@ namespace kernpruefung.selretor
 			string text = "yyyyMMdd_HHmmss";
 			Calendar instance = Calendar.getInstance();
 			SimpleDateFormat sdf = new SimpleDateFormat(text);
-			return ((DateFormat)sdf).format(instance.getTime());
+			return sdf.format(instance.getTime());
 		}
 
 		[LineNumberTable(28)]

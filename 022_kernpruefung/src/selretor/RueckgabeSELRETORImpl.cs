@@ -51,9 +51,9 @@ namespace kernpruefung.selretor
 			// gives "22ab"; the limit keeps the count to one digit.
 			text = new global::java.lang.StringBuilder((global::java.lang.String.valueOf((object)text))).append((global::java.lang.String.valueOf(((global::java.util.List)this.rueckgabeMeldungen).size()))).toString();
 			global::java.util.Iterator iterator = ((global::java.util.List)this.rueckgabeMeldungen).iterator();
-			while (((global::java.util.Iterator)iterator).hasNext())
+			while (iterator.hasNext())
 			{
-				global::System.String meldung = (global::System.String)((global::java.util.Iterator)iterator).next();
+				global::System.String meldung = (global::System.String)iterator.next();
 				text = new global::java.lang.StringBuilder((global::java.lang.String.valueOf((object)text))).append(meldung).toString();
 			}
 			return text;

@@ -154,13 +154,13 @@ namespace kernpruefung.selretor.util
 			{
 				// Non-lenient parsing rejects impossible dates such as 20230230.
 				SimpleDateFormat simpleDateFormat = new SimpleDateFormat("yyyyMMdd");
-				((DateFormat)simpleDateFormat).setLenient(false);
+				simpleDateFormat.setLenient(false);
 				try
 				{
-					java.util.Date date = ((DateFormat)simpleDateFormat).parse(testDate);
+					java.util.Date date = simpleDateFormat.parse(testDate);
 					// Comparing the formatted date with the input rejects text that parse accepts
 					// but that is not exactly yyyyMMdd, such as trailing characters.
-					if (!java.lang.String.instancehelper_equals(((DateFormat)simpleDateFormat).format(date), testDate))
+					if (!java.lang.String.instancehelper_equals(simpleDateFormat.format(date), testDate))
 					{
 						result = 0;
 					}
@@ -184,19 +184,19 @@ namespace kernpruefung.selretor.util
 			{
 				Calendar date = Calendar.getInstance();
 				// Calendar months are zero-based, hence the -1.
-				date.set(5, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate, 6, 8)).intValue());
-				date.set(2, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate, 4, 6)).intValue() - 1);
-				date.set(1, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate, 0, 4)).intValue());
+				date.set(java.util.Calendar.DATE, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate, 6, 8)).intValue());
+				date.set(java.util.Calendar.MONTH, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate, 4, 6)).intValue() - 1);
+				date.set(java.util.Calendar.YEAR, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate, 0, 4)).intValue());
 				// Times are cleared on both sides so a date equal to today still passes.
-				date.set(11, 0);
-				date.set(12, 0);
-				date.set(13, 0);
-				date.set(14, 0);
+				date.set(java.util.Calendar.HOUR_OF_DAY, 0);
+				date.set(java.util.Calendar.MINUTE, 0);
+				date.set(java.util.Calendar.SECOND, 0);
+				date.set(java.util.Calendar.MILLISECOND, 0);
 				Calendar today = Calendar.getInstance();
-				today.set(11, 0);
-				today.set(12, 0);
-				today.set(13, 0);
-				today.set(14, 0);
+				today.set(java.util.Calendar.HOUR_OF_DAY, 0);
+				today.set(java.util.Calendar.MINUTE, 0);
+				today.set(java.util.Calendar.SECOND, 0);
+				today.set(java.util.Calendar.MILLISECOND, 0);
 				if (date.after(today))
 				{
 					result = 0;
@@ -306,19 +306,19 @@ namespace kernpruefung.selretor.util
 				}
 				else
 				{
-					date1.set(5, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate1, 6, 8)).intValue());
-					date1.set(2, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate1, 4, 6)).intValue() - 1);
-					date1.set(1, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate1, 0, 4)).intValue());
+					date1.set(java.util.Calendar.DATE, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate1, 6, 8)).intValue());
+					date1.set(java.util.Calendar.MONTH, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate1, 4, 6)).intValue() - 1);
+					date1.set(java.util.Calendar.YEAR, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate1, 0, 4)).intValue());
 				}
 			}
 			else
 			{
 				date1 = now;
 			}
-			date1.set(11, 0);
-			date1.set(12, 0);
-			date1.set(13, 0);
-			date1.set(14, 0);
+			date1.set(java.util.Calendar.HOUR_OF_DAY, 0);
+			date1.set(java.util.Calendar.MINUTE, 0);
+			date1.set(java.util.Calendar.SECOND, 0);
+			date1.set(java.util.Calendar.MILLISECOND, 0);
 			if (testDate2 != null)
 			{
 				if (java.lang.String.instancehelper_length(testDate2) >= 4 && java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(testDate2, 4), "0000"))
@@ -331,19 +331,19 @@ namespace kernpruefung.selretor.util
 				}
 				else
 				{
-					date2.set(5, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate2, 6, 8)).intValue());
-					date2.set(2, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate2, 4, 6)).intValue() - 1);
-					date2.set(1, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate2, 0, 4)).intValue());
+					date2.set(java.util.Calendar.DATE, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate2, 6, 8)).intValue());
+					date2.set(java.util.Calendar.MONTH, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate2, 4, 6)).intValue() - 1);
+					date2.set(java.util.Calendar.YEAR, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate2, 0, 4)).intValue());
 				}
 			}
 			else
 			{
 				date2 = now;
 			}
-			date2.set(11, 0);
-			date2.set(12, 0);
-			date2.set(13, 0);
-			date2.set(14, 0);
+			date2.set(java.util.Calendar.HOUR_OF_DAY, 0);
+			date2.set(java.util.Calendar.MINUTE, 0);
+			date2.set(java.util.Calendar.SECOND, 0);
+			date2.set(java.util.Calendar.MILLISECOND, 0);
 			if (date1.before(date2) || date1.equals(date2))
 			{
 				result = 0;
@@ -368,19 +368,19 @@ namespace kernpruefung.selretor.util
 				}
 				else
 				{
-					date1.set(5, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate1, 6, 8)).intValue());
-					date1.set(2, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate1, 4, 6)).intValue() - 1);
-					date1.set(1, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate1, 0, 4)).intValue());
+					date1.set(java.util.Calendar.DATE, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate1, 6, 8)).intValue());
+					date1.set(java.util.Calendar.MONTH, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate1, 4, 6)).intValue() - 1);
+					date1.set(java.util.Calendar.YEAR, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate1, 0, 4)).intValue());
 				}
 			}
 			else
 			{
 				date1 = now;
 			}
-			date1.set(11, 0);
-			date1.set(12, 0);
-			date1.set(13, 0);
-			date1.set(14, 0);
+			date1.set(java.util.Calendar.HOUR_OF_DAY, 0);
+			date1.set(java.util.Calendar.MINUTE, 0);
+			date1.set(java.util.Calendar.SECOND, 0);
+			date1.set(java.util.Calendar.MILLISECOND, 0);
 			if (testDate2 != null)
 			{
 				if (!isDate(testDate2))
@@ -389,9 +389,9 @@ namespace kernpruefung.selretor.util
 				}
 				else
 				{
-					date2.set(5, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate2, 6, 8)).intValue());
-					date2.set(2, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate2, 4, 6)).intValue() - 1);
-					date2.set(1, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate2, 0, 4)).intValue());
+					date2.set(java.util.Calendar.DATE, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate2, 6, 8)).intValue());
+					date2.set(java.util.Calendar.MONTH, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate2, 4, 6)).intValue() - 1);
+					date2.set(java.util.Calendar.YEAR, java.lang.Integer.valueOf(java.lang.String.instancehelper_substring(testDate2, 0, 4)).intValue());
 				}
 			}
 			else
@@ -401,12 +401,12 @@ namespace kernpruefung.selretor.util
 			// The limit is the last day of date2's month, moved forward by months. For 20240115
 			// and 2 months: 20240131, then 20240331. For 20240210 and 1 month: 20240229, then
 			// 20240329.
-			date2.set(5, date2.getActualMaximum(5));
-			date2.add(2, months);
-			date2.set(11, 0);
-			date2.set(12, 0);
-			date2.set(13, 0);
-			date2.set(14, 0);
+			date2.set(java.util.Calendar.DATE, date2.getActualMaximum(java.util.Calendar.DATE));
+			date2.add(java.util.Calendar.MONTH, months);
+			date2.set(java.util.Calendar.HOUR_OF_DAY, 0);
+			date2.set(java.util.Calendar.MINUTE, 0);
+			date2.set(java.util.Calendar.SECOND, 0);
+			date2.set(java.util.Calendar.MILLISECOND, 0);
 			if (date1.after(date2))
 			{
 				result = 0;
@@ -849,11 +849,11 @@ namespace kernpruefung.selretor.util
             else if (!java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(testDate, 4, 8), "0000"))
             {
                 SimpleDateFormat simpleDateFormat = new SimpleDateFormat("yyyyMMdd");
-                ((DateFormat)simpleDateFormat).setLenient(false);
+                simpleDateFormat.setLenient(false);
                 try
                 {
-                    java.util.Date date = ((DateFormat)simpleDateFormat).parse(testDate);
-                    if (!java.lang.String.instancehelper_equals(((DateFormat)simpleDateFormat).format(date), testDate))
+                    java.util.Date date = simpleDateFormat.parse(testDate);
+                    if (!java.lang.String.instancehelper_equals(simpleDateFormat.format(date), testDate))
                     {
                         result = 0;
                     }
