@@ -46,10 +46,10 @@ namespace de.almetix.uvkp.plausi
 
 		[LineNumberTable(new byte[] { 50, 130, 102, 137 })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual global::de.almetix.uvkp.plausi.PlausiResult doPlausi(string str1, string str2)
+		public virtual global::de.almetix.uvkp.plausi.PlausiResult doPlausi(string recordType, string recordText)
 		{
 			global::de.almetix.uvkp.plausi.runtime.PlausiPerformer plausiPerformer = new global::de.almetix.uvkp.plausi.runtime.PlausiPerformer();
-			return plausiPerformer.doPlausi(str1, str2);
+			return plausiPerformer.doPlausi(recordType, recordText);
 		}
 
 		[LineNumberTable(new byte[] { 17, 104 })]

@@ -26,12 +26,12 @@ namespace de.almetix.uvkp.plausi.runtime
 		/// Format errors found while reading the record never escape; they become a single SYST001
 		/// or record-specific error in the result.
 		/// </summary>
-		public virtual PlausiResult doPlausi(string str1, string str2)
+		public virtual PlausiResult doPlausi(string recordType, string recordText)
 		{
 			PlausiResult plausiResult;
 			try
 			{
-				DataSetWrapper dataSetWrapper = this.initDataSet(str1, str2);
+				DataSetWrapper dataSetWrapper = this.initDataSet(recordType, recordText);
 				plausiResult = this.doPlausi(dataSetWrapper);
 			}
 			catch (DataFormatException dataFormatException)
@@ -60,43 +60,43 @@ namespace de.almetix.uvkp.plausi.runtime
 			}
 		}
 
-		protected internal virtual DataSetWrapper initDataSet(string str1, string str2)
+		protected internal virtual DataSetWrapper initDataSet(string recordType, string recordText)
 		{
 			string text;
-			if (str1 != null)
+			if (recordType != null)
 			{
 				// With an expected record type given, the record must begin with it exactly
 				// (ordinal comparison), or it is rejected with format type 35. A null record is
 				// rejected the same way.
-				if (str2 == null || !str2.StartsWith(str1, StringComparison.Ordinal)) {
+				if (recordText == null || !recordText.StartsWith(recordType, StringComparison.Ordinal)) {
 					throw new DataFormatException(
-						str1,
+						recordType,
 						"",
-						str1,
+						recordType,
 						35,
 						null,
-						"Zulässig ist nur der Wert \"" + str1 + "\"."
+						"Zulässig ist nur der Wert \"" + recordType + "\"."
 					);
 				}
-				text = str1;
+				text = recordType;
 			}
 			else
 			{
 				// Without an expected type, the type is taken from the first 4 characters, so a
 				// null record or one shorter than 4 characters cannot be classified.
-				if (str2 == null || str2.Length < 4) {
+				if (recordText == null || recordText.Length < 4) {
 					throw new DataFormatException("LEER", "", "LEER", 20, null, "Der Datensatz ist zu kurz. Es kann keine Satzkennung ermittelt werden.");
 				}
-				text = str2.Substring(0, 4);
+				text = recordText.Substring(0, 4);
 			}
 			string text2 = "";
 			if ("DSLN".Equals(text) || "DSAS".Equals(text)) {
 				// The version sits at 0-based positions 39 and 40, so at least 41 characters are
 				// needed to read it.
-				if(str2.Length < 41) {
+				if(recordText.Length < 41) {
 					throw new DataFormatException(text, text2, text, 20, null, "Der Datensatz ist zu kurz. Es kann keine Version ermittelt werden.");
 				}
-				text2 = str2.Substring(39, 2);
+				text2 = recordText.Substring(39, 2);
 				try
 				{
 					// This parse only tests that the version is numeric; the text itself is kept,
@@ -114,22 +114,22 @@ namespace de.almetix.uvkp.plausi.runtime
 					// The last byte of a DSLN record at length 479 holds the MM-ANSPRECHPARTNER
 					// flag, which must be 'J' or 'N'; a shorter record fails with format type 20
 					// before the flag is read.
-					check_MMDBAP(str2,479, text, text2);
+					check_MMDBAP(recordText,479, text, text2);
 				} else if("DSAS".Equals(text)) {
 					if(!"01".Equals(text2)) {
                         throw new DataFormatException(text, text2, text, 50, null, "Die Version ist unbekannt.");
                     }
 					// DSAS uses the same check, with the flag at position 459.
-					check_MMDBAP(str2,459, text, text2);
+					check_MMDBAP(recordText,459, text, text2);
 				}
 			}
 			else if ("DSKO".Equals(text))
 			{
-				if (str2.Length < 41)
+				if (recordText.Length < 41)
 				{
 					throw new DataFormatException(text, text2, text, 20, null, "Der Datensatz ist zu kurz. Es kann keine Version ermittelt werden.");
 				}
-				text2 = str2.Substring(39, 2);
+				text2 = recordText.Substring(39, 2);
 				try
 				{
 					java.lang.Integer.parseInt(text2);
@@ -155,7 +155,7 @@ namespace de.almetix.uvkp.plausi.runtime
 			{
 				RecordDefinition recordDefinition = RecordDefinitionFactory.getRecordDefinition(text3);
 				AsciiRecordInitializer asciiRecordInitializer = new AsciiRecordInitializer(text, text2, text3);
-				DataRecord dataRecord = asciiRecordInitializer.initializeDataRecord(str2, recordDefinition);
+				DataRecord dataRecord = asciiRecordInitializer.initializeDataRecord(recordText, recordDefinition);
 				DataSetWrapper dataSetWrapper = new DataSetWrapper(dataRecord);
 				dataSetWrapper.setSatzkennzeichen(text);
 				dataSetWrapper.setVersion(text2);
