@@ -108,7 +108,7 @@ namespace de.ralvavik.svcheck
                 } else if (end == 0) {
                     if (eel_version < 7) {
                         EEL_ADD_ERROR(b, 1151);
-                    } else if ((flatbeg == 0) && ((report_type == 11) || (report_type == EEL_DBAV_LENGTH_V5) || (report_type == 31))) {
+                    } else if ((flatbeg == 0) && ((report_type == 11) || (report_type == 12) || (report_type == 31))) {
                         EEL_ADD_ERROR(b, 1153);
                     }
                 } else if (((eel_version >= 7)) && (flatbeg == 0) && (report_type == 22)) {
@@ -139,7 +139,7 @@ namespace de.ralvavik.svcheck
             // always leave it blank.
             if ((eel_version >= 7) && (flatbeg == 0)) {
                 if (eel_version == 7) {
-                    if ((report_type == 11) || (report_type == EEL_DBAV_LENGTH_V5)
+                    if ((report_type == 11) || (report_type == 12)
                             || (report_type == 31)) {
                         if (Misc.pfd_svchk_is_empty(byte_ptr, src_ndx, EEL_DBEE_LENGTH)) {
                             EEL_ADD_ERROR(b, 1156);
@@ -148,7 +148,7 @@ namespace de.ralvavik.svcheck
                         EEL_ADD_ERROR(b, 1158);
                     }
                 } else {
-                    if ((report_type == EEL_DBAV_LENGTH_V5) || (report_type == 31)) {
+                    if ((report_type == 12) || (report_type == 31)) {
                         if (Misc.pfd_svchk_is_empty(byte_ptr, src_ndx, EEL_DBEE_LENGTH)) {
                             EEL_ADD_ERROR(b, 1157);
                         }
@@ -195,7 +195,7 @@ namespace de.ralvavik.svcheck
                 } else {
                     kennzeichen = 1;
                     if (eel_version < 7) {
-                        if ((report_type == EEL_DBAV_LENGTH_V5) || (report_type == 31)) {
+                        if ((report_type == 12) || (report_type == 31)) {
                             EEL_ADD_ERROR(b, 1162);
                         }
                     }
@@ -622,7 +622,7 @@ namespace de.ralvavik.svcheck
                     if(eel_version < 7) {
                         EEL_ADD_ERROR(b,1218);
                     }
-                    else if (((flatbeg == 0)) && ((report_type == 11) || (report_type == EEL_DBAV_LENGTH_V5))) {
+                    else if (((flatbeg == 0)) && ((report_type == 11) || (report_type == 12))) {
                         EEL_ADD_ERROR(b, 1221);
                     }
                 } else if((report_type == 22) || (report_type == 31)) {
@@ -652,11 +652,11 @@ namespace de.ralvavik.svcheck
                         kennzeichen = -1;
                         EEL_ADD_ERROR(b,1222);
                     } else if(eel_version < 9) {
-                        if (((flatbeg == 0)) && ((report_type == 11) || (report_type == EEL_DBAV_LENGTH_V5) || (report_type == 31))) {
+                        if (((flatbeg == 0)) && ((report_type == 11) || (report_type == 12) || (report_type == 31))) {
                             kennzeichen = -1;
                             EEL_ADD_ERROR(b, 1226);
                         }
-                    } else if(((flatbeg == 0)) && ((report_type == 11) || (report_type == EEL_DBAV_LENGTH_V5))) {
+                    } else if(((flatbeg == 0)) && ((report_type == 11) || (report_type == 12))) {
                         EEL_ADD_ERROR(b, 1227);
                     }
                 } else {
@@ -682,8 +682,8 @@ namespace de.ralvavik.svcheck
             src_ndx++;
             record_length--;
 
-            // From version 9, types 22 and 31 must leave this flag blank. Types 11 and the
-            // EEL_DBAV_LENGTH_V5 type must fill it whenever the previous flag was J.
+            // From version 9, types 22 and 31 must leave this flag blank. Types 11 and
+            // 12 must fill it whenever the previous flag was J.
             if ((byte_ptr[src_ndx] != 78) && (byte_ptr[src_ndx] != 74) && (byte_ptr[src_ndx] != 32)) {
                 if(eel_version < 7) {
                     EEL_ADD_ERROR(b,1228);
@@ -695,7 +695,7 @@ namespace de.ralvavik.svcheck
                 if(byte_ptr[src_ndx] == 32) {
                     if(eel_version < 7) {
                         EEL_ADD_ERROR(b,1228);
-                    } else if (((flatbeg == 0)) && ((report_type == 11) || (report_type == EEL_DBAV_LENGTH_V5) || (report_type == 31))) {
+                    } else if (((flatbeg == 0)) && ((report_type == 11) || (report_type == 12) || (report_type == 31))) {
                         if(kennzeichen == 1) {
                             EEL_ADD_ERROR(b, 1231);
                         }
@@ -709,7 +709,7 @@ namespace de.ralvavik.svcheck
                 if(((flatbeg == 0)) && (byte_ptr[src_ndx] != 32)) {
                     EEL_ADD_ERROR(b,1230);
                 }
-            } else if((report_type == 11) || (report_type == EEL_DBAV_LENGTH_V5)) {
+            } else if((report_type == 11) || (report_type == 12)) {
                 if(((flatbeg == 0)) && (kennzeichen == 1) && (byte_ptr[src_ndx] == 32)) {
                     EEL_ADD_ERROR(b,1231);
                 }
@@ -717,9 +717,9 @@ namespace de.ralvavik.svcheck
             src_ndx++;
             record_length--;
 
-            // The accepted non-blank byte values are the constants EEL_DBUN_LENGTH_V8 and
-            // EEL_DBUN_LENGTH_V7, used here as character codes.
-            if((byte_ptr[src_ndx] != EEL_DBUN_LENGTH_V8) && (byte_ptr[src_ndx] != EEL_DBUN_LENGTH_V7) && (byte_ptr[src_ndx] != 32)) {
+            // The accepted non-blank byte values are 'W' (87) and
+            // 'O' (79).
+            if((byte_ptr[src_ndx] != 87) && (byte_ptr[src_ndx] != 79) && (byte_ptr[src_ndx] != 32)) {
                 if(eel_version < 7) {
                     EEL_ADD_ERROR(b,1232);
                 }
@@ -732,7 +732,7 @@ namespace de.ralvavik.svcheck
                     if(eel_version < 7) {
                         EEL_ADD_ERROR(b,1232);
                     }
-                    else if (((flatbeg == 0)) && ((report_type == 11) || (report_type == EEL_DBAV_LENGTH_V5) || (report_type == 31))) {
+                    else if (((flatbeg == 0)) && ((report_type == 11) || (report_type == 12) || (report_type == 31))) {
                         EEL_ADD_ERROR(b, 1235);
                     }
                 } else {
@@ -762,7 +762,7 @@ namespace de.ralvavik.svcheck
                         EEL_ADD_ERROR(b,1239);
                     }
                 } else {
-                    if(((flatbeg == 0)) && ((report_type == 11) || (report_type == EEL_DBAV_LENGTH_V5) || (report_type == 22))) {
+                    if(((flatbeg == 0)) && ((report_type == 11) || (report_type == 12) || (report_type == 22))) {
                         EEL_ADD_ERROR(b,1238);
                     }
                     if((eel_version >= 9) && (flatend > 20171231)) {

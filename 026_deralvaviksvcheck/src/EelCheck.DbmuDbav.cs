@@ -319,7 +319,7 @@ namespace de.ralvavik.svcheck
 			offset += 8;
 			// Character '0' here goes with an empty follow date and any other accepted value with
 			// a set one; errors 883 and 885 enforce this in each direction.
-			if (data[offset] != 48 && data[offset] != 49 && data[offset] != EelCheck.EEL_DBVO_V9_BLOCK_LENGTH)
+			if (data[offset] != 48 && data[offset] != 49 && data[offset] != 50)
 			{
 				EEL_ADD_ERROR(errors, 881);
 			}
@@ -339,7 +339,7 @@ namespace de.ralvavik.svcheck
 			else
 			{
 				int typeCode = Misc.pfd_svchk_get_int(data, offset, 2);
-				if (typeCode != 0 && typeCode != 1 && typeCode != 2 && typeCode != 3 && typeCode != 4 && typeCode != EelCheck.EEL_DBAL_LENGTH_V8)
+				if (typeCode != 0 && typeCode != 1 && typeCode != 2 && typeCode != 3 && typeCode != 4 && typeCode != 99)
 				{
 					EEL_ADD_ERROR(errors, 888);
 				}
@@ -826,9 +826,8 @@ namespace de.ralvavik.svcheck
 			offset += 4;
 			if (version == 6)
 			{
-				// The flag byte must be '1' or match EelCheck.EEL_DBVO_V9_BLOCK_LENGTH, compared
-				// as a character code.
-				if (data[offset] != 49 && data[offset] != EelCheck.EEL_DBVO_V9_BLOCK_LENGTH)
+				// The flag byte must be '1' or '2'.
+				if (data[offset] != 49 && data[offset] != 50)
 				{
 					EEL_ADD_ERROR(errors, 968);
 				}

@@ -191,7 +191,7 @@ namespace de.ralvavik.svcheck
 					}
 					else if (result.m_iDatumAB == 0)
 					{
-						if (reasonCode == 1 || reasonCode == 4 || reasonCode == 11 || reasonCode == EelCheck.EEL_DBAV_LENGTH_V5 || reasonCode == 21 || reasonCode == 22 || reasonCode == 31)
+						if (reasonCode == 1 || reasonCode == 4 || reasonCode == 11 || reasonCode == 12 || reasonCode == 21 || reasonCode == 22 || reasonCode == 31)
 						{
 							EEL_ADD_ERROR(errors, 394);
 						}
@@ -207,7 +207,7 @@ namespace de.ralvavik.svcheck
 				}
 				else if (result.m_iDatumAB == 0)
 				{
-					if (reasonCode == 1 || reasonCode == 11 || reasonCode == EelCheck.EEL_DBAV_LENGTH_V5 || reasonCode == 21 || reasonCode == 22 || reasonCode == 31)
+					if (reasonCode == 1 || reasonCode == 11 || reasonCode == 12 || reasonCode == 21 || reasonCode == 22 || reasonCode == 31)
 					{
 						EEL_ADD_ERROR(errors, 394);
 					}
@@ -574,7 +574,7 @@ namespace de.ralvavik.svcheck
 			    {
 			        if (processingDate.m_iVerarbDate < 20120701)
 			        {
-			            if (indicatorFlag == 0 && reasonCode != 11 && reasonCode != EelCheck.EEL_DBAV_LENGTH_V5 && reasonCode != 31)
+			            if (indicatorFlag == 0 && reasonCode != 11 && reasonCode != 12 && reasonCode != 31)
 			            {
 			                EEL_ADD_ERROR(errors, 425);
 			            }
@@ -798,7 +798,7 @@ namespace de.ralvavik.svcheck
 			pos += 8;
 			if (version == 6)
 			{
-				if (data[pos] < 48 || data[pos] > EelCheck.EEL_DBVO_V9_BLOCK_LENGTH)
+				if (data[pos] < 48 || data[pos] > 50)
 				{
 					EEL_ADD_ERROR(errors, 463);
 				}
@@ -818,14 +818,14 @@ namespace de.ralvavik.svcheck
 						}
 						else if (processingDate.m_iVerarbDate >= 20120701)
 						{
-							if (idNumber != 980 && idNumber != 98 && data[pos] == EelCheck.EEL_DBVO_V9_BLOCK_LENGTH)
+							if (idNumber != 980 && idNumber != 98 && data[pos] == 50)
 							{
 								EEL_ADD_ERROR(errors, 464);
 							}
 						}
 						else if (idNumber != 980 && idNumber != 98)
 						{
-							if (data[pos] == 49 || data[pos] == EelCheck.EEL_DBVO_V9_BLOCK_LENGTH)
+							if (data[pos] == 49 || data[pos] == 50)
 							{
 								EEL_ADD_ERROR(errors, 464);
 							}

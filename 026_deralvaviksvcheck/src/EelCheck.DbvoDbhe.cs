@@ -1068,7 +1068,7 @@ namespace de.ralvavik.svcheck
 				{
 					// 49 is the ASCII digit '1'. One other value is accepted, as the trailing
 					// comment states.
-					if (data[i] != 49 && data[i] != EEL_DBVO_V9_BLOCK_LENGTH)
+					if (data[i] != 49 && data[i] != 50)
 					{
 						EEL_ADD_ERROR(record, 1135); // weder 1 noch 2
 					}

@@ -34,7 +34,7 @@ namespace de.ralvavik.svcheck
 
             i += 4;
 
-            if ((sbyte)d[i] != 49 && (sbyte)d[i] != EEL_DBVO_V9_BLOCK_LENGTH)
+            if ((sbyte)d[i] != 49 && (sbyte)d[i] != 50)
             {
                 EEL_ADD_ERROR(b, 973);
             }
@@ -657,7 +657,7 @@ namespace de.ralvavik.svcheck
 
             i += 4;
 
-            if ((sbyte)d[i] != 77 && (sbyte)d[i] != EEL_DBUN_LENGTH_V8 && (sbyte)d[i] != 83)
+            if ((sbyte)d[i] != 77 && (sbyte)d[i] != 87 && (sbyte)d[i] != 83)
             {
                 EEL_ADD_ERROR(b, 1294);
             }
@@ -905,7 +905,7 @@ namespace de.ralvavik.svcheck
                     int n;
                     bool rejected = false;
 
-                    // Codes 0 to 5 and EEL_DBAL_LENGTH_V8 are accepted; 6 only from version 9;
+                    // Codes 0 to 5 and 99 are accepted; 6 only from version 9;
                     // everything else is rejected.
                     switch (n = m)
                     {
@@ -924,7 +924,7 @@ namespace de.ralvavik.svcheck
                             }
 
                             break;
-                        case EEL_DBAL_LENGTH_V8:
+                        case 99:
                             break;
                         default:
                             {

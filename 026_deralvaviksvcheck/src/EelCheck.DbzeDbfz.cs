@@ -51,7 +51,7 @@ namespace de.ralvavik.svcheck
 	        {
 		        dayCount = Misc.pfd_svchk_get_int(data, pos, 2);
 		        // Kinds 1 and 2 need a day count from 1 to 31. Kind 3 is instead checked against
-		        // EEL_DBEE_LENGTH, with rules that depend on the version.
+		        // 30, with rules that depend on the version.
 		        if ((((dayCount < 1) || (dayCount > 31)) && ((kind == 1) || (kind == 2))))
 		        {
 			        EEL_ADD_ERROR(errors, 610);
@@ -60,23 +60,23 @@ namespace de.ralvavik.svcheck
 		        {
 			        if (version == 5)
 			        {
-				        if (dayCount != EEL_DBEE_LENGTH)
+				        if (dayCount != 30)
 					        EEL_ADD_ERROR(errors, 611);
 			        }
 			        else if (version == 6)
 			        {
 				        // Before the cutoff processing date, version 6 allows any day count from 1
-				        // to EEL_DBEE_LENGTH. From the cutoff on it must match exactly unless the
+				        // to 30. From the cutoff on it must match exactly unless the
 				        // tolerant flag is set.
 				        if (processingDate.m_iVerarbDate < 20130101)
 				        {
-					        if (((dayCount < 1) || (dayCount > EEL_DBEE_LENGTH)))
+					        if (((dayCount < 1) || (dayCount > 30)))
 						        EEL_ADD_ERROR(errors, 611);
 				        }
-				        else if (((dayCount != EEL_DBEE_LENGTH) && (tolerant == 0)))
+				        else if (((dayCount != 30) && (tolerant == 0)))
 					        EEL_ADD_ERROR(errors, 611);
 			        }
-			        else if (((dayCount != EEL_DBEE_LENGTH) && (tolerant == 0)))
+			        else if (((dayCount != 30) && (tolerant == 0)))
 				        EEL_ADD_ERROR(errors, 611);
 		        }
 	        }

@@ -630,8 +630,7 @@ namespace de.ralvavik.svcheck
 			}
 			if (procedureCode != 1 && procedureCode != 2 && procedureCode != 5 && procedureCode != 28 && procedureCode != 39 && procedureCode != 6 && procedureCode != 46 && procedureCode != 30)
 			{
-				// The error code here reuses the value of the EEL_DBVO_V9_BLOCK_LENGTH constant.
-				EelCheck.EEL_ADD_ERROR(errors, EelCheck.EEL_DBVO_V9_BLOCK_LENGTH);
+				EelCheck.EEL_ADD_ERROR(errors, 50);
 			}
 
 			pos += 4;

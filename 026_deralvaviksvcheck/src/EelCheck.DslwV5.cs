@@ -231,8 +231,8 @@ namespace de.ralvavik.svcheck
 			{
 				pos += 15;
 			}
-			// 'M' or the byte value held in EEL_DBUN_LENGTH_V8.
-			if (record[pos] != 77 && record[pos] != EEL_DBUN_LENGTH_V8)
+			// 'M' or 'W' (87).
+			if (record[pos] != 77 && record[pos] != 87)
 			{
 				EelCheck.EEL_ADD_ERROR(errors, 96);
 			}

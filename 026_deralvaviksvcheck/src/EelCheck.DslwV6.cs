@@ -320,7 +320,7 @@ namespace de.ralvavik.svcheck
 					case 3: 
 					case 4: 
 					case 11: 
-					case EEL_DBAV_LENGTH_V5: 
+					case 12: 
 					case 21: 
 					case 22: 
 					case 23: 
@@ -335,7 +335,7 @@ namespace de.ralvavik.svcheck
 						// after 20130101.
 						if (processingDate.m_iVerarbDate >= 20120701 && receiverNumber != 0)
 						{
-							if (reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5)
+							if (reasonCode == 11 || reasonCode == 12)
 							{
 								if (receiverNumber != 66667777)
 								{
@@ -394,7 +394,7 @@ namespace de.ralvavik.svcheck
 			{
 				if (receiverNumber == 66667777)
 				{
-					if (reasonCode != 11 && reasonCode != EEL_DBAV_LENGTH_V5)
+					if (reasonCode != 11 && reasonCode != 12)
 					{
 						EEL_ADD_ERROR(errors, 118);
 					}
@@ -494,7 +494,7 @@ namespace de.ralvavik.svcheck
 				case 2: 
 				case 4: 
 				case 11: 
-				case EEL_DBAV_LENGTH_V5: 
+				case 12: 
 				case 21: 
 				case 22: 
 				case 23: 
@@ -541,7 +541,7 @@ namespace de.ralvavik.svcheck
 				case 2: 
 				case 4: 
 				case 11: 
-				case EEL_DBAV_LENGTH_V5: 
+				case 12: 
 				case 21: 
 				case 22: 
 				case 23: 
@@ -628,7 +628,7 @@ namespace de.ralvavik.svcheck
 				case 3: 
 				case 4: 
 				case 11: 
-				case EEL_DBAV_LENGTH_V5: 
+				case 12: 
 				case 21: 
 				case 22: 
 				case 31: 
@@ -704,7 +704,7 @@ namespace de.ralvavik.svcheck
 				case 3: 
 				case 4: 
 				case 11: 
-				case EEL_DBAV_LENGTH_V5: 
+				case 12: 
 				case 21: 
 				case 22: 
 				case 31: 
@@ -742,7 +742,7 @@ namespace de.ralvavik.svcheck
 				case 3: 
 				case 4: 
 				case 11: 
-				case EEL_DBAV_LENGTH_V5: 
+				case 12: 
 				case 31: 
 				case 41: 
 				case 51: 
@@ -806,7 +806,7 @@ namespace de.ralvavik.svcheck
 				case 2: 
 				case 4: 
 				case 11: 
-				case EEL_DBAV_LENGTH_V5: 
+				case 12: 
 				case 21: 
 				case 22: 
 				case 23: 
@@ -854,7 +854,7 @@ namespace de.ralvavik.svcheck
 				case 3: 
 				case 4: 
 				case 11: 
-				case EEL_DBAV_LENGTH_V5: 
+				case 12: 
 				case 21: 
 				case 22: 
 				case 23: 
@@ -901,7 +901,7 @@ namespace de.ralvavik.svcheck
 				case 3: 
 				case 4: 
 				case 11: 
-				case EEL_DBAV_LENGTH_V5: 
+				case 12: 
 				case 21: 
 				case 22: 
 				case 23: 
@@ -948,7 +948,7 @@ namespace de.ralvavik.svcheck
 				case 3: 
 				case 4: 
 				case 11: 
-				case EEL_DBAV_LENGTH_V5: 
+				case 12: 
 				case 21: 
 				case 22: 
 				case 23: 
@@ -995,7 +995,7 @@ namespace de.ralvavik.svcheck
 				case 3: 
 				case 4: 
 				case 11: 
-				case EEL_DBAV_LENGTH_V5: 
+				case 12: 
 				case 21: 
 				case 22: 
 				case 23: 
@@ -1028,7 +1028,7 @@ namespace de.ralvavik.svcheck
 			{
 				
 				case 11: 
-				case EEL_DBAV_LENGTH_V5: 
+				case 12: 
 				case 22: 
 				case 31: 
 					
@@ -1110,7 +1110,7 @@ namespace de.ralvavik.svcheck
 			{
 				
 				case 11: 
-				case EEL_DBAV_LENGTH_V5: 
+				case 12: 
 				case 31: 
 				case 41: 
 				case 51: 

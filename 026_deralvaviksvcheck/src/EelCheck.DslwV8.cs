@@ -415,11 +415,11 @@ namespace de.ralvavik.svcheck
             // Codes in this list are the known reason codes. An unknown code is only reported when
             // secondIndicator is 0, and the recipient checks below apply only when recipientNumber
             // is nonzero.
-            if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 21 || reasonCode == 22 || reasonCode == 23 || reasonCode == 31 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
+            if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 11 || reasonCode == 12 || reasonCode == 21 || reasonCode == 22 || reasonCode == 23 || reasonCode == 31 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == 99)
             {
                 if (recipientNumber != 0)
                 {
-                    if (reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5)
+                    if (reasonCode == 11 || reasonCode == 12)
                     {
                         if (recipientNumber != 66667777)
                         {
@@ -438,7 +438,7 @@ namespace de.ralvavik.svcheck
                         EEL_ADD_ERROR(errors, 56);
                     }
                 }
-                if (reasonCode == EEL_DBAL_LENGTH_V8 && version < 9)
+                if (reasonCode == 99 && version < 9)
                 {
                     EEL_ADD_ERROR(errors, 117);
                 }
@@ -505,7 +505,7 @@ namespace de.ralvavik.svcheck
             }
             // Whether this indicator must be 'J' or 'N' depends on the reason code. Codes in
             // neither list are not constrained here.
-            if (reasonCode == 1 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 21 || reasonCode == 22 || reasonCode == 31)
+            if (reasonCode == 1 || reasonCode == 11 || reasonCode == 12 || reasonCode == 21 || reasonCode == 22 || reasonCode == 31)
             {
                 if (data[offset] != 74)
                 {
@@ -534,18 +534,18 @@ namespace de.ralvavik.svcheck
                 EEL_ADD_ERROR(errors, 156);
                 hasDbae = 0;
             }
-            if (reasonCode == 1 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 21 || reasonCode == 22 || reasonCode == 31)
+            if (reasonCode == 1 || reasonCode == 11 || reasonCode == 12 || reasonCode == 21 || reasonCode == 22 || reasonCode == 31)
             {
                 if (data[offset] != 74)
                 {
                     EEL_ADD_ERROR(errors, 160);
                 }
             }
-            else if (reasonCode == 2 || reasonCode == 23 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
+            else if (reasonCode == 2 || reasonCode == 23 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == 99)
             {
                 // For this reason code, versions below 9 leave the indicator unconstrained. The
                 // same exemption recurs in the checks that follow.
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
+                if (!(reasonCode == 99 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 161);
                 }
@@ -594,9 +594,9 @@ namespace de.ralvavik.svcheck
                     EEL_ADD_ERROR(errors, 186);
                 }
             }
-            else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 21 || reasonCode == 22 || reasonCode == 23 || reasonCode == 31 || reasonCode == 41 || reasonCode == 51 || reasonCode == 61 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
+            else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 11 || reasonCode == 12 || reasonCode == 21 || reasonCode == 22 || reasonCode == 23 || reasonCode == 31 || reasonCode == 41 || reasonCode == 51 || reasonCode == 61 || reasonCode == 71 || reasonCode == 99)
             {
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
+                if (!(reasonCode == 99 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 182);
                 }
@@ -616,9 +616,9 @@ namespace de.ralvavik.svcheck
                 EEL_ADD_ERROR(errors, 188);
                 hasDbaw = 0;
             }
-            if (reasonCode == 2 || reasonCode == 23 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
+            if (reasonCode == 2 || reasonCode == 23 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == 99)
             {
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
+                if (!(reasonCode == 99 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 192);
                 }
@@ -645,9 +645,9 @@ namespace de.ralvavik.svcheck
                     EEL_ADD_ERROR(errors, 201);
                 }
             }
-            else if (reasonCode == 1 || reasonCode == 3 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 21 || reasonCode == 22 || reasonCode == 31 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
+            else if (reasonCode == 1 || reasonCode == 3 || reasonCode == 11 || reasonCode == 12 || reasonCode == 21 || reasonCode == 22 || reasonCode == 31 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == 99)
             {
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
+                if (!(reasonCode == 99 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 202);
                 }
@@ -674,13 +674,13 @@ namespace de.ralvavik.svcheck
                     EEL_ADD_ERROR(errors, 212);
                 }
             }
-            else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 31 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
+            else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 11 || reasonCode == 12 || reasonCode == 31 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == 99)
             {
                 // Reason code 51 is exempt from the N requirement from the first processing-date
                 // threshold on. The other listed code is exempt below version 9 or from the later
                 // threshold on.
                 if (!(reasonCode == 51 && processing.m_iVerarbDate >= 20160701)
-                    && !(reasonCode == EEL_DBAL_LENGTH_V8 && (version < 9 || processing.m_iVerarbDate >= 20180701))
+                    && !(reasonCode == 99 && (version < 9 || processing.m_iVerarbDate >= 20180701))
                     && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 209);
@@ -691,7 +691,7 @@ namespace de.ralvavik.svcheck
             {
                 EEL_ADD_ERROR(errors, 214);
             }
-            if (processing.m_iVerarbDate >= 20180701 && reasonCode == EEL_DBAL_LENGTH_V8 && recipientNumber != 22672327 && hasDbun != 0)
+            if (processing.m_iVerarbDate >= 20180701 && reasonCode == 99 && recipientNumber != 22672327 && hasDbun != 0)
             {
                 EEL_ADD_ERROR(errors, 215);
             }
@@ -717,9 +717,9 @@ namespace de.ralvavik.svcheck
                     EEL_ADD_ERROR(errors, 221);
                 }
             }
-            else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 21 || reasonCode == 22 || reasonCode == 23 || reasonCode == 31 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
+            else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 11 || reasonCode == 12 || reasonCode == 21 || reasonCode == 22 || reasonCode == 23 || reasonCode == 31 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == 99)
             {
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
+                if (!(reasonCode == 99 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 223);
                 }
@@ -746,9 +746,9 @@ namespace de.ralvavik.svcheck
                     EEL_ADD_ERROR(errors, 239);
                 }
             }
-            else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 21 || reasonCode == 22 || reasonCode == 23 || reasonCode == 31 || reasonCode == 42 || reasonCode == 51 || reasonCode == 62 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
+            else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 11 || reasonCode == 12 || reasonCode == 21 || reasonCode == 22 || reasonCode == 23 || reasonCode == 31 || reasonCode == 42 || reasonCode == 51 || reasonCode == 62 || reasonCode == 71 || reasonCode == 99)
             {
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
+                if (!(reasonCode == 99 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 240);
                 }
@@ -775,9 +775,9 @@ namespace de.ralvavik.svcheck
                     EEL_ADD_ERROR(errors, 247);
                 }
             }
-            else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 21 || reasonCode == 22 || reasonCode == 23 || reasonCode == 31 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == EEL_DBAL_LENGTH_V8)
+            else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 11 || reasonCode == 12 || reasonCode == 21 || reasonCode == 22 || reasonCode == 23 || reasonCode == 31 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 99)
             {
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
+                if (!(reasonCode == 99 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 249);
                 }
@@ -804,9 +804,9 @@ namespace de.ralvavik.svcheck
                     EEL_ADD_ERROR(errors, 256);
                 }
             }
-            else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 21 || reasonCode == 22 || reasonCode == 23 || reasonCode == 31 || reasonCode == 41 || reasonCode == 42 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
+            else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 11 || reasonCode == 12 || reasonCode == 21 || reasonCode == 22 || reasonCode == 23 || reasonCode == 31 || reasonCode == 41 || reasonCode == 42 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == 99)
             {
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
+                if (!(reasonCode == 99 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 258);
                 }
@@ -826,16 +826,16 @@ namespace de.ralvavik.svcheck
                 EEL_ADD_ERROR(errors, 261);
                 hasDblt = 0;
             }
-            if (reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 22 || reasonCode == 31)
+            if (reasonCode == 11 || reasonCode == 12 || reasonCode == 22 || reasonCode == 31)
             {
                 if (data[offset] != 74)
                 {
                     EEL_ADD_ERROR(errors, 265);
                 }
             }
-            else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 21 || reasonCode == 23 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
+            else if (reasonCode == 1 || reasonCode == 2 || reasonCode == 3 || reasonCode == 21 || reasonCode == 23 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == 99)
             {
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
+                if (!(reasonCode == 99 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 266);
                 }
@@ -855,9 +855,9 @@ namespace de.ralvavik.svcheck
                 EEL_ADD_ERROR(errors, 268);
                 hasDbsf = 0;
             }
-            if (reasonCode == 2 || reasonCode == 23 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
+            if (reasonCode == 2 || reasonCode == 23 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == 99)
             {
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9) && data[offset] != 78)
+                if (!(reasonCode == 99 && version < 9) && data[offset] != 78)
                 {
                     EEL_ADD_ERROR(errors, 270);
                 }
@@ -877,13 +877,13 @@ namespace de.ralvavik.svcheck
                 EEL_ADD_ERROR(errors, 272);
                 hasDbtk = 0;
             }
-            if (reasonCode == 2 || reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5 || reasonCode == 22 || reasonCode == 23 || reasonCode == 31 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == EEL_DBAL_LENGTH_V8)
+            if (reasonCode == 2 || reasonCode == 11 || reasonCode == 12 || reasonCode == 22 || reasonCode == 23 || reasonCode == 31 || reasonCode == 41 || reasonCode == 42 || reasonCode == 51 || reasonCode == 61 || reasonCode == 62 || reasonCode == 71 || reasonCode == 99)
             {
-                if (!(reasonCode == EEL_DBAL_LENGTH_V8 && version < 9))
+                if (!(reasonCode == 99 && version < 9))
                 {
-                    // Reason codes 11 and the one equal to EEL_DBAV_LENGTH_V5 are exempt from the
+                    // Reason codes 11 and 12 are exempt from the
                     // N requirement from the later processing-date threshold on.
-                    if (!((reasonCode == 11 || reasonCode == EEL_DBAV_LENGTH_V5) && processing.m_iVerarbDate >= 20180701) && data[offset] != 78)
+                    if (!((reasonCode == 11 || reasonCode == 12) && processing.m_iVerarbDate >= 20180701) && data[offset] != 78)
                     {
                         EEL_ADD_ERROR(errors, 274);
                     }
