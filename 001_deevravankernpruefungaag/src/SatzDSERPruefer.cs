@@ -640,14 +640,13 @@ namespace de.evravan.kernpruefung.aag
 		/// </summary>
 		private void pruefeVERNRMitStornobezug(bool storno)
 		{
-			int num = storno ? 1 : 0;
 			this.@string = Utility.getSubstring(this.getSatz(), 39, 41);
 			if (!Utility.bestehtNurAusDigits(this.@string))
 			{
 				this.getRueckgabe().addRueckgabeMeldung("DSER040 Zulässig sind nur numerische Zeichen");
 				return;
 			}
-			if (num == 0)
+			if (!storno)
 			{
 				if (!"05".Equals(this.@string))
 				{
@@ -664,9 +663,8 @@ namespace de.evravan.kernpruefung.aag
 
 		private void pruefeRESERVE1MitStornobezug(bool storno)
 		{
-			int num = storno ? 1 : 0;
 			this.@string = Utility.getSubstring(this.getSatz(), 118, 138);
-			if (num == 0 && !Utility.bestehtNurAusLeerzeichenOderIstLeer(this.@string))
+			if (!storno && !Utility.bestehtNurAusLeerzeichenOderIstLeer(this.@string))
 			{
 				this.getRueckgabe().addRueckgabeMeldung("DSER290 Bei Meldungen ungleich Stornierungen nur Leerzeichen zulässig");
 				return;
@@ -675,8 +673,7 @@ namespace de.evravan.kernpruefung.aag
 
 		private void pruefeGDMitStornobezug(bool storno)
 		{
-			int num = storno ? 1 : 0;
-			if (num == 0 && !this.passtAbgabegrundZurBausteinkombination(this.abgabegrund) && this.getVorlaufsatz().getVerfahrensmerkmal().Equals("AGAAG"))
+			if (!storno && !this.passtAbgabegrundZurBausteinkombination(this.abgabegrund) && this.getVorlaufsatz().getVerfahrensmerkmal().Equals("AGAAG"))
 			{
 				this.getRueckgabe().addRueckgabeMeldung("DSER132 KOMBINATION Datenbausteine ungültig (siehe Anlage 3)");
 				return;
@@ -685,9 +682,8 @@ namespace de.evravan.kernpruefung.aag
 
 		private void pruefeDSIDMitStornobezug(bool storno)
 		{
-			int num = storno ? 1 : 0;
 			this.@string = Utility.getSubstring(this.getSatz(), 216, 248);
-			if (num == 0 && !Utility.bestehtNurAusZeichenEinerDatensatzID(this.@string))
+			if (!storno && !Utility.bestehtNurAusZeichenEinerDatensatzID(this.@string))
 			{
 				this.getRueckgabe().addRueckgabeMeldung("DSER260 Feld Datensatz-ID enthält ungültige Zeichen");
 				return;
@@ -696,9 +692,8 @@ namespace de.evravan.kernpruefung.aag
 
 		private void pruefeRESERVE3MitStornobezug(bool storno)
 		{
-			int num = storno ? 1 : 0;
 			this.@string = Utility.getSubstring(this.getSatz(), 354, 355);
-			if (num == 0 && !Utility.bestehtNurAusLeerzeichenOderIstLeer(this.@string))
+			if (!storno && !Utility.bestehtNurAusLeerzeichenOderIstLeer(this.@string))
 			{
 				this.getRueckgabe().addRueckgabeMeldung("DSER278 Bei Meldungen ungleich Stornierungen nur Leerzeichen zulässig");
 				return;
@@ -797,9 +792,8 @@ namespace de.evravan.kernpruefung.aag
 		/// </summary>
 		private void pruefeMMDBAAMitStornoBezug(bool storno)
 		{
-			int num = storno ? 1 : 0;
 			this.@string = Utility.getSubstring(this.getSatz(), 353, 354);
-			if (num == 0)
+			if (!storno)
 			{
 				if (!Utility.istJaKuerzel(this.@string))
 				{
