@@ -29,8 +29,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 			}
 			object wert = feld.getTrimmedValue();
 			global::java.lang.CharSequence zeichenfolge = global::java.lang.CharSequence.Cast(wert);
-			bool result = global::de.draremex.obtalix.kernpruefung.deuev.basis.utils.StringUtils.isNotEmpty(zeichenfolge);
-			return result;
+			return global::de.draremex.obtalix.kernpruefung.deuev.basis.utils.StringUtils.isNotEmpty(zeichenfolge);
 		}
 	}
 }

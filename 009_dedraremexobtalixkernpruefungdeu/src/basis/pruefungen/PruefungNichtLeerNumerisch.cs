@@ -27,8 +27,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 			// even though the null check used the trimmed one.
 			object wert = feld.getValue();
 			global::java.lang.CharSequence zeichenfolge = global::java.lang.CharSequence.Cast(wert);
-			bool result = global::de.draremex.obtalix.kernpruefung.deuev.basis.utils.StringUtils.isNotEmptyNumeric(zeichenfolge);
-			return result;
+			return global::de.draremex.obtalix.kernpruefung.deuev.basis.utils.StringUtils.isNotEmptyNumeric(zeichenfolge);
 		}
 	}
 }

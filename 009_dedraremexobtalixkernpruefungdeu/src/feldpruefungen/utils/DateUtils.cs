@@ -64,12 +64,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static global::java.util.Date berechneNeuesDatumMonat(global::java.util.Date datum, int monatsAenderung, bool monatsende)
 		{
-			int num = monatsende ? 1 : 0;
 			global::java.util.GregorianCalendar gregorianCalendar = new global::java.util.GregorianCalendar();
 			gregorianCalendar.setLenient(false);
 			gregorianCalendar.setTime(datum);
 			gregorianCalendar.add(global::java.util.Calendar.MONTH, monatsAenderung);
-			if (num != 0)
+			if (monatsende)
 			{
 				setMonatsEnde(gregorianCalendar);
 			}
@@ -140,13 +139,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static global::java.util.Date berechneNeuesDatumJahr(global::java.util.Date datum, int jahresAenderung, bool jahresende)
 		{
-			int num = jahresende ? 1 : 0;
 			global::java.util.GregorianCalendar gregorianCalendar = new global::java.util.GregorianCalendar();
 			gregorianCalendar.setLenient(false);
 			gregorianCalendar.setTime(datum);
 			// The year end is set before adding. 10 March with jahresende and +2 becomes 31
 			// December two years later.
-			if (num != 0)
+			if (jahresende)
 			{
 				setJahresEnde(gregorianCalendar);
 			}

@@ -258,8 +258,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 			// The shared array is cloned so that a caller who writes into the result cannot change
 			// the catalogue seen by everyone else. Each call therefore allocates a new 32-element
 			// array, while the elements are the same singleton instances.
-			global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAN[] s = (global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAN[])global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAN.alleWerte.Clone();
-			return s;
+			return (global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAN[])global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAN.alleWerte.Clone();
 		}
 
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Enum)]
