@@ -234,33 +234,31 @@ namespace Winlohn
 		internal static CRuntimeClass* jfs() => null;
 		internal static CRuntimeClass* jjp() => null;
 		internal static CRuntimeClass* job() => null;
-		internal static AFX_MSGMAP* iyq() => null;
-		internal static AFX_MSGMAP* jak() => null;
-		internal static AFX_MSGMAP* jce() => null;
+		internal static AFX_MSGMAP* PerStSVViewMessageMap() => null;
+		internal static AFX_MSGMAP* PerStSVTaetigkeitDlgMessageMap() => null;
+		internal static AFX_MSGMAP* PerStSVTaetigkeitListeMessageMap() => null;
 
 		// constructors and destructors
-		internal static CPerStSVView* iym(CPerStSVView* b) => b;
-		internal static CPerStSVTaetigkeitDlg* jad(CPerStSVTaetigkeitDlg* b) => b;
-		internal static CPerStSVTaetigkeitListe* jbz(CPerStSVTaetigkeitListe* b) => b;
+		internal static CPerStSVView* ConstructPerStSVView(CPerStSVView* b) => b;
+		internal static CPerStSVTaetigkeitDlg* ConstructPerStSVTaetigkeitDlg(CPerStSVTaetigkeitDlg* b) => b;
+		internal static CPerStSVTaetigkeitListe* ConstructPerStSVTaetigkeitListe(CPerStSVTaetigkeitListe* b) => b;
 
 		// strings (the part's CStringW: its 4-byte reference to the characters, as in stubs/NativeMfc)
 		internal static void DDX_Text(CDataExchange* pDX, int nIDC, ap* value) => Stubs.NativeMfc.Native.DDX_Text(pDX, nIDC, (CString*)value);
-		internal static char* jfe(aq* b) => GetString((CSimpleStringW*)b);
-		internal static int jgr(ap* b, char* psz) => StringCompare((CStringW*)b, psz);
-		internal static void jfm(ap* b, ap* src) => StringAssign((CStringW*)b, (CStringW*)src);
-		internal static int jfk(aq* b) => new string(CStringChars(b)).Length;
-		internal static char jnm(aq* b, int iChar) => CStringChars(b)[iChar];
+		internal static char* GetString(aq* b) => Stubs.NativeMfc.Native.GetString((CSimpleStringW*)b);
+		internal static int StringCompare(ap* b, char* psz) => Stubs.NativeMfc.Native.StringCompare((CStringW*)b, psz);
+		internal static void StringAssign(ap* b, ap* src) => Stubs.NativeMfc.Native.StringAssign((CStringW*)b, (CStringW*)src);
+		internal static int GetLength(aq* b) => new string(CStringChars(b)).Length;
+		internal static char GetAt(aq* b, int iChar) => CStringChars(b)[iChar];
 
 		// windows, controls, record sets
 		internal static int jhq(CWnd* b) => (int)GetSafeHwnd(b);
 		internal static void jnx(CWnd* b) { }
-		internal static int jiv(CProFormView* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
-			=> ProFormViewCreate(b, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
-		internal static void jkc(CProViewRegister* b, int nTab) { }
+		internal static void ProViewRegisterSelectTab(CProViewRegister* b, int nTab) { }
 		internal static void iyy(CPerStSVView* b, uint wParam, int lParam) { }
-		internal static void jao(CPerStSVTaetigkeitDlg* b, CWnd* pControl, int bFlag) { }
+		internal static void UpdateControl(CPerStSVTaetigkeitDlg* b, CWnd* pControl, int bFlag) { }
 
 		/// <summary>The session of the employee record set (a gcroot).</summary>
-		internal static global::NHibernate.ISession hdq(hh* b) => (global::NHibernate.ISession)GcRootTarget(b);
+		internal static global::NHibernate.ISession GetSession(hh* b) => (global::NHibernate.ISession)GcRootTarget(b);
 	}
 }

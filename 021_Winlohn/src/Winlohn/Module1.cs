@@ -35,11 +35,11 @@ internal static partial class Module1
             DaoRecordsetClose((CDaoRecordset*)b);
         }
         /// <summary>
-        /// Returns true unless jgr reports a positive result.
+        /// Returns true unless StringCompare reports a positive result.
         /// </summary>
         internal static unsafe bool ith(ap* str1, char* psz2)
         {
-            return jgr(str1, psz2) > 0 ? false : true;
+            return StringCompare(str1, psz2) > 0 ? false : true;
         }
         /// <summary>
         /// Walks the table until an entry's lIdx equals id, or until the entry with ulID 0 that
@@ -323,23 +323,23 @@ internal static partial class Module1
         }
 
         /// <summary>
-        /// True only when jfk reports 1 and jnm at position 0 equals ch2.
+        /// True only when GetLength reports 1 and GetAt at position 0 equals ch2.
         /// </summary>
         internal static unsafe bool ged(ap* str1, char ch2)
         {
-            return (jfk((aq*)str1) == 1 && jnm((aq*)str1, 0) == ch2) ? true : false;
+            return (GetLength((aq*)str1) == 1 && GetAt((aq*)str1, 0) == ch2) ? true : false;
         }
         internal static unsafe bool itz(ap* str1, char* psz2)
         {
-            return (jgr(str1, psz2) > 0) ? true : false;
+            return (StringCompare(str1, psz2) > 0) ? true : false;
         }
         internal static unsafe bool itz(ap* str1, ap* str2)
         {
-            return (jgr(str1, jfe((aq*)str2)) > 0) ? true : false;
+            return (StringCompare(str1, GetString((aq*)str2)) > 0) ? true : false;
         }
         internal static unsafe bool hiw(ap* str1, ap* str2)
         {
-            return (jgr(str1, jfe((aq*)str2)) < 0) ? true : false;
+            return (StringCompare(str1, GetString((aq*)str2)) < 0) ? true : false;
         }
         /// <summary>
         /// An exponent of 2 is handled by a single multiplication. Every other exponent goes
@@ -414,7 +414,7 @@ internal static partial class Module1
             {
                 if (pView != null)
                 {
-                    return (CObject*)iym(pView);
+                    return (CObject*)ConstructPerStSVView(pView);
                 }
 
                 return (CObject*)0;
@@ -431,7 +431,7 @@ internal static partial class Module1
         }
         internal static unsafe AFX_MSGMAP* iyp(CPerStSVView* b)
         {
-            return iyq();
+            return PerStSVViewMessageMap();
         }
         /// <summary>
         /// Passes 0 to ShowWindow for the windows that belong to tab nNr. Tab 2 covers FaVon, FaBis and
@@ -773,7 +773,7 @@ internal static partial class Module1
 
                 // The flag is written straight to the fper table by SQL. Non-positive indexes
                 // never reach the database. Any non-zero bAlt is stored as true.
-                hdq((hh*)&b->m_pMitarbeiterSet).CreateSQLQuery("UPDATE fper SET bAlt=:Alt WHERE idx=:personId").SetParameter("Alt", bAlt != 0).SetParameter("personId", lNeuPerIdx).ExecuteUpdate();
+                GetSession((hh*)&b->m_pMitarbeiterSet).CreateSQLQuery("UPDATE fper SET bAlt=:Alt WHERE idx=:personId").SetParameter("Alt", bAlt != 0).SetParameter("personId", lNeuPerIdx).ExecuteUpdate();
             }
         }
         internal static unsafe void izk(CPerStSVView* b, uint wParam, int lParam)
@@ -783,11 +783,11 @@ internal static partial class Module1
             // Tab 20 is shown on register 5. Every other lParam is passed through unchanged.
             if (lParam == 20)
             {
-            	jkc((CProViewRegister*)&(b->RegisterControl), 5);
+            	ProViewRegisterSelectTab((CProViewRegister*)&(b->RegisterControl), 5);
             }
             else
             {
-            	jkc((CProViewRegister*)&(b->RegisterControl), lParam);
+            	ProViewRegisterSelectTab((CProViewRegister*)&(b->RegisterControl), lParam);
             }
         }
         /// <summary>
@@ -969,7 +969,7 @@ internal static partial class Module1
         }
         internal static unsafe int izu(CPerStSVTaetigkeitDlg* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
         {
-            return jiv((CProFormView*)b, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
+            return ProFormViewCreate((CProFormView*)b, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
         }
         internal static unsafe void izv(CPerStSVTaetigkeitDlg* b, uint nID)
         {
@@ -986,7 +986,7 @@ internal static partial class Module1
             {
                 if (b != null)
                 {
-                    return (CObject*)jad(b);
+                    return (CObject*)ConstructPerStSVTaetigkeitDlg(b);
                 }
                 else
                 {
@@ -1021,7 +1021,7 @@ internal static partial class Module1
         }
         internal static unsafe AFX_MSGMAP* jaj(CPerStSVTaetigkeitDlg* b)
         {
-            return jak();
+            return PerStSVTaetigkeitDlgMessageMap();
         }
         /// <summary>
         /// Returns 1 when any of the five combo-box values differs from the snapshot taken by jaq,
@@ -1049,15 +1049,15 @@ internal static partial class Module1
             b->m_lTAArt4Alt = GetCurSel((CProComboBoxNet*)&b->m_cbTAArt4CW);
             b->m_lTAArt5Alt = GetCurSel((CProComboBoxNet*)&b->m_cbTAArt5CW);
             // The comment text is copied into m_strKommentarAlt along with the combo-box values.
-            jfm((ATL.ap*)&b->m_strKommentarAlt, (ATL.ap*)&b->m_strKommentar);
+            StringAssign((ATL.ap*)&b->m_strKommentarAlt, (ATL.ap*)&b->m_strKommentar);
         }
-        internal static unsafe void jao(CPerStSVTaetigkeitDlg* b, int iID)
+        internal static unsafe void UpdateControl(CPerStSVTaetigkeitDlg* b, int iID)
         {
             CWnd* wnd = GetDlgItem((CWnd*)b, iID);
 
             if (wnd != null)
             {
-                jao(b, wnd, 0);
+                UpdateControl(b, wnd, 0);
             }
         }
         internal static unsafe int jav(CPerStSVTaetigkeitDlg* b, uint wParam, int lParam)
@@ -1177,7 +1177,7 @@ internal static partial class Module1
         }
         internal static unsafe int jbr(CPerStSVTaetigkeitListe* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
         {
-            return jiv((CProFormView*)b, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
+            return ProFormViewCreate((CProFormView*)b, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
         }
         /// <summary>
         /// Same allocate, construct and release-on-throw pattern, used for the list view.
@@ -1189,7 +1189,7 @@ internal static partial class Module1
             {
                 if (pListe != null)
                 {
-                    return (CObject*)jbz(pListe);
+                    return (CObject*)ConstructPerStSVTaetigkeitListe(pListe);
                 }
                 else
                 {
@@ -1209,7 +1209,7 @@ internal static partial class Module1
         internal static unsafe void jcc(CPerStSVTaetigkeitListe* b, CDataExchange* pDX){}
         internal static unsafe AFX_MSGMAP* jcd(CPerStSVTaetigkeitListe* b)
         {
-            return jce();
+            return PerStSVTaetigkeitListeMessageMap();
         }
         internal static unsafe int jcf(CPerStSVTaetigkeitListe* b, uint lReturn, int pszReturn)
         {
