@@ -29,21 +29,21 @@ namespace de.melsavan.pleditor.generator.parser
 			"org.xml.sax.SAXException"
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void handleAttributes(string b, string c, string d, Attributes i)
+		private void handleAttributes(string uri, string localName, string qName, Attributes attributes)
 		{
-			if ("application".Equals(c, StringComparison.OrdinalIgnoreCase))
+			if ("application".Equals(localName, StringComparison.OrdinalIgnoreCase))
 			{
-				i.getValue("id");
+				attributes.getValue("id");
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override bool canHandleOpenTag(string b, string c)
+		public override bool canHandleOpenTag(string uri, string localName)
 		{
 			// Claims the application tag only in the schema namespace; other tags are claimed only
 			// while enabled.
-			if ("http://www.destatis.de/schema/datml-ssp/1.0".Equals(b, StringComparison.OrdinalIgnoreCase)
-				&& "application".Equals(c, StringComparison.OrdinalIgnoreCase))
+			if ("http://www.destatis.de/schema/datml-ssp/1.0".Equals(uri, StringComparison.OrdinalIgnoreCase)
+				&& "application".Equals(localName, StringComparison.OrdinalIgnoreCase))
 			{
 				return true;
 			}
@@ -51,7 +51,7 @@ namespace de.melsavan.pleditor.generator.parser
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override bool canHandleClosedTag(string b, string c)
+		public override bool canHandleClosedTag(string uri, string localName)
 		{
 			return isEnabled();
 		}
@@ -61,15 +61,15 @@ namespace de.melsavan.pleditor.generator.parser
 			"org.xml.sax.SAXException"
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override void startElement(string b, string c, string d, Attributes i)
+		public override void startElement(string uri, string localName, string qName, Attributes attributes)
 		{
 			// Only the application tag enables the reader; attributes are passed on for every tag
 			// it receives.
-			if ("application".Equals(c, StringComparison.OrdinalIgnoreCase))
+			if ("application".Equals(localName, StringComparison.OrdinalIgnoreCase))
 			{
 				enable();
 			}
-			handleAttributes(b, c, d, i);
+			handleAttributes(uri, localName, qName, attributes);
 		}
 
 		[Throws(new string[]
@@ -77,10 +77,10 @@ namespace de.melsavan.pleditor.generator.parser
 			"org.xml.sax.SAXException"
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override void endElement(string b, string c, string d)
+		public override void endElement(string uri, string localName, string qName)
 		{
 			// Nested closing tags are neither checked nor rejected here.
-			if ("application".Equals(c, StringComparison.OrdinalIgnoreCase))
+			if ("application".Equals(localName, StringComparison.OrdinalIgnoreCase))
 			{
 				disableAndNotify();
 			}
@@ -96,21 +96,21 @@ namespace de.melsavan.pleditor.generator.parser
 			"org.xml.sax.SAXException"
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private bool handleTag(string b, string c, string d)
+		private bool handleTag(string uri, string localName, string qName)
 		{
 			// Stays 0 unless the tag is name, version or environment, so any other name returns
 			// false.
 			int result = 0;
 			superParser().charData().ToString().Trim();
-			if ("name".Equals(c, StringComparison.OrdinalIgnoreCase))
+			if ("name".Equals(localName, StringComparison.OrdinalIgnoreCase))
 			{
 				result = 1;
 			}
-			else if ("version".Equals(c, StringComparison.OrdinalIgnoreCase))
+			else if ("version".Equals(localName, StringComparison.OrdinalIgnoreCase))
 			{
 				result = 1;
 			}
-			else if ("environment".Equals(c, StringComparison.OrdinalIgnoreCase))
+			else if ("environment".Equals(localName, StringComparison.OrdinalIgnoreCase))
 			{
 				result = 1;
 			}

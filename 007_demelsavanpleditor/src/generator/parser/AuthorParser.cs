@@ -30,11 +30,11 @@ namespace de.melsavan.pleditor.generator.parser
 			"org.xml.sax.SAXException"
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void handleAttributes(string b, string c, string d, Attributes i)
+		private void handleAttributes(string uri, string localName, string qName, Attributes attributes)
 		{
-			if ("author".Equals(c, StringComparison.OrdinalIgnoreCase))
+			if ("author".Equals(localName, StringComparison.OrdinalIgnoreCase))
 			{
-				i.getValue("id");
+				attributes.getValue("id");
 			}
 		}
 
@@ -43,26 +43,26 @@ namespace de.melsavan.pleditor.generator.parser
 			"org.xml.sax.SAXException"
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private bool handleTag(string b, string c, string d)
+		private bool handleTag(string uri, string localName, string qName)
 		{
 			superParser().charData().ToString().Trim();
 			// These six names are the only nested closing tags accepted; the text read and trimmed
 			// above is not kept.
-			return "salutation".Equals(c, StringComparison.OrdinalIgnoreCase)
-				|| "personalTitle".Equals(c, StringComparison.OrdinalIgnoreCase)
-				|| "fullName".Equals(c, StringComparison.OrdinalIgnoreCase)
-				|| "firstName".Equals(c, StringComparison.OrdinalIgnoreCase)
-				|| "lastName".Equals(c, StringComparison.OrdinalIgnoreCase)
-				|| "organization".Equals(c, StringComparison.OrdinalIgnoreCase);
+			return "salutation".Equals(localName, StringComparison.OrdinalIgnoreCase)
+				|| "personalTitle".Equals(localName, StringComparison.OrdinalIgnoreCase)
+				|| "fullName".Equals(localName, StringComparison.OrdinalIgnoreCase)
+				|| "firstName".Equals(localName, StringComparison.OrdinalIgnoreCase)
+				|| "lastName".Equals(localName, StringComparison.OrdinalIgnoreCase)
+				|| "organization".Equals(localName, StringComparison.OrdinalIgnoreCase);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override bool canHandleOpenTag(string b, string c)
+		public override bool canHandleOpenTag(string uri, string localName)
 		{
 			// Claims the author tag only in the schema namespace; any other tag is claimed only
 			// while the reader is enabled.
-			if ("http://www.destatis.de/schema/datml-ssp/1.0".Equals(b, StringComparison.OrdinalIgnoreCase)
-				&& "author".Equals(c, StringComparison.OrdinalIgnoreCase))
+			if ("http://www.destatis.de/schema/datml-ssp/1.0".Equals(uri, StringComparison.OrdinalIgnoreCase)
+				&& "author".Equals(localName, StringComparison.OrdinalIgnoreCase))
 			{
 				return true;
 			}
@@ -70,7 +70,7 @@ namespace de.melsavan.pleditor.generator.parser
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override bool canHandleClosedTag(string b, string c)
+		public override bool canHandleClosedTag(string uri, string localName)
 		{
 			return isEnabled();
 		}
@@ -80,15 +80,15 @@ namespace de.melsavan.pleditor.generator.parser
 			"org.xml.sax.SAXException"
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override void startElement(string b, string c, string d, Attributes i)
+		public override void startElement(string uri, string localName, string qName, Attributes attributes)
 		{
 			// Only the author tag enables the reader, so nested tags are handled just while the
 			// section is open.
-			if ("author".Equals(c, StringComparison.OrdinalIgnoreCase))
+			if ("author".Equals(localName, StringComparison.OrdinalIgnoreCase))
 			{
 				enable();
 			}
-			handleAttributes(b, c, d, i);
+			handleAttributes(uri, localName, qName, attributes);
 		}
 
 		[Throws(new string[]
@@ -96,17 +96,17 @@ namespace de.melsavan.pleditor.generator.parser
 			"org.xml.sax.SAXException"
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override void endElement(string b, string c, string d)
+		public override void endElement(string uri, string localName, string qName)
 		{
 			// The section's own closing tag hands control back before any name check, so it never
 			// counts as unknown.
-			if ("author".Equals(c, StringComparison.OrdinalIgnoreCase))
+			if ("author".Equals(localName, StringComparison.OrdinalIgnoreCase))
 			{
 				disableAndNotify();
 			}
-			else if (!handleTag(b, c, d))
+			else if (!handleTag(uri, localName, qName))
 			{
-				throw ILParseException.unkownClosingTagException(c);
+				throw ILParseException.unkownClosingTagException(localName);
 			}
 		}
 

@@ -72,36 +72,36 @@ namespace de.melsavan.pleditor.generator.parser
         }
 
         /// <exception cref="org.xml.sax.SAXException"></exception>
-        private void  handleAttributes(System.String b, System.String c, System.String d, Attributes i)
+        private void  handleAttributes(System.String uri, System.String localName, System.String qName, Attributes attributes)
         {
             // The name attribute is required; without it parsing stops with ILParseException. The
             // id is used only when non-blank and the resolver asks for IDs as references,
             // otherwise the untrimmed name doubles as the id.
-            if (System.String.Equals(c, "dataSetType", StringComparison.OrdinalIgnoreCase)) {
-                System.String v = i.getValue("name");
+            if (System.String.Equals(localName, "dataSetType", StringComparison.OrdinalIgnoreCase)) {
+                System.String v = attributes.getValue("name");
                 if (v != null) {
                     currentDsb.setName(v.Trim());
                 } else {
                     throw new ILParseException("Fuer die Datensatzbeschreibung ist kein Name definiert!");
                 }
-                System.String cs = i.getValue("class");
-                System.String e = i.getValue("id");
+                System.String cs = attributes.getValue("class");
+                System.String e = attributes.getValue("id");
                 if (e != null && e.Trim().Length > 0 && resolver().isUseIDasRef()) {
                     currentDsb.setId(e.Trim());
                 } else {
                     currentDsb.setId(v);
                 }
-                System.String f = i.getValue("state");
+                System.String f = attributes.getValue("state");
                 // Only the exact, case-sensitive value "approved" sets release state 1; any other
                 // value leaves the state as the new object holds it.
                 if (f != null && f.Trim().Equals("approved")) {
                     currentDsb.setFreigabeStatus(1);
                 }
-            } else if (System.String.Equals(c, "encoding", StringComparison.OrdinalIgnoreCase)) {
-                System.String vv = i.getValue("name");
-                System.String cl = i.getValue("class");
-            } else if (System.String.Equals(c, "annotation", StringComparison.OrdinalIgnoreCase)) {
-                System.String g = i.getValue("class");
+            } else if (System.String.Equals(localName, "encoding", StringComparison.OrdinalIgnoreCase)) {
+                System.String vv = attributes.getValue("name");
+                System.String cl = attributes.getValue("class");
+            } else if (System.String.Equals(localName, "annotation", StringComparison.OrdinalIgnoreCase)) {
+                System.String g = attributes.getValue("class");
             }
         }
         
@@ -109,10 +109,10 @@ namespace de.melsavan.pleditor.generator.parser
         /// Whitelist of tags this parser handles itself, in the one namespace only. A tag outside
         /// it that no chained parser takes makes startElement throw.
         /// </summary>
-        private bool  canHandleTag(System.String b, System.String c)
+        private bool  canHandleTag(System.String uri, System.String localName)
         {
-            if (System.String.Equals(b, "http://www.destatis.de/schema/datml-ssp/1.0", StringComparison.OrdinalIgnoreCase)) {
-                if (System.String.Equals(c, "encoding", StringComparison.OrdinalIgnoreCase) || System.String.Equals(c, "annotation", StringComparison.OrdinalIgnoreCase) || System.String.Equals(c, "dataSetType", StringComparison.OrdinalIgnoreCase) || System.String.Equals(c, "technicalProperties", StringComparison.OrdinalIgnoreCase) || System.String.Equals(c, "useProperties", StringComparison.OrdinalIgnoreCase) || System.String.Equals(c, "aspName", StringComparison.OrdinalIgnoreCase) || System.String.Equals(c, "index", StringComparison.OrdinalIgnoreCase) || System.String.Equals(c, "fileType", StringComparison.OrdinalIgnoreCase) || System.String.Equals(c, "dataType", StringComparison.OrdinalIgnoreCase) || System.String.Equals(c, "internalState", StringComparison.OrdinalIgnoreCase) || System.String.Equals(c, "fieldTyps", StringComparison.OrdinalIgnoreCase) || System.String.Equals(c, "author", StringComparison.OrdinalIgnoreCase) || System.String.Equals(c, "currentName", StringComparison.OrdinalIgnoreCase) || System.String.Equals(c, "firstName", StringComparison.OrdinalIgnoreCase) || System.String.Equals(c, "region", StringComparison.OrdinalIgnoreCase) || System.String.Equals(c, "referencePeriod", StringComparison.OrdinalIgnoreCase) || System.String.Equals(c, "state", StringComparison.OrdinalIgnoreCase) || System.String.Equals(c, "jobDescription", StringComparison.OrdinalIgnoreCase) || System.String.Equals(c, "recordFormat", StringComparison.OrdinalIgnoreCase) || System.String.Equals(c, "sort", StringComparison.OrdinalIgnoreCase)) {
+            if (System.String.Equals(uri, "http://www.destatis.de/schema/datml-ssp/1.0", StringComparison.OrdinalIgnoreCase)) {
+                if (System.String.Equals(localName, "encoding", StringComparison.OrdinalIgnoreCase) || System.String.Equals(localName, "annotation", StringComparison.OrdinalIgnoreCase) || System.String.Equals(localName, "dataSetType", StringComparison.OrdinalIgnoreCase) || System.String.Equals(localName, "technicalProperties", StringComparison.OrdinalIgnoreCase) || System.String.Equals(localName, "useProperties", StringComparison.OrdinalIgnoreCase) || System.String.Equals(localName, "aspName", StringComparison.OrdinalIgnoreCase) || System.String.Equals(localName, "index", StringComparison.OrdinalIgnoreCase) || System.String.Equals(localName, "fileType", StringComparison.OrdinalIgnoreCase) || System.String.Equals(localName, "dataType", StringComparison.OrdinalIgnoreCase) || System.String.Equals(localName, "internalState", StringComparison.OrdinalIgnoreCase) || System.String.Equals(localName, "fieldTyps", StringComparison.OrdinalIgnoreCase) || System.String.Equals(localName, "author", StringComparison.OrdinalIgnoreCase) || System.String.Equals(localName, "currentName", StringComparison.OrdinalIgnoreCase) || System.String.Equals(localName, "firstName", StringComparison.OrdinalIgnoreCase) || System.String.Equals(localName, "region", StringComparison.OrdinalIgnoreCase) || System.String.Equals(localName, "referencePeriod", StringComparison.OrdinalIgnoreCase) || System.String.Equals(localName, "state", StringComparison.OrdinalIgnoreCase) || System.String.Equals(localName, "jobDescription", StringComparison.OrdinalIgnoreCase) || System.String.Equals(localName, "recordFormat", StringComparison.OrdinalIgnoreCase) || System.String.Equals(localName, "sort", StringComparison.OrdinalIgnoreCase)) {
                     return true;
                 }
             }
@@ -123,25 +123,25 @@ namespace de.melsavan.pleditor.generator.parser
         /// Runs on a closing tag with the trimmed character data collected for that element.
         /// Returns false for tags it does not know so that endElement can reject them.
         /// </summary>
-        private bool  handleTag(System.String b, System.String c, System.String d)
+        private bool  handleTag(System.String uri, System.String localName, System.String qName)
         {
             bool handled = false;
             System.String x = superParser().charData().ToString().Trim();
-            if (System.String.Equals(c, "encoding", StringComparison.OrdinalIgnoreCase)) {
+            if (System.String.Equals(localName, "encoding", StringComparison.OrdinalIgnoreCase)) {
                 handled = true;
-            } else if (System.String.Equals(c, "annotation", StringComparison.OrdinalIgnoreCase)) {
+            } else if (System.String.Equals(localName, "annotation", StringComparison.OrdinalIgnoreCase)) {
                 handled = true;
-            } else if (System.String.Equals(c, "technicalProperties", StringComparison.OrdinalIgnoreCase)) {
+            } else if (System.String.Equals(localName, "technicalProperties", StringComparison.OrdinalIgnoreCase)) {
                 handled = true;
-            } else if (System.String.Equals(c, "useProperties", StringComparison.OrdinalIgnoreCase)) {
+            } else if (System.String.Equals(localName, "useProperties", StringComparison.OrdinalIgnoreCase)) {
                 handled = true;
-            } else if (System.String.Equals(c, "aspName", StringComparison.OrdinalIgnoreCase)) {
+            } else if (System.String.Equals(localName, "aspName", StringComparison.OrdinalIgnoreCase)) {
                 currentDsb.setAspName(x);
                 handled = true;
-            } else if (System.String.Equals(c, "index", StringComparison.OrdinalIgnoreCase)) {
+            } else if (System.String.Equals(localName, "index", StringComparison.OrdinalIgnoreCase)) {
                 currentDsb.setIndex(x);
                 handled = true;
-            } else if (System.String.Equals(c, "fileType", StringComparison.OrdinalIgnoreCase)) {
+            } else if (System.String.Equals(localName, "fileType", StringComparison.OrdinalIgnoreCase)) {
                 // Numeric codes fall back on bad input: fileType to 0, dataType and recordFormat
                 // to 1. An empty element also fails the parse, so it gets the fallback. The
                 // exception is only printed, and parsing goes on.
@@ -154,7 +154,7 @@ namespace de.melsavan.pleditor.generator.parser
                     System.Console.Error.WriteLine(ee);
                 }
                 handled = true;
-            } else if (System.String.Equals(c, "dataType", StringComparison.OrdinalIgnoreCase)) {
+            } else if (System.String.Equals(localName, "dataType", StringComparison.OrdinalIgnoreCase)) {
                 try {
                     currentDsb.setDatentyp((short) System.Int32.Parse(x));
                 } catch (System.Exception eee) {
@@ -162,7 +162,7 @@ namespace de.melsavan.pleditor.generator.parser
                     System.Console.Error.WriteLine(eee);
                 }
                 handled = true;
-            } else if (System.String.Equals(c, "recordFormat", StringComparison.OrdinalIgnoreCase)) {
+            } else if (System.String.Equals(localName, "recordFormat", StringComparison.OrdinalIgnoreCase)) {
                 try {
                     currentDsb.setSatzformat((short) System.Int32.Parse(x));
                 } catch (System.Exception eeee) {
@@ -170,7 +170,7 @@ namespace de.melsavan.pleditor.generator.parser
                     System.Console.Error.WriteLine(eeee);
                 }
                 handled = true;
-            } else if (System.String.Equals(c, "internalState", StringComparison.OrdinalIgnoreCase)) {
+            } else if (System.String.Equals(localName, "internalState", StringComparison.OrdinalIgnoreCase)) {
                 // internalState and fieldTyps have no fallback; on a parse error the earlier value
                 // stays.
                 try {
@@ -179,35 +179,35 @@ namespace de.melsavan.pleditor.generator.parser
                     System.Console.Error.WriteLine(eeeee);
                 }
                 handled = true;
-            } else if (System.String.Equals(c, "fieldTyps", StringComparison.OrdinalIgnoreCase)) {
+            } else if (System.String.Equals(localName, "fieldTyps", StringComparison.OrdinalIgnoreCase)) {
                 try {
                     currentDsb.setDsbTypen((short) System.Int32.Parse(x));
                 } catch (System.Exception eeeeee) {
                     System.Console.Error.WriteLine(eeeeee);
                 }
                 handled = true;
-            } else if (System.String.Equals(c, "author", StringComparison.OrdinalIgnoreCase)) {
+            } else if (System.String.Equals(localName, "author", StringComparison.OrdinalIgnoreCase)) {
                 currentDsb.setBearbeiter(x);
                 handled = true;
-            } else if (System.String.Equals(c, "currentName", StringComparison.OrdinalIgnoreCase)) {
+            } else if (System.String.Equals(localName, "currentName", StringComparison.OrdinalIgnoreCase)) {
                 currentDsb.setDsName(x);
                 handled = true;
-            } else if (System.String.Equals(c, "firstName", StringComparison.OrdinalIgnoreCase)) {
+            } else if (System.String.Equals(localName, "firstName", StringComparison.OrdinalIgnoreCase)) {
                 currentDsb.setErsteller(x);
                 handled = true;
-            } else if (System.String.Equals(c, "region", StringComparison.OrdinalIgnoreCase)) {
+            } else if (System.String.Equals(localName, "region", StringComparison.OrdinalIgnoreCase)) {
                 currentDsb.setLand(x);
                 handled = true;
-            } else if (System.String.Equals(c, "referencePeriod", StringComparison.OrdinalIgnoreCase)) {
+            } else if (System.String.Equals(localName, "referencePeriod", StringComparison.OrdinalIgnoreCase)) {
                 currentDsb.setZeitraum(x);
                 handled = true;
-            } else if (System.String.Equals(c, "state", StringComparison.OrdinalIgnoreCase)) {
+            } else if (System.String.Equals(localName, "state", StringComparison.OrdinalIgnoreCase)) {
                 currentDsb.setStand(x);
                 handled = true;
-            } else if (System.String.Equals(c, "jobDescription", StringComparison.OrdinalIgnoreCase)) {
+            } else if (System.String.Equals(localName, "jobDescription", StringComparison.OrdinalIgnoreCase)) {
                 currentDsb.setAufgabe(x);
                 handled = true;
-            } else if (System.String.Equals(c, "sort", StringComparison.OrdinalIgnoreCase)) {
+            } else if (System.String.Equals(localName, "sort", StringComparison.OrdinalIgnoreCase)) {
                 currentDsb.setSort(x);
                 handled = true;
             }
@@ -218,63 +218,63 @@ namespace de.melsavan.pleditor.generator.parser
         /// Only a dataSetType element in this namespace starts this parser. Once enabled, it takes
         /// every tag until its own closing tag.
         /// </summary>
-        public override bool  canHandleOpenTag(System.String b, System.String c)
+        public override bool  canHandleOpenTag(System.String uri, System.String localName)
         {
-            if (System.String.Equals(b, "http://www.destatis.de/schema/datml-ssp/1.0", StringComparison.OrdinalIgnoreCase)) {
-                if (System.String.Equals(c, "dataSetType", StringComparison.OrdinalIgnoreCase))
+            if (System.String.Equals(uri, "http://www.destatis.de/schema/datml-ssp/1.0", StringComparison.OrdinalIgnoreCase)) {
+                if (System.String.Equals(localName, "dataSetType", StringComparison.OrdinalIgnoreCase))
                     return true;
             }
             return isEnabled();
         }
         
-        public override bool  canHandleClosedTag(System.String b, System.String c)
+        public override bool  canHandleClosedTag(System.String uri, System.String localName)
         {
             return isEnabled();
         }
         
         /// <exception cref="org.xml.sax.SAXException"></exception>
-        public override void  startElement(System.String b, System.String c, System.String d, Attributes i)
+        public override void  startElement(System.String uri, System.String localName, System.String qName, Attributes attributes)
         {
             // A new dataSetType resets everything: the record-type flag goes back to false, and a
             // fresh object with empty comps is handed to all sub-parsers before the attributes are
             // read.
-            if (System.String.Equals(c, "dataSetType", StringComparison.OrdinalIgnoreCase)) {
+            if (System.String.Equals(localName, "dataSetType", StringComparison.OrdinalIgnoreCase)) {
                 enable();
                 mitSatzarten = false;
                 recordParser.setSatzartFlag(mitSatzarten);
                 currentDsb = new MetaDsbObjekt();
                 currentDsb.setComps(new MetaDsbComps());
                 setDsbOfSubParsers(currentDsb);
-                handleAttributes(b, c, d, i);
+                handleAttributes(uri, localName, qName, attributes);
             } else {
                 // Seeing a recordHeaderType switches on record-type collection for the rest of
                 // this data set and sets the Asp bit. This happens before the chain is asked, so
                 // recordParser already sees the flag for this element.
-                if (System.String.Equals(c, "recordHeaderType", StringComparison.OrdinalIgnoreCase)) {
+                if (System.String.Equals(localName, "recordHeaderType", StringComparison.OrdinalIgnoreCase)) {
                     mitSatzarten = true;
                     recordParser.setSatzartFlag(mitSatzarten);
                     currentDsb.setAspBit(1);
                 }
-                if (!parserChain.startElement(b, c, d, i)) {
-                    if (canHandleTag(b, c)) {
-                        handleAttributes(b, c, d, i);
+                if (!parserChain.startElement(uri, localName, qName, attributes)) {
+                    if (canHandleTag(uri, localName)) {
+                        handleAttributes(uri, localName, qName, attributes);
                     } else {
-                        throw ILParseException.unknownTagException(c);
+                        throw ILParseException.unknownTagException(localName);
                     }
                 }
             }
         }
         
         /// <exception cref="org.xml.sax.SAXException"></exception>
-        public override void  endElement(System.String b, System.String c, System.String d)
+        public override void  endElement(System.String uri, System.String localName, System.String qName)
         {
-            if (System.String.Equals(c, "dataSetType", StringComparison.OrdinalIgnoreCase)) {
+            if (System.String.Equals(localName, "dataSetType", StringComparison.OrdinalIgnoreCase)) {
                 disableAndNotify();
             } else {
                 // A closing tag must be taken by a chained parser or by handleTag, or parsing
                 // fails.
-                if (!parserChain.endElement(b, c, d) && !handleTag(b, c, d))
-                    throw ILParseException.unkownClosingTagException(c);
+                if (!parserChain.endElement(uri, localName, qName) && !handleTag(uri, localName, qName))
+                    throw ILParseException.unkownClosingTagException(localName);
             }
         }
         

@@ -62,11 +62,11 @@ namespace de.melsavan.pleditor.generator.parser
 		}
 		
 		[LineNumberTable(new byte[]{160, 115, 112, 112, 112, 112, 112, 109, 109, 109, 109, 109, 109, 109, 141, 162}), MethodImpl(MethodImplOptions.NoInlining)]
-		private bool canHandleTag(System.String b, System.String c)
+		private bool canHandleTag(System.String uri, System.String localName)
 		{
 			// The names are matched without regard to case and must stay the same as the list in
 			// handleTag; a name only accepted here is let through on open but rejected on close.
-			if (java.lang.String.instancehelper_equalsIgnoreCase("year", c) || java.lang.String.instancehelper_equalsIgnoreCase("halfOfYear", c) || java.lang.String.instancehelper_equalsIgnoreCase("quarterOfYear", c) || java.lang.String.instancehelper_equalsIgnoreCase("month", c) || java.lang.String.instancehelper_equalsIgnoreCase("day", c) || java.lang.String.instancehelper_equalsIgnoreCase("UTCTime", c) || java.lang.String.instancehelper_equalsIgnoreCase("dayOfYear", c) || java.lang.String.instancehelper_equalsIgnoreCase("weekOfYear", c) || java.lang.String.instancehelper_equalsIgnoreCase("dayOfWeek", c) || java.lang.String.instancehelper_equalsIgnoreCase("hours", c) || java.lang.String.instancehelper_equalsIgnoreCase("minutes", c) || java.lang.String.instancehelper_equalsIgnoreCase("seconds", c) || java.lang.String.instancehelper_equalsIgnoreCase("fractionSeconds", c))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("year", localName) || java.lang.String.instancehelper_equalsIgnoreCase("halfOfYear", localName) || java.lang.String.instancehelper_equalsIgnoreCase("quarterOfYear", localName) || java.lang.String.instancehelper_equalsIgnoreCase("month", localName) || java.lang.String.instancehelper_equalsIgnoreCase("day", localName) || java.lang.String.instancehelper_equalsIgnoreCase("UTCTime", localName) || java.lang.String.instancehelper_equalsIgnoreCase("dayOfYear", localName) || java.lang.String.instancehelper_equalsIgnoreCase("weekOfYear", localName) || java.lang.String.instancehelper_equalsIgnoreCase("dayOfWeek", localName) || java.lang.String.instancehelper_equalsIgnoreCase("hours", localName) || java.lang.String.instancehelper_equalsIgnoreCase("minutes", localName) || java.lang.String.instancehelper_equalsIgnoreCase("seconds", localName) || java.lang.String.instancehelper_equalsIgnoreCase("fractionSeconds", localName))
 			{
 				return true;
 			}
@@ -74,17 +74,17 @@ namespace de.melsavan.pleditor.generator.parser
 		}
 		
 		[LineNumberTable(new byte[]{160, 153, 150, 237, 70, 109, 130, 112, 112, 112, 112, 109, 109, 109, 109, 109, 109, 109, 141, 109, 130}), MethodImpl(MethodImplOptions.NoInlining)]
-		private bool handleTag(System.String b, System.String c, System.String d)
+		private bool handleTag(System.String uri, System.String localName, System.String qName)
 		{
 			// The trimmed character data of the element that is closing; every accepted part is
 			// added directly after the previous one, with no separator.
 			System.String b1 = java.lang.String.instancehelper_trim(superParser().charData().toString());
-			if (java.lang.String.instancehelper_equalsIgnoreCase("year", c))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("year", localName))
 			{
 				buf.append(b1);
 				return true;
 			}
-			else if (java.lang.String.instancehelper_equalsIgnoreCase("halfOfYear", c) || java.lang.String.instancehelper_equalsIgnoreCase("quarterOfYear", c) || java.lang.String.instancehelper_equalsIgnoreCase("month", c) || java.lang.String.instancehelper_equalsIgnoreCase("day", c) || java.lang.String.instancehelper_equalsIgnoreCase("UTCTime", c) || java.lang.String.instancehelper_equalsIgnoreCase("dayOfYear", c) || java.lang.String.instancehelper_equalsIgnoreCase("weekOfYear", c) || java.lang.String.instancehelper_equalsIgnoreCase("dayOfWeek", c) || java.lang.String.instancehelper_equalsIgnoreCase("hours", c) || java.lang.String.instancehelper_equalsIgnoreCase("minutes", c) || java.lang.String.instancehelper_equalsIgnoreCase("seconds", c) || java.lang.String.instancehelper_equalsIgnoreCase("fractionSeconds", c))
+			else if (java.lang.String.instancehelper_equalsIgnoreCase("halfOfYear", localName) || java.lang.String.instancehelper_equalsIgnoreCase("quarterOfYear", localName) || java.lang.String.instancehelper_equalsIgnoreCase("month", localName) || java.lang.String.instancehelper_equalsIgnoreCase("day", localName) || java.lang.String.instancehelper_equalsIgnoreCase("UTCTime", localName) || java.lang.String.instancehelper_equalsIgnoreCase("dayOfYear", localName) || java.lang.String.instancehelper_equalsIgnoreCase("weekOfYear", localName) || java.lang.String.instancehelper_equalsIgnoreCase("dayOfWeek", localName) || java.lang.String.instancehelper_equalsIgnoreCase("hours", localName) || java.lang.String.instancehelper_equalsIgnoreCase("minutes", localName) || java.lang.String.instancehelper_equalsIgnoreCase("seconds", localName) || java.lang.String.instancehelper_equalsIgnoreCase("fractionSeconds", localName))
 			{
 				buf.append(b1);
 				return true;
@@ -94,11 +94,11 @@ namespace de.melsavan.pleditor.generator.parser
 		}
 		
 		[LineNumberTable(new byte[]{47, 117, 142, 162}), MethodImpl(MethodImplOptions.NoInlining)]
-		public override bool canHandleOpenTag(System.String b, System.String c)
+		public override bool canHandleOpenTag(System.String uri, System.String localName)
 		{
 			// The configured tag is claimed here even before this parser is enabled, but only in
 			// this namespace and only once setTag has been called.
-			if (tag != null && java.lang.String.instancehelper_equalsIgnoreCase("http://www.destatis.de/schema/datml-ssp/1.0", b) && java.lang.String.instancehelper_equalsIgnoreCase(c, tag))
+			if (tag != null && java.lang.String.instancehelper_equalsIgnoreCase("http://www.destatis.de/schema/datml-ssp/1.0", uri) && java.lang.String.instancehelper_equalsIgnoreCase(localName, tag))
 			{
 				return true;
 			}
@@ -106,13 +106,13 @@ namespace de.melsavan.pleditor.generator.parser
 		}
 		
 		[LineNumberTable(112), MethodImpl(MethodImplOptions.NoInlining)]
-		public override bool canHandleClosedTag(System.String b, System.String c)
+		public override bool canHandleClosedTag(System.String uri, System.String localName)
 		{
 			return isEnabled();
 		}
 		
 		[Throws(new System.String[]{ "org.xml.sax.SAXException" }), LineNumberTable(new byte[]{76, 136, 176, 142, 102, 107, 162, 146, 138, 236, 69}), MethodImpl(MethodImplOptions.NoInlining)]
-		public override void  startElement(System.String b, System.String c, System.String d, org.xml.sax.Attributes i)
+		public override void  startElement(System.String uri, System.String localName, System.String qName, org.xml.sax.Attributes attributes)
 		{
 			// Without a tag nothing could mark where the value starts or ends, so parsing stops
 			// here.
@@ -120,31 +120,31 @@ namespace de.melsavan.pleditor.generator.parser
 			{
 				throw new ILParseException("Es ist nicht angegeben was fuer Tag geparst werden soll.");
 			}
-			if (java.lang.String.instancehelper_equalsIgnoreCase(tag, c))
+			if (java.lang.String.instancehelper_equalsIgnoreCase(tag, localName))
 			{
 				enable();
 				// A fresh buffer per opening of the tag, so values from earlier elements do not
 				// carry over.
 				buf = new java.lang.StringBuffer();
 			}
-			else if (!parserChain.startElement(b, c, d, i) && !canHandleTag(b, c))
+			else if (!parserChain.startElement(uri, localName, qName, attributes) && !canHandleTag(uri, localName))
 			{
-				throw ILParseException.unknownTagException(c);
+				throw ILParseException.unknownTagException(localName);
 			}
 		}
 		
 		[Throws(new System.String[]{ "org.xml.sax.SAXException" }), LineNumberTable(new byte[]{108, 142, 102, 162, 144, 139, 204}), MethodImpl(MethodImplOptions.NoInlining)]
-		public override void  endElement(System.String b, System.String c, System.String d)
+		public override void  endElement(System.String uri, System.String localName, System.String qName)
 		{
-			if (java.lang.String.instancehelper_equalsIgnoreCase(tag, c))
+			if (java.lang.String.instancehelper_equalsIgnoreCase(tag, localName))
 			{
 				// Closing the configured tag ends collection and lets the superparser read the
 				// value through gibDateTimeValue.
 				disableAndNotify();
 			}
-			else if (!parserChain.endElement(b, c, d) && !handleTag(b, c, d))
+			else if (!parserChain.endElement(uri, localName, qName) && !handleTag(uri, localName, qName))
 			{
-				throw ILParseException.unkownClosingTagException(c);
+				throw ILParseException.unkownClosingTagException(localName);
 			}
 		}
 		

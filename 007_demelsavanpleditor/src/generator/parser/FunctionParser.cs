@@ -28,10 +28,10 @@ namespace de.melsavan.pleditor.generator.parser
 			return currentFunction;
 		}
 		
-		private bool  canHandleTag(System.String b, System.String c)
+		private bool  canHandleTag(System.String uri, System.String localName)
 		{
-			int d = ! java.lang.String.instancehelper_equalsIgnoreCase("http://www.almetix.de/pl-editor", b) || ! java.lang.String.instancehelper_equalsIgnoreCase(c, "code") && ! java.lang.String.instancehelper_equalsIgnoreCase(c, "parameter")?0:1;
-			int i = ! java.lang.String.instancehelper_equalsIgnoreCase("http://www.destatis.de/schema/datml-ssp/1.0", b) || ! java.lang.String.instancehelper_equalsIgnoreCase("properties", c) && ! java.lang.String.instancehelper_equalsIgnoreCase("about", c) && ! java.lang.String.instancehelper_equalsIgnoreCase("description", c)?0:1;
+			int d = ! java.lang.String.instancehelper_equalsIgnoreCase("http://www.almetix.de/pl-editor", uri) || ! java.lang.String.instancehelper_equalsIgnoreCase(localName, "code") && ! java.lang.String.instancehelper_equalsIgnoreCase(localName, "parameter")?0:1;
+			int i = ! java.lang.String.instancehelper_equalsIgnoreCase("http://www.destatis.de/schema/datml-ssp/1.0", uri) || ! java.lang.String.instancehelper_equalsIgnoreCase("properties", localName) && ! java.lang.String.instancehelper_equalsIgnoreCase("about", localName) && ! java.lang.String.instancehelper_equalsIgnoreCase("description", localName)?0:1;
 			if (d == 0 && i == 0)
 			{
 				return false;
@@ -39,18 +39,18 @@ namespace de.melsavan.pleditor.generator.parser
 			return true;
 		}
 		
-		private void  handleAttributes(System.String b, System.String c, System.String d, Attributes i)
+		private void  handleAttributes(System.String uri, System.String localName, System.String qName, Attributes attributes)
 		{
 			System.String q;
 			System.String o;
 			System.String n;
-			if (java.lang.String.instancehelper_equalsIgnoreCase("function", c))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("function", localName))
 			{
-				System.String l = i.getValue("name").Trim();
-				System.String m = i.getValue("returntype").Trim();
-				System.String t = i.getValue("type").Trim();
-				System.String x = i.getValue("definition").Trim();
-				System.String y = i.getValue("id");
+				System.String l = attributes.getValue("name").Trim();
+				System.String m = attributes.getValue("returntype").Trim();
+				System.String t = attributes.getValue("type").Trim();
+				System.String x = attributes.getValue("definition").Trim();
+				System.String y = attributes.getValue("id");
 				if (y != null && java.lang.String.instancehelper_length(y.Trim()) > 0 && resolver().isUseIDasRef())
 				{
 					currentFunction.setId(y.Trim());
@@ -63,7 +63,7 @@ namespace de.melsavan.pleditor.generator.parser
 				currentFunction.setRueckgabeTyp(Helper.typeByName(m));
 				currentFunction.setArt(x);
 				//set freigabe - status to 1 if freigegeben
-				System.String @as = i.getValue("state");
+				System.String @as = attributes.getValue("state");
 				if (@as != null && java.lang.String.instancehelper_equals(@as.Trim(), "approved"))
 				{
 					currentFunction.setFreigabeStatus(1);
@@ -79,14 +79,14 @@ namespace de.melsavan.pleditor.generator.parser
 			}
 			else
 			{
-				if (java.lang.String.instancehelper_equalsIgnoreCase("parameter", c))
+				if (java.lang.String.instancehelper_equalsIgnoreCase("parameter", localName))
 				{
-					q = i.getValue("name").Trim();
-					o = i.getValue("type").Trim();
+					q = attributes.getValue("name").Trim();
+					o = attributes.getValue("type").Trim();
 					currentParameter.setName(q);
 					currentParameter.setTyp(Helper.typeByName(o));
 					currentParameter.setListe(false);
-					n = i.getValue("length");
+					n = attributes.getValue("length");
 					if (n == null)
 					{
 						currentParameter.setLaenge(0);
@@ -95,7 +95,7 @@ namespace de.melsavan.pleditor.generator.parser
 					{
 						currentParameter.setLaenge(java.lang.Long.parseLong(n.Trim()));
 					}
-					System.String ad = i.getValue("dimensions");
+					System.String ad = attributes.getValue("dimensions");
 					if (ad != null && java.lang.String.instancehelper_length(ad.Trim()) > 0)
 					{
 						int[] by = Helper.parseDimensionSpec(ad.Trim());
@@ -107,19 +107,19 @@ namespace de.melsavan.pleditor.generator.parser
 			}
 		}
 		
-		private bool  handleTag(System.String b, System.String c, System.String d)
+		private bool  handleTag(System.String uri, System.String localName, System.String qName)
 		{
 			int i = 1;
 			System.String l;
 			l = superParser().charData().ToString().Trim();
-			if (java.lang.String.instancehelper_equalsIgnoreCase("parameter", c))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("parameter", localName))
 			{
 				currentFunction.addToParameter(currentParameter);
 				currentParameter = null;
 			}
 			else
 			{
-				if (java.lang.String.instancehelper_equalsIgnoreCase("code", c))
+				if (java.lang.String.instancehelper_equalsIgnoreCase("code", localName))
 				{
 					ReplacementUtil m = ReplacementUtil.getInstance();
 					if (m.sollErsetztWerden(superParser().getParserKontext().getVersion()))
@@ -181,12 +181,12 @@ namespace de.melsavan.pleditor.generator.parser
 				}
 				else
 				{
-					if (java.lang.String.instancehelper_equalsIgnoreCase("properties", c) || java.lang.String.instancehelper_equalsIgnoreCase("about", c))
+					if (java.lang.String.instancehelper_equalsIgnoreCase("properties", localName) || java.lang.String.instancehelper_equalsIgnoreCase("about", localName))
 					{
 					}
 					else
 					{
-						if (java.lang.String.instancehelper_equalsIgnoreCase("description", c))
+						if (java.lang.String.instancehelper_equalsIgnoreCase("description", localName))
 						{
 							l = superParser().charData().ToString();
 							currentParameter.setBeschreibung(l);
@@ -206,11 +206,11 @@ namespace de.melsavan.pleditor.generator.parser
 			superParser().error(b);
 		}
 		
-		public override bool  canHandleOpenTag(System.String b, System.String c)
+		public override bool  canHandleOpenTag(System.String uri, System.String localName)
 		{
-			if (java.lang.String.instancehelper_equalsIgnoreCase("http://www.almetix.de/pl-editor", b))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("http://www.almetix.de/pl-editor", uri))
 			{
-				if (java.lang.String.instancehelper_equalsIgnoreCase("function", c))
+				if (java.lang.String.instancehelper_equalsIgnoreCase("function", localName))
 				{
 					return true;
 				}
@@ -218,14 +218,14 @@ namespace de.melsavan.pleditor.generator.parser
 			return isEnabled();
 		}
 		
-		public override bool  canHandleClosedTag(System.String b, System.String c)
+		public override bool  canHandleClosedTag(System.String uri, System.String localName)
 		{
 			return isEnabled();
 		}
 		
-		public override void  startElement(System.String b, System.String c, System.String d, Attributes i)
+		public override void  startElement(System.String uri, System.String localName, System.String qName, Attributes attributes)
 		{
-			if (java.lang.String.instancehelper_equalsIgnoreCase("function", c))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("function", localName))
 			{
 				enable();
 				currentFunction = new MetaCustomFunktion();
@@ -236,31 +236,31 @@ namespace de.melsavan.pleditor.generator.parser
 				propertiesParser.setCurrentElement(currentFunction);
 				objectContextParser.setCurrentElement(currentFunction);
 			}
-			else if (java.lang.String.instancehelper_equalsIgnoreCase("parameter", c))
+			else if (java.lang.String.instancehelper_equalsIgnoreCase("parameter", localName))
 			{
 				currentParameter = new MetaCustomParameter();
 			}
 			//try to parse the open tag with a subparser
-			else if (!parserChain.startElement(b, c, d, i))
+			else if (!parserChain.startElement(uri, localName, qName, attributes))
 			{
-				if (!canHandleTag(b, c))
+				if (!canHandleTag(uri, localName))
 				{
-					throw ILParseException.unknownTagException(c);
+					throw ILParseException.unknownTagException(localName);
 				}
 			}
-			handleAttributes(b, c, d, i);
+			handleAttributes(uri, localName, qName, attributes);
 		}
 		
-		public override void  endElement(System.String b, System.String c, System.String d)
+		public override void  endElement(System.String uri, System.String localName, System.String qName)
 		{
-			if (java.lang.String.instancehelper_equalsIgnoreCase("function", c))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("function", localName))
 			{
 				disable();
 				notifyObjectAvailable();
 			}
-			else if (!parserChain.endElement(b, c, d) && !handleTag(b, c, d))
+			else if (!parserChain.endElement(uri, localName, qName) && !handleTag(uri, localName, qName))
 			{
-				throw ILParseException.unknownTagException(c);
+				throw ILParseException.unknownTagException(localName);
 			}
 		}
 		

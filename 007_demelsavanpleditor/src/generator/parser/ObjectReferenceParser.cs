@@ -26,60 +26,60 @@ namespace de.melsavan.pleditor.generator.parser
         /// <summary>
         /// The class and reference-type attributes are read but not kept.
         /// </summary>
-        private void  handleAttributes(System.String b, System.String c, System.String d, Attributes i)
+        private void  handleAttributes(System.String uri, System.String localName, System.String qName, Attributes attributes)
         {
-            if (System.String.Equals(c, "objectReference", StringComparison.OrdinalIgnoreCase)) {
-                System.String cs = i.getValue("class");
-                System.String t = i.getValue("reference-type");
+            if (System.String.Equals(localName, "objectReference", StringComparison.OrdinalIgnoreCase)) {
+                System.String cs = attributes.getValue("class");
+                System.String t = attributes.getValue("reference-type");
             }
         }
 
         /// <exception cref="org.xml.sax.SAXException"></exception>
-        private bool  handleTag(System.String b, System.String c, System.String d)
+        private bool  handleTag(System.String uri, System.String localName, System.String qName)
         {
             // objectID, objectName and objectVersion are accepted as closing tags with their text
             // dropped; any other closing tag returns false and makes endElement throw.
             bool handled = true;
             System.String x = superParser().charData().ToString().Trim();
-            if (!System.String.Equals(c, "objectID", StringComparison.OrdinalIgnoreCase) && !System.String.Equals(c, "objectName", StringComparison.OrdinalIgnoreCase) && !System.String.Equals(c, "objectVersion", StringComparison.OrdinalIgnoreCase)) {
+            if (!System.String.Equals(localName, "objectID", StringComparison.OrdinalIgnoreCase) && !System.String.Equals(localName, "objectName", StringComparison.OrdinalIgnoreCase) && !System.String.Equals(localName, "objectVersion", StringComparison.OrdinalIgnoreCase)) {
                 handled = false;
             }
             return handled;
         }
         
-        public override bool  canHandleOpenTag(System.String b, System.String c)
+        public override bool  canHandleOpenTag(System.String uri, System.String localName)
         {
-            if (System.String.Equals(b, "http://www.destatis.de/schema/datml-ssp/1.0", StringComparison.OrdinalIgnoreCase)) {
-                if (System.String.Equals(c, "objectReference", StringComparison.OrdinalIgnoreCase))
+            if (System.String.Equals(uri, "http://www.destatis.de/schema/datml-ssp/1.0", StringComparison.OrdinalIgnoreCase)) {
+                if (System.String.Equals(localName, "objectReference", StringComparison.OrdinalIgnoreCase))
                     return true;
             }
             return isEnabled();
         }
         
-        public override bool  canHandleClosedTag(System.String b, System.String c)
+        public override bool  canHandleClosedTag(System.String uri, System.String localName)
         {
             return isEnabled();
         }
         
         /// <exception cref="org.xml.sax.SAXException"></exception>
-        public override void  startElement(System.String b, System.String c, System.String d, Attributes i)
+        public override void  startElement(System.String uri, System.String localName, System.String qName, Attributes attributes)
         {
             // Attributes are handled for every opening tag, but only objectReference enables the
             // parser.
-            if (System.String.Equals(c, "objectReference", StringComparison.OrdinalIgnoreCase)) {
+            if (System.String.Equals(localName, "objectReference", StringComparison.OrdinalIgnoreCase)) {
                 enable();
             }
-            handleAttributes(b, c, d, i);
+            handleAttributes(uri, localName, qName, attributes);
         }
         
         /// <exception cref="org.xml.sax.SAXException"></exception>
-        public override void  endElement(System.String b, System.String c, System.String d)
+        public override void  endElement(System.String uri, System.String localName, System.String qName)
         {
-            if (System.String.Equals(c, "objectReference", StringComparison.OrdinalIgnoreCase)) {
+            if (System.String.Equals(localName, "objectReference", StringComparison.OrdinalIgnoreCase)) {
                 disableAndNotify();
             } else {
-                if (!handleTag(b, c, d))
-                    throw ILParseException.unkownClosingTagException(c);
+                if (!handleTag(uri, localName, qName))
+                    throw ILParseException.unkownClosingTagException(localName);
             }
         }
         

@@ -174,47 +174,47 @@ namespace de.melsavan.pleditor.generator.parser
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ThrowsAttribute(new string[]{"org.xml.sax.SAXException"})]
 		[LineNumberTable(new byte[]{110, 141, 237, 69, 98, 141, 237, 69, 98, 141, 237, 69, 98, 141, 237, 71})]
-		private void  handleAttributes(string b, string c, string d, org.xml.sax.Attributes i)
+		private void  handleAttributes(string uri, string localName, string qName, org.xml.sax.Attributes attributes)
 		{
-			if (java.lang.String.instancehelper_equalsIgnoreCase("this", c))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("this", localName))
 			{
-				i.getValue("version");
+				attributes.getValue("version");
 			}
-			else if (java.lang.String.instancehelper_equalsIgnoreCase("objectID", c))
+			else if (java.lang.String.instancehelper_equalsIgnoreCase("objectID", localName))
 			{
-				i.getValue("class");
+				attributes.getValue("class");
 			}
-			else if (java.lang.String.instancehelper_equalsIgnoreCase("objectName", c))
+			else if (java.lang.String.instancehelper_equalsIgnoreCase("objectName", localName))
 			{
-				i.getValue("class");
+				attributes.getValue("class");
 			}
-			else if (java.lang.String.instancehelper_equalsIgnoreCase("objectVersion", c))
+			else if (java.lang.String.instancehelper_equalsIgnoreCase("objectVersion", localName))
 			{
-				i.getValue("class");
+				attributes.getValue("class");
 			}
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ThrowsAttribute(new string[]{"org.xml.sax.SAXException"})]
 		[LineNumberTable(new byte[]{160, 92, 130, 150, 141, 113, 101, 141, 108, 101, 208, 109, 141, 145, 98, 173, 141, 108, 151, 162, 162})]
-		private bool  handleTag(string b, string c, string d)
+		private bool  handleTag(string uri, string localName, string qName)
 		{
-			if (java.lang.String.instancehelper_equalsIgnoreCase("objectID", c))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("objectID", localName))
 			{
 				currentElement.getMetaObjectContext().setObjectID(java.lang.String.instancehelper_trim(superParser().charData().toString()));
 			}
-			else if (java.lang.String.instancehelper_equalsIgnoreCase("objectName", c))
+			else if (java.lang.String.instancehelper_equalsIgnoreCase("objectName", localName))
 			{
 				currentElement.setName(java.lang.String.instancehelper_trim(superParser().charData().toString()));
 			}
-			else if (java.lang.String.instancehelper_equalsIgnoreCase("objectVersion", c))
+			else if (java.lang.String.instancehelper_equalsIgnoreCase("objectVersion", localName))
 			{
 			}
-			else if (java.lang.String.instancehelper_equalsIgnoreCase("objectPakage", c) || java.lang.String.instancehelper_equalsIgnoreCase("objectPackage", c))
+			else if (java.lang.String.instancehelper_equalsIgnoreCase("objectPakage", localName) || java.lang.String.instancehelper_equalsIgnoreCase("objectPackage", localName))
 			{
 				currentElement.getMetaObjectContext().setObjectPakage(java.lang.String.instancehelper_trim(superParser().charData().toString()));
 			}
-			else if (java.lang.String.instancehelper_equalsIgnoreCase("objectClass", c))
+			else if (java.lang.String.instancehelper_equalsIgnoreCase("objectClass", localName))
 			{
 				// The flag is set only on material elements and is true when the trimmed text
 				// contains "Erhebung" anywhere. For example, "XErhebungY" gives true and
@@ -238,11 +238,11 @@ namespace de.melsavan.pleditor.generator.parser
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[]{26, 109, 141, 162})]
-		public override bool canHandleOpenTag(string b, string c)
+		public override bool canHandleOpenTag(string uri, string localName)
 		{
 			// The opening "this" tag in the schema namespace is claimed even while disabled. Once
 			// enabled, this parser takes every tag until the closing "this".
-			if (java.lang.String.instancehelper_equalsIgnoreCase("http://www.destatis.de/schema/datml-ssp/1.0", b) && java.lang.String.instancehelper_equalsIgnoreCase("this", c))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("http://www.destatis.de/schema/datml-ssp/1.0", uri) && java.lang.String.instancehelper_equalsIgnoreCase("this", localName))
 			{
 				return true;
 			}
@@ -251,7 +251,7 @@ namespace de.melsavan.pleditor.generator.parser
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(91)]
-		public override bool canHandleClosedTag(string b, string c)
+		public override bool canHandleClosedTag(string uri, string localName)
 		{
 			return isEnabled();
 		}
@@ -259,29 +259,29 @@ namespace de.melsavan.pleditor.generator.parser
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ThrowsAttribute(new string[]{"org.xml.sax.SAXException"})]
 		[LineNumberTable(new byte[]{54, 141, 166, 109})]
-		public override void  startElement(string b, string c, string d, org.xml.sax.Attributes i)
+		public override void  startElement(string uri, string localName, string qName, org.xml.sax.Attributes attributes)
 		{
-			if (java.lang.String.instancehelper_equalsIgnoreCase("this", c))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("this", localName))
 			{
 				enable();
 			}
-			handleAttributes(b, c, d, i);
+			handleAttributes(uri, localName, qName, attributes);
 		}
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [ThrowsAttribute(new string[] { "org.xml.sax.SAXException" })]
         [LineNumberTable(new byte[] { 71, 141, 102, 162, 139, 172 })]
-        public override void endElement(string b, string c, string d)
+        public override void endElement(string uri, string localName, string qName)
         {
-            if (java.lang.String.instancehelper_equalsIgnoreCase("this", c))
+            if (java.lang.String.instancehelper_equalsIgnoreCase("this", localName))
             {
                 // The closing "this" never reaches handleTag.
                 disableAndNotify();
             }
-            else if (!handleTag(b, c, d))
+            else if (!handleTag(uri, localName, qName))
             {
-                throw ILParseException.unkownClosingTagException(c);
+                throw ILParseException.unkownClosingTagException(localName);
             }
         }
 

@@ -39,11 +39,11 @@ namespace de.melsavan.pleditor.generator.parser
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void handleAttributes(string b, string c, string d, Attributes i)
+		private void handleAttributes(string uri, string localName, string qName, Attributes attributes)
 		{
-			if (String.instancehelper_equalsIgnoreCase("rawSet", c))
+			if (String.instancehelper_equalsIgnoreCase("rawSet", localName))
 			{
-				string value = i.getValue("name");
+				string value = attributes.getValue("name");
 				if (value != null)
 				{
 					this.sa.setName(String.instancehelper_trim(value));
@@ -54,7 +54,7 @@ namespace de.melsavan.pleditor.generator.parser
 					// A rawSet without a name is rejected outright.
 					throw new ILParseException(x);
 				}
-				string value2 = i.getValue("id");
+				string value2 = attributes.getValue("id");
 				// The id attribute counts only when it is non-blank and the resolver uses IDs as
 				// references. Otherwise the name is used untrimmed, so name " A " gives id " A "
 				// but name "A".
@@ -66,7 +66,7 @@ namespace de.melsavan.pleditor.generator.parser
 				{
 					this.sa.setId(value);
 				}
-				string value3 = i.getValue("source");
+				string value3 = attributes.getValue("source");
 				if (value3 != null)
 				{
 					this.sa.setDSBName(String.instancehelper_trim(value3));
@@ -75,13 +75,13 @@ namespace de.melsavan.pleditor.generator.parser
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private bool canHandleTag(string b, string c)
+		private bool canHandleTag(string uri, string localName)
 		{
-			return String.instancehelper_equalsIgnoreCase("http://www.almetix.de/pl-editor", b) && String.instancehelper_equalsIgnoreCase("rawSet", c);
+			return String.instancehelper_equalsIgnoreCase("http://www.almetix.de/pl-editor", uri) && String.instancehelper_equalsIgnoreCase("rawSet", localName);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private bool handleTag(string b, string c, string d)
+		private bool handleTag(string uri, string localName, string qName)
 		{
 			int num = 0;
 			String.instancehelper_trim(superParser().charData().toString());
@@ -89,48 +89,48 @@ namespace de.melsavan.pleditor.generator.parser
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override bool canHandleOpenTag(string b, string c)
+		public override bool canHandleOpenTag(string uri, string localName)
 		{
 			// While enabled, every opening tag is accepted here so that nested tags reach the
 			// sub-parser chain.
-			return (String.instancehelper_equalsIgnoreCase("http://www.almetix.de/pl-editor", b) && String.instancehelper_equalsIgnoreCase("rawSet", c)) || isEnabled();
+			return (String.instancehelper_equalsIgnoreCase("http://www.almetix.de/pl-editor", uri) && String.instancehelper_equalsIgnoreCase("rawSet", localName)) || isEnabled();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override bool canHandleClosedTag(string b, string c)
+		public override bool canHandleClosedTag(string uri, string localName)
 		{
 			return isEnabled();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override void startElement(string b, string c, string d, Attributes i)
+		public override void startElement(string uri, string localName, string qName, Attributes attributes)
 		{
-			if (String.instancehelper_equalsIgnoreCase("rawSet", c))
+			if (String.instancehelper_equalsIgnoreCase("rawSet", localName))
 			{
 				this.enable();
 				// The set must exist before handleAttributes writes into it.
 				this.sa = new MetaCustomRawSet();
-				this.handleAttributes(b, c, d, i);
+				this.handleAttributes(uri, localName, qName, attributes);
 				this.grParser.allow();
 				this.feldParser.allow();
 				this.notifyObjectStarted();
 			}
-			else if (!this.parserChain.startElement(b, c, d, i) && !this.canHandleTag(b, c))
+			else if (!this.parserChain.startElement(uri, localName, qName, attributes) && !this.canHandleTag(uri, localName))
 			{
-				throw ILParseException.unknownTagException(c);
+				throw ILParseException.unknownTagException(localName);
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override void endElement(string b, string c, string d)
+		public override void endElement(string uri, string localName, string qName)
 		{
-			if (String.instancehelper_equalsIgnoreCase("rawSet", c))
+			if (String.instancehelper_equalsIgnoreCase("rawSet", localName))
 			{
 				this.disableAndNotify();
 			}
-			else if (!this.parserChain.endElement(b, c, d) && !this.handleTag(b, c, d))
+			else if (!this.parserChain.endElement(uri, localName, qName) && !this.handleTag(uri, localName, qName))
 			{
-				throw ILParseException.unkownClosingTagException(c);
+				throw ILParseException.unkownClosingTagException(localName);
 			}
 		}
 

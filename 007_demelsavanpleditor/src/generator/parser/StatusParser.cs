@@ -30,21 +30,21 @@ namespace de.melsavan.pleditor.generator.parser
 			"org.xml.sax.SAXException"
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void handleAttributes(string b, string c, string d, Attributes i)
+		private void handleAttributes(string uri, string localName, string qName, Attributes attributes)
 		{
-			if ("status".Equals(c, StringComparison.OrdinalIgnoreCase))
+			if ("status".Equals(localName, StringComparison.OrdinalIgnoreCase))
 			{
-				i.getValue("id");
+				attributes.getValue("id");
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override bool canHandleOpenTag(string b, string c)
+		public override bool canHandleOpenTag(string uri, string localName)
 		{
 			// Namespace and local name are compared ignoring case, so a differently cased status
 			// tag in this namespace is still claimed.
-			if ("http://www.destatis.de/schema/datml-ssp/1.0".Equals(b, StringComparison.OrdinalIgnoreCase)
-				&& "status".Equals(c, StringComparison.OrdinalIgnoreCase))
+			if ("http://www.destatis.de/schema/datml-ssp/1.0".Equals(uri, StringComparison.OrdinalIgnoreCase)
+				&& "status".Equals(localName, StringComparison.OrdinalIgnoreCase))
 			{
 				return true;
 			}
@@ -53,7 +53,7 @@ namespace de.melsavan.pleditor.generator.parser
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override bool canHandleClosedTag(string b, string c)
+		public override bool canHandleClosedTag(string uri, string localName)
 		{
 			return isEnabled();
 		}
@@ -63,15 +63,15 @@ namespace de.melsavan.pleditor.generator.parser
 			"org.xml.sax.SAXException"
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override void startElement(string b, string c, string d, Attributes i)
+		public override void startElement(string uri, string localName, string qName, Attributes attributes)
 		{
 			// Only the status tag switches the reader on; nested tags reach here only while it is
 			// already enabled.
-			if ("status".Equals(c, StringComparison.OrdinalIgnoreCase))
+			if ("status".Equals(localName, StringComparison.OrdinalIgnoreCase))
 			{
 				enable();
 			}
-			handleAttributes(b, c, d, i);
+			handleAttributes(uri, localName, qName, attributes);
 		}
 
 		[Throws(new string[]
@@ -79,11 +79,11 @@ namespace de.melsavan.pleditor.generator.parser
 			"org.xml.sax.SAXException"
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override void endElement(string b, string c, string d)
+		public override void endElement(string uri, string localName, string qName)
 		{
 			// Other closing tags inside the section are accepted without any check, unlike the
 			// author reader.
-			if ("status".Equals(c, StringComparison.OrdinalIgnoreCase))
+			if ("status".Equals(localName, StringComparison.OrdinalIgnoreCase))
 			{
 				disableAndNotify();
 			}
@@ -99,14 +99,14 @@ namespace de.melsavan.pleditor.generator.parser
 			"org.xml.sax.SAXException"
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private bool handleTag(string b, string c, string d)
+		private bool handleTag(string uri, string localName, string qName)
 		{
 			superParser().charData().ToString().Trim();
 			// The spelling "stausagetus" must match the element name exactly, apart from case, to
 			// be recognised.
-			return "stausagetus".Equals(c, StringComparison.OrdinalIgnoreCase)
-				|| "currentState".Equals(c, StringComparison.OrdinalIgnoreCase)
-				|| "persistence".Equals(c, StringComparison.OrdinalIgnoreCase);
+			return "stausagetus".Equals(localName, StringComparison.OrdinalIgnoreCase)
+				|| "currentState".Equals(localName, StringComparison.OrdinalIgnoreCase)
+				|| "persistence".Equals(localName, StringComparison.OrdinalIgnoreCase);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

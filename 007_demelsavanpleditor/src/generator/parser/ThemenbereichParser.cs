@@ -53,17 +53,17 @@ namespace de.melsavan.pleditor.generator.parser
 			}
 		}
 
-		private void  handleAttributes(string b, string c, string d, Attributes i)
+		private void  handleAttributes(string uri, string localName, string qName, Attributes attributes)
 		{
-			if (java.lang.String.instancehelper_equalsIgnoreCase("topic", c))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("topic", localName))
 			{
-				System.String l = i.getValue("name");
+				System.String l = attributes.getValue("name");
 				if (l == null)
 				{
 					throw new ILParseException("Fuer den Themenbereich ist kein Name definiert!");
 				}
 				currentTb.setName(l.Trim());
-				System.String m = i.getValue("id");
+				System.String m = attributes.getValue("id");
 				if (m != null && java.lang.String.instancehelper_length(m.Trim()) > 0 && resolver().isUseIDasRef())
 				{
 					currentTb.setId(m.Trim());
@@ -73,7 +73,7 @@ namespace de.melsavan.pleditor.generator.parser
 					currentTb.setId(l);
 				}
 				//set freigabe - status to 1 if freigegeben
-				System.String t = i.getValue("state");
+				System.String t = attributes.getValue("state");
 				if (t != null && java.lang.String.instancehelper_equals(t.Trim(), "approved"))
 				{
 					currentTb.setFreigabeStatus(1);
@@ -81,11 +81,11 @@ namespace de.melsavan.pleditor.generator.parser
 			}
 		}
 		
-		public override bool  canHandleOpenTag(System.String b, System.String c)
+		public override bool  canHandleOpenTag(System.String uri, System.String localName)
 		{
-			if (java.lang.String.instancehelper_equalsIgnoreCase("http://www.almetix.de/pl-editor", b))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("http://www.almetix.de/pl-editor", uri))
 			{
-				if (java.lang.String.instancehelper_equalsIgnoreCase("topic", c))
+				if (java.lang.String.instancehelper_equalsIgnoreCase("topic", localName))
 				{
 					return true;
 				}
@@ -93,41 +93,41 @@ namespace de.melsavan.pleditor.generator.parser
 			return isEnabled();
 		}
 		
-		public override bool  canHandleClosedTag(System.String b, System.String c)
+		public override bool  canHandleClosedTag(System.String uri, System.String localName)
 		{
 			return isEnabled();
 		}
 		
-		public override void  startElement(System.String b, System.String c, System.String d, Attributes i)
+		public override void  startElement(System.String uri, System.String localName, System.String qName, Attributes attributes)
 		{
-			if (java.lang.String.instancehelper_equalsIgnoreCase("topic", c))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("topic", localName))
 			{
 				enable();
 				currentTb = new MetaCustomThemenbereich();
 				propertiesParser.setCurrentElement(currentTb);
 				objectContextParser.setCurrentElement(currentTb);
 			}
-			else if (!parserChain.startElement(b, c, d, i))
+			else if (!parserChain.startElement(uri, localName, qName, attributes))
 			{
-				throw ILParseException.unknownTagException(c);
+				throw ILParseException.unknownTagException(localName);
 			}
-			handleAttributes(b, c, d, i);
+			handleAttributes(uri, localName, qName, attributes);
 		}
 		
-		private bool  handleTag(System.String b, System.String c, System.String d)
+		private bool  handleTag(System.String uri, System.String localName, System.String qName)
 		{
 			return false;
 		}
 		
-		public override void  endElement(System.String b, System.String c, System.String d)
+		public override void  endElement(System.String uri, System.String localName, System.String qName)
 		{
-			if (java.lang.String.instancehelper_equalsIgnoreCase("topic", c))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("topic", localName))
 			{
 				disableAndNotify();
 			}
-			else if (!parserChain.endElement(b, c, d) && !handleTag(b, c, d))
+			else if (!parserChain.endElement(uri, localName, qName) && !handleTag(uri, localName, qName))
 			{
-				throw ILParseException.unknownTagException(c);
+				throw ILParseException.unknownTagException(localName);
 			}
 		}
 		

@@ -16,25 +16,25 @@ namespace de.melsavan.pleditor.generator.parser
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ThrowsAttribute(new string[] { "org.xml.sax.SAXException" })]
 		[LineNumberTable(new byte[] { 102, 237, 69 })]
-		private void handleAttributes(string b, string c, string d, org.xml.sax.Attributes i)
+		private void handleAttributes(string uri, string localName, string qName, org.xml.sax.Attributes attributes)
 		{
-			i.getValue("record-selector");
+			attributes.getValue("record-selector");
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ThrowsAttribute(new string[]{"org.xml.sax.SAXException"})]
 		[LineNumberTable(new byte[]{120, 130, 150, 141, 109, 98, 141, 109, 162, 162})]
-		private bool handleTag(string b, string c, string d)
+		private bool handleTag(string uri, string localName, string qName)
 		{
 			// The text is trimmed once here and used by whichever tag matches.
 			string text = java.lang.String.instancehelper_trim(superParser().charData().toString());
-			if (java.lang.String.instancehelper_equalsIgnoreCase("hours", c))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("hours", localName))
 			{
 				// The hours and minutes texts are appended in closing order with no separator. For
 				// example, hours "02" then minutes "30" gives "0230".
 				buf.append(text);
 			}
-			else if (java.lang.String.instancehelper_equalsIgnoreCase("minutes", c))
+			else if (java.lang.String.instancehelper_equalsIgnoreCase("minutes", localName))
 			{
 				buf.append(text);
 			}
@@ -58,11 +58,11 @@ namespace de.melsavan.pleditor.generator.parser
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[]{23, 109, 141, 162})]
-		public override bool canHandleOpenTag(string b, string c)
+		public override bool canHandleOpenTag(string uri, string localName)
 		{
 			// The opening timeZoneOffset tag in the schema namespace is claimed even while
 			// disabled. Once enabled, this parser takes every tag until the closing one.
-			if (java.lang.String.instancehelper_equalsIgnoreCase("http://www.destatis.de/schema/datml-ssp/1.0", b) && java.lang.String.instancehelper_equalsIgnoreCase("timeZoneOffset", c))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("http://www.destatis.de/schema/datml-ssp/1.0", uri) && java.lang.String.instancehelper_equalsIgnoreCase("timeZoneOffset", localName))
 			{
 				return true;
 			}
@@ -71,7 +71,7 @@ namespace de.melsavan.pleditor.generator.parser
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(88)]
-		public override bool canHandleClosedTag(string b, string c)
+		public override bool canHandleClosedTag(string uri, string localName)
 		{
 			return isEnabled();
 		}
@@ -79,32 +79,32 @@ namespace de.melsavan.pleditor.generator.parser
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ThrowsAttribute(new string[]{"org.xml.sax.SAXException"})]
 		[LineNumberTable(new byte[]{51, 141, 102, 171, 109})]
-		public override void startElement(string b, string c, string d, org.xml.sax.Attributes i)
+		public override void startElement(string uri, string localName, string qName, org.xml.sax.Attributes attributes)
 		{
-			if (java.lang.String.instancehelper_equalsIgnoreCase("timeZoneOffset", c))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("timeZoneOffset", localName))
 			{
 				enable();
 				// A new buffer for each timeZoneOffset element keeps the digits of an earlier
 				// offset from carrying over.
 				buf = new java.lang.StringBuffer();
 			}
-			handleAttributes(b, c, d, i);
+			handleAttributes(uri, localName, qName, attributes);
 		}
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [ThrowsAttribute(new string[] { "org.xml.sax.SAXException" })]
         [LineNumberTable(new byte[] { 69, 141, 102, 98, 139, 140 })]
-        public override void endElement(string b, string c, string d)
+        public override void endElement(string uri, string localName, string qName)
 		{
-			if (java.lang.String.instancehelper_equalsIgnoreCase("timeZoneOffset", c))
+			if (java.lang.String.instancehelper_equalsIgnoreCase("timeZoneOffset", localName))
 			{
 				// The buffer is kept after the closing tag, so the offset can still be read.
 				disableAndNotify();
 			}
-			else if (!handleTag(b, c, d))
+			else if (!handleTag(uri, localName, qName))
 			{
-				throw ILParseException.unkownClosingTagException(c);
+				throw ILParseException.unkownClosingTagException(localName);
 			}
 		}
 		
