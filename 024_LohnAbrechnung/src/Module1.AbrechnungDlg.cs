@@ -8,7 +8,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void* olw(global::BBG* pThis, uint flags)
     {
-        smh(&pThis->pStatistikProAnzahlStdListe);
+        PtrListRemoveAll(&pThis->pStatistikProAnzahlStdListe);
         if (((byte)flags & 1u) != 0u)
         {
             delete(pThis, 80u);
@@ -60,7 +60,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void* oma(global::FZ_Freibetrag* pThis, uint flags)
     {
-        smh(&pThis->pStatistikProAnzahlStdListe);
+        PtrListRemoveAll(&pThis->pStatistikProAnzahlStdListe);
         if (((byte)flags & 1u) != 0u)
         {
             delete(pThis, 176u);
@@ -73,7 +73,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void* omb(global::Kostenstelle* pThis, uint flags)
     {
-        smh(&pThis->KostenstelleMonatColl);
+        PtrListRemoveAll(&pThis->KostenstelleMonatColl);
         if (((byte)flags & 1u) != 0u)
         {
             delete(pThis, 80u);
@@ -83,12 +83,12 @@ internal unsafe partial class Module1
 
     internal static void omd(global::Bundeslandwerte* pThis)
     {
-        smh(&pThis->ListGKVBundeslandwerteKHMonat);
+        PtrListRemoveAll(&pThis->ListGKVBundeslandwerteKHMonat);
     }
 
     internal static void ome(global::BBG* pThis)
     {
-        smh(&pThis->pStatistikProAnzahlStdListe);
+        PtrListRemoveAll(&pThis->pStatistikProAnzahlStdListe);
     }
 
     internal static void omf(global::Firmenwagen* pThis)
@@ -98,12 +98,12 @@ internal unsafe partial class Module1
 
     internal static void omi(global::FZ_Freibetrag* pThis)
     {
-        smh(&pThis->pStatistikProAnzahlStdListe);
+        PtrListRemoveAll(&pThis->pStatistikProAnzahlStdListe);
     }
 
     internal static void omj(global::Kostenstelle* pThis)
     {
-        smh(&pThis->KostenstelleMonatColl);
+        PtrListRemoveAll(&pThis->KostenstelleMonatColl);
     }
 
     /// <summary>
@@ -154,13 +154,13 @@ internal unsafe partial class Module1
 
     internal static global::Bundeslandwerte* omp(global::Bundeslandwerte* pThis)
     {
-        smi(&pThis->ListGKVBundeslandwerteKHMonat, 10);
+        ConstructPtrList(&pThis->ListGKVBundeslandwerteKHMonat, 10);
         return pThis;
     }
 
     internal static global::BBG* omq(global::BBG* pThis)
     {
-        smi(&pThis->pStatistikProAnzahlStdListe, 10);
+        ConstructPtrList(&pThis->pStatistikProAnzahlStdListe, 10);
         return pThis;
     }
 
@@ -184,13 +184,13 @@ internal unsafe partial class Module1
 
     internal static global::Kostenstelle* one(global::Kostenstelle* pThis)
     {
-        smi(&pThis->KostenstelleMonatColl, 10);
+        ConstructPtrList(&pThis->KostenstelleMonatColl, 10);
         return pThis;
     }
 
     internal static global::FZ_Freibetrag* onm(global::FZ_Freibetrag* pThis)
     {
-        smi(&pThis->pStatistikProAnzahlStdListe, 10);
+        ConstructPtrList(&pThis->pStatistikProAnzahlStdListe, 10);
         return pThis;
     }
 
@@ -337,7 +337,7 @@ internal unsafe partial class Module1
         {
             if (dialog != (global::CAbrechnungDlg*)null)
             {
-                result = oqh(dialog);
+                result = ConstructAbrechnungDlg(dialog);
             }
             else
             {
@@ -634,7 +634,7 @@ internal unsafe partial class Module1
         {
             if (list != (global::CAbrechnungListe*)null)
             {
-                result = ouc(list);
+                result = ConstructAbrechnungListe(list);
             }
             else
             {
@@ -866,12 +866,12 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// A non-zero result from shr aborts window creation by returning -1. Otherwise 0 lets creation
+    /// A non-zero result from Default aborts window creation by returning -1. Otherwise 0 lets creation
     /// go on after the background brush is set.
     /// </summary>
     internal static int ovo(global::CGleitzoneDlg* pThis, global::tagCREATESTRUCTW* lpcs)
     {
-        if (shr((global::CWnd*)pThis) != 0)
+        if (Default((global::CWnd*)pThis) != 0)
         {
             return -1;
         }
@@ -902,7 +902,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int ovx(global::CKVPVZuschussArtDlg* pThis, global::tagCREATESTRUCTW* lpcs)
     {
-        if (shr((global::CWnd*)pThis) != 0)
+        if (Default((global::CWnd*)pThis) != 0)
         {
             return -1;
         }
@@ -1012,7 +1012,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int owi(global::CKVPVZuschussDlg* pThis, global::tagCREATESTRUCTW* lpcs)
     {
-        if (shr((global::CWnd*)pThis) != 0)
+        if (Default((global::CWnd*)pThis) != 0)
         {
             return -1;
         }

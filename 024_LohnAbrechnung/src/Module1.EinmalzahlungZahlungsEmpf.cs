@@ -65,7 +65,7 @@ internal partial class Module1
 			// A null allocation gives back null instead of running the constructor on it.
 			if (ptr != null)
 			{
-				result = qlt(ptr);
+				result = ConstructEZ_BruttoDlg(ptr);
 			}
 			else
 			{
@@ -214,7 +214,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = qnc(ptr);
+				result = ConstructEZ_EinmalzahlungDlg(ptr);
 			}
 			else
 			{
@@ -450,7 +450,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = qph(ptr);
+				result = ConstructEZ_EinmalzahlungListe(ptr);
 			}
 			else
 			{
@@ -589,7 +589,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = qpy(ptr);
+				result = ConstructEZ_MaerzklauselDlg(ptr);
 			}
 			else
 			{
@@ -778,7 +778,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = qst(ptr);
+				result = ConstructZahlungsEmpfDlg(ptr);
 			}
 			else
 			{
@@ -916,7 +916,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = quk(ptr);
+				result = ConstructZahlungsEmpfListe(ptr);
 			}
 			else
 			{

@@ -106,7 +106,7 @@ internal partial class Module1
 
         internal static unsafe AFX_MSGMAP* HeimarbeiterDlg_GetMessageMap(CHeimarbeiterDlg* b)
         {
-            return rsn();
+            return HeimarbeiterDlgMessageMap();
         }
 
         internal static unsafe HBRUSH__* HeimarbeiterDlg_OnCtlColor(CHeimarbeiterDlg* b, CDC* pDC, CWnd* pWnd, uint nCtlColor)
@@ -133,7 +133,7 @@ internal partial class Module1
 
         internal static unsafe AFX_MSGMAP* HinweisUpdateDemoDlg_GetMessageMap(CHinweisUpdateDemoDlg* b)
         {
-            return rsw();
+            return HinweisUpdateDemoDlgMessageMap();
         }
 
         internal static unsafe HBRUSH__* HinweisUpdateDemoDlg_OnCtlColor(CHinweisUpdateDemoDlg* b, CDC* pDC, CWnd* pWnd, uint nCtlColor)
@@ -160,7 +160,7 @@ internal partial class Module1
 
         internal static unsafe AFX_MSGMAP* HinweisUpdateDlg_GetMessageMap(CHinweisUpdateDlg* b)
         {
-            return rtg();
+            return HinweisUpdateDlgMessageMap();
         }
 
         internal static unsafe HBRUSH__* HinweisUpdateDlg_OnCtlColor(CHinweisUpdateDlg* b, CDC* pDC, CWnd* pWnd, uint nCtlColor)
@@ -187,16 +187,16 @@ internal partial class Module1
 
         internal static unsafe AFX_MSGMAP* MitteilungDlg_GetMessageMap(CMitteilungDlg* b)
         {
-            return rtp();
+            return MitteilungDlgMessageMap();
         }
 
         /// <summary>
-        /// Colour setup runs only when shr returns 0. Any non-zero result makes OnCreate return -1,
+        /// Colour setup runs only when Default returns 0. Any non-zero result makes OnCreate return -1,
         /// which aborts window creation.
         /// </summary>
         internal static unsafe int MitteilungDlg_OnCreate(CMitteilungDlg* b, tagCREATESTRUCTW* lpcs)
         {
-            if (shr((CWnd*)b) != 0)
+            if (Default((CWnd*)b) != 0)
             {
                 return -1;
             }
@@ -225,7 +225,7 @@ internal partial class Module1
 
         internal static unsafe AFX_MSGMAP* PAP2009Dlg_GetMessageMap(CPAP2009Dlg* b)
         {
-            return rub();
+            return PAP2009DlgMessageMap();
         }
 
         internal static unsafe HBRUSH__* PAP2009Dlg_OnCtlColor(CPAP2009Dlg* b, CDC* pDC, CWnd* pWnd, uint nCtlColor)
@@ -251,7 +251,7 @@ internal partial class Module1
 
         internal static unsafe AFX_MSGMAP* PAP2009FrageDlg_GetMessageMap(CPAP2009FrageDlg* b)
         {
-            return rur();
+            return PAP2009FrageDlgMessageMap();
         }
 
         internal static unsafe HBRUSH__* PAP2009FrageDlg_OnCtlColor(CPAP2009FrageDlg* b, CDC* pDC, CWnd* pWnd, uint nCtlColor)
@@ -312,7 +312,7 @@ internal partial class Module1
 
         internal static unsafe AFX_MSGMAP* SV_FreibetragDlg_GetMessageMap(CSV_FreibetragDlg* b)
         {
-            return rvb();
+            return SV_FreibetragDlgMessageMap();
         }
 
         /// <summary>
@@ -321,7 +321,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int SV_FreibetragDlg_OnCreate(CSV_FreibetragDlg* b, tagCREATESTRUCTW* lpcs)
         {
-            if (shr((CWnd*)b) != 0)
+            if (Default((CWnd*)b) != 0)
             {
                 return -1;
             }
@@ -429,7 +429,7 @@ internal partial class Module1
 
         internal static unsafe AFX_MSGMAP* UVPrueflaufDlg_GetMessageMap(CUVPrueflaufDlg* b)
         {
-            return rvp();
+            return UVPrueflaufDlgMessageMap();
         }
 
         /// <summary>
@@ -438,7 +438,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int UVPrueflaufDlg_OnCreate(CUVPrueflaufDlg* b, tagCREATESTRUCTW* lpcs)
         {
-            if (shr((CWnd*)b) != 0)
+            if (Default((CWnd*)b) != 0)
             {
                 return -1;
             }
@@ -473,12 +473,12 @@ internal partial class Module1
 
         internal static unsafe AFX_MSGMAP* ZeitraumBADlg_GetMessageMap(CZeitraumBADlg* b)
         {
-            return rwk();
+            return ZeitraumBADlgMessageMap();
         }
 
         internal static unsafe int ZeitraumBADlg_OnCreate(CZeitraumBADlg* b, tagCREATESTRUCTW* lpcs)
         {
-            if (shr((CWnd*)b) != 0)
+            if (Default((CWnd*)b) != 0)
             {
                 return -1;
             }
@@ -744,7 +744,7 @@ internal partial class Module1
 
         internal static unsafe AFX_MSGMAP* ZeitraumMonatDlg_GetMessageMap(CZeitraumMonatDlg* b)
         {
-            return rww();
+            return ZeitraumMonatDlgMessageMap();
         }
 
         /// <summary>
@@ -753,7 +753,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int ZeitraumMonatDlg_OnCreate(CZeitraumMonatDlg* b, tagCREATESTRUCTW* lpcs)
         {
-            if (shr((CWnd*)b) != 0)
+            if (Default((CWnd*)b) != 0)
             {
                 return -1;
             }
@@ -780,7 +780,7 @@ internal partial class Module1
 
         internal static unsafe AFX_MSGMAP* ZeitraumJahrDlg_GetMessageMap(CZeitraumJahrDlg* b)
         {
-            return rxh();
+            return ZeitraumJahrDlgMessageMap();
         }
 
         /// <summary>
@@ -789,7 +789,7 @@ internal partial class Module1
         /// </summary>
         internal static unsafe int ZeitraumJahrDlg_OnCreate(CZeitraumJahrDlg* b, tagCREATESTRUCTW* lpcs)
         {
-            if (shr((CWnd*)b) != 0)
+            if (Default((CWnd*)b) != 0)
             {
                 return -1;
             }
@@ -867,7 +867,7 @@ internal partial class Module1
             {
                 if (b != null)
                 {
-                    c = sau(b);
+                    c = ConstructUmlageBauDlg(b);
                 }
                 else
                 {
@@ -915,7 +915,7 @@ internal partial class Module1
 
         internal static unsafe AFX_MSGMAP* UmlageBauDlg_GetMessageMap(CUmlageBauDlg* b)
         {
-            return saz();
+            return UmlageBauDlgMessageMap();
         }
 
         internal static unsafe void UmlageBauDlg_DoNothing(CUmlageBauDlg* b)
@@ -1028,7 +1028,7 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// The allocation and unwind rules match UmlageBauDlg_CreateObject, with scq as the
+        /// The allocation and unwind rules match UmlageBauDlg_CreateObject, with ConstructUmlageBauListe as the
         /// constructor and a 2552-byte block.
         /// </summary>
         internal static unsafe CObject* UmlageBauListe_CreateObject()
@@ -1041,7 +1041,7 @@ internal partial class Module1
             {
                 if (b != null)
                 {
-                    c = scq(b);
+                    c = ConstructUmlageBauListe(b);
                 }
                 else
                 {
@@ -1066,7 +1066,7 @@ internal partial class Module1
 
         internal static unsafe AFX_MSGMAP* UmlageBauListe_GetMessageMap(CUmlageBauListe* b)
         {
-            return scu();
+            return UmlageBauListeMessageMap();
         }
 
         /// <summary>

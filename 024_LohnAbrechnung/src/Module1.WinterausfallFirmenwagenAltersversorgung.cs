@@ -73,7 +73,7 @@ internal partial class Module1
     internal static unsafe int TaetigkeitPrueflaufDlg_OnCreate(CTaetigkeitPrueflaufDlg* dialog, tagCREATESTRUCTW* lpcs)
     {
         // A nonzero result aborts creation with -1, before any brush is made.
-        if (shr((CWnd*)dialog) != 0)
+        if (Default((CWnd*)dialog) != 0)
         {
             return -1;
         }
@@ -111,7 +111,7 @@ internal partial class Module1
         {
             if ((memory != null))
             {
-                dialog = pzm(memory);
+                dialog = ConstructWinterausfallDlg(memory);
             }
             else
             {
@@ -284,7 +284,7 @@ internal partial class Module1
         {
             if ((memory != null))
             {
-                list = qbl(memory);
+                list = ConstructWinterausfallListe(memory);
             }
             else
             {
@@ -372,7 +372,7 @@ internal partial class Module1
         {
             if ((memory != null))
             {
-                dialog = qcf(memory);
+                dialog = ConstructFirmenwagenDlg(memory);
             }
             else
             {
@@ -537,7 +537,7 @@ internal partial class Module1
         {
             if ((memory != null))
             {
-                list = qed(memory);
+                list = ConstructFirmenwagenListe(memory);
             }
             else
             {
@@ -627,7 +627,7 @@ internal partial class Module1
         {
             if ((memory != null))
             {
-                dialog = qff(memory);
+                dialog = ConstructAltersversorgungDlg(memory);
             }
             else
             {
@@ -761,7 +761,7 @@ internal partial class Module1
         {
             if ((memory != null))
             {
-                list = qho(memory);
+                list = ConstructAltersversorgungListe(memory);
             }
             else
             {
@@ -892,7 +892,7 @@ internal partial class Module1
         {
             if ((memory != null))
             {
-                dialog = qin(memory);
+                dialog = ConstructOffDienstDlg(memory);
             }
             else
             {
@@ -1063,7 +1063,7 @@ internal partial class Module1
         {
             if ((memory != null))
             {
-                dialog = qkm(memory);
+                dialog = ConstructEZ_BBGDlg(memory);
             }
             else
             {

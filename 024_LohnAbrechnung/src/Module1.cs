@@ -61,24 +61,24 @@ internal partial class Module1
             *(int*)SchnellRow(dialog, row) = 0;
         // Walks from the first visible entry; a null position ends the fill early when the list is
         // shorter than ten from here.
-        __POSITION* position = sqr((CPtrList*)(self + SchnellEntryList), firstIndex);
+        __POSITION* position = FindIndex((CPtrList*)(self + SchnellEntryList), firstIndex);
         for (int row = 0; row < SchnellRowCount && position != null; row++)
         {
             byte* entry = *(byte**)((byte*)position + 8);
             byte* rowData = SchnellRow(dialog, row);
             int[] ids = SchnellRowControls[row];
             *(int*)rowData = number;
-            sie((ATL.az*)(rowData + 4), (ATL.az*)(entry + 4));
+            StringAssign((ATL.az*)(rowData + 4), (ATL.az*)(entry + 4));
             // The first visible row has no row above it, so its caption and separator keep their
             // current state.
             if (row > 0)
             {
                 // Same group as the row above: hide the group caption and separator.
-                int showCommand = siy((ATL.az*)(rowData - SchnellRowSize + 4), sik((ATL.ba*)(rowData + 4))) == 0 ? 0 : 5;
+                int showCommand = StringCompare((ATL.az*)(rowData - SchnellRowSize + 4), GetString((ATL.ba*)(rowData + 4))) == 0 ? 0 : 5;
                 ShowWindow(GetDlgItem((CWnd*)dialog, SchnellRowSeparators[row - 1]), showCommand);
                 ShowWindow(GetDlgItem((CWnd*)dialog, ids[0]), showCommand);
             }
-            sie((ATL.az*)(rowData + 8), (ATL.az*)(entry + 40));
+            StringAssign((ATL.az*)(rowData + 8), (ATL.az*)(entry + 40));
             *(double*)(rowData + 16) = *(double*)(entry + 48);
             *(double*)(rowData + 24) = *(double*)(entry + 72);
             *(double*)(rowData + 32) = *(double*)(entry + 56);
@@ -87,8 +87,8 @@ internal partial class Module1
             // The two ints at entry offsets 80 and 84 are passed on with all ten control ids of
             // this row.
             okm(dialog, *(int*)(entry + 80), *(int*)(entry + 84), ids[0], ids[1], ids[2], ids[3], ids[4], ids[5], ids[6], ids[7], ids[8], ids[9]);
-            oks(dialog, ids[0], sik((ATL.ba*)(rowData + 4)));
-            oks(dialog, ids[1], sik((ATL.ba*)(rowData + 8)));
+            oks(dialog, ids[0], GetString((ATL.ba*)(rowData + 4)));
+            oks(dialog, ids[1], GetString((ATL.ba*)(rowData + 8)));
             // Each list node holds the next node at its start and the entry pointer at offset 8.
             position = *(__POSITION**)position;
             number = number + 1;
@@ -208,7 +208,7 @@ internal partial class Module1
             {
                 byte* other = *(byte**)((byte*)inner + 8);
                 // A variant id of 0 means no variant is chosen, and every entry counts.
-                if (siy((ATL.az*)(entry + 4), sik((ATL.ba*)(other + 4))) == 0
+                if (StringCompare((ATL.az*)(entry + 4), GetString((ATL.ba*)(other + 4))) == 0
                     && (wageTypeId == 0 || *(int*)(other + 8) == wageTypeId))
                 {
                     int kind = *(int*)(other + 84);
@@ -299,7 +299,7 @@ internal partial class Module1
 
     internal static unsafe void* olv(Bundeslandwerte* values, uint flags)
     {
-        smh((CPtrList*)((byte*)values + 64));
+        PtrListRemoveAll((CPtrList*)((byte*)values + 64));
         // Bit 1 of flags decides whether the 96-byte object itself is freed after its list is
         // emptied; the pointer is returned either way.
         if ((flags & 1u) != 0u)

@@ -337,63 +337,63 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static AFX_MSGMAP* qsy() => null;
 	internal static AFX_MSGMAP* quo() => null;
 	internal static AFX_MSGMAP* rrz() => null;
-	internal static AFX_MSGMAP* rsn() => null;
-	internal static AFX_MSGMAP* rsw() => null;
-	internal static AFX_MSGMAP* rtg() => null;
-	internal static AFX_MSGMAP* rtp() => null;
-	internal static AFX_MSGMAP* rub() => null;
-	internal static AFX_MSGMAP* rur() => null;
-	internal static AFX_MSGMAP* rvb() => null;
-	internal static AFX_MSGMAP* rvp() => null;
-	internal static AFX_MSGMAP* rwk() => null;
-	internal static AFX_MSGMAP* rww() => null;
-	internal static AFX_MSGMAP* rxh() => null;
-	internal static AFX_MSGMAP* saz() => null;
-	internal static AFX_MSGMAP* scu() => null;
+	internal static AFX_MSGMAP* HeimarbeiterDlgMessageMap() => null;
+	internal static AFX_MSGMAP* HinweisUpdateDemoDlgMessageMap() => null;
+	internal static AFX_MSGMAP* HinweisUpdateDlgMessageMap() => null;
+	internal static AFX_MSGMAP* MitteilungDlgMessageMap() => null;
+	internal static AFX_MSGMAP* PAP2009DlgMessageMap() => null;
+	internal static AFX_MSGMAP* PAP2009FrageDlgMessageMap() => null;
+	internal static AFX_MSGMAP* SV_FreibetragDlgMessageMap() => null;
+	internal static AFX_MSGMAP* UVPrueflaufDlgMessageMap() => null;
+	internal static AFX_MSGMAP* ZeitraumBADlgMessageMap() => null;
+	internal static AFX_MSGMAP* ZeitraumMonatDlgMessageMap() => null;
+	internal static AFX_MSGMAP* ZeitraumJahrDlgMessageMap() => null;
+	internal static AFX_MSGMAP* UmlageBauDlgMessageMap() => null;
+	internal static AFX_MSGMAP* UmlageBauListeMessageMap() => null;
 
 	// constructors and destructors
-	internal static CAbrechnungDlg* oqh(CAbrechnungDlg* b) => b;
-	internal static CAbrechnungListe* ouc(CAbrechnungListe* b) => b;
-	internal static CWinterausfallDlg* pzm(CWinterausfallDlg* b) => b;
-	internal static CWinterausfallListe* qbl(CWinterausfallListe* b) => b;
-	internal static CFirmenwagenDlg* qcf(CFirmenwagenDlg* b) => b;
-	internal static CFirmenwagenListe* qed(CFirmenwagenListe* b) => b;
-	internal static CAltersversorgungDlg* qff(CAltersversorgungDlg* b) => b;
-	internal static CAltersversorgungListe* qho(CAltersversorgungListe* b) => b;
-	internal static COffDienstDlg* qin(COffDienstDlg* b) => b;
-	internal static CEZ_BBGDlg* qkm(CEZ_BBGDlg* b) => b;
-	internal static CEZ_BruttoDlg* qlt(CEZ_BruttoDlg* b) => b;
-	internal static CEZ_EinmalzahlungDlg* qnc(CEZ_EinmalzahlungDlg* b) => b;
-	internal static CEZ_EinmalzahlungListe* qph(CEZ_EinmalzahlungListe* b) => b;
-	internal static CEZ_MaerzklauselDlg* qpy(CEZ_MaerzklauselDlg* b) => b;
-	internal static CZahlungsEmpfDlg* qst(CZahlungsEmpfDlg* b) => b;
-	internal static CZahlungsEmpfListe* quk(CZahlungsEmpfListe* b) => b;
-	internal static CUmlageBauDlg* sau(CUmlageBauDlg* b) => b;
-	internal static CUmlageBauListe* scq(CUmlageBauListe* b) => b;
+	internal static CAbrechnungDlg* ConstructAbrechnungDlg(CAbrechnungDlg* b) => b;
+	internal static CAbrechnungListe* ConstructAbrechnungListe(CAbrechnungListe* b) => b;
+	internal static CWinterausfallDlg* ConstructWinterausfallDlg(CWinterausfallDlg* b) => b;
+	internal static CWinterausfallListe* ConstructWinterausfallListe(CWinterausfallListe* b) => b;
+	internal static CFirmenwagenDlg* ConstructFirmenwagenDlg(CFirmenwagenDlg* b) => b;
+	internal static CFirmenwagenListe* ConstructFirmenwagenListe(CFirmenwagenListe* b) => b;
+	internal static CAltersversorgungDlg* ConstructAltersversorgungDlg(CAltersversorgungDlg* b) => b;
+	internal static CAltersversorgungListe* ConstructAltersversorgungListe(CAltersversorgungListe* b) => b;
+	internal static COffDienstDlg* ConstructOffDienstDlg(COffDienstDlg* b) => b;
+	internal static CEZ_BBGDlg* ConstructEZ_BBGDlg(CEZ_BBGDlg* b) => b;
+	internal static CEZ_BruttoDlg* ConstructEZ_BruttoDlg(CEZ_BruttoDlg* b) => b;
+	internal static CEZ_EinmalzahlungDlg* ConstructEZ_EinmalzahlungDlg(CEZ_EinmalzahlungDlg* b) => b;
+	internal static CEZ_EinmalzahlungListe* ConstructEZ_EinmalzahlungListe(CEZ_EinmalzahlungListe* b) => b;
+	internal static CEZ_MaerzklauselDlg* ConstructEZ_MaerzklauselDlg(CEZ_MaerzklauselDlg* b) => b;
+	internal static CZahlungsEmpfDlg* ConstructZahlungsEmpfDlg(CZahlungsEmpfDlg* b) => b;
+	internal static CZahlungsEmpfListe* ConstructZahlungsEmpfListe(CZahlungsEmpfListe* b) => b;
+	internal static CUmlageBauDlg* ConstructUmlageBauDlg(CUmlageBauDlg* b) => b;
+	internal static CUmlageBauListe* ConstructUmlageBauListe(CUmlageBauListe* b) => b;
 	internal static void sjn(CDaoRecordset* b) { }
 	internal static void omg(Empfaenger* b) { }
 	internal static void omh(Fehlzeit* b) { }
 	internal static void sjr(CDaoRecordset* b) { }
 
 	// lists: CPtrList(nBlockSize) and RemoveAll start and leave the list empty; CObList likewise
-	internal static void smi(CPtrList* b, int nBlockSize) => *b = default;
-	internal static void smh(CPtrList* b) => *b = default;
+	internal static void ConstructPtrList(CPtrList* b, int nBlockSize) => *b = default;
+	internal static void PtrListRemoveAll(CPtrList* b) => *b = default;
 	internal static void sho(CObList* b) { }
 	internal static void sip(CObList* b) { }
 
 	// CUIntArray/CDWordArray::SetAtGrow: no array storage is kept here
-	internal static void slj(CUIntArray* b, int nIndex, uint newElement) { }
-	internal static void slx(CDWordArray* b, int nIndex, uint newElement) { }
+	internal static void SetAtGrow(CUIntArray* b, int nIndex, uint newElement) { }
+	internal static void SetAtGrow(CDWordArray* b, int nIndex, uint newElement) { }
 
 	// managed objects held by the native view (gcroot handles): its database session, a list of strings (copied)
-	internal static NHibernate.ISession mcr(hg* b) => (NHibernate.ISession)GcRootTarget(b);
+	internal static NHibernate.ISession GetSession(hg* b) => (NHibernate.ISession)GcRootTarget(b);
 	internal static System.Collections.Generic.List<string> mcw(hh* b) => new System.Collections.Generic.List<string>((System.Collections.Generic.List<string>)GcRootTarget(b));
 
 	/// <summary>The company the program works on (set by the native start of the module).</summary>
 	internal static int g_lIdxFirma;
 
 	/// <summary>CPtrList::FindIndex: the node at the index, counted from the head; null past either end.</summary>
-	internal static __POSITION* sqr(CPtrList* b, int nIndex)
+	internal static __POSITION* FindIndex(CPtrList* b, int nIndex)
 	{
 		if (nIndex < 0 || nIndex >= b->m_nCount)
 		{
@@ -408,11 +408,11 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	}
 
 	// the strings of the part (CStringW assignment, GetString, Compare)
-	internal static az* sie(az* b, az* src) => (az*)StringAssign((CStringW*)b, (CStringW*)src);
+	internal static az* StringAssign(az* b, az* src) => (az*)StringAssign((CStringW*)b, (CStringW*)src);
 	internal static void DDX_Text(CDataExchange* pDX, int nIDC, az* value) => DDX_Text(pDX, nIDC, (CString*)value);
 	internal static void DFX_Text(CDaoFieldExchange* pFX, char* szName, az* value, int nMaxLength, uint dwBindOptions) { }
-	internal static char* sik(ba* b) => GetString((CSimpleStringW*)b);
-	internal static int siy(az* b, char* psz) => StringCompare((CString*)b, psz);
+	internal static char* GetString(ba* b) => GetString((CSimpleStringW*)b);
+	internal static int StringCompare(az* b, char* psz) => StringCompare((CString*)b, psz);
 
 	/// <summary>The amount as the program shows money: two decimals with thousands separators, German style.</summary>
 	internal static char* CurrencyString(double value)
@@ -422,7 +422,6 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	}
 
 	// windows, dialogs, form views
-	internal static int shr(CWnd* b) => 0;
 	internal static void shs(CWnd* b) { }
 	// ShowWindow on a window handle held as a number
 	internal static int ShowWindow(int hWnd, int nCmdShow) => 0;
@@ -504,6 +503,6 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static int qlc(int b) => qlc((CEZ_BBGDlg*)b);
 
 	// CCmdTarget::BeginWaitCursor and EndWaitCursor: no cursor is shown here
-	internal static void sjq(CCmdTarget* b) { }
-	internal static void sjp(CCmdTarget* b) { }
+	internal static void BeginWaitCursor(CCmdTarget* b) { }
+	internal static void EndWaitCursor(CCmdTarget* b) { }
 }

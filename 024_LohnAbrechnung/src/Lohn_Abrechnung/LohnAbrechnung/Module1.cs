@@ -1004,7 +1004,7 @@ using Quanedex.TempClasses;
 
         internal unsafe static Aufrollfall* mxl(Aufrollfall* b)
         {
-            smi((CPtrList*)((byte*)b + 64), 10);
+            ConstructPtrList((CPtrList*)((byte*)b + 64), 10);
             return b;
         }
 
@@ -1017,7 +1017,7 @@ using Quanedex.TempClasses;
                 // The month and year at offsets 9208 and 9212 are saved for the company
                 // g_lIdxFirma before the flag at 9224 is set and before page 301's handle is told
                 // about them.
-                Firma.SetAbrechnungsMonatJahr(mcr((hg*)((byte*)b + 9356)), g_lIdxFirma, *(int*)((byte*)b + 9208), *(int*)((byte*)b + 9212));
+                Firma.SetAbrechnungsMonatJahr(GetSession((hg*)((byte*)b + 9356)), g_lIdxFirma, *(int*)((byte*)b + 9208), *(int*)((byte*)b + 9212));
                 *(int*)((byte*)b + 9224) = 1;
                 uint num = (uint)(*(int*)((byte*)b + 1184));
                 if (num != 0U)
@@ -1137,9 +1137,9 @@ using Quanedex.TempClasses;
             // call does nothing.
             if (*(int*)((byte*)b + 6860) != 0)
             {
-                // oml is always bracketed between sjq and sjp on the view. Keep this pairing if
+                // oml is always bracketed between BeginWaitCursor and EndWaitCursor on the view. Keep this pairing if
                 // the body changes.
-                sjq((CCmdTarget*)b);
+                BeginWaitCursor((CCmdTarget*)b);
                 // The 101 branch and the other branch do the same thing.
                 if (*(int*)((byte*)b + 6868) != 101)
                 {
@@ -1151,7 +1151,7 @@ using Quanedex.TempClasses;
                     oml((CAbrechnung*)((byte*)b + 1464));
                     *(int*)((byte*)b + 6860) = 0;
                 }
-                sjp((CCmdTarget*)b);
+                EndWaitCursor((CCmdTarget*)b);
             }
         }
 
@@ -1297,22 +1297,22 @@ using Quanedex.TempClasses;
         internal unsafe static bool mzt(ATL.az* str1, ATL.az* str2)
         {
             // This returns true when str1 is greater than or equal to str2, using the ordering
-            // that siy returns: negative, zero or positive.
-            return siy(str1, sik((ATL.ba*)str2)) >= 0;
+            // that StringCompare returns: negative, zero or positive.
+            return StringCompare(str1, GetString((ATL.ba*)str2)) >= 0;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         internal unsafe static bool mzu(ATL.az* str1, ATL.az* str2)
         {
             // This returns true when str1 is less than or equal to str2.
-            return siy(str1, sik((ATL.ba*)str2)) <= 0;
+            return StringCompare(str1, GetString((ATL.ba*)str2)) <= 0;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         internal unsafe static bool mzv(ATL.az* str1, ATL.az* str2)
         {
             // This returns true when str1 is strictly less than str2.
-            return siy(str1, sik((ATL.ba*)str2)) < 0;
+            return StringCompare(str1, GetString((ATL.ba*)str2)) < 0;
         }
 
         internal unsafe static void nac(CProView* b, char* command, char* args)
@@ -1320,11 +1320,11 @@ using Quanedex.TempClasses;
         }
 
         /// <summary>
-        /// nIDEvent is ignored. shr is called no matter which timer fired.
+        /// nIDEvent is ignored. Default is called no matter which timer fired.
         /// </summary>
         internal unsafe static void nad(CWnd* b, uint nIDEvent)
         {
-            shr(b);
+            Default(b);
         }
 
         internal unsafe static int nae(CWnd* b, uint nIDEvent)
@@ -1340,7 +1340,7 @@ using Quanedex.TempClasses;
             // index of the new element. For example, with 3 elements the new one goes in at index
             // 3, and 3 is returned.
             int result = *(int*)((byte*)b + 8);
-            slj(b, result, newElement);
+            SetAtGrow(b, result, newElement);
             return result;
         }
 
@@ -1356,7 +1356,7 @@ using Quanedex.TempClasses;
             // This works the same way as naf: the old count becomes both the insert index and the
             // result.
             int result = *(int*)((byte*)b + 8);
-            slx(b, result, newElement);
+            SetAtGrow(b, result, newElement);
             return result;
         }
 
@@ -1404,7 +1404,7 @@ using Quanedex.TempClasses;
 
         internal unsafe static void nap(CWnd* b)
         {
-            shr(b);
+            Default(b);
         }
 
         internal unsafe static void* nar(uint nSize)
