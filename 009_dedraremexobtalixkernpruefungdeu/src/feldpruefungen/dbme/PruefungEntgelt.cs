@@ -380,7 +380,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 				// A flat limit per counted month: 767 in Euro, so 3 months give 2301.
 				grenze = global::java.lang.Integer.valueOf(767 * monate);
 				pruefung = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich(this.getFeld(), global::java.lang.Double.valueOf((double) grenze.intValue()));
-				this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefung, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azp));
+				this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefung, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME099));
 			}
 			else if (this.isMeldungInDM())
 			{
@@ -388,7 +388,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 				// DM adds no check.
 				grenze = global::java.lang.Integer.valueOf(1500 * monate);
 				pruefung = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich(this.getFeld(), global::java.lang.Double.valueOf((double) grenze.intValue()));
-				this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefung, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azp));
+				this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefung, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME099));
 			}
 		}
 		
@@ -402,7 +402,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			// 30-day basis. For example, 3000 × 1.033333 = 3099.999, which rounds up to 3100.
 			global::java.lang.Integer grenze = global::java.lang.Integer.valueOf(this.getAufgerundet(global::java.lang.Double.valueOf(anteiligeGrenze.doubleValue() * faktor.doubleValue())));
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich pruefung = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich(this.getFeld(), global::java.lang.Double.valueOf(grenze.doubleValue()));
-			this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefung, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azm));
+			this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefung, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME096));
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -513,34 +513,34 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			string persgr = this.@feldDSMEPersgr.getTrimmedValue();
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLeerNumerisch pruefungLeer;
 			// && binds tighter than ||. A person group in MELD_092_PERSGR therefore adds the empty
-			// check on its own, even when isPruefbar for azi is false or the reason is not in
+			// check on its own, even when isPruefbar for DBME092 is false or the reason is not in
 			// MELD_092_GD.
-			if (this.isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azi, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEPersgr, this.@feldDSMEGd}) && de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_092_GD.contains((object) this.@feldDSMEGd.getTrimmedValue()) || de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_092_PERSGR.contains((object) persgr))
+			if (this.isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME092, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEPersgr, this.@feldDSMEGd}) && de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_092_GD.contains((object) this.@feldDSMEGd.getTrimmedValue()) || de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_092_PERSGR.contains((object) persgr))
 			{
 				pruefungLeer = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLeerNumerisch(this.getFeld());
-				this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azi));
+				this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME092));
 			}
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeerNumerisch pruefungNichtLeer;
-			if (this.isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azr, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEPersgr}) && global::java.lang.String.instancehelper_equals(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_102_P, (object) persgr) && !global::java.lang.String.instancehelper_equals(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_102_G, (object) this.@feldDSMEGd.getTrimmedValue()))
+			if (this.isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME101, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEPersgr}) && global::java.lang.String.instancehelper_equals(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_102_P, (object) persgr) && !global::java.lang.String.instancehelper_equals(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_102_G, (object) this.@feldDSMEGd.getTrimmedValue()))
 			{
 				pruefungNichtLeer = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeerNumerisch(this.getFeld());
-				this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungNichtLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azr));
+				this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungNichtLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME101));
 			}
 			int beginnKorrekt = de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.isLogischKorrektesDatum(this.@feldDBMEZrbg.getTrimmedValue()) ? 1 : 0;
 			int endeKorrekt = de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.isLogischKorrektesDatum(this.@feldDBMEZren.getTrimmedValue()) ? 1 : 0;
 			// The whole date-dependent part runs only when at least one of these error numbers may
 			// be checked and both period dates are logically valid. Otherwise parseDate below
 			// could not be relied on.
-			if (this.isPruefbar(global::java.util.Arrays.asList((object[]) new global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME[]{global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azh, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azj, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azk, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azm, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azo, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azp, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azt, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azq}), new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDBMEZrbg, this.@feldDBMEZren}) && beginnKorrekt != 0 && endeKorrekt != 0)
+			if (this.isPruefbar(global::java.util.Arrays.asList((object[]) new global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME[]{global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME091, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME093, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME094, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME096, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME098, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME099, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME103, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME100}), new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDBMEZrbg, this.@feldDBMEZren}) && beginnKorrekt != 0 && endeKorrekt != 0)
 			{
 				global::java.util.Date ende = de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.parseDate(this.@feldDBMEZren);
 				de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLeerNumerisch pruefungLeer091;
 				// Person group MELD_091 with a period ending before 1 January 1990 must report an
 				// empty pay value.
-				if (this.isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azh, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEPersgr}) && global::java.lang.String.instancehelper_equals(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_091, (object) persgr) && ende.before(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@DAT_091))
+				if (this.isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME091, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEPersgr}) && global::java.lang.String.instancehelper_equals(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_091, (object) persgr) && ende.before(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@DAT_091))
 				{
 					pruefungLeer091 = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLeerNumerisch(this.getFeld());
-					this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungLeer091, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azh));
+					this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungLeer091, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME091));
 				}
 				string sasc = this.@feldDSMESasc.getTrimmedValue();
 				string bygr = this.@feldDBMEBygr.getTrimmedValue();
@@ -549,16 +549,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 				de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeerNumerisch pruefungNichtLeer094;
 				// isPruefBedingungMe093u094 is true only for person groups that are neither in
 				// MELD_093_094_P nor the non-German seafarer combination.
-				if (this.isPruefbar(global::java.util.Arrays.asList((object[]) new global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME[]{global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azj, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azk}), new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEPersgr, this.@feldDSMESasc, this.@feldDBMEBygr, this.@feldDSMEGd}) && this.isPruefBedingungMe093u094(persgr, sasc, bygr))
+				if (this.isPruefbar(global::java.util.Arrays.asList((object[]) new global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME[]{global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME093, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME094}), new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEPersgr, this.@feldDSMESasc, this.@feldDBMEBygr, this.@feldDSMEGd}) && this.isPruefBedingungMe093u094(persgr, sasc, bygr))
 				{
 					if (this.isAbgabeGruende(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_093_GD))
 					{
 						// An empty pay value for reasons 51 to 53 is accepted only when the period
-						// begins and ends in the same month. Otherwise error azj is raised.
+						// begins and ends in the same month. Otherwise error DBME093 is raised.
 						if (de.draremex.obtalix.kernpruefung.deuev.basis.utils.StringUtils.isEmptyNumeric(global::java.lang.CharSequence.Cast(entgelt)))
 						{
 							pruefungGleicherMonat = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumGleicherMonat(this.@feldDBMEZrbg, this.@feldDBMEZren);
-							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungGleicherMonat, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azj));
+							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungGleicherMonat, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME093));
 						}
 					}
 					else if (this.isAbgabeGruende(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_094_GD) || global::java.lang.String.instancehelper_equals("54", (object) this.@feldDSMEGd.getTrimmedValue()) && global::java.lang.String.instancehelper_equals("N", (object) this.@feldDBMEKennzSto.getTrimmedValue()))
@@ -569,7 +569,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 						if (!global::java.lang.String.instancehelper_equals("50", (object) this.@feldDSMEGd.getTrimmedValue()) || !de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_094_P_AUSNAHME_BW.contains((object) persgr))
 						{
 							pruefungNichtLeer094 = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeerNumerisch(this.getFeld());
-							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungNichtLeer094, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azk));
+							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungNichtLeer094, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME094));
 						}
 					}
 				}
@@ -578,7 +578,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 				// for any reason other than MELD_96_GD. The branches below are exclusive and are
 				// tried in order: MELD_98_P, then MELD_105_P, then MELD_100_P before April 2003,
 				// then the general non-reversal case.
-				if (this.isPruefbar(global::java.util.Arrays.asList((object[]) new global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME[]{global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azm, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azo, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azp, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azt}), new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEGd, this.@feldDSMEPersgr, this.@feldDBMEWg, this.@feldDBMEKennzrk, this.@feldDSMEbbnrvu, this.@feldDSMEVstr}) && this.isBBGPruefbar(entgelt))
+				if (this.isPruefbar(global::java.util.Arrays.asList((object[]) new global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME[]{global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME096, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME098, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME099, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME103}), new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEGd, this.@feldDSMEPersgr, this.@feldDBMEWg, this.@feldDBMEKennzrk, this.@feldDSMEbbnrvu, this.@feldDSMEVstr}) && this.isBBGPruefbar(entgelt))
 				{
 					beginn = de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.parseDate(this.@feldDBMEZrbg);
 					global::java.lang.Double anteiligeGrenze;
@@ -595,12 +595,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 							// 801.
 							grenze = global::java.lang.Integer.valueOf(this.getAufgerundet(global::java.lang.Double.valueOf(anteiligeGrenze.doubleValue() * 0.8)));
 							pruefungKleinerGleich = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich(this.getFeld(), global::java.lang.Double.valueOf(grenze.doubleValue()));
-							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungKleinerGleich, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azo));
+							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungKleinerGleich, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME098));
 						}
 						catch (global::de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten.WertelistenException)
 						{
 							pruefungFehler = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu(this.getFeld());
-							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungFehler, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azo));
+							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungFehler, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME098));
 						}
 					}
 					else if (de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_105_P.contains((object) persgr) && global::java.lang.String.instancehelper_equals("N", (object) this.@feldDBMEKennzSto.getTrimmedValue()))
@@ -610,26 +610,26 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 							global::java.lang.Integer bezugsgroesse;
 							de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich pruefungBezugsgroesse;
 							// Beginnings from 1 January 2015 up to and including 31 December 2018
-							// use the three-month rule and error azs; all others use the two-month
-							// rule and azt. after() is strict, so a beginning on 31 December 2018
+							// use the three-month rule and error DBME102; all others use the two-month
+							// rule and DBME103. after() is strict, so a beginning on 31 December 2018
 							// still counts as inside the range.
 							if (beginn.before(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@DAT_105_B_2015) || beginn.after(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@DAT_105_E_2018))
 							{
 								bezugsgroesse = this.getBezugsgrGeringBeschaeftigteBis2015(beginn);
 								pruefungBezugsgroesse = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich(this.getFeld(), global::java.lang.Double.valueOf(bezugsgroesse.doubleValue()));
-								this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungBezugsgroesse, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azt));
+								this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungBezugsgroesse, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME103));
 							}
 							else
 							{
 								bezugsgroesse = this.getBezugsgrGeringBeschaeftigteAb2015(beginn);
 								pruefungBezugsgroesse = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich(this.getFeld(), global::java.lang.Double.valueOf(bezugsgroesse.doubleValue()));
-								this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungBezugsgroesse, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azs));
+								this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungBezugsgroesse, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME102));
 							}
 						}
 						catch (global::de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten.WertelistenException)
 						{
 							pruefungFehler = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu(this.getFeld());
-							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungFehler, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azt));
+							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungFehler, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME103));
 						}
 					}
 					else if (de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_100_P.contains((object) persgr) && beginn.before(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@DAT_100) && global::java.lang.String.instancehelper_equals("N", (object) this.@feldDBMEKennzSto.getTrimmedValue()))
@@ -643,7 +643,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 						catch (global::de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten.WertelistenException)
 						{
 							pruefungFehler = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu(this.getFeld());
-							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungFehler, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azp));
+							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungFehler, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME099));
 						}
 					}
 					else if (global::java.lang.String.instancehelper_equals("N", (object) this.@feldDBMEKennzSto.getTrimmedValue()))
@@ -656,7 +656,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 						catch (global::de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten.WertelistenException)
 						{
 							pruefungFehler = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu(this.getFeld());
-							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungFehler, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azm));
+							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungFehler, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME096));
 						}
 					}
 				}
@@ -664,7 +664,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 				// value of exactly "000000". It is skipped when the person group is in
 				// NICHT_ERLAUBTE_WERTE_PERSGR_DBME101. The comparison is made on the trimmed text,
 				// so a different zero padding does not match.
-				if (this.isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azq, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEGd, this.@feldDBMEKennzSto, this.@feldDSMEPersgr}) && global::java.lang.String.instancehelper_equals("N", (object) this.@feldDBMEKennzSto.getTrimmedValue()) && global::java.lang.String.instancehelper_equals("34", (object) this.@feldDSMEGd.getTrimmedValue()) && global::java.lang.String.instancehelper_equals("000000", (object) this.getFeld().getTrimmedValue()) && !de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@NICHT_ERLAUBTE_WERTE_PERSGR_DBME101.contains((object) this.@feldDSMEPersgr.getTrimmedValue()))
+				if (this.isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME100, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEGd, this.@feldDBMEKennzSto, this.@feldDSMEPersgr}) && global::java.lang.String.instancehelper_equals("N", (object) this.@feldDBMEKennzSto.getTrimmedValue()) && global::java.lang.String.instancehelper_equals("34", (object) this.@feldDSMEGd.getTrimmedValue()) && global::java.lang.String.instancehelper_equals("000000", (object) this.getFeld().getTrimmedValue()) && !de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@NICHT_ERLAUBTE_WERTE_PERSGR_DBME101.contains((object) this.@feldDSMEPersgr.getTrimmedValue()))
 				{
 					beginn = de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.parseDate(this.@feldDBMEZrbg);
 					// The date two months after the beginning, as computed by DateUtils. The end
@@ -681,12 +681,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 					// 1-based month taken from the end date. When the shifted date lies in a
 					// different year than the end date, 13 is added instead, which pushes the
 					// limit beyond December. Example: a shifted date in February of the end year
-					// gives 1 + 1 = 2, so an end month of 4 is greater and error azq is reported.
+					// gives 1 + 1 = 2, so an end month of 4 is greater and error DBME100 is reported.
 					int monatGrenze = ((global::java.util.Calendar) kalender).get(2) + ((jahrEnde != ((global::java.util.Calendar) kalender).get(1)) ? 13 : 1);
 					if (monatGrenze < monatEnde)
 					{
 						de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu pruefungZeitraum = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu(this.getFeld());
-						this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungZeitraum, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azq));
+						this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungZeitraum, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME100));
 					}
 				}
 			}
@@ -699,21 +699,21 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
         161, 81, 127, 31, 113, 177, 127, 5, 118, 147})]
 		public override void initialisiereFeldUebergreifendePruefungen()
 		{
-			if (this.isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azl, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDBMEWg}))
+			if (this.isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME095, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDBMEWg}))
 			{
 				string entgelt = this.getFeld().getTrimmedValue();
 				// A currency is required only when a pay value is present.
 				if (de.draremex.obtalix.kernpruefung.deuev.basis.utils.StringUtils.isNotEmptyNumeric(global::java.lang.CharSequence.Cast(entgelt)))
 				{
 					de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer pruefungNichtLeer = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer(this.@feldDBMEWg);
-					this.addPruefungFeldUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungNichtLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azl));
+					this.addPruefungFeldUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungNichtLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME095));
 				}
 			}
-			// A pay value of exactly "000001" is reported as azn unless isAusnahme097 applies.
-			if (this.isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azn, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDBMEKennzSto}) && !this.isAusnahme097())
+			// A pay value of exactly "000001" is reported as DBME097 unless isAusnahme097 applies.
+			if (this.isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME097, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDBMEKennzSto}) && !this.isAusnahme097())
 			{
 				de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtGleicherString pruefungNichtGleich = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtGleicherString(this.getFeld(), global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@EINS);
-				this.addPruefungFeldUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungNichtGleich, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azn));
+				this.addPruefungFeldUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungNichtGleich, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME097));
 			}
 		}
 		
@@ -725,9 +725,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		public override void initialisierePruefungen()
 		{
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer pruefungNichtLeer = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer(this.getFeld());
-			this.addPruefung((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungNichtLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azg));
+			this.addPruefung((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungNichtLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME090));
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch pruefungNumerisch = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch(this.getFeld(), true);
-			this.addPruefung((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungNumerisch, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.@azg));
+			this.addPruefung((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungNumerisch, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME090));
 		}
 	}
 }

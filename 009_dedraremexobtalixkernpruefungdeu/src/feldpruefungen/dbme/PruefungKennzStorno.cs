@@ -71,7 +71,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			// Only "J" and "N" are accepted; the third argument true is passed for both this list
 			// check and the later ones.
 			PruefungInList pruefungInList = new PruefungInList(ERLBT_ZCHN_010, getFeld(), true);
-			addPruefung(pruefungInList, new Fehler(FehlerNummerDBME.awv));
+			addPruefung(pruefungInList, new Fehler(FehlerNummerDBME.DBME010));
 		}
 
 		public override void initialisiereBausteinUebergreifendePruefungen()
@@ -87,20 +87,20 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 
 				// Person group 202 requires reporting reason 40; the person-group value is
 				// compared trimmed but not upper-cased.
-				if (isPruefbar(FehlerNummerDBME.aww, feldDSMEPersgr) && KURZFR_BESCH.Equals(feldDSMEPersgr.getTrimmedValue()))
+				if (isPruefbar(FehlerNummerDBME.DBME012, feldDSMEPersgr) && KURZFR_BESCH.Equals(feldDSMEPersgr.getTrimmedValue()))
 				{
 					PruefungGleicherString pruefungGleicherString = new PruefungGleicherString(feldDSMEGd, MELD_ENDBESCH);
-					addPruefungBausteinUebergreifend(pruefungGleicherString, new Fehler(FehlerNummerDBME.aww));
+					addPruefungBausteinUebergreifend(pruefungGleicherString, new Fehler(FehlerNummerDBME.DBME012));
 				}
 
-				// One isPruefbar call guards both awx and awz, so both nested checks depend on the
-				// person-group field even though awz reads nationality.
-				if (isPruefbar(Arrays.asList(FehlerNummerDBME.awx, FehlerNummerDBME.awz), feldDSMEPersgr))
+				// One isPruefbar call guards both DBME013 and DBME018, so both nested checks depend on the
+				// person-group field even though DBME018 reads nationality.
+				if (isPruefbar(Arrays.asList(FehlerNummerDBME.DBME013, FehlerNummerDBME.DBME018), feldDSMEPersgr))
 				{
 					if (MELD_UNSTAENDBESCH.Equals(meldeart))
 					{
 						PruefungGleicherString pruefungGleicherString = new PruefungGleicherString(feldDSMEPersgr, UNSTAEND_BESCH);
-						addPruefungBausteinUebergreifend(pruefungGleicherString, new Fehler(FehlerNummerDBME.awx));
+						addPruefungBausteinUebergreifend(pruefungGleicherString, new Fehler(FehlerNummerDBME.DBME013));
 					}
 
 					// For reporting reasons 10 to 13 the nationality must not be one of the
@@ -108,7 +108,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 					if (MELD_N_STORNIERUNG.contains(meldeart))
 					{
 						PruefungNotInList pruefungNotInList = new PruefungNotInList(UNZLG_LAENDER_018, feldDSMEStaatsAng);
-						addPruefungBausteinUebergreifend(pruefungNotInList, new Fehler(FehlerNummerDBME.awz));
+						addPruefungBausteinUebergreifend(pruefungNotInList, new Fehler(FehlerNummerDBME.DBME018));
 					}
 				}
 			}

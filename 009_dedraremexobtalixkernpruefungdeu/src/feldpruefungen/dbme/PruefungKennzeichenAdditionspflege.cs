@@ -16,7 +16,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
     {
         private static java.util.List MELD_177 = java.util.Arrays.asList(new string[] { "207", "208" });
         /// <summary>
-        /// "1" is deliberately missing, so a value of 1 fails with bbt even though it is numeric.
+        /// "1" is deliberately missing, so a value of 1 fails with DBME175 even though it is numeric.
         /// </summary>
         private static java.util.List ZULAESSIGE_WERTE = java.util.Arrays.asList(new string[] { "0", "2", "3", "4", "5", "6", "7", "8", "9" });
 
@@ -35,24 +35,24 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
         {
             // The empty-or-numeric check is added only when feldDSMEPersgr is neither "207" nor
             // "208".
-            if (isPruefbar(java.util.Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.bbu }), feldDSMEPersgr) && !MELD_177.contains(feldDSMEPersgr.getTrimmedValue()))
+            if (isPruefbar(java.util.Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.DBME177 }), feldDSMEPersgr) && !MELD_177.contains(feldDSMEPersgr.getTrimmedValue()))
             {
                 PruefungLeerNumerisch leerNumerisch = new PruefungLeerNumerisch(getFeld());
-                addPruefungBausteinUebergreifend(leerNumerisch, new Fehler(FehlerNummerDBME.bbu));
+                addPruefungBausteinUebergreifend(leerNumerisch, new Fehler(FehlerNummerDBME.DBME177));
             }
         }
 
         public override void initialisierePruefungen()
         {
             PruefungNichtLeer nichtLeer = new PruefungNichtLeer(getFeld());
-            // All three checks report bbt, so the error alone does not show which rule failed.
-            addPruefung(nichtLeer, new Fehler(FehlerNummerDBME.bbt));
+            // All three checks report DBME175, so the error alone does not show which rule failed.
+            addPruefung(nichtLeer, new Fehler(FehlerNummerDBME.DBME175));
 
             PruefungNumerisch numerisch = new PruefungNumerisch(getFeld(), true);
-            addPruefung(numerisch, new Fehler(FehlerNummerDBME.bbt));
+            addPruefung(numerisch, new Fehler(FehlerNummerDBME.DBME175));
 
             PruefungInList inList = new PruefungInList(ZULAESSIGE_WERTE, getFeld());
-            addPruefung(inList, new Fehler(FehlerNummerDBME.bbt));
+            addPruefung(inList, new Fehler(FehlerNummerDBME.DBME175));
         }
     }
 }

@@ -46,32 +46,32 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		/// <seealso cref="AbstractFeldPruefung.initialisierePruefungen()"/>
 		public override void initialisierePruefungen()
 		{
-			// Both the empty check and the list check report bbq, so an empty value can raise the
+			// Both the empty check and the list check report DBME170, so an empty value can raise the
 			// same error number twice.
 			PruefungNichtLeer pruefungNichtLeer = new PruefungNichtLeer(getFeld());
-			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDBME.bbq));
+			addPruefung(pruefungNichtLeer, new Fehler(FehlerNummerDBME.DBME170));
 
 			PruefungInList pruefungInList = new PruefungInList(ZULAESSIGE_WERTE, getFeld(), true);
-			addPruefung(pruefungInList, new Fehler(FehlerNummerDBME.bbq));
+			addPruefung(pruefungInList, new Fehler(FehlerNummerDBME.DBME170));
 
-			// For the vfmm values BWTRV and BZTRV only "N" is allowed, and a "J" raises bbr
-			// besides passing the bbq check.
+			// For the vfmm values BWTRV and BZTRV only "N" is allowed, and a "J" raises DBME172
+			// besides passing the DBME170 check.
 			if (VFMM_N.contains(vfmm))
 			{
 				// Index 1 of ZULAESSIGE_WERTE is "N"; reordering that list changes this rule and
-				// the one for bbs.
+				// the one for DBME173.
 				pruefungInList = new PruefungInList(Arrays.asList((string)ZULAESSIGE_WERTE.get(1)), getFeld(), true);
-				addPruefung(pruefungInList, new Fehler(FehlerNummerDBME.bbr));
+				addPruefung(pruefungInList, new Fehler(FehlerNummerDBME.DBME172));
 			}
 
 			// bausteinDsme is dereferenced without a null check, so this check needs a DSME block,
 			// unlike PruefungKennzStorno.
 			Feld gd = bausteinDsme.getFeld(FeldNameDSME.ABGABEGRUND);
 			// Reporting reason 92 requires the flag to be "N".
-			if (isPruefbar(FehlerNummerDBME.bbs, gd) && GD_UV.contains(gd.getTrimmedValue()))
+			if (isPruefbar(FehlerNummerDBME.DBME173, gd) && GD_UV.contains(gd.getTrimmedValue()))
 			{
 				PruefungGleicherString pruefungGleicherString = new PruefungGleicherString(getFeld(), (string)ZULAESSIGE_WERTE.get(1));
-				addPruefungBausteinUebergreifend(pruefungGleicherString, new Fehler(FehlerNummerDBME.bbs));
+				addPruefungBausteinUebergreifend(pruefungGleicherString, new Fehler(FehlerNummerDBME.DBME173));
 			}
 		}
 	}

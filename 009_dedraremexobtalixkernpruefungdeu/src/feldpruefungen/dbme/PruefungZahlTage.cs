@@ -41,35 +41,35 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		{
 			// Cross-record checks are added only when isPruefbar accepts both DSME fields for
 			// these error numbers.
-			if (isPruefbar(java.util.Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.azb, FehlerNummerDBME.azc }), feldDSMEPersgr, feldDSMEGd))
+			if (isPruefbar(java.util.Arrays.asList(new FehlerNummerDBME[] { FehlerNummerDBME.DBME072, FehlerNummerDBME.DBME074 }), feldDSMEPersgr, feldDSMEGd))
 			{
 				// The comparison uses the trimmed value, so padding around "202" still selects
 				// this branch.
 				if (KRZBESCH.Equals(feldDSMEPersgr.getTrimmedValue()))
 				{
 					// With feldDSMEPersgr equal to "202", the field must be one of "01" to "06". A
-					// leading zero is needed, so "1" fails with azc.
+					// leading zero is needed, so "1" fails with DBME074.
 					PruefungInList pruefungInList = new PruefungInList(MELD_074, getFeld());
-					addPruefungBausteinUebergreifend(pruefungInList, new Fehler(FehlerNummerDBME.azc));
+					addPruefungBausteinUebergreifend(pruefungInList, new Fehler(FehlerNummerDBME.DBME074));
 				}
 				else if (!KRZBESCH.Equals(feldDSMEPersgr.getTrimmedValue()) || MELD_072.contains(feldDSMEGd.getTrimmedValue()))
 				{
 					// Reached whenever the trimmed feldDSMEPersgr value is not "202".
 					PruefungLeerNumerisch leerNumerisch = new PruefungLeerNumerisch(getFeld());
-					addPruefungBausteinUebergreifend(leerNumerisch, new Fehler(FehlerNummerDBME.azb));
+					addPruefungBausteinUebergreifend(leerNumerisch, new Fehler(FehlerNummerDBME.DBME072));
 				}
 			}
 		}
 
 		public override void initialisierePruefungen()
 		{
-			// Both format checks report ayz, so an empty field and a non-numeric field give the
+			// Both format checks report DBME070, so an empty field and a non-numeric field give the
 			// same error.
 			PruefungNichtLeer nichtLeer = new PruefungNichtLeer(getFeld());
-			addPruefung(nichtLeer, new Fehler(FehlerNummerDBME.ayz));
+			addPruefung(nichtLeer, new Fehler(FehlerNummerDBME.DBME070));
 
 			PruefungNumerisch numerisch = new PruefungNumerisch(getFeld(), true);
-			addPruefung(numerisch, new Fehler(FehlerNummerDBME.ayz));
+			addPruefung(numerisch, new Fehler(FehlerNummerDBME.DBME070));
 		}
 	}
 }

@@ -248,105 +248,105 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			// initialisiereFeldUebergreifendePruefungen reads the same flag without upper-casing.
 			string kennzSto = feldDBMEKennzSto.getTrimmedValue().ToUpper();
 			
-			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[]{FehlerNummerDBME.axt, FehlerNummerDBME.axv, FehlerNummerDBME.axi, FehlerNummerDBME.axj, FehlerNummerDBME.axz, FehlerNummerDBME.axn, FehlerNummerDBME.axx}), feldDSMEGd)) 
+			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[]{FehlerNummerDBME.DBME038, FehlerNummerDBME.DBME040, FehlerNummerDBME.DBME027, FehlerNummerDBME.DBME028, FehlerNummerDBME.DBME044, FehlerNummerDBME.DBME032, FehlerNummerDBME.DBME042}), feldDSMEGd)) 
 			{										
 				if (MELD_038.contains(zberMeldegrund)) 
 				{
 					Date date23Monate = DateUtils.berechneNeuesDatumMonat(verarbDatum, 2, true);
 					PruefungDatumVorDatum pruefung38 = new PruefungDatumVorDatum(getFeld(), date23Monate);
-					addPruefungBausteinUebergreifend(pruefung38, new Fehler(FehlerNummerDBME.axt));													
+					addPruefungBausteinUebergreifend(pruefung38, new Fehler(FehlerNummerDBME.DBME038));													
 				}
 				if (!MELD_040.contains(zberMeldegrund)) 
 				{
 					Date date11Monate = DateUtils.berechneNeuesDatumMonat(verarbDatum, 1, true);
 					PruefungDatumVorDatum pruefungSonst = new PruefungDatumVorDatum(getFeld(), date11Monate);
-					addPruefungBausteinUebergreifend(pruefungSonst, new Fehler(FehlerNummerDBME.axv));																	
+					addPruefungBausteinUebergreifend(pruefungSonst, new Fehler(FehlerNummerDBME.DBME040));																	
 				}		
 				if (zberMeldegrund.Equals(MELD_027))
 				{
 					PruefungDatumNachDatum pruefungVor2007 = new PruefungDatumNachDatum(getFeld(), DAT_027);
-					addPruefungBausteinUebergreifend(pruefungVor2007, new Fehler(FehlerNummerDBME.axi));				
+					addPruefungBausteinUebergreifend(pruefungVor2007, new Fehler(FehlerNummerDBME.DBME027));				
 				}
 				// The cancellation-flag check is repeated here because this branch also reads
 				// feldDBMEKennzSto, which the outer guard does not cover.
-				if (isPruefbar(FehlerNummerDBME.axj, feldDBMEKennzSto) && zberMeldegrund.Equals(MELD_028) && kennzSto.Equals(KEINESTORNIERUNG))
+				if (isPruefbar(FehlerNummerDBME.DBME028, feldDBMEKennzSto) && zberMeldegrund.Equals(MELD_028) && kennzSto.Equals(KEINESTORNIERUNG))
 				{
 					Feld feldKennzStatus = feldDSMEKennzStat;
 					// The check against DAT_028 is only added when a status flag is present.
 					if (StringUtils.isNotBlank(feldKennzStatus.getValue())) 
 					{
 						PruefungDatumNachDatum pruefungNach2005 = new PruefungDatumNachDatum(getFeld(), DAT_028);
-						addPruefungBausteinUebergreifend(pruefungNach2005, new Fehler(FehlerNummerDBME.axj));						
+						addPruefungBausteinUebergreifend(pruefungNach2005, new Fehler(FehlerNummerDBME.DBME028));						
 					}									
 				}
 				if (MELD_044.contains(zberMeldegrund))
 				{
 					PruefungDatumErsterDesMonats pruefungErsterMonat = new PruefungDatumErsterDesMonats(getFeld());
-					addPruefungBausteinUebergreifend(pruefungErsterMonat, new Fehler(FehlerNummerDBME.axz));
+					addPruefungBausteinUebergreifend(pruefungErsterMonat, new Fehler(FehlerNummerDBME.DBME044));
 				}
 				if (MELD_032.contains(zberMeldegrund))
 				{
 					PruefungDatumNachDatum pruefungVor1999 = new PruefungDatumNachDatum(getFeld(), DAT_032);
-					addPruefungBausteinUebergreifend(pruefungVor1999, new Fehler(FehlerNummerDBME.axn));					
+					addPruefungBausteinUebergreifend(pruefungVor1999, new Fehler(FehlerNummerDBME.DBME032));					
 				}
 				if (MELD_042.contains(zberMeldegrund))
 				{
 					Date date25Jahre = DateUtils.berechneNeuesDatumJahr(verarbDatum, 2, true);
 					PruefungDatumVorDatum pruefungVorLaufdatum = new PruefungDatumVorDatum(getFeld(), date25Jahre);
-					addPruefungBausteinUebergreifend(pruefungVorLaufdatum, new Fehler(FehlerNummerDBME.axx));
+					addPruefungBausteinUebergreifend(pruefungVorLaufdatum, new Fehler(FehlerNummerDBME.DBME042));
 				}
 			}
-			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[]{FehlerNummerDBME.axw, FehlerNummerDBME.axk, FehlerNummerDBME.axy, FehlerNummerDBME.axh
-				, FehlerNummerDBME.aya, FehlerNummerDBME.ayb, FehlerNummerDBME.ayi, FehlerNummerDBME.ayg, FehlerNummerDBME.axe, FehlerNummerDBME.awy
-				, FehlerNummerDBME.ayw, FehlerNummerDBME.aza, FehlerNummerDBME.ayx}), feldDSMEPersgr))
+			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[]{FehlerNummerDBME.DBME041, FehlerNummerDBME.DBME029, FehlerNummerDBME.DBME043, FehlerNummerDBME.DBME026
+				, FehlerNummerDBME.DBME045, FehlerNummerDBME.DBME046, FehlerNummerDBME.DBME053, FehlerNummerDBME.DBME051, FehlerNummerDBME.DBME023, FehlerNummerDBME.DBME017
+				, FehlerNummerDBME.DBME067, FehlerNummerDBME.DBME071, FehlerNummerDBME.DBME068}), feldDSMEPersgr))
 			{
 				string persgr = feldDSMEPersgr.getTrimmedValue();
 				if (MELD_041_029.contains(persgr))
 				{
 					PruefungDatumNachDatum pruefung41 = new PruefungDatumNachDatum(getFeld(), DAT_041);
-					addPruefungBausteinUebergreifend(pruefung41, new Fehler(FehlerNummerDBME.axw));					
+					addPruefungBausteinUebergreifend(pruefung41, new Fehler(FehlerNummerDBME.DBME041));					
 				}
 				// The period start is parsed here only to decide whether building block DBKS may be
 				// present. The registered check itself still works on the field.
 				Date datBeginnZeitraumKeT = DateUtils.parseDate(getFeld());
-				if (isPruefbar(FehlerNummerDBME.axk, feldDSMEMmKnvSee) && MELD_041_029.contains(persgr) && datBeginnZeitraumKeT.after(DAT_029)) 
+				if (isPruefbar(FehlerNummerDBME.DBME029, feldDSMEMmKnvSee) && MELD_041_029.contains(persgr) && datBeginnZeitraumKeT.after(DAT_029)) 
 				{
 					PruefungBausteinNichtVorhanden pruefungAW = new PruefungBausteinNichtVorhanden(feldDSMEMmKnvSee, datensatz, BausteinName.DBKS);								
-					addPruefungBausteinUebergreifend(pruefungAW, new Fehler(FehlerNummerDBME.axk));
+					addPruefungBausteinUebergreifend(pruefungAW, new Fehler(FehlerNummerDBME.DBME029));
 				}						
 				if (MELD_043.contains(persgr))
 				{
 					PruefungDatumNachDatum pruefung43 = new PruefungDatumNachDatum(getFeld(), DAT_043);
-					addPruefungBausteinUebergreifend(pruefung43, new Fehler(FehlerNummerDBME.axy));				
+					addPruefungBausteinUebergreifend(pruefung43, new Fehler(FehlerNummerDBME.DBME043));				
 				}
 				if (persgr.Equals(MELD_026))
 				{
 					PruefungDatumNachDatum pruefung26 = new PruefungDatumNachDatum(getFeld(), DAT_026);
-					addPruefungBausteinUebergreifend(pruefung26, new Fehler(FehlerNummerDBME.axh));					
+					addPruefungBausteinUebergreifend(pruefung26, new Fehler(FehlerNummerDBME.DBME026));					
 				}
 				// The interval check applies only to non-cancelled notifications of person group
 				// MELD_045.
-				if (isPruefbar(FehlerNummerDBME.aya, feldDBMEKennzSto) && kennzSto.Equals(KEINESTORNIERUNG) && persgr.Equals(MELD_045))
+				if (isPruefbar(FehlerNummerDBME.DBME045, feldDBMEKennzSto) && kennzSto.Equals(KEINESTORNIERUNG) && persgr.Equals(MELD_045))
 				{
 					PruefungDatumIntervall pruefungZwischen99und02 = new PruefungDatumIntervall(getFeld(), DAT_045U, DAT_045O);
-					addPruefungBausteinUebergreifend(pruefungZwischen99und02, new Fehler(FehlerNummerDBME.aya));						
+					addPruefungBausteinUebergreifend(pruefungZwischen99und02, new Fehler(FehlerNummerDBME.DBME045));						
 				}
 				if (MELD_046.contains(persgr))
 				{
 					PruefungDatumNachDatum pruefung46 = new PruefungDatumNachDatum(getFeld(), DAT_046);
-					addPruefungBausteinUebergreifend(pruefung46, new Fehler(FehlerNummerDBME.ayb));											
+					addPruefungBausteinUebergreifend(pruefung46, new Fehler(FehlerNummerDBME.DBME046));											
 				}
-				if (isPruefbar(FehlerNummerDBME.ayi, feldDBMEKennzSto) && MELD_053.contains(persgr) && kennzSto.Equals(KEINESTORNIERUNG))
+				if (isPruefbar(FehlerNummerDBME.DBME053, feldDBMEKennzSto) && MELD_053.contains(persgr) && kennzSto.Equals(KEINESTORNIERUNG))
 				{
 					PruefungDatumNachDatum pruefung53 = new PruefungDatumNachDatum(getFeld(), DAT_053);
-					addPruefungBausteinUebergreifend(pruefung53, new Fehler(FehlerNummerDBME.ayi));								
+					addPruefungBausteinUebergreifend(pruefung53, new Fehler(FehlerNummerDBME.DBME053));								
 				}
-				if (isPruefbar(Arrays.asList(new FehlerNummerDBME[]{FehlerNummerDBME.ayc, FehlerNummerDBME.axq, FehlerNummerDBME.ayk}), new Feld[]{feldDBMEKennzSto, feldDSMEVsnr})) 
+				if (isPruefbar(Arrays.asList(new FehlerNummerDBME[]{FehlerNummerDBME.DBME047, FehlerNummerDBME.DBME035, FehlerNummerDBME.DBME055}), new Feld[]{feldDBMEKennzSto, feldDSMEVsnr})) 
 				{
 					// Without a stored birth-date building block, the birth date can only come
 					// from the insurance number. So only the number field has to be checkable
 					// here.
-					if (feldDBGBGeburtsdatum == null || isPruefbar(Arrays.asList(new FehlerNummerDBME[]{FehlerNummerDBME.ayc, FehlerNummerDBME.axq, FehlerNummerDBME.ayk}), feldDBGBGeburtsdatum))
+					if (feldDBGBGeburtsdatum == null || isPruefbar(Arrays.asList(new FehlerNummerDBME[]{FehlerNummerDBME.DBME047, FehlerNummerDBME.DBME035, FehlerNummerDBME.DBME055}), feldDBGBGeburtsdatum))
 					{
 						// Returns null when no birth date can be derived or parsed. In that case
 						// none of the age-based checks below are registered, and no error is
@@ -361,13 +361,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 								// and the period start is compared with that date.
 								Date datum17 = DateUtils.berechneDatumGeburtstag(datGeburt, 17);								
 								PruefungDatumNachDatum pruefung47a = new PruefungDatumNachDatum(getFeld(), datum17);
-								addPruefungBausteinUebergreifend(pruefung47a, new Fehler(FehlerNummerDBME.ayc));								
+								addPruefungBausteinUebergreifend(pruefung47a, new Fehler(FehlerNummerDBME.DBME047));								
 							}
 							if (MELD_035.contains(persgr))
 							{
 								Date datum16 = DateUtils.berechneDatumGeburtstag(datGeburt, 16);								
 								PruefungDatumNachDatum pruefung35 = new PruefungDatumNachDatum(getFeld(), datum16);
-								addPruefungBausteinUebergreifend(pruefung35, new Fehler(FehlerNummerDBME.axq));																						
+								addPruefungBausteinUebergreifend(pruefung35, new Fehler(FehlerNummerDBME.DBME035));																						
 							}
 							// Unlike the 16th and 17th birthday checks, the age-55 check applies
 							// only to non-cancelled notifications.
@@ -375,7 +375,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 							{
 								Date datum55 = DateUtils.berechneDatumGeburtstag(datGeburt, 55);
 								PruefungDatumNachDatum pruefung55 = new PruefungDatumNachDatum(getFeld(), datum55);
-								addPruefungBausteinUebergreifend(pruefung55, new Fehler(FehlerNummerDBME.ayk));																								
+								addPruefungBausteinUebergreifend(pruefung55, new Fehler(FehlerNummerDBME.DBME055));																								
 							}
 						}
 					}
@@ -383,14 +383,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 				if (persgr.Equals(MELD_051))
 				{
 					PruefungDatumNachDatum pruefung51 = new PruefungDatumNachDatum(getFeld(), DAT_051);
-					addPruefungBausteinUebergreifend(pruefung51, new Fehler(FehlerNummerDBME.ayg));																					
+					addPruefungBausteinUebergreifend(pruefung51, new Fehler(FehlerNummerDBME.DBME051));																					
 				}
-				if (isPruefbar(FehlerNummerDBME.ayd, feldDBMEKennzSto) && kennzSto.Equals(KEINESTORNIERUNG) && persgr.Equals(MELD_048))
+				if (isPruefbar(FehlerNummerDBME.DBME048, feldDBMEKennzSto) && kennzSto.Equals(KEINESTORNIERUNG) && persgr.Equals(MELD_048))
 				{
 					PruefungDatumIntervall pruefung48 = new PruefungDatumIntervall(getFeld(), DAT_048U, DAT_048O);
-					addPruefungBausteinUebergreifend(pruefung48, new Fehler(FehlerNummerDBME.ayd));																						
+					addPruefungBausteinUebergreifend(pruefung48, new Fehler(FehlerNummerDBME.DBME048));																						
 				}
-				if (isPruefbar(FehlerNummerDBME.ayv, feldDBMEKennzSto) && kennzSto.Equals(KEINESTORNIERUNG) && MELD_066.contains(persgr))
+				if (isPruefbar(FehlerNummerDBME.DBME066, feldDBMEKennzSto) && kennzSto.Equals(KEINESTORNIERUNG) && MELD_066.contains(persgr))
 				{
 					string bbnrKK = feldDSMEBbnrkk.getTrimmedValue();
 					// Notifications that carry this health-insurer number are exempt from the
@@ -398,7 +398,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 					if (!bbnrKK.Equals(SEEKK))
 					{
 						PruefungDatumNachDatum pruefung66 = new PruefungDatumNachDatum(getFeld(), DAT_066);
-						addPruefungBausteinUebergreifend(pruefung66, new Fehler(FehlerNummerDBME.ayv));																											
+						addPruefungBausteinUebergreifend(pruefung66, new Fehler(FehlerNummerDBME.DBME066));																											
 					}
 				}
 				// This condition tests the notification reason, not the person group. Even so, it
@@ -406,33 +406,33 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 				if (MELD_023.contains(feldDSMEGd.getTrimmedValue()))
 				{
 					PruefungDatumNachDatum pruefung23 = new PruefungDatumNachDatum(getFeld(), DAT_023);
-					addPruefungBausteinUebergreifend(pruefung23, new Fehler(FehlerNummerDBME.axe));
+					addPruefungBausteinUebergreifend(pruefung23, new Fehler(FehlerNummerDBME.DBME023));
 					PruefungDatumBeginnDesJahres pruefsvalidDatum = new PruefungDatumBeginnDesJahres(getFeld());
-					addPruefungBausteinUebergreifend(pruefsvalidDatum, new Fehler(FehlerNummerDBME.awy));
+					addPruefungBausteinUebergreifend(pruefsvalidDatum, new Fehler(FehlerNummerDBME.DBME017));
 				}
 				if (persgr.Equals(MELD_067))
 				{
 					PruefungDatumNachDatum pruefung67 = new PruefungDatumNachDatum(getFeld(), DAT_067);
-					addPruefungBausteinUebergreifend(pruefung67, new Fehler(FehlerNummerDBME.ayw));																									
+					addPruefungBausteinUebergreifend(pruefung67, new Fehler(FehlerNummerDBME.DBME067));																									
 				}
 				if (persgr.Equals(MELD_071))
 				{
 					PruefungDatumNachDatum pruefung71 = new PruefungDatumNachDatum(getFeld(), DAT_071);
-					addPruefungBausteinUebergreifend(pruefung71, new Fehler(FehlerNummerDBME.aza));																					
+					addPruefungBausteinUebergreifend(pruefung71, new Fehler(FehlerNummerDBME.DBME071));																					
 				}
 				if (persgr.Equals(MELD_068))
 				{
 					PruefungDatumNachDatum pruefung68 = new PruefungDatumNachDatum(getFeld(), DAT_068);
-					addPruefungBausteinUebergreifend(pruefung68, new Fehler(FehlerNummerDBME.ayx));																					
+					addPruefungBausteinUebergreifend(pruefung68, new Fehler(FehlerNummerDBME.DBME068));																					
 				}
 			}									
-			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[]{FehlerNummerDBME.axm, FehlerNummerDBME.aye}), new Feld[]{feldDSMEVstr, feldDBMEKennzSto, feldDSMEGd}))
+			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[]{FehlerNummerDBME.DBME031, FehlerNummerDBME.DBME049}), new Feld[]{feldDSMEVstr, feldDBMEKennzSto, feldDSMEGd}))
 			{
 				string vStr = feldDSMEVstr.getTrimmedValue().ToUpper();
 				if (kennzSto.Equals(KEINESTORNIERUNG) && vStr.Equals(VSTR_031))
 				{
 					PruefungDatumVorDatum pruefung31 = new PruefungDatumVorDatum(getFeld(), DAT_031);
-					addPruefungBausteinUebergreifend(pruefung31, new Fehler(FehlerNummerDBME.axm));
+					addPruefungBausteinUebergreifend(pruefung31, new Fehler(FehlerNummerDBME.DBME031));
 				}										
 				// The null check covers a missing building block DSME. A blank insurance number for
 				// reason MELD_049 brings in the DAT_049 cut-off.
@@ -441,11 +441,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 					if (StringUtils.isBlank(feldDSMEVsnr.getValue())) 
 					{
 						PruefungDatumNachDatum pruefung = new PruefungDatumNachDatum(getFeld(), DAT_049);
-						addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.aye));
+						addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.DBME049));
 					}
 				}
 			}
-			if (isPruefbar(FehlerNummerDBME.bbw, getFeld()))
+			if (isPruefbar(FehlerNummerDBME.DBME190, getFeld()))
 			{
 				// The five-year check is only registered for a date that parses logically.
 				// Otherwise only the format errors from initialisierePruefungen apply.
@@ -460,7 +460,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 						PruefungDatumNachDatum pruefung = new PruefungDatumNachDatum(getFeld(), datum5Jahre);
 						// Registered as a Hinweis rather than a Fehler, so this outcome is
 						// reported as a hint, not an error.
-						addPruefungBausteinUebergreifend(pruefung, new Hinweis(FehlerNummerDBME.bbw));
+						addPruefungBausteinUebergreifend(pruefung, new Hinweis(FehlerNummerDBME.DBME190));
 					}
 				}
 			}							
@@ -472,35 +472,35 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		/// </summary>
 		public override void initialisiereFeldUebergreifendePruefungen()
 		{
-			if (isPruefbar(FehlerNummerDBME.axu, new Feld[]{feldDBMEKennzSto, feldDBMEKennzGle}) && feldDBMEKennzSto.getTrimmedValue().Equals(KEINESTORNIERUNG))
+			if (isPruefbar(FehlerNummerDBME.DBME039, new Feld[]{feldDBMEKennzSto, feldDBMEKennzGle}) && feldDBMEKennzSto.getTrimmedValue().Equals(KEINESTORNIERUNG))
 			{
 				string gruppeEL = feldDBMEKennzGle.getTrimmedValue();
 				if (MELD_039.contains(gruppeEL))
 				{
 					PruefungDatumNachDatum pruefung39 = new PruefungDatumNachDatum(getFeld(), DAT_039);
-					addPruefungFeldUebergreifend(pruefung39, new Fehler(FehlerNummerDBME.axu));
+					addPruefungFeldUebergreifend(pruefung39, new Fehler(FehlerNummerDBME.DBME039));
 				}
 			}
 		}
 
 		/// <summary>
-		/// Field-level checks. Empty and non-numeric input both report error axl, and a logically
-		/// invalid date reports axp.
+		/// Field-level checks. Empty and non-numeric input both report error DBME030, and a logically
+		/// invalid date reports DBME034.
 		/// </summary>
 		public override void initialisierePruefungen()
 		{			
 			PruefungNichtLeer pruefungLeer = new PruefungNichtLeer(getFeld());
-			addPruefung(pruefungLeer, new Fehler(FehlerNummerDBME.axl));			
+			addPruefung(pruefungLeer, new Fehler(FehlerNummerDBME.DBME030));			
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBME.axl));			
+			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDBME.DBME030));			
 			PruefungDatumLogischRichtig pruefungLogisch = new PruefungDatumLogischRichtig(getFeld());
-			addPruefung(pruefungLogisch, new Fehler(FehlerNummerDBME.axp));
+			addPruefung(pruefungLogisch, new Fehler(FehlerNummerDBME.DBME034));
 			// The DAT_036 lower bound is only added when the value is a real date, so a malformed
-			// value does not also produce axr.
+			// value does not also produce DBME036.
 			if (DateUtils.isLogischKorrektesDatum(getFeld(), new SimpleDateFormat("yyyyMMdd", Locale.GERMANY)))
 			{				
 				PruefungDatumNachDatum pruefung36 = new PruefungDatumNachDatum(getFeld(), DAT_036);
-				addPruefung(pruefung36, new Fehler(FehlerNummerDBME.axr));
+				addPruefung(pruefung36, new Fehler(FehlerNummerDBME.DBME036));
 			}
 		}																																			
 	}

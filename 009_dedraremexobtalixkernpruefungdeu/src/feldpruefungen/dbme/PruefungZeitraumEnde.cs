@@ -35,16 +35,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		[Throws(new System.String[]{"de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException"})]
 		private void  addPruefungenUngleichAnmeldung()
 		{
-			// The end date must lie after the start date (ayl) and in the same calendar year
-			// (aym). Both comparisons need feldDBMEZb.
-			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[]{FehlerNummerDBME.ayl, FehlerNummerDBME.aym}), new Feld[]{feldDBMEZb}))
+			// The end date must lie after the start date (DBME056) and in the same calendar year
+			// (DBME057). Both comparisons need feldDBMEZb.
+			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[]{FehlerNummerDBME.DBME056, FehlerNummerDBME.DBME057}), new Feld[]{feldDBMEZb}))
 			{
                 PruefungDatumNachDatum.ClassInit();
 				PruefungDatumNachDatum prueferDatum = new PruefungDatumNachDatum(getFeld(), feldDBMEZb);
-				addPruefungBausteinUebergreifend(prueferDatum, new Fehler(FehlerNummerDBME.ayl));
+				addPruefungBausteinUebergreifend(prueferDatum, new Fehler(FehlerNummerDBME.DBME056));
 			    PruefungDatumGleichesJahr.ClassInit();
 				PruefungDatumGleichesJahr datumGleichesJahr = new PruefungDatumGleichesJahr(getFeld(), feldDBMEZb);
-				addPruefungBausteinUebergreifend(datumGleichesJahr, new Fehler(FehlerNummerDBME.aym));
+				addPruefungBausteinUebergreifend(datumGleichesJahr, new Fehler(FehlerNummerDBME.DBME057));
 			}
 			// persgr comes from feldDSMEGd, the levy-group field, and not from the person group.
 			// So the MELD_058/060/061/062/063 lists below are matched against levy-group values.
@@ -58,14 +58,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 				Date datum_3 = DateUtils.berechneNeuesDatumJahr(verarbDatum, 2, true);
                 PruefungDatumVorDatum.ClassInit();
 				PruefungDatumVorDatum prueferDatum_3_JAHR = new PruefungDatumVorDatum(getFeld(), datum_3);
-				addPruefungBausteinUebergreifend(prueferDatum_3_JAHR, new Fehler(FehlerNummerDBME.ayn));
+				addPruefungBausteinUebergreifend(prueferDatum_3_JAHR, new Fehler(FehlerNummerDBME.DBME058));
 			}
 			else
 			{
 				Date datum_2 = DateUtils.berechneNeuesDatumMonat(verarbDatum, 1, true);
                 PruefungDatumVorDatum.ClassInit();
 				PruefungDatumVorDatum prueferDatum_2 = new PruefungDatumVorDatum(getFeld(), datum_2);
-				addPruefungBausteinUebergreifend(prueferDatum_2, new Fehler(FehlerNummerDBME.ayo));
+				addPruefungBausteinUebergreifend(prueferDatum_2, new Fehler(FehlerNummerDBME.DBME059));
 			}
 			// This check applies on top of the window above. For group "49" the end date must also
 			// lie before the processing date itself.
@@ -73,9 +73,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			{
                 PruefungDatumVorDatum.ClassInit();
 				PruefungDatumVorDatum prueferDatum_4 = new PruefungDatumVorDatum(getFeld(), verarbDatum);
-				addPruefungBausteinUebergreifend(prueferDatum_4, new Fehler(FehlerNummerDBME.ayp));
+				addPruefungBausteinUebergreifend(prueferDatum_4, new Fehler(FehlerNummerDBME.DBME060));
 			}
-			if (isPruefbar(FehlerNummerDBME.ayq, new Feld[]{feldDSMEBbnrvu}))
+			if (isPruefbar(FehlerNummerDBME.DBME061, new Feld[]{feldDSMEBbnrvu}))
 			{
 				// The year-end rule applies to group "92", or to group "50" or "70" unless the
 				// Betriebsnummer is one of the two listed in MELD_061_VU.
@@ -83,16 +83,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 				{
                     PruefungDatumEndeDesJahres.ClassInit();
 					PruefungDatumEndeDesJahres datumEndeDesJahres = new PruefungDatumEndeDesJahres(getFeld());
-					addPruefungBausteinUebergreifend(datumEndeDesJahres, new Fehler(FehlerNummerDBME.ayq));
+					addPruefungBausteinUebergreifend(datumEndeDesJahres, new Fehler(FehlerNummerDBME.DBME061));
 				}
 			}
-			if (isPruefbar(FehlerNummerDBME.ayr, new Feld[]{feldDBMEZb}))
+			if (isPruefbar(FehlerNummerDBME.DBME062, new Feld[]{feldDBMEZb}))
 			{
 				if (MELD_062.contains(persgr))
 				{
                     PruefungDatumGleicherMonat.ClassInit();
 					PruefungDatumGleicherMonat datumGleicherMonat = new PruefungDatumGleicherMonat(getFeld(), feldDBMEZb);
-					addPruefungBausteinUebergreifend(datumGleicherMonat, new Fehler(FehlerNummerDBME.ayr));
+					addPruefungBausteinUebergreifend(datumGleicherMonat, new Fehler(FehlerNummerDBME.DBME062));
 				}
 			}
 			// MELD_063 holds the same values as MELD_062. Groups "54" and "55" require both the
@@ -101,7 +101,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			{
                 PruefungDatumLetzterDesMonats.ClassInit();
 				PruefungDatumLetzterDesMonats datumLetzterDesMonats = new PruefungDatumLetzterDesMonats(getFeld());
-				addPruefungBausteinUebergreifend(datumLetzterDesMonats, new Fehler(FehlerNummerDBME.ays));
+				addPruefungBausteinUebergreifend(datumLetzterDesMonats, new Fehler(FehlerNummerDBME.DBME063));
 			}
 		}
 		
@@ -243,42 +243,42 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		{
             PruefungNichtLeer.ClassInit();
 			PruefungNichtLeer pruefer = new PruefungNichtLeer(getFeld());
-			addPruefung(pruefer, new Fehler(FehlerNummerDBME.ayf));
+			addPruefung(pruefer, new Fehler(FehlerNummerDBME.DBME050));
 		    PruefungNumerisch.ClassInit();
 			PruefungNumerisch nummernpruefer = new PruefungNumerisch(getFeld(), true);
-			addPruefung(nummernpruefer, new Fehler(FehlerNummerDBME.ayf));
+			addPruefung(nummernpruefer, new Fehler(FehlerNummerDBME.DBME050));
 		}
 		
 		[Throws(new System.String[]{"de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException"})]
 		public override void  initialisiereBausteinUebergreifendePruefungen()
 		{
-			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[]{FehlerNummerDBME.ayh, FehlerNummerDBME.ayj}), new Feld[]{feldDSMEGd}))
+			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[]{FehlerNummerDBME.DBME052, FehlerNummerDBME.DBME054}), new Feld[]{feldDSMEGd}))
 			{
 				if (MELD_054.contains(feldDSMEGd.getTrimmedValue()))
 				{
                     PruefungLeerNumerisch.ClassInit();
 					PruefungLeerNumerisch pruefer = new PruefungLeerNumerisch(getFeld());
-					addPruefungBausteinUebergreifend(pruefer, new Fehler(FehlerNummerDBME.ayj));
+					addPruefungBausteinUebergreifend(pruefer, new Fehler(FehlerNummerDBME.DBME054));
 				}
 				else
 				{
                     PruefungDatumLogischRichtig.ClassInit();
 					PruefungDatumLogischRichtig pruefer = new PruefungDatumLogischRichtig(getFeld());
-					addPruefungBausteinUebergreifend(pruefer, new Fehler(FehlerNummerDBME.ayh));
+					addPruefungBausteinUebergreifend(pruefer, new Fehler(FehlerNummerDBME.DBME052));
 				}
 			}
 			// The field is parsed as yyyyMMdd in the German locale. The checks in this block need
 			// a real date, so a malformed value skips them and only the format errors from
 			// initialisierePruefungen remain.
 			bool feldIstDatum = DateUtils.isLogischKorrektesDatum(getFeld(), new SimpleDateFormat("yyyyMMdd", Locale.GERMANY));
-			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[]{FehlerNummerDBME.axo, FehlerNummerDBME.axs, FehlerNummerDBME.ayu, FehlerNummerDBME.ayt}), new Feld[]{feldDSMEPersgr}) && feldIstDatum)
+			if (isPruefbar(Arrays.asList(new FehlerNummerDBME[]{FehlerNummerDBME.DBME033, FehlerNummerDBME.DBME037, FehlerNummerDBME.DBME065, FehlerNummerDBME.DBME064}), new Feld[]{feldDSMEPersgr}) && feldIstDatum)
 			{
 				// stripToEmpty turns a missing person group into "", which matches no constant or
 				// list, so none of the group-specific rules fire.
 				System.String persgr = StringUtils.stripToEmpty(feldDSMEPersgr.getTrimmedValue());
 				// The parse is only reached when feldIstDatum is true, so wert is non-null here.
 				Date wert = DateUtils.parseDate(getFeld());
-				if (isPruefbar(FehlerNummerDBME.axo, new Feld[]{feldDSMEMmKnvSee}))
+				if (isPruefbar(FehlerNummerDBME.DBME033, new Feld[]{feldDSMEMmKnvSee}))
 				{
 					// after() is strict. An end date on 31 March 2003 itself does not trigger the
 					// check that the block given by BausteinName.DBKS is absent.
@@ -286,10 +286,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 					{
                         PruefungBausteinNichtVorhanden.ClassInit();
 						PruefungBausteinNichtVorhanden pruefungBausteinNichtVorhanden = new PruefungBausteinNichtVorhanden(feldDSMEMmKnvSee, datensatz, BausteinName.DBKS);
-						addPruefungBausteinUebergreifend(pruefungBausteinNichtVorhanden, new Fehler(FehlerNummerDBME.axo));
+						addPruefungBausteinUebergreifend(pruefungBausteinNichtVorhanden, new Fehler(FehlerNummerDBME.DBME033));
 					}
 				}
-				if (isPruefbar(FehlerNummerDBME.axs, new Feld[]{feldDBMEKennzSto}))
+				if (isPruefbar(FehlerNummerDBME.DBME037, new Feld[]{feldDBMEKennzSto}))
 				{
 					// The cancellation flag is compared exactly here, without upper-casing, unlike
 					// in initialisiereFeldUebergreifendePruefungen. A lower-case "n" skips this
@@ -298,22 +298,22 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 					{
                         PruefungDatumVorDatum.ClassInit();
 						PruefungDatumVorDatum pruefer = new PruefungDatumVorDatum(getFeld(), DAT_037);
-						addPruefungBausteinUebergreifend(pruefer, new Fehler(FehlerNummerDBME.axs));
+						addPruefungBausteinUebergreifend(pruefer, new Fehler(FehlerNummerDBME.DBME037));
 					}
 				}
-				if (isPruefbar(FehlerNummerDBME.ayu, new Feld[]{feldDSMEGd}))
+				if (isPruefbar(FehlerNummerDBME.DBME065, new Feld[]{feldDSMEGd}))
 				{
 					if (MELD_065_PG.Equals(persgr) && wert.after(DAT_065))
 					{
                         PruefungNotInList.ClassInit();
 						PruefungNotInList pruefer = new PruefungNotInList(MELD_065_GD, feldDSMEGd);
-						addPruefungBausteinUebergreifend(pruefer, new Fehler(FehlerNummerDBME.ayu));
+						addPruefungBausteinUebergreifend(pruefer, new Fehler(FehlerNummerDBME.DBME065));
 					}
 				}
 				// All eight error codes that addPruefungenUngleichAnmeldung can report are listed
 				// here. Add to this list any new code used there, so that the gate still covers
 				// it.
-				if (isPruefbar(Arrays.asList(new FehlerNummerDBME[]{FehlerNummerDBME.ayl, FehlerNummerDBME.aym, FehlerNummerDBME.ayn, FehlerNummerDBME.ayo, FehlerNummerDBME.ayp, FehlerNummerDBME.ayq, FehlerNummerDBME.ayr, FehlerNummerDBME.ays}), new Feld[]{feldDSMEGd}))
+				if (isPruefbar(Arrays.asList(new FehlerNummerDBME[]{FehlerNummerDBME.DBME056, FehlerNummerDBME.DBME057, FehlerNummerDBME.DBME058, FehlerNummerDBME.DBME059, FehlerNummerDBME.DBME060, FehlerNummerDBME.DBME061, FehlerNummerDBME.DBME062, FehlerNummerDBME.DBME063}), new Feld[]{feldDSMEGd}))
 				{
 					// For the levy groups in MELD_056 the whole block of rules in
 					// addPruefungenUngleichAnmeldung is skipped. MELD_054 has the same content
@@ -330,7 +330,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 				{
                     PruefungDatumVorDatum.ClassInit();
 					PruefungDatumVorDatum pruefer = new PruefungDatumVorDatum(getFeld(), DAT_064);
-					addPruefungBausteinUebergreifend(pruefer, new Fehler(FehlerNummerDBME.ayt));
+					addPruefungBausteinUebergreifend(pruefer, new Fehler(FehlerNummerDBME.DBME064));
 				}
 			}
 		}
@@ -341,14 +341,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			// For corrections (MELD_069 "1" or "2") that are not cancellations, the end date must
 			// lie after 1 April 2003. The cancellation flag is upper-cased here, so "n" also
 			// counts as no cancellation.
-			if (isPruefbar(FehlerNummerDBME.ayy, new Feld[]{feldDBMEZb, feldDBMEKennzGle, feldDBMEKennzSto}))
+			if (isPruefbar(FehlerNummerDBME.DBME069, new Feld[]{feldDBMEZb, feldDBMEKennzGle, feldDBMEKennzSto}))
 			{
 			    bool feldIstDatum = DateUtils.isLogischKorrektesDatum(getFeld(), new SimpleDateFormat("yyyyMMdd", Locale.GERMANY));
 			    if (feldIstDatum && MELD_069.contains(feldDBMEKennzGle.getTrimmedValue()) && KEINESTORNIERUNG.Equals(StringUtils.stripToEmpty(feldDBMEKennzSto.getTrimmedValue()).ToUpper()))
 				{
                     PruefungDatumNachDatum.ClassInit();
 					PruefungDatumNachDatum pruefer = new PruefungDatumNachDatum(getFeld(), DAT_069);
-					addPruefungFeldUebergreifend(pruefer, new Fehler(FehlerNummerDBME.ayy));
+					addPruefungFeldUebergreifend(pruefer, new Fehler(FehlerNummerDBME.DBME069));
 				}
 			}
 		}
