@@ -424,7 +424,7 @@ internal unsafe partial class Module1
 
     internal static global::AFX_MSGMAP* oqp(global::CAbrechnungDlg* pThis)
     {
-        return oqq();
+        return AbrechnungDlgMessageMap();
     }
 
     /// <summary>
@@ -659,7 +659,7 @@ internal unsafe partial class Module1
 
     internal static global::AFX_MSGMAP* ouf(global::CAbrechnungListe* pThis)
     {
-        return oug();
+        return AbrechnungListeMessageMap();
     }
 
     /// <summary>
@@ -774,7 +774,7 @@ internal unsafe partial class Module1
 
     internal static global::AFX_MSGMAP* ovd(global::CAufrollungBisDlg* pThis)
     {
-        return ove();
+        return AufrollungBisDlgMessageMap();
     }
 
     /// <summary>
@@ -862,7 +862,7 @@ internal unsafe partial class Module1
 
     internal static global::AFX_MSGMAP* ovl(global::CGleitzoneDlg* pThis)
     {
-        return ovm();
+        return GleitzoneDlgMessageMap();
     }
 
     /// <summary>
@@ -894,7 +894,7 @@ internal unsafe partial class Module1
 
     internal static global::AFX_MSGMAP* ovu(global::CKVPVZuschussArtDlg* pThis)
     {
-        return ovv();
+        return KVPVZuschussArtDlgMessageMap();
     }
 
     /// <summary>
@@ -932,7 +932,7 @@ internal unsafe partial class Module1
 
     internal static global::AFX_MSGMAP* owd(global::CKVPVZuschussDlg* pThis)
     {
-        return owe();
+        return KVPVZuschussDlgMessageMap();
     }
 
     /// <summary>
@@ -1046,6 +1046,6 @@ internal unsafe partial class Module1
 
     internal static global::AFX_MSGMAP* owo(global::CMehrfachDlg* pThis)
     {
-        return owp();
+        return MehrfachDlgMessageMap();
     }
 }

@@ -131,7 +131,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* qlx(CEZ_BruttoDlg* b)
 	{
-		return qly();
+		return EZ_BruttoDlgMessageMap();
 	}
 
 	/// <summary>
@@ -273,7 +273,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* qng(CEZ_EinmalzahlungDlg* b)
 	{
-		return qnh();
+		return EZ_EinmalzahlungDlgMessageMap();
 	}
 
 	internal unsafe static void qnl(CEZ_EinmalzahlungDlg* b)
@@ -472,7 +472,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* qpk(CEZ_EinmalzahlungListe* b)
 	{
-		return qpl();
+		return EZ_EinmalzahlungListeMessageMap();
 	}
 
 	/// <summary>
@@ -633,7 +633,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* qqc(CEZ_MaerzklauselDlg* b)
 	{
-		return qqd();
+		return EZ_MaerzklauselDlgMessageMap();
 	}
 
 	internal unsafe static void qqh(CEZ_MaerzklauselDlg* b)
@@ -814,7 +814,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* qsx(CZahlungsEmpfDlg* b)
 	{
-		return qsy();
+		return ZahlungsEmpfDlgMessageMap();
 	}
 
 	internal unsafe static int qtg(CZahlungsEmpfDlg* b, uint wParam, int lParam)
@@ -938,7 +938,7 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* qun(CZahlungsEmpfListe* b)
 	{
-		return quo();
+		return ZahlungsEmpfListeMessageMap();
 	}
 
 	internal unsafe static int qup(CZahlungsEmpfListe* b, uint lReturn, int pszReturn)

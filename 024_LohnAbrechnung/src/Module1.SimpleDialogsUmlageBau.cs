@@ -35,7 +35,7 @@ internal partial class Module1
 
         internal static unsafe AFX_MSGMAP* GefahrenklasseFrageDlg_GetMessageMap(CGefahrenklasseFrageDlg* b)
         {
-            return rrz();
+            return GefahrenklasseFrageDlgMessageMap();
         }
 
         /// <summary>

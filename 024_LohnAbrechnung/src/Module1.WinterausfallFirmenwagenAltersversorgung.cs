@@ -67,7 +67,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* TaetigkeitPrueflaufDlg_GetMessageMap(CTaetigkeitPrueflaufDlg* dialog)
     {
-        return pza();
+        return TaetigkeitPrueflaufDlgMessageMap();
     }
 
     internal static unsafe int TaetigkeitPrueflaufDlg_OnCreate(CTaetigkeitPrueflaufDlg* dialog, tagCREATESTRUCTW* lpcs)
@@ -172,7 +172,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* WinterausfallDlg_GetMessageMap(CWinterausfallDlg* dialog)
     {
-        return pzr();
+        return WinterausfallDlgMessageMap();
     }
 
     internal static unsafe int WinterausfallDlg_OnShowList(CWinterausfallDlg* dialog, uint wParam, int lParam)
@@ -311,7 +311,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* WinterausfallListe_GetMessageMap(CWinterausfallListe* list)
     {
-        return qbp();
+        return WinterausfallListeMessageMap();
     }
 
     /// <summary>
@@ -438,7 +438,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* FirmenwagenDlg_GetMessageMap(CFirmenwagenDlg* dialog)
     {
-        return qck();
+        return FirmenwagenDlgMessageMap();
     }
 
     internal static unsafe int FirmenwagenDlg_OnShowList(CFirmenwagenDlg* dialog, uint wParam, int lParam)
@@ -564,7 +564,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* FirmenwagenListe_GetMessageMap(CFirmenwagenListe* list)
     {
-        return qeh();
+        return FirmenwagenListeMessageMap();
     }
 
     internal static unsafe int FirmenwagenListe_OnRowSelected(CFirmenwagenListe* list, uint lReturn, int pszReturn)
@@ -654,7 +654,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* AltersversorgungDlg_GetMessageMap(CAltersversorgungDlg* dialog)
     {
-        return qfk();
+        return AltersversorgungDlgMessageMap();
     }
 
     /// <summary>
@@ -788,7 +788,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* AltersversorgungListe_GetMessageMap(CAltersversorgungListe* list)
     {
-        return qhs();
+        return AltersversorgungListeMessageMap();
     }
 
     /// <summary>
@@ -856,7 +856,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* HinweisDVDlg_GetMessageMap(CHinweisDVDlg* dialog)
     {
-        return qid();
+        return HinweisDVDlgMessageMap();
     }
 
     internal static unsafe HBRUSH__* HinweisDVDlg_OnCtlColor(CHinweisDVDlg* dialog, CDC* pDC, CWnd* pWnd, uint nCtlColor)
@@ -931,7 +931,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* OffDienstDlg_GetMessageMap(COffDienstDlg* dialog)
     {
-        return qis();
+        return OffDienstDlgMessageMap();
     }
 
     internal static unsafe void OffDienstDlg_UpdateControls(COffDienstDlg* dialog)
@@ -1023,7 +1023,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* EntgeltAusfallDlg_GetMessageMap(CEntgeltAusfallDlg* dialog)
     {
-        return qkc();
+        return EntgeltAusfallDlgMessageMap();
     }
 
     /// <summary>
@@ -1108,7 +1108,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* EZ_BBGDlg_GetMessageMap(CEZ_BBGDlg* dialog)
     {
-        return qkr();
+        return EZ_BBGDlgMessageMap();
     }
 
     internal static unsafe void EZ_BBGDlg_SetDialog(CEZ_BBGDlg* dialog, int lDialog)
