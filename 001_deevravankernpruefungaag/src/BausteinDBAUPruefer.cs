@@ -394,7 +394,7 @@ namespace de.evravan.kernpruefung.aag
 
 		public override int getLaenge()
 		{
-			return 202;
+			return BAUSTEIN_LAENGE;
 		}
 
 		/// <summary>

@@ -54,7 +54,7 @@ namespace de.evravan.kernpruefung.aag
 
         public override int getLaenge()
         {
-            return 125;
+            return BAUSTEIN_LAENGE;
         }
 
         private void pruefeKEFehler001()

@@ -101,9 +101,9 @@ namespace de.evravan.kernpruefung.aag
 
 		private int getBeginnIndexDesNaechstenBausteins()
 		{
-			// 455 is the fixed base record length, matching SATZ_LAENGE, BEGINN_BAUSTEINE_INDEX
+			// BEGINN_BAUSTEINE_INDEX is the fixed base record length, matching SATZ_LAENGE
 			// and getLaenge; changing one without the others misplaces every block.
-			return 455 + this.getLaengeAllerImSatzVorhandenenBausteine();
+			return BEGINN_BAUSTEINE_INDEX + this.getLaengeAllerImSatzVorhandenenBausteine();
 		}
 
 		/// <summary>
@@ -877,7 +877,7 @@ namespace de.evravan.kernpruefung.aag
 
 		public override int getLaenge()
 		{
-			return 455;
+			return SATZ_LAENGE;
 		}
 
 		/// <summary>
@@ -887,21 +887,20 @@ namespace de.evravan.kernpruefung.aag
 		/// </summary>
 		private bool passtAbgabegrundZurBausteinkombination(string abgabegrund)
 		{
-			if (this.getSatz().Length < 351)
+			if (this.getSatz().Length < MERKMALE_BAUSTEINE_BEGINN_INDEX + MERKMALE_BAUSTEINE_ANZAHL_FUER_KOMBIPRUEFUNG)
 			{
 				return true;
 			}
 			string text2;
 			try
 			{
-				string text = Utility.getSubstring(this.getSatz(), 348, 351);
-				text2 = text;
+				text2 = Utility.getSubstring(this.getSatz(), MERKMALE_BAUSTEINE_BEGINN_INDEX, MERKMALE_BAUSTEINE_BEGINN_INDEX + MERKMALE_BAUSTEINE_ANZAHL_FUER_KOMBIPRUEFUNG);
 			}
 			catch (DatenlaengeNichtErwartetException)
 			{
 				return true;
 			}
-			for (int i = 0; i < 3; i++)
+			for (int i = 0; i < MERKMALE_BAUSTEINE_ANZAHL_FUER_KOMBIPRUEFUNG; i++)
 			{
 				int num = (int)text2[i];
 				// 74 and 78 are the character codes of 'J' and 'N'.

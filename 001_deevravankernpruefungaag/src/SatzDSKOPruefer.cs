@@ -393,11 +393,11 @@ namespace de.evravan.kernpruefung.aag
 			}
 		}
 
-		// The error texts above and the constant below state the same length of 415. Keep all
+		// The error texts above and SATZ_LAENGE below state the same length of 415. Keep all
 		// three the same.
 		public override int getLaenge()
 		{
-			return 415;
+			return SATZ_LAENGE;
 		}
 
 		[LineNumberTable(new byte[]
