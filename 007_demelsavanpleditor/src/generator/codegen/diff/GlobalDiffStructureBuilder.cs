@@ -16,7 +16,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
     {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void __cctor()
+        public static void ensureInitialized()
         {
         }
 
@@ -260,7 +260,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 
         static GlobalDiffStructureBuilder()
         {
-            global::de.melsavan.pleditor.generator.codegen.support.Traverser.__cctor();
+            global::de.melsavan.pleditor.generator.codegen.support.Traverser.ensureInitialized();
         }
     }
 }

@@ -7,7 +7,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
 	internal class Traverser : AbstractElementVisitor
 	{
 		/// <summary>IKVM class-initialisation trigger that subclasses call (GlobalDiffStructureBuilder); nothing to do here.</summary>
-		internal static void __cctor()
+		internal static void ensureInitialized()
 		{
 		}
 
