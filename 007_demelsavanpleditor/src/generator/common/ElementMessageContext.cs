@@ -43,92 +43,92 @@ namespace de.melsavan.pleditor.generator.common
 		{
 			switch (type)
 			{
-				case 1:
+				case TYPE_PRUEFUNG:
 				{
 					return "Prüfung";
 				}
 
-				case 2:
+				case TYPE_ABLAUF:
 				{
 					return "Ablauf";
 				}
 
-				case 3:
+				case TYPE_EIGENSCHAFT:
 				{
 					return "Eigenschaft";
 				}
 
-				case 4:
+				case TYPE_FUNKTION:
 				{
 					return "Funktion";
 				}
 
-				case 5:
+				case TYPE_MERKMAL:
 				{
 					return "Merkmal";
 				}
 
-				case 6:
+				case TYPE_THEMENBEREICH:
 				{
 					return "Themenbereich";
 				}
 
-				case 7:
+				case TYPE_MATERIAL_THEMENBEREICH:
 				{
 					return "Material-Themenbereich";
 				}
 
-				case 8:
+				case TYPE_TBFELD:
 				{
 					return "TB-Feld";
 				}
 
-				case 10:
+				case TYPE_SDFAUSGABESATZ:
 				{
 					return "Lieferdatenmodell";
 				}
 
-				case 9:
+				case TYPE_SDFMERKMALSGRUPPE:
 				{
 					return "Merkmalsgruppe";
 				}
 
-				case 11:
+				case TYPE_MAPPINGELEMENT_QUELLE:
 				{
 					return "Quellmappingregel des Mapping";
 				}
 
-				case 12:
+				case TYPE_MAPPINGELEMENT_ZIEL:
 				{
 					return "Zielmappingregel des Mapping";
 				}
 
-				case 13:
+				case TYPE_MAPPING:
 				{
 					return "Mapping";
 				}
 
-				case 14:
+				case TYPE_SDFMAPPING:
 				{
 					return "SDFMapping";
 				}
 
-				case 15:
+				case TYPE_SDFTBMAPPING:
 				{
 					return "SDFTBMapping";
 				}
 
-				case 16:
+				case TYPE_DSB:
 				{
 					return "Datensatzbeschreibung";
 				}
 
-				case 17:
+				case TYPE_SDFMERKMAL:
 				{
 					return "SDF-Merkmal";
 				}
 
-				case 18:
+				case TYPE_LIEFERVORGABE:
 				{
 					return "Liefervorgabe";
 				}
@@ -144,92 +144,92 @@ namespace de.melsavan.pleditor.generator.common
 		{
 			switch (type)
 			{
-				case 1:
+				case TYPE_PRUEFUNG:
 				{
 					return "check";
 				}
 
-				case 2:
+				case TYPE_ABLAUF:
 				{
 					return "flow";
 				}
 
-				case 3:
+				case TYPE_EIGENSCHAFT:
 				{
 					return "test";
 				}
 
-				case 4:
+				case TYPE_FUNKTION:
 				{
 					return "function";
 				}
 
-				case 5:
+				case TYPE_MERKMAL:
 				{
 					return "statisticVariable";
 				}
 
-				case 6:
+				case TYPE_THEMENBEREICH:
 				{
 					return "topic";
 				}
 
-				case 7:
+				case TYPE_MATERIAL_THEMENBEREICH:
 				{
 					return "topic";
 				}
 
-				case 8:
+				case TYPE_TBFELD:
 				{
 					return "field";
 				}
 
-				case 10:
+				case TYPE_SDFAUSGABESATZ:
 				{
 					return "outputDataModel";
 				}
 
-				case 9:
+				case TYPE_SDFMERKMALSGRUPPE:
 				{
 					return "variableGroup";
 				}
 
-				case 11:
+				case TYPE_MAPPINGELEMENT_QUELLE:
 				{
 					return "mapping";
 				}
 
-				case 12:
+				case TYPE_MAPPINGELEMENT_ZIEL:
 				{
 					return "mapping";
 				}
 
-				case 13:
+				case TYPE_MAPPING:
 				{
 					return "mapping";
 				}
 
-				case 14:
+				case TYPE_SDFMAPPING:
 				{
 					return "sdf-dsb-mapping";
 				}
 
-				case 15:
+				case TYPE_SDFTBMAPPING:
 				{
 					return "tb-sdf-mapping";
 				}
 
-				case 16:
+				case TYPE_DSB:
 				{
 					return "dataSetType";
 				}
 
-				case 17:
+				case TYPE_SDFMERKMAL:
 				{
 					return "variable";
 				}
 
-				case 18:
+				case TYPE_LIEFERVORGABE:
 				{
 					return "sdfRequirements";
 				}
@@ -245,24 +245,24 @@ namespace de.melsavan.pleditor.generator.common
 		{
 			switch (type)
 			{
-				case 1:
-				case 2:
-				case 3:
-				case 4:
-				case 5:
-				case 6:
-				case 7:
-				case 8:
-				case 10:
-				case 9:
-				case 11:
-				case 12:
-				case 13:
-				case 14:
-				case 15:
-				case 16:
-				case 17:
-				case 18:
+				case TYPE_PRUEFUNG:
+				case TYPE_ABLAUF:
+				case TYPE_EIGENSCHAFT:
+				case TYPE_FUNKTION:
+				case TYPE_MERKMAL:
+				case TYPE_THEMENBEREICH:
+				case TYPE_MATERIAL_THEMENBEREICH:
+				case TYPE_TBFELD:
+				case TYPE_SDFAUSGABESATZ:
+				case TYPE_SDFMERKMALSGRUPPE:
+				case TYPE_MAPPINGELEMENT_QUELLE:
+				case TYPE_MAPPINGELEMENT_ZIEL:
+				case TYPE_MAPPING:
+				case TYPE_SDFMAPPING:
+				case TYPE_SDFTBMAPPING:
+				case TYPE_DSB:
+				case TYPE_SDFMERKMAL:
+				case TYPE_LIEFERVORGABE:
 				{
 					return true;
 				}

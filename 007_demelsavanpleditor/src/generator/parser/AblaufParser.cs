@@ -92,7 +92,7 @@ namespace de.melsavan.pleditor.generator.parser
                 MetaProgram metaProgram;
                 try
                 {
-                    metaProgram = Helper.metaStructureFor(new ElementMessageContext(2, currentAblauf.getId(), currentAblauf.getName()), s);
+                    metaProgram = Helper.metaStructureFor(new ElementMessageContext(ElementMessageContext.TYPE_ABLAUF, currentAblauf.getId(), currentAblauf.getName()), s);
                 }
                 catch (SpecLangParseException ex)
                 {

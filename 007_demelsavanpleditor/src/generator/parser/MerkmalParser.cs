@@ -496,7 +496,7 @@ namespace de.melsavan.pleditor.generator.parser
 		{
 			// Requires currentMerkmal. Id and name are read when the context is created, so they
 			// must already be set.
-			return new global::de.melsavan.pleditor.generator.common.ElementMessageContext(5, this.currentMerkmal.getId(), this.currentMerkmal.getName(), detail);
+			return new global::de.melsavan.pleditor.generator.common.ElementMessageContext(global::de.melsavan.pleditor.generator.common.ElementMessageContext.TYPE_MERKMAL, this.currentMerkmal.getId(), this.currentMerkmal.getName(), detail);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -283,7 +283,7 @@ internal class PruefungParser : SubParser, SuperParser {
 
     protected internal virtual MessageContextInterface getMessageContext(string  detail)
     {
-      return new ElementMessageContext(1, currentPruefung.getId(), currentPruefung.getPruefschluessel(), detail);
+      return new ElementMessageContext(ElementMessageContext.TYPE_PRUEFUNG, currentPruefung.getId(), currentPruefung.getPruefschluessel(), detail);
     }
 
     public virtual void error(AbstractMessage  message)

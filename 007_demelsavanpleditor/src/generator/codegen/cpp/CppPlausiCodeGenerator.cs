@@ -287,7 +287,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 				CppProgramCodeGenerator progGen = new CppProgramCodeGenerator();
 				progGen.setOutput(this.@out);
 				progGen.setIndentLevel(indentLevel());
-				progGen.setErrorContext(new ElementMessageContext(5,
+				progGen.setErrorContext(new ElementMessageContext(ElementMessageContext.TYPE_MERKMAL,
 				m.getId(), m.getName()));
 
 				// Each program gets a new scope nested in the global scope.
@@ -306,7 +306,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			CppProgramCodeGenerator progGen = new CppProgramCodeGenerator();
 			progGen.setOutput(this.@out);
 			progGen.setIndentLevel(indentLevel());
-			progGen.setErrorContext(new ElementMessageContext(4,
+			progGen.setErrorContext(new ElementMessageContext(ElementMessageContext.TYPE_FUNKTION,
 				f.getId(), f.getName()));
 				
 			// Functions are generated with false, features with true, as the last argument.
@@ -343,7 +343,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			tbGen.setOutput(this.@out);
 			tbGen.setIndentLevel(indentLevel());
 			tbGen.setTextResource(this.textResource);
-			tbGen.setErrorContext(new ElementMessageContext(6,
+			tbGen.setErrorContext(new ElementMessageContext(ElementMessageContext.TYPE_THEMENBEREICH,
 				themenbereich.getId(), themenbereich.getName()));
 				
 			// The scope was stored under the topic name when the scopes were built.

@@ -383,7 +383,7 @@ internal class GenerateFehlertextMethod : global::java.lang.Object, global::de.m
 
     public virtual void doForPruefung(de.melsavan.pleditor.generator.meta.MetaCustomPruefung pruefung, de.melsavan.pleditor.generator.meta.MetaCustomThemenbereich themenbereich)
     {
-        outer.setErrorContext(new de.melsavan.pleditor.generator.common.ElementMessageContext(6, themenbereich.getId(), themenbereich.getName()));
+        outer.setErrorContext(new de.melsavan.pleditor.generator.common.ElementMessageContext(de.melsavan.pleditor.generator.common.ElementMessageContext.TYPE_THEMENBEREICH, themenbereich.getId(), themenbereich.getName()));
         // A duplicate key is reported, but its branch is still emitted; because the strcmp chain
         // returns at the first match, the later branch can never be reached.
         if (definierteSchluessel.contains(pruefung.getPruefschluessel()))

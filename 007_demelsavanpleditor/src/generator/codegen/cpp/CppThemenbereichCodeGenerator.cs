@@ -603,7 +603,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			CppProgramCodeGenerator cppProgramCodeGenerator = new CppProgramCodeGenerator();
 			cppProgramCodeGenerator.setOutput(@out);
 			cppProgramCodeGenerator.setIndentLevel(indentLevel());
-			cppProgramCodeGenerator.setErrorContext((MessageContextInterface)new ElementMessageContext(1, b1.getId(), b1.getPruefschluessel(), 6, b1.getThemenbereich().getId(), b1.getThemenbereich().getName()));
+			cppProgramCodeGenerator.setErrorContext((MessageContextInterface)new ElementMessageContext(ElementMessageContext.TYPE_PRUEFUNG, b1.getId(), b1.getPruefschluessel(), ElementMessageContext.TYPE_THEMENBEREICH, b1.getThemenbereich().getId(), b1.getThemenbereich().getName()));
 			cppProgramCodeGenerator.generate(b1.getMetaSpezifikation(), scope, true, new global::java.lang.Short(b1.getFehlergewicht()));
 		}
 
@@ -614,7 +614,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			cppProgramCodeGenerator.setOutput(@out);
 			cppProgramCodeGenerator.setIndentLevel(indentLevel());
 			MetaCustomAblauf b1 = (MetaCustomAblauf)b;
-			cppProgramCodeGenerator.setErrorContext((MessageContextInterface)new ElementMessageContext(2, b1.getId(), b1.getName(), 6, b1.getThemenbereich().getId(), b1.getThemenbereich().getName()));
+			cppProgramCodeGenerator.setErrorContext((MessageContextInterface)new ElementMessageContext(ElementMessageContext.TYPE_ABLAUF, b1.getId(), b1.getName(), ElementMessageContext.TYPE_THEMENBEREICH, b1.getThemenbereich().getId(), b1.getThemenbereich().getName()));
 			cppProgramCodeGenerator.generate(b1.getMetaSpezifikation(), scope, false);
 		}
 

@@ -1278,7 +1278,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
             dokuEngine.setIndentLevel(indentLevel());
             // Topic errors carry the topic id and name so that collected messages can be traced to
             // their topic.
-            dokuEngine.setErrorContext(new ElementMessageContext(6, t.getId(), t.getName()));
+            dokuEngine.setErrorContext(new ElementMessageContext(ElementMessageContext.TYPE_THEMENBEREICH, t.getId(), t.getName()));
             dokuEngine.setMerkmalStat(merkmalStat);
             dokuEngine.setPruefungStat(pruefungStat);
             dokuEngine.setKommentarStat(kommentarStat);

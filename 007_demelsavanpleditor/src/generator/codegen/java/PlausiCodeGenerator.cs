@@ -556,7 +556,7 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 				programGenerator.setOutput(this.@out);
 				programGenerator.setIndentLevel(indentLevel());
 				programGenerator.setLiteralManager(literalManager);
-				programGenerator.setErrorContext(new ElementMessageContext(5, mcm.getId(), mcm.getName()));
+				programGenerator.setErrorContext(new ElementMessageContext(ElementMessageContext.TYPE_MERKMAL, mcm.getId(), mcm.getName()));
 				
 				// context-Info setzen
 				context.putContextInfo("PROGRAM_CHECKS_FIELD_KEY", global::java.lang.Boolean.TRUE);
@@ -584,7 +584,7 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 			programGenerator.setOutput(this.@out);
 			programGenerator.setIndentLevel(indentLevel());
 			programGenerator.setLiteralManager(literalManager);
-			programGenerator.setErrorContext(new ElementMessageContext(4, mcf.getId(), mcf.getName()));
+			programGenerator.setErrorContext(new ElementMessageContext(ElementMessageContext.TYPE_FUNKTION, mcf.getId(), mcf.getName()));
 			
 			programGenerator.generate(context, mcf.getMetaSpezifikation(), new de.melsavan.pleditor.generator.codegen.support.ScopeImpl(context.getPlausiScope()), true);
 			
@@ -598,7 +598,7 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 			themenbereichGenerator.setOutput(this.@out);
 			themenbereichGenerator.setIndentLevel(indentLevel());
 			themenbereichGenerator.setLiteralManager(literalManager);
-			themenbereichGenerator.setErrorContext(new ElementMessageContext(6, themenbereich.getId(), themenbereich.getName()));
+			themenbereichGenerator.setErrorContext(new ElementMessageContext(ElementMessageContext.TYPE_THEMENBEREICH, themenbereich.getId(), themenbereich.getName()));
 			
 			// The topic area's scope is looked up by its name in the topic scopes map.
 			themenbereichGenerator.generate(context, themenbereich, (de.melsavan.pleditor.generator.codegen.support.Scope) context.getTopicScopes().get(themenbereich.getName()));
@@ -611,7 +611,7 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 				MaterialCodeGenerator materialGenerator = new MaterialCodeGenerator();
 				materialGenerator.setOutput(this.@out);
 				materialGenerator.setIndentLevel(indentLevel());
-				materialGenerator.setErrorContext(new ElementMessageContext(7, themenbereich.getId(), themenbereich.getName()));
+				materialGenerator.setErrorContext(new ElementMessageContext(ElementMessageContext.TYPE_MATERIAL_THEMENBEREICH, themenbereich.getId(), themenbereich.getName()));
 				materialGenerator.generate(context, themenbereich);
 			}
 			

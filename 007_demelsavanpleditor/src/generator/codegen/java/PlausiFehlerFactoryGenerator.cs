@@ -35,7 +35,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 		/// </summary>
 		internal virtual void createCustomPruefung(MetaCustomPruefung pruefung, MetaCustomThemenbereich parent, global::java.util.HashSet definedKeys)
 		{
-			setErrorContext(new ElementMessageContext(6, parent.getId(), parent.getName()));
+			setErrorContext(new ElementMessageContext(ElementMessageContext.TYPE_THEMENBEREICH, parent.getId(), parent.getName()));
 			if (!definedKeys.add(pruefung.getPruefschluessel()))
 			{
 				error(pruefung, new global::java.lang.StringBuffer("Der Pruefschluessel ").append(pruefung.getPruefschluessel()).append(" wird in dieser Plausibilisierung bereits verwendet").toString());

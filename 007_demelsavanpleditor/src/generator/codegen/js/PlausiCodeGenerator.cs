@@ -109,7 +109,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			d = new ProgramCodeGenerator();
 			d.setOutput(@out);
 			d.setIndentLevel(indentLevel());
-			d.setErrorContext(new ElementMessageContext(5, c.getId(), c.getName()));
+			d.setErrorContext(new ElementMessageContext(ElementMessageContext.TYPE_MERKMAL, c.getId(), c.getName()));
 			// Both flags are set only while this field's program is generated and cleared right
 			// after it, so function and topic code never see them.
 			context.putContextInfo(
@@ -257,7 +257,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			d = new ProgramCodeGenerator();
 			d.setOutput(@out);
 			d.setIndentLevel(indentLevel());
-			d.setErrorContext(new ElementMessageContext(4, c.getId(), c.getName()));
+			d.setErrorContext(new ElementMessageContext(ElementMessageContext.TYPE_FUNKTION, c.getId(), c.getName()));
 			d.generate(context, c.getMetaSpezifikation(), context.getPlausiScope());
 		}
 		

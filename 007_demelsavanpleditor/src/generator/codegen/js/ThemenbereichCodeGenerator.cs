@@ -52,7 +52,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			ProgramCodeGenerator programCodeGenerator = new ProgramCodeGenerator();
 			programCodeGenerator.setOutput(@out);
 			programCodeGenerator.setIndentLevel(indentLevel());
-			programCodeGenerator.setErrorContext(new ElementMessageContext(1,
+			programCodeGenerator.setErrorContext(new ElementMessageContext(ElementMessageContext.TYPE_PRUEFUNG,
 			                                                             c.getId(), c.getPruefschluessel()));
 			// The flag is set only while the check program is generated, then cleared, so later
 			// programs do not inherit it.
@@ -190,8 +190,8 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			ProgramCodeGenerator programCodeGenerator = new ProgramCodeGenerator();
 			programCodeGenerator.setOutput(@out);
 			programCodeGenerator.setIndentLevel(indentLevel());
-			programCodeGenerator.setErrorContext(new ElementMessageContext(2,
-			                                                             c.getId(), c.getName(), 6, c.getThemenbereich().getId(),
+			programCodeGenerator.setErrorContext(new ElementMessageContext(ElementMessageContext.TYPE_ABLAUF,
+			                                                             c.getId(), c.getName(), ElementMessageContext.TYPE_THEMENBEREICH, c.getThemenbereich().getId(),
 			                                                             c.getThemenbereich().getName()));
 			context.putContextInfo("programPerformsPlausiKey", global::java.lang.Boolean.TRUE);
 			programCodeGenerator.generate(context, c.getMetaSpezifikation(), scope);
