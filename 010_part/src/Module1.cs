@@ -230,7 +230,7 @@ internal unsafe partial class Module1
         *&((*l).m_rgbBackground) = rgbResult;
         // The same packed value is stored in m_rgbBackground and used for the brush, so the stored
         // colour and the painted colour always match.
-        Attach((CGdiObject*)&(*l).m_backgroundBrush, (void*)CreateSolidBrush((UInt32)rgbResult));
+        Attach((CGdiObject*)&(*l).m_backgroundBrush, CreateSolidBrush((UInt32)rgbResult));
 
         return 0;
     }

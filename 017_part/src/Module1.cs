@@ -38,7 +38,7 @@ internal partial class Module1
             // the exception continues, so no half-built object leaks.
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate* < void *, void >) (&OperatorDelete), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate* < void *, void >) (&OperatorDelete), memory);
             }
         }
         return (CObject*)view;
@@ -240,7 +240,7 @@ internal partial class Module1
         brushColor = (uint) colorRef;
         // The brush handle is attached to the dialog's GDI object, which then owns it; the call
         // runs only after base creation succeeded.
-        Attach((CGdiObject*)((nint)dialog + 1088), (void*)CreateSolidBrush(brushColor));
+        Attach((CGdiObject*)((nint)dialog + 1088), CreateSolidBrush(brushColor));
         return 0;
     }
     internal static unsafe void DlgSendMeldungEmptyHandler(CDlgSendMeldung* dialog)
@@ -274,7 +274,7 @@ internal partial class Module1
     {
         IntPtr pointer = new System.IntPtr(*(int*)slot);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle) pointer;
-        handle.Target = (object)value;
+        handle.Target = value;
         return slot;
     }
     [System.Diagnostics.DebuggerStepThrough]
@@ -290,7 +290,7 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe cw* SessionHandleInit(cw* slot)
     {
-        IntPtr pointer = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
+        IntPtr pointer = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(int*)slot = (int)pointer.ToPointer();
         return slot;
     }
@@ -328,7 +328,7 @@ internal partial class Module1
     {
         IntPtr pointer = new System.IntPtr(*(int*)slot);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle) pointer;
-        handle.Target = (object)value;
+        handle.Target = value;
         return slot;
     }
     internal static unsafe int DialogCreate(CDialog* dialog, uint nIDTemplate, CWnd* pParentWnd)
@@ -403,7 +403,7 @@ internal partial class Module1
     }
     internal static unsafe int BrushCreateSolid(CBrush* brush, uint crColor)
     {
-        return Attach((CGdiObject*)brush, (void*)CreateSolidBrush(crColor));
+        return Attach((CGdiObject*)brush, CreateSolidBrush(crColor));
     }
     internal static unsafe int UIntArrayGetSize(CUIntArray* array)
     {
@@ -465,7 +465,7 @@ internal partial class Module1
         colorRef = color.R | greenBlue;
         *(int*)((nint)dialog + 624) = colorRef;
         brushColor = (uint) colorRef;
-        Attach((CGdiObject*)((nint)dialog + 616), (void*)CreateSolidBrush(brushColor));
+        Attach((CGdiObject*)((nint)dialog + 616), CreateSolidBrush(brushColor));
         return 0;
     }
     internal static unsafe ATL.COleDateTime.DateTimeStatus DateTimeGetStatus(ATL.COleDateTime* dateTime)
@@ -550,7 +550,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate* < void *, void >) (&OperatorDelete), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate* < void *, void >) (&OperatorDelete), memory);
             }
         }
         return (CObject*)dialog;
@@ -701,7 +701,7 @@ internal partial class Module1
     {
         IntPtr pointer = new System.IntPtr(*(int*)slot);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle) pointer;
-        handle.Target = (object)value;
+        handle.Target = value;
         return slot;
     }
     [System.Diagnostics.DebuggerStepThrough]
@@ -717,7 +717,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal static unsafe fu* PlausibilityHandleInit(fu* slot)
     {
-        IntPtr pointer = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
+        IntPtr pointer = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(int*)slot = (int)pointer.ToPointer();
         return slot;
     }
@@ -884,7 +884,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate* < void *, void >) (&OperatorDelete), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate* < void *, void >) (&OperatorDelete), memory);
             }
         }
         return (CObject*)list;

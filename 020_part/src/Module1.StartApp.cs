@@ -91,7 +91,7 @@ internal unsafe partial class Module1
                 // not leak; once construction succeeds the block belongs to the message.
                 if (!constructed)
                 {
-                    delete((void*)text, 24u);
+                    delete(text, 24u);
                 }
             }
 
@@ -1195,10 +1195,10 @@ internal unsafe partial class Module1
         DestroySplashWnd(splash);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)splash, 92u);
+            delete(splash, 92u);
         }
 
-        return (void*)splash;
+        return splash;
     }
 
     /// <summary>

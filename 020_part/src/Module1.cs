@@ -97,7 +97,7 @@ internal partial class Module1 {
 		return e;
 	}
 	internal static unsafe int brq(CBrush* b, uint crColor) {
-		return cxl((CGdiObject*)b, (void*)CreateSolidBrush(crColor));
+		return cxl((CGdiObject*)b, CreateSolidBrush(crColor));
 	}
 	internal static unsafe CObject* brr(CObject* b) {
 		return b;
@@ -424,7 +424,7 @@ internal partial class Module1 {
 		try {
 			bvb((dx*)((byte*)b + 8)).CurrentElement = element;
 		} finally {
-			*(bool*)((byte*)b + 24) = (byte)b2 != 0;
+			*(bool*)((byte*)b + 24) = b2 != 0;
 		}
 
 		return;

@@ -37,7 +37,7 @@ internal partial class Module1
         // The brush is attached to the dialog's GDI object, so its handle is released with that
         // object rather than here. Its background color must be stored first, because
         // CreateSolidBrush reads it back.
-        Attach((CGdiObject*)((nint)_this + 480), (void*)CreateSolidBrush((uint)*(int*)((nint)_this + 488)));
+        Attach((CGdiObject*)((nint)_this + 480), CreateSolidBrush((uint)*(int*)((nint)_this + 488)));
 
         return 0;
     }
@@ -156,7 +156,7 @@ internal partial class Module1
 
         *(int*)((nint)_this + 640) = color.R | color.G << 8 | color.B << 8 << 8;
 
-        Attach((CGdiObject*)((nint)_this + 632), (void*)CreateSolidBrush((uint)*(int*)((nint)_this + 640)));
+        Attach((CGdiObject*)((nint)_this + 632), CreateSolidBrush((uint)*(int*)((nint)_this + 640)));
 
         return 0;
     }
@@ -239,7 +239,7 @@ internal partial class Module1
 
         *(int*)((nint)_this + 1028) = color.R | color.G << 8 | color.B << 8 << 8;
 
-        Attach((CGdiObject*)((nint)_this + 1020), (void*)CreateSolidBrush((uint)*(int*)((nint)_this + 1028)));
+        Attach((CGdiObject*)((nint)_this + 1020), CreateSolidBrush((uint)*(int*)((nint)_this + 1028)));
 
         return 0;
     }
@@ -293,7 +293,7 @@ internal partial class Module1
 
         *(int*)((nint)_this + 612) = color.R | color.G << 8 | color.B << 8 << 8;
 
-        Attach((CGdiObject*)((nint)_this + 604), (void*)CreateSolidBrush((uint)*(int*)((nint)_this + 612)));
+        Attach((CGdiObject*)((nint)_this + 604), CreateSolidBrush((uint)*(int*)((nint)_this + 612)));
 
         return 0;
     }
@@ -360,7 +360,7 @@ internal partial class Module1
 
         *(int*)((nint)_this + 612) = color.R | color.G << 8 | color.B << 8 << 8;
 
-        Attach((CGdiObject*)((nint)_this + 604), (void*)CreateSolidBrush((uint)*(int*)((nint)_this + 612)));
+        Attach((CGdiObject*)((nint)_this + 604), CreateSolidBrush((uint)*(int*)((nint)_this + 612)));
 
         return 0;
     }
@@ -512,7 +512,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), memory);
             }
         }
 
@@ -700,7 +700,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), memory);
             }
         }
 
@@ -782,7 +782,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), memory);
             }
         }
 
@@ -919,7 +919,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&OperatorDelete), memory);
             }
         }
 

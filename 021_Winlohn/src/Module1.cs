@@ -109,7 +109,7 @@ internal unsafe partial class Module1
 		*(int*)((nint)b + 640) = (int)aRGB;
 		// The brush is attached to the member GDI object, which then owns it; the colour is kept
 		// next to it at 640.
-		Attach((CGdiObject*)((nint)b + 632), (void*)CreateSolidBrush(aRGB));
+		Attach((CGdiObject*)((nint)b + 632), CreateSolidBrush(aRGB));
 		return 0;
 	}
 
@@ -134,7 +134,7 @@ internal unsafe partial class Module1
 		// Same COLORREF packing as in the RV dialog: red in the low byte, alpha dropped.
 		uint aRGB = (uint)value.R | ((uint)value.G << 8) | ((uint)value.B << 16);
 		*(int*)((nint)b + 664) = (int)aRGB;
-		Attach((CGdiObject*)((nint)b + 656), (void*)CreateSolidBrush(aRGB));
+		Attach((CGdiObject*)((nint)b + 656), CreateSolidBrush(aRGB));
 		return 0;
 	}
 
@@ -448,12 +448,12 @@ internal unsafe partial class Module1
 
 	internal static void _ExceptionPtrDestroy(std.exception_ptr* b)
 	{
-		__ExceptionPtrDestroy((void*)b);
+		__ExceptionPtrDestroy(b);
 	}
 
 	internal static std.exception_ptr* _ExceptionPtrCopy(std.exception_ptr* b, std.exception_ptr* _Rhs)
 	{
-		__ExceptionPtrCopy((void*)b, (void*)_Rhs);
+		__ExceptionPtrCopy(b, _Rhs);
 		return b;
 	}
 
@@ -711,7 +711,7 @@ internal unsafe partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&DeleteDestructor), (void*)cTabView);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&DeleteDestructor), cTabView);
 			}
 		}
 		return (CObject*)result;
@@ -814,7 +814,7 @@ internal unsafe partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&DeleteDestructor), (void*)cPerStSVStDlg);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&DeleteDestructor), cPerStSVStDlg);
 			}
 		}
 		return (CObject*)result;

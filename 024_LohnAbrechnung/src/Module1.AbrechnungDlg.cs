@@ -13,7 +13,7 @@ internal unsafe partial class Module1
         {
             delete(pThis, 80u);
         }
-        return (void*)pThis;
+        return pThis;
     }
 
     /// <summary>
@@ -26,7 +26,7 @@ internal unsafe partial class Module1
         {
             delete(pThis, 296u);
         }
-        return (void*)pThis;
+        return pThis;
     }
 
     /// <summary>
@@ -39,7 +39,7 @@ internal unsafe partial class Module1
         {
             delete(pThis, 128u);
         }
-        return (void*)pThis;
+        return pThis;
     }
 
     /// <summary>
@@ -52,7 +52,7 @@ internal unsafe partial class Module1
         {
             delete(pThis, 176u);
         }
-        return (void*)pThis;
+        return pThis;
     }
 
     /// <summary>
@@ -65,7 +65,7 @@ internal unsafe partial class Module1
         {
             delete(pThis, 176u);
         }
-        return (void*)pThis;
+        return pThis;
     }
 
     /// <summary>
@@ -78,7 +78,7 @@ internal unsafe partial class Module1
         {
             delete(pThis, 80u);
         }
-        return (void*)pThis;
+        return pThis;
     }
 
     internal static void omd(global::Bundeslandwerte* pThis)
@@ -349,7 +349,7 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor(&delete, (void*)dialog);
+                ___CxxCallUnwindDelDtor(&delete, dialog);
             }
         }
         return (global::CObject*)result;
@@ -646,7 +646,7 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                ___CxxCallUnwindDelDtor(&delete, (void*)list);
+                ___CxxCallUnwindDelDtor(&delete, list);
             }
         }
         return (global::CObject*)result;
@@ -878,7 +878,7 @@ internal unsafe partial class Module1
         System.Windows.Media.Color defaultDialogBackgroundColor = new Quanedex.Common.Dialogs.Configuration().DefaultDialogBackgroundColor;
         // Packs the color as 0x00BBGGRR, the byte order CreateSolidBrush expects. Example: R 0x10,
         // G 0x20 and B 0x30 give 0x302010. The value is also kept in color.
-        int value = (int)defaultDialogBackgroundColor.R | (((int)defaultDialogBackgroundColor.G | ((int)defaultDialogBackgroundColor.B << 8)) << 8);
+        int value = defaultDialogBackgroundColor.R | ((defaultDialogBackgroundColor.G | (defaultDialogBackgroundColor.B << 8)) << 8);
         pThis->color = value;
         uint color = (uint)value;
         Attach((global::CGdiObject*)&pThis->brush, CreateSolidBrush(color));
@@ -907,7 +907,7 @@ internal unsafe partial class Module1
             return -1;
         }
         System.Windows.Media.Color defaultDialogBackgroundColor = new Quanedex.Common.Dialogs.Configuration().DefaultDialogBackgroundColor;
-        int value = (int)defaultDialogBackgroundColor.R | (((int)defaultDialogBackgroundColor.G | ((int)defaultDialogBackgroundColor.B << 8)) << 8);
+        int value = defaultDialogBackgroundColor.R | ((defaultDialogBackgroundColor.G | (defaultDialogBackgroundColor.B << 8)) << 8);
         pThis->color = value;
         uint color = (uint)value;
         Attach((global::CGdiObject*)&pThis->brush, CreateSolidBrush(color));
@@ -1017,7 +1017,7 @@ internal unsafe partial class Module1
             return -1;
         }
         System.Windows.Media.Color defaultDialogBackgroundColor = new Quanedex.Common.Dialogs.Configuration().DefaultDialogBackgroundColor;
-        int value = (int)defaultDialogBackgroundColor.R | (((int)defaultDialogBackgroundColor.G | ((int)defaultDialogBackgroundColor.B << 8)) << 8);
+        int value = defaultDialogBackgroundColor.R | ((defaultDialogBackgroundColor.G | (defaultDialogBackgroundColor.B << 8)) << 8);
         pThis->color = value;
         uint color = (uint)value;
         Attach((global::CGdiObject*)&pThis->brush, CreateSolidBrush(color));

@@ -77,7 +77,7 @@ internal partial class Module1
 			// If the constructor throws, the half-built block is released through delete and the
 			// exception is rethrown, so nothing leaks and the caller never receives a partly built
 			// object.
-			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)ptr);
+			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), ptr);
 			throw;
 		}
 		return (CObject*)result;
@@ -223,7 +223,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)ptr);
+			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), ptr);
 			throw;
 		}
 		return (CObject*)result;
@@ -459,7 +459,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)ptr);
+			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), ptr);
 			throw;
 		}
 		return (CObject*)result;
@@ -598,7 +598,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)ptr);
+			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), ptr);
 			throw;
 		}
 		return (CObject*)result;
@@ -787,7 +787,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)ptr);
+			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), ptr);
 			throw;
 		}
 		return (CObject*)result;
@@ -925,7 +925,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)ptr);
+			___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), ptr);
 			throw;
 		}
 		return (CObject*)result;

@@ -207,9 +207,9 @@ internal partial class Module1
             // The WPF colour is packed into a Win32 COLORREF as R | G<<8 | B<<16, and its alpha is
             // dropped. For example, R=0x10, G=0x20, B=0x30 gives 0x00302010.
             System.Windows.Media.Color color = new Configuration().DefaultDialogBackgroundColor;
-            h = (int)color.B << 8;
-            f = (int)((color.G | h) << 8);
-            c = (int)(color.R | f);
+            h = color.B << 8;
+            f = ((color.G | h) << 8);
+            c = (color.R | f);
             *(int*)((long)b + (long)((ulong)480)) = c;
             e = (uint)c;
             // The brush is handed to the CGdiObject member at offset 472, which owns it from here
@@ -330,9 +330,9 @@ internal partial class Module1
             int f;
             int h;
             System.Windows.Media.Color color = new Configuration().DefaultDialogBackgroundColor;
-            h = (int)color.B << 8;
-            f = (int)((color.G | h) << 8);
-            c = (int)(color.R | f);
+            h = color.B << 8;
+            f = ((color.G | h) << 8);
+            c = (color.R | f);
             *(int*)((long)b + (long)((ulong)3040)) = c;
             e = (uint)c;
             Attach((CGdiObject*)((long)b + (long)((ulong)3032)), CreateSolidBrush(e));
@@ -447,9 +447,9 @@ internal partial class Module1
             int f;
             int h;
             System.Windows.Media.Color color = new Configuration().DefaultDialogBackgroundColor;
-            h = (int)color.B << 8;
-            f = (int)((color.G | h) << 8);
-            c = (int)(color.R | f);
+            h = color.B << 8;
+            f = ((color.G | h) << 8);
+            c = (color.R | f);
             *(int*)((long)b + (long)((ulong)984)) = c;
             e = (uint)c;
             Attach((CGdiObject*)((long)b + (long)((ulong)976)), CreateSolidBrush(e));
@@ -487,9 +487,9 @@ internal partial class Module1
             int f;
             int h;
             System.Windows.Media.Color color = new Configuration().DefaultDialogBackgroundColor;
-            h = (int)color.B << 8;
-            f = (int)((color.G | h) << 8);
-            c = (int)(color.R | f);
+            h = color.B << 8;
+            f = ((color.G | h) << 8);
+            c = (color.R | f);
             *(int*)((long)b + (long)((ulong)1536)) = c;
             e = (uint)c;
             Attach((CGdiObject*)((long)b + (long)((ulong)1528)), CreateSolidBrush(e));
@@ -762,9 +762,9 @@ internal partial class Module1
             int f;
             int h;
             System.Windows.Media.Color color = new Configuration().DefaultDialogBackgroundColor;
-            h = (int)color.B << 8;
-            f = (int)((color.G | h) << 8);
-            c = (int)(color.R | f);
+            h = color.B << 8;
+            f = ((color.G | h) << 8);
+            c = (color.R | f);
             *(int*)((long)b + (long)((ulong)1012)) = c;
             e = (uint)c;
             Attach((CGdiObject*)((long)b + (long)((ulong)1004)), CreateSolidBrush(e));
@@ -798,9 +798,9 @@ internal partial class Module1
             int f;
             int h;
             System.Windows.Media.Color color = new Configuration().DefaultDialogBackgroundColor;
-            h = (int)color.B << 8;
-            f = (int)((color.G | h) << 8);
-            c = (int)(color.R | f);
+            h = color.B << 8;
+            f = ((color.G | h) << 8);
+            c = (color.R | f);
             *(int*)((long)b + (long)((ulong)884)) = c;
             e = (uint)c;
             Attach((CGdiObject*)((long)b + (long)((ulong)876)), CreateSolidBrush(e));

@@ -90,7 +90,7 @@ internal partial class Module1
         colorRef = background.R | greenBlue;
         *(int*)((System.IntPtr)dialog + 476) = colorRef;
         brushColor = (uint)colorRef;
-        Attach((CGdiObject*)((System.IntPtr)dialog + 468), (void*)CreateSolidBrush(brushColor));
+        Attach((CGdiObject*)((System.IntPtr)dialog + 468), CreateSolidBrush(brushColor));
         return 0;
     }
 
@@ -125,7 +125,7 @@ internal partial class Module1
         {
             if ((!constructed))
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), memory);
             }
 
         }
@@ -296,7 +296,7 @@ internal partial class Module1
         {
             if ((!constructed))
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), memory);
             }
 
         }
@@ -384,7 +384,7 @@ internal partial class Module1
         {
             if ((!constructed))
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), memory);
             }
 
         }
@@ -549,7 +549,7 @@ internal partial class Module1
         {
             if ((!constructed))
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), memory);
             }
 
         }
@@ -639,7 +639,7 @@ internal partial class Module1
         {
             if ((!constructed))
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), memory);
             }
 
         }
@@ -773,7 +773,7 @@ internal partial class Module1
         {
             if ((!constructed))
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), memory);
             }
 
         }
@@ -904,7 +904,7 @@ internal partial class Module1
         {
             if ((!constructed))
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), memory);
             }
 
         }
@@ -1075,7 +1075,7 @@ internal partial class Module1
         {
             if ((!constructed))
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)memory);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), memory);
             }
 
         }

@@ -303,7 +303,7 @@ internal partial class Module1
         // Bit 1 of flags decides whether the 96-byte object itself is freed after its list is
         // emptied; the pointer is returned either way.
         if ((flags & 1u) != 0u)
-            delete((void*)values, 96u);
-        return (void*)values;
+            delete(values, 96u);
+        return values;
     }
 }

@@ -187,7 +187,7 @@ internal unsafe partial class Module1
 	
 	internal static int cqk(CFormView* b, tagVARIANT varChild, IDispatch** ppdispChild) { return WndAccChild(((CWnd*)(b)), varChild, ppdispChild); }
 	
-	internal static int cql(CFormView* b, int* pcountChildren) { *pcountChildren = ((int)(WndAccChildCount(((CWnd*)(b))))); return 0; }
+	internal static int cql(CFormView* b, int* pcountChildren) { *pcountChildren = (WndAccChildCount(((CWnd*)(b)))); return 0; }
 	
 	internal static void cqm() { }
 	
@@ -326,7 +326,7 @@ internal unsafe partial class Module1
 	/// box at 436 to 440. Comparing against this snapshot later shows which fields were edited; a
 	/// field added to cun needs a matching line here.
 	/// </summary>
-	internal static void cuz(CAdressePerFinDlg* b) { StringAssign(((CString*)((nint)b + 336) ), ((CString*)((nint)b + 332) )); StringAssign(((CString*)((nint)b + 344) ), ((CString*)((nint)b + 340) )); StringAssign(((CString*)((nint)b + 352) ), ((CString*)((nint)b + 348) )); StringAssign(((CString*)((nint)b + 360) ), ((CString*)((nint)b + 356) )); StringAssign(((CString*)((nint)b + 368) ), ((CString*)((nint)b + 364) )); StringAssign(((CString*)((nint)b + 376) ), ((CString*)((nint)b + 372) )); StringAssign(((CString*)((nint)b + 384) ), ((CString*)((nint)b + 380) )); *(((int*)((nint)b + 440) )) = ((int)((*(((int*)((nint)b + 436) ))))); StringAssign(((CString*)((nint)b + 392) ), ((CString*)((nint)b + 388) )); StringAssign(((CString*)((nint)b + 400) ), ((CString*)((nint)b + 396) )); StringAssign(((CString*)((nint)b + 408) ), ((CString*)((nint)b + 404) )); StringAssign(((CString*)((nint)b + 416) ), ((CString*)((nint)b + 412) )); StringAssign(((CString*)((nint)b + 424) ), ((CString*)((nint)b + 420) )); StringAssign(((CString*)((nint)b + 432) ), ((CString*)((nint)b + 428) )); }
+	internal static void cuz(CAdressePerFinDlg* b) { StringAssign(((CString*)((nint)b + 336) ), ((CString*)((nint)b + 332) )); StringAssign(((CString*)((nint)b + 344) ), ((CString*)((nint)b + 340) )); StringAssign(((CString*)((nint)b + 352) ), ((CString*)((nint)b + 348) )); StringAssign(((CString*)((nint)b + 360) ), ((CString*)((nint)b + 356) )); StringAssign(((CString*)((nint)b + 368) ), ((CString*)((nint)b + 364) )); StringAssign(((CString*)((nint)b + 376) ), ((CString*)((nint)b + 372) )); StringAssign(((CString*)((nint)b + 384) ), ((CString*)((nint)b + 380) )); *(((int*)((nint)b + 440) )) = (((*(((int*)((nint)b + 436) ))))); StringAssign(((CString*)((nint)b + 392) ), ((CString*)((nint)b + 388) )); StringAssign(((CString*)((nint)b + 400) ), ((CString*)((nint)b + 396) )); StringAssign(((CString*)((nint)b + 408) ), ((CString*)((nint)b + 404) )); StringAssign(((CString*)((nint)b + 416) ), ((CString*)((nint)b + 412) )); StringAssign(((CString*)((nint)b + 424) ), ((CString*)((nint)b + 420) )); StringAssign(((CString*)((nint)b + 432) ), ((CString*)((nint)b + 428) )); }
 	
 	/// <summary>
 	/// The pointer at offset 788 is checked for null before ShowWindow(..., 5), because the list may not
@@ -381,12 +381,12 @@ internal unsafe partial class Module1
 	/// Rebinds the grid to the current result collection without a list source. Nothing happens
 	/// when the utils object is not a CGXNetListUtilsBase.
 	/// </summary>
-	internal static void cvw(CProGridNetSource* b) { CGXNetListUtilsBase utilsBase = ((CGXNetListUtilsBase)((object)(GetListUtils(((de*)((nint)b + 20) ))))); if (utilsBase != null) { global::System.Collections.IList resultCollection = GetBoundList(((dj*)((nint)b + 12) )); SetGridDataSource(((CGXNetListGrid*)(utilsBase.Grid)), ((global::System.ComponentModel.IListSource)(null)), resultCollection); } }
+	internal static void cvw(CProGridNetSource* b) { CGXNetListUtilsBase utilsBase = ((CGXNetListUtilsBase)((object)(GetListUtils(((de*)((nint)b + 20) ))))); if (utilsBase != null) { global::System.Collections.IList resultCollection = GetBoundList(((dj*)((nint)b + 12) )); SetGridDataSource(((CGXNetListGrid*)(utilsBase.Grid)), (null), resultCollection); } }
 	
 	/// <summary>
 	/// Same as cvw, but the command's IListSource is passed as well.
 	/// </summary>
-	internal static void cwa(CProGridNetSourceDbCommand* b) { CGXNetListUtilsBase utilsBase = ((CGXNetListUtilsBase)((object)(GetListUtils(((de*)((nint)b + 20) ))))); if (utilsBase != null) { global::System.Collections.IList resultCollection = GetBoundList(((dj*)((nint)b + 12) )); SetGridDataSource(((CGXNetListGrid*)(utilsBase.Grid)), ((global::System.ComponentModel.IListSource)(GetResultTable(b))), resultCollection); } }
+	internal static void cwa(CProGridNetSourceDbCommand* b) { CGXNetListUtilsBase utilsBase = ((CGXNetListUtilsBase)((object)(GetListUtils(((de*)((nint)b + 20) ))))); if (utilsBase != null) { global::System.Collections.IList resultCollection = GetBoundList(((dj*)((nint)b + 12) )); SetGridDataSource(((CGXNetListGrid*)(utilsBase.Grid)), (GetResultTable(b)), resultCollection); } }
 	
 	internal static int cwc(CAdresseListe* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) { return ProFormViewCreate(((CProFormView*)(b)), lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext); }
 	

@@ -232,7 +232,7 @@ internal partial class Module1
 			}
 			else
 			{
-				result = SysAllocStringByteLen((void*)((void*)0), 0U);
+				result = SysAllocStringByteLen(((void*)0), 0U);
 			}
 		}
 		return result;
@@ -452,13 +452,13 @@ internal partial class Module1
 
 	public unsafe static void ExceptionPtr_Destroy(std.exception_ptr* b)
 	{
-		__ExceptionPtrDestroy((void*)b);
+		__ExceptionPtrDestroy(b);
 	}
 
 	[SpecialName]
 	public unsafe static std.exception_ptr* ExceptionPtr_Assign(std.exception_ptr* b, std.exception_ptr* _Rhs)
 	{
-		__ExceptionPtrCopy((void*)b, (void*)_Rhs);
+		__ExceptionPtrCopy(b, _Rhs);
 		return b;
 	}
 
@@ -765,7 +765,7 @@ internal partial class Module1
 			bool flag3 = !flag;
 			if (flag3)
 			{
-				Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, (void*)ptr);
+				Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -1167,7 +1167,7 @@ internal partial class Module1
 			bool flag3 = !flag;
 			if (flag3)
 			{
-				Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, (void*)ptr);
+				Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -1216,7 +1216,7 @@ internal partial class Module1
 				bool flag4 = !flag2;
 				if (flag4)
 				{
-					Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, (void*)ptr);
+					Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, ptr);
 				}
 			}
 			*(int*)((long)b + 880L) = (int)result;
@@ -1248,7 +1248,7 @@ internal partial class Module1
 					bool flag8 = !flag6;
 					if (flag8)
 					{
-						Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, (void*)ptr2);
+						Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, ptr2);
 					}
 				}
 				*(int*)((long)b + 884L) = (int)result;
@@ -1280,7 +1280,7 @@ internal partial class Module1
 						bool flag12 = !flag10;
 						if (flag12)
 						{
-							Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, (void*)ptr3);
+							Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, ptr3);
 						}
 					}
 					*(int*)((long)b + 900L) = (int)result;
@@ -1312,7 +1312,7 @@ internal partial class Module1
 							bool flag16 = !flag14;
 							if (flag16)
 							{
-								Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, (void*)ptr4);
+								Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, ptr4);
 							}
 						}
 						*(int*)((long)b + 948L) = (int)result;
@@ -1344,7 +1344,7 @@ internal partial class Module1
 								bool flag20 = !flag18;
 								if (flag20)
 								{
-									Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, (void*)ptr5);
+									Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, ptr5);
 								}
 							}
 							*(int*)((long)b + 956L) = (int)result;
@@ -1376,7 +1376,7 @@ internal partial class Module1
 									bool flag24 = !flag22;
 									if (flag24)
 									{
-										Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, (void*)ptr6);
+										Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, ptr6);
 									}
 								}
 								*(int*)((long)b + 964L) = (int)result;
@@ -1414,7 +1414,7 @@ internal partial class Module1
 			bool flag3 = !flag;
 			if (flag3)
 			{
-				Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, (void*)ptr);
+				Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, ptr);
 			}
 		}
 		return (CObject*)result;
@@ -1447,7 +1447,7 @@ internal partial class Module1
 			CDialogButtonView* ptr = (CDialogButtonView*)((long)b + 200L);
 			do
 			{
-				*(int*)ptr = (int)(*(int*)((long)num * 4L + (long)strNames));
+				*(int*)ptr = (*(int*)((long)num * 4L + (long)strNames));
 				num++;
 				ptr = (CDialogButtonView*)((long)ptr + 4L);
 			}

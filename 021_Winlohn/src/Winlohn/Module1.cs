@@ -74,7 +74,7 @@ internal static partial class Module1
         	// the query reads IstAlt as false. If no person row matches, FirstOrDefault yields
         	// false, so a missing row also counts as a new employee.
         	return (lNeuPerIdx > 0 && lNeuPerIdx != 1246576928) && ( Quanedex.Common.DbUtil.DatabaseHelper.SessionFactory.GetCurrentSession().CreateQuery("SELECT fper.IstAlt FROM Quanedex.Entities.Person fper where fper.Id=:id").SetParameter("id", lNeuPerIdx).List<bool>().FirstOrDefault()==false)
-                ? ( Int32 ) 1 : ( Int32 ) 0;
+                ? 1 : 0;
         }
         /// <summary>
         /// Returns 0 when the pension type rules out the given KV, RV or AV group and 1 otherwise.
@@ -141,7 +141,7 @@ internal static partial class Module1
         /// </summary>
         internal static void SetAktiveMitarbeiter(int bAktive)
         {
-        	bAktive = bAktive!=0?(int)1:(int)0;
+        	bAktive = bAktive!=0?1:0;
         	Quanedex.Common.DConfiguration.SysActiveEmployees = bAktive!=0;
         }
         internal static int IstAktiveMitarbeiter()
@@ -150,7 +150,7 @@ internal static partial class Module1
         }
         internal static void SetAktiveProjekte(int bAktive)
         {
-        	bAktive = bAktive!=0?(int)1:(int)0;
+        	bAktive = bAktive!=0?1:0;
         	Quanedex.Common.DConfiguration.SysActiveProjekte = bAktive!=0;
         }
         internal static int IstAktiveProjekte()
@@ -159,7 +159,7 @@ internal static partial class Module1
         }
         internal static void SetAktiveKrankenkasse(int bAktive)
         {
-        	bAktive = bAktive!=0?(int)1:(int)0;
+        	bAktive = bAktive!=0?1:0;
         	Quanedex.Common.DConfiguration.SysActiveKrankenkasse = bAktive!=0;
         }
         internal static int IstAktiveKrankenkasse()
@@ -421,7 +421,7 @@ internal static partial class Module1
             }
             catch
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)pView);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), pView);
                 throw;
             }
         }
@@ -773,7 +773,7 @@ internal static partial class Module1
 
                 // The flag is written straight to the fper table by SQL. Non-positive indexes
                 // never reach the database. Any non-zero bAlt is stored as true.
-                GetSession((hh*)&b->m_pMitarbeiterSet).CreateSQLQuery("UPDATE fper SET bAlt=:Alt WHERE idx=:personId").SetParameter("Alt", bAlt != 0).SetParameter("personId", lNeuPerIdx).ExecuteUpdate();
+                GetSession(&b->m_pMitarbeiterSet).CreateSQLQuery("UPDATE fper SET bAlt=:Alt WHERE idx=:personId").SetParameter("Alt", bAlt != 0).SetParameter("personId", lNeuPerIdx).ExecuteUpdate();
             }
         }
         internal static unsafe void izk(CPerStSVView* b, uint wParam, int lParam)
@@ -783,11 +783,11 @@ internal static partial class Module1
             // Tab 20 is shown on register 5. Every other lParam is passed through unchanged.
             if (lParam == 20)
             {
-            	ProViewRegisterSelectTab((CProViewRegister*)&(b->RegisterControl), 5);
+            	ProViewRegisterSelectTab(&(b->RegisterControl), 5);
             }
             else
             {
-            	ProViewRegisterSelectTab((CProViewRegister*)&(b->RegisterControl), lParam);
+            	ProViewRegisterSelectTab(&(b->RegisterControl), lParam);
             }
         }
         /// <summary>
@@ -995,7 +995,7 @@ internal static partial class Module1
             }
             catch
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)b);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), b);
                 throw;
             }
         }
@@ -1009,7 +1009,7 @@ internal static partial class Module1
         /// </summary>
         internal static unsafe void jai(CPerStSVTaetigkeitDlg* b, CDataExchange* pDX)
         {
-            DDX_Text(pDX, 0xcaa, (ap*)&b->m_strKommentar);
+            DDX_Text(pDX, 0xcaa, &b->m_strKommentar);
             DDX_Radio(pDX, 0xcac, &b->m_radErledigt);
             DDX_Control(pDX, 0xc9f, (CWnd*)&b->m_cbTAArt1CW);
             DDX_Control(pDX, 0xca0, (CWnd*)&b->m_cbTAArt2CW);
@@ -1031,11 +1031,11 @@ internal static partial class Module1
         {
             UpdateData((CWnd*)b, 1);
             // All five comparisons must hold for the result to be 0. A single changed box gives 1.
-            return b->m_lTAArt1Alt == GetCurSel((CProComboBoxNet*)&b->m_cbTAArt1CW)
-                && b->m_lTAArt2Alt == GetCurSel((CProComboBoxNet*)&b->m_cbTAArt2CW)
-                && b->m_lTAArt3Alt == GetCurSel((CProComboBoxNet*)&b->m_cbTAArt3CW)
-                && b->m_lTAArt4Alt == GetCurSel((CProComboBoxNet*)&b->m_cbTAArt4CW)
-                && b->m_lTAArt5Alt == GetCurSel((CProComboBoxNet*)&b->m_cbTAArt5CW) ? 0 : 1;
+            return b->m_lTAArt1Alt == GetCurSel(&b->m_cbTAArt1CW)
+                && b->m_lTAArt2Alt == GetCurSel(&b->m_cbTAArt2CW)
+                && b->m_lTAArt3Alt == GetCurSel(&b->m_cbTAArt3CW)
+                && b->m_lTAArt4Alt == GetCurSel(&b->m_cbTAArt4CW)
+                && b->m_lTAArt5Alt == GetCurSel(&b->m_cbTAArt5CW) ? 0 : 1;
         }
         /// <summary>
         /// Takes the snapshot that jap compares against, so call it after loading a record.
@@ -1043,13 +1043,13 @@ internal static partial class Module1
         /// </summary>
         internal static unsafe void jaq(CPerStSVTaetigkeitDlg* b)
         {
-            b->m_lTAArt1Alt = GetCurSel((CProComboBoxNet*)&b->m_cbTAArt1CW);
-            b->m_lTAArt2Alt = GetCurSel((CProComboBoxNet*)&b->m_cbTAArt2CW);
-            b->m_lTAArt3Alt = GetCurSel((CProComboBoxNet*)&b->m_cbTAArt3CW);
-            b->m_lTAArt4Alt = GetCurSel((CProComboBoxNet*)&b->m_cbTAArt4CW);
-            b->m_lTAArt5Alt = GetCurSel((CProComboBoxNet*)&b->m_cbTAArt5CW);
+            b->m_lTAArt1Alt = GetCurSel(&b->m_cbTAArt1CW);
+            b->m_lTAArt2Alt = GetCurSel(&b->m_cbTAArt2CW);
+            b->m_lTAArt3Alt = GetCurSel(&b->m_cbTAArt3CW);
+            b->m_lTAArt4Alt = GetCurSel(&b->m_cbTAArt4CW);
+            b->m_lTAArt5Alt = GetCurSel(&b->m_cbTAArt5CW);
             // The comment text is copied into m_strKommentarAlt along with the combo-box values.
-            StringAssign((ATL.ap*)&b->m_strKommentarAlt, (ATL.ap*)&b->m_strKommentar);
+            StringAssign(&b->m_strKommentarAlt, &b->m_strKommentar);
         }
         internal static unsafe void UpdateControl(CPerStSVTaetigkeitDlg* b, int iID)
         {
@@ -1065,7 +1065,7 @@ internal static partial class Module1
             // The parent's object is read at byte offset 828 as a 32-bit pointer, so this depends
             // on both the parent's memory layout and a 32-bit process. jaw reads the same slot, so
             // the two must stay in step.
-            CWnd* pListe = (CWnd*)*(int*)((byte*)FromHandle(GetParent((int)b->m_hWnd)) + 828);
+            CWnd* pListe = (CWnd*)*(int*)((byte*)FromHandle(GetParent(b->m_hWnd)) + 828);
             if (pListe != null)
             {
                 ShowWindow(pListe, 5);
@@ -1077,7 +1077,7 @@ internal static partial class Module1
         {
             // Same offset-828 read as in jav. Here 0 is passed where jav passes 5, so the two
             // handlers form a pair.
-            CWnd* pListe = (CWnd*)*(int*)((byte*)FromHandle(GetParent((int)b->m_hWnd)) + 828);
+            CWnd* pListe = (CWnd*)*(int*)((byte*)FromHandle(GetParent(b->m_hWnd)) + 828);
             if (pListe != null)
             {
                 ShowWindow(pListe, 0);
@@ -1090,34 +1090,34 @@ internal static partial class Module1
                 // boxes whose jhq result differs, so the one that matches is kept.
                 if (jhq((CWnd*)&b->m_cbTAArt1CW) != lParam)
                 {
-                    CancelEditCtrl((CProComboBoxNet*)&b->m_cbTAArt1CW);
+                    CancelEditCtrl(&b->m_cbTAArt1CW);
                 }
 
                 if (jhq((CWnd*)&b->m_cbTAArt2CW) != lParam)
                 {
-                    CancelEditCtrl((CProComboBoxNet*)&b->m_cbTAArt2CW);
+                    CancelEditCtrl(&b->m_cbTAArt2CW);
                 }
 
                 if (jhq((CWnd*)&b->m_cbTAArt3CW) != lParam)
                 {
-                    CancelEditCtrl((CProComboBoxNet*)&b->m_cbTAArt3CW);
+                    CancelEditCtrl(&b->m_cbTAArt3CW);
                 }
 
                 if (jhq((CWnd*)&b->m_cbTAArt4CW) != lParam)
                 {
-                    CancelEditCtrl((CProComboBoxNet*)&b->m_cbTAArt4CW);
+                    CancelEditCtrl(&b->m_cbTAArt4CW);
                 }
 
                 if (jhq((CWnd*)&b->m_cbTAArt5CW) != lParam)
                 {
-                    CancelEditCtrl((CProComboBoxNet*)&b->m_cbTAArt5CW);
+                    CancelEditCtrl(&b->m_cbTAArt5CW);
                 }
             }
             return 0;
         }
         internal static unsafe int jay(CPerStSVTaetigkeitDlg* b)
         {
-            return (int)b->m_pParentListe;
+            return b->m_pParentListe;
         }
         internal static unsafe int jba(CPerStSVTaetigkeitDlg* b, uint lReturn, int pszReturn)
         {
@@ -1198,7 +1198,7 @@ internal static partial class Module1
             }
             catch
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)pListe);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), pListe);
                 throw;
             }
         }
@@ -1215,13 +1215,13 @@ internal static partial class Module1
         {
             // The parent's object is read at byte offset 824 as a 32-bit pointer. This slot
             // differs from the 828 slot the dialog reads. jcg uses the same offset.
-            CPerStSVTaetigkeitDlg* p = (CPerStSVTaetigkeitDlg*)*(int*)((byte*)FromHandle(GetParent((int)b->m_hWnd)) + 824);
+            CPerStSVTaetigkeitDlg* p = (CPerStSVTaetigkeitDlg*)*(int*)((byte*)FromHandle(GetParent(b->m_hWnd)) + 824);
 
             if (p != null)
             {
                 // The message is forwarded only when the slot is set. This handler returns 1
                 // either way.
-                SendMessageW((int)p->m_hWnd, 0x2738, lReturn, pszReturn);
+                SendMessageW(p->m_hWnd, 0x2738, lReturn, pszReturn);
             }
 
             return 1;
@@ -1229,11 +1229,11 @@ internal static partial class Module1
         internal static unsafe int jcg(CPerStSVTaetigkeitListe* b, uint lReturn, int pszReturn)
         {
             // Same offset-824 lookup as jcf. Only the message number forwarded differs.
-            CPerStSVTaetigkeitDlg* p = (CPerStSVTaetigkeitDlg*)*(int*)((byte*)FromHandle(GetParent((int)b->m_hWnd)) + 824);
+            CPerStSVTaetigkeitDlg* p = (CPerStSVTaetigkeitDlg*)*(int*)((byte*)FromHandle(GetParent(b->m_hWnd)) + 824);
 
             if (p != null)
             {
-                SendMessageW((int)p->m_hWnd, 0x272a, lReturn, pszReturn);
+                SendMessageW(p->m_hWnd, 0x272a, lReturn, pszReturn);
             }
 
             return 1;
