@@ -70,8 +70,7 @@ internal partial class Module1
 	public static int HRESULT_FROM_WIN32(uint x)
 	{
 		uint num;
-		bool flag = (int)x <= 0;
-		if (flag)
+		if ((int)x <= 0)
 		{
 			num = x;
 		}
@@ -131,8 +130,7 @@ internal partial class Module1
 	/// </summary>
 	public static void AtlThrowImpl(int hr)
 	{
-		bool flag = hr == -2147024882;
-		if (flag)
+		if (hr == -2147024882)
 		{
 			Module1.AfxThrowMemoryException();
 		}
@@ -150,8 +148,7 @@ internal partial class Module1
 	public unsafe static int CComCriticalSection_Init(CComCriticalSection* b)
 	{
 		uint num = 0U;
-		bool flag = Module1.InitializeCriticalSectionEx((_RTL_CRITICAL_SECTION*)b, 0U, 0U) == 0;
-		if (flag)
+		if (Module1.InitializeCriticalSectionEx((_RTL_CRITICAL_SECTION*)b, 0U, 0U) == 0)
 		{
 			num = GetLastError();
 			bool flag2 = (int)num <= 0;
@@ -190,8 +187,7 @@ internal partial class Module1
 	/// </summary>
 	public unsafe static void CWin32Heap_Free(CWin32Heap* b, void* p)
 	{
-		bool flag = p != null;
-		if (flag)
+		if (p != null)
 		{
 			HeapFree(*(int*)((long)b + 4L), 0U, p);
 		}
@@ -207,8 +203,7 @@ internal partial class Module1
 	{
 		char* ptr = Module1.CComBSTR_Copy(src);
 		*(int*)b = (int)ptr;
-		bool flag = *(int*)src != 0 && ptr == null;
-		if (flag)
+		if (*(int*)src != 0 && ptr == null)
 		{
 			Module1.AtlThrowImpl(-2147024882);
 		}
@@ -248,8 +243,7 @@ internal partial class Module1
 	{
 		*(ushort*)b = 0;
 		int num = VariantCopy((tagVARIANT*)b, (tagVARIANT*)varSrc);
-		bool flag = num < 0;
-		if (flag)
+		if (num < 0)
 		{
 			*(ushort*)b = 10;
 			*(int*)((long)b + 8L) = num;
@@ -266,8 +260,7 @@ internal partial class Module1
 	public unsafe static void CComVariant_InternalCopy(CComVariant* b, tagVARIANT* pSrc)
 	{
 		int num = VariantCopy((tagVARIANT*)b, pSrc);
-		bool flag = num < 0;
-		if (flag)
+		if (num < 0)
 		{
 			*(ushort*)b = 10;
 			*(int*)((long)b + 8L) = num;
@@ -403,8 +396,7 @@ internal partial class Module1
 		}
 		else
 		{
-			bool flag2 = *(int*)pWinModule != 44;
-			if (flag2)
+			if (*(int*)pWinModule != 44)
 			{
 				result = -2147024809;
 			}
@@ -474,8 +466,7 @@ internal partial class Module1
 
 	public unsafe static void IteratorBase_Adopt(std._Iterator_base12* b, std._Container_base12* _Parent)
 	{
-		bool flag = _Parent != null;
-		if (flag)
+		if (_Parent != null)
 		{
 			*(int*)b = *(int*)_Parent;
 		}
@@ -515,8 +506,7 @@ internal partial class Module1
 	public unsafe static void CharArray_RemoveAll(gc* b)
 	{
 		void* m_pData = (void*)(*(int*)b);
-		bool flag = (uint)m_pData != 0U;
-		if (flag)
+		if ((uint)m_pData != 0U)
 		{
 			free(m_pData);
 			*(int*)b = 0;
@@ -748,8 +738,7 @@ internal partial class Module1
 		CAppParent* result;
 		try
 		{
-			bool flag2 = ptr != null;
-			if (flag2)
+			if (ptr != null)
 			{
 				result = Module1.ConstructAppParent(ptr);
 				flag = true;
@@ -762,8 +751,7 @@ internal partial class Module1
 		}
 		finally
 		{
-			bool flag3 = !flag;
-			if (flag3)
+			if (!flag)
 			{
 				Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, ptr);
 			}
@@ -794,8 +782,7 @@ internal partial class Module1
 		if (flag)
 		{
 			uint num2 = (uint)(*(int*)((long)b + 948L));
-			bool flag2 = num2 != 0U && Module1.dhx(num2) != 0;
-			if (flag2)
+			if (num2 != 0U && Module1.dhx(num2) != 0)
 			{
 				result = 0;
 				return result;
@@ -803,12 +790,10 @@ internal partial class Module1
 		}
 		else
 		{
-			bool flag3 = num == 3;
-			if (flag3)
+			if (num == 3)
 			{
 				uint num3 = (uint)(*(int*)((long)b + 956L));
-				bool flag4 = num3 != 0U && Module1.dlm(num3) != 0;
-				if (flag4)
+				if (num3 != 0U && Module1.dlm(num3) != 0)
 				{
 					result = 0;
 					return result;
@@ -816,12 +801,10 @@ internal partial class Module1
 			}
 			else
 			{
-				bool flag5 = num == 4;
-				if (flag5)
+				if (num == 4)
 				{
 					uint num4 = (uint)(*(int*)((long)b + 964L));
-					bool flag6 = num4 != 0U && Module1.dot(num4) != 0;
-					if (flag6)
+					if (num4 != 0U && Module1.dot(num4) != 0)
 					{
 						result = 0;
 						return result;
@@ -832,8 +815,7 @@ internal partial class Module1
 					// For tabs outside 2 to 4, the active index is also the table slot, so it must
 					// stay in the range the table was sized for.
 					uint num5 = (uint)(*(int*)(num * 4 + (long)b + 880L));
-					bool flag7 = num5 != 0U && Module1.cvq(num5) != 0;
-					if (flag7)
+					if (num5 != 0U && Module1.cvq(num5) != 0)
 					{
 						result = 0;
 						return result;
@@ -860,54 +842,45 @@ internal partial class Module1
 	/// </summary>
 	public unsafe static void CAppParent_HideView(CAppParent* b, int nNr)
 	{
-		bool flag = nNr == 2;
-		if (flag)
+		if (nNr == 2)
 		{
 			uint num6 = (uint)(*(int*)((long)b + 948L));
-			bool flag2 = num6 != 0U;
-			if (flag2)
+			if (num6 != 0U)
 			{
 				Module1.ShowWindow(num6, 0);
 			}
 			uint num7 = (uint)(*(int*)((long)b + 952L));
-			bool flag9 = num7 != 0U;
-			if (flag9)
+			if (num7 != 0U)
 			{
 				Module1.ShowWindow(num7, 0);
 			}
 		}
 		else
 		{
-			bool flag3 = nNr == 3;
-			if (flag3)
+			if (nNr == 3)
 			{
 				uint num = (uint)(*(int*)((long)b + 956L));
-				bool flag4 = num != 0U;
-				if (flag4)
+				if (num != 0U)
 				{
 					Module1.ShowWindow(num, 0);
 				}
 				uint num8 = (uint)(*(int*)((long)b + 960L));
-				bool flag10 = num8 != 0U;
-				if (flag10)
+				if (num8 != 0U)
 				{
 					Module1.ShowWindow(num8, 0);
 				}
 			}
 			else
 			{
-				bool flag5 = nNr == 4;
-				if (flag5)
+				if (nNr == 4)
 				{
 					uint num2 = (uint)(*(int*)((long)b + 964L));
-					bool flag6 = num2 != 0U;
-					if (flag6)
+					if (num2 != 0U)
 					{
 						Module1.ShowWindow(num2, 0);
 					}
 					uint num9 = (uint)(*(int*)((long)b + 968L));
-					bool flag11 = num9 != 0U;
-					if (flag11)
+					if (num9 != 0U)
 					{
 						Module1.ShowWindow(num9, 0);
 					}
@@ -915,14 +888,12 @@ internal partial class Module1
 				else
 				{
 					uint num3 = (uint)(*(int*)(nNr * 4 + (long)b + 880L));
-					bool flag7 = num3 != 0U;
-					if (flag7)
+					if (num3 != 0U)
 					{
 						Module1.ShowWindow(num3, 0);
 					}
 					uint num4 = (uint)(*(int*)((long)b + 944L));
-					bool flag8 = num4 != 0U;
-					if (flag8)
+					if (num4 != 0U)
 					{
 						Module1.ShowWindow(num4, 0);
 					}
@@ -945,36 +916,31 @@ internal partial class Module1
 		}
 		else
 		{
-			bool flag2 = lParam == 2;
-			if (flag2)
+			if (lParam == 2)
 			{
 				result = 1;
 			}
 			else
 			{
-				bool flag3 = lParam == 3;
-				if (flag3)
+				if (lParam == 3)
 				{
 					result = 2;
 				}
 				else
 				{
-					bool flag4 = lParam == 4;
-					if (flag4)
+					if (lParam == 4)
 					{
 						result = 3;
 					}
 					else
 					{
-						bool flag5 = lParam == 5;
-						if (flag5)
+						if (lParam == 5)
 						{
 							result = 4;
 						}
 						else
 						{
-							bool flag6 = lParam == 6;
-							if (flag6)
+							if (lParam == 6)
 							{
 								result = 5;
 							}
@@ -994,33 +960,27 @@ internal partial class Module1
 	{
 		int num = 0;
 		int num2 = *(int*)((long)b + 980L);
-		bool flag = num2 == 0;
-		if (flag)
+		if (num2 == 0)
 		{
 			num = 1;
 		}
-		bool flag2 = num2 == 1;
-		if (flag2)
+		if (num2 == 1)
 		{
 			num = 2;
 		}
-		bool flag3 = num2 == 2;
-		if (flag3)
+		if (num2 == 2)
 		{
 			num = 3;
 		}
-		bool flag4 = num2 == 3;
-		if (flag4)
+		if (num2 == 3)
 		{
 			num = 4;
 		}
-		bool flag5 = num2 == 4;
-		if (flag5)
+		if (num2 == 4)
 		{
 			num = 5;
 		}
-		bool flag6 = num2 == 5;
-		if (flag6)
+		if (num2 == 5)
 		{
 			num = 6;
 		}
@@ -1035,8 +995,7 @@ internal partial class Module1
 	public unsafe static void CAppParent_SwitchTo(CAppParent* b, int nNr)
 	{
 		int num = *(int*)((long)b + 980L);
-		bool flag = num != nNr;
-		if (flag)
+		if (num != nNr)
 		{
 			Module1.CAppParent_HideView(b, num);
 			Module1.cre(b, nNr);
@@ -1150,8 +1109,7 @@ internal partial class Module1
 		CAppView* result;
 		try
 		{
-			bool flag2 = ptr != null;
-			if (flag2)
+			if (ptr != null)
 			{
 				result = Module1.ConstructAppView(ptr);
 				flag = true;
@@ -1164,8 +1122,7 @@ internal partial class Module1
 		}
 		finally
 		{
-			bool flag3 = !flag;
-			if (flag3)
+			if (!flag)
 			{
 				Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, ptr);
 			}
@@ -1191,16 +1148,14 @@ internal partial class Module1
 	/// </summary>
 	public unsafe static int CAppView_CreateDialog(CAppView* b, int nNr)
 	{
-		bool flag = nNr == 0;
-		if (flag)
+		if (nNr == 0)
 		{
 			CDlgBeschaeftigung* ptr = (CDlgBeschaeftigung*)Module1.@new(2144U);
 			bool flag2 = false;
 			CDlgBeschaeftigung* result;
 			try
 			{
-				bool flag3 = ptr != null;
-				if (flag3)
+				if (ptr != null)
 				{
 					result = Module1.ConstructDlgBeschaeftigung(ptr);
 					flag2 = true;
@@ -1213,8 +1168,7 @@ internal partial class Module1
 			}
 			finally
 			{
-				bool flag4 = !flag2;
-				if (flag4)
+				if (!flag2)
 				{
 					Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, ptr);
 				}
@@ -1223,16 +1177,14 @@ internal partial class Module1
 		}
 		else
 		{
-			bool flag5 = nNr == 1;
-			if (flag5)
+			if (nNr == 1)
 			{
 				CDlgSchwankendesAE* ptr2 = (CDlgSchwankendesAE*)Module1.@new(2632U);
 				bool flag6 = false;
 				CDlgSchwankendesAE* result;
 				try
 				{
-					bool flag7 = ptr2 != null;
-					if (flag7)
+					if (ptr2 != null)
 					{
 						result = Module1.ConstructDlgSchwankendesAE(ptr2);
 						flag6 = true;
@@ -1245,8 +1197,7 @@ internal partial class Module1
 				}
 				finally
 				{
-					bool flag8 = !flag6;
-					if (flag8)
+					if (!flag6)
 					{
 						Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, ptr2);
 					}
@@ -1255,16 +1206,14 @@ internal partial class Module1
 			}
 			else
 			{
-				bool flag9 = nNr == 5;
-				if (flag9)
+				if (nNr == 5)
 				{
 					CDlgErgebnis* ptr3 = (CDlgErgebnis*)Module1.@new(536U);
 					bool flag10 = false;
 					CDlgErgebnis* result;
 					try
 					{
-						bool flag11 = ptr3 != null;
-						if (flag11)
+						if (ptr3 != null)
 						{
 							result = Module1.ConstructDlgErgebnis(ptr3);
 							flag10 = true;
@@ -1277,8 +1226,7 @@ internal partial class Module1
 					}
 					finally
 					{
-						bool flag12 = !flag10;
-						if (flag12)
+						if (!flag10)
 						{
 							Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, ptr3);
 						}
@@ -1287,16 +1235,14 @@ internal partial class Module1
 				}
 				else
 				{
-					bool flag13 = nNr == 2;
-					if (flag13)
+					if (nNr == 2)
 					{
 						CDlgWeitereBeschaeftigung* ptr4 = (CDlgWeitereBeschaeftigung*)Module1.@new(1832U);
 						bool flag14 = false;
 						CDlgWeitereBeschaeftigung* result;
 						try
 						{
-							bool flag15 = ptr4 != null;
-							if (flag15)
+							if (ptr4 != null)
 							{
 								result = Module1.ConstructDlgWeitereBeschaeftigung(ptr4);
 								flag14 = true;
@@ -1309,8 +1255,7 @@ internal partial class Module1
 						}
 						finally
 						{
-							bool flag16 = !flag14;
-							if (flag16)
+							if (!flag14)
 							{
 								Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, ptr4);
 							}
@@ -1319,16 +1264,14 @@ internal partial class Module1
 					}
 					else
 					{
-						bool flag17 = nNr == 3;
-						if (flag17)
+						if (nNr == 3)
 						{
 							CDlgUeberschreiten* ptr5 = (CDlgUeberschreiten*)Module1.@new(984U);
 							bool flag18 = false;
 							CDlgUeberschreiten* result;
 							try
 							{
-								bool flag19 = ptr5 != null;
-								if (flag19)
+								if (ptr5 != null)
 								{
 									result = Module1.ConstructDlgUeberschreiten(ptr5);
 									flag18 = true;
@@ -1341,8 +1284,7 @@ internal partial class Module1
 							}
 							finally
 							{
-								bool flag20 = !flag18;
-								if (flag20)
+								if (!flag18)
 								{
 									Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, ptr5);
 								}
@@ -1351,16 +1293,14 @@ internal partial class Module1
 						}
 						else
 						{
-							bool flag21 = nNr == 4;
-							if (flag21)
+							if (nNr == 4)
 							{
 								CDlgArbeitstage* ptr6 = (CDlgArbeitstage*)Module1.@new(2744U);
 								bool flag22 = false;
 								CDlgArbeitstage* result;
 								try
 								{
-									bool flag23 = ptr6 != null;
-									if (flag23)
+									if (ptr6 != null)
 									{
 										result = Module1.ConstructDlgArbeitstage(ptr6);
 										flag22 = true;
@@ -1373,8 +1313,7 @@ internal partial class Module1
 								}
 								finally
 								{
-									bool flag24 = !flag22;
-									if (flag24)
+									if (!flag22)
 									{
 										Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, ptr6);
 									}
@@ -1397,8 +1336,7 @@ internal partial class Module1
 		CDialogButtonView* result;
 		try
 		{
-			bool flag2 = ptr != null;
-			if (flag2)
+			if (ptr != null)
 			{
 				result = Module1.ConstructDialogButtonView(ptr);
 				flag = true;
@@ -1411,8 +1349,7 @@ internal partial class Module1
 		}
 		finally
 		{
-			bool flag3 = !flag;
-			if (flag3)
+			if (!flag)
 			{
 				Module1.___CxxCallUnwindDelDtor(&Module1.OperatorDelete, ptr);
 			}
@@ -1441,8 +1378,7 @@ internal partial class Module1
 		*(int*)((long)b + 192L) = nAnz;
 		*(int*)((long)b + 196L) = nAktiv;
 		int num = 0;
-		bool flag = 0 < nAnz;
-		if (flag)
+		if (0 < nAnz)
 		{
 			CDialogButtonView* ptr = (CDialogButtonView*)((long)b + 200L);
 			do
@@ -1554,8 +1490,7 @@ internal partial class Module1
 	public unsafe static void CDlgBasis_ApplyResource(CDlgBasis* b)
 	{
 		uint num = (uint)(*(int*)((long)b + 332L));
-		bool flag = num != 0U;
-		if (flag)
+		if (num != 0U)
 		{
 			Module1.dzu((CProFormView*)b, (int)num);
 		}
@@ -1567,8 +1502,7 @@ internal partial class Module1
 	/// </summary>
 	public unsafe static void CDlgBasis_Activate(CDlgBasis* b)
 	{
-		bool flag = Module1.bgr != 0;
-		if (flag)
+		if (Module1.bgr != 0)
 		{
 			Module1.CDlgBasis_ApplyResource(b);
 		}
