@@ -1054,13 +1054,13 @@ using Quanedex.TempClasses;
             case 4:
                 break;
             case 5:
-                num = ((qjd(*(int*)((byte*)b + 1224)) == 0) ? 1 : 0);
+                num = ((OffDienstDlg_Validate(*(int*)((byte*)b + 1224)) == 0) ? 1 : 0);
                 break;
             case 6:
                 num = ((qny(*(int*)((byte*)b + 1248)) == 0) ? 1 : 0);
                 break;
             case 7:
-                num = ((qlc(*(int*)((byte*)b + 1252)) == 0) ? 1 : 0);
+                num = ((EZ_BBGDlg_Validate(*(int*)((byte*)b + 1252)) == 0) ? 1 : 0);
                 break;
             case 8:
                 num = ((qmj(*(int*)((byte*)b + 1260)) == 0) ? 1 : 0);
@@ -1069,7 +1069,7 @@ using Quanedex.TempClasses;
                 num = ((qqn(*(int*)((byte*)b + 1264)) == 0) ? 1 : 0);
                 break;
             case 10:
-                num = ((qlc(*(int*)((byte*)b + 1256)) == 0) ? 1 : 0);
+                num = ((EZ_BBGDlg_Validate(*(int*)((byte*)b + 1256)) == 0) ? 1 : 0);
                 break;
             case 11:
                 break;

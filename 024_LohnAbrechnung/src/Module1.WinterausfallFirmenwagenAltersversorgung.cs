@@ -954,8 +954,8 @@ internal partial class Module1
 
     internal static unsafe int OffDienstDlg_OnLoadRow(COffDienstDlg* dialog, uint wParam, int lParam)
     {
-        // When qjd returns 0 the row in lParam is not loaded and 0 is returned.
-        if (qjd(dialog) == 0)
+        // When OffDienstDlg_Validate returns 0 the row in lParam is not loaded and 0 is returned.
+        if (OffDienstDlg_Validate(dialog) == 0)
         {
             return 0;
         }
@@ -1130,8 +1130,8 @@ internal partial class Module1
 
     internal static unsafe int EZ_BBGDlg_OnLoadRow(CEZ_BBGDlg* dialog, uint wParam, int lParam)
     {
-        // When qlc returns 0 the row is not loaded and 0 is returned.
-        if (qlc(dialog) == 0)
+        // When EZ_BBGDlg_Validate returns 0 the row is not loaded and 0 is returned.
+        if (EZ_BBGDlg_Validate(dialog) == 0)
         {
             return 0;
         }

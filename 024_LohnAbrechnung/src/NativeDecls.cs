@@ -496,11 +496,9 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static int qti(int b) => 0;
 	internal static int qvy(int b) => 0;
 	internal static int sbm(int b) => 0;
-	// the public-service and one-off payment dialogs' checks are their Validate, called here by their scrambled names
-	internal static int qjd(COffDienstDlg* b) => OffDienstDlg_Validate(b);
-	internal static int qjd(int b) => qjd((COffDienstDlg*)b);
-	internal static int qlc(CEZ_BBGDlg* b) => EZ_BBGDlg_Validate(b);
-	internal static int qlc(int b) => qlc((CEZ_BBGDlg*)b);
+	// the public-service and one-off payment dialogs' checks are their Validate, here on the page's window as its 32-bit pointer
+	internal static int OffDienstDlg_Validate(int b) => OffDienstDlg_Validate((COffDienstDlg*)b);
+	internal static int EZ_BBGDlg_Validate(int b) => EZ_BBGDlg_Validate((CEZ_BBGDlg*)b);
 
 	// CCmdTarget::BeginWaitCursor and EndWaitCursor: no cursor is shown here
 	internal static void BeginWaitCursor(CCmdTarget* b) { }
