@@ -21,7 +21,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void* olx(global::Firmenwagen* pThis, uint flags)
     {
-        sip(&pThis->FirmenwagenColl);
+        ObListRemoveAll(&pThis->FirmenwagenColl);
         if (((byte)flags & 1u) != 0u)
         {
             delete(pThis, 296u);
@@ -34,7 +34,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void* oly(global::Empfaenger* pThis, uint flags)
     {
-        omg(pThis);
+        DestroyEmpfaenger(pThis);
         if (((byte)flags & 1u) != 0u)
         {
             delete(pThis, 128u);
@@ -47,7 +47,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void* olz(global::Fehlzeit* pThis, uint flags)
     {
-        omh(pThis);
+        DestroyFehlzeit(pThis);
         if (((byte)flags & 1u) != 0u)
         {
             delete(pThis, 176u);
@@ -93,7 +93,7 @@ internal unsafe partial class Module1
 
     internal static void omf(global::Firmenwagen* pThis)
     {
-        sip(&pThis->FirmenwagenColl);
+        ObListRemoveAll(&pThis->FirmenwagenColl);
     }
 
     internal static void omi(global::FZ_Freibetrag* pThis)
@@ -166,19 +166,19 @@ internal unsafe partial class Module1
 
     internal static global::Firmenwagen* omv(global::Firmenwagen* pThis)
     {
-        sho(&pThis->FirmenwagenColl);
+        ConstructObList(&pThis->FirmenwagenColl);
         return pThis;
     }
 
     internal static global::Altersversorgung* omx(global::Altersversorgung* pThis)
     {
-        sho(&pThis->AltersversorgungColl);
+        ConstructObList(&pThis->AltersversorgungColl);
         return pThis;
     }
 
     internal static global::Einmalzahlung* ona(global::Einmalzahlung* pThis)
     {
-        sho(&pThis->EinmalzahlungColl);
+        ConstructObList(&pThis->EinmalzahlungColl);
         return pThis;
     }
 

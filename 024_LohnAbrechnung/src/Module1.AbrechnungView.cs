@@ -1277,7 +1277,7 @@ using Quanedex.TempClasses;
 
         internal unsafe static hh* mcx(hh* b, hh* r)
         {
-            List<string> value = mcw(r);
+            List<string> value = GetStringList(r);
             IntPtr value2 = new IntPtr(*(int*)b);
             GCHandle gchandle = (GCHandle)value2;
             // The handle's target is replaced with a new list built from r.

@@ -409,7 +409,7 @@ internal partial class Module1
 			nCheck = 0;
 		}
 		value = nCheck;
-		snn(GetDlgItem((CWnd*)b, 16112), value);
+		SetCheck(GetDlgItem((CWnd*)b, 16112), value);
 	}
 
 	internal unsafe static int qow(CEZ_EinmalzahlungListe* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)

@@ -87,8 +87,8 @@ internal partial class Module1
             // The two ints at entry offsets 80 and 84 are passed on with all ten control ids of
             // this row.
             okm(dialog, *(int*)(entry + 80), *(int*)(entry + 84), ids[0], ids[1], ids[2], ids[3], ids[4], ids[5], ids[6], ids[7], ids[8], ids[9]);
-            oks(dialog, ids[0], GetString((ATL.ba*)(rowData + 4)));
-            oks(dialog, ids[1], GetString((ATL.ba*)(rowData + 8)));
+            SetDlgItemText(dialog, ids[0], GetString((ATL.ba*)(rowData + 4)));
+            SetDlgItemText(dialog, ids[1], GetString((ATL.ba*)(rowData + 8)));
             // Each list node holds the next node at its start and the entry pointer at offset 8.
             position = *(__POSITION**)position;
             number = number + 1;
@@ -145,7 +145,7 @@ internal partial class Module1
     {
         okl(dialog);
         for (int row = 0; row < SchnellRowCount; row++)
-            oks(dialog, SchnellRowControls[row][8], CurrencyString(*(double*)(SchnellRow(dialog, row) + 24)));
+            SetDlgItemText(dialog, SchnellRowControls[row][8], CurrencyString(*(double*)(SchnellRow(dialog, row) + 24)));
     }
 
     internal static unsafe void okq(CEasySchnellDlg* dialog)

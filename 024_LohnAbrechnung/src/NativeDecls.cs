@@ -371,15 +371,15 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static CUmlageBauDlg* ConstructUmlageBauDlg(CUmlageBauDlg* b) => b;
 	internal static CUmlageBauListe* ConstructUmlageBauListe(CUmlageBauListe* b) => b;
 	internal static void sjn(CDaoRecordset* b) { }
-	internal static void omg(Empfaenger* b) { }
-	internal static void omh(Fehlzeit* b) { }
+	internal static void DestroyEmpfaenger(Empfaenger* b) { }
+	internal static void DestroyFehlzeit(Fehlzeit* b) { }
 	internal static void sjr(CDaoRecordset* b) { }
 
 	// lists: CPtrList(nBlockSize) and RemoveAll start and leave the list empty; CObList likewise
 	internal static void ConstructPtrList(CPtrList* b, int nBlockSize) => *b = default;
 	internal static void PtrListRemoveAll(CPtrList* b) => *b = default;
-	internal static void sho(CObList* b) { }
-	internal static void sip(CObList* b) { }
+	internal static void ConstructObList(CObList* b) { }
+	internal static void ObListRemoveAll(CObList* b) { }
 
 	// CUIntArray/CDWordArray::SetAtGrow: no array storage is kept here
 	internal static void SetAtGrow(CUIntArray* b, int nIndex, uint newElement) { }
@@ -387,7 +387,7 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 
 	// managed objects held by the native view (gcroot handles): its database session, a list of strings (copied)
 	internal static NHibernate.ISession GetSession(hg* b) => (NHibernate.ISession)GcRootTarget(b);
-	internal static System.Collections.Generic.List<string> mcw(hh* b) => new System.Collections.Generic.List<string>((System.Collections.Generic.List<string>)GcRootTarget(b));
+	internal static System.Collections.Generic.List<string> GetStringList(hh* b) => new System.Collections.Generic.List<string>((System.Collections.Generic.List<string>)GcRootTarget(b));
 
 	/// <summary>The company the program works on (set by the native start of the module).</summary>
 	internal static int g_lIdxFirma;
@@ -432,14 +432,14 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static int soo(CProFormView* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) => CreateWnd((CWnd*)b, pParentWnd);
 	internal static void sqq(CWnd* b, uint nSBCode, uint nPos, CScrollBar* pScrollBar) { }
 	internal static void srq(CProGridNetListControl* b) { }
-	internal static void snn(CWnd* b, int nCheck) { }
+	internal static void SetCheck(CWnd* b, int nCheck) { }
 	internal static void qre(CEZ_MaerzklauselDlg* b, CWnd* pWnd, int bFlag) { }
 
 	// the quick-entry dialog's rows
 	internal static void okl(CEasySchnellDlg* b) { }
 	internal static void okm(CEasySchnellDlg* b, int nArt, int nTyp, int id1, int id2, int id3, int id4, int id5, int id6, int id7, int id8, int id9, int id10) { }
 	internal static void okn(CEasySchnellDlg* b) { }
-	internal static void oks(CEasySchnellDlg* b, int nID, char* lpszString) { }
+	internal static void SetDlgItemText(CEasySchnellDlg* b, int nID, char* lpszString) { }
 
 	// the payroll run and its dialog (calculation, storing, the dialog's own handlers)
 	internal static int omm(CAbrechnung* b, int gfir_idx, int lObjektArt, int xxx_idx, int lMonat, int lJahr, int lKMonat, int lKJahr, int lKNr, int bStamm) => 0;
