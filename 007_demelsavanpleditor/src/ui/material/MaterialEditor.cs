@@ -267,7 +267,7 @@ namespace de.melsavan.pleditor.ui.material
             // Second row: BOTH fill, NORTHEAST anchor, and weighty 1.0, so the table takes all
             // remaining height.
             gridBagConstraints.fill = global::java.awt.GridBagConstraints.BOTH;
-            gridBagConstraints.anchor = 12;
+            gridBagConstraints.anchor = global::java.awt.GridBagConstraints.NORTHEAST;
             gridBagConstraints.weightx = 1.0;
             gridBagConstraints.gridy++;
             gridBagConstraints.weighty = 1.0;

@@ -145,7 +145,7 @@ namespace de.melsavan.pleditor.ui.settings
 			gridBagConstraints.insets.left = 10;
 			gridBagConstraints.insets.top = 10;
 			// 21 is GridBagConstraints.LINE_START and fill 2 is HORIZONTAL.
-			gridBagConstraints.anchor = 21;
+			gridBagConstraints.anchor = GridBagConstraints.LINE_START;
 			gridBagConstraints.gridx = 1;
 			gridBagConstraints.gridy = 1;
 			gridBagConstraints.fill = GridBagConstraints.HORIZONTAL;
@@ -208,7 +208,7 @@ namespace de.melsavan.pleditor.ui.settings
 			gridBagConstraints.gridx = 1;
 			gridBagConstraints.gridy++;
 			gridBagConstraints.fill = GridBagConstraints.NONE;
-			gridBagConstraints.anchor = 13;
+			gridBagConstraints.anchor = GridBagConstraints.EAST;
 			// The button row has no right inset so that it sits against the reset button, and the
 			// next cell restores 10.
 			gridBagConstraints.insets.right = 0;

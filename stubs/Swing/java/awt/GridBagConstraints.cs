@@ -11,8 +11,11 @@ namespace java.awt
 		public const int VERTICAL = 3;
 		public const int CENTER = 10;
 		public const int NORTH = 11;
+		public const int NORTHEAST = 12;
+		public const int EAST = 13;
 		public const int WEST = 17;
 		public const int NORTHWEST = 18;
+		public const int LINE_START = 21;
 
 		public int gridx = RELATIVE;
 		public int gridy = RELATIVE;
