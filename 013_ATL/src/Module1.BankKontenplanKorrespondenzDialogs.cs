@@ -220,7 +220,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void FirmaBankDlg_DoDataExchange(CFirmaBankDlg* self, CDataExchange* pDX)
 	{
-		cop((CProDialogView*)self, pDX);
+		ProDialogView_DoDataExchange((CProDialogView*)self, pDX);
 		DDX_Control(pDX, 2243, (CWnd*)((nint)self + 408));
 		CFirmaBankDlg* bankName = (CFirmaBankDlg*)((nint)self + 628);
 		DDX_Text(pDX, 1014, (an*)bankName);
@@ -739,7 +739,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe int cio(void* cookie)
+	internal static unsafe int DoNothing(void* cookie)
 	{
 		GC.KeepAlive(int.MaxValue);
 		return 0;
@@ -747,7 +747,7 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool cir()
+	internal static bool NeedsInitialization()
 	{
 		int result;
 		// True when the module must initialize, either because one part is needed and not yet done
@@ -820,13 +820,13 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal static void cji()
+	internal static void UninitializeAppDomain()
 	{
 		_app_exit_callback();
 	}
 
 	[SecurityCritical]
-	internal static unsafe int cjj(void* cookie)
+	internal static unsafe int UninitializeDefaultDomain(void* cookie)
 	{
 		// Native exit callbacks run before the state flags are cleared, and _cexit only when biw
 		// shows the native runtime was started here.
@@ -855,7 +855,7 @@ internal partial class Module1
 			// Decrement bit and note whether this was the last user; the per-domain exit callbacks
 			// run either way, the shared cleanup only for the last.
 			bool flag = Interlocked.Decrement(ref bit) == 0;
-			cji();
+			UninitializeAppDomain();
 			if (flag)
 			{
 				cjk();
@@ -872,7 +872,7 @@ internal partial class Module1
 		{
 			// Same last-user rule as DomainUnload; this path runs only while reporting a load failure.
 			bool lastUser = Interlocked.Decrement(ref bit) == 0;
-			cji();
+			UninitializeAppDomain();
 			if (lastUser)
 			{
 				cjk();
@@ -996,7 +996,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe System.ValueType cjv()
+	internal static unsafe System.ValueType GetLockObjectHandle()
 	{
 		// Null when no handle has been stored.
 		if (bjl != null)
@@ -1009,9 +1009,9 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void cjw(object value)
+	internal static unsafe void SetLockObject(object value)
 	{
 		bjl = 0;
-		cjx(value);
+		StoreLockObject(value);
 	}
 }

@@ -104,8 +104,8 @@ internal partial class Module1
         return (((int)nAlign + n - 1) & ~((int)nAlign - 1));
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cas(CProGridDataSource* b, ATL.an* name) {
-        object value = car(b, name);
+    internal static unsafe bool GridDataSource_IsDataEmpty(CProGridDataSource* b, ATL.an* name) {
+        object value = GridDataSource_GetData(b, name);
         if (value == null)
             return true;
         object defaultValue = (value.GetType() == typeof(string)) ? string.Empty : Activator.CreateInstance(value.GetType());
@@ -128,8 +128,8 @@ internal partial class Module1
     internal static unsafe object CreateSourceElement(CProGridNetSource* b) {
         return GetSourceUtils((ba*)((byte*)b + 8)).CreateElement();
     }
-    internal static unsafe System.Collections.IList cax(CProGridNetSource* b, [MarshalAs(UnmanagedType.U1)] bool restoreOldElement) {
-        return cax(b, (System.Collections.Generic.List<CProGridNetSourceSortInfo>)null, restoreOldElement);
+    internal static unsafe System.Collections.IList GridNetSource_Load(CProGridNetSource* b, [MarshalAs(UnmanagedType.U1)] bool restoreOldElement) {
+        return GridNetSource_Load(b, (System.Collections.Generic.List<CProGridNetSourceSortInfo>)null, restoreOldElement);
     }
     internal static ETSLayoutMgr.layResizeMode CombineResizeModes(ETSLayoutMgr.layResizeMode m1, ETSLayoutMgr.layResizeMode m2) {
         return m1 | m2;

@@ -529,7 +529,7 @@ internal partial class Module1
     }
     internal static unsafe void SetActiveTab(CDllMainView* b, int lTab)
     {
-        cld((CProViewRegister*)((nint)b + 608) /* m_cProViewRegister */, lTab);
+        ProViewRegister_SetActiveTab((CProViewRegister*)((nint)b + 608) /* m_cProViewRegister */, lTab);
     }
     internal static unsafe void SetInitialized(CDllMainView* b)
     {
@@ -541,8 +541,8 @@ internal partial class Module1
     internal static unsafe void SetTabsEnabled(CDllMainView* b, int bEnable)
     {
         var proView = (CDllMainView*)((nint)b + 608) /* m_cProViewRegister */;
-        clc((CProViewRegister*)proView, 1, bEnable);
-        clc((CProViewRegister*)proView, 2, bEnable);
+        ProViewRegister_EnableTab((CProViewRegister*)proView, 1, bEnable);
+        ProViewRegister_EnableTab((CProViewRegister*)proView, 2, bEnable);
     }
     internal static unsafe void SetCurrentIndex(CDllMainView* b, int lIdx)
     {
@@ -550,7 +550,7 @@ internal partial class Module1
     }
     internal static unsafe void SetFunctionTabEnabled(CDllMainView* b, int bEnable)
     {
-        clb((CProViewFktLaschen*)((nint)b + 208) /* m_cFktRegister */, 1, bEnable);
+        ProViewFktLaschen_EnableTab((CProViewFktLaschen*)((nint)b + 208) /* m_cFktRegister */, 1, bEnable);
     }
     /// <summary>
     /// The active pane key is read from the int array at offset 808, indexed by m_ActKey. For
@@ -572,12 +572,12 @@ internal partial class Module1
         switch (*(int*)(*(int*)((nint)b + 800) /* m_ActKey */ * 4 + (nint)b + 808) /* m_DataListPane */)
         {
             case 1:
-                parent = cls((CProMainView*)b, 2);
+                parent = ProMainView_GetListView((CProMainView*)b, 2);
                 if (parent != null)
                 {
                     ckz((CWnd*)parent, 0 != 0);
                 }
-                parent2 = cls((CProMainView*)b, 3);
+                parent2 = ProMainView_GetListView((CProMainView*)b, 3);
                 if (parent2 != null)
                 {
                     ckz((CWnd*)parent2, 0 != 0);
@@ -585,12 +585,12 @@ internal partial class Module1
                 ProDrawMainView((CWnd*)b, 1, 262);
                 break;
             case 2:
-                parent3 = cls((CProMainView*)b, 1);
+                parent3 = ProMainView_GetListView((CProMainView*)b, 1);
                 if (parent3 != null)
                 {
                     ckz((CWnd*)parent3, 0 != 0);
                 }
-                parent4 = cls((CProMainView*)b, 3);
+                parent4 = ProMainView_GetListView((CProMainView*)b, 3);
                 if (parent4 != null)
                 {
                     ckz((CWnd*)parent4, 0 != 0);
@@ -598,12 +598,12 @@ internal partial class Module1
                 ProDrawMainView((CWnd*)b, 1, 262);
                 break;
             case 3:
-                parent5 = cls((CProMainView*)b, 1);
+                parent5 = ProMainView_GetListView((CProMainView*)b, 1);
                 if (parent5 != null)
                 {
                     ckz((CWnd*)parent5, 0 != 0);
                 }
-                parent6 = cls((CProMainView*)b, 2);
+                parent6 = ProMainView_GetListView((CProMainView*)b, 2);
                 if (parent6 != null)
                 {
                     ckz((CWnd*)parent6, 0 != 0);
@@ -611,17 +611,17 @@ internal partial class Module1
                 ProDrawMainView((CWnd*)b, 1, 262);
                 break;
             case 21:
-                parent7 = cls((CProMainView*)b, 1);
+                parent7 = ProMainView_GetListView((CProMainView*)b, 1);
                 if (parent7 != null)
                 {
                     ckz((CWnd*)parent7, 0 != 0);
                 }
-                parent8 = cls((CProMainView*)b, 2);
+                parent8 = ProMainView_GetListView((CProMainView*)b, 2);
                 if (parent8 != null)
                 {
                     ckz((CWnd*)parent8, 0 != 0);
                 }
-                parent9 = cls((CProMainView*)b, 3);
+                parent9 = ProMainView_GetListView((CProMainView*)b, 3);
                 if (parent9 != null)
                 {
                     ckz((CWnd*)parent9, 0 != 0);
@@ -633,7 +633,7 @@ internal partial class Module1
                 break;
         }
         // Runs for every key, including ones the switch ignores.
-        pDialogView = cli((CProMainView*)b, *(int*)(*(int*)((nint)b + 800) /* m_ActKey */ * 4 + (nint)b + 808) /* m_DataListPane */);
+        pDialogView = ProMainView_GetDialogView((CProMainView*)b, *(int*)(*(int*)((nint)b + 800) /* m_ActKey */ * 4 + (nint)b + 808) /* m_DataListPane */);
         if (pDialogView != null)
         {
             cky(pDialogView, 0 != 0);
@@ -645,11 +645,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe Quanedex.Entities.Firma ResetAndGetFirma(CDllMainView* b)
     {
-        Quanedex.Entities.Firma firma = FirmaDlg_GetFirma((CFirmaDlg*)cli((CProMainView*)b, 1));
-        CProListView* parent = cls((CProMainView*)b, 1);
-        var addressDialog = cli((CProMainView*)b, 1);
-        CProListView* parent2 = cls((CProMainView*)b, 2);
-        var bankingDialog = cli((CProMainView*)b, 2);
+        Quanedex.Entities.Firma firma = FirmaDlg_GetFirma((CFirmaDlg*)ProMainView_GetDialogView((CProMainView*)b, 1));
+        CProListView* parent = ProMainView_GetListView((CProMainView*)b, 1);
+        var addressDialog = ProMainView_GetDialogView((CProMainView*)b, 1);
+        CProListView* parent2 = ProMainView_GetListView((CProMainView*)b, 2);
+        var bankingDialog = ProMainView_GetDialogView((CProMainView*)b, 2);
         ckw((CProMainView*)b, 1, lCuri: 0);
         ckv((CProMainView*)b, 1, lCuri: 0);
         ckw((CProMainView*)b, 2, lCuri: 0);
@@ -689,7 +689,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void RefreshFirmaDialog(CDllMainView* b)
     {
-        var pDialogView = (CFirmaDlg*)cli((CProMainView*)b, 1);
+        var pDialogView = (CFirmaDlg*)ProMainView_GetDialogView((CProMainView*)b, 1);
         if (pDialogView != null)
         {
             _ = SendMessageW((HWND__*)*(int*)((nint)pDialogView + 32) /* m_hWnd */, 10040u, uint.MaxValue, *(int*)((nint)b + 892) /* g_lFirmaIdx */);

@@ -438,7 +438,7 @@ internal unsafe partial class Module1
         // with 16-byte elements, any count above 268435455 takes this branch.
         if (uint.MaxValue / _Sz < _Count)
         {
-            cks();
+            ThrowBadAlloc();
         }
         uint size = _Count * _Sz;
         // Only blocks of 4096 bytes or more get the extra alignment. Example: 300 elements of 16
@@ -453,7 +453,7 @@ internal unsafe partial class Module1
             // size, and that wrap is caught here.
             if (paddedSize <= size)
             {
-                cks();
+                ThrowBadAlloc();
             }
             uint rawBlock = (uint)@new(paddedSize);
             if (rawBlock == 0)
@@ -562,7 +562,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int OnCreateEreignisDlg(CEreignisDatumDlg* self, tagCREATESTRUCTW* lpcs)
     {
-        if (cmb((CWnd*)self) != 0)
+        if (CWnd_Default((CWnd*)self) != 0)
         {
             return -1;
         }
@@ -579,7 +579,7 @@ internal unsafe partial class Module1
     }
     internal static int InitDialogTemplate(CDialog* self, uint nIDTemplate, CWnd* pParentWnd)
     {
-        return bsy(self, (ushort)nIDTemplate, pParentWnd);
+        return CDialog_Create(self, (ushort)nIDTemplate, pParentWnd);
     }
     /// <summary>
     /// A null object gives a null handle. Otherwise the handle is read from offset 4.
@@ -612,7 +612,7 @@ internal unsafe partial class Module1
     }
     internal static int OnCreateWnd(CWnd* self, tagCREATESTRUCTW* lpCreateStruct)
     {
-        return cmb(self);
+        return CWnd_Default(self);
     }
     internal static ATL.COleDateTime.DateTimeStatus GetDateStatus(ATL.COleDateTime* self)
     {
@@ -674,7 +674,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void OnInitUvDialog(CUVMeldungFrageDlg* self)
     {
-        cmf((CWnd*)self, 1);
+        CWnd_UpdateData((CWnd*)self, 1);
         // The stored value is the selection plus one. With no selection the combo box returns -1,
         // so the stored value becomes 0, and item 0 becomes 1.
         HWND__* pWnd = (HWND__*)*(int*)checked(unchecked((nint)self + 504L));
@@ -691,7 +691,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int OnCreateUvDlg(CUVMeldungFrageDlg* self, tagCREATESTRUCTW* lpcs)
     {
-        if (cmb((CWnd*)self) != 0)
+        if (CWnd_Default((CWnd*)self) != 0)
         {
             return -1;
         }
@@ -825,7 +825,7 @@ internal unsafe partial class Module1
         int hr = 0;
         // A zero result is failure. The last error is then converted with the same rule as
         // HRESULT_FROM_WIN32.
-        if (cnb((_RTL_CRITICAL_SECTION*)self, 0u, 0u) == 0)
+        if (InitializeCriticalSectionEx((_RTL_CRITICAL_SECTION*)self, 0u, 0u) == 0)
         {
             uint lastError = GetLastError();
             uint converted;

@@ -1,7 +1,7 @@
 internal partial class Module1
 {
     /// <summary>
-    /// Reports whether cjy currently yields a lock object. Every helper below checks this before
+    /// Reports whether GetLockObject currently yields a lock object. Every helper below checks this before
     /// touching the monitor.
     /// </summary>
     [System.Diagnostics.DebuggerStepThrough]
@@ -10,7 +10,7 @@ internal partial class Module1
     internal static bool HasLockObject()
     {
         bool hasLock;
-        if (cjy() != null)
+        if (GetLockObject() != null)
         {
             hasLock = true;
         }
@@ -32,13 +32,13 @@ internal partial class Module1
         if (!HasLockObject())
         {
             // The reset comes before the increment below, so the first holder ends at 1.
-            cjw(new object());
+            SetLockObject(new object());
             ExitListIndex = 0;
         }
         ExitListIndex += 1;
     }
     /// <summary>
-    /// Only the call that brings ExitListIndex back to zero reaches cjz. Earlier calls just
+    /// Only the call that brings ExitListIndex back to zero reaches FreeLockObject. Earlier calls just
     /// decrement.
     /// </summary>
     [System.Security.SecurityCritical]
@@ -48,7 +48,7 @@ internal partial class Module1
         ExitListIndex -= 1;
         if (ExitListIndex == 0)
         {
-            cjz();
+            FreeLockObject();
         }
     }
     /// <summary>
@@ -59,13 +59,13 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal static void AcquireLock()
     {
-        global::System.Threading.Monitor.Enter(cjy());
+        global::System.Threading.Monitor.Enter(GetLockObject());
     }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static void ReleaseLock()
     {
-        global::System.Threading.Monitor.Exit(cjy());
+        global::System.Threading.Monitor.Exit(GetLockObject());
     }
     /// <summary>
     /// Returns false instead of throwing when no lock object exists, and the caller must then skip

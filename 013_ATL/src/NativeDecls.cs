@@ -167,11 +167,11 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static void bxw() { }
 
 	/// <summary>The lock object of the exit lists, held by a handle in bjl.</summary>
-	internal static void cjx(object value) => bjl = (int)GCHandle.ToIntPtr(GCHandle.Alloc(value));
+	internal static void StoreLockObject(object value) => bjl = (int)GCHandle.ToIntPtr(GCHandle.Alloc(value));
 
-	internal static object cjy() => bjl == 0 ? null : GCHandle.FromIntPtr(new IntPtr(bjl)).Target;
+	internal static object GetLockObject() => bjl == 0 ? null : GCHandle.FromIntPtr(new IntPtr(bjl)).Target;
 
-	internal static void cjz()
+	internal static void FreeLockObject()
 	{
 		GCHandle.FromIntPtr(new IntPtr(bjl)).Free();
 		bjl = 0;
@@ -206,13 +206,13 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils GetSourceUtils(ba* b) =>
 		(global::Quanedex.ProCommon.DataSources.IProGridNetSourceUtils)GCHandle.FromIntPtr(new IntPtr(*(int*)b)).Target;
 
-	internal static object car(CProGridDataSource* b, an* name) => null;
-	internal static global::System.Collections.IList cax(CProGridNetSource* b, global::System.Collections.Generic.List<CProGridNetSourceSortInfo> sortInfo, bool restoreOldElement) => null;
+	internal static object GridDataSource_GetData(CProGridDataSource* b, an* name) => null;
+	internal static global::System.Collections.IList GridNetSource_Load(CProGridNetSource* b, global::System.Collections.Generic.List<CProGridNetSourceSortInfo> sortInfo, bool restoreOldElement) => null;
 	/// <summary>The company the dialog has bound (FirmaDlg_LoadFirma puts it in the gcroot at 84).</summary>
 	internal static global::Quanedex.Entities.Firma FirmaDlg_GetFirma(CFirmaDlg* b) => (global::Quanedex.Entities.Firma)GcRootTarget((byte*)b + 84);
 
 	// strings, variants and CRT
-	internal static void cks() => throw new OutOfMemoryException();
+	internal static void ThrowBadAlloc() => throw new OutOfMemoryException();
 	internal static void ckl(NativeValue* b) { }
 	internal static void ckl(NativeValue* b, NativeValue* src) { }
 	internal static void ckr(NativeValue* b) { }
@@ -225,7 +225,6 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static void TrimString(an* b) => *(int*)b = CStringRef(new string(CStringChars(b)).Trim());
 	internal static void coo(COleVariant* b, char* psz) { }
 	internal static void coo(COleVariant* b, an* str) { }
-	internal static int cnb(_RTL_CRITICAL_SECTION* b, uint dwSpinCount, uint flags) => InitializeCriticalSectionEx(b, dwSpinCount, flags);
 
 	/// <summary>memcpy_s: 22 without a source or target, 34 (and a cleared target) when the target is too small, else 0.</summary>
 	internal static int memcpy_s(void* dest, uint destSize, void* src, uint count)
@@ -258,7 +257,7 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static void bmz(CDllMainView* b) { }
 	internal static void selretor(CDllMainView* b, int n) { }
 	internal static int bnn(CDllMainView* b) => 0;
-	internal static int bsy(CDialog* b, ushort nIDTemplate, CWnd* pParentWnd) => 0;
+	internal static int CDialog_Create(CDialog* b, ushort nIDTemplate, CWnd* pParentWnd) => 0;
 	internal static void bua(CUVMeldungFrageDlg* b, CWnd* item, int a) { }
 	internal static int ccv(CFirmaDlg* b, uint wParam, int lParam) => 0;
 	internal static int ccw(CFirmaDlg* b, uint wParam, int lParam) => 0;
@@ -268,16 +267,14 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static void ckz(CWnd* b, bool bShow) { }
 	internal static void ckz(CWnd* b, int nCmdShow) { }
 	internal static void ckz(int hWnd, int nCmdShow) { }
-	internal static void clb(CProViewFktLaschen* b, int nNr, int bEnable) { }
-	internal static void clc(CProViewRegister* b, int nNr, int bEnable) { }
-	internal static void cld(CProViewRegister* b, int nNr) { }
-	internal static CProDialogView* cli(CProMainView* b, int nNr) => null;
+	internal static void ProViewFktLaschen_EnableTab(CProViewFktLaschen* b, int nNr, int bEnable) { }
+	internal static void ProViewRegister_EnableTab(CProViewRegister* b, int nNr, int bEnable) { }
+	internal static void ProViewRegister_SetActiveTab(CProViewRegister* b, int nNr) { }
+	internal static CProDialogView* ProMainView_GetDialogView(CProMainView* b, int nNr) => null;
 	internal static void clm(int hWnd, int a, int c) { }
 	internal static void cln(CProListView* b, bool bQry) { }
-	internal static CProListView* cls(CProMainView* b, int nNr) => null;
-	internal static int cmb(CWnd* b) => 0;
+	internal static CProListView* ProMainView_GetListView(CProMainView* b, int nNr) => null;
 	internal static void cmc(CDialog* b) { }
-	internal static int cmf(CWnd* b, int bUpdate) => 0;
 	internal static int CGdiObject_Attach(CGdiObject* b, void* hObject) => 0;
 	internal static void cmw(CDialog* b) { }
 	internal static int CWnd_AccHitTest(CWnd* b, int xLeft, int yTop, tagVARIANT* pvarChild) => 0;
@@ -290,6 +287,6 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static int coi(CProDialogView* b, uint lReturn, int pszReturn) => 0;
 	internal static void col(int app) { }
 	internal static void con(CProFormView* b, int n) { }
-	internal static void cop(CProDialogView* b, CDataExchange* pDX) { }
+	internal static void ProDialogView_DoDataExchange(CProDialogView* b, CDataExchange* pDX) { }
 	internal static int cpr(CProComboBoxNet* b) => 0;
 }
