@@ -28,18 +28,18 @@ using Quartz;
 using Quartz.Util;
 
 internal partial class Module1 {
-	internal static unsafe void brc(CBlubberMeldDlg* b, CDataExchange* pDX) {
+	internal static unsafe void BlubberMeldDlg_DoDataExchange(CBlubberMeldDlg* b, CDataExchange* pDX) {
 		DDX_Control(pDX, 1021, (CWnd*)((byte*)b + 176));
 		return;
 	}
-	internal static unsafe AFX_MSGMAP* brd(CBlubberMeldDlg* b) {
+	internal static unsafe AFX_MSGMAP* BlubberMeldDlg_GetMessageMap(CBlubberMeldDlg* b) {
 		return BlubberMeldDlgMessageMap();
 	}
 	/// <summary>
 	/// The control-color type 1 gets no brush, so default handling applies. Every other type gets
 	/// background mode 1 and stock object 5 as the brush.
 	/// </summary>
-	internal static unsafe HBRUSH__* brf(CBlubberMeldDlg* b, CDC* pDC, CWnd* pWnd, uint nCtlColor) {
+	internal static unsafe HBRUSH__* BlubberMeldDlg_OnCtlColor(CBlubberMeldDlg* b, CDC* pDC, CWnd* pWnd, uint nCtlColor) {
 		if (nCtlColor == 1u)
 			return null;
 		WndOnCtlColor((CWnd*)b, pDC, pWnd, nCtlColor);
@@ -50,21 +50,21 @@ internal partial class Module1 {
 		cxg((CDialog*)b);
 		return;
 	}
-	internal static unsafe int brk(CDialog* b, uint nIDTemplate, CWnd* pParentWnd) {
-		return brk(b, (ushort)nIDTemplate, pParentWnd);
+	internal static unsafe int Dialog_Create(CDialog* b, uint nIDTemplate, CWnd* pParentWnd) {
+		return Dialog_Create(b, (ushort)nIDTemplate, pParentWnd);
 	}
-	internal static unsafe void brl(CWnd* b) {
+	internal static unsafe void Wnd_Enable(CWnd* b) {
 		EnableWindow(*(int*)((byte*)b + 32), 1);
 		return;
 	}
-	internal static unsafe void brm(CWnd* b) {
+	internal static unsafe void Wnd_Disable(CWnd* b) {
 		EnableWindow(*(int*)((byte*)b + 32), 0);
 		return;
 	}
 	/// <summary>
 	/// Returns the handle stored at offset 4, or null for a null object.
 	/// </summary>
-	internal static unsafe void* brn(CGdiObject* b) {
+	internal static unsafe void* GdiObject_GetSafeHandle(CGdiObject* b) {
 		void* result;
 		if (b == null)
 			result = null;
@@ -75,7 +75,7 @@ internal partial class Module1 {
 	/// <summary>
 	/// A null brush is passed to FillRect as a null handle.
 	/// </summary>
-	internal static unsafe void bro(CDC* b, tagRECT* lpRect, CBrush* pBrush) {
+	internal static unsafe void DC_FillRect(CDC* b, tagRECT* lpRect, CBrush* pBrush) {
 		void* ptr;
 		ptr = pBrush;
 		void* pBrush2;
@@ -89,14 +89,14 @@ internal partial class Module1 {
 	/// <summary>
 	/// Fills the rectangle in left, top, right, bottom order at offsets 0, 4, 8 and 12.
 	/// </summary>
-	internal static unsafe CRect* brp(CRect* e, int l, int t, int r, int b) {
+	internal static unsafe CRect* ConstructRect(CRect* e, int l, int t, int r, int b) {
 		*(int*)e = l;
 		*(int*)((byte*)e + 4) = t;
 		*(int*)((byte*)e + 8) = r;
 		*(int*)((byte*)e + 12) = b;
 		return e;
 	}
-	internal static unsafe int brq(CBrush* b, uint crColor) {
+	internal static unsafe int Brush_CreateSolidBrush(CBrush* b, uint crColor) {
 		return cxl((CGdiObject*)b, CreateSolidBrush(crColor));
 	}
 	internal static unsafe CObject* brr(CObject* b) {
@@ -105,29 +105,29 @@ internal partial class Module1 {
 	internal static unsafe void bru(CObject* b) {
 		return;
 	}
-	internal static unsafe void bry(CObject* b, CArchive* ar) {
+	internal static unsafe void Object_Serialize(CObject* b, CArchive* ar) {
 		return;
 	}
 	internal static unsafe void brz(CObject* b) {
 		return;
 	}
-	internal static unsafe void bsa(CObject* b, CDumpContext* dc) {
+	internal static unsafe void Object_Dump(CObject* b, CDumpContext* dc) {
 		return;
 	}
-	internal static unsafe void bsc(CWnd* b, CDataExchange* pDX) {
+	internal static unsafe void Wnd_DoDataExchange(CWnd* b, CDataExchange* pDX) {
 		return;
 	}
-	internal static unsafe void bsd(void* p) {
+	internal static unsafe void OperatorDelete(void* p) {
 		delete(p);
 		return;
 	}
-	internal static unsafe int bsg(CProgressCtrl* b) {
+	internal static unsafe int ProgressCtrl_StepIt(CProgressCtrl* b) {
 		return SendMessageW(*(int*)((byte*)b + 32), 1029u, 0u, 0);
 	}
-	internal static unsafe int bsh(CProgressCtrl* b, int nPos) {
+	internal static unsafe int ProgressCtrl_SetPos(CProgressCtrl* b, int nPos) {
 		return SendMessageW(*(int*)((byte*)b + 32), 1026u, (uint)nPos, 0);
 	}
-	internal static unsafe int bsi(CProgressCtrl* b, int nStep) {
+	internal static unsafe int ProgressCtrl_SetStep(CProgressCtrl* b, int nStep) {
 		return SendMessageW(*(int*)((byte*)b + 32), 1028u, (uint)nStep, 0);
 	}
 	internal static unsafe int SendMessage(HWND__* hWnd, uint Msg, uint wParam, int lParam) {
@@ -137,11 +137,11 @@ internal partial class Module1 {
 	/// The range is packed into lParam with the upper bound in the high word, so each bound must
 	/// fit in 16 bits. Bounds 0 and 100 give 0x00640000.
 	/// </summary>
-	internal static unsafe void bsj(CProgressCtrl* b, short nLower, short nUpper) {
+	internal static unsafe void ProgressCtrl_SetRange(CProgressCtrl* b, short nLower, short nUpper) {
 		SendMessageW(*(int*)((byte*)b + 32), 1025u, 0u, (ushort)nUpper << 16 | (ushort)nLower);
 		return;
 	}
-	internal static unsafe void* bsk(uint nSize) {
+	internal static unsafe void* OperatorNew(uint nSize) {
 		return @new(nSize);
 	}
 	internal static unsafe CWinApp* AfxGetApp() {
@@ -150,7 +150,7 @@ internal partial class Module1 {
 	/// <summary>
 	/// Returns the window handle at offset 32, or null for a null object.
 	/// </summary>
-	internal static unsafe HWND__* bsl(CWnd* b) {
+	internal static unsafe HWND__* Wnd_GetSafeHwnd(CWnd* b) {
 		HWND__* result;
 		if (b == null)
 			result = null;
@@ -163,9 +163,9 @@ internal partial class Module1 {
 	}
 	/// <summary>
 	/// Allocates and constructs a CDialogView. If the constructor throws, the raw memory is
-	/// released through bsd so the allocation does not leak.
+	/// released through OperatorDelete so the allocation does not leak.
 	/// </summary>
-	internal static unsafe CObject* bsn() {
+	internal static unsafe CObject* DialogView_CreateObject() {
 		CDialogView* ptr;
 		CDialogView* result;
 		bool constructed;
@@ -179,14 +179,14 @@ internal partial class Module1 {
 			constructed = true;
 		} finally {
 			if (!constructed)
-				___CxxCallUnwindDelDtor(&bsd, ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 		}
 		return (CObject*)result;
 	}
-	internal static unsafe CRuntimeClass* bso() {
+	internal static unsafe CRuntimeClass* DialogView_GetBaseClass() {
 		return cyg();
 	}
-	internal static unsafe AFX_MSGMAP* bsu(CDialogView* b) {
+	internal static unsafe AFX_MSGMAP* DialogView_GetMessageMap(CDialogView* b) {
 		return DialogViewMessageMap();
 	}
 	internal static unsafe void bsy(CProView* b, char* command, char* args) {
@@ -211,23 +211,23 @@ internal partial class Module1 {
 		);
 		return;
 	}
-	internal static unsafe void bta(CWnd* b, tagRECT* lpRect) {
+	internal static unsafe void Wnd_GetClientRect(CWnd* b, tagRECT* lpRect) {
 		GetClientRect(*(int*)((byte*)b + 32), lpRect);
 		return;
 	}
-	internal static unsafe CWnd* btb(CWnd* b, uint nCmd) {
+	internal static unsafe CWnd* Wnd_GetWindow(CWnd* b, uint nCmd) {
 		return FromHandle(GetWindow(*(int*)((byte*)b + 32), nCmd));
 	}
-	internal static unsafe int btc(CRect* b) {
+	internal static unsafe int Rect_Width(CRect* b) {
 		return *(int*)((byte*)b + 8) - *(int*)b;
 	}
-	internal static unsafe int btd(CRect* b) {
+	internal static unsafe int Rect_Height(CRect* b) {
 		return *(int*)((byte*)b + 12) - *(int*)((byte*)b + 4);
 	}
-	internal static unsafe int bte(CDC* b, int x, int y, int nWidth, int nHeight, uint dwRop) {
+	internal static unsafe int DC_PatBlt(CDC* b, int x, int y, int nWidth, int nHeight, uint dwRop) {
 		return PatBlt(*(int*)((byte*)b + 4), x, y, nWidth, nHeight, dwRop);
 	}
-	internal static unsafe CRect* brp(CRect* b) {
+	internal static unsafe CRect* ConstructRect(CRect* b) {
 		*(int*)b = 0;
 		*(int*)((byte*)b + 4) = 0;
 		*(int*)((byte*)b + 8) = 0;
@@ -238,17 +238,17 @@ internal partial class Module1 {
 		cxx((CDialog*)b);
 		return;
 	}
-	internal static unsafe void bti(CDlgSpacer* b, CDataExchange* pDX) {
+	internal static unsafe void DlgSpacer_DoDataExchange(CDlgSpacer* b, CDataExchange* pDX) {
 		return;
 	}
-	internal static unsafe AFX_MSGMAP* btj(CDlgSpacer* b) {
+	internal static unsafe AFX_MSGMAP* DlgSpacer_GetMessageMap(CDlgSpacer* b) {
 		return DlgSpacerMessageMap();
 	}
 	/// <summary>
 	/// Starts timer 859 at 300 ms and shrinks the dialog to 1x1 pixel at the origin. Returns 1 from
 	/// the init handler.
 	/// </summary>
-	internal static unsafe int btl(CDlgSpacer* b) {
+	internal static unsafe int DlgSpacer_OnInitDialog(CDlgSpacer* b) {
 		DialogOnInitDialog((CDialog*)b);
 		*(int*)((byte*)b + 168) = (int)SetTimer(*(int*)((byte*)b + 32), 859u, 300u, null);
 		MoveWindow((CWnd*)b, 0, 0, 1, 1, 0);
@@ -257,21 +257,21 @@ internal partial class Module1 {
 	/// <summary>
 	/// The timer is killed first so it fires only once before the dialog closes.
 	/// </summary>
-	internal static unsafe void btm(CDlgSpacer* b, uint nIDEvent) {
+	internal static unsafe void DlgSpacer_OnTimer(CDlgSpacer* b, uint nIDEvent) {
 		KillTimer(*(int*)((byte*)b + 32), 859u);
 		Default((CWnd*)b);
 		cyh((CDialog*)b);
 		return;
 	}
-	internal static unsafe void btn(CWnd* b, uint nIDEvent) {
+	internal static unsafe void Wnd_OnTimer(CWnd* b, uint nIDEvent) {
 		Default(b);
 		return;
 	}
-	internal static unsafe int bto(CWnd* b, uint nIDEvent) {
+	internal static unsafe int Wnd_KillTimer(CWnd* b, uint nIDEvent) {
 		return KillTimer(*(int*)((byte*)b + 32), nIDEvent);
 	}
 	[SecuritySafeCritical]
-	internal static unsafe EveInit btr(di* b) {
+	internal static unsafe EveInit GetEveInitTarget(di* b) {
 		// Each of these helpers reads a GCHandle stored in the first 4 bytes of the field and
 		// casts its target. A target of another type throws InvalidCastException.
 		GCHandle gchandle = (GCHandle)new IntPtr(*(int*)b);
@@ -281,42 +281,42 @@ internal partial class Module1 {
 	internal static unsafe std.dl* btu(std.dl* b, std.dl* A_0) {
 		return b;
 	}
-	internal static unsafe void btv(CGXNetListGrid* b, IList list) {
-		btv(b, null, list);
+	internal static unsafe void SetGridDataSource(CGXNetListGrid* b, IList list) {
+		SetGridDataSource(b, null, list);
 		return;
 	}
 	/// <summary>
 	/// The list source and list are stored before the element type is worked out from them. The
 	/// member list is refreshed before the change notice, so listeners see matching metadata.
 	/// </summary>
-	internal static unsafe void btv(CGXNetListGrid* b, IListSource listSource, IList list) {
+	internal static unsafe void SetGridDataSource(CGXNetListGrid* b, IListSource listSource, IList list) {
 		CGXNetListGrid* ptr;
 		Type type;
-		bvf((ed*)((byte*)b + 1732), listSource);
-		bvh((ee*)((byte*)b + 1728), list);
+		SetListSourceTarget((ed*)((byte*)b + 1732), listSource);
+		SetListTarget((ee*)((byte*)b + 1728), list);
 		ptr = (CGXNetListGrid*)((byte*)b + 1752);
-		type = bvc((dy*)ptr).DetermineElementType();
-		btw(b, type);
-		bvc((dy*)ptr).OnDataSourceChanged();
+		type = GetListUtilsTarget((dy*)ptr).DetermineElementType();
+		SetGridElementType(b, type);
+		GetListUtilsTarget((dy*)ptr).OnDataSourceChanged();
 		return;
 	}
-	internal static unsafe void btw(CGXNetListGrid* b, Type elementType) {
-		bve((eb*)((byte*)b + 1740), elementType);
-		bvd((ea*)((byte*)b + 1744), bvc((dy*)((byte*)b + 1752)).DetermineElementTypeMembers(elementType));
+	internal static unsafe void SetGridElementType(CGXNetListGrid* b, Type elementType) {
+		SetElementTypeTarget((eb*)((byte*)b + 1740), elementType);
+		SetMembersTarget((ea*)((byte*)b + 1744), GetListUtilsTarget((dy*)((byte*)b + 1752)).DetermineElementTypeMembers(elementType));
 		return;
 	}
-	internal static unsafe Type btx(CGXNetListGrid* b) {
-		return bvc((dy*)((byte*)b + 1752)).DetermineElementType();
+	internal static unsafe Type GetGridElementType(CGXNetListGrid* b) {
+		return GetListUtilsTarget((dy*)((byte*)b + 1752)).DetermineElementType();
 	}
-	internal static unsafe List<CGXNetMemberInfo> bty(CGXNetListGrid* b, Type elementType) {
-		return bvc((dy*)((byte*)b + 1752)).DetermineElementTypeMembers(elementType);
+	internal static unsafe List<CGXNetMemberInfo> GetGridElementMembers(CGXNetListGrid* b, Type elementType) {
+		return GetListUtilsTarget((dy*)((byte*)b + 1752)).DetermineElementTypeMembers(elementType);
 	}
 	/// <summary>
 	/// Appends an ORDER BY clause to a text command. A null or empty sort list leaves the command
 	/// unchanged. With orderByColumnIndex the clause uses 1-based positions, so member index 0
 	/// ascending and index 2 descending give " ORDER BY 1,3 DESC".
 	/// </summary>
-	internal static unsafe string btz(
+	internal static unsafe string ApplySortOrder(
 		CProGridNetSource* b,
 		string command,
 		List<CProGridNetSourceSortInfo> sortInfo,
@@ -353,7 +353,7 @@ internal partial class Module1 {
 	/// descending the chain is OrderBy(x =&gt; x.Name).ThenByDescending(x =&gt; x.Date). An empty
 	/// list returns the query unchanged.
 	/// </summary>
-	internal static unsafe IQueryable btz(CProGridNetSource* b, IQueryable query, List<CProGridNetSourceSortInfo> sortInfo) {
+	internal static unsafe IQueryable ApplySortOrder(CProGridNetSource* b, IQueryable query, List<CProGridNetSourceSortInfo> sortInfo) {
 		bool first = true;
 		List<CProGridNetSourceSortInfo>.Enumerator enumerator = sortInfo.GetEnumerator();
 		while (enumerator.MoveNext()) {
@@ -415,55 +415,55 @@ internal partial class Module1 {
 	/// Sets the current element with event raising switched to triggerEvents. The old flag at
 	/// offset 24 is restored in finally, so it comes back even if the setter throws.
 	/// </summary>
-	internal static unsafe void bua(CProGridNetSource* b, object element, [MarshalAs(UnmanagedType.U1)] bool triggerEvents) {
+	internal static unsafe void SetCurrentElement(CProGridNetSource* b, object element, [MarshalAs(UnmanagedType.U1)] bool triggerEvents) {
 		CProGridNetSource* ptr;
 		byte b2;
 		ptr = (CProGridNetSource*)((byte*)b + 24);
 		b2 = *(byte*)ptr;
 		*(bool*)ptr = triggerEvents;
 		try {
-			bvb((dx*)((byte*)b + 8)).CurrentElement = element;
+			GetSourceUtilsTarget((dx*)((byte*)b + 8)).CurrentElement = element;
 		} finally {
 			*(bool*)((byte*)b + 24) = b2 != 0;
 		}
 
 		return;
 	}
-	internal static unsafe IList bub(CProGridNetSource* b) {
-		return bvg((ee*)((byte*)b + 12));
+	internal static unsafe IList GetSourceList(CProGridNetSource* b) {
+		return GetListTarget((ee*)((byte*)b + 12));
 	}
-	internal static unsafe ISession bud(CProGridNetSourceQueryable* b) {
+	internal static unsafe ISession GetQueryableSession(CProGridNetSourceQueryable* b) {
 		GCHandle gchandle = (GCHandle)new IntPtr(*(int*)((byte*)b + 56));
 		return (ISession)gchandle.Target;
 	}
-	internal static unsafe Dictionary<string, object> bue(CProGridNetSourceDbCommand* b) {
-		return bva((dp*)((byte*)b + 64));
+	internal static unsafe Dictionary<string, object> GetCommandParameters(CProGridNetSourceDbCommand* b) {
+		return GetParametersTarget((dp*)((byte*)b + 64));
 	}
-	internal static unsafe ISession buf(CProGridNetSourceDbCommand* b) {
+	internal static unsafe ISession GetCommandSession(CProGridNetSourceDbCommand* b) {
 		GCHandle gchandle = (GCHandle)new IntPtr(*(int*)((byte*)b + 52));
 		return (ISession)gchandle.Target;
 	}
-	internal static unsafe DataTable bug(CProGridNetSourceDbCommand* b) {
+	internal static unsafe DataTable GetCommandTable(CProGridNetSourceDbCommand* b) {
 		GCHandle gchandle = (GCHandle)new IntPtr(*(int*)((byte*)b + 56));
 		return (DataTable)gchandle.Target;
 	}
-	internal static unsafe CRuntimeClass* buh() {
+	internal static unsafe CRuntimeClass* MainFrame_GetBaseClass() {
 		return cza();
 	}
-	internal static unsafe AFX_MSGMAP* buk(CMainFrame* b) {
+	internal static unsafe AFX_MSGMAP* MainFrame_GetMessageMap(CMainFrame* b) {
 		return MainFrameMessageMap();
 	}
 	/// <summary>
 	/// Calls SetFocus only when the value at offset 288 is non-zero.
 	/// </summary>
-	internal static unsafe void buq(CMainFrame* b, CWnd* pOldWnd) {
+	internal static unsafe void MainFrame_OnSetFocus(CMainFrame* b, CWnd* pOldWnd) {
 		uint num;
 		num = *(uint*)((byte*)b + 288);
 		if (num != 0)
 			SetFocus(num);
 		return;
 	}
-	internal static unsafe int buu(CMainFrame* b, CDC* pDC) {
+	internal static unsafe int MainFrame_OnEraseBkgnd(CMainFrame* b, CDC* pDC) {
 		return 1;
 	}
 	internal static unsafe void buw(CMainFrame* b) {
@@ -482,28 +482,28 @@ internal partial class Module1 {
 		return 1;
 	}
 	[SecuritySafeCritical]
-	internal static unsafe Dictionary<string, int> buz(dn* b) {
+	internal static unsafe Dictionary<string, int> GetStringIntDictionaryTarget(dn* b) {
 		GCHandle gchandle = (GCHandle)new IntPtr(*(int*)b);
 		return (Dictionary<string, int>)gchandle.Target;
 	}
 	[SecuritySafeCritical]
-	internal static unsafe Dictionary<string, object> bva(dp* b) {
+	internal static unsafe Dictionary<string, object> GetParametersTarget(dp* b) {
 		GCHandle gchandle = (GCHandle)new IntPtr(*(int*)b);
 		return (Dictionary<string, object>)gchandle.Target;
 	}
 	[SecuritySafeCritical]
-	internal static unsafe IProGridNetSourceUtils bvb(dx* b) {
+	internal static unsafe IProGridNetSourceUtils GetSourceUtilsTarget(dx* b) {
 		GCHandle gchandle = (GCHandle)new IntPtr(*(int*)b);
 		return (IProGridNetSourceUtils)gchandle.Target;
 	}
 	[SecuritySafeCritical]
-	internal static unsafe IGXNetListUtils bvc(dy* b) {
+	internal static unsafe IGXNetListUtils GetListUtilsTarget(dy* b) {
 		GCHandle gchandle = (GCHandle)new IntPtr(*(int*)b);
 		return (IGXNetListUtils)gchandle.Target;
 	}
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe ea* bvd(ea* b, List<CGXNetMemberInfo> t) {
+	internal static unsafe ea* SetMembersTarget(ea* b, List<CGXNetMemberInfo> t) {
 		// These setters replace the GCHandle's target in place, so the handle value kept in native
 		// memory stays valid.
 		GCHandle gchandle = (GCHandle)new IntPtr(*(int*)b);
@@ -512,26 +512,26 @@ internal partial class Module1 {
 	}
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe eb* bve(eb* b, Type t) {
+	internal static unsafe eb* SetElementTypeTarget(eb* b, Type t) {
 		GCHandle gchandle = (GCHandle)new IntPtr(*(int*)b);
 		gchandle.Target = t;
 		return b;
 	}
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe ed* bvf(ed* b, IListSource t) {
+	internal static unsafe ed* SetListSourceTarget(ed* b, IListSource t) {
 		GCHandle gchandle = (GCHandle)new IntPtr(*(int*)b);
 		gchandle.Target = t;
 		return b;
 	}
 	[SecuritySafeCritical]
-	internal static unsafe IList bvg(ee* b) {
+	internal static unsafe IList GetListTarget(ee* b) {
 		GCHandle gchandle = (GCHandle)new IntPtr(*(int*)b);
 		return (IList)gchandle.Target;
 	}
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe ee* bvh(ee* b, IList t) {
+	internal static unsafe ee* SetListTarget(ee* b, IList t) {
 		GCHandle gchandle = (GCHandle)new IntPtr(*(int*)b);
 		gchandle.Target = t;
 		return b;
@@ -539,10 +539,10 @@ internal partial class Module1 {
 	internal static unsafe uint bvi(CFrameWnd* b) {
 		return *(uint*)((byte*)b + 212);
 	}
-	internal static unsafe int bvj(CWnd* b, uint message, uint wParam, int lParam) {
+	internal static unsafe int Wnd_PostMessage(CWnd* b, uint message, uint wParam, int lParam) {
 		return PostMessageW(*(int*)((byte*)b + 32), message, wParam, lParam);
 	}
-	internal static unsafe void bvk(CWnd* b, uint nBar, int bShow) {
+	internal static unsafe void Wnd_ShowScrollBar(CWnd* b, uint nBar, int bShow) {
 		ShowScrollBar(*(int*)((byte*)b + 32), (int)nBar, bShow);
 		return;
 	}
@@ -552,18 +552,18 @@ internal partial class Module1 {
 	internal static unsafe int bvm(CWnd* b, uint message, uint wParam, int lParam) {
 		return SendMessageW(*(int*)((byte*)b + 32), message, wParam, lParam);
 	}
-	internal static unsafe void bvn(COleVariant* b) {
+	internal static unsafe void OleVariant_Clear(COleVariant* b) {
 		VariantClear((tagVARIANT*)b);
 		return;
 	}
 	internal static unsafe tagRECT* bvo(CRect* b) {
 		return (tagRECT*)b;
 	}
-	internal static unsafe void bvp(CStartApp* b, CWnd* pOffice) {
+	internal static unsafe void StartApp_SetOffice(CStartApp* b, CWnd* pOffice) {
 		*(int*)((byte*)b + 260) = (int)pOffice;
 		return;
 	}
-	internal static unsafe COfficeView.ResizeConfig* bvq(
+	internal static unsafe COfficeView.ResizeConfig* ConstructResizeConfig(
 		COfficeView.ResizeConfig* b,
 		[MarshalAs(UnmanagedType.U1)] bool resize,
 		[MarshalAs(UnmanagedType.U1)] bool clipChildren
@@ -573,7 +573,7 @@ internal partial class Module1 {
 		return b;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool bvr(COfficeView* b) {
+	internal static unsafe bool OfficeView_IsLibraryLoaded(COfficeView* b) {
 		return *(int*)((byte*)b + 344) != 0;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -608,7 +608,7 @@ internal partial class Module1 {
 			return false;
 		return true;
 	}
-	internal static unsafe CDaoDatabase* bvw(COfficeView* b) {
+	internal static unsafe CDaoDatabase* OfficeView_GetDatabase(COfficeView* b) {
 		return *(CDaoDatabase**)((byte*)b + 356);
 	}
 	internal static void bwb() {
@@ -618,7 +618,7 @@ internal partial class Module1 {
 	/// Converts device pixels to WPF logical units with the transform of a temporary HwndSource. At
 	/// 144 DPI, 300x150 pixels give 200x100 units.
 	/// </summary>
-	internal static Size bwc(int width, int height) {
+	internal static Size PixelsToLogicalUnits(int width, int height) {
 		HwndSourceParameters parameters;
 		parameters = default(HwndSourceParameters);
 		HwndSource hwndSource;
@@ -633,9 +633,9 @@ internal partial class Module1 {
 		return (Size)transformFromDevice.Transform(vector);
 	}
 	/// <summary>
-	/// Reverse of bwc: logical units to device pixels. At 144 DPI, 200x100 gives 300x150.
+	/// Reverse of PixelsToLogicalUnits: logical units to device pixels. At 144 DPI, 200x100 gives 300x150.
 	/// </summary>
-	internal static Size bwd(double width, double height) {
+	internal static Size LogicalUnitsToPixels(double width, double height) {
 		HwndSourceParameters parameters;
 		parameters = default(HwndSourceParameters);
 		HwndSource hwndSource;
@@ -659,7 +659,7 @@ internal partial class Module1 {
 	/// <summary>
 	/// Same allocate-then-construct pattern for COfficeView, with 464 bytes.
 	/// </summary>
-	internal static unsafe CObject* bwi() {
+	internal static unsafe CObject* OfficeView_CreateObject() {
 		COfficeView* ptr;
 		COfficeView* result;
 		bool constructed;
@@ -673,14 +673,14 @@ internal partial class Module1 {
 			constructed = true;
 		} finally {
 			if (!constructed)
-				___CxxCallUnwindDelDtor(&bsd, ptr);
+				___CxxCallUnwindDelDtor(&OperatorDelete, ptr);
 		}
 		return (CObject*)result;
 	}
-	internal static unsafe CRuntimeClass* bwj() {
+	internal static unsafe CRuntimeClass* OfficeView_GetBaseClass() {
 		return dam();
 	}
-	internal static unsafe AFX_MSGMAP* bwp(COfficeView* b) {
+	internal static unsafe AFX_MSGMAP* OfficeView_GetMessageMap(COfficeView* b) {
 		return OfficeViewMessageMap();
 	}
 	/// <summary>
@@ -701,7 +701,7 @@ internal partial class Module1 {
 	/// Queues a module-start job on the view's background scheduler. Returns 0 when no scheduler is
 	/// attached, so nothing is queued, and 1 once the job has been added.
 	/// </summary>
-	internal static unsafe int bxb(COfficeView* b, int lPrg) {
+	internal static unsafe int OfficeView_AddStartPrgJob(COfficeView* b, int lPrg) {
 		BackgroundTaskScheduler backgroundTaskScheduler;
 		JobDataMap jobDataMap;
 		backgroundTaskScheduler = View_BackgroundTaskScheduler_Get((gw*)((byte*)b + 452));
@@ -825,7 +825,7 @@ internal partial class Module1 {
 	/// controlId. Inherited attributes are not considered. The first match wins, and null is
 	/// returned when nothing matches.
 	/// </summary>
-	internal static unsafe COfficeView.WpfCreationInfo bxp(
+	internal static unsafe COfficeView.WpfCreationInfo OfficeView_FindUserControl(
 		COfficeView* b,
 		string dllName,
 		Guid controlId
@@ -871,7 +871,7 @@ internal partial class Module1 {
 	/// Frees the loaded library at offset 344 and clears the handle only when FreeLibrary succeeds.
 	/// Returns 1 when no handle remains, including when none was loaded.
 	/// </summary>
-	internal static unsafe int bxr(COfficeView* b) {
+	internal static unsafe int OfficeView_FreeLibrary(COfficeView* b) {
 		uint num;
 		num = (uint)(*(int*)((byte*)b + 344));
 		if (num != 0 && FreeLibrary(num) != 0)

@@ -59,7 +59,7 @@ internal unsafe struct CProGridNetSource
 {
 	internal static IQueryable ApplySorting(IntPtr source, IQueryable query, List<CProGridNetSourceSortInfo> sortInfo)
 	{
-		return Module1.btz((CProGridNetSource*)source, query, sortInfo);
+		return Module1.ApplySortOrder((CProGridNetSource*)source, query, sortInfo);
 	}
 }
 
