@@ -51,7 +51,7 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static AFX_MSGMAP* AdresseListeMessageMap() => null;
 	internal static CRuntimeClass* diz() => null;
 	internal static CRuntimeClass* djc() => null;
-	internal static CRuntimeClass* dlh() => null;
+	internal static CRuntimeClass* ProFormViewRuntimeClass() => null;
 
 	// constructors and destructors
 	internal static CTabView* ConstructTabView(CTabView* b) => b;
@@ -74,8 +74,6 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 
 	// strings and arrays
 	internal static CString* StringAssign(CString* b, CString* src) => b;
-	internal static char* dhx(CSimpleString* b) => null;
-	internal static int djf(CString* b, char* psz) => 0;
 	internal static void SetAtGrow(CStringArray* b, int nIndex, CString* newElement) { }
 	internal static void SetAtGrow(CUIntArray* b, int nIndex, uint newElement) { }
 

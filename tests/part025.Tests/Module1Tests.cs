@@ -17,8 +17,8 @@ public unsafe class Module1Tests
     var view = new byte[820];
     fixed (byte* v = view)
     {
-      Module1.cnx((CLohn_PerSonstView*)v, 42);
-      Assert.Equal(42, Module1.cnz((CLohn_PerSonstView*)v));
+      Module1.Lohn_PerSonstView_SetSelectedEmployee((CLohn_PerSonstView*)v, 42);
+      Assert.Equal(42, Module1.Lohn_PerSonstView_GetSelectedEmployee((CLohn_PerSonstView*)v));
       Assert.Equal(42, DConfiguration.OfficeSelectedEmployee);
     }
   }
@@ -36,7 +36,7 @@ public unsafe class Module1Tests
       {
         *(int*)(s + 8) = (int)GCHandle.ToIntPtr(handles[0]);  // the managed source
         *(int*)(s + 12) = (int)GCHandle.ToIntPtr(handles[1]); // the elements loaded
-        Assert.Equal(1, Module1.cvp((CProGridNetSource*)s));
+        Assert.Equal(1, Module1.ProGridNetSource_GetCurrentIndex((CProGridNetSource*)s));
       }
     }
     finally
@@ -52,7 +52,7 @@ public unsafe class Module1Tests
   public void Unsigned_add_detects_overflow(uint left, uint right, int hr, uint result)
   {
     uint r = 7;
-    Assert.Equal(hr, Module1.cmq(&r, left, right));
+    Assert.Equal(hr, Module1.AtlAdd(&r, left, right));
     Assert.Equal(result, r);
   }
 
@@ -61,7 +61,7 @@ public unsafe class Module1Tests
   [InlineData(16, 8u, 16)]
   public void Align_up_rounds_to_the_alignment(int n, uint align, int aligned)
   {
-    Assert.Equal(aligned, Module1.cmt(n, align));
+    Assert.Equal(aligned, Module1.AlignUp(n, align));
   }
 
   [Theory]
@@ -116,10 +116,10 @@ public unsafe class Module1Tests
       *(double*)(d + 340) = 45000.5;  // date with status 0 (valid)
       *(int*)(d + 368) = 1;           // check box
       *(int*)(d + 384) = 2;           // combo box index
-      Module1.cor((CWeitereDlg*)d, (CDataExchange*)dx); // UpdateData(FALSE): members to controls
+      Module1.WeitereDlg_DoDataExchange((CWeitereDlg*)d, (CDataExchange*)dx); // UpdateData(FALSE): members to controls
       Array.Clear(dlg, 0, dlg.Length);
       *(int*)dx = 1;
-      Module1.cor((CWeitereDlg*)d, (CDataExchange*)dx); // UpdateData(TRUE): controls to members
+      Module1.WeitereDlg_DoDataExchange((CWeitereDlg*)d, (CDataExchange*)dx); // UpdateData(TRUE): controls to members
       Assert.Equal(0x5678, *(int*)(d + 356));
       Assert.Equal(45000.5, *(double*)(d + 340));
       Assert.Equal(1, *(int*)(d + 368));
@@ -154,7 +154,7 @@ public unsafe class Module1Tests
     {
       *(double*)d = 1.5;
       *(int*)(d + 8) = 1;
-      Module1.cnq((ATL.COleDateTime*)d);
+      Module1.InitDateTime((ATL.COleDateTime*)d);
       Assert.Equal(0.0, *(double*)d);
       Assert.Equal(0, *(int*)(d + 8));
     }
@@ -167,8 +167,8 @@ public unsafe class Module1Tests
     fixed (byte* w = wnd)
     {
       *(int*)(w + 32) = 0x1234;
-      Assert.True(Module1.cqo(null) == null);
-      Assert.Equal(0x1234L, (long)Module1.cqo((CWnd*)w));
+      Assert.True(Module1.CWnd_GetSafeHwnd(null) == null);
+      Assert.Equal(0x1234L, (long)Module1.CWnd_GetSafeHwnd((CWnd*)w));
     }
   }
 }
