@@ -6,7 +6,7 @@ internal unsafe partial class Module1
     /// Bit 0 of flags decides whether the memory is freed after cleanup. The size passed to delete
     /// must match the object size, and pThis is returned either way.
     /// </summary>
-    internal static void* olw(global::BBG* pThis, uint flags)
+    internal static void* BBGDeletingDestructor(global::BBG* pThis, uint flags)
     {
         PtrListRemoveAll(&pThis->pStatistikProAnzahlStdListe);
         if (((byte)flags & 1u) != 0u)
@@ -17,9 +17,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same destroy pattern as olw, with a different collection cleanup and size.
+    /// Same destroy pattern as BBGDeletingDestructor, with a different collection cleanup and size.
     /// </summary>
-    internal static void* olx(global::Firmenwagen* pThis, uint flags)
+    internal static void* FirmenwagenDeletingDestructor(global::Firmenwagen* pThis, uint flags)
     {
         ObListRemoveAll(&pThis->FirmenwagenColl);
         if (((byte)flags & 1u) != 0u)
@@ -30,9 +30,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same destroy pattern as olw, with a different cleanup and size.
+    /// Same destroy pattern as BBGDeletingDestructor, with a different cleanup and size.
     /// </summary>
-    internal static void* oly(global::Empfaenger* pThis, uint flags)
+    internal static void* EmpfaengerDeletingDestructor(global::Empfaenger* pThis, uint flags)
     {
         DestroyEmpfaenger(pThis);
         if (((byte)flags & 1u) != 0u)
@@ -43,9 +43,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same destroy pattern as olw, with a different cleanup and size.
+    /// Same destroy pattern as BBGDeletingDestructor, with a different cleanup and size.
     /// </summary>
-    internal static void* olz(global::Fehlzeit* pThis, uint flags)
+    internal static void* FehlzeitDeletingDestructor(global::Fehlzeit* pThis, uint flags)
     {
         DestroyFehlzeit(pThis);
         if (((byte)flags & 1u) != 0u)
@@ -56,9 +56,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same destroy pattern as olw, with a different size.
+    /// Same destroy pattern as BBGDeletingDestructor, with a different size.
     /// </summary>
-    internal static void* oma(global::FZ_Freibetrag* pThis, uint flags)
+    internal static void* FZ_FreibetragDeletingDestructor(global::FZ_Freibetrag* pThis, uint flags)
     {
         PtrListRemoveAll(&pThis->pStatistikProAnzahlStdListe);
         if (((byte)flags & 1u) != 0u)
@@ -69,9 +69,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same destroy pattern as olw, with a different collection and size.
+    /// Same destroy pattern as BBGDeletingDestructor, with a different collection and size.
     /// </summary>
-    internal static void* omb(global::Kostenstelle* pThis, uint flags)
+    internal static void* KostenstelleDeletingDestructor(global::Kostenstelle* pThis, uint flags)
     {
         PtrListRemoveAll(&pThis->KostenstelleMonatColl);
         if (((byte)flags & 1u) != 0u)
@@ -81,27 +81,27 @@ internal unsafe partial class Module1
         return pThis;
     }
 
-    internal static void omd(global::Bundeslandwerte* pThis)
+    internal static void DestroyBundeslandwerte(global::Bundeslandwerte* pThis)
     {
         PtrListRemoveAll(&pThis->ListGKVBundeslandwerteKHMonat);
     }
 
-    internal static void ome(global::BBG* pThis)
+    internal static void DestroyBBG(global::BBG* pThis)
     {
         PtrListRemoveAll(&pThis->pStatistikProAnzahlStdListe);
     }
 
-    internal static void omf(global::Firmenwagen* pThis)
+    internal static void DestroyFirmenwagen(global::Firmenwagen* pThis)
     {
         ObListRemoveAll(&pThis->FirmenwagenColl);
     }
 
-    internal static void omi(global::FZ_Freibetrag* pThis)
+    internal static void DestroyFZ_Freibetrag(global::FZ_Freibetrag* pThis)
     {
         PtrListRemoveAll(&pThis->pStatistikProAnzahlStdListe);
     }
 
-    internal static void omj(global::Kostenstelle* pThis)
+    internal static void DestroyKostenstelle(global::Kostenstelle* pThis)
     {
         PtrListRemoveAll(&pThis->KostenstelleMonatColl);
     }
@@ -152,43 +152,43 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    internal static global::Bundeslandwerte* omp(global::Bundeslandwerte* pThis)
+    internal static global::Bundeslandwerte* ConstructBundeslandwerte(global::Bundeslandwerte* pThis)
     {
         ConstructPtrList(&pThis->ListGKVBundeslandwerteKHMonat, 10);
         return pThis;
     }
 
-    internal static global::BBG* omq(global::BBG* pThis)
+    internal static global::BBG* ConstructBBG(global::BBG* pThis)
     {
         ConstructPtrList(&pThis->pStatistikProAnzahlStdListe, 10);
         return pThis;
     }
 
-    internal static global::Firmenwagen* omv(global::Firmenwagen* pThis)
+    internal static global::Firmenwagen* ConstructFirmenwagen(global::Firmenwagen* pThis)
     {
         ConstructObList(&pThis->FirmenwagenColl);
         return pThis;
     }
 
-    internal static global::Altersversorgung* omx(global::Altersversorgung* pThis)
+    internal static global::Altersversorgung* ConstructAltersversorgung(global::Altersversorgung* pThis)
     {
         ConstructObList(&pThis->AltersversorgungColl);
         return pThis;
     }
 
-    internal static global::Einmalzahlung* ona(global::Einmalzahlung* pThis)
+    internal static global::Einmalzahlung* ConstructEinmalzahlung(global::Einmalzahlung* pThis)
     {
         ConstructObList(&pThis->EinmalzahlungColl);
         return pThis;
     }
 
-    internal static global::Kostenstelle* one(global::Kostenstelle* pThis)
+    internal static global::Kostenstelle* ConstructKostenstelle(global::Kostenstelle* pThis)
     {
         ConstructPtrList(&pThis->KostenstelleMonatColl, 10);
         return pThis;
     }
 
-    internal static global::FZ_Freibetrag* onm(global::FZ_Freibetrag* pThis)
+    internal static global::FZ_Freibetrag* ConstructFZ_Freibetrag(global::FZ_Freibetrag* pThis)
     {
         ConstructPtrList(&pThis->pStatistikProAnzahlStdListe, 10);
         return pThis;
@@ -248,7 +248,7 @@ internal unsafe partial class Module1
         return pThis->lVKTApplikation;
     }
 
-    internal static int opr(global::CPtrList* pThis)
+    internal static int PtrListGetCount(global::CPtrList* pThis)
     {
         return pThis->m_nCount;
     }
@@ -275,7 +275,7 @@ internal unsafe partial class Module1
     /// Builds a day span from its parts. Example: 1 day, 12 h, 0 min, 0 s gives 1.5. A span beyond
     /// ±3615897 days is still stored, but status 1 marks it invalid.
     /// </summary>
-    internal static void opu(global::ATL.COleDateTimeSpan* pThis, int lDays, int nHours, int nMins, int nSecs)
+    internal static void SetDateTimeSpan(global::ATL.COleDateTimeSpan* pThis, int lDays, int nHours, int nMins, int nSecs)
     {
         double span = (double)nHours / 24.0 + (double)lDays + (double)nMins / 1440.0 + (double)nSecs / 86400.0;
         pThis->_m_span = span;
@@ -288,9 +288,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same computation as opu, but it returns pThis so that calls can be chained.
+    /// Same computation as SetDateTimeSpan, but it returns pThis so that calls can be chained.
     /// </summary>
-    internal static global::ATL.COleDateTimeSpan* mja(global::ATL.COleDateTimeSpan* pThis, int lDays, int nHours, int nMins, int nSecs)
+    internal static global::ATL.COleDateTimeSpan* ConstructDateTimeSpan(global::ATL.COleDateTimeSpan* pThis, int lDays, int nHours, int nMins, int nSecs)
     {
         double span = (double)nHours / 24.0 + (double)lDays + (double)nMins / 1440.0 + (double)nSecs / 86400.0;
         pThis->_m_span = span;
@@ -303,12 +303,12 @@ internal unsafe partial class Module1
         return pThis;
     }
 
-    internal static void opv(global::ATL.COleDateTime* pThis, global::ATL.COleDateTime.DateTimeStatus status)
+    internal static void SetDateTimeStatus(global::ATL.COleDateTime* pThis, global::ATL.COleDateTime.DateTimeStatus status)
     {
         pThis->_m_status = status;
     }
 
-    internal static int opx(global::CAbrechnungDlg* pThis, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, global::tagRECT* rect, global::CWnd* pParentWnd, uint nID, global::CCreateContext* pContext)
+    internal static int AbrechnungDlg_Create(global::CAbrechnungDlg* pThis, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, global::tagRECT* rect, global::CWnd* pParentWnd, uint nID, global::CCreateContext* pContext)
     {
         return soo((global::CProFormView*)pThis, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
     }
@@ -328,7 +328,7 @@ internal unsafe partial class Module1
     /// the finally block frees the raw memory. A null allocation returns null without constructing
     /// anything.
     /// </summary>
-    internal static global::CObject* oqd()
+    internal static global::CObject* AbrechnungDlg_CreateObject()
     {
         global::CAbrechnungDlg* dialog = (global::CAbrechnungDlg*)@new(3968u);
         bool constructed = false;
@@ -355,7 +355,7 @@ internal unsafe partial class Module1
         return (global::CObject*)result;
     }
 
-    internal static global::CRuntimeClass* oqe()
+    internal static global::CRuntimeClass* AbrechnungDlg_GetBaseClass()
     {
         return soh();
     }
@@ -365,7 +365,7 @@ internal unsafe partial class Module1
     /// once for the value and once for the control. The order of the value and control binding for
     /// the same ID must stay paired.
     /// </summary>
-    internal static void oqo(global::CAbrechnungDlg* pThis, global::CDataExchange* pDX)
+    internal static void AbrechnungDlg_DoDataExchange(global::CAbrechnungDlg* pThis, global::CDataExchange* pDX)
     {
         DDX_CurrencyEdit(pDX, 4388, &pThis->BV_Fkdm_Min_Gesamt_Bip);
         DDX_CurrencyEdit(pDX, 4347, &pThis->BV_Fkdm_Min_abh_Zustudienz_Bip);
@@ -422,7 +422,7 @@ internal unsafe partial class Module1
         DDX_Check(pDX, 2256, &pThis->logZusatzOption4);
     }
 
-    internal static global::AFX_MSGMAP* oqp(global::CAbrechnungDlg* pThis)
+    internal static global::AFX_MSGMAP* AbrechnungDlg_GetMessageMap(global::CAbrechnungDlg* pThis)
     {
         return AbrechnungDlgMessageMap();
     }
@@ -526,7 +526,7 @@ internal unsafe partial class Module1
         orh(pThis);
     }
 
-    internal static void ost(global::CRechtskreisDlg* pThis)
+    internal static void RechtskreisDlg_OnCancel(global::CRechtskreisDlg* pThis)
     {
         DialogOnCancel((global::CDialog*)pThis);
     }
@@ -612,20 +612,20 @@ internal unsafe partial class Module1
         orh(pThis);
     }
 
-    internal static int otv(global::CAbrechnungListe* pThis, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, global::tagRECT* rect, global::CWnd* pParentWnd, uint nID, global::CCreateContext* pContext)
+    internal static int AbrechnungListe_Create(global::CAbrechnungListe* pThis, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, global::tagRECT* rect, global::CWnd* pParentWnd, uint nID, global::CCreateContext* pContext)
     {
         return soo((global::CProFormView*)pThis, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
     }
 
-    internal static global::CAbrechnungDlg* otx(global::CAbrechnungView* pThis)
+    internal static global::CAbrechnungDlg* AbrechnungView_GetDetailView(global::CAbrechnungView* pThis)
     {
         return pThis->oDetailView;
     }
 
     /// <summary>
-    /// Same allocate-then-construct pattern as oqd, with cleanup if construction fails.
+    /// Same allocate-then-construct pattern as AbrechnungDlg_CreateObject, with cleanup if construction fails.
     /// </summary>
-    internal static global::CObject* oty()
+    internal static global::CObject* AbrechnungListe_CreateObject()
     {
         global::CAbrechnungListe* list = (global::CAbrechnungListe*)@new(2504u);
         bool constructed = false;
@@ -652,12 +652,12 @@ internal unsafe partial class Module1
         return (global::CObject*)result;
     }
 
-    internal static global::CRuntimeClass* otz()
+    internal static global::CRuntimeClass* AbrechnungListe_GetBaseClass()
     {
         return sra();
     }
 
-    internal static global::AFX_MSGMAP* ouf(global::CAbrechnungListe* pThis)
+    internal static global::AFX_MSGMAP* AbrechnungListe_GetMessageMap(global::CAbrechnungListe* pThis)
     {
         return AbrechnungListeMessageMap();
     }
@@ -695,7 +695,7 @@ internal unsafe partial class Module1
         return 1;
     }
 
-    internal static int ouj(global::CAbrechnungListe* pThis, global::tagCREATESTRUCTW* cs)
+    internal static int AbrechnungListe_PreCreateWindow(global::CAbrechnungListe* pThis, global::tagCREATESTRUCTW* cs)
     {
         return ProFormViewPreCreateWindow((global::CProFormView*)pThis, cs);
     }
@@ -728,7 +728,7 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    internal static global::__POSITION* ouy(global::CPtrList* pThis)
+    internal static global::__POSITION* PtrListGetTailPosition(global::CPtrList* pThis)
     {
         return (global::__POSITION*)pThis->m_pNodeTail;
     }
@@ -737,7 +737,7 @@ internal unsafe partial class Module1
     /// Steps one node backwards. It throws on a null position instead of dereferencing it, and it
     /// moves rPosition before returning the address of the current node's data.
     /// </summary>
-    internal static void** ouz(global::CPtrList* pThis, global::__POSITION** rPosition)
+    internal static void** PtrListGetPrev(global::CPtrList* pThis, global::__POSITION** rPosition)
     {
         global::CPtrList.CNode* node = (global::CPtrList.CNode*)*rPosition;
         if (node == null)
@@ -763,7 +763,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Only the controls are bound here. The month and year values are read by hand in ovg and ovh.
     /// </summary>
-    internal static void ovc(global::CAufrollungBisDlg* pThis, global::CDataExchange* pDX)
+    internal static void AufrollungBisDlg_DoDataExchange(global::CAufrollungBisDlg* pThis, global::CDataExchange* pDX)
     {
         DDX_Control(pDX, 4235, &pThis->Von_Jahr);
         DDX_Control(pDX, 4232, &pThis->Von_Monat);
@@ -772,7 +772,7 @@ internal unsafe partial class Module1
         DDX_Check(pDX, 2254, &pThis->bHinweisAnzeigen);
     }
 
-    internal static global::AFX_MSGMAP* ovd(global::CAufrollungBisDlg* pThis)
+    internal static global::AFX_MSGMAP* AufrollungBisDlg_GetMessageMap(global::CAufrollungBisDlg* pThis)
     {
         return AufrollungBisDlgMessageMap();
     }
@@ -852,7 +852,7 @@ internal unsafe partial class Module1
         UpdateData((global::CWnd*)pThis, 0);
     }
 
-    internal static void ovk(global::CGleitzoneDlg* pThis, global::CDataExchange* pDX)
+    internal static void GleitzoneDlg_DoDataExchange(global::CGleitzoneDlg* pThis, global::CDataExchange* pDX)
     {
         DDX_Check(pDX, 16140, &pThis->gzAllowed);
         DDX_Check(pDX, 16148, &pThis->gzBisherAllowed);
@@ -860,7 +860,7 @@ internal unsafe partial class Module1
         DDX_Check(pDX, 16146, &pThis->azBisherAllowed);
     }
 
-    internal static global::AFX_MSGMAP* ovl(global::CGleitzoneDlg* pThis)
+    internal static global::AFX_MSGMAP* GleitzoneDlg_GetMessageMap(global::CGleitzoneDlg* pThis)
     {
         return GleitzoneDlgMessageMap();
     }
@@ -869,7 +869,7 @@ internal unsafe partial class Module1
     /// A non-zero result from Default aborts window creation by returning -1. Otherwise 0 lets creation
     /// go on after the background brush is set.
     /// </summary>
-    internal static int ovo(global::CGleitzoneDlg* pThis, global::tagCREATESTRUCTW* lpcs)
+    internal static int GleitzoneDlg_OnCreate(global::CGleitzoneDlg* pThis, global::tagCREATESTRUCTW* lpcs)
     {
         if (Default((global::CWnd*)pThis) != 0)
         {
@@ -885,22 +885,22 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    internal static void ovt(global::CKVPVZuschussArtDlg* pThis, global::CDataExchange* pDX)
+    internal static void KVPVZuschussArtDlg_DoDataExchange(global::CKVPVZuschussArtDlg* pThis, global::CDataExchange* pDX)
     {
         DDX_Check(pDX, 3024, &pThis->remain_twab);
         DDX_Radio(pDX, 3061, &pThis->kvpvza);
         DDX_Check(pDX, 3027, &pThis->logAltersvorausberechnung);
     }
 
-    internal static global::AFX_MSGMAP* ovu(global::CKVPVZuschussArtDlg* pThis)
+    internal static global::AFX_MSGMAP* KVPVZuschussArtDlg_GetMessageMap(global::CKVPVZuschussArtDlg* pThis)
     {
         return KVPVZuschussArtDlgMessageMap();
     }
 
     /// <summary>
-    /// Same creation and brush setup as ovo.
+    /// Same creation and brush setup as GleitzoneDlg_OnCreate.
     /// </summary>
-    internal static int ovx(global::CKVPVZuschussArtDlg* pThis, global::tagCREATESTRUCTW* lpcs)
+    internal static int KVPVZuschussArtDlg_OnCreate(global::CKVPVZuschussArtDlg* pThis, global::tagCREATESTRUCTW* lpcs)
     {
         if (Default((global::CWnd*)pThis) != 0)
         {
@@ -914,7 +914,7 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    internal static void owc(global::CKVPVZuschussDlg* pThis, global::CDataExchange* pDX)
+    internal static void KVPVZuschussDlg_DoDataExchange(global::CKVPVZuschussDlg* pThis, global::CDataExchange* pDX)
     {
         ProDDX_DoubleMitFormat(pDX, 3012, &pThis->AN_Ges_Betrag, 0, 2, 1);
         DDX_Control(pDX, 3012, &pThis->AN_Ges_DlgCtrl);
@@ -930,7 +930,7 @@ internal unsafe partial class Module1
         DDX_Check(pDX, 3027, &pThis->logAltersvorausberechnung);
     }
 
-    internal static global::AFX_MSGMAP* owd(global::CKVPVZuschussDlg* pThis)
+    internal static global::AFX_MSGMAP* KVPVZuschussDlg_GetMessageMap(global::CKVPVZuschussDlg* pThis)
     {
         return KVPVZuschussDlgMessageMap();
     }
@@ -1008,9 +1008,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same creation and brush setup as ovo.
+    /// Same creation and brush setup as GleitzoneDlg_OnCreate.
     /// </summary>
-    internal static int owi(global::CKVPVZuschussDlg* pThis, global::tagCREATESTRUCTW* lpcs)
+    internal static int KVPVZuschussDlg_OnCreate(global::CKVPVZuschussDlg* pThis, global::tagCREATESTRUCTW* lpcs)
     {
         if (Default((global::CWnd*)pThis) != 0)
         {
@@ -1024,7 +1024,7 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    internal static void own(global::CMehrfachDlg* pThis, global::CDataExchange* pDX)
+    internal static void MehrfachDlg_DoDataExchange(global::CMehrfachDlg* pThis, global::CDataExchange* pDX)
     {
         ProDDX_DoubleMitFormat(pDX, 3072, &pThis->va_Ani, 0, 2, 1);
         DDX_Control(pDX, 3072, &pThis->va_Ani_DlgCtrl);
@@ -1044,7 +1044,7 @@ internal unsafe partial class Module1
         DDX_Control(pDX, 3085, &pThis->logFeuerzuschlag_DlgCtrl);
     }
 
-    internal static global::AFX_MSGMAP* owo(global::CMehrfachDlg* pThis)
+    internal static global::AFX_MSGMAP* MehrfachDlg_GetMessageMap(global::CMehrfachDlg* pThis)
     {
         return MehrfachDlgMessageMap();
     }

@@ -1002,7 +1002,7 @@ using Quanedex.TempClasses;
             }
         }
 
-        internal unsafe static Aufrollfall* mxl(Aufrollfall* b)
+        internal unsafe static Aufrollfall* ConstructAufrollfall(Aufrollfall* b)
         {
             ConstructPtrList((CPtrList*)((byte*)b + 64), 10);
             return b;
@@ -1160,7 +1160,7 @@ using Quanedex.TempClasses;
             return 0;
         }
 
-        internal unsafe static void mxx(CAbrechnungView* b)
+        internal unsafe static void AbrechnungView_UnlockRecord(CAbrechnungView* b)
         {
             // Record locks are released only on networked installations. On a single-user
             // installation the slot is left as it is.
@@ -1294,7 +1294,7 @@ using Quanedex.TempClasses;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        internal unsafe static bool mzt(ATL.az* str1, ATL.az* str2)
+        internal unsafe static bool StringGreaterOrEqual(ATL.az* str1, ATL.az* str2)
         {
             // This returns true when str1 is greater than or equal to str2, using the ordering
             // that StringCompare returns: negative, zero or positive.
@@ -1302,14 +1302,14 @@ using Quanedex.TempClasses;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        internal unsafe static bool mzu(ATL.az* str1, ATL.az* str2)
+        internal unsafe static bool StringLessOrEqual(ATL.az* str1, ATL.az* str2)
         {
             // This returns true when str1 is less than or equal to str2.
             return StringCompare(str1, GetString((ATL.ba*)str2)) <= 0;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        internal unsafe static bool mzv(ATL.az* str1, ATL.az* str2)
+        internal unsafe static bool StringLess(ATL.az* str1, ATL.az* str2)
         {
             // This returns true when str1 is strictly less than str2.
             return StringCompare(str1, GetString((ATL.ba*)str2)) < 0;
@@ -1322,19 +1322,19 @@ using Quanedex.TempClasses;
         /// <summary>
         /// nIDEvent is ignored. Default is called no matter which timer fired.
         /// </summary>
-        internal unsafe static void nad(CWnd* b, uint nIDEvent)
+        internal unsafe static void CWnd_OnTimer(CWnd* b, uint nIDEvent)
         {
             Default(b);
         }
 
-        internal unsafe static int nae(CWnd* b, uint nIDEvent)
+        internal unsafe static int CWnd_KillTimer(CWnd* b, uint nIDEvent)
         {
             // The window handle is read from offset 32 of the CWnd. A zero handle makes KillTimer
             // fail and return 0.
             return KillTimer(*(int*)((byte*)b + 32), nIDEvent);
         }
 
-        internal unsafe static int naf(CUIntArray* b, uint newElement)
+        internal unsafe static int UIntArray_Add(CUIntArray* b, uint newElement)
         {
             // The element count is read at offset 8 before the add, so the value returned is the
             // index of the new element. For example, with 3 elements the new one goes in at index
@@ -1351,16 +1351,16 @@ using Quanedex.TempClasses;
             return *(CWinApp**)((byte*)moduleState + 4);
         }
 
-        internal unsafe static int nah(CDWordArray* b, uint newElement)
+        internal unsafe static int DWordArray_Add(CDWordArray* b, uint newElement)
         {
-            // This works the same way as naf: the old count becomes both the insert index and the
+            // This works the same way as UIntArray_Add: the old count becomes both the insert index and the
             // result.
             int result = *(int*)((byte*)b + 8);
             SetAtGrow(b, result, newElement);
             return result;
         }
 
-        internal unsafe static int naj(CDWordArray* b)
+        internal unsafe static int DWordArray_GetSize(CDWordArray* b)
         {
             return *(int*)((byte*)b + 8);
         }
@@ -1393,7 +1393,7 @@ using Quanedex.TempClasses;
         /// The fields are stored in the order left, top, right, bottom. c is returned so the call
         /// can be chained.
         /// </summary>
-        internal unsafe static CRect* lva(CRect* c, int l, int t, int r, int b)
+        internal unsafe static CRect* ConstructRect(CRect* c, int l, int t, int r, int b)
         {
             *(int*)c = l;
             *(int*)((byte*)c + 4) = t;
@@ -1412,7 +1412,7 @@ using Quanedex.TempClasses;
             return @new(nSize);
         }
 
-        internal unsafe static void nas(CWnd* b, tagRECT* lpRect)
+        internal unsafe static void CWnd_GetClientRect(CWnd* b, tagRECT* lpRect)
         {
             GetClientRect(*(int*)((byte*)b + 32), lpRect);
         }

@@ -54,7 +54,7 @@ internal partial class Module1
 		return (uint)(*(int*)((long)b + 988L));
 	}
 
-	internal unsafe static CObject* qlp()
+	internal unsafe static CObject* EZ_BruttoDlg_CreateObject()
 	{
 		// The allocation size must match the layout of CEZ_BruttoDlg, because every field below is
 		// reached by a fixed offset from this block.
@@ -83,7 +83,7 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal unsafe static CRuntimeClass* qlq()
+	internal unsafe static CRuntimeClass* EZ_BruttoDlg_GetBaseClass()
 	{
 		return soh();
 	}
@@ -93,7 +93,7 @@ internal partial class Module1
 	/// amount goes through ProDDX_DoubleMitFormat with the same arguments 0, 2, 1 and is then bound
 	/// to its control, so the value and the control stay in the same order.
 	/// </summary>
-	internal unsafe static void qlw(CEZ_BruttoDlg* b, CDataExchange* pDX)
+	internal unsafe static void EZ_BruttoDlg_DoDataExchange(CEZ_BruttoDlg* b, CDataExchange* pDX)
 	{
 		ProDDX_DoubleMitFormat(pDX, 16030, *(int*)((long)b + 2376L) + 240, 0, 2, 1);
 		DDX_Control(pDX, 16030, (CWnd*)((long)b + 336L));
@@ -129,7 +129,7 @@ internal partial class Module1
 		DDX_Check(pDX, 16171, *(int*)((long)b + 2376L) + 344);
 	}
 
-	internal unsafe static AFX_MSGMAP* qlx(CEZ_BruttoDlg* b)
+	internal unsafe static AFX_MSGMAP* EZ_BruttoDlg_GetMessageMap(CEZ_BruttoDlg* b)
 	{
 		return EZ_BruttoDlgMessageMap();
 	}
@@ -206,7 +206,7 @@ internal partial class Module1
 		return (uint)(*(int*)((long)b + 2384L));
 	}
 
-	internal unsafe static CObject* qmy()
+	internal unsafe static CObject* EZ_EinmalzahlungDlg_CreateObject()
 	{
 		CEZ_EinmalzahlungDlg* ptr = (CEZ_EinmalzahlungDlg*)@new(1632U);
 		CEZ_EinmalzahlungDlg* result;
@@ -229,7 +229,7 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal unsafe static CRuntimeClass* qmz()
+	internal unsafe static CRuntimeClass* EZ_EinmalzahlungDlg_GetBaseClass()
 	{
 		return soh();
 	}
@@ -238,7 +238,7 @@ internal partial class Module1
 	/// Binds the one-off payment fields to the record whose address is stored at offset 1200. The
 	/// check box at offset 1580 belongs to the dialog itself and switches the 16112 edit in qou.
 	/// </summary>
-	internal unsafe static void qnf(CEZ_EinmalzahlungDlg* b, CDataExchange* pDX)
+	internal unsafe static void EZ_EinmalzahlungDlg_DoDataExchange(CEZ_EinmalzahlungDlg* b, CDataExchange* pDX)
 	{
 		DDX_Text(pDX, 16076, *(int*)((long)b + 1200L) + 212);
 		ProDDX_DoubleMitFormat(pDX, 16018, *(int*)((long)b + 1200L) + 216, 0, 2, 1);
@@ -271,7 +271,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static AFX_MSGMAP* qng(CEZ_EinmalzahlungDlg* b)
+	internal unsafe static AFX_MSGMAP* EZ_EinmalzahlungDlg_GetMessageMap(CEZ_EinmalzahlungDlg* b)
 	{
 		return EZ_EinmalzahlungDlgMessageMap();
 	}
@@ -412,12 +412,12 @@ internal partial class Module1
 		SetCheck(GetDlgItem((CWnd*)b, 16112), value);
 	}
 
-	internal unsafe static int qow(CEZ_EinmalzahlungListe* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
+	internal unsafe static int EZ_EinmalzahlungListe_Create(CEZ_EinmalzahlungListe* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
 	{
 		return soo((CProFormView*)b, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
 	}
 
-	internal unsafe static CEZ_EinmalzahlungDlg* qoy(CAbrechnungView* b)
+	internal unsafe static CEZ_EinmalzahlungDlg* AbrechnungView_GetEZ_EinmalzahlungDlg(CAbrechnungView* b)
 	{
 		return (CEZ_EinmalzahlungDlg*)(*(int*)((long)b + 1248L));
 	}
@@ -432,17 +432,17 @@ internal partial class Module1
 		return (CEZ_BBGDlg*)(*(int*)((long)b + 1256L));
 	}
 
-	internal unsafe static CEZ_BruttoDlg* qpb(CAbrechnungView* b)
+	internal unsafe static CEZ_BruttoDlg* AbrechnungView_GetEZ_BruttoDlg(CAbrechnungView* b)
 	{
 		return (CEZ_BruttoDlg*)(*(int*)((long)b + 1260L));
 	}
 
-	internal unsafe static CEZ_MaerzklauselDlg* qpc(CAbrechnungView* b)
+	internal unsafe static CEZ_MaerzklauselDlg* AbrechnungView_GetEZ_MaerzklauselDlg(CAbrechnungView* b)
 	{
 		return (CEZ_MaerzklauselDlg*)(*(int*)((long)b + 1264L));
 	}
 
-	internal unsafe static CObject* qpd()
+	internal unsafe static CObject* EZ_EinmalzahlungListe_CreateObject()
 	{
 		CEZ_EinmalzahlungListe* ptr = (CEZ_EinmalzahlungListe*)@new(2552U);
 		CEZ_EinmalzahlungListe* result;
@@ -465,12 +465,12 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal unsafe static CRuntimeClass* qpe()
+	internal unsafe static CRuntimeClass* EZ_EinmalzahlungListe_GetBaseClass()
 	{
 		return soh();
 	}
 
-	internal unsafe static AFX_MSGMAP* qpk(CEZ_EinmalzahlungListe* b)
+	internal unsafe static AFX_MSGMAP* EZ_EinmalzahlungListe_GetMessageMap(CEZ_EinmalzahlungListe* b)
 	{
 		return EZ_EinmalzahlungListeMessageMap();
 	}
@@ -571,7 +571,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static int qpo(CEZ_EinmalzahlungListe* b, tagCREATESTRUCTW* cs)
+	internal unsafe static int EZ_EinmalzahlungListe_PreCreateWindow(CEZ_EinmalzahlungListe* b, tagCREATESTRUCTW* cs)
 	{
 		return ProFormViewPreCreateWindow((CProFormView*)b, cs);
 	}
@@ -581,7 +581,7 @@ internal partial class Module1
 		srq((CProGridNetListControl*)((long)b + 336L));
 	}
 
-	internal unsafe static CObject* qpu()
+	internal unsafe static CObject* EZ_MaerzklauselDlg_CreateObject()
 	{
 		CEZ_MaerzklauselDlg* ptr = (CEZ_MaerzklauselDlg*)@new(2552U);
 		CEZ_MaerzklauselDlg* result;
@@ -604,12 +604,12 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal unsafe static CRuntimeClass* qpv()
+	internal unsafe static CRuntimeClass* EZ_MaerzklauselDlg_GetBaseClass()
 	{
 		return soh();
 	}
 
-	internal unsafe static void qqb(CEZ_MaerzklauselDlg* b, CDataExchange* pDX)
+	internal unsafe static void EZ_MaerzklauselDlg_DoDataExchange(CEZ_MaerzklauselDlg* b, CDataExchange* pDX)
 	{
 		ProDDX_DoubleMitFormat(pDX, 16040, *(int*)((long)b + 2240L) + 536, 0, 2, 1);
 		DDX_Control(pDX, 16040, (CWnd*)((long)b + 1688L));
@@ -631,7 +631,7 @@ internal partial class Module1
 		DDX_Control(pDX, 16234, (CWnd*)((long)b + 2376L));
 	}
 
-	internal unsafe static AFX_MSGMAP* qqc(CEZ_MaerzklauselDlg* b)
+	internal unsafe static AFX_MSGMAP* EZ_MaerzklauselDlg_GetMessageMap(CEZ_MaerzklauselDlg* b)
 	{
 		return EZ_MaerzklauselDlgMessageMap();
 	}
@@ -765,12 +765,12 @@ internal partial class Module1
 		return ska();
 	}
 
-	internal unsafe static CZahlungsEmpfListe* qso(CAbrechnungView* b)
+	internal unsafe static CZahlungsEmpfListe* AbrechnungView_GetZahlungsEmpfListe(CAbrechnungView* b)
 	{
 		return (CZahlungsEmpfListe*)(*(int*)((long)b + 1244L));
 	}
 
-	internal unsafe static CObject* qsp()
+	internal unsafe static CObject* ZahlungsEmpfDlg_CreateObject()
 	{
 		CZahlungsEmpfDlg* ptr = (CZahlungsEmpfDlg*)@new(768U);
 		CZahlungsEmpfDlg* result;
@@ -793,12 +793,12 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal unsafe static CRuntimeClass* qsq()
+	internal unsafe static CRuntimeClass* ZahlungsEmpfDlg_GetBaseClass()
 	{
 		return soh();
 	}
 
-	internal unsafe static void qsw(CZahlungsEmpfDlg* b, CDataExchange* pDX)
+	internal unsafe static void ZahlungsEmpfDlg_DoDataExchange(CZahlungsEmpfDlg* b, CDataExchange* pDX)
 	{
 		ProDDX_DoubleMitFormat(pDX, 17011, *(int*)((long)b + 356L) + 272, 0, 2, 1);
 		DDX_Control(pDX, 17011, (CWnd*)((long)b + 360L));
@@ -812,7 +812,7 @@ internal partial class Module1
 		DDX_Text(pDX, 4292, *(int*)((long)b + 356L) + 296);
 	}
 
-	internal unsafe static AFX_MSGMAP* qsx(CZahlungsEmpfDlg* b)
+	internal unsafe static AFX_MSGMAP* ZahlungsEmpfDlg_GetMessageMap(CZahlungsEmpfDlg* b)
 	{
 		return ZahlungsEmpfDlgMessageMap();
 	}
@@ -898,17 +898,17 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static int qud(CZahlungsEmpfListe* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
+	internal unsafe static int ZahlungsEmpfListe_Create(CZahlungsEmpfListe* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
 	{
 		return soo((CProFormView*)b, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
 	}
 
-	internal unsafe static CZahlungsEmpfDlg* quf(CAbrechnungView* b)
+	internal unsafe static CZahlungsEmpfDlg* AbrechnungView_GetZahlungsEmpfDlg(CAbrechnungView* b)
 	{
 		return (CZahlungsEmpfDlg*)(*(int*)((long)b + 1240L));
 	}
 
-	internal unsafe static CObject* qug()
+	internal unsafe static CObject* ZahlungsEmpfListe_CreateObject()
 	{
 		CZahlungsEmpfListe* ptr = (CZahlungsEmpfListe*)@new(2552U);
 		CZahlungsEmpfListe* result;
@@ -931,12 +931,12 @@ internal partial class Module1
 		return (CObject*)result;
 	}
 
-	internal unsafe static CRuntimeClass* quh()
+	internal unsafe static CRuntimeClass* ZahlungsEmpfListe_GetBaseClass()
 	{
 		return soh();
 	}
 
-	internal unsafe static AFX_MSGMAP* qun(CZahlungsEmpfListe* b)
+	internal unsafe static AFX_MSGMAP* ZahlungsEmpfListe_GetMessageMap(CZahlungsEmpfListe* b)
 	{
 		return ZahlungsEmpfListeMessageMap();
 	}
@@ -967,7 +967,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static int qur(CZahlungsEmpfListe* b, tagCREATESTRUCTW* cs)
+	internal unsafe static int ZahlungsEmpfListe_PreCreateWindow(CZahlungsEmpfListe* b, tagCREATESTRUCTW* cs)
 	{
 		return ProFormViewPreCreateWindow((CProFormView*)b, cs);
 	}

@@ -239,29 +239,29 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int okx(CWnd* window)
+    internal static unsafe int CWnd_IsWindowVisible(CWnd* window)
     {
         // Offset 32 holds the window handle of the wrapped control; the helpers below read it the
         // same way.
         return IsWindowVisible(*(int*)((byte*)window + 32));
     }
 
-    internal static unsafe int oky(CScrollBar* scrollBar, int nPos, int bRedraw)
+    internal static unsafe int ScrollBar_SetScrollPos(CScrollBar* scrollBar, int nPos, int bRedraw)
     {
         return SetScrollPos(*(int*)((byte*)scrollBar + 32), 2, nPos, bRedraw); // SB_CTL
     }
 
-    internal static unsafe void okz(CScrollBar* scrollBar, int nMinPos, int nMaxPos, int bRedraw)
+    internal static unsafe void ScrollBar_SetScrollRange(CScrollBar* scrollBar, int nMinPos, int nMaxPos, int bRedraw)
     {
         SetScrollRange(*(int*)((byte*)scrollBar + 32), 2, nMinPos, nMaxPos, bRedraw); // SB_CTL
     }
 
-    internal static unsafe int ola(CComboBox* comboBox, int nStartAfter, char* lpszString)
+    internal static unsafe int ComboBox_FindString(CComboBox* comboBox, int nStartAfter, char* lpszString)
     {
         return SendMessageW(*(int*)((byte*)comboBox + 32), 332u, (uint)nStartAfter, lpszString); // CB_FINDSTRING
     }
 
-    internal static unsafe int olb(CComboBox* comboBox, int nIndexStart, char* lpszFind)
+    internal static unsafe int ComboBox_FindStringExact(CComboBox* comboBox, int nIndexStart, char* lpszFind)
     {
         return SendMessageW(*(int*)((byte*)comboBox + 32), 344u, (uint)nIndexStart, lpszFind); // CB_FINDSTRINGEXACT
     }
@@ -297,7 +297,7 @@ internal partial class Module1
         return sqv();
     }
 
-    internal static unsafe void* olv(Bundeslandwerte* values, uint flags)
+    internal static unsafe void* BundeslandwerteDeletingDestructor(Bundeslandwerte* values, uint flags)
     {
         PtrListRemoveAll((CPtrList*)((byte*)values + 64));
         // Bit 1 of flags decides whether the 96-byte object itself is freed after its list is

@@ -57,7 +57,7 @@ public unsafe class Module1Tests
       Gesamt_Abrech_Eal_KZ = 7,
     };
     CAbrechnungDlg* d = &dlg;
-    RoundTrip(d, sizeof(CAbrechnungDlg), dx => Module1.oqo(d, (CDataExchange*)dx));
+    RoundTrip(d, sizeof(CAbrechnungDlg), dx => Module1.AbrechnungDlg_DoDataExchange(d, (CDataExchange*)dx));
     Assert.Equal(120.5, dlg.BV_Fkdm_Min_Gesamt_Bip);
     Assert.Equal(33.25, dlg.Gesamt_AE_Koerper_Betrag);
     Assert.Equal(0.125, dlg.logFeuerzuschlag);
@@ -102,7 +102,7 @@ public unsafe class Module1Tests
   public void Date_span_from_its_parts(int days, int hours, int mins, int secs, double span, int status)
   {
     var value = new ATL.COleDateTimeSpan();
-    Assert.True(Module1.mja(&value, days, hours, mins, secs) == &value);
+    Assert.True(Module1.ConstructDateTimeSpan(&value, days, hours, mins, secs) == &value);
     Assert.Equal(span, value._m_span);
     Assert.Equal(status, value._m_status);
   }
@@ -144,7 +144,7 @@ public unsafe class Module1Tests
     var view = Low(9400);
     *(int*)(view + 6868) = callingArt;
     Module1.soo((CProFormView*)view, null, null, 0, null, null, 0, null);
-    Module1.opx(dlg, null, null, 0, null, (CWnd*)view, 0, null);
+    Module1.AbrechnungDlg_Create(dlg, null, null, 0, null, (CWnd*)view, 0, null);
     return view;
   }
 

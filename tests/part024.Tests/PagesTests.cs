@@ -48,20 +48,20 @@ public unsafe class PagesTests
       220, 4, 312, 16, 336, 8, 524, 4);
     RecordRoundTrip(view, 968, (d, dx) => Module1.UmlageBauDlg_DoDataExchange((CUmlageBauDlg*)d, (CDataExchange*)dx),
       220, 4, 472, 16, 504, 12, 524, 4);
-    RecordRoundTrip(view, 356, (d, dx) => Module1.qsw((CZahlungsEmpfDlg*)d, (CDataExchange*)dx),
+    RecordRoundTrip(view, 356, (d, dx) => Module1.ZahlungsEmpfDlg_DoDataExchange((CZahlungsEmpfDlg*)d, (CDataExchange*)dx),
       248, 4, 256, 24, 292, 8);
     RecordRoundTrip(view, 872, (d, dx) => Module1.OffDienstDlg_DoDataExchange((COffDienstDlg*)d, (CDataExchange*)dx),
       224, 8, 288, 24);
-    RecordRoundTrip(view, 2376, (d, dx) => Module1.qlw((CEZ_BruttoDlg*)d, (CDataExchange*)dx),
+    RecordRoundTrip(view, 2376, (d, dx) => Module1.EZ_BruttoDlg_DoDataExchange((CEZ_BruttoDlg*)d, (CDataExchange*)dx),
       240, 96, 344, 4, 352, 8);
-    RecordRoundTrip(view, 1200, (d, dx) => Module1.qnf((CEZ_EinmalzahlungDlg*)d, (CDataExchange*)dx),
+    RecordRoundTrip(view, 1200, (d, dx) => Module1.EZ_EinmalzahlungDlg_DoDataExchange((CEZ_EinmalzahlungDlg*)d, (CDataExchange*)dx),
       212, 12, 232, 12, 248, 32, 368, 4, 388, 8, 400, 12);
-    RecordRoundTrip(view, 2240, (d, dx) => Module1.qqb((CEZ_MaerzklauselDlg*)d, (CDataExchange*)dx),
+    RecordRoundTrip(view, 2240, (d, dx) => Module1.EZ_MaerzklauselDlg_DoDataExchange((CEZ_MaerzklauselDlg*)d, (CDataExchange*)dx),
       536, 8, 552, 16);
 
     var transitionZone = new CGleitzoneDlg { gzAllowed = 1, azBisherAllowed = 1 };
     CGleitzoneDlg* zone = &transitionZone;
-    Module1Tests.RoundTrip(zone, sizeof(CGleitzoneDlg), dx => Module1.ovk(zone, (CDataExchange*)dx));
+    Module1Tests.RoundTrip(zone, sizeof(CGleitzoneDlg), dx => Module1.GleitzoneDlg_DoDataExchange(zone, (CDataExchange*)dx));
     Assert.Equal(new[] { 1, 0, 0, 1 }, new[] { zone->gzAllowed, zone->gzBisherAllowed, zone->azAllowed, zone->azBisherAllowed });
   }
 
