@@ -328,7 +328,7 @@ internal partial class Module1
 
 	internal unsafe static int TabView_OnCreate(CTabView* e, tagCREATESTRUCTW* lpCreateStruct)
 	{
-		if (hxz((CProViewRegister*)e, lpCreateStruct) == -1)
+		if (ProViewRegister_OnCreate((CProViewRegister*)e, lpCreateStruct) == -1)
 		{
 			return -1;
 		}
@@ -760,7 +760,7 @@ internal partial class Module1
 		// box is toggled again. It is set before the queries run.
 		if (*((int*)e + 251) != 0 && *((int*)e + 471) == 0)
 		{
-			hua((CCmdTarget*)e);
+			BeginWaitCursor((CCmdTarget*)e);
 			*((int*)e + 471) = 1;
 			il* recordPointer = (il*)((nint)e + 1644);
 			// Step one clears the subform marker on every form-8 row of the company. Step two sets
@@ -777,7 +777,7 @@ internal partial class Module1
 			// updates the 2014 rows.
 			query2.SetParameter<int>("AbrJahr", *((int*)e + 82) - 1);
 			query2.ExecuteUpdate();
-			htz((CCmdTarget*)e);
+			EndWaitCursor((CCmdTarget*)e);
 		}
 
 		CWnd_UpdateData((CWnd*)e, 0);
@@ -829,13 +829,13 @@ internal partial class Module1
 		// The current size is the index of the new element, so the element is set at that position
 		// and the index returned.
 		int num = *((int*)e + 2);
-		hyh(e, num, newElement);
+		DWordArray_SetAtGrow(e, num, newElement);
 		return num;
 	}
 
 	internal unsafe static void UIntArray_RemoveAll(CUIntArray* e)
 	{
-		hyn(e, 0, -1);
+		UIntArray_SetSize(e, 0, -1);
 	}
 
 	internal unsafe static CObject* AuswahlListe_CreateObject()
@@ -956,6 +956,6 @@ internal partial class Module1
 
 	internal unsafe static int ListCtrl_InsertItem(CListCtrl* e, int nItem, char* lpszItem)
 	{
-		return gqd(e, 1u, nItem, lpszItem, 0u, 0u, 0, 0);
+		return ListCtrl_InsertItem(e, 1u, nItem, lpszItem, 0u, 0u, 0, 0);
 	}
 }

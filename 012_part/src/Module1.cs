@@ -465,7 +465,7 @@ internal unsafe partial class Module1 {
 
     internal static int InitProgressDialog(CAbschlussProgressDialog* dialog) {
         CDialog_OnInitDialog((CDialog*)dialog);
-        hsm((CWnd*)dialog, null);
+        CWnd_CenterWindow((CWnd*)dialog, null);
         return 1;
     }
 

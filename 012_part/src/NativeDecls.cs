@@ -127,8 +127,8 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	/// <summary>Month and year of a valid date (-1 for an invalid one).</summary>
 	internal static int GetMonth(ATL.COleDateTime* b) => *(int*)((byte*)b + 8) != 0 ? -1 : global::System.DateTime.FromOADate(*(double*)b).Month;
 	internal static int GetYear(ATL.COleDateTime* b) => *(int*)((byte*)b + 8) != 0 ? -1 : global::System.DateTime.FromOADate(*(double*)b).Year;
-	internal static void hyh(CDWordArray* b, int nIndex, uint newElement) { }
-	internal static void hyn(CUIntArray* b, int nIndex, int nCount) { }
+	internal static void DWordArray_SetAtGrow(CDWordArray* b, int nIndex, uint newElement) { }
+	internal static void UIntArray_SetSize(CUIntArray* b, int nNewSize, int nGrowBy) { }
 
 	// managed objects held by the native half (gcroot: a GCHandle in 4 bytes)
 	internal static global::NHibernate.ISession GetManagedObject(ManagedObjectRef* b) => (global::NHibernate.ISession)global::System.Runtime.InteropServices.GCHandle.FromIntPtr(new global::System.IntPtr(*(int*)b)).Target;
@@ -144,14 +144,14 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	// windows, controls, record sets (no window exists here)
 	internal static int CGdiObject_Attach(CGdiObject* b, void* hObject) => Attach(b, hObject);
 	internal static int CDC_SetBkMode(CDC* b, int nBkMode) => SetBkMode(b, nBkMode);
-	internal static void hsm(CWnd* b, CWnd* pAlternateOwner) { }
+	internal static void CWnd_CenterWindow(CWnd* b, CWnd* pAlternateOwner) { }
 	internal static int hvh(uint hWnd, int nCmdShow) => 0;
 	internal static int hvh(CWnd* b, int nCheck) => 0;
 	internal static void hul(CWnd* b) { }
-	internal static void hua(CCmdTarget* b) { }
-	internal static void htz(CCmdTarget* b) { }
-	internal static int hxz(CProViewRegister* b, tagCREATESTRUCTW* lpCreateStruct) => 0;
-	internal static int gqd(CListCtrl* b, uint nMask, int nItem, char* lpszItem, uint nState, uint nStateMask, int nImage, int lParam) => -1;
+	internal static void BeginWaitCursor(CCmdTarget* b) { }
+	internal static void EndWaitCursor(CCmdTarget* b) { }
+	internal static int ProViewRegister_OnCreate(CProViewRegister* b, tagCREATESTRUCTW* lpCreateStruct) => 0;
+	internal static int ListCtrl_InsertItem(CListCtrl* b, uint nMask, int nItem, char* lpszItem, uint nState, uint nStateMask, int nImage, int lParam) => -1;
 	internal static int CProComboBox_GetCurSelData(CProComboBox_2* b) => -1;
 	internal static void CProComboBox_RestoreSelection(CProComboBox_2* b) { }
 	internal static void ActivateApp() { }
