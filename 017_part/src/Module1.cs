@@ -333,7 +333,7 @@ internal partial class Module1
     }
     internal static unsafe int DialogCreate(CDialog* dialog, uint nIDTemplate, CWnd* pParentWnd)
     {
-        return cfk(dialog, (ushort) nIDTemplate, pParentWnd);
+        return DialogCreateByTemplateName(dialog, (ushort) nIDTemplate, pParentWnd);
     }
     /// <summary>
     /// A null object yields a null handle instead of a crash.
@@ -557,7 +557,7 @@ internal partial class Module1
     }
     internal static unsafe CRuntimeClass* KorrespondenzDlgGetRuntimeClass()
     {
-        return dkg();
+        return ProFormViewRuntimeClass();
     }
     internal static unsafe AFX_MSGMAP* KorrespondenzDlgGetMessageMap(CKorrespondenzDlg* dialog)
     {
@@ -891,7 +891,7 @@ internal partial class Module1
     }
     internal static unsafe CRuntimeClass* KorrespondenzListeGetRuntimeClass()
     {
-        return dkg();
+        return ProFormViewRuntimeClass();
     }
     internal static unsafe AFX_MSGMAP* KorrespondenzListeGetMessageMap(CKorrespondenzListe* list)
     {

@@ -42,7 +42,7 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static AFX_MSGMAP* KorrespondenzDlgMessageMap() => null;
 	internal static AFX_MSGMAP* KorrespondenzListeMessageMap() => null;
 	internal static CRuntimeClass* DialogButtonViewRuntimeClass() => null;
-	internal static CRuntimeClass* dkg() => null;
+	internal static CRuntimeClass* ProFormViewRuntimeClass() => null;
 
 	// constructors and destructors
 	internal static CDialogButtonView* ConstructDialogButtonView(CDialogButtonView* b) => b;
@@ -68,7 +68,7 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 
 	// windows, views, record sets
 	internal static void ceq(CDlgSendMeldung* b, CWnd* item, int state) { }
-	internal static int cfk(CDialog* b, ushort nIDTemplate, CWnd* pParentWnd) => 0;
+	internal static int DialogCreateByTemplateName(CDialog* b, ushort nIDTemplate, CWnd* pParentWnd) => 0;
 	internal static int ProViewOnCreate(CProView* b, tagCREATESTRUCTW* lpCreateStruct) => 0;
 	internal static void dhf(CDialog* b) { }
 	internal static int WndAccHitTest(CWnd* b, int xLeft, int yTop, tagVARIANT* pvarChild) => 0;
