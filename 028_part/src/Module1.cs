@@ -1456,12 +1456,12 @@ internal partial class Module1
 
 	public unsafe static void CProSetLong_Destruct(CProSetLong* b)
 	{
-		Module1.dzz((CDaoRecordset*)b);
+		Module1.DestroyDaoRecordset((CDaoRecordset*)b);
 	}
 
 	public unsafe static void Sl_Destruct(sl* b)
 	{
-		Module1.dzz((CDaoRecordset*)b);
+		Module1.DestroyDaoRecordset((CDaoRecordset*)b);
 	}
 
 	public unsafe static void CProSetDate_DoFieldExchange(CProSetDate* b, CDaoFieldExchange* pFX, char* lpszName, COleDateTime* value)
@@ -1471,12 +1471,12 @@ internal partial class Module1
 
 	public unsafe static void CProSetDate_Destruct(CProSetDate* b)
 	{
-		Module1.dzz((CDaoRecordset*)b);
+		Module1.DestroyDaoRecordset((CDaoRecordset*)b);
 	}
 
 	public unsafe static void Sn_Destruct(sn* b)
 	{
-		Module1.dzz((CDaoRecordset*)b);
+		Module1.DestroyDaoRecordset((CDaoRecordset*)b);
 	}
 
 	public unsafe static CRuntimeClass* GetBaseRuntimeClass()

@@ -104,6 +104,6 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static void ProViewRegisterSelectTab(CProViewRegister* b, int nTab) { }
 	internal static void ProViewOnSize(CProView* b, uint nType, int cx, int cy) { }
 	internal static void dzu(CProFormView* b, int nResource) { }
-	internal static void dzz(CDaoRecordset* b) { }
+	internal static void DestroyDaoRecordset(CDaoRecordset* b) { }
 	internal static void ProViewFktLaschenSetButtonState(CProViewFktLaschen* b, int lNr, int bState) { }
 }
