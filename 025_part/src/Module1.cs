@@ -154,7 +154,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int cpl(CWeitereDlg* b, uint wParam, int lParam) { CWnd* pAnfView = FromHandle(GetParent(*(((int*)((nint)b + 32) )))); if ((*(((int*)((nint)pAnfView + 796) ))) != 0) ShowWindow(((CWnd*)((nint)(*(((int*)((nint)pAnfView + 796) ))))), 0); if (lParam != 0) { CWnd* pField = ((CWnd*)((nint)b + 392) ); if (djv(pField) != lParam) dju(((CProComboBoxNet*)(pField))); } return 0; }
 	
-	internal static int cpm(CWeitereDlg* b, uint wParam, int lParam) { CWnd* pAnfView = FromHandle(GetParent(*(((int*)((nint)b + 32) )))); if ((*(((int*)((nint)pAnfView + 796) ))) != 0) ShowWindow(((CWnd*)((nint)(*(((int*)((nint)pAnfView + 796) ))))), 5); return 0; }
+	internal static int WeitereDlg_ShowList(CWeitereDlg* b, uint wParam, int lParam) { CWnd* pAnfView = FromHandle(GetParent(*(((int*)((nint)b + 32) )))); if ((*(((int*)((nint)pAnfView + 796) ))) != 0) ShowWindow(((CWnd*)((nint)(*(((int*)((nint)pAnfView + 796) ))))), 5); return 0; }
 	
 	internal static int cpo(CWeitereDlg* b, uint wParam, int lParam) { djt(((CProFormView*)(b)), 10035, 0); return 1; }
 	
@@ -332,7 +332,7 @@ internal unsafe partial class Module1
 	/// The pointer at offset 788 is checked for null before ShowWindow(..., 5), because the list may not
 	/// exist yet.
 	/// </summary>
-	internal static int cvc(CAdressePerFinDlg* b, uint wParam, int lParam) { CWnd* addrView = FromHandle(GetParent(*(((int*)((nint)b + 32) )))); if ((*(((int*)((nint)addrView + 788) ))) == 0) return 0; ShowWindow(((CWnd*)((nint)(*(((int*)((nint)addrView + 788) ))))), 5); return 0; }
+	internal static int AdressePerFinDlg_ShowList(CAdressePerFinDlg* b, uint wParam, int lParam) { CWnd* addrView = FromHandle(GetParent(*(((int*)((nint)b + 32) )))); if ((*(((int*)((nint)addrView + 788) ))) == 0) return 0; ShowWindow(((CWnd*)((nint)(*(((int*)((nint)addrView + 788) ))))), 5); return 0; }
 	
 	/// <summary>
 	/// Works like the list handler in the additional-data dialog, but it does not check the view's
