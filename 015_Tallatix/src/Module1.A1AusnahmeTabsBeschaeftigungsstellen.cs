@@ -151,19 +151,19 @@ internal partial class Module1
         // record gets the earlier value rather than an empty string.
         if (titelAuswahl > -1)
         {
-            eum((CComboBox*)((nint)b + 232), titelAuswahl, (ATL.am*)((nint)b + 208));
+            ComboBox_GetLBText((CComboBox*)((nint)b + 232), titelAuswahl, (ATL.am*)((nint)b + 208));
         }
 
         int vorsatzwortAuswahl = SendMessageW(*(int*)((nint)b + 392), 327u, 0u, 0);
         if (vorsatzwortAuswahl > -1)
         {
-            eum((CComboBox*)((nint)b + 360), vorsatzwortAuswahl, (ATL.am*)((nint)b + 200));
+            ComboBox_GetLBText((CComboBox*)((nint)b + 360), vorsatzwortAuswahl, (ATL.am*)((nint)b + 200));
         }
 
         int namenszusatzAuswahl = SendMessageW(*(int*)((nint)b + 520), 327u, 0u, 0);
         if (namenszusatzAuswahl > -1)
         {
-            eum((CComboBox*)((nint)b + 488), namenszusatzAuswahl, (ATL.am*)((nint)b + 204));
+            ComboBox_GetLBText((CComboBox*)((nint)b + 488), namenszusatzAuswahl, (ATL.am*)((nint)b + 204));
         }
 
         // These writes must follow the three lookups above, because those lookups fill the members
@@ -376,7 +376,7 @@ internal partial class Module1
             int neuerTab = SendMessageW(*(int*)((nint)b + 32), 4911u, 0u, 0);
             *(int*)((nint)b + 160) = neuerTab;
             ShowWindow((CWnd*)*(int*)(neuerTab * 4 + (nint)b + 128), 5);
-            etl((CWnd*)*(int*)(*(int*)((nint)b + 160) * 4 + (nint)b + 128));
+            CWnd_SetFocus((CWnd*)*(int*)(*(int*)((nint)b + 160) * 4 + (nint)b + 128));
         }
     }
 

@@ -116,21 +116,21 @@ internal unsafe partial class Module1
 		int titel = SendMessageW(*(HWND__**)((nint)b + 3048), 327u, 0u, 0);
 		if (titel > -1)
 		{
-			eum((CComboBox*)((nint)b + 3016), titel, (ATL.am*)((nint)b + 184));
+			ComboBox_GetLBText((CComboBox*)((nint)b + 3016), titel, (ATL.am*)((nint)b + 184));
 		}
 		bescheinigung.AN_Titel = TextAt((nint)b + 184);
 
 		int vorsatzwort = SendMessageW(*(HWND__**)((nint)b + 3176), 327u, 0u, 0);
 		if (vorsatzwort > -1)
 		{
-			eum((CComboBox*)((nint)b + 3144), vorsatzwort, (ATL.am*)((nint)b + 176));
+			ComboBox_GetLBText((CComboBox*)((nint)b + 3144), vorsatzwort, (ATL.am*)((nint)b + 176));
 		}
 		bescheinigung.AN_Vorsatzwort = TextAt((nint)b + 176);
 
 		int namenszusatz = SendMessageW(*(HWND__**)((nint)b + 3304), 327u, 0u, 0);
 		if (namenszusatz > -1)
 		{
-			eum((CComboBox*)((nint)b + 3272), namenszusatz, (ATL.am*)((nint)b + 180));
+			ComboBox_GetLBText((CComboBox*)((nint)b + 3272), namenszusatz, (ATL.am*)((nint)b + 180));
 		}
 		bescheinigung.AN_Namenszusatz = TextAt((nint)b + 180);
 
@@ -502,7 +502,7 @@ internal unsafe partial class Module1
 			int neueSeite = SendMessageW(tabHandle, 4911u, 0u, 0);
 			*(int*)((nint)b + 140) = neueSeite;
 			ShowWindow(seiten[neueSeite], 5);
-			etl(seiten[*(int*)((nint)b + 140)]);
+			CWnd_SetFocus(seiten[*(int*)((nint)b + 140)]);
 		}
 	}
 }

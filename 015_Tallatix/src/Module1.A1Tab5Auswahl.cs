@@ -173,7 +173,7 @@ internal partial class Module1
 			int newPage = SendMessageW(*(int*)((byte*)tabCtrl + 32), 4911u, 0u, 0);
 			*(int*)((byte*)tabCtrl + 148) = newPage;
 			ShowWindow(*(int*)((byte*)tabCtrl + 128 + newPage * 4), 5);
-			etl(*(int*)((byte*)tabCtrl + 128 + *(int*)((byte*)tabCtrl + 148) * 4));
+			CWnd_SetFocus(*(int*)((byte*)tabCtrl + 128 + *(int*)((byte*)tabCtrl + 148) * 4));
 		}
 	}
 
@@ -643,7 +643,7 @@ internal partial class Module1
 	{
 		// The returned index is the size before the add, which is the new element's position.
 		int index = *(int*)((byte*)array + 8);
-		evn(array, index, newElement);
+		UIntArray_SetAtGrow(array, index, newElement);
 		return index;
 	}
 

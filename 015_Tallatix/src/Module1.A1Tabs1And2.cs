@@ -160,15 +160,15 @@ internal partial class Module1
     // selection (-1) the string bound earlier is kept.
     int titelIndex = SendMessageW(*(int*) ((IntPtr) dialog + 3048), 327U, 0U, 0);
     if (titelIndex > -1)
-      eum((CComboBox*) ((IntPtr) dialog + 3016), titelIndex, (ATL.am*) ((IntPtr) dialog + 184));
+      ComboBox_GetLBText((CComboBox*) ((IntPtr) dialog + 3016), titelIndex, (ATL.am*) ((IntPtr) dialog + 184));
     GetBescheinigung(data).AN_Titel = new string(GetString((ATL.bp*) ((IntPtr) dialog + 184)));
     int vorsatzwortIndex = SendMessageW(*(int*) ((IntPtr) dialog + 3176), 327U, 0U, 0);
     if (vorsatzwortIndex > -1)
-      eum((CComboBox*) ((IntPtr) dialog + 3144), vorsatzwortIndex, (ATL.am*) ((IntPtr) dialog + 176));
+      ComboBox_GetLBText((CComboBox*) ((IntPtr) dialog + 3144), vorsatzwortIndex, (ATL.am*) ((IntPtr) dialog + 176));
     GetBescheinigung(data).AN_Vorsatzwort = new string(GetString((ATL.bp*) ((IntPtr) dialog + 176)));
     int namenszusatzIndex = SendMessageW(*(int*) ((IntPtr) dialog + 3304), 327U, 0U, 0);
     if (namenszusatzIndex > -1)
-      eum((CComboBox*) ((IntPtr) dialog + 3272), namenszusatzIndex, (ATL.am*) ((IntPtr) dialog + 180));
+      ComboBox_GetLBText((CComboBox*) ((IntPtr) dialog + 3272), namenszusatzIndex, (ATL.am*) ((IntPtr) dialog + 180));
     GetBescheinigung(data).AN_Namenszusatz = new string(GetString((ATL.bp*) ((IntPtr) dialog + 180)));
     GetBescheinigung(data).AN_ES_Strasse = new string(GetString((ATL.bp*) ((IntPtr) dialog + 248)));
     GetBescheinigung(data).AN_ES_Plz = new string(GetString((ATL.bp*) ((IntPtr) dialog + 260)));

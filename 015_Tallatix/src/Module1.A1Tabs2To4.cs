@@ -104,15 +104,15 @@ internal partial class Module1
         // written to AL_Titel.
         int num18 = SendMessageW(*(int*)((nint)b + 488), 327u, 0u, 0);
         if (num18 > -1)
-            eum((CComboBox*)((nint)b + 456), num18, (ATL.am*)((nint)b + 432));
+            ComboBox_GetLBText((CComboBox*)((nint)b + 456), num18, (ATL.am*)((nint)b + 432));
         GetBescheinigung((dk*)c2).AL_Titel = new string(GetString((ATL.bp*)((nint)b + 432)));
         int num19 = SendMessageW(*(int*)((nint)b + 616), 327u, 0u, 0);
         if (num19 > -1)
-            eum((CComboBox*)((nint)b + 584), num19, (ATL.am*)((nint)b + 424));
+            ComboBox_GetLBText((CComboBox*)((nint)b + 584), num19, (ATL.am*)((nint)b + 424));
         GetBescheinigung((dk*)c2).AL_Vorsatzwort = new string(GetString((ATL.bp*)((nint)b + 424)));
         int num20 = SendMessageW(*(int*)((nint)b + 744), 327u, 0u, 0);
         if (num20 > -1)
-            eum((CComboBox*)((nint)b + 712), num20, (ATL.am*)((nint)b + 428));
+            ComboBox_GetLBText((CComboBox*)((nint)b + 712), num20, (ATL.am*)((nint)b + 428));
         GetBescheinigung((dk*)c2).AL_Namenszusatz = new string(GetString((ATL.bp*)((nint)b + 428)));
         GetBescheinigung((dk*)c2).AL_GeplantBeginn = DateTime.FromOADate(*(double*)((nint)b + 968));
         GetBescheinigung((dk*)c2).AL_GeplantEnde = DateTime.FromOADate(*(double*)((nint)b + 980));

@@ -107,7 +107,7 @@ internal partial class Module1
     internal static unsafe void LohnBescheinigungViewOnPaint(CLohn_BescheinigungView* b)
     {
         CWnd* window = (CWnd*)b;
-        exk(window);
+        CWnd_OnPaint(window);
         int largeHeight = 0x106;
         // A mode value of 3 in the field at 0x31c selects the tall header of 0x106 (262); every
         // other mode uses 0x49 (73).
@@ -789,11 +789,11 @@ internal partial class Module1
         // back to the previous window.
         if (*(int*)((nint)b + 132) != 0)
         {
-            eyg((CWnd*)b, pOldWnd);
+            CWnd_OnSetFocus((CWnd*)b, pOldWnd);
         }
         else
         {
-            etl(pOldWnd);
+            CWnd_SetFocus(pOldWnd);
         }
     }
 

@@ -719,7 +719,7 @@ internal unsafe partial class Module1
     internal static int StringArrayAdd(CStringArray* pThis, ATL.am* newElement)
     {
         int index = *(int*)((byte*)pThis + 8);
-        ewu(pThis, index, newElement);
+        StringArray_SetAtGrow(pThis, index, newElement);
         return index;
     }
     internal static void DataSourceSetIndex(CProGridDataSource* pThis, int index)
@@ -752,7 +752,7 @@ internal unsafe partial class Module1
     }
     internal static void BaustelleDlgDestruct(CBescheinigungBaustelleDlg* pThis)
     {
-        ewa((CProFormView*)pThis);
+        DestroyProFormView((CProFormView*)pThis);
     }
     internal static void BaustelleDlgDoDataExchange(CBescheinigungBaustelleDlg* pThis, CDataExchange* pDX)
     {

@@ -80,7 +80,7 @@ internal partial class Module1
         // With no title selected, the text at +184 keeps whatever it held before and is still
         // copied on the next line.
         if (titelIndex > -1)
-            eum((CComboBox*)((uint)b + 2368), titelIndex, (ATL.am*)((uint)b + 184));
+            ComboBox_GetLBText((CComboBox*)((uint)b + 2368), titelIndex, (ATL.am*)((uint)b + 184));
 
         GetBescheinigung(antragsteller).AN_Titel = new string(GetString((ATL.bp*)((uint)b + 184)));
 
@@ -89,14 +89,14 @@ internal partial class Module1
         // Same rule as for the title: without a selection the previous text at +176 is copied
         // unchanged.
         if (vorsatzwortIndex > -1)
-            eum((CComboBox*)((uint)b + 2496), vorsatzwortIndex, (ATL.am*)((uint)b + 176));
+            ComboBox_GetLBText((CComboBox*)((uint)b + 2496), vorsatzwortIndex, (ATL.am*)((uint)b + 176));
 
         GetBescheinigung(antragsteller).AN_Vorsatzwort = new string(GetString((ATL.bp*)((uint)b + 176)));
 
         int namenszusatzIndex = SendMessageW(*(HWND__**)((uint)b + 2656), 327u, 0u, 0);
 
         if (namenszusatzIndex > -1)
-            eum((CComboBox*)((uint)b + 2624), namenszusatzIndex, (ATL.am*)((uint)b + 180));
+            ComboBox_GetLBText((CComboBox*)((uint)b + 2624), namenszusatzIndex, (ATL.am*)((uint)b + 180));
 
         GetBescheinigung(antragsteller).AN_Namenszusatz = new string(GetString((ATL.bp*)((uint)b + 180)));
         // Offsets do not follow field order here (Plz +260, Ort +256, Adresszusatz +252), so keep

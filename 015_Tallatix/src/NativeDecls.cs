@@ -224,14 +224,14 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static AFX_MSGMAP* GetTabViewThisMessageMap() => default;
 	internal static AFX_MSGMAP* GetHistoryEditThisMessageMap() => default;
 	internal static int StringCompare(ATL.am* b, char* psz) => StringCompare((ATL.CStringW*)b, psz);
-	internal static void etl(CWnd* a0) { }
-	internal static void etl(int a0) { }
+	internal static void CWnd_SetFocus(CWnd* a0) { }
+	internal static void CWnd_SetFocus(int a0) { }
 	internal static void StringEmpty(ATL.am* b) => StringEmpty((ATL.CStringW*)b);
 	internal static void ShowWindow(int a0, int a1) { }
 	internal static void ShowWindow(uint a0, int a1) { }
 	internal static char* GetString(ATL.bp* b) => CStringChars(b);
 	internal static void euf(ATL.am* a0) { }
-	internal static void eum(CComboBox* a0, int a1, ATL.am* a2) { }
+	internal static void ComboBox_GetLBText(CComboBox* a0, int nIndex, ATL.am* rString) { }
 	internal static void EndWaitCursor(CCmdTarget* a0) { }
 	internal static void BeginWaitCursor(CCmdTarget* a0) { }
 	internal static int GetLength(ATL.bp* b) => new string(CStringChars(b)).Length;
@@ -241,17 +241,17 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static int CWnd_GetAccName(CWnd* a0, tagVARIANT a1, char** a2) => default;
 	internal static int CWnd_GetAccChild(CWnd* a0, tagVARIANT a1, IDispatch** a2) => default;
 	internal static int CWnd_GetAccChildCount(CWnd* a0) => default;
-	internal static void evn(CUIntArray* a0, int a1, uint a2) { }
-	internal static void ewa(CProFormView* a0) { }
+	internal static void UIntArray_SetAtGrow(CUIntArray* a0, int nIndex, uint newElement) { }
+	internal static void DestroyProFormView(CProFormView* a0) { }
 	internal static CRuntimeClass* ewd() => default;
 	internal static void ewj() { }
 	internal static void ewk(CProGridNetListControl* a0) { }
-	internal static void ewu(CStringArray* a0, int a1, ATL.am* a2) { }
+	internal static void StringArray_SetAtGrow(CStringArray* a0, int nIndex, ATL.am* newElement) { }
 	internal static CRuntimeClass* exd() => default;
 	internal static void exe(CDialog* a0) { }
-	internal static void exk(CWnd* a0) { }
+	internal static void CWnd_OnPaint(CWnd* a0) { }
 	internal static CRuntimeClass* exp() => default;
-	internal static void eyg(CWnd* a0, CWnd* a1) { }
+	internal static void CWnd_OnSetFocus(CWnd* a0, CWnd* pOldWnd) { }
 	internal static int GetAt(ATL.bp* b, int iChar) => CStringChars(b)[iChar];
 	internal static void ezi(ATL.bp* a0) { }
 }
