@@ -88,9 +88,8 @@ internal partial class Module1
 	public unsafe static int AtlMultiply(uint* piResult, uint iLeft, uint iRight)
 	{
 		ulong num = (ulong)iLeft * (ulong)iRight;
-		bool flag = num > 4294967295UL;
 		int num2;
-		if (flag)
+		if (num > 4294967295UL)
 		{
 			num2 = -2147024362;
 		}
@@ -105,9 +104,8 @@ internal partial class Module1
 	public unsafe static int AtlMultiplySize(uint* piResult, uint iLeft, uint iRight)
 	{
 		ulong num = (ulong)iLeft * (ulong)iRight;
-		bool flag = num > 4294967295UL;
 		int num2;
-		if (flag)
+		if (num > 4294967295UL)
 		{
 			num2 = -2147024362;
 		}
@@ -151,9 +149,8 @@ internal partial class Module1
 		if (Module1.InitializeCriticalSectionEx((_RTL_CRITICAL_SECTION*)b, 0U, 0U) == 0)
 		{
 			num = GetLastError();
-			bool flag2 = (int)num <= 0;
 			uint num2;
-			if (flag2)
+			if ((int)num <= 0)
 			{
 				num2 = num;
 			}
@@ -213,9 +210,8 @@ internal partial class Module1
 	public unsafe static char* CComBSTR_Copy(CComBSTR* b)
 	{
 		uint num = (uint)(*(int*)b);
-		bool flag = num == 0U;
 		char* result;
-		if (flag)
+		if (num == 0U)
 		{
 			result = null;
 		}
@@ -388,9 +384,8 @@ internal partial class Module1
 	/// </summary>
 	public unsafe static int AtlWinModuleInit(_ATL_WIN_MODULE70* pWinModule)
 	{
-		bool flag = pWinModule == null;
 		int result;
-		if (flag)
+		if (pWinModule == null)
 		{
 			result = -2147024809;
 		}
@@ -485,9 +480,8 @@ internal partial class Module1
 	/// </summary>
 	public unsafe static ushort* CharArray_GetAt(gc* b, int nIndex)
 	{
-		bool flag = nIndex >= 0 && nIndex < *(int*)((long)b + 4L);
 		ushort* result;
-		if (flag)
+		if (nIndex >= 0 && nIndex < *(int*)((long)b + 4L))
 		{
 			result = (ushort*)(nIndex * 2 + *(int*)b);
 		}
@@ -534,9 +528,8 @@ internal partial class Module1
 	/// </summary>
 	public unsafe static int AtlAdd(uint* ptResult, uint tLeft, uint tRight)
 	{
-		bool flag = uint.MaxValue - tLeft < tRight;
 		int result;
-		if (flag)
+		if (uint.MaxValue - tLeft < tRight)
 		{
 			result = -2147024362;
 		}
@@ -665,9 +658,8 @@ internal partial class Module1
 
 	public unsafe static int AtlAddSize(uint* ptResult, uint tLeft, uint tRight)
 	{
-		bool flag = uint.MaxValue - tLeft < tRight;
 		int result;
-		if (flag)
+		if (uint.MaxValue - tLeft < tRight)
 		{
 			result = -2147024362;
 		}
@@ -685,9 +677,8 @@ internal partial class Module1
 	public unsafe static int AtlAddInt(int* ptResult, int tLeft, int tRight)
 	{
 		long sum = (long)tLeft + tRight;
-		bool flag = sum > int.MaxValue || sum < int.MinValue;
 		int result;
-		if (flag)
+		if (sum > int.MaxValue || sum < int.MinValue)
 		{
 			result = -2147024362;
 		}
@@ -777,15 +768,12 @@ internal partial class Module1
 	public unsafe static int CAppParent_CanSwitch(CAppParent* b)
 	{
 		int num = *(int*)((long)b + 980L);
-		bool flag = num == 2;
-		int result;
-		if (flag)
+		if (num == 2)
 		{
 			uint num2 = (uint)(*(int*)((long)b + 948L));
 			if (num2 != 0U && Module1.dhx(num2) != 0)
 			{
-				result = 0;
-				return result;
+				return 0;
 			}
 		}
 		else
@@ -795,8 +783,7 @@ internal partial class Module1
 				uint num3 = (uint)(*(int*)((long)b + 956L));
 				if (num3 != 0U && Module1.dlm(num3) != 0)
 				{
-					result = 0;
-					return result;
+					return 0;
 				}
 			}
 			else
@@ -806,8 +793,7 @@ internal partial class Module1
 					uint num4 = (uint)(*(int*)((long)b + 964L));
 					if (num4 != 0U && Module1.dot(num4) != 0)
 					{
-						result = 0;
-						return result;
+						return 0;
 					}
 				}
 				else
@@ -817,14 +803,12 @@ internal partial class Module1
 					uint num5 = (uint)(*(int*)(num * 4 + (long)b + 880L));
 					if (num5 != 0U && Module1.cvq(num5) != 0)
 					{
-						result = 0;
-						return result;
+						return 0;
 					}
 				}
 			}
 		}
-		result = 1;
-		return result;
+		return 1;
 	}
 
 	public unsafe static int CAppParent_GetListIndex(CAppParent* b)
