@@ -560,7 +560,7 @@ internal unsafe partial class Module1
         opb(pThis->data);
     }
 
-    internal static int ote(global::CAbrechnungDlg* pThis, uint wParam, int lParam)
+    internal static int AbrechnungDlg_OnHelp(global::CAbrechnungDlg* pThis, uint wParam, int lParam)
     {
         snd((global::CProFormView*)pThis, (uint)pThis->m_nIDPreviousHelp, 0);
         return 1;
@@ -570,7 +570,7 @@ internal unsafe partial class Module1
     /// The help ID depends on the view's calling mode. Any other mode leaves it at 0. view is used
     /// without a null check, so a parent view must exist.
     /// </summary>
-    internal static void otf(global::CAbrechnungDlg* pThis)
+    internal static void AbrechnungDlg_InitHelpId(global::CAbrechnungDlg* pThis)
     {
         pThis->m_nIDPreviousHelp = 0;
         global::CAbrechnungView* view = (global::CAbrechnungView*)FromHandle(GetParent(pThis->m_hWnd));
@@ -588,7 +588,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static uint otg(global::CAbrechnungDlg* pThis)
+    internal static uint AbrechnungDlg_GetHelpId(global::CAbrechnungDlg* pThis)
     {
         return (uint)pThis->m_nIDPreviousHelp;
     }
@@ -666,7 +666,7 @@ internal unsafe partial class Module1
     /// Forwards only when the list runs with DefaultView 2 and a detail view exists. Otherwise the
     /// call is dropped, but 1 is still returned.
     /// </summary>
-    internal static int ouh(global::CAbrechnungListe* pThis, uint lReturn, int pszReturn)
+    internal static int AbrechnungListe_OnRowSelected(global::CAbrechnungListe* pThis, uint lReturn, int pszReturn)
     {
         if (pThis->DefaultView == 2)
         {
@@ -680,9 +680,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same forwarding rule as ouh, using message 10026.
+    /// Same forwarding rule as AbrechnungListe_OnRowSelected, using message 10026.
     /// </summary>
-    internal static int oui(global::CAbrechnungListe* pThis, uint lReturn, int pszReturn)
+    internal static int AbrechnungListe_OnRowActivated(global::CAbrechnungListe* pThis, uint lReturn, int pszReturn)
     {
         if (pThis->DefaultView == 2)
         {
@@ -761,7 +761,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Only the controls are bound here. The month and year values are read by hand in ovg and ovh.
+    /// Only the controls are bound here. The month and year values are read by hand in AufrollungBisDlg_OnOK and ovh.
     /// </summary>
     internal static void AufrollungBisDlg_DoDataExchange(global::CAufrollungBisDlg* pThis, global::CDataExchange* pDX)
     {
@@ -781,7 +781,7 @@ internal unsafe partial class Module1
     /// Clamps the chosen "Bis" month and year into the permitted range before the dialog closes.
     /// Each step builds on the values the step before it wrote, so the order matters.
     /// </summary>
-    internal static void ovg(global::CAufrollungBisDlg* pThis)
+    internal static void AufrollungBisDlg_OnOK(global::CAufrollungBisDlg* pThis)
     {
         int monatIndex = SendMessageW(pThis->Bis_Monat.m_hWnd, 327u, 0u, 0);
         pThis->Bis_Monat_int = SendMessageW(pThis->Bis_Monat.m_hWnd, 336u, (uint)monatIndex, 0);
@@ -939,19 +939,19 @@ internal unsafe partial class Module1
     /// The checks are not exclusive. If several buttons report set, the last applied variant
     /// decides what is visible.
     /// </summary>
-    internal static void owg(global::CKVPVZuschussDlg* pThis)
+    internal static void KVPVZuschussDlg_ShowCheckedVariant(global::CKVPVZuschussDlg* pThis)
     {
         if (IsDlgButtonChecked((global::CWnd*)pThis, 3048) != 0)
         {
-            owh(pThis, 1);
+            KVPVZuschussDlg_ShowVariant(pThis, 1);
         }
         if (IsDlgButtonChecked((global::CWnd*)pThis, 3050) != 0)
         {
-            owh(pThis, 3);
+            KVPVZuschussDlg_ShowVariant(pThis, 3);
         }
         if (IsDlgButtonChecked((global::CWnd*)pThis, 3049) != 0)
         {
-            owh(pThis, 2);
+            KVPVZuschussDlg_ShowVariant(pThis, 2);
         }
     }
 
@@ -959,7 +959,7 @@ internal unsafe partial class Module1
     /// 1 hides everything, 2 shows only the options group (3024/3061/3062), and 3 shows the amount
     /// fields and hides the options. Other values change nothing.
     /// </summary>
-    internal static void owh(global::CKVPVZuschussDlg* pThis, int nVariant)
+    internal static void KVPVZuschussDlg_ShowVariant(global::CKVPVZuschussDlg* pThis, int nVariant)
     {
         switch (nVariant)
         {

@@ -5,7 +5,7 @@ internal partial class Module1
 	/// offset 340 (312 versus anything else) and the billing mode at offset 6868 of the parent
 	/// view. Each kind has its own trio of topics, one per mode.
 	/// </summary>
-	internal unsafe static void qll(CEZ_BBGDlg* b)
+	internal unsafe static void EZ_BBGDlg_InitHelpId(CEZ_BBGDlg* b)
 	{
 		*(int*)((long)b + 988L) = 0;
 		// The parent view is looked up on every call, so the topic follows the mode the view holds
@@ -47,9 +47,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Returns the topic last computed by qll; it is 0 until qll has run.
+	/// Returns the topic last computed by EZ_BBGDlg_InitHelpId; it is 0 until EZ_BBGDlg_InitHelpId has run.
 	/// </summary>
-	internal unsafe static uint qlm(CEZ_BBGDlg* b)
+	internal unsafe static uint EZ_BBGDlg_GetHelpId(CEZ_BBGDlg* b)
 	{
 		return (uint)(*(int*)((long)b + 988L));
 	}
@@ -135,16 +135,16 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Passes 5 to ShowWindow for the window handle stored at view offset 1268; the partner handler qmi
+	/// Passes 5 to ShowWindow for the window handle stored at view offset 1268; the partner handler EZ_BruttoDlg_OnHideList
 	/// passes 0 to the same window.
 	/// </summary>
-	internal unsafe static int qmh(CEZ_BruttoDlg* b, uint wParam, int lParam)
+	internal unsafe static int EZ_BruttoDlg_OnShowList(CEZ_BruttoDlg* b, uint wParam, int lParam)
 	{
 		ShowWindow(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1268L), 5);
 		return 0;
 	}
 
-	internal unsafe static int qmi(CEZ_BruttoDlg* b, uint wParam, int lParam)
+	internal unsafe static int EZ_BruttoDlg_OnHideList(CEZ_BruttoDlg* b, uint wParam, int lParam)
 	{
 		ShowWindow(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1268L), 0);
 		return 0;
@@ -154,7 +154,7 @@ internal partial class Module1
 	/// lParam is handed on to qmo only when qmj reports non-zero, and the return value tells the
 	/// caller whether the message was handled.
 	/// </summary>
-	internal unsafe static int qmn(CEZ_BruttoDlg* b, uint wParam, int lParam)
+	internal unsafe static int EZ_BruttoDlg_OnLoadRow(CEZ_BruttoDlg* b, uint wParam, int lParam)
 	{
 		if (qmj(b) == 0)
 		{
@@ -170,10 +170,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Asks the form view to show the help topic that qms stored at offset 2384. A mode other than
+	/// Asks the form view to show the help topic that EZ_BruttoDlg_InitHelpId stored at offset 2384. A mode other than
 	/// 101 to 103 sends topic 0.
 	/// </summary>
-	internal unsafe static int qmr(CEZ_BruttoDlg* b, uint wParam, int lParam)
+	internal unsafe static int EZ_BruttoDlg_OnHelp(CEZ_BruttoDlg* b, uint wParam, int lParam)
 	{
 		snd((CProFormView*)b, (uint)(*(int*)((long)b + 2384L)), 0);
 		return 1;
@@ -183,7 +183,7 @@ internal partial class Module1
 	/// Gross dialog topics by billing mode: 102 gives 10065, 103 gives 10085, 101 gives 10105, and
 	/// anything else gives 0.
 	/// </summary>
-	internal unsafe static void qms(CEZ_BruttoDlg* b)
+	internal unsafe static void EZ_BruttoDlg_InitHelpId(CEZ_BruttoDlg* b)
 	{
 		*(int*)((long)b + 2384L) = 0;
 		CAbrechnungView* ptr = (CAbrechnungView*)FromHandle(GetParent(*(int*)((long)b + 32L)));
@@ -201,7 +201,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static uint qmt(CEZ_BruttoDlg* b)
+	internal unsafe static uint EZ_BruttoDlg_GetHelpId(CEZ_BruttoDlg* b)
 	{
 		return (uint)(*(int*)((long)b + 2384L));
 	}
@@ -263,7 +263,7 @@ internal partial class Module1
 		DDX_Check(pDX, 4285, *(int*)((long)b + 1200L) + 404);
 		DDX_Check(pDX, 16622, *(int*)((long)b + 1200L) + 408);
 		// Control 16116 is bound only in billing mode 111. In any other mode the combo at offset
-		// 1360 stays unbound and must not be touched; qod checks the same mode before it uses that
+		// 1360 stays unbound and must not be touched; EZ_EinmalzahlungDlg_OnComboSelectionChanged checks the same mode before it uses that
 		// combo.
 		if (*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 6868L) == 111)
 		{
@@ -280,7 +280,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static int qnw(CEZ_EinmalzahlungDlg* b, uint wParam, int lParam)
+	internal unsafe static int EZ_EinmalzahlungDlg_OnShowList(CEZ_EinmalzahlungDlg* b, uint wParam, int lParam)
 	{
 		ShowWindow(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1268L), 5);
 		return 0;
@@ -291,7 +291,7 @@ internal partial class Module1
 	/// unless the focus went to that combo itself, so a dropdown does not stay open after the focus
 	/// has left.
 	/// </summary>
-	internal unsafe static int qnx(CEZ_EinmalzahlungDlg* b, uint wParam, int lParam)
+	internal unsafe static int EZ_EinmalzahlungDlg_OnHideList(CEZ_EinmalzahlungDlg* b, uint wParam, int lParam)
 	{
 		ShowWindow(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1268L), 0);
 		if (lParam != 0)
@@ -305,7 +305,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int qoc(CEZ_EinmalzahlungDlg* b, uint wParam, int lParam)
+	internal unsafe static int EZ_EinmalzahlungDlg_OnLoadRow(CEZ_EinmalzahlungDlg* b, uint wParam, int lParam)
 	{
 		if (qny(b) == 0)
 		{
@@ -319,7 +319,7 @@ internal partial class Module1
 	/// lParam is matched against both combos, and each match starts its own refresh. The 1360 combo
 	/// is compared only in mode 111, because only in that mode is it bound.
 	/// </summary>
-	internal unsafe static int qod(CEZ_EinmalzahlungDlg* b, uint wParam, int lParam)
+	internal unsafe static int EZ_EinmalzahlungDlg_OnComboSelectionChanged(CEZ_EinmalzahlungDlg* b, uint wParam, int lParam)
 	{
 		CAbrechnungView* ptr = (CAbrechnungView*)FromHandle(GetParent(*(int*)((long)b + 32L)));
 		if (lParam != 0)
@@ -343,7 +343,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static int qok(CEZ_EinmalzahlungDlg* b, uint wParam, int lParam)
+	internal unsafe static int EZ_EinmalzahlungDlg_OnHelp(CEZ_EinmalzahlungDlg* b, uint wParam, int lParam)
 	{
 		snd((CProFormView*)b, (uint)(*(int*)((long)b + 1576L)), 0);
 		return 1;
@@ -354,7 +354,7 @@ internal partial class Module1
 	/// 101 gives 10104, and anything else gives 0. The modes do not overlap, so the order of the
 	/// tests has no effect.
 	/// </summary>
-	internal unsafe static void qol(CEZ_EinmalzahlungDlg* b)
+	internal unsafe static void EZ_EinmalzahlungDlg_InitHelpId(CEZ_EinmalzahlungDlg* b)
 	{
 		*(int*)((long)b + 1576L) = 0;
 		CAbrechnungView* ptr = (CAbrechnungView*)FromHandle(GetParent(*(int*)((long)b + 32L)));
@@ -376,7 +376,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static uint qom(CEZ_EinmalzahlungDlg* b)
+	internal unsafe static uint EZ_EinmalzahlungDlg_GetHelpId(CEZ_EinmalzahlungDlg* b)
 	{
 		return (uint)(*(int*)((long)b + 1576L));
 	}
@@ -481,7 +481,7 @@ internal partial class Module1
 	/// 310 to the gross dialog, 311 to the March clause dialog and 312 to the 1256 ceiling dialog.
 	/// A missing dialog or any other kind drops the message quietly.
 	/// </summary>
-	internal unsafe static int qpm(CEZ_EinmalzahlungListe* b, uint lReturn, int pszReturn)
+	internal unsafe static int EZ_EinmalzahlungListe_OnRowSelected(CEZ_EinmalzahlungListe* b, uint lReturn, int pszReturn)
 	{
 		CEZ_MaerzklauselDlg* ptr = (CEZ_MaerzklauselDlg*)(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1264L));
 		CEZ_BruttoDlg* ptr2 = (CEZ_BruttoDlg*)(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1260L));
@@ -526,9 +526,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Uses the same routing as qpm but sends message 10026 and does not record the selection.
+	/// Uses the same routing as EZ_EinmalzahlungListe_OnRowSelected but sends message 10026 and does not record the selection.
 	/// </summary>
-	internal unsafe static int qpn(CEZ_EinmalzahlungListe* b, uint lReturn, int pszReturn)
+	internal unsafe static int EZ_EinmalzahlungListe_OnRowActivated(CEZ_EinmalzahlungListe* b, uint lReturn, int pszReturn)
 	{
 		CEZ_MaerzklauselDlg* ptr = (CEZ_MaerzklauselDlg*)(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1264L));
 		CEZ_BruttoDlg* ptr2 = (CEZ_BruttoDlg*)(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1260L));
@@ -576,7 +576,7 @@ internal partial class Module1
 		return ProFormViewPreCreateWindow((CProFormView*)b, cs);
 	}
 
-	internal unsafe static void qpr(CEZ_EinmalzahlungListe* b)
+	internal unsafe static void EZ_EinmalzahlungListe_RefreshGrid(CEZ_EinmalzahlungListe* b)
 	{
 		srq((CProGridNetListControl*)((long)b + 336L));
 	}
@@ -640,13 +640,13 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static int qql(CEZ_MaerzklauselDlg* b, uint wParam, int lParam)
+	internal unsafe static int EZ_MaerzklauselDlg_OnShowList(CEZ_MaerzklauselDlg* b, uint wParam, int lParam)
 	{
 		ShowWindow(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1268L), 5);
 		return 0;
 	}
 
-	internal unsafe static int qqm(CEZ_MaerzklauselDlg* b, uint wParam, int lParam)
+	internal unsafe static int EZ_MaerzklauselDlg_OnHideList(CEZ_MaerzklauselDlg* b, uint wParam, int lParam)
 	{
 		ShowWindow(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1268L), 0);
 		if (lParam != 0)
@@ -677,7 +677,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int qqr(CEZ_MaerzklauselDlg* b, uint wParam, int lParam)
+	internal unsafe static int EZ_MaerzklauselDlg_OnLoadRow(CEZ_MaerzklauselDlg* b, uint wParam, int lParam)
 	{
 		if (qqn(b) == 0)
 		{
@@ -692,13 +692,13 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static int qqv(CEZ_MaerzklauselDlg* b, uint wParam, int lParam)
+	internal unsafe static int EZ_MaerzklauselDlg_OnHelp(CEZ_MaerzklauselDlg* b, uint wParam, int lParam)
 	{
 		snd((CProFormView*)b, (uint)(*(int*)((long)b + 2504L)), 0);
 		return 1;
 	}
 
-	internal unsafe static void qqw(CEZ_MaerzklauselDlg* b)
+	internal unsafe static void EZ_MaerzklauselDlg_InitHelpId(CEZ_MaerzklauselDlg* b)
 	{
 		*(int*)((long)b + 2504L) = 0;
 		CAbrechnungView* ptr = (CAbrechnungView*)FromHandle(GetParent(*(int*)((long)b + 32L)));
@@ -716,7 +716,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static uint qqx(CEZ_MaerzklauselDlg* b)
+	internal unsafe static uint EZ_MaerzklauselDlg_GetHelpId(CEZ_MaerzklauselDlg* b)
 	{
 		return (uint)(*(int*)((long)b + 2504L));
 	}
@@ -817,13 +817,13 @@ internal partial class Module1
 		return ZahlungsEmpfDlgMessageMap();
 	}
 
-	internal unsafe static int qtg(CZahlungsEmpfDlg* b, uint wParam, int lParam)
+	internal unsafe static int ZahlungsEmpfDlg_OnShowList(CZahlungsEmpfDlg* b, uint wParam, int lParam)
 	{
 		ShowWindow(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1244L), 5);
 		return 0;
 	}
 
-	internal unsafe static int qth(CZahlungsEmpfDlg* b, uint wParam, int lParam)
+	internal unsafe static int ZahlungsEmpfDlg_OnHideList(CZahlungsEmpfDlg* b, uint wParam, int lParam)
 	{
 		ShowWindow(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1244L), 0);
 		return 0;
@@ -834,7 +834,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int qtx(CZahlungsEmpfDlg* b, uint wParam, int lParam)
+	internal unsafe static int ZahlungsEmpfDlg_OnHelp(CZahlungsEmpfDlg* b, uint wParam, int lParam)
 	{
 		snd((CProFormView*)b, (uint)(*(int*)((long)b + 712L)), 0);
 		return 1;
@@ -845,7 +845,7 @@ internal partial class Module1
 	/// 315 has its own topic set; in the other branch, mode 106 sets the value back to that
 	/// default.
 	/// </summary>
-	internal unsafe static void qty(CZahlungsEmpfDlg* b)
+	internal unsafe static void ZahlungsEmpfDlg_InitHelpId(CZahlungsEmpfDlg* b)
 	{
 		*(int*)((long)b + 712L) = 10024;
 		CAbrechnungView* ptr = (CAbrechnungView*)FromHandle(GetParent(*(int*)((long)b + 32L)));
@@ -889,7 +889,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static uint qtz(CZahlungsEmpfDlg* b)
+	internal unsafe static uint ZahlungsEmpfDlg_GetHelpId(CZahlungsEmpfDlg* b)
 	{
 		return (uint)(*(int*)((long)b + 712L));
 	}
@@ -941,7 +941,7 @@ internal partial class Module1
 		return ZahlungsEmpfListeMessageMap();
 	}
 
-	internal unsafe static int qup(CZahlungsEmpfListe* b, uint lReturn, int pszReturn)
+	internal unsafe static int ZahlungsEmpfListe_OnRowSelected(CZahlungsEmpfListe* b, uint lReturn, int pszReturn)
 	{
 		CZahlungsEmpfDlg* ptr = (CZahlungsEmpfDlg*)(*(int*)((long)FromHandle(GetParent(*(int*)((long)b + 32L))) + 1240L));
 		if (ptr != null)
@@ -951,7 +951,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static int quq(CZahlungsEmpfListe* b, uint lReturn, int pszReturn)
+	internal unsafe static int ZahlungsEmpfListe_OnRowActivated(CZahlungsEmpfListe* b, uint lReturn, int pszReturn)
 	{
 		int num = *(int*)((long)b + 328L);
 		// Only list kinds 314, 315 and 327 pass message 10026 on to the payment recipient dialog;
@@ -976,7 +976,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void quv(CZahlungsEmpfListe* b)
+	internal unsafe static void ZahlungsEmpfListe_RefreshGrid(CZahlungsEmpfListe* b)
 	{
 		srq((CProGridNetListControl*)((long)b + 336L));
 	}

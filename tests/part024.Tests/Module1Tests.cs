@@ -133,7 +133,7 @@ public unsafe class Module1Tests
   public void Rollback_end_is_clamped_into_its_range(int vonJahr, int vonMonat, int bisJahr, int bisMonatGrenze, int monat, int jahr)
   {
     var dlg = new CAufrollungBisDlg { lMonatVonBasis = vonJahr, lKMonat = vonMonat, lMonatBisBasis = bisJahr, lJahrBisBasis = bisMonatGrenze };
-    Module1.ovg(&dlg);
+    Module1.AufrollungBisDlg_OnOK(&dlg);
     Assert.Equal(monat, dlg.Bis_Monat_int);
     Assert.Equal(jahr, dlg.Bis_Jahr_int);
   }
@@ -168,8 +168,8 @@ public unsafe class Module1Tests
   {
     var dlg = new CAbrechnungDlg();
     ViewWithDialog(&dlg, callingArt);
-    Module1.otf(&dlg);
-    Assert.Equal((uint)helpId, Module1.otg(&dlg));
+    Module1.AbrechnungDlg_InitHelpId(&dlg);
+    Assert.Equal((uint)helpId, Module1.AbrechnungDlg_GetHelpId(&dlg));
   }
 
   [Fact]
