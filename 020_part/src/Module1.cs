@@ -97,7 +97,7 @@ internal partial class Module1 {
 		return e;
 	}
 	internal static unsafe int Brush_CreateSolidBrush(CBrush* b, uint crColor) {
-		return cxl((CGdiObject*)b, CreateSolidBrush(crColor));
+		return GdiObject_Attach((CGdiObject*)b, CreateSolidBrush(crColor));
 	}
 	internal static unsafe CObject* brr(CObject* b) {
 		return b;
@@ -774,7 +774,7 @@ internal partial class Module1 {
 			else
 				value = (void*)*(int*)((byte*)ptr2 + 32);
 			ptr3 = FromHandle((HWND__*)value);
-			if (!bxo(b, hwndSource, ptr3, false))
+			if (!OfficeView_CreateWpfWindow(b, hwndSource, ptr3, false))
 				return false;
 		}
 		return true;
@@ -815,7 +815,7 @@ internal partial class Module1 {
 		COfficeView.WpfCreationInfo info;
 		info = COfficeView_WpfCreationInfo_GetNc((cn*)((byte*)b + 292));
 		Debug.Assert(info != null);
-		if (!bxo(b, info, *(CWnd**)((byte*)b + 208), checkPrecondition))
+		if (!OfficeView_CreateWpfWindow(b, info, *(CWnd**)((byte*)b + 208), checkPrecondition))
 			return false;
 		ProSetHelpID(0, 0u);
 		return true;

@@ -151,7 +151,7 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	internal static void SetFocus(uint hWnd)
 	{
 	}
-	internal static int cxl(CGdiObject* b, void* hObject) => 0;
+	internal static int GdiObject_Attach(CGdiObject* b, void* hObject) => 0;
 	internal static HBRUSH__* WndOnCtlColor(CWnd* b, CDC* pDC, CWnd* pWnd, uint nCtlColor) => null;
 	internal static void ETSLayoutProView_OnSize(ETSLayoutProView* b, uint nType, int cx, int cy)
 	{
@@ -160,7 +160,7 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 
 	// the office view's native half
 	internal static int bxe(COfficeView* b) => 0;
-	internal static bool bxo(COfficeView* b, COfficeView.WpfCreationInfo info, CWnd* pParent, bool checkPrecondition) => false;
+	internal static bool OfficeView_CreateWpfWindow(COfficeView* b, COfficeView.WpfCreationInfo info, CWnd* pParent, bool checkPrecondition) => false;
 	internal static void bzf(COfficeView* b, int companyId)
 	{
 	}
