@@ -150,7 +150,7 @@ public unsafe class Module1Tests
     Dialog("procedure number", (d, x) => Module1.DoDataExchange((CVerfahrensnummerDlg*)d, x), 168, 4),
     Dialog("registration 1", (d, x) => Module1.DoDataExchange((CPerStSVMeld1Dlg*)d, x), 984, 4, 988, 4, 992, 4, 996, 4, 1116, 4),
     Dialog("registration 2", (d, x) => Module1.DoDataExchange((CPerStSVMeld2Dlg*)d, x), 544, 4, 548, 4, 552, 4, 556, 4),
-    Dialog("activity", (d, x) => Winlohn.Module1.jai((CPerStSVTaetigkeitDlg*)d, x), 1708, 4, 1716, 4)
+    Dialog("activity", (d, x) => Winlohn.Module1.PerStSVTaetigkeitDlg_DoDataExchange((CPerStSVTaetigkeitDlg*)d, x), 1708, 4, 1716, 4)
   };
 
   public delegate void DoDataExchange(byte* dlg, CDataExchange* pDX);

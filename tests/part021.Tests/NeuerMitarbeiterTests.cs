@@ -58,10 +58,10 @@ public unsafe class NeuerMitarbeiterTests : IDisposable
         fixed (byte* v = view)
         {
           *(int*)(v + 932) = (int)GCHandle.ToIntPtr(handle);
-          Winlohn.Module1.izj((CPerStSVView*)v, neu.Id, 1);
+          Winlohn.Module1.PerStSVView_SetPersonAlt((CPerStSVView*)v, neu.Id, 1);
           session.Clear();
           Assert.Equal(0, Winlohn.Module1.IstNeuerMitarbeiter(neu.Id));
-          Winlohn.Module1.izj((CPerStSVView*)v, alt.Id, 0);
+          Winlohn.Module1.PerStSVView_SetPersonAlt((CPerStSVView*)v, alt.Id, 0);
           Assert.Equal(1, Winlohn.Module1.IstNeuerMitarbeiter(alt.Id));
         }
       }

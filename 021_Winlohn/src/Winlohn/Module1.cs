@@ -37,7 +37,7 @@ internal static partial class Module1
         /// <summary>
         /// Returns true unless StringCompare reports a positive result.
         /// </summary>
-        internal static unsafe bool ith(ap* str1, char* psz2)
+        internal static unsafe bool StringLessOrEqual(ap* str1, char* psz2)
         {
             return StringCompare(str1, psz2) > 0 ? false : true;
         }
@@ -325,19 +325,19 @@ internal static partial class Module1
         /// <summary>
         /// True only when GetLength reports 1 and GetAt at position 0 equals ch2.
         /// </summary>
-        internal static unsafe bool ged(ap* str1, char ch2)
+        internal static unsafe bool StringEquals(ap* str1, char ch2)
         {
             return (GetLength((aq*)str1) == 1 && GetAt((aq*)str1, 0) == ch2) ? true : false;
         }
-        internal static unsafe bool itz(ap* str1, char* psz2)
+        internal static unsafe bool StringGreater(ap* str1, char* psz2)
         {
             return (StringCompare(str1, psz2) > 0) ? true : false;
         }
-        internal static unsafe bool itz(ap* str1, ap* str2)
+        internal static unsafe bool StringGreater(ap* str1, ap* str2)
         {
             return (StringCompare(str1, GetString((aq*)str2)) > 0) ? true : false;
         }
-        internal static unsafe bool hiw(ap* str1, ap* str2)
+        internal static unsafe bool StringLess(ap* str1, ap* str2)
         {
             return (StringCompare(str1, GetString((aq*)str2)) < 0) ? true : false;
         }
@@ -407,7 +407,7 @@ internal static partial class Module1
         /// construction throws, the memory is released and the exception is rethrown, so a failed
         /// construction leaks nothing.
         /// </summary>
-        internal static unsafe CObject* iyi()
+        internal static unsafe CObject* PerStSVView_CreateObject()
         {
             CPerStSVView* pView = (CPerStSVView*)@new(0x3a8u);
             try
@@ -425,11 +425,11 @@ internal static partial class Module1
                 throw;
             }
         }
-        internal static unsafe CRuntimeClass* iyj()
+        internal static unsafe CRuntimeClass* PerStSVView_GetBaseClass()
         {
             return job();
         }
-        internal static unsafe AFX_MSGMAP* iyp(CPerStSVView* b)
+        internal static unsafe AFX_MSGMAP* PerStSVView_GetMessageMap(CPerStSVView* b)
         {
             return PerStSVViewMessageMap();
         }
@@ -438,7 +438,7 @@ internal static partial class Module1
         /// FaVerw, and tabs 21, 22 and 23 each cover one of those three windows alone. Tab numbers
         /// not listed do nothing.
         /// </summary>
-        internal static unsafe void iyx(CPerStSVView* b, int nNr)
+        internal static unsafe void PerStSVView_HideTabWindows(CPerStSVView* b, int nNr)
         {
             if (nNr == 1)
             {
@@ -627,7 +627,7 @@ internal static partial class Module1
         }
         /// <summary>
         /// After drawing, every window whose tab is not the current one gets 0 from ShowWindow. The FaVon,
-        /// FaBis and FaVerw windows are grouped under tab 2, matching iyx.
+        /// FaBis and FaVerw windows are grouped under tab 2, matching PerStSVView_HideTabWindows.
         /// </summary>
         internal static unsafe void izb(CPerStSVView* b)
         {
@@ -750,7 +750,7 @@ internal static partial class Module1
         /// The stored setting is the inverse of the argument. Showing all employees turns the
         /// active-only filter off.
         /// </summary>
-        internal static unsafe void izh(CPerStSVView* b, int bAlleMitarbeiter)
+        internal static unsafe void PerStSVView_SetAlleMitarbeiter(CPerStSVView* b, int bAlleMitarbeiter)
         {
             b->m_bAlle = bAlleMitarbeiter;
             SetAktiveMitarbeiter(bAlleMitarbeiter == 0 ? 1 : 0);
@@ -759,13 +759,13 @@ internal static partial class Module1
         /// Reads the active-only filter, inverts it, stores the result in m_bAlle so the view stays
         /// in step with the configuration, and returns it.
         /// </summary>
-        internal static unsafe int izi(CPerStSVView* b)
+        internal static unsafe int PerStSVView_GetAlleMitarbeiter(CPerStSVView* b)
         {
             int iRes = IstAktiveMitarbeiter() == 0 ? 1 : 0;
             b->m_bAlle = iRes;
             return iRes;
         }
-        internal static unsafe void izj(CPerStSVView* b, int lNeuPerIdx, int bAlt)
+        internal static unsafe void PerStSVView_SetPersonAlt(CPerStSVView* b, int lNeuPerIdx, int bAlt)
         {
             if (lNeuPerIdx > 0)
             {
@@ -794,7 +794,7 @@ internal static partial class Module1
         /// nNr is 1-based, so case k handles tab k+1. Only tabs 1, 2, 6, 21, 22 and 23 have windows
         /// to update, and the others return without effect.
         /// </summary>
-        internal static unsafe void izl(CPerStSVView* b, int nNr, int nSW)
+        internal static unsafe void PerStSVView_ShowTabWindows(CPerStSVView* b, int nNr, int nSW)
         {
             switch (nNr - 1)
             {
@@ -959,7 +959,7 @@ internal static partial class Module1
         /// Writes left, top, right and bottom as four consecutive ints, in the field order of RECT,
         /// and returns the same pointer for chaining.
         /// </summary>
-        internal static unsafe CRect* gcu(CRect* c, int l, int t, int r, int b)
+        internal static unsafe CRect* ConstructRect(CRect* c, int l, int t, int r, int b)
         {
             *(int*)(c) = l;
             *((int*)c + 1) = t;
@@ -967,19 +967,19 @@ internal static partial class Module1
             *((int*)c + 3) = b;
             return c;
         }
-        internal static unsafe int izu(CPerStSVTaetigkeitDlg* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
+        internal static unsafe int PerStSVTaetigkeitDlg_Create(CPerStSVTaetigkeitDlg* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
         {
             return ProFormViewCreate((CProFormView*)b, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
         }
-        internal static unsafe void izv(CPerStSVTaetigkeitDlg* b, uint nID)
+        internal static unsafe void PerStSVTaetigkeitDlg_OnItemChanged(CPerStSVTaetigkeitDlg* b, uint nID)
         {
             ProFormViewOnItemChanged((CProFormView*)b, (int)nID);
         }
         /// <summary>
-        /// Same allocate, construct and release-on-throw pattern as iyi, with a larger block for
+        /// Same allocate, construct and release-on-throw pattern as PerStSVView_CreateObject, with a larger block for
         /// the dialog.
         /// </summary>
-        internal static unsafe CObject* izz()
+        internal static unsafe CObject* PerStSVTaetigkeitDlg_CreateObject()
         {
             CPerStSVTaetigkeitDlg* b = (CPerStSVTaetigkeitDlg*)@new(0x8d8u);
             try
@@ -999,7 +999,7 @@ internal static partial class Module1
                 throw;
             }
         }
-        internal static unsafe CRuntimeClass* jaa()
+        internal static unsafe CRuntimeClass* PerStSVTaetigkeitDlg_GetBaseClass()
         {
             return jjp();
         }
@@ -1007,7 +1007,7 @@ internal static partial class Module1
         /// Binds the comment text, the done radio group and the seven controls to their dialog IDs.
         /// Changing an ID here requires the same change in the dialog resource.
         /// </summary>
-        internal static unsafe void jai(CPerStSVTaetigkeitDlg* b, CDataExchange* pDX)
+        internal static unsafe void PerStSVTaetigkeitDlg_DoDataExchange(CPerStSVTaetigkeitDlg* b, CDataExchange* pDX)
         {
             DDX_Text(pDX, 0xcaa, &b->m_strKommentar);
             DDX_Radio(pDX, 0xcac, &b->m_radErledigt);
@@ -1019,15 +1019,15 @@ internal static partial class Module1
             DDX_Control(pDX, 0xcaf, (CWnd*)&b->m_cbStatusCW);
             DDX_Control(pDX, 0x2af8, (CWnd*)&b->m_chkFCarMina);
         }
-        internal static unsafe AFX_MSGMAP* jaj(CPerStSVTaetigkeitDlg* b)
+        internal static unsafe AFX_MSGMAP* PerStSVTaetigkeitDlg_GetMessageMap(CPerStSVTaetigkeitDlg* b)
         {
             return PerStSVTaetigkeitDlgMessageMap();
         }
         /// <summary>
-        /// Returns 1 when any of the five combo-box values differs from the snapshot taken by jaq,
+        /// Returns 1 when any of the five combo-box values differs from the snapshot taken by PerStSVTaetigkeitDlg_TakeSnapshot,
         /// and 0 when all five match.
         /// </summary>
-        internal static unsafe int jap(CPerStSVTaetigkeitDlg* b)
+        internal static unsafe int PerStSVTaetigkeitDlg_IsModified(CPerStSVTaetigkeitDlg* b)
         {
             UpdateData((CWnd*)b, 1);
             // All five comparisons must hold for the result to be 0. A single changed box gives 1.
@@ -1038,10 +1038,10 @@ internal static partial class Module1
                 && b->m_lTAArt5Alt == GetCurSel(&b->m_cbTAArt5CW) ? 0 : 1;
         }
         /// <summary>
-        /// Takes the snapshot that jap compares against, so call it after loading a record.
-        /// Otherwise jap reports changes against stale values.
+        /// Takes the snapshot that PerStSVTaetigkeitDlg_IsModified compares against, so call it after loading a record.
+        /// Otherwise PerStSVTaetigkeitDlg_IsModified reports changes against stale values.
         /// </summary>
-        internal static unsafe void jaq(CPerStSVTaetigkeitDlg* b)
+        internal static unsafe void PerStSVTaetigkeitDlg_TakeSnapshot(CPerStSVTaetigkeitDlg* b)
         {
             b->m_lTAArt1Alt = GetCurSel(&b->m_cbTAArt1CW);
             b->m_lTAArt2Alt = GetCurSel(&b->m_cbTAArt2CW);
@@ -1115,7 +1115,7 @@ internal static partial class Module1
             }
             return 0;
         }
-        internal static unsafe int jay(CPerStSVTaetigkeitDlg* b)
+        internal static unsafe int PerStSVTaetigkeitDlg_GetParentListe(CPerStSVTaetigkeitDlg* b)
         {
             return b->m_pParentListe;
         }
@@ -1128,7 +1128,7 @@ internal static partial class Module1
         {
             return 0;
         }
-        internal static unsafe void jbd(CPerStSVTaetigkeitDlg* b)
+        internal static unsafe void PerStSVTaetigkeitDlg_UnlockRecord(CPerStSVTaetigkeitDlg* b)
         {
             // Byte offset 0x104 of the dialog holds a record-lock handle.
             CPerStSVTaetigkeitDlg* pp = (CPerStSVTaetigkeitDlg*)((byte*)b + 0x104);
@@ -1175,14 +1175,14 @@ internal static partial class Module1
                 ShowWindow((CWnd*)b->m_pwndPar2, 5);
             }
         }
-        internal static unsafe int jbr(CPerStSVTaetigkeitListe* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
+        internal static unsafe int PerStSVTaetigkeitListe_Create(CPerStSVTaetigkeitListe* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
         {
             return ProFormViewCreate((CProFormView*)b, lpszClassName, lpszWindowName, dwRequestedStyle, rect, pParentWnd, nID, pContext);
         }
         /// <summary>
         /// Same allocate, construct and release-on-throw pattern, used for the list view.
         /// </summary>
-        internal static unsafe CObject* jbv()
+        internal static unsafe CObject* PerStSVTaetigkeitListe_CreateObject()
         {
             CPerStSVTaetigkeitListe* pListe = (CPerStSVTaetigkeitListe*)@new(0x9e8u);
             try
@@ -1202,12 +1202,12 @@ internal static partial class Module1
                 throw;
             }
         }
-        internal static unsafe CRuntimeClass* jbw()
+        internal static unsafe CRuntimeClass* PerStSVTaetigkeitListe_GetBaseClass()
         {
             return jjp();
         }
-        internal static unsafe void jcc(CPerStSVTaetigkeitListe* b, CDataExchange* pDX){}
-        internal static unsafe AFX_MSGMAP* jcd(CPerStSVTaetigkeitListe* b)
+        internal static unsafe void PerStSVTaetigkeitListe_DoDataExchange(CPerStSVTaetigkeitListe* b, CDataExchange* pDX){}
+        internal static unsafe AFX_MSGMAP* PerStSVTaetigkeitListe_GetMessageMap(CPerStSVTaetigkeitListe* b)
         {
             return PerStSVTaetigkeitListeMessageMap();
         }
@@ -1238,12 +1238,12 @@ internal static partial class Module1
 
             return 1;
         }
-        internal static unsafe int jch(CPerStSVTaetigkeitListe* b, tagCREATESTRUCTW* cs)
+        internal static unsafe int PerStSVTaetigkeitListe_PreCreateWindow(CPerStSVTaetigkeitListe* b, tagCREATESTRUCTW* cs)
         {
             *(int*)((byte*)cs + 32) = *(int*)((byte*)cs + 32) & ~0x300000;
             return ProFormViewPreCreateWindow((CProFormView*)b, cs);
         }
-        internal static unsafe void jcj(CPerStSVTaetigkeitListe* b)
+        internal static unsafe void PerStSVTaetigkeitListe_OnDestroy(CPerStSVTaetigkeitListe* b)
         {
             ProGridControlOnDestroy((CProGridControl*)((byte*)b + 0x150));
         }
@@ -1251,23 +1251,23 @@ internal static partial class Module1
         {
             return jfs();
         }
-        internal static void jcs(Exception innerException, Exception nestedException)
+        internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
         {
 
             throw new ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
         }
-        internal static void jct(String errorMessage)
+        internal static void ThrowModuleLoadException(String errorMessage)
         {
             throw new ModuleLoadException(errorMessage);
         }
-        internal static void jct(String errorMessage, Exception innerException)
+        internal static void ThrowModuleLoadException(String errorMessage, Exception innerException)
         {
             throw new ModuleLoadException(errorMessage, innerException);
         }
         /// <summary>
         /// The handler is run when the module is uninitialized.
         /// </summary>
-        internal static void jcu(EventHandler handler)
+        internal static void RegisterModuleUninitializer(EventHandler handler)
         {
             ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
         }
