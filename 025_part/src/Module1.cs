@@ -217,7 +217,7 @@ internal unsafe partial class Module1
 	
 	internal static CSize* InitSize(CSize* b, int initCX, int initCY) { *((int*)(b)) = initCX; *(((int*)((nint)b + 4) )) = initCY; return b; }
 	
-	internal static void crb(CProGridDaoSource* b, int index) { *(((int*)((nint)b + 4) )) = index; }
+	internal static void SetRecordIndex(CProGridDaoSource* b, int index) { *(((int*)((nint)b + 4) )) = index; }
 	
 	internal static CDaoRecordset* ProGridDaoSource_GetRecordset(CProGridDaoSource* b) { return ((CDaoRecordset*)(*(((int*)((nint)b + 12) )))); }
 	
@@ -285,9 +285,9 @@ internal unsafe partial class Module1
 
 internal unsafe partial class Module1
 {
-	internal static void cth(CProGridDataSource* b, int index) { *(((int*)((nint)b + 4) )) = index; }
+	internal static void SetRecordIndex(CProGridDataSource* b, int index) { *(((int*)((nint)b + 4) )) = index; }
 	
-	internal static int cti(CProGridDataSource* b) { return *(((int*)((nint)b + 4) )); }
+	internal static int GetRecordIndex(CProGridDataSource* b) { return *(((int*)((nint)b + 4) )); }
 }
 
 internal unsafe partial class Module1
