@@ -1222,10 +1222,10 @@ using Quanedex.TempClasses;
         }
 
         [SecuritySafeCritical]
-        internal unsafe static Window mzn(rs* b)
+        internal unsafe static Window WindowRootDereference(rs* b)
         {
             // The slot holds a GCHandle stored as a 32-bit int. Casting a zero IntPtr to GCHandle
-            // throws, so this must not run after mzq has cleared the slot or before mzr has filled
+            // throws, so this must not run after WindowRootDestroy has cleared the slot or before WindowRootConstruct has filled
             // it.
             IntPtr value = new IntPtr(*(int*)b);
             GCHandle gchandle = (GCHandle)value;
@@ -1233,7 +1233,7 @@ using Quanedex.TempClasses;
         }
 
         [SecuritySafeCritical]
-        internal unsafe static Window mzo(rs* b)
+        internal unsafe static Window WindowRootTarget(rs* b)
         {
             IntPtr value = new IntPtr(*(int*)b);
             GCHandle gchandle = (GCHandle)value;
@@ -1242,7 +1242,7 @@ using Quanedex.TempClasses;
 
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal unsafe static rs* mzp(rs* b, Window t)
+        internal unsafe static rs* WindowRootAssign(rs* b, Window t)
         {
             IntPtr value = new IntPtr(*(int*)b);
             GCHandle gchandle = (GCHandle)value;
@@ -1253,7 +1253,7 @@ using Quanedex.TempClasses;
 
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal unsafe static void mzq(rs* b)
+        internal unsafe static void WindowRootDestroy(rs* b)
         {
             IntPtr value = new IntPtr(*(int*)b);
             GCHandle gchandle = (GCHandle)value;
@@ -1265,9 +1265,9 @@ using Quanedex.TempClasses;
 
         [SecuritySafeCritical]
         [DebuggerStepThrough]
-        internal unsafe static rs* mzr(rs* b)
+        internal unsafe static rs* WindowRootConstruct(rs* b)
         {
-            // GCHandle.Alloc(null) makes a normal handle with no target yet, and mzp or mcx fills
+            // GCHandle.Alloc(null) makes a normal handle with no target yet, and WindowRootAssign or StringListRootAssign fills
             // it in later. ToInt32 throws OverflowException if the handle value does not fit in 32
             // bits.
             IntPtr value = (IntPtr)GCHandle.Alloc(null);
@@ -1275,7 +1275,7 @@ using Quanedex.TempClasses;
             return b;
         }
 
-        internal unsafe static hh* mcx(hh* b, hh* r)
+        internal unsafe static hh* StringListRootAssign(hh* b, hh* r)
         {
             List<string> value = GetStringList(r);
             IntPtr value2 = new IntPtr(*(int*)b);
@@ -1286,7 +1286,7 @@ using Quanedex.TempClasses;
         }
 
         [SecuritySafeCritical]
-        internal unsafe static Dictionary<string, object> mzs(lq* b)
+        internal unsafe static Dictionary<string, object> GetStringObjectDictionary(lq* b)
         {
             IntPtr value = new IntPtr(*(int*)b);
             GCHandle gchandle = (GCHandle)value;

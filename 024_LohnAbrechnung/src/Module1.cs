@@ -49,7 +49,7 @@ internal partial class Module1
     internal static unsafe void okk(CEasySchnellDlg* dialog)
     {
         // Group totals are recomputed first so the per-row group amount copied below is current.
-        okw(dialog);
+        EasySchnellDlg_CalcGroupTotals(dialog);
         byte* self = (byte*)dialog;
         int comboHandle = *(int*)(self + SchnellVariantComboHandle);
         int selection = SendMessageW(comboHandle, 327u, 0u, 0); // CB_GETCURSEL
@@ -96,7 +96,7 @@ internal partial class Module1
         UpdateData((CWnd*)dialog, 0);
     }
 
-    internal static unsafe void oko(CEasySchnellDlg* dialog, uint nSBCode, uint nPos, CScrollBar* pScrollBar)
+    internal static unsafe void EasySchnellDlg_OnVScroll(CEasySchnellDlg* dialog, uint nSBCode, uint nPos, CScrollBar* pScrollBar)
     {
         byte* self = (byte*)dialog;
         int* scrollPosition = (int*)(self + SchnellScrollPosition);
@@ -192,7 +192,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void okw(CEasySchnellDlg* dialog)
+    internal static unsafe void EasySchnellDlg_CalcGroupTotals(CEasySchnellDlg* dialog)
     {
         byte* self = (byte*)dialog;
         int comboHandle = *(int*)(self + SchnellVariantComboHandle);

@@ -214,7 +214,7 @@ public unsafe class Module1Tests
       next = node;
     }
     *(byte**)(dialog + 8260) = next; // list head
-    Module1.okw((CEasySchnellDlg*)dialog);
+    Module1.EasySchnellDlg_CalcGroupTotals((CEasySchnellDlg*)dialog);
     Assert.Equal(new[] { 70.0, 70.0, 50.0, 50.0 }, new[] { 0, 1, 2, 3 }.Select(i => *(double*)(memory + i * 120 + 96)));
     Assert.Equal(120.0, *(double*)(dialog + 8120));
   }
