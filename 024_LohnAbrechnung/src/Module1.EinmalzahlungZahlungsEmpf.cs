@@ -287,7 +287,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// When the focus moves to another window, the combo at offset 1008 is closed through sng
+	/// When the focus moves to another window, the combo at offset 1008 is closed through CancelEditCtrl
 	/// unless the focus went to that combo itself, so a dropdown does not stay open after the focus
 	/// has left.
 	/// </summary>
@@ -299,7 +299,7 @@ internal partial class Module1
 			CEZ_EinmalzahlungDlg* ptr = (CEZ_EinmalzahlungDlg*)((long)b + 1008L);
 			if (snh((CWnd*)ptr) != lParam)
 			{
-				sng((CProComboBox_2*)ptr);
+				CancelEditCtrl((CProComboBox_2*)ptr);
 			}
 		}
 		return 0;
@@ -656,22 +656,22 @@ internal partial class Module1
 			CEZ_MaerzklauselDlg* ptr = (CEZ_MaerzklauselDlg*)((long)b + 920L);
 			if (snh((CWnd*)ptr) != lParam)
 			{
-				sng((CProComboBox_2*)ptr);
+				CancelEditCtrl((CProComboBox_2*)ptr);
 			}
 			CEZ_MaerzklauselDlg* ptr2 = (CEZ_MaerzklauselDlg*)((long)b + 344L);
 			if (snh((CWnd*)ptr2) != lParam)
 			{
-				sng((CProComboBox_2*)ptr2);
+				CancelEditCtrl((CProComboBox_2*)ptr2);
 			}
 			CEZ_MaerzklauselDlg* ptr3 = (CEZ_MaerzklauselDlg*)((long)b + 536L);
 			if (snh((CWnd*)ptr3) != lParam)
 			{
-				sng((CProComboBox_2*)ptr3);
+				CancelEditCtrl((CProComboBox_2*)ptr3);
 			}
 			CEZ_MaerzklauselDlg* ptr4 = (CEZ_MaerzklauselDlg*)((long)b + 728L);
 			if (snh((CWnd*)ptr4) != lParam)
 			{
-				sng((CProComboBox_2*)ptr4);
+				CancelEditCtrl((CProComboBox_2*)ptr4);
 			}
 		}
 		return 0;

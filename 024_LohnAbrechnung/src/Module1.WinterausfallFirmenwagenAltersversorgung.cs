@@ -187,14 +187,14 @@ internal partial class Module1
     {
         ShowWindow(*(int*)((System.IntPtr)FromHandle(GetParent(*(int*)((System.IntPtr)dialog + 32))) + 1296), 0);
         // A nonzero lParam names the control that closed the list. Every other combo involved gets
-        // sng, and the one equal to lParam is left alone.
+        // CancelEditCtrl, and the one equal to lParam is left alone.
         if ((lParam != 0))
         {
             CWinterausfallDlg* secondCombo;
             CWinterausfallDlg* firstCombo = (CWinterausfallDlg*)((System.IntPtr)dialog + 360);
             if (snh((CWnd*)firstCombo) != lParam)
             {
-                sng((CProComboBox_2*)firstCombo);
+                CancelEditCtrl((CProComboBox_2*)firstCombo);
             }
 
             // The second combo exists only in view mode 106, the same test as in DoDataExchange.
@@ -203,7 +203,7 @@ internal partial class Module1
                 secondCombo = (CWinterausfallDlg*)((System.IntPtr)dialog + 1936);
                 if (snh((CWnd*)secondCombo) != lParam)
                 {
-                    sng((CProComboBox_2*)secondCombo);
+                    CancelEditCtrl((CProComboBox_2*)secondCombo);
                 }
 
             }

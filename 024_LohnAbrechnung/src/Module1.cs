@@ -138,7 +138,7 @@ internal partial class Module1
         SetScrollPos(*(int*)(self + SchnellScrollBarHandle), 2, *scrollPosition, 1); // SB_CTL
         okn(dialog);
         okk(dialog);
-        sqq((CWnd*)dialog, nSBCode, nPos, pScrollBar);
+        WndOnVScroll((CWnd*)dialog, nSBCode, nPos, pScrollBar);
     }
 
     internal static unsafe void okp(CEasySchnellDlg* dialog)
@@ -186,7 +186,7 @@ internal partial class Module1
         {
             if (IsWindowVisible(*(int*)((byte*)GetDlgItem((CWnd*)dialog, id) + 32)) != 0)
             {
-                shs(GetDlgItem((CWnd*)dialog, id));
+                SetFocus(GetDlgItem((CWnd*)dialog, id));
                 break;
             }
         }

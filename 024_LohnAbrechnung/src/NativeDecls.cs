@@ -422,15 +422,15 @@ internal unsafe partial class Module1 : Stubs.NativeMfc.Native
 	}
 
 	// windows, dialogs, form views
-	internal static void shs(CWnd* b) { }
+	internal static void SetFocus(CWnd* b) { }
 	// ShowWindow on a window handle held as a number
 	internal static int ShowWindow(int hWnd, int nCmdShow) => 0;
 	internal static int ShowWindow(uint hWnd, int nCmdShow) => 0;
 	internal static void snd(CProFormView* b, uint nHelpId, int nCmd) { }
-	internal static void sng(CProComboBox_2* b) { }
+	internal static void CancelEditCtrl(CProComboBox_2* b) { }
 	internal static int snh(CWnd* b) => (int)GetSafeHwnd(b);
 	internal static int soo(CProFormView* b, char* lpszClassName, char* lpszWindowName, uint dwRequestedStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext) => CreateWnd((CWnd*)b, pParentWnd);
-	internal static void sqq(CWnd* b, uint nSBCode, uint nPos, CScrollBar* pScrollBar) { }
+	internal static void WndOnVScroll(CWnd* b, uint nSBCode, uint nPos, CScrollBar* pScrollBar) { }
 	internal static void srq(CProGridNetListControl* b) { }
 	internal static void SetCheck(CWnd* b, int nCheck) { }
 	internal static void qre(CEZ_MaerzklauselDlg* b, CWnd* pWnd, int bFlag) { }
