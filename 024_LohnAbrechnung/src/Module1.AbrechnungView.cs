@@ -12,7 +12,7 @@ using Quanedex.TempClasses;
 
     internal partial class Module1
     {
-        internal unsafe static void mxa(CAbrechnungView* b, int nNr)
+        internal unsafe static void AbrechnungView_HidePage(CAbrechnungView* b, int nNr)
         {
             uint num;
             uint num2;
@@ -59,7 +59,7 @@ using Quanedex.TempClasses;
             switch (nNr - 301)
             {
             case 0:
-                // Page 301 owns two slots. The slot at offset 1184 is also the one mxs passes to
+                // Page 301 owns two slots. The slot at offset 1184 is also the one AbrechnungView_SavePeriod passes to
                 // nws.
                 num65 = (uint)(*(int*)((byte*)b + 1184));
                 if (num65 != 0U)
@@ -351,7 +351,7 @@ using Quanedex.TempClasses;
             }
         }
 
-        internal unsafe static int mxb(CAbrechnungView* b, uint wParam, int lParam)
+        internal unsafe static int AbrechnungView_OnSelectPage(CAbrechnungView* b, uint wParam, int lParam)
         {
             // lParam is the page number being selected (301 to 333). Numbers with no branch, and
             // 306, 313, 316 to 319, 321, 325, 331 and 332, return without closing or opening
@@ -364,33 +364,33 @@ using Quanedex.TempClasses;
                 // below runs. bDestroy is 0 here, so mxu never reaches mxv from this path.
                 if (mxu(b, 0) == 0)
                 {
-                    // The other pages are passed to mxa before mwy opens the new one. Each list
+                    // The other pages are passed to AbrechnungView_HidePage before mwy opens the new one. Each list
                     // leaves out the selected page's own number, and often pages that share a
                     // handle slot with it, so the chosen page's windows are not passed to ShowWindow.
                     // When adding a page, add its number to every other branch's list.
-                    mxa(b, 302);
-                    mxa(b, 330);
-                    mxa(b, 303);
-                    mxa(b, 322);
-                    mxa(b, 333);
-                    mxa(b, 328);
-                    mxa(b, 324);
-                    mxa(b, 323);
-                    mxa(b, 304);
-                    mxa(b, 305);
-                    mxa(b, 307);
-                    mxa(b, 314);
-                    mxa(b, 315);
-                    mxa(b, 327);
-                    mxa(b, 308);
-                    mxa(b, 309);
-                    mxa(b, 310);
-                    mxa(b, 311);
-                    mxa(b, 312);
-                    mxa(b, 320);
-                    mxa(b, 326);
-                    mxa(b, 329);
-                    // mwy is called only after all the mxa calls, and only on this accepted path.
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 320);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 329);
+                    // mwy is called only after all the AbrechnungView_HidePage calls, and only on this accepted path.
                     mwy(b, lParam);
                     return 0;
                 }
@@ -398,28 +398,28 @@ using Quanedex.TempClasses;
             case 1:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 330);
-                    mxa(b, 303);
-                    mxa(b, 322);
-                    mxa(b, 333);
-                    mxa(b, 328);
-                    mxa(b, 324);
-                    mxa(b, 323);
-                    mxa(b, 304);
-                    mxa(b, 305);
-                    mxa(b, 307);
-                    mxa(b, 314);
-                    mxa(b, 315);
-                    mxa(b, 327);
-                    mxa(b, 308);
-                    mxa(b, 309);
-                    mxa(b, 310);
-                    mxa(b, 311);
-                    mxa(b, 312);
-                    mxa(b, 320);
-                    mxa(b, 326);
-                    mxa(b, 329);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 320);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 329);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -427,28 +427,28 @@ using Quanedex.TempClasses;
             case 2:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 302);
-                    mxa(b, 330);
-                    mxa(b, 322);
-                    mxa(b, 333);
-                    mxa(b, 328);
-                    mxa(b, 324);
-                    mxa(b, 304);
-                    mxa(b, 323);
-                    mxa(b, 305);
-                    mxa(b, 307);
-                    mxa(b, 314);
-                    mxa(b, 315);
-                    mxa(b, 327);
-                    mxa(b, 308);
-                    mxa(b, 309);
-                    mxa(b, 310);
-                    mxa(b, 311);
-                    mxa(b, 312);
-                    mxa(b, 320);
-                    mxa(b, 326);
-                    mxa(b, 329);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 320);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 329);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -456,28 +456,28 @@ using Quanedex.TempClasses;
             case 3:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 302);
-                    mxa(b, 330);
-                    mxa(b, 303);
-                    mxa(b, 322);
-                    mxa(b, 333);
-                    mxa(b, 328);
-                    mxa(b, 324);
-                    mxa(b, 323);
-                    mxa(b, 305);
-                    mxa(b, 307);
-                    mxa(b, 314);
-                    mxa(b, 315);
-                    mxa(b, 327);
-                    mxa(b, 308);
-                    mxa(b, 309);
-                    mxa(b, 310);
-                    mxa(b, 311);
-                    mxa(b, 312);
-                    mxa(b, 320);
-                    mxa(b, 326);
-                    mxa(b, 329);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 320);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 329);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -485,28 +485,28 @@ using Quanedex.TempClasses;
             case 4:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 302);
-                    mxa(b, 330);
-                    mxa(b, 303);
-                    mxa(b, 322);
-                    mxa(b, 333);
-                    mxa(b, 328);
-                    mxa(b, 324);
-                    mxa(b, 323);
-                    mxa(b, 304);
-                    mxa(b, 307);
-                    mxa(b, 314);
-                    mxa(b, 327);
-                    mxa(b, 315);
-                    mxa(b, 308);
-                    mxa(b, 309);
-                    mxa(b, 310);
-                    mxa(b, 311);
-                    mxa(b, 312);
-                    mxa(b, 320);
-                    mxa(b, 326);
-                    mxa(b, 329);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 320);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 329);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -516,28 +516,28 @@ using Quanedex.TempClasses;
             case 6:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 302);
-                    mxa(b, 330);
-                    mxa(b, 303);
-                    mxa(b, 322);
-                    mxa(b, 333);
-                    mxa(b, 328);
-                    mxa(b, 324);
-                    mxa(b, 323);
-                    mxa(b, 304);
-                    mxa(b, 305);
-                    mxa(b, 314);
-                    mxa(b, 315);
-                    mxa(b, 327);
-                    mxa(b, 308);
-                    mxa(b, 309);
-                    mxa(b, 310);
-                    mxa(b, 311);
-                    mxa(b, 312);
-                    mxa(b, 320);
-                    mxa(b, 326);
-                    mxa(b, 329);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 320);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 329);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -545,28 +545,28 @@ using Quanedex.TempClasses;
             case 7:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 302);
-                    mxa(b, 330);
-                    mxa(b, 303);
-                    mxa(b, 322);
-                    mxa(b, 333);
-                    mxa(b, 328);
-                    mxa(b, 324);
-                    mxa(b, 323);
-                    mxa(b, 304);
-                    mxa(b, 305);
-                    mxa(b, 314);
-                    mxa(b, 315);
-                    mxa(b, 327);
-                    mxa(b, 307);
-                    mxa(b, 309);
-                    mxa(b, 310);
-                    mxa(b, 311);
-                    mxa(b, 312);
-                    mxa(b, 320);
-                    mxa(b, 326);
-                    mxa(b, 329);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 320);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 329);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -574,28 +574,28 @@ using Quanedex.TempClasses;
             case 8:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 302);
-                    mxa(b, 330);
-                    mxa(b, 303);
-                    mxa(b, 322);
-                    mxa(b, 333);
-                    mxa(b, 328);
-                    mxa(b, 324);
-                    mxa(b, 323);
-                    mxa(b, 304);
-                    mxa(b, 305);
-                    mxa(b, 314);
-                    mxa(b, 315);
-                    mxa(b, 327);
-                    mxa(b, 307);
-                    mxa(b, 308);
-                    mxa(b, 310);
-                    mxa(b, 311);
-                    mxa(b, 312);
-                    mxa(b, 320);
-                    mxa(b, 326);
-                    mxa(b, 329);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 320);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 329);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -603,28 +603,28 @@ using Quanedex.TempClasses;
             case 9:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 302);
-                    mxa(b, 330);
-                    mxa(b, 303);
-                    mxa(b, 322);
-                    mxa(b, 333);
-                    mxa(b, 328);
-                    mxa(b, 324);
-                    mxa(b, 323);
-                    mxa(b, 304);
-                    mxa(b, 305);
-                    mxa(b, 314);
-                    mxa(b, 315);
-                    mxa(b, 327);
-                    mxa(b, 307);
-                    mxa(b, 308);
-                    mxa(b, 309);
-                    mxa(b, 311);
-                    mxa(b, 312);
-                    mxa(b, 320);
-                    mxa(b, 326);
-                    mxa(b, 329);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 320);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 329);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -632,28 +632,28 @@ using Quanedex.TempClasses;
             case 10:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 302);
-                    mxa(b, 330);
-                    mxa(b, 303);
-                    mxa(b, 322);
-                    mxa(b, 333);
-                    mxa(b, 328);
-                    mxa(b, 324);
-                    mxa(b, 323);
-                    mxa(b, 304);
-                    mxa(b, 305);
-                    mxa(b, 314);
-                    mxa(b, 315);
-                    mxa(b, 327);
-                    mxa(b, 307);
-                    mxa(b, 308);
-                    mxa(b, 309);
-                    mxa(b, 310);
-                    mxa(b, 312);
-                    mxa(b, 320);
-                    mxa(b, 326);
-                    mxa(b, 329);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 320);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 329);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -661,28 +661,28 @@ using Quanedex.TempClasses;
             case 11:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 302);
-                    mxa(b, 303);
-                    mxa(b, 330);
-                    mxa(b, 322);
-                    mxa(b, 333);
-                    mxa(b, 328);
-                    mxa(b, 324);
-                    mxa(b, 323);
-                    mxa(b, 304);
-                    mxa(b, 305);
-                    mxa(b, 314);
-                    mxa(b, 315);
-                    mxa(b, 327);
-                    mxa(b, 307);
-                    mxa(b, 308);
-                    mxa(b, 310);
-                    mxa(b, 311);
-                    mxa(b, 309);
-                    mxa(b, 320);
-                    mxa(b, 326);
-                    mxa(b, 329);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 320);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 329);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -694,26 +694,26 @@ using Quanedex.TempClasses;
             case 26:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 302);
-                    mxa(b, 330);
-                    mxa(b, 303);
-                    mxa(b, 322);
-                    mxa(b, 333);
-                    mxa(b, 328);
-                    mxa(b, 324);
-                    mxa(b, 323);
-                    mxa(b, 304);
-                    mxa(b, 305);
-                    mxa(b, 307);
-                    mxa(b, 308);
-                    mxa(b, 309);
-                    mxa(b, 310);
-                    mxa(b, 311);
-                    mxa(b, 312);
-                    mxa(b, 320);
-                    mxa(b, 326);
-                    mxa(b, 329);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 320);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 329);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -729,28 +729,28 @@ using Quanedex.TempClasses;
             case 19:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 302);
-                    mxa(b, 330);
-                    mxa(b, 303);
-                    mxa(b, 322);
-                    mxa(b, 333);
-                    mxa(b, 328);
-                    mxa(b, 324);
-                    mxa(b, 323);
-                    mxa(b, 304);
-                    mxa(b, 305);
-                    mxa(b, 307);
-                    mxa(b, 314);
-                    mxa(b, 315);
-                    mxa(b, 327);
-                    mxa(b, 308);
-                    mxa(b, 309);
-                    mxa(b, 310);
-                    mxa(b, 311);
-                    mxa(b, 312);
-                    mxa(b, 326);
-                    mxa(b, 329);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 329);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -760,28 +760,28 @@ using Quanedex.TempClasses;
             case 21:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 330);
-                    mxa(b, 302);
-                    mxa(b, 303);
-                    mxa(b, 333);
-                    mxa(b, 328);
-                    mxa(b, 324);
-                    mxa(b, 323);
-                    mxa(b, 304);
-                    mxa(b, 305);
-                    mxa(b, 307);
-                    mxa(b, 314);
-                    mxa(b, 315);
-                    mxa(b, 327);
-                    mxa(b, 308);
-                    mxa(b, 309);
-                    mxa(b, 310);
-                    mxa(b, 311);
-                    mxa(b, 312);
-                    mxa(b, 320);
-                    mxa(b, 326);
-                    mxa(b, 329);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 320);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 329);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -789,28 +789,28 @@ using Quanedex.TempClasses;
             case 22:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 302);
-                    mxa(b, 330);
-                    mxa(b, 303);
-                    mxa(b, 322);
-                    mxa(b, 333);
-                    mxa(b, 328);
-                    mxa(b, 324);
-                    mxa(b, 304);
-                    mxa(b, 305);
-                    mxa(b, 307);
-                    mxa(b, 314);
-                    mxa(b, 315);
-                    mxa(b, 327);
-                    mxa(b, 308);
-                    mxa(b, 309);
-                    mxa(b, 310);
-                    mxa(b, 311);
-                    mxa(b, 312);
-                    mxa(b, 320);
-                    mxa(b, 326);
-                    mxa(b, 329);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 320);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 329);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -818,28 +818,28 @@ using Quanedex.TempClasses;
             case 23:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 302);
-                    mxa(b, 330);
-                    mxa(b, 303);
-                    mxa(b, 322);
-                    mxa(b, 333);
-                    mxa(b, 328);
-                    mxa(b, 323);
-                    mxa(b, 304);
-                    mxa(b, 305);
-                    mxa(b, 307);
-                    mxa(b, 314);
-                    mxa(b, 315);
-                    mxa(b, 327);
-                    mxa(b, 308);
-                    mxa(b, 309);
-                    mxa(b, 310);
-                    mxa(b, 311);
-                    mxa(b, 312);
-                    mxa(b, 320);
-                    mxa(b, 326);
-                    mxa(b, 329);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 320);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 329);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -849,28 +849,28 @@ using Quanedex.TempClasses;
             case 25:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 302);
-                    mxa(b, 330);
-                    mxa(b, 303);
-                    mxa(b, 322);
-                    mxa(b, 333);
-                    mxa(b, 328);
-                    mxa(b, 324);
-                    mxa(b, 304);
-                    mxa(b, 323);
-                    mxa(b, 305);
-                    mxa(b, 307);
-                    mxa(b, 314);
-                    mxa(b, 327);
-                    mxa(b, 315);
-                    mxa(b, 308);
-                    mxa(b, 309);
-                    mxa(b, 310);
-                    mxa(b, 311);
-                    mxa(b, 312);
-                    mxa(b, 320);
-                    mxa(b, 329);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 320);
+                    AbrechnungView_HidePage(b, 329);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -878,28 +878,28 @@ using Quanedex.TempClasses;
             case 27:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 302);
-                    mxa(b, 330);
-                    mxa(b, 303);
-                    mxa(b, 322);
-                    mxa(b, 333);
-                    mxa(b, 324);
-                    mxa(b, 323);
-                    mxa(b, 304);
-                    mxa(b, 305);
-                    mxa(b, 307);
-                    mxa(b, 314);
-                    mxa(b, 315);
-                    mxa(b, 327);
-                    mxa(b, 308);
-                    mxa(b, 309);
-                    mxa(b, 310);
-                    mxa(b, 311);
-                    mxa(b, 312);
-                    mxa(b, 320);
-                    mxa(b, 326);
-                    mxa(b, 329);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 320);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 329);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -907,28 +907,28 @@ using Quanedex.TempClasses;
             case 28:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 302);
-                    mxa(b, 303);
-                    mxa(b, 330);
-                    mxa(b, 322);
-                    mxa(b, 333);
-                    mxa(b, 328);
-                    mxa(b, 324);
-                    mxa(b, 323);
-                    mxa(b, 304);
-                    mxa(b, 305);
-                    mxa(b, 307);
-                    mxa(b, 314);
-                    mxa(b, 315);
-                    mxa(b, 327);
-                    mxa(b, 308);
-                    mxa(b, 309);
-                    mxa(b, 310);
-                    mxa(b, 311);
-                    mxa(b, 312);
-                    mxa(b, 326);
-                    mxa(b, 320);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 320);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -936,28 +936,28 @@ using Quanedex.TempClasses;
             case 29:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 302);
-                    mxa(b, 303);
-                    mxa(b, 322);
-                    mxa(b, 333);
-                    mxa(b, 328);
-                    mxa(b, 324);
-                    mxa(b, 323);
-                    mxa(b, 304);
-                    mxa(b, 305);
-                    mxa(b, 307);
-                    mxa(b, 314);
-                    mxa(b, 315);
-                    mxa(b, 327);
-                    mxa(b, 308);
-                    mxa(b, 309);
-                    mxa(b, 310);
-                    mxa(b, 311);
-                    mxa(b, 312);
-                    mxa(b, 320);
-                    mxa(b, 326);
-                    mxa(b, 329);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 333);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 320);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 329);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -969,28 +969,28 @@ using Quanedex.TempClasses;
             case 32:
                 if (mxu(b, 0) == 0)
                 {
-                    mxa(b, 301);
-                    mxa(b, 330);
-                    mxa(b, 302);
-                    mxa(b, 303);
-                    mxa(b, 322);
-                    mxa(b, 328);
-                    mxa(b, 324);
-                    mxa(b, 323);
-                    mxa(b, 304);
-                    mxa(b, 305);
-                    mxa(b, 307);
-                    mxa(b, 314);
-                    mxa(b, 315);
-                    mxa(b, 327);
-                    mxa(b, 308);
-                    mxa(b, 309);
-                    mxa(b, 310);
-                    mxa(b, 311);
-                    mxa(b, 312);
-                    mxa(b, 320);
-                    mxa(b, 326);
-                    mxa(b, 329);
+                    AbrechnungView_HidePage(b, 301);
+                    AbrechnungView_HidePage(b, 330);
+                    AbrechnungView_HidePage(b, 302);
+                    AbrechnungView_HidePage(b, 303);
+                    AbrechnungView_HidePage(b, 322);
+                    AbrechnungView_HidePage(b, 328);
+                    AbrechnungView_HidePage(b, 324);
+                    AbrechnungView_HidePage(b, 323);
+                    AbrechnungView_HidePage(b, 304);
+                    AbrechnungView_HidePage(b, 305);
+                    AbrechnungView_HidePage(b, 307);
+                    AbrechnungView_HidePage(b, 314);
+                    AbrechnungView_HidePage(b, 315);
+                    AbrechnungView_HidePage(b, 327);
+                    AbrechnungView_HidePage(b, 308);
+                    AbrechnungView_HidePage(b, 309);
+                    AbrechnungView_HidePage(b, 310);
+                    AbrechnungView_HidePage(b, 311);
+                    AbrechnungView_HidePage(b, 312);
+                    AbrechnungView_HidePage(b, 320);
+                    AbrechnungView_HidePage(b, 326);
+                    AbrechnungView_HidePage(b, 329);
                     mwy(b, lParam);
                     return 0;
                 }
@@ -1008,7 +1008,7 @@ using Quanedex.TempClasses;
             return b;
         }
 
-        internal unsafe static int mxs(CAbrechnungView* b)
+        internal unsafe static int AbrechnungView_SavePeriod(CAbrechnungView* b)
         {
             // When the value at 6868 is 101, the month and year are neither stored nor forwarded,
             // but the method still returns 1.
@@ -1034,7 +1034,7 @@ using Quanedex.TempClasses;
             int num = 0;
             // The current page number is read from offset 9312. This switch starts at 302, not
             // 301, so case 0 here is page 302 and page 301 falls outside it. For page 301, and for
-            // pages with an empty case, num stays 0, which lets mxb go ahead.
+            // pages with an empty case, num stays 0, which lets AbrechnungView_OnSelectPage go ahead.
             switch ((int)((uint)(*(int*)((byte*)b + 9312)) - 302U))
             {
             case 0:

@@ -126,7 +126,7 @@ public unsafe class PagesTests
     Module1.g_lIdxFirma = 3;
     try
     {
-      Assert.Equal(1, Module1.mxs((CAbrechnungView*)view));
+      Assert.Equal(1, Module1.AbrechnungView_SavePeriod((CAbrechnungView*)view));
     }
     finally
     {
