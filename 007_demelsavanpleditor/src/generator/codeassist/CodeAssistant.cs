@@ -168,7 +168,7 @@ class CodeAssistant
 			int tempIdx;
 			for (tempIdx = 0; tempIdx < lastWhiteSpacePos; tempIdx++)
 			{
-				if (buffer[tempIdx] == (System.Char) '\"')
+				if (buffer[tempIdx] == '\"')
 				{
 					openPruefung = !openPruefung;
 				}
@@ -639,7 +639,7 @@ class CodeAssistant
 			switch (buffer[i])
 			{
 				
-				case (System.Char) '\"':
+				case '\"':
 				{
 					int index = goToEndOfBlock('\"', buffer, i);
 					if (index > - 1)
@@ -654,7 +654,7 @@ class CodeAssistant
 					break;
 				}
 				
-				case (System.Char) '\'':
+				case '\'':
 				{
 					int index = goToEndOfBlock('\'', buffer, i);
 					if (index > - 1)
@@ -669,28 +669,28 @@ class CodeAssistant
 					break;
 				}
 				
-				case (System.Char) ' ':
-				case (System.Char) '\t':
-				case (System.Char) '\r':
-				case (System.Char) '\n':
-				case (System.Char) '\f':
-				case (System.Char) '(':
-				case (System.Char) '&':
-				case (System.Char) ',':
-				case (System.Char) '*':
-				case (System.Char) '/':
-				case (System.Char) '+':
-				case (System.Char) '-':
-				case (System.Char) ';':
-				case (System.Char) '=':
-				case (System.Char) '<':
-				case (System.Char) '>':
+				case ' ':
+				case '\t':
+				case '\r':
+				case '\n':
+				case '\f':
+				case '(':
+				case '&':
+				case ',':
+				case '*':
+				case '/':
+				case '+':
+				case '-':
+				case ';':
+				case '=':
+				case '<':
+				case '>':
 				{
 					result = i + 1;
 					break;
 				}
 				
-				case (System.Char) '[':
+				case '[':
 				{
 					int index = goToEndOfBlock(']', buffer, i);
 					if (index > - 1)
@@ -782,7 +782,7 @@ class CodeAssistant
 			{
 				
 				// in this case the first and last symbol are identical, e.g.: '"'
-				case (System.Char) '\'':
+				case '\'':
 				{
 					if (buffer[start] == '\'' && buffer[(start) - 1] != '\\')
 					{
@@ -791,7 +791,7 @@ class CodeAssistant
 					break;
 				}
 				
-				case (System.Char) '\"':
+				case '\"':
 				{
 					if (buffer[start] == '\"')
 					{
@@ -811,31 +811,31 @@ class CodeAssistant
 							{
 								
 								// recursiv call
-								case (System.Char) '\"':
+								case '\"':
 								{
 									start = goToEndOfBlock('\"', buffer, start);
 									break;
 								}
 								
-								case (System.Char) '\'':
+								case '\'':
 								{
 									start = goToEndOfBlock('\'', buffer, start);
 									break;
 								}
 								
-								case (System.Char) '(':
+								case '(':
 								{
 									start = goToEndOfBlock(')', buffer, start);
 									break;
 								}
 								
-								case (System.Char) '[':
+								case '[':
 								{
 									start = goToEndOfBlock(']', buffer, start);
 									break;
 								}
 								
-								case (System.Char) '{':
+								case '{':
 								{
 									start = goToEndOfBlock('}', buffer, start);
 									break;
@@ -893,12 +893,12 @@ class CodeAssistant
 			switch (buffer[index])
 			{
 				
-				case (System.Char) '\"':  {
+				case '\"':  {
 						index = goToStartOfBlock('\"', buffer, index);
 						break;
 					}
 				
-				case (System.Char) ']':  {
+				case ']':  {
 						index = goToStartOfBlock('[', buffer, index);
 						break;
 					}
@@ -948,22 +948,22 @@ class CodeAssistant
 			switch (buffer[index])
 			{
 				
-				case (System.Char) '\"':  {
+				case '\"':  {
 						index = goToStartOfBlock('\"', buffer, index);
 						break;
 					}
 				
-				case (System.Char) ')':  {
+				case ')':  {
 						index = goToStartOfBlock('(', buffer, index);
 						break;
 					}
 				
-				case (System.Char) ']':  {
+				case ']':  {
 						index = goToStartOfBlock('[', buffer, index);
 						break;
 					}
 				
-				case (System.Char) '}':  {
+				case '}':  {
 						index = goToStartOfBlock('{', buffer, index);
 						break;
 					}
@@ -1031,25 +1031,25 @@ class CodeAssistant
 		switch (ch)
 		{
 			
-			case (System.Char) ' ':
-			case (System.Char) '\t':
-			case (System.Char) '\r':
-			case (System.Char) '\n':
-			case (System.Char) '\f':
-			case (System.Char) '(':
-			case (System.Char) '&':
-			case (System.Char) '\'':
-			case (System.Char) ',':
-			case (System.Char) '*':
-			case (System.Char) '/':
-			case (System.Char) '+':
-			case (System.Char) '-':
-			case (System.Char) ';':
-			case (System.Char) '=':
-			case (System.Char) '<':
-			case (System.Char) '>':
-			case (System.Char) '[':
-			case (System.Char) ']':
+			case ' ':
+			case '\t':
+			case '\r':
+			case '\n':
+			case '\f':
+			case '(':
+			case '&':
+			case '\'':
+			case ',':
+			case '*':
+			case '/':
+			case '+':
+			case '-':
+			case ';':
+			case '=':
+			case '<':
+			case '>':
+			case '[':
+			case ']':
 			{
 				return true;
 			}
@@ -1081,7 +1081,7 @@ class CodeAssistant
 				
 					// in this case the first and last symbol are identical, e.g.: '"'
 				
-				case (System.Char) '\'':  {
+				case '\'':  {
 						if (buffer[index] == '\'' && (index == 0 || buffer[index - 1] != '\\'))
 						{
 							result = index;
@@ -1089,7 +1089,7 @@ class CodeAssistant
 						break;
 					}
 				
-				case (System.Char) '\"':  {
+				case '\"':  {
 						if (buffer[index] == '\"')
 						{
 							result = index;
@@ -1108,27 +1108,27 @@ class CodeAssistant
 							{
 								
 								// recursiv call
-								case (System.Char) '\"':  {
+								case '\"':  {
 										index = goToStartOfBlock('\"', buffer, index);
 										break;
 									}
 								
-								case (System.Char) '\'':  {
+								case '\'':  {
 										index = goToStartOfBlock('\'', buffer, index);
 										break;
 									}
 								
-								case (System.Char) ')':  {
+								case ')':  {
 										index = goToStartOfBlock('(', buffer, index);
 										break;
 									}
 								
-								case (System.Char) ']':  {
+								case ']':  {
 										index = goToStartOfBlock('[', buffer, index);
 										break;
 									}
 								
-								case (System.Char) '}':  {
+								case '}':  {
 										index = goToStartOfBlock('{', buffer, index);
 										break;
 									}
@@ -1147,11 +1147,11 @@ class CodeAssistant
 		switch (ch)
 		{
 			
-			case (System.Char) ' ':
-			case (System.Char) '\t':
-			case (System.Char) '\r':
-			case (System.Char) '\n':
-			case (System.Char) '\f':  {
+			case ' ':
+			case '\t':
+			case '\r':
+			case '\n':
+			case '\f':  {
 					return true;
 				}
 			
@@ -1307,7 +1307,7 @@ class CodeAssistant
 					{
 						if (relatedTemplates[i].getReplaceText().ToLower().StartsWith(filter))
 						{
-							templates.add((SyntaxElement) relatedTemplates[i]);
+							templates.add(relatedTemplates[i]);
 						}
 					}
 				}
@@ -1320,7 +1320,7 @@ class CodeAssistant
 					{
 						if (relatedKeywords[i].getReplaceText().ToLower().StartsWith(filter))
 						{
-							keywords.add((SyntaxElement) relatedKeywords[i]);
+							keywords.add(relatedKeywords[i]);
 						}
 					}
 				}

@@ -107,7 +107,7 @@ namespace de.melsavan.pleditor.generator.common
             this.lineNumberCorrection = new java.lang.Integer(n);
         }
 
-        [LineNumberTable((ushort)145)]
+        [LineNumberTable(145)]
         public virtual string toStringHTML(AbstractMessage result)
         {
             return this.toString(result);

@@ -7,7 +7,7 @@ namespace de.melsavan.pleditor.generator.common
 		/// The parent fields are set after the chained constructor runs, and the hint stays null.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public ElementMessageContext(int type, string id, string name, int parentType, string parentId, string parentName) : this(type, id, name, (string)null)
+		public ElementMessageContext(int type, string id, string name, int parentType, string parentId, string parentName) : this(type, id, name, null)
 		{
 			this.parentType = parentType;
 			this.parentId = parentId;
@@ -19,7 +19,7 @@ namespace de.melsavan.pleditor.generator.common
 		/// seven-argument constructor was used.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public ElementMessageContext(int type, string id, string name) : this(type, id, name, (string)null)
+		public ElementMessageContext(int type, string id, string name) : this(type, id, name, null)
 		{
 		}
 
@@ -286,7 +286,7 @@ namespace de.melsavan.pleditor.generator.common
 		public override string toStringHTML(global::de.melsavan.pleditor.generator.common.AbstractMessage message)
 		{
 			global::java.lang.StringBuffer buffer = new global::java.lang.StringBuffer();
-			if ((object)message != null)
+			if (message != null)
 			{
 				buffer.append(message.messageType());
 				buffer.append(" (");

@@ -237,7 +237,7 @@ namespace de.melsavan.pleditor.generator.common
 				{
 					// Sorting by name gives a fixed processing order. A parse or generation error
 					// in one file exits before any later file is processed.
-					global::java.util.Arrays.sort((object[])fileNames);
+					global::java.util.Arrays.sort(fileNames);
 					for (int n = 0; n < fileNames.Length; n++)
 					{
 						global::de.melsavan.pleditor.generator.common.GeneratorInvocation.generate(new global::java.io.File(input, fileNames[n]), outputDirectory, dsbMapping != 0, rawMapping != 0);

@@ -126,7 +126,7 @@ namespace de.melsavan.pleditor.generator.compare
 		public virtual global::de.melsavan.pleditor.generator.compare.ComparedNode build(global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung plausibilisierung, global::de.melsavan.pleditor.generator.runtime.plausi.SatzInterface left, global::de.melsavan.pleditor.generator.runtime.plausi.SatzInterface right, int displayOption)
 		{
 			this.displayOption = displayOption;
-			this.fieldDescriptorFactory = new global::de.melsavan.pleditor.generator.interpreter.TBFieldDescriptorFactory((global::de.melsavan.pleditor.generator.meta.generated.MetaPlausibilisierung)plausibilisierung);
+			this.fieldDescriptorFactory = new global::de.melsavan.pleditor.generator.interpreter.TBFieldDescriptorFactory(plausibilisierung);
 			this.comparedNode = new global::de.melsavan.pleditor.generator.compare.ComparedNode(null, plausibilisierung.rootThemenbereich(), null, false, this.satz1, this.satz2, this);
 			this.currentNode = this.comparedNode;
 			this.satz1 = left;

@@ -315,7 +315,7 @@ namespace de.melsavan.pleditor.generator.compare
 				{
 					// The group is absent in record 2, so it is invalidated in record 1 and its
 					// node leaves the tree.
-					getFeldDeskriptor().setValueWith(satz1, (global::de.melsavan.pleditor.generator.runtime.Value)global::de.melsavan.pleditor.generator.runtime.InvalidValue.instance());
+					getFeldDeskriptor().setValueWith(satz1, global::de.melsavan.pleditor.generator.runtime.InvalidValue.instance());
 					removeFromParent();
 					if (num != 0)
 					{
@@ -340,7 +340,7 @@ namespace de.melsavan.pleditor.generator.compare
 				}
 				else if (hasSatz1())
 				{
-					getFeldDeskriptor().setValueWith(satz1, (global::de.melsavan.pleditor.generator.runtime.Value)global::de.melsavan.pleditor.generator.runtime.InvalidValue.instance());
+					getFeldDeskriptor().setValueWith(satz1, global::de.melsavan.pleditor.generator.runtime.InvalidValue.instance());
 					if (num != 0)
 					{
 						setChanged(true);
@@ -400,7 +400,7 @@ namespace de.melsavan.pleditor.generator.compare
 				}
 				else if (hasSatz2())
 				{
-					getFeldDeskriptor().setValueWith(satz2, (global::de.melsavan.pleditor.generator.runtime.Value)global::de.melsavan.pleditor.generator.runtime.InvalidValue.instance());
+					getFeldDeskriptor().setValueWith(satz2, global::de.melsavan.pleditor.generator.runtime.InvalidValue.instance());
 					removeFromParent();
 					if (num != 0)
 					{
@@ -422,7 +422,7 @@ namespace de.melsavan.pleditor.generator.compare
 				}
 				else if (hasSatz2())
 				{
-					getFeldDeskriptor().setValueWith(satz2, (global::de.melsavan.pleditor.generator.runtime.Value)global::de.melsavan.pleditor.generator.runtime.InvalidValue.instance());
+					getFeldDeskriptor().setValueWith(satz2, global::de.melsavan.pleditor.generator.runtime.InvalidValue.instance());
 					if (num != 0)
 					{
 						setChanged(true);

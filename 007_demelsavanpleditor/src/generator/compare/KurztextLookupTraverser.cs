@@ -33,7 +33,7 @@ namespace de.melsavan.pleditor.generator.compare
 				global::de.melsavan.pleditor.generator.compare.ComparedNode node = this.comparedNode;
 				// The exception unwinds out of the traversal at the first match, so at most one
 				// Kurztext is appended.
-				throw new ComparedNode.BreakException(node, (ComparedNode.BreakException)null);
+				throw new ComparedNode.BreakException(node, null);
 			}
 		}
 

@@ -58,12 +58,12 @@ namespace de.melsavan.pleditor.generator.compare2
 			}
 			else if (auspraegung is MetaCustomAuspraegung)
 			{
-				if (java.lang.String.instancehelper_equals(((MetaCustomAuspraegung) auspraegung).getPlainClassificationKode(), (object) this.classificationKode))
+				if (java.lang.String.instancehelper_equals(((MetaCustomAuspraegung) auspraegung).getPlainClassificationKode(), classificationKode))
 				{
 					this.nameBuffer.append(auspraegung.getName());
 					// Ends the whole traversal at the first match, so the buffer holds at most one
 					// name; the caller is expected to catch this exception.
-					throw new BreakException((BreakException) null);
+					throw new BreakException(null);
 				}
 			}
 			else

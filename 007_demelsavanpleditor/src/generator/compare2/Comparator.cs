@@ -39,7 +39,7 @@ namespace de.melsavan.pleditor.generator.compare2
 		{
 			this.hauptsatz = hauptsatz;
 			this.vergleichssaetze = vergleichssaetze;
-			this.fieldDescriptorFactory = new de.melsavan.pleditor.generator.interpreter.TBFieldDescriptorFactory((de.melsavan.pleditor.generator.meta.generated.MetaPlausibilisierung)plausibilisierung);
+			this.fieldDescriptorFactory = new de.melsavan.pleditor.generator.interpreter.TBFieldDescriptorFactory(plausibilisierung);
 			ComparedNode root = new ComparedNode(null, plausibilisierung.rootThemenbereich(), null, false, hauptsatz, vergleichssaetze, this);
 			this.currentNode = root;
 			visitElements(plausibilisierung.rootThemenbereich().getFelder());

@@ -36,7 +36,7 @@ namespace de.melsavan.pleditor.generator.compare2
 					ComparedNode child = node.getChild(index);
 					if (child.hasDifferentValues())
 					{
-						diffList.add((java.lang.Object) child);
+						diffList.add(child);
 					}
 					this.searchDifferingChild(child, diffList);
 				}
@@ -67,7 +67,7 @@ namespace de.melsavan.pleditor.generator.compare2
 						// Once a node is found, the loop stops so the first match after the
 						// current node in pre-order wins, even when it returns from deep
 						// recursion.
-						if ((object) result.differingNode != null)
+						if (result.differingNode != null)
 						{
 							break;
 						}
@@ -85,7 +85,7 @@ namespace de.melsavan.pleditor.generator.compare2
 								result.differingNode = child;
 							}
 						}
-						if ((object) result.differingNode == null)
+						if (result.differingNode == null)
 						{
 							this.searchNextDifferingNode(child, currentNode, result);
 						}
@@ -156,7 +156,7 @@ namespace de.melsavan.pleditor.generator.compare2
 		public virtual int getDifferingCount(ComparedNode node)
 		{
 			// An empty or childless node gives 0.
-			List diffList = (List) new ArrayList();
+			List diffList = new ArrayList();
 			this.searchDifferingChild(node, diffList);
 			return diffList.size();
 		}
@@ -170,7 +170,7 @@ namespace de.melsavan.pleditor.generator.compare2
 		{
 			// Each call uses a fresh search state; reusing one would carry over the reached flag
 			// from a previous search.
-			CompareResult.SearchResult result = new CompareResult.SearchResult(this, (CompareResult.SearchResult) null);
+			CompareResult.SearchResult result = new CompareResult.SearchResult(this, null);
 			this.searchNextDifferingNode(this.rootNode, currentNode, result);
 			// When nothing is found, the root is returned, so callers always get a non-null node
 			// and the search wraps back to the start.
@@ -184,7 +184,7 @@ namespace de.melsavan.pleditor.generator.compare2
 			})]
 		public virtual ComparedNode getPrevDifferingNode(ComparedNode currentNode)
 		{
-			CompareResult.SearchResult result = new CompareResult.SearchResult(this, (CompareResult.SearchResult) null);
+			CompareResult.SearchResult result = new CompareResult.SearchResult(this, null);
 			this.searchPrevDifferingNode(this.rootNode, currentNode, result);
 			return result.differingNode != null ? result.differingNode : this.rootNode;
 		}
@@ -212,7 +212,7 @@ namespace de.melsavan.pleditor.generator.compare2
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			[LineNumberTable((ushort) 253)]
+			[LineNumberTable(253)]
 			internal SearchResult(CompareResult owner, CompareResult.SearchResult searchResult)
 				: this(owner)
 			{

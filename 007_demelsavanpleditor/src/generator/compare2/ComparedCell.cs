@@ -32,16 +32,16 @@ namespace de.melsavan.pleditor.generator.compare2
 			this.satz = satz;
 		}
 
-		[LineNumberTable((ushort) 34)]
+		[LineNumberTable(34)]
 		static ComparedCell()
 		{
 			// Shared placeholder with no record; readValue on it passes a null record to the field
 			// descriptor.
-			EMPTY_CELL = new ComparedCell((SatzInterface) null);
+			EMPTY_CELL = new ComparedCell(null);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[LineNumberTable((ushort) 66)]
+		[LineNumberTable(66)]
 		public virtual bool hasValue()
 		{
 			// An empty string counts as no value, the same as null.

@@ -40,7 +40,7 @@ namespace de.melsavan.pleditor.generator.data
 			if (pDeskriptor != null)
 			{
 				Map map = this.getValues(pDeskriptor.getVorgaenger());
-				Vector vector = (Vector)map.get((object)pDeskriptor.getFeldNameTB());
+				Vector vector = (Vector)map.get(pDeskriptor.getFeldNameTB());
 				int num = 0;
 				if (pDeskriptor.getIndizes() != null && pDeskriptor.getIndizes().Length > 0)
 				{
@@ -63,7 +63,7 @@ namespace de.melsavan.pleditor.generator.data
 			if (pDeskriptor != null)
 			{
 				Map map = this.getRootValues(pDeskriptor.getVorgaenger());
-				Vector vector = (Vector)map.get((object)pDeskriptor.getFeldNameTB());
+				Vector vector = (Vector)map.get(pDeskriptor.getFeldNameTB());
 				int num = 0;
 				if (pDeskriptor.getIndizes() != null && pDeskriptor.getIndizes().Length > 0)
 				{
@@ -88,7 +88,7 @@ namespace de.melsavan.pleditor.generator.data
 			object value;
 			if (values != null)
 			{
-				object obj = values.get((object)pDeskriptor.getFeldNameTB());
+				object obj = values.get(pDeskriptor.getFeldNameTB());
 				if (obj != null && obj is Vector)
 				{
 					int num = 0;
@@ -122,7 +122,7 @@ namespace de.melsavan.pleditor.generator.data
 				if (pDeskriptor.getIndizes() != null && pDeskriptor.getIndizes().Length > 0)
 				{
 					int num = pDeskriptor.getIndizes()[pDeskriptor.getIndizes().Length - 1];
-					object obj = values.get((object)pDeskriptor.getFeldNameTB());
+					object obj = values.get(pDeskriptor.getFeldNameTB());
 					Vector vector;
 					if (obj != null && obj is Vector)
 					{
@@ -131,17 +131,17 @@ namespace de.melsavan.pleditor.generator.data
 					else
 					{
 						vector = new Vector();
-						values.put((object)pDeskriptor.getFeldNameTB(), (object)vector);
+						values.put(pDeskriptor.getFeldNameTB(), vector);
 					}
 					while (vector.size() <= num)
 					{
-						vector.add((object)null);
+						vector.add(null);
 					}
 					vector.set(num, pValue);
 				}
 				else
 				{
-					values.put((object)pDeskriptor.getFeldNameTB(), pValue);
+					values.put(pDeskriptor.getFeldNameTB(), pValue);
 				}
 			}
 		}
@@ -168,7 +168,7 @@ namespace de.melsavan.pleditor.generator.data
 			int result;
 			if (values != null)
 			{
-				Vector vector = (Vector)values.get((object)pDeskriptor.getFeldNameTB());
+				Vector vector = (Vector)values.get(pDeskriptor.getFeldNameTB());
 				result = ((vector != null) ? vector.size() : 0);
 			}
 			else
@@ -210,14 +210,14 @@ namespace de.melsavan.pleditor.generator.data
 			// value stays.
 			if (pString != null)
 			{
-				setValue(pDeskriptor, (object)pString);
+				setValue(pDeskriptor, pString);
 				return;
 			}
 			Map values = this.getValues(pDeskriptor.getVorgaenger());
 			if (values != null && pDeskriptor.getIndizes() != null && pDeskriptor.getIndizes().Length > 0)
 			{
 				int num = pDeskriptor.getIndizes()[0];
-				Vector vector = (Vector)values.get((object)pDeskriptor.getFeldNameTB());
+				Vector vector = (Vector)values.get(pDeskriptor.getFeldNameTB());
 				if (vector != null)
 				{
 					vector.remove(num);
@@ -273,7 +273,7 @@ namespace de.melsavan.pleditor.generator.data
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining), IKVM.Attributes.Throws(new string[] { "java.lang.NoSuchFieldException", "java.lang.ArrayIndexOutOfBoundsException" }), IKVM.Attributes.LineNumberTable(new byte[] { 160, 241, 111 })]
 		public virtual void setLong(FeldDeskriptorInterface pDeskriptor, long pLong)
 		{
-			setValue(pDeskriptor, (object)new Long(pLong));
+			setValue(pDeskriptor, new Long(pLong));
 		}
 
 		// Null reads as 0.0. Text is read in comma-decimal form: "+1.234,5" becomes "1234.5".
@@ -325,7 +325,7 @@ namespace de.melsavan.pleditor.generator.data
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining), IKVM.Attributes.Throws(new string[] { "java.lang.NoSuchFieldException", "java.lang.ArrayIndexOutOfBoundsException" }), IKVM.Attributes.LineNumberTable(new byte[] { 161, 30, 112 })]
 		public virtual void setDouble(FeldDeskriptorInterface pDeskriptor, double pDouble)
 		{
-			setValue(pDeskriptor, (object)new Double(pDouble));
+			setValue(pDeskriptor, new Double(pDouble));
 		}
 
 		// Null reads as false. Text yields true only for "true" in any letter case; anything else,
@@ -368,7 +368,7 @@ namespace de.melsavan.pleditor.generator.data
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining), IKVM.Attributes.Throws(new string[] { "java.lang.NoSuchFieldException", "java.lang.ArrayIndexOutOfBoundsException" }), IKVM.Attributes.LineNumberTable(new byte[] { 159, 33, 98, 111 })]
 		public virtual void setBool(FeldDeskriptorInterface pDeskriptor, bool pBool)
 		{
-			setValue(pDeskriptor, (object)new Boolean(pBool));
+			setValue(pDeskriptor, new Boolean(pBool));
 		}
 
 		// Clears a field. Repeated entries use the first index. A sub-record there is removed and
@@ -384,7 +384,7 @@ namespace de.melsavan.pleditor.generator.data
 				if (pDeskriptor.getIndizes() != null && pDeskriptor.getIndizes().Length > 0)
 				{
 					int num = pDeskriptor.getIndizes()[0];
-					Vector vector = (Vector)values.get((object)pDeskriptor.getFeldNameTB());
+					Vector vector = (Vector)values.get(pDeskriptor.getFeldNameTB());
 					if (vector != null && vector.size() > num)
 					{
 						object obj = vector.get(num);
@@ -394,7 +394,7 @@ namespace de.melsavan.pleditor.generator.data
 						}
 						else
 						{
-							vector.set(num, (object)null);
+							vector.set(num, null);
 						}
 					}
 					else
@@ -403,13 +403,13 @@ namespace de.melsavan.pleditor.generator.data
 						{
 							vector = new Vector();
 						}
-						vector.add((object)null);
-						values.put((object)pDeskriptor.getFeldNameTB(), (object)vector);
+						vector.add(null);
+						values.put(pDeskriptor.getFeldNameTB(), vector);
 					}
 				}
 				else
 				{
-					values.remove((object)pDeskriptor.getFeldNameTB());
+					values.remove(pDeskriptor.getFeldNameTB());
 				}
 			}
 		}
@@ -422,18 +422,18 @@ namespace de.melsavan.pleditor.generator.data
 		public virtual SatzInterface getSubSatz(FeldDeskriptorInterface pDeskriptor)
 		{
 			Map values = this.getValues(pDeskriptor.getVorgaenger());
-			Vector vector = (Vector)values.get((object)pDeskriptor.getFeldNameTB());
+			Vector vector = (Vector)values.get(pDeskriptor.getFeldNameTB());
 			if (vector == null)
 			{
 				vector = new Vector();
-				vector.add((object)new HashMap());
-				values.put((object)pDeskriptor.getFeldNameTB(), (object)vector);
+				vector.add(new HashMap());
+				values.put(pDeskriptor.getFeldNameTB(), vector);
 			}
 			if (pDeskriptor.getIndizes() != null && pDeskriptor.getIndizes().Length > 0)
 			{
 				while (vector.size() <= pDeskriptor.getIndizes()[0])
 				{
-					vector.add((object)new HashMap());
+					vector.add(new HashMap());
 				}
 			}
 			return this;

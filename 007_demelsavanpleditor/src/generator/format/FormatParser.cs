@@ -133,7 +133,7 @@ namespace de.melsavan.pleditor.generator.format
                         // A single inner segment is unwrapped so it is not wrapped in a
                         // one-element sequence. An empty interior, such as "{x}{x}", yields an
                         // empty sequence.
-                        Segment inner = q.getSize() != 1 ? (Segment) q : q.getSegment(0);
+                        Segment inner = q.getSize() != 1 ? q : q.getSegment(0);
                         i.addSegment(new FormatSegment
                             ((char) o,
                             inner));
@@ -186,7 +186,7 @@ namespace de.melsavan.pleditor.generator.format
             char[] c,
             int d)
         {
-            int i = (int) b;
+            int i = b;
             // All three characters must lie inside the array, which is why the check is d < length
             // - 2. Example: with length 5, d may be at most 2.
             if (d <
@@ -194,7 +194,7 @@ namespace de.melsavan.pleditor.generator.format
                 2 &&
                 c[
                     d] == '{' &&
-                (int) c[
+                 c[
                     d + 1] == i &&
                 c[
                     d + 2] == '}')
@@ -236,7 +236,7 @@ namespace de.melsavan.pleditor.generator.format
                 0)
             {
                 segment =
-                    (Segment) new TextSegment
+                     new TextSegment
                         ("");
             }
             else
@@ -249,7 +249,7 @@ namespace de.melsavan.pleditor.generator.format
                     (b));
                 segment =
                     c.getSize()
-                    != 1 ? (Segment) c :
+                    != 1 ? c :
                     c.getSegment(0);
             }
             return segment;

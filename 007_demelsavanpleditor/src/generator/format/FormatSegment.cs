@@ -82,7 +82,7 @@ namespace de.melsavan.pleditor.generator.format
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining), IKVM.Attributes.LineNumberTable(78)]
 		public override string toString()
 		{
-			return new StringBuffer("{").append(this.type).append("}").append((object)this.formatedSegment).append("{").append(this.type).append("}").toString();
+			return new StringBuffer("{").append(this.type).append("}").append(formatedSegment).append("{").append(this.type).append("}").toString();
 		}
 
 		public virtual bool isComplex()

@@ -46,7 +46,7 @@ namespace de.melsavan.pleditor.generator.format
         public SegmentSequence()
         {
             this.segments =
-                (java.util.List) new java.util.ArrayList
+                 new java.util.ArrayList
                     ();
         }
 
@@ -59,7 +59,7 @@ namespace de.melsavan.pleditor.generator.format
             (Segment b)
         {
             this.segments.add(
-                (object) b);
+                 b);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -78,7 +78,7 @@ namespace de.melsavan.pleditor.generator.format
             for (int n = 0;n < this.getSize();n++)
             {
                 stringBuffer.append(
-                    (object) this.getSegment(
+                     this.getSegment(
                         n));
             }
             return stringBuffer.toString();

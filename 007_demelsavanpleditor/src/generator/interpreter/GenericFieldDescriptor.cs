@@ -22,7 +22,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[] { 159, 186, 107 })]
 		public GenericFieldDescriptor(de.melsavan.pleditor.generator.runtime.FeldDeskriptor genericSatz, int[] newIndices, de.melsavan.pleditor.generator.runtime.FeldDeskriptorImpl parent)
-			: base((de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorInterface)parent, (de.melsavan.pleditor.generator.runtime.FeldDeskriptor)genericSatz, newIndices)
+			: base(parent, genericSatz, newIndices)
 		{
 		}
 

@@ -47,7 +47,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         private global::java.util.HashMap createScope(string scopeType)
         {
             global::java.util.HashMap scope = new global::java.util.HashMap();
-            scope.put((global::System.Object)"##SCOPE_TYPE", (global::System.Object)scopeType);
+            scope.put("##SCOPE_TYPE", scopeType);
             return scope;
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -59,7 +59,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         })]
         public virtual void setConsole(global::java.io.PrintStream stream)
         {
-            this.setConsole((de.melsavan.pleditor.generator.interpreter.Console)new PrintStreamConsole(this, stream));
+            this.setConsole(new PrintStreamConsole(this, stream));
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] {
@@ -91,16 +91,16 @@ namespace de.melsavan.pleditor.generator.interpreter
             global::java.util.HashMap scope = this.createScope("PROGRAM");
             if (structure != null)
             {
-                scope.put((object)"##CURRENT_STRUCTURE", (object)structure);
+                scope.put("##CURRENT_STRUCTURE", structure);
             }
             if (descriptor != null)
             {
-                scope.put((object)"##CURRENT_PROGRAM_DESCRIPTOR", (object)descriptor);
+                scope.put("##CURRENT_PROGRAM_DESCRIPTOR", descriptor);
             }
             // The scope is pushed before the parameters are declared, because declareVariable
             // writes into the top of the stack. The parameters thus become locals of the new
             // program.
-            this.scopeStack.push((object)scope);
+            this.scopeStack.push(scope);
             if (descriptor != null)
             {
                 if (descriptor.getParameters() != null && descriptor.handleParametersAsLocalVars())
@@ -118,7 +118,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                 {
                     // The list is put into the scope after it has been pushed. This works because
                     // the stack holds the same HashMap instance that is being modified here.
-                    scope.put((object)"##CURRENT_REF_FIELDS", (object)new global::java.util.ArrayList());
+                    scope.put("##CURRENT_REF_FIELDS", new global::java.util.ArrayList());
                 }
             }
         }
@@ -130,7 +130,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         })]
         public virtual void declareVariable(string name)
         {
-            this.declareVariable(name, (int[])null);
+            this.declareVariable(name, null);
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] {
@@ -161,7 +161,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             global::java.util.HashMap scope = this.getCurrentScope();
             // The plain name is always stored, even for arrays. findScopeFromVariable looks up
             // only the bare name, so without this entry none of the indexed slots could be found.
-            scope.put((object)name, (object)de.melsavan.pleditor.generator.runtime.NilValue.instance());
+            scope.put(name, de.melsavan.pleditor.generator.runtime.NilValue.instance());
             if (dimensions != null && dimensions.Length > 0)
             {
                 // Each entry in dimensions adds one slot keyed "name[value]". For example, name
@@ -170,7 +170,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                 for (int index = 0; index < dimensions.Length; index++)
                 {
                     global::java.util.HashMap target = scope;
-                    target.put((global::System.Object)new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)name)).append("[").append(dimensions[index]).append("]").toString(), global::de.melsavan.pleditor.generator.runtime.NilValue.instance());
+                    target.put(new global::java.lang.StringBuffer(global::java.lang.String.valueOf(name)).append("[").append(dimensions[index]).append("]").toString(), global::de.melsavan.pleditor.generator.runtime.NilValue.instance());
                 }
             }
         }
@@ -213,7 +213,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             for (int index = this.scopeStack.size() - 1; index >= 0; index += -1)
             {
                 global::java.util.HashMap scope = (global::java.util.HashMap)this.scopeStack.elementAt(index);
-                if (scope.containsKey((object)name))
+                if (scope.containsKey(name))
                 {
                     result = scope;
                     break;
@@ -221,7 +221,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                 // The scope type is compared by reference. This works because createScope is only
                 // ever given these string literals, and C# interns equal literals within the
                 // assembly. A type string built at runtime would never match here.
-                if (object.ReferenceEquals(scope.get((object)"##SCOPE_TYPE"), (object)"PROGRAM"))
+                if (object.ReferenceEquals(scope.get("##SCOPE_TYPE"), "PROGRAM"))
                 {
                     // Setting the index to 1 makes the loop's decrement land on 0, so the search
                     // jumps straight from a program scope to the root scope. Variables of calling
@@ -295,7 +295,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                     // The value is written into the scope where the variable was found, not into
                     // the current scope. Assigning inside a block therefore updates the outer
                     // variable.
-                    scope.put((object)key.ToString(), (object)value);
+                    scope.put(key.ToString(), value);
                     return;
                 }
                 return;
@@ -341,7 +341,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                 }
                 // Returns null when the name is declared but this particular index combination was
                 // never declared or set. No exception is raised in that case.
-                return (de.melsavan.pleditor.generator.runtime.Value)scope.get((object)key.toString());
+                return (de.melsavan.pleditor.generator.runtime.Value)scope.get(key.toString());
             }
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -394,9 +394,9 @@ namespace de.melsavan.pleditor.generator.interpreter
             for (int index = this.scopeStack.size() - 1; index >= 0; index += -1)
             {
                 global::java.util.HashMap scope = (global::java.util.HashMap)this.scopeStack.elementAt(index);
-                if (scope.containsKey((object)"##CURRENT_REF_FIELDS"))
+                if (scope.containsKey("##CURRENT_REF_FIELDS"))
                 {
-                    refFields = (global::java.util.List)scope.get((object)"##CURRENT_REF_FIELDS");
+                    refFields = (global::java.util.List)scope.get("##CURRENT_REF_FIELDS");
                     break;
                 }
             }
@@ -575,7 +575,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                     error.setFehlertextKurz(this.resolveErrorMessage(merkmal.getFehlertextKurz(), merkmal.getFehlerTextKurzProgram()));
                     error.setFehlertextLang(this.resolveErrorMessage(merkmal.getFehlertextLang(), merkmal.getFehlerTextLangProgram()));
                     error.setFehlerKorrekturhinweis(this.resolveErrorMessage(merkmal.getKorrekturhinweis(), merkmal.getKorrekturhinweisProgram()));
-                    error.setWertebereich(de.melsavan.pleditor.generator.codegen.support.CodegenUtil.getValueSpaceAsString((global::de.melsavan.pleditor.generator.meta.MetaCustomMerkmal)merkmal));
+                    error.setWertebereich(de.melsavan.pleditor.generator.codegen.support.CodegenUtil.getValueSpaceAsString(merkmal));
                     error.setWertlaenge(merkmal.getLaenge());
                     error.setMaske(merkmal.getMaske());
                     error.setMerkmalsbezeichnung(merkmal.getBezeichnung());
@@ -599,13 +599,13 @@ namespace de.melsavan.pleditor.generator.interpreter
                     // error.
                     if (refFields != null)
                     {
-                        error.setFelder((de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorInterface[])(object[])refFields.toArray((object[])new de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorInterface[refFields.size()]));
+                        error.setFelder((de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorInterface[])refFields.toArray(new de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorInterface[refFields.size()]));
                     }
                 }
             }
             // Errors are collected even when no descriptor or element is present, so every call
             // adds exactly one entry.
-            this.plausiErrors.add((object)error);
+            this.plausiErrors.add(error);
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] {
@@ -631,9 +631,9 @@ namespace de.melsavan.pleditor.generator.interpreter
                 global::java.util.HashMap scope = (global::java.util.HashMap)this.scopeStack.elementAt(index);
                 // Only the nearest program scope that actually holds a descriptor is returned. A
                 // program entered without one is skipped, and the search continues in its callers.
-                if (object.ReferenceEquals(scope.get((object)"##SCOPE_TYPE"), (object)"PROGRAM") && scope.containsKey((object)"##CURRENT_PROGRAM_DESCRIPTOR"))
+                if (object.ReferenceEquals(scope.get("##SCOPE_TYPE"), "PROGRAM") && scope.containsKey("##CURRENT_PROGRAM_DESCRIPTOR"))
                 {
-                    descriptor = (de.melsavan.pleditor.generator.interpreter.ProgramDescriptor)scope.get((object)"##CURRENT_PROGRAM_DESCRIPTOR");
+                    descriptor = (de.melsavan.pleditor.generator.interpreter.ProgramDescriptor)scope.get("##CURRENT_PROGRAM_DESCRIPTOR");
                     break;
                 }
             }
@@ -681,7 +681,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                     // The message program runs on this same context, so it can see root variables
                     // and the current program stack. Its console output is captured into the
                     // buffer instead of going to the real console.
-                    this.setConsole((de.melsavan.pleditor.generator.interpreter.Console)new StringBufferConsole(this, output));
+                    this.setConsole(new StringBufferConsole(this, output));
                     de.melsavan.pleditor.generator.interpreter.ProgramInterpreter interpreter = new de.melsavan.pleditor.generator.interpreter.ProgramInterpreter();
                     try
                     {
@@ -726,7 +726,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             107,
             107
         })]
-        public InterpreterContext() : base((de.melsavan.pleditor.generator.runtime.BasePlausi)new de.melsavan.pleditor.generator.interpreter.InterpreterPlausi())
+        public InterpreterContext() : base(new de.melsavan.pleditor.generator.interpreter.InterpreterPlausi())
         {
             this.materialNameResolver = null;
             this.fieldDescriptorFactory = new de.melsavan.pleditor.generator.interpreter.StringFieldDescriptiorFactory();
@@ -740,7 +740,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             // The root scope is added before anything else, so the stack is never empty unless
             // more scopes are left than were entered. findScopeFromVariable relies on the root
             // sitting at index 0.
-            this.scopeStack.add((object)this.createScope("ROOT"));
+            this.scopeStack.add(this.createScope("ROOT"));
             // The default console writes to the process standard output until a caller replaces
             // it.
             this.setConsole(global::java.lang.System.@out);
@@ -806,7 +806,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         })]
         public virtual void setMaterialFeldDescriptorFactory(string materialName, de.melsavan.pleditor.generator.interpreter.FieldDescriptorFactory factory)
         {
-            this.materialFieldDescriptorFactories.put((object)materialName, (object)factory);
+            this.materialFieldDescriptorFactories.put(materialName, factory);
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] {
@@ -825,7 +825,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         })]
         public virtual de.melsavan.pleditor.generator.interpreter.FieldDescriptorFactory getMaterialFieldDescriptorFactory(string materialName)
         {
-            de.melsavan.pleditor.generator.interpreter.FieldDescriptorFactory factory = (de.melsavan.pleditor.generator.interpreter.FieldDescriptorFactory)this.materialFieldDescriptorFactories.get((object)materialName);
+            de.melsavan.pleditor.generator.interpreter.FieldDescriptorFactory factory = (de.melsavan.pleditor.generator.interpreter.FieldDescriptorFactory)this.materialFieldDescriptorFactories.get(materialName);
             // The factory is read outside the lock, and inside the lock only this local copy is
             // tested again. A missing material name therefore always gets a new string factory,
             // which is registered and returned.
@@ -836,7 +836,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                     if (factory == null)
                     {
                         factory = new de.melsavan.pleditor.generator.interpreter.StringFieldDescriptiorFactory();
-                        this.materialFieldDescriptorFactories.put((object)materialName, (object)factory);
+                        this.materialFieldDescriptorFactories.put(materialName, factory);
                     }
                 }
             }
@@ -853,9 +853,9 @@ namespace de.melsavan.pleditor.generator.interpreter
         {
             // A listener is added at most once, so setCurrentLine notifies each one at most once
             // per line.
-            if (!this.listeners.contains((object)listener))
+            if (!this.listeners.contains(listener))
             {
-                this.listeners.add((object)listener);
+                this.listeners.add(listener);
             }
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -867,9 +867,9 @@ namespace de.melsavan.pleditor.generator.interpreter
         })]
         public virtual void removeListener(de.melsavan.pleditor.generator.interpreter.InterpreterListener listener)
         {
-            if (this.listeners.contains((object)listener))
+            if (this.listeners.contains(listener))
             {
-                this.listeners.remove((object)listener);
+                this.listeners.remove(listener);
             }
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -880,7 +880,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         })]
         public virtual void enterProgram(de.melsavan.pleditor.generator.runtime.FeldDeskriptorImpl structure)
         {
-            this.enterProgram(structure, (de.melsavan.pleditor.generator.interpreter.ProgramDescriptor)null);
+            this.enterProgram(structure, null);
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] {
@@ -892,7 +892,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         public virtual void enterBlock()
         {
             this.currentScopeLevel++;
-            this.scopeStack.push((object)this.createScope("BLOCK"));
+            this.scopeStack.push(this.createScope("BLOCK"));
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] {
@@ -932,9 +932,9 @@ namespace de.melsavan.pleditor.generator.interpreter
                 global::java.util.HashMap scope = (global::java.util.HashMap)this.scopeStack.elementAt(index);
                 // As with the descriptor, only program scopes carry a structure. The nearest one
                 // that has a structure wins, even if it belongs to a caller.
-                if (object.ReferenceEquals(scope.get((object)"##SCOPE_TYPE"), (object)"PROGRAM") && scope.containsKey((object)"##CURRENT_STRUCTURE"))
+                if (object.ReferenceEquals(scope.get("##SCOPE_TYPE"), "PROGRAM") && scope.containsKey("##CURRENT_STRUCTURE"))
                 {
-                    structure = (de.melsavan.pleditor.generator.runtime.FeldDeskriptorImpl)scope.get((object)"##CURRENT_STRUCTURE");
+                    structure = (de.melsavan.pleditor.generator.runtime.FeldDeskriptorImpl)scope.get("##CURRENT_STRUCTURE");
                     break;
                 }
             }
@@ -965,12 +965,12 @@ namespace de.melsavan.pleditor.generator.interpreter
             for (int index = this.scopeStack.size() - 1; index >= 0; index += -1)
             {
                 global::java.util.HashMap scope = (global::java.util.HashMap)this.scopeStack.elementAt(index);
-                if (scope.containsKey((object)"##CURRENT_LINE"))
+                if (scope.containsKey("##CURRENT_LINE"))
                 {
-                    line = (global::java.lang.Integer)scope.get((object)"##CURRENT_LINE");
+                    line = (global::java.lang.Integer)scope.get("##CURRENT_LINE");
                     break;
                 }
-                if (object.ReferenceEquals(scope.get((object)"##SCOPE_TYPE"), (object)"PROGRAM"))
+                if (object.ReferenceEquals(scope.get("##SCOPE_TYPE"), "PROGRAM"))
                 {
                     break;
                 }
@@ -1018,11 +1018,11 @@ namespace de.melsavan.pleditor.generator.interpreter
             for (int index = this.scopeStack.size() - 1; index >= 0; index += -1)
             {
                 global::java.util.HashMap scope = (global::java.util.HashMap)this.scopeStack.elementAt(index);
-                if (line == null && scope.containsKey((object)"##CURRENT_LINE"))
+                if (line == null && scope.containsKey("##CURRENT_LINE"))
                 {
-                    line = (global::java.lang.Integer)scope.get((object)"##CURRENT_LINE");
+                    line = (global::java.lang.Integer)scope.get("##CURRENT_LINE");
                 }
-                if (object.ReferenceEquals(scope.get((object)"##SCOPE_TYPE"), (object)"PROGRAM"))
+                if (object.ReferenceEquals(scope.get("##SCOPE_TYPE"), "PROGRAM"))
                 {
                     global::de.melsavan.pleditor.generator.runtime.FeldDeskriptorImpl structure = null;
                     // The inner loop scans from this program down to the root and stops at the
@@ -1031,33 +1031,33 @@ namespace de.melsavan.pleditor.generator.interpreter
                     for (int outerIndex = index; outerIndex >= 0; outerIndex += -1)
                     {
                         global::java.util.HashMap outerScope = (global::java.util.HashMap)this.scopeStack.elementAt(outerIndex);
-                        if (object.ReferenceEquals(outerScope.get((object)"##SCOPE_TYPE"), (object)"PROGRAM") && outerScope.containsKey((object)"##CURRENT_STRUCTURE"))
+                        if (object.ReferenceEquals(outerScope.get("##SCOPE_TYPE"), "PROGRAM") && outerScope.containsKey("##CURRENT_STRUCTURE"))
                         {
-                            structure = (de.melsavan.pleditor.generator.runtime.FeldDeskriptorImpl)outerScope.get((object)"##CURRENT_STRUCTURE");
+                            structure = (de.melsavan.pleditor.generator.runtime.FeldDeskriptorImpl)outerScope.get("##CURRENT_STRUCTURE");
                             break;
                         }
                     }
                     de.melsavan.pleditor.generator.interpreter.ProgramDescriptor descriptor;
-                    if (scope.containsKey((object)"##CURRENT_PROGRAM_DESCRIPTOR"))
+                    if (scope.containsKey("##CURRENT_PROGRAM_DESCRIPTOR"))
                     {
-                        descriptor = (de.melsavan.pleditor.generator.interpreter.ProgramDescriptor)scope.get((object)"##CURRENT_PROGRAM_DESCRIPTOR");
+                        descriptor = (de.melsavan.pleditor.generator.interpreter.ProgramDescriptor)scope.get("##CURRENT_PROGRAM_DESCRIPTOR");
                     }
                     else
                     {
                         descriptor = null;
                     }
-                    stackInfos.add((object)new de.melsavan.pleditor.generator.interpreter.ProgramStackInfo(structure, descriptor, line));
+                    stackInfos.add(new de.melsavan.pleditor.generator.interpreter.ProgramStackInfo(structure, descriptor, line));
                     line = null;
                 }
             }
-            return (de.melsavan.pleditor.generator.interpreter.ProgramStackInfo[])(object[])stackInfos.toArray((object[])new de.melsavan.pleditor.generator.interpreter.ProgramStackInfo[stackInfos.size()]);
+            return (de.melsavan.pleditor.generator.interpreter.ProgramStackInfo[])stackInfos.toArray(new de.melsavan.pleditor.generator.interpreter.ProgramStackInfo[stackInfos.size()]);
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(474)]
         public virtual de.melsavan.pleditor.generator.runtime.plausi.PlausiFehler[] getPlausiErrors()
         {
             // Returns a new array, so changes to it do not affect the collected list.
-            return (de.melsavan.pleditor.generator.runtime.plausi.PlausiFehler[])(object[])this.plausiErrors.toArray((object[])new de.melsavan.pleditor.generator.runtime.plausi.PlausiFehler[this.plausiErrors.size()]);
+            return (de.melsavan.pleditor.generator.runtime.plausi.PlausiFehler[])this.plausiErrors.toArray(new de.melsavan.pleditor.generator.runtime.plausi.PlausiFehler[this.plausiErrors.size()]);
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] {
@@ -1099,11 +1099,11 @@ namespace de.melsavan.pleditor.generator.interpreter
                     }
                     else
                     {
-                        names.add((object)name);
+                        names.add(name);
                     }
                 }
             }
-            return (string[])(object[])names.toArray((object[])new string[names.size()]);
+            return (string[])names.toArray(new string[names.size()]);
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] {
@@ -1113,13 +1113,13 @@ namespace de.melsavan.pleditor.generator.interpreter
         })]
         public virtual void setVariableValue(string name, de.melsavan.pleditor.generator.runtime.Value value)
         {
-            this.setVariableValue(name, (int[])null, value);
+            this.setVariableValue(name, null, value);
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(570)]
         public virtual de.melsavan.pleditor.generator.runtime.Value getVariableValue(string name)
         {
-            return this.getVariableValue(name, (int[])null);
+            return this.getVariableValue(name, null);
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] {
@@ -1129,7 +1129,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         })]
         public virtual void incrementVariableValue(string name, long increment)
         {
-            this.incrementVariableValue(name, (int[])null, increment);
+            this.incrementVariableValue(name, null, increment);
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] {
@@ -1140,7 +1140,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         })]
         public virtual void setConsole(global::java.io.BufferedWriter writer)
         {
-            this.setConsole((de.melsavan.pleditor.generator.interpreter.Console)new WriterConsole(this, writer));
+            this.setConsole(new WriterConsole(this, writer));
         }
         public virtual de.melsavan.pleditor.generator.interpreter.Console getConsole()
         {
@@ -1167,7 +1167,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             // block is left, and getCurrentLine then finds the line of the enclosing scope.
             if (scope != null)
             {
-                scope.put((object)"##CURRENT_LINE", (object)new global::java.lang.Integer(line));
+                scope.put("##CURRENT_LINE", new global::java.lang.Integer(line));
             }
             // Listeners are called on the interpreter thread, in the order they were added. A
             // listener that adds or removes listeners during the call makes the iterator fail.
@@ -1267,7 +1267,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                         }
                         if (found == 0)
                         {
-                            refFields.add((object)field);
+                            refFields.add(field);
                         }
                     }
                 }
@@ -1281,7 +1281,7 @@ namespace de.melsavan.pleditor.generator.interpreter
         })]
         public virtual void notePlausiError(int infoType, System.Exception exception)
         {
-            this.notePlausiError((de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorInterface)null, infoType, exception);
+            this.notePlausiError(null, infoType, exception);
         }
         [global::IKVM.Attributes.HideFromJava]
         static InterpreterContext()

@@ -41,7 +41,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             // undeclared.
             return java.lang.String.instancehelper_equals(
                 b,
-                (object)"myVal");
+                "myVal");
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -77,16 +77,16 @@ namespace de.melsavan.pleditor.generator.interpreter
                         codePath =
                             new java.lang.StringBuffer
                                 (java.lang.String.valueOf
-                                    ((object)b)).append
+                                    (b)).append
                                 (".").append
-                                ((object)classification.code()).toString();
+                                (classification.code()).toString();
                     this.registerClassificationsRecursive(
                         codePath,
                         new java.lang.StringBuffer
                             (java.lang.String.valueOf(
-                                (object)c)).append
+                                c)).append
                                 (".'").append
-                                ((object)classification.value()).append('\'').toString(),
+                                (classification.value()).append('\'').toString(),
                         (ClassificationGroup) classification);
                 }
                 java.util.HashMap
@@ -94,19 +94,19 @@ namespace de.melsavan.pleditor.generator.interpreter
                     this.classificationsByCode;
                 hashMap.put(
                     new java.lang.StringBuffer(java.lang.String.valueOf(
-                        (object)b)).append
+                        b)).append
                         (".").append
-                        ((object)classification.code()).toString(),
-                    (object)classification);
+                        (classification.code()).toString(),
+                    classification);
                 java.util.HashMap
                     hashMap2 =
                     this.classificationsByValue;
                 hashMap2.put(
                     new java.lang.StringBuffer(java.lang.String.valueOf(
-                            (object)c)).append
+                            c)).append
                         (".'").append
-                        ((object)classification.value()).append('\'').toString(),
-                    (object)classification);
+                        (classification.value()).append('\'').toString(),
+                    classification);
             }
         }
 
@@ -131,11 +131,11 @@ namespace de.melsavan.pleditor.generator.interpreter
             // The group stored here is currentClassificationGroup, not parameter c. The two are
             // the same only when the method is called from visitAuspraegungsgruppe.
             this.classificationsByCode.put(
-                (object) key,
-                (object) this.currentClassificationGroup);
+                 key,
+                 currentClassificationGroup);
             this.classificationsByValue.put(
-                (object) key,
-                (object) this.currentClassificationGroup);
+                 key,
+                 currentClassificationGroup);
             // The same root key is used as the starting prefix for both maps.
             this.registerClassificationsRecursive(
                 key,
@@ -154,9 +154,9 @@ namespace de.melsavan.pleditor.generator.interpreter
             // A key counts as registered if it is in either map. A lookup can therefore pass this
             // check and still return null from the other map.
             if (!this.classificationsByCode.containsKey(
-                (object) b) &&
+                 b) &&
               !this.classificationsByValue.containsKey(
-                (object) b))
+                 b))
             {
                 return false;
             }
@@ -183,7 +183,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             this.programInterpreter =
                 new ProgramInterpreter();
             this.context =
-                (InterpreterContext) new MyValContext(
+                 new MyValContext(
                     this);
             java.util.Iterator
                 iterator =
@@ -373,7 +373,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                             " ist nicht definiert.").toString());
             }
             return (Value) this.classificationsByCode.get(
-                (object) b);
+                 b);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -397,7 +397,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                             " ist nicht definiert.").toString());
             }
             return (Classification) this.classificationsByValue.get(
-                (object) b);
+                 b);
         }
 
         [IKVM.Attributes.HideFromJava]

@@ -24,12 +24,12 @@ namespace de.melsavan.pleditor.generator.interpreter
 			// mapping table, which starts empty.
 			return new FeldDeskriptor(MAPPINGS, name, struct_Renamed == null ? null : struct_Renamed.getFeldDeskriptor(), 3);
 		}
-		[LineNumberTable((ushort)50)]
+		[LineNumberTable(50)]
 		static StringFieldDescriptiorFactory()
 		{
 			MAPPINGS = new Hashtable();
 		}
-		[LineNumberTable((ushort)45)]
+		[LineNumberTable(45)]
 		public StringFieldDescriptiorFactory()
 		{
 		}

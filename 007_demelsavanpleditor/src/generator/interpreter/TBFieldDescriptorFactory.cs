@@ -58,7 +58,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                 }
                 // On exit from the first loop the variable holds the root; each pass emits the
                 // current name and then pops the next one down, ending on parent itself.
-                while (!((Vector)stack).isEmpty())
+                while (!stack.isEmpty())
                 {
                     stringBuffer.append(feldDeskriptorImpl.getFeldNameTB());
                     stringBuffer.append('.');
@@ -67,7 +67,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                 stringBuffer.append(feldDeskriptorImpl.getFeldNameTB());
                 stringBuffer.append('.');
             }
-            return new GenericFieldDescriptor(this.getTypeDescriptor(tbname, (string)stringBuffer.toString()), indices, parent);
+            return new GenericFieldDescriptor(this.getTypeDescriptor(tbname, stringBuffer.toString()), indices, parent);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -96,7 +96,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             int[] array2 = new int[array.Length];
             for (int i = 0; i < array.Length; i++)
             {
-                array2[i] = Integer.parseInt((string)array[i]);
+                array2[i] = Integer.parseInt(array[i]);
             }
             return array2;
         }
@@ -108,12 +108,12 @@ namespace de.melsavan.pleditor.generator.interpreter
         private string getHierarchy()
         {
             StringBuffer stringBuffer = new StringBuffer();
-            for (int i = 0; i < ((Vector)this.hierarchy).size(); i++)
+            for (int i = 0; i < hierarchy.size(); i++)
             {
-                stringBuffer.append(((Vector)this.hierarchy).get(i));
+                stringBuffer.append(hierarchy.get(i));
                 stringBuffer.append(".");
             }
-            return ((StringBuffer)stringBuffer).toString();
+            return stringBuffer.toString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -124,22 +124,22 @@ namespace de.melsavan.pleditor.generator.interpreter
         private FeldDeskriptor getParentFieldDescriptor()
         {
             FeldDeskriptor result;
-            if (((Vector)this.hierarchy).isEmpty())
+            if (hierarchy.isEmpty())
             {
                 result = null;
             }
             else
             {
                 StringBuffer stringBuffer = new StringBuffer();
-                for (int i = 0; i < ((Vector)this.hierarchy).size(); i++)
+                for (int i = 0; i < hierarchy.size(); i++)
                 {
-                    stringBuffer.append(((Vector)this.hierarchy).get(i));
-                    if (i < ((Vector)this.hierarchy).size() - 1)
+                    stringBuffer.append(hierarchy.get(i));
+                    if (i < hierarchy.size() - 1)
                     {
                         stringBuffer.append(".");
                     }
                 }
-                result = (FeldDeskriptor)this.typeDescriptors.get(((StringBuffer)stringBuffer).toString());
+                result = (FeldDeskriptor)this.typeDescriptors.get(stringBuffer.toString());
             }
             return result;
         }
@@ -190,7 +190,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             string key;
             if (tbNamespace != null && tbNamespace.Length > 0)
             {
-                key = new StringBuffer(java.lang.String.valueOf((object)tbNamespace)).append(fieldName).toString();
+                key = new StringBuffer(java.lang.String.valueOf(tbNamespace)).append(fieldName).toString();
             }
             else
             {
@@ -269,7 +269,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                 HashMap hashMap = this.typeDescriptors;
                 // Must be stored before the name is pushed, so children find it as their parent
                 // via getParentFieldDescriptor.
-                hashMap.put(new StringBuffer(java.lang.String.valueOf((object)this.getHierarchy())).append(this.currentTBFeld.getName()).toString(), new FeldDeskriptorExt(TBFieldDescriptorFactory.MAPPINGS, this.currentTBFeld.getName(), this.getParentFieldDescriptor(), 7, ((MetaCustomTBFeld)this.currentTBFeld).dimensions(), TBFieldDescriptorFactory.getDisplayName((MetaCustomTBFeld)this.currentTBFeld)));
+                hashMap.put(new StringBuffer(java.lang.String.valueOf(this.getHierarchy())).append(this.currentTBFeld.getName()).toString(), new FeldDeskriptorExt(TBFieldDescriptorFactory.MAPPINGS, this.currentTBFeld.getName(), this.getParentFieldDescriptor(), 7, ((MetaCustomTBFeld)this.currentTBFeld).dimensions(), TBFieldDescriptorFactory.getDisplayName((MetaCustomTBFeld)this.currentTBFeld)));
                 this.enterSubNamespace(this.currentTBFeld.getName());
                 base.visitElements(metaCustomThemenbereich.getFelder());
                 base.visitElements(metaCustomThemenbereich.getVariablen());
@@ -331,7 +331,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                     break;
             }
             HashMap hashMap = this.typeDescriptors;
-            hashMap.put(new StringBuffer(java.lang.String.valueOf((object)this.getHierarchy())).append(this.currentTBFeld.getName()).toString(), new FeldDeskriptorExt(TBFieldDescriptorFactory.MAPPINGS, this.currentTBFeld.getName(), this.getParentFieldDescriptor(), val, merkmal.getMaske(), ((MetaCustomTBFeld)this.currentTBFeld).dimensions(), TBFieldDescriptorFactory.getDisplayName((MetaCustomTBFeld)this.currentTBFeld)));
+            hashMap.put(new StringBuffer(java.lang.String.valueOf(this.getHierarchy())).append(this.currentTBFeld.getName()).toString(), new FeldDeskriptorExt(TBFieldDescriptorFactory.MAPPINGS, this.currentTBFeld.getName(), this.getParentFieldDescriptor(), val, merkmal.getMaske(), ((MetaCustomTBFeld)this.currentTBFeld).dimensions(), TBFieldDescriptorFactory.getDisplayName((MetaCustomTBFeld)this.currentTBFeld)));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -370,7 +370,7 @@ namespace de.melsavan.pleditor.generator.interpreter
             }
             HashMap hashMap = this.typeDescriptors;
             // Variables get a marker string as label instead of a display name.
-            hashMap.put(new StringBuffer(java.lang.String.valueOf((object)this.getHierarchy())).append(plVariable.getName()).toString(), new FeldDeskriptorExt(TBFieldDescriptorFactory.MAPPINGS, plVariable.getName(), this.getParentFieldDescriptor(), val, maske, ((MetaCustomVariable)plVariable).dimensions(), "###PL-VARIABLE###"));
+            hashMap.put(new StringBuffer(java.lang.String.valueOf(this.getHierarchy())).append(plVariable.getName()).toString(), new FeldDeskriptorExt(TBFieldDescriptorFactory.MAPPINGS, plVariable.getName(), this.getParentFieldDescriptor(), val, maske, ((MetaCustomVariable)plVariable).dimensions(), "###PL-VARIABLE###"));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -408,7 +408,7 @@ namespace de.melsavan.pleditor.generator.interpreter
                     break;
             }
             HashMap hashMap = this.typeDescriptors;
-            hashMap.put(new StringBuffer(java.lang.String.valueOf((object)this.getHierarchy())).append(plInitwert.getName()).toString(), new FeldDeskriptorExt(TBFieldDescriptorFactory.MAPPINGS, plInitwert.getName(), this.getParentFieldDescriptor(), val, maske, ((MetaCustomInitwert)plInitwert).dimensions(), "###PL-VARIABLE###"));
+            hashMap.put(new StringBuffer(java.lang.String.valueOf(this.getHierarchy())).append(plInitwert.getName()).toString(), new FeldDeskriptorExt(TBFieldDescriptorFactory.MAPPINGS, plInitwert.getName(), this.getParentFieldDescriptor(), val, maske, ((MetaCustomInitwert)plInitwert).dimensions(), "###PL-VARIABLE###"));
         }
     }
 }

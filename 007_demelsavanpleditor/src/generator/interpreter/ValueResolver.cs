@@ -348,7 +348,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 			switch (signOperator.type()) {
 				case MetaSignOperator.OPERATOR_MINUS:
 					// Negation is done as multiplication by -1: for x = 5, 5 * -1 = -5.
-					value = OperatorLib.mult(context, subResolver().resolve(signOperator.operand()), context.valueFactory().valueFor((double) -1));
+					value = OperatorLib.mult(context, subResolver().resolve(signOperator.operand()), context.valueFactory().valueFor(-1));
 					break;
 
 				case MetaSignOperator.OPERATOR_PLUS:
@@ -368,7 +368,7 @@ namespace de.melsavan.pleditor.generator.interpreter
 			
 			if ( identifierResolver.isVariable() ) {
 				// A variable always counts as size 1.
-				value = context.valueFactory().valueFor((double) 1);
+				value = context.valueFactory().valueFor(1);
 			} else if (identifierResolver.getFieldDescriptor().getFeldDeskriptor() is FeldDeskriptorExt) {
 				
 				// Check for indices:
@@ -385,15 +385,15 @@ namespace de.melsavan.pleditor.generator.interpreter
 				// the record at runtime; once every dimension is indexed, the size is 1.
 				if (feldDesc.getDimension() != null && feldDesc.getDimension().Length > numIndices) {
 					if ( feldDesc.getDimension()[numIndices] > 0 ) {
-						value = context.valueFactory().valueFor((double) feldDesc.getDimension()[numIndices]);
+						value = context.valueFactory().valueFor(feldDesc.getDimension()[numIndices]);
 					} else {
-						value = context.valueFactory().valueFor((double) identifierResolver.getFieldDescriptor().getLaenge(context.getSatz(), identifierResolver.getIndices()));
+						value = context.valueFactory().valueFor(identifierResolver.getFieldDescriptor().getLaenge(context.getSatz(), identifierResolver.getIndices()));
 					}
 				} else {
-					value = context.valueFactory().valueFor((double) 1);
+					value = context.valueFactory().valueFor(1);
 				}
 			} else {
-				value = context.valueFactory().valueFor((double) identifierResolver.getFieldDescriptor().getLaenge(context.getSatz(), identifierResolver.getIndices()));
+				value = context.valueFactory().valueFor(identifierResolver.getFieldDescriptor().getLaenge(context.getSatz(), identifierResolver.getIndices()));
 			}
 		}
 

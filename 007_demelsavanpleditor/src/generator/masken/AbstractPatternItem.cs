@@ -91,7 +91,7 @@ namespace de.melsavan.pleditor.generator.masken
 			// The quantifier is {1,n}, not {n}, so fewer repetitions than counted still match.
 			if (anz > 1)
 			{
-				ergebnis = new System.Text.StringBuilder().Append(java.lang.String.valueOf((object) value)).Append("{1,").Append(anz).Append("}").ToString();
+				ergebnis = new System.Text.StringBuilder().Append(java.lang.String.valueOf(value)).Append("{1,").Append(anz).Append("}").ToString();
 			}
 			else
 			{

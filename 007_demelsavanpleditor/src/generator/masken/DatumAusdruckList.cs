@@ -25,7 +25,7 @@ namespace de.melsavan.pleditor.generator.masken
 			/// </summary>
 			protected internal override void printMuss(java.lang.StringBuffer regEx)
 			{
-				if (DatumAusdruckList.gibPatternMenge(outerDatumAusdruckList).contains((object)value))
+				if (DatumAusdruckList.gibPatternMenge(outerDatumAusdruckList).contains(value))
 				{
 					regEx.append(value);
 				}

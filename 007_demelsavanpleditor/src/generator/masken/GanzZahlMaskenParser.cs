@@ -417,7 +417,7 @@ namespace de.melsavan.pleditor.generator.masken
 
 		public override bool isSegmentGueltig(string t)
 		{
-			return isSegmentGueltig(t, (java.lang.StringBuffer)null);
+			return isSegmentGueltig(t, null);
 		}
 
 		protected internal override void initSymbole()

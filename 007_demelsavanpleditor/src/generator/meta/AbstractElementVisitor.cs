@@ -191,7 +191,7 @@ namespace de.melsavan.pleditor.generator.meta
 			// Unlike the other visit steps, this one passes the visit on to the operand.
 			// Subclasses that override it lose that pass-through unless they call the base method.
 			// The operand must not be null.
-			element.operand().accept((MetaElementVisitor)this);
+			element.operand().accept(this);
 		}
 		public virtual void visitHierarchicalForEachLoop(MetaHierarchicalForEachLoop element)
 		{
@@ -205,7 +205,7 @@ namespace de.melsavan.pleditor.generator.meta
 			// null iterator is not caught here and fails at the first hasNext call.
 			if (!assertionsDisabled && iterator == null)
 			{
-				throw new java.lang.AssertionError((object) "Iterator ist null");
+				throw new java.lang.AssertionError("Iterator ist null");
 			}
 			while (iterator.hasNext())
 			{

@@ -145,7 +145,7 @@ namespace de.melsavan.pleditor.generator.meta
             function.setName(name);
             function.setRueckgabeTyp(-1);
             function.setFunctionType(0);
-            function.setMetaSpezifikation(new MetaProgram(name, (MetaStatementSequence)null, parameterList));
+            function.setMetaSpezifikation(new MetaProgram(name, null, parameterList));
             function.setBeschreibung(beschreibung);
             // Hashtable.put replaces any entry already stored under this name, so the last
             // registration of a name wins.

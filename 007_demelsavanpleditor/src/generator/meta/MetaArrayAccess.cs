@@ -28,7 +28,7 @@ namespace de.melsavan.pleditor.generator.meta
 		public virtual MetaFactor indexAt(int index)
 		{
 			// Every index element must be a MetaFactor or this cast fails.
-			return (MetaFactor) (System.Object) this.accessIndices.elementAt(index);
+			return (MetaFactor)this.accessIndices.elementAt(index);
 		}
 		
 		public virtual int numberOfIndices()

@@ -19,7 +19,7 @@ internal abstract class MetaAssignment : MetaStatement
 		_rightValue = r;
 		if (_rightValue != null && _rightValue is MetaElement)
 		{
-			MetaElement element = (MetaElement)_rightValue;
+			MetaElement element = _rightValue;
 			this.setSourceLocation(element.startLine(), element.startColumn(), 
 				element.endLine(), element.endColumn());
 		}

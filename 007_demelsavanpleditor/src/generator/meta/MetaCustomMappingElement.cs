@@ -62,15 +62,15 @@ namespace de.melsavan.pleditor.generator.meta
 					
 					for (int i = 0; i < n - 1; i++)
 					{
-						MetaTBFeld feld1 = (MetaTBFeld) getFromFeldTBListe(i);
-						MetaTBFeld feld2 = (MetaTBFeld) getFromFeldTBListe(i + 1);
+						MetaTBFeld feld1 = getFromFeldTBListe(i);
+						MetaTBFeld feld2 = getFromFeldTBListe(i + 1);
 						int position1 = position(feld1);
 						int position2 = position(feld2);
 						
 						if (position1 > position2)
 						{
 							// vertauschen
-							feld1 = (MetaTBFeld) removeFromFeldTBListe(i);
+							feld1 = removeFromFeldTBListe(i);
 							addToFeldTBListe(feld1);
 							sortFinished = 1;
 						}
@@ -136,7 +136,7 @@ namespace de.melsavan.pleditor.generator.meta
 			
 			do 
 			{
-				pos = work.IndexOf((System.Char) '.');
+				pos = work.IndexOf('.');
 				System.String teil;
 				
 				if (pos == - 1 && work.Length > 0)

@@ -151,7 +151,7 @@ namespace de.melsavan.pleditor.generator.meta
 		{
 			{
 				// Looks up the position recorded by setFieldIds for this field id.
-				java.lang.Integer value = (java.lang.Integer) (System.Object) feldID_position.get(feld.getId());
+				java.lang.Integer value = (java.lang.Integer)feldID_position.get(feld.getId());
 				if (value != null)
 				{
 					return value.intValue();

@@ -37,7 +37,7 @@ namespace de.melsavan.pleditor.generator.meta {
             // the stack), e.g. "(a) + b" starts at the opening parenthesis, not at a.
             if (first.hasBraces()) {
                 MetaKeywordLocation metaKeywordLocation = (MetaKeywordLocation) first.getBracesStack().peek();
-                if ((object) metaKeywordLocation != null) {
+                if (metaKeywordLocation != null) {
                     fromLine = metaKeywordLocation.getStartLine();
                     fromColumn = metaKeywordLocation.getStartColumn();
                 }
@@ -46,7 +46,7 @@ namespace de.melsavan.pleditor.generator.meta {
             // when it has one.
             if (second.hasBraces()) {
                 MetaKeywordLocation metaKeywordLocation2 = (MetaKeywordLocation) second.getBracesStack().peek();
-                if ((object) metaKeywordLocation2 != null) {
+                if (metaKeywordLocation2 != null) {
                     toLine = metaKeywordLocation2.getEndLine();
                     toColumn = metaKeywordLocation2.getEndColumn();
                 }

@@ -64,7 +64,7 @@ namespace de.melsavan.pleditor.generator.meta {
         public virtual MetaObjectContext getMetaObjectContext() {
             // Created on first access, so this getter never returns null and callers may set
             // fields on the result directly.
-            if ((object) this.metaObjectContext == null) {
+            if (metaObjectContext == null) {
                 this.metaObjectContext = new MetaObjectContext();
             }
             return this.metaObjectContext;
@@ -111,7 +111,7 @@ namespace de.melsavan.pleditor.generator.meta {
         }
 
         public virtual bool refersToOtherElement() {
-            if ((object) this.myReferredElement != null) {
+            if (myReferredElement != null) {
                 return true;
             }
             return false;

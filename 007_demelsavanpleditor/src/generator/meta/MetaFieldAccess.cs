@@ -29,7 +29,7 @@ namespace de.melsavan.pleditor.generator.meta {
             this.myAccessedField = field;
             // Only identifiers that are elements carry a location; for others, or for null, the
             // span stays at -1.
-            if ((object) field != null && (object) field is MetaElement) {
+            if (field != null && field is MetaElement) {
                 MetaIdentifier metaIdentifier = field;
                 this.setSourceLocation(metaIdentifier.startLine(), metaIdentifier.startColumn(), metaIdentifier.endLine(), metaIdentifier.endColumn());
             }

@@ -45,7 +45,7 @@ namespace de.melsavan.pleditor.generator.meta
 		public virtual MetaValueAccess selectedFieldAt(int index)
 		{
 			// Throws if index is outside 0 to size minus 1.
-			return (MetaValueAccess) (System.Object) this.selFields.elementAt(index);
+			return (MetaValueAccess)this.selFields.elementAt(index);
 		}
 		
 		public virtual MetaTestingOperator selectionConditionAt(int index)

@@ -73,7 +73,7 @@ namespace de.melsavan.pleditor.generator.meta
 			{
 				// Matching is exact and case-sensitive; a null or unknown text falls through to
 				// OPERATOR_UNDEFINED.
-				if (java.lang.String.instancehelper_equals(operatorsAsText[index], (System.Object) text))
+				if (java.lang.String.instancehelper_equals(operatorsAsText[index], text))
 				{
 					return index;
 				}

@@ -21,7 +21,7 @@ namespace de.melsavan.pleditor.generator.meta
 		public virtual MetaValueAccess leftValueAt(int index)
 		{
 			// Every element must be a MetaValueAccess or this cast fails.
-			return (MetaValueAccess) (System.Object) this.myLeft.elementAt(index);
+			return (MetaValueAccess)this.myLeft.elementAt(index);
 		}
 		
 		public virtual int numberOfLeftValues()

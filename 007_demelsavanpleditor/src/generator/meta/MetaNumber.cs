@@ -24,7 +24,7 @@ internal class MetaNumber : MetaValue, MetaCanBeFactor
 		// reached.
 		if (myValue.isNaN())
 		{
-			throw new NumberFormatException(new StringBuffer(String.valueOf((object)val)).append(" ist keine Zahl.").ToString());
+			throw new NumberFormatException(new StringBuffer(String.valueOf(val)).append(" ist keine Zahl.").ToString());
 		}
 		else
 		{

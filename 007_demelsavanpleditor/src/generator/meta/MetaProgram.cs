@@ -83,7 +83,7 @@ namespace de.melsavan.pleditor.generator.meta {
         /// with null makes it internal again.
         /// </summary>
         public virtual bool isExternal() {
-            if ((object) this.externalElement != null) {
+            if (externalElement != null) {
                 return true;
             }
             return false;
@@ -171,7 +171,7 @@ namespace de.melsavan.pleditor.generator.meta {
             this.myName = programName;
             this.myStatements = statementSequence;
             // With a null sequence the location stays at the -1 defaults from MetaElement.
-            if ((object) statementSequence != null) {
+            if (statementSequence != null) {
                 this.setSourceLocation(statementSequence.startLine(), statementSequence.startColumn(), statementSequence.endLine(), statementSequence.endColumn());
             }
         }

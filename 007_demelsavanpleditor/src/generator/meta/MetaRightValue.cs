@@ -27,7 +27,7 @@ namespace de.melsavan.pleditor.generator.meta
 			myObject = assignable;
 			// Only a MetaElement carries a source range; any other assignable leaves the location
 			// unset.
-			if ((System.Object) assignable != null && assignable is MetaElement)
+			if (assignable != null && assignable is MetaElement)
 			{
 				MetaElement element = (MetaElement) assignable;
 				int firstLine = element.startLine();

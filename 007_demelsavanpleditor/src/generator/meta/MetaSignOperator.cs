@@ -55,7 +55,7 @@ namespace de.melsavan.pleditor.generator.meta
 			// Starts at 1 so the text "<undefined>" never maps back to a valid operator; unknown
 			// or null text yields OPERATOR_UNDEFINED.
 			for (int index = 1; index < operatorsAsText.Length; index++)
-				if (((System.Object) operatorsAsText[index]).Equals((System.Object) operatorText))
+				if (operatorsAsText[index].Equals((System.Object) operatorText))
 					return index;
 			return OPERATOR_UNDEFINED;
 		}

@@ -20,8 +20,8 @@ internal class MetaSingleAssignment : MetaAssignment
 		_leftValue = m;
 		if (m != null && m is MetaElement && r != null && r is MetaElement)
 		{
-			MetaElement left = (MetaElement)m;
-			MetaElement right = (MetaElement)r;
+			MetaElement left = m;
+			MetaElement right = r;
 			this.setSourceLocation(left.startLine(), left.startColumn(), 
 				right.endLine(), right.endColumn());
 		}

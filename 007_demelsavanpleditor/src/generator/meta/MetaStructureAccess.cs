@@ -54,7 +54,7 @@ namespace de.melsavan.pleditor.generator.meta
 		public override string toString()
 		{
 			// Only the element is shown, not the structure; a null element throws here.
-			return new java.lang.StringBuffer("Struktur-Element '").append(((MetaElement) element).toString()).append("'").toString();
+			return new java.lang.StringBuffer("Struktur-Element '").append(element.toString()).append("'").toString();
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -63,7 +63,7 @@ namespace de.melsavan.pleditor.generator.meta
 			// OPERATOR_UNDEFINED.
 			for (int index = 1; index < operatorsAsText.Length; index++)
 			{
-				if (java.lang.String.instancehelper_equals(operatorsAsText[index], (System.Object) text))
+				if (java.lang.String.instancehelper_equals(operatorsAsText[index], text))
 				{
 					return index;
 				}

@@ -12,7 +12,7 @@ namespace de.melsavan.pleditor.generator.parser
 				12, 172 })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public AddressParser(SuperParser superparser, Resolver resolver)
-			: base((SuperParser) superparser, (Resolver) resolver)
+			: base(superparser, resolver)
 		{
 			{
 				

@@ -162,7 +162,7 @@ namespace de.melsavan.pleditor.generator.parser
 		[LineNumberTable(new byte[]{160, 87, 137, 127, 11, 122, 31, 0, 198}), MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void  notifyObjectAvailable(SubParser b)
 		{
-			if ((System.Object) timeParser == (System.Object) b)
+			if (timeParser == b)
 			{
 				// Each field ends with a colon, including the last one; for 8, 5 and 30 this adds
 				// "8:5:30:".

@@ -37,7 +37,7 @@ namespace de.melsavan.pleditor.generator.parser
 			global::de.melsavan.pleditor.generator.parser.Dsb_FieldTypeParser dsb_FieldTypeParser = this.feldParser;
 			// The field parser sits one level below this group, so a group at level 1 gives its
 			// fields level 2.
-			short num = (short)((int)this.stufe + 1);
+			short num = (short)(stufe + 1);
 			dsb_FieldTypeParser.setStufe(num);
 			this.parserChain.addParser(this.feldParser);
 			this.commentParser = new global::de.melsavan.pleditor.generator.parser.Dsb_Comment_Parser(this, resolver);
@@ -50,10 +50,10 @@ namespace de.melsavan.pleditor.generator.parser
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual void setStufe(short _stufe)
 		{
-			int num = (int)_stufe;
+			int num = _stufe;
 			this.stufe = (short)num;
 			global::de.melsavan.pleditor.generator.parser.Dsb_FieldTypeParser dsb_FieldTypeParser = this.feldParser;
-			short num2 = (short)((int)num + 1);
+			short num2 = (short)(num + 1);
 			dsb_FieldTypeParser.setStufe(num2);
 		}
 
@@ -126,15 +126,15 @@ namespace de.melsavan.pleditor.generator.parser
 						value = "Wfgr";
 					}
 				}
-				else if (java.lang.String.instancehelper_equals("structur", (object)text2))
+				else if (java.lang.String.instancehelper_equals("structur", text2))
 				{
 					value = "Str";
 				}
-				else if (java.lang.String.instancehelper_equals("group", (object)text2))
+				else if (java.lang.String.instancehelper_equals("group", text2))
 				{
 					value = "Wfgr";
 				}
-				else if (java.lang.String.instancehelper_equals("infinite-group", (object)text2))
+				else if (java.lang.String.instancehelper_equals("infinite-group", text2))
 				{
 					value = "VKWG";
 				}
@@ -170,7 +170,7 @@ namespace de.melsavan.pleditor.generator.parser
 					// The equals call compares against null and is always false, so its negation
 					// is true. The internal type is therefore written for every occurrence of 1 or
 					// more.
-					if ((this.wiederholungen > 1 || ((this.wiederholungen == 1 && !java.lang.String.instancehelper_equals("structur", (object)null)))))
+					if ((this.wiederholungen > 1 || ((this.wiederholungen == 1 && !java.lang.String.instancehelper_equals("structur", null)))))
 					{
 						// For example, occurrence 4 with length 40 gives "4 * 10". The division is
 						// integer division, so length 42 also gives "4 * 10".
@@ -271,7 +271,7 @@ namespace de.melsavan.pleditor.generator.parser
 					{
 						this.groupParser = new global::de.melsavan.pleditor.generator.parser.Dsb_GroupTypeParser(this, this.resolver());
 						global::de.melsavan.pleditor.generator.parser.Dsb_GroupTypeParser dsb_GroupTypeParser = this.groupParser;
-						short num = (short)((int)this.stufe + 1);
+						short num = (short)(stufe + 1);
 						dsb_GroupTypeParser.setStufe(num);
 						this.parserChain.addParser(this.groupParser);
 					}

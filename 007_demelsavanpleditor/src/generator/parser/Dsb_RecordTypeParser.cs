@@ -277,7 +277,7 @@ namespace de.melsavan.pleditor.generator.parser
 		public override MetaElement @object()
 		{
 			// Returns the MetaSatzart in satzart mode, otherwise the shared Dsb object.
-			return (!satzartFlag) ? ((MetaElement)currentDsb) : ((MetaElement)currentSatzart);
+			return (!satzartFlag) ? currentDsb : currentSatzart;
 		}
 
 		[LineNumberTable(new byte[]

@@ -185,11 +185,11 @@ namespace de.melsavan.pleditor.generator.parser
                 }
                 // Type values are compared case-sensitively, unlike tag names. Art 2 stands for
                 // statisticVariable and 1 for topic, and later steps branch on these numbers.
-                if (String.instancehelper_equals(value2, (object)"statisticVariable"))
+                if (String.instancehelper_equals(value2, "statisticVariable"))
                 {
                     currentFeld.setArt(2);
                 }
-                else if (String.instancehelper_equals(value2, (object)"topic"))
+                else if (String.instancehelper_equals(value2, "topic"))
                 {
                     currentFeld.setArt(1);
                 }
@@ -271,13 +271,13 @@ namespace de.melsavan.pleditor.generator.parser
                 string value7 = attributes.getValue("multi-auswahl");
                 // Only an exact "1" after trimming enables multiple answers; any other value
                 // leaves the default.
-                if (value7 != null && String.instancehelper_equals(String.instancehelper_trim(value7), (object)"1"))
+                if (value7 != null && String.instancehelper_equals(String.instancehelper_trim(value7), "1"))
                 {
                     currentFeld.setMehrfachantworten(true);
                 }
                 string value8 = attributes.getValue("state");
                 // Only "approved" sets release status 1; other states leave it unchanged.
-                if (value8 != null && String.instancehelper_equals(String.instancehelper_trim(value8), (object)"approved"))
+                if (value8 != null && String.instancehelper_equals(String.instancehelper_trim(value8), "approved"))
                 {
                     currentFeld.setFreigabeStatus(1);
                 }

@@ -303,7 +303,7 @@ namespace de.melsavan.pleditor.generator.parser
 
         internal static global::java.lang.Class GetScannerClass()
         {
-            if ((object)scannerClass == null)
+            if (scannerClass == null)
             {
                 scannerClass = global::ikvm.@internal.ClassLiteral<global::de.melsavan.pleditor.generator.parser.speclanguage.Scanner>.Value;
             }
@@ -313,7 +313,7 @@ namespace de.melsavan.pleditor.generator.parser
 
         internal static ikvm.@internal.CallerID GetCallerId()
         {
-            if ((object)callerId == null)
+            if (callerId == null)
             {
                 callerId = new CallerIdentity();
             }

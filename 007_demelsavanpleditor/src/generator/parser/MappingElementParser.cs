@@ -311,7 +311,7 @@ namespace de.melsavan.pleditor.generator.parser
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[LineNumberTable((ushort)143)]
+		[LineNumberTable(143)]
 		public override bool canHandleClosedTag(string uri, string localName)
 		{
 			return isEnabled();
@@ -371,7 +371,7 @@ namespace de.melsavan.pleditor.generator.parser
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[LineNumberTable((ushort)213)]
+		[LineNumberTable(213)]
 		public virtual java.lang.StringBuffer charData()
 		{
 			return superParser().charData();

@@ -223,7 +223,7 @@ namespace de.melsavan.pleditor.generator.parser
         {
             // Only objects from the mapping element parser are collected. Notifications from other
             // sub-parsers are ignored.
-            if ((object)this.mappingElementParser == (object)subParser)
+            if (mappingElementParser == subParser)
             {
                 MetaCustomMappingElement meta = (MetaCustomMappingElement)(object)subParser.@object();
                 // The first mapping element that arrives fixes the ID mode. This flag is only

@@ -12,7 +12,7 @@ namespace de.melsavan.pleditor.generator.parser
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void  addParser(SubParser p_sub)
 		{
-			subParser.add((System.Object) p_sub);
+			subParser.add(p_sub);
 		}
 		
 		/// <summary>
@@ -30,7 +30,7 @@ namespace de.melsavan.pleditor.generator.parser
 			
 			for (java.util.Iterator i = parsers(); i.hasNext(); )
 			{
-				SubParser subparser = (SubParser) (SubParser) i.next();
+				SubParser subparser = (SubParser)i.next();
 				// isAllowed is checked first, so a disallowed parser is never asked whether it can
 				// handle the tag.
 				if (subparser.isAllowed() && subparser.canHandleOpenTag(uri, localname))
@@ -56,7 +56,7 @@ namespace de.melsavan.pleditor.generator.parser
 			
 			for (java.util.Iterator i = parsers(); i.hasNext(); )
 			{
-				SubParser subparser = (SubParser) (SubParser) i.next();
+				SubParser subparser = (SubParser)i.next();
 				if (subparser.isAllowed() && subparser.canHandleClosedTag(uri, localname))
 				{
 					subparser.endElement(uri, localname, qname);

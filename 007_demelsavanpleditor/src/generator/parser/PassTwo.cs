@@ -163,7 +163,7 @@ namespace de.melsavan.pleditor.generator.parser
         {
             // handleTag dereferences this element, so setCurrentElement must be called before any
             // child tag closes.
-            currentElement = (MetaMelsavanObjekt)null;
+            currentElement = null;
         }
 		
 		public virtual void  setCurrentElement(MetaMelsavanObjekt b)
@@ -220,7 +220,7 @@ namespace de.melsavan.pleditor.generator.parser
 				// contains "Erhebung" anywhere. For example, "XErhebungY" gives true and
 				// "Material" gives false. For other element types the text is ignored, but the tag
 				// still counts as handled.
-				if ((System.Object) currentElement is MetaCustomPLMaterial)
+				if (currentElement is MetaCustomPLMaterial)
 				{
 					string s = java.lang.String.instancehelper_trim(superParser().charData().toString());
 					int index = java.lang.String.instancehelper_indexOf(s, "Erhebung");

@@ -123,14 +123,14 @@ namespace de.melsavan.pleditor.generator.parser
         /// </summary>
         public virtual void notifyObjectAvailable(SubParser subParser)
         {
-            if ((object)dateTimeParser == (object)subParser)
+            if (dateTimeParser == subParser)
             {
                 buf.append(dateTimeParser.gibDateTimeValue());
             }
 
             else
             {
-                if ((object)startDateParser == (object)subParser)
+                if (startDateParser == subParser)
                 {
                     buf.append(startDateParser.gibDateTimeValue());
                 }
@@ -138,7 +138,7 @@ namespace de.melsavan.pleditor.generator.parser
                 else
                 {
                     // A notification from any other sub parser is ignored.
-                    if ((object)endDateParser == (object)subParser)
+                    if (endDateParser == subParser)
                     {
                         buf.append(endDateParser.gibDateTimeValue());
                     }

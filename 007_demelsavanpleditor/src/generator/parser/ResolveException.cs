@@ -15,7 +15,7 @@ namespace de.melsavan.pleditor.generator.parser
 		[LineNumberTable(new byte[] { 159, 181, 105 })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ResolveException(System.String msg)
-			: base((System.String) msg)
+			: base(msg)
 		{
 		}
 		
@@ -25,7 +25,7 @@ namespace de.melsavan.pleditor.generator.parser
 		[LineNumberTable(new byte[] { 159, 181, 106 })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ResolveException(System.String msg, java.lang.Exception e)
-			: base((System.String) msg, (System.Exception) e)
+			: base(msg, e)
 		{
 		}
 		

@@ -138,7 +138,7 @@ namespace de.melsavan.pleditor.generator.parser
 		
 		public virtual void  notifyObjectAvailable(SubParser b)
 		{
-			if ((System.Object) b == (System.Object) feldParser)
+			if (b == feldParser)
 			{
 				MetaTBFeld c = (MetaTBFeld) feldParser.@object();
 				currentTb.addToFelder(c);
@@ -147,7 +147,7 @@ namespace de.melsavan.pleditor.generator.parser
 			else
 			{
 				
-				if ((System.Object) b == (System.Object) pruefungParser)
+				if (b == pruefungParser)
 				{
 					MetaCustomPruefung d = (MetaCustomPruefung) pruefungParser.@object();
 					currentTb.addToPruefungen(d);
@@ -156,7 +156,7 @@ namespace de.melsavan.pleditor.generator.parser
 				}
 				else
 				{
-					if ((System.Object) b == (System.Object) variablenParser)
+					if (b == variablenParser)
 					{
 						MetaCustomVariable i = (MetaCustomVariable) variablenParser.@object();
 						currentTb.addToVariablen(i);
@@ -165,7 +165,7 @@ namespace de.melsavan.pleditor.generator.parser
 					}
 					else
 					{
-						if ((System.Object) b == (System.Object) initwerteParser)
+						if (b == initwerteParser)
 						{
 							MetaPLInitwert l = (MetaPLInitwert) initwerteParser.@object();
 							currentTb.addToInitialisierungswerte(l);
@@ -173,7 +173,7 @@ namespace de.melsavan.pleditor.generator.parser
 						}
 						else
 						{
-							if ((System.Object) b == (System.Object) ablaufParser)
+							if (b == ablaufParser)
 							{
 								MetaCustomAblauf m = (MetaCustomAblauf) ablaufParser.@object();
 								currentTb.addToAblaeufe(m);
@@ -182,7 +182,7 @@ namespace de.melsavan.pleditor.generator.parser
 							}
 							else
 							{
-								if ((System.Object) b == (System.Object) functionParser)
+								if (b == functionParser)
 								{
 									MetaCustomFunktion t = (MetaCustomFunktion) functionParser.@object();
 									currentTb.addToFunktionen(t);
@@ -196,7 +196,7 @@ namespace de.melsavan.pleditor.generator.parser
 								}
 								else
 								{
-									if ((System.Object) b == (System.Object) materialLinkParser)
+									if (b == materialLinkParser)
 									{
 										MetaTBMaterialReferenz y = (MetaTBMaterialReferenz) materialLinkParser.@object();
 										currentTb.addToMaterialreferenzen(y);
@@ -229,7 +229,7 @@ namespace de.melsavan.pleditor.generator.parser
 			System.String b = base.getKontextPath();
 			if (currentTb != null && currentTb.getName() != null)
 			{
-				b = new System.Text.StringBuilder().Append(java.lang.String.valueOf((System.Object) b)).Append((b == null || java.lang.String.instancehelper_length(b.Trim()) <= 0)?"":",").Append("Themenbereich ").Append(currentTb.getName()).ToString();
+				b = new System.Text.StringBuilder().Append(java.lang.String.valueOf(b)).Append((b == null || java.lang.String.instancehelper_length(b.Trim()) <= 0)?"":",").Append("Themenbereich ").Append(currentTb.getName()).ToString();
 			}
 			return b;
 		}

@@ -205,7 +205,7 @@ namespace de.melsavan.pleditor.generator.parser
 		public virtual void  notifyObjectAvailable(SubParser parser)
 		{
 			// Compares by reference, so only this parser's own offset parser sets the offset.
-			if ((System.Object) this.timeZoneOffsetParser == (System.Object) parser)
+			if (timeZoneOffsetParser == parser)
 			{
 				this.timeZoneOffset = this.timeZoneOffsetParser.getTimeZoneOffset();
 			}

@@ -308,8 +308,8 @@ namespace de.melsavan.pleditor.generator.runtime
 		public virtual ProgramSectionContext currentSectionContext()
 		{
 			ProgramSectionContext result = null;
-			if (((java.util.Vector)this.sectionContextStack).size() > 0)
-				result = (ProgramSectionContext)((java.util.Stack)this.sectionContextStack).peek();
+			if (sectionContextStack.size() > 0)
+				result = (ProgramSectionContext)sectionContextStack.peek();
 			return result;
 		}
 
@@ -335,7 +335,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			// The DSB mapping shares the table with the per-material mappings under a reserved
 			// key. A material with that name would replace it.
-			return (java.util.Hashtable)this.mappings.get((object)"__plausi_mapping__");
+			return (java.util.Hashtable)this.mappings.get("__plausi_mapping__");
 		}
 
 		[LineNumberTable(new byte[] { 160, 100, 255, 58, 114 })]
@@ -502,7 +502,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			if (!BasePlausi._assertionsDisabled && getFehlerId == null)
 			{
 				string message = "Fehler-Id ist null";
-				throw new java.lang.AssertionError((object)message);
+				throw new java.lang.AssertionError(message);
 			}
 			if (getFehlerId.LastIndexOf('#') == -1)
 			{
@@ -513,7 +513,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			if (!BasePlausi._assertionsDisabled && plausiFehler == null)
 			{
 				string message = "Fehler zu Fehlerschluessel nicht erzeugt";
-				throw new java.lang.AssertionError((object)message);
+				throw new java.lang.AssertionError(message);
 			}
 			// An id starting with "#" carries no field path, so no reference field is set. An
 			// unknown path sets the reference to null.
@@ -598,10 +598,10 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			// With assertions disabled and the stack empty, currentSectionContext returns null and
 			// pop throws EmptyStackException.
-			if (!BasePlausi._assertionsDisabled && ((java.util.Vector)this.sectionContextStack).size() <= 0)
+			if (!BasePlausi._assertionsDisabled && sectionContextStack.size() <= 0)
 			{
 				string message = "keine Abschnitts-Kontexte mehr";
-				throw new java.lang.AssertionError((object)message);
+				throw new java.lang.AssertionError(message);
 			}
 			var currentContext = this.currentSectionContext();
 			if(currentContext != null) {
@@ -658,36 +658,36 @@ namespace de.melsavan.pleditor.generator.runtime
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void setPlausiMappings(java.util.Hashtable getMappings)
 		{
-			((java.util.Hashtable)this.mappings).put((object)"__plausi_mapping__", (object)getMappings);
+            mappings.put("__plausi_mapping__", getMappings);
 		}
 
 		[LineNumberTable(new byte[] { 162, 233, 110 })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void setMappingsForMaterial(string getMaterial, java.util.Hashtable getMappings)
 		{
-			((java.util.Hashtable)this.mappings).put((object)getMaterial, (object)getMappings);
+            mappings.put(getMaterial, getMappings);
 		}
 
 		[LineNumberTable(893)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal virtual java.util.Hashtable mappingsForMaterial(string getMaterial)
 		{
-			return (java.util.Hashtable)this.mappings.get((object)getMaterial);
+			return (java.util.Hashtable)this.mappings.get(getMaterial);
 		}
 
 		[LineNumberTable(new byte[] { 163, 37, 110, 110 })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void registerClassification(Classification getClassification, string getCode, string getValue)
 		{
-			((java.util.Hashtable)this.classificationsByCode).put((object)getCode, (object)getClassification);
-			((java.util.Hashtable)this.classificationsByValue).put((object)getValue, (object)getClassification);
+            classificationsByCode.put(getCode, getClassification);
+            classificationsByValue.put(getValue, getClassification);
 		}
 
 		[LineNumberTable(new byte[] { 163, 57, 110 })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void registerClassification(Classification getClassification, string getCode)
 		{
-			((java.util.Hashtable)this.classificationsByCode).put((object)getCode, (object)getClassification);
+            classificationsByCode.put(getCode, getClassification);
 		}
 
 		[LineNumberTable(new byte[] { 163, 73, 146, 131, 166 })]
@@ -695,7 +695,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		public virtual Value classificationByCode(string getCode)
 		{
 			// Never returns null. An unknown code yields the NilValue singleton.
-			Value result = (Value)((java.util.Hashtable)this.classificationsByCode).get((object)getCode);
+			Value result = (Value)classificationsByCode.get(getCode);
 			if (result == null)
 			{
 				result = NilValue.instance();
@@ -708,7 +708,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		public virtual Value classificationByValue(string getValue)
 		{
 			// Never returns null. An unknown value yields the NilValue singleton.
-			Value result = (Value)((java.util.Hashtable)this.classificationsByValue).get((object)getValue);
+			Value result = (Value)classificationsByValue.get(getValue);
 			if (result == null)
 			{
 				result = NilValue.instance();

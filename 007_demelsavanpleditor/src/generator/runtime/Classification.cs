@@ -58,11 +58,11 @@ namespace de.melsavan.pleditor.generator.runtime
                 stringBuffer.append(this.group.fullCode());
                 stringBuffer.append(".");
             }
-            stringBuffer.append((object)this.code());
+            stringBuffer.append(this.code());
             return stringBuffer.toString();
         }
 
-        [LineNumberTable((ushort)55)]
+        [LineNumberTable(55)]
         static Classification()
         {
             // Resolves this class once to read its assertion status, which controls the check in
@@ -87,24 +87,24 @@ namespace de.melsavan.pleditor.generator.runtime
         /// Each conversion is taken from the code. A code that cannot convert raises
         /// ValueConversionException.
         /// </summary>
-        [LineNumberTable((ushort)122)]
+        [LineNumberTable(122)]
         [ThrowsAttribute(new string[] { "de.melsavan.pleditor.generator.runtime.ValueConversionException" })]
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override double asDouble() => this.code().asDouble();
 
-        [LineNumberTable((ushort)132)]
+        [LineNumberTable(132)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         [ThrowsAttribute(new string[] { "de.melsavan.pleditor.generator.runtime.ValueConversionException" })]
         public override long asLong() => this.code().asLong();
 
-        [LineNumberTable((ushort)142)]
+        [LineNumberTable(142)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         [ThrowsAttribute(new string[] { "de.melsavan.pleditor.generator.runtime.ValueConversionException" })]
         public override bool asBoolean() => this.code().asBoolean();
 
         [ThrowsAttribute(new string[] { "de.melsavan.pleditor.generator.runtime.ValueConversionException" })]
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)152)]
+        [LineNumberTable(152)]
         public override string asString() => this.code().asString();
 
         protected internal override int operatorLevel() => 4;
@@ -112,32 +112,32 @@ namespace de.melsavan.pleditor.generator.runtime
         /// <summary>
         /// A classification with code 5 equals the plain value 5, whatever its label.
         /// </summary>
-        [LineNumberTable((ushort)194)]
+        [LineNumberTable(194)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal override bool eqImpl(Value b) => this.code().eq(b);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)205)]
+        [LineNumberTable(205)]
         protected internal override bool ltImpl(Value b) => this.code().lt(b);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)216)]
+        [LineNumberTable(216)]
         protected internal override bool leImpl(Value b) => this.code().le(b);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)227)]
+        [LineNumberTable(227)]
         protected internal override bool gtImpl(Value b) => this.code().gt(b);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)238)]
+        [LineNumberTable(238)]
         protected internal override bool geImpl(Value b) => this.code().ge(b);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)249)]
+        [LineNumberTable(249)]
         protected internal override bool neImpl(Value b) => this.code().ne(b);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)259)]
+        [LineNumberTable(259)]
         protected internal override bool containsImpl(Value b) => this.code().contains(b);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -149,7 +149,7 @@ namespace de.melsavan.pleditor.generator.runtime
             if (!Classification.assertionsDisabled && this.group != null)
             {
                 string msg = "Auspraegung gehoert bereits zu einer Gruppe";
-                throw new java.lang.AssertionError((object)msg);
+                throw new java.lang.AssertionError(msg);
             }
             this.group = group;
         }

@@ -39,7 +39,7 @@ namespace de.melsavan.pleditor.generator.runtime
             // The formatter comes from the mask, so an unparsable mask throws here and the value
             // is never built.
             formatter = createDateFormatter(c);
-            ((DateFormat)formatter).setLenient(false);
+            formatter.setLenient(false);
         }
 
         [LineNumberTable(new byte[] {
@@ -61,7 +61,7 @@ namespace de.melsavan.pleditor.generator.runtime
                     }
                     // Non-lenient parsing rejects impossible dates, such as a 31st of February,
                     // instead of rolling them into the next month.
-                    myValue = ((DateFormat)formatter).parse(myValueAsString);
+                    myValue = formatter.parse(myValueAsString);
                 }
                 catch (System.Exception exception)
                 {
@@ -182,7 +182,7 @@ namespace de.melsavan.pleditor.generator.runtime
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)147)]
+        [LineNumberTable(147)]
         [Throws(new System.String[] { 
             "de.melsavan.pleditor.generator.runtime.ValueConversionException" })]
         public override System.Double asDouble()
@@ -191,7 +191,7 @@ namespace de.melsavan.pleditor.generator.runtime
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)157)]
+        [LineNumberTable(157)]
         [Throws(new System.String[] { 
             "de.melsavan.pleditor.generator.runtime.ValueConversionException" })]
         public override long asLong()

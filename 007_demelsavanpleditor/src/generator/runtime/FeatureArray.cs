@@ -58,7 +58,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			// either way.
 			if (@class.isAssignableFrom(Object.instancehelper_getClass(kontext.getPlausiKontext())))
 			{
-				((de.melsavan.pleditor.generator.test.runtime.TestPlausiKontext)(object)kontext.getPlausiKontext()).fuegeDatastructureFrequenzHinzu(varable.hierarchyAsString(), new Long((long)laenge));
+				((de.melsavan.pleditor.generator.test.runtime.TestPlausiKontext)(object)kontext.getPlausiKontext()).fuegeDatastructureFrequenzHinzu(varable.hierarchyAsString(), new Long(laenge));
 			}
 			return laenge;
 		}

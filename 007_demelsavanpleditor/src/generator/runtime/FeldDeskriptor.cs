@@ -41,7 +41,7 @@ namespace de.melsavan.pleditor.generator.runtime {
                 fieldNameTB,
                 parent,
                 fieldType,
-                (string)null
+                null
             ) {}
 
         public virtual int getFeldTyp() {

@@ -10,7 +10,7 @@ namespace de.melsavan.pleditor.generator.runtime
     internal class GlobalVariable: java.lang.Object, Variable
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)64)]
+        [LineNumberTable(64)]
         public virtual Value get(PlausiRuntimeContext b)
         {
             return b.getGlobalValue(this);
@@ -38,7 +38,7 @@ namespace de.melsavan.pleditor.generator.runtime
             }
         }
         
-        [LineNumberTable((ushort)72)]
+        [LineNumberTable(72)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual string toString(PlausiRuntimeContext b)
         {

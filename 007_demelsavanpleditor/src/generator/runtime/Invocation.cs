@@ -148,7 +148,7 @@ namespace de.melsavan.pleditor.generator.runtime
                 aPlausiKontext.setInitWerte(varInitValues);
                 aPlausiKontext.setLogger(new de.melsavan.pleditor.generator.runtime.DefaultLogger(java.lang.System.@out));
                 // The whole check runs against a MockSatzInterface instead of a record from input.
-                aPlausi.gesamtPlausi((de.melsavan.pleditor.generator.runtime.plausi.SatzInterface)new de.melsavan.pleditor.generator.test.MockSatzInterface(), aPlausiKontext);
+                aPlausi.gesamtPlausi(new de.melsavan.pleditor.generator.test.MockSatzInterface(), aPlausiKontext);
             }
             return varErrorCode;
         }
@@ -166,7 +166,7 @@ namespace de.melsavan.pleditor.generator.runtime
                 java.lang.ClassNotFoundException varE;
                 varE = IKVM.Runtime.ByteCodeHelper.MapException<java.lang.ClassNotFoundException>(_ex, IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
                 string varMessage;
-                varMessage = java.lang.Throwable.instancehelper_getMessage((global::System.Exception)varE);
+                varMessage = java.lang.Throwable.instancehelper_getMessage(varE);
                 // The checked ClassNotFoundException becomes an Error, so callers need not declare
                 // it.
                 throw new java.lang.NoClassDefFoundError(varMessage);
@@ -250,7 +250,7 @@ namespace de.melsavan.pleditor.generator.runtime
 						{
                             throw;
                         }
-                        java.lang.System.err.println(new java.lang.StringBuffer("Konverierung fuer Init-Wert ").append(java.lang.Integer.toString(varIndex + 1)).append(" fehlgeschlagen:\n").append(java.lang.Object.instancehelper_getClass((object)varE).getName()).append(":\n").append(java.lang.Throwable.instancehelper_getMessage((global::System.Exception)varE)).toString());
+                        java.lang.System.err.println(new java.lang.StringBuffer("Konverierung fuer Init-Wert ").append(java.lang.Integer.toString(varIndex + 1)).append(" fehlgeschlagen:\n").append(java.lang.Object.instancehelper_getClass(varE).getName()).append(":\n").append(java.lang.Throwable.instancehelper_getMessage(varE)).toString());
                         varErrorCode = 1;
                     }
                 }
@@ -281,19 +281,19 @@ namespace de.melsavan.pleditor.generator.runtime
                     string varExecutionMode;
                     varExecutionMode = aArgs[1];
                     int varErrorCode;
-                    if (java.lang.String.instancehelper_equals(varExecutionMode, (object)"ablauf"))
+                    if (java.lang.String.instancehelper_equals(varExecutionMode, "ablauf"))
 					{
                         varErrorCode = mainForAblauf(aArgs, varPlausi, varPlausiKontext);
                     }
 					else
 					{
-                        if (java.lang.String.instancehelper_equals(varExecutionMode, (object)"standard"))
+                        if (java.lang.String.instancehelper_equals(varExecutionMode, "standard"))
 						{
                             varErrorCode = mainForStandard(aArgs, varPlausi, varPlausiKontext);
                         }
 						else
 						{
-                            if (java.lang.String.instancehelper_equals(varExecutionMode, (object)"feld"))
+                            if (java.lang.String.instancehelper_equals(varExecutionMode, "feld"))
 							{
                                 varErrorCode = mainForFeld(aArgs, varPlausi, varPlausiKontext);
                             }
@@ -330,7 +330,7 @@ namespace de.melsavan.pleditor.generator.runtime
                 }
                 java.lang.Exception varCause;
                 varCause = varE;
-                java.lang.Throwable.instancehelper_printStackTrace((global::System.Exception)varCause);
+                java.lang.Throwable.instancehelper_printStackTrace(varCause);
             }
         }
 		

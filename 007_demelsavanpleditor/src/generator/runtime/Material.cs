@@ -77,9 +77,9 @@ namespace de.melsavan.pleditor.generator.runtime
                     int varFieldIndex;
                     for (varFieldIndex = 0; varFieldIndex < this.fields.Length; ++varFieldIndex)
 					{
-                        varValues[varFieldIndex] = (de.melsavan.pleditor.generator.runtime.Value)new de.melsavan.pleditor.generator.runtime.MaterialValue(fields[varFieldIndex], varSaetze[varSatzIndex]);
+                        varValues[varFieldIndex] = new de.melsavan.pleditor.generator.runtime.MaterialValue(fields[varFieldIndex], varSaetze[varSatzIndex]);
                     }
-                    varIterator.addIterator((de.melsavan.pleditor.generator.runtime.PlausiRuntimeIterator)new de.melsavan.pleditor.generator.runtime.MaterialValueSet(varValues).iterator());
+                    varIterator.addIterator(new de.melsavan.pleditor.generator.runtime.MaterialValueSet(varValues).iterator());
                 }
                 // Clearing the cache here means a value cached from an earlier query is not reused
                 // after a new one.
@@ -98,12 +98,12 @@ namespace de.melsavan.pleditor.generator.runtime
                 }
                 java.lang.Exception varCause;
                 varCause = varException;
-                java.lang.Throwable.instancehelper_printStackTrace((global::System.Exception)varCause);
+                java.lang.Throwable.instancehelper_printStackTrace(varCause);
                 string varMessage;
                 varMessage = new java.lang.StringBuffer("Auf das Material ").append(this.material.getMaterialName()).append(" kann nicht zugegriffen werden.").toString();
                 java.lang.Exception varRootException;
                 varRootException = varCause;
-                throw new java.lang.RuntimeException(varMessage, (global::System.Exception)varRootException);
+                throw new java.lang.RuntimeException(varMessage, varRootException);
             }
         }
 		
@@ -187,12 +187,12 @@ namespace de.melsavan.pleditor.generator.runtime
                 }
                 java.lang.Exception varCause;
                 varCause = varException;
-                java.lang.Throwable.instancehelper_printStackTrace((global::System.Exception)varCause);
+                java.lang.Throwable.instancehelper_printStackTrace(varCause);
                 string varMessage;
                 varMessage = new java.lang.StringBuffer("Auf das Material ").append(this.material.getMaterialName()).append(" kann nicht zugegriffen werden.").toString();
                 java.lang.Exception varRootException;
                 varRootException = varCause;
-                throw new java.lang.RuntimeException(varMessage, (global::System.Exception)varRootException);
+                throw new java.lang.RuntimeException(varMessage, varRootException);
             }
         }
     }

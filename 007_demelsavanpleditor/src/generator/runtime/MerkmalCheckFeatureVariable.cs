@@ -115,13 +115,13 @@ namespace de.melsavan.pleditor.generator.runtime
 			this.variable.set(context, value);
 		}
 
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::IKVM.Attributes.LineNumberTable((ushort)161)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::IKVM.Attributes.LineNumberTable(161)]
 		public virtual string toString(global::de.melsavan.pleditor.generator.runtime.PlausiRuntimeContext context)
 		{
 			return this.variable.toString(context);
 		}
 
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::IKVM.Attributes.LineNumberTable((ushort)169)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::IKVM.Attributes.LineNumberTable(169)]
 		public virtual global::de.melsavan.pleditor.generator.runtime.Variable copy(global::de.melsavan.pleditor.generator.runtime.PlausiRuntimeContext context)
 		{
 			return this.variable.copy(context);

@@ -438,7 +438,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			myValueAsString = null;
 			myValue = null;
-			myValue = new java.lang.Double((double) value);
+			myValue = new java.lang.Double(value);
 		}
 
 		public NumberValue(long value)
@@ -446,7 +446,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			myValueAsString = null;
 			myValue = null;
-			myValue = new java.lang.Double((double) value);
+			myValue = new java.lang.Double(value);
 		}
 
 		public override bool asBoolean()

@@ -23,7 +23,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if (a == null || b == null)
 			{
-				string text = new java.lang.StringBuffer("Gleich-Operator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
+				string text = new java.lang.StringBuffer("Gleich-Operator: Ungültige Parameter a = ").append(a).append(", b = ").append(b).append(".").toString();
 				context.getLogger().error(text);
 				throw new java.lang.IllegalArgumentException(text);
 			}
@@ -42,7 +42,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if (a == null || b == null)
 			{
-				string text = new java.lang.StringBuffer("Ungleich-Operator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
+				string text = new java.lang.StringBuffer("Ungleich-Operator: Ungültige Parameter a = ").append(a).append(", b = ").append(b).append(".").toString();
 				context.getLogger().error(text);
 				throw new java.lang.IllegalArgumentException(text);
 			}
@@ -59,7 +59,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if (a == null || b == null)
 			{
-				string text = new java.lang.StringBuffer("Größer-Als-Operator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
+				string text = new java.lang.StringBuffer("Größer-Als-Operator: Ungültige Parameter a = ").append(a).append(", b = ").append(b).append(".").toString();
 				context.getLogger().error(text);
 				throw new java.lang.IllegalArgumentException(text);
 			}
@@ -76,7 +76,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if (a == null || b == null)
 			{
-				string text = new java.lang.StringBuffer("Größer-Oder-Gleich-Operator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
+				string text = new java.lang.StringBuffer("Größer-Oder-Gleich-Operator: Ungültige Parameter a = ").append(a).append(", b = ").append(b).append(".").toString();
 				context.getLogger().error(text);
 				throw new java.lang.IllegalArgumentException(text);
 			}
@@ -93,7 +93,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if (a == null || b == null)
 			{
-				string text = new java.lang.StringBuffer("Kleiner-Als-Operator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
+				string text = new java.lang.StringBuffer("Kleiner-Als-Operator: Ungültige Parameter a = ").append(a).append(", b = ").append(b).append(".").toString();
 				context.getLogger().error(text);
 				throw new java.lang.IllegalArgumentException(text);
 			}
@@ -110,7 +110,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if (a == null || b == null)
 			{
-				string text = new java.lang.StringBuffer("Kleiner-Oder-Gleich-Operator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
+				string text = new java.lang.StringBuffer("Kleiner-Oder-Gleich-Operator: Ungültige Parameter a = ").append(a).append(", b = ").append(b).append(".").toString();
 				context.getLogger().error(text);
 				throw new java.lang.IllegalArgumentException(text);
 			}
@@ -126,7 +126,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if (a == null || b == null)
 			{
-				string text = new java.lang.StringBuffer("IN-Operator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
+				string text = new java.lang.StringBuffer("IN-Operator: Ungültige Parameter a = ").append(a).append(", b = ").append(b).append(".").toString();
 				context.getLogger().error(text);
 				throw new java.lang.IllegalArgumentException(text);
 			}
@@ -144,7 +144,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			// written, so search logs for that text when tracing failures here.
 			if (a == null)
 			{
-				string text = new java.lang.StringBuffer("ODER-Operator: Ungültige Parameter a = ").append((object)a).append(".").toString();
+				string text = new java.lang.StringBuffer("ODER-Operator: Ungültige Parameter a = ").append(a).append(".").toString();
 				context.getLogger().error(text);
 				throw new java.lang.IllegalArgumentException(text);
 			}
@@ -176,7 +176,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			// instance), otherwise the doubles are added.
 			if (a == null || b == null)
 			{
-				string text = new java.lang.StringBuffer("Plusoperator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
+				string text = new java.lang.StringBuffer("Plusoperator: Ungültige Parameter a = ").append(a).append(", b = ").append(b).append(".").toString();
 				context.getLogger().error(text);
 				throw new java.lang.IllegalArgumentException(text);
 			}
@@ -212,7 +212,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if (a == null || b == null)
 			{
-				string text = new java.lang.StringBuffer("Minusoperator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
+				string text = new java.lang.StringBuffer("Minusoperator: Ungültige Parameter a = ").append(a).append(", b = ").append(b).append(".").toString();
 				context.getLogger().error(text);
 				throw new java.lang.IllegalArgumentException(text);
 			}
@@ -248,7 +248,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if (a == null || b == null)
 			{
-				string text = new java.lang.StringBuffer("Multiplikationsoperator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
+				string text = new java.lang.StringBuffer("Multiplikationsoperator: Ungültige Parameter a = ").append(a).append(", b = ").append(b).append(".").toString();
 				context.getLogger().error(text);
 				throw new java.lang.IllegalArgumentException(text);
 			}
@@ -272,7 +272,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			if (a == null || b == null)
 			{
-				string text = new java.lang.StringBuffer("Divisionsoperator: Ungültige Parameter a = ").append((object)a).append(", b = ").append((object)b).append(".").toString();
+				string text = new java.lang.StringBuffer("Divisionsoperator: Ungültige Parameter a = ").append(a).append(", b = ").append(b).append(".").toString();
 				context.getLogger().error(text);
 				throw new java.lang.IllegalArgumentException(text);
 			}
@@ -289,7 +289,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			// Infinity or NaN.
 			if (b.eq(ValueFactory.instance().valueFor(0.0)))
 			{
-				string text = new java.lang.StringBuffer("Divisionsoperator: Division durch Null (").append((object)b).append(").").toString();
+				string text = new java.lang.StringBuffer("Divisionsoperator: Division durch Null (").append(b).append(").").toString();
 				context.getLogger().error(text);
 				throw new java.lang.IllegalArgumentException(text);
 			}

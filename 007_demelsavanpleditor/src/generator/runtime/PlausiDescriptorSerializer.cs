@@ -50,7 +50,7 @@ internal class PlausiDescriptorSerializer : DefaultHandler
   public virtual void serialize(PlausiDescriptorExt plausiDescriptor, OutputStream outStream)
   {
     DeflaterOutputStream outputStream = new DeflaterOutputStream(outStream);
-    PrintStream printStream = new PrintStream((OutputStream) outputStream, false, "ISO-8859-1");
+    PrintStream printStream = new PrintStream(outputStream, false, "ISO-8859-1");
     printStream.println("<?xml version=\"1.0\" encoding=\"iso-8859-1\"?>");
     printStream.print('<');
     printStream.print("plausiDescriptor");
@@ -145,7 +145,7 @@ internal class PlausiDescriptorSerializer : DefaultHandler
         while (iterator3.hasNext())
         {
           string key = (string) iterator3.next();
-          string str = (string) mappings.get((object) key);
+          string str = (string) mappings.get(key);
           printStream.print("   <");
           printStream.print("mapping");
           printStream.print(' ');
@@ -264,14 +264,14 @@ internal class PlausiDescriptorSerializer : DefaultHandler
   {
     // Resets state from an earlier call. If the input has no plausiDescriptor root element, null
     // is returned.
-    this.descriptor = (PlausiDescriptorExt) null;
+    this.descriptor = null;
     this.mappings.clear();
     SAXParserFactory parserFactory = SAXParserFactory.newInstance();
     // Turns off external entity resolution for both general and parameter entities.
     parserFactory.setFeature("http://xml.org/sax/features/external-general-entities", false);
     parserFactory.setFeature("http://xml.org/sax/features/external-parameter-entities", false);
     SAXParser saxParser = parserFactory.newSAXParser();
-    saxParser.parse((InputStream) new InflaterInputStream(inStream), (DefaultHandler) this);
+    saxParser.parse(new InflaterInputStream(inStream), this);
     return this.descriptor;
   }
 
@@ -282,7 +282,7 @@ internal class PlausiDescriptorSerializer : DefaultHandler
   private string getXMLTextISO_8859_1(string str)
   {
     if (str == null)
-      return (string) null;
+      return null;
     StringBuffer stringBuffer = new StringBuffer();
     char[] charArray = str.ToCharArray();
     for (int index = 0; index < charArray.Length; ++index)
@@ -321,7 +321,7 @@ internal class PlausiDescriptorSerializer : DefaultHandler
     Vector vector = new Vector();
     while (feldDesc != null)
     {
-      vector.insertElementAt((object) feldDesc, 0);
+      vector.insertElementAt(feldDesc, 0);
       feldDesc = (FeldDeskriptorExt) feldDesc.getVorgaenger();
     }
     for (int index = 0; index < vector.size(); ++index)
@@ -355,7 +355,7 @@ internal class PlausiDescriptorSerializer : DefaultHandler
     int[][] dimensionsAsIntArray = new int[strArray.Length][];
     for (int index = 0; index < strArray.Length; ++index)
     {
-      if (!java.lang.String.instancehelper_equals(strArray[index], (object) "0"))
+      if (!java.lang.String.instancehelper_equals(strArray[index], "0"))
       {
         string[] strArray1 = java.lang.String.instancehelper_split(strArray[index], ",");
         dimensionsAsIntArray[index] = new int[strArray1.Length];
@@ -408,13 +408,13 @@ internal class PlausiDescriptorSerializer : DefaultHandler
       this.paramTypes.clear();
     }
     else if (java.lang.String.instancehelper_equalsIgnoreCase(PlausiDescriptorSerializer.ELEMENT_MAPPING, qName))
-      this.mappings.put((object) attributes.getValue(PlausiDescriptorSerializer.ATTRIBUTE_ID), (object) attributes.getValue("name"));
+      this.mappings.put(attributes.getValue(PlausiDescriptorSerializer.ATTRIBUTE_ID), attributes.getValue("name"));
     else if (java.lang.String.instancehelper_equalsIgnoreCase(PlausiDescriptorSerializer.ELEMENT_FIELD_DESCRIPTOR, qName))
     {
       string str = attributes.getValue("id");
       int[][] dimensionsAsIntArray = this.getDimensionsAsIntArray(attributes.getValue("dimensions"));
-      FeldDeskriptorExt feldDeskriptorExt = (FeldDeskriptorExt) null;
-      FeatureVariable parentVariable = (FeatureVariable) null;
+      FeldDeskriptorExt feldDeskriptorExt = null;
+      FeatureVariable parentVariable = null;
       // A dotted id names a hierarchy. Every segment before the last becomes a predecessor
       // descriptor, and the i-th dimensions group belongs to the i-th segment. The leaf always
       // takes the last group, so the group count must match the segment count. The test needs
@@ -425,8 +425,8 @@ internal class PlausiDescriptorSerializer : DefaultHandler
         string[] strArray = java.lang.String.instancehelper_split(str, "\\.");
         for (int index = 0; index < strArray.Length - 1; ++index)
         {
-          feldDeskriptorExt = new FeldDeskriptorExt(this.mappings, strArray[index], (FeldDeskriptor) feldDeskriptorExt, 7, dimensionsAsIntArray[index], (string) null);
-          parentVariable = new FeatureVariable((de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorInterface) parentVariable, (FeldDeskriptor) feldDeskriptorExt, new int[0]);
+          feldDeskriptorExt = new FeldDeskriptorExt(this.mappings, strArray[index], feldDeskriptorExt, 7, dimensionsAsIntArray[index], null);
+          parentVariable = new FeatureVariable(parentVariable, feldDeskriptorExt, new int[0]);
         }
       }
       int fieldType;
@@ -439,8 +439,8 @@ internal class PlausiDescriptorSerializer : DefaultHandler
       {
         throw new SAXException("Feldtyp ist ungueltig.", numberFormatException);
       }
-      FeldDeskriptorExt fieldDescriptor = new FeldDeskriptorExt(this.mappings, attributes.getValue("name"), (FeldDeskriptor) feldDeskriptorExt, fieldType, attributes.getValue(PlausiDescriptorSerializer.ATTRIBUTE_MASK), dimensionsAsIntArray[dimensionsAsIntArray.Length - 1], attributes.getValue(PlausiDescriptorSerializer.ATTRIBUTE_DESCRIPTION));
-      FeatureVariable featureVariable = new FeatureVariable((de.melsavan.pleditor.generator.runtime.plausi.FeldDeskriptorInterface) parentVariable, (FeldDeskriptor) fieldDescriptor, new int[0]);
+      FeldDeskriptorExt fieldDescriptor = new FeldDeskriptorExt(this.mappings, attributes.getValue("name"), feldDeskriptorExt, fieldType, attributes.getValue(PlausiDescriptorSerializer.ATTRIBUTE_MASK), dimensionsAsIntArray[dimensionsAsIntArray.Length - 1], attributes.getValue(PlausiDescriptorSerializer.ATTRIBUTE_DESCRIPTION));
+      FeatureVariable featureVariable = new FeatureVariable(parentVariable, fieldDescriptor, new int[0]);
       this.descriptor.setFeldDeskriptor(str, featureVariable);
       // getIndex tells an absent check attribute apart from an empty one. Only an attribute that
       // is present sets a check method.
@@ -460,7 +460,7 @@ internal class PlausiDescriptorSerializer : DefaultHandler
     if (java.lang.String.instancehelper_equalsIgnoreCase(PlausiDescriptorSerializer.ELEMENT_DEFAULT_FLOW, qName))
     {
       // The default flow is added to the flow list and is also set as the standard flow.
-      PlausiDescriptor.FlowInfo flowInfo = new PlausiDescriptor.FlowInfo(this.flowName, (Class[]) this.paramTypes.toArray((object[]) new Class[this.paramTypes.size()]));
+      PlausiDescriptor.FlowInfo flowInfo = new PlausiDescriptor.FlowInfo(this.flowName, (Class[]) this.paramTypes.toArray(new Class[this.paramTypes.size()]));
       this.descriptor.addFlow(flowInfo);
       this.descriptor.setStandardFlow(flowInfo);
       // Cleared so the parameter types of the next flow start empty.
@@ -468,7 +468,7 @@ internal class PlausiDescriptorSerializer : DefaultHandler
     }
     else if (java.lang.String.instancehelper_equalsIgnoreCase(PlausiDescriptorSerializer.ELEMENT_FLOW, qName))
     {
-      PlausiDescriptor.FlowInfo flowInfo = new PlausiDescriptor.FlowInfo(this.flowName, (Class[]) this.paramTypes.toArray((object[]) new Class[this.paramTypes.size()]));
+      PlausiDescriptor.FlowInfo flowInfo = new PlausiDescriptor.FlowInfo(this.flowName, (Class[]) this.paramTypes.toArray(new Class[this.paramTypes.size()]));
       this.descriptor.addFlow(flowInfo);
       this.paramTypes.clear();
     }
@@ -478,7 +478,7 @@ internal class PlausiDescriptorSerializer : DefaultHandler
       {
         // Resolves the name written by Class.getName using this type's caller identity. A name
         // that cannot be resolved aborts the whole parse.
-        this.paramTypes.add((object) Class.forName(this.buffer.toString(), PlausiDescriptorSerializer.getCallerId()));
+        this.paramTypes.add(Class.forName(this.buffer.toString(), PlausiDescriptorSerializer.getCallerId()));
       }
       catch (ClassNotFoundException classNotFoundException)
       {

@@ -45,7 +45,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		public virtual de.melsavan.pleditor.generator.runtime.ProgramSectionContext currentSectionContext()
 		{
 			global::de.melsavan.pleditor.generator.runtime.ProgramSectionContext result = null;
-			if (((global::java.util.Vector)sectionContextStack).size() > 0)
+			if (sectionContextStack.size() > 0)
 			{
 				result = (global::de.melsavan.pleditor.generator.runtime.ProgramSectionContext)sectionContextStack.peek();
 			}
@@ -257,7 +257,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		{
 			// Each leave must pair with an earlier start. With assertions off, popping an empty
 			// java.util.Stack throws EmptyStackException.
-			if (!assertionsDisabled && ((global::java.util.Vector)sectionContextStack).isEmpty())
+			if (!assertionsDisabled && sectionContextStack.isEmpty())
 			{
 				throw new global::java.lang.AssertionError("Keine Abschnitts-Kontexte mehr.");
 			}
@@ -299,7 +299,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		})]
 		public virtual void defineVariable(string name, de.melsavan.pleditor.generator.runtime.Variable variable)
 		{
-			if (!assertionsDisabled && ((global::java.util.Vector)sectionContextStack).isEmpty())
+			if (!assertionsDisabled && sectionContextStack.isEmpty())
 			{
 				throw new global::java.lang.AssertionError("Keine Abschnitts-Kontext definiert.");
 			}
@@ -315,7 +315,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		})]
 		public virtual de.melsavan.pleditor.generator.runtime.Variable getVariable(string name)
 		{
-			if (!assertionsDisabled && ((global::java.util.Vector)sectionContextStack).isEmpty())
+			if (!assertionsDisabled && sectionContextStack.isEmpty())
 			{
 				throw new global::java.lang.AssertionError("Keine Abschnitts-Kontext definiert.");
 			}
@@ -330,7 +330,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		})]
 		public virtual void defineArray(string name, de.melsavan.pleditor.generator.runtime.Array array)
 		{
-			if (!assertionsDisabled && ((global::java.util.Vector)sectionContextStack).isEmpty())
+			if (!assertionsDisabled && sectionContextStack.isEmpty())
 			{
 				throw new global::java.lang.AssertionError("Keine Abschnitts-Kontext definiert.");
 			}
@@ -345,7 +345,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		})]
 		public virtual de.melsavan.pleditor.generator.runtime.Array getArray(string name)
 		{
-			if (!assertionsDisabled && ((global::java.util.Vector)sectionContextStack).isEmpty())
+			if (!assertionsDisabled && sectionContextStack.isEmpty())
 			{
 				throw new global::java.lang.AssertionError("Keine Abschnitts-Kontext definiert.");
 			}

@@ -84,15 +84,15 @@ namespace de.melsavan.pleditor.generator.runtime
 		public virtual FeldDeskriptorInterface[] felderSortiertNachZugriff()
 		{
 			Vector distinct = new Vector();
-			for (int index = 0; index < ((Vector)fields).size(); index++)
+			for (int index = 0; index < fields.size(); index++)
 			{
-				FeldDeskriptorInterface field = (FeldDeskriptorInterface)((Vector)fields).get(index);
+				FeldDeskriptorInterface field = (FeldDeskriptorInterface)fields.get(index);
 				if (!distinct.contains(field))
 				{
 					distinct.add(field);
 				}
 			}
-			((Vector)fields).clear();
+            fields.clear();
 			return (FeldDeskriptorInterface[])distinct.toArray(new FeldDeskriptorInterface[distinct.size()]);
 		}
 
@@ -130,7 +130,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		public virtual Array getArray(string name)
 		{
 			Array array = (Array)variables.get(name);
-			if (!assertionsDisabled && (object)array == null)
+			if (!assertionsDisabled && array == null)
 			{
 				throw new AssertionError(new StringBuffer("Array ").append(name).append(" ist in diesem Kontext nicht definiert.").toString());
 			}
@@ -179,7 +179,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			}
 		}
 
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)53)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(53)]
 		static ProgramSectionContext()
 		{
 			Class cls = classLiteral;

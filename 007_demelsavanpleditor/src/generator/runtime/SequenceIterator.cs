@@ -33,11 +33,11 @@ namespace de.melsavan.pleditor.generator.runtime
 		public SequenceIterator(de.melsavan.pleditor.generator.runtime.SequenceRange range):base()
 		{
 			this.sequence = null;
-			this.distance = (double) ((double) 0);
+			this.distance = (double)0;
 			this.sequence = range;
-			this.last = (double) range.last().asDouble();
+			this.last = range.last().asDouble();
 			// The step may be negative; a descending range works the same way.
-			this.distance = (double) ((double) range.second().asDouble() - (double) range.first().asDouble());
+			this.distance = (double)range.second().asDouble() - (double)range.first().asDouble();
 			// A zero step would never reach last and would loop forever.
 			if (this.distance == (double) ((double) 0))
 			{
@@ -45,11 +45,11 @@ namespace de.melsavan.pleditor.generator.runtime
 			}
 			// The first element is always produced, even when it already lies beyond last.
 			this.hasMoreElements = true;
-			this.nextValue = (double) range.first().asDouble();
+			this.nextValue = range.first().asDouble();
 		}
 		public virtual de.melsavan.pleditor.generator.runtime.Variable lastVariable()
 		{
-			return (de.melsavan.pleditor.generator.runtime.Variable) null;
+			return null;
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual object next()
@@ -77,7 +77,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual de.melsavan.pleditor.generator.runtime.PlausiRuntimeIterator duplicate()
 		{
-			return (de.melsavan.pleditor.generator.runtime.PlausiRuntimeIterator) new SequenceIterator(this.sequence);
+			return new SequenceIterator(this.sequence);
 		}
 		public virtual void forEachRemaining(java.util.function.Consumer action)
 		{

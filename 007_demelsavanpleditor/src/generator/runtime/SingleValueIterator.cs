@@ -105,7 +105,7 @@ namespace de.melsavan.pleditor.generator.runtime {
             // Uses the default behaviour of java.util.Iterator. It passes the value to consumer
             // once if next has not been called yet, and otherwise does nothing.
             java.util.Iterator.__DefaultMethods.forEachRemaining(
-                (java.util.Iterator)this,
+                this,
                 consumer
             );
         }

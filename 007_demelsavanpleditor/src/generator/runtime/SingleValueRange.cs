@@ -30,14 +30,14 @@ namespace de.melsavan.pleditor.generator.runtime
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)87)]
+        [LineNumberTable(87)]
         public override PlausiRuntimeIterator iterator()
         {
             // Iterating yields just the wrapped value.
             return new SingleValueIterator(value());
         }
 
-        [LineNumberTable((ushort)97)]
+        [LineNumberTable(97)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Throws(new System.String[] { 
             "de.melsavan.pleditor.generator.runtime.ValueConversionException" })]
@@ -46,7 +46,7 @@ namespace de.melsavan.pleditor.generator.runtime
             return value().asLong();
         }
 
-        [LineNumberTable((ushort)107)]
+        [LineNumberTable(107)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Throws(new System.String[] { 
             "de.melsavan.pleditor.generator.runtime.ValueConversionException" })]
@@ -56,7 +56,7 @@ namespace de.melsavan.pleditor.generator.runtime
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)117)]
+        [LineNumberTable(117)]
         [Throws(new System.String[] { 
             "de.melsavan.pleditor.generator.runtime.ValueConversionException" })]
         public override System.Boolean asBoolean()
@@ -67,13 +67,13 @@ namespace de.melsavan.pleditor.generator.runtime
         [Throws(new System.String[] { 
             "de.melsavan.pleditor.generator.runtime.ValueConversionException" })]
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)127)]
+        [LineNumberTable(127)]
         public override System.String asString()
         {
             return value().asString();
         }
 
-        [LineNumberTable((ushort)136)]
+        [LineNumberTable(136)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal override System.Boolean eqImpl(Value b)
         {
@@ -82,21 +82,21 @@ namespace de.melsavan.pleditor.generator.runtime
             return value().eq(b);
         }
 
-        [LineNumberTable((ushort)145)]
+        [LineNumberTable(145)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal override System.Boolean ltImpl(Value b)
         {
             return value().lt(b);
         }
 
-        [LineNumberTable((ushort)154)]
+        [LineNumberTable(154)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal override System.Boolean leImpl(Value b)
         {
             return value().le(b);
         }
 
-        [LineNumberTable((ushort)163)]
+        [LineNumberTable(163)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal override System.Boolean gtImpl(Value b)
         {
@@ -104,20 +104,20 @@ namespace de.melsavan.pleditor.generator.runtime
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)172)]
+        [LineNumberTable(172)]
         protected internal override System.Boolean geImpl(Value b)
         {
             return value().ge(b);
         }
 
-        [LineNumberTable((ushort)181)]
+        [LineNumberTable(181)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal override System.Boolean neImpl(Value b)
         {
             return value().ne(b);
         }
 
-        [LineNumberTable((ushort)191)]
+        [LineNumberTable(191)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected internal override System.Boolean containsImpl(Value b)
         {

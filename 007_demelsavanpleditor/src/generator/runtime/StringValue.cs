@@ -36,7 +36,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			{
 				// Only Java exceptions count as an invalid mask or value; any other exception is
 				// rethrown unchanged.
-				if ((object)ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused) == null)
+				if (ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused) == null)
 				{
 					throw ;
 				}
@@ -62,7 +62,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			catch (global::System.Exception ex)
 			{
 				java.lang.Exception cause = ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.None);
-				if ((object) cause == null)
+				if (cause == null)
 				{
 					throw ;
 				}
@@ -81,7 +81,7 @@ namespace de.melsavan.pleditor.generator.runtime
 			catch (global::System.Exception ex)
 			{
 				java.lang.Exception cause = ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.None);
-				if ((object) cause == null)
+				if (cause == null)
 				{
 					throw ;
 				}
@@ -114,7 +114,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected internal override bool eqImpl(Value other)
 		{
-			return java.lang.String.instancehelper_equals(this.asString(), (object) other.asString());
+			return java.lang.String.instancehelper_equals(this.asString(), other.asString());
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected internal override bool ltImpl(Value other)
@@ -156,7 +156,7 @@ namespace de.melsavan.pleditor.generator.runtime
 		protected internal override bool neImpl(Value other)
 		{
 			int notEqual;
-			if (java.lang.String.instancehelper_equals(this.asString(), (object) other.asString()))
+			if (java.lang.String.instancehelper_equals(this.asString(), other.asString()))
 			{
 				notEqual = 0;
 			}

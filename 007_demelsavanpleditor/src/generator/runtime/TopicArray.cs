@@ -123,13 +123,13 @@ namespace de.melsavan.pleditor.generator.runtime
             // statistics. The returned length is the same either way.
             if (context.getPlausiKontext() != null && context.getPlausiKontext() is TestPlausiKontext)
             {
-                ((TestPlausiKontext)context.getPlausiKontext()).fuegeDatastructureFrequenzHinzu(this.field.hierarchyAsString(), new java.lang.Long((long)length));
+                ((TestPlausiKontext)context.getPlausiKontext()).fuegeDatastructureFrequenzHinzu(this.field.hierarchyAsString(), new java.lang.Long(length));
             }
             return length;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)201)]
+        [LineNumberTable(201)]
         protected internal override object getElementImpl(PlausiRuntimeContext context, int[] indices)
         {
             return this.field.getInstance(indices);

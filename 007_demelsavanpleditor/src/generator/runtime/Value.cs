@@ -45,7 +45,7 @@ namespace de.melsavan.pleditor.generator.runtime
 
         protected internal abstract System.Boolean containsImpl(Value p0);
 
-        [LineNumberTable((ushort)257)]
+        [LineNumberTable(257)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override System.String toString()
         {
@@ -72,7 +72,7 @@ namespace de.melsavan.pleditor.generator.runtime
             return eqImpl(b);
         }
 
-        [LineNumberTable((ushort)247)]
+        [LineNumberTable(247)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         public System.Boolean contains(Value b)
         {

@@ -146,7 +146,7 @@ namespace de.melsavan.pleditor.generator.search {
 			this.regularExpression = regularExpression;
 			this.wholeWord = wholeWord;
 			result = new ArrayList();
-			fieldDescriptorFactory = new TBFieldDescriptorFactory((MetaPlausibilisierung) plausi);
+			fieldDescriptorFactory = new TBFieldDescriptorFactory(plausi);
 			currentFeldDeskriptor = null;
 			plausi.rootThemenbereich().accept(this);
 			return (FeldDeskriptorInterface[]) result.toArray(new FeldDeskriptorInterface[result.size()]);

@@ -216,7 +216,7 @@ namespace de.melsavan.pleditor.generator.xml
                 // clock, so 14:05:09 on 3 March gives month "03", hours "14", minutes "05" and
                 // seconds "09".
                 var format = new SimpleDateFormat(pattern, Locale.GERMANY);
-                var formatted = ((DateFormat) format).format(date);
+                var formatted = format.format(date);
                 stream.print(formatted);
                 stream.println(new StringBuffer().append("</").append(tag).append(">").toString());
             }

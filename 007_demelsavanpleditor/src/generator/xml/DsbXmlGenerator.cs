@@ -28,7 +28,7 @@ namespace de.melsavan.pleditor.generator.xml
 			{
 				throw new Exception("Der Abstand muss angegeben werden.");
 			}
-			stream.print(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("dataSetType")).toString());
+			stream.print(new StringBuffer(global::java.lang.String.valueOf(indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("dataSetType")).toString());
 			printAttribut(stream, "class", "");
 			printAttribut(stream, "name", dsb.getName());
 			printAttribut(stream, "id", dsb.getId());
@@ -53,17 +53,17 @@ namespace de.melsavan.pleditor.generator.xml
 				global::java.util.Iterator recordKinds = dsb.getComps().getSatzList();
 				while (recordKinds != null && recordKinds.hasNext())
 				{
-					MetaSatzart recordKind = (MetaSatzart)((object)recordKinds.next());
+					MetaSatzart recordKind = (MetaSatzart)recordKinds.next();
 					printRecordType(stream, childIndent, null, recordKind);
 				}
 			}
 			printAnnotation(stream, "", childIndent);
-			stream.println(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("dataSetType")).append(">").toString());
+			stream.println(new StringBuffer(global::java.lang.String.valueOf(indent)).append("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("dataSetType")).append(">").toString());
 		}
 
 		private void printEncoding(PrintStream stream, string name, string indent)
 		{
-			stream.print(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("encoding")).append(" ").toString());
+			stream.print(new StringBuffer(global::java.lang.String.valueOf(indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("encoding")).append(" ").toString());
 			printAttribut(stream, "class", "");
 			printAttribut(stream, "name", name);
 			stream.println("/>");
@@ -71,22 +71,22 @@ namespace de.melsavan.pleditor.generator.xml
 
 		private void printTechnicalProperties(PrintStream stream, MetaDsbObjekt dsb, string indent)
 		{
-			stream.println(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("technicalProperties")).append(">").toString());
+			stream.println(new StringBuffer(global::java.lang.String.valueOf(indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("technicalProperties")).append(">").toString());
 			string childIndent = indentation(indent, 1);
 			printPCDATA(stream, global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("aspName"), dsb.getAspName(), childIndent);
 			printPCDATA(stream, global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("index"), dsb.getIndex(), childIndent);
 			// The casts make StringBuffer.append(int) write each value as a decimal number.
-			printPCDATA(stream, global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("fileType"), new StringBuffer().append((int)dsb.getSatztyp()).toString(), childIndent);
-			printPCDATA(stream, global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordFormat"), new StringBuffer().append((int)dsb.getSatzformat()).toString(), childIndent);
-			printPCDATA(stream, global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("dataType"), new StringBuffer().append((int)dsb.getDatentyp()).toString(), childIndent);
-			printPCDATA(stream, global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("internalState"), new StringBuffer().append((int)dsb.getDsbStatus()).toString(), childIndent);
-			printPCDATA(stream, global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("fieldTyps"), new StringBuffer().append((int)dsb.getDsbTypen()).toString(), childIndent);
-			stream.println(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("technicalProperties")).append(">").toString());
+			printPCDATA(stream, global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("fileType"), new StringBuffer().append(dsb.getSatztyp()).toString(), childIndent);
+			printPCDATA(stream, global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordFormat"), new StringBuffer().append(dsb.getSatzformat()).toString(), childIndent);
+			printPCDATA(stream, global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("dataType"), new StringBuffer().append(dsb.getDatentyp()).toString(), childIndent);
+			printPCDATA(stream, global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("internalState"), new StringBuffer().append(dsb.getDsbStatus()).toString(), childIndent);
+			printPCDATA(stream, global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("fieldTyps"), new StringBuffer().append(dsb.getDsbTypen()).toString(), childIndent);
+			stream.println(new StringBuffer(global::java.lang.String.valueOf(indent)).append("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("technicalProperties")).append(">").toString());
 		}
 
 		private void printUseProperties(PrintStream stream, MetaDsbObjekt dsb, string indent)
 		{
-			stream.println(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("useProperties")).append(">").toString());
+			stream.println(new StringBuffer(global::java.lang.String.valueOf(indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("useProperties")).append(">").toString());
 			string childIndent = indentation(indent, 1);
 			printPCDATA(stream, global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("author"), dsb.getBearbeiter(), childIndent);
 			printPCDATA(stream, global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("currentName"), dsb.getDsName(), childIndent);
@@ -96,7 +96,7 @@ namespace de.melsavan.pleditor.generator.xml
 			printPCDATA(stream, global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("state"), dsb.getStand(), childIndent);
 			printPCDATA(stream, global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("jobDescription"), dsb.getAufgabe(), childIndent);
 			printPCDATA(stream, global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("sort"), dsb.getSort(), childIndent);
-			stream.println(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("useProperties")).append(">").toString());
+			stream.println(new StringBuffer(global::java.lang.String.valueOf(indent)).append("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("useProperties")).append(">").toString());
 		}
 
 		/// <summary>
@@ -105,7 +105,7 @@ namespace de.melsavan.pleditor.generator.xml
 		/// </summary>
 		private void printRecordType(PrintStream stream, string indent, MetaDsbObjekt dsb, MetaSatzart recordKind)
 		{
-			stream.print(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordType")).toString());
+			stream.print(new StringBuffer(global::java.lang.String.valueOf(indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordType")).toString());
 			string value = (dsb == null) ? recordKind.getName() : dsb.getName();
 			string id = (dsb == null) ? recordKind.getId() : dsb.getId();
 			printAttribut(stream, "name", value);
@@ -135,7 +135,7 @@ namespace de.melsavan.pleditor.generator.xml
 			{
 				if (field == null)
 				{
-					field = (MetaDsbFeld)((object)fields.next());
+					field = (MetaDsbFeld)fields.next();
 				}
 				// The result is null except after a group. After a group it is the next field to
 				// print in this record.
@@ -149,7 +149,7 @@ namespace de.melsavan.pleditor.generator.xml
 			}
 			printEncoding(stream, "", childIndent);
 			printAnnotation(stream, "", childIndent);
-			stream.println(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordType")).append(">").toString());
+			stream.println(new StringBuffer(global::java.lang.String.valueOf(indent)).append("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordType")).append(">").toString());
 		}
 
 		/// <summary>
@@ -158,7 +158,7 @@ namespace de.melsavan.pleditor.generator.xml
 		/// </summary>
 		private void printRecordHeaderType(MetaDsbObjekt dsb, PrintStream stream, string indent)
 		{
-			stream.print(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordHeaderType")).toString());
+			stream.print(new StringBuffer(global::java.lang.String.valueOf(indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordHeaderType")).toString());
 			printAttribut(stream, "name", "");
 			printAttribut(stream, "class", "");
 			printAttribut(stream, "length", new StringBuffer().append(dsb.getSatzlaenge()).toString());
@@ -171,13 +171,13 @@ namespace de.melsavan.pleditor.generator.xml
 			{
 				if (field == null)
 				{
-					field = (MetaDsbFeld)((object)fields.next());
+					field = (MetaDsbFeld)fields.next();
 				}
 				field = printDSBFeld(stream, field, childIndent, fields);
 			}
 			printRecordSelectors(dsb, stream, childIndent);
 			printAnnotation(stream, "", childIndent);
-			stream.println(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordHeaderType")).append(">").toString());
+			stream.println(new StringBuffer(global::java.lang.String.valueOf(indent)).append("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordHeaderType")).append(">").toString());
 		}
 
 		private void printAnnotation(PrintStream stream, string text, string indent)
@@ -186,7 +186,7 @@ namespace de.melsavan.pleditor.generator.xml
 			// same line as the text, so it takes no indent.
 			if (text != null && global::java.lang.String.instancehelper_length(global::java.lang.String.instancehelper_trim(text)) > 0)
 			{
-				stream.print(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("annotation")).append(">").toString());
+				stream.print(new StringBuffer(global::java.lang.String.valueOf(indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("annotation")).append(">").toString());
 				stream.print(escapeStringXML(text));
 				stream.println(new StringBuffer("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("annotation")).append(">").toString());
 			}
@@ -225,14 +225,14 @@ namespace de.melsavan.pleditor.generator.xml
 			{
 				return;
 			}
-			stream.println(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordIdentifiers")).append(">").toString());
+			stream.println(new StringBuffer(global::java.lang.String.valueOf(indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordIdentifiers")).append(">").toString());
 			string childIndent = indentation(indent, 1);
-			stream.print(new StringBuffer(global::java.lang.String.valueOf((object)childIndent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordIdentifier")).toString());
+			stream.print(new StringBuffer(global::java.lang.String.valueOf(childIndent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordIdentifier")).toString());
 			printAttribut(stream, "record-selector", selectorField.getName());
 			printAttribut(stream, "record-selector-id", selectorField.getId());
 			stream.print(new StringBuffer(">").append(escapeStringXML(key)).toString());
 			stream.println(new StringBuffer("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordIdentifier")).append(">").toString());
-			stream.println(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordIdentifiers")).append(">").toString());
+			stream.println(new StringBuffer(global::java.lang.String.valueOf(indent)).append("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordIdentifiers")).append(">").toString());
 		}
 
 		private void printDsbKommentar(PrintStream stream, MetaDsbKommentar comment, string indent)
@@ -244,7 +244,7 @@ namespace de.melsavan.pleditor.generator.xml
 
 		private MetaDsbFeld printGroupType(PrintStream stream, MetaEinzelfeld field, string indent, global::java.util.Iterator fields)
 		{
-			stream.print(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("groupType")).toString());
+			stream.print(new StringBuffer(global::java.lang.String.valueOf(indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("groupType")).toString());
 			printAttribut(stream, "name", field.getName());
 			printAttribut(stream, "id", field.getId());
 			printAttribut(stream, "class", "");
@@ -287,7 +287,7 @@ namespace de.melsavan.pleditor.generator.xml
 			MetaDsbFeld next = printGroup(stream, field.getStufenNr(), childIndent, fields);
 			printEncoding(stream, "", childIndent);
 			printAnnotation(stream, field.getInhalt(), childIndent);
-			stream.println(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("groupType")).append(">").toString());
+			stream.println(new StringBuffer(global::java.lang.String.valueOf(indent)).append("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("groupType")).append(">").toString());
 			return next;
 		}
 
@@ -298,7 +298,7 @@ namespace de.melsavan.pleditor.generator.xml
 			string offset = new StringBuffer().append(field.getSatzVon()).toString();
 			string length = new StringBuffer().append(field.getSatzAnz()).toString();
 			string childIndent = indentation(indent, 1);
-			stream.print(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("fieldType")).toString());
+			stream.print(new StringBuffer(global::java.lang.String.valueOf(indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("fieldType")).toString());
 			printAttribut(stream, "name", name);
 			printAttribut(stream, "id", field.getId());
 			printAttribut(stream, "class", fieldClass);
@@ -311,7 +311,7 @@ namespace de.melsavan.pleditor.generator.xml
 			{
 				printAnnotation(stream, field.getInhalt(), childIndent);
 			}
-			stream.println(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("fieldType")).append(">").toString());
+			stream.println(new StringBuffer(global::java.lang.String.valueOf(indent)).append("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("fieldType")).append(">").toString());
 		}
 
 		private void printRecordSelectors(MetaDsbObjekt dsb, PrintStream stream, string indent)
@@ -322,7 +322,7 @@ namespace de.melsavan.pleditor.generator.xml
 			global::java.util.List selectors = new global::java.util.ArrayList();
 			while (recordKinds != null && recordKinds.hasNext())
 			{
-				MetaSatzart recordKind = (MetaSatzart)((object)recordKinds.next());
+				MetaSatzart recordKind = (MetaSatzart)recordKinds.next();
 				if (recordKind != null && recordKind.getEf() != null && !selectors.contains(recordKind.getEf()))
 				{
 					selectors.add(recordKind.getEf());
@@ -331,20 +331,20 @@ namespace de.melsavan.pleditor.generator.xml
 			// With no selector fields the recordSelectors element is left out entirely.
 			if (selectors.size() > 0)
 			{
-				stream.println(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordSelectors")).append(">").toString());
+				stream.println(new StringBuffer(global::java.lang.String.valueOf(indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordSelectors")).append(">").toString());
 				string childIndent = indentation(indent, 1);
 				for (int index = 0; index < selectors.size(); index++)
 				{
-					MetaEinzelfeld selector = (MetaEinzelfeld)((object)selectors.get(index));
+					MetaEinzelfeld selector = (MetaEinzelfeld)selectors.get(index);
 					printRecordSelector(stream, selector, childIndent);
 				}
-				stream.println(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordSelectors")).append(">").toString());
+				stream.println(new StringBuffer(global::java.lang.String.valueOf(indent)).append("</").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordSelectors")).append(">").toString());
 			}
 		}
 
 		private void printRecordSelector(PrintStream stream, MetaEinzelfeld selector, string indent)
 		{
-			stream.print(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordSelector")).toString());
+			stream.print(new StringBuffer(global::java.lang.String.valueOf(indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("recordSelector")).toString());
 			printAttribut(stream, "name", selector.getName());
 			printAttribut(stream, "id", selector.getId());
 			stream.println("/>");
@@ -352,7 +352,7 @@ namespace de.melsavan.pleditor.generator.xml
 
 		private void printLocation(PrintStream stream, string offset, string length, string indent)
 		{
-			stream.print(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("location")).toString());
+			stream.print(new StringBuffer(global::java.lang.String.valueOf(indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("location")).toString());
 			// A null offset leaves out the absolute-offset attribute. length is always written.
 			if (offset != null)
 			{
@@ -364,7 +364,7 @@ namespace de.melsavan.pleditor.generator.xml
 
 		private void printGenericDataType(PrintStream stream, MetaEinzelfeld field, string indent)
 		{
-			stream.print(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("genericDataType")).toString());
+			stream.print(new StringBuffer(global::java.lang.String.valueOf(indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("genericDataType")).toString());
 			string typIntern = field.getTypIntern();
 			field.getTyp();
 			string totalDigits = "";
@@ -431,7 +431,7 @@ namespace de.melsavan.pleditor.generator.xml
 			{
 				text = typIntern;
 			}
-			stream.print(new StringBuffer(global::java.lang.String.valueOf((object)indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("applicationDataType")).toString());
+			stream.print(new StringBuffer(global::java.lang.String.valueOf(indent)).append("<").append(global::de.melsavan.pleditor.generator.parser.SSPTags.printTag("applicationDataType")).toString());
 			// Here the name is the full typIntern and the type is its part before the space. The
 			// generic element uses getTyp() as its name instead.
 			printAttribut(stream, "name", field.getTypIntern());
@@ -466,7 +466,7 @@ namespace de.melsavan.pleditor.generator.xml
 			{
 				if (result == null && fields.hasNext())
 				{
-					result = (MetaDsbFeld)((object)fields.next());
+					result = (MetaDsbFeld)fields.next();
 				}
 				if (result == null)
 				{

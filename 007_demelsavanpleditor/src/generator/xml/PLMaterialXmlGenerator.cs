@@ -14,7 +14,7 @@ namespace de.melsavan.pleditor.generator.xml
             global::de.melsavan.pleditor.generator.meta.generated.MetaMapping mapping = material.getMapping();
             // The data source is reached only through the mapping, so a material without a mapping
             // gets empty dsb-name and dsb-id as well.
-            global::de.melsavan.pleditor.generator.meta.generated.MetaDsbObjekt dsb = (((global::System.Object) (mapping)) != null ? mapping.getDSB() : default(global::de.melsavan.pleditor.generator.meta.generated.MetaDsbObjekt));
+            global::de.melsavan.pleditor.generator.meta.generated.MetaDsbObjekt dsb = (mapping != null ? mapping.getDSB() : default(global::de.melsavan.pleditor.generator.meta.generated.MetaDsbObjekt));
             global::de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich subjectArea = material.getThemenbereich();
             global::java.io.PrintStream openStream = stream;
             global::java.lang.StringBuffer openBuffer = new global::java.lang.StringBuffer();
@@ -25,12 +25,12 @@ namespace de.melsavan.pleditor.generator.xml
             this.printNameIdStateAttribute(stream, material);
             // A missing subject area, data source or mapping never drops an attribute; each one is
             // still written, with an empty string as its value.
-            this.printAttribut(stream, "tb-name", (((global::System.Object) (subjectArea)) != null ? subjectArea.getName() : ""));
-            this.printAttribut(stream, "tb-id", (((global::System.Object) (subjectArea)) != null ? subjectArea.getId() : ""));
-            this.printAttribut(stream, "dsb-name", (((global::System.Object) (dsb)) != null ? dsb.getName() : ""));
-            this.printAttribut(stream, "dsb-id", (((global::System.Object) (dsb)) != null ? dsb.getId() : ""));
-            this.printAttribut(stream, "mapping-name", (((global::System.Object) (mapping)) != null ? mapping.getName() : ""));
-            this.printAttribut(stream, "mapping-id", (((global::System.Object) (mapping)) != null ? mapping.getId() : ""));
+            this.printAttribut(stream, "tb-name", (subjectArea != null ? subjectArea.getName() : ""));
+            this.printAttribut(stream, "tb-id", (subjectArea != null ? subjectArea.getId() : ""));
+            this.printAttribut(stream, "dsb-name", (dsb != null ? dsb.getName() : ""));
+            this.printAttribut(stream, "dsb-id", (dsb != null ? dsb.getId() : ""));
+            this.printAttribut(stream, "mapping-name", (mapping != null ? mapping.getName() : ""));
+            this.printAttribut(stream, "mapping-id", (mapping != null ? mapping.getId() : ""));
             stream.println(">");
             global::System.String childIndent = this.indentation(indent, 1);
             // The context block is written only when at least one of the three context values is

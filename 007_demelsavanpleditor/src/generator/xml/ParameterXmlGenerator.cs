@@ -6,7 +6,7 @@ namespace de.melsavan.pleditor.generator.xml
 	[IKVM.Attributes.Modifiers(IKVM.Attributes.Modifiers.Super, true)]
 	internal class ParameterXmlGenerator : AbstractXmlGenerator
 	{
-		[LineNumberTable((ushort)29)]
+		[LineNumberTable(29)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ParameterXmlGenerator()
 		{
@@ -27,7 +27,7 @@ namespace de.melsavan.pleditor.generator.xml
 			if (d != null && d.Length > 0)
 			{
 				java.io.PrintStream printStream = b;
-				java.lang.StringBuffer stringBuffer = new java.lang.StringBuffer(java.lang.String.valueOf((object)c));
+				java.lang.StringBuffer stringBuffer = new java.lang.StringBuffer(java.lang.String.valueOf(c));
 				stringBuffer.append("<");
 				stringBuffer.append(de.melsavan.pleditor.generator.parser.Tags.printTag("parameter"));
 				printStream.println(stringBuffer.toString());
@@ -49,26 +49,26 @@ namespace de.melsavan.pleditor.generator.xml
 					// level, description at two.
 					string descriptionIndentation = indentation(c, 2);
 					java.io.PrintStream printStream2 = b;
-					java.lang.StringBuffer stringBuffer2 = new java.lang.StringBuffer(java.lang.String.valueOf((object)c));
+					java.lang.StringBuffer stringBuffer2 = new java.lang.StringBuffer(java.lang.String.valueOf(c));
 					stringBuffer2.append("<");
 					stringBuffer2.append(de.melsavan.pleditor.generator.parser.SSPTags.printTag("properties"));
 					stringBuffer2.append(">");
 					printStream2.println(stringBuffer2.toString());
 					java.io.PrintStream printStream3 = b;
-					java.lang.StringBuffer stringBuffer3 = new java.lang.StringBuffer(java.lang.String.valueOf((object)indentation(c, 1)));
+					java.lang.StringBuffer stringBuffer3 = new java.lang.StringBuffer(java.lang.String.valueOf(indentation(c, 1)));
 					stringBuffer3.append("<");
 					stringBuffer3.append(de.melsavan.pleditor.generator.parser.SSPTags.printTag("about"));
 					stringBuffer3.append(">");
 					printStream3.println(stringBuffer3.toString());
 					printPCDATA(b, de.melsavan.pleditor.generator.parser.SSPTags.printTag("description"), t, descriptionIndentation);
 					java.io.PrintStream printStream4 = b;
-					java.lang.StringBuffer stringBuffer4 = new java.lang.StringBuffer(java.lang.String.valueOf((object)indentation(c, 1)));
+					java.lang.StringBuffer stringBuffer4 = new java.lang.StringBuffer(java.lang.String.valueOf(indentation(c, 1)));
 					stringBuffer4.append("</");
 					stringBuffer4.append(de.melsavan.pleditor.generator.parser.SSPTags.printTag("about"));
 					stringBuffer4.append(">");
 					printStream4.println(stringBuffer4.toString());
 					java.io.PrintStream printStream5 = b;
-					java.lang.StringBuffer stringBuffer5 = new java.lang.StringBuffer(java.lang.String.valueOf((object)c));
+					java.lang.StringBuffer stringBuffer5 = new java.lang.StringBuffer(java.lang.String.valueOf(c));
 					stringBuffer5.append("</");
 					stringBuffer5.append(de.melsavan.pleditor.generator.parser.SSPTags.printTag("properties"));
 					stringBuffer5.append(">");
@@ -76,7 +76,7 @@ namespace de.melsavan.pleditor.generator.xml
 				}
 				// The closing tag is written whether or not a description block was added.
 				java.io.PrintStream printStream6 = b;
-				java.lang.StringBuffer stringBuffer6 = new java.lang.StringBuffer(java.lang.String.valueOf((object)c));
+				java.lang.StringBuffer stringBuffer6 = new java.lang.StringBuffer(java.lang.String.valueOf(c));
 				stringBuffer6.append("</");
 				stringBuffer6.append(de.melsavan.pleditor.generator.parser.Tags.printTag("parameter"));
 				stringBuffer6.append(">");

@@ -34,7 +34,7 @@ namespace de.melsavan.pleditor.generator.xml {
                 global::de.melsavan.pleditor.generator.meta.generated.MetaRawField field = (global::de.melsavan.pleditor.generator.meta.generated.MetaRawField)fields.next();
                 // Any field that is not a MetaCustomRawFieldGroup is cast to MetaCustomRawField. A
                 // field of some other subtype would make that cast throw.
-                if ((object)field is global::de.melsavan.pleditor.generator.meta.MetaCustomRawFieldGroup) {
+                if (field is global::de.melsavan.pleditor.generator.meta.MetaCustomRawFieldGroup) {
                     this.printRAW_FIELD_GROUP(output, (global::de.melsavan.pleditor.generator.meta.MetaCustomRawFieldGroup)(object)field, indent);
                 }
                 else {

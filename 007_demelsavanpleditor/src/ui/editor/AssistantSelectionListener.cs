@@ -25,11 +25,11 @@ namespace de.melsavan.pleditor.ui.editor
                 // A tooltip is shown only for a selected element with a symbol descriptor whose
                 // description or specification has text; in every other case the window is closed,
                 // so no stale tooltip is left behind.
-                if (((global::System.Object) (element)) != null && element.getSymbolDescriptor() != null
+                if (element != null && element.getSymbolDescriptor() != null
                     && (global::de.melsavan.pleditor.ui.editor.CodeToolTipWindow.isNotEmpty(this.toolTipWindow, element.getSymbolDescriptor().getDescription())
                         || global::de.melsavan.pleditor.ui.editor.CodeToolTipWindow.isNotEmpty(this.toolTipWindow, element.getSymbolDescriptor().getSpecification())))
                 {
-                    global::java.awt.Rectangle bounds = ((global::java.awt.Component)this.assistantWindow).getBounds();
+                    global::java.awt.Rectangle bounds = assistantWindow.getBounds();
                     // Puts the tooltip just right of the completion window, aligned with its top
                     // edge, at the same height and a fixed width.
                     global::de.melsavan.pleditor.ui.editor.CodeToolTipWindow.showDescriptor(this.toolTipWindow, bounds.x + bounds.width, bounds.y, global::de.melsavan.pleditor.ui.editor.CodeToolTipWindow.getPrefWidth(), bounds.height, element.getSymbolDescriptor());

@@ -99,7 +99,7 @@ namespace de.melsavan.pleditor.ui.editor
             global::java.util.Iterator statements = sequence.statements();
             while (statements.hasNext())
             {
-                global::de.melsavan.pleditor.generator.meta.MetaStatement statement = (global::de.melsavan.pleditor.generator.meta.MetaStatement)(global::System.Object)statements.next();
+                global::de.melsavan.pleditor.generator.meta.MetaStatement statement = (global::de.melsavan.pleditor.generator.meta.MetaStatement)statements.next();
                 statement.accept(this);
             }
         }

@@ -121,10 +121,10 @@ namespace de.melsavan.pleditor.ui.editor
 			// The timer fires once, DELAY ms after the last qualifying mouse move.
 			timer = new global::javax.swing.Timer(CodeToolTipWindow.DELAY, windowStateHandler);
 			mousePosition = null;
-			((global::java.awt.Component)this.codeTextArea).addMouseListener(windowStateHandler);
-			((global::java.awt.Component)this.codeTextArea).addMouseMotionListener(windowStateHandler);
-			((global::java.awt.Component)this.codeTextArea).addKeyListener(windowStateHandler);
-			((global::java.awt.Component)this.codeTextArea).addFocusListener(windowStateHandler);
+            this.codeTextArea.addMouseListener(windowStateHandler);
+            this.codeTextArea.addMouseMotionListener(windowStateHandler);
+            this.codeTextArea.addKeyListener(windowStateHandler);
+            this.codeTextArea.addFocusListener(windowStateHandler);
 			// Any edit drops the cached parse. Otherwise the tooltip would resolve against
 			// outdated positions.
 			this.codeTextArea.getDocument().addDocumentListener(new CodeToolTipWindow.CodeChangeListener(this));
@@ -151,75 +151,75 @@ namespace de.melsavan.pleditor.ui.editor
 		{
 			this.codeAssistantWindow = codeAssistantWindow;
 			this.codeAssistantWindow.addSelectionChangeListener(new AssistantSelectionListener(this, codeAssistantWindow));
-			((global::java.awt.Component)this.codeAssistantWindow).addComponentListener(new ToolTipHiddenListener(this));
+            this.codeAssistantWindow.addComponentListener(new ToolTipHiddenListener(this));
 		}
 
 		private void initUI()
 		{
-			((global::java.awt.Window)this).setFocusableWindowState(false);
+            this.setFocusableWindowState(false);
 			global::javax.swing.JPanel jPanel = new global::javax.swing.JPanel(new global::java.awt.BorderLayout());
-			((global::javax.swing.JComponent)jPanel).setBorder(global::javax.swing.BorderFactory.createLineBorder(global::java.awt.Color.black, 1));
-			((global::javax.swing.JComponent)jPanel).setBackground(global::java.awt.SystemColor.info);
+            jPanel.setBorder(global::javax.swing.BorderFactory.createLineBorder(global::java.awt.Color.black, 1));
+            jPanel.setBackground(global::java.awt.SystemColor.info);
 			titlePanel = new global::javax.swing.JPanel(new global::java.awt.BorderLayout());
-			((global::javax.swing.JComponent)titlePanel).setOpaque(false);
-			((global::javax.swing.JComponent)titlePanel).setBorder((global::javax.swing.border.Border)global::javax.swing.BorderFactory.createMatteBorder(0, 0, 1, 0, global::java.awt.SystemColor.controlShadow));
+            titlePanel.setOpaque(false);
+            titlePanel.setBorder(global::javax.swing.BorderFactory.createMatteBorder(0, 0, 1, 0, global::java.awt.SystemColor.controlShadow));
 			title = new global::javax.swing.JLabel();
 			title.setHorizontalAlignment(global::javax.swing.SwingConstants.__Fields.LEFT);
-			((global::javax.swing.JComponent)title).setBorder(global::javax.swing.BorderFactory.createEmptyBorder(4, 4, 4, 4));
+            title.setBorder(global::javax.swing.BorderFactory.createEmptyBorder(4, 4, 4, 4));
 			CodeToolTipWindow.WindowMover windowMover = new CodeToolTipWindow.WindowMover(this);
-			((global::java.awt.Component)title).addMouseListener(windowMover);
-			((global::java.awt.Component)title).addMouseMotionListener(windowMover);
+            title.addMouseListener(windowMover);
+            title.addMouseMotionListener(windowMover);
 			titlePanel.add(title, "Center");
 			global::javax.swing.JToolBar jToolBar = new global::javax.swing.JToolBar();
 			jToolBar.setFloatable(false);
-			((global::javax.swing.JComponent)jToolBar).setOpaque(false);
+            jToolBar.setOpaque(false);
 			jToolBar.setRollover(true);
 			editAction = new CodeToolTipWindow.EditAction(this);
-			editButton = new global::javax.swing.JButton((global::javax.swing.Action)editAction);
-			((global::javax.swing.JComponent)editButton).setOpaque(false);
-			((global::javax.swing.AbstractButton)editButton).setMargin(new global::java.awt.Insets(0, 0, 0, 0));
+			editButton = new global::javax.swing.JButton(editAction);
+            editButton.setOpaque(false);
+            editButton.setMargin(new global::java.awt.Insets(0, 0, 0, 0));
 			global::java.awt.Container container = jToolBar;
 			container.add(editButton);
-			global::javax.swing.JButton jButton = new global::javax.swing.JButton((global::javax.swing.Icon)new global::javax.swing.ImageIcon(global::java.lang.Object.instancehelper_getClass(this).getResource("close.gif")));
-			((global::javax.swing.JComponent)jButton).setToolTipText("Schließen");
-			((global::javax.swing.JComponent)jButton).setOpaque(false);
-			((global::javax.swing.AbstractButton)jButton).setMargin(new global::java.awt.Insets(0, 0, 0, 0));
-			((global::javax.swing.AbstractButton)jButton).addActionListener(new CloseToolTipListener(this));
+			global::javax.swing.JButton jButton = new global::javax.swing.JButton(new global::javax.swing.ImageIcon(global::java.lang.Object.instancehelper_getClass(this).getResource("close.gif")));
+            jButton.setToolTipText("Schließen");
+            jButton.setOpaque(false);
+            jButton.setMargin(new global::java.awt.Insets(0, 0, 0, 0));
+            jButton.addActionListener(new CloseToolTipListener(this));
 			container = jToolBar;
 			container.add(jButton);
 			titlePanel.add(jToolBar, "East");
 			container = jPanel;
 			container.add(titlePanel, "North");
 			global::javax.swing.JPanel jPanel2 = new global::javax.swing.JPanel(new global::java.awt.BorderLayout());
-			((global::javax.swing.JComponent)jPanel2).setOpaque(false);
+            jPanel2.setOpaque(false);
 			description = new ToolTipTextArea(this);
-			((global::javax.swing.JComponent)description).setOpaque(false);
-			((global::javax.swing.text.JTextComponent)description).setEditable(false);
-			description.setFont(((global::java.awt.Component)title).getFont().deriveFont(global::java.awt.Font.ITALIC));
-			((global::javax.swing.JComponent)description).setForeground(global::java.awt.SystemColor.controlShadow);
+            description.setOpaque(false);
+            description.setEditable(false);
+			description.setFont(title.getFont().deriveFont(global::java.awt.Font.ITALIC));
+            description.setForeground(global::java.awt.SystemColor.controlShadow);
 			description.setWrapStyleWord(true);
 			description.setLineWrap(true);
-			((global::javax.swing.text.JTextComponent)description).setMargin(null);
+            description.setMargin(null);
 			global::javax.swing.JPanel jPanel3 = new global::javax.swing.JPanel(new global::java.awt.BorderLayout());
-			((global::javax.swing.JComponent)jPanel3).setOpaque(false);
+            jPanel3.setOpaque(false);
 			jPanel3.add(description, "West");
 			jPanel2.add(jPanel3, "North");
 			code = new ToolTipCodeArea(this);
-			((global::javax.swing.JComponent)code).setOpaque(false);
-			((global::javax.swing.text.JTextComponent)code).setEditable(false);
-			((global::javax.swing.JComponent)code).setFont(new global::java.awt.Font("Monospaced", global::java.awt.Font.PLAIN, 11));
-			((global::javax.swing.text.JTextComponent)code).setMargin(null);
+            code.setOpaque(false);
+            code.setEditable(false);
+            code.setFont(new global::java.awt.Font("Monospaced", global::java.awt.Font.PLAIN, 11));
+            code.setMargin(null);
 			jPanel2.add(code, "Center");
 			scrollPane = new global::javax.swing.JScrollPane(jPanel2);
-			((global::javax.swing.JComponent)scrollPane).setBorder(null);
-			((global::javax.swing.JComponent)scrollPane).setOpaque(false);
-			((global::javax.swing.JComponent)scrollPane.getViewport()).setOpaque(false);
+            scrollPane.setBorder(null);
+            scrollPane.setOpaque(false);
+            scrollPane.getViewport().setOpaque(false);
 			scrollPane.getHorizontalScrollBar().setUnitIncrement(20);
 			scrollPane.getHorizontalScrollBar().setBlockIncrement(200);
 			scrollPane.getVerticalScrollBar().setUnitIncrement(20);
 			scrollPane.getVerticalScrollBar().setBlockIncrement(200);
 			global::javax.swing.JPanel jPanel4 = new global::javax.swing.JPanel(new global::java.awt.BorderLayout());
-			((global::javax.swing.JComponent)jPanel4).setOpaque(false);
+            jPanel4.setOpaque(false);
 			// There are three handles: bottom edge (vertical), bottom-right corner (both) and
 			// right edge (horizontal).
 			CodeToolTipWindow.WindowResizer windowResizer = new CodeToolTipWindow.WindowResizer(this, false, true);
@@ -227,8 +227,8 @@ namespace de.melsavan.pleditor.ui.editor
 			CodeToolTipWindow.WindowResizer windowResizer2 = new CodeToolTipWindow.WindowResizer(this, true, true);
 			jPanel4.add(windowResizer2, "East");
 			global::javax.swing.JPanel jPanel5 = new global::javax.swing.JPanel(new global::java.awt.BorderLayout());
-			((global::javax.swing.JComponent)jPanel5).setOpaque(false);
-			((global::javax.swing.JComponent)jPanel5).setBorder(global::javax.swing.BorderFactory.createEmptyBorder(3, 3, 0, 0));
+            jPanel5.setOpaque(false);
+            jPanel5.setBorder(global::javax.swing.BorderFactory.createEmptyBorder(3, 3, 0, 0));
 			jPanel5.add(scrollPane, "Center");
 			CodeToolTipWindow.WindowResizer windowResizer3 = new CodeToolTipWindow.WindowResizer(this, true, false);
 			jPanel5.add(windowResizer3, "East");
@@ -245,33 +245,33 @@ namespace de.melsavan.pleditor.ui.editor
 		{
 			string descriptionText = descriptor.getDescription();
 			string specification = descriptor.getSpecification();
-			((global::javax.swing.JComponent)titlePanel).setVisible(false);
+            titlePanel.setVisible(false);
 			if (stringIsNotEmpty(descriptionText))
 			{
-				((global::javax.swing.text.JTextComponent)description).setText(descriptionText);
-				((global::javax.swing.JComponent)description).setVisible(true);
+                description.setText(descriptionText);
+                description.setVisible(true);
 			}
 			else
 			{
-				((global::javax.swing.text.JTextComponent)description).setText(null);
-				((global::javax.swing.JComponent)description).setVisible(false);
+                description.setText(null);
+                description.setVisible(false);
 			}
 			if (stringIsNotEmpty(specification))
 			{
-				((global::javax.swing.text.JTextComponent)code).setText(specification);
-				((global::javax.swing.JComponent)code).setVisible(true);
+                code.setText(specification);
+                code.setVisible(true);
 			}
 			else
 			{
-				((global::javax.swing.text.JTextComponent)code).setText(null);
-				((global::javax.swing.JComponent)code).setVisible(false);
+                code.setText(null);
+                code.setVisible(false);
 			}
-			((global::java.awt.Component)description).setSize(width - 8, height - 2);
-			((global::java.awt.Window)this).setBounds(x, y, width, height);
+            description.setSize(width - 8, height - 2);
+            this.setBounds(x, y, width, height);
 			// Reset the scroll position so that a reused window does not keep the offset from the
 			// previous symbol.
 			scrollPane.getViewport().setViewPosition(new global::java.awt.Point(0, 0));
-			((global::java.awt.Window)this).setVisible(true);
+            this.setVisible(true);
 		}
 
 		private void show(int x, int y, CodeToolTipWindow.Identifier identifier)
@@ -394,7 +394,7 @@ namespace de.melsavan.pleditor.ui.editor
 			{
 				icon = CodeToolTipWindow.ICON_LOCAL_VAR;
 			}
-			((global::javax.swing.JComponent)titlePanel).setVisible(true);
+            titlePanel.setVisible(true);
 			title.setIcon(icon);
 			global::javax.swing.JLabel jLabel = title;
 			string text2;
@@ -412,40 +412,40 @@ namespace de.melsavan.pleditor.ui.editor
 			jLabel.setText(new global::java.lang.StringBuffer().append(text2).append(text).toString());
 			if (stringIsNotEmpty(description))
 			{
-				((global::javax.swing.text.JTextComponent)this.description).setText(description);
-				((global::javax.swing.JComponent)this.description).setVisible(true);
+                this.description.setText(description);
+                this.description.setVisible(true);
 			}
 			else
 			{
-				((global::javax.swing.text.JTextComponent)this.description).setText(null);
-				((global::javax.swing.JComponent)this.description).setVisible(false);
+                this.description.setText(null);
+                this.description.setVisible(false);
 			}
 			if (stringIsNotEmpty(specification))
 			{
-				((global::javax.swing.text.JTextComponent)code).setText(specification);
-				((global::javax.swing.JComponent)code).setVisible(true);
+                code.setText(specification);
+                code.setVisible(true);
 			}
 			else
 			{
-				((global::javax.swing.text.JTextComponent)code).setText(null);
-				((global::javax.swing.JComponent)code).setVisible(false);
+                code.setText(null);
+                code.setVisible(false);
 			}
 			editAction.setSymbolDescriptor(symbolDescriptor);
-			((global::javax.swing.JComponent)editButton).setVisible(editAction.isEnabled());
+            editButton.setVisible(editAction.isEnabled());
 			// The width is the title's preferred width plus 2 for the 1 px line border on each
 			// side, clamped to 200 to 640. A 150 px title gives 200, and a 700 px title gives 640.
-			int val = global::java.lang.Math.max(global::java.lang.Math.min(((global::javax.swing.JComponent)titlePanel).getPreferredSize().width + 2, CodeToolTipWindow.MAX_WIDTH), CodeToolTipWindow.MIN_WIDTH);
-			((global::java.awt.Component)this.description).setSize(val - 8, CodeToolTipWindow.MAX_HEIGHT);
+			int val = global::java.lang.Math.max(global::java.lang.Math.min(titlePanel.getPreferredSize().width + 2, CodeToolTipWindow.MAX_WIDTH), CodeToolTipWindow.MIN_WIDTH);
+            this.description.setSize(val - 8, CodeToolTipWindow.MAX_HEIGHT);
 			// The height sums the visible parts, a horizontal scroll bar's height, and 8 px for
 			// the borders, the top inset and the bottom handle. Reserving the scroll bar keeps
 			// wide code from forcing a vertical scroll. For example, 24 + 32 + 100 + 17 + 8 = 181,
 			// and the result is capped at 400. No minimum height is applied here.
-			int val2 = ((global::javax.swing.JComponent)titlePanel).getPreferredSize().height + ((!((global::java.awt.Component)this.description).isVisible()) ? 0 : this.description.getPreferredSize().height) + ((!((global::java.awt.Component)code).isVisible()) ? 0 : code.getPreferredSize().height) + ((global::javax.swing.JComponent)scrollPane.getHorizontalScrollBar()).getPreferredSize().height + 8;
-			((global::java.awt.Window)this).setBounds(x, y, val, global::java.lang.Math.min(val2, CodeToolTipWindow.MAX_HEIGHT));
+			int val2 = titlePanel.getPreferredSize().height + ((!this.description.isVisible()) ? 0 : this.description.getPreferredSize().height) + ((!code.isVisible()) ? 0 : code.getPreferredSize().height) + scrollPane.getHorizontalScrollBar().getPreferredSize().height + 8;
+            this.setBounds(x, y, val, global::java.lang.Math.min(val2, CodeToolTipWindow.MAX_HEIGHT));
 			// Reset the scroll position so that a reused window does not keep the offset from the
 			// previous symbol.
 			scrollPane.getViewport().setViewPosition(new global::java.awt.Point(0, 0));
-			((global::java.awt.Window)this).setVisible(true);
+            this.setVisible(true);
 		}
 
 		/// <summary>
@@ -479,9 +479,9 @@ namespace de.melsavan.pleditor.ui.editor
 		{
 			// Stop a pending firing so that a closed tooltip does not reopen on its own.
 			timer.stop();
-			if (((global::java.awt.Window)this).isShowing())
+			if (this.isShowing())
 			{
-				((global::java.awt.Window)this).setVisible(false);
+                this.setVisible(false);
 			}
 		}
 
@@ -941,8 +941,8 @@ namespace de.melsavan.pleditor.ui.editor
 				if (start != null)
 				{
 					global::java.awt.Point point = mouseEvent.getPoint();
-					global::java.awt.Point location = ((global::java.awt.Component)window).getLocation();
-					((global::java.awt.Window)window).setLocation(location.x + (point.x - start.x), location.y + (point.y - start.y));
+					global::java.awt.Point location = window.getLocation();
+                    window.setLocation(location.x + (point.x - start.x), location.y + (point.y - start.y));
 				}
 			}
 
@@ -1005,7 +1005,7 @@ namespace de.melsavan.pleditor.ui.editor
 				start = mouseEvent.getPoint();
 				// The minimum width is fixed when the drag starts. It is the title's width plus
 				// its 2 px border while the title is shown, and 200 otherwise.
-				minWidth = (((global::java.awt.Component)CodeToolTipWindow.titlePanelOf(window)).isVisible() ? (((global::javax.swing.JComponent)CodeToolTipWindow.titlePanelOf(window)).getPreferredSize().width + 2) : CodeToolTipWindow.getMinWidth());
+				minWidth = (CodeToolTipWindow.titlePanelOf(window).isVisible() ? (CodeToolTipWindow.titlePanelOf(window).getPreferredSize().width + 2) : CodeToolTipWindow.getMinWidth());
 			}
 
 			public virtual void mouseReleased(global::java.awt.@event.MouseEvent mouseEvent)
@@ -1018,13 +1018,13 @@ namespace de.melsavan.pleditor.ui.editor
 				if (start != null)
 				{
 					global::java.awt.Point point = mouseEvent.getPoint();
-					global::java.awt.Dimension size = ((global::java.awt.Component)window).getSize();
+					global::java.awt.Dimension size = window.getSize();
 					// Here too start stays fixed, because the right and bottom handles move with
 					// the edge being dragged. Growth has no upper limit, and the height never
 					// drops below 50.
 					int width = global::java.lang.Math.max(size.width + ((!horizontal) ? 0 : (point.x - start.x)), minWidth);
 					int height = global::java.lang.Math.max(size.height + ((!vertical) ? 0 : (point.y - start.y)), CodeToolTipWindow.getMinHeight());
-					((global::java.awt.Window)window).setSize(width, height);
+                    window.setSize(width, height);
 				}
 			}
 
@@ -1057,7 +1057,7 @@ namespace de.melsavan.pleditor.ui.editor
 
 			public virtual void actionPerformed(global::java.awt.@event.ActionEvent actionEvent)
 			{
-				((global::javax.swing.JComponent)CodeToolTipWindow.codeTextAreaOf(window)).requestFocus();
+                CodeToolTipWindow.codeTextAreaOf(window).requestFocus();
 				CodeToolTipWindow.IdentifierResolver identifierResolver = new CodeToolTipWindow.IdentifierResolver(window);
 				CodeToolTipWindow.Identifier identifier = identifierResolver.resolve();
 				if (identifier != null)
@@ -1065,8 +1065,8 @@ namespace de.melsavan.pleditor.ui.editor
 					try
 					{
 						int num = CodeToolTipWindow.codeTextAreaOf(window).getLineStartOffset(identifier.startLine - 1) + identifier.startColumn - 1;
-						global::java.awt.Rectangle rectangle = ((global::javax.swing.text.JTextComponent)CodeToolTipWindow.codeTextAreaOf(window)).modelToView(num);
-						global::java.awt.Point locationOnScreen = ((global::java.awt.Component)CodeToolTipWindow.codeTextAreaOf(window)).getLocationOnScreen();
+						global::java.awt.Rectangle rectangle = CodeToolTipWindow.codeTextAreaOf(window).modelToView(num);
+						global::java.awt.Point locationOnScreen = CodeToolTipWindow.codeTextAreaOf(window).getLocationOnScreen();
 						CodeToolTipWindow.showIdentifier(window, locationOnScreen.x + rectangle.x, locationOnScreen.y + rectangle.y + rectangle.height, identifier);
 					}
 					catch (global::javax.swing.text.BadLocationException ex)
@@ -1076,7 +1076,7 @@ namespace de.melsavan.pleditor.ui.editor
 				}
 				else
 				{
-					((global::java.awt.Window)window).setVisible(false);
+                    window.setVisible(false);
 				}
 				// Stopping after each firing turns the repeating Swing timer into a one-shot. The
 				// next mouse move starts it again.
@@ -1088,7 +1088,7 @@ namespace de.melsavan.pleditor.ui.editor
 				// codeAssistantWindow is dereferenced here without a check, so
 				// connectWithAssistant must be called before the first mouse move. No tooltip is
 				// scheduled while the assistant is showing.
-				if (global::de.melsavan.pleditor.ui.settings.SettingsProvider.getInstance().isSymbolTooltipEnable() && ((global::java.awt.Component)CodeToolTipWindow.codeTextAreaOf(window)).isEnabled() && !((global::java.awt.Window)CodeToolTipWindow.codeAssistantWindowOf(window)).isShowing())
+				if (global::de.melsavan.pleditor.ui.settings.SettingsProvider.getInstance().isSymbolTooltipEnable() && CodeToolTipWindow.codeTextAreaOf(window).isEnabled() && !CodeToolTipWindow.codeAssistantWindowOf(window).isShowing())
 				{
 					CodeToolTipWindow.setMousePosition(window, mouseEvent.getPoint());
 					// Each move restarts the countdown, so the tooltip appears only after the
@@ -1127,7 +1127,7 @@ namespace de.melsavan.pleditor.ui.editor
 			{
 				// Typing while the assistant is open keeps the tooltip open. Otherwise any key
 				// closes it.
-				if (!((global::java.awt.Window)CodeToolTipWindow.codeAssistantWindowOf(window)).isShowing())
+				if (!CodeToolTipWindow.codeAssistantWindowOf(window).isShowing())
 				{
 					window.close();
 				}
@@ -1152,7 +1152,7 @@ namespace de.melsavan.pleditor.ui.editor
 
 			public virtual void hierarchyChanged(global::java.awt.@event.HierarchyEvent hierarchyEvent)
 			{
-				if (((global::java.awt.Window)window).isShowing() && !((global::java.awt.Component)CodeToolTipWindow.codeTextAreaOf(window)).isShowing())
+				if (window.isShowing() && !CodeToolTipWindow.codeTextAreaOf(window).isShowing())
 				{
 					window.close();
 				}

@@ -9,7 +9,7 @@ namespace de.melsavan.pleditor.ui.editor {
           : base() {
             this.writeProtected = false;
             this.insertSpacesForTabs = true;
-            this.spacesStr = (string)null;
+            this.spacesStr = null;
         }
 
         /// <summary>

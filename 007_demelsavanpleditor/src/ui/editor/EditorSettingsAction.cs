@@ -14,8 +14,8 @@ namespace de.melsavan.pleditor.ui.editor {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [LineNumberTableAttribute(new byte[] { 161, 166, 113, 135, 136, 141 })]
         public override void actionPerformed(java.awt.@event.ActionEvent e) {
-            de.melsavan.pleditor.ui.settings.EditorSetting dialog = new de.melsavan.pleditor.ui.settings.EditorSetting((java.awt.Component)editor);
-            ((java.awt.Dialog)dialog).setVisible(true);
+            de.melsavan.pleditor.ui.settings.EditorSetting dialog = new de.melsavan.pleditor.ui.settings.EditorSetting(editor);
+            dialog.setVisible(true);
             // The colour profile is reloaded only when something changed; cancelling or closing
             // unchanged leaves the editor as it is.
             if (dialog.isSettingChanged()) {

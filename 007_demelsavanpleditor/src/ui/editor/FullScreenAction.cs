@@ -28,15 +28,15 @@ namespace de.melsavan.pleditor.ui.editor
         [global::IKVM.Attributes.LineNumberTable(new byte[] { 162, 59, 140, 136, 113, 98, 136, 113, 162, 166, 102, 113, 103, 145, 127, 25, 108, 102, 104 })]
         public override void actionPerformed(global::java.awt.@event.ActionEvent e)
         {
-            global::java.awt.Window window = global::javax.swing.SwingUtilities.getWindowAncestor((global::java.awt.Component)editor);
+            global::java.awt.Window window = global::javax.swing.SwingUtilities.getWindowAncestor(editor);
             global::de.melsavan.pleditor.ui.editor.FullScreanDialog dialog;
             // The dialog is parented to the enclosing frame or dialog. Only those two branches
             // call bsl, and the ownerless branch does not.
-            if ((object)window is global::javax.swing.JFrame)
+            if (window is global::javax.swing.JFrame)
             {
                 dialog = new global::de.melsavan.pleditor.ui.editor.FullScreanDialog((global::javax.swing.JFrame)window);
             }
-            else if ((object)window is global::javax.swing.JDialog)
+            else if (window is global::javax.swing.JDialog)
             {
                 dialog = new global::de.melsavan.pleditor.ui.editor.FullScreanDialog((global::javax.swing.JDialog)window);
             }

@@ -40,12 +40,12 @@ namespace de.melsavan.pleditor.ui.editor
 		public static void main(string[] args)
 		{
 			JTextArea textArea = new JTextArea();
-			JScrollPane scrollArea = new JScrollPane((Component)textArea);
-			LineNumberJList list = new LineNumberJList((JTextComponent)textArea);
-			scrollArea.setRowHeaderView((Component)list);
+			JScrollPane scrollArea = new JScrollPane(textArea);
+			LineNumberJList list = new LineNumberJList(textArea);
+			scrollArea.setRowHeaderView(list);
 			JFrame frame = new JFrame("Line Number JList");
 			frame.setDefaultCloseOperation(3);
-			frame.getContentPane().add((Component)scrollArea, (object)"Center");
+			frame.getContentPane().add(scrollArea, "Center");
 			frame.setSize(400, 300);
 			frame.setVisible(true);
 		}
@@ -63,16 +63,16 @@ namespace de.melsavan.pleditor.ui.editor
 		{
 			if (m != null)
 			{
-				if (markers.containsKey((object)new Integer(m.getLine())))
+				if (markers.containsKey(new Integer(m.getLine())))
 				{
-					MarkerContainer seq = (MarkerContainer)markers.get((object)new Integer(m.getLine()));
+					MarkerContainer seq = (MarkerContainer)markers.get(new Integer(m.getLine()));
 					seq.addMarker(m);
 				}
 				else
 				{
 					MarkerContainer seq = new MarkerContainer(getLineStartOffset(m.getLine()));
 					seq.addMarker(m);
-					markers.put((object)new Integer(m.getLine()), (object)seq);
+					markers.put(new Integer(m.getLine()), seq);
 				}
 			}
 		}
@@ -84,9 +84,9 @@ namespace de.melsavan.pleditor.ui.editor
 		{
 			bool flag = false;
 			Integer integer = new Integer(line);
-			if (markers.containsKey((object)integer))
+			if (markers.containsKey(integer))
 			{
-				MarkerContainer seq = (MarkerContainer)markers.get((object)integer);
+				MarkerContainer seq = (MarkerContainer)markers.get(integer);
 				seq.removeMarker(markerType);
 				if (seq.getMarker() == null)
 				{
@@ -95,7 +95,7 @@ namespace de.melsavan.pleditor.ui.editor
 			}
 			if (flag)
 			{
-				markers.remove((object)integer);
+				markers.remove(integer);
 			}
 		}
 
@@ -138,23 +138,23 @@ namespace de.melsavan.pleditor.ui.editor
 		/// </summary>
 		public LineNumberJList(JTextComponent jtextcomponent)
 		{
-			markers = (Map)new HashMap();
+			markers = new HashMap();
 			textComponent = jtextcomponent;
-			textComponent.addPropertyChangeListener("document", (PropertyChangeListener)this);
+			textComponent.addPropertyChangeListener("document", this);
 			currentCursorLine = getCurrentCursorLineFromTextComp();
 			// The list never takes focus. Clicks hand focus back to the text component.
 			this.setFocusable(false);
-			this.addListSelectionListener((ListSelectionListener)this);
-			this.setModel((ListModel)new LineNumberListModel(this));
-			this.setCellRenderer((ListCellRenderer)new LineNumberRenderer(this));
+			this.addListSelectionListener(this);
+			this.setModel(new LineNumberListModel(this));
+			this.setCellRenderer(new LineNumberRenderer(this));
 			Font font = textComponent.getFont();
 			this.setFont(font);
 			int lineHeight = textComponent.getFontMetrics(font).getHeight();
 			javax.swing.JComponent o = textComponent;
-			int digitsWidth = ((JComponent)o).getFontMetrics(font).stringWidth("999");
+			int digitsWidth = o.getFontMetrics(font).stringWidth("999");
 			this.setFixedCellHeight(lineHeight);
-			this.setBorder((Border)new LineNumberBorder(this));
-			this.addMouseListener((MouseListener)new DoubleClickListener(this));
+			this.setBorder(new LineNumberBorder(this));
+			this.addMouseListener(new DoubleClickListener(this));
 			// The width of "999" plus MARGIN_RIGHT of 2.
 			minWidth = digitsWidth + 2;
 		}
@@ -175,7 +175,7 @@ namespace de.melsavan.pleditor.ui.editor
 
 		public override Color getBackground()
 		{
-			return UIManager.getColor((object)"Panel.background");
+			return UIManager.getColor("Panel.background");
 		}
 
 		/// <summary>
@@ -299,8 +299,8 @@ namespace de.melsavan.pleditor.ui.editor
 			public LineNumberListModel(LineNumberJList owner)
 			{
 				lineNumberList = owner;
-				owner.textComponent.getDocument().addDocumentListener((DocumentListener)this);
-				owner.textComponent.addCaretListener((CaretListener)this);
+				owner.textComponent.getDocument().addDocumentListener(this);
+				owner.textComponent.addCaretListener(this);
 			}
 
 			public override int getSize()
@@ -367,7 +367,7 @@ namespace de.melsavan.pleditor.ui.editor
 						}
 					}
 					// Moves are done in descending line order.
-					Collections.sort((java.util.List)tmpList);
+					Collections.sort(tmpList);
 					for (int index = tmpList.size() - 1; index >= 0; index--)
 					{
 						lineNumberList.markerHandler.removeMarker(((Integer)tmpList.get(index)).intValue());
@@ -377,7 +377,7 @@ namespace de.melsavan.pleditor.ui.editor
 				// currentLines starts at 0, so the first insert reports every line as added.
 				if (count > currentLines)
 				{
-					fireIntervalAdded((object)this, currentLines, count);
+					fireIntervalAdded(this, currentLines, count);
 					currentLines = count;
 				}
 			}
@@ -413,8 +413,8 @@ namespace de.melsavan.pleditor.ui.editor
 							tmpListInser.add(key);
 						}
 					}
-					Collections.sort((java.util.List)tmpListRem);
-					Collections.sort((java.util.List)tmpListInser);
+					Collections.sort(tmpListRem);
+					Collections.sort(tmpListInser);
 					for (int index = 0; index < tmpListRem.size(); index++)
 					{
 						Integer removeMarkerLine = (Integer)tmpListRem.get(index);
@@ -441,10 +441,10 @@ namespace de.melsavan.pleditor.ui.editor
 							Integer keyInt = (Integer)iterator.next();
 							if (count < keyInt.intValue())
 							{
-								tmpList.add((object)keyInt);
+								tmpList.add(keyInt);
 							}
 						}
-						Collections.sort((java.util.List)tmpList);
+						Collections.sort(tmpList);
 						for (int index = 0; index < tmpList.size(); index++)
 						{
 							Integer keyInt = (Integer)tmpList.get(index);
@@ -452,7 +452,7 @@ namespace de.melsavan.pleditor.ui.editor
 							lineNumberList.markerHandler.addMarker(keyInt.intValue() - diff);
 						}
 					}
-					fireIntervalRemoved((object)this, currentLines, count);
+					fireIntervalRemoved(this, currentLines, count);
 					currentLines = count;
 				}
 			}
@@ -482,11 +482,11 @@ namespace de.melsavan.pleditor.ui.editor
 				line = 0;
 				if (owner.markerHandler != null)
 				{
-					this.setBorder((Border)new EmptyBorder(0, 18, 0, 2));
+					this.setBorder(new EmptyBorder(0, 18, 0, 2));
 				}
 				else
 				{
-					this.setBorder((Border)new EmptyBorder(0, 0, 0, 2));
+					this.setBorder(new EmptyBorder(0, 0, 0, 2));
 				}
 				this.setHorizontalAlignment(4);
 			}
@@ -509,11 +509,11 @@ namespace de.melsavan.pleditor.ui.editor
 				base.paint(graph);
 				if (lineNumberList.markerHandler != null)
 				{
-					MarkerContainer container = (MarkerContainer)lineNumberList.markers.get((object)new Integer(line));
+					MarkerContainer container = (MarkerContainer)lineNumberList.markers.get(new Integer(line));
 					if (container != null && container.getMarker() != null)
 					{
 						// The icon is drawn at the left edge, inside the 18-pixel padding.
-						container.getMarker().getIcon().paintIcon((Component)this, graph, 0, 0);
+						container.getMarker().getIcon().paintIcon(this, graph, 0, 0);
 					}
 				}
 			}
@@ -540,7 +540,7 @@ namespace de.melsavan.pleditor.ui.editor
 				Border border = lineNumberList.textComponent.getBorder();
 				if (border != null)
 				{
-					Insets borderInsets = border.getBorderInsets((Component)lineNumberList.textComponent);
+					Insets borderInsets = border.getBorderInsets(lineNumberList.textComponent);
 					if (borderInsets != null)
 					{
 						top = borderInsets.top;

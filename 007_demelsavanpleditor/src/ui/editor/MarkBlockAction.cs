@@ -39,7 +39,7 @@ namespace de.melsavan.pleditor.ui.editor
                 int dot = caret.getDot();
                 global::de.melsavan.pleditor.generator.meta.MetaElement element = editor.getElementAtPos(program, dot);
                 // Nothing is selected when no element covers the caret position.
-                if (!((object)element != null))
+                if (!(element != null))
                     return;
                 int startOffset = editor.getLineStartOffset(element.startLine());
                 int endOffset = editor.getLineStartOffset(element.endLine());

@@ -75,7 +75,7 @@ namespace de.melsavan.pleditor.ui.editor
                     indent.append(" ");
                 global::de.melsavan.pleditor.generator.codegen.pl.PrettyPrinter printer = new global::de.melsavan.pleditor.generator.codegen.pl.PrettyPrinter();
                 printer.setIndentSpace(indent.toString());
-                string formatted = printer.generate((global::de.melsavan.pleditor.generator.meta.MetaElement)program, code);
+                string formatted = printer.generate(program, code);
                 // Strips the same wrapper again, so this switch must stay in step with the one
                 // above. The slicing assumes the printer keeps the prefix text and its length, and
                 // ends with the suffix unchanged.

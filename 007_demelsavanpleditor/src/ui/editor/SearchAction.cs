@@ -26,15 +26,15 @@ namespace de.melsavan.pleditor.ui.editor
         [global::IKVM.Attributes.LineNumberTable(new byte[] { 162, 24, 140, 136, 119, 98, 136, 119, 162, 177, 105 })]
         public override void actionPerformed(global::java.awt.@event.ActionEvent e)
         {
-            global::java.awt.Window window = global::javax.swing.SwingUtilities.getWindowAncestor((global::java.awt.Component)editor);
+            global::java.awt.Window window = global::javax.swing.SwingUtilities.getWindowAncestor(editor);
             global::de.melsavan.pleditor.ui.search.SearchDialog dialog;
             // The dialog is parented to the enclosing frame or dialog, so it stays in front of
             // that window. With no such ancestor it is created without an owner.
-            if ((object)window is global::javax.swing.JFrame)
+            if (window is global::javax.swing.JFrame)
             {
                 dialog = new global::de.melsavan.pleditor.ui.search.SearchDialog((global::javax.swing.JFrame)window, editor);
             }
-            else if ((object)window is global::javax.swing.JDialog)
+            else if (window is global::javax.swing.JDialog)
             {
                 dialog = new global::de.melsavan.pleditor.ui.search.SearchDialog((global::javax.swing.JDialog)window, editor);
             }

@@ -32,10 +32,10 @@ namespace de.melsavan.pleditor.ui.highligher {
             else
                 target = this.getItems();
             if (target != this.getItems())
-                ByteCodeHelper.arraycopy(this.getItems(), 0, (global::System.Object)target, 0, index);
-            ByteCodeHelper.arraycopy(this.getItems(), index, (global::System.Object)target, index + length, this.getSize() - index);
+                ByteCodeHelper.arraycopy(this.getItems(), 0, target, 0, index);
+            ByteCodeHelper.arraycopy(this.getItems(), index, target, index + length, this.getSize() - index);
             if (target == this.getItems() && this.getSize() > index)
-                this.fill(index, index + length - 1, (object)null);
+                this.fill(index, index + length - 1, null);
             this.setItems(target);
             this.setSize(newSize);
         }
@@ -54,8 +54,8 @@ namespace de.melsavan.pleditor.ui.highligher {
             else
                 target = this.getItems();
             if (target != this.getItems())
-                ByteCodeHelper.arraycopy(this.getItems(), 0, (global::System.Object)target, 0, index);
-            ByteCodeHelper.arraycopy(this.getItems(), index + length, (global::System.Object)target, index, newSize - index);
+                ByteCodeHelper.arraycopy(this.getItems(), 0, target, 0, index);
+            ByteCodeHelper.arraycopy(this.getItems(), index + length, target, index, newSize - index);
             this.setItems(target);
             this.setSize(newSize);
         }

@@ -31,25 +31,25 @@ namespace de.melsavan.pleditor.ui.highligher {
         /// </summary>
         public virtual void loadColorProfile() {
             StyleConstants.setForeground(
-                (MutableAttributeSet) this.simpleAttributeSet[0],
+                 this.simpleAttributeSet[0],
                 SettingsProvider.getInstance().getColor("string.color"));
             StyleConstants.setForeground(
-                (MutableAttributeSet) this.simpleAttributeSet[2],
+                 this.simpleAttributeSet[2],
                 SettingsProvider.getInstance().getColor("comment.color"));
             StyleConstants.setForeground(
-                (MutableAttributeSet) this.simpleAttributeSet[3],
+                 this.simpleAttributeSet[3],
                 SettingsProvider.getInstance().getColor("keyword.color"));
             StyleConstants.setForeground(
-                (MutableAttributeSet) this.simpleAttributeSet[4],
+                 this.simpleAttributeSet[4],
                 SettingsProvider.getInstance().getColor("operator.keyword.color"));
             StyleConstants.setForeground(
-                (MutableAttributeSet) this.simpleAttributeSet[8],
+                 this.simpleAttributeSet[8],
                 SettingsProvider.getInstance().getColor("operator.symbol.color"));
             StyleConstants.setForeground(
-                (MutableAttributeSet) this.simpleAttributeSet[7],
+                 this.simpleAttributeSet[7],
                 SettingsProvider.getInstance().getColor("misc.symbol.color"));
             StyleConstants.setForeground(
-                (MutableAttributeSet) this.simpleAttributeSet[6],
+                 this.simpleAttributeSet[6],
                 SettingsProvider.getInstance().getColor("number.color"));
         }
 
@@ -57,7 +57,7 @@ namespace de.melsavan.pleditor.ui.highligher {
             // Token ends are inclusive, which is why the length is end - start + 1.
             this.setCharacterAttributes(token.getStart(),
                 token.getEnd() - token.getStart() + 1,
-                (AttributeSet) this.simpleAttributeSet[token.getId()],
+                 this.simpleAttributeSet[token.getId()],
                 true);
         }
 
@@ -68,9 +68,9 @@ namespace de.melsavan.pleditor.ui.highligher {
         /// comment opened on an earlier line.
         /// </summary>
         private void highlightAffectedText(int start, int end, int changeOffset, int line) {
-            PLToken pendingToken = (PLToken) null;
+            PLToken pendingToken = null;
             int position = 0;
-            this.scanner.setDocument((Document) this);
+            this.scanner.setDocument(this);
             this.scanner.setInterval(start, end);
             // Line 0 has no predecessor, so scanning there always starts in the initial state.
             if (line > 0 && this.lineTokens.getItems()[line - 1] != null) {
@@ -106,7 +106,7 @@ namespace de.melsavan.pleditor.ui.highligher {
                     if (atEndOfText == 0 && this.scanner.endOfLine()) {
                         int lineIndex = this.root.getElementIndex(token.getEnd());
                         pendingToken = (PLToken) this.lineTokens.getItems()[lineIndex];
-                        this.lineTokens.getItems()[lineIndex] = (Object) null;
+                        this.lineTokens.getItems()[lineIndex] = null;
                     }
                 }
 
@@ -172,7 +172,7 @@ namespace de.melsavan.pleditor.ui.highligher {
                 return;
             // Every insertion ignores the caller's attributes and uses the plain set at index 5;
             // the highlighter colours the text afterwards.
-            base.insertString(offset, text, (AttributeSet) this.simpleAttributeSet[5]);
+            base.insertString(offset, text, this.simpleAttributeSet[5]);
         }
 
         public override void remove(int offset, int length) {

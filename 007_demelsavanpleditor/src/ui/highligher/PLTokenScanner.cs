@@ -38,25 +38,25 @@ namespace de.melsavan.pleditor.ui.highligher {
         public virtual void setKeywords(string[] keywords) {
             this.keywordHashtable = new Hashtable(keywords.Length);
             for (int index = 0; index < keywords.Length; ++index)
-                this.keywordHashtable.put((object) keywords[index], (object) Boolean.TRUE);
+                this.keywordHashtable.put(keywords[index], Boolean.TRUE);
         }
 
         public virtual void setOperatorKeyword(string[] keywords) {
             this.operatorKeywordHashtable = new Hashtable(keywords.Length);
             for (int index = 0; index < keywords.Length; ++index)
-                this.operatorKeywordHashtable.put((object) keywords[index], (object) Boolean.TRUE);
+                this.operatorKeywordHashtable.put(keywords[index], Boolean.TRUE);
         }
 
         public virtual void setMiscSymbol(string[] symbols) {
             this.miscSymbolHashtable = new Hashtable(symbols.Length);
             for (int index = 0; index < symbols.Length; ++index)
-                this.miscSymbolHashtable.put((object) symbols[index], (object) Boolean.TRUE);
+                this.miscSymbolHashtable.put(symbols[index], Boolean.TRUE);
         }
 
         public virtual void setOperatorSymbol(string[] symbols) {
             this.operatorSymbol = new Hashtable(symbols.Length);
             for (int index = 0; index < symbols.Length; ++index)
-                this.operatorSymbol.put((object) symbols[index], (object) Boolean.TRUE);
+                this.operatorSymbol.put(symbols[index], Boolean.TRUE);
         }
 
         public virtual void setDocument(Document document) {
@@ -105,7 +105,7 @@ namespace de.melsavan.pleditor.ui.highligher {
         public virtual bool endOfLine() {
             // A 10 (line feed) at the current position means the token just returned ended at a
             // line break.
-            if ((int) String.instancehelper_charAt(this.scannedString, this.position) == 10)
+            if (String.instancehelper_charAt(this.scannedString, this.position) == 10)
                 return true;
             else
                 return false;
@@ -117,7 +117,7 @@ namespace de.melsavan.pleditor.ui.highligher {
             this.lookahead = String.instancehelper_charAt(this.scannedString, this.position);
             // The scan stops at a line break reached at or after the interval end, which limits
             // the rescan to whole lines.
-            if (this.position >= this.endPosition && ((int) this.lookahead == 13 || (int) this.lookahead == 10))
+            if (this.position >= this.endPosition && (lookahead == 13 || lookahead == 10))
                 return false;
             // Unless setState has just primed a resumed token, every call begins a new token in
             // the initial state.
@@ -156,10 +156,10 @@ namespace de.melsavan.pleditor.ui.highligher {
                         }
                     case 1:
                         // A word goes on over letters, digits, _, $ and #.
-                        if ((int) this.lookahead >= 65 && (int) this.lookahead <= 90 ||
-                            (int) this.lookahead >= 97 && (int) this.lookahead <= 122 ||
-                            ((int) this.lookahead >= 48 && (int) this.lookahead <= 57 ||
-                             (int) this.lookahead == 95 || (int) this.lookahead == 36 || (int) this.lookahead == 35)) {
+                        if (lookahead >= 65 && lookahead <= 90 ||
+                             lookahead >= 97 && lookahead <= 122 ||
+                            (lookahead >= 48 && lookahead <= 57 ||
+                              lookahead == 95 || lookahead == 36 || lookahead == 35)) {
                             this.next();
                             continue;
                         }
@@ -221,13 +221,13 @@ namespace de.melsavan.pleditor.ui.highligher {
                     case 5:
                         // Plain text ends at a quote, a line feed, a zero character, a letter or a
                         // symbol character, so that the next token can begin there.
-                        if ((int) this.lookahead == 39 || (int) this.lookahead == 34 || ((int) this.lookahead == 10 ||
-                                                                                         (int) this.lookahead == 0) ||
-                            ((int) this.lookahead >= 65 && (int) this.lookahead <= 90 ||
-                             (int) this.lookahead >= 97 && (int) this.lookahead <= 122 ||
-                             (int) this.lookahead >= 40 && (int) this.lookahead <= 62 ||
-                             ((int) this.lookahead >= 91 || (int) this.lookahead >= 93 ||
-                              (int) this.lookahead >= 123 || (int) this.lookahead >= 125))) {
+                        if (lookahead == 39 || lookahead == 34 || (lookahead == 10 ||
+                                                                                          lookahead == 0) ||
+                            (lookahead >= 65 && lookahead <= 90 ||
+                              lookahead >= 97 && lookahead <= 122 ||
+                              lookahead >= 40 && lookahead <= 62 ||
+                             (lookahead >= 91 || lookahead >= 93 ||
+                               lookahead >= 123 || lookahead >= 125))) {
                             this.token.setEnd(this.position - 1);
                             this.state = 9;
                             return true;
@@ -239,7 +239,7 @@ namespace de.melsavan.pleditor.ui.highligher {
                     case 6:
                         // The digit run also takes '.', so "1.2.3" is gathered as one piece and
                         // then turned down by isNumber.
-                        if ((int) this.lookahead >= 48 && (int) this.lookahead <= 57 || (int) this.lookahead == 46) {
+                        if (lookahead >= 48 && lookahead <= 57 || lookahead == 46) {
                             this.next();
                             continue;
                         }
@@ -261,8 +261,8 @@ namespace de.melsavan.pleditor.ui.highligher {
                     // At most one more character among = . + - is taken, which allows
                     // two-character symbols such as := or .. to form.
                     case 7:
-                        if ((int) this.lookahead == 61 || (int) this.lookahead == 46 || ((int) this.lookahead == 43 ||
-                                                                                        (int) this.lookahead == 45))
+                        if (lookahead == 61 || lookahead == 46 || (lookahead == 43 ||
+                                                                                         lookahead == 45))
                             this.next();
                         // The candidate text is taken from the token start through the current
                         // position.
@@ -304,22 +304,22 @@ namespace de.melsavan.pleditor.ui.highligher {
                                 // from end of text or from reaching the interval end.
                                 return false;
                             default:
-                                if ((int) this.lookahead >= 65 && (int) this.lookahead <= 90 ||
-                                    (int) this.lookahead >= 97 && (int) this.lookahead <= 122) {
+                                if (lookahead >= 65 && lookahead <= 90 ||
+                                     lookahead >= 97 && lookahead <= 122) {
                                     this.state = 1;
                                     this.token.setStart(this.position);
                                     this.token.setId(1);
                                 }
-                                else if ((int) this.lookahead >= 48 && (int) this.lookahead <= 57) {
+                                else if (lookahead >= 48 && lookahead <= 57) {
                                     this.state = 6;
                                     this.token.setStart(this.position);
                                     this.token.setId(6);
                                 }
-                                else if ((int) this.lookahead >= 40 && (int) this.lookahead <= 47 ||
-                                         ((int) this.lookahead >= 58 && (int) this.lookahead <= 62 ||
-                                          ((int) this.lookahead >= 91 || (int) this.lookahead >= 93 ||
-                                           (int) this.lookahead >= 123 || (int) this.lookahead >= 125 ||
-                                           (int) this.lookahead >= 38))) {
+                                else if (lookahead >= 40 && lookahead <= 47 ||
+                                         (lookahead >= 58 && lookahead <= 62 ||
+                                          (lookahead >= 91 || lookahead >= 93 ||
+                                            lookahead >= 123 || lookahead >= 125 ||
+                                            lookahead >= 38))) {
                                     this.state = 7;
                                     this.token.setStart(this.position);
                                 }
@@ -352,11 +352,11 @@ namespace de.melsavan.pleditor.ui.highligher {
         }
 
         private bool isOperatorSymbol(string symbol) {
-            return this.operatorSymbol.containsKey((object) symbol);
+            return this.operatorSymbol.containsKey(symbol);
         }
 
         private bool isMiscSymbol(string symbol) {
-            return this.miscSymbolHashtable.containsKey((object) symbol);
+            return this.miscSymbolHashtable.containsKey(symbol);
         }
 
         private bool isNumber(string text) {
@@ -366,11 +366,11 @@ namespace de.melsavan.pleditor.ui.highligher {
         }
 
         private bool isKeyword(string word) {
-            return this.keywordHashtable.containsKey((object) word);
+            return this.keywordHashtable.containsKey(word);
         }
 
         private bool isOperatorKeyword(string word) {
-            return this.operatorKeywordHashtable.containsKey((object) word);
+            return this.operatorKeywordHashtable.containsKey(word);
         }
 
     }

@@ -68,7 +68,7 @@ namespace de.melsavan.pleditor.ui.material
 			return list;
 		}
 
-		[LineNumberTable((ushort)43)]
+		[LineNumberTable(43)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DefaultCSVReaderProvider()
 		{

@@ -102,10 +102,10 @@ namespace de.melsavan.pleditor.ui.settings
 			// This must run before initWidgetElements, because setting the table model at once
 			// queries getRowCount and getValueAt, which read colorMap and keyArrays.
 			this.reloadColors();
-			((Dialog)this).setModal(true);
-			((Dialog)this).setResizable(false);
+            this.setModal(true);
+            this.setResizable(false);
 			this.initWidgetElements();
-			((Window)this).pack();
+            this.pack();
 			// The size is read after pack, so centring uses the laid-out size. For example, with a
 			// caller at x=100 and 800 wide and a dialog 300 wide, x = 100 + 400 - 150 = 350.
 			// Width/2 is integer division, so a 301-wide dialog still subtracts 150.
@@ -115,8 +115,8 @@ namespace de.melsavan.pleditor.ui.settings
 			Point locationOnScreen = component.getLocationOnScreen();
 			Dimension size = component.getSize();
 			Point point = new Point();
-			point.setLocation(locationOnScreen.getX() + size.getWidth() / 2.0 - (double)(width / 2), locationOnScreen.getY() + size.getHeight() / 2.0 - (double)(height / 2));
-			((Window)this).setLocation(point);
+			point.setLocation(locationOnScreen.getX() + size.getWidth() / 2.0 - width / 2, locationOnScreen.getY() + size.getHeight() / 2.0 - height / 2);
+            this.setLocation(point);
 		}
 
 		private void reloadColors()
@@ -139,7 +139,7 @@ namespace de.melsavan.pleditor.ui.settings
 
 		private void initWidgetElements()
 		{
-			((Dialog)this).setTitle("Einstellung");
+            this.setTitle("Einstellung");
 			base.setLayout(new GridBagLayout());
 			GridBagConstraints gridBagConstraints = new GridBagConstraints();
 			gridBagConstraints.insets.left = 10;
@@ -150,7 +150,7 @@ namespace de.melsavan.pleditor.ui.settings
 			gridBagConstraints.gridy = 1;
 			gridBagConstraints.fill = GridBagConstraints.HORIZONTAL;
 			JLabel c = new JLabel("Farbprofil");
-			((Container)this).add(c, gridBagConstraints);
+            this.add(c, gridBagConstraints);
 			gridBagConstraints.gridy++;
 			gridBagConstraints.weightx = 1.0;
 			gridBagConstraints.weighty = 1.0;
@@ -158,15 +158,15 @@ namespace de.melsavan.pleditor.ui.settings
 			gridBagConstraints.fill = GridBagConstraints.BOTH;
 			this.table = new JTable();
 			this.table.setModel(this);
-			((Component)this.table).addMouseListener(this);
+            table.addMouseListener(this);
 			// 0 is ListSelectionModel.SINGLE_SELECTION.
 			this.table.setSelectionMode(0);
 			this.table.getSelectionModel().addListSelectionListener(new EditorSettingSelectionListener(this));
 			// Without a header, getColumnName is never displayed.
 			this.table.setTableHeader(null);
 			JScrollPane component = new JScrollPane(this.table);
-			((JComponent)component.getViewport()).setPreferredSize(((JComponent)this.table).getPreferredSize());
-			((Container)this).add(component, gridBagConstraints);
+            component.getViewport().setPreferredSize(table.getPreferredSize());
+            this.add(component, gridBagConstraints);
 			gridBagConstraints.gridx++;
 			gridBagConstraints.insets.right = 10;
 			gridBagConstraints.weightx = 0.0;
@@ -174,8 +174,8 @@ namespace de.melsavan.pleditor.ui.settings
 			gridBagConstraints.anchor = GridBagConstraints.NORTH;
 			gridBagConstraints.fill = GridBagConstraints.NONE;
 			JButton button = this.getEditButton();
-			((AbstractButton)button).addActionListener(new EditorSettingEditListener(this));
-			((Container)this).add(button, gridBagConstraints);
+            button.addActionListener(new EditorSettingEditListener(this));
+            this.add(button, gridBagConstraints);
 			gridBagConstraints.gridx = 1;
 			gridBagConstraints.gridy++;
 			JPanel c2 = new JPanel(new GridBagLayout());
@@ -187,23 +187,23 @@ namespace de.melsavan.pleditor.ui.settings
 			JLabel component2 = new JLabel("Einrückung");
 			c2.add(component2, gridBagConstraints2);
 			JTextField textField = new JTextField();
-			((JTextComponent)textField).setText(new StringBuffer().append("").append(SettingsProvider.getInstance().getIndentSpaces()).toString());
+            textField.setText(new StringBuffer().append("").append(SettingsProvider.getInstance().getIndentSpaces()).toString());
 			gridBagConstraints2.gridx++;
 			gridBagConstraints2.weightx = 3.0;
 			c2.add(textField, gridBagConstraints2);
 			gridBagConstraints.fill = GridBagConstraints.HORIZONTAL;
-			((Container)this).add(c2, gridBagConstraints);
+            this.add(c2, gridBagConstraints);
 			gridBagConstraints.gridx = 1;
 			gridBagConstraints.gridy++;
 			JCheckBox jCheckBox = new JCheckBox("Zusatzinformationen zu Elementen anzeigen");
-			((AbstractButton)jCheckBox).setSelected(SettingsProvider.getInstance().isSymbolTooltipEnable());
-			((Container)this).add(jCheckBox, gridBagConstraints);
+            jCheckBox.setSelected(SettingsProvider.getInstance().isSymbolTooltipEnable());
+            this.add(jCheckBox, gridBagConstraints);
 			JPanel c3 = new JPanel(new FlowLayout());
 			this.okButton = new JButton("Anwenden");
 			c3.add(this.okButton);
-			((AbstractButton)this.okButton).addActionListener(new EditorSettingApplyListener(this, textField, jCheckBox));
+            okButton.addActionListener(new EditorSettingApplyListener(this, textField, jCheckBox));
 			this.cancelButton = new JButton("Abbrechen");
-			((AbstractButton)this.cancelButton).addActionListener(new EditorSettingCancelListener(this));
+            cancelButton.addActionListener(new EditorSettingCancelListener(this));
 			c3.add(this.cancelButton);
 			gridBagConstraints.gridx = 1;
 			gridBagConstraints.gridy++;
@@ -212,13 +212,13 @@ namespace de.melsavan.pleditor.ui.settings
 			// The button row has no right inset so that it sits against the reset button, and the
 			// next cell restores 10.
 			gridBagConstraints.insets.right = 0;
-			((Container)this).add(c3, gridBagConstraints);
+            this.add(c3, gridBagConstraints);
 			gridBagConstraints.gridx++;
 			gridBagConstraints.insets.right = 10;
 			gridBagConstraints.anchor = GridBagConstraints.WEST;
 			this.restorebutton = new JButton("Zurücksetzen");
-			((AbstractButton)this.restorebutton).addActionListener(new EditorSettingRestoreListener(this, textField, jCheckBox));
-			((Container)this).add(this.restorebutton, gridBagConstraints);
+            restorebutton.addActionListener(new EditorSettingRestoreListener(this, textField, jCheckBox));
+            this.add(this.restorebutton, gridBagConstraints);
 		}
 
 		/// <summary>
@@ -232,7 +232,7 @@ namespace de.melsavan.pleditor.ui.settings
 				this.rectangle = new CustomRectangleIcon();
 				this.rectangle.setDimension(new Dimension(40, 10));
 				this.editButton = new JButton(this.rectangle);
-				((AbstractButton)this.editButton).setEnabled(false);
+                editButton.setEnabled(false);
 			}
 			return this.editButton;
 		}
@@ -242,7 +242,7 @@ namespace de.melsavan.pleditor.ui.settings
 			return this.rectangle;
 		}
 
-		public EditorSetting(JDialog parent) : base((Dialog)parent)
+		public EditorSetting(JDialog parent) : base(parent)
 		{
 			this.settingChanged = false;
 			this.init(parent);
@@ -320,7 +320,7 @@ namespace de.melsavan.pleditor.ui.settings
 
 		public virtual void mousePressed(MouseEvent e)
 		{
-			JTable jTable = (JTable)((EventObject)e).getSource();
+			JTable jTable = (JTable)e.getSource();
 			Point point = e.getPoint();
 			int num = jTable.rowAtPoint(point);
 			if (e.getClickCount() == 2)
@@ -335,7 +335,7 @@ namespace de.melsavan.pleditor.ui.settings
 					color = color2;
 				}
 				this.getRectangle().setColor(color);
-				((AbstractButton)this.getEditButton()).setEnabled(true);
+                this.getEditButton().setEnabled(true);
 				this.getEditButton().repaint();
 				// The model registers no listeners and fires no events, so the table only updates
 				// through this explicit repaint.

@@ -59,7 +59,7 @@ namespace de.melsavan.pleditor.ui.structureditor
             Class resourceClass;
             // The class object is looked up on first use and cached in rendererClass. Later blocks
             // find it set and skip the lookup.
-            if ((object)(resourceClass = rendererClass) == null)
+            if ((resourceClass = rendererClass) == null)
             {
                 try
                 {
@@ -74,7 +74,7 @@ namespace de.melsavan.pleditor.ui.structureditor
                 rendererClass = resourceClass;
             }
             TOPIC_ICON = new ImageIcon(resourceClass.getResource(("/de/melsavan/pleditor/generator/images/themenbereich.gif")));
-            if ((object)(resourceClass = rendererClass) == null)
+            if ((resourceClass = rendererClass) == null)
             {
                 try
                 {
@@ -87,7 +87,7 @@ namespace de.melsavan.pleditor.ui.structureditor
                 rendererClass = resourceClass;
             }
             TOPICFIELD_ICON = new ImageIcon(resourceClass.getResource(("/de/melsavan/pleditor/generator/images/subthemenbereich.gif")));
-            if ((object)(resourceClass = rendererClass) == null)
+            if ((resourceClass = rendererClass) == null)
             {
                 try
                 {
@@ -100,7 +100,7 @@ namespace de.melsavan.pleditor.ui.structureditor
                 rendererClass = resourceClass;
             }
             FEATURE_ICON = new ImageIcon(resourceClass.getResource(("/de/melsavan/pleditor/generator/images/tbfeld.gif")));
-            if ((object)(resourceClass = rendererClass) == null)
+            if ((resourceClass = rendererClass) == null)
             {
                 try
                 {
@@ -113,7 +113,7 @@ namespace de.melsavan.pleditor.ui.structureditor
                 rendererClass = resourceClass;
             }
             PLVAR_ICON = new ImageIcon(resourceClass.getResource(("/de/melsavan/pleditor/generator/images/plvar.gif")));
-            if ((object)(resourceClass = rendererClass) == null)
+            if ((resourceClass = rendererClass) == null)
             {
                 try
                 {
@@ -126,7 +126,7 @@ namespace de.melsavan.pleditor.ui.structureditor
                 rendererClass = resourceClass;
             }
             LOKALVAR_ICON = new ImageIcon(resourceClass.getResource(("/de/melsavan/pleditor/generator/images/lokalvar.gif")));
-            if ((object)(resourceClass = rendererClass) == null)
+            if ((resourceClass = rendererClass) == null)
             {
                 try
                 {
@@ -208,9 +208,9 @@ namespace de.melsavan.pleditor.ui.structureditor
         /// </summary>
         internal static CallerID GetCallerId()
         {
-            if ((object)TreeColorRenderer.callerId == null)
+            if (callerId == null)
             {
-                TreeColorRenderer.callerId = (CallerID)new TreeColorRenderer.RendererCallerId();
+                TreeColorRenderer.callerId = new TreeColorRenderer.RendererCallerId();
             }
 
             return TreeColorRenderer.callerId;
@@ -218,7 +218,7 @@ namespace de.melsavan.pleditor.ui.structureditor
 
         [HideFromJava]
         protected TreeColorRenderer(SerializationInfo info, StreamingContext context)
-            : base((SerializationInfo)info, (StreamingContext)context)
+            : base(info, context)
         {
         }
 

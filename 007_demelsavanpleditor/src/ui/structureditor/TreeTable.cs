@@ -10,7 +10,7 @@ namespace de.melsavan.pleditor.ui.structureditor
 	{
 		protected internal static global::javax.swing.border.Border focusBorder;
 		protected internal global::de.melsavan.pleditor.ui.structureditor.TreeTable.TreeTableCellRenderer tableRenderer;
-		private const long serialVersionUID = unchecked((long)(-5029984201048159947L));
+		private const long serialVersionUID = unchecked(-5029984201048159947L);
 		internal static global::java.lang.Class class_TreeTableModel;
 		private static global::ikvm.@internal.CallerID callerID;
 		private global::java.awt.Color treeBackground;
@@ -18,13 +18,13 @@ namespace de.melsavan.pleditor.ui.structureditor
 		static TreeTable()
 		{
 			// Taken from the look and feel once, when the class loads.
-			focusBorder = global::javax.swing.UIManager.getBorder((object)"Table.focusCellHighlightBorder");
+			focusBorder = global::javax.swing.UIManager.getBorder("Table.focusCellHighlightBorder");
 		}
 		
 		public virtual void setModel(global::de.melsavan.pleditor.ui.structureditor.TreeTableModel model)
 		{
 			this.tableRenderer.setModel(model);
-			base.setModel((global::javax.swing.table.TableModel)new global::de.melsavan.pleditor.ui.structureditor.TreeTableModelAdapter(model, this.tableRenderer.getTree()));
+			base.setModel(new global::de.melsavan.pleditor.ui.structureditor.TreeTableModelAdapter(model, this.tableRenderer.getTree()));
 		}
 		
 		private void expandRoot()
@@ -51,7 +51,7 @@ namespace de.melsavan.pleditor.ui.structureditor
 			int column = this.columnAtPoint(e.getPoint());
 			// Only events on the tree column reach the tree; it is found by comparing the column
 			// class with TreeTableModel by identity.
-			if ((object)this.getColumnClass(column) == (object)TreeTable.getTreeTableModelClass(TreeTable.getCallerID()))
+			if (this.getColumnClass(column) == TreeTable.getTreeTableModelClass(TreeTable.getCallerID()))
 			{
 				int row = this.rowAtPoint(e.getPoint());
 				if (row >= 0)
@@ -74,7 +74,7 @@ namespace de.melsavan.pleditor.ui.structureditor
 						}
 					}
 					global::javax.swing.JTree tree = this.getTree();
-					tree.dispatchEvent(new global::java.awt.@event.MouseEvent((global::java.awt.Component)this.getTree(), e.getID(), e.getWhen(), e.getModifiers(), e.getX() + dx, e.getY() + dy, e.getClickCount(), e.isPopupTrigger()));
+					tree.dispatchEvent(new global::java.awt.@event.MouseEvent(this.getTree(), e.getID(), e.getWhen(), e.getModifiers(), e.getX() + dx, e.getY() + dy, e.getClickCount(), e.isPopupTrigger()));
 				}
 			}
 		}
@@ -107,11 +107,11 @@ namespace de.melsavan.pleditor.ui.structureditor
 			// The renderer must exist before setModel, which passes the model to its tree.
 			this.tableRenderer = new global::de.melsavan.pleditor.ui.structureditor.TreeTable.TreeTableCellRenderer(this, this);
 			this.setModel(model);
-			this.tableRenderer.getTree().setSelectionModel((global::javax.swing.tree.TreeSelectionModel)new TreeTableSelectionModel(this));
+			this.tableRenderer.getTree().setSelectionModel(new TreeTableSelectionModel(this));
 			// The tree renderer is used for every column whose class is TreeTableModel.
-			this.setDefaultRenderer(TreeTable.getTreeTableModelClass(TreeTable.getCallerID()), (global::javax.swing.table.TableCellRenderer)this.tableRenderer);
+			this.setDefaultRenderer(TreeTable.getTreeTableModelClass(TreeTable.getCallerID()), tableRenderer);
 			// Listens to its own mouse events so they can be forwarded to the tree.
-			this.addMouseListener((global::java.awt.@event.MouseListener)this);
+			this.addMouseListener(this);
 		}
 		
 		public virtual void setTreeCellRenderer(global::javax.swing.tree.TreeCellRenderer renderer)
@@ -173,7 +173,7 @@ namespace de.melsavan.pleditor.ui.structureditor
 			global::java.lang.Class class_TreeTableModel = TreeTable.getTreeTableModelClass(TreeTable.getCallerID());
 			// The tree column is never reported as being edited; other columns report the real
 			// editing row.
-			return ((object)columnClass != (object)class_TreeTableModel) ? this.editingRow : -1;
+			return (columnClass != class_TreeTableModel) ? this.editingRow : -1;
 		}
 		
 		public virtual void mouseClicked(global::java.awt.@event.MouseEvent e)
@@ -220,11 +220,11 @@ namespace de.melsavan.pleditor.ui.structureditor
 		[Serializable()]
 		internal class DefaultTreeTableModel : global::javax.swing.tree.DefaultTreeModel, global::de.melsavan.pleditor.ui.structureditor.TreeTableModel, global::javax.swing.tree.TreeModel
 		{
-			private const long serialVersionUID = unchecked((long)(-9116870341824229114L));
+			private const long serialVersionUID = unchecked(-9116870341824229114L);
 			private static global::ikvm.@internal.CallerID callerID;
 			
 			public DefaultTreeTableModel()
-				: base((global::javax.swing.tree.TreeNode)null)
+				: base(null)
 			{
 			}
 			
@@ -294,7 +294,7 @@ namespace de.melsavan.pleditor.ui.structureditor
 			private global::de.melsavan.pleditor.ui.structureditor.TreeTable treeTable;
 			private global::javax.swing.JTree tree;
 			private int rowHeight;
-			private const long serialVersionUID = unchecked((long)(4420510748504659591L));
+			private const long serialVersionUID = unchecked(4420510748504659591L);
 			internal global::de.melsavan.pleditor.ui.structureditor.TreeTable owner;
 			
 			public TreeTableCellRenderer(global::de.melsavan.pleditor.ui.structureditor.TreeTable renderer, global::de.melsavan.pleditor.ui.structureditor.TreeTable model)
@@ -306,8 +306,8 @@ namespace de.melsavan.pleditor.ui.structureditor
 				// Only a starting value; getTableCellRendererComponent sets it again for each row.
 				this.rowHeight = model.getRowHeight();
 				this.setOpaque(false);
-				this.setLayout((global::java.awt.LayoutManager)this);
-				this.@add((global::java.awt.Component)this.tree);
+				this.setLayout(this);
+				this.@add(tree);
 			}
 			
 			public virtual global::javax.swing.JTree getTree()
@@ -317,7 +317,7 @@ namespace de.melsavan.pleditor.ui.structureditor
 			
 			public virtual void setModel(global::javax.swing.tree.TreeModel treemodel)
 			{
-				this.tree.setModel((global::javax.swing.tree.TreeModel)treemodel);
+				this.tree.setModel(treemodel);
 			}
 			
 			public TreeTableCellRenderer(global::de.melsavan.pleditor.ui.structureditor.TreeTable treeTable, TreeTable model, global::javax.swing.tree.TreeModel treeTab)
@@ -348,7 +348,7 @@ namespace de.melsavan.pleditor.ui.structureditor
 				{
 					// Drawn after translating back, so the border sits in cell coordinates, and it
 					// leaves out the intercell spacing.
-					global::de.melsavan.pleditor.ui.structureditor.TreeTable.focusBorder.paintBorder((global::java.awt.Component)this.tree, g, 0, 0, this.getWidth(), this.rowHeight - this.treeTable.getIntercellSpacing().height);
+					global::de.melsavan.pleditor.ui.structureditor.TreeTable.focusBorder.paintBorder(tree, g, 0, 0, this.getWidth(), this.rowHeight - this.treeTable.getIntercellSpacing().height);
 				}
 			}
 			
@@ -360,7 +360,7 @@ namespace de.melsavan.pleditor.ui.structureditor
 				// Tree rows are twice the table row height; paint shows only their middle half in
 				// each cell.
 				this.tree.setRowHeight(this.rowHeight * 2);
-				((global::javax.swing.JComponent)this.tree).setBackground(isSelected ? table.getSelectionBackground() : table.getBackground());
+                tree.setBackground(isSelected ? table.getSelectionBackground() : table.getBackground());
 				return this;
 			}
 			
@@ -374,7 +374,7 @@ namespace de.melsavan.pleditor.ui.structureditor
 			/// </summary>
 			public virtual void layoutContainer(global::java.awt.Container container)
 			{
-				((global::java.awt.Component)this.tree).setBounds(0, this.rowHeight, container.getWidth(), container.getHeight());
+                tree.setBounds(0, this.rowHeight, container.getWidth(), container.getHeight());
 			}
 			
 			public virtual void addLayoutComponent(string str, global::java.awt.Component com)

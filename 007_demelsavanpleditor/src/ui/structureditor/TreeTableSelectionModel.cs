@@ -31,7 +31,7 @@ namespace de.melsavan.pleditor.ui.structureditor
             treeTable = table;
             // The inherited list selection model becomes the table's selection model, so both read
             // and write one shared selection.
-            table.setSelectionModel((ListSelectionModel)listSelectionModel);
+            table.setSelectionModel(listSelectionModel);
         }
 
         [HideFromJava]

@@ -18,14 +18,14 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 		
 		public override void visitFieldAccess(de.melsavan.pleditor.generator.meta.MetaFieldAccess element) 
 		{
-			this.accessedVariables.add((object)element.accessedField().value());
+			this.accessedVariables.add(element.accessedField().value());
 		}
 		
 		public override void visitArrayAccess(de.melsavan.pleditor.generator.meta.MetaArrayAccess element) 
 		{
 			// Index expressions are resolved before the array name is recorded.
 			global::de.melsavan.pleditor.generator.codegen.analysis.ReferencedFieldsResolver.Resolver.visitElementsOf(this.resolver, element.indices());
-			this.accessedVariables.add((object)element.accessedArray().value());
+			this.accessedVariables.add(element.accessedArray().value());
 		}
 	}
 }

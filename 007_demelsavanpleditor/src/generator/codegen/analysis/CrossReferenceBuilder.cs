@@ -79,7 +79,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 			// "n.x"; an empty one resolves in the current namespace.
 			if (String.instancehelper_length(nss) > 0)
 			{
-				nss = new StringBuffer(String.valueOf((object) nsHelper.@namespace())).append(".").append(nss).toString();
+				nss = new StringBuffer(String.valueOf(nsHelper.@namespace())).append(".").append(nss).toString();
 			}
 			else
 			{
@@ -174,11 +174,11 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 		{
 			// Each Themenbereich resolves in its own scope, looked up by name; the global scope is
 			// restored afterwards.
-			this.currentScope = (Scope) this.tbScopes.get((object) thema.getName());
+			this.currentScope = (Scope) this.tbScopes.get(thema.getName());
 			if (!assertionsDisabled && this.currentScope == null)
 			{
 				string message = new StringBuffer("Kein Scope fuer Themenbereich ").append(thema.getName()).toString();
-				throw new AssertionError((object) message);
+				throw new AssertionError(message);
 			}
 			base.visitThemenbereich(thema);
 			this.currentScope = this.globalScope;
@@ -191,15 +191,15 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 			MetaCustomPruefung pr = (MetaCustomPruefung) pruefung;
 			if (pr.getFehlerTextKurzProgram() != null)
 			{
-				pr.getFehlerTextKurzProgram().accept((MetaElementVisitor) this);
+				pr.getFehlerTextKurzProgram().accept(this);
 			}
 			if (pr.getFehlerTextLangProgram() != null)
 			{
-				pr.getFehlerTextLangProgram().accept((MetaElementVisitor) this);
+				pr.getFehlerTextLangProgram().accept(this);
 			}
 			if (pr.getKorrekturhinweisProgram() != null)
 			{
-				pr.getKorrekturhinweisProgram().accept((MetaElementVisitor) this);
+				pr.getKorrekturhinweisProgram().accept(this);
 			}
 			base.visitPLPruefung(pruefung);
 		}
@@ -210,19 +210,19 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 		/// </summary>
 		public override void  visitHierarchicalForEachLoop(MetaHierarchicalForEachLoop loop)
 		{
-			loop.value().accept((MetaElementVisitor) this);
+			loop.value().accept(this);
 			this.splitter.splitSymbolReference(loop.value());
 			string nss;
 			if (String.instancehelper_length(this.splitter.@namespace()) > 0)
 			{
-				nss = new StringBuffer(String.valueOf((object) this.splitter.@namespace())).append(".").append(this.splitter.id().value()).toString();
+				nss = new StringBuffer(String.valueOf(this.splitter.@namespace())).append(".").append(this.splitter.id().value()).toString();
 			}
 			else
 			{
 				nss = this.splitter.id().value();
 			}
 			this.nsHelper.enterSubNamespace(nss);
-			loop.loopBody().accept((MetaElementVisitor) this);
+			loop.loopBody().accept(this);
 			this.nsHelper.leaveSubNamespace();
 		}
 		
@@ -358,7 +358,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 			while (i.hasNext())
 			{
 				MetaTestingOperator mto = (MetaTestingOperator) i.next();
-				mto.secondOperand().accept((MetaElementVisitor) this);
+				mto.secondOperand().accept(this);
 			}
 			// Selected fields and first operands resolve under the material name only, starting
 			// from the fresh helper rather than the enclosing namespace.
@@ -374,7 +374,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 			while (i.hasNext())
 			{
 				MetaTestingOperator mto = (MetaTestingOperator) i.next();
-				mto.firstOperand().accept((MetaElementVisitor) this);
+				mto.firstOperand().accept(this);
 			}
 			this.nsHelper.leaveSubNamespace();
 			this.nsHelper = outerNamespaceHelper;
@@ -383,7 +383,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 		public override void  visitArrayAccess(MetaArrayAccess array)
 		{
 			createCrossReference(array, array.accessedArray(), "", false);
-			array.accessedArray().accept((MetaElementVisitor) this);
+			array.accessedArray().accept(this);
 			// Each index resolves in a fresh namespace, except an index wrapping a with-operator,
 			// which resolves inside the array's sub-namespace of the enclosing one.
 			for (int i = 0; i < array.numberOfIndices(); i++)
@@ -398,7 +398,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 						this.nsHelper = outerNamespaceHelper;
 						this.nsHelper.enterSubNamespace(array.accessedArray().value());
 					}
-					f.accept((MetaElementVisitor) this);
+					f.accept(this);
 					if (f.adaptedObject() is MetaWithOperator)
 					{
 						this.nsHelper.leaveSubNamespace();
@@ -515,12 +515,12 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 			
 			public override void  visitArrayAccess(MetaArrayAccess array)
 			{
-				array.accessedArray().accept((MetaElementVisitor) this);
+				array.accessedArray().accept(this);
 			}
 			
 			public override void  visitFieldAccess(MetaFieldAccess fAcc)
 			{
-				fAcc.accessedField().accept((MetaElementVisitor) this);
+				fAcc.accessedField().accept(this);
 			}
 			
 			internal static CallerID callerID()

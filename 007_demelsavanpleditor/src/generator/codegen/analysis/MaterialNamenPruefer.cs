@@ -17,12 +17,12 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 		{
 			if (!global::de.melsavan.pleditor.generator.codegen.analysis.MaterialNamenPruefer.assertionsDisabled)
 			{
-				if ((object)plausibilisierung == null)
+				if (plausibilisierung == null)
 				{
 					throw new global::java.lang.AssertionError();
 				}
 			}
-			plausibilisierung.accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			plausibilisierung.accept(this);
 			// Runs only after the whole traversal, so all duplicates are reported together instead
 			// of stopping at the first.
 			this.errorCheck();
@@ -31,7 +31,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 		private void errorCheck() 
 		{
 			global::java.util.LinkedList errors = new global::java.util.LinkedList();
-			((global::java.util.List)errors).addAll((global::java.util.Collection)this.createErrorMessages("Die Materialbeschreibung wurde mehrfach deklariert.", this.matNames));
+			((global::java.util.List)errors).addAll(this.createErrorMessages("Die Materialbeschreibung wurde mehrfach deklariert.", this.matNames));
 			// Throws one exception carrying every error message; if there are no duplicates,
 			// nothing happens.
 			if (((global::java.util.List)errors).size() > 0)
@@ -54,18 +54,18 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 		{
 			object list;
 			global::System.Int32 i;
-			if (map.containsKey((object)element.getName()))
+			if (map.containsKey(element.getName()))
 			{
-				list = (global::java.util.List)map.get((object)element.getName());
+				list = (global::java.util.List)map.get(element.getName());
 				i = 1;
 			}
 			else
 			{
 				list = new global::java.util.LinkedList();
-				map.put((object)element.getName(), list);
+				map.put(element.getName(), list);
 				i = 0;
 			}
-			((global::java.util.List)list).add((object)new de.melsavan.pleditor.generator.common.DefaultMessageContext(new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)element.getMetaObjectContext().getObjectPakage())).append(".").append(element.getName()).toString()));
+			((global::java.util.List)list).add(new de.melsavan.pleditor.generator.common.DefaultMessageContext(new global::java.lang.StringBuffer(global::java.lang.String.valueOf(element.getMetaObjectContext().getObjectPakage())).append(".").append(element.getName()).toString()));
 			return i != 0;
 		}
 		
@@ -81,14 +81,14 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 			for (global::java.util.Iterator it = namesMap.keySet().iterator(); it.hasNext(); )
 			{
 				string key = (string)it.next();
-				global::java.util.List nameList = (global::java.util.List)namesMap.get((object)key);
+				global::java.util.List nameList = (global::java.util.List)namesMap.get(key);
 				// A name declared twice yields two messages, one per declaration. Names seen once
 				// produce nothing. The order follows the Hashtable and is unspecified.
 				if (nameList.size() > 1)
 				{
 					for (global::java.util.Iterator iter = nameList.iterator(); iter.hasNext(); )
 					{
-						((global::java.util.List)messages).add((object)this.createErrorMessage(msg, (de.melsavan.pleditor.generator.common.MessageContextInterface)iter.next()));
+						((global::java.util.List)messages).add(this.createErrorMessage(msg, (de.melsavan.pleditor.generator.common.MessageContextInterface)iter.next()));
 					}
 				}
 			}
@@ -97,7 +97,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 		
 		public override void visitPLMaterial(de.melsavan.pleditor.generator.meta.generated.MetaPLMaterial element) 
 		{
-			this.addElement(this.matNames, (de.melsavan.pleditor.generator.meta.generated.MetaMelsavanObjekt)element);
+			this.addElement(this.matNames, element);
 		}
 		
 		public override void visitPlausibilisierung(de.melsavan.pleditor.generator.meta.generated.MetaPlausibilisierung element) 

@@ -111,12 +111,12 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 			public override void visitArrayAccess(de.melsavan.pleditor.generator.meta.MetaArrayAccess arrayAccess) 
 			{
 				// Only the array name counts as a segment; the index expressions are ignored here.
-				arrayAccess.accessedArray().accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				arrayAccess.accessedArray().accept(this);
 			}
 			
 			public override void visitFieldAccess(de.melsavan.pleditor.generator.meta.MetaFieldAccess fieldAccess) 
 			{
-				fieldAccess.accessedField().accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				fieldAccess.accessedField().accept(this);
 			}
 		}
 		
@@ -137,7 +137,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 			this.bekannteSchluessel = new global::java.util.HashSet();
 			this.pruefschluessel = new global::java.util.Vector();
 			this.nsHelper = new de.melsavan.pleditor.generator.codegen.support.NamespaceHelper();
-			plAblauf.accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			plAblauf.accept(this);
 			return (string[])this.pruefschluessel.toArray(new string[0]);
 		}
 		
@@ -149,14 +149,14 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 			string ns;
 			if (this.splitter.structureEntered())
 			{
-				ns = new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)this.splitter.@namespace())).append(".").append(this.splitter.id().value()).toString();
+				ns = new global::java.lang.StringBuffer(global::java.lang.String.valueOf(this.splitter.@namespace())).append(".").append(this.splitter.id().value()).toString();
 			}
 			else
 			{
 				ns = this.splitter.id().value();
 			}
 			this.nsHelper.enterSubNamespace(ns);
-			hForEach.loopBody().accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			hForEach.loopBody().accept(this);
 			// Must balance the enter above, or keys built after the loop would keep this prefix.
 			this.nsHelper.leaveSubNamespace();
 		}
@@ -199,7 +199,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 				if (metaAblauf == null)
 				{
 					string message = "Aufgerufener Ablauf nicht eingetragen";
-					throw new global::java.lang.AssertionError((object)message);
+					throw new global::java.lang.AssertionError(message);
 				}
 			}
 			this.splitter.splitSymbolReference(element.function());
@@ -211,7 +211,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 				this.nsHelper.enterSubNamespace(this.splitter.@namespace());
 			}
 			// With assertions off, a missing referenced flow surfaces here as a null dereference.
-			metaAblauf.getMetaSpezifikation().accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			metaAblauf.getMetaSpezifikation().accept(this);
 			if (enteredNS)
 			{
 				this.nsHelper.leaveSubNamespace();
@@ -226,7 +226,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 				if (metaPruefung == null)
 				{
 					string message = "Aufgerufene Pruefung nicht eingetragen";
-					throw new global::java.lang.AssertionError((object)message);
+					throw new global::java.lang.AssertionError(message);
 				}
 			}
 			if (metaPruefung.sizeOfHauptBezugsfeld() > 0)
@@ -252,11 +252,11 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 					// for this key.
 					for (global::System.Int32 i = 0; i < hierarchies.Length; i++)
 					{
-						string keyword = new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)hierarchies[i])).append(suffix).append("#").append(metaPruefung.getPruefschluessel()).toString();
-						if (!this.bekannteSchluessel.contains((object)keyword))
+						string keyword = new global::java.lang.StringBuffer(global::java.lang.String.valueOf(hierarchies[i])).append(suffix).append("#").append(metaPruefung.getPruefschluessel()).toString();
+						if (!this.bekannteSchluessel.contains(keyword))
 						{
-							this.pruefschluessel.add((object)keyword);
-							this.bekannteSchluessel.add((object)keyword);
+							this.pruefschluessel.add(keyword);
+							this.bekannteSchluessel.add(keyword);
 						}
 					}
 				}
@@ -266,10 +266,10 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 				// A check with no reference fields gets a key with an empty field part, "#"
 				// followed by the check key.
 				string keyword = new global::java.lang.StringBuffer("#").append(metaPruefung.getPruefschluessel()).toString();
-				if (!this.bekannteSchluessel.contains((object)keyword))
+				if (!this.bekannteSchluessel.contains(keyword))
 				{
-					this.pruefschluessel.add((object)keyword);
-					this.bekannteSchluessel.add((object)keyword);
+					this.pruefschluessel.add(keyword);
+					this.bekannteSchluessel.add(keyword);
 				}
 			}
 		}
@@ -282,7 +282,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 				if (metaField == null)
 				{
 					string message = "Geprueftes Feld nicht eingetragen";
-					throw new global::java.lang.AssertionError((object)message);
+					throw new global::java.lang.AssertionError(message);
 				}
 			}
 			if (!global::de.melsavan.pleditor.generator.codegen.analysis.PruefschluesselErmittler.assertionsDisabled)
@@ -290,7 +290,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 				if (!(metaField.getKlasse() is de.melsavan.pleditor.generator.meta.generated.MetaMerkmal))
 				{
 					string message = "Feld ist kein Merkmal";
-					throw new global::java.lang.AssertionError((object)message);
+					throw new global::java.lang.AssertionError(message);
 				}
 			}
 			this.splitter.splitSymbolReference(element.field());
@@ -304,16 +304,16 @@ namespace de.melsavan.pleditor.generator.codegen.analysis
 			// "qualifier.field#merkmal". It is left again right away so later keys do not inherit
 			// it.
 			this.nsHelper.enterSubNamespace(metaField.getName());
-			string keyword = new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)this.nsHelper.prettyNamespace())).append("#").append(merkmal.getName()).toString();
+			string keyword = new global::java.lang.StringBuffer(global::java.lang.String.valueOf(this.nsHelper.prettyNamespace())).append("#").append(merkmal.getName()).toString();
 			this.nsHelper.leaveSubNamespace();
 			if (enteredNs)
 			{
 				this.nsHelper.leaveSubNamespace();
 			}
-			if (!this.bekannteSchluessel.contains((object)keyword))
+			if (!this.bekannteSchluessel.contains(keyword))
 			{
-				this.pruefschluessel.add((object)keyword);
-				this.bekannteSchluessel.add((object)keyword);
+				this.pruefschluessel.add(keyword);
+				this.bekannteSchluessel.add(keyword);
 			}
 		}
 	}

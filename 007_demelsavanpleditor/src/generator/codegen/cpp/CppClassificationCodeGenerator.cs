@@ -104,7 +104,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
             indentNewLine();
             Iterator c = b.getAuspraegungsComps().getAuspraegungen();
             while (c.hasNext())
-                ((MetaAuspraegung) c.next()).accept((MetaElementVisitor) this);
+                ((MetaAuspraegung) c.next()).accept(this);
         }
 
         [LineNumberTable(new byte[]
@@ -120,7 +120,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
             // original b still drives the loop over child codes below.
             var c = (MetaCustomAuspraegung) (object) b;
             createBeginClassificationCode();
-            c.getKodeSpezifikation().accept((MetaElementVisitor) this);
+            c.getKodeSpezifikation().accept(this);
             createEndClassificationCode(c.getName(), c.getHierachicalCode(),
                 c.getHierachicalValue());
             string d;
@@ -141,7 +141,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
             @out().print(");");
             indentNewLine();
             for (int i = 0; i < b.sizeOfAuspraegungen(); i++)
-                b.getFromAuspraegungen(i).accept((MetaElementVisitor) this);
+                b.getFromAuspraegungen(i).accept(this);
         }
 
         [LineNumberTable(new byte[]
@@ -178,11 +178,11 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
         public override void visitSequence(MetaSequence b)
         {
             @out().print("&SequenceRange(");
-            b.first().accept((MetaElementVisitor) this);
+            b.first().accept(this);
             @out().print(", ");
-            b.second().accept((MetaElementVisitor) this);
+            b.second().accept(this);
             @out().print(", ");
-            b.last().accept((MetaElementVisitor) this);
+            b.last().accept(this);
             @out().print(")");
         }
 
@@ -202,9 +202,9 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
         public override void visitInterval(MetaInterval b)
         {
             @out().print("&IntervalRange(");
-            b.first().accept((MetaElementVisitor) this);
+            b.first().accept(this);
             @out().print(", ");
-            b.last().accept((MetaElementVisitor) this);
+            b.last().accept(this);
             @out().print(", ");
             @out().print(
                 CppSettings.getRuntimeIntervalType(b.type()));
@@ -230,7 +230,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
             // unchanged.
             if (b.type() == 2)
                 @out().print("&NumberValue(");
-            b.operand().accept((MetaElementVisitor) this);
+            b.operand().accept(this);
             if (b.type() == 2)
             {
                 @out().print("->asReal()");
@@ -243,14 +243,14 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
         public override void visitSingleAssignment(
             MetaSingleAssignment b)
         {
-            b.rightValue().accept((MetaElementVisitor) this);
+            b.rightValue().accept(this);
         }
 
         [LineNumberTable(new byte[] { 160, 148, 110 })]
         public override void visitSingleValueRange(
             MetaSingleValueRange b)
         {
-            b.value().accept((MetaElementVisitor) this);
+            b.value().accept(this);
         }
 
         [LineNumberTable(new byte[] { 160, 156, 110 })]

@@ -24,7 +24,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp{
 		public virtual void  generate(MetaPlausibilisierung metaPlausibilisierung, global::java.io.Writer codeWriter)
 		{
 			// Without a text resource or class name suffix; the check still runs first.
-			generate(metaPlausibilisierung, codeWriter, null, ((System.String) null));
+			generate(metaPlausibilisierung, codeWriter, null, null);
 		}
 		
         public virtual void  generate(MetaPlausibilisierung metaPlausibilisierung, global::java.io.Writer codeWriter, TextResource textResource, System.String classNameSuffix)

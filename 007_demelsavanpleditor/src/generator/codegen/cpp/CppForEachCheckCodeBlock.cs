@@ -55,11 +55,11 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			CppProgramCodeGenerator.accessCreatePerIterationStatements(this.outer, metaForEachCheck, str1);
 			CppProgramCodeGenerator.accessIndentNewLine(this.outer);
 			global::java.io.PrintWriter printWriter = CppProgramCodeGenerator.accessOut(this.outer);
-			printWriter.print(new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)str)).append(".set(context, ").toString());
+			printWriter.print(new global::java.lang.StringBuffer(global::java.lang.String.valueOf(str)).append(".set(context, ").toString());
 			CppProgramCodeGenerator.accessSetValueAccess(this.outer, CppProgramCodeGenerator.accessGetValueStrategy(this.outer));
 			// The visitor prints the condition's C++ into the same writer, so this call must come
 			// right after the "set(context, " prefix and before the closing ");".
-			metaForEachCheck.condition().accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor)this.visitor);
+			metaForEachCheck.condition().accept(visitor);
 			CppProgramCodeGenerator.accessOut(this.outer).print(");");
 			CppProgramCodeGenerator.accessIndentNewLine(this.outer);
 			CppProgramCodeGenerator.accessOut(this.outer).print("if (");

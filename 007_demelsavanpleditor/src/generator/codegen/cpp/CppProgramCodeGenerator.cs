@@ -81,7 +81,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 
 		public virtual void generate(MetaProgram pProgram, Scope pScope, bool pErrorStatementAllowed)
 		{
-			this.generate(pProgram, pScope, pErrorStatementAllowed, (Short)null);
+			this.generate(pProgram, pScope, pErrorStatementAllowed, null);
 		}
 
 		public CppProgramCodeGenerator()
@@ -179,7 +179,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		private string @namespace()
 		{
 			StringBuffer stringBuffer = new StringBuffer("Kontext");
-			Iterator iterator = ((Vector)this.namespacePath).iterator();
+			Iterator iterator = namespacePath.iterator();
 			while (iterator.hasNext())
 			{
 				stringBuffer.append(".");

@@ -155,7 +155,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTable((ushort)48)]
+		[global::IKVM.Attributes.LineNumberTable(48)]
 		public CppSettings()
 		{
 		}

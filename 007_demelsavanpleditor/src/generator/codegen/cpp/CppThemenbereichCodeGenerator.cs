@@ -41,9 +41,9 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 				str2 = "PL_NULL";
 			}
 			Iterator iterator = b.getFelder();
-			while (((Iterator)iterator).hasNext())
+			while (iterator.hasNext())
 			{
-				MetaCustomTBFeld b1 = (MetaCustomTBFeld)((Iterator)iterator).next();
+				MetaCustomTBFeld b1 = (MetaCustomTBFeld)iterator.next();
 				indentNewLine();
 				@out.print(StringHelper.getEscapedName(b1.getName()));
 				@out.print(" = new ");
@@ -54,7 +54,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 					if (tbType == null)
 					{
 						// The error is recorded, and generation of this field continues.
-						error((MetaElement)b1, new StringBuffer().append("Ungueltiger Typ fuer das Merkmal des Felds ").append(b1.getName()).append(".").toString());
+						error(b1, new StringBuffer().append("Ungueltiger Typ fuer das Merkmal des Felds ").append(b1.getName()).append(".").toString());
 					}
 					if (b1.getListe())
 					{
@@ -79,7 +79,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 					@out.print("\", ");
 					@out.print(tbType);
 					@out.print(", ");
-					if (b2.getMaske() != null && ((String)b2.getMaske()).Length > 0)
+					if (b2.getMaske() != null && b2.getMaske().Length > 0)
 					{
 						@out.print("\"");
 						@out.print(StringHelper.getEscapedStringValue(b2.getMaske()));
@@ -197,9 +197,9 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 				@out.print(");");
 			}
 			iterator = b.getMaterialreferenzen();
-			while (((Iterator)iterator).hasNext())
+			while (iterator.hasNext())
 			{
-				MetaTBMaterialReferenz b4 = (MetaTBMaterialReferenz)((Iterator)iterator).next();
+				MetaTBMaterialReferenz b4 = (MetaTBMaterialReferenz)iterator.next();
 				MetaPLMaterial b5 = b4.getMaterialbeschreibung();
 				MetaCustomThemenbereich b6 = (MetaCustomThemenbereich)b5.getThemenbereich();
 				indentNewLine();
@@ -214,9 +214,9 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 				@out.print("\");");
 			}
 			iterator = b.getVariablen();
-			while (((Iterator)iterator).hasNext())
+			while (iterator.hasNext())
 			{
-				MetaPLVariable b7 = (MetaPLVariable)((Iterator)iterator).next();
+				MetaPLVariable b7 = (MetaPLVariable)iterator.next();
 				indentNewLine();
 				@out.print(StringHelper.getEscapedName(b7.getName()));
 				@out.print(" = new ");
@@ -233,7 +233,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 				{
 					// The dimension spec is trimmed before it is parsed. Sizes are emitted in the
 					// same count-then-sizes form as field dimensions.
-					int[] ints = Helper.parseDimensionSpec(((String)b7.getDimension()).Trim());
+					int[] ints = Helper.parseDimensionSpec(b7.getDimension().Trim());
 					@out.print(ints.Length);
 					for (int i = 0; i < ints.Length; i++)
 					{
@@ -251,9 +251,9 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 				@out.print(");");
 			}
 			iterator = b.getInitialisierungswerte();
-			while (((Iterator)iterator).hasNext())
+			while (iterator.hasNext())
 			{
-				MetaPLInitwert b8 = (MetaPLInitwert)((Iterator)iterator).next();
+				MetaPLInitwert b8 = (MetaPLInitwert)iterator.next();
 				indentNewLine();
 				@out.print(StringHelper.getEscapedName(b8.getName()));
 				@out.print(" = new ");
@@ -273,18 +273,18 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			defineMethod("", new StringBuffer().append("~").append(getTbClass(b)).toString(), "");
 			openBlock();
 			Iterator iterator = b.getVariablen();
-			while (((Iterator)iterator).hasNext())
+			while (iterator.hasNext())
 			{
-				MetaPLVariable b1 = (MetaPLVariable)((Iterator)iterator).next();
+				MetaPLVariable b1 = (MetaPLVariable)iterator.next();
 				indentNewLine();
 				@out.print("delete ");
 				@out.print(StringHelper.getEscapedName(b1.getName()));
 				@out.print(";");
 			}
 			iterator = b.getInitialisierungswerte();
-			while (((Iterator)iterator).hasNext())
+			while (iterator.hasNext())
 			{
-				MetaPLInitwert b2 = (MetaPLInitwert)((Iterator)iterator).next();
+				MetaPLInitwert b2 = (MetaPLInitwert)iterator.next();
 				indentNewLine();
 				@out.print("delete ");
 				@out.print(StringHelper.getEscapedName(b2.getName()));
@@ -299,7 +299,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		/// </summary>
 		private void createInitMethod(MetaThemenbereich b)
 		{
-			if (((MetaThemenbereich)b).sizeOfInitialisierungswerte() > 0)
+			if (b.sizeOfInitialisierungswerte() > 0)
 			{
 				indentNewLine();
 				indentNewLine();
@@ -309,18 +309,18 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 				@out.print("RuntimeContext*");
 				@out.print(" context");
 				Iterator iterator = b.getInitialisierungswerte();
-				while (((Iterator)iterator).hasNext())
+				while (iterator.hasNext())
 				{
-					MetaCustomInitwert b1 = (MetaCustomInitwert)((Iterator)iterator).next();
+					MetaCustomInitwert b1 = (MetaCustomInitwert)iterator.next();
 					@out.print(", Value* ");
 					@out.print(StringHelper.getEscapedName(b1.getName()));
 				}
 				@out.print(")");
 				openBlock();
 				iterator = b.getInitialisierungswerte();
-				while (((Iterator)iterator).hasNext())
+				while (iterator.hasNext())
 				{
-					MetaCustomInitwert b1 = (MetaCustomInitwert)((Iterator)iterator).next();
+					MetaCustomInitwert b1 = (MetaCustomInitwert)iterator.next();
 					indentNewLine();
 					@out.print("this->");
 					@out.print(StringHelper.getEscapedName(b1.getName()));
@@ -368,7 +368,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 		public virtual void generate(MetaThemenbereich b, Scope c)
 		{
 			scope = c;
-			((MetaThemenbereich)b).accept((MetaElementVisitor)this);
+            b.accept(this);
 			checkForErrors();
 			@out.flush();
 		}
@@ -449,7 +449,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			else
 			{
 				// The error is recorded, and the declaration is still printed with no type.
-				error((MetaElement)b, new StringBuffer().append("Das Feld ").append(b1.getName()).append(" hat eine ungueltige Feld-Klasse (").append((object)b.getKlasse()).append(")").toString());
+				error(b, new StringBuffer().append("Das Feld ").append(b1.getName()).append(" hat eine ungueltige Feld-Klasse (").append(b.getKlasse()).append(")").toString());
 			}
 			@out.print(str);
 			@out.print("* ");
@@ -459,7 +459,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 
 		public override void visitTBMaterialReferenz(MetaTBMaterialReferenz b)
 		{
-			MetaPLMaterial b1 = ((MetaTBMaterialReferenz)b).getMaterialbeschreibung();
+			MetaPLMaterial b1 = b.getMaterialbeschreibung();
 			MetaCustomThemenbereich b2 = (MetaCustomThemenbereich)b1.getThemenbereich();
 			indentNewLine();
 			@out.print(getTbClass(b2));
@@ -476,10 +476,10 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			String[] strings = null;
 			String[] strings1 = null;
 			int[][] ints = null;
-			if (((MetaCustomPruefung)b1).sizeOfHauptBezugsfeld() > 0)
+			if (b1.sizeOfHauptBezugsfeld() > 0)
 			{
-				Iterator iterator = ((MetaCustomPruefung)b1).getHauptBezugsfeld();
-				int i = ((MetaCustomPruefung)b1).sizeOfHauptBezugsfeld();
+				Iterator iterator = b1.getHauptBezugsfeld();
+				int i = b1.sizeOfHauptBezugsfeld();
 				strings1 = new String[i];
 				ints = new int[i][];
 				bool flag = true;
@@ -487,30 +487,30 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 				// The main reference field is a path of field names, one per loop pass, each
 				// resolved inside the namespace built from the segments before it. The loop stops
 				// at the first failed check because flag turns false.
-				for (int j = 0; flag && ((Iterator)iterator).hasNext(); )
+				for (int j = 0; flag && iterator.hasNext(); )
 				{
 					// j is incremented before the checks, so j == i marks the last path segment.
 					// For a path a.b, i is 2 and b is checked with j == 2.
 					j++;
-					MetaIdentifier b2 = new MetaIdentifier(((MetaMelsavanObjekt)((Iterator)iterator).next()).getName());
+					MetaIdentifier b2 = new MetaIdentifier(((MetaMelsavanObjekt)iterator.next()).getName());
 					if (!scope.isDefined(b2, namespaceHelper.@namespace()))
 					{
-						error((MetaElement)b1, new StringBuffer().append("Prüfung ").append(b1.getPruefschluessel()).append(": das spezifizierte Referenz-Feld '").append(namespaceHelper.prettyNamespacePlusSep()).append(b2.value()).append("' ist nicht definiert").toString());
+						error(b1, new StringBuffer().append("Prüfung ").append(b1.getPruefschluessel()).append(": das spezifizierte Referenz-Feld '").append(namespaceHelper.prettyNamespacePlusSep()).append(b2.value()).append("' ist nicht definiert").toString());
 						flag = false;
 					}
 					SymbolDescriptor symbolDescriptor = scope.symbolDescriptor(b2, namespaceHelper.@namespace());
 					// Only the last segment may carry an explicit index. If that segment is a
 					// list, an index is required.
-					if (flag && j == i && symbolDescriptor.isArray() && (((MetaCustomPruefung)b1).hauptbezugsfeldIndex() == null || ((MetaCustomPruefung)b1).hauptbezugsfeldIndex().Length == 0))
+					if (flag && j == i && symbolDescriptor.isArray() && (b1.hauptbezugsfeldIndex() == null || b1.hauptbezugsfeldIndex().Length == 0))
 					{
-						error((MetaElement)b1, new StringBuffer().append("Prüfung ").append(b1.getPruefschluessel()).append(": das spezifizierte Referenz-Listenfeld '").append(namespaceHelper.prettyNamespacePlusSep()).append(b2.value()).append("' wurde kein Index angegeben.").toString());
+						error(b1, new StringBuffer().append("Prüfung ").append(b1.getPruefschluessel()).append(": das spezifizierte Referenz-Listenfeld '").append(namespaceHelper.prettyNamespacePlusSep()).append(b2.value()).append("' wurde kein Index angegeben.").toString());
 						flag = false;
 					}
-					if (flag && j == i && symbolDescriptor.isArray() && ((MetaCustomPruefung)b1).hauptbezugsfeldIndex() != null)
+					if (flag && j == i && symbolDescriptor.isArray() && b1.hauptbezugsfeldIndex() != null)
 					{
-						if (((MetaCustomPruefung)b1).hauptbezugsfeldIndex().Length != symbolDescriptor.dimensions())
+						if (b1.hauptbezugsfeldIndex().Length != symbolDescriptor.dimensions())
 						{
-							error((MetaElement)b1, new StringBuffer().append("Prüfung ").append(b1.getPruefschluessel()).append(": das spezifizierte Referenz-Listenfeld '").append(namespaceHelper.prettyNamespacePlusSep()).append(b2.value()).append("' hat nicht die richtige Dimension ").append(symbolDescriptor.dimensions()).append(".").toString());
+							error(b1, new StringBuffer().append("Prüfung ").append(b1.getPruefschluessel()).append(": das spezifizierte Referenz-Listenfeld '").append(namespaceHelper.prettyNamespacePlusSep()).append(b2.value()).append("' hat nicht die richtige Dimension ").append(symbolDescriptor.dimensions()).append(".").toString());
 							flag = false;
 						}
 						else
@@ -522,11 +522,11 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 								// dimension means an open size and is printed as "N". For example,
 								// dimension 5 with index 6 is an error, and index 0 is always an
 								// error.
-								if (symbolDescriptor.dimension(k) >= 0 && symbolDescriptor.dimension(k) < ((MetaCustomPruefung)b1).hauptbezugsfeldIndex()[k] || ((MetaCustomPruefung)b1).hauptbezugsfeldIndex()[k] <= 0)
+								if (symbolDescriptor.dimension(k) >= 0 && symbolDescriptor.dimension(k) < b1.hauptbezugsfeldIndex()[k] || b1.hauptbezugsfeldIndex()[k] <= 0)
 								{
 									String s1 = symbolDescriptor.dimension(k) < 0 ? "N" : new StringBuffer().append(symbolDescriptor.dimension(k)).toString();
-									String s2 = ((MetaCustomPruefung)b1).hauptbezugsfeldIndex()[k] < 0 ? "N" : new StringBuffer().append(((MetaCustomPruefung)b1).hauptbezugsfeldIndex()[k]).toString();
-									error((MetaElement)b1, new StringBuffer().append("Prüfung ").append(b1.getPruefschluessel()).append(": das spezifizierte Referenz-Listenfeld '").append(namespaceHelper.prettyNamespacePlusSep()).append(b2.value()).append("' hat einen inkonsistenten Index ").append(s2).append(" außerhalb des Bereichs bis ").append(s1).append(".").toString());
+									String s2 = b1.hauptbezugsfeldIndex()[k] < 0 ? "N" : new StringBuffer().append(b1.hauptbezugsfeldIndex()[k]).toString();
+									error(b1, new StringBuffer().append("Prüfung ").append(b1.getPruefschluessel()).append(": das spezifizierte Referenz-Listenfeld '").append(namespaceHelper.prettyNamespacePlusSep()).append(b2.value()).append("' hat einen inkonsistenten Index ").append(s2).append(" außerhalb des Bereichs bis ").append(s1).append(".").toString());
 									flag = false;
 								}
 							}
@@ -534,20 +534,20 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 					}
 					if (flag && (!symbolDescriptor.isTbField()))
 					{
-						error((MetaElement)b1, new StringBuffer().append("Prüfung ").append(b1.getPruefschluessel()).append(": das spezifizierte Referenz-Feld '").append(namespaceHelper.prettyNamespacePlusSep()).append(b2.value()).append("' ist kein Themenbereichs-Feld").toString());
+						error(b1, new StringBuffer().append("Prüfung ").append(b1.getPruefschluessel()).append(": das spezifizierte Referenz-Feld '").append(namespaceHelper.prettyNamespacePlusSep()).append(b2.value()).append("' ist kein Themenbereichs-Feld").toString());
 						flag = false;
 					}
 					// Every segment except the last must reference a topic, so the path can
 					// descend into it.
-					if (flag && ((Iterator)iterator).hasNext() && (!symbolDescriptor.fieldReferencesTb()))
+					if (flag && iterator.hasNext() && (!symbolDescriptor.fieldReferencesTb()))
 					{
-						error((MetaElement)b1, new StringBuffer().append("Prüfung ").append(b1.getPruefschluessel()).append(": das spezifizierte Referenz-Feld '").append(namespaceHelper.prettyNamespacePlusSep()).append(b2.value()).append("' referenziert keinen Themenbereich").toString());
+						error(b1, new StringBuffer().append("Prüfung ").append(b1.getPruefschluessel()).append(": das spezifizierte Referenz-Feld '").append(namespaceHelper.prettyNamespacePlusSep()).append(b2.value()).append("' referenziert keinen Themenbereich").toString());
 						flag = false;
 					}
 					// The last segment must be a plain field, not a topic reference.
-					if (flag && ((!((Iterator)iterator).hasNext())) && symbolDescriptor.fieldReferencesTb())
+					if (flag && ((!iterator.hasNext())) && symbolDescriptor.fieldReferencesTb())
 					{
-						error((MetaElement)b1, new StringBuffer().append("Prüfung ").append(b1.getPruefschluessel()).append(": das spezifizierte Referenz-Feld '").append(namespaceHelper.prettyNamespacePlusSep()).append(b2.value()).append("' referenziert einen Themenbereich").toString());
+						error(b1, new StringBuffer().append("Prüfung ").append(b1.getPruefschluessel()).append(": das spezifizierte Referenz-Feld '").append(namespaceHelper.prettyNamespacePlusSep()).append(b2.value()).append("' referenziert einen Themenbereich").toString());
 						flag = false;
 					}
 					// List segments record an index and an element type name at position j - 1.
@@ -556,7 +556,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 					{
 						if (j == i)
 						{
-							ints[j - 1] = ((MetaCustomPruefung)b1).hauptbezugsfeldIndex();
+							ints[j - 1] = b1.hauptbezugsfeldIndex();
 						}
 						else
 						{
@@ -583,7 +583,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 					}
 					if (flag)
 					{
-						namespaceHelper.enterSubNamespace(((MetaIdentifier)b2).value());
+						namespaceHelper.enterSubNamespace(b2.value());
 					}
 				}
 				// If any check failed, the namespace path is passed as null, but the error method
@@ -603,7 +603,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			CppProgramCodeGenerator cppProgramCodeGenerator = new CppProgramCodeGenerator();
 			cppProgramCodeGenerator.setOutput(@out);
 			cppProgramCodeGenerator.setIndentLevel(indentLevel());
-			cppProgramCodeGenerator.setErrorContext((MessageContextInterface)new ElementMessageContext(ElementMessageContext.TYPE_PRUEFUNG, b1.getId(), b1.getPruefschluessel(), ElementMessageContext.TYPE_THEMENBEREICH, b1.getThemenbereich().getId(), b1.getThemenbereich().getName()));
+			cppProgramCodeGenerator.setErrorContext(new ElementMessageContext(ElementMessageContext.TYPE_PRUEFUNG, b1.getId(), b1.getPruefschluessel(), ElementMessageContext.TYPE_THEMENBEREICH, b1.getThemenbereich().getId(), b1.getThemenbereich().getName()));
 			cppProgramCodeGenerator.generate(b1.getMetaSpezifikation(), scope, true, new global::java.lang.Short(b1.getFehlergewicht()));
 		}
 
@@ -614,7 +614,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			cppProgramCodeGenerator.setOutput(@out);
 			cppProgramCodeGenerator.setIndentLevel(indentLevel());
 			MetaCustomAblauf b1 = (MetaCustomAblauf)b;
-			cppProgramCodeGenerator.setErrorContext((MessageContextInterface)new ElementMessageContext(ElementMessageContext.TYPE_ABLAUF, b1.getId(), b1.getName(), ElementMessageContext.TYPE_THEMENBEREICH, b1.getThemenbereich().getId(), b1.getThemenbereich().getName()));
+			cppProgramCodeGenerator.setErrorContext(new ElementMessageContext(ElementMessageContext.TYPE_ABLAUF, b1.getId(), b1.getName(), ElementMessageContext.TYPE_THEMENBEREICH, b1.getThemenbereich().getId(), b1.getThemenbereich().getName()));
 			cppProgramCodeGenerator.generate(b1.getMetaSpezifikation(), scope, false);
 		}
 
@@ -630,7 +630,7 @@ namespace de.melsavan.pleditor.generator.codegen.cpp
 			{
 				i = 3;
 			}
-			cppProgramCodeGenerator.setErrorContext((MessageContextInterface)new ElementMessageContext(i, b1.getId(), b1.getName(), 6, b1.getThemenbereich().getId(), b1.getThemenbereich().getName()));
+			cppProgramCodeGenerator.setErrorContext(new ElementMessageContext(i, b1.getId(), b1.getName(), 6, b1.getThemenbereich().getId(), b1.getThemenbereich().getName()));
 			cppProgramCodeGenerator.generate(b1.getMetaSpezifikation(), scope, false);
 		}
 

@@ -17,14 +17,14 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 		/// </summary>
 		public virtual global::java.util.List diff(global::de.melsavan.pleditor.generator.meta.MetaElement left, global::de.melsavan.pleditor.generator.meta.MetaElement right, global::de.melsavan.pleditor.generator.codegen.diff.DiffConfig config)
 		{
-			if ((object)left == null || (object)right == null)
+			if (left == null || right == null)
 			{
 				throw new global::java.lang.NullPointerException();
 			}
 			// Both sides must have the exact same runtime class, not merely a common base; a
 			// subclass paired with its base is rejected here, so the casts below can only fail if
 			// that class is not MetaCustomInitwert.
-			if ((object)((object)left).GetType() != (object)((object)right).GetType())
+			if (left.GetType() != (object)right.GetType())
 			{
 				throw new global::java.lang.IllegalArgumentException("Klassen müssen gleich sein!");
 			}
@@ -46,11 +46,11 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 		
 		public virtual global::java.util.List diff(global::de.melsavan.pleditor.generator.meta.MetaElement left, global::de.melsavan.pleditor.generator.meta.MetaElement right, global::de.melsavan.pleditor.generator.codegen.diff.DiffConfig config)
 		{
-			if ((object)left == null || (object)right == null)
+			if (left == null || right == null)
 			{
 				throw new global::java.lang.NullPointerException();
 			}
-			if ((object)((object)left).GetType() != (object)((object)right).GetType())
+			if (left.GetType() != (object)right.GetType())
 			{
 				throw new global::java.lang.IllegalArgumentException("Klassen müssen gleich sein!");
 			}
@@ -69,11 +69,11 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 		
 		public virtual global::java.util.List diff(global::de.melsavan.pleditor.generator.meta.MetaElement left, global::de.melsavan.pleditor.generator.meta.MetaElement right, global::de.melsavan.pleditor.generator.codegen.diff.DiffConfig config)
 		{
-			if ((object)left == null || (object)right == null)
+			if (left == null || right == null)
 			{
 				throw new global::java.lang.NullPointerException();
 			}
-			if ((object)((object)left).GetType() != (object)((object)right).GetType())
+			if (left.GetType() != (object)right.GetType())
 			{
 				throw new global::java.lang.IllegalArgumentException("Klassen müssen gleich sein!");
 			}
@@ -92,11 +92,11 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 		
 		public virtual global::java.util.List diff(global::de.melsavan.pleditor.generator.meta.MetaElement left, global::de.melsavan.pleditor.generator.meta.MetaElement right, global::de.melsavan.pleditor.generator.codegen.diff.DiffConfig config)
 		{
-			if ((object)left == null || (object)right == null)
+			if (left == null || right == null)
 			{
 				throw new global::java.lang.NullPointerException();
 			}
-			if ((object)((object)left).GetType() != (object)((object)right).GetType())
+			if (left.GetType() != (object)right.GetType())
 			{
 				throw new global::java.lang.IllegalArgumentException("Klassen müssen gleich sein!");
 			}
@@ -115,11 +115,11 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 		
 		public virtual global::java.util.List diff(global::de.melsavan.pleditor.generator.meta.MetaElement left, global::de.melsavan.pleditor.generator.meta.MetaElement right, global::de.melsavan.pleditor.generator.codegen.diff.DiffConfig config)
 		{
-			if ((object)left == null || (object)right == null)
+			if (left == null || right == null)
 			{
 				throw new global::java.lang.NullPointerException();
 			}
-			if ((object)((object)left).GetType() != (object)((object)right).GetType())
+			if (left.GetType() != (object)right.GetType())
 			{
 				throw new global::java.lang.IllegalArgumentException("Klassen müssen gleich sein!");
 			}
@@ -139,18 +139,18 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 		
 		public virtual global::java.util.List diff(global::de.melsavan.pleditor.generator.meta.MetaElement left, global::de.melsavan.pleditor.generator.meta.MetaElement right, global::de.melsavan.pleditor.generator.codegen.diff.DiffConfig config)
 		{
-			if ((object)left == null || (object)right == null)
+			if (left == null || right == null)
 			{
 				throw new global::java.lang.NullPointerException();
 			}
-			if ((object)((object)left).GetType() != (object)((object)right).GetType())
+			if (left.GetType() != (object)right.GetType())
 			{
 				throw new global::java.lang.IllegalArgumentException("Klassen müssen gleich sein!");
 			}
 			// The element is cast first to MetaCustomPLMaterial and then to the generated
 			// MetaPLMaterial, which selects the facade overload for the generated type; dropping
 			// the outer cast could bind to a different diffElement overload.
-			return global::de.melsavan.pleditor.generator.codegen.diff.EdtDiffFacade.diffElement((global::de.melsavan.pleditor.generator.meta.generated.MetaPLMaterial) (global::de.melsavan.pleditor.generator.meta.MetaCustomPLMaterial) left, (global::de.melsavan.pleditor.generator.meta.generated.MetaPLMaterial) (global::de.melsavan.pleditor.generator.meta.MetaCustomPLMaterial) right, config);
+			return global::de.melsavan.pleditor.generator.codegen.diff.EdtDiffFacade.diffElement((global::de.melsavan.pleditor.generator.meta.MetaCustomPLMaterial)left, (global::de.melsavan.pleditor.generator.meta.MetaCustomPLMaterial)right, config);
 		}
 	}
 
@@ -165,11 +165,11 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 		
 		public virtual global::java.util.List diff(global::de.melsavan.pleditor.generator.meta.MetaElement left, global::de.melsavan.pleditor.generator.meta.MetaElement right, global::de.melsavan.pleditor.generator.codegen.diff.DiffConfig config)
 		{
-			if ((object)left == null || (object)right == null)
+			if (left == null || right == null)
 			{
 				throw new global::java.lang.NullPointerException();
 			}
-			if ((object)((object)left).GetType() != (object)((object)right).GetType())
+			if (left.GetType() != (object)right.GetType())
 			{
 				throw new global::java.lang.IllegalArgumentException("Klassen müssen gleich sein!");
 			}

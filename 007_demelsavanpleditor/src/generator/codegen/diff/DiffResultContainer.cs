@@ -68,7 +68,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			LinkedList linkedList = new LinkedList();
 			DiffResultTreeNode node = this.diffResultTree.getNode(context);
 			((List)linkedList).add(node);
-			((List)linkedList).addAll((Collection)this.diffResultTree.getNodeChildren(context));
+			((List)linkedList).addAll(this.diffResultTree.getNodeChildren(context));
 			Iterator iterator = ((List)linkedList).iterator();
 			while (iterator.hasNext())
 			{
@@ -118,13 +118,13 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 				LinkedList linkedList2 = new LinkedList();
 				DiffResultTreeNode node = this.diffResultTree.getNode(context);
 				((List)linkedList2).add(node);
-				((List)linkedList2).addAll((Collection)this.diffResultTree.getNodeChildren(context));
+				((List)linkedList2).addAll(this.diffResultTree.getNodeChildren(context));
 				Iterator iterator = ((List)linkedList2).iterator();
 				while (iterator.hasNext())
 				{
 					DiffResultTreeNode diffResultTreeNode = (DiffResultTreeNode)iterator.next();
 					List diffResults = diffResultTreeNode.getDiffResults();
-					((List)linkedList).addAll((Collection)diffResults);
+					((List)linkedList).addAll(diffResults);
 				}
 			}
 			return linkedList;

@@ -179,7 +179,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.append("<p>Attribut <b>").append(this.attribute).append("</b> geändert</p><br>");
 			// Table width is 77 percent of the given width, e.g. 1000 gives 770.0px.
-			stringBuilder.append("<table cellspacing=\"0\" cellpadding=\"5px\" style=\"width: ").append((double)width * 0.77).append("px;\">");
+			stringBuilder.append("<table cellspacing=\"0\" cellpadding=\"5px\" style=\"width: ").append(width * 0.77).append("px;\">");
 			// The header row is written only if at least one column title is given; a null title
 			// leaves its cell empty.
 			bool flag = s1 != null || s2 != null;

@@ -67,7 +67,7 @@ internal sealed class DiffResultElementTypeChanged : de.melsavan.pleditor.genera
                 stringBuffer.append(((de.melsavan.pleditor.generator.meta.generated.MetaMelsavanObjekt)getMetaElement2()).getName());
                 stringBuffer.append(")");
             }
-            description = ((object)stringBuffer).ToString();
+            description = stringBuffer.ToString();
         }
         return description;
     }
@@ -106,12 +106,12 @@ internal sealed class DiffResultElementTypeChanged : de.melsavan.pleditor.genera
         stringBuilder.append("<tr>");
         // Cells show the runtime classes of the two meta elements, not their long names, so the
         // table reveals the exact concrete type on each side.
-        stringBuilder.append("<td valign=\"top\" style=\"border-left: 1px solid silver; border-top: 1px solid silver; border-right: 1px solid silver; border-bottom: 1px solid silver;\">").append(((object)getClass1()).ToString()).append("</td>");
-        stringBuilder.append("<td valign=\"top\" style=\"border-top: 1px solid silver; border-right: 1px solid silver; border-bottom: 1px solid silver;\">").append(((object)getClass2()).ToString()).append("</td>");
+        stringBuilder.append("<td valign=\"top\" style=\"border-left: 1px solid silver; border-top: 1px solid silver; border-right: 1px solid silver; border-bottom: 1px solid silver;\">").append(getClass1().ToString()).append("</td>");
+        stringBuilder.append("<td valign=\"top\" style=\"border-top: 1px solid silver; border-right: 1px solid silver; border-bottom: 1px solid silver;\">").append(getClass2().ToString()).append("</td>");
         // The trailing space after the closing row tag is part of the emitted markup.
         stringBuilder.append("</tr> ");
         stringBuilder.append("</table>");
-        return ((object)stringBuilder).ToString();
+        return stringBuilder.ToString();
     }
 }
 }

@@ -41,19 +41,19 @@ namespace de.melsavan.pleditor.generator.codegen.diff
             string str;
             // The root label shows the rename only when both names are set and differ, e.g. "A"
             // and "B" give "A => B"; otherwise the new name is used, even when it is null.
-            if (oldPlausi.getPLName() != null && newPlausi.getPLName() != null && !global::java.lang.String.instancehelper_equals(oldPlausi.getPLName(), (object)newPlausi.getPLName()))
+            if (oldPlausi.getPLName() != null && newPlausi.getPLName() != null && !global::java.lang.String.instancehelper_equals(oldPlausi.getPLName(), newPlausi.getPLName()))
             {
                 global::java.lang.StringBuffer.__n3f1040d18b54b1c2cd1e4b5e();
-                str = new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)oldPlausi.getPLName())).append(" => ").append(newPlausi.getPLName()).toString();
+                str = new global::java.lang.StringBuffer(global::java.lang.String.valueOf(oldPlausi.getPLName())).append(" => ").append(newPlausi.getPLName()).toString();
             }
             else
                 str = newPlausi.getPLName();
 
             rootNode = new DiffResultTreeNode(str, oldPlausi, newPlausi, this);
-            contextNodeMap = (global::java.util.Map)new global::java.util.HashMap();
+            contextNodeMap = new global::java.util.HashMap();
             // Registering the root under its own label makes it the anchor that every other
             // context path must start with.
-            contextNodeMap.put((object)str, (object)rootNode);
+            contextNodeMap.put(str, rootNode);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -68,7 +68,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         internal string getPLStrukturContext()
         {
             global::java.lang.StringBuffer.__n3f1040d18b54b1c2cd1e4b5e();
-            return new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)this.getRootContext())).append("___PKT___").append("PL-Struktur").toString();
+            return new global::java.lang.StringBuffer(global::java.lang.String.valueOf(this.getRootContext())).append("___PKT___").append("PL-Struktur").toString();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -76,7 +76,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         internal string getPlausiClassificationsContext()
         {
             global::java.lang.StringBuffer.__n3f1040d18b54b1c2cd1e4b5e();
-            return new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)this.getPlausiContext())).append("___PKT___").append("Ausprägungsgruppen").toString();
+            return new global::java.lang.StringBuffer(global::java.lang.String.valueOf(this.getPlausiContext())).append("___PKT___").append("Ausprägungsgruppen").toString();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -84,7 +84,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         internal string getPlausiFunctionsContext()
         {
             global::java.lang.StringBuffer.__n3f1040d18b54b1c2cd1e4b5e();
-            return new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)this.getPlausiContext())).append("___PKT___").append("Funktionen").toString();
+            return new global::java.lang.StringBuffer(global::java.lang.String.valueOf(this.getPlausiContext())).append("___PKT___").append("Funktionen").toString();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -92,7 +92,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         internal string getPlausiTBsContext()
         {
             global::java.lang.StringBuffer.__n3f1040d18b54b1c2cd1e4b5e();
-            return new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)this.getPlausiContext())).append("___PKT___").append("Themenbereiche").toString();
+            return new global::java.lang.StringBuffer(global::java.lang.String.valueOf(this.getPlausiContext())).append("___PKT___").append("Themenbereiche").toString();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -108,7 +108,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
             }
 
             // An empty context would have no parent segment and could not be placed in the tree.
-            if (global::java.lang.String.instancehelper_equals(context, (object)""))
+            if (global::java.lang.String.instancehelper_equals(context, ""))
             {
                 string message = "Context darf nicht leer sein!";
                 global::java.lang.Throwable.__n350b49d78442d68bfb57f494();
@@ -116,13 +116,13 @@ namespace de.melsavan.pleditor.generator.codegen.diff
             }
 
             string parentContext = this.getParentContext(context);
-            DiffResultTreeNode parentNode = (DiffResultTreeNode)this.contextNodeMap.get((object)parentContext);
+            DiffResultTreeNode parentNode = (DiffResultTreeNode)this.contextNodeMap.get(parentContext);
             // The direct parent is missing, so the nearest existing ancestor is found and the gap
             // is filled with empty placeholder nodes.
             if (parentNode == null)
             {
                 string existingContext = this.getFarestExistingContext(context);
-                DiffResultTreeNode currentNode = (DiffResultTreeNode)this.contextNodeMap.get((object)existingContext);
+                DiffResultTreeNode currentNode = (DiffResultTreeNode)this.contextNodeMap.get(existingContext);
                 // Takes the part of the path after the existing ancestor and its separator. For
                 // root "R", existing "R", context "R___PKT___a___PKT___b", this gives
                 // "a___PKT___b" and one placeholder "R___PKT___a".
@@ -132,12 +132,12 @@ namespace de.melsavan.pleditor.generator.codegen.diff
                 for (int i = 0; i < missingParts.Length - 1; i++)
                 {
                     global::java.lang.StringBuffer.__n3f1040d18b54b1c2cd1e4b5e();
-                    existingContext = new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)existingContext)).append("___PKT___").append(missingParts[i]).toString();
+                    existingContext = new global::java.lang.StringBuffer(global::java.lang.String.valueOf(existingContext)).append("___PKT___").append(missingParts[i]).toString();
                     // Placeholder nodes carry no old or new element; they only make the path
                     // complete.
                     DiffResultTreeNode intermediateNode = new DiffResultTreeNode(existingContext, null, null, this);
                     currentNode.addChildNode(intermediateNode);
-                    this.contextNodeMap.put((object)existingContext, (object)intermediateNode);
+                    this.contextNodeMap.put(existingContext, intermediateNode);
                     currentNode = intermediateNode;
                 }
 
@@ -148,7 +148,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
             parentNode.addChildNode(newNode);
             // Adding the same context again replaces the map entry, while the earlier node stays
             // as a child of its parent.
-            this.contextNodeMap.put((object)context, (object)newNode);
+            this.contextNodeMap.put(context, newNode);
             return newNode;
         }
 
@@ -156,7 +156,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         [global::IKVM.Attributes.LineNumberTable(167)]
         internal DiffResultTreeNode getNode(string context)
         {
-            return (DiffResultTreeNode)this.contextNodeMap.get((object)context);
+            return (DiffResultTreeNode)this.contextNodeMap.get(context);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -183,7 +183,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
             // Strips one segment at a time until a registered path is found. A context that does
             // not start with a registered path ends as an unseparated string; if that string is
             // not registered either, the loop never ends.
-            for (; !contextNodeMap.containsKey((object)x); x = getParentContext(x))
+            for (; !contextNodeMap.containsKey(x); x = getParentContext(x))
             {
             }
 
@@ -197,7 +197,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
             global::java.lang.StringBuffer.__n3f1040d18b54b1c2cd1e4b5e();
             // Every fixed section path starts with the root label, so these paths depend on the
             // plausibility names passed to the constructor.
-            return new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)this.getRootContext())).append("___PKT___").append("Globale Elemente").toString();
+            return new global::java.lang.StringBuffer(global::java.lang.String.valueOf(this.getRootContext())).append("___PKT___").append("Globale Elemente").toString();
         }
 
         internal DiffResultTreeNode getRootNode()

@@ -18,11 +18,11 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 		private string displayText;
 		internal void addDiffResult(DiffResult diffResult)
 		{
-			if ((object)diffResult == null)
+			if (diffResult == null)
 			{
 				throw new global::java.lang.NullPointerException();
 			}
-			diffResultList.add((global::java.lang.Object)diffResult);
+			diffResultList.add(diffResult);
 		}
 		internal string getContext()
 		{
@@ -41,7 +41,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			parent = null;
 			displayText = null;
 			// Meta elements are not checked, so one-sided nodes are allowed.
-			if (context == null || (object)diffResultTree == null)
+			if (context == null || diffResultTree == null)
 			{
 				throw new global::java.lang.NullPointerException();
 			}
@@ -55,7 +55,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 		}
 		internal void addChildNode(DiffResultTreeNode childNode)
 		{
-			if ((object)childNode == null)
+			if (childNode == null)
 			{
 				throw new global::java.lang.NullPointerException();
 			}
@@ -63,8 +63,8 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			// same key replaces the map entry but stays in the list, so getChildNode finds only
 			// the later one.
 			string text = getSimpleContext(childNode.getContext());
-			childNodeMap.put((object)text, (object)childNode);
-			childNodeList.add((object)childNode);
+			childNodeMap.put(text, childNode);
+			childNodeList.add(childNode);
 			childNode.setParent(this);
 		}
 		internal global::java.util.List getNodeChildren()
@@ -74,17 +74,17 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			while (iterator.hasNext())
 			{
 				DiffResultTreeNode diffResultTreeNode = (DiffResultTreeNode)iterator.next();
-				linkedList.add((global::java.lang.Object)diffResultTreeNode);
+				linkedList.add(diffResultTreeNode);
 				// Returns all descendants depth-first, each node before its own children, not only
 				// the direct children.
-				linkedList.addAll((global::java.util.Collection)diffResultTreeNode.getNodeChildren());
+				linkedList.addAll(diffResultTreeNode.getNodeChildren());
 			}
-			return (global::java.util.List)linkedList;
+			return linkedList;
 		}
 		internal global::java.util.List getDiffResults()
 		{
 			// Returns a copy, so callers cannot change this node's results through it.
-			return new global::java.util.LinkedList((global::java.util.Collection)diffResultList);
+			return new global::java.util.LinkedList(diffResultList);
 		}
 		internal DiffResultTreeNode getParent()
 		{
@@ -100,7 +100,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 		}
 		internal bool isHeaderNode()
 		{
-			return diffResultTree.isHeaderNode((DiffResultTreeNode)this);
+			return diffResultTree.isHeaderNode(this);
 		}
 		public sealed override string toString()
 		{
@@ -113,7 +113,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 				if (!isHeaderNode())
 				{
 					stringBuffer.append(" (");
-					if ((object)getMetaElement1() != null && (object)getMetaElement2() != null)
+					if (getMetaElement1() != null && getMetaElement2() != null)
 					{
 						// Different runtime types show both short names, e.g. "name (A => B)";
 						// equal types show one.
@@ -128,11 +128,11 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 							stringBuffer.append(DiffElement.getDiffElement(getMetaElement1()).getShortName());
 						}
 					}
-					else if ((object)getMetaElement1() != null)
+					else if (getMetaElement1() != null)
 					{
 						stringBuffer.append(DiffElement.getDiffElement(getMetaElement1()).getShortName());
 					}
-					else if ((object)getMetaElement2() != null)
+					else if (getMetaElement2() != null)
 					{
 						stringBuffer.append(DiffElement.getDiffElement(getMetaElement2()).getShortName());
 					}
@@ -156,7 +156,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 		}
 		private void setParent(DiffResultTreeNode parentNode)
 		{
-			if ((object)parentNode == null)
+			if (parentNode == null)
 			{
 				throw new global::java.lang.NullPointerException();
 			}
@@ -165,11 +165,11 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 		internal DiffResultTreeNode getChildNode(string childContext)
 		{
 			string text = getSimpleContext(childContext);
-			return (DiffResultTreeNode)childNodeMap.get((object)text);
+			return (DiffResultTreeNode)childNodeMap.get(text);
 		}
 		internal global::java.util.List getChildNodes()
 		{
-			return new global::java.util.LinkedList((global::java.util.Collection)childNodeList);
+			return new global::java.util.LinkedList(childNodeList);
 		}
 		internal DiffResultTree getDiffResultTree()
 		{

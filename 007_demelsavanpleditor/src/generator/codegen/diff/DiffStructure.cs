@@ -80,7 +80,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTable((ushort)107)]
+		[global::IKVM.Attributes.LineNumberTable(107)]
 		internal global::java.util.Map getMetaElementMap()
 		{
 			// Returns a sorted snapshot. Changes to the returned map do not affect this structure.

@@ -172,7 +172,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			// example, marker, field F and characteristic M give
 			// "___THEMENBEREICH______PKT___F___PKT___M". A null entry is appended as "null".
 			StringBuffer stringBuffer = new StringBuffer();
-			Iterator iterator = ((Vector)this.tbHierarchieStack).iterator();
+			Iterator iterator = tbHierarchieStack.iterator();
 			while (iterator.hasNext())
 			{
 				object obj = iterator.next();
@@ -280,7 +280,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			this.diffStructure.addMetaElement(this.getTbHierarchyString(), metaCustomMerkmal);
 			if (metaCustomMerkmal.getKlasseWertebereich() != null)
 			{
-				metaCustomMerkmal.getKlasseWertebereich().accept((MetaElementVisitor)this);
+				metaCustomMerkmal.getKlasseWertebereich().accept(this);
 			}
 			this.tbHierarchieStack.pop();
 		}
@@ -358,7 +358,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			Iterator auspraegungen = gruppe.getAuspraegungsComps().getAuspraegungen();
 			while (auspraegungen.hasNext())
 			{
-				((MetaAuspraegung)auspraegungen.next()).accept((MetaElementVisitor)this);
+				((MetaAuspraegung)auspraegungen.next()).accept(this);
 			}
 			this.tbHierarchieStack.pop();
 		}
@@ -383,7 +383,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			// path ends with the parent's name and then its own.
 			for (int i = 0; i < auspraegung.sizeOfAuspraegungen(); i++)
 			{
-				auspraegung.getFromAuspraegungen(i).accept((MetaElementVisitor)this);
+				auspraegung.getFromAuspraegungen(i).accept(this);
 			}
 			this.tbHierarchieStack.pop();
 		}

@@ -30,9 +30,9 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			global::de.melsavan.pleditor.generator.meta.MetaElement metaElement2 = treeNode.getDiffResultTreeNode().getMetaElement2();
 			// Topic areas show their names instead of the node text. Equal names appear once;
 			// different names appear as "first => second".
-			if ((object)metaElement != null && metaElement is global::de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich || (object)metaElement2 != null && metaElement2 is global::de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich)
+			if (metaElement != null && metaElement is global::de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich || metaElement2 != null && metaElement2 is global::de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich)
 			{
-				if ((object)metaElement != null && (object)metaElement2 != null)
+				if (metaElement != null && metaElement2 != null)
 				{
 					global::de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich metaThemenbereich = (global::de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich)metaElement;
 					global::de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich metaThemenbereich2 = (global::de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich)metaElement2;
@@ -42,10 +42,10 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 					}
 					else
 					{
-						text = new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)metaThemenbereich.getName())).append(" => ").append(metaThemenbereich2.getName()).toString();
+						text = new global::java.lang.StringBuffer(global::java.lang.String.valueOf(metaThemenbereich.getName())).append(" => ").append(metaThemenbereich2.getName()).toString();
 					}
 				}
-				else if ((object)metaElement != null)
+				else if (metaElement != null)
 				{
 					text = ((global::de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich)metaElement).getName();
 				}
@@ -87,11 +87,11 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 				{
 					global::de.melsavan.pleditor.generator.meta.MetaElement metaElement = diffUITreeNode.getDiffResultTreeNode().getMetaElement1();
 					object obj;
-					if ((object)metaElement != null)
+					if (metaElement != null)
 					{
 						obj = metaElement;
 					}
-					else if ((object)diffUITreeNode.getDiffResultTreeNode().getMetaElement2() == null)
+					else if (diffUITreeNode.getDiffResultTreeNode().getMetaElement2() == null)
 					{
 						throw new global::java.lang.NullPointerException();
 					}
@@ -159,7 +159,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 				DiffResultTree diffResultTree = diffUITreeNode.getDiffResultTreeNode().getDiffResultTree();
 				// A root whose only result is DiffResultPlausiDiffers shows the plain error icon
 				// in place of any composite icon.
-				if (((global::java.lang.Object)diffResultTree.getRootNode()).equals((global::java.lang.Object)diffUITreeNode.getDiffResultTreeNode()))
+				if (diffResultTree.getRootNode().equals(diffUITreeNode.getDiffResultTreeNode()))
 				{
 					global::java.util.List diffResults2 = diffUITreeNode.getDiffResultTreeNode().getDiffResults();
 					if (diffResults2.size() == 1 && diffResults2.get(0) is DiffResultPlausiDiffers)
@@ -194,7 +194,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			}
 			// The same component instance is returned for every cell and repainted with the values
 			// set above.
-			return (global::java.awt.Component)this;
+			return this;
 		}
 		[global::IKVM.Attributes.HideFromJava]
 		protected DiffUITreeCellRenderer(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)

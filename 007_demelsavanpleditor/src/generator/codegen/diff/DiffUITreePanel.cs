@@ -89,10 +89,10 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 				stringBuffer.append(" <b>").append(EdtDiffFacade.getMetaElementName(metaElement2)).append("</b>");
 				stringBuffer.append("</p>");
 			}
-			global::java.awt.Insets borderInsets = ((global::javax.swing.JComponent)label).getBorder().getBorderInsets((Component)label);
+			global::java.awt.Insets borderInsets = label.getBorder().getBorderInsets(label);
 			// The wrap width is the viewport width less the label's empty border on both sides.
 			// For example, 400 - 5 - 5 = 390.
-			int lastWidth = ((Component)((Component)label).getParent()).getWidth() - borderInsets.left - borderInsets.right;
+			int lastWidth = label.getParent().getWidth() - borderInsets.left - borderInsets.right;
 			global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung metaCustomPlausibilisierung = (global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)diffResultTree.getRootNode().getMetaElement1();
 			global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung metaCustomPlausibilisierung2 = (global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)diffResultTree.getRootNode().getMetaElement2();
 			global::java.text.SimpleDateFormat simpleDateFormat = new global::java.text.SimpleDateFormat("dd.MM.yyyy");
@@ -104,7 +104,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			{
 				if (metaCustomPlausibilisierung.getName().Equals(metaCustomPlausibilisierung2.getName()))
 				{
-					diffColumnName = new global::java.lang.StringBuffer("Stand ").append(((global::java.text.DateFormat)simpleDateFormat).format(metaCustomPlausibilisierung.getGenDate())).toString();
+					diffColumnName = new global::java.lang.StringBuffer("Stand ").append(simpleDateFormat.format(metaCustomPlausibilisierung.getGenDate())).toString();
 				}
 				else
 				{
@@ -121,7 +121,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			{
 				if (metaCustomPlausibilisierung.getName().Equals(metaCustomPlausibilisierung2.getName()))
 				{
-					diffColumnName2 = new global::java.lang.StringBuffer("Stand ").append(((global::java.text.DateFormat)simpleDateFormat).format(metaCustomPlausibilisierung2.getGenDate())).toString();
+					diffColumnName2 = new global::java.lang.StringBuffer("Stand ").append(simpleDateFormat.format(metaCustomPlausibilisierung2.getGenDate())).toString();
 				}
 				else
 				{
@@ -142,12 +142,12 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 				stringBuffer.append(diffDescriptionAsHtmlPart);
 			}
 			stringBuffer.append("</html>");
-			((global::javax.swing.JLabel)label).setText(stringBuffer.toString());
+            label.setText(stringBuffer.toString());
 			// An empty rectangle at 0,0 scrolls the text back to the top. Without the flag, the
 			// current scroll position is kept.
 			if (scrollToTop)
 			{
-				((global::javax.swing.JComponent)label).scrollRectToVisible(new global::java.awt.Rectangle());
+                label.scrollRectToVisible(new global::java.awt.Rectangle());
 			}
 		}
 
@@ -245,48 +245,48 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			// The label is top-aligned, white and opaque, with a 5px empty border that showText
 			// subtracts from the wrap width.
 			label = new global::javax.swing.JLabel();
-			((global::javax.swing.JLabel)label).setVerticalAlignment(1);
-			((global::javax.swing.JComponent)label).setBorder(global::javax.swing.BorderFactory.createEmptyBorder(5, 5, 5, 5));
-			((global::javax.swing.JComponent)label).setBackground(global::java.awt.Color.white);
-			((global::javax.swing.JComponent)label).setOpaque(true);
-			global::javax.swing.JScrollPane jScrollPane = new global::javax.swing.JScrollPane((global::java.awt.Component)uiTree);
+            label.setVerticalAlignment(1);
+            label.setBorder(global::javax.swing.BorderFactory.createEmptyBorder(5, 5, 5, 5));
+            label.setBackground(global::java.awt.Color.white);
+            label.setOpaque(true);
+			global::javax.swing.JScrollPane jScrollPane = new global::javax.swing.JScrollPane(uiTree);
 			// The text pane always shows its vertical scrollbar (22) and shows the horizontal one
 			// as needed (30). So the viewport width used for wrapping does not change when the
 			// text grows longer than the view.
-			global::javax.swing.JScrollPane jScrollPane2 = new global::javax.swing.JScrollPane((global::java.awt.Component)label);
+			global::javax.swing.JScrollPane jScrollPane2 = new global::javax.swing.JScrollPane(label);
 			// 1 is HORIZONTAL_SPLIT, placing the tree left and the text right.
 			splitPane = new global::javax.swing.JSplitPane(1);
-			((global::javax.swing.JComponent)splitPane).setBorder((global::javax.swing.border.Border)null);
+            splitPane.setBorder(null);
 			// JTree shows cell tooltips only when registered with the ToolTipManager.
-			global::javax.swing.ToolTipManager.sharedInstance().registerComponent((global::javax.swing.JComponent)uiTree);
+			global::javax.swing.ToolTipManager.sharedInstance().registerComponent(uiTree);
 			// 1 is SINGLE_TREE_SELECTION, so the text pane always reflects one node.
 			uiTree.getSelectionModel().setSelectionMode(1);
-			uiTree.addTreeSelectionListener((global::javax.swing.@event.TreeSelectionListener)new DiffUITreeSelectionHandler(this));
-			((global::javax.swing.JScrollPane)jScrollPane).setVerticalScrollBarPolicy(22);
-			((global::javax.swing.JScrollPane)jScrollPane).setHorizontalScrollBarPolicy(30);
-			((global::java.awt.Container)panel).setLayout((LayoutManager)new global::java.awt.BorderLayout());
-			((global::java.awt.Container)panel).add((global::java.awt.Component)jScrollPane, (object)"Center");
-			((global::javax.swing.JScrollPane)jScrollPane2).setVerticalScrollBarPolicy(22);
-			((global::javax.swing.JScrollPane)jScrollPane2).setHorizontalScrollBarPolicy(30);
-			((Component)jScrollPane2).addComponentListener((global::java.awt.@event.ComponentListener)new DiffUITextResizeHandler(this));
-			((global::java.awt.Container)jPanel).setLayout((LayoutManager)new global::java.awt.BorderLayout());
-			((global::java.awt.Container)jPanel).add((global::java.awt.Component)jScrollPane2, (object)"Center");
-			((global::javax.swing.JComponent)jPanel).setEnabled(false);
-			splitPane.setLeftComponent((global::java.awt.Component)panel);
-			splitPane.setRightComponent((global::java.awt.Component)jPanel);
+			uiTree.addTreeSelectionListener(new DiffUITreeSelectionHandler(this));
+            jScrollPane.setVerticalScrollBarPolicy(22);
+            jScrollPane.setHorizontalScrollBarPolicy(30);
+            panel.setLayout(new global::java.awt.BorderLayout());
+            panel.add(jScrollPane, "Center");
+            jScrollPane2.setVerticalScrollBarPolicy(22);
+            jScrollPane2.setHorizontalScrollBarPolicy(30);
+            jScrollPane2.addComponentListener(new DiffUITextResizeHandler(this));
+            jPanel.setLayout(new global::java.awt.BorderLayout());
+            jPanel.add(jScrollPane2, "Center");
+            jPanel.setEnabled(false);
+			splitPane.setLeftComponent(panel);
+			splitPane.setRightComponent(jPanel);
 			// Right-to-left orientation puts the config button at the right end of the fixed
 			// toolbar.
 			global::javax.swing.JToolBar jToolBar = new global::javax.swing.JToolBar();
-			((global::javax.swing.JToolBar)jToolBar).setFloatable(false);
-			((Component)jToolBar).setComponentOrientation(global::java.awt.ComponentOrientation.RIGHT_TO_LEFT);
+            jToolBar.setFloatable(false);
+            jToolBar.setComponentOrientation(global::java.awt.ComponentOrientation.RIGHT_TO_LEFT);
 			// The button caption is the options' dialog title.
 			global::javax.swing.JButton jButton = new global::javax.swing.JButton(diffUITreePanelOptions.getDialogTitle());
-			((global::javax.swing.AbstractButton)jButton).addActionListener((global::java.awt.@event.ActionListener)new DiffUIConfigButtonHandler(this, jButton));
-			((global::java.awt.Container)jToolBar).add((global::java.awt.Component)jButton);
+            jButton.addActionListener(new DiffUIConfigButtonHandler(this, jButton));
+            jToolBar.add(jButton);
 			mainPanel = new global::javax.swing.JPanel();
-			((global::java.awt.Container)mainPanel).setLayout((LayoutManager)new global::java.awt.BorderLayout());
-			((global::java.awt.Container)mainPanel).add((global::java.awt.Component)splitPane, (object)"Center");
-			((global::java.awt.Container)mainPanel).add((global::java.awt.Component)jToolBar, (object)"North");
+            mainPanel.setLayout(new global::java.awt.BorderLayout());
+            mainPanel.add(splitPane, "Center");
+            mainPanel.add(jToolBar, "North");
 		}
 		
 		[LineNumberTable(new byte[]
@@ -294,7 +294,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			160, 94, 108
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public DiffUITreePanel(DiffResultTree diffResultTree, string context) : this(diffResultTree, context, (DiffConfig)null, (DiffUITreePanelOptions)null)
+		public DiffUITreePanel(DiffResultTree diffResultTree, string context) : this(diffResultTree, context, null, null)
 		{  
 		}
 		
@@ -316,7 +316,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			this.diffResultTree = diffResultTree;
 			// Only the subtree under the context is shown.
 			global::de.melsavan.pleditor.generator.codegen.diff.DiffResultTreeNode node = this.diffResultTree.getNode(context);
-			uiTree.setModel(new global::javax.swing.tree.DefaultTreeModel((global::javax.swing.tree.TreeNode)new global::de.melsavan.pleditor.generator.codegen.diff.DiffUITreeNode(null, node)));
+			uiTree.setModel(new global::javax.swing.tree.DefaultTreeModel(new global::de.melsavan.pleditor.generator.codegen.diff.DiffUITreeNode(null, node)));
 			global::javax.swing.JTree jTree = uiTree;
 			// A new renderer is created because it is built from the current diffConfig.
 			jTree.setCellRenderer(new global::de.melsavan.pleditor.generator.codegen.diff.DiffUITreeCellRenderer(getDiffConfig()));
@@ -391,7 +391,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 		{
 			// The dialog is owned by the window holding the panel. Outside a frame or dialog, it
 			// has no owner.
-			global::java.awt.Window windowAncestor = global::javax.swing.SwingUtilities.getWindowAncestor((global::java.awt.Component)mainPanel);
+			global::java.awt.Window windowAncestor = global::javax.swing.SwingUtilities.getWindowAncestor(mainPanel);
 			global::de.melsavan.pleditor.generator.codegen.diff.dialog.DiffUIConfigDialog diffUIConfigDialog;
 			if (windowAncestor is JFrame)
 			{
@@ -410,7 +410,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			diffUIConfigDialog.setInitialNameSorting(options.isNameSorting());
 			diffUIConfigDialog.setInitialHideNoError(options.isHideNoError());
 			diffUIConfigDialog.setDiffConfig(diffConfig);
-			((global::java.awt.Dialog)diffUIConfigDialog).setTitle(title);
+            diffUIConfigDialog.setTitle(title);
 			diffUIConfigDialog.addDiffUIConfigListener(new DiffUIConfigChangeHandler(this));
 			diffUIConfigDialog.start();
 		}
@@ -461,7 +461,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			160, 83, 106
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public DiffUITreePanel(DiffResultTree diffResultTree) : this(diffResultTree, (string)null)
+		public DiffUITreePanel(DiffResultTree diffResultTree) : this(diffResultTree, null)
 		{  
 		}
 		

@@ -350,12 +350,12 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 					// The context type is set on the shared config before the global passes. Every
 					// result created from here on, including those in later calls that reuse this
 					// config, carries context type 1.
-					diffConfig.setContextType((short)1);
+					diffConfig.setContextType(1);
 					// The passes run in the order TBs, functions, then classifications. Each pass
 					// adds its own context node first, so the tree keeps that order.
-					diffGlobalElements(diffConfig, diffResultTree, (short)0, metaPlausibilisierung, metaPlausibilisierung2);
-					diffGlobalElements(diffConfig, diffResultTree, (short)2, metaPlausibilisierung, metaPlausibilisierung2);
-					diffGlobalElements(diffConfig, diffResultTree, (short)1, metaPlausibilisierung, metaPlausibilisierung2);
+					diffGlobalElements(diffConfig, diffResultTree, 0, metaPlausibilisierung, metaPlausibilisierung2);
+					diffGlobalElements(diffConfig, diffResultTree, 2, metaPlausibilisierung, metaPlausibilisierung2);
+					diffGlobalElements(diffConfig, diffResultTree, 1, metaPlausibilisierung, metaPlausibilisierung2);
 				}
 				diffResultContainer.setDiffResultTree(diffResultTree);
 				result = diffResultContainer;
@@ -482,7 +482,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[LineNumberTable((ushort)1521)]
+		[LineNumberTable(1521)]
 		private static bool isEmpty(string s)
 		{
 			// Null and the empty string are both treated as empty.

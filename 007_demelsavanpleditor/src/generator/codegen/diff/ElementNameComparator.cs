@@ -51,7 +51,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         {
             // The default Comparator methods below forward to the shared java.util.Comparator
             // implementations, passing this comparator as the primary ordering.
-            return global::java.util.Comparator.__DefaultMethods.thenComparing((global::java.util.Comparator)
+            return global::java.util.Comparator.__DefaultMethods.thenComparing(
             this, other);
         }
 
@@ -62,7 +62,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         {
             // Returns a comparator with this ordering inverted, so the context path sorts
             // descending.
-            return global::java.util.Comparator.__DefaultMethods.reversed((global::java.util.Comparator)
+            return global::java.util.Comparator.__DefaultMethods.reversed(
             this);
         }
 
@@ -72,7 +72,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         public virtual global::java.util.Comparator thenComparing(
             global::java.util.function.Function keyExtractor, global::java.util.Comparator keyComparator)
         {
-            return global::java.util.Comparator.__DefaultMethods.thenComparing((global::java.util.Comparator)
+            return global::java.util.Comparator.__DefaultMethods.thenComparing(
             this, keyExtractor, keyComparator);
         }
 
@@ -82,7 +82,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         public virtual global::java.util.Comparator thenComparing(
             global::java.util.function.Function keyExtractor)
         {
-            return global::java.util.Comparator.__DefaultMethods.thenComparing((global::java.util.Comparator)
+            return global::java.util.Comparator.__DefaultMethods.thenComparing(
             this, keyExtractor);
         }
 
@@ -92,7 +92,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         public virtual global::java.util.Comparator thenComparingInt(
             global::java.util.function.ToIntFunction keyExtractor)
         {
-            return global::java.util.Comparator.__DefaultMethods.thenComparingInt((global::java.util.Comparator)
+            return global::java.util.Comparator.__DefaultMethods.thenComparingInt(
             this, keyExtractor);
         }
 
@@ -102,7 +102,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         public virtual global::java.util.Comparator thenComparingLong(
             global::java.util.function.ToLongFunction keyExtractor)
         {
-            return global::java.util.Comparator.__DefaultMethods.thenComparingLong((global::java.util.Comparator)
+            return global::java.util.Comparator.__DefaultMethods.thenComparingLong(
             this, keyExtractor);
         }
 
@@ -112,7 +112,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         public virtual global::java.util.Comparator thenComparingDouble(
             global::java.util.function.ToDoubleFunction keyExtractor)
         {
-            return global::java.util.Comparator.__DefaultMethods.thenComparingDouble((global::java.util.Comparator)
+            return global::java.util.Comparator.__DefaultMethods.thenComparingDouble(
             this, keyExtractor);
         }
 
@@ -123,7 +123,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         [global::IKVM.Attributes.HideFromJava]
         bool global::java.util.Comparator.equals(object other)
         {
-            return global::java.lang.Object.instancehelper_equals((object)
+            return global::java.lang.Object.instancehelper_equals(
             this, other);
         }
     }

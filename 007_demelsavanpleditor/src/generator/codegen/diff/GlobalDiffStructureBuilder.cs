@@ -24,11 +24,11 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         /// Selector values for build. Only 1 and 2 are checked explicitly; any other value builds
         /// the topic areas.
         /// </summary>
-        public const short TYP_TOPICS = (short)(0);
+        public const short TYP_TOPICS = 0;
 
-        public const short TYP_CLASSIFICATIONS = (short)(1);
+        public const short TYP_CLASSIFICATIONS = 1;
 
-        public const short TYP_FUNCTIONS = (short)(2);
+        public const short TYP_FUNCTIONS = 2;
 
         private de.melsavan.pleditor.generator.codegen.diff.DiffStructure diffStructure;
 
@@ -51,7 +51,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         {
             // A new builder is created for each call, so concurrent builds never share a hierarchy
             // stack.
-            int typ_ = (int)typ;
+            int typ_ = typ;
             global::de.melsavan.pleditor.generator.codegen.diff.GlobalDiffStructureBuilder diffBuilder = new de.melsavan.pleditor.generator.codegen.diff.GlobalDiffStructureBuilder();
             return diffBuilder.buildIntern(metaPL, (short)typ_);
         }
@@ -78,9 +78,9 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         })]
         private DiffStructure buildIntern(MetaPlausibilisierung metaPL, short typ)
         {
-            int typ_ = (int)typ;
+            int typ_ = typ;
             // A null metaPL is rejected before any state is set up.
-            if ((object)metaPL == null)
+            if (metaPL == null)
             {
                 throw new java.lang.NullPointerException();
             }
@@ -129,7 +129,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
             // Builds the key from bottom to top of the stack, because the Vector iterator walks in
             // insertion order. Example: function "F" with parameter "P" gives "F___PKT___P".
             java.lang.StringBuffer tbHierarchy = new java.lang.StringBuffer();
-            java.util.Iterator iter = ((java.util.Vector)tbHierarchieStack).iterator();
+            java.util.Iterator iter = tbHierarchieStack.iterator();
             while (iter.hasNext())
             {
                 object currElem = iter.next();
@@ -181,7 +181,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
             MetaCustomThemenbereich mctm = (MetaCustomThemenbereich)(object)element;
             // Topic areas are pushed and popped at once and their children are not visited, so
             // each key is only the topic area's own name.
-            tbHierarchieStack.push((object)mctm);
+            tbHierarchieStack.push(mctm);
             diffStructure.addMetaElement(getTbHierarchyString(), mctm);
             tbHierarchieStack.pop();
         }
@@ -196,7 +196,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         {
             // Pushed before the key is built, so the function's own name is the last level of its
             // key and the first level of its parameters' keys.
-            tbHierarchieStack.push((object)element);
+            tbHierarchieStack.push(element);
             MetaCustomFunktion mctm = (MetaCustomFunktion)(object)element;
             diffStructure.addMetaElement(getTbHierarchyString(), mctm);
             // Parameters are visited while the function is still on the stack, so their keys get
@@ -214,7 +214,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void visitPLParameter(MetaPLParameter element)
         {
-            tbHierarchieStack.push((object)element);
+            tbHierarchieStack.push(element);
             diffStructure.addMetaElement(getTbHierarchyString(), element);
             tbHierarchieStack.pop();
         }
@@ -229,12 +229,12 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         {
             // The group stays on the stack while its Auspraegungen are visited, so their keys
             // start with the group name.
-            tbHierarchieStack.push((object)element);
+            tbHierarchieStack.push(element);
             diffStructure.addMetaElement(getTbHierarchyString(), element);
             java.util.Iterator it = element.getAuspraegungsComps().getAuspraegungen();
             while (it.hasNext())
             {
-                ((MetaAuspraegung)it.next()).accept((MetaElementVisitor)this);
+                ((MetaAuspraegung)it.next()).accept(this);
             }
             tbHierarchieStack.pop();
         }
@@ -247,13 +247,13 @@ namespace de.melsavan.pleditor.generator.codegen.diff
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void visitPLAuspraegung(MetaPLAuspraegung element)
         {
-            tbHierarchieStack.push((object)element);
+            tbHierarchieStack.push(element);
             diffStructure.addMetaElement(getTbHierarchyString(), element);
             // Nested Auspraegungen are visited one after another with this element still on the
             // stack, so the key gets one level deeper for each nesting step.
             for (int i = 0; i < element.sizeOfAuspraegungen(); i++)
             {
-                element.getFromAuspraegungen(i).accept((MetaElementVisitor)this);
+                element.getFromAuspraegungen(i).accept(this);
             }
             tbHierarchieStack.pop();
         }

@@ -39,19 +39,19 @@ namespace de.melsavan.pleditor.generator.codegen.doku
 
         public virtual void sortListsOnly()
         {
-            Collections.sort((List) this.elementList);
+            Collections.sort(elementList);
         }
 
         public BaseStat()
         {
-            this.elementList = (ArrayList) null;
-            this.idElementTable = (Hashtable) null;
-            this.fehlerHafteElemente = (HashSet) null;
+            this.elementList = null;
+            this.idElementTable = null;
+            this.fehlerHafteElemente = null;
             this.idElementTable = new Hashtable();
             this.fehlerHafteElemente = new HashSet();
         }
 
-        public virtual void deleteLists() => this.elementList = (ArrayList) null;
+        public virtual void deleteLists() => this.elementList = null;
 
         public virtual int getCount() => this.idElementTable.size();
 
@@ -71,10 +71,10 @@ namespace de.melsavan.pleditor.generator.codegen.doku
                 {
                     throw new java.lang.IllegalArgumentException(new java.lang.StringBuffer("Element mit der ID ").append(str).append(" wurde nicht gefunden.").toString());
                 }
-                objList.add((object) element);
+                objList.add(element);
             }
-            Collections.sort((List) objList);
-            return (List) objList;
+            Collections.sort(objList);
+            return objList;
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
             return new ArrayList(this.idElementTable.values());
         }
 
-        public virtual HashSet getIDs() => new HashSet((Collection) this.idElementTable.keySet());
+        public virtual HashSet getIDs() => new HashSet(this.idElementTable.keySet());
 
         public virtual ArrayList resolveIds(Collection ids)
         {
@@ -97,7 +97,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
             while (iterator.hasNext())
             {
                 // Unknown IDs add null entries, so the result always has as many entries as ids.
-                arrayList.add((object) this.getElement((string) iterator.next()));
+                arrayList.add(this.getElement((string)iterator.next()));
             }
             return arrayList;
         }
@@ -113,10 +113,10 @@ namespace de.melsavan.pleditor.generator.codegen.doku
         {
             // Copy of the set: unsorted, its order is unspecified, and changes to it do not affect
             // the stored set.
-            ArrayList objList = new ArrayList((Collection) this.fehlerHafteElemente);
+            ArrayList objList = new ArrayList(fehlerHafteElemente);
             if (isSorted)
-                Collections.sort((List) objList);
-            return (List) objList;
+                Collections.sort(objList);
+            return objList;
         }
 
         public virtual int getFehlerhafteElementeCount() => this.fehlerHafteElemente.size();

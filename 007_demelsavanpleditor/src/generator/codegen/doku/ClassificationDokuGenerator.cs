@@ -80,7 +80,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
 			// Pre-increment writes 1 for the first element. Nested elements are numbered
 			// depth-first, continuing from their parent's number, so the count does not restart at
 			// each level.
-			appendBlock("doc:index", (long)(++index));
+			appendBlock("doc:index", ++index);
 			appendBlock("doc:code", metaCustomAuspraegung.getKode());
 			appendBlock("doc:classificationTextShort", metaCustomAuspraegung.getKurztext());
 			appendBlock("doc:classificationText", metaCustomAuspraegung.getLangtext());

@@ -27,7 +27,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
 
         [LineNumberTable(new byte[] { 29, 107 })]
         public DokuElement(string id, string name)
-            : this(id, name, (int[])null)
+            : this(id, name, null)
         {
         }
 

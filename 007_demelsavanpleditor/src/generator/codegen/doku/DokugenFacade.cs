@@ -20,7 +20,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
         [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final)]
         internal static bool assertionsDisabled;
         
-        [global::IKVM.Attributes.LineNumberTableAttribute((ushort)85)]
+        [global::IKVM.Attributes.LineNumberTableAttribute(85)]
         static DokugenFacade() {
             global::java.lang.Class facadeClass = global::ikvm.runtime.Util.getClassFromTypeHandle(typeof(DokugenFacade).TypeHandle);
             // Read once, when the class is initialised, from the Java assertion status of this

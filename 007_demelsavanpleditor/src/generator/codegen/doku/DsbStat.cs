@@ -8,7 +8,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
     [Modifiers(Modifiers.Super, true)]
     internal class DsbStat : BaseStat
     {
-        [LineNumberTable((ushort)47)]
+        [LineNumberTable(47)]
         public DsbStat()
             : base()
         {

@@ -196,7 +196,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
 			// been added.
 			if (!assertionsDisabled && !idElementTable.containsKey(id))
 			{
-				throw new java.lang.AssertionError((object)("Das Feld mit der ID" + id + " ist nicht noch nicht erfasst worden."));
+				throw new java.lang.AssertionError("Das Feld mit der ID" + id + " ist nicht noch nicht erfasst worden.");
 			}
 			return inDSB.add(id);
 		}

@@ -11,7 +11,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
     [Modifiers(Modifiers.Super, true)]
     internal class FunktionStat : AbstractStat
     {
-        [LineNumberTable((ushort)48)]
+        [LineNumberTable(48)]
         public FunktionStat()
             : base()
         {

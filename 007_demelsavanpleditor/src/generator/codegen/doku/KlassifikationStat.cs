@@ -23,28 +23,28 @@ namespace de.melsavan.pleditor.generator.codegen.doku
             {
                 string id;
                 if ((id = (string) this.statVarClassificationTable.get(iterator.next())) != null)
-                    hashSet.add((object) this.idElementTable.get((object) id));
+                    hashSet.add(this.idElementTable.get(id));
             }
-            return new ArrayList((Collection) hashSet);
+            return new ArrayList(hashSet);
         }
 
         /// <summary>
         /// Returns the stored set itself, so changes to it are kept, and null for an unknown ID.
         /// </summary>
-        public virtual HashSet getFromIdAccessedByTable(string id) => (HashSet) this.idAccessedByTable.get((object) id);
+        public virtual HashSet getFromIdAccessedByTable(string id) => (HashSet) this.idAccessedByTable.get(id);
 
         public virtual void add(MetaAuspraegungsgruppe ag)
         {
             // The first group added under an ID wins and later ones are ignored.
-            if (this.idElementTable.containsKey((object) ag.getId()))
+            if (this.idElementTable.containsKey(ag.getId()))
                 return;
             DokuElement dokuElement = new DokuElement(ag.getId(), ag.getName());
             dokuElement.setElement(ag);
-            this.idElementTable.put((object) ag.getId(), (object) dokuElement);
+            this.idElementTable.put(ag.getId(), dokuElement);
             // An existing access set is kept so earlier recorded variables are not lost.
-            if (this.idAccessedByTable.get((object) ag.getId()) != null)
+            if (this.idAccessedByTable.get(ag.getId()) != null)
                 return;
-            this.idAccessedByTable.put((object) ag.getId(), (object) new HashSet());
+            this.idAccessedByTable.put(ag.getId(), new HashSet());
         }
 
         public KlassifikationStat()
@@ -56,13 +56,13 @@ namespace de.melsavan.pleditor.generator.codegen.doku
         public virtual void addStatVarAccess(MetaAuspraegungsgruppe ag, string idStatVar)
         {
             // Adding first guarantees an access set exists for the cast below.
-            if (this.idElementTable.get((object) ag.getId()) == null)
+            if (this.idElementTable.get(ag.getId()) == null)
                 this.add(ag);
             // Each variable maps to one classification, and a later call overwrites it.
-            this.statVarClassificationTable.put((object) idStatVar, (object) ag.getId());
-            ((HashSet) this.idAccessedByTable.get((object) ag.getId())).add((object) idStatVar);
+            this.statVarClassificationTable.put(idStatVar, ag.getId());
+            ((HashSet) this.idAccessedByTable.get(ag.getId())).add(idStatVar);
         }
 
-        public virtual HashSet getFromStatVarClassificationTable(string id) => (HashSet) this.idAccessedByTable.get((object) id);
+        public virtual HashSet getFromStatVarClassificationTable(string id) => (HashSet) this.idAccessedByTable.get(id);
     }
 }

@@ -388,7 +388,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
             string text2 = (string) this.feldMerkmalHash.get(text);
             if (text2 != null)
             {
-                return (DokuElement) this.getElement(text2);
+                return this.getElement(text2);
             }
             return null;
         }

@@ -387,7 +387,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
             appendBlock("doc:annotation", dsb.getKommentar());
             appendBlock("doc:description", dsb.getBeschreibung());
             // The cast selects the long overload of appendBlock.
-            appendBlock("doc:recordFormat", (long) dsb.getSatzformat());
+            appendBlock("doc:recordFormat", dsb.getSatzformat());
             appendBlock("doc:recordLength", dsb.getSatzlaenge());
 
             // Einzelfelder
@@ -590,7 +590,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
                 appendEmptyElement(checkElement.getAblaufName(), checkElement.getAblaufId(), "flow", "");
                 // Ablauf beenden
                 endBlock("doc:flow");
-                appendBlock("doc:flowIndex", (System.Int64) checkElement.getLocalIndex());
+                appendBlock("doc:flowIndex", checkElement.getLocalIndex());
                 // checkType must be at least 1 and no larger than FEHLERTEXTE. Type 3, for
                 // example, selects index 2.
                 appendBlock("doc:checkType", Settings.FEHLERTEXTE[checkType - 1]);
@@ -623,7 +623,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
             beginBlock("doc:tests");
             
             // A null list documents every test of the survey.
-            Iterator tests = (funcList != null ? funcList : (List) funktionStat.getEigenschften(true)).iterator();
+            Iterator tests = (funcList != null ? funcList : funktionStat.getEigenschften(true)).iterator();
             while (tests.hasNext())
             {
                 DokuElement elt = (DokuElement) tests.next();
@@ -651,7 +651,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
             beginBlock("doc:functions");
             
             // A null list documents every function of the survey.
-            Iterator funcs = (funcList != null ? funcList : (List) funktionStat.getFunktionen(true)).iterator();
+            Iterator funcs = (funcList != null ? funcList : funktionStat.getFunktionen(true)).iterator();
             while (funcs.hasNext())
             {
                 DokuElement elt = (DokuElement) funcs.next();
@@ -1004,7 +1004,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
                 // The Java conversion writes "true" or "false" in lower case.
                 appendBlock("doc:emptyAllowed", java.lang.Boolean.toString(m.getLeer()));
                 appendBlock("doc:correctionDescription", m.getKorrekturhinweis());
-                appendBlock("doc:status", Settings.FREIGABESTATUS[(int) m.getFreigabeStatus()]);
+                appendBlock("doc:status", Settings.FREIGABESTATUS[m.getFreigabeStatus()]);
                 // FELD_TYP is indexed 1-based like the check types, so type 1 maps to index 0.
                 appendBlock("doc:statisticVariableType", Settings.FELD_TYP[(m.getTyp()) - 1]);
                 appendBlock("doc:length", m.getLaenge());

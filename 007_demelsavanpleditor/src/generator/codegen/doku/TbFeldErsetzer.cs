@@ -105,7 +105,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
 			}), MethodImpl(MethodImplOptions.NoInlining)]
 			public override string toString()
 			{
-				return new StringBuffer(String.valueOf((object)this.fieldId)).append(" (line: ").append(this.line).append(", column: ").append(this.column).append(", length: ").append(this.length).append(")")
+				return new StringBuffer(String.valueOf(fieldId)).append(" (line: ").append(this.line).append(", column: ").append(this.column).append(", length: ").append(this.length).append(")")
 					.toString();
 			}
 		}
@@ -186,12 +186,12 @@ namespace de.melsavan.pleditor.generator.codegen.doku
 				return Comparator.__DefaultMethods.thenComparingDouble(this, toDoubleFunction);
 			}
 
-			[LineNumberTable((ushort)274), MethodImpl(MethodImplOptions.NoInlining)]
+			[LineNumberTable(274), MethodImpl(MethodImplOptions.NoInlining)]
 			internal ReplaceItemComparator(TbFeldErsetzer owner, TbFeldErsetzer.ReplaceItemComparator replaceItemComparator) : this(owner)
 			{
 			}
 
-			[LineNumberTable((ushort)274), MethodImpl(MethodImplOptions.NoInlining)]
+			[LineNumberTable(274), MethodImpl(MethodImplOptions.NoInlining)]
 			private ReplaceItemComparator(TbFeldErsetzer owner)
 			{
 				this.owner = owner;

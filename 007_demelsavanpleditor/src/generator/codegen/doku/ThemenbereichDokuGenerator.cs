@@ -157,7 +157,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
         {
             // The topic-area branch below looks up this field's element by id, so this add must
             // come first.
-            this.feldStat.add((de.melsavan.pleditor.generator.meta.generated.MetaMelsavanObjekt)tbFeld);
+            this.feldStat.add(tbFeld);
             MetaCustomTBFeld feld = (MetaCustomTBFeld)tbFeld;
             // Topic id plus field name, e.g. "T7" and "adresse" give "T7.adresse".
             string feldTbKey = new StringBuffer().append(feld.getThemenbereich().getId()).append(".").append(feld.getName()).toString();
@@ -184,7 +184,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
             else if (feld.getKlasse() == null)
                 this.warning(tbFeld, new StringBuffer().append("Das Feld ").append(feld.getName()).append(" ist leer.").toString());
             else
-                this.error(tbFeld, new StringBuffer().append("Das Feld ").append(feld.getName()).append(" hat eine ungueltige Feld-Klasse (").append((object)tbFeld.getKlasse()).append(")").toString());
+                this.error(tbFeld, new StringBuffer().append("Das Feld ").append(feld.getName()).append(" hat eine ungueltige Feld-Klasse (").append(tbFeld.getKlasse()).append(")").toString());
             // Annotations are added for every field, including those that warned or failed.
             this.kommentarStat.addToFieldAnnotations(feld);
         }
@@ -195,7 +195,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
         public override void visitPLPruefung(MetaPLPruefung plPruefung)
         {
             MetaCustomPruefung pruefung = (MetaCustomPruefung)plPruefung;
-            this.pruefungStat.add((de.melsavan.pleditor.generator.meta.generated.MetaMelsavanObjekt)pruefung);
+            this.pruefungStat.add(pruefung);
             this.kommentarStat.addToCheckAnnotations(pruefung);
         }
 
@@ -217,7 +217,7 @@ namespace de.melsavan.pleditor.generator.codegen.doku
         public override void visitPLFunktion(MetaPLFunktion plFunktion)
         {
             MetaCustomFunktion funktion = (MetaCustomFunktion)plFunktion;
-            this.funktionStat.add((de.melsavan.pleditor.generator.meta.generated.MetaMelsavanObjekt)funktion);
+            this.funktionStat.add(funktion);
             this.kommentarStat.addToFunctionAnnotations(funktion);
         }
     }

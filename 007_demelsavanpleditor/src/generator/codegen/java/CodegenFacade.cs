@@ -80,7 +80,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 			Scope scopes = createPlausiScopes(aPlausi, dsbMapping);
 			// The table passed to createScopes is handed on to the visitor, so whatever scope
 			// creation records in it is available to the per-element checks.
-			aPlausi.accept((MetaElementVisitor)new CodegenFacadeVisitor(this, mpdsb, mprawd, dsbMapping, scopes));
+			aPlausi.accept(new CodegenFacadeVisitor(this, mpdsb, mprawd, dsbMapping, scopes));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -120,7 +120,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 			val.setGenerateDSBMapping(generateDSBMapping != 0);
 			val.setGenerateRAWMapping(generateRAWMapping != 0);
 			val.setIgnoreWarnings(ignoreWarnings != 0);
-			generate((CodegenContext)val);
+			generate(val);
 		}
 
 		/// <summary>
@@ -222,7 +222,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 		[Throws(new string[] { "java.io.IOException" })]
 		public virtual void generateCodeOnly(MetaPlausibilisierung aPlausi, string aFilename)
 		{
-			generateCodeOnly((CodegenContext)new DefaultCodegenContext(aPlausi, aFilename));
+			generateCodeOnly(new DefaultCodegenContext(aPlausi, aFilename));
 		}
 
 		/// <summary>

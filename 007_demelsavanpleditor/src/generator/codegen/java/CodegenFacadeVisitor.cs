@@ -31,7 +31,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 		/// </summary>
 		public virtual void checkMapping(MetaCustomMapping bucket, string program, int mode)
 		{
-			Scope scope = (Scope)themenbereichScopes.get((object)bucket.getThemenbereich().getName());
+			Scope scope = (Scope)themenbereichScopes.get(bucket.getThemenbereich().getName());
 			string str = new StringBuffer("Mapping ").append(bucket.getName()).toString();
 
 			ScopeImpl targetScope;
@@ -45,14 +45,14 @@ namespace de.melsavan.pleditor.generator.codegen.java
 				if (mode == 103)
 				{
 					obj = scope;
-					scope2 = (Scope)targetScope;
-					str = new StringBuffer(String.valueOf((object)str)).append(" TB nach DSB").toString();
+					scope2 = targetScope;
+					str = new StringBuffer(String.valueOf(str)).append(" TB nach DSB").toString();
 				}
 				else
 				{
-					obj = (Scope)targetScope;
+					obj = targetScope;
 					scope2 = scope;
-					str = new StringBuffer(String.valueOf((object)str)).append(" DSB nach TB").toString();
+					str = new StringBuffer(String.valueOf(str)).append(" DSB nach TB").toString();
 				}
 			}
 			else
@@ -61,21 +61,21 @@ namespace de.melsavan.pleditor.generator.codegen.java
 				if (mode == 101)
 				{
 					obj = scope;
-					scope2 = (Scope)targetScope;
-					str = new StringBuffer(String.valueOf((object)str)).append(" TB nach RAW").toString();
+					scope2 = targetScope;
+					str = new StringBuffer(String.valueOf(str)).append(" TB nach RAW").toString();
 				}
 				else
 				{
-					obj = (Scope)targetScope;
+					obj = targetScope;
 					scope2 = scope;
-					str = new StringBuffer(String.valueOf((object)str)).append(" RAW nach TB").toString();
+					str = new StringBuffer(String.valueOf(str)).append(" RAW nach TB").toString();
 				}
 			}
 
 			// Internal functions are added only when the source is a freshly generated record-set
 			// or raw scope; the shared thematic area scope is left untouched so repeated checks do
 			// not add them twice.
-			if ((object)obj != (object)scope)
+			if (obj != scope)
 			{
 				TbScopeBuilder tbScopeBuilder = new TbScopeBuilder(new GenericSymbolDescriptorFactory());
 				tbScopeBuilder.includeInternalFunctionsIn(obj);
@@ -105,11 +105,11 @@ namespace de.melsavan.pleditor.generator.codegen.java
 				// Each mapping is checked in both directions, and each direction needs its own
 				// generated program.
 				MappingMeta dsbMap2TB = new MappingMeta(103, dsbMapping);
-				string program = new MappingProgramGenerator().createMappingProgram((Mapping)dsbMap2TB);
+				string program = new MappingProgramGenerator().createMappingProgram(dsbMap2TB);
 				checkMapping(dsbMapping, program, 103);
 
 				dsbMap2TB = new MappingMeta(102, dsbMapping);
-				program = new MappingProgramGenerator().createMappingProgram((Mapping)dsbMap2TB);
+				program = new MappingProgramGenerator().createMappingProgram(dsbMap2TB);
 				checkMapping(dsbMapping, program, 102);
 			}
 
@@ -118,11 +118,11 @@ namespace de.melsavan.pleditor.generator.codegen.java
 			{
 
 				MappingMeta rawMap2TB = new MappingMeta(101, rawMapping);
-				string program = new MappingProgramGenerator().createMappingProgram((Mapping)rawMap2TB);
+				string program = new MappingProgramGenerator().createMappingProgram(rawMap2TB);
 				checkMapping(rawMapping, program, 101);
 
 				rawMap2TB = new MappingMeta(100, rawMapping);
-				program = new MappingProgramGenerator().createMappingProgram((Mapping)rawMap2TB);
+				program = new MappingProgramGenerator().createMappingProgram(rawMap2TB);
 				checkMapping(rawMapping, program, 100);
 			}
 		}
@@ -131,7 +131,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 		{
 			// The scope is looked up by area name; a missing entry yields null and fails only
 			// after the children are visited.
-			prgScope = (Scope)themenbereichScopes.get((object)obj.getName());
+			prgScope = (Scope)themenbereichScopes.get(obj.getName());
 			base.visitThemenbereich(obj);
 
 			// When assertionsDisabled is set, a missing scope is tolerated and programs are checked with a null
@@ -139,7 +139,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 			if (!CodegenFacade.assertionsDisabled && prgScope == null)
 			{
 				string @string = new StringBuffer("kein Scope fuer Tb ").append(obj.getName()).toString();
-				throw new AssertionError((object)@string);
+				throw new AssertionError(@string);
 			}
 		}
 
@@ -158,7 +158,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 			if (!CodegenFacade.assertionsDisabled && prgScope == null)
 			{
 				string str = "kein Programm-Scope";
-				throw new AssertionError((object)str);
+				throw new AssertionError(str);
 			}
 			SemanticCheck semanticCheck = new SemanticCheck();
 			semanticCheck.setErrorContext(program.contextInfos());
@@ -174,11 +174,11 @@ namespace de.melsavan.pleditor.generator.codegen.java
 			if (checkDsbMappings && dsbMapping != null)
 			{
 				MappingMeta dsbMap2TB = new MappingMeta(103, dsbMapping);
-				string program = new MappingProgramGenerator().createMappingProgram((Mapping)dsbMap2TB);
+				string program = new MappingProgramGenerator().createMappingProgram(dsbMap2TB);
 				checkMapping(dsbMapping, program, 103);
 
 				dsbMap2TB = new MappingMeta(102, dsbMapping);
-				program = new MappingProgramGenerator().createMappingProgram((Mapping)dsbMap2TB);
+				program = new MappingProgramGenerator().createMappingProgram(dsbMap2TB);
 				checkMapping(dsbMapping, program, 102);
 			}
 
@@ -187,11 +187,11 @@ namespace de.melsavan.pleditor.generator.codegen.java
 			if (checkRawMappings && rawMapping != null)
 			{
 				MappingMeta rawMap2TB = new MappingMeta(101, rawMapping);
-				string program = new MappingProgramGenerator().createMappingProgram((Mapping)rawMap2TB);
+				string program = new MappingProgramGenerator().createMappingProgram(rawMap2TB);
 				checkMapping(rawMapping, program, 101);
 
 				rawMap2TB = new MappingMeta(100, rawMapping);
-				program = new MappingProgramGenerator().createMappingProgram((Mapping)rawMap2TB);
+				program = new MappingProgramGenerator().createMappingProgram(rawMap2TB);
 				checkMapping(rawMapping, program, 100);
 			}
 		}

@@ -14,7 +14,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
         /// </summary>
         public override void visitProgram(global::de.melsavan.pleditor.generator.meta.MetaProgram program)
         {
-            if (program.isExternal() && (object)program.getExternalElement() is global::de.melsavan.pleditor.generator.meta.MetaCustomFunktion)
+            if (program.isExternal() && program.getExternalElement() is global::de.melsavan.pleditor.generator.meta.MetaCustomFunktion)
             {
                 global::de.melsavan.pleditor.generator.meta.MetaCustomFunktion fkt = (global::de.melsavan.pleditor.generator.meta.MetaCustomFunktion)(object)program.getExternalElement();
 
@@ -27,7 +27,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
                 @out.print((object)"Value ___ext_erg = vf.valueFor((");
                 // The return type's numeric value indexes NATIVE_TYPES, so it must stay within
                 // that array's bounds. The entry is emitted as a cast on the invocation result.
-                @out.print((object)global::de.melsavan.pleditor.generator.codegen.java.Settings.NATIVE_TYPES[(int)fkt.getRueckgabeTyp()]);
+                @out.print((object)global::de.melsavan.pleditor.generator.codegen.java.Settings.NATIVE_TYPES[fkt.getRueckgabeTyp()]);
                 @out.print((object)new global::java.lang.StringBuffer(")invokeExternalFunction(context, \"").append(fkt.getName()).append("\",new ValueInterface[]{").toString());
                 if (program.numberOfParameters() > 0)
                 {
@@ -43,7 +43,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
                         }
                         // Each argument is emitted through visitProgramParameter as
                         // "<name>.get(context)".
-                        program.parameterAt(i).accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                        program.parameterAt(i).accept(this);
                     }
                     this.decreaseIndentLevel();
                     this.indentNewLine();

@@ -22,7 +22,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 			// runs, and errors are collected until checkForErrors.
 			if (!this.myLiteralManager.literalDefinedFor(elem))
 			{
-				error((MetaElement)elem, "kein Literal fuer diesen Wert definiert");
+				error(elem, "kein Literal fuer diesen Wert definiert");
 			}
 			string literal = this.myLiteralManager.literalFor(elem);
 			// The stored literal may be qualified by a segment prefix; only the part after the
@@ -65,7 +65,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 				// the class name, e.g. "Seg1." gives class Seg1 in Seg1.java. An empty prefix
 				// would make the substring fail.
 				fileName = global::java.lang.String.instancehelper_substring(fileName, 0, global::java.lang.String.instancehelper_length(fileName) - 1);
-				Writer writer = context.createWriter(new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)fileName)).append(".java").toString());
+				Writer writer = context.createWriter(new global::java.lang.StringBuffer(global::java.lang.String.valueOf(fileName)).append(".java").toString());
 				// Each segment gets a fresh generator so its output, indentation and error context
 				// stay tied to that segment's file; it shares the literal manager so literalFor
 				// resolves the same names.
@@ -98,7 +98,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 				// Flush before destroyWriter so the whole class body reaches the writer before the
 				// context releases it.
 				segmentGenerator.@out.flush();
-				context.destroyWriter(new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)fileName)).append(".java").toString(), writer);
+				context.destroyWriter(new global::java.lang.StringBuffer(global::java.lang.String.valueOf(fileName)).append(".java").toString(), writer);
 			}
 			// Errors raised by literalFor during the visits are reported here, after all files
 			// have been written.

@@ -65,7 +65,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 		private bool withinSegment()
 		{
 			bool tmp4_1;
-			if (((global::java.util.Vector)segments).isEmpty())
+			if (segments.isEmpty())
 				tmp4_1 = false;
 			else
 				tmp4_1 = true;
@@ -150,7 +150,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 				// A stack size greater than 1 means this segment extends another segment and not
 				// MaterialThemenbereich, so its constructor has to pass the plausi argument up to
 				// super.
-				createMaterialTbConstructor(paramMetaThemenbereich, localSegmentInfo.className, ((global::java.util.Vector)segments).size() > 1, MaterialCodeGenerator.SegmentInfo.getFields(localSegmentInfo));
+				createMaterialTbConstructor(paramMetaThemenbereich, localSegmentInfo.className, segments.size() > 1, MaterialCodeGenerator.SegmentInfo.getFields(localSegmentInfo));
 				endClassDefinition();
 				// Flushes the output before the writer is released, so the segment file is written
 				// out completely.
@@ -362,7 +362,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 			{
 				// When the field class is not valid, an error is recorded but the declaration is
 				// still written, with a null type.
-				error(paramMetaTBFeld, new global::java.lang.StringBuffer("Das Feld ").append(localMetaCustomTBFeld.getName()).append(" hat eine ungueltige Feld-Klasse (").append((object)paramMetaTBFeld.getKlasse()).append(")").toString());
+				error(paramMetaTBFeld, new global::java.lang.StringBuffer("Das Feld ").append(localMetaCustomTBFeld.getName()).append(" hat eine ungueltige Feld-Klasse (").append(paramMetaTBFeld.getKlasse()).append(")").toString());
 			}
 
 			indentNewLine();

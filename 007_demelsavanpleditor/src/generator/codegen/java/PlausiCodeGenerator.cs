@@ -267,7 +267,7 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 					// setInitValues line up with initWerte.
 					for (int j2 = 0; j2 < tb.sizeOfInitialisierungswerte(); j2++)
 					{
-						MetaPLInitwert initWert = (MetaPLInitwert) tb.getFromInitialisierungswerte(j2);
+						MetaPLInitwert initWert = tb.getFromInitialisierungswerte(j2);
 						
 						@out.print(", ");
 						@out.print(StringHelper.getEscapedName(initWert.getName()));

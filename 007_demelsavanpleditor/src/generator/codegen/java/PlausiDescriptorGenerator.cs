@@ -41,7 +41,7 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 			context = codegenContext;
 			descriptor = new PlausiDescriptorExt();
 			// For class name "X" the file is "X_Descriptor.data".
-			string outputFile = new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)context.getPlausiClassName())).append("_Descriptor.data").toString();
+			string outputFile = new global::java.lang.StringBuffer(global::java.lang.String.valueOf(context.getPlausiClassName())).append("_Descriptor.data").toString();
 			global::java.io.OutputStream out_Renamed = context.createOutputStream((outputFile));
 			// Build steps must finish in this order before serializing: field descriptors read the
 			// mappings built first.
@@ -85,15 +85,15 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 			// When the rule set has no mapping list, mappings stays null and every field
 			// descriptor is built with a null map.
 			MetaCustomPlausibilisierung plausi = (MetaCustomPlausibilisierung) (object) context.getPlausi();
-			if ((object)plausi.usedMappings() != null)
+			if (plausi.usedMappings() != null)
 			{
 				mappings = new global::java.util.Hashtable();
 				global::java.util.Iterator iterator = plausi.usedMappings().getMappingliste();
 				while (iterator.hasNext())
 				{
-					MetaCustomMappingElement mapping = (MetaCustomMappingElement) (object) iterator.next();
+					MetaCustomMappingElement mapping = (MetaCustomMappingElement)iterator.next();
 					// A later mapping with the same input field name replaces the earlier one.
-					mappings.put((object)mapping.getTBFeldListeAlsName(), (object)mapping.getDsbFeldAlsName());
+					mappings.put(mapping.getTBFeldListeAlsName(), mapping.getDsbFeldAlsName());
 				}
 			}
 		}
@@ -108,7 +108,7 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 			global::java.util.Iterator iterator = context.getPlausi().getMerkmale();
 			while (iterator.hasNext())
 			{
-				MetaCustomMerkmal merkmal = (MetaCustomMerkmal) (object) iterator.next();
+				MetaCustomMerkmal merkmal = (MetaCustomMerkmal)iterator.next();
 				if (merkmal.getPLSpezifikation() != null)
 				{
 					descriptor.setCodeFor(merkmal.getName(), merkmal.getPLSpezifikation());
@@ -127,7 +127,7 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 		{
 			MetaThemenbereich root = ((MetaCustomPlausibilisierung) (object) context.getPlausi()).rootThemenbereich();
 			// The null argument only selects the constructor that nested classes can reach.
-			root.accept((MetaElementVisitor) new PlausiDescriptorGenerator.TBFeldDeskriptorBuilder(this, (PlausiDescriptorGenerator.TBFeldDeskriptorBuilder) null));
+			root.accept(new PlausiDescriptorGenerator.TBFeldDeskriptorBuilder(this, null));
 		}
 		
 		[
@@ -159,7 +159,7 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 				global::java.util.Iterator iteratorFelder5 = themen.getFelder();
 				while (iteratorFelder5.hasNext())
 				{
-					MetaElement feld = (MetaElement) (object) iteratorFelder5.next();
+					MetaElement feld = (MetaElement)iteratorFelder5.next();
 					feld.accept(this);
 				}
 			}
@@ -170,11 +170,11 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 				// The parent is the descriptor of the innermost enclosing sub-area being walked;
 				// at top level the stack is empty and the field has no parent.
 				FeldDeskriptorImpl parent = (FeldDeskriptorImpl) (!descriptorStack.empty() ? descriptorStack.peek() : null);
-				if (!((object)feld.getKlasse() is MetaThemenbereich))
+				if (!(feld.getKlasse() is MetaThemenbereich))
 				{
 					int rtType = Settings.rtTypeForILType(((MetaMerkmal) (object) feld.getKlasse()).getTyp());
 					FeldDeskriptorExt feldDesk = new FeldDeskriptorExt(outer.mappings, feld.getName(), (!ReferenceEquals(null, parent) ? parent.getFeldDeskriptor() : null), rtType, ((MetaMerkmal) (object) feld.getKlasse()).getMaske());
-					if ((object)feld is MetaCustomTBFeld)
+					if (feld is MetaCustomTBFeld)
 					{
 						feldDesk.setDimension(((MetaCustomTBFeld) (object) feld).dimensions());
 						feldDesk.setFeldBezeichnung(CodegenUtil.getDisplayName(outer.context.getTextResource(), (MetaCustomTBFeld) (object) feld));
@@ -198,7 +198,7 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 					// A nested area gets no mask, and its type is the fixed runtime code 7 instead
 					// of one derived from a feature type.
 					FeldDeskriptorExt feldDesk_1 = new FeldDeskriptorExt(outer.mappings, feld.getName(), (!ReferenceEquals(null, parent) ? parent.getFeldDeskriptor() : null), 7);
-					if ((object)feld is MetaCustomTBFeld)
+					if (feld is MetaCustomTBFeld)
 					{
 						feldDesk_1.setDimension(((MetaCustomTBFeld) (object) feld).dimensions());
 						feldDesk_1.setFeldBezeichnung(CodegenUtil.getDisplayName(outer.context.getTextResource(), (MetaCustomTBFeld) (object) feld));
@@ -207,8 +207,8 @@ namespace de.melsavan.pleditor.generator.codegen.java{
 					// Pushed before descending so fields of the sub-area see this entry as their
 					// parent, and popped afterwards so siblings see the previous parent again;
 					// push and pop must stay paired.
-					descriptorStack.push((object)fv_1);
-					subTB.accept((MetaElementVisitor) this);
+					descriptorStack.push(fv_1);
+					subTB.accept(this);
 					descriptorStack.pop();
 				}
 			}

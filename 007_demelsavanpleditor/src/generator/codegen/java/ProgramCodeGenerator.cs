@@ -87,7 +87,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
         public virtual void generate(CodegenContext codegenContext, MetaProgram metaProgram, Scope programScope, bool returnsValue)
         {
             int num = returnsValue ? 1 : 0;
-            this.generate(codegenContext, metaProgram, programScope, num != 0, false, (global::java.lang.Short)null);
+            this.generate(codegenContext, metaProgram, programScope, num != 0, false, null);
         }
 
         protected internal virtual bool withinStructureAccess()
@@ -117,7 +117,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 
         public ProgramCodeGenerator()
         {
-            STRUCTURE_ACCESS_HELPER = new StructureAccessHelper(this, (StructureAccessHelper)null);
+            STRUCTURE_ACCESS_HELPER = new StructureAccessHelper(this, null);
             scopeStack = new global::java.util.Stack();
             scope = null;
             literalManager = new LiteralManager();
@@ -638,9 +638,9 @@ namespace de.melsavan.pleditor.generator.codegen.java
                 num = 1;
                 if (withinSegment())
                 {
-                    for (int i = ((global::java.util.Vector)segments).size() - 1; i >= 0; i--)
+                    for (int i = segments.size() - 1; i >= 0; i--)
                     {
-                        if (((SegmentInfo)((global::java.util.Vector)segments).get(i)).outsource)
+                        if (((SegmentInfo)segments.get(i)).outsource)
                         {
                             num = 0;
                             break;
@@ -688,7 +688,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
                 }
             }
             int num = 0;
-            while (!((global::java.util.Vector)stack).isEmpty())
+            while (!stack.isEmpty())
             {
                 MetaValueAccess metaValueAccess = (MetaValueAccess)stack.pop();
                 if (metaValueAccess is MetaArrayAccess)
@@ -805,7 +805,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
                     new MetaStructureAccess(
                         metaFieldAccess,
                         (MetaValueAccess)stack.pop());
-                while (!((global::java.util.Vector)stack).isEmpty())
+                while (!stack.isEmpty())
                 {
                     metaStructureAccess =
                         new MetaStructureAccess(metaStructureAccess,
@@ -1334,14 +1334,14 @@ namespace de.melsavan.pleditor.generator.codegen.java
         /// </summary>
         public override void visitStatementSequence(MetaStatementSequence sequence)
         {
-            int num = ((global::java.util.Vector)segments).size();
+            int num = segments.size();
             global::java.util.Iterator iterator = sequence.statements();
             while (iterator.hasNext())
             {
                 startNewSegmentIfNecessary(true);
                 ((MetaElement)iterator.next()).accept(this);
             }
-            while (((global::java.util.Vector)segments).size() > num)
+            while (segments.size() > num)
             {
                 closeCurrentSegment();
             }
@@ -2189,7 +2189,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
             // Starts at -1 when the first field is ignored, because the helper enters no namespace
             // for that one.
             int num = !ignoreFirstFieldNamespace ? 0 : -1;
-            while (((global::java.util.Vector)structureHelpStack).size() > 1)
+            while (structureHelpStack.size() > 1)
             {
                 num++;
                 ((MetaElement)structureHelpStack.pop()).accept(this);
@@ -2338,7 +2338,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
                 ((SegmentInfo)segments.peek()).numOfRanges = 0;
             }
             @out.print("new RangeSeries(new Range[] {");
-            int num2 = ((global::java.util.Vector)segments).size();
+            int num2 = segments.size();
             global::java.util.Iterator iterator = rangeSeries.ranges();
             while (iterator.hasNext())
             {
@@ -2349,7 +2349,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
                     @out.print(", ");
                 }
             }
-            while (((global::java.util.Vector)segments).size() > num2)
+            while (segments.size() > num2)
             {
                 closeCurrentRangeSegment();
             }

@@ -21,7 +21,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 		{
 			if (!scope().isDefined(fieldAccess.accessedField(), @namespace()))
 			{
-				error(fieldAccess, new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)fieldAccess.accessedField().toString())).append(" ist nicht in diesem Gueltigkeitsbereich definiert ").append("(Scope:").append(@namespace()).append(")").toString());
+				error(fieldAccess, new global::java.lang.StringBuffer(global::java.lang.String.valueOf(fieldAccess.accessedField().toString())).append(" ist nicht in diesem Gueltigkeitsbereich definiert ").append("(Scope:").append(@namespace()).append(")").toString());
 				return;
 			}
 			SymbolDescriptor descriptor = scope().symbolDescriptor(fieldAccess.accessedField(), @namespace());

@@ -58,7 +58,7 @@ namespace de.melsavan.pleditor.generator.codegen.java {
             // The scope is rebuilt as old scope, a dot, then the element name; for example, scope
             // "satz" with field "alter" becomes "satz.alter". The scope is converted with
             // String.valueOf, so a null scope yields "null.alter".
-            GetMerkmalFromAccess.accessSetMyNamespace(target, (new global::java.lang.StringBuffer(global::java.lang.String.valueOf(((object)GetMerkmalFromAccess.accessMyNamespace(this.outer)))).append(".").append(name)).toString());
+            GetMerkmalFromAccess.accessSetMyNamespace(target, (new global::java.lang.StringBuffer(global::java.lang.String.valueOf(GetMerkmalFromAccess.accessMyNamespace(this.outer))).append(".").append(name)).toString());
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

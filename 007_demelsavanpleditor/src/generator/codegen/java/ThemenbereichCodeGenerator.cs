@@ -22,7 +22,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
         private bool withinSegment()
         {
             int b;
-            if (((global::java.util.Vector)(this.segments)).isEmpty())
+            if (this.segments.isEmpty())
             {
                 b = 0;
             }
@@ -86,7 +86,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
             gen.setOutput(this.@out);
             gen.setIndentLevel(this.indentLevel());
             gen.setErrorContext(this.context.getMessageContext());
-            gen.generate(this.context, tb, clname, i != 0, this.withinSegment(), ((global::java.util.Iterator)(fields.iterator())));
+            gen.generate(this.context, tb, clname, i != 0, this.withinSegment(), fields.iterator());
         }
         
         /// <summary>
@@ -101,7 +101,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
                 this.indentNewLine();
                 // Stack size greater than 1 means this segment extends another segment rather than
                 // TopicField. That is passed to the constructor generator as the in-segment flag.
-                this.createTbConstructor(tb, info.className, (((global::java.util.Vector)(this.segments)).size() > 1), de.melsavan.pleditor.generator.codegen.java.ThemenbereichCodeGenerator.SegmentInfo.getFields(info));
+                this.createTbConstructor(tb, info.className, (this.segments.size() > 1), de.melsavan.pleditor.generator.codegen.java.ThemenbereichCodeGenerator.SegmentInfo.getFields(info));
                 this.endClassDefinition();
                 this.@out.flush();
                 this.segments.pop();
@@ -383,7 +383,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
             programCodeGenerator.setLiteralManager(this.literalManager);
             // The check's error context carries its key and the owning topic area, so errors from
             // the program generator point to this check.
-            programCodeGenerator.setErrorContext(new de.melsavan.pleditor.generator.common.ElementMessageContext(((short)(1)), pruefung.getId(), pruefung.getPruefschluessel(), ((short)(6)), pruefung.getThemenbereich().getId(), pruefung.getThemenbereich().getName()));
+            programCodeGenerator.setErrorContext(new de.melsavan.pleditor.generator.common.ElementMessageContext(1, pruefung.getId(), pruefung.getPruefschluessel(), 6, pruefung.getThemenbereich().getId(), pruefung.getThemenbereich().getName()));
             programCodeGenerator.generate(this.context, pruefung.getMetaSpezifikation(), this.scope, false, true, new global::java.lang.Short(pruefung.getFehlergewicht()));
             this.indentNewLine();
             string[] prefix = null;
@@ -546,7 +546,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
             programCodeGenerator.setOutput(this.@out);
             programCodeGenerator.setIndentLevel(this.indentLevel());
             programCodeGenerator.setLiteralManager(this.literalManager);
-            programCodeGenerator.setErrorContext(new de.melsavan.pleditor.generator.common.ElementMessageContext(((short)(2)), ab.getId(), ab.getName(), ((short)(6)), ab.getThemenbereich().getId(), ab.getThemenbereich().getName()));
+            programCodeGenerator.setErrorContext(new de.melsavan.pleditor.generator.common.ElementMessageContext(2, ab.getId(), ab.getName(), 6, ab.getThemenbereich().getId(), ab.getThemenbereich().getName()));
             programCodeGenerator.generate(this.context, ab.getMetaSpezifikation(), this.scope, false);
         }
         
@@ -565,7 +565,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
             {
                 elementArt = 3;
             }
-            programCodeGenerator.setErrorContext(new de.melsavan.pleditor.generator.common.ElementMessageContext(elementArt, fu.getId(), fu.getName(), ((short)(6)), fu.getThemenbereich().getId(), fu.getThemenbereich().getName()));
+            programCodeGenerator.setErrorContext(new de.melsavan.pleditor.generator.common.ElementMessageContext(elementArt, fu.getId(), fu.getName(), 6, fu.getThemenbereich().getId(), fu.getThemenbereich().getName()));
             // The true flag is passed only for functions; procedures pass false.
             programCodeGenerator.generate(this.context, fu.getMetaSpezifikation(), this.scope, true);
         }

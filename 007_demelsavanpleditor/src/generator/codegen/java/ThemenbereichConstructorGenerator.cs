@@ -266,7 +266,7 @@ namespace de.melsavan.pleditor.generator.codegen.java
 			{
 				// In a segment the constructor takes the check instance explicitly as an extra
 				// first parameter, since there is no enclosing instance to reach it through.
-				this.defineMethod("public", string.Empty, aufrufparam, new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)context.getPlausiClassName())).append(" ").append(PLAUSI_VAR).append(", ").append("FeldDeskriptorInterface").append(" parent, ").append("FeldDeskriptor").append(" ").append(FIELD_DESCRIPTOR_VAR).append(", ").append("int[] indices").toString());
+				this.defineMethod("public", string.Empty, aufrufparam, new global::java.lang.StringBuffer(global::java.lang.String.valueOf(context.getPlausiClassName())).append(" ").append(PLAUSI_VAR).append(", ").append("FeldDeskriptorInterface").append(" parent, ").append("FeldDeskriptor").append(" ").append(FIELD_DESCRIPTOR_VAR).append(", ").append("int[] indices").toString());
 			}
 			else
 			{

@@ -114,7 +114,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			string contextName;
 			// Compared by reference: only the exact root topic object yields null, so the root
 			// gets no context name while every other topic uses its own name.
-			if ((object) ((de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung) (object) this.plausi).rootThemenbereich() != (object) topic)
+			if (((de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)(object)this.plausi).rootThemenbereich() != topic)
 			{
 				contextName = topic.getName();
 			}

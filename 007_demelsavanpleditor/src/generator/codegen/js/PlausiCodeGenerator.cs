@@ -126,9 +126,9 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			// The text generator is created only when at least one of the three texts is a
 			// program; each use below is guarded by the same null check, so it is never null where
 			// used.
-			if ((object) c.getFehlerTextKurzProgram() != null ||
-				    (object) c.getFehlerTextLangProgram() != null ||
-				    (object) c.getKorrekturhinweisProgram() != null)
+			if (c.getFehlerTextKurzProgram() != null ||
+                     c.getFehlerTextLangProgram() != null ||
+                     c.getKorrekturhinweisProgram() != null)
 			{
 				i = new ErrorTextProgramCodeGenerator();
 				i.setOutput(@out);
@@ -155,7 +155,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			print("\";");
 			indentNewLine();
 			print("error.message = ");
-			if ((object) c.getFehlerTextKurzProgram() != null)
+			if (c.getFehlerTextKurzProgram() != null)
 			{
 				i.generate(context, c.getFehlerTextKurzProgram(), context.getPlausiScope());
 			}
@@ -170,7 +170,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			print(";");
 			indentNewLine();
 			print("error.description = ");
-			if ((object) c.getFehlerTextLangProgram() != null)
+			if (c.getFehlerTextLangProgram() != null)
 			{
 				i.generate(context, c.getFehlerTextLangProgram(), context.getPlausiScope());
 			}
@@ -185,7 +185,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			print(";");
 			indentNewLine();
 			print("error.correctionAdvice = ");
-			if ((object) c.getKorrekturhinweisProgram() != null)
+			if (c.getKorrekturhinweisProgram() != null)
 			{
 				i.generate(context, c.getKorrekturhinweisProgram(), context.getPlausiScope());
 			}

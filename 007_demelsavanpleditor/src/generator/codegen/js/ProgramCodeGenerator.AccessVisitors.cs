@@ -132,7 +132,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		{
 			// The generator prints this step first, while the namespace is still that of the
 			// enclosing step; entering before printing would resolve the name one level too deep.
-			access.accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor) generator);
+			access.accept(generator);
 			ProgramCodeGenerator.getNamespaceHelper(generator).enterSubNamespace(access.accessedField().value());
 			// A dot follows every step printed through this visitor, so the caller is expected to
 			// print the final selected element itself without a trailing separator.
@@ -143,7 +143,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] {165, 10, 108, 107, 43, 133, 114})]
 		public override void visitArrayAccess(de.melsavan.pleditor.generator.meta.MetaArrayAccess access)
 		{
-			access.accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor) generator);
+			access.accept(generator);
 			ProgramCodeGenerator.getNamespaceHelper(generator).enterSubNamespace(access.accessedArray().value());
 			generator.print(".");
 		}

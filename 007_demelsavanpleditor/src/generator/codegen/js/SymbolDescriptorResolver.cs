@@ -77,7 +77,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 			// The referred element is recorded before descending, so it reflects the outermost
 			// field access even though the identifier is resolved further down.
 			referredElement = access.referredElement();
-			access.accessedField().accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor) this);
+			access.accessedField().accept(this);
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -85,7 +85,7 @@ namespace de.melsavan.pleditor.generator.codegen.js
 		public override void visitArrayAccess(de.melsavan.pleditor.generator.meta.MetaArrayAccess access)
 		{
 			referredElement = access.referredElement();
-			access.accessedArray().accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor) this);
+			access.accessedArray().accept(this);
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

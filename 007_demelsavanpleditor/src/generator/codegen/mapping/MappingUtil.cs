@@ -24,7 +24,7 @@ namespace de.melsavan.pleditor.generator.codegen.mapping
             {
                 for (int index = 0; index < TO_ENCODE.Length; index++)
                 {
-                    if (global::java.lang.String.instancehelper_indexOf(name, (int)TO_ENCODE[index]) > -1)
+                    if (global::java.lang.String.instancehelper_indexOf(name, TO_ENCODE[index]) > -1)
                     {
                         // replaceAll reads its first argument as a regular expression and its
                         // second as a replacement string. New entries containing metacharacters,

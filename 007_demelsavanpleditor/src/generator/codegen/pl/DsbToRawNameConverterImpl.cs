@@ -9,7 +9,7 @@ internal class DsbToRawNameConverterImpl : global::java.lang.Object, DsbToRawNam
 public DsbToRawNameConverterImpl() {}
 
 public virtual string convert(string code, bool forSetAccess, global::java.util.Hashtable dsbToRawMap) {
-    return new Converter(this, forSetAccess, dsbToRawMap).generate((MetaElement)de.melsavan.pleditor.generator.parser.Helper.metaStructureFor(code), code);
+    return new Converter(this, forSetAccess, dsbToRawMap).generate(de.melsavan.pleditor.generator.parser.Helper.metaStructureFor(code), code);
 }
 #pragma warning restore 1591
 

@@ -11,7 +11,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 		private global::de.melsavan.pleditor.generator.codegen.pl.HierarchicalCodegenContext context;
 
 		public HierarchicalCodeConverter()
-			: this((global::de.melsavan.pleditor.generator.codegen.pl.HierarchicalCodeConverter)null, "")
+			: this(null, "")
 		{
 		}
 
@@ -40,7 +40,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			// A child converter shares its parent's variable stack and context, so declarations
 			// and generated variable names stay unique across the whole output. Only a root
 			// converter creates a new stack, and it opens the outermost scope here.
-			if ((object)superConverter != null)
+			if (superConverter != null)
 			{
 				localVariableStack = parentConverter.getLocalVariableStack();
 				setIndentLevel(superConverter.indentLevel());
@@ -218,7 +218,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 		
 		private void addLocalVariable(string name)
 		{
-			((global::java.util.Vector)((global::java.util.Vector)localVariableStack.peek())).add((object)name);
+			((global::java.util.Vector)localVariableStack.peek()).add(name);
 		}
 		
 		protected internal virtual void printNamespace(bool withSeparator)
@@ -488,10 +488,10 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			}
 			// The whole stack is searched, from the outermost scope to the innermost, so variables
 			// declared in any enclosing scope still count as local.
-			for (int index = 0; index < ((global::java.util.Vector)localVariableStack).size(); index++)
+			for (int index = 0; index < localVariableStack.size(); index++)
 			{
-				global::java.util.Vector scope = (global::java.util.Vector)((global::java.util.Vector)localVariableStack).get(index);
-				if (scope.contains((object)name))
+				global::java.util.Vector scope = (global::java.util.Vector)localVariableStack.get(index);
+				if (scope.contains(name))
 				{
 					return true;
 				}
@@ -517,7 +517,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 		public override void visitStatementSequence(global::de.melsavan.pleditor.generator.meta.MetaStatementSequence sequence)
 		{
 			global::java.util.Iterator iterator = sequence.statements();
-			while ((object)iterator != null && iterator.hasNext())
+			while (iterator != null && iterator.hasNext())
 			{
 				indent();
 				// Each statement gets its own child converter. Hoisted declarations and loops are
@@ -549,7 +549,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			// A structure-access function becomes THEMENBEREICH <access> MIT ABLAUF <element>. Any
 			// other function gets the current namespace as its THEMENBEREICH, unless the function
 			// is to be looked up globally.
-			if ((object)statement.function().adaptedObject() is global::de.melsavan.pleditor.generator.meta.MetaStructureAccess)
+			if (statement.function().adaptedObject() is global::de.melsavan.pleditor.generator.meta.MetaStructureAccess)
 			{
 				global::de.melsavan.pleditor.generator.meta.MetaStructureAccess access = (global::de.melsavan.pleditor.generator.meta.MetaStructureAccess)statement.function().adaptedObject();
 				print("THEMENBEREICH ");
@@ -850,7 +850,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			access.material().accept(this);
 			print("(");
 			global::java.util.Iterator iterator = access.selectionConditions();
-			while ((object)iterator != null && iterator.hasNext())
+			while (iterator != null && iterator.hasNext())
 			{
 				global::de.melsavan.pleditor.generator.meta.MetaTestingOperator condition = (global::de.melsavan.pleditor.generator.meta.MetaTestingOperator)iterator.next();
 				// The flag is set again before every condition and every selected field, because
@@ -869,7 +869,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 				}
 			}
 			iterator = access.selectedFields();
-			while ((object)iterator != null && iterator.hasNext())
+			while (iterator != null && iterator.hasNext())
 			{
 				nextElementInGlobalNamespace = true;
 				((global::de.melsavan.pleditor.generator.meta.MetaElement)iterator.next()).accept(this);

@@ -45,8 +45,8 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			characterPosition = new global::java.util.Stack();
 			prettyPrinterUtil = new global::de.melsavan.pleditor.generator.codegen.pl.PrettyPrinterUtil(code);
 			global::java.io.StringWriter output = new global::java.io.StringWriter();
-			setOutput((global::java.io.Writer)output);
-			element.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			setOutput(output);
+			element.accept(this);
 			// The writer must be flushed before reading output, or buffered text would be missing.
 			flush();
 			return output.ToString();
@@ -134,7 +134,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 				}
 				else
 				{
-					char c = (char)global::java.lang.String.instancehelper_charAt(code, i);
+					char c = global::java.lang.String.instancehelper_charAt(code, i);
 					if (c == '\n')
 					{
 						// line break
@@ -173,7 +173,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 							print(printToken);
 							// braucht man nur bei mehreren Zeilenkommentaren
 							// wenn es ein Kommentar auf mehreren Zeilen gibt
-							if (i + 1 < splitted.Length && (i != splitted.Length - 1 && (object)printToken != (object)""))
+							if (i + 1 < splitted.Length && (i != splitted.Length - 1 && printToken != (object)""))
 							{
 								indentNewLine();
 							}
@@ -292,7 +292,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 				// "(" and ")".
 				for (int i = 0; i < visitedCodePosition; i++)
 				{
-					char actualCode = (char)global::java.lang.String.instancehelper_charAt(code, i);
+					char actualCode = global::java.lang.String.instancehelper_charAt(code, i);
 					if (actualCode == '\n')
 					{
 						rows++;
@@ -306,7 +306,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 				statementsInBraces.setSourceLocation(rows, columns, rows, columns);
 				// The synthetic location ends at the cursor, so the equality check in
 				// printCommentsAfterElement can succeed.
-				printCommentsAfterElement((global::de.melsavan.pleditor.generator.meta.MetaElement)statementsInBraces);
+				printCommentsAfterElement(statementsInBraces);
 			}
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -318,7 +318,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 				print("(");
 				while (parameters.hasNext())
 				{
-					((global::de.melsavan.pleditor.generator.meta.MetaElement)parameters.next()).accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+					((global::de.melsavan.pleditor.generator.meta.MetaElement)parameters.next()).accept(this);
 					if (parameters.hasNext())
 					{
 						print(", ");
@@ -330,7 +330,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected internal virtual void printAssignmentLeftValue(global::de.melsavan.pleditor.generator.meta.MetaValueAccess assignment)
 		{
-			assignment.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			assignment.accept(this);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected internal virtual void printFactor(global::de.melsavan.pleditor.generator.meta.MetaFactor element)
@@ -352,7 +352,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 					print("(");
 				}
 			}
-			element.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.accept(this);
 			if (bracesStack != null)
 			{
 				for (int i = 0; i < bracesStack.size(); i++)
@@ -435,7 +435,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected internal virtual void printStructureSelectedElement(global::de.melsavan.pleditor.generator.meta.MetaStructureAccess element)
 		{
-			element.selectedElement().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.selectedElement().accept(this);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected internal virtual void printIndex(global::de.melsavan.pleditor.generator.meta.MetaFactor factor)
@@ -481,7 +481,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void visitProgram(global::de.melsavan.pleditor.generator.meta.MetaProgram program)
 		{
-			program.statements().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			program.statements().accept(this);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void visitStatementSequence(global::de.melsavan.pleditor.generator.meta.MetaStatementSequence element)
@@ -496,7 +496,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 				global::de.melsavan.pleditor.generator.meta.MetaElement subelement = (global::de.melsavan.pleditor.generator.meta.MetaElement)it.next();
 				// get the comments before the statement
 				printCommentsBeforeStatements(subelement);
-				subelement.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				subelement.accept(this);
 				printCommentsAfterStatements(subelement);
 				// No line break follows the last statement. The enclosing construct writes its own
 				// line break before "ENDE".
@@ -513,7 +513,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			global::java.util.Iterator it = element.identifiers();
 			while (it != null && it.hasNext())
 			{
-				((global::de.melsavan.pleditor.generator.meta.MetaElement)it.next()).accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				((global::de.melsavan.pleditor.generator.meta.MetaElement)it.next()).accept(this);
 				if (it.hasNext())
 				{
 					print(", ");
@@ -561,7 +561,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			{
 				print(" ");
 			}
-			element.returnValue().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.returnValue().accept(this);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void visitPrintStatement(global::de.melsavan.pleditor.generator.meta.MetaPrintStatement element)
@@ -570,7 +570,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			global::java.util.Iterator it = element.toPrint();
 			while (it != null && it.hasNext())
 			{
-				((global::de.melsavan.pleditor.generator.meta.MetaElement)it.next()).accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				((global::de.melsavan.pleditor.generator.meta.MetaElement)it.next()).accept(this);
 				if (it.hasNext())
 				{
 					print(", ");
@@ -580,7 +580,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			if (element.leftValue() != null)
 			{
 				print(" NACH ");
-				element.leftValue().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				element.leftValue().accept(this);
 			}
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -598,7 +598,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 				{
 					print("IST ");
 				}
-				element.function().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				element.function().accept(this);
 			}
 			else
 			{
@@ -611,7 +611,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 				{
 					print("FUNKTION ");
 				}
-				element.function().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				element.function().accept(this);
 				print("(");
 				global::java.util.Iterator it = element.parameters();
 				// wenn keine Parameter vorhanden sind
@@ -621,7 +621,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 				}
 				while (it != null && it.hasNext())
 				{
-					((global::de.melsavan.pleditor.generator.meta.MetaElement)it.next()).accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+					((global::de.melsavan.pleditor.generator.meta.MetaElement)it.next()).accept(this);
 					if (it.hasNext())
 					{
 						print(", ");
@@ -640,18 +640,18 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			{
 				global::de.melsavan.pleditor.generator.meta.MetaStructureAccess access = (global::de.melsavan.pleditor.generator.meta.MetaStructureAccess)element.function().adaptedObject();
 				print("THEMENBEREICH ");
-				access.structureAccess().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				access.structureAccess().accept(this);
 				global::de.melsavan.pleditor.generator.meta.MetaKeywordLocation keywordLocation = element.getLocationForKeywordWidth();
 				printCommentsBeforeElement(keywordLocation);
 				print(" MIT");
 				printCommentsAfterElement(keywordLocation);
 				print(" ABLAUF ");
-				access.selectedElement().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				access.selectedElement().accept(this);
 			}
 			else
 			{
 				print("ABLAUF ");
-				element.function().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				element.function().accept(this);
 			}
 			printParameter(element.parameters());
 		}
@@ -659,13 +659,13 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 		public override void visitPruefeStatement(global::de.melsavan.pleditor.generator.meta.MetaPruefeStatement element)
 		{
 			print("PRUEFE ");
-			element.function().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.function().accept(this);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void visitCheckFeldStatement(global::de.melsavan.pleditor.generator.meta.MetaCheckFeldStatement element)
 		{
 			print("FELD ");
-			element.field().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.field().accept(this);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void visitWhileLoop(global::de.melsavan.pleditor.generator.meta.MetaWhileLoop element)
@@ -674,13 +674,13 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			print("WIEDERHOLE");
 			printCommentsAfterElement(element);
 			print(" SOLANGE ");
-			element.condition().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.condition().accept(this);
 			// The indent level is raised before the line break, so the body's first indent()
 			// already uses the deeper level. It is lowered before the closing line, so "ENDE"
 			// lines up with the loop keyword.
 			increaseIndentLevel();
 			newLine();
-			element.loopBody().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.loopBody().accept(this);
 			decreaseIndentLevel();
 			indentNewLine();
 			print("ENDE");
@@ -694,9 +694,9 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			print(" ");
 			print("FUER ");
 			// assignment des Initialwertes
-			element.startAssignment().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.startAssignment().accept(this);
 			print(" BIS ");
-			element.endCondition().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.endCondition().accept(this);
 			// Schrittweite nur ausgeben wenn nicht 1
 			int stepExpressionEqual1 = 0;
 			// The step is left out only when it is the literal number 1. An expression that
@@ -716,11 +716,11 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			if (stepExpressionEqual1 == 0)
 			{
 				print(" SCHRITTWEITE ");
-				element.stepExpression().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				element.stepExpression().accept(this);
 			}
 			increaseIndentLevel();
 			newLine();
-			element.loopBody().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.loopBody().accept(this);
 			decreaseIndentLevel();
 			indentNewLine();
 			print("ENDE");
@@ -737,14 +737,14 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			global::java.util.Iterator it = element.variables();
 			while (it != null && it.hasNext())
 			{
-				((global::de.melsavan.pleditor.generator.meta.MetaElement)it.next()).accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				((global::de.melsavan.pleditor.generator.meta.MetaElement)it.next()).accept(this);
 				if (it.hasNext())
 				{
 					print(", ");
 				}
 			}
 			print(" IN ");
-			element.value().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.value().accept(this);
 			// NUR wenn condition existiert und condition nicht NULL zurückgibt
 			// Wenn false, dann wird in einem anderen Test die restrictions als ALLE Element ausgegeben, dv == null
 			if (element.restrictions() != null && !element.restrictions().isEmpty())
@@ -756,7 +756,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 					global::de.melsavan.pleditor.generator.meta.MetaElement dc = (global::de.melsavan.pleditor.generator.meta.MetaElement)it.next();
 					if (dc != null)
 					{
-						dc.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+						dc.accept(this);
 					}
 					else
 					{
@@ -770,7 +770,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			}
 			increaseIndentLevel();
 			newLine();
-			element.loopBody().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.loopBody().accept(this);
 			decreaseIndentLevel();
 			indentNewLine();
 			print("ENDE");
@@ -788,14 +788,14 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			global::java.util.Iterator it = element.variables();
 			while (it != null && it.hasNext())
 			{
-				((global::de.melsavan.pleditor.generator.meta.MetaElement)it.next()).accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				((global::de.melsavan.pleditor.generator.meta.MetaElement)it.next()).accept(this);
 				if (it.hasNext())
 				{
 					print(", ");
 				}
 			}
 			print(" IN ");
-			element.value().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.value().accept(this);
 			// NUR wenn condition existiert und condition nicht NULL zurückgibt
 			// Wenn false, dann wird in einem anderen Test die restrictions als ALLE Element ausgegeben, dv == null
 			if (element.restrictions() != null && !element.restrictions().isEmpty())
@@ -807,7 +807,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 					global::de.melsavan.pleditor.generator.meta.MetaElement dc = (global::de.melsavan.pleditor.generator.meta.MetaElement)it.next();
 					if (dc != null)
 					{
-						dc.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+						dc.accept(this);
 					}
 					else
 					{
@@ -824,7 +824,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			print(" GILT");
 			printCommentsAfterElement(gilt);
 			print(" (");
-			element.condition().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.condition().accept(this);
 			print(")");
 			printCommentsAfterElement(element);
 		}
@@ -832,10 +832,10 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 		public override void visitHierarchicalForEachLoop(global::de.melsavan.pleditor.generator.meta.MetaHierarchicalForEachLoop element)
 		{
 			print("FUER ");
-			element.value().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.value().accept(this);
 			increaseIndentLevel();
 			newLine();
-			element.loopBody().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.loopBody().accept(this);
 			decreaseIndentLevel();
 			indentNewLine();
 			print("ENDE");
@@ -849,7 +849,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 		public override void visitConditionalStatement(global::de.melsavan.pleditor.generator.meta.MetaConditionalStatement element)
 		{
 			print("WENN ");
-			element.condition().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.condition().accept(this);
 			global::de.melsavan.pleditor.generator.meta.MetaKeywordLocation then = element.getThenLocation();
 			if (then != null)
 			{
@@ -858,7 +858,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			print(" DANN");
 			increaseIndentLevel();
 			newLine();
-			element.ifTrue().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.ifTrue().accept(this);
 			decreaseIndentLevel();
 			// "SONST" is written only when the else branch has statements. An empty else block is
 			// dropped.
@@ -868,7 +868,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 				print("SONST");
 				increaseIndentLevel();
 				newLine();
-				element.ifFalse().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				element.ifFalse().accept(this);
 				decreaseIndentLevel();
 			}
 			indentNewLine();
@@ -887,7 +887,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			}
 			else
 			{
-				element.rightValue().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				element.rightValue().accept(this);
 			}
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -909,7 +909,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			}
 			else
 			{
-				element.rightValue().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				element.rightValue().accept(this);
 			}
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -941,7 +941,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 				// the character position of the first element is needed to align the second element
 				if (characterPosition.empty())
 				{
-					characterPosition.push((object)new global::java.lang.Integer(actualCharPos));
+					characterPosition.push(new global::java.lang.Integer(actualCharPos));
 				}
 			}
 			printFactor(element.firstOperand());
@@ -961,7 +961,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 				{
 					// The width 5 is pushed while the second operand prints. Nested operators
 					// inside it then line up one step further to the right.
-					characterPosition.push((object)new global::java.lang.Integer(5));
+					characterPosition.push(new global::java.lang.Integer(5));
 					print("UND");
 					pushed = 1;
 					break;
@@ -969,7 +969,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 
 				case 2:
 				{
-					characterPosition.push((object)new global::java.lang.Integer(5));
+					characterPosition.push(new global::java.lang.Integer(5));
 					print("ODER");
 					pushed = 1;
 					break;
@@ -1052,7 +1052,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void visitTypeCheck(global::de.melsavan.pleditor.generator.meta.MetaTypeCheck element)
 		{
-			element.value().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.value().accept(this);
 			printCommentsBeforeElement(element);
 			print(" HAT");
 			printCommentsAfterElement(element);
@@ -1105,7 +1105,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			{
 				printCommentsAfterElement(metaType);
 			}
-			if ((object)element.maske() != null)
+			if (element.maske() != null)
 			{
 				print("(");
 				global::de.melsavan.pleditor.generator.meta.MetaKeywordLocation metaMask = element.getMaskLocation();
@@ -1113,7 +1113,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 				{
 					printCommentsBeforeElement(metaMask);
 				}
-				element.maske().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				element.maske().accept(this);
 				if (metaMask != null)
 				{
 					printCommentsAfterElement(metaMask);
@@ -1131,7 +1131,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			print("ANZAHL");
 			printCommentsAfterElement(keywordLocation);
 			print(" VON ");
-			element.operand().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.operand().accept(this);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void visitSetStatement(global::de.melsavan.pleditor.generator.meta.MetaSetStatement element)
@@ -1156,7 +1156,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			print("SATZ");
 			printCommentsAfterElement(keywordLocation);
 			print(keyword);
-			element.getFactor().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.getFactor().accept(this);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void visitSizeTestingOperator(global::de.melsavan.pleditor.generator.meta.MetaSizeTestingOperator element)
@@ -1209,10 +1209,10 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 					}
 				}
 				print(" ");
-				element.firstOperand().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				element.firstOperand().accept(this);
 				print(" ");
 			}
-			element.secondOperand().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.secondOperand().accept(this);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void visitHierarchicalOperator(global::de.melsavan.pleditor.generator.meta.MetaHierarchicalOperator element)
@@ -1277,7 +1277,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 				printCommentsAfterElement(operatorLocation);
 			}
 			print(" ");
-			element.operand().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.operand().accept(this);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void visitIndexOfOperator(global::de.melsavan.pleditor.generator.meta.MetaIndexOfOperator element)
@@ -1292,7 +1292,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			// Kommentare nach dem Keyword VON
 			printCommentsAfterElement(keywordVonLocation);
 			print(" ");
-			element.operand().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.operand().accept(this);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void visitContextOperator(global::de.melsavan.pleditor.generator.meta.MetaContextOperator element)
@@ -1304,19 +1304,19 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 				print("GLOBAL ");
 				printCommentsAfterElement(operatorLocation);
 			}
-			element.operand().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.operand().accept(this);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void visitStructureAccess(global::de.melsavan.pleditor.generator.meta.MetaStructureAccess element)
 		{
-			element.structureAccess().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.structureAccess().accept(this);
 			print(".");
 			printStructureSelectedElement(element);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void visitArrayAccess(global::de.melsavan.pleditor.generator.meta.MetaArrayAccess element)
 		{
-			element.accessedArray().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.accessedArray().accept(this);
 			global::java.util.Iterator it = element.indices();
 			while (it != null && it.hasNext())
 			{
@@ -1335,14 +1335,14 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 		{
 			printCommentsBeforeElement(element);
 			print("MIT ");
-			element.operand().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.operand().accept(this);
 			printCommentsAfterElement(element);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void visitFieldAccess(global::de.melsavan.pleditor.generator.meta.MetaFieldAccess element)
 		{
 			printCommentsBeforeElement(element);
-			element.accessedField().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.accessedField().accept(this);
 			printCommentsAfterElement(element);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1361,7 +1361,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			// There is no null check on the iterator here, unlike in the other list loops.
 			while (it.hasNext())
 			{
-				((global::de.melsavan.pleditor.generator.meta.MetaElement)it.next()).accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				((global::de.melsavan.pleditor.generator.meta.MetaElement)it.next()).accept(this);
 				if (it.hasNext())
 				{
 					print(".");
@@ -1374,7 +1374,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 		{
 			printCommentsBeforeElement(element);
 			print("MATERIAL ");
-			element.material().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.material().accept(this);
 			print("(");
 			global::java.util.Iterator it = element.selectionConditions();
 			// If there are no conditions and no fields, the comments are read from between the
@@ -1385,7 +1385,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			}
 			while (it != null && it.hasNext())
 			{
-				((global::de.melsavan.pleditor.generator.meta.MetaElement)it.next()).accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				((global::de.melsavan.pleditor.generator.meta.MetaElement)it.next()).accept(this);
 				if (it.hasNext())
 				{
 					print(", ");
@@ -1400,7 +1400,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			it = element.selectedFields();
 			while (it != null && it.hasNext())
 			{
-				((global::de.melsavan.pleditor.generator.meta.MetaElement)it.next()).accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				((global::de.melsavan.pleditor.generator.meta.MetaElement)it.next()).accept(this);
 				if (it.hasNext())
 				{
 					print(", ");
@@ -1420,7 +1420,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 		public override void visitLiteralAccess(global::de.melsavan.pleditor.generator.meta.MetaLiteralAccess element)
 		{
 			printCommentsBeforeElement(element);
-			element.accessedLiteral().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.accessedLiteral().accept(this);
 			printCommentsAfterElement(element);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -1442,7 +1442,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			global::java.util.Iterator it = element.ranges();
 			while (it != null && it.hasNext())
 			{
-				((global::de.melsavan.pleditor.generator.meta.MetaElement)it.next()).accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+				((global::de.melsavan.pleditor.generator.meta.MetaElement)it.next()).accept(this);
 				if (it.hasNext())
 				{
 					print(", ");
@@ -1461,7 +1461,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void visitInterval(global::de.melsavan.pleditor.generator.meta.MetaInterval element)
 		{
-			element.first().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.first().accept(this);
 			switch (element.type())
 			{
 				case 4:
@@ -1488,21 +1488,21 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 					break;
 				}
 			}
-			element.last().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.last().accept(this);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void visitSequence(global::de.melsavan.pleditor.generator.meta.MetaSequence element)
 		{
-			element.first().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.first().accept(this);
 			print(", ");
-			element.second().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.second().accept(this);
 			print("..");
-			element.last().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.last().accept(this);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void visitSingleValueRange(global::de.melsavan.pleditor.generator.meta.MetaSingleValueRange element)
 		{
-			element.value().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.value().accept(this);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void visitNumber(global::de.melsavan.pleditor.generator.meta.MetaNumber element)
@@ -1543,7 +1543,7 @@ namespace de.melsavan.pleditor.generator.codegen.pl
 			printCommentsBeforeElement(leftParen);
 			print("(");
 			printCommentsAfterElement(leftParen);
-			element.specification().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+			element.specification().accept(this);
 			// A null or empty format string is left out along with its comma.
 			if (element.format() != null && global::java.lang.String.instancehelper_length(element.format()) > 0)
 			{

@@ -199,7 +199,7 @@ namespace de.melsavan.pleditor.generator.codegen.semantic{
 			if (!SemanticCheck.assertionsDisabled && this.typeStack.empty())
 			{
 				string message="keine Typen auf dem Stack";
-				throw new global::java.lang.AssertionError((object)message);
+				throw new global::java.lang.AssertionError(message);
 			}
 			SymbolDescriptor expected=(SymbolDescriptor)this.typeStack.pop();
 			return expected.checkType(type);
@@ -220,7 +220,7 @@ namespace de.melsavan.pleditor.generator.codegen.semantic{
 			if (!SemanticCheck.assertionsDisabled && this.typeStack.empty())
 			{
 				string message="keine Typen auf dem Stack";
-				throw new global::java.lang.AssertionError((object)message);
+				throw new global::java.lang.AssertionError(message);
 			}
 			SymbolDescriptor typeDescriptor=(SymbolDescriptor)this.typeStack.pop();
 			return !typeDescriptor.fieldReferencesTb();
@@ -231,7 +231,7 @@ namespace de.melsavan.pleditor.generator.codegen.semantic{
 			if (!SemanticCheck.assertionsDisabled && (this.getScope()==null))
 			{
 				string message="kein aktuelles Scope";
-				throw new global::java.lang.AssertionError((object)message);
+				throw new global::java.lang.AssertionError(message);
 			}
 			// The way read and write scopes are stacked must match in leaveCurrentScope.
 			// scopeMapStack is only used when the two scopes differ.
@@ -258,7 +258,7 @@ namespace de.melsavan.pleditor.generator.codegen.semantic{
 			if (!SemanticCheck.assertionsDisabled && this.scopeStack.empty())
 			{
 				string message="top-level Scope bereits erreicht";
-				throw new global::java.lang.AssertionError((object)message);
+				throw new global::java.lang.AssertionError(message);
 			}
 			if (this.scopeForReadAccess==this.scopeForWriteAccess)
 			{
@@ -319,7 +319,7 @@ namespace de.melsavan.pleditor.generator.codegen.semantic{
 			if (!SemanticCheck.assertionsDisabled && this.typeStack.empty())
 			{
 				string message="keine Typen auf dem Stack";
-				throw new global::java.lang.AssertionError((object)message);
+				throw new global::java.lang.AssertionError(message);
 			}
 			SymbolDescriptor typeDescriptor=(SymbolDescriptor)this.typeStack.pop();
 			return typeDescriptor.isTbField() && !typeDescriptor.fieldReferencesTb();

@@ -31,7 +31,7 @@ namespace de.melsavan.pleditor.generator.codegen.support {
         /// Duplicates are kept. Nothing filters or sorts the list.
         /// </summary>
         public virtual void addError(de.melsavan.pleditor.generator.common.ErrorMessage error) {
-            this.errorList.addElement((object)error);
+            this.errorList.addElement(error);
         }
         
         public virtual bool hasErrors() {
@@ -49,7 +49,7 @@ namespace de.melsavan.pleditor.generator.codegen.support {
         }
         
         public virtual void addWarning(de.melsavan.pleditor.generator.common.WarningMessage warning) {
-            this.warningList.addElement((object)warning);
+            this.warningList.addElement(warning);
         }
         
         /// <summary>
@@ -61,7 +61,7 @@ namespace de.melsavan.pleditor.generator.codegen.support {
             global::java.util.Iterator iterator = this.errorIterator();
             while (iterator.hasNext()) {
                 de.melsavan.pleditor.generator.common.ErrorMessage error = (de.melsavan.pleditor.generator.common.ErrorMessage)iterator.next();
-                buffer.append(((de.melsavan.pleditor.generator.common.AbstractMessage)error).toString());
+                buffer.append(error.toString());
                 buffer.append('\n');
             }
             return buffer.toString();
@@ -72,7 +72,7 @@ namespace de.melsavan.pleditor.generator.codegen.support {
             global::java.util.Iterator iterator = this.warningIterator();
             while (iterator.hasNext()) {
                 de.melsavan.pleditor.generator.common.WarningMessage warning = (de.melsavan.pleditor.generator.common.WarningMessage)iterator.next();
-                buffer.append(((de.melsavan.pleditor.generator.common.AbstractMessage)warning).toString());
+                buffer.append(warning.toString());
                 buffer.append('\n');
             }
             return buffer.toString();
@@ -83,11 +83,11 @@ namespace de.melsavan.pleditor.generator.codegen.support {
         /// The result is a snapshot, and later additions do not show in it.
         /// </summary>
         public virtual de.melsavan.pleditor.generator.common.ErrorMessage[] errors() {
-            return (de.melsavan.pleditor.generator.common.ErrorMessage[])this.errorList.toArray((object[])(new de.melsavan.pleditor.generator.common.ErrorMessage[0]));
+            return (de.melsavan.pleditor.generator.common.ErrorMessage[])this.errorList.toArray(new de.melsavan.pleditor.generator.common.ErrorMessage[0]);
         }
         
         public virtual de.melsavan.pleditor.generator.common.WarningMessage[] warnings() {
-            return (de.melsavan.pleditor.generator.common.WarningMessage[])this.warningList.toArray((object[])(new de.melsavan.pleditor.generator.common.WarningMessage[0]));
+            return (de.melsavan.pleditor.generator.common.WarningMessage[])this.warningList.toArray(new de.melsavan.pleditor.generator.common.WarningMessage[0]);
         }
         
         /// <summary>
@@ -109,11 +109,11 @@ namespace de.melsavan.pleditor.generator.codegen.support {
         public virtual void addMessagesFrom(CodegenException other) {
             global::java.util.Iterator errorIter = other.errorIterator();
             while (errorIter.hasNext()) {
-                this.errorList.add((object)errorIter.next());
+                this.errorList.add(errorIter.next());
             }
             global::java.util.Iterator warningIter = other.warningIterator();
             while (warningIter.hasNext()) {
-                this.warningList.add((object)warningIter.next());
+                this.warningList.add(warningIter.next());
             }
         }
         

@@ -40,7 +40,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
 
 		public virtual void eachCheck(ForEachCheckIterator.CodeBlock arg0)
 		{
-			if (!assertionsDisabled && (object)this.metaElement == null)
+			if (!assertionsDisabled && metaElement == null)
 			{
 				throw new global::java.lang.AssertionError();
 			}
@@ -56,7 +56,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
 
 		public override void visitForEachCheck(global::de.melsavan.pleditor.generator.meta.MetaForEachCheck arg0)
 		{
-			if (!assertionsDisabled && (object)arg0 == null)
+			if (!assertionsDisabled && arg0 == null)
 			{
 				throw new global::java.lang.AssertionError();
 			}

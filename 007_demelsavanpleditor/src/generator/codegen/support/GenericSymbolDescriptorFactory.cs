@@ -44,7 +44,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
         [LineNumberTable(new byte[] { 89, 232, 55, 231, 75 })]
         public GenericSymbolDescriptorFactory()
         {
-            this.currentDescriptor = (GenericSymbolDescriptor)null;
+            this.currentDescriptor = null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -55,14 +55,14 @@ namespace de.melsavan.pleditor.generator.codegen.support
             // never returned. Only the visit methods overridden here assign it, and a nested
             // createSymbolDescriptor call overwrites it, so calls on one instance must not
             // overlap.
-            this.currentDescriptor = (GenericSymbolDescriptor)null;
-            me.accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
-            if ((object)this.currentDescriptor == null)
+            this.currentDescriptor = null;
+            me.accept(this);
+            if (currentDescriptor == null)
             {
                 global::java.lang.StringBuffer buffer = new global::java.lang.StringBuffer("Erzeugung eines Symbol-Deskriptors fuer ").append(me.toString()).append(" nicht moeglich.");
                 throw new global::java.lang.IllegalArgumentException(buffer.toString());
             }
-            return (SymbolDescriptor)this.currentDescriptor;
+            return currentDescriptor;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -162,7 +162,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
         {
             de.melsavan.pleditor.generator.meta.AbstractElementVisitor.ensureInitialized();
             global::java.lang.Class factoryClass = classLiteral;
-            if ((object)factoryClass == null)
+            if (factoryClass == null)
             {
                 try
                 {
@@ -254,7 +254,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
                         typeValue = "Kategorie";
                         break;
                     default:
-                        typeValue = (string)null;
+                        typeValue = null;
                         break;
                 }
                 string klassenwertebereichName;
@@ -325,7 +325,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
             {
                 throw new global::java.lang.AssertionError();
             }
-            ((de.melsavan.pleditor.generator.meta.MetaCustomPruefung)p).getMetaSpezifikation().accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+            ((de.melsavan.pleditor.generator.meta.MetaCustomPruefung)p).getMetaSpezifikation().accept(this);
             if (!GenericSymbolDescriptorFactory.assertionsDisabled && this.currentDescriptor == null)
             {
                 throw new global::java.lang.AssertionError();
@@ -350,7 +350,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
             {
                 throw new global::java.lang.AssertionError();
             }
-            metaCustomAblauf.getMetaSpezifikation().accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+            metaCustomAblauf.getMetaSpezifikation().accept(this);
             if (!GenericSymbolDescriptorFactory.assertionsDisabled && this.currentDescriptor == null)
             {
                 throw new global::java.lang.AssertionError();
@@ -389,7 +389,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
             {
                 throw new global::java.lang.AssertionError();
             }
-            ((de.melsavan.pleditor.generator.meta.MetaCustomFunktion)me).getMetaSpezifikation().accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+            ((de.melsavan.pleditor.generator.meta.MetaCustomFunktion)me).getMetaSpezifikation().accept(this);
             if (!GenericSymbolDescriptorFactory.assertionsDisabled && this.currentDescriptor == null)
             {
                 throw new global::java.lang.AssertionError();
@@ -494,11 +494,11 @@ namespace de.melsavan.pleditor.generator.codegen.support
         {
             // This relies on the visit of the material description setting currentDescriptor
             // (visitPLMaterial does). The reference flag is then added to that descriptor.
-            me.getMaterialbeschreibung().accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+            me.getMaterialbeschreibung().accept(this);
             if (!GenericSymbolDescriptorFactory.assertionsDisabled && this.currentDescriptor == null)
             {
                 string message = "SymbolDescriptor fuer referenziertes Material wurde nicht erzeugt";
-                throw new global::java.lang.AssertionError((object)message);
+                throw new global::java.lang.AssertionError(message);
             }
             this.currentDescriptor.setIsReference(true);
         }
@@ -509,7 +509,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
         /// </summary>
         internal static CallerID getCallerId()
         {
-            if ((object)GenericSymbolDescriptorFactory.callerId == null)
+            if (callerId == null)
             {
                 GenericSymbolDescriptorFactory.callerId = new FactoryCallerId();
             }

@@ -99,7 +99,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
 			// keys.
 			if (!this.literals.containsKey(value))
 			{
-				throw new global::java.lang.IllegalArgumentException(new global::java.lang.StringBuffer("no literal defined for value ").append(((global::de.melsavan.pleditor.generator.meta.MetaElement)value).toString()).toString());
+				throw new global::java.lang.IllegalArgumentException(new global::java.lang.StringBuffer("no literal defined for value ").append(value.toString()).toString());
 			}
 			return (string)this.literals.get(value);
 		}
@@ -109,7 +109,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
 		/// group.
 		/// </summary>
 		public LiteralManager()
-			: this(false, -1, (global::de.melsavan.pleditor.generator.codegen.support.LiteralManager.SegmentPrefixGiver)null)
+			: this(false, -1, null)
 		{
 		}
 		

@@ -69,7 +69,7 @@ namespace de.melsavan.pleditor.generator.codegen.support {
             if (!PruefungIterator.assertionsDisabled && plausibilisierung == null) {
                 throw new global::java.lang.AssertionError();
             }
-            if (!PruefungIterator.assertionsDisabled && !((object)plausibilisierung is de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)) {
+            if (!PruefungIterator.assertionsDisabled && !(plausibilisierung is de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)) {
                 throw new global::java.lang.AssertionError();
             }
             // The root area is asserted present, but the walk uses getThemenbereiche. Areas are
@@ -89,7 +89,7 @@ namespace de.melsavan.pleditor.generator.codegen.support {
             if (!PruefungIterator.assertionsDisabled && themenbereich == null) {
                 throw new global::java.lang.AssertionError();
             }
-            if (!PruefungIterator.assertionsDisabled && !((object)themenbereich is de.melsavan.pleditor.generator.meta.MetaCustomThemenbereich)) {
+            if (!PruefungIterator.assertionsDisabled && !(themenbereich is de.melsavan.pleditor.generator.meta.MetaCustomThemenbereich)) {
                 throw new global::java.lang.AssertionError();
             }
             // Set before the checks are iterated, so each callback sees the area that owns the
@@ -106,7 +106,7 @@ namespace de.melsavan.pleditor.generator.codegen.support {
             if (!PruefungIterator.assertionsDisabled && pruefung == null) {
                 throw new global::java.lang.AssertionError();
             }
-            if (!PruefungIterator.assertionsDisabled && !((object)pruefung is de.melsavan.pleditor.generator.meta.MetaCustomPruefung)) {
+            if (!PruefungIterator.assertionsDisabled && !(pruefung is de.melsavan.pleditor.generator.meta.MetaCustomPruefung)) {
                 throw new global::java.lang.AssertionError();
             }
             if (!PruefungIterator.assertionsDisabled && this.myCode == null) {

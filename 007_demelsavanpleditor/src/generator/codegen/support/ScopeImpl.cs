@@ -31,7 +31,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
 				superScope = super;
 				return;
 			}
-			throw new global::java.lang.AssertionError((global::System.Object)"Super-Scope ist null");
+			throw new global::java.lang.AssertionError("Super-Scope ist null");
 		}
 		
 		public ScopeImpl()
@@ -60,7 +60,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
 			}
 			// The empty property table has to exist before the descriptor is set; otherwise
 			// setProperty would not find it here and would pass the write to the enclosing scope.
-			scopeTable.put((new System.Text.StringBuilder().Append(global::java.lang.String.valueOf((global::System.Object)scope)).Append(".").Append(global::java.lang.String.valueOf((global::System.Object)ident.value()))).ToString(), (new global::java.util.Hashtable()));
+			scopeTable.put((new System.Text.StringBuilder().Append(global::java.lang.String.valueOf(scope)).Append(".").Append(global::java.lang.String.valueOf(ident.value()))).ToString(), (new global::java.util.Hashtable()));
 			setSymbolDescriptor(ident, scope, descriptor);
 		}
 
@@ -68,7 +68,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
 		{
 			// The key is built as in define, e.g. scope "rule" and identifier "x" give "rule.x"; a
 			// null scope gives "null.x".
-			if (scopeTable.containsKey((new System.Text.StringBuilder().Append(global::java.lang.String.valueOf((global::System.Object)scope)).Append(".").Append(global::java.lang.String.valueOf((global::System.Object)ident.value()))).ToString()))
+			if (scopeTable.containsKey((new System.Text.StringBuilder().Append(global::java.lang.String.valueOf(scope)).Append(".").Append(global::java.lang.String.valueOf(ident.value()))).ToString()))
 			{
 				return true;
 			}
@@ -87,7 +87,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
 
 		public virtual void setProperty(global::de.melsavan.pleditor.generator.meta.MetaIdentifier ident, global::System.String scope, global::System.String key, global::System.Object propval)
 		{
-			global::java.util.Hashtable hashtable = (global::java.util.Hashtable)scopeTable.get((new System.Text.StringBuilder().Append(global::java.lang.String.valueOf((global::System.Object)scope)).Append(".").Append(global::java.lang.String.valueOf((global::System.Object)ident.value()))).ToString());
+			global::java.util.Hashtable hashtable = (global::java.util.Hashtable)scopeTable.get((new System.Text.StringBuilder().Append(global::java.lang.String.valueOf(scope)).Append(".").Append(global::java.lang.String.valueOf(ident.value()))).ToString());
 			// Writes go to the innermost scope that holds the symbol, which may be an enclosing
 			// one.
 			if (hashtable != null)
@@ -105,7 +105,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
 			// An undefined symbol fails with IllegalArgumentException instead of returning null.
 			if (!isDefined(ident, scope))
 			{
-				throw new java.lang.IllegalArgumentException((new System.Text.StringBuilder().Append(global::java.lang.String.valueOf((global::System.Object)ident.value())).Append(" ist in diesem Geltungsbereich ").Append("nicht definiert").ToString()));
+				throw new java.lang.IllegalArgumentException((new System.Text.StringBuilder().Append(global::java.lang.String.valueOf(ident.value())).Append(" ist in diesem Geltungsbereich ").Append("nicht definiert").ToString()));
 			}
 			return propertyImpl(ident, scope, key);
 		}
@@ -113,7 +113,7 @@ namespace de.melsavan.pleditor.generator.codegen.support
 		protected internal virtual global::System.Object propertyImpl(global::de.melsavan.pleditor.generator.meta.MetaIdentifier ident, global::System.String scope, global::System.String key)
 		{
 			global::System.Object obj = null;
-			global::java.util.Hashtable hashtable = (global::java.util.Hashtable)scopeTable.get((new System.Text.StringBuilder().Append(global::java.lang.String.valueOf((global::System.Object)scope)).Append(".").Append(global::java.lang.String.valueOf((global::System.Object)ident.value()))).ToString());
+			global::java.util.Hashtable hashtable = (global::java.util.Hashtable)scopeTable.get((new System.Text.StringBuilder().Append(global::java.lang.String.valueOf(scope)).Append(".").Append(global::java.lang.String.valueOf(ident.value()))).ToString());
 			if (hashtable != null)
 			{
 				obj = hashtable.get(key);

@@ -62,7 +62,7 @@ namespace de.melsavan.pleditor.generator.codegen.support {
         /// </summary>
         private string createTbHierachy() {
             global::java.lang.StringBuffer buffer = new global::java.lang.StringBuffer();
-            global::java.util.Iterator iterator = ((global::java.util.Vector)this.hierachy).iterator();
+            global::java.util.Iterator iterator = hierachy.iterator();
             while (iterator.hasNext()) {
                 buffer.append((string)iterator.next());
                 // The dot goes only between names, never after the last one.
@@ -91,7 +91,7 @@ namespace de.melsavan.pleditor.generator.codegen.support {
             if (!TBFeldIterator.assertionsDisabled && plausibilisierung == null) {
                 throw new global::java.lang.AssertionError();
             }
-            if (!TBFeldIterator.assertionsDisabled && !((object)plausibilisierung is de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)) {
+            if (!TBFeldIterator.assertionsDisabled && !(plausibilisierung is de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)) {
                 throw new global::java.lang.AssertionError();
             }
             if (!TBFeldIterator.assertionsDisabled && ((de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)(object)plausibilisierung).rootThemenbereich() == null) {
@@ -100,7 +100,7 @@ namespace de.melsavan.pleditor.generator.codegen.support {
             de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung customPlausibilisierung = (de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)(object)plausibilisierung;
             // Only the root topic area is walked here. Nested areas are reached through the group
             // fields that point to them.
-            customPlausibilisierung.rootThemenbereich().accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+            customPlausibilisierung.rootThemenbereich().accept(this);
         }
         
         public override void visitThemenbereich(de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich themenbereich) {
@@ -118,7 +118,7 @@ namespace de.melsavan.pleditor.generator.codegen.support {
             if (!TBFeldIterator.assertionsDisabled && feld == null) {
                 throw new global::java.lang.AssertionError();
             }
-            if (!TBFeldIterator.assertionsDisabled && !((object)feld is de.melsavan.pleditor.generator.meta.MetaCustomTBFeld)) {
+            if (!TBFeldIterator.assertionsDisabled && !(feld is de.melsavan.pleditor.generator.meta.MetaCustomTBFeld)) {
                 throw new global::java.lang.AssertionError();
             }
             if (!TBFeldIterator.assertionsDisabled && this.myCode == null) {
@@ -126,10 +126,10 @@ namespace de.melsavan.pleditor.generator.codegen.support {
             }
             // The name is pushed before the nested area is walked and popped right after. The pop
             // keeps a group's name out of the paths of its sibling fields.
-            if ((object)feld.getKlasse() is de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich) {
+            if (feld.getKlasse() is de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich) {
                 de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich themenbereich = (de.melsavan.pleditor.generator.meta.generated.MetaThemenbereich)(object)feld.getKlasse();
-                this.hierachy.push((object)feld.getName());
-                themenbereich.accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                this.hierachy.push(feld.getName());
+                themenbereich.accept(this);
                 this.hierachy.pop();
                 return;
             }

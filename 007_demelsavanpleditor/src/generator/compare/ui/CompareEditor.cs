@@ -118,7 +118,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                     .getPathForRow(row);
                 global::de.melsavan.pleditor.generator.compare.ComparedNode node = (global::de.melsavan.pleditor.generator.compare.ComparedNode
                     )path.getLastPathComponent();
-                if ((object)node != null && node.getChildCount() > 0) {
+                if (node != null && node.getChildCount() > 0) {
                     string str;
                     if (direction == 2) {
                         str =
@@ -133,8 +133,8 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                     // Option type 1 is YES_NO_CANCEL_OPTION and message type 3 is
                     // QUESTION_MESSAGE. Yes returns 0, so No, Cancel and closing the dialog all
                     // leave the data unchanged.
-                    int answer = global::javax.swing.JOptionPane.showOptionDialog((global::java.awt.Component)this,
-                     (object)str, "Achtung!", 1, 3, (global::javax.swing.Icon)null, (object[])null, (object)null);
+                    int answer = global::javax.swing.JOptionPane.showOptionDialog(this,
+                     str, "Achtung!", 1, 3, null, null, null);
                     if (answer == 0) {
                         if (direction == 1) {
                             node.copyValue1();
@@ -185,9 +185,9 @@ namespace de.melsavan.pleditor.generator.compare.ui {
         [IKVM.Attributes.LineNumberTable(new byte[] { 162, 171, 103, 118 })]
         private global::java.awt.Component createToolBarButton(global::javax.swing.Action action) {
             global::javax.swing.JButton button = new global::javax.swing.JButton(action);
-            ((global::javax.swing.AbstractButton)button).setDisabledIcon((global::javax.swing.Icon)action.getValue(
+            button.setDisabledIcon((global::javax.swing.Icon)action.getValue(
                 "disabledIcon"));
-            return (global::java.awt.Component)button;
+            return button;
         }
 
         /// <summary>
@@ -206,24 +206,24 @@ namespace de.melsavan.pleditor.generator.compare.ui {
             this.jPopupMenu = new global::javax.swing.JPopupMenu();
             global::javax.swing.JMenuItem valueToLeftItem = new global::javax.swing.JMenuItem(this.getValueToLeftAction()
                 );
-            ((global::javax.swing.AbstractButton)valueToLeftItem).setText("Werte in die linke Spalte übernehmen");
+            valueToLeftItem.setText("Werte in die linke Spalte übernehmen");
             global::javax.swing.JMenuItem valueToRightItem = new global::javax.swing.JMenuItem(this.getValueToRightAction
                 ());
-            ((global::javax.swing.AbstractButton)valueToRightItem).setText("Werte in die rechte Spalte übernehmen");
+            valueToRightItem.setText("Werte in die rechte Spalte übernehmen");
             global::javax.swing.JMenuItem copyToRightItem = new global::javax.swing.JMenuItem(this.getCopyToRightAction
                 ());
-            ((global::javax.swing.AbstractButton)copyToRightItem).setText((string)this.getCopyToRightAction().getValue(
+            copyToRightItem.setText((string)this.getCopyToRightAction().getValue(
                 "ShortDescription"));
             global::javax.swing.JMenuItem copyToLeftItem = new global::javax.swing.JMenuItem(this.getCopyToLeftAction(
                 ));
-            ((global::javax.swing.AbstractButton)copyToLeftItem).setText((string)this.getCopyToLeftAction().getValue(
+            copyToLeftItem.setText((string)this.getCopyToLeftAction().getValue(
                 "ShortDescription"));
             global::javax.swing.JMenuItem nextItem = new global::javax.swing.JMenuItem(this.getToNextDifferenceAction
                 ());
-            ((global::javax.swing.AbstractButton)nextItem).setText("Zum nächsten Unterschied springen");
+            nextItem.setText("Zum nächsten Unterschied springen");
             global::javax.swing.JMenuItem prevItem = new global::javax.swing.JMenuItem(this.
                 getToPrevDifferenceAction());
-            ((global::javax.swing.AbstractButton)prevItem).setText("Zum vorherigen Unterschied springen");
+            prevItem.setText("Zum vorherigen Unterschied springen");
             if (compareResult.getDifferingCount(compareResult.getRootNode()) > 0) {
                 this.jPopupMenu.add(nextItem);
                 this.jPopupMenu.add(prevItem);
@@ -237,8 +237,8 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                 this.jPopupMenu.add(copyToRightItem);
             }
             TablePopupListener popupListener = new TablePopupListener(this);
-            ((global::java.awt.Component)this.table).addMouseListener((global::java.awt.@event.MouseListener
-                )popupListener);
+            table.addMouseListener(
+                popupListener);
         }
 
         /// <summary>
@@ -327,7 +327,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
              56, 232, 77 })]
         private global::java.util.List getExpandedNodesAsStrings() {
             global::java.util.ArrayList result = new global::java.util.ArrayList();
-            global::javax.swing.tree.TreePath rootPath = new global::javax.swing.tree.TreePath((object)compareResult
+            global::javax.swing.tree.TreePath rootPath = new global::javax.swing.tree.TreePath(compareResult
                 .getRootNode());
             // getExpandedDescendants returns null when the root path itself is not expanded; the
             // list then stays empty.
@@ -337,11 +337,11 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                     global::javax.swing.tree.TreePath tree = (global::javax.swing.tree.TreePath)expanded.nextElement();
                     string pathString = this.getTreePathAsString(tree);
                     if (pathString != null) {
-                        result.add((object)pathString);
+                        result.add(pathString);
                     }
                 }
             }
-            return (global::java.util.List)result;
+            return result;
         }
 
         /// <summary>
@@ -356,11 +356,11 @@ namespace de.melsavan.pleditor.generator.compare.ui {
             global::java.util.ArrayList allPaths = new global::java.util.ArrayList();
             // getAllPaths lists a parent before its children, so a branch is expanded from the top
             // down.
-            this.getAllPaths(compareResult.getRootNode(), (global::java.util.List)allPaths);
+            this.getAllPaths(compareResult.getRootNode(), allPaths);
             for (int i = 0; i < allPaths.size(); ++i) {
                 global::javax.swing.tree.TreePath path = (global::javax.swing.tree.TreePath)allPaths.get(i);
                 string pathString = this.getTreePathAsString(path);
-                if (pathString != null && expandedNodes.contains((object)pathString)) {
+                if (pathString != null && expandedNodes.contains(pathString)) {
                     this.table.getTree().expandPath(path);
                 }
             }
@@ -399,7 +399,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                 int childCount = node.getChildCount();
                 for (int i = 0; i < childCount; ++i) {
                     global::de.melsavan.pleditor.generator.compare.ComparedNode child = node.getChild(i);
-                    paths.add((object)(new global::javax.swing.tree.TreePath(((object[])node.getChild(i).getPath()))));
+                    paths.add(new global::javax.swing.tree.TreePath(node.getChild(i).getPath()));
                     this.getAllPaths(child, paths);
                 }
             }
@@ -567,7 +567,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
         [IKVM.Attributes.LineNumberTable(new byte[] { 161, 15, 114, 105 })]
         public virtual void setNameForColumn1(string name) {
             global::javax.swing.table.TableColumn column = this.table.getColumnModel().getColumn(0);
-            ((global::javax.swing.table.TableColumn)column).setHeaderValue((object)name);
+            column.setHeaderValue(name);
         }
 
         /// <summary>
@@ -577,7 +577,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
         [IKVM.Attributes.LineNumberTable(new byte[] { 161, 26, 114, 105 })]
         public virtual void setNameForColumn2(string name) {
             global::javax.swing.table.TableColumn column = this.table.getColumnModel().getColumn(1);
-            ((global::javax.swing.table.TableColumn)column).setHeaderValue((object)name);
+            column.setHeaderValue(name);
         }
 
         /// <summary>
@@ -587,7 +587,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
         [IKVM.Attributes.LineNumberTable(new byte[] { 161, 37, 114, 105 })]
         public virtual void setNameForColumn3(string name) {
             global::javax.swing.table.TableColumn column = this.table.getColumnModel().getColumn(2);
-            ((global::javax.swing.table.TableColumn)column).setHeaderValue((object)name);
+            column.setHeaderValue(name);
         }
 
         public virtual void setColorForDifferences(global::java.awt.Color color) {
@@ -605,7 +605,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
         [IKVM.Attributes.LineNumberTable(new byte[] { 159, 28, 98, 110 })]
         public virtual void setToolBarVisible(bool visible) {
             int visibleFlag = visible ? 1 : 0;
-            ((global::javax.swing.JComponent)this.toolPanel).setVisible(visibleFlag != 0);
+            toolPanel.setVisible(visibleFlag != 0);
         }
 
         /// <summary>
@@ -653,8 +653,8 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                         }
                         // 0 is Yes; every other answer, including closing the dialog, skips the
                         // change.
-                        int answer = global::javax.swing.JOptionPane.showOptionDialog((global::java.awt.Component)this,
-                         (object)message, "Achtung!", 1, 3, (global::javax.swing.Icon)null, (object[])null, (object)null);
+                        int answer = global::javax.swing.JOptionPane.showOptionDialog(this,
+                         message, "Achtung!", 1, 3, null, null, null);
                         if (answer == 0) {
                             if (direction == 1) {
                                 node.changeValue1();
@@ -702,8 +702,8 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                             .getParentPath());
                         // The path is rebuilt from the node after the change, and its row is
                         // looked up again after the refresh instead of reusing the earlier row.
-                        path = new global::javax.swing.tree.TreePath(((object[])
-                            node.getPath()));
+                        path = new global::javax.swing.tree.TreePath(
+                            node.getPath());
                         this.treeTableModel.nodeChanged(node);
                         if (expanded != null) {
                             while (expanded.hasMoreElements()) {
@@ -745,7 +745,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
             global::javax.swing.tree.TreePath path = this.table.getTree().getPathForRow(this.table.getSelectedRow()
                 );
             if (path == null) {
-                path = new global::javax.swing.tree.TreePath(((object[])compareResult.getRootNode().getPath()));
+                path = new global::javax.swing.tree.TreePath(compareResult.getRootNode().getPath());
             }
             global::de.melsavan.pleditor.generator.compare.ComparedNode current = (global::de.melsavan.pleditor.generator.compare.ComparedNode
                 )path.getLastPathComponent();
@@ -760,7 +760,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                 target = compareResult.getRootNode();
             }
             else {
-                global::javax.swing.tree.TreePath targetPath = new global::javax.swing.tree.TreePath(((object[])target.getPath()));
+                global::javax.swing.tree.TreePath targetPath = new global::javax.swing.tree.TreePath(target.getPath());
                 // Selecting the path in the tree makes its ancestors expand so that the target has
                 // a row; the table row is looked up only after this.
                 this.table.getTree().setSelectionPath(targetPath);
@@ -789,8 +789,8 @@ namespace de.melsavan.pleditor.generator.compare.ui {
             global::javax.swing.tree.TreePath path = this.table.getTree().getPathForRow(this.table.getSelectedRow
                 ());
             if (path == null) {
-                path = new global::javax.swing.tree.TreePath(((object[])compareResult
-                    .getRootNode().getPath()));
+                path = new global::javax.swing.tree.TreePath(compareResult
+                    .getRootNode().getPath());
             }
             global::de.melsavan.pleditor.generator.compare.ComparedNode current = (global::de.melsavan.pleditor.generator.compare.ComparedNode
                 )path.getLastPathComponent();
@@ -800,7 +800,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                 target = compareResult.getRootNode();
             }
             else {
-                global::javax.swing.tree.TreePath targetPath = new global::javax.swing.tree.TreePath(((object[])target.getPath()));
+                global::javax.swing.tree.TreePath targetPath = new global::javax.swing.tree.TreePath(target.getPath());
                 this.table.getTree().setSelectionPath(targetPath);
                 global::java.util.Enumeration expanded = this.table.getTree().getExpandedDescendants(targetPath.getParentPath
                     ());
@@ -823,7 +823,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
         [IKVM.Attributes.LineNumberTable(new byte[] { 162, 235, 109 })]
         public virtual void addDataChangeListener(de.melsavan.pleditor.generator.compare.ui.DataChangeListener
          listener) {
-            this.listenerList.add((object)listener);
+            this.listenerList.add(listener);
         }
 
         /// <summary>
@@ -854,7 +854,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
         /// Created on the first request and reused after that.
         /// </summary>
         internal static ikvm.@internal.CallerID getCallerId() {
-            if ((object)callerId == null) {
+            if (callerId == null) {
                 callerId = new CompareEditor.CallerIdImpl();
             }
             return callerId;
@@ -881,16 +881,16 @@ namespace de.melsavan.pleditor.generator.compare.ui {
             [IKVM.Attributes.LineNumberTable(new byte[] { 163, 230, 39, 136, 112, 102, 58, 133, 102, 58, 133, 105 })]
             public CopyToLeftAction(CompareEditor editor) {
                 this.editor = editor;
-                ((global::javax.swing.Action)this).putValue("ShortDescription", (object)
+                ((global::javax.swing.Action)this).putValue("ShortDescription",
                 "Werte in die linke Spalte kopieren");
                 string str = "SmallIcon";
-                ((global::javax.swing.Action)this).putValue(str, (object)(new global::javax.swing.ImageIcon(
-                    ((global::java.lang.Object)this).getClass().getResource(
-                    "/de/melsavan/pleditor/generator/compare/ui/images/add_l.gif"))));
+                ((global::javax.swing.Action)this).putValue(str, new global::javax.swing.ImageIcon(
+                    this.getClass().getResource(
+                    "/de/melsavan/pleditor/generator/compare/ui/images/add_l.gif")));
                 string str2 = "disabledIcon";
-                ((global::javax.swing.Action)this).putValue(str2, (object)(new global::javax.swing.ImageIcon(
-                    ((global::java.lang.Object)this).getClass().getResource(
-                    "/de/melsavan/pleditor/generator/compare/ui/images/add_l_d.gif"))));
+                ((global::javax.swing.Action)this).putValue(str2, new global::javax.swing.ImageIcon(
+                    this.getClass().getResource(
+                    "/de/melsavan/pleditor/generator/compare/ui/images/add_l_d.gif")));
                 ((global::javax.swing.Action)this).setEnabled(false);
             }
 
@@ -905,7 +905,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                     editor.copySelectedValue(1);
                 }
                 catch (global::java.lang.NoSuchFieldException ex) {
-                    ((global::java.lang.Throwable)ex).printStackTrace();
+                    ex.printStackTrace();
                 }
             }
 
@@ -929,16 +929,16 @@ namespace de.melsavan.pleditor.generator.compare.ui {
             [IKVM.Attributes.LineNumberTable(new byte[] { 163, 201, 39, 136, 112, 102, 58, 133, 102, 58, 133, 105 })]
             public CopyToRightAction(CompareEditor editor) {
                 this.editor = editor;
-                ((global::javax.swing.Action)this).putValue("ShortDescription", (object)
+                ((global::javax.swing.Action)this).putValue("ShortDescription",
                 "Werte in die rechte Spalte kopieren");
                 string str = "SmallIcon";
-                ((global::javax.swing.Action)this).putValue(str, (object)(new global::javax.swing.ImageIcon(
-                    ((global::java.lang.Object)this).getClass().getResource(
-                    "/de/melsavan/pleditor/generator/compare/ui/images/add_r.gif"))));
+                ((global::javax.swing.Action)this).putValue(str, new global::javax.swing.ImageIcon(
+                    this.getClass().getResource(
+                    "/de/melsavan/pleditor/generator/compare/ui/images/add_r.gif")));
                 string str2 = "disabledIcon";
-                ((global::javax.swing.Action)this).putValue(str2, (object)(new global::javax.swing.ImageIcon(
-                    ((global::java.lang.Object)this).getClass().getResource(
-                    "/de/melsavan/pleditor/generator/compare/ui/images/add_r_d.gif"))));
+                ((global::javax.swing.Action)this).putValue(str2, new global::javax.swing.ImageIcon(
+                    this.getClass().getResource(
+                    "/de/melsavan/pleditor/generator/compare/ui/images/add_r_d.gif")));
                 ((global::javax.swing.Action)this).setEnabled(false);
             }
 
@@ -952,7 +952,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                     editor.copySelectedValue(2);
                 }
                 catch (global::java.lang.NoSuchFieldException ex) {
-                    ((global::java.lang.Throwable)ex).printStackTrace();
+                    ex.printStackTrace();
                 }
             }
 
@@ -979,10 +979,10 @@ namespace de.melsavan.pleditor.generator.compare.ui {
             public ToNextDifferenceAction(CompareEditor editor) {
                 this.editor = editor;
                 string str = "SmallIcon";
-                ((global::javax.swing.Action)this).putValue(str, (object)(new global::javax.swing.ImageIcon(
-                    ((global::java.lang.Object)this).getClass().getResource(
-                    "/de/melsavan/pleditor/generator/compare/ui/images/next_nav.gif"))));
-                ((global::javax.swing.Action)this).putValue("ShortDescription", (object)
+                ((global::javax.swing.Action)this).putValue(str, new global::javax.swing.ImageIcon(
+                    this.getClass().getResource(
+                    "/de/melsavan/pleditor/generator/compare/ui/images/next_nav.gif")));
+                ((global::javax.swing.Action)this).putValue("ShortDescription",
                 "Zum nächsten Unterschied springen");
             }
 
@@ -1023,7 +1023,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                 // The CompareEditor class is looked up by name only once and cached in the shared
                 // static field; a missing class is rethrown as NoClassDefFoundError.
                 global::java.lang.Class editorClass = CompareEditor.compareEditorClass;
-                if ((object)editorClass == null) {
+                if (editorClass == null) {
                     try {
                         editorClass = global::java.lang.Class.forName("de.melsavan.pleditor.generator.compare.ui.CompareEditor"
                         , ToPrevDifferenceAction.getCallerId());
@@ -1035,8 +1035,8 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                 }
                 this.icon = new global::javax.swing.ImageIcon(editorClass.getResource(
                     "/de/melsavan/pleditor/generator/compare/ui/images/prev_nav.gif"));
-                ((global::javax.swing.Action)this).putValue("SmallIcon", (object)icon);
-                ((global::javax.swing.Action)this).putValue("ShortDescription", (object)
+                ((global::javax.swing.Action)this).putValue("SmallIcon", icon);
+                ((global::javax.swing.Action)this).putValue("ShortDescription",
                 "Zum vorherigen Unterschied springen");
             }
 
@@ -1050,7 +1050,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
             /// Created on the first request and reused after that.
             /// </summary>
             internal static ikvm.@internal.CallerID getCallerId() {
-                if ((object)callerId == null) {
+                if (callerId == null) {
                     callerId = new ToPrevDifferenceAction.CallerIdImpl();
                 }
                 return callerId;
@@ -1083,16 +1083,16 @@ namespace de.melsavan.pleditor.generator.compare.ui {
             [IKVM.Attributes.LineNumberTable(new byte[] { 163, 145, 39, 136, 112, 102, 58, 133, 102, 58, 133, 105 })]
             public ValueToLeftAction(CompareEditor editor) {
                 this.editor = editor;
-                ((global::javax.swing.Action)this).putValue("ShortDescription", (object)
+                ((global::javax.swing.Action)this).putValue("ShortDescription",
                 "Werte in die linke Spalte übernehmen");
                 string str = "SmallIcon";
-                ((global::javax.swing.Action)this).putValue(str, (object)(new global::javax.swing.ImageIcon(
-                    ((global::java.lang.Object)this).getClass().getResource(
-                    "/de/melsavan/pleditor/generator/compare/ui/images/copy_l.gif"))));
+                ((global::javax.swing.Action)this).putValue(str, new global::javax.swing.ImageIcon(
+                    this.getClass().getResource(
+                    "/de/melsavan/pleditor/generator/compare/ui/images/copy_l.gif")));
                 string str2 = "disabledIcon";
-                ((global::javax.swing.Action)this).putValue(str2, (object)(new global::javax.swing.ImageIcon(
-                    ((global::java.lang.Object)this).getClass().getResource(
-                    "/de/melsavan/pleditor/generator/compare/ui/images/copy_l_d.gif"))));
+                ((global::javax.swing.Action)this).putValue(str2, new global::javax.swing.ImageIcon(
+                    this.getClass().getResource(
+                    "/de/melsavan/pleditor/generator/compare/ui/images/copy_l_d.gif")));
                 ((global::javax.swing.Action)this).setEnabled(false);
             }
 
@@ -1124,16 +1124,16 @@ namespace de.melsavan.pleditor.generator.compare.ui {
             [IKVM.Attributes.LineNumberTable(new byte[] { 163, 125, 39, 136, 112, 102, 58, 133, 102, 58, 133, 105 })]
             public ValueToRightAction(CompareEditor editor) {
                 this.editor = editor;
-                ((global::javax.swing.Action)this).putValue("ShortDescription", (object)
+                ((global::javax.swing.Action)this).putValue("ShortDescription",
                 "Werte in die rechte Spalte übernehmen");
                 string str = "SmallIcon";
-                ((global::javax.swing.Action)this).putValue(str, (object)(new global::javax.swing.ImageIcon(
-                    ((global::java.lang.Object)this).getClass().getResource(
-                    "/de/melsavan/pleditor/generator/compare/ui/images/copy_r.gif"))));
+                ((global::javax.swing.Action)this).putValue(str, new global::javax.swing.ImageIcon(
+                    this.getClass().getResource(
+                    "/de/melsavan/pleditor/generator/compare/ui/images/copy_r.gif")));
                 string str2 = "disabledIcon";
-                ((global::javax.swing.Action)this).putValue(str2, (object)(new global::javax.swing.ImageIcon(
-                    ((global::java.lang.Object)this).getClass().getResource(
-                    "/de/melsavan/pleditor/generator/compare/ui/images/copy_r_d.gif"))));
+                ((global::javax.swing.Action)this).putValue(str2, new global::javax.swing.ImageIcon(
+                    this.getClass().getResource(
+                    "/de/melsavan/pleditor/generator/compare/ui/images/copy_r_d.gif")));
                 ((global::javax.swing.Action)this).setEnabled(false);
             }
 

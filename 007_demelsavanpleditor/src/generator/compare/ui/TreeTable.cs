@@ -28,7 +28,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                 167})]
         public virtual void setModel(TreeTableModel b) {
             this.tableRenderer.setModel(b);
-            ((javax.swing.JTable)(this)).setModel(((javax.swing.table.TableModel)(new de.melsavan.pleditor.ui.structureditor.TreeTableModelAdapter(b, this.tableRenderer.getTree()))));
+            this.setModel(new de.melsavan.pleditor.ui.structureditor.TreeTableModelAdapter(b, this.tableRenderer.getTree()));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -131,7 +131,7 @@ namespace de.melsavan.pleditor.generator.compare.ui {
                     // A new event is built with the tree as its source because the tree hit-tests
                     // in its own coordinates. Id, time, modifiers, click count and popup flag are
                     // copied unchanged.
-                    this.getTree().dispatchEvent(((java.awt.AWTEvent)(new java.awt.@event.MouseEvent(((java.awt.Component)(this.getTree())), b.getID(), b.getWhen(), b.getModifiers(), (b.getX() + offsetX), (b.getY() + offsetY), b.getClickCount(), b.isPopupTrigger()))));
+                    this.getTree().dispatchEvent(new java.awt.@event.MouseEvent(this.getTree(), b.getID(), b.getWhen(), b.getModifiers(), (b.getX() + offsetX), (b.getY() + offsetY), b.getClickCount(), b.isPopupTrigger()));
                 }
             }
         }

@@ -25,7 +25,7 @@ namespace de.melsavan.pleditor.generator.compare2.pdf
 
             var obj = peekElementArrays();
             var chunk = createChunk(text, font, color, bGColor, posMode, underline);
-            ((global::com.lowagie.text.TextElementArray)obj).add(chunk);
+            obj.add(chunk);
         }
 
         public virtual global::com.lowagie.text.TextElementArray peekElementArrays()

@@ -26,11 +26,11 @@ namespace de.melsavan.pleditor.generator.compare2.pdf
 		{
 			if (!assertionsDisabled && font == null)
 			{
-				throw new global::java.lang.AssertionError((object) @"Die zu konvertierende Schriftart darf nicht NULL sein.");
+				throw new global::java.lang.AssertionError(@"Die zu konvertierende Schriftart darf nicht NULL sein.");
 			}
 			if (!assertionsDisabled && color == null)
 			{
-				throw new global::java.lang.AssertionError((object) @"Die zu konvertierende Farbe darf nicht NULL sein.");
+				throw new global::java.lang.AssertionError(@"Die zu konvertierende Farbe darf nicht NULL sein.");
 			}
 			return PdfFontFactory.getInstance().getFont(font, color);
 		}
@@ -85,7 +85,7 @@ namespace de.melsavan.pleditor.generator.compare2.pdf
 			global::java.util.StringTokenizer stringTokenizer = new global::java.util.StringTokenizer(text);
 			while (stringTokenizer.hasMoreTokens())
 			{
-				stringBuffer.append(new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object) stringTokenizer.nextToken())).append(" ").toString());
+				stringBuffer.append(new global::java.lang.StringBuffer(global::java.lang.String.valueOf(stringTokenizer.nextToken())).append(" ").toString());
 			}
 			return stringBuffer.toString();
 		}
@@ -94,7 +94,7 @@ namespace de.melsavan.pleditor.generator.compare2.pdf
 		{
 			if (!assertionsDisabled && font == null)
 			{
-				throw new global::java.lang.AssertionError((object) @"Die zu konvertierende Schriftart darf nicht NULL sein.");
+				throw new global::java.lang.AssertionError(@"Die zu konvertierende Schriftart darf nicht NULL sein.");
 			}
 			return PdfFontFactory.getInstance().getFont(font, global::java.awt.Color.black);
 		}

@@ -26,7 +26,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 		{
 			// Firing from the parent refreshes the node together with its siblings; a root node
 			// has no parent, so its own path is used.
-			if ((object)node.getParent() != null)
+			if (node.getParent() != null)
 			{
 				ComparedNode parent = node.getParent();
 				// don't know why this is needed, but else the view won't be refreshed

@@ -299,7 +299,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 		{
 			treeTableModel = new CETreeTableModel(compareResult.getRootNode(), hauptsatzProtected);
 			table = new TreeTable(this.treeTableModel, this);
-			((JComponent)table).putClientProperty("terminateEditOnFocusLost", java.lang.Boolean.TRUE);
+            table.putClientProperty("terminateEditOnFocusLost", java.lang.Boolean.TRUE);
 			// 0 is ListSelectionModel.SINGLE_SELECTION and 1 is
 			// TreeSelectionModel.SINGLE_TREE_SELECTION. Every action works on exactly one selected
 			// row.
@@ -317,7 +317,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 			table.setTreeCellRenderer(new TreeColorRenderer());
 			label = new JLabel();
 			JScrollPane jScrollPane = new JScrollPane(table);
-			((JComponent)jScrollPane.getViewport()).setBackground(((Component)table).getBackground());
+            jScrollPane.getViewport().setBackground(table.getBackground());
 			add(jScrollPane, "Center");
 			toolBar = new JToolBar();
 			toolBar.setFloatable(false);
@@ -327,23 +327,23 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 			deleteElementAction = new CompareEditor.DeleteElementAction(this);
 			toNextDifferenceAction = new CompareEditor.ToNextDifferenceAction(this);
 			toPrevDifferenceAction = new CompareEditor.ToPrevDifferenceAction(this);
-			((Container)toolBar).add(createToolBarButton(toNextDifferenceAction));
-			((Container)toolBar).add(createToolBarButton(toPrevDifferenceAction));
+            toolBar.add(createToolBarButton(toNextDifferenceAction));
+            toolBar.add(createToolBarButton(toPrevDifferenceAction));
 			if (!hauptsatzProtected)
 			{
-				((Container)toolBar).add(createToolBarButton(valueToLeftAction));
-				((Container)toolBar).add(createToolBarButton(copyToLeftAction));
-				((Container)toolBar).add(createToolBarButton(createSatzAction));
+                toolBar.add(createToolBarButton(valueToLeftAction));
+                toolBar.add(createToolBarButton(copyToLeftAction));
+                toolBar.add(createToolBarButton(createSatzAction));
 				if (deleteElementActionAktiv)
 				{
-					((Container)toolBar).add(createToolBarButton(deleteElementAction));
+                    toolBar.add(createToolBarButton(deleteElementAction));
 				}
 			}
 			addPopupMenu(hauptsatzProtected);
 			toolPanel = new JPanel(new BorderLayout());
-			((Container)toolPanel).add(label, "Center");
-			((Container)toolPanel).add(toolBar, "East");
-			((JComponent)label).setBorder(BorderFactory.createEmptyBorder(2, 2, 2, 2));
+            toolPanel.add(label, "Center");
+            toolPanel.add(toolBar, "East");
+            label.setBorder(BorderFactory.createEmptyBorder(2, 2, 2, 2));
 			add(toolPanel, "North");
 		}
 
@@ -383,7 +383,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 		private Component createToolBarButton(javax.swing.Action action)
 		{
 			JButton jButton = new JButton(action);
-			((AbstractButton)jButton).setDisabledIcon((Icon)action.getValue("disabledIcon"));
+            jButton.setDisabledIcon((Icon)action.getValue("disabledIcon"));
 			return jButton;
 		}
 
@@ -411,7 +411,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 				}
 			}
 			CompareTablePopupListener listener = new CompareTablePopupListener(this);
-			((Component)table).addMouseListener(listener);
+            table.addMouseListener(listener);
 		}
 
 		/// <summary>
@@ -694,7 +694,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 		{
 			if (table.getSelectedRow() >= 0)
 			{
-				((JComponent)table).scrollRectToVisible(table.getCellRect(table.getSelectedRow(), 0, true));
+                table.scrollRectToVisible(table.getCellRect(table.getSelectedRow(), 0, true));
 				de.melsavan.pleditor.generator.compare2.ComparedNode comparedNode = (de.melsavan.pleditor.generator.compare2.ComparedNode)table.getTree().getPathForRow(table.getSelectedRow()).getLastPathComponent();
 				setEnabledActions(comparedNode);
 			}
@@ -751,7 +751,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 		public virtual void setToolBarVisible(bool visible)
 		{
 			int num = visible ? 1 : 0;
-			((JComponent)toolPanel).setVisible(num != 0);
+            toolPanel.setVisible(num != 0);
 		}
 
 		/// <summary>
@@ -1003,13 +1003,13 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 				{
 					table.clearSelection();
 				}
-				((Component)table).repaint();
+                table.repaint();
 			}
 			if (table != null && fields != null && fields.Length > 0)
 			{
 				int rowFor = getRowFor(fields[0]);
 				Rectangle cellRect = table.getCellRect(rowFor, 1, true);
-				((JComponent)table).scrollRectToVisible(cellRect);
+                table.scrollRectToVisible(cellRect);
 			}
 		}
 
@@ -1095,7 +1095,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 			if (plErrorDialog != null)
 			{
 				Point locationOnScreen = this.getLocationOnScreen();
-				((Window)plErrorDialog).setLocation(locationOnScreen.x, locationOnScreen.y);
+                plErrorDialog.setLocation(locationOnScreen.x, locationOnScreen.y);
 				plErrorDialog.showFehler();
 			}
 		}
@@ -1213,7 +1213,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 			{
 				// The panel is repainted after deletion.
 				compareEd.deleteSelectedStruktur();
-				((Component)compareEd).repaint();
+                compareEd.repaint();
 			}
 		}
 
@@ -1237,7 +1237,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
 			public virtual JMenuItem getJMenuItem()
 			{
 				JMenuItem jMenuItem = new JMenuItem(this);
-				((AbstractButton)jMenuItem).setText((string)getValue("ShortDescription"));
+                jMenuItem.setText((string)getValue("ShortDescription"));
 				return jMenuItem;
 			}
 

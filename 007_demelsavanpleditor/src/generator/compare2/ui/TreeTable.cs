@@ -94,7 +94,7 @@ namespace de.melsavan.pleditor.generator.compare2.ui
         
         public virtual void setModel(global::de.melsavan.pleditor.generator.compare2.ui.TreeTableModel model) {
             tableRenderer.setModel(model);
-            this.setModel((global::javax.swing.table.TableModel)new global::de.melsavan.pleditor.ui.structureditor.TreeTableModelAdapter(model, tableRenderer.getTree()));
+            this.setModel(new global::de.melsavan.pleditor.ui.structureditor.TreeTableModelAdapter(model, tableRenderer.getTree()));
         }
         
         private void expandRoot() {

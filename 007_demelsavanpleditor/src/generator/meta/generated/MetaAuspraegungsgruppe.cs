@@ -59,8 +59,8 @@ namespace de.melsavan.pleditor.generator.meta.generated
 			// posAnzahl is set independently and is not derived from the number of values in
 			// auspraegungsComps. Nothing keeps the two in step.
 			posAnzahl = 0L;
-			typ = (short)0;
-			status = (short)0;
+			typ = 0;
+			status = 0;
 			auspraegungsComps = null;
 			gridWidth = null;
 			tiefe = null;

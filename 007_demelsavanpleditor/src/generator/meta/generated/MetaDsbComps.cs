@@ -135,7 +135,7 @@ namespace de.melsavan.pleditor.generator.meta.generated
 		public virtual void  addToCompList(MetaDsbFeld b)
 		{
 			// No duplicate or null check; entries keep insertion order.
-			compList.add((System.Object) b);
+			compList.add(b);
 		}
 		
 		/// <summary> Entfernt vom Index das Objekt und gibt es zur?ck.
@@ -183,7 +183,7 @@ namespace de.melsavan.pleditor.generator.meta.generated
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void  addToSatzList(MetaSatzart b)
 		{
-			satzList.add((System.Object) b);
+			satzList.add(b);
 		}
 		
 		/// <summary> Entfernt vom Index das Objekt und gibt es zur?ck.

@@ -72,7 +72,7 @@ namespace de.melsavan.pleditor.generator.meta.generated
 			mappingliste = new java.util.Vector();
 			// The status defaults to 0. The shown code gives no meaning to its values and checks
 			// no range.
-			status = (short)0;
+			status = 0;
 			// mappinglisteXml is stored separately from mappingliste, and nothing here keeps the
 			// two consistent.
 			mappinglisteXml = null;

@@ -64,9 +64,9 @@ namespace de.melsavan.pleditor.generator.meta.generated
 		public MetaMelsavanObjekt() : base()
 		{
 			name = null;
-			freigabeStatus = (short) (0);
-			standortId = (short) (0);
-			creationStandortID = (short) (0);
+			freigabeStatus = 0;
+			standortId = 0;
+			creationStandortID = 0;
 			createUser = null;
 			createDate = null;
 			changeUser = null;

@@ -177,7 +177,7 @@ namespace de.melsavan.pleditor.generator.meta.generated
         {
             // Appends at the end, so parameter position follows call order; duplicates and null
             // are accepted.
-            parameter.add((System.Object) b);
+            parameter.add(b);
         }
         
         /// <summary> Entfernt vom Index das Objekt und gibt es zur?ck.
@@ -272,7 +272,7 @@ namespace de.melsavan.pleditor.generator.meta.generated
         public virtual void  addToVerwendeteMaterialien(MetaMelsavanObjekt b)
         {
             // No duplicate check; the same object added twice is listed twice.
-            verwendeteMaterialien.add((System.Object) b);
+            verwendeteMaterialien.add(b);
         }
 
         /// <summary> Entfernt vom Index das Objekt und gibt es zur?ck.
@@ -347,7 +347,7 @@ namespace de.melsavan.pleditor.generator.meta.generated
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void  addToVerwendeteKomponenten(MetaMelsavanKomponente b)
         {
-            verwendeteKomponenten.add((System.Object) b);
+            verwendeteKomponenten.add(b);
         }
         
         /// <summary> Entfernt vom Index das Objekt und gibt es zur?ck.

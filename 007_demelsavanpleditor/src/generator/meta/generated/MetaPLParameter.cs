@@ -65,7 +65,7 @@ namespace de.melsavan.pleditor.generator.meta.generated
 			beschreibung = null;
 			// The type code defaults to 0, the length to 0 and the list flag to false. Strings
 			// default to null, not to an empty string.
-			typ = (short)0;
+			typ = 0;
 			laenge = 0L;
 			liste = false;
 			dimension = null;

@@ -327,7 +327,7 @@ namespace de.melsavan.pleditor.generator.meta.generated
 		public virtual void  addToVerwendeteMaterialien(MetaMelsavanObjekt b)
 		{
 			// Duplicates and null are accepted; the list keeps insertion order.
-			verwendeteMaterialien.add((System.Object) b);
+			verwendeteMaterialien.add(b);
 		}
 		
 		/// <summary> Entfernt vom Index das Objekt und gibt es zur?ck.
@@ -403,7 +403,7 @@ namespace de.melsavan.pleditor.generator.meta.generated
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void  addToVerwendeteKomponenten(MetaMelsavanKomponente b)
 		{
-			verwendeteKomponenten.add((System.Object) b);
+			verwendeteKomponenten.add(b);
 		}
 		
 		/// <summary> Entfernt vom Index das Objekt und gibt es zur?ck.

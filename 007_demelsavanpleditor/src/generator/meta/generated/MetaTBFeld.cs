@@ -79,14 +79,14 @@ namespace de.melsavan.pleditor.generator.meta.generated
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 32, 136, 103, 103, 103, 103, 103, 103, 103, 103, 103 })]
 		public MetaTBFeld() : base()
 		{
-			art = (short) (0);
+			art = 0;
 			klasse = null;
 			liste = false;
 			dimensionLaenge = null;
-			status = (short) (0);
+			status = 0;
 			belegung = null;
 			mehrfachantworten = false;
-			merkmalFeldTyp = (short) (0);
+			merkmalFeldTyp = 0;
 			bezeichnung = null;
 		}
 		

@@ -159,7 +159,7 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 		{
 			// Passing a zero-length typed array makes toArray allocate a correctly typed array.
 			// The result is a snapshot that later adds do not change.
-			return (global::de.melsavan.pleditor.generator.common.AbstractMessage[])(object[])messageList.toArray(new global::de.melsavan.pleditor.generator.common.AbstractMessage[0]);
+			return (global::de.melsavan.pleditor.generator.common.AbstractMessage[])messageList.toArray(new global::de.melsavan.pleditor.generator.common.AbstractMessage[0]);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

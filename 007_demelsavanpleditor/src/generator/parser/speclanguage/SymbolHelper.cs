@@ -27,7 +27,7 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage
 			symbolBezeichnungen = new System.Collections.ArrayList(MAX_SYMBOLS);
 			for (int i = 0; i < MAX_SYMBOLS; i++)
 			{
-				symbolBezeichnungen.Add((System.Object) "undefiniert");
+				symbolBezeichnungen.Add("undefiniert");
 			}
 			// These indexes must match the numbers in Symbols. A few numbers there, such as 13 and
 			// 54 to 57, get no name and stay "undefiniert".

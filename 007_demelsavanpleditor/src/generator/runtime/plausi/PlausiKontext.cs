@@ -92,7 +92,7 @@ namespace de.melsavan.pleditor.generator.runtime.plausi
         {
             // The index has to lie between 0 and getAnzahlFehler() - 1. The Vector throws outside
             // that range.
-            return (global::de.melsavan.pleditor.generator.runtime.plausi.PlausiFehler)(object)fehler.@get(b);
+            return (global::de.melsavan.pleditor.generator.runtime.plausi.PlausiFehler)fehler.@get(b);
         }
 
         public virtual int getAnzahlFehler()

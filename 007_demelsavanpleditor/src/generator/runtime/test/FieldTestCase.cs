@@ -181,7 +181,7 @@ namespace de.melsavan.pleditor.generator.runtime.test
                 {
                     // A missing or empty value is bound as InvalidValue, so the rules see an unset
                     // field rather than an empty string.
-                    context.setVariableValue("feld", (Value)InvalidValue.instance());
+                    context.setVariableValue("feld", InvalidValue.instance());
                 }
 
                 string str2 = this.getField();
@@ -222,14 +222,14 @@ namespace de.melsavan.pleditor.generator.runtime.test
                     str2 = stringBuffer1.toString();
                 }
 
-                TBFieldDescriptorFactory sharedInstance = new TBFieldDescriptorFactory((MetaPlausibilisierung)meta);
+                TBFieldDescriptorFactory sharedInstance = new TBFieldDescriptorFactory(meta);
                 FeldDeskriptorImpl feldDeskriptor = sharedInstance.getFieldDescriptor(str2);
-                ProgramDescriptor descriptor = new ProgramDescriptor(metaStructureFor, (string[])null, (MetaElement)metaObject);
+                ProgramDescriptor descriptor = new ProgramDescriptor(metaStructureFor, null, metaObject);
                 descriptor.setRefField(feldDeskriptor);
                 ProgramInterpreter interpreter = new ProgramInterpreter();
                 // The field reaches the interpreter through the descriptor's reference field, so
                 // no separate field descriptor is passed here.
-                interpreter.execute(descriptor, (FeldDeskriptorImpl)null, context);
+                interpreter.execute(descriptor, null, context);
                 ptcr.handlePlausiResult(context.getPlausiErrors(), "Interpreter");
             }
             catch (global::System.Exception ex)

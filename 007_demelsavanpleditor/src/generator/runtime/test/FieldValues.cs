@@ -67,7 +67,7 @@ namespace de.melsavan.pleditor.generator.runtime.test {
 				props.load(inStream);
 				// Iteration order of the properties table is not defined, so file-loaded fields
 				// have no guaranteed order.
-				for (Iterator keys = ((Hashtable) props).keySet().iterator(); keys.hasNext();) {
+				for (Iterator keys = props.keySet().iterator(); keys.hasNext();) {
 					string key = (string) keys.next();
 					setValue(key, props.getProperty(key));
 				}

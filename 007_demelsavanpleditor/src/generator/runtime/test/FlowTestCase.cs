@@ -280,7 +280,7 @@ namespace de.melsavan.pleditor.generator.runtime.test
 			{
 				MetaMelsavanObjekt metaObject = getMetaObject(code);
 				MetaProgram program = Helper.metaStructureFor(
-						(MessageContextInterface) getElementMessage(metaObject), getProgramCode(metaObject));
+                         getElementMessage(metaObject), getProgramCode(metaObject));
 				InterpreterContext interpreterContext = new InterpreterContext();
 				interpreterContext
 						.setClassificationFactory(new PlausiClassificationFactory(
@@ -329,9 +329,9 @@ namespace de.melsavan.pleditor.generator.runtime.test
 				dataset.setIndicesSuffix("]");
 				interpreterContext.setSatz(dataset);
 				ProgramDescriptor programDescriptor = new ProgramDescriptor(
-						program, (string[]) null, metaObject);
+						program, null, metaObject);
 				ProgramInterpreter pi = new ProgramInterpreter();
-				pi.execute(programDescriptor, (FeldDeskriptorImpl) null, interpreterContext);
+				pi.execute(programDescriptor, null, interpreterContext);
 				testCaseResult.handlePlausiResult(interpreterContext
 						.getPlausiErrors(), "Interpreter");
 				if (isCheckOutputValues())

@@ -399,7 +399,7 @@ namespace de.melsavan.pleditor.generator.runtime.test
 						}
 						else
 						{
-							string runtimeExceptionClass = java.lang.Object.instancehelper_getClass((object)fehler.getLaufzeitException()).getName();
+							string runtimeExceptionClass = java.lang.Object.instancehelper_getClass(fehler.getLaufzeitException()).getName();
 
 							if (isDifferent(runtimeExceptionClass, expectedError.getRuntimeExceptionClass()))
 							{
@@ -414,7 +414,7 @@ namespace de.melsavan.pleditor.generator.runtime.test
 					}
 					else if (fehler.getLaufzeitException() != null)
 					{
-						string runtimeExceptionClass = java.lang.Object.instancehelper_getClass((object)fehler.getLaufzeitException()).toString();
+						string runtimeExceptionClass = java.lang.Object.instancehelper_getClass(fehler.getLaufzeitException()).toString();
 						addFailure(new TestFailure(testCase.getName(), stepName, 4, fehler.getFehlerId(), 6, "", runtimeExceptionClass));
 						string message = java.lang.Throwable.instancehelper_getMessage(fehler.getLaufzeitException());
 						// The message is reported only when it is non-empty, so an exception

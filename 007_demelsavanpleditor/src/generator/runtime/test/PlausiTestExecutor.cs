@@ -213,7 +213,7 @@ namespace de.melsavan.pleditor.generator.runtime.test
 							throw;
 						}
 						java.lang.System.err.println(new java.lang.StringBuffer("Der Plausi-Test <").append(testFile).append("> konnte nicht geladen werden.").toString());
-						java.lang.Throwable.instancehelper_printStackTrace((System.Exception)mapped);
+						java.lang.Throwable.instancehelper_printStackTrace(mapped);
 						exitStatus = -1;
 					}
 				}

@@ -27,10 +27,10 @@ namespace de.melsavan.pleditor.generator.test.inspector {
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public virtual void exit() {
-            ((java.awt.Window)this.theTreeFrame).dispose();
+            theTreeFrame.dispose();
             // The source frame is null while it is closed or when no source view was requested.
             if (this.theSourceFrame != null) {
-                ((java.awt.Window)this.theSourceFrame).dispose();
+                theSourceFrame.dispose();
             }
             // Ends the whole process, not just this inspector.
             java.lang.System.exit(0);
@@ -41,16 +41,16 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             // Remembers size, position and text so the next showSourceWindow restores the window
             // as it was left.
             if (this.theSourceFrame != null) {
-                this.sourceWindowSize = ((java.awt.Component)this.theSourceFrame).getSize();
-                this.sourceWindowPosition = ((java.awt.Component)this.theSourceFrame).getLocation();
-                this.sourceWindowContent = ((javax.swing.text.JTextComponent)this.sourceEditor).getText();
-                ((java.awt.Window)this.theSourceFrame).dispose();
+                this.sourceWindowSize = theSourceFrame.getSize();
+                this.sourceWindowPosition = theSourceFrame.getLocation();
+                this.sourceWindowContent = sourceEditor.getText();
+                theSourceFrame.dispose();
                 this.theSourceFrame = null;
                 // A null editor is the marker that parseSource and TreeSourceConnector check to do
                 // nothing while the source window is closed.
                 this.sourceEditor = null;
-                ((javax.swing.AbstractButton)this.showSourceButton).setEnabled(true);
-                ((javax.swing.AbstractButton)this.parseButton).setEnabled(false);
+                showSourceButton.setEnabled(true);
+                parseButton.setEnabled(false);
             }
         }
         
@@ -66,16 +66,16 @@ namespace de.melsavan.pleditor.generator.test.inspector {
                 // directly to its right. With the defaults, the tree is at (100,50) and 400x500,
                 // so the source window opens at (500,50) and is 500x500. d2i truncates the double
                 // values to int.
-                this.sourceWindowSize = new java.awt.Dimension(DEFAULT_SOURCE_WIDTH, IKVM.Runtime.ByteCodeHelper.d2i(((java.awt.Component)this.theTreeFrame).getSize().getHeight()));
+                this.sourceWindowSize = new java.awt.Dimension(DEFAULT_SOURCE_WIDTH, IKVM.Runtime.ByteCodeHelper.d2i(theTreeFrame.getSize().getHeight()));
             }
             if (this.sourceWindowPosition == null) {
-                this.sourceWindowPosition = new java.awt.Point(IKVM.Runtime.ByteCodeHelper.d2i(((java.awt.Component)this.theTreeFrame).getLocation().getX() + ((java.awt.Component)this.theTreeFrame).getSize().getWidth()), IKVM.Runtime.ByteCodeHelper.d2i(((java.awt.Component)this.theTreeFrame).getLocation().getY()));
+                this.sourceWindowPosition = new java.awt.Point(IKVM.Runtime.ByteCodeHelper.d2i(theTreeFrame.getLocation().getX() + theTreeFrame.getSize().getWidth()), IKVM.Runtime.ByteCodeHelper.d2i(theTreeFrame.getLocation().getY()));
             }
-            ((java.awt.Window)this.theSourceFrame).setSize(this.sourceWindowSize);
-            ((java.awt.Window)this.theSourceFrame).setLocation(this.sourceWindowPosition);
-            ((java.awt.Window)this.theSourceFrame).show();
-            ((javax.swing.AbstractButton)this.showSourceButton).setEnabled(false);
-            ((javax.swing.AbstractButton)this.parseButton).setEnabled(true);
+            theSourceFrame.setSize(this.sourceWindowSize);
+            theSourceFrame.setLocation(this.sourceWindowPosition);
+            theSourceFrame.show();
+            showSourceButton.setEnabled(false);
+            parseButton.setEnabled(true);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
@@ -84,13 +84,13 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             if (this.sourceEditor == null) {
                 return ;
             }
-            java.io.StringReader stringReader = new java.io.StringReader(((javax.swing.text.JTextComponent)this.sourceEditor).getText());
-            de.melsavan.pleditor.generator.parser.speclanguage.Scanner scanner = new de.melsavan.pleditor.generator.parser.speclanguage.Scanner((java.io.Reader)stringReader);
+            java.io.StringReader stringReader = new java.io.StringReader(sourceEditor.getText());
+            de.melsavan.pleditor.generator.parser.speclanguage.Scanner scanner = new de.melsavan.pleditor.generator.parser.speclanguage.Scanner(stringReader);
             try {
                 de.melsavan.pleditor.generator.meta.MetaElement metaElement = de.melsavan.pleditor.generator.parser.speclanguage.Parser.parse(scanner);
                 // The tree model is replaced only on a successful parse. On failure the previous
                 // tree stays in the model behind the error card.
-                this.treeView.setModel((javax.swing.tree.TreeModel)de.melsavan.pleditor.generator.test.inspector.TreeBuilder.createTree(metaElement));
+                this.treeView.setModel(de.melsavan.pleditor.generator.test.inspector.TreeBuilder.createTree(metaElement));
                 this.showTree();
             } catch (de.melsavan.pleditor.generator.parser.speclanguage.SpecLangParseException ex) {
                 // Stack traces go to standard error, in addition to the message shown in the
@@ -98,16 +98,16 @@ namespace de.melsavan.pleditor.generator.test.inspector {
                 java.lang.Throwable.instancehelper_printStackTrace(ex);
                 java.lang.StringBuffer stringBuffer = new java.lang.StringBuffer();
                 stringBuffer.append("There where parse errors:\n");
-                stringBuffer.append((string)java.lang.Throwable.instancehelper_getMessage(ex));
+                stringBuffer.append(java.lang.Throwable.instancehelper_getMessage(ex));
                 // A parse exception adds its individual messages after the summary message.
-                stringBuffer.append((string)ex.messagesAsText());
-                this.showErrors((string)stringBuffer.toString());
+                stringBuffer.append(ex.messagesAsText());
+                this.showErrors(stringBuffer.toString());
             } catch (java.lang.Exception ex) {
                 java.lang.Throwable.instancehelper_printStackTrace(ex);
                 java.lang.StringBuffer stringBuffer2 = new java.lang.StringBuffer();
                 stringBuffer2.append("There where errors:\n");
-                stringBuffer2.append((string)java.lang.Throwable.instancehelper_getMessage(ex));
-                this.showErrors((string)stringBuffer2.toString());
+                stringBuffer2.append(java.lang.Throwable.instancehelper_getMessage(ex));
+                this.showErrors(stringBuffer2.toString());
             } finally {
                 // Runs on every path, including when the parser throws.
                 stringReader.close();
@@ -120,13 +120,13 @@ namespace de.melsavan.pleditor.generator.test.inspector {
                 return ;
             }
             javax.swing.JFileChooser jFileChooser = new javax.swing.JFileChooser(this.sourceCurrentDirectory);
-            int num = jFileChooser.showSaveDialog((java.awt.Component)this.theSourceFrame);
+            int num = jFileChooser.showSaveDialog(theSourceFrame);
             // 0 is JFileChooser.APPROVE_OPTION. A cancelled or failed dialog writes nothing.
             if (num == 0) {
                 try {
                     java.io.FileOutputStream fileOutputStream = new java.io.FileOutputStream(jFileChooser.getSelectedFile());
                     // getBytes encodes with the platform default charset.
-                    fileOutputStream.write((byte[])java.lang.String.instancehelper_getBytes(((javax.swing.text.JTextComponent)this.sourceEditor).getText()));
+                    fileOutputStream.write(java.lang.String.instancehelper_getBytes(sourceEditor.getText()));
                     fileOutputStream.flush();
                     fileOutputStream.close();
                     // The start directory for the next dialog is updated only after a successful
@@ -134,7 +134,7 @@ namespace de.melsavan.pleditor.generator.test.inspector {
                     this.sourceCurrentDirectory = jFileChooser.getSelectedFile().getParentFile();
                 } catch (java.io.IOException ex) {
                     // Message type 0 is JOptionPane.ERROR_MESSAGE.
-                    javax.swing.JOptionPane.showMessageDialog((java.awt.Component)this.theSourceFrame, (object)java.lang.Throwable.instancehelper_getMessage(ex), "Error during save operation!", 0);
+                    javax.swing.JOptionPane.showMessageDialog(theSourceFrame, java.lang.Throwable.instancehelper_getMessage(ex), "Error during save operation!", 0);
                 }
             }
         }
@@ -145,31 +145,31 @@ namespace de.melsavan.pleditor.generator.test.inspector {
                 return ;
             }
             javax.swing.JFileChooser jFileChooser = new javax.swing.JFileChooser(this.sourceCurrentDirectory);
-            int num = jFileChooser.showOpenDialog((java.awt.Component)this.theSourceFrame);
+            int num = jFileChooser.showOpenDialog(theSourceFrame);
             if (num == 0) {
                 java.lang.StringBuffer stringBuffer;
                 try {
                     stringBuffer = new java.lang.StringBuffer();
                     java.io.FileReader fileReader = new java.io.FileReader(jFileChooser.getSelectedFile());
-                    java.io.BufferedReader bufferedReader = new java.io.BufferedReader((java.io.Reader)fileReader);
+                    java.io.BufferedReader bufferedReader = new java.io.BufferedReader(fileReader);
                     string text = bufferedReader.readLine();
                     // readLine strips "\r\n" and "\r" and the loop appends '\n' after every line,
                     // including the last. The editor text therefore uses only '\n', which is the
                     // line break getSourcePosition counts.
                     while (text != null) {
-                        stringBuffer.append((string)text);
+                        stringBuffer.append(text);
                         stringBuffer.append((char)10);
                         text = bufferedReader.readLine();
                     }
                     fileReader.close();
                     bufferedReader.close();
                     this.sourceCurrentDirectory = jFileChooser.getSelectedFile().getParentFile();
-                    ((javax.swing.text.JTextComponent)this.sourceEditor).setText((string)stringBuffer.toString());
+                    sourceEditor.setText(stringBuffer.toString());
                     // Loading a file immediately re-parses it, so the tree or error list follows
                     // the new text.
                     this.parseSource();
                 } catch (java.io.IOException ex) {
-                    javax.swing.JOptionPane.showMessageDialog((java.awt.Component)this.theSourceFrame, (object)java.lang.Throwable.instancehelper_getMessage(ex), "Error during open operation!", 0);
+                    javax.swing.JOptionPane.showMessageDialog(theSourceFrame, java.lang.Throwable.instancehelper_getMessage(ex), "Error during open operation!", 0);
                 }
             }
         }
@@ -178,33 +178,33 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             // Builds the tree window with two cards, "TREE" and "ERRORS", and a button row below
             // them.
             this.theTreeFrame = new javax.swing.JFrame("Syntax Tree Inspector");
-            ((java.awt.Window)this.theTreeFrame).addWindowListener((java.awt.@event.WindowListener)new SyntaxTreeInspector.InspectorWindowListener((SyntaxTreeInspector)this));
-            SyntaxTreeInspector.InspectorActionListener inspectorActionListener = new SyntaxTreeInspector.InspectorActionListener((SyntaxTreeInspector)this);
-            javax.swing.JPanel jPanel = new javax.swing.JPanel((java.awt.LayoutManager)new java.awt.GridBagLayout());
-            this.theTreeFrame.getContentPane().add((java.awt.Component)jPanel);
-            javax.swing.JPanel jPanel2 = new javax.swing.JPanel((java.awt.LayoutManager)new java.awt.CardLayout());
+            theTreeFrame.addWindowListener(new SyntaxTreeInspector.InspectorWindowListener(this));
+            SyntaxTreeInspector.InspectorActionListener inspectorActionListener = new SyntaxTreeInspector.InspectorActionListener(this);
+            javax.swing.JPanel jPanel = new javax.swing.JPanel(new java.awt.GridBagLayout());
+            this.theTreeFrame.getContentPane().add(jPanel);
+            javax.swing.JPanel jPanel2 = new javax.swing.JPanel(new java.awt.CardLayout());
             this.treeView = new javax.swing.JTree();
             javax.swing.JScrollPane jScrollPane = new javax.swing.JScrollPane();
-            ((java.awt.Container)jScrollPane.getViewport()).add((java.awt.Component)this.treeView);
-            ((java.awt.Container)jPanel2).add((java.awt.Component)jScrollPane, (object)"TREE");
+            jScrollPane.getViewport().add(treeView);
+            jPanel2.add(jScrollPane, "TREE");
             this.errorMessages = new javax.swing.JTextArea();
-            ((javax.swing.text.JTextComponent)this.errorMessages).setEditable(false);
+            errorMessages.setEditable(false);
             javax.swing.JScrollPane jScrollPane2 = new javax.swing.JScrollPane();
-            ((java.awt.Container)jScrollPane2.getViewport()).add((java.awt.Component)this.errorMessages);
-            ((java.awt.Container)jPanel2).add((java.awt.Component)jScrollPane2, (object)"ERRORS");
+            jScrollPane2.getViewport().add(errorMessages);
+            jPanel2.add(jScrollPane2, "ERRORS");
             javax.swing.JButton jButton = new javax.swing.JButton("Exit");
-            ((javax.swing.AbstractButton)jButton).setActionCommand("EXIT");
-            ((javax.swing.AbstractButton)jButton).addActionListener((java.awt.@event.ActionListener)inspectorActionListener);
+            jButton.setActionCommand("EXIT");
+            jButton.addActionListener(inspectorActionListener);
             // Without source support, only the Exit button is created and added.
             if (this.withSource) {
                 this.showSourceButton = new javax.swing.JButton("show sourcecode");
-                ((javax.swing.AbstractButton)this.showSourceButton).setActionCommand("SHOW_SOURCE");
-                ((javax.swing.AbstractButton)this.showSourceButton).addActionListener((java.awt.@event.ActionListener)inspectorActionListener);
-                ((javax.swing.AbstractButton)this.showSourceButton).setEnabled(true);
+                showSourceButton.setActionCommand("SHOW_SOURCE");
+                showSourceButton.addActionListener(inspectorActionListener);
+                showSourceButton.setEnabled(true);
                 this.parseButton = new javax.swing.JButton("parse sourcecode");
-                ((javax.swing.AbstractButton)this.parseButton).setActionCommand("PARSE_SOURCE");
-                ((javax.swing.AbstractButton)this.parseButton).addActionListener((java.awt.@event.ActionListener)inspectorActionListener);
-                ((javax.swing.AbstractButton)this.parseButton).setEnabled(true);
+                parseButton.setActionCommand("PARSE_SOURCE");
+                parseButton.addActionListener(inspectorActionListener);
+                parseButton.setEnabled(true);
             }
             java.awt.GridBagConstraints gridBagConstraints = new java.awt.GridBagConstraints();
             gridBagConstraints.gridx = 0;
@@ -215,19 +215,19 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             gridBagConstraints.anchor = java.awt.GridBagConstraints.NORTHWEST;
             gridBagConstraints.ipady = 0;
             gridBagConstraints.ipadx = 0;
-            gridBagConstraints.weightx = (double)1;
-            gridBagConstraints.weighty = (double)1;
+            gridBagConstraints.weightx = 1;
+            gridBagConstraints.weighty = 1;
             gridBagConstraints.gridwidth = 1;
             // The same constraints object is reused for the button row below. GridBagLayout copies
             // constraints on add, so every field is reset there.
             gridBagConstraints.insets = new java.awt.Insets(5, 5, 5, 5);
-            ((java.awt.Container)jPanel).add((java.awt.Component)jPanel2, (object)gridBagConstraints);
+            jPanel.add(jPanel2, gridBagConstraints);
             // FlowLayout alignment 1 is CENTER, with 5-pixel gaps.
-            javax.swing.JPanel jPanel3 = new javax.swing.JPanel((java.awt.LayoutManager)new java.awt.FlowLayout(java.awt.FlowLayout.CENTER, 5, 5));
-            ((java.awt.Container)jPanel3).add((java.awt.Component)jButton);
+            javax.swing.JPanel jPanel3 = new javax.swing.JPanel(new java.awt.FlowLayout(java.awt.FlowLayout.CENTER, 5, 5));
+            jPanel3.add(jButton);
             if (this.withSource) {
-                ((java.awt.Container)jPanel3).add((java.awt.Component)this.showSourceButton);
-                ((java.awt.Container)jPanel3).add((java.awt.Component)this.parseButton);
+                jPanel3.add(showSourceButton);
+                jPanel3.add(parseButton);
             }
             gridBagConstraints.gridx = 0;
             gridBagConstraints.gridy = 1;
@@ -240,8 +240,8 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             gridBagConstraints.weighty = 0;
             gridBagConstraints.gridwidth = 1;
             gridBagConstraints.insets = new java.awt.Insets(5, 5, 5, 5);
-            ((java.awt.Container)jPanel).add((java.awt.Component)jPanel3, (object)gridBagConstraints);
-            this.treeView.addTreeSelectionListener((javax.swing.@event.TreeSelectionListener)new SyntaxTreeInspector.TreeSourceConnector((SyntaxTreeInspector)this));
+            jPanel.add(jPanel3, gridBagConstraints);
+            this.treeView.addTreeSelectionListener(new SyntaxTreeInspector.TreeSourceConnector(this));
             // A CardLayout starts on its first added card ("TREE"), so the flag starts true. That
             // makes the following showErrors actually flip to the error card.
             this.treeIsShown = true;
@@ -252,7 +252,7 @@ namespace de.melsavan.pleditor.generator.test.inspector {
         /// Replaces the shown tree and switches away from the error card if it is visible.
         /// </summary>
         public virtual void setSyntax(de.melsavan.pleditor.generator.meta.MetaElement syntax) {
-            this.treeView.setModel((javax.swing.tree.TreeModel)de.melsavan.pleditor.generator.test.inspector.TreeBuilder.createTree(syntax));
+            this.treeView.setModel(de.melsavan.pleditor.generator.test.inspector.TreeBuilder.createTree(syntax));
             this.showTree();
         }
         
@@ -260,9 +260,9 @@ namespace de.melsavan.pleditor.generator.test.inspector {
         /// With source support, the source window is also opened beside the tree.
         /// </summary>
         public virtual void show(java.awt.Point p, java.awt.Dimension d) {
-            ((java.awt.Window)this.theTreeFrame).setSize(d);
-            ((java.awt.Window)this.theTreeFrame).setLocation(p);
-            ((java.awt.Window)this.theTreeFrame).show();
+            theTreeFrame.setSize(d);
+            theTreeFrame.setLocation(p);
+            theTreeFrame.show();
             if (this.withSource) {
                 this.showSourceWindow();
             }
@@ -274,27 +274,27 @@ namespace de.melsavan.pleditor.generator.test.inspector {
         /// </summary>
         private void createSourceWindow(string sourceContent) {
             this.theSourceFrame = new javax.swing.JFrame("Source Code");
-            ((java.awt.Window)this.theSourceFrame).addWindowListener((java.awt.@event.WindowListener)new SyntaxTreeInspector.InspectorWindowListener((SyntaxTreeInspector)this));
-            javax.swing.JPanel jPanel = new javax.swing.JPanel((java.awt.LayoutManager)new java.awt.GridBagLayout());
-            this.theSourceFrame.getContentPane().add((java.awt.Component)jPanel);
-            SyntaxTreeInspector.InspectorActionListener inspectorActionListener = new SyntaxTreeInspector.InspectorActionListener((SyntaxTreeInspector)this);
+            theSourceFrame.addWindowListener(new SyntaxTreeInspector.InspectorWindowListener(this));
+            javax.swing.JPanel jPanel = new javax.swing.JPanel(new java.awt.GridBagLayout());
+            this.theSourceFrame.getContentPane().add(jPanel);
+            SyntaxTreeInspector.InspectorActionListener inspectorActionListener = new SyntaxTreeInspector.InspectorActionListener(this);
             this.sourceStatusLine = new javax.swing.JLabel("");
             javax.swing.JButton jButton = new javax.swing.JButton("Close");
-            ((javax.swing.AbstractButton)jButton).setActionCommand("CLOSE_SOURCE");
-            ((javax.swing.AbstractButton)jButton).addActionListener((java.awt.@event.ActionListener)inspectorActionListener);
+            jButton.setActionCommand("CLOSE_SOURCE");
+            jButton.addActionListener(inspectorActionListener);
             javax.swing.JButton jButton2 = new javax.swing.JButton("Save");
-            ((javax.swing.AbstractButton)jButton2).setActionCommand("SAVE_SOURCE");
-            ((javax.swing.AbstractButton)jButton2).addActionListener((java.awt.@event.ActionListener)inspectorActionListener);
+            jButton2.setActionCommand("SAVE_SOURCE");
+            jButton2.addActionListener(inspectorActionListener);
             javax.swing.JButton jButton3 = new javax.swing.JButton("Open");
-            ((javax.swing.AbstractButton)jButton3).setActionCommand("OPEN_SOURCE");
-            ((javax.swing.AbstractButton)jButton3).addActionListener((java.awt.@event.ActionListener)inspectorActionListener);
-            this.sourceEditor = new javax.swing.JTextArea((string)sourceContent);
+            jButton3.setActionCommand("OPEN_SOURCE");
+            jButton3.addActionListener(inspectorActionListener);
+            this.sourceEditor = new javax.swing.JTextArea(sourceContent);
             // The code assistant is attached to the editor and uses this inspector as its scope
             // provider.
-            new de.melsavan.pleditor.generator.codeassist.ui.CodeAssistantWindow((javax.swing.text.JTextComponent)this.sourceEditor, (de.melsavan.pleditor.generator.codeassist.ui.ScopeProvider)this);
-            ((javax.swing.text.JTextComponent)this.sourceEditor).setUI((javax.swing.plaf.TextUI)new de.melsavan.pleditor.generator.parser.speclanguage.ui.PLSyntaxTextAreaUI());
-            ((javax.swing.text.JTextComponent)this.sourceEditor).setCaretPosition(0);
-            this.sourceEditor.setFont((java.awt.Font)SOURCE_FONT);
+            new de.melsavan.pleditor.generator.codeassist.ui.CodeAssistantWindow(sourceEditor, this);
+            sourceEditor.setUI(new de.melsavan.pleditor.generator.parser.speclanguage.ui.PLSyntaxTextAreaUI());
+            sourceEditor.setCaretPosition(0);
+            this.sourceEditor.setFont(SOURCE_FONT);
             java.awt.GridBagConstraints gridBagConstraints = new java.awt.GridBagConstraints();
             gridBagConstraints.gridx = 0;
             gridBagConstraints.gridy = 0;
@@ -304,26 +304,26 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             gridBagConstraints.anchor = java.awt.GridBagConstraints.NORTHWEST;
             gridBagConstraints.ipady = 0;
             gridBagConstraints.ipadx = 0;
-            gridBagConstraints.weightx = (double)1;
-            gridBagConstraints.weighty = (double)0;
+            gridBagConstraints.weightx = 1;
+            gridBagConstraints.weighty = 0;
             gridBagConstraints.insets = new java.awt.Insets(5, 5, 5, 5);
-            ((java.awt.Container)jPanel).add((java.awt.Component)this.sourceStatusLine, (object)gridBagConstraints);
+            jPanel.add(sourceStatusLine, gridBagConstraints);
             gridBagConstraints.gridx = 0;
             gridBagConstraints.gridy = 1;
             gridBagConstraints.fill = java.awt.GridBagConstraints.BOTH;
             gridBagConstraints.anchor = java.awt.GridBagConstraints.NORTHWEST;
             gridBagConstraints.ipady = 0;
             gridBagConstraints.ipadx = 0;
-            gridBagConstraints.weightx = (double)1;
-            gridBagConstraints.weighty = (double)1;
+            gridBagConstraints.weightx = 1;
+            gridBagConstraints.weighty = 1;
             gridBagConstraints.insets = new java.awt.Insets(5, 5, 5, 5);
             javax.swing.JScrollPane jScrollPane = new javax.swing.JScrollPane();
-            ((java.awt.Container)jScrollPane.getViewport()).add((java.awt.Component)this.sourceEditor);
-            ((java.awt.Container)jPanel).add((java.awt.Component)jScrollPane, (object)gridBagConstraints);
-            javax.swing.JPanel jPanel2 = new javax.swing.JPanel((java.awt.LayoutManager)new java.awt.FlowLayout(java.awt.FlowLayout.CENTER, 5, 5));
-            ((java.awt.Container)jPanel2).add((java.awt.Component)jButton);
-            ((java.awt.Container)jPanel2).add((java.awt.Component)jButton3);
-            ((java.awt.Container)jPanel2).add((java.awt.Component)jButton2);
+            jScrollPane.getViewport().add(sourceEditor);
+            jPanel.add(jScrollPane, gridBagConstraints);
+            javax.swing.JPanel jPanel2 = new javax.swing.JPanel(new java.awt.FlowLayout(java.awt.FlowLayout.CENTER, 5, 5));
+            jPanel2.add(jButton);
+            jPanel2.add(jButton3);
+            jPanel2.add(jButton2);
             gridBagConstraints.gridx = 0;
             gridBagConstraints.gridy = 2;
             gridBagConstraints.fill = java.awt.GridBagConstraints.NONE;
@@ -333,7 +333,7 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             gridBagConstraints.weightx = 0;
             gridBagConstraints.weighty = 0;
             gridBagConstraints.insets = new java.awt.Insets(5, 5, 5, 5);
-            ((java.awt.Container)jPanel).add((java.awt.Component)jPanel2, (object)gridBagConstraints);
+            jPanel.add(jPanel2, gridBagConstraints);
         }
         
         private void showTree() {
@@ -346,35 +346,35 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             // panel, and its first child is the card panel. Reordering those adds breaks both
             // showTree and showErrors.
             javax.swing.JPanel jPanel = (javax.swing.JPanel)this.theTreeFrame.getContentPane().getComponent(0);
-            javax.swing.JPanel jPanel2 = (javax.swing.JPanel)((java.awt.Container)jPanel).getComponent(0);
-            java.awt.CardLayout cardLayout = (java.awt.CardLayout)((java.awt.Container)jPanel2).getLayout();
-            cardLayout.show((java.awt.Container)jPanel2, "TREE");
+            javax.swing.JPanel jPanel2 = (javax.swing.JPanel)jPanel.getComponent(0);
+            java.awt.CardLayout cardLayout = (java.awt.CardLayout)jPanel2.getLayout();
+            cardLayout.show(jPanel2, "TREE");
             this.treeIsShown = true;
         }
         
         private void showErrors(string text) {
-            ((javax.swing.text.JTextComponent)this.errorMessages).setText((string)text);
+            errorMessages.setText(text);
             if (!this.treeIsShown) {
                 return ;
             }
             javax.swing.JPanel jPanel = (javax.swing.JPanel)this.theTreeFrame.getContentPane().getComponent(0);
-            javax.swing.JPanel jPanel2 = (javax.swing.JPanel)((java.awt.Container)jPanel).getComponent(0);
-            java.awt.CardLayout cardLayout = (java.awt.CardLayout)((java.awt.Container)jPanel2).getLayout();
-            cardLayout.show((java.awt.Container)jPanel2, "ERRORS");
+            javax.swing.JPanel jPanel2 = (javax.swing.JPanel)jPanel.getComponent(0);
+            java.awt.CardLayout cardLayout = (java.awt.CardLayout)jPanel2.getLayout();
+            cardLayout.show(jPanel2, "ERRORS");
             this.treeIsShown = false;
         }
         
         public SyntaxTreeInspector(string sourceContent) {
-            this.theTreeFrame = (javax.swing.JFrame)null;
-            this.theSourceFrame = (javax.swing.JFrame)null;
-            this.treeView = (javax.swing.JTree)null;
-            this.sourceEditor = (javax.swing.JTextArea)null;
-            this.sourceStatusLine = (javax.swing.JLabel)null;
-            this.showSourceButton = (javax.swing.JButton)null;
-            this.parseButton = (javax.swing.JButton)null;
-            this.errorMessages = (javax.swing.JTextArea)null;
-            this.sourceWindowSize = (java.awt.Dimension)null;
-            this.sourceWindowPosition = (java.awt.Point)null;
+            this.theTreeFrame = null;
+            this.theSourceFrame = null;
+            this.treeView = null;
+            this.sourceEditor = null;
+            this.sourceStatusLine = null;
+            this.showSourceButton = null;
+            this.parseButton = null;
+            this.errorMessages = null;
+            this.sourceWindowSize = null;
+            this.sourceWindowPosition = null;
             this.sourceWindowContent = "";
             this.sourceCurrentDirectory = new java.io.File(".");
             // Must be set before createTreeWindow, which creates the show and parse buttons only
@@ -383,7 +383,7 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             this.createTreeWindow();
             // The content is only held here. The editor is created from it later in
             // showSourceWindow.
-            this.sourceWindowContent = (string)sourceContent;
+            this.sourceWindowContent = sourceContent;
         }
         
         /// <summary>
@@ -397,7 +397,7 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             int num = 0;
             int num2 = 1;
             int num3 = 1;
-            string text = ((javax.swing.text.JTextComponent)this.sourceEditor).getText();
+            string text = sourceEditor.getText();
             while ((num2 != lineFor || num3 != columnFor) && num < text.Length) {
                 if (num < text.Length) {
                     if (text[num] == '\n') {
@@ -427,16 +427,16 @@ namespace de.melsavan.pleditor.generator.test.inspector {
         }
         
         public SyntaxTreeInspector(de.melsavan.pleditor.generator.meta.MetaElement syntax) {
-            this.theTreeFrame = (javax.swing.JFrame)null;
-            this.theSourceFrame = (javax.swing.JFrame)null;
-            this.treeView = (javax.swing.JTree)null;
-            this.sourceEditor = (javax.swing.JTextArea)null;
-            this.sourceStatusLine = (javax.swing.JLabel)null;
-            this.showSourceButton = (javax.swing.JButton)null;
-            this.parseButton = (javax.swing.JButton)null;
-            this.errorMessages = (javax.swing.JTextArea)null;
-            this.sourceWindowSize = (java.awt.Dimension)null;
-            this.sourceWindowPosition = (java.awt.Point)null;
+            this.theTreeFrame = null;
+            this.theSourceFrame = null;
+            this.treeView = null;
+            this.sourceEditor = null;
+            this.sourceStatusLine = null;
+            this.showSourceButton = null;
+            this.parseButton = null;
+            this.errorMessages = null;
+            this.sourceWindowSize = null;
+            this.sourceWindowPosition = null;
             this.sourceWindowContent = "";
             this.sourceCurrentDirectory = new java.io.File(".");
             // Without source, showSourceButton and parseButton stay null and show() never opens
@@ -451,12 +451,12 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             // With no argument, the editor starts empty. A missing or unreadable file throws out
             // of main before any window is created.
             if (args.Length > 0) {
-                java.io.File file = new java.io.File((string)args[0]);
+                java.io.File file = new java.io.File(args[0]);
                 java.io.FileReader fileReader = new java.io.FileReader(file);
-                java.io.BufferedReader bufferedReader = new java.io.BufferedReader((java.io.Reader)fileReader);
+                java.io.BufferedReader bufferedReader = new java.io.BufferedReader(fileReader);
                 string text = bufferedReader.readLine();
                 while (text != null) {
-                    stringBuffer.append((string)text);
+                    stringBuffer.append(text);
                     // Lines are joined with '\n', as in openSource.
                     stringBuffer.append((char)10);
                     text = bufferedReader.readLine();
@@ -464,13 +464,13 @@ namespace de.melsavan.pleditor.generator.test.inspector {
                 fileReader.close();
                 bufferedReader.close();
             }
-            new SyntaxTreeInspector((string)stringBuffer.toString()).show();
+            new SyntaxTreeInspector(stringBuffer.toString()).show();
         }
         
         public override de.melsavan.pleditor.generator.codegen.support.ScopeImpl getScope() {
             // A new scope is built on every call, holding only the internal functions.
             de.melsavan.pleditor.generator.codegen.support.ScopeImpl scopeImpl = new de.melsavan.pleditor.generator.codegen.support.ScopeImpl();
-            new de.melsavan.pleditor.generator.codegen.support.TbScopeBuilder((de.melsavan.pleditor.generator.codegen.support.GenericSymbolDescriptorFactory)new de.melsavan.pleditor.generator.codegen.support.GenericSymbolDescriptorFactory()).includeInternalFunctionsIn(scopeImpl);
+            new de.melsavan.pleditor.generator.codegen.support.TbScopeBuilder(new de.melsavan.pleditor.generator.codegen.support.GenericSymbolDescriptorFactory()).includeInternalFunctionsIn(scopeImpl);
             return scopeImpl;
         }
         
@@ -495,17 +495,17 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             /// Dispatches on the action command set on each button. Unknown commands are ignored.
             /// </summary>
             public virtual void actionPerformed(java.awt.@event.ActionEvent e) {
-                if (java.lang.String.instancehelper_equals(e.getActionCommand(), (object)EXIT_COMMAND)) {
+                if (java.lang.String.instancehelper_equals(e.getActionCommand(), EXIT_COMMAND)) {
                     this.inspector.exit();
-                } else if (java.lang.String.instancehelper_equals(e.getActionCommand(), (object)CLOSE_SOURCE_COMMAND)) {
+                } else if (java.lang.String.instancehelper_equals(e.getActionCommand(), CLOSE_SOURCE_COMMAND)) {
                     this.inspector.closeSourceWindow();
-                } else if (java.lang.String.instancehelper_equals(e.getActionCommand(), (object)SHOW_SOURCE_COMMAND)) {
+                } else if (java.lang.String.instancehelper_equals(e.getActionCommand(), SHOW_SOURCE_COMMAND)) {
                     this.inspector.showSourceWindow();
-                } else if (java.lang.String.instancehelper_equals(e.getActionCommand(), (object)PARSE_SOURCE_COMMAND)) {
+                } else if (java.lang.String.instancehelper_equals(e.getActionCommand(), PARSE_SOURCE_COMMAND)) {
                     this.inspector.parseSource();
-                } else if (java.lang.String.instancehelper_equals(e.getActionCommand(), (object)SAVE_SOURCE_COMMAND)) {
+                } else if (java.lang.String.instancehelper_equals(e.getActionCommand(), SAVE_SOURCE_COMMAND)) {
                     this.inspector.saveSource();
-                } else if (java.lang.String.instancehelper_equals(e.getActionCommand(), (object)OPEN_SOURCE_COMMAND)) {
+                } else if (java.lang.String.instancehelper_equals(e.getActionCommand(), OPEN_SOURCE_COMMAND)) {
                     this.inspector.openSource();
                 }
             }
@@ -523,9 +523,9 @@ namespace de.melsavan.pleditor.generator.test.inspector {
             /// closing the source frame acts like its Close button.
             /// </summary>
             public override void windowClosing(java.awt.@event.WindowEvent e) {
-                if ((object)((java.util.EventObject)e).getSource() == (object)this.inspector.theTreeFrame) {
+                if (e.getSource() == inspector.theTreeFrame) {
                     this.inspector.exit();
-                } else if ((object)((java.util.EventObject)e).getSource() == (object)this.inspector.theSourceFrame) {
+                } else if (e.getSource() == inspector.theSourceFrame) {
                     this.inspector.closeSourceWindow();
                 }
             }
@@ -539,11 +539,11 @@ namespace de.melsavan.pleditor.generator.test.inspector {
                 if (element.startLine() != -1 && element.startColumn() != -1) {
                     int num = this.inspector.getSourcePosition(element.startLine(), element.startColumn());
                     if (num == -1) {
-                        this.inspector.sourceStatusLine.setText((string)new java.lang.StringBuffer().append("Unable to locate source position line ").append((int)element.startLine()).append(" column ").append((int)element.startColumn()).toString());
+                        this.inspector.sourceStatusLine.setText(new java.lang.StringBuffer().append("Unable to locate source position line ").append(element.startLine()).append(" column ").append(element.startColumn()).toString());
                         return ;
                     }
-                    ((javax.swing.text.JTextComponent)this.inspector.sourceEditor).setCaretPosition((int)num);
-                    ((javax.swing.text.JTextComponent)this.inspector.sourceEditor).moveCaretPosition((int)num + 1);
+                    inspector.sourceEditor.setCaretPosition(num);
+                    inspector.sourceEditor.moveCaretPosition(num + 1);
                 } else {
                     this.inspector.sourceStatusLine.setText("No position specified for this element");
                 }

@@ -76,7 +76,7 @@ namespace de.melsavan.pleditor.generator.test.inspector
 						// as an "all" leaf, so the count and order of restrictions in the tree
 						// stay the same as in the list. Calling accept on the null entry would
 						// throw instead.
-						defaultMutableTreeNode3.add((global::javax.swing.tree.MutableTreeNode)new global::javax.swing.tree.DefaultMutableTreeNode("all", false));
+						defaultMutableTreeNode3.add(new global::javax.swing.tree.DefaultMutableTreeNode("all", false));
 					}
 				}
 			}
@@ -87,7 +87,7 @@ namespace de.melsavan.pleditor.generator.test.inspector
 		public static global::javax.swing.tree.TreeModel createTree(global::de.melsavan.pleditor.generator.meta.MetaElement e)
 		{
 			global::de.melsavan.pleditor.generator.test.inspector.TreeBuilder treeBuilder = new global::de.melsavan.pleditor.generator.test.inspector.TreeBuilder();
-			return new global::javax.swing.tree.DefaultTreeModel((global::javax.swing.tree.TreeNode)treeBuilder.build(e));
+			return new global::javax.swing.tree.DefaultTreeModel(treeBuilder.build(e));
 		}
 		
 		/// <summary>
@@ -244,7 +244,7 @@ namespace de.melsavan.pleditor.generator.test.inspector
 					// A null index is shown as an "ALLE" node, so each index position keeps its
 					// place. Unlike the "all" leaf used for restrictions, this node allows
 					// children.
-					defaultMutableTreeNode.add((global::javax.swing.tree.MutableTreeNode)new global::javax.swing.tree.DefaultMutableTreeNode("ALLE", true));
+					defaultMutableTreeNode.add(new global::javax.swing.tree.DefaultMutableTreeNode("ALLE", true));
 				}
 			}
 			nodeStack.push(defaultMutableTreeNode);
@@ -502,7 +502,7 @@ namespace de.melsavan.pleditor.generator.test.inspector
 			global::javax.swing.tree.DefaultMutableTreeNode defaultMutableTreeNode = new global::javax.swing.tree.DefaultMutableTreeNode(@object, true);
 			// The program node always has exactly one child, which is the statement sequence node.
 			@object.statements().accept(this);
-			defaultMutableTreeNode.add((global::javax.swing.tree.MutableTreeNode)(global::javax.swing.tree.DefaultMutableTreeNode)nodeStack.pop());
+			defaultMutableTreeNode.add((global::javax.swing.tree.DefaultMutableTreeNode)nodeStack.pop());
 			nodeStack.push(defaultMutableTreeNode);
 		}
 		
@@ -514,7 +514,7 @@ namespace de.melsavan.pleditor.generator.test.inspector
 			for (global::java.util.Iterator iterator = @object.identifiers(); iterator.hasNext(); ) 
 			{
 				((global::de.melsavan.pleditor.generator.meta.MetaElement)iterator.next()).accept(this);
-				defaultMutableTreeNode.add((global::javax.swing.tree.MutableTreeNode)(global::javax.swing.tree.DefaultMutableTreeNode)nodeStack.pop());
+				defaultMutableTreeNode.add((global::javax.swing.tree.DefaultMutableTreeNode)nodeStack.pop());
 			}
 			nodeStack.push(defaultMutableTreeNode);
 		}

@@ -151,7 +151,7 @@ namespace de.melsavan.pleditor.generator.test.runtime
 				{
 					werte.append("\u0020");
 				}
-				werte.append((object) laufzeiten.get(i));
+				werte.append(laufzeiten.get(i));
 			}
 			return werte.toString();
 		}

@@ -43,7 +43,7 @@ namespace de.melsavan.pleditor.ui.editor.marker {
         /// one wins.
         /// </summary>
         public virtual Marker getMarker() {
-            Marker marker = (Marker)null;
+            Marker marker = null;
             for (int index = 0; index < this.markers.size(); ++index) {
                 if (marker == null)
                     marker = (Marker)this.markers.get(index);

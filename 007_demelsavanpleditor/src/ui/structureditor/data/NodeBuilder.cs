@@ -33,7 +33,7 @@ namespace de.melsavan.pleditor.ui.structureditor.data {
             Node node = null;
             // Recreated per build so names from an earlier build do not linger.
             this.nodeMap = new HashMap();
-            if ((object)metaThemenbereich != null) {
+            if (metaThemenbereich != null) {
                 this.fieldDescriptorFactory = new TBFieldDescriptorFactory(metaThemenbereich);
                 node = new Node(null, metaThemenbereich, null, false, satzInterface);
                 // Visitors attach new nodes to currentNode, so it must point at the root before
@@ -48,13 +48,13 @@ namespace de.melsavan.pleditor.ui.structureditor.data {
                 this.visitElements(metaThemenbereich.getVariablen());
                 this.visitElements(metaThemenbereich.getInitialisierungswerte());
             }
-            if ((object)node == null) {
+            if (node == null) {
                 MetaThemenbereich metaThemenbereich2 = new MetaThemenbereich();
                 FeldDeskriptor FeldDeskriptor = new FeldDeskriptor(null, "root", null, 7);
                 FeatureVariable featureVariable = new FeatureVariable(null, FeldDeskriptor, new int[0]);
                 node = new Node(null, metaThemenbereich2, featureVariable, false, null);
             }
-            if ((object)satzInterface2 != null && (object)list != null) {
+            if (satzInterface2 != null && list != null) {
                 for (int i = 0; i < list.size(); i++) {
                     // Every list element must be a FeldDeskriptorImpl; anything else throws here.
                     FeldDeskriptorImpl feldDeskriptorImpl = (FeldDeskriptorImpl)list.get(i);
@@ -111,7 +111,7 @@ namespace de.melsavan.pleditor.ui.structureditor.data {
                     // field visits its area beneath the indexed node. Other fields and variables
                     // get no children there.
                     if (array2.Length == dimLimits.Length) {
-                        if ((object)metaThemenbereich != null) {
+                        if (metaThemenbereich != null) {
                             metaThemenbereich.accept(this);
                         }
                     }
@@ -149,7 +149,7 @@ namespace de.melsavan.pleditor.ui.structureditor.data {
                 throw new global::java.lang.RuntimeException(e);
             }
             if (dimensions != null && dimensions.Length > 0) {
-                this.handleDimension(node.getFeldDeskriptor(), metaTBFeld, metaTBFeld.getName(), (!((object)metaTBFeld.getKlasse() is MetaThemenbereich)) ? null : ((MetaThemenbereich)metaTBFeld.getKlasse()), dimensions, null);
+                this.handleDimension(node.getFeldDeskriptor(), metaTBFeld, metaTBFeld.getName(), (!(metaTBFeld.getKlasse() is MetaThemenbereich)) ? null : ((MetaThemenbereich)metaTBFeld.getKlasse()), dimensions, null);
             }
             else {
                 metaTBFeld.getKlasse().accept(this);

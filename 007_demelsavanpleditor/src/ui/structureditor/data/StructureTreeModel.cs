@@ -47,7 +47,7 @@ namespace de.melsavan.pleditor.ui.structureditor.data {
                     bl = true;
                 }
                 else if (node.getElement() is de.melsavan.pleditor.generator.meta.generated.MetaTBFeld) {
-                    bl = (object)(((de.melsavan.pleditor.generator.meta.generated.MetaTBFeld)node.getElement()).getKlasse()) is de.melsavan.pleditor.generator.meta.MetaCustomMerkmal;
+                    bl = ((de.melsavan.pleditor.generator.meta.generated.MetaTBFeld)node.getElement()).getKlasse() is de.melsavan.pleditor.generator.meta.MetaCustomMerkmal;
                     if (bl) {
                         bl = !node.isVirtual();
                     }

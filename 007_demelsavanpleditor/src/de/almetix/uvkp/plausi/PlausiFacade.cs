@@ -25,13 +25,13 @@ namespace de.almetix.uvkp.plausi
 		{
 			// Double-checked creation under the class lock; the second check stops two threads
 			// that both passed the first one from each creating an instance.
-			if ((object)instance == null)
+			if (instance == null)
 			{
 				global::java.lang.Class obj;
 				global::System.Threading.Monitor.Enter(obj = global::ikvm.@internal.ClassLiteral<global::de.almetix.uvkp.plausi.PlausiFacade>.Value);
 				try
 				{
-					if ((object)instance == null)
+					if (instance == null)
 					{
 						instance = new global::de.almetix.uvkp.plausi.PlausiFacade();
 					}
@@ -177,10 +177,10 @@ namespace de.almetix.uvkp.plausi
 			string value3 = "";
 			// Both -f and -o are required; if either is missing, only the usage text is printed
 			// and no file is opened.
-			if (((global::java.util.AbstractMap)parameter).keySet().contains("f"))
+			if (parameter.keySet().contains("f"))
 			{
 				value2 = (string)parameter.get("f");
-				if (((global::java.util.AbstractMap)parameter).keySet().contains("o"))
+				if (parameter.keySet().contains("o"))
 				{
 					value3 = (string)parameter.get("o");
 					num2 = 1;

@@ -21,7 +21,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff.dialog
 		[HideFromJava]
 		void DiffConfigComponent.setEnabled(bool bln)
 		{
-			((Component)this).setEnabled(bln);
+            this.setEnabled(bln);
 		}
 		// Forwards the same config to each child in list order.
 		public virtual void setDataFromDiffConfig(DiffConfig diffConfig)
@@ -55,26 +55,26 @@ namespace de.melsavan.pleditor.generator.codegen.diff.dialog
 		private void init()
 		{
 			diffConfigComponents = new java.util.ArrayList();
-			((Container)this).setLayout((LayoutManager)new BorderLayout());
+            this.setLayout(new BorderLayout());
 			DiffConfigCheckPanel diffConfigCheckPanel = new DiffConfigCheckPanel();
-			((java.util.List)(object)diffConfigComponents).add((object)diffConfigCheckPanel);
+			((java.util.List)(object)diffConfigComponents).add(diffConfigCheckPanel);
 			javax.swing.border.Border emptyBorder = BorderFactory.createEmptyBorder(5, 5, 5, 5);
 			DiffConfigElementsPanel diffConfigElementsPanel = new DiffConfigElementsPanel();
-			JPanel panel = new JPanel((LayoutManager)new BorderLayout());
-			((Container)panel).add((Component)(object)diffConfigElementsPanel, (object)"West");
+			JPanel panel = new JPanel(new BorderLayout());
+            panel.add((Component)(object)diffConfigElementsPanel, "West");
 			JScrollPane scrollPane = new JScrollPane((Component)(object)panel);
-			((JComponent)scrollPane).setBorder(BorderFactory.createEmptyBorder(5, 5, 5, 5));
-			((java.util.List)(object)diffConfigComponents).add((object)diffConfigElementsPanel);
-			JPanel panel2 = new JPanel((LayoutManager)new BorderLayout());
-			((JComponent)panel2).setBorder(BorderFactory.createEmptyBorder(0, 0, 0, 0));
-			((Container)panel2).add((Component)(object)diffConfigCheckPanel, (object)"West");
-			JPanel panel3 = new JPanel((LayoutManager)new BorderLayout());
-			((Container)panel3).add((Component)(object)panel2, (object)"North");
-			((JComponent)panel3).setBorder(emptyBorder);
+            scrollPane.setBorder(BorderFactory.createEmptyBorder(5, 5, 5, 5));
+			((java.util.List)(object)diffConfigComponents).add(diffConfigElementsPanel);
+			JPanel panel2 = new JPanel(new BorderLayout());
+            panel2.setBorder(BorderFactory.createEmptyBorder(0, 0, 0, 0));
+            panel2.add((Component)(object)diffConfigCheckPanel, "West");
+			JPanel panel3 = new JPanel(new BorderLayout());
+            panel3.add((Component)(object)panel2, "North");
+            panel3.setBorder(emptyBorder);
 			JTabbedPane jTabbedPane = new JTabbedPane();
 			jTabbedPane.addTab("Vergleich", (Component)(object)panel3);
 			jTabbedPane.addTab("Unterschiede ausblenden", (Component)(object)scrollPane);
-			((Container)this).add((Component)(object)jTabbedPane, (object)"Center");
+            this.add((Component)(object)jTabbedPane, "Center");
 		}
 		// Stops at the first changed child. With no children it returns false.
 		public virtual bool isDataChanged()

@@ -136,229 +136,229 @@ namespace de.melsavan.pleditor.generator.codegen.diff.dialog
 			int errorLevel;
 			// All keys are distinct strings, so the order of these checks does not affect the
 			// result. It only decides how many comparisons a lookup costs.
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_ABLAUF_ADDED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_ABLAUF_ADDED))
 			{
 				errorLevel = config.EL_ABLAUF_ADDED;
 			}
 			else
 			{
-				if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_ABLAUF_CHANGED))
+				if (global::java.lang.String.instancehelper_equals(propertyName, EL_ABLAUF_CHANGED))
 				{
 					errorLevel = config.EL_ABLAUF_CHANGED;
 				}
 				else
 				{
-					if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_ABLAUF_REMOVED))
+					if (global::java.lang.String.instancehelper_equals(propertyName, EL_ABLAUF_REMOVED))
 					{
 						errorLevel = config.EL_ABLAUF_REMOVED;
 					}
 					else
 					{
-						if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_ELEMENT_TYPE_CHANGED))
+						if (global::java.lang.String.instancehelper_equals(propertyName, EL_ELEMENT_TYPE_CHANGED))
 						{
 							errorLevel = config.EL_ELEMENT_TYPE_CHANGED;
 						}
 						else
 						{
-							if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_FUNKTION_ADDED))
+							if (global::java.lang.String.instancehelper_equals(propertyName, EL_FUNKTION_ADDED))
 							{
 								errorLevel = config.EL_FUNKTION_ADDED;
 							}
 							else
 							{
-								if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_FUNKTION_CHANGED))
+								if (global::java.lang.String.instancehelper_equals(propertyName, EL_FUNKTION_CHANGED))
 								{
 									errorLevel = config.EL_FUNKTION_CHANGED;
 								}
 								else
 								{
-									if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_FUNKTION_REMOVED))
+									if (global::java.lang.String.instancehelper_equals(propertyName, EL_FUNKTION_REMOVED))
 									{
 										errorLevel = config.EL_FUNKTION_REMOVED;
 									}
 									else
 									{
-										if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_EIGENSCHAFT_ADDED))
+										if (global::java.lang.String.instancehelper_equals(propertyName, EL_EIGENSCHAFT_ADDED))
 										{
 											errorLevel = config.EL_EIGENSCHAFT_ADDED;
 										}
 										else
 										{
-											if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_EIGENSCHAFT_CHANGED))
+											if (global::java.lang.String.instancehelper_equals(propertyName, EL_EIGENSCHAFT_CHANGED))
 											{
 												errorLevel = config.EL_EIGENSCHAFT_CHANGED;
 											}
 											else
 											{
-												if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_EIGENSCHAFT_REMOVED))
+												if (global::java.lang.String.instancehelper_equals(propertyName, EL_EIGENSCHAFT_REMOVED))
 												{
 													errorLevel = config.EL_EIGENSCHAFT_REMOVED;
 												}
 												else
 												{
-													if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_INITWERT_ADDED))
+													if (global::java.lang.String.instancehelper_equals(propertyName, EL_INITWERT_ADDED))
 													{
 														errorLevel = config.EL_INITWERT_ADDED;
 													}
 													else
 													{
-														if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_INITWERT_CHANGED))
+														if (global::java.lang.String.instancehelper_equals(propertyName, EL_INITWERT_CHANGED))
 														{
 															errorLevel = config.EL_INITWERT_CHANGED;
 														}
 														else
 														{
-															if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_INITWERT_REMOVED))
+															if (global::java.lang.String.instancehelper_equals(propertyName, EL_INITWERT_REMOVED))
 															{
 																errorLevel = config.EL_INITWERT_REMOVED;
 															}
 															else
 															{
-																if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_MATERIALREFERENZ_ADDED))
+																if (global::java.lang.String.instancehelper_equals(propertyName, EL_MATERIALREFERENZ_ADDED))
 																{
 																	errorLevel = config.EL_MATERIALREFERENZ_ADDED;
 																}
 																else
 																{
-																	if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_MATERIALREFERENZ_CHANGED))
+																	if (global::java.lang.String.instancehelper_equals(propertyName, EL_MATERIALREFERENZ_CHANGED))
 																	{
 																		errorLevel = config.EL_MATERIALREFERENZ_CHANGED;
 																	}
 																	else
 																	{
-																		if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_MATERIALREFERENZ_REMOVED))
+																		if (global::java.lang.String.instancehelper_equals(propertyName, EL_MATERIALREFERENZ_REMOVED))
 																		{
 																			errorLevel = config.EL_MATERIALREFERENZ_REMOVED;
 																		}
 																		else
 																		{
-																			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_MERKMAL_ADDED))
+																			if (global::java.lang.String.instancehelper_equals(propertyName, EL_MERKMAL_ADDED))
 																			{
 																				errorLevel = config.EL_MERKMAL_ADDED;
 																			}
 																			else
 																			{
-																				if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_MERKMAL_CHANGED))
+																				if (global::java.lang.String.instancehelper_equals(propertyName, EL_MERKMAL_CHANGED))
 																				{
 																					errorLevel = config.EL_MERKMAL_CHANGED;
 																				}
 																				else
 																				{
-																					if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_MERKMAL_REMOVED))
+																					if (global::java.lang.String.instancehelper_equals(propertyName, EL_MERKMAL_REMOVED))
 																					{
 																						errorLevel = config.EL_MERKMAL_REMOVED;
 																					}
 																					else
 																					{
-																						if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_MERKMAL_STRUCTURE_CHANGED))
+																						if (global::java.lang.String.instancehelper_equals(propertyName, EL_MERKMAL_STRUCTURE_CHANGED))
 																						{
 																							errorLevel = config.EL_MERKMAL_STRUCTURE_CHANGED;
 																						}
 																						else
 																						{
-																							if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_PRUEFUNG_ADDED))
+																							if (global::java.lang.String.instancehelper_equals(propertyName, EL_PRUEFUNG_ADDED))
 																							{
 																								errorLevel = config.EL_PRUEFUNG_ADDED;
 																							}
 																							else
 																							{
-																								if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_PRUEFUNG_CHANGED))
+																								if (global::java.lang.String.instancehelper_equals(propertyName, EL_PRUEFUNG_CHANGED))
 																								{
 																									errorLevel = config.EL_PRUEFUNG_CHANGED;
 																								}
 																								else
 																								{
-																									if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_PRUEFUNG_REMOVED))
+																									if (global::java.lang.String.instancehelper_equals(propertyName, EL_PRUEFUNG_REMOVED))
 																									{
 																										errorLevel = config.EL_PRUEFUNG_REMOVED;
 																									}
 																									else
 																									{
-																										if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_TBFELD_ADDED))
+																										if (global::java.lang.String.instancehelper_equals(propertyName, EL_TBFELD_ADDED))
 																										{
 																											errorLevel = config.EL_TBFELD_ADDED;
 																										}
 																										else
 																										{
-																											if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_TBFELD_CHANGED))
+																											if (global::java.lang.String.instancehelper_equals(propertyName, EL_TBFELD_CHANGED))
 																											{
 																												errorLevel = config.EL_TBFELD_CHANGED;
 																											}
 																											else
 																											{
-																												if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_TBFELD_REMOVED))
+																												if (global::java.lang.String.instancehelper_equals(propertyName, EL_TBFELD_REMOVED))
 																												{
 																													errorLevel = config.EL_TBFELD_REMOVED;
 																												}
 																												else
 																												{
-																													if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_TBFELD_STRUCTURE_CHANGED))
+																													if (global::java.lang.String.instancehelper_equals(propertyName, EL_TBFELD_STRUCTURE_CHANGED))
 																													{
 																														errorLevel = config.EL_TBFELD_STRUCTURE_CHANGED;
 																													}
 																													else
 																													{
-																														if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_THEMENBEREICH_ADDED))
+																														if (global::java.lang.String.instancehelper_equals(propertyName, EL_THEMENBEREICH_ADDED))
 																														{
 																															errorLevel = config.EL_THEMENBEREICH_ADDED;
 																														}
 																														else
 																														{
-																															if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_THEMENBEREICH_CHANGED))
+																															if (global::java.lang.String.instancehelper_equals(propertyName, EL_THEMENBEREICH_CHANGED))
 																															{
 																																errorLevel = config.EL_THEMENBEREICH_CHANGED;
 																															}
 																															else
 																															{
-																																if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_THEMENBEREICH_REMOVED))
+																																if (global::java.lang.String.instancehelper_equals(propertyName, EL_THEMENBEREICH_REMOVED))
 																																{
 																																	errorLevel = config.EL_THEMENBEREICH_REMOVED;
 																																}
 																																else
 																																{
-																																	if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_UNKNOWN))
+																																	if (global::java.lang.String.instancehelper_equals(propertyName, EL_UNKNOWN))
 																																	{
 																																		errorLevel = config.EL_UNKNOWN;
 																																	}
 																																	else
 																																	{
-																																		if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_VARIABLE_ADDED))
+																																		if (global::java.lang.String.instancehelper_equals(propertyName, EL_VARIABLE_ADDED))
 																																		{
 																																			errorLevel = config.EL_VARIABLE_ADDED;
 																																		}
 																																		else
 																																		{
-																																			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_VARIABLE_CHANGED))
+																																			if (global::java.lang.String.instancehelper_equals(propertyName, EL_VARIABLE_CHANGED))
 																																			{
 																																				errorLevel = config.EL_VARIABLE_CHANGED;
 																																			}
 																																			else
 																																			{
-																																				if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_VARIABLE_REMOVED))
+																																				if (global::java.lang.String.instancehelper_equals(propertyName, EL_VARIABLE_REMOVED))
 																																				{
 																																					errorLevel = config.EL_VARIABLE_REMOVED;
 																																				}
 																																				else
 																																				{
-																																					if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_PLAUSI_DIFFERS))
+																																					if (global::java.lang.String.instancehelper_equals(propertyName, EL_PLAUSI_DIFFERS))
 																																					{
 																																						errorLevel = config.EL_PLAUSI_DIFFERS;
 																																					}
 																																					else
 																																					{
-																																						if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_AUSPRAEGUNGSGRUPPE_ADDED))
+																																						if (global::java.lang.String.instancehelper_equals(propertyName, EL_AUSPRAEGUNGSGRUPPE_ADDED))
 																																						{
 																																							errorLevel = config.EL_AUSPRAEGUNGSGRUPPE_ADDED;
 																																						}
 																																						else
 																																						{
-																																							if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_AUSPRAEGUNGSGRUPPE_CHANGED))
+																																							if (global::java.lang.String.instancehelper_equals(propertyName, EL_AUSPRAEGUNGSGRUPPE_CHANGED))
 																																							{
 																																								errorLevel = config.EL_AUSPRAEGUNGSGRUPPE_CHANGED;
 																																							}
 																																							else
 																																							{
-																																								if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_AUSPRAEGUNGSGRUPPE_REMOVED))
+																																								if (global::java.lang.String.instancehelper_equals(propertyName, EL_AUSPRAEGUNGSGRUPPE_REMOVED))
 																																								{
 																																									errorLevel = config.EL_AUSPRAEGUNGSGRUPPE_REMOVED;
 																																								}
@@ -419,192 +419,192 @@ namespace de.melsavan.pleditor.generator.codegen.diff.dialog
 		{
 			// Each branch returns right after its assignment, so at most one field is written per
 			// call.
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_ABLAUF_ADDED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_ABLAUF_ADDED))
 			{
 				config.EL_ABLAUF_ADDED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_ABLAUF_CHANGED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_ABLAUF_CHANGED))
 			{
 				config.EL_ABLAUF_CHANGED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_ABLAUF_REMOVED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_ABLAUF_REMOVED))
 			{
 				config.EL_ABLAUF_REMOVED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_ELEMENT_TYPE_CHANGED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_ELEMENT_TYPE_CHANGED))
 			{
 				config.EL_ELEMENT_TYPE_CHANGED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_FUNKTION_ADDED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_FUNKTION_ADDED))
 			{
 				config.EL_FUNKTION_ADDED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_FUNKTION_CHANGED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_FUNKTION_CHANGED))
 			{
 				config.EL_FUNKTION_CHANGED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_FUNKTION_REMOVED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_FUNKTION_REMOVED))
 			{
 				config.EL_FUNKTION_REMOVED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_EIGENSCHAFT_ADDED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_EIGENSCHAFT_ADDED))
 			{
 				config.EL_EIGENSCHAFT_ADDED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_EIGENSCHAFT_CHANGED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_EIGENSCHAFT_CHANGED))
 			{
 				config.EL_EIGENSCHAFT_CHANGED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_EIGENSCHAFT_REMOVED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_EIGENSCHAFT_REMOVED))
 			{
 				config.EL_EIGENSCHAFT_REMOVED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_INITWERT_ADDED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_INITWERT_ADDED))
 			{
 				config.EL_INITWERT_ADDED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_INITWERT_CHANGED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_INITWERT_CHANGED))
 			{
 				config.EL_INITWERT_CHANGED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_INITWERT_REMOVED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_INITWERT_REMOVED))
 			{
 				config.EL_INITWERT_REMOVED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_MATERIALREFERENZ_ADDED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_MATERIALREFERENZ_ADDED))
 			{
 				config.EL_MATERIALREFERENZ_ADDED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_MATERIALREFERENZ_CHANGED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_MATERIALREFERENZ_CHANGED))
 			{
 				config.EL_MATERIALREFERENZ_CHANGED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_MATERIALREFERENZ_REMOVED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_MATERIALREFERENZ_REMOVED))
 			{
 				config.EL_MATERIALREFERENZ_REMOVED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_MERKMAL_ADDED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_MERKMAL_ADDED))
 			{
 				config.EL_MERKMAL_ADDED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_MERKMAL_CHANGED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_MERKMAL_CHANGED))
 			{
 				config.EL_MERKMAL_CHANGED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_MERKMAL_REMOVED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_MERKMAL_REMOVED))
 			{
 				config.EL_MERKMAL_REMOVED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_MERKMAL_STRUCTURE_CHANGED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_MERKMAL_STRUCTURE_CHANGED))
 			{
 				config.EL_MERKMAL_STRUCTURE_CHANGED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_PRUEFUNG_ADDED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_PRUEFUNG_ADDED))
 			{
 				config.EL_PRUEFUNG_ADDED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_PRUEFUNG_CHANGED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_PRUEFUNG_CHANGED))
 			{
 				config.EL_PRUEFUNG_CHANGED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_PRUEFUNG_REMOVED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_PRUEFUNG_REMOVED))
 			{
 				config.EL_PRUEFUNG_REMOVED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_TBFELD_ADDED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_TBFELD_ADDED))
 			{
 				config.EL_TBFELD_ADDED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_TBFELD_CHANGED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_TBFELD_CHANGED))
 			{
 				config.EL_TBFELD_CHANGED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_TBFELD_REMOVED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_TBFELD_REMOVED))
 			{
 				config.EL_TBFELD_REMOVED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_TBFELD_STRUCTURE_CHANGED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_TBFELD_STRUCTURE_CHANGED))
 			{
 				config.EL_TBFELD_STRUCTURE_CHANGED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_THEMENBEREICH_ADDED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_THEMENBEREICH_ADDED))
 			{
 				config.EL_THEMENBEREICH_ADDED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_THEMENBEREICH_CHANGED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_THEMENBEREICH_CHANGED))
 			{
 				config.EL_THEMENBEREICH_CHANGED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_THEMENBEREICH_REMOVED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_THEMENBEREICH_REMOVED))
 			{
 				config.EL_THEMENBEREICH_REMOVED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_UNKNOWN))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_UNKNOWN))
 			{
 				config.EL_UNKNOWN = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_VARIABLE_ADDED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_VARIABLE_ADDED))
 			{
 				config.EL_VARIABLE_ADDED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_VARIABLE_CHANGED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_VARIABLE_CHANGED))
 			{
 				config.EL_VARIABLE_CHANGED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_VARIABLE_REMOVED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_VARIABLE_REMOVED))
 			{
 				config.EL_VARIABLE_REMOVED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_AUSPRAEGUNGSGRUPPE_ADDED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_AUSPRAEGUNGSGRUPPE_ADDED))
 			{
 				config.EL_AUSPRAEGUNGSGRUPPE_ADDED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_AUSPRAEGUNGSGRUPPE_CHANGED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_AUSPRAEGUNGSGRUPPE_CHANGED))
 			{
 				config.EL_AUSPRAEGUNGSGRUPPE_CHANGED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_AUSPRAEGUNGSGRUPPE_REMOVED))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_AUSPRAEGUNGSGRUPPE_REMOVED))
 			{
 				config.EL_AUSPRAEGUNGSGRUPPE_REMOVED = errorLevel;
 				return;
 			}
-			if (global::java.lang.String.instancehelper_equals(propertyName, (object) EL_PLAUSI_DIFFERS))
+			if (global::java.lang.String.instancehelper_equals(propertyName, EL_PLAUSI_DIFFERS))
 			{
 				config.EL_PLAUSI_DIFFERS = errorLevel;
 				return;

@@ -38,7 +38,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
                 // their parent's component list. Null entries are skipped.
                 if (elem != null && elem is global::de.melsavan.pleditor.generator.meta.MetaCustomEinzelfeld && ((global::de.melsavan.pleditor.generator.meta.MetaCustomEinzelfeld)elem).getStufenNr() == 1)
                 {
-                    elem.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                    elem.accept(this);
                 }
             }
         }
@@ -88,7 +88,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
                 }
                 // The name is pushed before the children are visited, so their namespace includes
                 // this structure.
-                this.stack.push((object)name);
+                this.stack.push(name);
                 this.visitElements(((global::de.melsavan.pleditor.generator.meta.MetaCustomEinzelfeld)(object)einzelfeld).getCompList());
                 sym.setFieldReferencesTb(true);
                 // With a record prefix, structure "A" in record "S1" gets "S1_A".
@@ -117,7 +117,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
             sym.setFieldReferencesTb(true);
             sym.setMerkmal(satzName);
             this.scope.define(ident, @namespace, sym);
-            this.stack.push((object)satzName);
+            this.stack.push(satzName);
             this.visitElementsStufe1(satzart.getFelder());
             this.stack.pop();
             // Resets the prefix so fields defined afterwards carry no record prefix.

@@ -44,7 +44,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
             }
             // Visiting dispatches back to visitPlausibilisierung, which does the actual file
             // generation.
-            codegenContext.getPlausi().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+            codegenContext.getPlausi().accept(this);
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
         private void programSetup()
         {
             segmentGiver = new global::de.melsavan.pleditor.generator.codegen.java.mapping.util.SegmentCounterGiver();
-            literalManager = new global::de.melsavan.pleditor.generator.codegen.support.LiteralManager(true, context.getMaxElementsInSegment(0), (global::de.melsavan.pleditor.generator.codegen.support.LiteralManager.SegmentPrefixGiver)(new global::de.melsavan.pleditor.generator.codegen.java.mapping.util.MappingSegmentGiver(outPutClassName, segmentGiver)));
+            literalManager = new global::de.melsavan.pleditor.generator.codegen.support.LiteralManager(true, context.getMaxElementsInSegment(0), new global::de.melsavan.pleditor.generator.codegen.java.mapping.util.MappingSegmentGiver(outPutClassName, segmentGiver));
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
                 global::de.melsavan.pleditor.generator.meta.MetaCustomMapping metaCustomMapping = (global::de.melsavan.pleditor.generator.meta.MetaCustomMapping)((global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)plausi).getRawMapping();
                 if (toTB)
                 {
-                    program.setScope(new global::de.melsavan.pleditor.generator.codegen.support.ScopeImpl((global::de.melsavan.pleditor.generator.codegen.support.Scope)rawScope));
+                    program.setScope(new global::de.melsavan.pleditor.generator.codegen.support.ScopeImpl(rawScope));
                     program.setDirection(false);
                     outPutClassName = new StringBuffer("RAW_TO_TB_").append(StringHelper.getEscapedName(plausi.getPLName())).toString();
                     string fileName = new StringBuffer().append(outPutClassName).append(".java").toString();
@@ -222,7 +222,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
                 }
                 if (fromTB)
                 {
-                    program.setScope(new global::de.melsavan.pleditor.generator.codegen.support.ScopeImpl((global::de.melsavan.pleditor.generator.codegen.support.Scope)rawScope));
+                    program.setScope(new global::de.melsavan.pleditor.generator.codegen.support.ScopeImpl(rawScope));
                     program.setDirection(true);
                     outPutClassName = new StringBuffer("TB_TO_RAW_").append(StringHelper.getEscapedName(plausi.getPLName())).toString();
                     string fileName = new StringBuffer().append(outPutClassName).append(".java").toString();

@@ -81,7 +81,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
 		{
 			// For example, plausi class name "Abc" gives "DSB_Abc", and the file becomes
 			// "DSB_Abc.java", if escaping leaves the name unchanged.
-			this.className = new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object) this.getPrefix())).append(global::de.melsavan.pleditor.generator.codegen.java.StringHelper.getEscapedName(context.getPlausiClassName())).toString();
+			this.className = new global::java.lang.StringBuffer(global::java.lang.String.valueOf(this.getPrefix())).append(global::de.melsavan.pleditor.generator.codegen.java.StringHelper.getEscapedName(context.getPlausiClassName())).toString();
 			this.contex = context;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -92,7 +92,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
 		})]
 		public virtual void generate(global::de.melsavan.pleditor.generator.meta.generated.MetaDsbObjekt dsbObjekt)
 		{
-			string fileName = new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object) this.className)).append(".java").toString();
+			string fileName = new global::java.lang.StringBuffer(global::java.lang.String.valueOf(className)).append(".java").toString();
 			global::java.io.Writer writer = this.contex.createWriter(fileName);
 			try
 			{
@@ -124,8 +124,8 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
 				// The structure's own fields are visited first, then its class is created. All of
 				// its elements are visited, not only level-1 ones.
 				this.visitElements(((global::de.melsavan.pleditor.generator.meta.MetaCustomEinzelfeld) (object) einzelfeld).getCompList());
-				string structureClassName = new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object) this.structurePrefix)).append(global::de.melsavan.pleditor.generator.codegen.mapping.MappingUtil.encodeName(einzelfeld.getName())).toString();
-				this.createClass((object) einzelfeld, structureClassName, "TopicField");
+				string structureClassName = new global::java.lang.StringBuffer(global::java.lang.String.valueOf(structurePrefix)).append(global::de.melsavan.pleditor.generator.codegen.mapping.MappingUtil.encodeName(einzelfeld.getName())).toString();
+				this.createClass(einzelfeld, structureClassName, "TopicField");
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -139,11 +139,11 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
 			// Structure classes inside this record type are named prefix plus field name. For
 			// example, record type "Kopf" with structure field "Adr" gives "Kopf_Adr", if
 			// encodeName leaves both names unchanged.
-			this.structurePrefix = new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object) name)).append("_").toString();
+			this.structurePrefix = new global::java.lang.StringBuffer(global::java.lang.String.valueOf(name)).append("_").toString();
 			// Fields are visited before createClass, so the structure classes a record type uses
 			// are written before the record type's own class.
 			this.visitElementsStufe1(satzart.getFelder());
-			this.createClass((object) satzart, name, "TopicField");
+			this.createClass(satzart, name, "TopicField");
 			// Reset so that structure fields visited outside a record type don't carry the last
 			// record type's name as a prefix.
 			this.structurePrefix = "";

@@ -15,7 +15,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
             plausi = (global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)codegenContext.getPlausi();
             global::de.melsavan.pleditor.generator.codegen.support.DSBStructureBuilder dSBStructureBuilder = new global::de.melsavan.pleditor.generator.codegen.support.DSBStructureBuilder();
             // Builds the delivered structures before any mapping code is written.
-            plausi.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)dSBStructureBuilder);
+            plausi.accept(dSBStructureBuilder);
             // One generator is shared by both kinds; addScope switches its active kind between the
             // two generate calls.
             MappingCodeGenerator mappingCodeGenerator = new MappingCodeGenerator();

@@ -55,7 +55,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
 			genericSymbolDescriptor.setFieldReferencesTb(true);
 			// The merkmal joins the current set prefix with the group name, e.g. prefix "S_" and
 			// group "G" give "S_G"; outside a set the prefix is "".
-			genericSymbolDescriptor.setMerkmal(new StringBuffer(String.valueOf((object)this.getStructurePrefix())).append(text).toString());
+			genericSymbolDescriptor.setMerkmal(new StringBuffer(String.valueOf(this.getStructurePrefix())).append(text).toString());
 			genericSymbolDescriptor.setDimensions(dimensions);
 			this.scope.define(identifier, declNamespace, genericSymbolDescriptor);
 		}
@@ -65,7 +65,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping
 			string text = MappingUtil.encodeName(metaRawSet.getName());
 			// The prefix is set before the children are visited, so groups inside this set see
 			// "NAME_"; it is reset to "" after the set is defined.
-			this.setStructurePrefix(new StringBuffer(String.valueOf((object)text)).append("_").toString());
+			this.setStructurePrefix(new StringBuffer(String.valueOf(text)).append("_").toString());
 			string declNamespace = this.namespaceGenerator(this.stack);
 			MetaIdentifier identifier = new MetaIdentifier(text);
 			int[] dimensions = new int[]

@@ -397,7 +397,7 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage.ui
 			return new PLSyntaxTextAreaUI.PLSyntaxPlainView(this, elem);
 		}
 		
-		[global::IKVM.Attributes.InnerClass((string) null, global::IKVM.Attributes.Modifiers.Private)]
+		[global::IKVM.Attributes.InnerClass(null, global::IKVM.Attributes.Modifiers.Private)]
 		internal class PLSyntaxPlainView : PlainView
 		{
 			
@@ -429,7 +429,7 @@ namespace de.melsavan.pleditor.generator.parser.speclanguage.ui
 					// A tab advances x to the next tab stop and is not drawn.
 					if (textarray[pos] == '\t')
 					{
-						x = (int) this.nextTabStop((float)x, pos);
+						x = (int) this.nextTabStop(x, pos);
 						rtextx = x;
 						++pos;
 					}

@@ -46,7 +46,7 @@ namespace de.melsavan.pleditor.generator.test.runtime.export
 				global::de.melsavan.pleditor.generator.meta.MetaProgram metaProgram = ( (global::de.melsavan.pleditor.generator.meta.MetaProgram) metaProgramms.get(programName) );
 				// Programs without a functional complexity are skipped entirely, so no row appears
 				// for them.
-				if ((object) metaProgram.getFunctionalComplexity() != null)
+				if (metaProgram.getFunctionalComplexity() != null)
 				{
 					long total = 0;
 					long minimum = 0;
@@ -137,7 +137,7 @@ namespace de.melsavan.pleditor.generator.test.runtime.export
 			// The map is rebuilt on each call and filled by the traversal below before any run
 			// file is read.
 			metaProgramms = new global::java.util.HashMap();
-			( (global::de.melsavan.pleditor.generator.meta.generated.MetaPlausibilisierung) cpl ).accept(this);
+            cpl.accept(this);
 			global::java.util.ArrayList infos = new global::java.util.ArrayList(runtimeInfos.Length);
 			RuntimeInfosUtil riu = RuntimeInfosUtil.instance();
 			for (int i = 0; i < runtimeInfos.Length; i++)

@@ -87,7 +87,7 @@ namespace de.melsavan.pleditor.generator.test.runtime.export
 		public virtual void outputComplexityRuntimeInfos(java.io.OutputStream output, MetaCustomPlausibilisierung plausibilisierung, java.io.File[] dateien)
 		{
 			metaProgramms = new java.util.HashMap();
-			((MetaPlausibilisierung) plausibilisierung).accept(this);
+            plausibilisierung.accept(this);
 			java.util.ArrayList infosListe = new java.util.ArrayList(dateien.Length);
 			RuntimeInfosUtil util = RuntimeInfosUtil.instance();
 			for (int index = 0; index < dateien.Length; index++)

@@ -80,7 +80,7 @@ namespace de.almetix.uvkp.plausi.logger
             global::java.lang.StackTraceElement[] ste = global::java.lang.Throwable.instancehelper_getStackTrace(t);
             for (int i = 0; i < ste.Length; i++)
             {
-                sb.append("    ").append((object)ste[i]).append("\n");
+                sb.append("    ").append(ste[i]).append("\n");
             }
             return sb.toString();
         }

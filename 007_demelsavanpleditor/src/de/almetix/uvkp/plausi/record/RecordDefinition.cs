@@ -39,7 +39,7 @@ namespace de.almetix.uvkp.plausi.record
         public virtual void addFieldDefinition(global::de.almetix.uvkp.plausi.record.FieldDefinition fd)
         {
             // Null and duplicates are accepted, and the order of adding is kept.
-            fieldDefinitions.add(((object)(fd)));
+            fieldDefinitions.add(fd);
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -54,7 +54,7 @@ namespace de.almetix.uvkp.plausi.record
                 fieldDefinition = ((global::de.almetix.uvkp.plausi.record.FieldDefinition)(iterator.next()));
                 // Names are matched exactly and case matters. With duplicate names the first one
                 // added wins, and null is returned when no name matches.
-                if (global::java.lang.String.instancehelper_equals(fieldDefinition.getName(), ((object)(str)))) {
+                if (global::java.lang.String.instancehelper_equals(fieldDefinition.getName(), str)) {
                     return fieldDefinition;
                 }
             }

@@ -39,13 +39,13 @@ namespace de.almetix.uvkp.plausi.record
         public static global::de.almetix.uvkp.plausi.record.RecordDefinition getRecordDefinition(string str)
         {
             global::de.almetix.uvkp.plausi.record.RecordDefinition recordDefinition;
-            recordDefinition = ((global::de.almetix.uvkp.plausi.record.RecordDefinition)(global::de.almetix.uvkp.plausi.record.RecordDefinitionFactory.cache.get(((object)(str)))));
-            if (((object)recordDefinition) == null) {
+            recordDefinition = ((global::de.almetix.uvkp.plausi.record.RecordDefinition)(global::de.almetix.uvkp.plausi.record.RecordDefinitionFactory.cache.get(str)));
+            if (recordDefinition == null) {
                 lock (((object)(global::de.almetix.uvkp.plausi.record.RecordDefinitionFactory.cache))) {
                     // The cache is checked again under the lock, so when two threads miss the same
                     // type at once, only the first loads it and the second reuses that entry.
-                    recordDefinition = ((global::de.almetix.uvkp.plausi.record.RecordDefinition)(global::de.almetix.uvkp.plausi.record.RecordDefinitionFactory.cache.get(((object)(str)))));
-                    if (((object)recordDefinition) == null) {
+                    recordDefinition = ((global::de.almetix.uvkp.plausi.record.RecordDefinition)(global::de.almetix.uvkp.plausi.record.RecordDefinitionFactory.cache.get(str)));
+                    if (recordDefinition == null) {
                         try {
                             // The type is inserted verbatim into the pattern. For example, type
                             // "T1" leads to the class RecordDefinition_T1 in the generated
@@ -56,7 +56,7 @@ namespace de.almetix.uvkp.plausi.record
                             // An entry is stored only after the instance was created. A failure
                             // leaves no entry behind, so the next call for that type tries to load
                             // it again.
-                            global::de.almetix.uvkp.plausi.record.RecordDefinitionFactory.cache.put(((object)(str)), ((object)(recordDefinition)));
+                            global::de.almetix.uvkp.plausi.record.RecordDefinitionFactory.cache.put(str, recordDefinition);
                         } catch (global::java.lang.ClassNotFoundException classNotFoundException) {
                             // All three loading failures are turned into
                             // RecordDefinitionNotFoundException, with the original exception kept
@@ -81,7 +81,7 @@ namespace de.almetix.uvkp.plausi.record
         
         internal static global::ikvm.@internal.CallerID getGetCallerClassCallerID()
         {
-            if (((object)global::de.almetix.uvkp.plausi.record.RecordDefinitionFactory.callerID) == null) {
+            if (callerID == null) {
                 global::de.almetix.uvkp.plausi.record.RecordDefinitionFactory.callerID = new global::de.almetix.uvkp.plausi.record.RecordDefinitionFactory.FactoryCallerID();
             }
             return global::de.almetix.uvkp.plausi.record.RecordDefinitionFactory.callerID;

@@ -5,7 +5,7 @@ namespace de.almetix.uvkp.plausi.@record {
     /// be passed through .NET serialization.
     /// </summary>
     [System.Serializable]
-    [IKVM.Attributes.SourceFileAttribute((string) null)]
+    [IKVM.Attributes.SourceFileAttribute(null)]
     public class RecordDefinitionNotFoundException : java.lang.Exception {
 
         /// <summary>
@@ -15,17 +15,17 @@ namespace de.almetix.uvkp.plausi.@record {
         private const long serialVersionUID = 1L;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] {(byte) 159, (byte) 177, (byte) 105})]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 159, 177, 105 })]
         public RecordDefinitionNotFoundException(System.Exception cause) : base(cause) {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] {(byte) 159, (byte) 172, (byte) 105})]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 159, 172, 105 })]
         public RecordDefinitionNotFoundException(string message) : base(message) {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] {(byte) 159, (byte) 182, (byte) 106})]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 159, 182, 106 })]
         public RecordDefinitionNotFoundException(string message, System.Exception cause) : base(message, cause) {
         }
 

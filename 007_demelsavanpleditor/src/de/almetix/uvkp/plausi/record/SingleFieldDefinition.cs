@@ -4,7 +4,7 @@ namespace de.almetix.uvkp.plausi.@record {
     /// Leaf field made of a name, a value type and a length. All three stay mutable, so calling a
     /// setter on an instance held by several structures changes it for all of them.
     /// </summary>
-    [IKVM.Attributes.SourceFileAttribute((string) null)]
+    [IKVM.Attributes.SourceFileAttribute(null)]
     public class SingleFieldDefinition : java.lang.Object, FieldDefinition {
 
         private string name;
@@ -16,7 +16,7 @@ namespace de.almetix.uvkp.plausi.@record {
         /// negative.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] {(byte) 159, (byte) 184, (byte) 104, (byte) 103, (byte) 103, (byte) 103})]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 159, 184, 104, 103, 103, 103 })]
         public SingleFieldDefinition(string name, SingleFieldDefinition.FieldType type, int length) : base() {
             this.name = name;
             this.type = type;
@@ -53,9 +53,9 @@ namespace de.almetix.uvkp.plausi.@record {
         /// </summary>
         [System.Serializable]
         [IKVM.Attributes.SignatureAttribute("Ljava/lang/Enum<Lde/almetix/uvkp/plausi/record/SingleFieldDefinition$FieldType;>;")]
-        [IKVM.Attributes.SourceFileAttribute((string) null)]
+        [IKVM.Attributes.SourceFileAttribute(null)]
         [IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers) 16433)]
-        [IKVM.Attributes.InnerClassAttribute((string) null, (IKVM.Attributes.Modifiers) 16409)]
+        [IKVM.Attributes.InnerClassAttribute(null, (IKVM.Attributes.Modifiers) 16409)]
         public sealed class FieldType : java.lang.Enum {
 
             [IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers) 16409)]
@@ -78,13 +78,13 @@ namespace de.almetix.uvkp.plausi.@record {
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [IKVM.Attributes.SignatureAttribute("()V")]
-            [IKVM.Attributes.LineNumberTableAttribute((ushort) 29)]
+            [IKVM.Attributes.LineNumberTableAttribute(29)]
             private FieldType(string name, int ordinal) : base(name, ordinal) {
                 System.GC.KeepAlive(this);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            [IKVM.Attributes.LineNumberTableAttribute((ushort) 29)]
+            [IKVM.Attributes.LineNumberTableAttribute(29)]
             public static SingleFieldDefinition.FieldType[] values() {
                 // Returns a copy, so writes into the result cannot reorder or null out the shared
                 // array. For example, values()[0] = null leaves INTEGER in place.
@@ -92,7 +92,7 @@ namespace de.almetix.uvkp.plausi.@record {
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            [IKVM.Attributes.LineNumberTableAttribute((ushort) 29)]
+            [IKVM.Attributes.LineNumberTableAttribute(29)]
             public static SingleFieldDefinition.FieldType valueOf(string name) {
                 // Matches the exact constant name, case-sensitively: "DOUBLE" resolves, but
                 // "double" throws IllegalArgumentException and a null name throws
@@ -100,7 +100,7 @@ namespace de.almetix.uvkp.plausi.@record {
                 return (SingleFieldDefinition.FieldType) (object) java.lang.Enum.valueOf(ikvm.@internal.ClassLiteral<SingleFieldDefinition.FieldType>.Value, name);
             }
 
-            [IKVM.Attributes.LineNumberTableAttribute(new byte[] {(byte) 159, (byte) 173, (byte) 112, (byte) 112, (byte) 240, (byte) 60})]
+            [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 159, 173, 112, 112, 240, 60 })]
             static FieldType() {
             }
 

@@ -4,7 +4,7 @@ namespace de.almetix.uvkp.plausi.@record {
     /// Group of nested field definitions; children may themselves be groups. A null counter field
     /// name or existence condition means the group has none.
     /// </summary>
-    [IKVM.Attributes.SourceFileAttribute((string) null)]
+    [IKVM.Attributes.SourceFileAttribute(null)]
     public class StructureFieldDefinition : java.lang.Object, FieldDefinition {
 
         private string name;
@@ -14,12 +14,12 @@ namespace de.almetix.uvkp.plausi.@record {
         private FieldCondition existenceCondition;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] {(byte) 159, (byte) 178, (byte) 104, (byte) 103, (byte) 109, (byte) 103, (byte) 103})]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 159, 178, 104, 103, 109, 103, 103 })]
         public StructureFieldDefinition() : base() {
             this.name = null;
             // The capacity of 10 is only a starting size and the list grows as needed. Insertion
             // order is kept, and duplicates are allowed.
-            this.fieldDefinitions = (java.util.Collection) new java.util.ArrayList(10);
+            this.fieldDefinitions = new java.util.ArrayList(10);
             this.counterFieldName = null;
             this.existenceCondition = null;
         }
@@ -33,7 +33,7 @@ namespace de.almetix.uvkp.plausi.@record {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute((ushort) 61)]
+        [IKVM.Attributes.LineNumberTableAttribute(61)]
         [IKVM.Attributes.SignatureAttribute("()Ljava/util/Collection<Lde/almetix/uvkp/plausi/record/FieldDefinition;>;")]
         public virtual java.util.Collection getFieldDefinitions() {
             // Live read-only view. Callers see later additions, but changes must go through
@@ -42,21 +42,21 @@ namespace de.almetix.uvkp.plausi.@record {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] {(byte) 20, (byte) 109})]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 20, 109 })]
         public virtual void addFieldDefinition(FieldDefinition fieldDefinition) {
             // Null entries and repeated names are accepted without any check.
-            this.fieldDefinitions.add((object) fieldDefinition);
+            this.fieldDefinitions.add(fieldDefinition);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] {(byte) 32, (byte) 159, (byte) 1, (byte) 142, (byte) 164})]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 32, 159, 1, 142, 164 })]
         public virtual FieldDefinition getFieldDefinition(string name) {
             // Linear search over direct children only, without descending into nested groups. With
             // duplicate names the first one added wins, and null is returned when nothing matches.
             java.util.Iterator iterator = this.fieldDefinitions.iterator();
             while (iterator.hasNext()) {
                 FieldDefinition definition = (FieldDefinition) iterator.next();
-                if (java.lang.String.instancehelper_equals(definition.getName(), (object) name)) {
+                if (java.lang.String.instancehelper_equals(definition.getName(), name)) {
                     return definition;
                 }
             }

@@ -126,7 +126,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.datastructu
                     // does not compute it again.
                     owner.resolvedElements.add(customMerkmal);
                     int speicherbedarf = getSpeicherbedarf(merkmal);
-                    customMerkmal.setDatastructureComplexity(new java.lang.Double((double)speicherbedarf));
+                    customMerkmal.setDatastructureComplexity(new java.lang.Double(speicherbedarf));
                 }
             }
 
@@ -157,7 +157,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.datastructu
                 // its stored value.
                 if (owner.isNotResolved(feld.getKlasse()))
                 {
-                    if ((object)feld.getKlasse() is MetaThemenbereich)
+                    if (feld.getKlasse() is MetaThemenbereich)
                     {
                         // The sub-resolver gets the same resolved list, so elements it handles are
                         // skipped here and in later fields.
@@ -208,12 +208,12 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.datastructu
                 }
 
                 double complexity = 0d;
-                if ((object)feld.getKlasse() is MetaCustomThemenbereich)
+                if (feld.getKlasse() is MetaCustomThemenbereich)
                 {
                     MetaCustomThemenbereich themenbereich = (MetaCustomThemenbereich)(object)feld.getKlasse();
                     complexity = themenbereich.getDatastructureComplexity().doubleValue();
                 }
-                else if ((object)feld.getKlasse() is MetaCustomMerkmal)
+                else if (feld.getKlasse() is MetaCustomMerkmal)
                 {
                     MetaCustomMerkmal merkmal = (MetaCustomMerkmal)(object)feld.getKlasse();
                     complexity = merkmal.getDatastructureComplexity().doubleValue();

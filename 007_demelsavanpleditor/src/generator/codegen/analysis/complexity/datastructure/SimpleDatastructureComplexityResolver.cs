@@ -31,7 +31,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.datastructu
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort) 62)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(62)]
 		protected internal  override de.melsavan.pleditor.generator.codegen.analysis.complexity.datastructure.AbstractDatastructureComplexityResolver createSubResolver(global::java.util.List fields)
 		{
 			// Sub-resolvers are of this same class, so nested fields also get the fixed size and

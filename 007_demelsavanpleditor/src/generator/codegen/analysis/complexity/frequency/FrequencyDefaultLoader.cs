@@ -35,7 +35,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency
         })]
         public virtual void loadDefaultFrequencyToPlausi(de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung plausi)
         {
-            plausi.accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor) this);
+            plausi.accept(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -53,10 +53,10 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency
             properties = props;
             read = true;
             var functionalFrequencyHandler = new FrequencyImportExport.FunctionalFrequencyHandler(this, null);
-            plausi.accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor) functionalFrequencyHandler);
+            plausi.accept(functionalFrequencyHandler);
 
             var datastructureFrequencyHandler = new FrequencyImportExport.DatastructureFrequencyHandler(this, null);
-            plausi.accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor) datastructureFrequencyHandler);
+            plausi.accept(datastructureFrequencyHandler);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -70,10 +70,10 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency
             // round.
             read = false;
             var functionalFrequencyHandler = new FrequencyImportExport.FunctionalFrequencyHandler(this, null);
-            plausi.accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor) functionalFrequencyHandler);
+            plausi.accept(functionalFrequencyHandler);
 
             var datastructureFrequencyHandler = new FrequencyImportExport.DatastructureFrequencyHandler(this, null);
-            plausi.accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor) datastructureFrequencyHandler);
+            plausi.accept(datastructureFrequencyHandler);
 
         }
 
@@ -89,7 +89,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency
             read = true;
 
             var functionalFrequencyHandler = new FrequencyImportExport.FunctionalFrequencyHandler(this, null);
-            plausi.accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor) functionalFrequencyHandler);
+            plausi.accept(functionalFrequencyHandler);
 
         }
 
@@ -118,9 +118,9 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency
                 if (FrequencyImportExport.getProperties(outer) != null)
                 {
                     string key = generateKeyForProperties();
-                    if (((java.util.Hashtable) FrequencyImportExport.getProperties(outer)).containsKey(key))
+                    if (FrequencyImportExport.getProperties(outer).containsKey(key))
                     {
-                        object f = ((java.util.Hashtable) FrequencyImportExport.getProperties(outer)).get(key);
+                        object f = FrequencyImportExport.getProperties(outer).get(key);
                         // Only string values count; other values or a missing key give null, which
                         // then clears the field's frequency.
                         if (f is string)
@@ -146,12 +146,12 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency
                     // unset value.
                     if (frequency == null)
                     {
-                        if (((java.util.Hashtable) FrequencyImportExport.getProperties(outer)).containsKey(key))
-                            ((java.util.Hashtable) FrequencyImportExport.getProperties(outer)).remove(key);
+                        if (FrequencyImportExport.getProperties(outer).containsKey(key))
+                            FrequencyImportExport.getProperties(outer).remove(key);
                     }
                     else
                     {
-                        ((java.util.Hashtable) FrequencyImportExport.getProperties(outer)).put(key, frequency.toString());
+                        FrequencyImportExport.getProperties(outer).put(key, frequency.toString());
                     }
                 }
             }
@@ -168,7 +168,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency
                 for (int i = 0; i < field.size(); i++)
                 {
                     key.append('.');
-                    key.append(((de.melsavan.pleditor.generator.meta.generated.MetaTBFeld) (object) field.get(i)).getName());
+                    key.append(((de.melsavan.pleditor.generator.meta.generated.MetaTBFeld)field.get(i)).getName());
                 }
                 return key.toString();
             }
@@ -196,7 +196,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency
                 // A fresh stack per run, so a path left over from an earlier traversal cannot leak
                 // into the keys.
                 field = new java.util.Stack();
-                ((de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung) (object) plausi).rootThemenbereich().accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor) this);
+                ((de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung) (object) plausi).rootThemenbereich().accept(this);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -237,7 +237,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency
                 }
                 // Visits the field's class so nested fields are keyed under this one before it is
                 // popped.
-                feld.getKlasse().accept((de.melsavan.pleditor.generator.meta.MetaElementVisitor) this);
+                feld.getKlasse().accept(this);
                 field.pop();
             }
         }
@@ -274,9 +274,9 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency
                 if (FrequencyImportExport.getProperties(outer) != null)
                 {
                     string key = generateKeyForProperties(id);
-                    if (((java.util.Hashtable) FrequencyImportExport.getProperties(outer)).containsKey(key))
+                    if (FrequencyImportExport.getProperties(outer).containsKey(key))
                     {
-                        object f = ((java.util.Hashtable) FrequencyImportExport.getProperties(outer)).get(key);
+                        object f = FrequencyImportExport.getProperties(outer).get(key);
                         if (f is string)
                         {
                             freq = new java.lang.Double((string) f);
@@ -298,12 +298,12 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.frequency
                     string key = generateKeyForProperties(id);
                     if (frequency == null)
                     {
-                        if (((java.util.Hashtable) FrequencyImportExport.getProperties(outer)).containsKey(key))
-                            ((java.util.Hashtable) FrequencyImportExport.getProperties(outer)).remove(key);
+                        if (FrequencyImportExport.getProperties(outer).containsKey(key))
+                            FrequencyImportExport.getProperties(outer).remove(key);
                     }
                     else
                     {
-                        ((java.util.Hashtable) FrequencyImportExport.getProperties(outer)).put(key, frequency.toString());
+                        FrequencyImportExport.getProperties(outer).put(key, frequency.toString());
                     }
                 }
             }

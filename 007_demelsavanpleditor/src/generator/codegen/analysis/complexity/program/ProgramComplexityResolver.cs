@@ -125,7 +125,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
         /// Starts with its own empty resolved list.
         /// </summary>
         public ProgramComplexityResolver()
-            : this((global::java.util.List)new global::java.util.ArrayList())
+            : this(new global::java.util.ArrayList())
         {
         }
 
@@ -151,10 +151,10 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
             {
                 if (log != null)
                 {
-                    testOut = new global::java.lang.StringBuffer(new global::java.lang.StringBuffer(global::java.lang.String.valueOf((object)title)).append("\n").toString());
+                    testOut = new global::java.lang.StringBuffer(new global::java.lang.StringBuffer(global::java.lang.String.valueOf(title)).append("\n").toString());
                 }
                 Resolver resolver = new Resolver(this);
-                program.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)resolver);
+                program.accept(resolver);
             }
             finally
             {
@@ -257,7 +257,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
             // element is visited.
             global::de.melsavan.pleditor.generator.codegen.support.TbScopeBuilder scopeBuilder = new global::de.melsavan.pleditor.generator.codegen.support.TbScopeBuilder(new global::de.melsavan.pleditor.generator.codegen.support.GenericSymbolDescriptorFactory());
             global::java.util.Hashtable symbols = new global::java.util.Hashtable();
-            global::de.melsavan.pleditor.generator.codegen.support.Scope scope = scopeBuilder.createScopes((global::de.melsavan.pleditor.generator.meta.generated.MetaPlausibilisierung)plausibilisierung, symbols);
+            global::de.melsavan.pleditor.generator.codegen.support.Scope scope = scopeBuilder.createScopes(plausibilisierung, symbols);
             CrossReferenceBuilder crossReferenceBuilder = new CrossReferenceBuilder();
             crossReferenceBuilder.buildCrossReference(plausibilisierung, scope, symbols);
             global::de.melsavan.pleditor.generator.meta.MetaCustomThemenbereich rootThemenbereich = (global::de.melsavan.pleditor.generator.meta.MetaCustomThemenbereich)plausibilisierung.rootThemenbereich();
@@ -268,20 +268,20 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
             Resolver resolver = new Resolver(this);
             for (int i = 0; i < plausibilisierung.sizeOfAuspraegungsgruppen(); i++)
             {
-                plausibilisierung.getFromAuspraegungsgruppen(i).accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)resolver);
+                plausibilisierung.getFromAuspraegungsgruppen(i).accept(resolver);
             }
             for (int i = 0; i < plausibilisierung.sizeOfMerkmale(); i++)
             {
-                plausibilisierung.getFromMerkmale(i).accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)resolver);
+                plausibilisierung.getFromMerkmale(i).accept(resolver);
             }
             for (int i = 0; i < plausibilisierung.sizeOfFunktionen(); i++)
             {
-                plausibilisierung.getFromFunktionen(i).accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)resolver);
+                plausibilisierung.getFromFunktionen(i).accept(resolver);
             }
             for (int i = 0; i < rootThemenbereich.sizeOfAblaeufe(); i++)
             {
                 global::de.melsavan.pleditor.generator.meta.MetaCustomAblauf ablauf = (global::de.melsavan.pleditor.generator.meta.MetaCustomAblauf)rootThemenbereich.getFromAblaeufe(i);
-                ablauf.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)resolver);
+                ablauf.accept(resolver);
             }
         }
 
@@ -322,7 +322,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
             }
 
             private void visitMetaFaktor(global::de.melsavan.pleditor.generator.meta.MetaFactor fact) {
-                fact.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                fact.accept(this);
                 // The cost is read from the adapted object, so fact.accept must have set a
                 // complexity on it. If it has not, doubleValue throws here.
                 global::de.melsavan.pleditor.generator.meta.MetaElement metaElement = (global::de.melsavan.pleditor.generator.meta.MetaElement)(object)fact.adaptedObject();
@@ -409,7 +409,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                     gruppe.setFunctionalComplexity(null);
                     outer.resolvedElements.add(gruppe);
                     global::de.melsavan.pleditor.generator.meta.generated.MetaAuspraegungsgruppeComps comps = gruppe.getAuspraegungsComps();
-                    comps.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                    comps.accept(this);
                     complexity += comps.getFunctionalComplexity().doubleValue();
                     gruppe.setFunctionalComplexity(new global::java.lang.Double(complexity));
                 }
@@ -432,7 +432,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                     for (int i = 0; i < mplauspraegung.sizeOfAuspraegungen(); i++)
                     {
                         global::de.melsavan.pleditor.generator.meta.generated.MetaAuspraegung child = mplauspraegung.getFromAuspraegungen(i);
-                        child.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                        child.accept(this);
                         complexity += child.getFunctionalComplexity().doubleValue();
                     }
                 }
@@ -550,7 +550,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                 // setComplexityMaterialAccess may have changed. Selected fields and selection
                 // conditions are then added one element at a time.
                 double complexity = complexityMaterialAccess;
-                materialAccess.material().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                materialAccess.material().accept(this);
                 global::java.util.Iterator elements = materialAccess.selectedFields();
                 global::de.melsavan.pleditor.generator.meta.MetaElement element;
                 while (elements.hasNext())
@@ -627,7 +627,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                 // An empty branch adds nothing and gets no default frequency.
                 if (ifTrue.numberOfStatements() > 0)
                 {
-                    ifTrue.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                    ifTrue.accept(this);
                     // Each non-empty branch is weighted by its frequency, which defaults to 0.5
                     // and is written back to the node. Example with defaults: condition 0.06, true
                     // branch 1.0 and false branch 0.4 give 0.06 + 0.5 + 0.2 = 0.76.
@@ -640,7 +640,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                 global::de.melsavan.pleditor.generator.meta.MetaStatementSequence ifFalse = conditional.ifFalse();
                 if (ifFalse.numberOfStatements() > 0)
                 {
-                    ifFalse.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                    ifFalse.accept(this);
                     if (ifFalse.getFunctionalFrequency() == null)
                     {
                         ifFalse.setFunctionalFrequency(new global::java.lang.Double(DEFAULT_FREQUENCY_FOR_FALSE));
@@ -654,7 +654,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
             public virtual void visitForNextLoop(global::de.melsavan.pleditor.generator.meta.MetaForNextLoop loop) {
                 outer.startLevel("ForNextLoop");
                 double complexity = 0.0;
-                loop.startAssignment().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                loop.startAssignment().accept(this);
                 complexity += loop.startAssignment().getFunctionalComplexity().doubleValue();
                 // The start assignment runs once, while the end condition, step and body are paid
                 // per iteration. Example with the default 100: start 0.02, condition 0.06, step
@@ -665,7 +665,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                 visitMetaFaktor(loop.stepExpression());
                 loopComplexity += loop.stepExpression().getFunctionalComplexity().doubleValue();
                 global::de.melsavan.pleditor.generator.meta.MetaStatementSequence body = loop.loopBody();
-                body.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                body.accept(this);
                 loopComplexity += body.getFunctionalComplexity().doubleValue();
                 // A frequency already set on the body wins. The default is written back, so a
                 // later walk sees it as set.
@@ -693,7 +693,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                 visitMetaFaktor(value);
                 complexity += value.getFunctionalComplexity().doubleValue();
                 global::de.melsavan.pleditor.generator.meta.MetaStatementSequence body = loop.loopBody();
-                body.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                body.accept(this);
                 if (body.getFunctionalFrequency() == null)
                 {
                     body.setFunctionalFrequency(new global::java.lang.Double(DEFAULT_FREQUENCY_FOR_LOOP));
@@ -740,7 +740,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                 }
                 visitMetaFaktor(loop.condition());
                 complexity += loop.condition().getFunctionalComplexity().doubleValue() * body.getFunctionalFrequency().doubleValue();
-                body.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                body.accept(this);
                 complexity += body.getFunctionalComplexity().doubleValue() * body.getFunctionalFrequency().doubleValue();
                 loop.setFunctionalComplexity(new global::java.lang.Double(complexity));
                 outer.endLevel(loop);
@@ -773,7 +773,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                 // at every call site.
                 double complexity = COMPLEXITY_PRG_CALL;
                 global::de.melsavan.pleditor.generator.meta.MetaCustomPruefung pruefung = (global::de.melsavan.pleditor.generator.meta.MetaCustomPruefung)pruefeStat.referredElement();
-                pruefung.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                pruefung.accept(this);
                 complexity += pruefung.getFunctionalComplexity() == null ? COMPLEXITY_FOR_RECURSION : pruefung.getFunctionalComplexity().doubleValue();
                 pruefeStat.setFunctionalComplexity(new global::java.lang.Double(complexity));
                 outer.endLevel(pruefeStat);
@@ -785,7 +785,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                 // at every call site.
                 double complexity = COMPLEXITY_PRG_CALL;
                 global::de.melsavan.pleditor.generator.meta.MetaCustomAblauf ablauf = (global::de.melsavan.pleditor.generator.meta.MetaCustomAblauf)ablaufStat.referredElement();
-                ablauf.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                ablauf.accept(this);
                 complexity += ablauf.getFunctionalComplexity() == null ? COMPLEXITY_FOR_RECURSION : ablauf.getFunctionalComplexity().doubleValue();
                 ablaufStat.setFunctionalComplexity(new global::java.lang.Double(complexity));
                 outer.endLevel(ablaufStat);
@@ -802,7 +802,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                 // give 0.01 + 0.11 + 0.5 = 0.62.
                 global::de.melsavan.pleditor.generator.meta.MetaCustomTBFeld tbFeld = (global::de.melsavan.pleditor.generator.meta.MetaCustomTBFeld)checkFeldStat.referredElement();
                 global::de.melsavan.pleditor.generator.meta.MetaCustomMerkmal merkmal = (global::de.melsavan.pleditor.generator.meta.MetaCustomMerkmal)tbFeld.getKlasse();
-                merkmal.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                merkmal.accept(this);
                 complexity += merkmal.getFunctionalComplexity() == null ? COMPLEXITY_FOR_RECURSION : merkmal.getFunctionalComplexity().doubleValue();
                 checkFeldStat.setFunctionalComplexity(new global::java.lang.Double(complexity));
                 outer.endLevel(checkFeldStat);
@@ -846,7 +846,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                 else
                 {
                     global::de.melsavan.pleditor.generator.meta.MetaCustomFunktion funktion = (global::de.melsavan.pleditor.generator.meta.MetaCustomFunktion)functionCall.referredElement();
-                    funktion.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                    funktion.accept(this);
                     // A null here means this Funktion is still being computed further up the same
                     // walk (see visitPLFunktion), so a flat 2.0 stands in for its cost. Example: a
                     // Funktion that calls itself once with one argument costing 0 pays 0.01 + 0 +
@@ -866,7 +866,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
 
             public virtual void visitProgram(global::de.melsavan.pleditor.generator.meta.MetaProgram program) {
                 outer.startLevel("Program");
-                program.statements().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                program.statements().accept(this);
                 program.setFunctionalComplexity(new global::java.lang.Double(program.statements().getFunctionalComplexity().doubleValue()));
                 outer.endLevel(program);
             }
@@ -990,7 +990,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                 // The mask is optional. When present, its cost is added.
                 if (typeCheck.maske() != null)
                 {
-                    typeCheck.maske().accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                    typeCheck.maske().accept(this);
                     complexity += typeCheck.maske().getFunctionalComplexity().doubleValue();
                 }
                 typeCheck.setFunctionalComplexity(new global::java.lang.Double(complexity));
@@ -1047,7 +1047,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                 while (auspraegungen.hasNext())
                 {
                     global::de.melsavan.pleditor.generator.meta.generated.MetaAuspraegung auspraegung = (global::de.melsavan.pleditor.generator.meta.generated.MetaAuspraegung)auspraegungen.next();
-                    auspraegung.accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                    auspraegung.accept(this);
                     complexity += auspraegung.getFunctionalComplexity().doubleValue();
                 }
                 comps.setFunctionalComplexity(new global::java.lang.Double(complexity));
@@ -1091,7 +1091,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                 global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung plausibilisierung = (global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung)metaPlausibilisierung;
                 global::de.melsavan.pleditor.generator.codegen.support.TbScopeBuilder scopeBuilder = new global::de.melsavan.pleditor.generator.codegen.support.TbScopeBuilder(new global::de.melsavan.pleditor.generator.codegen.support.GenericSymbolDescriptorFactory());
                 global::java.util.Hashtable symbols = new global::java.util.Hashtable();
-                global::de.melsavan.pleditor.generator.codegen.support.Scope scope = scopeBuilder.createScopes((global::de.melsavan.pleditor.generator.meta.generated.MetaPlausibilisierung)plausibilisierung, symbols);
+                global::de.melsavan.pleditor.generator.codegen.support.Scope scope = scopeBuilder.createScopes(plausibilisierung, symbols);
                 CrossReferenceBuilder crossReferenceBuilder = new CrossReferenceBuilder();
                 crossReferenceBuilder.buildCrossReference(plausibilisierung, scope, symbols);
                 // A fresh list makes every element recompute during this walk.
@@ -1099,15 +1099,15 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.program {
                 outer.setLog(outer.log);
                 for (int i = 0; i < plausibilisierung.sizeOfAuspraegungsgruppen(); i++)
                 {
-                    plausibilisierung.getFromAuspraegungsgruppen(i).accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                    plausibilisierung.getFromAuspraegungsgruppen(i).accept(this);
                 }
                 for (int i = 0; i < plausibilisierung.sizeOfMerkmale(); i++)
                 {
-                    plausibilisierung.getFromMerkmale(i).accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                    plausibilisierung.getFromMerkmale(i).accept(this);
                 }
                 for (int i = 0; i < plausibilisierung.sizeOfFunktionen(); i++)
                 {
-                    plausibilisierung.getFromFunktionen(i).accept((global::de.melsavan.pleditor.generator.meta.MetaElementVisitor)this);
+                    plausibilisierung.getFromFunktionen(i).accept(this);
                 }
                 global::de.melsavan.pleditor.generator.meta.MetaCustomThemenbereich rootThemenbereich = (global::de.melsavan.pleditor.generator.meta.MetaCustomThemenbereich)plausibilisierung.rootThemenbereich();
                 for (int i = 0; i < rootThemenbereich.sizeOfAblaeufe(); i++)

@@ -85,7 +85,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui {
             this.tabbedPane = new javax.swing.JTabbedPane();
             this.tabbedPane.addTab("Funktionale Komplexität", this.programPanel);
             this.tabbedPane.addTab("Datenstrukturbezogene Komplexität", this.datastructurePanel);
-            this.add((java.awt.Component)this.tabbedPane, (object)"Center");
+            this.add(tabbedPane, "Center");
             this.complexityInfo = new javax.swing.JTextArea();
             this.complexityInfo.setEditable(false);
             this.complexityInfo.setLineWrap(true);
@@ -95,10 +95,10 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui {
             // font of the tabs.
             this.complexityInfo.setOpaque(false);
             this.complexityInfo.setFont(this.tabbedPane.getFont());
-            javax.swing.JPanel infoPanel = new javax.swing.JPanel((java.awt.LayoutManager)new java.awt.BorderLayout());
+            javax.swing.JPanel infoPanel = new javax.swing.JPanel(new java.awt.BorderLayout());
             infoPanel.setBorder(javax.swing.BorderFactory.createEmptyBorder(10, 10, 10, 5));
-            infoPanel.add((java.awt.Component)this.complexityInfo, (object)"Center");
-            this.add((java.awt.Component)infoPanel, (object)"North");
+            infoPanel.add(complexityInfo, "Center");
+            this.add(infoPanel, "North");
             ComplexityChangeHandler complexityChangeHandler = new ComplexityChangeHandler(this);
             this.datastructurePanel.addComplexityChangeListener(complexityChangeHandler);
             this.programPanel.addComplexityChangeListener(complexityChangeHandler);
@@ -242,12 +242,12 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui {
                         num += (double)metaPLAblauf.getFunctionalComplexity().doubleValue();
                     }
                 }
-                sb.append(((java.text.Format)DoubleCellRenderer.format).format((object)java.lang.Double.valueOf(num)));
+                sb.append(DoubleCellRenderer.format.format(java.lang.Double.valueOf(num)));
                 sb.append(". Datenstrukturbezogene Komplexität: ");
                 java.lang.Double datastructureComplexity = ((de.melsavan.pleditor.generator.meta.MetaCustomThemenbereich)(object)metaCustomPlausibilisierung.rootThemenbereich()).getDatastructureComplexity();
                 // When the data-structure complexity is null, the label is left without a number.
                 if (object.ReferenceEquals(datastructureComplexity, null) == false) {
-                    sb.append(((java.text.Format)DoubleCellRenderer.format).format((object)datastructureComplexity));
+                    sb.append(DoubleCellRenderer.format.format(datastructureComplexity));
                 }
             }
             return sb.toString();

@@ -33,7 +33,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui
 			// A non-null value must be a Number, or format throws IllegalArgumentException.
 			if (value != null)
 			{
-				value = ((Format)DoubleCellRenderer.format).format(value);
+				value = format.format(value);
 			}
 			Component tableCellRendererComponent = base.getTableCellRendererComponent(table, value, isSelected, hasFocus, row, column);
 			// The background is set on every unselected cell because the component is reused.

@@ -196,7 +196,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping.util
 
 		protected internal override string getNextSegmentClassName()
 		{
-			return new StringBuffer(String.valueOf((object)this.className)).append(this.segmentGiver.getSegmentSuffix()).toString();
+			return new StringBuffer(String.valueOf(className)).append(this.segmentGiver.getSegmentSuffix()).toString();
 		}
 
 		/// <summary>
@@ -248,7 +248,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping.util
 		{
 			if (!this.hvScope().isDefined(id, this.hvNamespace()))
 			{
-				this.error(id, new StringBuffer(String.valueOf((object)id.toString())).append(" ist nicht in diesem Gueltigkeitsbereich definiert ").append("(Scope:").append(this.hvNamespace()).append(")").toString());
+				this.error(id, new StringBuffer(String.valueOf(id.toString())).append(" ist nicht in diesem Gueltigkeitsbereich definiert ").append("(Scope:").append(this.hvNamespace()).append(")").toString());
 				return null;
 			}
 			return this.hvScope().symbolDescriptor(id, this.hvNamespace());

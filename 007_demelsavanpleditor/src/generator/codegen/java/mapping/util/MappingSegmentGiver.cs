@@ -18,7 +18,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping.util
 		/// </summary>
 		public virtual string getNextSegmentPrefix()
 		{
-			return new StringBuffer(String.valueOf((object)this.className)).append(this.counter.getSegmentSuffix()).append(".").toString();
+			return new StringBuffer(String.valueOf(className)).append(this.counter.getSegmentSuffix()).append(".").toString();
 		}
 
 		private string className;

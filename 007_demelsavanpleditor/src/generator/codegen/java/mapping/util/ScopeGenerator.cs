@@ -22,7 +22,7 @@ namespace de.melsavan.pleditor.generator.codegen.java.mapping.util
 			string text = (string)stack.pop();
 			string text2 = this.namespaceGenerator(stack);
 			stack.push(text);
-			return new StringBuffer(String.valueOf((object)text2)).append(".").append(text).toString();
+			return new StringBuffer(String.valueOf(text2)).append(".").append(text).toString();
 		}
 
 		private string structurePrefix;

@@ -31,7 +31,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.datastru
 					this.popupMenu.setEnabledForExpand(enabled);
 					this.popupMenu.setEnabledForOpenElement(complexity_node);
 					this.popupMenu.setEnabledForDetails(complexity_node);
-					this.popupMenu.getJPopupMenu().show(((global::java.awt.Component)@event.getComponent()), @event.getX(), @event.getY());
+					this.popupMenu.getJPopupMenu().show(@event.getComponent(), @event.getX(), @event.getY());
 				}
 			}
 		}

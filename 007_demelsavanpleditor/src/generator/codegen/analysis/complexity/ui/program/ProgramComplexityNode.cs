@@ -33,7 +33,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
         public virtual java.lang.Double getComplexity()
         {
             // Null without an element, like the frequency.
-            return (getElement() == null) ? (java.lang.Double)null : getElement().getFunctionalComplexity();
+            return (getElement() == null) ? null : getElement().getFunctionalComplexity();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

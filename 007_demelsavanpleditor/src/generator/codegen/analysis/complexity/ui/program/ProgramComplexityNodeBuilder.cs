@@ -97,7 +97,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 			// symboltabellen einrichten
 			TbScopeBuilder scopeBuilder = new TbScopeBuilder(new GenericSymbolDescriptorFactory());
 			Hashtable table = new Hashtable();
-			Scope scope = scopeBuilder.createScopes((generated.MetaPlausibilisierung) b, table);
+			Scope scope = scopeBuilder.createScopes(b, table);
 			// metaBaum anhand der Symboltabellen mit CrossRef-Information versehen
 			CrossReferenceBuilder crossReferenceBuilder = new CrossReferenceBuilder();
 			// Cross references are built before the visit because the Resolver follows
@@ -109,7 +109,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 			resolver = new Resolver(this);
 			displayNames = new DisplayNames();
 			resolver.setRootThemenbereich((meta.MetaCustomThemenbereich) b.rootThemenbereich());
-			b.accept((meta.MetaElementVisitor) resolver);
+			b.accept(resolver);
 			// visitPlausibilisierung leaves the root node at the bottom of the stack, so the top
 			// after the visit is the root. The stacks are only created there, so the visit of b
 			// must reach visitPlausibilisierung first.
@@ -211,7 +211,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 			// Nodes are matched by reference, not by Equals. Every startLevel must be closed by an
 			// endLevel for the same element, in nesting order. Otherwise the build aborts here
 			// with this exception.
-			if ((object) n.getElement() != (object) ce)
+			if (n.getElement() != ce)
 			{
 				throw new java.lang.RuntimeException("Fehler!!!");
 			}
@@ -370,7 +370,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 
 			private void visitMetaFaktor(meta.MetaFactor f)
 			{
-				f.accept((meta.MetaElementVisitor) this);
+				f.accept(this);
 			}
 
 			private void setFrequencyEnabled(bool enabled)
@@ -433,7 +433,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 				if (!inProgramm())
 				{
 					generated.MetaAuspraegungsgruppeComps comps = ag.getAuspraegungsComps();
-					comps.accept((meta.MetaElementVisitor) this);
+					comps.accept(this);
 				}
 				enclosingInstance.endLevel(ag);
 			}
@@ -457,7 +457,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 						for (int i = 0; i < pa.sizeOfAuspraegungen(); i++)
 						{
 							generated.MetaAuspraegung ca = pa.getFromAuspraegungen(i);
-							ca.accept((meta.MetaElementVisitor) this);
+							ca.accept(this);
 						}
 						enclosingInstance.endLevel(pa);
 					}
@@ -468,7 +468,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 						// statements of the code specification take their excerpts from it.
 						enclosingInstance.startLevel(pa.getName(), ICON_AUSPRAEGUNG, pa, txtKode, false);
 						meta.MetaProgram program = customAusp.getKodeSpezifikation();
-						program.accept((meta.MetaElementVisitor) this);
+						program.accept(this);
 						enclosingInstance.endLevel(pa);
 					}
 				}
@@ -541,7 +541,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 				setFrequencyEnabled(true);
 				enclosingInstance.startLevel(ma);
 				setFrequencyEnabled(false);
-				ma.material().accept((meta.MetaElementVisitor) this);
+				ma.material().accept(this);
 				Iterator enumeration = ma.selectedFields();
 				meta.MetaElement elem;
 				while (enumeration.hasNext())
@@ -621,14 +621,14 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 				{
 					enclosingInstance.prefixDannSonst = "Dann";
 					setFrequencyEnabled(true);
-					ifTrueSequence.accept((meta.MetaElementVisitor) this);
+					ifTrueSequence.accept(this);
 				}
 				meta.MetaStatementSequence ifFalseSequence = cs.ifFalse();
 				if (ifFalseSequence.numberOfStatements() > 0)
 				{
 					enclosingInstance.prefixDannSonst = "Sonst";
 					setFrequencyEnabled(true);
-					ifFalseSequence.accept((meta.MetaElementVisitor) this);
+					ifFalseSequence.accept(this);
 				}
 				enclosingInstance.endLevel(cs);
 			}
@@ -636,11 +636,11 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 			public virtual void visitForNextLoop(meta.MetaForNextLoop fnl)
 			{
 				enclosingInstance.startLevel(fnl);
-				fnl.startAssignment().accept((meta.MetaElementVisitor) this);
+				fnl.startAssignment().accept(this);
 				visitMetaFaktor(fnl.endCondition());
 				visitMetaFaktor(fnl.stepExpression());
 				setFrequencyEnabled(true);
-				fnl.loopBody().accept((meta.MetaElementVisitor) this);
+				fnl.loopBody().accept(this);
 				enclosingInstance.endLevel(fnl);
 			}
 
@@ -656,7 +656,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 				meta.MetaFactor value = fel.value();
 				visitMetaFaktor(value);
 				setFrequencyEnabled(true);
-				fel.loopBody().accept((meta.MetaElementVisitor) this);
+				fel.loopBody().accept(this);
 				enclosingInstance.endLevel(fel);
 			}
 
@@ -679,7 +679,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 				enclosingInstance.startLevel(wl);
 				visitMetaFaktor(wl.condition());
 				setFrequencyEnabled(true);
-				wl.loopBody().accept((meta.MetaElementVisitor) this);
+				wl.loopBody().accept(this);
 				enclosingInstance.endLevel(wl);
 			}
 
@@ -708,7 +708,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 				// the end of the whole statement.
 				enclosingInstance.startLevel(ps, ps.startLine(), ps.startColumn(), ps.function().endLine(), ps.function().endColumn());
 				meta.MetaCustomPruefung pruefung = (meta.MetaCustomPruefung) ps.referredElement();
-				pruefung.accept((meta.MetaElementVisitor) this);
+				pruefung.accept(this);
 				enclosingInstance.endLevel(ps);
 			}
 
@@ -716,7 +716,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 			{
 				enclosingInstance.startLevel(as_Renamed);
 				meta.MetaCustomAblauf ablauf = (meta.MetaCustomAblauf) as_Renamed.referredElement();
-				ablauf.accept((meta.MetaElementVisitor) this);
+				ablauf.accept(this);
 				enclosingInstance.endLevel(as_Renamed);
 			}
 
@@ -731,7 +731,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 				cfs.field().accept(this);
 				meta.MetaCustomTBFeld feld = (meta.MetaCustomTBFeld) cfs.referredElement();
 				meta.MetaCustomMerkmal merkmal = (meta.MetaCustomMerkmal) feld.getKlasse();
-				((generated.MetaMerkmal) merkmal).accept((meta.MetaElementVisitor) this);
+                merkmal.accept(this);
 				enclosingInstance.endLevel(cfs);
 			}
 
@@ -763,7 +763,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 				if (!meta.InternalFunctions.instance().identifiesInternalFunction(fc.function()))
 				{
 					meta.MetaCustomFunktion funktion = (meta.MetaCustomFunktion) fc.referredElement();
-					funktion.accept((meta.MetaElementVisitor) this);
+					funktion.accept(this);
 				}
 				enclosingInstance.endLevel(fc);
 			}
@@ -847,7 +847,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 				visitMetaFaktor(tc.value());
 				if (tc.maske() != null)
 				{
-					tc.maske().accept((meta.MetaElementVisitor) this);
+					tc.maske().accept(this);
 				}
 				enclosingInstance.endLevel(tc);
 			}
@@ -868,7 +868,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 				// is expanded only where the check is reached outside any program.
 				if (!inProgramm())
 				{
-					pruefung.getMetaSpezifikation().accept((meta.MetaElementVisitor) this);
+					pruefung.getMetaSpezifikation().accept(this);
 				}
 				enclosingInstance.endLevel(pp);
 			}
@@ -894,7 +894,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 				while (auspraegungen.hasNext())
 				{
 					generated.MetaAuspraegung ausp = (generated.MetaAuspraegung) auspraegungen.next();
-					ausp.accept((meta.MetaElementVisitor) this);
+					ausp.accept(this);
 				}
 			}
 
@@ -908,7 +908,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 				// a program.
 				if (!inProgramm())
 				{
-					ablauf.getMetaSpezifikation().accept((meta.MetaElementVisitor) this);
+					ablauf.getMetaSpezifikation().accept(this);
 				}
 				enclosingInstance.endLevel(pa);
 			}
@@ -1024,7 +1024,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 				// program.
 				if (!inProgramm())
 				{
-					funktion.getMetaSpezifikation().accept((meta.MetaElementVisitor) this);
+					funktion.getMetaSpezifikation().accept(this);
 				}
 				enclosingInstance.endLevel(funktion);
 			}
@@ -1044,7 +1044,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 				// outside a program.
 				if (!inProgramm())
 				{
-					merkmal.getMetaSpezifikation().accept((meta.MetaElementVisitor) this);
+					merkmal.getMetaSpezifikation().accept(this);
 				}
 				enclosingInstance.endLevel(m);
 			}
@@ -1089,7 +1089,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 				ProgramComplexityNode tbNode = new ProgramComplexityNode((ProgramComplexityNode) enclosingInstance.currentNode.peek(), tb, tb.getName(), ICON_THEMENBEREICH, null, false);
 				// Only the topic area passed to build, reached outside a program, is marked as
 				// root. The comparison is by reference.
-				if (!inProgramm() && (object) tb == (object) this.rootThemenbereich)
+				if (!inProgramm() && tb == rootThemenbereich)
 				{
 					tbNode.setRootTB(true);
 				}
@@ -1117,7 +1117,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 			{
 				// The value is appended to the display name, e.g. the display name followed by "
 				// 5" for a number 5.
-				enclosingInstance.startEndLevel(enclosingInstance.displayNames.getDisplayName(n) + " " + java.lang.String.valueOf((object) n.value()), null, n);
+				enclosingInstance.startEndLevel(enclosingInstance.displayNames.getDisplayName(n) + " " + java.lang.String.valueOf(n.value()), null, n);
 			}
 
 			public virtual void visitBoolean(meta.MetaBoolean b)

@@ -40,16 +40,16 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 		
 		private static CallerID callerId;
 		
-		public ProgramComplexityPanel() : base((LayoutManager) new BorderLayout())
+		public ProgramComplexityPanel() : base(new BorderLayout())
 		{
 			// Pending edits are committed when focus leaves. The table and its tree allow only one
 			// selected row each. The root is hidden, so its children form the top rows.
 			this.table = new TreeTable();
-			((JComponent) this.table).putClientProperty((object) "terminateEditOnFocusLost", (object) java.lang.Boolean.TRUE);
+            table.putClientProperty("terminateEditOnFocusLost", Boolean.TRUE);
 			(this.table).setSelectionMode(0);
 			(this.table).getTree().getSelectionModel().setSelectionMode(1);
 			(this.table).getTree().setRootVisible(false);
-			(this.table).setGridColor((Color) SystemColor.control);
+			(this.table).setGridColor(SystemColor.control);
 			(this.table).setRowHeight(19);
 			(this.table).getTableHeader().setReorderingAllowed(false);
 			// Column 0 reports the model class as its type, so registering the tree-table renderer
@@ -71,7 +71,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 				ProgramComplexityPanel.treeTableModelClass = modelClass;
 			}
 
-			TableCellRenderer renderer = (TableCellRenderer) this.table.getTreeTableCellRenderer();
+			TableCellRenderer renderer = this.table.getTreeTableCellRenderer();
 			this.table.setDefaultRenderer(modelClass, renderer);
 			Class valueClass = ProgramComplexityPanel.doubleClass;
 			if (valueClass == null)
@@ -94,11 +94,11 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 			(this.table).setTreeCellRenderer(new ComplexityUITreeCellRenderer());
 			// The viewport takes the table's background, so empty space below the last row matches
 			// it.
-			this.scrollPane = new JScrollPane((Component) this.table);
-			((JComponent) this.scrollPane).setBorder(BorderFactory.createEmptyBorder());
-			((JComponent) (this.scrollPane).getViewport()).setBackground(((Component) this.table).getBackground());
-			base.add((Component) this.scrollPane, (object) "Center");
-			this.complexityChangeListeners = (List) new ArrayList();
+			this.scrollPane = new JScrollPane(table);
+            scrollPane.setBorder(BorderFactory.createEmptyBorder());
+            (this.scrollPane).getViewport().setBackground(table.getBackground());
+			base.add(scrollPane, "Center");
+			this.complexityChangeListeners = new ArrayList();
 		}
 		
 		public virtual void addPopupMenu(PopupMenu popupMenu)
@@ -106,7 +106,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 			ProgramComplexityPopupMouseListener mouseListener =
 			    new ProgramComplexityPopupMouseListener(this, popupMenu);
 
-			((Component) this.table).addMouseListener((MouseListener) mouseListener);
+            table.addMouseListener(mouseListener);
 		}
 		
 		/// <summary>
@@ -116,7 +116,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 		{
 			if (complexityChangeListener != null)
 			{
-				this.complexityChangeListeners.add((object) complexityChangeListener);
+				this.complexityChangeListeners.add(complexityChangeListener);
 				return;
 			}
 
@@ -141,7 +141,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 			// This listener is attached before the table receives the model, so every frequency
 			// edit in this model reaches the panel.
 			this.treeTableModel.addTreeModelListener(new ProgramComplexityTreeModelListener(this));
-			this.table.setModel((TreeTableModel) this.treeTableModel);
+			this.table.setModel(treeTableModel);
 			this.table.setTreeCellRenderer(new ComplexityUITreeCellRenderer());
 			// Fills in the initial complexity values and notifies listeners once for the new tree.
 			this.doCalculateComplexity();
@@ -176,7 +176,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 			if (selectedRow != -1)
 			{
 				Rectangle cellRect = this.table.getCellRect(selectedRow, 1, true);
-				Point locationOnScreen = ((Component) this.table).getLocationOnScreen();
+				Point locationOnScreen = table.getLocationOnScreen();
 				Point point = new Point(cellRect.x, cellRect.y);
 				result = new Point(locationOnScreen.x + point.x, locationOnScreen.y + point.y);
 			}
@@ -194,11 +194,11 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 			if (plausi != null)
 			{
 				ProgramComplexityResolver programComplexityResolver = new ProgramComplexityResolver();
-				programComplexityResolver.resolveComplexity(plausi, (java.io.OutputStream) null);
+				programComplexityResolver.resolveComplexity(plausi, null);
 			}
 
 			this.fireComplexityChanged();
-			((Component) this.table).repaint();
+            table.repaint();
 		}
 		
 		/// <summary>
@@ -221,7 +221,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 		{
 			int _expand = expand ? 1 : 0;
 			ComplexityNode root = (ComplexityNode) this.table.getTree().getModel().getRoot();
-			this.expandAll(new TreePath((object) root), _expand != 0);
+			this.expandAll(new TreePath(root), _expand != 0);
 		}
 		
 		/// <summary>
@@ -272,7 +272,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 				for (int i = 0; i < complexityNode.getChildCount(); i++)
 				{
 					ComplexityNode child = complexityNode.getChild(i);
-					TreePath path = parent.pathByAddingChild((object) child);
+					TreePath path = parent.pathByAddingChild(child);
 					this.expandAll(path, _expanded != 0);
 				}
 			}
@@ -293,7 +293,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 		{
 			if (complexityChangeListener != null)
 			{
-				this.complexityChangeListeners.remove((object) complexityChangeListener);
+				this.complexityChangeListeners.remove(complexityChangeListener);
 				return;
 			}
 

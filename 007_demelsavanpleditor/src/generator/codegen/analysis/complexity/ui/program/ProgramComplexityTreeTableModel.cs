@@ -25,7 +25,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 		
 		private static CallerID callerId;
 		
-		public ProgramComplexityTreeTableModel(ProgramComplexityNode root, bool editable) : base((ComplexityNode) root)
+		public ProgramComplexityTreeTableModel(ProgramComplexityNode root, bool editable) : base(root)
 		{
 			int _editable = editable ? 1 : 0;
 
@@ -190,15 +190,15 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.program
 				Double frequency = programComplexityNode.getFrequency();
 				// Only a real change is stored and announced: null to a value, a value to null, or
 				// two values that differ by Double.equals. Writing 2.5 over 2.5 does nothing.
-				if (frequency != null && newFrequency == null || (frequency == null && newFrequency != null || frequency != null && newFrequency != null && !frequency.equals((object) newFrequency)))
+				if (frequency != null && newFrequency == null || (frequency == null && newFrequency != null || frequency != null && newFrequency != null && !frequency.equals(newFrequency)))
 				{
 					programComplexityNode.setFrequency(newFrequency);
 					// Notifies this model's tree listeners, including the one the panel adds.
-					this.fireTreeNodesChanged((object) this, new TreePath[]
+					this.fireTreeNodesChanged(this, new TreePath[]
 					{
 						new TreePath(
 						    "root")
-					}, new int[0], (object[]) null);
+					}, new int[0], null);
 					return;
 				}
 			}

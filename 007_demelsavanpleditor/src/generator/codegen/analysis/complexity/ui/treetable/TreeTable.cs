@@ -43,25 +43,25 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.treetabl
 			// The tree receives the model first. The table then sees an adapter over that model
 			// and tree, so table rows follow tree rows.
 			tableRenderer.setModel(model);
-			((global::javax.swing.JTable) this).setModel((global::javax.swing.table.TableModel) new global::de.melsavan.pleditor.ui.structureditor.TreeTableModelAdapter(model, tableRenderer.getTree()));
+            this.setModel(new global::de.melsavan.pleditor.ui.structureditor.TreeTableModelAdapter(model, tableRenderer.getTree()));
 		}
 
 		public TreeTable(global::de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.treetable.TreeTableModel model) : 
 				base()
 		{
 			// The renderer must exist before setModel, which uses it and its tree.
-			this.tableRenderer = new TreeTable.TreeTableCellRenderer(this, (global::javax.swing.JTable) this);
+			this.tableRenderer = new TreeTable.TreeTableCellRenderer(this, this);
 			this.setModel(model);
-			this.tableRenderer.getTree().setSelectionModel((global::javax.swing.tree.TreeSelectionModel) new global::de.melsavan.pleditor.generator.compare.ui.TreeTableSelectionModel(this));
+			this.tableRenderer.getTree().setSelectionModel(new global::de.melsavan.pleditor.generator.compare.ui.TreeTableSelectionModel(this));
 			// The renderer is registered under the model's runtime class. Columns reporting that
 			// class are drawn as the tree.
-			this.setDefaultRenderer(global::ikvm.runtime.Util.getClassFromObject((object) model), (global::javax.swing.table.TableCellRenderer) this.tableRenderer);
-			this.addMouseListener((global::java.awt.@event.MouseListener) this);
+			this.setDefaultRenderer(global::ikvm.runtime.Util.getClassFromObject(model), tableRenderer);
+			this.addMouseListener(this);
 		}
 
 		static TreeTable()
 		{
-			global::de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.treetable.TreeTable.focusBorder = global::javax.swing.UIManager.getBorder((object) "Table.focusCellHighlightBorder");
+			global::de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.treetable.TreeTable.focusBorder = global::javax.swing.UIManager.getBorder("Table.focusCellHighlightBorder");
 		}
 		
 		public override int getEditingRow()
@@ -84,7 +84,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.treetabl
 			}
 			// Returns -1 while the editing column's class is the TreeTableModel class. Editing in
 			// the tree column is therefore not reported as a row edit.
-			return (object) columnClass != (object) modelClass ? this.editingRow : -1;
+			return columnClass != modelClass ? this.editingRow : -1;
 		}
 
 		public virtual void  mouseClicked(global::java.awt.@event.MouseEvent e)
@@ -140,7 +140,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.treetabl
 			/// Starts with a null root, so the tree shows nothing until a root is set.
 			/// </summary>
 			public DefaultTreeTableModel() : 
-					base((global::javax.swing.tree.TreeNode) null)
+					base(null)
 			{
 			}
 			
@@ -265,8 +265,8 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.treetabl
 				this.tree.setShowsRootHandles(true);
 				this.rowHeight = table.getRowHeight();
 				this.setOpaque(false);
-				((global::java.awt.Container) this).setLayout((global::java.awt.LayoutManager) this);
-				((global::java.awt.Container) this).@add((global::java.awt.Component) this.tree);
+                this.setLayout(this);
+                this.@add(tree);
 			}
 			
 			public virtual global::javax.swing.JTree getTree()
@@ -309,7 +309,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.treetabl
 				}
 			    // The border is drawn after translating back, so it frames the cell rather than
 			    // the tree. It stops short by the intercell spacing.
-			    TreeTable.getFocusBorder().paintBorder((global::java.awt.Component) this.tree, g, 0, 0, ((global::java.awt.Component) this).getWidth(), this.rowHeight - this.treeTable.getIntercellSpacing().height);
+			    TreeTable.getFocusBorder().paintBorder(tree, g, 0, 0, this.getWidth(), this.rowHeight - this.treeTable.getIntercellSpacing().height);
 			}
 			
 			public virtual global::java.awt.Component getTableCellRendererComponent(global::javax.swing.JTable table, object value, bool isSelected, bool cellHasFocus, int row, int column)
@@ -323,11 +323,11 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.treetabl
 				this.tree.setRowHeight(this.rowHeight * 2);
 				if (isSelected)
 				{
-					((global::javax.swing.JComponent) this.tree).setBackground(table.getSelectionBackground());
+                    tree.setBackground(table.getSelectionBackground());
 				}
 				else
 				{
-					((global::javax.swing.JComponent) this.tree).setBackground(((global::java.awt.Component) table).getBackground());
+                    tree.setBackground(table.getBackground());
 				}
 				return this;
 			}
@@ -338,7 +338,7 @@ namespace de.melsavan.pleditor.generator.codegen.analysis.complexity.ui.treetabl
 			/// </summary>
 			public virtual void  layoutContainer(global::java.awt.Container parent)
 			{
-				((global::java.awt.Component) this.tree).setBounds(0, this.rowHeight, ((global::java.awt.Component) parent).getWidth(), ((global::java.awt.Component) parent).getHeight());
+                tree.setBounds(0, this.rowHeight, parent.getWidth(), parent.getHeight());
 			}
 			
 			public virtual void  removeLayoutComponent(global::java.awt.Component component)
