@@ -25,7 +25,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTable((ushort) 9)]
+		[global::IKVM.Attributes.LineNumberTable(9)]
 		private BausteinReihenfolgeDSVV(string name, int ordinal) : base(name, ordinal)
 		{
 			GC.KeepAlive(this);
@@ -56,7 +56,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTable((ushort) 30)]
+		[global::IKVM.Attributes.LineNumberTable(30)]
 		public string getName()
 		{
 			// The name is the string given to the constructor, which nameof ties to the public
@@ -66,13 +66,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTable((ushort) 35)]
+		[global::IKVM.Attributes.LineNumberTable(35)]
 		public int getOrdinal()
 		{
 			return base.ordinal();
 		}
 		
-		[global::IKVM.Attributes.LineNumberTable((ushort) 1)]
+		[global::IKVM.Attributes.LineNumberTable(1)]
 		public static BausteinReihenfolgeDSVV[] values()
 		{
 			// A fresh copy is returned on each call, so a caller that writes into the result
@@ -83,7 +83,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTable((ushort) 1)]
+		[global::IKVM.Attributes.LineNumberTable(1)]
 		public static BausteinReihenfolgeDSVV valueOf(string str)
 		{
 			// The lookup matches the exact constant name, such as "DBNA", and is case-sensitive.

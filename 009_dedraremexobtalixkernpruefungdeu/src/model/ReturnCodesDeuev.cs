@@ -108,7 +108,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model
 			};
 		}
 		
-		[global::IKVM.Attributes.LineNumberTable((ushort) 1)]
+		[global::IKVM.Attributes.LineNumberTable(1)]
 		public static ReturnCodesDeuev[] values()
 		{
 			// A copy is returned so callers cannot reorder or null out the shared array of
@@ -119,7 +119,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTable((ushort) 1)]
+		[global::IKVM.Attributes.LineNumberTable(1)]
 		public static ReturnCodesDeuev valueOf(string str)
 		{
 			// The lookup matches the exact constant name, such as "HINWEIS", and not the numeric

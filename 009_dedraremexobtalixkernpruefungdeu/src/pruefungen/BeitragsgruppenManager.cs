@@ -82,7 +82,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefungen
 		{
 			global::java.util.ArrayList liste = new global::java.util.ArrayList();
 			string[] werte = global::java.lang.String.instancehelper_split(str, ",");
-			liste.addAll(global::java.util.Arrays.asList((object[])werte));
+			liste.addAll(global::java.util.Arrays.asList(werte));
 			return liste;
 		}
 

@@ -27,51 +27,51 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefungen
 
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final)]
 		[Signature("Ljava/util/List<Ljava/lang/Integer;>;")]
-		private static global::java.util.List KRANK_NICHT_ERLAUBT = global::java.util.Arrays.asList((object[])new global::java.lang.Integer[2]
-		{
-			global::java.lang.Integer.valueOf(7),
-			global::java.lang.Integer.valueOf(8)
-		});
+		private static global::java.util.List KRANK_NICHT_ERLAUBT = global::java.util.Arrays.asList(new global::java.lang.Integer[2]
+        {
+            global::java.lang.Integer.valueOf(7),
+            global::java.lang.Integer.valueOf(8)
+        });
 
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final)]
 		[Signature("Ljava/util/List<Ljava/lang/Integer;>;")]
-		private static global::java.util.List RENTE_ERLAUBT = global::java.util.Arrays.asList((object[])new global::java.lang.Integer[5]
-		{
-			global::java.lang.Integer.valueOf(0),
-			global::java.lang.Integer.valueOf(1),
-			global::java.lang.Integer.valueOf(3),
-			global::java.lang.Integer.valueOf(5),
-			global::java.lang.Integer.valueOf(9)
-		});
+		private static global::java.util.List RENTE_ERLAUBT = global::java.util.Arrays.asList(new global::java.lang.Integer[5]
+        {
+            global::java.lang.Integer.valueOf(0),
+            global::java.lang.Integer.valueOf(1),
+            global::java.lang.Integer.valueOf(3),
+            global::java.lang.Integer.valueOf(5),
+            global::java.lang.Integer.valueOf(9)
+        });
 
 		[Signature("Ljava/util/List<Ljava/lang/Integer;>;")]
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final)]
-		private static global::java.util.List RENTE_ERLAUBT_BIS_2004 = global::java.util.Arrays.asList((object[])new global::java.lang.Integer[3]
-		{
-			global::java.lang.Integer.valueOf(2),
-			global::java.lang.Integer.valueOf(4),
-			global::java.lang.Integer.valueOf(6)
-		});
+		private static global::java.util.List RENTE_ERLAUBT_BIS_2004 = global::java.util.Arrays.asList(new global::java.lang.Integer[3]
+        {
+            global::java.lang.Integer.valueOf(2),
+            global::java.lang.Integer.valueOf(4),
+            global::java.lang.Integer.valueOf(6)
+        });
 
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final)]
 		[Signature("Ljava/util/List<Ljava/lang/Integer;>;")]
-		private static global::java.util.List ARBEITSLOS_ERLAUBT = global::java.util.Arrays.asList((object[])new global::java.lang.Integer[4]
-		{
-			global::java.lang.Integer.valueOf(0),
-			global::java.lang.Integer.valueOf(1),
-			global::java.lang.Integer.valueOf(2),
-			global::java.lang.Integer.valueOf(9)
-		});
+		private static global::java.util.List ARBEITSLOS_ERLAUBT = global::java.util.Arrays.asList(new global::java.lang.Integer[4]
+        {
+            global::java.lang.Integer.valueOf(0),
+            global::java.lang.Integer.valueOf(1),
+            global::java.lang.Integer.valueOf(2),
+            global::java.lang.Integer.valueOf(9)
+        });
 
 		[Signature("Ljava/util/List<Ljava/lang/Integer;>;")]
 		[Modifiers(Modifiers.Static | Modifiers.Final | Modifiers.Private)]
-		private static global::java.util.List PFLEGE_ERLAUBT = global::java.util.Arrays.asList((object[])new global::java.lang.Integer[4]
-		{
-			global::java.lang.Integer.valueOf(0),
-			global::java.lang.Integer.valueOf(1),
-			global::java.lang.Integer.valueOf(2),
-			global::java.lang.Integer.valueOf(9)
-		});
+		private static global::java.util.List PFLEGE_ERLAUBT = global::java.util.Arrays.asList(new global::java.lang.Integer[4]
+        {
+            global::java.lang.Integer.valueOf(0),
+            global::java.lang.Integer.valueOf(1),
+            global::java.lang.Integer.valueOf(2),
+            global::java.lang.Integer.valueOf(9)
+        });
 
 		[Modifiers(Modifiers.Private | Modifiers.Final)]
 		private global::java.util.Date dez2008;

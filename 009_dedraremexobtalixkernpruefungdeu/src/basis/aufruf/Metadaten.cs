@@ -279,7 +279,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.aufruf
 		public override System.String ToString()
 		{
 			// For log output only. It is not the fixed-width record; use getAsDatensatz for that.
-			return new java.lang.StringBuilder().append("Metadaten [buildNummer=").append(buildNummer).append(", buildDatum=").append((object) buildDatum).append(", version=").append(version).append(", einsatzTermin=").append((object) einsatzTermin).append(", fachverfahren=").append(fachverfahren).append("]").toString();
+			return new java.lang.StringBuilder().append("Metadaten [buildNummer=").append(buildNummer).append(", buildDatum=").append(buildDatum).append(", version=").append(version).append(", einsatzTermin=").append(einsatzTermin).append(", fachverfahren=").append(fachverfahren).append("]").toString();
 		}
 	}
 }

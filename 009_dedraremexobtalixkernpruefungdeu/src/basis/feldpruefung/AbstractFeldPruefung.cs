@@ -431,23 +431,23 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung
 			AbstractFeldPruefung abstractFeldPruefung = (AbstractFeldPruefung)obj;
 			if (feld == null)
 			{
-				if ((object)abstractFeldPruefung.feld != null)
+				if (abstractFeldPruefung.feld != null)
 				{
 					return false;
 				}
 			}
-			else if (!feld.equals((object)abstractFeldPruefung.feld))
+			else if (!feld.equals(abstractFeldPruefung.feld))
 			{
 				return false;
 			}
 			if (pruefungListe == null)
 			{
-				if ((object)abstractFeldPruefung.pruefungListe != null)
+				if (abstractFeldPruefung.pruefungListe != null)
 				{
 					return false;
 				}
 			}
-			else if (!pruefungListe.equals((object)abstractFeldPruefung.pruefungListe))
+			else if (!pruefungListe.equals(abstractFeldPruefung.pruefungListe))
 			{
 				return false;
 			}

@@ -78,7 +78,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.model
 
 		public override string toString()
 		{
-			return (new StringBuilder("Baustein name=")).append((object) name).append(" [").append((object) felder).append("]").toString();
+			return (new StringBuilder("Baustein name=")).append(name).append(" [").append(felder).append("]").toString();
 		}
 	}
 

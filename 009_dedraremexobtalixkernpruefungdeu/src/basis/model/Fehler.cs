@@ -113,7 +113,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.model
 		{
 			// fehlerText is never assigned in this class, so it prints as null unless set
 			// elsewhere.
-			return (new StringBuilder("Fehler [fehlerNummer=")).append((object) fehlerNummer).append(", fehlerText=").append(fehlerText).append("]").toString();
+			return (new StringBuilder("Fehler [fehlerNummer=")).append(fehlerNummer).append(", fehlerText=").append(fehlerText).append("]").toString();
 		}
 
 		public virtual void setFehlerArt(FehlerArt fehlerArt)

@@ -160,7 +160,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.model
 
 		public override string toString()
 		{
-			return (new StringBuilder("Feld name=")).append((object) name).append("[").append(value).append("]").toString();
+			return (new StringBuilder("Feld name=")).append(name).append("[").append(value).append("]").toString();
 		}
 	}
 

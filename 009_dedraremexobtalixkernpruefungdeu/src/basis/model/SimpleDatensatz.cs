@@ -27,7 +27,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.model
 		public virtual Baustein getBaustein(BausteinName name)
 		{
 			Baustein result = null;
-			if ((object) name != null)
+			if (name != null)
 			{
 				Iterator iterator = bausteine.iterator();
 				while (iterator.hasNext())
@@ -49,7 +49,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.model
 		public virtual bool containsBaustein(BausteinName name)
 		{
 			bool result = false;
-			if ((object) name != null)
+			if (name != null)
 			{
 				Iterator iterator = bausteine.iterator();
 				while (iterator.hasNext())
@@ -72,7 +72,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.model
 
 		public override string toString()
 		{
-			return (new StringBuilder("SimpleDatensatz [bausteine=")).append((object) bausteine).append("]").toString();
+			return (new StringBuilder("SimpleDatensatz [bausteine=")).append(bausteine).append("]").toString();
 		}
 	}
 

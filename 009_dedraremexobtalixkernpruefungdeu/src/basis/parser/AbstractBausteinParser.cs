@@ -47,7 +47,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.parser
             // that is merely too short.
             if (datensatz == null || datensatz.Length == 0)
             {
-                string str = new StringBuilder().append("Fehler beim Lesen des Feldes ").append((object)name).append(", der zu lesende Datensatz ist leer").ToString();
+                string str = new StringBuilder().append("Fehler beim Lesen des Feldes ").append(name).append(", der zu lesende Datensatz ist leer").ToString();
                 throw new DatensatzAufbauException(str);
             }
             // Only the end position is checked against the record length. A record of exactly end
@@ -59,7 +59,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.parser
             }
             else
             {
-                string str = new StringBuilder().append("Fehler beim Lesen des Feldes ").append((object)name).append(" an der Position ").append(start).append(" und ").append(end)
+                string str = new StringBuilder().append("Fehler beim Lesen des Feldes ").append(name).append(" an der Position ").append(start).append(" und ").append(end)
                                                 .ToString();
                 throw new DatensatzAufbauException(str);
             }

@@ -37,7 +37,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 
 		public override bool equals(object obj)
 		{
-			if ((object)this == obj)
+			if (this == obj)
 			{
 				return true;
 			}
@@ -46,7 +46,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 				return false;
 			}
 			// The exact type is compared, so instances of different subclasses are never equal.
-			if ((object)this.GetType() != (object)obj.GetType())
+			if (this.GetType() != (object)obj.GetType())
 			{
 				return false;
 			}
@@ -58,7 +58,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 					return false;
 				}
 			}
-			else if (!feld.equals((object)other.feld))
+			else if (!feld.equals(other.feld))
 			{
 				return false;
 			}

@@ -46,7 +46,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 					global::java.util.Date feldDatum = dateFormat.parse(feldWert);
 					// The parsed field date has midnight as its time, so a reference date carrying
 					// a time of day on the same calendar day still counts as after it.
-					if (datum.after(feldDatum) || (gleichesDatum && datum.equals((object) feldDatum)))
+					if (datum.after(feldDatum) || (gleichesDatum && datum.equals(feldDatum)))
 					{
 						result = 1;
 					}

@@ -46,7 +46,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 						string zeichen = value.toString();
 						// erlaubteZeichen must hold java.lang.Character entries; the lookup
 						// compares by equals, so String entries never match.
-						if (!buchstaben.Contains(zeichen) && !this.erlaubteZeichen.contains((object)value))
+						if (!buchstaben.Contains(zeichen) && !this.erlaubteZeichen.contains(value))
 						{
 							flag = false;
 						}

@@ -33,7 +33,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 					global::java.lang.CharSequence zeichenfolge = global::java.lang.CharSequence.Cast(zeichenText);
 					// erlaubteZeichen must hold Character objects, because contains compares with
 					// the boxed character.
-					if (!global::java.lang.String.instancehelper_contains(buchstabenZeichen, zeichenfolge) && !erlaubteZeichen.contains((object) @char))
+					if (!global::java.lang.String.instancehelper_contains(buchstabenZeichen, zeichenfolge) && !erlaubteZeichen.contains(@char))
 					{
 						result = 0;
 						// The first disallowed character decides the result, so the rest is not

@@ -29,7 +29,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen {
 						ergebnis = false;
 						break;
 					}
-					if ((object)c == (object)Sonderzeichen.fullStop)
+					if (c == Sonderzeichen.fullStop)
 					{
 						anzahlPunkte++;
 					}

@@ -35,7 +35,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
 					java.lang.Integer integer = java.lang.Integer.valueOf(instance.get(java.util.Calendar.DAY_OF_MONTH));
 					// getActualMaximum gives the real length of that month, so 20240229 passes
 					// while 20240228 does not.
-					if (integer.equals((object)java.lang.Integer.valueOf(instance.getActualMaximum(java.util.Calendar.DAY_OF_MONTH))))
+					if (integer.equals(java.lang.Integer.valueOf(instance.getActualMaximum(java.util.Calendar.DAY_OF_MONTH))))
 					{
 						result = 1;
 					}

@@ -52,7 +52,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen
                                 java.text.DecimalFormat df = new java.text.DecimalFormat("00");
                                 // Reassembled with two-digit padding as ddMMyy, so day 33, month
                                 // 4, year 80 is checked as "010480".
-                                string pruefDatum = new java.lang.StringBuilder(df.format((long)jjmmtt)).append(df.format((long)mm)).append(df.format((long)tt)).toString();
+                                string pruefDatum = new java.lang.StringBuilder(df.format(jjmmtt)).append(df.format(mm)).append(df.format(tt)).toString();
                                 sdfDatum.parse(pruefDatum);
                                 gueltig = 1;
                             }

@@ -53,7 +53,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.utils {
             // Concatenates the digits in field order, so the result is exactly "0123456789": ten
             // characters, and the index of each digit equals its numeric value. Code that tests
             // membership or position against this string depends on that order.
-            allLatinNumbers = new java.lang.StringBuilder(java.lang.String.valueOf(((object)(latinNumber0.toString())))).append(((object)latinNumber1)).append(((object)latinNumber2)).append(((object)latinNumber3)).append(((object)latinNumber4)).append(((object)latinNumber5)).append(((object)latinNumber6)).append(((object)latinNumber7)).append(((object)latinNumber8)).append(((object)latinNumber9)).toString();
+            allLatinNumbers = new java.lang.StringBuilder(java.lang.String.valueOf(latinNumber0.toString())).append(latinNumber1).append(latinNumber2).append(latinNumber3).append(latinNumber4).append(latinNumber5).append(latinNumber6).append(latinNumber7).append(latinNumber8).append(latinNumber9).toString();
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -93,7 +93,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten {
             // Properties object do not reach the returned map, and callers cannot modify it.
             global::java.util.Properties properties = new global::java.util.Properties();
             loadProperties(filename, properties);
-            return global::java.util.Collections.unmodifiableMap(((global::java.util.Map)(new global::java.util.HashMap(((global::java.util.Map)(properties))))));
+            return global::java.util.Collections.unmodifiableMap(new global::java.util.HashMap(properties));
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -127,10 +127,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten {
                 // An unsupported encoding name raises an IOException subclass, which ends in the
                 // "Fehler beim Lesen" exception below.
                 inputStreamReader = new global::java.io.InputStreamReader(inputStream, DEFAULT_ENCODING);
-                bufferedReader = new global::java.io.BufferedReader(((global::java.io.Reader)(inputStreamReader)));
+                bufferedReader = new global::java.io.BufferedReader(inputStreamReader);
                 string text;
                 while ((text = bufferedReader.readLine()) != null) {
-                    values.add(((object)(text)));
+                    values.add(text);
                 }
             }
             catch (global::java.io.FileNotFoundException exception) {
@@ -163,7 +163,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten {
                 }
             }
             // No other reference to the list exists, so the wrapper makes the result read-only.
-            return global::java.util.Collections.unmodifiableList(((global::java.util.List)(values)));
+            return global::java.util.Collections.unmodifiableList(values);
         }
         
         [global::IKVM.Attributes.LineNumberTable(new byte[] {

@@ -9,7 +9,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbaz
 		[global::IKVM.Attributes.LineNumberTable(new byte[] {159, 137, 69, 31, 1})]
 		static PruefungKennzStorno()
 		{
-			ZULAESSIGE_WERTE = global::java.util.Arrays.asList((object[]) new string[]{"N", "J"});
+			ZULAESSIGE_WERTE = global::java.util.Arrays.asList(new string[] { "N", "J" });
 		}
 
 		private static global::java.util.List ZULAESSIGE_WERTE;

@@ -12,15 +12,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbaz
 		[global::IKVM.Attributes.LineNumberTable(new byte[] {159, 135, 101, 119, 118, 118, 182, 255, 1, 55})]
 		static PruefungZeitraumBeginn()
 		{
-			SEPTEMBER_2000 = ((global::java.util.Calendar) new global::java.util.GregorianCalendar(2000, 9, 1)).getTime();
+			SEPTEMBER_2000 = new global::java.util.GregorianCalendar(2000, 9, 1).getTime();
 			// GregorianCalendar months are zero-based, so month 4 here is May and month 0 below is
 			// January. All these dates use the default time zone at class load.
-			MAI_2003 = ((global::java.util.Calendar) new global::java.util.GregorianCalendar(2003, 4, 1)).getTime();
-			ANFANG_2009 = ((global::java.util.Calendar) new global::java.util.GregorianCalendar(2009, 0, 1)).getTime();
-			ANFANG_2011 = ((global::java.util.Calendar) new global::java.util.GregorianCalendar(2011, 0, 1)).getTime();
+			MAI_2003 = new global::java.util.GregorianCalendar(2003, 4, 1).getTime();
+			ANFANG_2009 = new global::java.util.GregorianCalendar(2009, 0, 1).getTime();
+			ANFANG_2011 = new global::java.util.GregorianCalendar(2011, 0, 1).getTime();
 			// Cancellation-flag values accepted by the DBAZ038 check when the report is not a
 			// cancellation.
-			VSTR_KEINE_STORNIERUNG = global::java.util.Arrays.asList((object[]) new string[]{"0A", "0C"});
+			VSTR_KEINE_STORNIERUNG = global::java.util.Arrays.asList(new string[] { "0A", "0C" });
 		}
 
 		private static global::java.util.Date SEPTEMBER_2000;
@@ -98,12 +98,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbaz
 			// These are all error numbers whose checks read the DSAE VSNR field. If VSNR is not
 			// checkable for any of them, no DSAE-based check is added at all.
 			global::java.util.LinkedList v = new global::java.util.LinkedList();
-			((global::java.util.List) v).add((object) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ034);
-			((global::java.util.List) v).add((object) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ036);
-			((global::java.util.List) v).add((object) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ037);
-			((global::java.util.List) v).add((object) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ038);
-			((global::java.util.List) v).add((object) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ.DBAZ039);
-			if (this.isPruefbar((global::java.util.List) v, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.bausteinDsae.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VSNR)}))
+			((global::java.util.List) v).add(model.fehler.FehlerNummerDBAZ.DBAZ034);
+			((global::java.util.List) v).add(model.fehler.FehlerNummerDBAZ.DBAZ036);
+			((global::java.util.List) v).add(model.fehler.FehlerNummerDBAZ.DBAZ037);
+			((global::java.util.List) v).add(model.fehler.FehlerNummerDBAZ.DBAZ038);
+			((global::java.util.List) v).add(model.fehler.FehlerNummerDBAZ.DBAZ039);
+			if (this.isPruefbar(v, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.bausteinDsae.getFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VSNR)}))
 			{
 				// The base date for all age limits below. It is computed once from VSNR and the
 				// processing date, then shifted by a different number of years per rule.

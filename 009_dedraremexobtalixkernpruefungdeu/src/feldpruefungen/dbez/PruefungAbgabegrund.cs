@@ -56,7 +56,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 			AbstractFeldPruefung.ClassInit();
 			// The valid reason codes are held as two-digit strings because the list check compares
 			// text.
-			PruefungAbgabegrund.ZULAESSIGE_WERTE = (java.util.List)Arrays.asList((object[])new string[3] { "02", "03", "04" });
+			PruefungAbgabegrund.ZULAESSIGE_WERTE = Arrays.asList(new string[3] { "02", "03", "04" });
 		}
 	}
 }

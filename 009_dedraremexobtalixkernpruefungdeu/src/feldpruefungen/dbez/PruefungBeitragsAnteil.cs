@@ -80,7 +80,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
                     // The permitted maximum depends on the period and the currency code; it is
                     // compared with two decimal places via NACHKOMMASTELLEN.
                     ausgefuellterBeitrag = EntgeltUtil.getInstance().getBeitragsanteil(feldZeitraumBeginn, feldZeitraumEnde, feldWaehrungskennzeichen);
-                    PruefungKleinerGleich pKleinerGleich = new PruefungKleinerGleich(getFeld(), (double)ausgefuellterBeitrag, NACHKOMMASTELLEN);
+                    PruefungKleinerGleich pKleinerGleich = new PruefungKleinerGleich(getFeld(), ausgefuellterBeitrag, NACHKOMMASTELLEN);
                     addPruefungFeldUebergreifend(pKleinerGleich, new Fehler(FehlerNummerDBEZ.DBEZ104));
                 }
                 catch (WertelistenException e)

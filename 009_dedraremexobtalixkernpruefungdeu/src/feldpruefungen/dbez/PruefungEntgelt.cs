@@ -130,7 +130,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 						{
 							// Limit is 4800 per 360-day year, pro rata by reported days. Example:
 							// 30 days gives 30 * 4800 / 360 = 400.
-							double entgeltGrenze = (double)anzahlTage * 4800.0 / 360.0;
+							double entgeltGrenze = anzahlTage * 4800.0 / 360.0;
 							// Rounded up so a fractional limit never rejects the next whole
 							// amount. Example: 31 days gives 413.33, allowed up to 414.
 							int maxEntgelt = Convert.ToInt32(System.Math.Ceiling(entgeltGrenze));
@@ -141,7 +141,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 						{
 							// From 20070101 the yearly base is 2460. Example: 30 days gives 30 *
 							// 2460 / 360 = 205.
-							double entgeltGrenze = (double)anzahlTage * 2460.0 / 360.0;
+							double entgeltGrenze = anzahlTage * 2460.0 / 360.0;
 							int maxEntgelt = Convert.ToInt32(System.Math.Ceiling(entgeltGrenze));
 							PruefungInterval pr = new PruefungInterval(0, maxEntgelt, this.getFeld());
 							this.addPruefungFeldUebergreifend(pr, new Fehler(FehlerNummerDBEZ.DBEZ098));
@@ -176,7 +176,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 					// The overall maximum comes from reference tables and depends on period,
 					// currency, pension-branch and data fields plus the DSAE field VSTR.
 					int maxEntgeltDbez = EntgeltUtil.getInstance().getMaxEntgeltDbez(this.feldZeitraumBeginn, this.feldZeitraumEnde, this.feldWaehrungskennzeichen, this.feldKennzRk, feld, this.feldBbnrvu, this.feldLeistungsart);
-					PruefungKleinerGleich pr = new PruefungKleinerGleich(this.getFeld(), java.lang.Double.valueOf((double)maxEntgeltDbez));
+					PruefungKleinerGleich pr = new PruefungKleinerGleich(this.getFeld(), java.lang.Double.valueOf(maxEntgeltDbez));
 					this.addPruefungBausteinUebergreifend(pr, new Fehler(FehlerNummerDBEZ.DBEZ096));
 				}
 				catch (WertelistenException)

@@ -70,25 +70,25 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 		{
 			// The cross-field rules are registered only when isPruefbar allows them for these two
 			// error numbers and the benefit-type field.
-			if (isPruefbar(Arrays.asList((object[])new FehlerNummerDBEZ[2] { FehlerNummerDBEZ.DBEZ164, FehlerNummerDBEZ.DBEZ166 }), new Feld[] { feldLeistungsart }))
+			if (isPruefbar(Arrays.asList(new FehlerNummerDBEZ[2] { FehlerNummerDBEZ.DBEZ164, FehlerNummerDBEZ.DBEZ166 }), new Feld[] { feldLeistungsart }))
 			{
 				// The benefit type is trimmed before lookup, so " 25" matches "25". The East list
 				// is tried first; the two lists share no code, so the order does not change the
 				// result.
-				if (PruefungKennzeichenRechtskreis.LEAT_O.contains((object)feldLeistungsart.getTrimmedValue()))
+				if (PruefungKennzeichenRechtskreis.LEAT_O.contains(feldLeistungsart.getTrimmedValue()))
 				{
 					PruefungInList.ClassInit();
 					// Benefit types "25" and "26" require the indicator "O"; any other value is
 					// reported as DBEZ164.
-					PruefungInList pruefungInList = new PruefungInList((java.util.List)Arrays.asList((object[])new string[1] { "O" }), getFeld(), true);
+					PruefungInList pruefungInList = new PruefungInList(Arrays.asList(new string[1] { "O" }), getFeld(), true);
 					addPruefungFeldUebergreifend(pruefungInList, new Fehler(FehlerNummerDBEZ.DBEZ164));
 				}
-				else if (PruefungKennzeichenRechtskreis.LEAT_W.contains((object)feldLeistungsart.getTrimmedValue()))
+				else if (PruefungKennzeichenRechtskreis.LEAT_W.contains(feldLeistungsart.getTrimmedValue()))
 				{
 					PruefungInList.ClassInit();
 					// Benefit types "23", "43" and "44" require the indicator "W"; any other value
 					// is reported as DBEZ166.
-					PruefungInList pruefungInList = new PruefungInList((java.util.List)Arrays.asList((object[])new string[1] { "W" }), getFeld(), true);
+					PruefungInList pruefungInList = new PruefungInList(Arrays.asList(new string[1] { "W" }), getFeld(), true);
 					addPruefungFeldUebergreifend(pruefungInList, new Fehler(FehlerNummerDBEZ.DBEZ166));
 				}
 			}
@@ -100,9 +100,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 			AbstractFeldPruefung.ClassInit();
 			// The codes in LEAT_W and LEAT_O must stay in step with the benefit-type lists in
 			// PruefungLeistungsart, or a cross-field rule can never fire.
-			PruefungKennzeichenRechtskreis.ZULAESSIGE_WERTE = (java.util.List)Arrays.asList((object[])new string[2] { "W", "O" });
-			PruefungKennzeichenRechtskreis.LEAT_W = (java.util.List)Arrays.asList((object[])new string[3] { "23", "43", "44" });
-			PruefungKennzeichenRechtskreis.LEAT_O = (java.util.List)Arrays.asList((object[])new string[2] { "25", "26" });
+			PruefungKennzeichenRechtskreis.ZULAESSIGE_WERTE = Arrays.asList(new string[2] { "W", "O" });
+			PruefungKennzeichenRechtskreis.LEAT_W = Arrays.asList(new string[3] { "23", "43", "44" });
+			PruefungKennzeichenRechtskreis.LEAT_O = Arrays.asList(new string[2] { "25", "26" });
 		}
 	}
 }

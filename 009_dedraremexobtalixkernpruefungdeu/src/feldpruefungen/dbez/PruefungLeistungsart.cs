@@ -110,7 +110,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 				PruefungInList pruefungInList = new PruefungInList(PruefungLeistungsart.LEAT_PFLEGE, getFeld());
 				addPruefung(pruefungInList, new Fehler(FehlerNummerDBEZ.DBEZ021));
 			}
-			else if (PruefungLeistungsart.VFMM_KRANKENKASSE.contains((object)vfmm))
+			else if (PruefungLeistungsart.VFMM_KRANKENKASSE.contains(vfmm))
 			{
 				PruefungInList.ClassInit();
 				PruefungInList pruefungInList = new PruefungInList(PruefungLeistungsart.LEAT_KRANKENKASSE, getFeld());
@@ -160,24 +160,24 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
 			AbstractFeldPruefung.ClassInit();
 			// Twenty codes between 0 and 50 are barred outright. A new code added to an agency
 			// list must not also be listed here, or it can never pass.
-			PruefungLeistungsart.LEAT_UNZULAESSIGE_WERTE = (java.util.List)Arrays.asList((object[])new string[20]
-			{
-				"08", "10", "11", "14", "15", "16", "17", "18", "19", "20",
-				"24", "34", "35", "36", "37", "38", "39", "47", "48", "49"
-			});
+			PruefungLeistungsart.LEAT_UNZULAESSIGE_WERTE = Arrays.asList(new string[20]
+            {
+                "08", "10", "11", "14", "15", "16", "17", "18", "19", "20",
+                "24", "34", "35", "36", "37", "38", "39", "47", "48", "49"
+            });
 			// The health-insurance list includes "00", which is still inside the 0..50 interval.
-			PruefungLeistungsart.LEAT_KRANKENKASSE = (java.util.List)Arrays.asList((object[])new string[6] { "00", "01", "04", "07", "12", "13" });
-			PruefungLeistungsart.LEAT_BA = (java.util.List)Arrays.asList((object[])new string[19]
-			{
-				"21", "22", "23", "25", "27", "28", "29", "30", "31", "32",
-				"33", "40", "41", "42", "43", "44", "45", "46", "50"
-			});
-			PruefungLeistungsart.LEAT_KOMMUNE = (java.util.List)Arrays.asList((object[])new string[2] { "43", "44" });
-			PruefungLeistungsart.LEAT_PFLEGE = (java.util.List)Arrays.asList((object[])new string[2] { "12", "13" });
-			PruefungLeistungsart.LEAT_SOTBF = (java.util.List)Arrays.asList((object[])new string[1] { "26" });
-			PruefungLeistungsart.LEAT_UEBERGANGSGELD = (java.util.List)Arrays.asList((object[])new string[3] { "03", "06", "09" });
-			PruefungLeistungsart.LEAT_BUNDESWEHR = (java.util.List)Arrays.asList((object[])new string[2] { "02", "05" });
-			PruefungLeistungsart.VFMM_KRANKENKASSE = (java.util.List)Arrays.asList((object[])new string[2] { "KVTWL", "KVTRV" });
+			PruefungLeistungsart.LEAT_KRANKENKASSE = Arrays.asList(new string[6] { "00", "01", "04", "07", "12", "13" });
+			PruefungLeistungsart.LEAT_BA = Arrays.asList(new string[19]
+            {
+                "21", "22", "23", "25", "27", "28", "29", "30", "31", "32",
+                "33", "40", "41", "42", "43", "44", "45", "46", "50"
+            });
+			PruefungLeistungsart.LEAT_KOMMUNE = Arrays.asList(new string[2] { "43", "44" });
+			PruefungLeistungsart.LEAT_PFLEGE = Arrays.asList(new string[2] { "12", "13" });
+			PruefungLeistungsart.LEAT_SOTBF = Arrays.asList(new string[1] { "26" });
+			PruefungLeistungsart.LEAT_UEBERGANGSGELD = Arrays.asList(new string[3] { "03", "06", "09" });
+			PruefungLeistungsart.LEAT_BUNDESWEHR = Arrays.asList(new string[2] { "02", "05" });
+			PruefungLeistungsart.VFMM_KRANKENKASSE = Arrays.asList(new string[2] { "KVTWL", "KVTRV" });
 		}
 	}
 }

@@ -111,15 +111,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
                 // The benefit type is compared ordinally after trimming, and only the first
                 // matching branch adds a limit. "42" is limited to March 2003, "23"/"41" to end of
                 // 2004, and "50" to end of 2013. Every other type gets no fixed cut-off.
-                if (global::System.StringComparer.Ordinal.Equals("42", ((global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld)this.feldLeistungsart).getTrimmedValue())) {
+                if (global::System.StringComparer.Ordinal.Equals("42", feldLeistungsart.getTrimmedValue())) {
                     pruefungVorDatum = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumVorDatum(this.getFeld(), de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez.PruefungZeitraumEnde.MRZ_2003);
                     this.addPruefungFeldUebergreifend(pruefungVorDatum, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.DBEZ060));
                 } else 
-                    if (de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez.PruefungZeitraumEnde.LEAT_NACH_2004.contains(((global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld)this.feldLeistungsart).getTrimmedValue())) {
+                    if (de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez.PruefungZeitraumEnde.LEAT_NACH_2004.contains(feldLeistungsart.getTrimmedValue())) {
                         pruefungVorDatum = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumVorDatum(this.getFeld(), de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez.PruefungZeitraumEnde.ENDE_2004);
                         this.addPruefungFeldUebergreifend(pruefungVorDatum, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.DBEZ061));
                     } else 
-                        if (global::System.StringComparer.Ordinal.Equals("50", ((global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld)this.feldLeistungsart).getTrimmedValue())) {
+                        if (global::System.StringComparer.Ordinal.Equals("50", feldLeistungsart.getTrimmedValue())) {
                             pruefungVorDatum = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumVorDatum(this.getFeld(), de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez.PruefungZeitraumEnde.ENDE_2013);
                             this.addPruefungFeldUebergreifend(pruefungVorDatum, new global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.DBEZ062));
                         }
@@ -134,11 +134,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez
                             this.bausteinDsae.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VSNR)})) {
                 // Only the benefit types in LEAT_ARBEITSLOSENGELD ("43", "44") get the age-67
                 // limit. Any other value skips this check.
-                if (de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez.PruefungZeitraumEnde.LEAT_ARBEITSLOSENGELD.contains(((global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld)this.feldLeistungsart).getTrimmedValue())) {
+                if (de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez.PruefungZeitraumEnde.LEAT_ARBEITSLOSENGELD.contains(feldLeistungsart.getTrimmedValue())) {
                     // The birth date is derived from the DSAE field VSNR together with the
                     // processing date. It is only read when this check applies, so other benefit
                     // types never touch that field.
-                    global::java.util.Date geburtsDatum = global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.getDatVsnr(((global::de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein)this.bausteinDsae).getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VSNR), this.verarbeitungsDatum);
+                    global::java.util.Date geburtsDatum = global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.getDatVsnr(bausteinDsae.getFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSAE.VSNR), this.verarbeitungsDatum);
                     global::java.util.Date grenzDatum = global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.berechneNeuesDatumJahr(geburtsDatum, de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbez.PruefungZeitraumEnde.ALTER_67, false);
                     global::java.util.GregorianCalendar kalender = new global::java.util.GregorianCalendar();
                     kalender.setLenient(false);

@@ -18,8 +18,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbgb
 		private const int MIN_W = 50;
 		private const int MAX_W = 99;
 		private const int MINLENGTH = 11;
-		private static java.util.List ERLAUBTE_ZEICHEN_GB120 = java.util.Arrays.asList((object[])new System.String[] { "M", "W", "X" });
-		private static java.util.List MELD126_GD = java.util.Arrays.asList((object[])new System.String[] { "99" });
+		private static java.util.List ERLAUBTE_ZEICHEN_GB120 = java.util.Arrays.asList(new System.String[] { "M", "W", "X" });
+		private static java.util.List MELD126_GD = java.util.Arrays.asList(new System.String[] { "99" });
 		private const int START_VSNR_BB = 0;
 		/// <summary>
 		/// Used as a Substring length, not an end index, so the area prefix is always the first two
@@ -56,7 +56,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbgb
 			// The cross-field checks run only when the listed errors are still checkable for the
 			// insurance number and notice fields, and the number's first two characters are in the
 			// area value list.
-			if (isPruefbar(java.util.Arrays.asList((object[])new de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB[] { de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.DBGB122, de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.DBGB124, de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.DBGB126 }), new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[] { vsnr, feldGd }) && isItvsnr(vsnr))
+			if (isPruefbar(java.util.Arrays.asList(new de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB[] { de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.DBGB122, de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.DBGB124, de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBGB.DBGB126 }), new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[] { vsnr, feldGd }) && isItvsnr(vsnr))
 			{
 				// Returns -1 when the number is too short or the digits are not numeric, so M, W
 				// and X all land outside their ranges.

@@ -55,7 +55,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 			}
 			// Both rules below are added together or not at all. Only the three gate fields decide
 			// this, not the value of this field.
-			if (isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV142, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[3] { feld, feld2, feld3 }))
+			if (isPruefbar(model.fehler.FehlerNummerDBKV.DBKV142, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[3] { feld, feld2, feld3 }))
 			{
 				de.draremex.obtalix.kernpruefung.deuev.pruefungen.PruefungIstBeitragsgruppe.ClassInit();
 				// The first rule checks that the field holds a valid contribution group.
@@ -64,7 +64,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 				de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList.ClassInit();
 				// The second rule rejects the exact value "0000" even when it is a well-formed
 				// group. It reports under the same error code as the first rule.
-				de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList pruefungNotInList = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList(global::java.util.Arrays.asList((object[])new string[1] { "0000" }), this.getFeld());
+				de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList pruefungNotInList = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNotInList(global::java.util.Arrays.asList(new string[1] { "0000" }), this.getFeld());
 				this.addPruefungBausteinUebergreifend(pruefungNotInList, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV142));
 			}
 		}

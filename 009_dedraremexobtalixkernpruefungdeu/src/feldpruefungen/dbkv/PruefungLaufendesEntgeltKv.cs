@@ -49,7 +49,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 		{
 			// The ceiling can only be computed from a usable period, so begin and end must both
 			// pass isPruefbar. If they don't, no ceiling rule is added.
-			if (isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV162, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[2] { this.feldZeitraumBeginn, this.feldZeitraumEnde }))
+			if (isPruefbar(model.fehler.FehlerNummerDBKV.DBKV162, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[2] { this.feldZeitraumBeginn, this.feldZeitraumEnde }))
 			{
 				string text = "000";
 				// A temporary field holding "000" is built here instead of one taken from the

@@ -39,7 +39,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 			de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.AbstractFeldPruefung.ClassInit();
 			// This is a single-entry list, so only the exact text "00" counts as a match. Values
 			// such as "0" or " 0" are not in the list.
-			PruefungSvTage.GRUNDSTELLUNG = global::java.util.Arrays.asList((object[])new string[1] { "00" });
+			PruefungSvTage.GRUNDSTELLUNG = global::java.util.Arrays.asList(new string[1] { "00" });
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -79,7 +79,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbkv
 		{
 			// The rule is only built when isPruefbar accepts the indicator field and all three
 			// earnings fields. Otherwise no rule with this error code is added at all.
-			if (isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKV.DBKV036, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[4] { this.feldKennzst, this.feldLaufendesEntgeltKv, this.feldLaufendesEntgeltRv, this.feldLaufendesEntgeltAv }))
+			if (isPruefbar(model.fehler.FehlerNummerDBKV.DBKV036, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[4] { this.feldKennzst, this.feldLaufendesEntgeltKv, this.feldLaufendesEntgeltRv, this.feldLaufendesEntgeltAv }))
 			{
 				try
 				{

@@ -164,7 +164,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		private de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldDSMEVstr;
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)219)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(219)]
 		private int getAufgerundet(global::java.lang.Double wert)
 		{
 			// Rounds up to the next whole amount. d2i follows Java semantics: NaN becomes 0 and
@@ -173,26 +173,26 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)524)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(524)]
 		private bool isMeldungInEuro()
 		{
 			// The constant is compared first, so an empty or null trimmed value yields false
 			// rather than throwing.
-			return global::java.lang.String.instancehelper_equals(global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@EURO, (object) this.@feldDBMEWg.getTrimmedValue());
+			return global::java.lang.String.instancehelper_equals(global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@EURO, this.@feldDBMEWg.getTrimmedValue());
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)515)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(515)]
 		private bool isMeldungInDM()
 		{
-			return global::java.lang.String.instancehelper_equals(global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@DMARK, (object) this.@feldDBMEWg.getTrimmedValue());
+			return global::java.lang.String.instancehelper_equals(global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@DMARK, this.@feldDBMEWg.getTrimmedValue());
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.ThrowsAttribute(new string[] {
         "de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException",
         "de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten.WertelistenException"})]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)298)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(298)]
 		private global::java.lang.Double getJahresBbg()
 		{
 			return de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.EntgeltUtil.getInstance().getJahresBeitrBemGr(this.@feldDBMEZrbg, this.@feldDBMEWg, this.@feldDBMEKennzrk, this.@feldDSMEbbnrvu, this.@feldDSMEVstr);
@@ -201,13 +201,13 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.ThrowsAttribute(new string[] {
         "de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException"})]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)549)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(549)]
 		private bool isPruefBedingungMe093u094(string persgr, string sasc, string bygr)
 		{
 			int ergebnis;
 			// True only when the person group is neither the non-German seafarer combination nor
 			// listed in MELD_093_094_P.
-			if (this.isNichtdeutscheSeeleute(persgr, sasc, bygr) || global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_093_094_P.contains((object) persgr))
+			if (this.isNichtdeutscheSeeleute(persgr, sasc, bygr) || global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_093_094_P.contains(persgr))
 			{
 				ergebnis = 0;
 			}
@@ -222,21 +222,21 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		[global::IKVM.Attributes.ThrowsAttribute(new string[] {
         "de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException"})]
 		[global::IKVM.Attributes.SignatureAttribute("(Ljava/util/List<Ljava/lang/String;>;)Z")]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)486)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(486)]
 		private bool isAbgabeGruende(global::java.util.List abgabeGruende)
 		{
-			return abgabeGruende.contains((object) this.@feldDSMEGd.getTrimmedValue());
+			return abgabeGruende.contains(this.@feldDSMEGd.getTrimmedValue());
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)506)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(506)]
 		private bool isBBGPruefbar(string entgelt)
 		{
 			if (de.draremex.obtalix.kernpruefung.deuev.basis.utils.StringUtils.isNumeric(global::java.lang.CharSequence.Cast(entgelt)))
 			{
 				// "0" is compared as exact text. A zero-padded value such as "000000" is not
 				// excluded by this test.
-				if (de.draremex.obtalix.kernpruefung.deuev.basis.utils.StringUtils.isNotEmptyNumeric(global::java.lang.CharSequence.Cast(entgelt)) && !global::java.lang.String.instancehelper_equals(global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@ZERO, (object) entgelt) && !global::java.lang.String.instancehelper_equals(global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_96_GD, (object) this.@feldDSMEGd.getTrimmedValue()))
+				if (de.draremex.obtalix.kernpruefung.deuev.basis.utils.StringUtils.isNotEmptyNumeric(global::java.lang.CharSequence.Cast(entgelt)) && !global::java.lang.String.instancehelper_equals(global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@ZERO, entgelt) && !global::java.lang.String.instancehelper_equals(global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_96_GD, this.@feldDSMEGd.getTrimmedValue()))
 				{
 					return true;
 				}
@@ -248,7 +248,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		[global::IKVM.Attributes.ThrowsAttribute(new string[] {
         "de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException",
         "de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten.WertelistenException"})]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)208)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(208)]
 		private global::java.lang.Double getAnteiligeBezugsgroesse()
 		{
 			return de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.EntgeltUtil.getInstance().getAnteiligeBezGr(this.@feldDSMEPersgr, this.@feldDBMEZrbg, this.@feldDBMEZren, this.@feldDBMEWg, this.@feldDBMEKennzrk, this.@feldDSMEVstr);
@@ -266,10 +266,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		{
 			global::java.lang.Integer ergebnis = null;
 			global::java.lang.Double jahresBbg = this.getJahresBbg();
-			int anzahlTage = (int) de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.EntgeltUtil.getInstance().getAnzahlTage(this.@feldDSMEPersgr, this.@feldDBMEZrbg, this.@feldDBMEZren);
+			int anzahlTage = de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.EntgeltUtil.getInstance().getAnzahlTage(this.@feldDSMEPersgr, this.@feldDBMEZrbg, this.@feldDBMEZren);
 			// The part of the annual ceiling for the first 60 days, on a 360-day year. For
 			// example, an annual ceiling of 60000 gives 60000 × 60 / 360 = 10000.
-			global::java.lang.Double anteil = global::java.lang.Double.valueOf(jahresBbg.doubleValue() * (double) de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TAGE_ZWEI_MONATE / (double) de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TAGE_JAHR);
+			global::java.lang.Double anteil = global::java.lang.Double.valueOf(jahresBbg.doubleValue() * @TAGE_ZWEI_MONATE / @TAGE_JAHR);
 			// Days beyond the first 60 are added at a fixed day rate. For example, 75 days in Euro
 			// from 2003 to 2012 give 10000 + 15 × 14 = 10210.
 			if (anzahlTage > de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TAGE_ZWEI_MONATE)
@@ -281,20 +281,20 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 					// 15 from 2013.
 					if (beginn.before(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@DAT_105))
 					{
-						ergebnis = global::java.lang.Integer.valueOf(this.getAufgerundet(global::java.lang.Double.valueOf(anteil.doubleValue() + (double) restTage * (double) de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TSATZ_E_VOR_2003)));
+						ergebnis = global::java.lang.Integer.valueOf(this.getAufgerundet(global::java.lang.Double.valueOf(anteil.doubleValue() + restTage * (double) de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TSATZ_E_VOR_2003)));
 					}
 					else if (beginn.before(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@DAT_105_B))
 					{
-						ergebnis = global::java.lang.Integer.valueOf(this.getAufgerundet(global::java.lang.Double.valueOf(anteil.doubleValue() + (double) restTage * (double) de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TSATZ_E_2003)));
+						ergebnis = global::java.lang.Integer.valueOf(this.getAufgerundet(global::java.lang.Double.valueOf(anteil.doubleValue() + restTage * (double) de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TSATZ_E_2003)));
 					}
 					else
 					{
-						ergebnis = global::java.lang.Integer.valueOf(this.getAufgerundet(global::java.lang.Double.valueOf(anteil.doubleValue() + (double) restTage * (double) de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TSATZ_E_AB_2013)));
+						ergebnis = global::java.lang.Integer.valueOf(this.getAufgerundet(global::java.lang.Double.valueOf(anteil.doubleValue() + restTage * (double) de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TSATZ_E_AB_2013)));
 					}
 				}
 				else if (this.isMeldungInDM())
 				{
-					ergebnis = global::java.lang.Integer.valueOf(this.getAufgerundet(global::java.lang.Double.valueOf(anteil.doubleValue() + (double) restTage * (double) de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TSATZ_DM)));
+					ergebnis = global::java.lang.Integer.valueOf(this.getAufgerundet(global::java.lang.Double.valueOf(anteil.doubleValue() + restTage * (double) de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TSATZ_DM)));
 				}
 			}
 			else
@@ -317,20 +317,20 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		{
 			global::java.lang.Integer ergebnis = null;
 			global::java.lang.Double jahresBbg = this.getJahresBbg();
-			int anzahlTage = (int) de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.EntgeltUtil.getInstance().getAnzahlTage(this.@feldDSMEPersgr, this.@feldDBMEZrbg, this.@feldDBMEZren);
+			int anzahlTage = de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.EntgeltUtil.getInstance().getAnzahlTage(this.@feldDSMEPersgr, this.@feldDBMEZrbg, this.@feldDBMEZren);
 			// The part of the annual ceiling for the first 90 days, on a 360-day year. For
 			// example, 60000 gives 15000, and 100 days in Euro give 15000 + 10 × 15 = 15150.
-			global::java.lang.Double anteil = global::java.lang.Double.valueOf(jahresBbg.doubleValue() * (double) de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TAGE_DREI_MONATE / (double) de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TAGE_JAHR);
+			global::java.lang.Double anteil = global::java.lang.Double.valueOf(jahresBbg.doubleValue() * @TAGE_DREI_MONATE / @TAGE_JAHR);
 			if (anzahlTage > de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TAGE_DREI_MONATE)
 			{
 				int restTage = anzahlTage - de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TAGE_DREI_MONATE;
 				if (this.isMeldungInEuro())
 				{
-					ergebnis = global::java.lang.Integer.valueOf(this.getAufgerundet(global::java.lang.Double.valueOf(anteil.doubleValue() + (double) restTage * (double) de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TSATZ_E_AB_2013)));
+					ergebnis = global::java.lang.Integer.valueOf(this.getAufgerundet(global::java.lang.Double.valueOf(anteil.doubleValue() + restTage * (double) de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TSATZ_E_AB_2013)));
 				}
 				else if (this.isMeldungInDM())
 				{
-					ergebnis = global::java.lang.Integer.valueOf(this.getAufgerundet(global::java.lang.Double.valueOf(anteil.doubleValue() + (double) restTage * (double) de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TSATZ_DM)));
+					ergebnis = global::java.lang.Integer.valueOf(this.getAufgerundet(global::java.lang.Double.valueOf(anteil.doubleValue() + restTage * (double) de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TSATZ_DM)));
 				}
 			}
 			else
@@ -346,7 +346,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		[global::IKVM.Attributes.ThrowsAttribute(new string[] {
         "de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.UngueltigeDatenException",
         "de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten.WertelistenException"})]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)197)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(197)]
 		private global::java.lang.Double getAnteiligeBeitragsbemessungsgrenze()
 		{
 			return de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.EntgeltUtil.getInstance().getAnteiligeBeitrBemGr(this.@feldDSMEPersgr, this.@feldDBMEZrbg, this.@feldDBMEZren, this.@feldDBMEWg, this.@feldDBMEKennzrk, this.@feldDSMEbbnrvu, this.@feldDSMEVstr);
@@ -358,14 +358,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		private int @berechneMonate(global::java.util.Date beginn, global::java.util.Date ende)
 		{
 			global::java.util.GregorianCalendar kalenderBeginn = new global::java.util.GregorianCalendar(global::java.util.Locale.@GERMANY);
-			((global::java.util.Calendar) kalenderBeginn).setTime(beginn);
+            kalenderBeginn.setTime(beginn);
 			global::java.util.GregorianCalendar kalenderEnde = new global::java.util.GregorianCalendar(global::java.util.Locale.@GERMANY);
-			((global::java.util.Calendar) kalenderEnde).setTime(ende);
+            kalenderEnde.setTime(ende);
 			// Calendar.get(2) is the 0-based MONTH field, and the +1 counts both end months. For
 			// example, 15 January to 10 March gives 2 - 0 + 1 = 3. Only the month fields are
 			// compared and the years are not taken into account, so the result is only meaningful
 			// when both dates fall in the same calendar year.
-			return ((global::java.util.Calendar) kalenderEnde).get(2) - ((global::java.util.Calendar) kalenderBeginn).get(2) + 1;
+			return kalenderEnde.get(2) - kalenderBeginn.get(2) + 1;
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -379,16 +379,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			{
 				// A flat limit per counted month: 767 in Euro, so 3 months give 2301.
 				grenze = global::java.lang.Integer.valueOf(767 * monate);
-				pruefung = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich(this.getFeld(), global::java.lang.Double.valueOf((double) grenze.intValue()));
-				this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefung, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME099));
+				pruefung = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich(this.getFeld(), global::java.lang.Double.valueOf(grenze.intValue()));
+				this.addPruefungBausteinUebergreifend(pruefung, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME099));
 			}
 			else if (this.isMeldungInDM())
 			{
 				// 1500 per month in DM, so 3 months give 4500. A currency that is neither Euro nor
 				// DM adds no check.
 				grenze = global::java.lang.Integer.valueOf(1500 * monate);
-				pruefung = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich(this.getFeld(), global::java.lang.Double.valueOf((double) grenze.intValue()));
-				this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefung, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME099));
+				pruefung = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich(this.getFeld(), global::java.lang.Double.valueOf(grenze.intValue()));
+				this.addPruefungBausteinUebergreifend(pruefung, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME099));
 			}
 		}
 		
@@ -402,15 +402,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			// 30-day basis. For example, 3000 × 1.033333 = 3099.999, which rounds up to 3100.
 			global::java.lang.Integer grenze = global::java.lang.Integer.valueOf(this.getAufgerundet(global::java.lang.Double.valueOf(anteiligeGrenze.doubleValue() * faktor.doubleValue())));
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich pruefung = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich(this.getFeld(), global::java.lang.Double.valueOf(grenze.doubleValue()));
-			this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefung, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME096));
+			this.addPruefungBausteinUebergreifend(pruefung, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME096));
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)495)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(495)]
 		private bool isAusnahme097()
 		{
 			// The 000001 check is skipped for the listed vfmm values and for reversals ("J").
-			if (!de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@VFMM_097.contains((object) this.@vfmm) && !global::java.lang.String.instancehelper_equals(global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@STORNIERUNG, (object) this.@feldDBMEKennzSto.getTrimmedValue()))
+			if (!de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@VFMM_097.contains(@vfmm) && !global::java.lang.String.instancehelper_equals(global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@STORNIERUNG, this.@feldDBMEKennzSto.getTrimmedValue()))
 			{
 				return false;
 			}
@@ -418,12 +418,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)539)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(539)]
 		private bool isNichtdeutscheSeeleute(string persgr, string sasc, string bygr)
 		{
 			// Person group 140 counts as non-German seafarers only when sasc is not "000" and the
 			// contribution group is "0000".
-			if (global::java.lang.String.instancehelper_equals(global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_093_P_SEE, (object) persgr) && !global::java.lang.String.instancehelper_equals(global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_093_S_SEE, (object) sasc) && global::java.lang.String.instancehelper_equals(global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_093_BYGR_SEE, (object) bygr))
+			if (global::java.lang.String.instancehelper_equals(global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_093_P_SEE, persgr) && !global::java.lang.String.instancehelper_equals(global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_093_S_SEE, sasc) && global::java.lang.String.instancehelper_equals(global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_093_BYGR_SEE, bygr))
 			{
 				return true;
 			}
@@ -437,33 +437,33 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
         248, 21})]
 		static PruefungEntgelt()
 		{
-			@MELD_092_GD = global::java.util.Arrays.asList((object[]) new string[]{de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_102_G, "11", "12", "13", "92", "94", "95"});
-			@MELD_092_PERSGR = global::java.util.Arrays.asList((object[]) new string[]{"110", "190", "202", "210", "301", "303", "304", "306"});
-			@MELD_093_GD = global::java.util.Arrays.asList((object[]) new string[]{"51", "52", "53"});
-			@MELD_093_094_P = global::java.util.Arrays.asList((object[]) new string[]{"110", "120", "190", "203", "202", "210"});
-			@MELD_094_P_AUSNAHME_BW = global::java.util.Arrays.asList((object[]) new string[]{"301", de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_091, "303", "304", "306"});
-			@MELD_094_GD = global::java.util.Arrays.asList((object[]) new string[]{"50", "51", "52", "53", "59", "70"});
-			@MELD_98_P = global::java.util.Arrays.asList((object[]) new string[]{"207", "208"});
-			@MELD_100_P = global::java.util.Arrays.asList((object[]) new string[]{"201", "209"});
-			@MELD_105_P = global::java.util.Arrays.asList((object[]) new string[]{"109", "209"});
-			@VFMM_097 = global::java.util.Arrays.asList((object[]) new string[]{"AGDEU", "WLTKV", "KVTWL"});
-			@NICHT_ERLAUBTE_WERTE_PERSGR_DBME101 = global::java.util.Arrays.asList((object[]) new string[]{"110", "190"});
+			@MELD_092_GD = global::java.util.Arrays.asList(new string[] { de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_102_G, "11", "12", "13", "92", "94", "95" });
+			@MELD_092_PERSGR = global::java.util.Arrays.asList(new string[] { "110", "190", "202", "210", "301", "303", "304", "306" });
+			@MELD_093_GD = global::java.util.Arrays.asList(new string[] { "51", "52", "53" });
+			@MELD_093_094_P = global::java.util.Arrays.asList(new string[] { "110", "120", "190", "203", "202", "210" });
+			@MELD_094_P_AUSNAHME_BW = global::java.util.Arrays.asList(new string[] { "301", de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_091, "303", "304", "306" });
+			@MELD_094_GD = global::java.util.Arrays.asList(new string[] { "50", "51", "52", "53", "59", "70" });
+			@MELD_98_P = global::java.util.Arrays.asList(new string[] { "207", "208" });
+			@MELD_100_P = global::java.util.Arrays.asList(new string[] { "201", "209" });
+			@MELD_105_P = global::java.util.Arrays.asList(new string[] { "109", "209" });
+			@VFMM_097 = global::java.util.Arrays.asList(new string[] { "AGDEU", "WLTKV", "KVTWL" });
+			@NICHT_ERLAUBTE_WERTE_PERSGR_DBME101 = global::java.util.Arrays.asList(new string[] { "110", "190" });
 			// GregorianCalendar months are 0-based: month 0 is January, so this is 1 January 1990,
 			// 00:00, in the default time zone.
-			@DAT_091 = ((global::java.util.Calendar) new global::java.util.GregorianCalendar(1990, 0, 1, 0, 0)).getTime();
+			@DAT_091 = new global::java.util.GregorianCalendar(1990, 0, 1, 0, 0).getTime();
 			// Month 3 is April, so this cut-off is 1 April 2003, not March.
-			@DAT_100 = ((global::java.util.Calendar) new global::java.util.GregorianCalendar(2003, 3, 1, 0, 0)).getTime();
+			@DAT_100 = new global::java.util.GregorianCalendar(2003, 3, 1, 0, 0).getTime();
 			// 1 January 2003. Before this date the Euro day rate TSATZ_E_VOR_2003 applies.
-			@DAT_105 = ((global::java.util.Calendar) new global::java.util.GregorianCalendar(2003, 0, 1, 0, 0)).getTime();
+			@DAT_105 = new global::java.util.GregorianCalendar(2003, 0, 1, 0, 0).getTime();
 			// 1 January 2013. From this date the Euro day rate TSATZ_E_AB_2013 applies.
-			@DAT_105_B = ((global::java.util.Calendar) new global::java.util.GregorianCalendar(2013, 0, 1, 0, 0)).getTime();
+			@DAT_105_B = new global::java.util.GregorianCalendar(2013, 0, 1, 0, 0).getTime();
 			// 1 January 2015. Together with DAT_105_E_2018 it bounds the period that uses the
 			// three-month rule.
-			@DAT_105_B_2015 = ((global::java.util.Calendar) new global::java.util.GregorianCalendar(2015, 0, 1, 0, 0)).getTime();
+			@DAT_105_B_2015 = new global::java.util.GregorianCalendar(2015, 0, 1, 0, 0).getTime();
 			// Calendar months are 0-based, so the 11 taken from TSATZ_E_VOR_2003 is December. This
 			// cut-off is 31 December 2018, 00:00. Changing TSATZ_E_VOR_2003 would silently move
 			// this date.
-			@DAT_105_E_2018 = ((global::java.util.Calendar) new global::java.util.GregorianCalendar(2018, global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TSATZ_E_VOR_2003, 31, 0, 0)).getTime();
+			@DAT_105_E_2018 = new global::java.util.GregorianCalendar(2018, global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@TSATZ_E_VOR_2003, 31, 0, 0).getTime();
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -515,32 +515,32 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			// && binds tighter than ||. A person group in MELD_092_PERSGR therefore adds the empty
 			// check on its own, even when isPruefbar for DBME092 is false or the reason is not in
 			// MELD_092_GD.
-			if (this.isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME092, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEPersgr, this.@feldDSMEGd}) && de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_092_GD.contains((object) this.@feldDSMEGd.getTrimmedValue()) || de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_092_PERSGR.contains((object) persgr))
+			if (this.isPruefbar(model.fehler.FehlerNummerDBME.DBME092, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEPersgr, this.@feldDSMEGd}) && de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_092_GD.contains(this.@feldDSMEGd.getTrimmedValue()) || de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_092_PERSGR.contains(persgr))
 			{
 				pruefungLeer = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLeerNumerisch(this.getFeld());
-				this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME092));
+				this.addPruefungBausteinUebergreifend(pruefungLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME092));
 			}
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeerNumerisch pruefungNichtLeer;
-			if (this.isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME101, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEPersgr}) && global::java.lang.String.instancehelper_equals(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_102_P, (object) persgr) && !global::java.lang.String.instancehelper_equals(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_102_G, (object) this.@feldDSMEGd.getTrimmedValue()))
+			if (this.isPruefbar(model.fehler.FehlerNummerDBME.DBME101, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEPersgr}) && global::java.lang.String.instancehelper_equals(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_102_P, persgr) && !global::java.lang.String.instancehelper_equals(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_102_G, this.@feldDSMEGd.getTrimmedValue()))
 			{
 				pruefungNichtLeer = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeerNumerisch(this.getFeld());
-				this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungNichtLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME101));
+				this.addPruefungBausteinUebergreifend(pruefungNichtLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME101));
 			}
 			int beginnKorrekt = de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.isLogischKorrektesDatum(this.@feldDBMEZrbg.getTrimmedValue()) ? 1 : 0;
 			int endeKorrekt = de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.isLogischKorrektesDatum(this.@feldDBMEZren.getTrimmedValue()) ? 1 : 0;
 			// The whole date-dependent part runs only when at least one of these error numbers may
 			// be checked and both period dates are logically valid. Otherwise parseDate below
 			// could not be relied on.
-			if (this.isPruefbar(global::java.util.Arrays.asList((object[]) new global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME[]{global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME091, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME093, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME094, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME096, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME098, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME099, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME103, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME100}), new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDBMEZrbg, this.@feldDBMEZren}) && beginnKorrekt != 0 && endeKorrekt != 0)
+			if (this.isPruefbar(global::java.util.Arrays.asList(new global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME[] { global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME091, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME093, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME094, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME096, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME098, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME099, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME103, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME100 }), new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDBMEZrbg, this.@feldDBMEZren}) && beginnKorrekt != 0 && endeKorrekt != 0)
 			{
 				global::java.util.Date ende = de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.parseDate(this.@feldDBMEZren);
 				de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLeerNumerisch pruefungLeer091;
 				// Person group MELD_091 with a period ending before 1 January 1990 must report an
 				// empty pay value.
-				if (this.isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME091, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEPersgr}) && global::java.lang.String.instancehelper_equals(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_091, (object) persgr) && ende.before(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@DAT_091))
+				if (this.isPruefbar(model.fehler.FehlerNummerDBME.DBME091, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEPersgr}) && global::java.lang.String.instancehelper_equals(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_091, persgr) && ende.before(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@DAT_091))
 				{
 					pruefungLeer091 = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungLeerNumerisch(this.getFeld());
-					this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungLeer091, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME091));
+					this.addPruefungBausteinUebergreifend(pruefungLeer091, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME091));
 				}
 				string sasc = this.@feldDSMESasc.getTrimmedValue();
 				string bygr = this.@feldDBMEBygr.getTrimmedValue();
@@ -549,7 +549,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 				de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeerNumerisch pruefungNichtLeer094;
 				// isPruefBedingungMe093u094 is true only for person groups that are neither in
 				// MELD_093_094_P nor the non-German seafarer combination.
-				if (this.isPruefbar(global::java.util.Arrays.asList((object[]) new global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME[]{global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME093, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME094}), new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEPersgr, this.@feldDSMESasc, this.@feldDBMEBygr, this.@feldDSMEGd}) && this.isPruefBedingungMe093u094(persgr, sasc, bygr))
+				if (this.isPruefbar(global::java.util.Arrays.asList(new global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME[] { global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME093, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME094 }), new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEPersgr, this.@feldDSMESasc, this.@feldDBMEBygr, this.@feldDSMEGd}) && this.isPruefBedingungMe093u094(persgr, sasc, bygr))
 				{
 					if (this.isAbgabeGruende(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_093_GD))
 					{
@@ -558,18 +558,18 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 						if (de.draremex.obtalix.kernpruefung.deuev.basis.utils.StringUtils.isEmptyNumeric(global::java.lang.CharSequence.Cast(entgelt)))
 						{
 							pruefungGleicherMonat = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungDatumGleicherMonat(this.@feldDBMEZrbg, this.@feldDBMEZren);
-							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungGleicherMonat, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME093));
+							this.addPruefungBausteinUebergreifend(pruefungGleicherMonat, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME093));
 						}
 					}
-					else if (this.isAbgabeGruende(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_094_GD) || global::java.lang.String.instancehelper_equals("54", (object) this.@feldDSMEGd.getTrimmedValue()) && global::java.lang.String.instancehelper_equals("N", (object) this.@feldDBMEKennzSto.getTrimmedValue()))
+					else if (this.isAbgabeGruende(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_094_GD) || global::java.lang.String.instancehelper_equals("54", this.@feldDSMEGd.getTrimmedValue()) && global::java.lang.String.instancehelper_equals("N", this.@feldDBMEKennzSto.getTrimmedValue()))
 					{
 						// Reason "50" combined with a person group from MELD_094_P_AUSNAHME_BW is
 						// exempt from the non-empty rule. Every other combination must carry a
 						// value.
-						if (!global::java.lang.String.instancehelper_equals("50", (object) this.@feldDSMEGd.getTrimmedValue()) || !de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_094_P_AUSNAHME_BW.contains((object) persgr))
+						if (!global::java.lang.String.instancehelper_equals("50", this.@feldDSMEGd.getTrimmedValue()) || !de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_094_P_AUSNAHME_BW.contains(persgr))
 						{
 							pruefungNichtLeer094 = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeerNumerisch(this.getFeld());
-							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungNichtLeer094, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME094));
+							this.addPruefungBausteinUebergreifend(pruefungNichtLeer094, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME094));
 						}
 					}
 				}
@@ -578,14 +578,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 				// for any reason other than MELD_96_GD. The branches below are exclusive and are
 				// tried in order: MELD_98_P, then MELD_105_P, then MELD_100_P before April 2003,
 				// then the general non-reversal case.
-				if (this.isPruefbar(global::java.util.Arrays.asList((object[]) new global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME[]{global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME096, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME098, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME099, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME103}), new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEGd, this.@feldDSMEPersgr, this.@feldDBMEWg, this.@feldDBMEKennzrk, this.@feldDSMEbbnrvu, this.@feldDSMEVstr}) && this.isBBGPruefbar(entgelt))
+				if (this.isPruefbar(global::java.util.Arrays.asList(new global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME[] { global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME096, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME098, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME099, global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME103 }), new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEGd, this.@feldDSMEPersgr, this.@feldDBMEWg, this.@feldDBMEKennzrk, this.@feldDSMEbbnrvu, this.@feldDSMEVstr}) && this.isBBGPruefbar(entgelt))
 				{
 					beginn = de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.parseDate(this.@feldDBMEZrbg);
 					global::java.lang.Double anteiligeGrenze;
 					global::java.lang.Integer grenze;
 					de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich pruefungKleinerGleich;
 					de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu pruefungFehler;
-					if (de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_98_P.contains((object) persgr))
+					if (de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_98_P.contains(persgr))
 					{
 						try
 						{
@@ -595,15 +595,15 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 							// 801.
 							grenze = global::java.lang.Integer.valueOf(this.getAufgerundet(global::java.lang.Double.valueOf(anteiligeGrenze.doubleValue() * 0.8)));
 							pruefungKleinerGleich = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich(this.getFeld(), global::java.lang.Double.valueOf(grenze.doubleValue()));
-							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungKleinerGleich, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME098));
+							this.addPruefungBausteinUebergreifend(pruefungKleinerGleich, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME098));
 						}
 						catch (global::de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten.WertelistenException)
 						{
 							pruefungFehler = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu(this.getFeld());
-							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungFehler, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME098));
+							this.addPruefungBausteinUebergreifend(pruefungFehler, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME098));
 						}
 					}
-					else if (de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_105_P.contains((object) persgr) && global::java.lang.String.instancehelper_equals("N", (object) this.@feldDBMEKennzSto.getTrimmedValue()))
+					else if (de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_105_P.contains(persgr) && global::java.lang.String.instancehelper_equals("N", this.@feldDBMEKennzSto.getTrimmedValue()))
 					{
 						try
 						{
@@ -617,22 +617,22 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 							{
 								bezugsgroesse = this.getBezugsgrGeringBeschaeftigteBis2015(beginn);
 								pruefungBezugsgroesse = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich(this.getFeld(), global::java.lang.Double.valueOf(bezugsgroesse.doubleValue()));
-								this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungBezugsgroesse, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME103));
+								this.addPruefungBausteinUebergreifend(pruefungBezugsgroesse, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME103));
 							}
 							else
 							{
 								bezugsgroesse = this.getBezugsgrGeringBeschaeftigteAb2015(beginn);
 								pruefungBezugsgroesse = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungKleinerGleich(this.getFeld(), global::java.lang.Double.valueOf(bezugsgroesse.doubleValue()));
-								this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungBezugsgroesse, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME102));
+								this.addPruefungBausteinUebergreifend(pruefungBezugsgroesse, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME102));
 							}
 						}
 						catch (global::de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten.WertelistenException)
 						{
 							pruefungFehler = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu(this.getFeld());
-							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungFehler, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME103));
+							this.addPruefungBausteinUebergreifend(pruefungFehler, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME103));
 						}
 					}
-					else if (de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_100_P.contains((object) persgr) && beginn.before(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@DAT_100) && global::java.lang.String.instancehelper_equals("N", (object) this.@feldDBMEKennzSto.getTrimmedValue()))
+					else if (de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@MELD_100_P.contains(persgr) && beginn.before(de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@DAT_100) && global::java.lang.String.instancehelper_equals("N", this.@feldDBMEKennzSto.getTrimmedValue()))
 					{
 						try
 						{
@@ -643,10 +643,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 						catch (global::de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten.WertelistenException)
 						{
 							pruefungFehler = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu(this.getFeld());
-							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungFehler, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME099));
+							this.addPruefungBausteinUebergreifend(pruefungFehler, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME099));
 						}
 					}
-					else if (global::java.lang.String.instancehelper_equals("N", (object) this.@feldDBMEKennzSto.getTrimmedValue()))
+					else if (global::java.lang.String.instancehelper_equals("N", this.@feldDBMEKennzSto.getTrimmedValue()))
 					{
 						try
 						{
@@ -656,7 +656,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 						catch (global::de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten.WertelistenException)
 						{
 							pruefungFehler = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu(this.getFeld());
-							this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungFehler, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME096));
+							this.addPruefungBausteinUebergreifend(pruefungFehler, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME096));
 						}
 					}
 				}
@@ -664,29 +664,29 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 				// value of exactly "000000". It is skipped when the person group is in
 				// NICHT_ERLAUBTE_WERTE_PERSGR_DBME101. The comparison is made on the trimmed text,
 				// so a different zero padding does not match.
-				if (this.isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME100, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEGd, this.@feldDBMEKennzSto, this.@feldDSMEPersgr}) && global::java.lang.String.instancehelper_equals("N", (object) this.@feldDBMEKennzSto.getTrimmedValue()) && global::java.lang.String.instancehelper_equals("34", (object) this.@feldDSMEGd.getTrimmedValue()) && global::java.lang.String.instancehelper_equals("000000", (object) this.getFeld().getTrimmedValue()) && !de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@NICHT_ERLAUBTE_WERTE_PERSGR_DBME101.contains((object) this.@feldDSMEPersgr.getTrimmedValue()))
+				if (this.isPruefbar(model.fehler.FehlerNummerDBME.DBME100, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDSMEGd, this.@feldDBMEKennzSto, this.@feldDSMEPersgr}) && global::java.lang.String.instancehelper_equals("N", this.@feldDBMEKennzSto.getTrimmedValue()) && global::java.lang.String.instancehelper_equals("34", this.@feldDSMEGd.getTrimmedValue()) && global::java.lang.String.instancehelper_equals("000000", this.getFeld().getTrimmedValue()) && !de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@NICHT_ERLAUBTE_WERTE_PERSGR_DBME101.contains(this.@feldDSMEPersgr.getTrimmedValue()))
 				{
 					beginn = de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.parseDate(this.@feldDBMEZrbg);
 					// The date two months after the beginning, as computed by DateUtils. The end
 					// month must not lie beyond it.
 					global::java.util.Date neuesDatum = de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.DateUtils.berechneNeuesDatumMonat(beginn, 2, false);
 					global::java.util.GregorianCalendar kalender = new global::java.util.GregorianCalendar();
-					((global::java.util.Calendar) kalender).setTime(neuesDatum);
+                    kalender.setTime(neuesDatum);
 					// The end date is read as a yyyyMMdd string: characters 4 to 5 hold the month
 					// and characters 0 to 3 hold the year. The end date has already passed
 					// isLogischKorrektesDatum above, so parseInt is expected to succeed.
-					int monatEnde = (int) global::java.lang.Integer.parseInt(global::java.lang.String.instancehelper_substring(this.@feldDBMEZren.getTrimmedValue(), 4, 6));
-					int jahrEnde = (int) global::java.lang.Integer.parseInt(global::java.lang.String.instancehelper_substring(this.@feldDBMEZren.getTrimmedValue(), 0, 4));
+					int monatEnde = global::java.lang.Integer.parseInt(global::java.lang.String.instancehelper_substring(this.@feldDBMEZren.getTrimmedValue(), 4, 6));
+					int jahrEnde = global::java.lang.Integer.parseInt(global::java.lang.String.instancehelper_substring(this.@feldDBMEZren.getTrimmedValue(), 0, 4));
 					// get(2) is the 0-based month, so adding 1 makes it comparable with the
 					// 1-based month taken from the end date. When the shifted date lies in a
 					// different year than the end date, 13 is added instead, which pushes the
 					// limit beyond December. Example: a shifted date in February of the end year
 					// gives 1 + 1 = 2, so an end month of 4 is greater and error DBME100 is reported.
-					int monatGrenze = ((global::java.util.Calendar) kalender).get(2) + ((jahrEnde != ((global::java.util.Calendar) kalender).get(1)) ? 13 : 1);
+					int monatGrenze = kalender.get(2) + ((jahrEnde != kalender.get(1)) ? 13 : 1);
 					if (monatGrenze < monatEnde)
 					{
 						de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu pruefungZeitraum = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungFuegeFehlerHinzu(this.getFeld());
-						this.addPruefungBausteinUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungZeitraum, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME100));
+						this.addPruefungBausteinUebergreifend(pruefungZeitraum, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME100));
 					}
 				}
 			}
@@ -699,21 +699,21 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
         161, 81, 127, 31, 113, 177, 127, 5, 118, 147})]
 		public override void initialisiereFeldUebergreifendePruefungen()
 		{
-			if (this.isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME095, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDBMEWg}))
+			if (this.isPruefbar(model.fehler.FehlerNummerDBME.DBME095, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDBMEWg}))
 			{
 				string entgelt = this.getFeld().getTrimmedValue();
 				// A currency is required only when a pay value is present.
 				if (de.draremex.obtalix.kernpruefung.deuev.basis.utils.StringUtils.isNotEmptyNumeric(global::java.lang.CharSequence.Cast(entgelt)))
 				{
 					de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer pruefungNichtLeer = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer(this.@feldDBMEWg);
-					this.addPruefungFeldUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungNichtLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME095));
+					this.addPruefungFeldUebergreifend(pruefungNichtLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME095));
 				}
 			}
 			// A pay value of exactly "000001" is reported as DBME097 unless isAusnahme097 applies.
-			if (this.isPruefbar((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer) global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME097, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDBMEKennzSto}) && !this.isAusnahme097())
+			if (this.isPruefbar(model.fehler.FehlerNummerDBME.DBME097, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld[]{this.@feldDBMEKennzSto}) && !this.isAusnahme097())
 			{
 				de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtGleicherString pruefungNichtGleich = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtGleicherString(this.getFeld(), global::de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme.PruefungEntgelt.@EINS);
-				this.addPruefungFeldUebergreifend((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungNichtGleich, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME097));
+				this.addPruefungFeldUebergreifend(pruefungNichtGleich, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME097));
 			}
 		}
 		
@@ -725,9 +725,9 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 		public override void initialisierePruefungen()
 		{
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer pruefungNichtLeer = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNichtLeer(this.getFeld());
-			this.addPruefung((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungNichtLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME090));
+			this.addPruefung(pruefungNichtLeer, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME090));
 			de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch pruefungNumerisch = new de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.PruefungNumerisch(this.getFeld(), true);
-			this.addPruefung((de.draremex.obtalix.kernpruefung.deuev.basis.pruefungen.AbstractPruefung) pruefungNumerisch, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME090));
+			this.addPruefung(pruefungNumerisch, new de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler(global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBME.DBME090));
 		}
 	}
 }

@@ -36,19 +36,19 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbna
 		[LineNumberTable(new byte[] { 159, 136, 165, 72, 124, 124, 255, 5, 60 })]
 		static PruefungTitel()
 		{
-			ERLAUBTE_ZEICHEN_NA084 = global::java.util.Arrays.asList((object[])new global::java.lang.Character[5]
-			{
-				global::java.lang.Character.valueOf(' '),
-				global::java.lang.Character.valueOf('.'),
-				de.draremex.obtalix.kernpruefung.deuev.basis.utils.Sonderzeichen.BINDESTRICH,
-				global::java.lang.Character.valueOf('('),
-				global::java.lang.Character.valueOf(')')
-			});
-			ERLAUBTE_ZEICHEN_NA089 = global::java.util.Arrays.asList((object[])new global::java.lang.Character[2]
-			{
-				global::java.lang.Character.valueOf('.'),
-				global::java.lang.Character.valueOf(')')
-			});
+			ERLAUBTE_ZEICHEN_NA084 = global::java.util.Arrays.asList(new global::java.lang.Character[5]
+            {
+                global::java.lang.Character.valueOf(' '),
+                global::java.lang.Character.valueOf('.'),
+                de.draremex.obtalix.kernpruefung.deuev.basis.utils.Sonderzeichen.BINDESTRICH,
+                global::java.lang.Character.valueOf('('),
+                global::java.lang.Character.valueOf(')')
+            });
+			ERLAUBTE_ZEICHEN_NA089 = global::java.util.Arrays.asList(new global::java.lang.Character[2]
+            {
+                global::java.lang.Character.valueOf('.'),
+                global::java.lang.Character.valueOf(')')
+            });
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -134,7 +134,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbna
 			this.addPruefung(value, new Fehler(FehlerNummerDBNA.VORNAME_FEHLT));
 			// '+' anywhere in a non-blank value means a missing-name marker. A blank value is left
 			// to the not-empty check alone.
-			if (java.lang.String.instancehelper_indexOf(this.getFeld().getValue(), (int)((Character)PruefungVorname.ZURECHT_NICHT_VORHANDENER_NAME.get(0)).charValue()) >= 0 && java.lang.String.instancehelper_length(this.getFeld().getTrimmedValue()) >= 1)
+			if (java.lang.String.instancehelper_indexOf(this.getFeld().getValue(), ((Character)PruefungVorname.ZURECHT_NICHT_VORHANDENER_NAME.get(0)).charValue()) >= 0 && java.lang.String.instancehelper_length(this.getFeld().getTrimmedValue()) >= 1)
 			{
 				this.ZURECHT_NICHT_VORHANDENER_NAME_FLAG = false;
 				PruefungBeginntMitZeichenUndEndetMitLeer value2 = new PruefungBeginntMitZeichenUndEndetMitLeer(PruefungVorname.ZURECHT_NICHT_VORHANDENER_NAME, this.getFeld());
@@ -148,7 +148,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbna
 					return;
 				}
 			}
-			else if (java.lang.String.instancehelper_indexOf(this.getFeld().getValue(), (int)((Character)PruefungVorname.ZURECHT_NICHT_VORHANDENER_NAME.get(0)).charValue()) == -1)
+			else if (java.lang.String.instancehelper_indexOf(this.getFeld().getValue(), ((Character)PruefungVorname.ZURECHT_NICHT_VORHANDENER_NAME.get(0)).charValue()) == -1)
 			{
 				if (StringUtils.isNotBlank(this.vfmm) && java.lang.String.instancehelper_length(this.vfmm) >= PruefungVorname.MINLENGTH)
 				{

@@ -33,12 +33,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbna
 			// Only space, apostrophe and dot are passed to the character check as allowed
 			// non-letter characters; any other non-letter in a prefix is reported as an unallowed
 			// character.
-			this.erlaubteZeichen = global::java.util.Arrays.asList((object[])new global::java.lang.Character[3]
-			{
-				global::java.lang.Character.valueOf(' '),
-				global::java.lang.Character.valueOf('\''),
-				global::java.lang.Character.valueOf('.')
-			});
+			this.erlaubteZeichen = global::java.util.Arrays.asList(new global::java.lang.Character[3]
+            {
+                global::java.lang.Character.valueOf(' '),
+                global::java.lang.Character.valueOf('\''),
+                global::java.lang.Character.valueOf('.')
+            });
 			// The official prefix list is fetched from the shared list registry once per instance,
 			// so the fifth check compares against whatever that registry holds at construction
 			// time.

@@ -131,7 +131,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 			// Both fields come from the same block; only feld is owned by the base class.
 			this.feldUvgd = feldUvgd;
 			this.feldBbnrUv = feldBbnrUv;
-			bbnrAnlage20 = (global::java.util.List)WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.UV_TRAEGER_ANLAGE_20);
+			bbnrAnlage20 = WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.UV_TRAEGER_ANLAGE_20);
 			this.bausteinDbme = bausteinDbme;
 		}
 

@@ -88,7 +88,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 			linkedList.add(FehlerNummerDBUV.DBUV105);
 			// With no DBME block the checks run without the isPruefbar gate, and the null block is
 			// passed on unchanged to the cancellation check.
-			if (bausteinDbme == null || isPruefbar((List)linkedList, new Feld[]{bausteinDbme.getFeld(FeldNameDBME.KENNZ_STORNO) })) {
+			if (bausteinDbme == null || isPruefbar(linkedList, new Feld[]{bausteinDbme.getFeld(FeldNameDBME.KENNZ_STORNO) })) {
 				FeldPruefungStornierungDsme feldPruefungStornierungDsme = new FeldPruefungStornierungDsme(bausteinDbme);
 				// A cancelled report skips every carrier-number rule.
 				if (!feldPruefungStornierungDsme.isStornierungDbme()) {
@@ -111,7 +111,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 					linkedList2.add(FehlerNummerDBUV.DBUV105);
 					// The pairings below run whether the number is filled or empty. With A08 or
 					// A09 an empty number therefore fails the not-empty check under DBUV104 or DBUV106.
-					if (isPruefbar((List)linkedList2, new Feld[]{feldUvgd})) {
+					if (isPruefbar(linkedList2, new Feld[]{feldUvgd})) {
 						// Reason code A08 requires a number from list UV_TRAEGER_ANLAGE_19A (DBUV104), and A09 requires
 						// one from list UV_TRAEGER_ANLAGE_19B (DBUV106). The comparison is ordinal, so only an exact
 						// character match counts.
@@ -129,7 +129,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 						}
 						// This is the reverse direction: a number found in list UV_TRAEGER_ANLAGE_19A forces reason
 						// code A08 (DBUV103).
-						if (uvTraegerAnlage19a.contains((object)getFeld().getTrimmedValue())) {
+						if (uvTraegerAnlage19a.contains(getFeld().getTrimmedValue())) {
 							PruefungNichtLeer pruefungNichtLeer2 = new PruefungNichtLeer(feldUvgd);
 							addPruefungBausteinUebergreifend(pruefungNichtLeer2, new Fehler(FehlerNummerDBUV.DBUV103));
 							PruefungInList pruefungInList2 = new PruefungInList(UVGD_ANLAGE19A, feldUvgd);
@@ -137,7 +137,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 						}
 						// A number from BBNR forces reason code A07 or A09 (DBUV105). If a number is
 						// in both UV_TRAEGER_ANLAGE_19A and BBNR, both reverse rules are added.
-						if (BBNR.contains((object)getFeld().getTrimmedValue())) {
+						if (BBNR.contains(getFeld().getTrimmedValue())) {
 							PruefungNichtLeer pruefungNichtLeer2 = new PruefungNichtLeer(feldUvgd);
 							addPruefungBausteinUebergreifend(pruefungNichtLeer2, new Fehler(FehlerNummerDBUV.DBUV105));
 							PruefungInList pruefungInList2 = new PruefungInList(UVGD_BBNR, feldUvgd);

@@ -56,8 +56,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 		{
 			{
 				List fehlerNummern = new LinkedList();
-				fehlerNummern.add((object) FehlerNummerDBUV.DBUV160);
-				fehlerNummern.add((object) FehlerNummerDBUV.DBUV161);
+				fehlerNummern.add(FehlerNummerDBUV.DBUV160);
+				fehlerNummern.add(FehlerNummerDBUV.DBUV161);
 				// As in the pay check, a missing DBME block still lets the checks run; otherwise
 				// field KENNZ_STORNO must be checkable for DBUV160 and DBUV161.
 				if (this.bausteinDbme == null || 

@@ -58,8 +58,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 			this.feldUvgd = feldUvgd;
 			this.feldBbnrUv = feldBbnrUv;
 			// Both maps are keyed by the insurer company number; values are strings.
-			this.mitgliedsnrLaenge = (global::java.util.Map)WertelistenVerwaltungDeuev.getInstance().getMap(MapTypDeuev.MITGLIEDSNUMMER_LAENGE);
-			this.mitgliedsnrZeichen = (global::java.util.Map)WertelistenVerwaltungDeuev.getInstance().getMap(MapTypDeuev.MITGLIEDSNUMMER_ZEICHEN);
+			this.mitgliedsnrLaenge = WertelistenVerwaltungDeuev.getInstance().getMap(MapTypDeuev.MITGLIEDSNUMMER_LAENGE);
+			this.mitgliedsnrZeichen = WertelistenVerwaltungDeuev.getInstance().getMap(MapTypDeuev.MITGLIEDSNUMMER_ZEICHEN);
 			this.bausteinDbme = bausteinDbme;
 		}
 

@@ -114,10 +114,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 				// Error numbers that make up this group; isPruefbar decides with them whether the
 				// DBME field is usable for these checks.
 				List fehlerNummern = new LinkedList();
-				fehlerNummern.add((object) FehlerNummerDBUV.DBUV182);
-				fehlerNummern.add((object) FehlerNummerDBUV.DBUV183);
-				fehlerNummern.add((object) FehlerNummerDBUV.DBUV184);
-				fehlerNummern.add((object) FehlerNummerDBUV.DBUV185);
+				fehlerNummern.add(FehlerNummerDBUV.DBUV182);
+				fehlerNummern.add(FehlerNummerDBUV.DBUV183);
+				fehlerNummern.add(FehlerNummerDBUV.DBUV184);
+				fehlerNummern.add(FehlerNummerDBUV.DBUV185);
 				// A missing DBME block does not skip the checks; otherwise they run only when
 				// field KENNZ_STORNO is checkable for this group.
 				if (this.bausteinDbme == null || 
@@ -136,7 +136,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 							if (isPruefbar(FehlerNummerDBUV.DBUV182, new Feld[] {
 										this.bausteinDsme.getFeld(FeldNameDSME.ABGABEGRUND)}) && 
 									global::java.lang.String.instancehelper_equals(this.bausteinDsme.getFeld(FeldNameDSME.ABGABEGRUND).
-											getTrimmedValue(), (object) GD_SONDERMELDUNG))
+											getTrimmedValue(), GD_SONDERMELDUNG))
 							{
 								pruefungNotInList = new PruefungNotInList(ERLAUBTE_WERTE_91, getFeld());
 								addPruefungBausteinUebergreifend(pruefungNotInList, new Fehler(FehlerNummerDBUV.DBUV182));
@@ -144,16 +144,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 						}
 						{
 							List uvgdFehlerNummern = new LinkedList();
-							uvgdFehlerNummern.add((object) FehlerNummerDBUV.DBUV183);
-							uvgdFehlerNummern.add((object) FehlerNummerDBUV.DBUV184);
-							uvgdFehlerNummern.add((object) FehlerNummerDBUV.DBUV185);
+							uvgdFehlerNummern.add(FehlerNummerDBUV.DBUV183);
+							uvgdFehlerNummern.add(FehlerNummerDBUV.DBUV184);
+							uvgdFehlerNummern.add(FehlerNummerDBUV.DBUV185);
 							// DBUV183, DBUV184 and DBUV185 all depend on the related field, so they are
 							// registered only when that field is checkable.
 							if (isPruefbar(uvgdFehlerNummern, new Feld[] {this.feldUvgd}))
 							{
 								// Example: related value "A07" with pay "000123" yields DBUV183,
 								// because these entries require pay "000000".
-								if (UVGD_GRUNDSTELLUNG.contains((object) this.feldUvgd.getTrimmedValue()))
+								if (UVGD_GRUNDSTELLUNG.contains(this.feldUvgd.getTrimmedValue()))
 								{
 									PruefungInList pruefungEntgeltGrundstellung;
 									pruefungEntgeltGrundstellung = new PruefungInList(ERLAUBTE_WERTE_91, getFeld());
@@ -162,7 +162,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbuv
 								}
 								// Pay "000000" requires the related field to be present and in the
 								// list; both failures report DBUV184.
-								if (global::java.lang.String.instancehelper_equals("000000", (object) getFeld().getTrimmedValue()))
+								if (global::java.lang.String.instancehelper_equals("000000", getFeld().getTrimmedValue()))
 								{
 									PruefungNichtLeer pruefungNichtLeer;
 									PruefungInList pruefungUvgdInList;

@@ -21,21 +21,21 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		{
 			AbstractFeldPruefung.ClassInit();
 			// Sender establishment numbers accepted when the procedure is UETBF.
-			ERLAUBTE_BETRIEBSNR_UETBF = java.util.Arrays.asList((object[])new String[]
-			                                                               {
-				                                                               "98503184",
-				                                                               "98702232"
-			                                                               });
+			ERLAUBTE_BETRIEBSNR_UETBF = java.util.Arrays.asList(new String[]
+                                                                           {
+                                                                               "98503184",
+                                                                               "98702232"
+                                                                           });
 			// Sender establishment numbers accepted when the procedure is BWTRV.
-			ERLAUBTE_BETRIEBSNR_BWTRV = java.util.Arrays.asList((object[])new String[]
-			                                                               {
-				                                                               "98799972"
-			                                                               });
+			ERLAUBTE_BETRIEBSNR_BWTRV = java.util.Arrays.asList(new String[]
+                                                                           {
+                                                                               "98799972"
+                                                                           });
 			// Allowed three-character prefix of the field value when the procedure is PVTRV.
-			VFMM_PVTRV = java.util.Arrays.asList((object[])new String[]
-			                                              {
-				                                              "996"
-			                                              });
+			VFMM_PVTRV = java.util.Arrays.asList(new String[]
+                                                          {
+                                                              "996"
+                                                          });
 		}
 
 		[LineNumberTable(new byte[]
@@ -62,14 +62,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			// procedure; the branches below only add to it.
 			PruefungBetriebsnummer.ClassInit();
 			PruefungBetriebsnummer pruefungBetriebsnummer = new PruefungBetriebsnummer(getFeld());
-			addPruefung((AbstractPruefung)pruefungBetriebsnummer, new Fehler(FehlerNummerDSAE.DSAE142));
+			addPruefung(pruefungBetriebsnummer, new Fehler(FehlerNummerDSAE.DSAE142));
 			// String equality here compares values, so any procedure code other than the three
 			// named ones gets only the general check.
 			if (vfmm ==("UETBF"))
 			{
 				PruefungInList.ClassInit();
 				PruefungInList pruefungInList = new PruefungInList(ERLAUBTE_BETRIEBSNR_UETBF, getFeld());
-				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.DSAE158));
+				addPruefung(pruefungInList, new Fehler(FehlerNummerDSAE.DSAE158));
 			}
 			else
 			   if (vfmm ==("PVTRV"))
@@ -89,14 +89,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 				   PruefungInList.ClassInit();
 				   // Checks a separate field built from the prefix, not the record field itself.
 				   PruefungInList pruefungInList = new PruefungInList(VFMM_PVTRV, feldInList, true);
-				   addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.DSAE159));
+				   addPruefung(pruefungInList, new Fehler(FehlerNummerDSAE.DSAE159));
 			   }
 			   else
 			      if (vfmm ==("BWTRV"))
 			      {
 				      PruefungInList.ClassInit();
 				      PruefungInList pruefungInList = new PruefungInList(ERLAUBTE_BETRIEBSNR_BWTRV, getFeld());
-				      addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.DSAE157));
+				      addPruefung(pruefungInList, new Fehler(FehlerNummerDSAE.DSAE157));
 			      }
 		}
 		

@@ -38,14 +38,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			// The numeric check is added unconditionally, so a non-numeric count is reported even
 			// when the flag is not "0".
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-			addPruefung((AbstractPruefung)pruefungNumerisch, new Fehler(FehlerNummerDSAE.DSAE070));
+			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSAE.DSAE070));
 			// With the flag at "0", the count must be exactly "0". Any other flag value leaves the
 			// count restricted only to digits.
 			if (feldFEKZ.getTrimmedValue() ==("0"))
 			{
 				PruefungInList.ClassInit();
 				PruefungInList pruefungInList = new PruefungInList(ERLAUBTE_WERTE, getFeld());
-				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.DSAE072));
+				addPruefung(pruefungInList, new Fehler(FehlerNummerDSAE.DSAE072));
 			}
 		}
 
@@ -53,10 +53,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		{
 			AbstractFeldPruefung.ClassInit();
 			// Only "0" is accepted here, so "00" fails the list check even though it is numeric.
-			ERLAUBTE_WERTE = java.util.Arrays.asList((object[])new String[]
-			                                                  {
-				                                                  "0"
-			                                                  });
+			ERLAUBTE_WERTE = java.util.Arrays.asList(new String[]
+                                                              {
+                                                                  "0"
+                                                              });
 		}
 		
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final)]

@@ -19,10 +19,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		static PruefungMmaz()
 		{
 			AbstractPruefungSchalterleisteFeld.ClassInit();
-			MUSS_N = java.util.Arrays.asList((object[])new String[]
-			                                           {
-				                                           "N"
-			                                           });
+			MUSS_N = java.util.Arrays.asList(new String[]
+                                                       {
+                                                           "N"
+                                                       });
 		}
 
 		[LineNumberTable(new byte[]
@@ -47,7 +47,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 		{
 			// Registers the optional-field checks for this switch before the value-dependent rules
 			// below.
-			addPruefungenOptional((FehlerNummer)FehlerNummerDSAE.DSAE400, (FehlerNummer)FehlerNummerDSAE.DSAE930, BausteinName.DBAZ);
+			addPruefungenOptional(FehlerNummerDSAE.DSAE400, FehlerNummerDSAE.DSAE930, BausteinName.DBAZ);
 			// Compared after trimming, so padding around "J" still triggers the dependency rule.
 			if (getFeld().getTrimmedValue() ==("J"))
 			{
@@ -55,7 +55,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 				// When the switch is "J", the dependent field, not this one, is checked against
 				// the "N" list.
 				PruefungInList pruefungInList = new PruefungInList(MUSS_N, feldMmez);
-				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.DSAE402));
+				addPruefung(pruefungInList, new Fehler(FehlerNummerDSAE.DSAE402));
 			}
 			// For these four procedures the switch itself must be "N". Both rules can apply
 			// together, so "J" under such a procedure produces two errors.
@@ -63,7 +63,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			{
 				PruefungInList.ClassInit();
 				PruefungInList pruefungInList = new PruefungInList(MUSS_N, getFeld(), true);
-				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSAE.DSAE406));
+				addPruefung(pruefungInList, new Fehler(FehlerNummerDSAE.DSAE406));
 			}
 		}
 		

@@ -24,7 +24,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae
 			PruefungLaenge.ClassInit();
 			// Required length 0, so any content in the reserve field raises the error.
 			PruefungLaenge pruefungLaenge = new PruefungLaenge(0, getFeld());
-			addPruefung((AbstractPruefung)pruefungLaenge, new Fehler(FehlerNummerDSAE.DSAE430));
+			addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSAE.DSAE430));
 		}
 
 		[LineNumberTable(new byte[]

@@ -36,7 +36,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 				// Uses the trimmed-value check only for non-blank input. Accepted codes are the
 				// three listed below, and any other letter fails.
 				PruefungInList pruefungInList = new PruefungInList(ZULAESSIGE_WERTE, getFeld(), true);
-				addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSBD.DSBD500));
+				addPruefung(pruefungInList, new Fehler(FehlerNummerDSBD.DSBD500));
 			}
 		}
 
@@ -53,12 +53,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 		{
 			AbstractFeldPruefung.ClassInit();
 			// Codes are matched exactly as listed. A lowercase entry is not in this list.
-			ZULAESSIGE_WERTE = java.util.Arrays.asList((object[])new String[]
-			                                                      {
-				                                                      "M",
-				                                                      "W",
-				                                                      "N"
-			                                                      });
+			ZULAESSIGE_WERTE = java.util.Arrays.asList(new String[]
+                                                                  {
+                                                                      "M",
+                                                                      "W",
+                                                                      "N"
+                                                                  });
 		}
 		
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final)]

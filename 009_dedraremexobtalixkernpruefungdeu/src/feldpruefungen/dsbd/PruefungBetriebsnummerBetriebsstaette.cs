@@ -27,7 +27,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 			// No procedure-specific list applies to this field, unlike the sender establishment
 			// number.
 			PruefungBetriebsnummer pruefungBetriebsnummer = new PruefungBetriebsnummer(getFeld());
-			addPruefung((AbstractPruefung)pruefungBetriebsnummer, new Fehler(FehlerNummerDSBD.DSBD140));
+			addPruefung(pruefungBetriebsnummer, new Fehler(FehlerNummerDSBD.DSBD140));
 		}
 
 		[LineNumberTable(new byte[]

@@ -59,7 +59,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 			addPruefungenOptional(FehlerNummerDSBD.DSBD700, FehlerNummerDSBD.DSBD932, BausteinName.FELD);
 			// The comparison is exact and case sensitive, so a lowercase "j" does not enable the
 			// procedure rule.
-			if (String.instancehelper_equals("J", (object)getFeld().getTrimmedValue()))
+			if (String.instancehelper_equals("J", getFeld().getTrimmedValue()))
 			{
 				// This rule tests the procedure field, not the switch field, yet it reports as
 				// error DSBD702 for this check.

@@ -42,14 +42,14 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 			// The numeric check and the exact-match check are separate, so a non-numeric value can
 			// report both errors.
 			PruefungNumerisch pruefungNumerisch = new PruefungNumerisch(getFeld(), true);
-			addPruefung((AbstractPruefung)pruefungNumerisch, new Fehler(FehlerNummerDSBD.DSBD060));
+			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSBD.DSBD060));
 			PruefungInList.ClassInit();
 			// Single-element list, so only the configured version string itself is accepted.
-			PruefungInList pruefungInList = new PruefungInList(java.util.Arrays.asList((Object[])new String[]
-			                                                                                     {
-				                                                                                     version
-			                                                                                     }), getFeld());
-			addPruefung((AbstractPruefung)pruefungInList, new Fehler(FehlerNummerDSBD.DSBD062));
+			PruefungInList pruefungInList = new PruefungInList(java.util.Arrays.asList(new String[]
+                                                                                                 {
+                                                                                                     version
+                                                                                                 }), getFeld());
+			addPruefung(pruefungInList, new Fehler(FehlerNummerDSBD.DSBD062));
 		}
 		
 		[Modifiers(Modifiers.Private | Modifiers.Final)]

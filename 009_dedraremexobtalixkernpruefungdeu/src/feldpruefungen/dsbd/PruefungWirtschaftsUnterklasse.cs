@@ -42,18 +42,18 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsbd
 			// The procedure value selects at most one branch, since "BTRAG" and "BTRKS" exclude
 			// each other; any other value adds no rule, and the field then passes unchecked.
 			PruefungLaenge pruefungLaenge;
-			if (String.instancehelper_equals("BTRAG", (object)feldVerfahren.getTrimmedValue()))
+			if (String.instancehelper_equals("BTRAG", feldVerfahren.getTrimmedValue()))
 			{
 				// A required length of 0 means the subclass must be empty for "BTRAG", reported as
 				// error DSBD220.
 				pruefungLaenge = new PruefungLaenge(0, getFeld());
 				addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSBD.DSBD220));
 			}
-			if (String.instancehelper_equals("BTRKS", (object)feldVerfahren.getTrimmedValue()))
+			if (String.instancehelper_equals("BTRKS", feldVerfahren.getTrimmedValue()))
 			{
 				// For "BTRKS" the subclass must be filled only when the reason is "02"; for any
 				// other reason, blank included, it must be empty (error DSBD222).
-				if (!String.instancehelper_equals("02", (object)feldAbgabegrund.getTrimmedValue()))
+				if (!String.instancehelper_equals("02", feldAbgabegrund.getTrimmedValue()))
 				{
 					pruefungLaenge = new PruefungLaenge(0, getFeld());
 					addPruefung(pruefungLaenge, new Fehler(FehlerNummerDSBD.DSBD222));

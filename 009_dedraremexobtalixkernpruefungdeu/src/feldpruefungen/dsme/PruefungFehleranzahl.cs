@@ -42,7 +42,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		static PruefungFehleranzahl()
 		{
 			AbstractFeldPruefung.ClassInit();
-			ERLAUBTE_WERTE = Arrays.asList((object[])new string[] { "0" });
+			ERLAUBTE_WERTE = Arrays.asList(new string[] { "0" });
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

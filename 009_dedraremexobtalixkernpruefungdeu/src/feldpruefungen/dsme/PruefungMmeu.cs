@@ -54,7 +54,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme {
         // A fresh result is created on every initialisation, so errors from a previous record do
         // not carry over into pruefe.
         this.pruefungErgebnis = new de.draremex.obtalix.kernpruefung.deuev.basis.feldpruefung.FeldPruefungErgebnis();
-        this.addPruefungenOptional((de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME300, (de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME934, de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBEU);
+        this.addPruefungenOptional(model.fehler.FehlerNummerDSME.DSME300, model.fehler.FehlerNummerDSME.DSME934, de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBEU);
         // compareTo == 0 is an exact, case-sensitive match on the trimmed value, so "j" does not
         // count as "J".
         if (java.lang.String.instancehelper_compareTo(this.getFeld().getTrimmedValue(), "J") == 0)

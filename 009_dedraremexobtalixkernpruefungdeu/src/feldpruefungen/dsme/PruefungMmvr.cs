@@ -53,7 +53,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		{
 			// The base optional-field checks run for every procedure before the procedure-specific
 			// value checks.
-			addPruefungenOptional((global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME340, (global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSME.DSME938, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBVR);
+			addPruefungenOptional(model.fehler.FehlerNummerDSME.DSME340, model.fehler.FehlerNummerDSME.DSME938, global::de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBVR);
 			// Exact string match, so a vfmm with extra whitespace or different case falls through
 			// both branches, and only the optional checks apply.
 			if (global::java.lang.String.instancehelper_compareTo(vfmm, "AGDEU") == 0 || global::java.lang.String.instancehelper_compareTo(vfmm, "KSTKV") == 0)

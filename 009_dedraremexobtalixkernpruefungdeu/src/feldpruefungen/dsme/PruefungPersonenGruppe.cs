@@ -124,28 +124,28 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 		{
 			AbstractFeldPruefung.ClassInit();
 			// The required first character of the personnel group for procedure AGDEU.
-			BEGINNT_MIT = Arrays.asList((object[])(new Character[] { Character.valueOf('1') }));
-			ERLAUBTE_WERTE_GD_DSME205 = Arrays.asList((object[])new string[] { "92" });
-			ERLAUBTE_WERTE_PERSGR_DSME208 = Arrays.asList((object[])new string[] { "102", "103", "107", "111", "121", "122", "204" });
+			BEGINNT_MIT = Arrays.asList(new Character[] { Character.valueOf('1') });
+			ERLAUBTE_WERTE_GD_DSME205 = Arrays.asList(new string[] { "92" });
+			ERLAUBTE_WERTE_PERSGR_DSME208 = Arrays.asList(new string[] { "102", "103", "107", "111", "121", "122", "204" });
 			// Unlike the other personnel-group lists, this one is checked against the first three
 			// characters of the company number, not against the personnel group itself.
-			ERLAUBTE_WERTE_PERSGR_DSME209 = Arrays.asList((object[])new string[] { "099", "990", "991", "992" });
-			ERLAUBTE_WERTE_PERSGR_DSME212 = Arrays.asList((object[])new string[] { "203" });
-			ERLAUBTE_WERTE_PERSGR_DSME228 = Arrays.asList((object[])new string[] { "207", "208" });
-			ERLAUBTE_WERTE_PERSGR_DSME210 = Arrays.asList((object[])new string[] { "103", "107", "111", "204" });
-			GD_KEINE_STORNIERUNG = Arrays.asList((object[])new string[] { "10", "11", "12", "13", "40" });
-			GD_AUSNAHME_202 = Arrays.asList((object[])new string[] { "92" });
-			ERLAUBTE_WERTE_NULLSTELLUNG = Arrays.asList((object[])new string[] { "000" });
-			ERLAUBTE_WERTE_BBNRVU_WEHRDIENST = Arrays.asList((object[])new string[] { "32349289" });
-			ERLAUBTE_WERTE_BBNRVU_ZIVILDIENST = Arrays.asList((object[])new string[] { "38065304" });
+			ERLAUBTE_WERTE_PERSGR_DSME209 = Arrays.asList(new string[] { "099", "990", "991", "992" });
+			ERLAUBTE_WERTE_PERSGR_DSME212 = Arrays.asList(new string[] { "203" });
+			ERLAUBTE_WERTE_PERSGR_DSME228 = Arrays.asList(new string[] { "207", "208" });
+			ERLAUBTE_WERTE_PERSGR_DSME210 = Arrays.asList(new string[] { "103", "107", "111", "204" });
+			GD_KEINE_STORNIERUNG = Arrays.asList(new string[] { "10", "11", "12", "13", "40" });
+			GD_AUSNAHME_202 = Arrays.asList(new string[] { "92" });
+			ERLAUBTE_WERTE_NULLSTELLUNG = Arrays.asList(new string[] { "000" });
+			ERLAUBTE_WERTE_BBNRVU_WEHRDIENST = Arrays.asList(new string[] { "32349289" });
+			ERLAUBTE_WERTE_BBNRVU_ZIVILDIENST = Arrays.asList(new string[] { "38065304" });
 			// This is also matched against the three-character company-number prefix, not against
 			// the whole number.
-			ERLAUBTE_WERTE_BBNRVU_PFLEGEPERSON_BEGINNT = Arrays.asList((object[])new string[] { "996" });
-			BBNRVU_GRUNDSTELLUNG = Arrays.asList((object[])new string[] { "985", "987" });
-			PERSGR_BBNRVU2 = Arrays.asList((object[])new string[] { "140", "141", "142", "143", "144", "149" });
-			PERSGR_WEHRDIENST = Arrays.asList((object[])new string[] { "301", "302", "305" });
-			PERSGR_ZIVILDIENST = Arrays.asList((object[])new string[] { "303", "304" });
-			PERSGR_PFLEGEPERSON = Arrays.asList((object[])new string[] { "207", "208" });
+			ERLAUBTE_WERTE_BBNRVU_PFLEGEPERSON_BEGINNT = Arrays.asList(new string[] { "996" });
+			BBNRVU_GRUNDSTELLUNG = Arrays.asList(new string[] { "985", "987" });
+			PERSGR_BBNRVU2 = Arrays.asList(new string[] { "140", "141", "142", "143", "144", "149" });
+			PERSGR_WEHRDIENST = Arrays.asList(new string[] { "301", "302", "305" });
+			PERSGR_ZIVILDIENST = Arrays.asList(new string[] { "303", "304" });
+			PERSGR_PFLEGEPERSON = Arrays.asList(new string[] { "207", "208" });
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -156,7 +156,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 
 			// A copy of the shared value list is taken so that adding "000" below does not change
 			// the list that other users get from the registry.
-			this.persgr = new ArrayList((Collection)WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.PERSONENGRUPPEN));
+			this.persgr = new ArrayList(WertelistenVerwaltungDeuev.getInstance().getWerteliste(ListenTypDeuev.PERSONENGRUPPEN));
 			this.feldGd = feldGd;
 			this.bausteinDbme = bausteinDbme;
 			this.vfmm = vfmm;
@@ -176,7 +176,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			addPruefung(pruefungNumerisch, new Fehler(FehlerNummerDSME.DSME200));
 			// The leading-character rule only applies under procedure AGDEU, and is skipped when
 			// the key in feldGd is "92".
-			if (String.instancehelper_compareTo(vfmm, "AGDEU") == 0 && !GD_AUSNAHME_202.contains((object)feldGd.getTrimmedValue()))
+			if (String.instancehelper_compareTo(vfmm, "AGDEU") == 0 && !GD_AUSNAHME_202.contains(feldGd.getTrimmedValue()))
 			{
 				PruefungBeginntMitZeichen.ClassInit();
 				PruefungBeginntMitZeichen pruefungBeginntMitSaeulenzeichen =
@@ -186,12 +186,12 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			// Adds the null value to the accepted keys. Each call of this method adds it again, so
 			// calling it twice leaves a duplicate entry; that has no effect on the membership
 			// check.
-			persgr.@add((object)"000");
+			persgr.@add("000");
 			PruefungInList.ClassInit();
 			PruefungInList pruefungPersonenGruppe = new PruefungInList(persgr, getFeld());
 			addPruefung(pruefungPersonenGruppe, new Fehler(FehlerNummerDSME.DSME204));
 			// With key "92", only the null value "000" is accepted.
-			if (ERLAUBTE_WERTE_GD_DSME205.contains((object)feldGd.getTrimmedValue()))
+			if (ERLAUBTE_WERTE_GD_DSME205.contains(feldGd.getTrimmedValue()))
 			{
 				PruefungInList.ClassInit();
 				PruefungInList pruefungNullstellung = new PruefungInList(ERLAUBTE_WERTE_NULLSTELLUNG, getFeld());
@@ -220,7 +220,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 			}
 			// All of the cross checks below are skipped when the personnel group is the null
 			// value. The comparison uses the trimmed value, so " 000" is also skipped.
-			if (!String.instancehelper_equals(getFeld().getTrimmedValue(), (object)"000"))
+			if (!String.instancehelper_equals(getFeld().getTrimmedValue(), "000"))
 			{
 				// Wraps the company-number prefix in its own field so that list checks can run
 				// against the prefix instead of the full number. For example, "98512345" becomes
@@ -235,7 +235,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 					addPruefung(pruefungPersonengruppeBankrenten, new Fehler(FehlerNummerDSME.DSME208));
 				}
 
-				if (PERSGR_BBNRVU2.contains((object)getFeld().getTrimmedValue()))
+				if (PERSGR_BBNRVU2.contains(getFeld().getTrimmedValue()))
 				{
 					PruefungInList.ClassInit();
 					PruefungInList pruefungPersonengruppeKind =
@@ -248,7 +248,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 				// This rule only applies to records that do not cancel an earlier report, whose
 				// key is in the list of non-cancelling keys, and whose prefix is 985 or 987.
 				if (!feldPruefungStornierungDsme.isStornierungDbme() && GD_KEINE_STORNIERUNG.contains(
-					(object)feldGd.getTrimmedValue()) && BBNRVU_GRUNDSTELLUNG.contains((object)bbnrvuAnfang))
+                    feldGd.getTrimmedValue()) && BBNRVU_GRUNDSTELLUNG.contains(bbnrvuAnfang))
 				{
 					PruefungInList.ClassInit();
 					PruefungInList pruefungPersonengruppeVersicherungsnummer =
@@ -268,7 +268,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 
 				// For these personnel groups, the full company number must match the only number
 				// in the list exactly.
-				if (PERSGR_WEHRDIENST.contains((object)getFeld().getTrimmedValue()))
+				if (PERSGR_WEHRDIENST.contains(getFeld().getTrimmedValue()))
 				{
 					PruefungInList.ClassInit();
 					PruefungInList pruefungPersgrWehrdienst =
@@ -276,7 +276,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 					addPruefung(pruefungPersgrWehrdienst, new Fehler(FehlerNummerDSME.DSME218));
 				}
 
-				if (PERSGR_ZIVILDIENST.contains((object)getFeld().getTrimmedValue()))
+				if (PERSGR_ZIVILDIENST.contains(getFeld().getTrimmedValue()))
 				{
 					PruefungInList.ClassInit();
 					PruefungInList pruefungPersgrZivildienst =
@@ -286,7 +286,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsme
 
 				// These personnel groups need a company number that starts with 996. The reverse
 				// check follows below.
-				if (PERSGR_PFLEGEPERSON.contains((object)getFeld().getTrimmedValue()))
+				if (PERSGR_PFLEGEPERSON.contains(getFeld().getTrimmedValue()))
 				{
 					PruefungInList.ClassInit();
 					PruefungInList pruefungPersgrPflegeperson =

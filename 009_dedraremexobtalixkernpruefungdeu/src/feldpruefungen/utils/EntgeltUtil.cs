@@ -15,7 +15,7 @@ private const int TAGE_IM_JAHR=360;
 private const int PROZENT=100;
 private const double ZUSCHLAG_3_PROZENT=1.033333;
 private const double ZUSCHLAG_6_PROZENT=1.06;
-private static java.util.List LEISTUNGSART_ARBEITSLOS=java.util.Arrays.asList((object[])new java.lang.Integer[]{java.lang.Integer.valueOf(43), java.lang.Integer.valueOf(44)});
+private static java.util.List LEISTUNGSART_ARBEITSLOS=java.util.Arrays.asList(new java.lang.Integer[] { java.lang.Integer.valueOf(43), java.lang.Integer.valueOf(44) });
 private const int JAHR_ARBEITSLOS_BBG=2006;
 private const int BBG_NACH_2006=2460;
 private const int BBG_VOR_2006=4800;
@@ -32,17 +32,17 @@ public static de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.Entgel
 return INSTANCE;}
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 public int getAnzahlTageDbez(de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldZrbg, de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldZren){
-return entgeltTage.getAnzahlTage((de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld)null, feldZrbg, feldZren, true);}
+return entgeltTage.getAnzahlTage(null, feldZrbg, feldZren, true);}
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 public int getMaxEntgeltDbez(de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldZrbg, de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldZren, de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldWaehrungsKennz, de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldKennzrk, de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldVstr, de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld bbnrvu, de.draremex.obtalix.kernpruefung.deuev.basis.model.Feld feldLeistungsArt){
 double prozentsatz=ZUSCHLAG_3_PROZENT;
 int leistungsArt=-1;
-if((object)feldLeistungsArt!=null)
+if(feldLeistungsArt != null)
 leistungsArt=java.lang.Integer.parseInt(feldLeistungsArt.getTrimmedValue());
 double bbgGedeckelt;
 // Benefit types 43 and 44 skip the ceiling table and the surcharge. They use 4800 for years up to
 // and including 2006, and 2460 after that.
-if(LEISTUNGSART_ARBEITSLOS.contains((object)java.lang.Integer.valueOf(leistungsArt))){
+if(LEISTUNGSART_ARBEITSLOS.contains(java.lang.Integer.valueOf(leistungsArt))){
 prozentsatz=1.0f;
 if(bbg.getJahr(feldZrbg)<=2006)
 bbgGedeckelt=4800.0f;
@@ -71,8 +71,8 @@ java.util.Map nV0=de.draremex.obtalix.kernpruefung.deuev.wertelisten.Wertelisten
 // then throws WertelistenException.
 string beitragssatzstring=(string)nV0.get(new java.lang.StringBuilder().append(jahr).ToString());
 if(beitragssatzstring==null){
-LOGGER.log(java.util.logging.Level.SEVERE, new java.lang.StringBuilder("Fuer das Jahr ").append(jahr).append(", generiert aus dem Feld ").append((java.lang.Object)feldZrbg).append(" gibt es keinen Beitragssatz.").ToString());
-throw new de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten.WertelistenException(new java.lang.StringBuilder("Fuer das Jahr ").append(jahr).append(", generiert aus dem Feld ").append((java.lang.Object)feldZrbg).append(" gibt es keinen Beitragssatz.").ToString());}
+LOGGER.log(java.util.logging.Level.SEVERE, new java.lang.StringBuilder("Fuer das Jahr ").append(jahr).append(", generiert aus dem Feld ").append(feldZrbg).append(" gibt es keinen Beitragssatz.").ToString());
+throw new de.draremex.obtalix.kernpruefung.deuev.basis.wertelisten.WertelistenException(new java.lang.StringBuilder("Fuer das Jahr ").append(jahr).append(", generiert aus dem Feld ").append(feldZrbg).append(" gibt es keinen Beitragssatz.").ToString());}
 double beitragssatz=(double)java.lang.Double.parseDouble(beitragssatzstring);
 double rw=entgeltTage.getAnzahlTage(feldZrbg, feldZren);
 // The employee carries half the rate. The KnvWest value is used for the chosen currency. Example:
@@ -109,8 +109,8 @@ bbg=new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.JahresBeitra
 bez=new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.JahresBezugsgroesse();}
 private static global::ikvm.@internal.CallerID callerId;internal static ikvm.@internal.CallerID getCallerId(){
 // Filled lazily because the LOGGER initializer asks for it during class initialization.
-if((object)callerId==null)
-callerId=(ikvm.@internal.CallerID)new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.EntgeltUtil.CallerIdImpl();
+if(callerId == null)
+callerId= new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils.EntgeltUtil.CallerIdImpl();
 return callerId;}
 private sealed class CallerIdImpl : ikvm.@internal.CallerID{
 internal CallerIdImpl(){}}}}

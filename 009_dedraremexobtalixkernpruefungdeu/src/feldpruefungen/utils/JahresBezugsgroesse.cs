@@ -129,7 +129,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 				var i = dmWerte.iterator();
 				while (i.hasNext())
 				{
-					var key = (string)(object)i.next();
+					var key = (string)i.next();
 
 					// Lines starting with "//" are comment lines in the list and are skipped.
 					if (String.instancehelper_startsWith(key, "//"))
@@ -147,7 +147,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 				i = euroWerte.iterator();
 				while (i.hasNext())
 				{
-					var key = (string)(object)i.next();
+					var key = (string)i.next();
 
 					if (String.instancehelper_startsWith(key, "//"))
 					{
@@ -278,7 +278,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 					new object[]{jahr});
 				throw new WertelistenException(testtmp);
 			}
-			return (Bezugsgroesse)(object)bzgDmMap.get(jahr);
+			return (Bezugsgroesse)bzgDmMap.get(jahr);
 		}
 
 		/// <summary>
@@ -308,7 +308,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 					new object[]{jahr});
 				throw new WertelistenException(testTmp);
 			}
-			return (Bezugsgroesse)(object)bzgEuroMap.get(jahr);
+			return (Bezugsgroesse)bzgEuroMap.get(jahr);
 		}
 
 		/// <summary>
@@ -343,10 +343,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.utils
 			// 80.25. Extra fields are ignored. A missing field throws IndexOutOfBoundsException
 			// and a non-numeric one NumberFormatException. Fields are not trimmed, so a space
 			// around the year makes Integer.valueOf fail.
-			var jahr = Integer.valueOf((string)(object)wertelistenFelder.get(0));
+			var jahr = Integer.valueOf((string)wertelistenFelder.get(0));
 			// The decimal separator must be a dot, since Double.valueOf does not accept a comma.
-			var westBetrag = Double.valueOf((string)(object)wertelistenFelder.get(1));
-			var ostBetrag = Double.valueOf((string)(object)wertelistenFelder.get(2));
+			var westBetrag = Double.valueOf((string)wertelistenFelder.get(1));
+			var ostBetrag = Double.valueOf((string)wertelistenFelder.get(2));
 			
 			return new Bezugsgroesse(jahr, westBetrag, ostBetrag);
 		}

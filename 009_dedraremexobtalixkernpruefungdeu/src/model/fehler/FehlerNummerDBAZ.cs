@@ -82,7 +82,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 		[global::IKVM.Attributes.LineNumberTable(8)]
 		private FehlerNummerDBAZ(string d, int i) : base(d, i)
 		{
-			global::System.GC.KeepAlive((object)this);
+			global::System.GC.KeepAlive(this);
 		}
 		
 		// Looks up a constant by its exact, case-sensitive name through java.lang.Enum.valueOf. An
@@ -92,7 +92,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 		[global::IKVM.Attributes.LineNumberTable(1)]
 		public static global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ valueOf(string str)
 		{
-			return (global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ)(object) global::java.lang.Enum.valueOf((global::java.lang.Class) global::ikvm.@internal.ClassLiteral<global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ>.Value, str);
+			return (global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBAZ)(object) global::java.lang.Enum.valueOf(ClassLiteral<FehlerNummerDBAZ>.Value, str);
 		}
 		
 		// Builds every constant once. The ordinals run 0 to 26 with no gap, in declaration order,

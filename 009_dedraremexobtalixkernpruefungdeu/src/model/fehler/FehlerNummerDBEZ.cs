@@ -238,7 +238,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
             // Instance-level form of the static lookup, so code holding only a FehlerNummer can
             // resolve another number of the same group; the receiver's own value plays no part,
             // and unknown or null text fails as in valueOf.
-            return (global::de.draremex.obtalix.kernpruefung.deuev.basis.model.FehlerNummer)global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.valueOf(fehlerNummer);
+            return global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBEZ.valueOf(fehlerNummer);
         }
 
         [LineNumberTable(1)]

@@ -48,7 +48,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 		[global::IKVM.Attributes.LineNumberTable(8)]
 		private FehlerNummerDBKS(string d, int i) : base(d, i)
 		{
-			global::System.GC.KeepAlive((object)this);
+			global::System.GC.KeepAlive(this);
 		}
 		
 		// Exact, case-sensitive lookup by code text. Unknown text throws IllegalArgumentException
@@ -57,7 +57,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 		[global::IKVM.Attributes.LineNumberTable(1)]
 		public static global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKS valueOf(string str)
 		{
-			return (global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKS)(object) global::java.lang.Enum.valueOf((global::java.lang.Class) global::ikvm.@internal.ClassLiteral<global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKS>.Value, str);
+			return (global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDBKS)(object) global::java.lang.Enum.valueOf(ClassLiteral<FehlerNummerDBKS>.Value, str);
 		}
 		
 		// Ordinals follow the numeric order of the codes here: DBKS001 is 0 and DBKS220 is 7. A

@@ -175,7 +175,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
         // The constructor is private, so no code code outside this type can add an error code at
         // run time. Each instance is created once, in the static constructor.
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute((ushort) 8)]
+        [IKVM.Attributes.LineNumberTableAttribute(8)]
         private FehlerNummerDSBD(string d, int i):base(d , i)
 		{
 			// This keeps the new instance reachable until the base constructor has finished.
@@ -184,7 +184,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 
         // This is a static lookup by code text. See the rules on the call below.
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute((ushort) 1)]
+        [IKVM.Attributes.LineNumberTableAttribute(1)]
         public static FehlerNummerDSBD valueOf(string str)
 		{
 			// The lookup goes by the exact constant name passed to the constructor and is
@@ -287,7 +287,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 
         // Implements FehlerNummer.
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute((ushort) 384)]
+        [IKVM.Attributes.LineNumberTableAttribute(384)]
         public string getNummer()
 		{
 			// The code text is the constant name given in the static constructor, for example
@@ -297,7 +297,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 		}
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute((ushort) 389)]
+        [IKVM.Attributes.LineNumberTableAttribute(389)]
         public FehlerNummer getValueOf(string fehlerNummer)
 		{
 			// This is an instance method only so that it can satisfy FehlerNummer. It ignores the
@@ -307,7 +307,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 		}
 
 		// Returns all codes in ordinal order, as a new array on every call.
-		[IKVM.Attributes.LineNumberTableAttribute((ushort)1)]
+		[IKVM.Attributes.LineNumberTableAttribute(1)]
 		public static FehlerNummerDSBD[] values()
 		{
 			// The shared array is copied on every call, so a caller that sorts or overwrites the
@@ -316,7 +316,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 			FehlerNummerDSBD[] source = allValues;
 			int length = source.Length;
 			FehlerNummerDSBD[] copy = new FehlerNummerDSBD[length];
-			IKVM.Runtime.ByteCodeHelper.arraycopy_fast((global::System.Array)source, 0, copy, 0, length);
+			IKVM.Runtime.ByteCodeHelper.arraycopy_fast(source, 0, copy, 0, length);
 			return copy;
 		}
 

@@ -116,7 +116,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 		[global::IKVM.Attributes.LineNumberTable(1)]
 		public static global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSKO valueOf(string str)
 		{
-			return (global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSKO) global::java.lang.Enum.valueOf((global::java.lang.Class) global::ikvm.@internal.ClassLiteral<global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSKO>.Value, str);
+			return (global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerDSKO) global::java.lang.Enum.valueOf(ikvm.@internal.ClassLiteral<FehlerNummerDSKO>.Value, str);
 		}
 		
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 156, 240, 69, 240, 70, 240, 69, 240, 69, 240, 69, 240, 69, 240, 69, 240, 69, 240, 69, 241, 70, 241, 69, 241, 69, 241, 69, 241, 69, 241, 69, 241, 69, 241, 69, 241, 69, 241, 75, 241, 71, 241, 69, 241, 69, 241, 69, 241, 69, 241, 69, 241, 159, 120 })]

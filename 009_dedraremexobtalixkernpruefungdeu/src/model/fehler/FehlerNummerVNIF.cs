@@ -31,7 +31,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private FehlerNummerVNIF(string d, int i) : base(d, i)
 		{
-			global::System.GC.KeepAlive((object)this);
+			global::System.GC.KeepAlive(this);
 		}
 		
 		// Only "DUMMY" resolves. Any other text throws IllegalArgumentException and null throws
@@ -40,7 +40,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.fehler
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerVNIF valueOf(string str)
 		{
-			return (global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerVNIF)(object) global::java.lang.Enum.valueOf((global::java.lang.Class) global::ikvm.@internal.ClassLiteral<global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerVNIF>.Value, str);
+			return (global::de.draremex.obtalix.kernpruefung.deuev.model.fehler.FehlerNummerVNIF)(object) global::java.lang.Enum.valueOf(ClassLiteral<FehlerNummerVNIF>.Value, str);
 		}
 		
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 155, 240, 59 })]

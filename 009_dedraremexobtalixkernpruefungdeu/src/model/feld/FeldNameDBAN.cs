@@ -52,7 +52,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 		{
 			this.name = s;
 			this.kurzName = @as;
-			System.GC.KeepAlive((object) this);
+			System.GC.KeepAlive(this);
 		}
 		
 		// All seven constants must exist before allValues is built from them.
@@ -85,7 +85,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 		}
 		
 		// Returns a new array of the 7 constants on every call.
-		[global::IKVM.Attributes.LineNumberTable((ushort) 1)]
+		[global::IKVM.Attributes.LineNumberTable(1)]
 		public static global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN[] values()
 		{
 			global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN[] @as = global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN.allValues;
@@ -94,7 +94,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 			int i;
 			global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN[] cs = new global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN[i = d.Length];
 			global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN[] s = cs;
-			global::IKVM.Runtime.ByteCodeHelper.arraycopy_fast((global::System.Array) @as, bn, (global::System.Array) cs, 0, i);
+			global::IKVM.Runtime.ByteCodeHelper.arraycopy_fast(@as, bn, cs, 0, i);
 			return s;
 		}
 
@@ -102,7 +102,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 		// Following java.lang.Enum.valueOf, an unknown name throws IllegalArgumentException and
 		// null throws NullPointerException.
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTable((ushort) 1)]
+		[global::IKVM.Attributes.LineNumberTable(1)]
 		public static global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN valueOf(string str)
 		{
 			return (global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN) global::java.lang.Enum.valueOf(global::ikvm.@internal.ClassLiteral<global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN>.Value, str);

@@ -94,7 +94,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 
 		// Returns a fresh copy of the 8 constants on each call, so changes to the result do not
 		// affect the class.
-		[LineNumberTable((ushort)1)]
+		[LineNumberTable(1)]
 		public static FeldNameDBKA[] values()
 		{
 			FeldNameDBKA[] feldNameDBKAs = valuesArray;
@@ -108,7 +108,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 
 		// Matches only constant names, such as "POSTLEITZAHL_ZUSTELL", not "PLZZU" or the
 		// hyphenated long name. An unknown name throws IllegalArgumentException.
-		[LineNumberTable((ushort)1), MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(1), MethodImpl(MethodImplOptions.NoInlining)]
 		public static FeldNameDBKA valueOf(string name)
 		{
 			return (FeldNameDBKA)java.lang.Enum.valueOf(ClassLiteral<FeldNameDBKA>.Value, name);

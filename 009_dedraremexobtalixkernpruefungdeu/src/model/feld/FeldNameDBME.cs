@@ -127,7 +127,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 
 		// Returns a new copy on each call, so a caller that changes the returned array leaves the
 		// master list and other callers untouched. The result always holds 14 entries.
-		[LineNumberTable((ushort)1)]
+		[LineNumberTable(1)]
 		public static FeldNameDBME[] values()
 		{
 			FeldNameDBME[] feldNameDBMEs = valuesArray;
@@ -142,7 +142,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 		// Looks up by constant name, such as "KENNZ_STORNO", not by long or short name;
 		// "KENNZ-STORNO" will not be found. An unknown name throws IllegalArgumentException and a
 		// null name throws NullPointerException, as java.lang.Enum.valueOf does.
-		[LineNumberTable((ushort)1), MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(1), MethodImpl(MethodImplOptions.NoInlining)]
 		public static FeldNameDBME valueOf(string name)
 		{
 			return (FeldNameDBME)java.lang.Enum.valueOf(ClassLiteral<FeldNameDBME>.Value, name);

@@ -66,7 +66,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 		}
 
 		// Each call returns a new two-element array, so callers can change it freely.
-		[LineNumberTable((ushort)1)]
+		[LineNumberTable(1)]
 		public static FeldNameDBSV[] values()
 		{
 			FeldNameDBSV[] feldNameDBSVs = valuesArray;
@@ -80,7 +80,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 
 		// Matches the constant name "KENNZ_SVA", not the long name "KENNZ-SVA" or the short name.
 		// An unknown name throws IllegalArgumentException.
-		[LineNumberTable((ushort)1), MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(1), MethodImpl(MethodImplOptions.NoInlining)]
 		public static FeldNameDBSV valueOf(string name)
 		{
 			return (FeldNameDBSV)java.lang.Enum.valueOf(ClassLiteral<FeldNameDBSV>.Value, name);

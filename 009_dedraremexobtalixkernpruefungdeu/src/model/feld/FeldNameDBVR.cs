@@ -46,7 +46,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 		{
 			this.name = s;
 			this.kurzName = @as;
-			System.GC.KeepAlive((object) this);
+			System.GC.KeepAlive(this);
 		}
 		
 		// The four constants must be created before allValues references them.
@@ -76,7 +76,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 		}
 		
 		// Returns a new array of the 4 constants on every call.
-		[global::IKVM.Attributes.LineNumberTable((ushort) 1)]
+		[global::IKVM.Attributes.LineNumberTable(1)]
 		public static global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBVR[] values()
 		{
 			global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBVR[] @as = global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBVR.allValues;
@@ -85,7 +85,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 			int i;
 			global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBVR[] cs = new global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBVR[i = d.Length];
 			global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBVR[] s = cs;
-			global::IKVM.Runtime.ByteCodeHelper.arraycopy_fast((global::System.Array) @as, bn, (global::System.Array) cs, 0, i);
+			global::IKVM.Runtime.ByteCodeHelper.arraycopy_fast(@as, bn, cs, 0, i);
 			return s;
 		}
 
@@ -93,7 +93,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 		// java.lang.Enum.valueOf, an unknown name throws IllegalArgumentException and null throws
 		// NullPointerException.
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTable((ushort) 1)]
+		[global::IKVM.Attributes.LineNumberTable(1)]
 		public static global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBVR valueOf(string str)
 		{
 			return (global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBVR) global::java.lang.Enum.valueOf(global::ikvm.@internal.ClassLiteral<global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBVR>.Value, str);

@@ -219,7 +219,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
             int tmp3;
             // The copy has exactly the length of the cached array, currently 47 entries for
             // ordinals 0 to 46, so values() never returns a shorter or padded array.
-            de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME[] tmp2 = new de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME[tmp3 = ((global::System.Array)tmp0).Length];
+            de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME[] tmp2 = new de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME[tmp3 = tmp0.Length];
             de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSME[] tmp4 = tmp2;
             // A fresh copy is handed out on every call, so a caller that writes into the returned
             // array cannot change the shared __values table or what later callers see.

@@ -99,7 +99,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 		{
 			this.name = s;
 			this.kurzName = @as;
-			System.GC.KeepAlive((object) this);
+			System.GC.KeepAlive(this);
 		}
 		
 		// Order matters here. Every constant must be created before allValues is built from them,
@@ -158,7 +158,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 		
 		// Returns a fresh copy of all 21 constants in ordinal order. Changing the returned array
 		// leaves later calls unaffected.
-		[global::IKVM.Attributes.LineNumberTable((ushort) 1)]
+		[global::IKVM.Attributes.LineNumberTable(1)]
 		public static global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV[] values()
 		{
 			global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV[] @as = global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.allValues;
@@ -167,7 +167,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 			int i;
 			global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV[] cs = new global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV[i = d.Length];
 			global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV[] s = cs;
-			global::IKVM.Runtime.ByteCodeHelper.arraycopy_fast((global::System.Array) @as, bn, (global::System.Array) cs, 0, i);
+			global::IKVM.Runtime.ByteCodeHelper.arraycopy_fast(@as, bn, cs, 0, i);
 			return s;
 		}
 
@@ -175,7 +175,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 		// "BBNR-ABSENDER" or "BBNRAB". Following java.lang.Enum.valueOf, an unknown name throws
 		// IllegalArgumentException and null throws NullPointerException.
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTable((ushort) 1)]
+		[global::IKVM.Attributes.LineNumberTable(1)]
 		public static global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV valueOf(string str)
 		{
 			return (global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV) global::java.lang.Enum.valueOf(global::ikvm.@internal.ClassLiteral<global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV>.Value, str);

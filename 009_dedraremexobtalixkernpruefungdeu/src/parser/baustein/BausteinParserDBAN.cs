@@ -15,7 +15,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 	public class BausteinParserDBAN : de.draremex.obtalix.kernpruefung.deuev.basis.parser.AbstractBausteinParser
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[LineNumberTable((ushort)18)]
+		[LineNumberTable(18)]
 		public BausteinParserDBAN()
 		{
 		}
@@ -36,16 +36,16 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			java.util.ArrayList arrayList = new java.util.ArrayList();
 			// Positions are half-open, so each end equals the next begin. KENNUNG occupies
 			// characters 0 to 3.
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN.KENNUNG, 0, 4, bausteinWert));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN.KENNUNG, 0, 4, bausteinWert));
 			// LDKZ is 3 characters wide and PLZ is 10 wide.
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN.LDKZ, 4, 7, bausteinWert));
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN.PLZ, 7, 17, bausteinWert));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN.LDKZ, 4, 7, bausteinWert));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN.PLZ, 7, 17, bausteinWert));
 			// WOHNORT is 34 wide, STRASSE 33 and HAUSNR 9.
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN.WOHNORT, 17, 51, bausteinWert));
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN.STRASSE, 51, 84, bausteinWert));
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN.HAUSNR, 84, 93, bausteinWert));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN.WOHNORT, 17, 51, bausteinWert));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN.STRASSE, 51, 84, bausteinWert));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN.HAUSNR, 84, 93, bausteinWert));
 			// ADRZUSATZ is 40 wide and ends at 133. This end must stay equal to getLaenge.
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN.ADRZUSATZ, 93, 133, bausteinWert));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBAN.ADRZUSATZ, 93, 133, bausteinWert));
 			// Field order in the list follows the position order in the segment.
 			return new de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBAN, arrayList);
 		}
@@ -56,7 +56,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			return 133;
 		}
 
-		[LineNumberTable((ushort)65)]
+		[LineNumberTable(65)]
 		[Signature("()Lde/draremex/obtalix/kernpruefung/deuev/basis/model/Fehler<+Lde/draremex/obtalix/kernpruefung/deuev/basis/model/FehlerNummer;>;")]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler getFehlerBausteinNichtVorhanden()

@@ -14,7 +14,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 	[Signature("Lde/draremex/obtalix/kernpruefung/deuev/basis/parser/AbstractBausteinParser<Lde/draremex/obtalix/kernpruefung/deuev/model/feld/FeldNameDBNA;>;")]
 	public class BausteinParserDBNA : de.draremex.obtalix.kernpruefung.deuev.basis.parser.AbstractBausteinParser
 	{
-		[LineNumberTable((ushort)18)]
+		[LineNumberTable(18)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public BausteinParserDBNA()
 		{
@@ -37,17 +37,17 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			// Fields are cut by half-open position ranges (begin inclusive, end exclusive), so
 			// each field's end is the next field's begin. Example: KENNUNG covers positions 0 to
 			// 3, four characters.
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.KENNUNG, 0, 4, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.KENNUNG, 0, 4, datensatz));
 			// FMNA, VONA, NAZU and TITEL are 30, 30, 20 and 20 characters wide, and VOSA is 20.
 			// Together with KENNUNG and KENNZAB they total 125, the value of getLaenge.
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.FMNA, 4, 34, datensatz));
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.VONA, 34, 64, datensatz));
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.VOSA, 64, 84, datensatz));
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.NAZU, 84, 104, datensatz));
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.TITEL, 104, 124, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.FMNA, 4, 34, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.VONA, 34, 64, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.VOSA, 64, 84, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.NAZU, 84, 104, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.TITEL, 104, 124, datensatz));
 			// KENNZAB is the single last character, at position 124. It ends exactly at the
 			// segment length of 125.
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.KENNZAB, 124, 125, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBNA.KENNZAB, 124, 125, datensatz));
 			// Fields are added in segment order. Callers that read the list by position rely on
 			// this order.
 			return new de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBNA, arrayList);
@@ -63,7 +63,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			return 125;
 		}
 
-		[LineNumberTable((ushort)65)]
+		[LineNumberTable(65)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("()Lde/draremex/obtalix/kernpruefung/deuev/basis/model/Fehler<+Lde/draremex/obtalix/kernpruefung/deuev/basis/model/FehlerNummer;>;")]
 		public override de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler getFehlerBausteinNichtVorhanden()

@@ -14,7 +14,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 	[Signature("Lde/draremex/obtalix/kernpruefung/deuev/basis/parser/AbstractBausteinParser<Lde/draremex/obtalix/kernpruefung/deuev/model/feld/FeldNameDBSO;>;")]
 	public class BausteinParserDBSO : de.draremex.obtalix.kernpruefung.deuev.basis.parser.AbstractBausteinParser
 	{
-		[LineNumberTable((ushort)18)]
+		[LineNumberTable(18)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public BausteinParserDBSO()
 		{
@@ -35,10 +35,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			java.util.ArrayList arrayList = new java.util.ArrayList();
 			// Half-open ranges: KENNUNG takes 0 to 3 and KENNZSTSO takes the single character at
 			// 4.
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBSO.KENNUNG, 0, 4, datensatz));
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBSO.KENNZSTSO, 4, 5, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBSO.KENNUNG, 0, 4, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBSO.KENNZSTSO, 4, 5, datensatz));
 			// ZRGBSO is 8 characters wide, from 5 to 12. Its end of 13 must equal getLaenge.
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBSO.ZRGBSO, 5, 13, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBSO.ZRGBSO, 5, 13, datensatz));
 			return new de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBSO, arrayList);
 		}
 
@@ -53,7 +53,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[LineNumberTable((ushort)48)]
+		[LineNumberTable(48)]
 		[Signature("()Lde/draremex/obtalix/kernpruefung/deuev/basis/model/Fehler<+Lde/draremex/obtalix/kernpruefung/deuev/basis/model/FehlerNummer;>;")]
 		public override de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler getFehlerBausteinNichtVorhanden()
 		{

@@ -14,7 +14,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 	[Signature("Lde/draremex/obtalix/kernpruefung/deuev/basis/parser/AbstractBausteinParser<Lde/draremex/obtalix/kernpruefung/deuev/model/feld/FeldNameDBVR;>;")]
 	public class BausteinParserDBVR : de.draremex.obtalix.kernpruefung.deuev.basis.parser.AbstractBausteinParser
 	{
-		[LineNumberTable((ushort)18)]
+		[LineNumberTable(18)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public BausteinParserDBVR()
 		{
@@ -35,11 +35,11 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			java.util.ArrayList arrayList = new java.util.ArrayList();
 			// Half-open ranges: KENNUNG takes 0 to 3, then GDMQ takes 4 to 5 and BRNR takes 6 to
 			// 7, two characters each.
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBVR.KENNUNG, 0, 4, datensatz));
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBVR.GDMQ, 4, 6, datensatz));
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBVR.BRNR, 6, 8, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBVR.KENNUNG, 0, 4, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBVR.GDMQ, 4, 6, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBVR.BRNR, 6, 8, datensatz));
 			// VSNRZH is 12 characters wide and ends at 20. This end must match getLaenge.
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBVR.VSNRZH, 8, 20, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBVR.VSNRZH, 8, 20, datensatz));
 			// The list order equals the field order in the segment.
 			return new de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DBVR, arrayList);
 		}
@@ -55,7 +55,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[LineNumberTable((ushort)53)]
+		[LineNumberTable(53)]
 		[Signature("()Lde/draremex/obtalix/kernpruefung/deuev/basis/model/Fehler<+Lde/draremex/obtalix/kernpruefung/deuev/basis/model/FehlerNummer;>;")]
 		public override de.draremex.obtalix.kernpruefung.deuev.basis.model.Fehler getFehlerBausteinNichtVorhanden()
 		{

@@ -51,53 +51,53 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			// Each field starts at the running offset, and offset is then advanced by that field's
 			// width. Inserting or removing a field therefore shifts every later field, and the
 			// widths must still sum to 200.
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.KENNUNG, this.offset, this.offset + 4, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.KENNUNG, this.offset, this.offset + 4, datensatz));
 			this.offset += 4;
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.VF, this.offset, this.offset + 5, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.VF, this.offset, this.offset + 5, datensatz));
 			this.offset += 5;
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.BBNR_ABS, this.offset, this.offset + 15, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.BBNR_ABS, this.offset, this.offset + 15, datensatz));
 			this.offset += 15;
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.BBNR_EMP, this.offset, this.offset + 15, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.BBNR_EMP, this.offset, this.offset + 15, datensatz));
 			this.offset += 15;
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.VERS, this.offset, this.offset + 2, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.VERS, this.offset, this.offset + 2, datensatz));
 			this.offset += 2;
 			// DATUM is 20 characters. After it the offset is 4+5+15+15+2+20 = 61, so FEKZ is at
 			// position 61.
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.DATUM, this.offset, this.offset + 20, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.DATUM, this.offset, this.offset + 20, datensatz));
 			this.offset += 20;
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.FEKZ, this.offset, this.offset + 1, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.FEKZ, this.offset, this.offset + 1, datensatz));
 			this.offset++;
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.FEAN, this.offset, this.offset + 1, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.FEAN, this.offset, this.offset + 1, datensatz));
 			this.offset++;
 			// VSNR starts at 63 and ends at 75.
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.VSNR, this.offset, this.offset + 12, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.VSNR, this.offset, this.offset + 12, datensatz));
 			this.offset += 12;
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.KENNZRUE, this.offset, this.offset + 1, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.KENNZRUE, this.offset, this.offset + 1, datensatz));
 			this.offset++;
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.RESERVE, this.offset, this.offset + 1, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.RESERVE, this.offset, this.offset + 1, datensatz));
 			this.offset++;
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.BBNR_VU, this.offset, this.offset + 15, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.BBNR_VU, this.offset, this.offset + 15, datensatz));
 			this.offset += 15;
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.AZ_VU, this.offset, this.offset + 20, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.AZ_VU, this.offset, this.offset + 20, datensatz));
 			this.offset += 20;
 			// DATENSATZID starts at 4+5+15+15+2+20+1+1+12+1+1+15+20 = 112 and spans 32 characters,
 			// to 144.
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.DATENSATZID, this.offset, this.offset + 32, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.DATENSATZID, this.offset, this.offset + 32, datensatz));
 			this.offset += 32;
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.RESERVE2, this.offset, this.offset + 2, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.RESERVE2, this.offset, this.offset + 2, datensatz));
 			this.offset += 2;
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.MMUEB, this.offset, this.offset + 1, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.MMUEB, this.offset, this.offset + 1, datensatz));
 			this.offset++;
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.RESERVE3, this.offset, this.offset + 24, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.RESERVE3, this.offset, this.offset + 24, datensatz));
 			this.offset += 24;
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.MMNA, this.offset, this.offset + 1, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.MMNA, this.offset, this.offset + 1, datensatz));
 			this.offset++;
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.MMGB, this.offset, this.offset + 1, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.MMGB, this.offset, this.offset + 1, datensatz));
 			this.offset++;
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.MMAN, this.offset, this.offset + 1, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.MMAN, this.offset, this.offset + 1, datensatz));
 			this.offset++;
 			// RESERVE4 is the last field. The offset ends at 174 + 26 = 200, matching getLaenge.
-			arrayList.add((object)parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.RESERVE4, this.offset, this.offset + 26, datensatz));
+			arrayList.add(parseFeld(de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDSVV.RESERVE4, this.offset, this.offset + 26, datensatz));
 			this.offset += 26;
 			return new de.draremex.obtalix.kernpruefung.deuev.basis.model.Baustein(de.draremex.obtalix.kernpruefung.deuev.basis.model.BausteinName.DSVV, arrayList);
 		}

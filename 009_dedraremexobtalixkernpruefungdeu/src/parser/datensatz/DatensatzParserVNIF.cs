@@ -19,7 +19,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.datensatz
 		/// VNIF passes no length error, since it reads no switch and so has no length case of its
 		/// own to report.
 		/// </summary>
-		public DatensatzParserVNIF() : base((Fehler) null, BausteinReihenfolgeVNIF.VNIF)
+		public DatensatzParserVNIF() : base(null, BausteinReihenfolgeVNIF.VNIF)
 		{
 		}
 

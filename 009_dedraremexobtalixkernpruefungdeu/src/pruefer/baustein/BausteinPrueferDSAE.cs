@@ -82,25 +82,25 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
 			// A single null field rejects the block with the same invalid-data message that the
 			// DSKO checker uses.
 			if (
-				(object) feld == null || 
-				(object) feld2 == null || 
-				(object) feld3 == null || 
-				(object) feld4 == null || 
-				(object) feld5 == null || 
-				(object) feld6 == null || 
-				(object) feld7 == null || 
-				(object) feld8 == null || 
-				(object) feld9 == null || 
-				(object) feld10 == null || 
-				(object) feld11 == null || 
-				(object) feld12 == null || 
-				(object) feld13 == null || 
-				(object) feld14 == null || 
-				(object) feld15 == null || 
-				(object) feld16 == null || 
-				(object) feld17 == null || 
-				(object) feld18 == null || 
-				(object) feld19 == null)
+                 feld == null ||
+                 feld2 == null ||
+                 feld3 == null ||
+                 feld4 == null ||
+                 feld5 == null ||
+                 feld6 == null ||
+                 feld7 == null ||
+                 feld8 == null ||
+                 feld9 == null ||
+                 feld10 == null ||
+                 feld11 == null ||
+                 feld12 == null ||
+                 feld13 == null ||
+                 feld14 == null ||
+                 feld15 == null ||
+                 feld16 == null ||
+                 feld17 == null ||
+                 feld18 == null ||
+                 feld19 == null)
 			{
 				string s = new java.lang.StringBuilder("Pruefung fuer den Baustein ").append(baustein.getName()).append(" kann nicht initalisiert werden, eines der Felder ist nicht vorhanden: ").append(baustein).toString();
 				throw new de.draremex.obtalix.kernpruefung.deuev.basis.pruefer.UngueltigePrueferDatenException(s);
@@ -125,7 +125,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
 			((java.util.List) arrayList).add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae.PruefungVersionsnummerKP(feld18, this.vfmm));
 			((java.util.List) arrayList).add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsae.PruefungReserve4(feld19));
 			// The list order follows the field order of the block.
-			return (java.util.List) arrayList;
+			return arrayList;
 		}
 		
 		/// <summary>

@@ -71,19 +71,19 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
 			// One missing field is enough to reject the block. The message names the block and
 			// appends the whole block, so the log shows which field is absent.
 			if (
-				(object) feld == null || 
-				(object) feld2 == null || 
-				(object) feld3 == null || 
-				(object) feld4 == null || 
-				(object) feld5 == null || 
-				(object) feld6 == null || 
-				(object) feld7 == null || 
-				(object) feld8 == null || 
-				(object) feld9 == null || 
-				(object) feld10 == null || 
-				(object) feld11 == null || 
-				(object) feld12 == null || 
-				(object) feld13 == null)
+                 feld == null ||
+                 feld2 == null ||
+                 feld3 == null ||
+                 feld4 == null ||
+                 feld5 == null ||
+                 feld6 == null ||
+                 feld7 == null ||
+                 feld8 == null ||
+                 feld9 == null ||
+                 feld10 == null ||
+                 feld11 == null ||
+                 feld12 == null ||
+                 feld13 == null)
 			{
 				string s = new java.lang.StringBuilder("Pruefung fuer den Baustein ").append(baustein.getName()).append(" kann nicht initalisiert werden, eines der Felder ist nicht vorhanden: ").append(baustein).toString();
 				throw new de.draremex.obtalix.kernpruefung.deuev.basis.pruefer.UngueltigePrueferDatenException(s);
@@ -101,7 +101,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
 			((java.util.List) arrayList).add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsko.PruefungTelefonAnsprechpartner(feld11));
 			((java.util.List) arrayList).add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsko.PruefungEmailEmpfaengerProtokolle(feld12));
 			((java.util.List) arrayList).add(new de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dsko.PruefungReserve(feld13));
-			return (java.util.List) arrayList;
+			return arrayList;
 		}
 		
 		/// <summary>

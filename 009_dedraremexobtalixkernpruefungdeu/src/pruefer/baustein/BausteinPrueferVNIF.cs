@@ -38,7 +38,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.pruefer.baustein
 		public override java.util.List getPruefungen()
 		{
 			java.util.ArrayList arrayList = new java.util.ArrayList();
-			return (java.util.List) arrayList;
+			return arrayList;
 		}
 	}
 }

@@ -82,7 +82,7 @@ namespace de.draremex.obtalix.kernpruefung.aufruf {
             else {
                 this.datensatzListe.clear();
             }
-            this.datensatzListe.add(((object)(datensatz)));
+            this.datensatzListe.add(datensatz);
             this.setDatensaetze(this.datensatzListe);
         }
         

@@ -35,7 +35,7 @@ namespace de.draremex.obtalix.kernpruefung.adapter.impl
                 throw new de.draremex.obtalix.kernpruefung.adapter.exceptions.VOSZValidateException(message);
             }
             if (!java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(vorlaufsatz, 0, 4),
-                (object)"VOSZ"))
+                "VOSZ"))
             {
                 string message2 = "VOSZv01 KENNUNG ungleich VOSZ";
                 throw new de.draremex.obtalix.kernpruefung.adapter.exceptions.VOSZValidateException(message2);

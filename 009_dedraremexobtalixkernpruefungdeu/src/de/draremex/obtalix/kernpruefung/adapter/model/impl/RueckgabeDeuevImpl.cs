@@ -32,21 +32,21 @@ namespace de.draremex.obtalix.kernpruefung.adapter.model.impl
             this.meldungen = new java.util.ArrayList();
             // Only "2000", "1000" and "1200" carry messages; "0000" and any unknown code leave the
             // list empty.
-            if (java.lang.String.instancehelper_equals(returnCodeKp, (object)"0000"))
+            if (java.lang.String.instancehelper_equals(returnCodeKp, "0000"))
             {
                 this.rc = Returncodes.OK.getReturnCode();
             }
-            else if (java.lang.String.instancehelper_equals(returnCodeKp, (object)"2000"))
+            else if (java.lang.String.instancehelper_equals(returnCodeKp, "2000"))
             {
                 this.rc = Returncodes.HINWEIS.getReturnCode();
                 extractMeldungen(dbfe);
             }
-            else if (java.lang.String.instancehelper_equals(returnCodeKp, (object)"1000"))
+            else if (java.lang.String.instancehelper_equals(returnCodeKp, "1000"))
             {
                 this.rc = Returncodes.FEHLER.getReturnCode();
                 extractMeldungen(dbfe);
             }
-            else if (java.lang.String.instancehelper_equals(returnCodeKp, (object)"1200"))
+            else if (java.lang.String.instancehelper_equals(returnCodeKp, "1200"))
             {
                 this.rc = Returncodes.FEHLER_HINWEIS.getReturnCode();
                 extractMeldungen(dbfe);
@@ -68,7 +68,7 @@ namespace de.draremex.obtalix.kernpruefung.adapter.model.impl
             // Header error text begins with "VOSZ" and is kept as a single message.
             if (java.lang.String.instancehelper_startsWith(dbfes, "VOSZ"))
             {
-                this.meldungen.add((object)dbfes);
+                this.meldungen.add(dbfes);
                 return;
             }
 
@@ -78,7 +78,7 @@ namespace de.draremex.obtalix.kernpruefung.adapter.model.impl
             {
                 if (java.lang.String.instancehelper_length(oldValue) > 0)
                 {
-                    this.meldungen.add((object)new java.lang.StringBuilder().append("DBFE").append(oldValue).toString());
+                    this.meldungen.add(new java.lang.StringBuilder().append("DBFE").append(oldValue).toString());
                 }
             }
         }
@@ -94,7 +94,7 @@ namespace de.draremex.obtalix.kernpruefung.adapter.model.impl
             if (num < 76)
             {
                 // Shorter messages are right-padded with spaces, longer ones cut to 76 characters.
-                return java.lang.String.format("%-76s", (object)dbfe);
+                return java.lang.String.format("%-76s", dbfe);
             }
             return java.lang.String.instancehelper_substring(dbfe, 0, 76);
         }
@@ -108,7 +108,7 @@ namespace de.draremex.obtalix.kernpruefung.adapter.model.impl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual string[] getRueckgabeMeldungen()
         {
-            return (string[])(object)this.meldungen.toArray((object[])new string[0]);
+            return (string[])(object)this.meldungen.toArray(new string[0]);
         }
 
         [LineNumberTable(new byte[]
