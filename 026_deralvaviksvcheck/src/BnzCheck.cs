@@ -46,7 +46,7 @@ namespace de.ralvavik.svcheck {
 			result.m_bytearrayVoszData = new byte[49];
 			for (int j = 0; j < 49; j++)
 			{
-				result.m_bytearrayVoszData[j] = (byte)data[pos + j];
+				result.m_bytearrayVoszData[j] = data[pos + j];
 			}
 			pos += 5;
 			// A negative result means the eight bytes are not a plain number. Such a value is
@@ -207,7 +207,7 @@ namespace de.ralvavik.svcheck {
 			result.m_bytearrayVoszData = new byte[49];
 			for (int j = 0; j < 49; j++)
 			{
-				result.m_bytearrayVoszData[j] = (byte)data[pos + j];
+				result.m_bytearrayVoszData[j] = data[pos + j];
 			}
 			pos += 5;
 			// From 2018, a number whose first byte is 'A' goes through the special-number check

@@ -1035,7 +1035,7 @@ namespace de.ralvavik.svcheck
             if (len < 9)
                 buffer = Misc.CopySegment(data, pos, len, 9);
             else
-                buffer = (byte[]) null;
+                buffer = null;
             // From December 2011, by either date or the processing date, the newer activity-key
             // rules apply. Otherwise the older anl5 return codes below are used.
             if (startDate >= 20111201 || endDate >= 20111201 || processing.m_iVerarbDate >= 20111201)
@@ -1251,7 +1251,7 @@ namespace de.ralvavik.svcheck
             if (len < 1)
                 buffer = Misc.CopySegment(data, pos, len, 1);
             else
-                buffer = (byte[]) null;
+                buffer = null;
             // Only the first and third tests read the padded copy. The middle test always reads
             // data[pos], even when the copy exists because fewer than one byte remains.
             if ((buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != 32 && (sbyte)data[pos] != DUA_DBUV_MIN_LENGTH_V2A && (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != DUA_DBBM_MIN_LENGTH)
@@ -1377,7 +1377,7 @@ namespace de.ralvavik.svcheck
             if (len < 1)
                 buffer = Misc.CopySegment(data, pos, len, 1);
             else
-                buffer = (byte[]) null;
+                buffer = null;
             // The flag byte must be 74 or 78. Sender types 10 and DUA_DBFE_MIN_LENGTH, and reason
             // 92, require 78.
             if ((buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != 74 && (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != 78)
@@ -1395,7 +1395,7 @@ namespace de.ralvavik.svcheck
                 if (len < 1)
                     buffer = Misc.CopySegment(data, pos, len, 1);
                 else
-                    buffer = (byte[]) null;
+                    buffer = null;
                 if ((buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != DUA_DBKS_S_MIN_LENGTH && ((buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) < DUA_DBKV_MIN_LENGTH || (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) > 57))
                 {
                     DUA_ADD_ERROR(record, 439);
@@ -1412,7 +1412,7 @@ namespace de.ralvavik.svcheck
                     if (len < 100)
                         buffer = Misc.CopySegment(data, pos, len, 100);
                     else
-                        buffer = (byte[]) null;
+                        buffer = null;
                     if (!Misc.pfd_svchk_is_empty(buffer != null ? buffer : data, buffer != null ? 0 : pos, 100))
                         DUA_ADD_ERROR(record, 441);
                 }
@@ -1421,7 +1421,7 @@ namespace de.ralvavik.svcheck
                     if (len < 1)
                         buffer = Misc.CopySegment(data, pos, len, 1);
                     else
-                        buffer = (byte[]) null;
+                        buffer = null;
                     if ((buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != 78 && (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != 74 && (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != 32)
                         DUA_ADD_ERROR(record, 442);
                     else if (startDate < 20180101)
@@ -1446,7 +1446,7 @@ namespace de.ralvavik.svcheck
                     if (len < 99)
                         buffer = Misc.CopySegment(data, pos, len, 99);
                     else
-                        buffer = (byte[]) null;
+                        buffer = null;
                     if (!Misc.pfd_svchk_is_empty(buffer != null ? buffer : data, buffer != null ? 0 : pos, 99))
                         DUA_ADD_ERROR(record, 441);
                 }

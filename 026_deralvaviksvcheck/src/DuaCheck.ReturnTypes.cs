@@ -19,7 +19,7 @@ namespace de.ralvavik.svcheck
 			/// it in stack traces.
 			/// </summary>
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			[global::IKVM.Attributes.LineNumberTable((ushort)18427)]
+			[global::IKVM.Attributes.LineNumberTable(18427)]
 			public pfd_svchk_dua_dbme_return()
 			{
 			}
@@ -34,7 +34,7 @@ namespace de.ralvavik.svcheck
 			public int m_nPlusUsedVona;
 
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			[global::IKVM.Attributes.LineNumberTable((ushort)18449)]
+			[global::IKVM.Attributes.LineNumberTable(18449)]
 			public pfd_svchk_dua_dbna_return()
 			{
 			}
@@ -46,7 +46,7 @@ namespace de.ralvavik.svcheck
 			public int m_iKennzStorno;
 
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			[global::IKVM.Attributes.LineNumberTable((ushort)18443)]
+			[global::IKVM.Attributes.LineNumberTable(18443)]
 			public pfd_svchk_dua_dbso_return()
 			{
 			}
@@ -58,7 +58,7 @@ namespace de.ralvavik.svcheck
 			/// Declared partial, so its fields are defined elsewhere in the class.
 			/// </summary>
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			[global::IKVM.Attributes.LineNumberTable((ushort)18436)]
+			[global::IKVM.Attributes.LineNumberTable(18436)]
 			public pfd_svchk_dua_dbkv_return()
 			{
 			}
@@ -73,7 +73,7 @@ namespace de.ralvavik.svcheck
 			public int m_iANUV;
 
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			[global::IKVM.Attributes.LineNumberTable((ushort)18462)]
+			[global::IKVM.Attributes.LineNumberTable(18462)]
 			public pfd_svchk_dua_dbuv_return()
 			{
 			}

@@ -18,7 +18,7 @@ namespace de.ralvavik.svcheck
 		/// java.lang.Object from the IKVM core library, so it behaves as an ordinary Java class
 		/// inside the IKVM runtime.
 		/// </summary>
-		[IKVM.Attributes.LineNumberTable((ushort) 1482)]
+		[IKVM.Attributes.LineNumberTable(1482)]
 		static DuaError()
 		{
 			// The size must be exactly the highest index used plus one. The last entry is index

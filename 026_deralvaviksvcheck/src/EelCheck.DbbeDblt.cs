@@ -506,7 +506,7 @@ namespace de.ralvavik.svcheck
                 // end.
                 byte[] buffer = new byte[byte_ptr.Length];
                 for(int lp1=0; lp1 < byte_ptr.Length - src_ndx; lp1++) {
-                    buffer[lp1] = (byte) byte_ptr[src_ndx + lp1];
+                    buffer[lp1] = byte_ptr[src_ndx + lp1];
                 }
                 // Only the first disallowed character is reported.
                 for(int lp1=0;lp1<20;lp1++) {

@@ -863,7 +863,7 @@ namespace de.ralvavik.svcheck
 			// can still be checked here without reading past the given length.
 			byte[] padding;
 			if (length < 1) {
-				padding = Misc.CopySegment((byte[]) null, 0, 0, 1);
+				padding = Misc.CopySegment(null, 0, 0, 1);
 			} else {
 				padding = null;
 			}
@@ -883,7 +883,7 @@ namespace de.ralvavik.svcheck
 
 			// The same fallback applies to the final byte, which sits one position further on.
 			if (length < 1) {
-				padding = Misc.CopySegment((byte[]) null, 0, 0, 1);
+				padding = Misc.CopySegment(null, 0, 0, 1);
 			} else {
 				padding = null;
 			}

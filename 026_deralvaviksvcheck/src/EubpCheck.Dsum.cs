@@ -38,7 +38,7 @@ namespace de.ralvavik.svcheck
 			{
 				// From processing date 20180101 on, a number whose first byte is 65 is checked by
 				// the special rule. Otherwise, and before that date, the regular check applies.
-				if (dateInfo.m_iVerarbDate >= 20180101 && (byte)data[pos] == 65)
+				if (dateInfo.m_iVerarbDate >= 20180101 && data[pos] == 65)
 				{
 					if (Misc.pfd_svchk_special_betrnr(number, 0) != 0)
 					{
@@ -67,7 +67,7 @@ namespace de.ralvavik.svcheck
 			{
 				EUBP_ADD_ERROR(errors, 1658);
 			}
-			else if (dateInfo.m_iVerarbDate >= 20180101 && (byte)data[pos] == 65)
+			else if (dateInfo.m_iVerarbDate >= 20180101 && data[pos] == 65)
 			{
 				if (Misc.pfd_svchk_special_betrnr(number, 0) != 0)
 				{
@@ -156,7 +156,7 @@ namespace de.ralvavik.svcheck
 			else
 			{
 				// A single digit, so the count ranges from 0 to 9.
-				blockCount = (byte)data[pos] - 48;
+				blockCount = data[pos] - 48;
 
 				if (blockFlag == 0)
 				{
@@ -271,7 +271,7 @@ namespace de.ralvavik.svcheck
 					EUBP_ADD_ERROR(errors, 1680);
 				}
 				pos += 8;
-				if ((byte)data[pos] != 32 && (byte)data[pos] != 43 && (byte)data[pos] != 45)
+				if (data[pos] != 32 && data[pos] != 43 && data[pos] != 45)
 				{
 					EUBP_ADD_ERROR(errors, 1681);
 				}
@@ -408,17 +408,17 @@ namespace de.ralvavik.svcheck
 					EUBP_ADD_ERROR(errors, 1693);
 				}
 				pos++;
-				if ((byte)data[pos] != 32 && (byte)data[pos] != 49 && (byte)data[pos] != 50)
+				if (data[pos] != 32 && data[pos] != 49 && data[pos] != 50)
 				{
 					EUBP_ADD_ERROR(errors, 1694);
 				}
 				pos++;
-				if ((byte)data[pos] != 87 && (byte)data[pos] != 79)
+				if (data[pos] != 87 && data[pos] != 79)
 				{
 					EUBP_ADD_ERROR(errors, 1695);
 				}
 				pos++;
-				if ((byte)data[pos] != 74 && (byte)data[pos] != 78)
+				if (data[pos] != 74 && data[pos] != 78)
 				{
 					EUBP_ADD_ERROR(errors, 1696);
 				}
@@ -440,7 +440,7 @@ namespace de.ralvavik.svcheck
 				}
 				// A single digit gives 0 to 9 sub-entries. Each adds 75 bytes before version 2 and
 				// 76 from version 2 to the expected length.
-				int subCount = (byte)data[pos] - 48;
+				int subCount = data[pos] - 48;
 				if (subCount < 0)
 				{
 					return Misc.pfd_svchk_add_error(errors, 1698);
@@ -478,14 +478,14 @@ namespace de.ralvavik.svcheck
 					// digit depends on the first byte.
 					if (!Misc.pfd_svchk_is_empty(data, pos, 3))
 					{
-						if ((byte)data[pos + 1] != 48)
+						if (data[pos + 1] != 48)
 						{
 							EUBP_ADD_ERROR(errors, 1699);
 						}
 						else
 						{
-							byte kind = (byte)data[pos];
-							byte digit = (byte)data[pos + 2];
+							byte kind = data[pos];
+							byte digit = data[pos + 2];
 							bool valid;
 							if (kind == 65)
 							{
@@ -536,7 +536,7 @@ namespace de.ralvavik.svcheck
 					pos += 7;
 					// These 8 bytes are skipped unchecked.
 					pos += 8;
-					if ((byte)data[pos] != 32 && (byte)data[pos] != 43 && (byte)data[pos] != 45)
+					if (data[pos] != 32 && data[pos] != 43 && data[pos] != 45)
 					{
 						EUBP_ADD_ERROR(errors, 1702);
 					}
@@ -597,7 +597,7 @@ namespace de.ralvavik.svcheck
 			{
 				if (remaining == 1)
 				{
-					if ((byte)data[pos] != 32 && (byte)data[pos] != 69)
+					if (data[pos] != 32 && data[pos] != 69)
 					{
 						EUBP_ADD_ERROR(errors, 1705);
 					}
@@ -617,7 +617,7 @@ namespace de.ralvavik.svcheck
 						{
 							break;
 						}
-						if ((byte)data[pos] != 32)
+						if (data[pos] != 32)
 						{
 							return Misc.pfd_svchk_add_error(errors, 1654);
 						}

@@ -179,7 +179,7 @@ namespace de.ralvavik.svcheck
 			result.m_bytearrayVoszData = new byte[49];
 
             for (int j = 0; j < 49; ++j)
-                result.m_bytearrayVoszData[j] = (byte)data[pos + j];
+                result.m_bytearrayVoszData[j] = data[pos + j];
 
 			pos += 5; left -= 5;
 

@@ -30,7 +30,7 @@ namespace de.ralvavik.svcheck
 			{
 				return 0;
 			}
-			return amount * 360L > (long)ceilings[index] * 100L * payDays ? 1 : 0;
+			return amount * 360L > ceilings[index] * 100L * payDays ? 1 : 0;
 		}
 
 		public static int pfd_svchk_rvbbg(long amount, int payDays, int year, bool east, bool euro, int personGroup, int code, int processingDate)

@@ -199,7 +199,7 @@ namespace de.ralvavik.svcheck
 			{
 				return -1;
 			}
-			int prefix = (int)((long)number / 100000L);
+			int prefix = (int)(number / 100000L);
 			if (processingDate >= 20150401 && prefix >= 106 && prefix <= 108)
 			{
 				return 0;

@@ -127,7 +127,7 @@ namespace de.ralvavik.svcheck {
                 for (
                 ; (index < 49); 
                 index = (index + 1)) {
-                    result.m_bytearrayVoszData[index] = ((global::System.Byte)(data[(pos + index)]));
+                    result.m_bytearrayVoszData[index] = data[(pos + index)];
                 }
             }
             pos = (pos + 5);
@@ -1022,12 +1022,12 @@ namespace de.ralvavik.svcheck {
                 if ((verarb.m_iVerarbDate >= 20170701)) {
                     global::System.Int32 monthDay = (verarb.m_iVerarbDate % 10000);
                     if ((monthDay > 1031)) {
-                        if ((year > ((global::System.Int32)((verarb.m_iVerarbDate / 10000) + 1)))) {
+                        if ((year > (verarb.m_iVerarbDate / 10000) + 1)) {
                             TORRITOR_ADD_ERROR(record, 94);
                         }
                     }
                     else {
-                        if ((year > ((global::System.Int32)(verarb.m_iVerarbDate / 10000)))) {
+                        if ((year > verarb.m_iVerarbDate / 10000)) {
                             TORRITOR_ADD_ERROR(record, 94);
                         }
                     }
@@ -1713,12 +1713,12 @@ namespace de.ralvavik.svcheck {
                 if ((verarb.m_iVerarbDate >= 20170701)) {
                     global::System.Int32 monthDay = (verarb.m_iVerarbDate % 10000);
                     if ((monthDay > 1031)) {
-                        if ((year > ((global::System.Int32)((verarb.m_iVerarbDate / 10000) + 1)))) {
+                        if ((year > (verarb.m_iVerarbDate / 10000) + 1)) {
                             TORRITOR_ADD_ERROR(record, 166);
                         }
                     }
                     else {
-                        if ((year > ((global::System.Int32)(verarb.m_iVerarbDate / 10000)))) {
+                        if ((year > verarb.m_iVerarbDate / 10000)) {
                             TORRITOR_ADD_ERROR(record, 166);
                         }
                     }
