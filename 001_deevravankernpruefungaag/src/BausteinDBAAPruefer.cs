@@ -18,7 +18,7 @@ namespace de.evravan.kernpruefung.aag
 
 		private string @string;
 
-		[LineNumberTable((ushort)16), MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(16), MethodImpl(MethodImplOptions.NoInlining)]
 		public BausteinDBAAPruefer()
 		{
 			

@@ -164,7 +164,7 @@ namespace de.evravan.kernpruefung.aag
 			ANREDEN = new string[] {"M", "W", "S"};
 		}
 
-		[LineNumberTable((ushort) 16), MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(16), MethodImpl(MethodImplOptions.NoInlining)]
 		public BausteinDBAPPruefer()
 		{
 			

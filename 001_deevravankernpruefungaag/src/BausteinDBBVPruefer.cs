@@ -245,7 +245,7 @@ namespace de.evravan.kernpruefung.aag
 				// A DE BIC is mandatory only if the file was created before the cutoff, i.e. the
 				// cutoff compares greater than the creation date. With no satzPruefer or no
 				// creation date, this rule is skipped.
-				if ((System.Object) satzPruefer != null && satzPruefer.getDatumErstellung() != null && String.instancehelper_compareTo(REFERENZDATUM_BIC, satzPruefer.getDatumErstellung()) > 0 && String.instancehelper_equals(IBAN_LAENDERCODE_DE, laendercode) && Utility.bestehtNurAusLeerzeichenOderIstLeer(@string))
+				if (satzPruefer != null && satzPruefer.getDatumErstellung() != null && String.instancehelper_compareTo(REFERENZDATUM_BIC, satzPruefer.getDatumErstellung()) > 0 && String.instancehelper_equals(IBAN_LAENDERCODE_DE, laendercode) && Utility.bestehtNurAusLeerzeichenOderIstLeer(@string))
 				{
 					getRueckgabe().addRueckgabeMeldung("DBBV060 BIC muss gefüllt,wenn Stelle 005 = 0 und ED < 01.02.14 u. LC=DE");
 					

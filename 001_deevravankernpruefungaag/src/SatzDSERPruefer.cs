@@ -852,7 +852,7 @@ namespace de.evravan.kernpruefung.aag
 		{
 			for (int i = 0; i < aktenzeichenVerursacher.Length; i++)
 			{
-				int num = (int)aktenzeichenVerursacher[i];
+				int num = aktenzeichenVerursacher[i];
 				if (!Utility.istBuchstabe((char)num, false) && !Character.isDigit((char)num) && SatzDSERPruefer.SONDERZEICHEN_AKTENZEICHEN_VERURSACHER.IndexOf((char)num) < 0)
 				{
 					return false;
@@ -902,7 +902,7 @@ namespace de.evravan.kernpruefung.aag
 			}
 			for (int i = 0; i < MERKMALE_BAUSTEINE_ANZAHL_FUER_KOMBIPRUEFUNG; i++)
 			{
-				int num = (int)text2[i];
+				int num = text2[i];
 				// 74 and 78 are the character codes of 'J' and 'N'.
 				if (num != 74 && num != 78)
 				{

@@ -10,12 +10,12 @@ namespace de.evravan.kernpruefung.aag
 	/// </summary>
 	public abstract class SatzPruefer : Pruefer
 	{
-		[LineNumberTable((ushort) 18), MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(18), MethodImpl(MethodImplOptions.NoInlining)]
 		public SatzPruefer()
 		{
 		}
 
-		[LineNumberTable((ushort) 26), MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(26), MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal virtual string getFehlerkennzeichen()
 		{
 			// Error flag at offset 61, a single character.

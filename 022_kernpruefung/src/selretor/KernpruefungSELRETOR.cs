@@ -36,7 +36,7 @@ namespace kernpruefung.selretor
 				URL url = global::ikvm.@internal.ClassLiteral<KernpruefungSELRETOR>.Value.getResource("");
 				URI uri = new URI(global::java.lang.String.instancehelper_split(url.getPath(), "!")[0]);
 				JarFile jarFile = new JarFile(uri.getPath());
-				global::java.lang.System.@out.println(new global::java.lang.StringBuilder(global::java.lang.String.valueOf((object)jarFile.getManifest().getMainAttributes().getValue("Main-Class"))).append(": built on ")
+				global::java.lang.System.@out.println(new global::java.lang.StringBuilder(global::java.lang.String.valueOf(jarFile.getManifest().getMainAttributes().getValue("Main-Class"))).append(": built on ")
 					.append(jarFile.getManifest().getMainAttributes().getValue("Built-Date"))
 					.append(" from ")
 					.append(jarFile.getManifest().getMainAttributes().getValue("Built-By"))
@@ -178,7 +178,7 @@ namespace kernpruefung.selretor
 			// directory. For example, "daten/test.txt" becomes
 			// "daten/Protokoll_<yyyyMMdd_HHmmss>_test.txt".
 			string text2 = (parent == null) ? "." : parent.getPath();
-			return new global::java.lang.StringBuilder(global::java.lang.String.valueOf((object)text2)).append(global::java.lang.System.getProperty("file.separator"))
+			return new global::java.lang.StringBuilder(global::java.lang.String.valueOf(text2)).append(global::java.lang.System.getProperty("file.separator"))
 				.append(text)
 				.append(getCurrTimestamp())
 				.append("_")

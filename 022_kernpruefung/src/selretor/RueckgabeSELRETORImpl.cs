@@ -11,9 +11,9 @@ namespace kernpruefung.selretor
 		{
 			// Messages past the limit of nine are dropped silently and leave the code unchanged;
 			// an accepted one sets code 2, even after an abort.
-			if (((global::java.util.List)this.rueckgabeMeldungen).size() < this.limit)
+			if (rueckgabeMeldungen.size() < this.limit)
 			{
-				((global::java.util.List)this.rueckgabeMeldungen).@add((object)meldung);
+                rueckgabeMeldungen.@add(meldung);
 				this.returnCode = 2;
 			}
 		}
@@ -30,7 +30,7 @@ namespace kernpruefung.selretor
 		/// </summary>
 		internal void setAbbruch()
 		{
-			((global::java.util.List)this.rueckgabeMeldungen).clear();
+            rueckgabeMeldungen.clear();
 			this.returnCode = 4;
 		}
 
@@ -41,7 +41,7 @@ namespace kernpruefung.selretor
 
 		public global::System.String[] getRueckgabeMeldungen()
 		{
-			return (global::System.String[])((global::System.Array)(global::System.Object[])((global::java.util.List)this.rueckgabeMeldungen).toArray((object[])(new global::System.String[0])));
+			return (global::System.String[])((global::System.Array)rueckgabeMeldungen.toArray(new global::System.String[0]));
 		}
 
 		public override global::System.String toString()
@@ -49,12 +49,12 @@ namespace kernpruefung.selretor
 			global::System.String text = global::java.lang.String.valueOf(this.returnCode);
 			// Code, count and messages are joined with no separator, so code 2 with "a" and "b"
 			// gives "22ab"; the limit keeps the count to one digit.
-			text = new global::java.lang.StringBuilder((global::java.lang.String.valueOf((object)text))).append((global::java.lang.String.valueOf(((global::java.util.List)this.rueckgabeMeldungen).size()))).toString();
-			global::java.util.Iterator iterator = ((global::java.util.List)this.rueckgabeMeldungen).iterator();
+			text = new global::java.lang.StringBuilder((global::java.lang.String.valueOf(text))).append((global::java.lang.String.valueOf(rueckgabeMeldungen.size()))).toString();
+			global::java.util.Iterator iterator = rueckgabeMeldungen.iterator();
 			while (iterator.hasNext())
 			{
 				global::System.String meldung = (global::System.String)iterator.next();
-				text = new global::java.lang.StringBuilder((global::java.lang.String.valueOf((object)text))).append(meldung).toString();
+				text = new global::java.lang.StringBuilder((global::java.lang.String.valueOf(text))).append(meldung).toString();
 			}
 			return text;
 		}

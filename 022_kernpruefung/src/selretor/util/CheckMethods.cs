@@ -228,7 +228,7 @@ namespace kernpruefung.selretor.util
 		public static bool isInCharSet(char testChar, string charSet)
 		{
 			int result = 1;
-			if (java.lang.String.instancehelper_indexOf(charSet, (int)testChar) < 0)
+			if (java.lang.String.instancehelper_indexOf(charSet, testChar) < 0)
 			{
 				result = 0;
 			}
@@ -750,7 +750,7 @@ namespace kernpruefung.selretor.util
 				string validCharacters = "ABCDEFGHIJKLMNOPQRSTUVWXYZÄÖÜabcdefghijklmnopqrstuvwxyzäöü0123456789!\"#$%&'()*+,-./:;<=>?§@^_`";
 				for (int i = 0; i < java.lang.String.instancehelper_length(java.lang.String.instancehelper_trim(testString)); i++)
 				{
-					if (java.lang.String.instancehelper_indexOf(validCharacters, (int)java.lang.String.instancehelper_charAt(testString, i)) < 0)
+					if (java.lang.String.instancehelper_indexOf(validCharacters, java.lang.String.instancehelper_charAt(testString, i)) < 0)
 					{
 						result = 0;
 						break;
