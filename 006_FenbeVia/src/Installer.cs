@@ -937,7 +937,7 @@ namespace FenbeVia {
                         Process.Start( new ProcessStartInfo {
                             FileName = "regsvr32",
                             UseShellExecute = false,
-                            Arguments = string.Format( "\"{0}\" /s", ( object ) path )
+                            Arguments = string.Format( "\"{0}\" /s", path)
                         } );
                         // Records that regsvr32 was launched for this file; rollback unregisters
                         // only flagged files.
@@ -974,7 +974,7 @@ namespace FenbeVia {
                             Process.Start( new ProcessStartInfo {
                                 FileName = "regsvr32",
                                 UseShellExecute = false,
-                                Arguments = string.Format( "\"{0}\" /u /s", ( object ) rollbackPath )
+                                Arguments = string.Format( "\"{0}\" /u /s", rollbackPath)
                             } );
                             if( Log != null ) {
                                 Log.Info( string.Format( "{0} de-registriert!", rollbackPath ) );
@@ -1353,10 +1353,10 @@ namespace FenbeVia {
                         var allowSetProgress = 0;
                         var allowSetStepProgress = 0;
                         if( overall >= 99 ) {
-                            allowSetProgress = ( int ) Math.Ceiling( overall / ( decimal ) 99 );
+                            allowSetProgress = ( int ) Math.Ceiling( overall / 99);
                         }
                         if( overall >= oldpercent ) {
-                            allowSetStepProgress = ( int ) Math.Ceiling( overall / ( decimal ) oldpercent );
+                            allowSetStepProgress = ( int ) Math.Ceiling( overall / oldpercent);
                         }
 
                         if( Log != null ) {

@@ -187,7 +187,7 @@ namespace FenbeVia.Dialogs.WinForm
           this.scaleFactor = (float)Math.Round(g.DpiX / 96, 2);
         }
 
-        this._template = Program.ConfigurationTemplate as IWinFormsTemplate;
+        this._template = Program.ConfigurationTemplate;
         this._applicationInstallerParameter = installParams;
       }
       catch

@@ -127,7 +127,7 @@ namespace FenbeVia.Dialogs.WinForm
                     scaleFactor = (Single)Math.Round(graphics.DpiX / 96, 2);
                 }
                 
-                _template = Program.ConfigurationTemplate as IWinFormsTemplate;
+                _template = Program.ConfigurationTemplate;
 
                 _applicationInstallerParameter = installParams;
             }

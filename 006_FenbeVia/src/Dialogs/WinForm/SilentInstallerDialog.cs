@@ -113,7 +113,7 @@ namespace FenbeVia.Dialogs.WinForm
 					this.scaleFactor = (float)Math.Round(g.DpiX / 96f, 2);
 				}
 
-				_template = Program.ConfigurationTemplate as IWinFormsTemplate;
+				_template = Program.ConfigurationTemplate;
 				_applicationInstallerParameter = installParams;
 				_arguments = args;
 

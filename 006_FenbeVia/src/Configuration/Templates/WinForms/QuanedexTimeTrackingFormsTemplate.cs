@@ -288,7 +288,7 @@ namespace FenbeVia.Configuration.Templates.WinForms
                     MinimalColorDepth = Program.InstallerMode == InstallerMode.Full ? 16U : 0U,
                     MinimalHeigth = Program.InstallerMode == InstallerMode.Full ? 768U : 0U,
                     MinimalWidth = Program.InstallerMode == InstallerMode.Full ? 1024U : 0U,
-                    RecommendedRamBytes = (ulong)(Program.InstallerMode == InstallerMode.Full ? 4000000000U : 0U),
+                    RecommendedRamBytes = Program.InstallerMode == InstallerMode.Full ? 4000000000U : 0U,
                     RecommendedHeigth = Program.InstallerMode == InstallerMode.Full ? 1024U : 0U,
                     RecommendedWidth = Program.InstallerMode == InstallerMode.Full ? 1280U : 0U,
                     RecommendedColorDepth = Program.InstallerMode == InstallerMode.Full ? 24U : 0U,
