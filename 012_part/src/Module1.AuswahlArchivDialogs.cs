@@ -63,7 +63,7 @@ internal partial class Module1
 		num2 = (uint)num;
 		// The dialog keeps this brush for its lifetime. It is created once here from the same
 		// value stored just above, so the brush and the stored colour always agree.
-		Attach((CGdiObject*)((nint)e + 760), (void*)CreateSolidBrush(num2));
+		Attach((CGdiObject*)((nint)e + 760), CreateSolidBrush(num2));
 		return 0;
 	}
 
@@ -73,7 +73,7 @@ internal partial class Module1
 		// the current one. The second call pushes fields back to the controls.
 		CWnd_UpdateData((CWnd*)e, 1);
 		bool value = *((int*)e + 155) != 0;
-		Quanedex.Common.DConfiguration.SetAppValue("Lohn", "PDFArchivDateiJahrMonat", (object)value);
+		Quanedex.Common.DConfiguration.SetAppValue("Lohn", "PDFArchivDateiJahrMonat", value);
 		CWnd_UpdateData((CWnd*)e, 0);
 	}
 
@@ -102,7 +102,7 @@ internal partial class Module1
 		num = color.R | greenBlue;
 		*((int*)e + 157) = num;
 		num2 = (uint)num;
-		Attach((CGdiObject*)((nint)e + 620), (void*)CreateSolidBrush(num2));
+		Attach((CGdiObject*)((nint)e + 620), CreateSolidBrush(num2));
 		return 0;
 	}
 
@@ -147,7 +147,7 @@ internal partial class Module1
 		// Only a heap buffer is freed. The inline storage belongs to the object itself.
 		if ((nint)buffer != (nint)e + 4)
 		{
-			free((void*)buffer);
+			free(buffer);
 		}
 	}
 
@@ -198,7 +198,7 @@ internal partial class Module1
 			sbyte* buffer = (sbyte*)(*(int*)e);
 			if ((nint)buffer != (nint)e + 4)
 			{
-				free((void*)buffer);
+				free(buffer);
 			}
 
 			ThrowLastWin32Error();
@@ -232,7 +232,7 @@ internal partial class Module1
 		{
 			if (nLength > nFixedBufferLength)
 			{
-				sbyte* ptr = (sbyte*)_recalloc((void*)p, (uint)nLength, 1u);
+				sbyte* ptr = (sbyte*)_recalloc(p, (uint)nLength, 1u);
 				if (ptr == null)
 				{
 					AtlThrow(-2147024882);
@@ -242,7 +242,7 @@ internal partial class Module1
 			}
 			else
 			{
-				free((void*)p);
+				free(p);
 				*ppBuff = pszFixedBuffer;
 			}
 		}
@@ -309,7 +309,7 @@ internal partial class Module1
 				// If the constructor throws, the raw allocation is released through the unwind
 				// helper. This avoids leaking the memory; the object is never handed out
 				// half-built.
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), ptr);
 			}
 		}
 
@@ -398,7 +398,7 @@ internal partial class Module1
 		num = color.R | greenBlue;
 		*((int*)e + 190) = num;
 		num2 = (uint)num;
-		Attach((CGdiObject*)((nint)e + 752), (void*)CreateSolidBrush(num2));
+		Attach((CGdiObject*)((nint)e + 752), CreateSolidBrush(num2));
 		return 0;
 	}
 
@@ -471,7 +471,7 @@ internal partial class Module1
 		num = color.R | greenBlue;
 		*((int*)e + 198) = num;
 		num2 = (uint)num;
-		Attach((CGdiObject*)((nint)e + 784), (void*)CreateSolidBrush(num2));
+		Attach((CGdiObject*)((nint)e + 784), CreateSolidBrush(num2));
 		return 0;
 	}
 
@@ -517,7 +517,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), ptr);
 			}
 		}
 
@@ -860,7 +860,7 @@ internal partial class Module1
 		{
 			if (!flag)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)ptr);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), ptr);
 			}
 		}
 
@@ -940,13 +940,13 @@ internal partial class Module1
 			SetBkMode(pDC, 1);
 		}
 
-		return (HBRUSH__*)(void*)GetStockObject(5);
+		return (HBRUSH__*)GetStockObject(5);
 	}
 
 	internal unsafe static void BN_DifferenzDlg_OnNotify(CBN_DifferenzDlg* e, tagNMHDR* pNMHDR, int* pResult)
 	{
 		gpz(e);
-		*(int*)pResult = 0;
+		*pResult = 0;
 	}
 
 	internal unsafe static void BN_DifferenzDlg_OnOK(CBN_DifferenzDlg* e)

@@ -468,7 +468,7 @@ internal partial class Module1
         {
             useNewMethod = 1;
         }
-        Quanedex.Common.DConfiguration.SetAppValue("Lohn", "BuchungListeVerfahrenNeu", (object)((byte)useNewMethod != 0));
+        Quanedex.Common.DConfiguration.SetAppValue("Lohn", "BuchungListeVerfahrenNeu", (byte)useNewMethod != 0);
         CWnd_UpdateData((CWnd*)e, 0);
     }
     internal unsafe static void RefreshParaString(CProSetLong* e, CDaoFieldExchange* pFX, char* lpszName, int* value)
@@ -705,13 +705,13 @@ internal partial class Module1
         {
             // lAnzMonat must not be zero. Dividing by zero yields infinity or NaN here, with no
             // exception.
-            return dBetrag - ZweiNachkommastellen(dBetrag / (double)lAnzMonat) * ((double)lAnzMonat - 1);
+            return dBetrag - ZweiNachkommastellen(dBetrag / lAnzMonat) * ((double)lAnzMonat - 1);
         }
         else
         {
             // In every month other than 7 the plain rounded share is returned, so the rounding
             // difference lands only in month 7.
-            return ZweiNachkommastellen(dBetrag / (double)lAnzMonat);
+            return ZweiNachkommastellen(dBetrag / lAnzMonat);
         }
     }
     internal static double ZweiNachkommastellen(double dValue)
@@ -790,7 +790,7 @@ internal partial class Module1
     internal static int IstTestdatenVersand()
     {
         // Returns 1 when the configuration is set to send test data, and 0 otherwise.
-        return (int)(Quanedex.Common.DConfiguration.SysSendTestData ? 1 : 0);
+        return Quanedex.Common.DConfiguration.SysSendTestData ? 1 : 0;
     }
     internal unsafe static CRuntimeClass* GetRuntimeBaseClass11()
     {
@@ -906,7 +906,7 @@ internal partial class Module1
         *(int*)((byte*)e + 1440) = rgb;
         // The brush is attached to the dialog's own brush member, so its lifetime follows that
         // member.
-        CGdiObject_Attach((CGdiObject*)((byte*)e + 1432), (void*)CreateSolidBrush((uint)rgb));
+        CGdiObject_Attach((CGdiObject*)((byte*)e + 1432), CreateSolidBrush((uint)rgb));
         return 0;
     }
     internal unsafe static void UpdateControlEnabled(CDlgSendBnw* e, int bOkForSend)
@@ -920,7 +920,7 @@ internal partial class Module1
     {
         // The selected indices are grouped by receiving office (annahmestelle), and one message is
         // built per office.
-        ILookup<string, int> annahmestellen = DatensatzEmpfaengerExtensions.HoleAnnahmestellen(MeldeDateiBeitragsNachweisFactory.GetDatasetReceiver(GetManagedObject((ManagedObjectRef*)((byte*)e + 1428)), (IEnumerable<int>)Module1.GetIdxArrayFromListe((CIdxArray*)((byte*)e + 168))), GetManagedObject((ManagedObjectRef*)((byte*)e + 1428)));
+        ILookup<string, int> annahmestellen = DatensatzEmpfaengerExtensions.HoleAnnahmestellen(MeldeDateiBeitragsNachweisFactory.GetDatasetReceiver(GetManagedObject((ManagedObjectRef*)((byte*)e + 1428)), Module1.GetIdxArrayFromListe((CIdxArray*)((byte*)e + 168))), GetManagedObject((ManagedObjectRef*)((byte*)e + 1428)));
         List<SendMessageProperties> messages = new List<SendMessageProperties>();
         // If no receivers are found, the returned list is empty and nothing is sent.
         foreach (IGrouping<string, int> annahmestelle in annahmestellen)
@@ -930,7 +930,7 @@ internal partial class Module1
             // call time. They are passed in the order first, second.
             bool optionSecond = *(int*)((byte*)e + 224) == 1;
             bool optionFirst = *(int*)((byte*)e + 220) == 1;
-            messages.Add(nachweis.Erstellen((IEnumerable<int>)annahmestelle, numberProvider, optionFirst, optionSecond));
+            messages.Add(nachweis.Erstellen(annahmestelle, numberProvider, optionFirst, optionSecond));
         }
         return messages;
     }
@@ -942,7 +942,7 @@ internal partial class Module1
         MeldeDateiBeitragsErhebung erhebung = new MeldeDateiBeitragsErhebung(GetManagedObject((ManagedObjectRef*)((byte*)e + 1428)), Quanedex.Common.DConfiguration.SysSendTestData);
         bool optionSecond = *(int*)((byte*)e + 224) == 1;
         bool optionFirst = *(int*)((byte*)e + 220) == 1;
-        messages.Add(erhebung.Erstellen((IEnumerable<int>)Module1.GetIdxArrayFromListe((CIdxArray*)((byte*)e + 168)), numberProvider, optionFirst, optionSecond));
+        messages.Add(erhebung.Erstellen(Module1.GetIdxArrayFromListe((CIdxArray*)((byte*)e + 168)), numberProvider, optionFirst, optionSecond));
         return messages;
     }
     internal unsafe static void OnOK(CDlgSendBnw* e)

@@ -373,7 +373,7 @@ internal unsafe partial class Module1 {
         // 128 characters fit in the inline area at offset 4, so longer strings move to the heap.
         AllocateBuffer((char**)converter, length, (char*)((byte*)converter + 4), 128);
         uint byteCount = (uint)(length * 2);
-        switch (memcpy_s((void*)*(char**)converter, byteCount, (void*)psz, byteCount)) {
+        switch (memcpy_s(*(char**)converter, byteCount, psz, byteCount)) {
             // Results 0 and 80 count as success. 12 raises a memory exception, and every other
             // result raises an invalid-argument exception.
             case 0:

@@ -37,7 +37,7 @@ internal partial class Module1
 			int buffer = *(int*)self;
 			// Two bytes per UTF-16 character, so the copy includes the terminating zero.
 			byteCount = (uint)(length * 2);
-			var error = memcpy_s(buffer, byteCount, (void*)psz, byteCount);
+			var error = memcpy_s(buffer, byteCount, psz, byteCount);
 			// 0 and 80 are accepted as success, matching AfxCrtErrorCheck.
 			if (error == 0 || error == 80)
 			{
@@ -69,7 +69,7 @@ internal partial class Module1
 	{
 		if ((nint)pBuff != (nint)pszFixedBuffer)
 		{
-			free((void*)pBuff);
+			free(pBuff);
 		}
 	}
 
@@ -79,7 +79,7 @@ internal partial class Module1
 		// Frees the buffer only when it is not the inline storage at offset 4 set up by CreateConvertedBuffer.
 		if ((nint)buffer != (nint)self + 4)
 		{
-			free((void*)buffer);
+			free(buffer);
 		}
 	}
 
@@ -752,7 +752,7 @@ internal partial class Module1
 		int result;
 		// True when the module must initialize, either because one part is needed and not yet done
 		// or because another part is needed, not done, and native startup has not begun.
-		if ((cip() && !bis) || (ciq() && !biz && (int)__scrt_current_native_startup_state == 0))
+		if ((cip() && !bis) || (ciq() && !biz && __scrt_current_native_startup_state == 0))
 		{
 			result = 1;
 		}
@@ -1002,7 +1002,7 @@ internal partial class Module1
 		if (bjl != null)
 		{
 			System.IntPtr intPtr = new System.IntPtr(bjl);
-			return (System.ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(intPtr);
+			return System.Runtime.InteropServices.GCHandle.FromIntPtr(intPtr);
 		}
 		return null;
 	}

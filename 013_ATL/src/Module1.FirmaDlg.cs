@@ -129,7 +129,7 @@ internal partial class Module1
         return GetSourceUtils((ba*)((byte*)b + 8)).CreateElement();
     }
     internal static unsafe System.Collections.IList GridNetSource_Load(CProGridNetSource* b, [MarshalAs(UnmanagedType.U1)] bool restoreOldElement) {
-        return GridNetSource_Load(b, (System.Collections.Generic.List<CProGridNetSourceSortInfo>)null, restoreOldElement);
+        return GridNetSource_Load(b, null, restoreOldElement);
     }
     internal static ETSLayoutMgr.layResizeMode CombineResizeModes(ETSLayoutMgr.layResizeMode m1, ETSLayoutMgr.layResizeMode m2) {
         return m1 | m2;
@@ -155,7 +155,7 @@ internal partial class Module1
         }
         finally {
             if (!l) {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), (void*)h);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&delete), h);
             }
         }
         return (CObject*)result;
@@ -276,7 +276,7 @@ internal partial class Module1
             SetFirma((ub*)((byte*)b + 84), new Quanedex.Entities.Firma());
         }
         else {
-            SetFirma((ub*)((byte*)b + 84), GetSession((uc*)((byte*)b + 80)).Get<global::Quanedex.Entities.Firma>((object)(*(int*)((byte*)b + 4))));
+            SetFirma((ub*)((byte*)b + 84), GetSession((uc*)((byte*)b + 80)).Get<global::Quanedex.Entities.Firma>(*(int*)((byte*)b + 4)));
         }
         GetPlausibilityChecks((ua*)((byte*)b + 88)).Clear();
     }
@@ -469,30 +469,30 @@ internal partial class Module1
         if (pszFixedBuffer == null)
             AtlThrow(unchecked((int)0x80070057));
         // The pointer is truncated to 32 bits, which assumes a 32-bit process.
-        uint oldBuffer = (uint)(*(char**)ppBuff);
+        uint oldBuffer = (uint)(*ppBuff);
         if (((char*)oldBuffer) != pszFixedBuffer) {
             if (nLength > nFixedBufferLength) {
                 void* newBuffer = _recalloc(((void*)(oldBuffer)), ((uint)nLength), 2);
                 if (newBuffer == null)
                     AtlThrow(unchecked((int)0x8007000e));
-                ((*(char**)ppBuff)) = ((char*)newBuffer);
+                ((*ppBuff)) = ((char*)newBuffer);
             }
             else {
                 free((void*)oldBuffer);
-                (*(char**)ppBuff) = ((char*)pszFixedBuffer);
+                (*ppBuff) = pszFixedBuffer;
             }
         }
         else {
             // Leaving the fixed buffer for a larger size allocates new memory; the old contents
             // are not copied.
             if (nLength > nFixedBufferLength) {
-                (*(char**)ppBuff) = ((char*)calloc(((uint)nLength), 2));
+                (*ppBuff) = ((char*)calloc(((uint)nLength), 2));
             }
             else {
-                (*(char**)ppBuff) = ((char*)pszFixedBuffer);
+                (*ppBuff) = pszFixedBuffer;
             }
         }
-        if ((*(char**)ppBuff) == null)
+        if ((*ppBuff) == null)
             AtlThrow(unchecked((int)0x8007000e));
     }
     /// <summary>

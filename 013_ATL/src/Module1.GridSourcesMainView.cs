@@ -226,7 +226,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int InitialisationOk()
     {
-        if ((nint)g_pDlgParentWnd == (nint)0)
+        if ((nint)g_pDlgParentWnd == 0)
         {
             return 0;
         }
@@ -406,14 +406,14 @@ internal partial class Module1
     internal static unsafe void GetFieldValue(CProGridNetSource* b, int index, COleVariant* value)
     {
         var sourceUtils = (CProGridNetSource*)((nint)b + 8) /* _sourceUtils */;
-        var fieldValue = GetSourceUtils((SourceUtilsHandle*)sourceUtils).get_Data((object)GetSourceUtils((SourceUtilsHandle*)sourceUtils).CurrentElement, index);
+        var fieldValue = GetSourceUtils((SourceUtilsHandle*)sourceUtils).get_Data(GetSourceUtils((SourceUtilsHandle*)sourceUtils).CurrentElement, index);
         var lng = new IntPtr(value);
         Marshal.GetNativeVariantForObject(fieldValue, lng);
     }
     internal static unsafe void GetNamedFieldValue(CProGridNetSource* b, NativeValue* name, COleVariant* value)
     {
         var sourceUtils = (CProGridNetSource*)((nint)b + 8) /* _sourceUtils */;
-        var fieldValue = GetSourceUtils((SourceUtilsHandle*)sourceUtils).get_Data((object)GetSourceUtils((SourceUtilsHandle*)sourceUtils).CurrentElement, new string(GetString((AtlStringView*)name)));
+        var fieldValue = GetSourceUtils((SourceUtilsHandle*)sourceUtils).get_Data(GetSourceUtils((SourceUtilsHandle*)sourceUtils).CurrentElement, new string(GetString((AtlStringView*)name)));
         var lng = new IntPtr(value);
         Marshal.GetNativeVariantForObject(fieldValue, lng);
     }
@@ -426,14 +426,14 @@ internal partial class Module1
         var lng = new IntPtr(value);
         var fieldValue = Marshal.GetObjectForNativeVariant(lng);
         var sourceUtils = (CProGridNetSource*)((nint)b + 8) /* _sourceUtils */;
-        GetSourceUtils((SourceUtilsHandle*)sourceUtils).set_Data((object)GetSourceUtils((SourceUtilsHandle*)sourceUtils).CurrentElement, index, fieldValue);
+        GetSourceUtils((SourceUtilsHandle*)sourceUtils).set_Data(GetSourceUtils((SourceUtilsHandle*)sourceUtils).CurrentElement, index, fieldValue);
     }
     internal static unsafe void SetNamedFieldValue(CProGridNetSource* b, NativeValue* name, COleVariant* value)
     {
         var lng = new IntPtr(value);
         var fieldValue = Marshal.GetObjectForNativeVariant(lng);
         var sourceUtils = (CProGridNetSource*)((nint)b + 8) /* _sourceUtils */;
-        GetSourceUtils((SourceUtilsHandle*)sourceUtils).set_Data((object)GetSourceUtils((SourceUtilsHandle*)sourceUtils).CurrentElement, new string(GetString((AtlStringView*)name)), fieldValue);
+        GetSourceUtils((SourceUtilsHandle*)sourceUtils).set_Data(GetSourceUtils((SourceUtilsHandle*)sourceUtils).CurrentElement, new string(GetString((AtlStringView*)name)), fieldValue);
     }
     internal static unsafe object GetCurrentElement(CProGridNetSource* b)
         => GetSourceUtils((SourceUtilsHandle*)((nint)b + 8) /* _sourceUtils */).CurrentElement;
@@ -499,7 +499,7 @@ internal partial class Module1
         CDllMainView* result;
         try
         {
-            if ((nint)pDDDV != (nint)0)
+            if ((nint)pDDDV != 0)
             {
                 result = ConstructDllMainView(pDDDV);
                 flag = true;

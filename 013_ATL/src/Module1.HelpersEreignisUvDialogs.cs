@@ -69,7 +69,7 @@ internal unsafe partial class Module1
     }
     internal static void ReleaseAv(ContainerAv* self)
     {
-        bph((void*)self);
+        bph(self);
     }
     internal static MapNodeAlt* MapNodeValuePtr(MapNode* _Pnode)
     {
@@ -92,7 +92,7 @@ internal unsafe partial class Module1
     }
     internal static void ReleaseAy(ContainerAy* self)
     {
-        bpm((void*)self);
+        bpm(self);
     }
     internal static TreeNode** NodeHeadLinkSlot(NodeHead* self)
     {
@@ -100,7 +100,7 @@ internal unsafe partial class Module1
     }
     internal static void FreeTreeNode(NodeHead* self, TreeNode* _Pnode)
     {
-        DeallocateAligned((void*)_Pnode, 1u, 16u);
+        DeallocateAligned(_Pnode, 1u, 16u);
     }
     internal static NodeHead* InitNodeHead(NodeHead* self)
     {
@@ -119,7 +119,7 @@ internal unsafe partial class Module1
     }
     internal static void FreeSetNode(SetHead* self, MapNode* _Pnode)
     {
-        DeallocateAligned((void*)_Pnode, 1u, 16u);
+        DeallocateAligned(_Pnode, 1u, 16u);
     }
     internal static SetHead* InitSetHead(SetHead* self)
     {
@@ -134,7 +134,7 @@ internal unsafe partial class Module1
     }
     internal static void DeallocateNodeArray(BlHead* self, TreeNode* _Ptr, uint _Count)
     {
-        DeallocateAligned((void*)_Ptr, _Count, 16u);
+        DeallocateAligned(_Ptr, _Count, 16u);
     }
     internal static uint* NodeHeadCountPtr(NodeHead* self)
     {
@@ -158,11 +158,11 @@ internal unsafe partial class Module1
     }
     internal static void FreeTreeNodeBlock(TreeHead* self, TreeNode* _Pnode)
     {
-        DeallocateAligned((void*)_Pnode, 1u, 16u);
+        DeallocateAligned(_Pnode, 1u, 16u);
     }
     internal static void DeallocateVectorArray(BoHead* self, MapNode* _Ptr, uint _Count)
     {
-        DeallocateAligned((void*)_Ptr, _Count, 16u);
+        DeallocateAligned(_Ptr, _Count, 16u);
     }
     internal static uint* SetHeadCountPtr(SetHead* self)
     {
@@ -186,7 +186,7 @@ internal unsafe partial class Module1
     }
     internal static void FreeMapNode(MapHead* self, MapNode* _Pnode)
     {
-        DeallocateAligned((void*)_Pnode, 1u, 16u);
+        DeallocateAligned(_Pnode, 1u, 16u);
     }
     internal static BkHead* CastToBkFromBq(BqHead* self)
     {
@@ -202,7 +202,7 @@ internal unsafe partial class Module1
     }
     internal static void DeallocateWordArray(BlWordHead* self, TreeNode* _Ptr, uint _Count)
     {
-        DeallocateAligned((void*)_Ptr, _Count, 16u);
+        DeallocateAligned(_Ptr, _Count, 16u);
     }
     internal static AuNode* NodeValuePtrAu(TreeNode* _Pnode)
     {
@@ -222,7 +222,7 @@ internal unsafe partial class Module1
     }
     internal static void DeallocateXArray(BoWordHead* self, MapNode* _Ptr, uint _Count)
     {
-        DeallocateAligned((void*)_Ptr, _Count, 16u);
+        DeallocateAligned(_Ptr, _Count, 16u);
     }
     internal static MapNodeAlt* MapNodeValuePtrAx(MapNode* _Pnode)
     {
@@ -485,7 +485,7 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo_noreturn();
         }
         // Blocks under 4096 bytes were allocated directly and are released as they are.
-        if ((ulong)_Count * (ulong)_Sz >= 4096L)
+        if (_Count * (ulong)_Sz >= 4096L)
         {
             // A large block must sit on a 32-byte boundary, or it did not come from the aligned
             // allocation path.
@@ -569,12 +569,12 @@ internal unsafe partial class Module1
         global::System.Windows.Media.Color defaultDialogBackgroundColor = new Configuration().DefaultDialogBackgroundColor;
         // Packs the colour as a Win32 COLORREF, 0x00BBGGRR. Example: R=0x12, G=0x34, B=0x56 gives
         // blueGreen 0x5634 and colorRef 0x563412.
-        int blueGreen = ((int)defaultDialogBackgroundColor.B << 8) | defaultDialogBackgroundColor.G;
+        int blueGreen = (defaultDialogBackgroundColor.B << 8) | defaultDialogBackgroundColor.G;
         int colorRef = (blueGreen << 8) | defaultDialogBackgroundColor.R;
         *(int*)checked(unchecked((nint)self + 624L)) = colorRef;
         // The stored COLORREF and the solid brush come from the same value, so text background and
         // fill match.
-        CGdiObject_Attach((CGdiObject*)checked(unchecked((nint)self + 616L)), (void*)CreateSolidBrush((uint)colorRef));
+        CGdiObject_Attach((CGdiObject*)checked(unchecked((nint)self + 616L)), CreateSolidBrush((uint)colorRef));
         return 0;
     }
     internal static int InitDialogTemplate(CDialog* self, uint nIDTemplate, CWnd* pParentWnd)
@@ -646,7 +646,7 @@ internal unsafe partial class Module1
     }
     internal static int SetBrushColor(CBrush* self, uint crColor)
     {
-        return CGdiObject_Attach((CGdiObject*)self, (void*)CreateSolidBrush(crColor));
+        return CGdiObject_Attach((CGdiObject*)self, CreateSolidBrush(crColor));
     }
     internal static CObject* CastToCObject(CObject* self)
     {
@@ -696,10 +696,10 @@ internal unsafe partial class Module1
             return -1;
         }
         global::System.Windows.Media.Color defaultDialogBackgroundColor = new Configuration().DefaultDialogBackgroundColor;
-        int blueGreen = ((int)defaultDialogBackgroundColor.B << 8) | defaultDialogBackgroundColor.G;
+        int blueGreen = (defaultDialogBackgroundColor.B << 8) | defaultDialogBackgroundColor.G;
         int colorRef = (blueGreen << 8) | defaultDialogBackgroundColor.R;
         *(int*)checked(unchecked((nint)self + 612L)) = colorRef;
-        CGdiObject_Attach((CGdiObject*)checked(unchecked((nint)self + 604L)), (void*)CreateSolidBrush((uint)colorRef));
+        CGdiObject_Attach((CGdiObject*)checked(unchecked((nint)self + 604L)), CreateSolidBrush((uint)colorRef));
         return 0;
     }
     internal static void ActivateItemById(CUVMeldungFrageDlg* self, int iID)
@@ -780,7 +780,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int MultiplyUIntResult(uint* piResult, uint iLeft, uint iRight)
     {
-        ulong product = checked(unchecked((ulong)iLeft) * unchecked((ulong)iRight));
+        ulong product = checked(unchecked(iLeft) * unchecked((ulong)iRight));
         if (product > 4294967295uL)
         {
             return -2147024362;
@@ -793,7 +793,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int MultiplyUIntResultAlt(uint* piResult, uint iLeft, uint iRight)
     {
-        ulong product = checked(unchecked((ulong)iLeft) * unchecked((ulong)iRight));
+        ulong product = checked(unchecked(iLeft) * unchecked((ulong)iRight));
         if (product > 4294967295uL)
         {
             return -2147024362;
@@ -1088,12 +1088,12 @@ internal unsafe partial class Module1
     }
     internal static void DestroyExceptionPtr(std.exception_ptr* self)
     {
-        __ExceptionPtrDestroy((void*)self);
+        __ExceptionPtrDestroy(self);
     }
     [SpecialName]
     internal static std.exception_ptr* AssignExceptionPtr(std.exception_ptr* self, std.exception_ptr* _Rhs)
     {
-        __ExceptionPtrCopy((void*)self, (void*)_Rhs);
+        __ExceptionPtrCopy(self, _Rhs);
         return self;
     }
     [SpecialName]

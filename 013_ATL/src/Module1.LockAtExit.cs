@@ -163,7 +163,7 @@ internal partial class Module1
                                 growBytes = 2048u;
                             }
                             var newBytes = new System.IntPtr((int)(oldBytes + growBytes));
-                            var reallocated = global::System.Runtime.InteropServices.Marshal.ReAllocHGlobal(new System.IntPtr((void*)begin), newBytes);
+                            var reallocated = global::System.Runtime.InteropServices.Marshal.ReAllocHGlobal(new System.IntPtr(begin), newBytes);
                             // end is rebuilt from the byte offset because the block may have
                             // moved.
                             end = (delegate*<void>*)((nint)reallocated.ToPointer() + usedBytes);
@@ -185,7 +185,7 @@ internal partial class Module1
                             // If the larger request fails, the code retries with a small increase.
                             // The old block is still in place because ReAllocHGlobal threw.
                             var newBytes = new System.IntPtr((int)(*__pexit_list_size * 4 + 8));
-                            var reallocated = global::System.Runtime.InteropServices.Marshal.ReAllocHGlobal(new System.IntPtr((void*)begin), newBytes);
+                            var reallocated = global::System.Runtime.InteropServices.Marshal.ReAllocHGlobal(new System.IntPtr(begin), newBytes);
                             // This uses the old begin to keep the offset, so it must run before
                             // begin is overwritten.
                             end = (delegate*<void>*)((nint)reallocated.ToPointer() - (nint)begin + (nint)end);

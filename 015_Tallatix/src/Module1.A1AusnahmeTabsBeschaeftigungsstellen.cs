@@ -236,7 +236,7 @@ internal partial class Module1
         *(int*)((nint)b + 1700) = num3;
         // The packed colour is kept in a member and also turned into a solid brush attached to the
         // GDI object member. The same value must feed both so they match.
-        Attach((CGdiObject*)((nint)b + 1692), (void*)CreateSolidBrush((uint)num3));
+        Attach((CGdiObject*)((nint)b + 1692), CreateSolidBrush((uint)num3));
 
         return 0;
     }
@@ -281,7 +281,7 @@ internal partial class Module1
         int num2 = (backgroundColor.G | value) << 8;
         int num3 = backgroundColor.R | num2;
         *(int*)((nint)b + 500) = num3;
-        Attach((CGdiObject*)((nint)b + 492), (void*)CreateSolidBrush((uint)num3));
+        Attach((CGdiObject*)((nint)b + 492), CreateSolidBrush((uint)num3));
 
         return 0;
     }
@@ -342,7 +342,7 @@ internal partial class Module1
         int num2 = (backgroundColor.G | value) << 8;
         int num3 = backgroundColor.R | num2;
         *(int*)((nint)b + 516) = num3;
-        Attach((CGdiObject*)((nint)b + 508), (void*)CreateSolidBrush((uint)num3));
+        Attach((CGdiObject*)((nint)b + 508), CreateSolidBrush((uint)num3));
 
         return 0;
     }
@@ -576,49 +576,49 @@ internal partial class Module1
         {
             // The country is loaded by primary key through the shared session. An id with no
             // matching row gives whatever Get returns for a missing row.
-            GetBescheinigung(bescheinigung).BS4_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>((object)staatId4);
+            GetBescheinigung(bescheinigung).BS4_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>(staatId4);
         }
 
         int staatId5 = *(int*)((nint)b + 212);
         if (staatId5 > 0)
         {
-            GetBescheinigung(bescheinigung).BS5_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>((object)staatId5);
+            GetBescheinigung(bescheinigung).BS5_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>(staatId5);
         }
 
         int staatId6 = *(int*)((nint)b + 236);
         if (staatId6 > 0)
         {
-            GetBescheinigung(bescheinigung).BS6_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>((object)staatId6);
+            GetBescheinigung(bescheinigung).BS6_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>(staatId6);
         }
 
         int staatId7 = *(int*)((nint)b + 260);
         if (staatId7 > 0)
         {
-            GetBescheinigung(bescheinigung).BS7_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>((object)staatId7);
+            GetBescheinigung(bescheinigung).BS7_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>(staatId7);
         }
 
         int staatId8 = *(int*)((nint)b + 284);
         if (staatId8 > 0)
         {
-            GetBescheinigung(bescheinigung).BS8_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>((object)staatId8);
+            GetBescheinigung(bescheinigung).BS8_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>(staatId8);
         }
 
         int staatId9 = *(int*)((nint)b + 308);
         if (staatId9 > 0)
         {
-            GetBescheinigung(bescheinigung).BS9_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>((object)staatId9);
+            GetBescheinigung(bescheinigung).BS9_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>(staatId9);
         }
 
         int staatId10 = *(int*)((nint)b + 332);
         if (staatId10 > 0)
         {
-            GetBescheinigung(bescheinigung).BS10_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>((object)staatId10);
+            GetBescheinigung(bescheinigung).BS10_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>(staatId10);
         }
 
         int staatId11 = *(int*)((nint)b + 356);
         if (staatId11 > 0)
         {
-            GetBescheinigung(bescheinigung).BS11_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>((object)staatId11);
+            GetBescheinigung(bescheinigung).BS11_Land = GetSessionTarget((bu*)((nint)b + 1992)).Get<Staat>(staatId11);
         }
 
         // Ends the dialog only after every field has been written to the record.
@@ -642,7 +642,7 @@ internal partial class Module1
         int num2 = (backgroundColor.G | value) << 8;
         int num3 = backgroundColor.R | num2;
         *(int*)((nint)b + 2036) = num3;
-        Attach((CGdiObject*)((nint)b + 2028), (void*)CreateSolidBrush((uint)num3));
+        Attach((CGdiObject*)((nint)b + 2028), CreateSolidBrush((uint)num3));
 
         return 0;
     }

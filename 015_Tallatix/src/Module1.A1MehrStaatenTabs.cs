@@ -207,7 +207,7 @@ internal unsafe partial class Module1
 				}
 				// When no pension fund is selected, the record keeps any fund it already held. The
 				// fallback receiving number is used only when the record has none.
-				if ((object)bescheinigung.RV_Versorgungstraeger != null)
+				if (bescheinigung.RV_Versorgungstraeger != null)
 				{
 					// The member number is taken from the person record. This overwrites any value
 					// copied from the text field above.
@@ -436,7 +436,7 @@ internal unsafe partial class Module1
 		// 0x302010.
 		int farbe = hintergrund.R | ((hintergrund.G | (hintergrund.B << 8)) << 8);
 		*(int*)((nint)b + 964) = farbe;
-		Attach((CGdiObject*)((nint)b + 956), (void*)CreateSolidBrush((uint)farbe));
+		Attach((CGdiObject*)((nint)b + 956), CreateSolidBrush((uint)farbe));
 		return 0;
 	}
 

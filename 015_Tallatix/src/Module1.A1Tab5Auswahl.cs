@@ -28,7 +28,7 @@ internal partial class Module1
 		// example, R=0x12, G=0x34 and B=0x56 give 0x00563412.
 		int colorRef = defaultDialogBackgroundColor.R | ((defaultDialogBackgroundColor.G | (defaultDialogBackgroundColor.B << 8)) << 8);
 		*(int*)((byte*)dialog + 964) = colorRef;
-		Attach((CGdiObject*)((byte*)dialog + 956), (void*)CreateSolidBrush((uint)colorRef));
+		Attach((CGdiObject*)((byte*)dialog + 956), CreateSolidBrush((uint)colorRef));
 		return 0;
 	}
 
@@ -149,7 +149,7 @@ internal partial class Module1
 		Color defaultDialogBackgroundColor = new Quanedex.Common.Dialogs.Configuration().DefaultDialogBackgroundColor;
 		int colorRef = defaultDialogBackgroundColor.R | ((defaultDialogBackgroundColor.G | (defaultDialogBackgroundColor.B << 8)) << 8);
 		*(int*)((byte*)dialog + 516) = colorRef;
-		Attach((CGdiObject*)((byte*)dialog + 508), (void*)CreateSolidBrush((uint)colorRef));
+		Attach((CGdiObject*)((byte*)dialog + 508), CreateSolidBrush((uint)colorRef));
 		return 0;
 	}
 
@@ -179,7 +179,7 @@ internal partial class Module1
 
 	internal unsafe static void GXNetListGrid_SetDataSource(CGXNetListGrid* grid, IList list)
 	{
-		GXNetListGrid_SetDataSource(grid, (IListSource)null, list);
+		GXNetListGrid_SetDataSource(grid, null, list);
 	}
 
 	internal unsafe static void GXNetListGrid_SetDataSource(CGXNetListGrid* grid, IListSource listSource, IList list)
@@ -405,7 +405,7 @@ internal partial class Module1
 		{
 			return null;
 		}
-		return (CObject*)ConstructBescheinigungAuswahlDlg(dialog);
+		return ConstructBescheinigungAuswahlDlg(dialog);
 	}
 
 	internal unsafe static CRuntimeClass* AuswahlDlg_GetRuntimeClass()
@@ -747,7 +747,7 @@ internal partial class Module1
 	{
 		kr* sourceUtils = (kr*)((byte*)source + 8);
 		object obj = GetCLRSourceUtils(sourceUtils).get_Data(GetCLRSourceUtils(sourceUtils).CurrentElement, index);
-		IntPtr variant = new IntPtr((void*)value);
+		IntPtr variant = new IntPtr(value);
 		Marshal.GetNativeVariantForObject(obj, variant);
 	}
 
@@ -755,13 +755,13 @@ internal partial class Module1
 	{
 		kr* sourceUtils = (kr*)((byte*)source + 8);
 		object obj = GetCLRSourceUtils(sourceUtils).get_Data(GetCLRSourceUtils(sourceUtils).CurrentElement, new string(GetString((ATL.bp*)name)));
-		IntPtr variant = new IntPtr((void*)value);
+		IntPtr variant = new IntPtr(value);
 		Marshal.GetNativeVariantForObject(obj, variant);
 	}
 
 	internal unsafe static void ProGridNetSource_SetData(CProGridNetSource* source, int index, COleVariant* value)
 	{
-		IntPtr variant = new IntPtr((void*)value);
+		IntPtr variant = new IntPtr(value);
 		// The variant is converted to a managed object before the current element is looked up.
 		object objectForNativeVariant = Marshal.GetObjectForNativeVariant(variant);
 		kr* sourceUtils = (kr*)((byte*)source + 8);
@@ -770,7 +770,7 @@ internal partial class Module1
 
 	internal unsafe static void ProGridNetSource_SetData(CProGridNetSource* source, ATL.am* name, COleVariant* value)
 	{
-		IntPtr variant = new IntPtr((void*)value);
+		IntPtr variant = new IntPtr(value);
 		object objectForNativeVariant = Marshal.GetObjectForNativeVariant(variant);
 		kr* sourceUtils = (kr*)((byte*)source + 8);
 		GetCLRSourceUtils(sourceUtils).set_Data(GetCLRSourceUtils(sourceUtils).CurrentElement, new string(GetString((ATL.bp*)name)), objectForNativeVariant);
@@ -786,22 +786,22 @@ internal partial class Module1
 		// A null list utility means no grid is bound, and nothing is done. Otherwise the same list
 		// is attached again to rebind the grid.
 		CGXNetListUtilsBase cGXNetListUtilsBase = (CGXNetListUtilsBase)(object)GetListUtils((ks*)((byte*)source + 20));
-		if ((object)cGXNetListUtilsBase != null)
+		if (cGXNetListUtilsBase != null)
 		{
 			IList list = GetCLRIList((kx*)((byte*)source + 12));
-			GXNetListGrid_SetDataSource((CGXNetListGrid*)cGXNetListUtilsBase.Grid, (IListSource)null, list);
+			GXNetListGrid_SetDataSource((CGXNetListGrid*)cGXNetListUtilsBase.Grid, null, list);
 		}
 	}
 
 	internal unsafe static void ProGridNetSourceDbCommand_RefreshGrid(CProGridNetSourceDbCommand* source)
 	{
 		CGXNetListUtilsBase cGXNetListUtilsBase = (CGXNetListUtilsBase)(object)GetListUtils((ks*)((byte*)source + 20));
-		if ((object)cGXNetListUtilsBase != null)
+		if (cGXNetListUtilsBase != null)
 		{
 			IList list = GetCLRIList((kx*)((byte*)source + 12));
 			// This variant passes the command's DataTable as the list source, where the base
 			// variant passes null.
-			GXNetListGrid_SetDataSource((CGXNetListGrid*)cGXNetListUtilsBase.Grid, (IListSource)ProGridNetSourceDbCommand_GetDataTable(source), list);
+			GXNetListGrid_SetDataSource((CGXNetListGrid*)cGXNetListUtilsBase.Grid, ProGridNetSourceDbCommand_GetDataTable(source), list);
 		}
 	}
 
@@ -823,7 +823,7 @@ internal partial class Module1
 		{
 			return null;
 		}
-		return (CObject*)ConstructBescheinigungAuswahlListe(list);
+		return ConstructBescheinigungAuswahlListe(list);
 	}
 
 	internal unsafe static CRuntimeClass* AuswahlListe_GetRuntimeClass()

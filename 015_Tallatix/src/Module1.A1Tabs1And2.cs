@@ -90,15 +90,15 @@ internal partial class Module1
     System.Windows.Media.Color defaultDialogBackgroundColor = new Quanedex.Common.Dialogs.Configuration().DefaultDialogBackgroundColor;
     // Packs the configured colour as a Win32 COLORREF, 0x00BBGGRR; for example R=240, G=240, B=240
     // gives 0x00F0F0F0.
-    int blueShifted = (int) defaultDialogBackgroundColor.B << 8;
-    int blueGreen = (int) defaultDialogBackgroundColor.G | blueShifted;
+    int blueShifted = defaultDialogBackgroundColor.B << 8;
+    int blueGreen = defaultDialogBackgroundColor.G | blueShifted;
     int blueGreenShifted = blueGreen << 8;
-    int colorRef = (int) defaultDialogBackgroundColor.R | blueGreenShifted;
+    int colorRef = defaultDialogBackgroundColor.R | blueGreenShifted;
     *(int*) ((IntPtr) dialog + 4128) = colorRef;
     uint crColor = (uint) *(int*) ((IntPtr) dialog + 4128);
     // The brush is handed to the GDI object at offset 4120, so it lasts as long as the dialog and
     // is not freed here.
-    Attach((CGdiObject*) ((IntPtr) dialog + 4120), (void*) CreateSolidBrush(crColor));
+    Attach((CGdiObject*) ((IntPtr) dialog + 4120), CreateSolidBrush(crColor));
     return 0;
   }
 
@@ -141,21 +141,21 @@ internal partial class Module1
     // An id of zero or less means nothing was chosen, and the country already on the record is
     // then left unchanged.
     if (geburtslandId > 0)
-      GetBescheinigung(data).AN_Geburtsland = GetSessionTarget(session).Get<Quanedex.Entities.Staat>((object) geburtslandId);
+      GetBescheinigung(data).AN_Geburtsland = GetSessionTarget(session).Get<Quanedex.Entities.Staat>(geburtslandId);
     // Gender is stored as the raw item data of the combo box and is always set, even when nothing
     // was selected.
     int? geschlecht = new int?(*(int*) ((IntPtr) dialog + 200));
     GetBescheinigung(data).AN_Geschlecht = geschlecht;
     int staatsangehoerigkeitId = *(int*) ((IntPtr) dialog + 204);
     if (staatsangehoerigkeitId > 0)
-      GetBescheinigung(data).AN_Staatsangehoerigkeit = GetSessionTarget(session).Get<Quanedex.Entities.Staat>((object) staatsangehoerigkeitId);
+      GetBescheinigung(data).AN_Staatsangehoerigkeit = GetSessionTarget(session).Get<Quanedex.Entities.Staat>(staatsangehoerigkeitId);
     GetBescheinigung(data).AN_Strasse = new string(GetString((ATL.bp*) ((IntPtr) dialog + 224)));
     GetBescheinigung(data).AN_Plz = new string(GetString((ATL.bp*) ((IntPtr) dialog + 228)));
     GetBescheinigung(data).AN_Ort = new string(GetString((ATL.bp*) ((IntPtr) dialog + 232)));
     GetBescheinigung(data).AN_Adresszusatz = new string(GetString((ATL.bp*) ((IntPtr) dialog + 236)));
     int landId = *(int*) ((IntPtr) dialog + 240);
     if (landId > 0)
-      GetBescheinigung(data).AN_Land = GetSessionTarget(session).Get<Quanedex.Entities.Staat>((object) landId);
+      GetBescheinigung(data).AN_Land = GetSessionTarget(session).Get<Quanedex.Entities.Staat>(landId);
     // Title, prefix and name suffix are read as the text of the selected list entry; with no
     // selection (-1) the string bound earlier is kept.
     int titelIndex = SendMessageW(*(int*) ((IntPtr) dialog + 3048), 327U, 0U, 0);
@@ -176,7 +176,7 @@ internal partial class Module1
     GetBescheinigung(data).AN_ES_Adresszusatz = new string(GetString((ATL.bp*) ((IntPtr) dialog + 252)));
     int esLandId = *(int*) ((IntPtr) dialog + 392);
     if (esLandId > 0)
-      GetBescheinigung(data).AN_ES_Land = GetSessionTarget(session).Get<Quanedex.Entities.Staat>((object) esLandId);
+      GetBescheinigung(data).AN_ES_Land = GetSessionTarget(session).Get<Quanedex.Entities.Staat>(esLandId);
     GetBescheinigung(data).KP_Vorname = new string(GetString((ATL.bp*) ((IntPtr) dialog + 396)));
     GetBescheinigung(data).KP_Nachname = new string(GetString((ATL.bp*) ((IntPtr) dialog + 400)));
     GetBescheinigung(data).KP_Strasse = new string(GetString((ATL.bp*) ((IntPtr) dialog + 404)));
@@ -185,7 +185,7 @@ internal partial class Module1
     GetBescheinigung(data).KP_Adresszusatz = new string(GetString((ATL.bp*) ((IntPtr) dialog + 408)));
     int kpLandId = *(int*) ((IntPtr) dialog + 420);
     if (kpLandId > 0)
-      GetBescheinigung(data).KP_Land = GetSessionTarget(session).Get<Quanedex.Entities.Staat>((object) kpLandId);
+      GetBescheinigung(data).KP_Land = GetSessionTarget(session).Get<Quanedex.Entities.Staat>(kpLandId);
     int? kpGeschlecht = new int?(*(int*) ((IntPtr) dialog + 424));
     GetBescheinigung(data).KP_Geschlecht = kpGeschlecht;
     GetBescheinigung(data).KV_Name = new string(GetString((ATL.bp*) ((IntPtr) dialog + 688)));
@@ -216,7 +216,7 @@ internal partial class Module1
     int krankenkasseId = *(int*) ((IntPtr) dialog + 728);
     if (krankenkasseId > 0)
     {
-      GetBescheinigung(data).KV_Krankenkasse = GetSessionTarget(session).Get<Quanedex.Entities.Krankenkasse>((object) krankenkasseId);
+      GetBescheinigung(data).KV_Krankenkasse = GetSessionTarget(session).Get<Quanedex.Entities.Krankenkasse>(krankenkasseId);
       if (*(int*) ((IntPtr) dialog + 4048) != 0)
       {
         // For statutory cover the report goes to the health insurer's own Betriebsnummer, and the
@@ -227,29 +227,29 @@ internal partial class Module1
         // an insurer chosen, or this throws InvalidOperationException.
         string betriebsnummerAnnahmestelle = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetBetriebsnummerAnnahmestelle(GetSession(session), *(int*) ((IntPtr) dialog + 728), meldejahr.Value);
         int annahmestelleId = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetAnnahmestelleId(GetSession(session), betriebsnummerAnnahmestelle);
-        GetBescheinigung(data).Annahmestelle = GetSessionTarget(session).Get<Quanedex.Entities.Annahmestelle>((object) annahmestelleId);
+        GetBescheinigung(data).Annahmestelle = GetSessionTarget(session).Get<Quanedex.Entities.Annahmestelle>(annahmestelleId);
       }
       else if (*(int*) ((IntPtr) dialog + 4044) != 0)
       {
         int versorgungstraegerId = *(int*) ((IntPtr) dialog + 704);
         if (versorgungstraegerId > 0)
-          GetBescheinigung(data).RV_Versorgungstraeger = GetSessionTarget(session).Get<Quanedex.Entities.Rentenversicherungskasse>((object) versorgungstraegerId);
+          GetBescheinigung(data).RV_Versorgungstraeger = GetSessionTarget(session).Get<Quanedex.Entities.Rentenversicherungskasse>(versorgungstraegerId);
         // A pension provider may still be set from an earlier load even when the id field is zero,
         // because the assignment above happens only for ids above zero.
-        if ((object) GetBescheinigung(data).RV_Versorgungstraeger != null)
+        if (GetBescheinigung(data).RV_Versorgungstraeger != null)
         {
           // The membership number is taken from the person record here and overwrites any value
           // copied from the dialog field earlier in this method.
           GetBescheinigung(data).RV_Mitgliedsnummer = GetBescheinigung(data).Person.RVMitgliedsNr;
           GetBescheinigung(data).Empfaengernummer = GetBescheinigung(data).RV_Versorgungstraeger.Betriebsnummer;
           int annahmestelleId = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetAnnahmestelleId(GetSession(session), "17625773");
-          GetBescheinigung(data).Annahmestelle = GetSessionTarget(session).Get<Quanedex.Entities.Annahmestelle>((object) annahmestelleId);
+          GetBescheinigung(data).Annahmestelle = GetSessionTarget(session).Get<Quanedex.Entities.Annahmestelle>(annahmestelleId);
         }
         else
         {
           GetBescheinigung(data).Empfaengernummer = "66667777";
           int annahmestelleId = Quanedex.Lohn.Common.Legacy.Annahmestellen.GetAnnahmestelleId(GetSession(session), "66667777");
-          GetBescheinigung(data).Annahmestelle = GetSessionTarget(session).Get<Quanedex.Entities.Annahmestelle>((object) annahmestelleId);
+          GetBescheinigung(data).Annahmestelle = GetSessionTarget(session).Get<Quanedex.Entities.Annahmestelle>(annahmestelleId);
         }
       }
     }

@@ -37,10 +37,10 @@ internal partial class Module1
         // a country already in the record.
         int num = *(int*)((nint)b + 168);
         if (num > 0)
-            GetBescheinigung((dk*)((nint)b + 1472)).EntsendungStaat = GetSessionTarget((bu*)((nint)b + 4440)).Get<Staat>((object)num);
+            GetBescheinigung((dk*)((nint)b + 1472)).EntsendungStaat = GetSessionTarget((bu*)((nint)b + 4440)).Get<Staat>(num);
         int metldgTatSchl = *(int*)((nint)b + 200);
         if (metldgTatSchl > 0)
-            GetBescheinigung((dk*)((nint)b + 1472)).EntsendungTaetigkeit = GetSessionTarget((bu*)((nint)b + 4440)).Get<MeldungTaetigkeitsschluesselLfdNr>((object)metldgTatSchl);
+            GetBescheinigung((dk*)((nint)b + 1472)).EntsendungTaetigkeit = GetSessionTarget((bu*)((nint)b + 4440)).Get<MeldungTaetigkeitsschluesselLfdNr>(metldgTatSchl);
         int befristet = *(int*)((nint)b + 172);
         c2 = (CBescheinigungA1Tab2Dlg*)((nint)b + 1472);
         GetBescheinigung((dk*)c2).EntsendungBefristet = befristet != 0;
@@ -71,13 +71,13 @@ internal partial class Module1
         GetBescheinigung((dk*)c2).BS3_Plz = new string(GetString((ATL.bp*)((nint)b + 276)));
         staat3 = *(int*)((nint)b + 232);
         if (staat3 > 0)
-            GetBescheinigung((dk*)c2).BS1_Land = GetSessionTarget((bu*)((nint)b + 4440)).Get<Staat>((object)staat3);
+            GetBescheinigung((dk*)c2).BS1_Land = GetSessionTarget((bu*)((nint)b + 4440)).Get<Staat>(staat3);
         staat4 = *(int*)((nint)b + 256);
         if (staat4 > 0)
-            GetBescheinigung((dk*)c2).BS2_Land = GetSessionTarget((bu*)((nint)b + 4440)).Get<Staat>((object)staat4);
+            GetBescheinigung((dk*)c2).BS2_Land = GetSessionTarget((bu*)((nint)b + 4440)).Get<Staat>(staat4);
         staat5 = *(int*)((nint)b + 280);
         if (staat5 > 0)
-            GetBescheinigung((dk*)c2).BS3_Land = GetSessionTarget((bu*)((nint)b + 4440)).Get<Staat>((object)staat5);
+            GetBescheinigung((dk*)c2).BS3_Land = GetSessionTarget((bu*)((nint)b + 4440)).Get<Staat>(staat5);
         int num5 = *(int*)((nint)b + 284);
         bool bisherigerEinsatz = num5 != 0;
         GetBescheinigung((dk*)c2).BisherigerEinsatz = bisherigerEinsatz;
@@ -141,9 +141,9 @@ internal partial class Module1
 
         // Builds a Win32 COLORREF, which is 0x00BBGGRR. The expression (B << 8) << 8 equals B <<
         // 16. For example, R=240, G=240, B=240 gives 0x00F0F0F0.
-        int num2 = ((int)defaultDialogBackgroundColor.R) | (((int)defaultDialogBackgroundColor.G << 8) | ((int)defaultDialogBackgroundColor.B << 8) << 8);
+        int num2 = defaultDialogBackgroundColor.R | ((defaultDialogBackgroundColor.G << 8) | (defaultDialogBackgroundColor.B << 8) << 8);
         *(int*)((nint)b + 4492) = num2;
-        Attach((CGdiObject*)((nint)b + 4484), (void*)CreateSolidBrush((uint)num2));
+        Attach((CGdiObject*)((nint)b + 4484), CreateSolidBrush((uint)num2));
         return 0;
     }
 
@@ -396,7 +396,7 @@ internal partial class Module1
         int num2 = SendMessageW(*(int*)((nint)b + 384), 336u, (uint)num, 0);
         *(int*)((nint)b + 168) = num2;
         if (num2 > 0)
-            GetBescheinigung((dk*)b2).Taetigkeit = GetSessionTarget((bu*)((nint)b + 796)).Get<MeldungTaetigkeitsschluesselLfdNr>((object)num2);
+            GetBescheinigung((dk*)b2).Taetigkeit = GetSessionTarget((bu*)((nint)b + 796)).Get<MeldungTaetigkeitsschluesselLfdNr>(num2);
         int num3 = *(int*)((nint)b + 328);
         GetBescheinigung((dk*)b2).SV_Gezahlt = num3 != 0;
         num3 = *(int*)((nint)b + 332);
@@ -421,9 +421,9 @@ internal partial class Module1
             return -1;
         Color defaultDialogBackgroundColor = new Configuration().DefaultDialogBackgroundColor;
 
-        int num2 = ((int)defaultDialogBackgroundColor.R) | (((int)defaultDialogBackgroundColor.G << 8) | ((int)defaultDialogBackgroundColor.B << 8) << 8);
+        int num2 = defaultDialogBackgroundColor.R | ((defaultDialogBackgroundColor.G << 8) | (defaultDialogBackgroundColor.B << 8) << 8);
         *(int*)((nint)b + 812) = num2;
-        Attach((CGdiObject*)((nint)b + 804), (void*)CreateSolidBrush((uint)num2));
+        Attach((CGdiObject*)((nint)b + 804), CreateSolidBrush((uint)num2));
         return 0;
     }
 
@@ -545,7 +545,7 @@ internal partial class Module1
         GetBescheinigung((dk*)b2).AG_Plz = new string(GetString((ATL.bp*)((nint)b + 176)));
         staat = *(int*)((nint)b + 188);
         if (staat > 0)
-            GetBescheinigung((dk*)b2).AG_Land = GetSessionTarget((bu*)((nint)b + 940)).Get<Staat>((object)staat);
+            GetBescheinigung((dk*)b2).AG_Land = GetSessionTarget((bu*)((nint)b + 940)).Get<Staat>(staat);
         GetBescheinigung((dk*)b2).AG_Telefon = new string(GetString((ATL.bp*)((nint)b + 196)));
         GetBescheinigung((dk*)b2).AG_Telefax = new string(GetString((ATL.bp*)((nint)b + 200)));
         GetBescheinigung((dk*)b2).AG_Email = new string(GetString((ATL.bp*)((nint)b + 204)));

@@ -28,7 +28,7 @@ internal partial class Module1
         {
             if (view != null)
             {
-                result = (CLohn_BescheinigungView*)ConstructLohn_BescheinigungView(view);
+                result = ConstructLohn_BescheinigungView(view);
             }
             else
             {
@@ -168,7 +168,7 @@ internal partial class Module1
         uint parameter = (uint)colorRef;
         // The brush is attached to the GDI object at 0x1d8, and the colour at 480 is kept beside
         // it.
-        Attach((CGdiObject*)((nint)b + 0x1d8), (void*)CreateSolidBrush(parameter));
+        Attach((CGdiObject*)((nint)b + 0x1d8), CreateSolidBrush(parameter));
         return 0;
     }
 
@@ -198,7 +198,7 @@ internal partial class Module1
         int colorRef = backgroundColor.R | (backgroundColor.G << 8) | (backgroundColor.B << 16);
         *(int*)((nint)b + 480) = colorRef;
         uint parameter = (uint)colorRef;
-        Attach((CGdiObject*)((nint)b + 0x1d8), (void*)CreateSolidBrush(parameter));
+        Attach((CGdiObject*)((nint)b + 0x1d8), CreateSolidBrush(parameter));
         return 0;
     }
 
@@ -496,12 +496,12 @@ internal partial class Module1
 
     internal static unsafe void DestroyExceptionPtr(std.exception_ptr* b)
     {
-        __ExceptionPtrDestroy((void*)b);
+        __ExceptionPtrDestroy(b);
     }
 
     internal static unsafe std.exception_ptr* CopyExceptionPtr(std.exception_ptr* b, std.exception_ptr* _Rhs)
     {
-        __ExceptionPtrCopy((void*)b, (void*)_Rhs);
+        __ExceptionPtrCopy(b, _Rhs);
         return b;
     }
 
@@ -737,7 +737,7 @@ internal partial class Module1
         {
             if (view != null)
             {
-                result = (CTabView*)ConstructTabView(view);
+                result = ConstructTabView(view);
             }
             else
             {

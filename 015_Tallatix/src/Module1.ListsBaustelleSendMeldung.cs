@@ -744,7 +744,7 @@ internal unsafe partial class Module1
     {
         // The constructor runs only on non-null memory, so a failed allocation returns null.
         CBescheinigungBaustelleDlg* memory = (CBescheinigungBaustelleDlg*)@new(328u);
-        return (CObject*)(memory != null ? ConstructBescheinigungBaustelleDlg(memory) : null);
+        return memory != null ? ConstructBescheinigungBaustelleDlg(memory) : null;
     }
     internal static CRuntimeClass* BaustelleDlgGetBaseClass()
     {
@@ -765,7 +765,7 @@ internal unsafe partial class Module1
     {
         // 192 bytes are reserved for the view object before its constructor runs.
         CDialogButtonView* memory = (CDialogButtonView*)@new(192u);
-        return (CObject*)(memory != null ? ConstructDialogButtonView(memory) : null);
+        return memory != null ? ConstructDialogButtonView(memory) : null;
     }
     internal static CRuntimeClass* DialogButtonViewGetBaseClass()
     {
@@ -834,7 +834,7 @@ internal unsafe partial class Module1
         *(int*)((byte*)pThis + 948) = colorRef;
         // The brush at offset 940 is built from the same value stored at 948, so the two stay in
         // step.
-        Attach((CGdiObject*)((byte*)pThis + 940), (void*)CreateSolidBrush((uint)colorRef));
+        Attach((CGdiObject*)((byte*)pThis + 940), CreateSolidBrush((uint)colorRef));
         return 0;
     }
     internal static void SendMeldungNoAction(CDlgSendMeldung* pThis)
@@ -863,7 +863,7 @@ internal unsafe partial class Module1
     internal static CObject* ListeButtonViewCreateObject()
     {
         CListeButtonView* memory = (CListeButtonView*)@new(192u);
-        return (CObject*)(memory != null ? ConstructListeButtonView(memory) : null);
+        return memory != null ? ConstructListeButtonView(memory) : null;
     }
     internal static CRuntimeClass* ListeButtonViewGetBaseClass()
     {

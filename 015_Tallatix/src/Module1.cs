@@ -450,7 +450,7 @@ internal partial class Module1
         int rgb = hintergrundfarbe.R | ((hintergrundfarbe.G | (hintergrundfarbe.B << 8)) << 8);
         *(int*)((uint)b + 3896) = rgb;
         // The brush is created from the same packed value kept at +3896, so both stay in step.
-        Attach((CGdiObject*)((uint)b + 3888), (void*)CreateSolidBrush((uint)rgb));
+        Attach((CGdiObject*)((uint)b + 3888), CreateSolidBrush((uint)rgb));
 
         return 0;
     }
