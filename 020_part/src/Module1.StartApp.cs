@@ -762,7 +762,7 @@ internal unsafe partial class Module1
             if (*(ushort*)_S1 != *(ushort*)_S2)
             {
                 int result = -1;
-                if ((uint)(*(ushort*)_S1) >= (uint)(*(ushort*)_S2))
+                if (*(ushort*)_S1 >= (uint)(*(ushort*)_S2))
                 {
                     result = -result;
                 }
@@ -788,7 +788,7 @@ internal unsafe partial class Module1
             if (*(ushort*)first != *(ushort*)second)
             {
                 int result = -1;
-                if ((uint)(*(ushort*)first) >= (uint)(*(ushort*)second))
+                if (*(ushort*)first >= (uint)(*(ushort*)second))
                 {
                     result = -result;
                 }

@@ -708,8 +708,8 @@ internal partial class Module1 {
 		if (backgroundTaskScheduler == null)
 			return 0;
 		jobDataMap = new JobDataMap();
-		((StringKeyDirtyFlagMap)jobDataMap).Put("TargetModule", lPrg);
-		((StringKeyDirtyFlagMap)jobDataMap).Put("AllowFailed", true);
+        jobDataMap.Put("TargetModule", lPrg);
+        jobDataMap.Put("AllowFailed", true);
 		// The job runs only after the job named by StartPrgTask.DependsOn. "AllowFailed" is stored
 		// as true next to the target module number.
 		string[] dependsOn = new string[1]

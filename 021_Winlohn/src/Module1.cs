@@ -105,7 +105,7 @@ internal unsafe partial class Module1
 		System.Windows.Media.Color value = new Configuration().DefaultDialogBackgroundColor;
 		// COLORREF byte order is 0x00BBGGRR, so red goes in the low byte; the alpha channel is
 		// dropped.
-		uint aRGB = (uint)value.R | ((uint)value.G << 8) | ((uint)value.B << 16);
+		uint aRGB = value.R | ((uint)value.G << 8) | ((uint)value.B << 16);
 		*(int*)((nint)b + 640) = (int)aRGB;
 		// The brush is attached to the member GDI object, which then owns it; the colour is kept
 		// next to it at 640.
@@ -132,7 +132,7 @@ internal unsafe partial class Module1
 		}
 		System.Windows.Media.Color value = new Configuration().DefaultDialogBackgroundColor;
 		// Same COLORREF packing as in the RV dialog: red in the low byte, alpha dropped.
-		uint aRGB = (uint)value.R | ((uint)value.G << 8) | ((uint)value.B << 16);
+		uint aRGB = value.R | ((uint)value.G << 8) | ((uint)value.B << 16);
 		*(int*)((nint)b + 664) = (int)aRGB;
 		Attach((CGdiObject*)((nint)b + 656), CreateSolidBrush(aRGB));
 		return 0;
@@ -155,7 +155,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int UIntMult(uint* piResult, uint iLeft, uint iRight)
 	{
-		ulong num = (ulong)iLeft * (ulong)iRight;
+		ulong num = iLeft * (ulong)iRight;
 		if (num <= uint.MaxValue)
 		{
 			*piResult = (uint)num;
@@ -169,7 +169,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int UInt64Mult(uint* piResult, uint iLeft, uint iRight)
 	{
-		ulong num = (ulong)iLeft * (ulong)iRight;
+		ulong num = iLeft * (ulong)iRight;
 		if (num <= uint.MaxValue)
 		{
 			*piResult = (uint)num;
@@ -529,7 +529,7 @@ internal unsafe partial class Module1
 		{
 			return -2147024362;
 		}
-		*ptResult = (uint)(tLeft + tRight);
+		*ptResult = tLeft + tRight;
 		return 0;
 	}
 
@@ -654,7 +654,7 @@ internal unsafe partial class Module1
 		{
 			return -2147024362;
 		}
-		*ptResult = (uint)(tLeft + tRight);
+		*ptResult = tLeft + tRight;
 		return 0;
 	}
 

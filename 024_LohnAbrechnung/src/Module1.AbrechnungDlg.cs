@@ -226,7 +226,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void opd(global::CAbrechnung* pThis)
     {
-        double total_bwag_betrag = (double)pThis->Summe.total_bwag_betrag;
+        double total_bwag_betrag = pThis->Summe.total_bwag_betrag;
         if ((int)(total_bwag_betrag * 100.0 + 0.1) == 0)
         {
             omy(pThis);
@@ -277,7 +277,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void SetDateTimeSpan(global::ATL.COleDateTimeSpan* pThis, int lDays, int nHours, int nMins, int nSecs)
     {
-        double span = (double)nHours / 24.0 + (double)lDays + (double)nMins / 1440.0 + (double)nSecs / 86400.0;
+        double span = nHours / 24.0 + lDays + nMins / 1440.0 + nSecs / 86400.0;
         pThis->_m_span = span;
         pThis->_m_status = 0;
         if (!(span < -3615897.0) && !(span > 3615897.0))
@@ -292,7 +292,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static global::ATL.COleDateTimeSpan* ConstructDateTimeSpan(global::ATL.COleDateTimeSpan* pThis, int lDays, int nHours, int nMins, int nSecs)
     {
-        double span = (double)nHours / 24.0 + (double)lDays + (double)nMins / 1440.0 + (double)nSecs / 86400.0;
+        double span = nHours / 24.0 + lDays + nMins / 1440.0 + nSecs / 86400.0;
         pThis->_m_span = span;
         pThis->_m_status = 0;
         if (!(span < -3615897.0) && !(span > 3615897.0))

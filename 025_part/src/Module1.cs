@@ -46,7 +46,7 @@ internal unsafe partial class Module1
 	/// without writing when tLeft + tRight would exceed uint.MaxValue; for example 4000000000 +
 	/// 300000000 fails, 4000000000 + 200000000 gives 4200000000.
 	/// </summary>
-	internal static int AtlAdd(uint* ptResult, uint tLeft, uint tRight) { if ((uint.MaxValue - (((uint)(tLeft)))) < (((uint)(tRight)))) { return -2147024362; } *(((int*)(ptResult))) = ((int)((tLeft + tRight))); return 0; }
+	internal static int AtlAdd(uint* ptResult, uint tLeft, uint tRight) { if ((uint.MaxValue - tLeft) < tRight) { return -2147024362; } *(((int*)(ptResult))) = ((int)((tLeft + tRight))); return 0; }
 	
 	/// <summary>
 	/// Signed add with the same contract; a sum above int.MaxValue or below int.MinValue is

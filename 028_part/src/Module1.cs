@@ -87,7 +87,7 @@ internal partial class Module1
 	/// </summary>
 	public unsafe static int AtlMultiply(uint* piResult, uint iLeft, uint iRight)
 	{
-		ulong num = (ulong)iLeft * (ulong)iRight;
+		ulong num = iLeft * (ulong)iRight;
 		int num2;
 		if (num > 4294967295UL)
 		{
@@ -103,7 +103,7 @@ internal partial class Module1
 
 	public unsafe static int AtlMultiplySize(uint* piResult, uint iLeft, uint iRight)
 	{
-		ulong num = (ulong)iLeft * (ulong)iRight;
+		ulong num = iLeft * (ulong)iRight;
 		int num2;
 		if (num > 4294967295UL)
 		{
@@ -1367,7 +1367,7 @@ internal partial class Module1
 			CDialogButtonView* ptr = (CDialogButtonView*)((long)b + 200L);
 			do
 			{
-				*(int*)ptr = (*(int*)((long)num * 4L + (long)strNames));
+				*(int*)ptr = (*(int*)(num * 4L + (long)strNames));
 				num++;
 				ptr = (CDialogButtonView*)((long)ptr + 4L);
 			}
