@@ -129,7 +129,7 @@ namespace QUANEDEX.Olump.ConfigPage
       var newV = (ConfigData)dpcEvt.NewValue;
       if (newV == null || newV.Absender == null)
       {
-        UpdateCertInfo((AbsenderOnlineversand)null);
+        UpdateCertInfo(null);
         UpdateCertImportButton(null);
       }
       else

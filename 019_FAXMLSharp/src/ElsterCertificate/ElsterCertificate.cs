@@ -448,8 +448,8 @@ namespace FAXMLSharp.ElsterCertificate
         /// <param name="driver">the driver to be used</param>
         /// <param name="credentials">the credentials, used as a fallback for other out-of-band providers</param>
         /// <exception cref="System.Security.Cryptography.CryptographicException">if there are no slots in the driver or the SmartCard has no signature or/and encryption certificate</exception>
-        public SmartCardCertificate(string driver, ICredentials credentials) : this(driver, (ReadPinEventHandler)
-                   ((s, e) => ReadPinFromCredentials(s, e, credentials)))
+        public SmartCardCertificate(string driver, ICredentials credentials) : this(driver,
+                   (s, e) => ReadPinFromCredentials(s, e, credentials))
         {
 
         }
