@@ -47,10 +47,10 @@ namespace de.ralvavik.svcheck {
 		else {
 			kind = Misc.pfd_svchk_get_int(data, offset, 2);
 
-			// Accepted kinds are 40 through DUA_DBME_LENGTH plus 51 to 54. Inside that set, some
+			// Accepted kinds are 40 through 46 plus 51 to 54. Inside that set, some
 			// values are still rejected depending on the processing date or reason code.
-			if ((kind >= 40 && kind <= DUA_DBME_LENGTH) || (kind >= 51 && kind <= 54)) {
-				if (processingDate.m_iVerarbDate < 20110601 && kind == DUA_DBME_LENGTH) {
+			if ((kind >= 40 && kind <= 46) || (kind >= 51 && kind <= 54)) {
+				if (processingDate.m_iVerarbDate < 20110601 && kind == 46) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 812);
 				}
 
@@ -59,16 +59,16 @@ namespace de.ralvavik.svcheck {
 				}
 
 				if (reasonCode == 8) {
-					if (kind < 40 || kind > DUA_DBME_LENGTH) {
+					if (kind < 40 || kind > 46) {
 						de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 814);
 					}
 
-					if (processingDate.m_iVerarbDate < 20110601 && kind == DUA_DBME_LENGTH) {
+					if (processingDate.m_iVerarbDate < 20110601 && kind == 46) {
 						de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 814);
 					}
 				}
 
-				if ((processingDate.m_iVerarbDate >= 20110601 && reasonCode == 9 && kind != 41) && kind != DUA_DBME_LENGTH) {
+				if ((processingDate.m_iVerarbDate >= 20110601 && reasonCode == 9 && kind != 41) && kind != 46) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 815);
 				}
 
@@ -78,7 +78,7 @@ namespace de.ralvavik.svcheck {
 
 				// relatedRecord[0] == 0 means no related record, and then this check is skipped.
 				// Otherwise the 2-digit number at positions 9 and 10 of relatedRecord is compared.
-				if ((kind == 52 && (sbyte) relatedRecord[0] != 0) && Misc.pfd_svchk_get_int(relatedRecord, 9, 2) < DUA_DBKV_MIN_LENGTH) {
+				if ((kind == 52 && (sbyte) relatedRecord[0] != 0) && Misc.pfd_svchk_get_int(relatedRecord, 9, 2) < 50) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 813);
 				}
 			}
@@ -148,11 +148,11 @@ namespace de.ralvavik.svcheck {
 
 				// Bytes 0 and 1 of statusField are both checked, so statusField must hold at least
 				// two bytes. This applies only for flag 'N' and a start after 2004.
-				if ((yesNoFlag == 0 && startDate > 20041231) && ((sbyte) statusField[0] != DUA_DBKS_S_MIN_LENGTH || ((sbyte) statusField[1] != DUA_DSQU_MIN_LENGTH && (sbyte) statusField[1] != 67))) {
+				if ((yesNoFlag == 0 && startDate > 20041231) && ((sbyte) statusField[0] != 48 || ((sbyte) statusField[1] != 65 && (sbyte) statusField[1] != 67))) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 825);
 				}
 
-				if (processingDate.m_iVerarbDate >= 20110601 && kind == DUA_DBME_LENGTH && startDate < 20110101) {
+				if (processingDate.m_iVerarbDate >= 20110601 && kind == 46 && startDate < 20110101) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 828);
 				}
 			}
@@ -262,7 +262,7 @@ namespace de.ralvavik.svcheck {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 839);
 				}
 
-				if (kind == 10 || kind == DUA_DBFE_MIN_LENGTH) {
+				if (kind == 10 || kind == 11) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 839);
 				}
 
@@ -270,11 +270,11 @@ namespace de.ralvavik.svcheck {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 839);
 				}
 
-				if (kind >= DUA_DBNA_MIN_LENGTH && kind <= DUA_DBEZ_MIN_LENGTH) {
+				if (kind >= 34 && kind <= 39) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 839);
 				}
 
-				if (kind != DUA_DBKV_MIN_LENGTH && kind > DUA_DBME_LENGTH) {
+				if (kind != 50 && kind > 46) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 839);
 				}
 			}
@@ -283,7 +283,7 @@ namespace de.ralvavik.svcheck {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 839);
 				}
 
-				if (kind == 8 || kind == 10 || kind == DUA_DBFE_MIN_LENGTH) {
+				if (kind == 8 || kind == 10 || kind == 11) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 839);
 				}
 
@@ -291,11 +291,11 @@ namespace de.ralvavik.svcheck {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 839);
 				}
 
-				if (kind >= DUA_DBNA_MIN_LENGTH && kind <= DUA_DBEZ_MIN_LENGTH) {
+				if (kind >= 34 && kind <= 39) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 839);
 				}
 
-				if (kind != DUA_DBKV_MIN_LENGTH && kind > DUA_DBME_LENGTH) {
+				if (kind != 50 && kind > 46) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 839);
 				}
 			}
@@ -316,7 +316,7 @@ namespace de.ralvavik.svcheck {
 			}
 			else if (reasonCode == 12) {
 				int kindValue = kind;
-				if (kind != 12 && kindValue != DUA_DBSO_LENGTH) {
+				if (kind != 12 && kindValue != 13) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 840);
 				}
 			}
@@ -401,7 +401,7 @@ namespace de.ralvavik.svcheck {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 853);
 				}
 
-				if (kind == DUA_DBEU_LENGTH || kind == 28) {
+				if (kind == 27 || kind == 28) {
 					if (startDate < 19960501) {
 						de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 856);
 					}
@@ -414,18 +414,18 @@ namespace de.ralvavik.svcheck {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 859);
 				}
 
-				if (kind == DUA_DBKV_MIN_LENGTH && startDate < 20030101) {
+				if (kind == 50 && startDate < 20030101) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 860);
 				}
 
-				if (kind == DUA_DBKV_MIN_LENGTH && Misc.pfd_svchk_sub_50years(startDate) < insuranceNumber.m_iGebDat) {
+				if (kind == 50 && Misc.pfd_svchk_sub_50years(startDate) < insuranceNumber.m_iGebDat) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 861);
 				}
 
-				if ((yesNoFlag == 0 && startDate > 20041231) && ((sbyte) statusField[0] != DUA_DBKS_S_MIN_LENGTH || ((sbyte) statusField[1] != DUA_DSQU_MIN_LENGTH && (sbyte) statusField[1] != 67))) {
+				if ((yesNoFlag == 0 && startDate > 20041231) && ((sbyte) statusField[0] != 48 || ((sbyte) statusField[1] != 65 && (sbyte) statusField[1] != 67))) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 855);
 				}
-				if (kind == DUA_DBME_LENGTH && startDate < 20090101) {
+				if (kind == 46 && startDate < 20090101) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 850);
 				}
 
@@ -434,8 +434,8 @@ namespace de.ralvavik.svcheck {
 				}
 
 				int kindCopy = kind;
-				if ((((((kind == 12 || kindCopy == DUA_DBSO_LENGTH) || kindCopy == 30) || kindCopy == 31) || kindCopy == 32) || kindCopy == 33) || kindCopy == 42) {
-					if (kind == 12 || kind == DUA_DBSO_LENGTH) {
+				if ((((((kind == 12 || kindCopy == 13) || kindCopy == 30) || kindCopy == 31) || kindCopy == 32) || kindCopy == 33) || kindCopy == 42) {
+					if (kind == 12 || kind == 13) {
 						if (startDate < 20150101) {
 							de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 849);
 						}
@@ -486,11 +486,11 @@ namespace de.ralvavik.svcheck {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 867);
 				}
 
-				if ((kind == DUA_DBAZ_LENGTH || kind == 41) && endDate > 20041231) {
+				if ((kind == 23 || kind == 41) && endDate > 20041231) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 868);
 				}
 
-				if (kind == DUA_DBKV_MIN_LENGTH) {
+				if (kind == 50) {
 					if (processingDate.m_iVerarbDate < 20110601) {
 						if (endDate > 20111231) {
 							de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 869);
@@ -616,24 +616,24 @@ namespace de.ralvavik.svcheck {
 			padding = null;
 		}
 
-		if (((padding != null ? (sbyte) padding[0] : (sbyte) data[offset]) != DUA_DBUV_MIN_LENGTH_V2A && (padding != null ? (sbyte) padding[0] : (sbyte) data[offset]) != DUA_DBBM_MIN_LENGTH)) {
+		if (((padding != null ? (sbyte) padding[0] : (sbyte) data[offset]) != 87 && (padding != null ? (sbyte) padding[0] : (sbyte) data[offset]) != 79)) {
 			de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 884);
 		}
 		else {
-			if ((kind == 25 || kind == 26) && (padding != null ? (sbyte) padding[0] : (sbyte) data[offset]) != DUA_DBBM_MIN_LENGTH) {
+			if ((kind == 25 || kind == 26) && (padding != null ? (sbyte) padding[0] : (sbyte) data[offset]) != 79) {
 				de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 885);
 			}
 
 			// This line reads data[offset] directly instead of using the padding fallback.
-			if ((sbyte) data[offset] == DUA_DBBM_MIN_LENGTH && startDate < 19900701 && startDate != -1) {
+			if ((sbyte) data[offset] == 79 && startDate < 19900701 && startDate != -1) {
 				de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 890);
 			}
 
 			switch (kind) {
-				case DUA_DBAZ_LENGTH:
+				case 23:
 				case 43:
 				case 44: {
-					if ((padding != null ? (sbyte) padding[0] : (sbyte) data[offset]) != DUA_DBUV_MIN_LENGTH_V2A) {
+					if ((padding != null ? (sbyte) padding[0] : (sbyte) data[offset]) != 87) {
 						de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 886);
 					}
 
@@ -647,11 +647,11 @@ namespace de.ralvavik.svcheck {
 				// payDays is computed from the start and end dates; both amount checks below use
 				// the same value.
 				int payDays = comp_zahltage(startDate, endDate, 0);
-				if (wage != 0 && Misc.pfd_svchk_rvbbg(wage, payDays, endDate / 10000, (padding != null ? (sbyte) padding[0] : (sbyte) data[offset]) == DUA_DBBM_MIN_LENGTH, currencyFlag == 69, 0, rateFlag, processingDate.m_iVerarbDate) != 0) {
+				if (wage != 0 && Misc.pfd_svchk_rvbbg(wage, payDays, endDate / 10000, (padding != null ? (sbyte) padding[0] : (sbyte) data[offset]) == 79, currencyFlag == 69, 0, rateFlag, processingDate.m_iVerarbDate) != 0) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 877);
 				}
 
-				if (Misc.pfd_svchk_rvbei(extraAmount, payDays, endDate / 10000, (padding != null ? (sbyte) padding[0] : (sbyte) data[offset]) == DUA_DBBM_MIN_LENGTH, currencyFlag == 69) != 0) {
+				if (Misc.pfd_svchk_rvbei(extraAmount, payDays, endDate / 10000, (padding != null ? (sbyte) padding[0] : (sbyte) data[offset]) == 79, currencyFlag == 69) != 0) {
 					de.ralvavik.svcheck.DuaCheck.DUA_ADD_ERROR(errors, 882);
 				}
 			}

@@ -191,7 +191,7 @@ namespace de.ralvavik.svcheck
 
             // For these reasons the second date must be zero. For other reasons only a -1 is
             // reported.
-            if (reason is >= 10 and <= DUA_DBSO_LENGTH)
+            if (reason is >= 10 and <= 13)
             {
                 if (secondDate != 0)
                 {
@@ -232,14 +232,14 @@ namespace de.ralvavik.svcheck
             // zero; from then on the field must be blank.
             if (processingDate.m_iVerarbDate < 20180701)
             {
-                if ((reason is >= 10 and <= DUA_DBSO_LENGTH || personGroup is 110 or 190) && numericField != 0)
+                if ((reason is >= 10 and <= 13 || personGroup is 110 or 190) && numericField != 0)
                 {
                     DUA_ADD_ERROR(errors, 1411);
                 }
             }
             else
             {
-                if (reason is >= 10 and <= DUA_DBSO_LENGTH && !Misc.pfd_svchk_is_empty(data, offset, 6))
+                if (reason is >= 10 and <= 13 && !Misc.pfd_svchk_is_empty(data, offset, 6))
                 {
                     DUA_ADD_ERROR(errors, 1412);
                 }

@@ -84,10 +84,10 @@ namespace de.ralvavik.svcheck
                 DUA_ADD_ERROR(record, 295);
             if ((sbyte)data[pos] == 78 && reason == 59 && personGroup != 205)
                 DUA_ADD_ERROR(record, 296);
-            // For reasons 10 through DUA_DBSO_LENGTH with byte 78, error 298 depends on
+            // For reasons 10 through 13 with byte 78, error 298 depends on
             // nationality. Before July 2018 a fixed list with per-nationality start dates decides;
             // from then on pfd_svchk_is_anl8_TeilB decides.
-            if (reason >= 10 && reason <= DUA_DBSO_LENGTH && (sbyte)data[pos] == 78)
+            if (reason >= 10 && reason <= 13 && (sbyte)data[pos] == 78)
             {
                 if (processing.m_iVerarbDate < 20180701)
                 {
@@ -113,7 +113,7 @@ namespace de.ralvavik.svcheck
                             listed = true;
                             break;
                         default:
-                            listed = nationality == DUA_DBAN_LENGTH;
+                            listed = nationality == 133;
                             break;
                     }
                     // Nationality 465 stops raising 298 from December 2014. Before that, 465, 527
@@ -140,14 +140,14 @@ namespace de.ralvavik.svcheck
             ++pos;
             --len;
             int secondFlag = (sbyte)data[pos];
-            if ((sbyte)data[pos] != 78 && (sbyte)data[pos] != 74 && (sbyte)data[pos] != DUA_DBKS_S_MIN_LENGTH && (sbyte)data[pos] != 49 && (sbyte)data[pos] != DUA_DBKV_MIN_LENGTH && (sbyte)data[pos] != 32)
+            if ((sbyte)data[pos] != 78 && (sbyte)data[pos] != 74 && (sbyte)data[pos] != 48 && (sbyte)data[pos] != 49 && (sbyte)data[pos] != 50 && (sbyte)data[pos] != 32)
                 DUA_ADD_ERROR(record, 300);
             if ((sbyte)data[pos] == 32)
             {
-                // A blank second flag is allowed only for reasons 10 through DUA_DBSO_LENGTH, or
+                // A blank second flag is allowed only for reasons 10 through 13, or
                 // for cancellations. A cancelFlag of -1 from an invalid first flag still raises
                 // 301 here.
-                if ((reason < 10 || reason > DUA_DBSO_LENGTH) && cancelFlag != 1)
+                if ((reason < 10 || reason > 13) && cancelFlag != 1)
                     DUA_ADD_ERROR(record, 301);
             }
             if (cancelFlag == 0)
@@ -157,10 +157,10 @@ namespace de.ralvavik.svcheck
                     if ((sbyte)data[pos] == 78 || (sbyte)data[pos] == 74)
                     {
                         // Before 2007 a value of 74 or 78 from these sender types is not reported.
-                        // Instead secondFlag is overwritten with DUA_DBKS_S_MIN_LENGTH, so every
+                        // Instead secondFlag is overwritten with 48 ('0'), so every
                         // later test on secondFlag treats it as that value.
                         if (processing.m_iVerarbDate <= 20061231)
-                            secondFlag = DUA_DBKS_S_MIN_LENGTH;
+                            secondFlag = 48;
                         else
                             DUA_ADD_ERROR(record, 302);
                     }
@@ -189,15 +189,15 @@ namespace de.ralvavik.svcheck
                 case 208:
                 case 209:
                 case 210:
-                    if ((sbyte)data[pos] == 49 || (sbyte)data[pos] == DUA_DBKV_MIN_LENGTH)
+                    if ((sbyte)data[pos] == 49 || (sbyte)data[pos] == 50)
                         DUA_ADD_ERROR(record, 305);
                     break;
             }
             // This tests the possibly overwritten secondFlag, while the test at 184 reads the raw
             // byte. The two can disagree for pre-2007 records.
-            if (personGroup >= 301 && personGroup <= 306 && secondFlag != DUA_DBKS_S_MIN_LENGTH)
+            if (personGroup >= 301 && personGroup <= 306 && secondFlag != 48)
                 DUA_ADD_ERROR(record, 306);
-            if (version >= 3 && reason == 92 && (sbyte)data[pos] != DUA_DBKS_S_MIN_LENGTH)
+            if (version >= 3 && reason == 92 && (sbyte)data[pos] != 48)
                 DUA_ADD_ERROR(record, 299);
             ++pos;
             --len;
@@ -221,12 +221,12 @@ namespace de.ralvavik.svcheck
                     // These reasons may start up to two months ahead of the processing date, and
                     // the other non-registration reasons up to one month. Reason 92 instead needs
                     // a start date on January 1 from 2009.
-                    if (reason == 0 || reason == 1 || reason == 10 || reason == DUA_DBFE_MIN_LENGTH || reason == 12 || reason == DUA_DBSO_LENGTH || reason == 40)
+                    if (reason == 0 || reason == 1 || reason == 10 || reason == 11 || reason == 12 || reason == 13 || reason == 40)
                     {
                         if (startDate >= Misc.pfd_svchk_add_2months(processing.m_iVerarbDate))
                             DUA_ADD_ERROR(record, 319);
                     }
-                    bool registrationReason = reason == 0 || reason == 1 || reason == 8 || reason == 10 || reason == DUA_DBFE_MIN_LENGTH || reason == 12 || reason == DUA_DBSO_LENGTH || reason == 40 || reason == 70 || reason == DUA_DBBF_FEHLER_LENGTH;
+                    bool registrationReason = reason == 0 || reason == 1 || reason == 8 || reason == 10 || reason == 11 || reason == 12 || reason == 13 || reason == 40 || reason == 70 || reason == 72;
                     if (!registrationReason)
                     {
                         if (reason == 92)
@@ -270,7 +270,7 @@ namespace de.ralvavik.svcheck
                                 DUA_ADD_ERROR(record, 324);
                             break;
                     }
-                    if (reason == 70 || reason == DUA_DBBF_FEHLER_LENGTH)
+                    if (reason == 70 || reason == 72)
                     {
                         if (startDate >= Misc.pfd_svchk_add_2years(processing.m_iVerarbDate))
                             DUA_ADD_ERROR(record, 323);
@@ -301,13 +301,13 @@ namespace de.ralvavik.svcheck
                         DUA_ADD_ERROR(record, 331);
                     if (reason == 40 && Misc.pfd_svchk_is_empty(extraData, 0, 12) && startDate < 20030401)
                         DUA_ADD_ERROR(record, 332);
-                    if ((secondFlag == 49 || secondFlag == DUA_DBKV_MIN_LENGTH) && cancelFlag == 0 && startDate < 20030101)
+                    if ((secondFlag == 49 || secondFlag == 50) && cancelFlag == 0 && startDate < 20030101)
                         DUA_ADD_ERROR(record, 320);
                     if (cancelFlag == 0 && (personGroup == 149 || personGroup >= 140 && personGroup <= 143) && (startDate < 20080101 && senderNumber != 99086875))
                         DUA_ADD_ERROR(record, 349);
                     if (processing.m_iVerarbDate < 20110601)
                     {
-                        if ((reason < 10 || reason > 20) && (reason < DUA_DBBF_FEHLER_LENGTH && reason != 56) && (reason < 59 || reason > 70))
+                        if ((reason < 10 || reason > 20) && (reason < 72 && reason != 56) && (reason < 59 || reason > 70))
                         {
                             bool exempt;
                             switch (personGroup)
@@ -329,7 +329,7 @@ namespace de.ralvavik.svcheck
                                     exempt = true;
                                     break;
                                 default:
-                                    exempt = personGroup == DUA_DBTN_LENGTH;
+                                    exempt = personGroup == 108;
                                     break;
                             }
                             if (!exempt && version < 3 && compareDate > 20081231 && startDate > 20081231 && caseFlag == 0 && specialFlag == 0)
@@ -359,7 +359,7 @@ namespace de.ralvavik.svcheck
                                 exempt = true;
                                 break;
                             default:
-                                exempt = personGroup == DUA_DBTN_LENGTH;
+                                exempt = personGroup == 108;
                                 break;
                         }
                         if (!exempt && version < 3 && compareDate > 20081231 && startDate > 20081231)
@@ -457,11 +457,11 @@ namespace de.ralvavik.svcheck
                     }
                     if (cancelFlag == 0 && personGroup == 201 && endDate > 20030331)
                         DUA_ADD_ERROR(record, 318);
-                    if (personGroup == 210 && endDate > 19990401 && reason >= DUA_DBKV_MIN_LENGTH && reason <= 54)
+                    if (personGroup == 210 && endDate > 19990401 && reason >= 50 && reason <= 54)
                         DUA_ADD_ERROR(record, 348);
-                    // Reasons 0, 1 and 10 through DUA_DBSO_LENGTH skip all of the period tests
+                    // Reasons 0, 1 and 10 through 13 skip all of the period tests
                     // below.
-                    if (reason != 0 && reason != 1 && (reason < 10 || reason > DUA_DBSO_LENGTH))
+                    if (reason != 0 && reason != 1 && (reason < 10 || reason > 13))
                     {
                         if (endDate < startDate)
                             DUA_ADD_ERROR(record, 339);
@@ -470,7 +470,7 @@ namespace de.ralvavik.svcheck
                         // start date is -1.
                         if (endDate / 10000 % 10000 != startDate / 10000 % 10000)
                             DUA_ADD_ERROR(record, 340);
-                        if (reason == 70 || reason == DUA_DBBF_FEHLER_LENGTH)
+                        if (reason == 70 || reason == 72)
                         {
                             if (endDate > Misc.pfd_svchk_add_2years_to_end(processing.m_iVerarbDate))
                                 DUA_ADD_ERROR(record, 341);
@@ -488,7 +488,7 @@ namespace de.ralvavik.svcheck
                         {
                             // Companies 1085914 and 28180427 are exempt from the requirement that
                             // the period end on December 31.
-                            if ((reason == DUA_DBKV_MIN_LENGTH || reason == 70) && companyNumber != 1085914 && companyNumber != 28180427 && endDate % 10000 != 1231)
+                            if ((reason == 50 || reason == 70) && companyNumber != 1085914 && companyNumber != 28180427 && endDate % 10000 != 1231)
                                 DUA_ADD_ERROR(record, 344);
                         }
                         else if ((reason == 50 || reason == 70 || reason == 92) && companyNumber != 1085914 && companyNumber != 28180427 && endDate % 10000 != 1231)
@@ -505,7 +505,7 @@ namespace de.ralvavik.svcheck
                         }
                         if (personGroup == 304 && endDate > 20041231)
                             DUA_ADD_ERROR(record, 347);
-                        if ((secondFlag == 49 || secondFlag == DUA_DBKV_MIN_LENGTH) && (cancelFlag == 0 && endDate < 20030401))
+                        if ((secondFlag == 49 || secondFlag == 50) && (cancelFlag == 0 && endDate < 20030401))
                             DUA_ADD_ERROR(record, 352);
                     }
                     if (processing.m_iVerarbDate >= 20120101 && repeatFlag == 1 && cancelFlag == 0)
@@ -567,7 +567,7 @@ namespace de.ralvavik.svcheck
                 // unit.
                 amount = Misc.pfd_svchk_get_int(data, pos, 6) * 100;
                 flag = 0;
-                if (reason >= 10 && reason <= DUA_DBSO_LENGTH || reason == 94 || reason == 95 || reason == 91 || reason == 92)
+                if (reason >= 10 && reason <= 13 || reason == 94 || reason == 95 || reason == 91 || reason == 92)
                 {
                     if (amount != 0)
                         flag = 1;
@@ -649,10 +649,10 @@ namespace de.ralvavik.svcheck
                     // The period is "long" when its end, moved back two months, is still on or
                     // after the start date. For example, 20240101 to 20240315 gives 20240115 and
                     // raises 373. Both dates must be positive.
-                    if (processing.m_iVerarbDate >= 20140601 && cancelFlag == 0 && reason == DUA_DBNA_MIN_LENGTH && amount == 0 && startDate > 0 && endDate > 0 && Misc.pfd_svchk_sub_2months(endDate) >= startDate)
+                    if (processing.m_iVerarbDate >= 20140601 && cancelFlag == 0 && reason == 34 && amount == 0 && startDate > 0 && endDate > 0 && Misc.pfd_svchk_sub_2months(endDate) >= startDate)
                         DUA_ADD_ERROR(record, 373);
                 }
-                else if (processing.m_iVerarbDate >= 20141201 && cancelFlag == 0 && reason == DUA_DBNA_MIN_LENGTH && amount == 0 && startDate > 0 && endDate > 0 && personGroup > 0)
+                else if (processing.m_iVerarbDate >= 20141201 && cancelFlag == 0 && reason == 34 && amount == 0 && startDate > 0 && endDate > 0 && personGroup > 0)
                 {
                     if (version < 3)
                     {
@@ -703,13 +703,13 @@ namespace de.ralvavik.svcheck
             else
             {
                 // The four digits are kept as one number, for example "1021" gives 1021. Each byte
-                // is also split into a key by subtracting DUA_DBKS_S_MIN_LENGTH: health, pension,
+                // is also split into a key by subtracting 48 ('0'): health, pension,
                 // unemployment and care.
                 int groupKey = Misc.pfd_svchk_get_int(data, pos, 4);
-                healthKey = (sbyte)data[pos] - DUA_DBKS_S_MIN_LENGTH;
-                int pensionKey = (sbyte)data[pos + 1] - DUA_DBKS_S_MIN_LENGTH;
-                unemploymentKey = (sbyte)data[pos + 2] - DUA_DBKS_S_MIN_LENGTH;
-                int careKey = (sbyte)data[pos + 3] - DUA_DBKS_S_MIN_LENGTH;
+                healthKey = (sbyte)data[pos] - 48;
+                int pensionKey = (sbyte)data[pos + 1] - 48;
+                unemploymentKey = (sbyte)data[pos + 2] - 48;
+                int careKey = (sbyte)data[pos + 3] - 48;
                 if (reason == 92 && version >= 3)
                 {
                     if (groupKey != 0)
@@ -721,7 +721,7 @@ namespace de.ralvavik.svcheck
                     {
                         if (reason >= 51 && reason <= 53 && amount == 0 && startDate != endDate)
                             DUA_ADD_ERROR(record, 364);
-                        if ((reason == 3 || reason == 5 || reason == DUA_DBKV_MIN_LENGTH || reason >= 51 && reason <= 54 || reason == 59 || reason == 70) && amount == 0)
+                        if ((reason == 3 || reason == 5 || reason == 50 || reason >= 51 && reason <= 54 || reason == 59 || reason == 70) && amount == 0)
                             DUA_ADD_ERROR(record, 365);
                     }
                     if (Misc.pfd_svchk_anl1(data, pos, startDate) != 0)
@@ -747,7 +747,7 @@ namespace de.ralvavik.svcheck
                                 break;
                         }
                     }
-                    if ((pensionKey == 5 || pensionKey == 6) && (secondFlag == 49 || secondFlag == DUA_DBKV_MIN_LENGTH))
+                    if ((pensionKey == 5 || pensionKey == 6) && (secondFlag == 49 || secondFlag == 50))
                         DUA_ADD_ERROR(record, 380);
                     else if ((pensionKey == 2 || pensionKey == 4 || pensionKey == 6) && startDate > 20041231)
                         DUA_ADD_ERROR(record, 377);
@@ -774,7 +774,7 @@ namespace de.ralvavik.svcheck
                         else if (healthKey == 6 && pensionKey == 1 && (personGroup != 109 && personGroup != 209))
                             DUA_ADD_ERROR(record, 385);
                     }
-                    if (personGroup == DUA_DBTN_LENGTH)
+                    if (personGroup == 108)
                     {
                         if (healthKey == 0 || healthKey == 3 || healthKey == 4 || healthKey == 9)
                         {
@@ -827,11 +827,11 @@ namespace de.ralvavik.svcheck
                     if (version >= 4 && cancelFlag == 0 && (unemploymentKey == 2 && startDate >= 20170101) && endDate < 20220101)
                         DUA_ADD_ERROR(record, 396);
                 }
-                // For reasons 10 through DUA_DBSO_LENGTH and reason 40 the age reference is the
+                // For reasons 10 through 13 and reason 40 the age reference is the
                 // start date; otherwise it is the end date. For the younger-age tests the start
                 // date is still used directly.
                 int refDate;
-                if (reason >= 10 && reason <= DUA_DBSO_LENGTH || reason == 40)
+                if (reason >= 10 && reason <= 13 || reason == 40)
                     refDate = startDate;
                 else
                     refDate = endDate;
@@ -872,12 +872,12 @@ namespace de.ralvavik.svcheck
                 flag = 0;
                 // Flag is set only for the listed pairs of keyCode[0] and keyCode[1]. It then
                 // limits the pension key to 0, 1, 3, 5 or 9. keyCode must have at least two bytes.
-                if ((sbyte)keyCode[0] == DUA_DBKS_S_MIN_LENGTH || (sbyte)keyCode[0] == 66)
+                if ((sbyte)keyCode[0] == 48 || (sbyte)keyCode[0] == 66)
                 {
-                    if ((sbyte)keyCode[1] == DUA_DSQU_MIN_LENGTH || (sbyte)keyCode[1] == 67)
+                    if ((sbyte)keyCode[1] == 65 || (sbyte)keyCode[1] == 67)
                         flag = 1;
                 }
-                else if ((sbyte)keyCode[0] == DUA_DSQU_MIN_LENGTH && (sbyte)keyCode[1] == 67)
+                else if ((sbyte)keyCode[0] == 65 && (sbyte)keyCode[1] == 67)
                     flag = 1;
                 if (flag == 1)
                 {
@@ -894,7 +894,7 @@ namespace de.ralvavik.svcheck
                             break;
                     }
                 }
-                if ((sbyte)keyCode[0] == DUA_DBKS_S_MIN_LENGTH || (sbyte)keyCode[0] == DUA_DSQU_MIN_LENGTH || (sbyte)keyCode[0] == 66)
+                if ((sbyte)keyCode[0] == 48 || (sbyte)keyCode[0] == 65 || (sbyte)keyCode[0] == 66)
                 {
                     if ((sbyte)keyCode[1] == 66 || (sbyte)keyCode[1] == 71)
                     {
@@ -952,16 +952,16 @@ namespace de.ralvavik.svcheck
                 {
                     if (personGroup == 205 && pensionKey > 4 && pensionKey < 9)
                         DUA_ADD_ERROR(record, 407);
-                    if (senderType == DUA_DBSO_LENGTH && personGroup == 203 && (startDate < 20050101 && groupKey != DUA_DSVV_LENGTH))
+                    if (senderType == 13 && personGroup == 203 && (startDate < 20050101 && groupKey != 200))
                         DUA_ADD_ERROR(record, 409);
                     // The three keys are combined into a number, for example 1, 2, 0 gives 120.
                     // The fourth (care) digit is left out.
                     int groupValue = healthKey * 100;
                     groupValue += pensionKey * 10;
                     groupValue += unemploymentKey;
-                    if (personGroup == 203 && senderType == 16 && (groupValue != 100 && groupValue != DUA_DSVV_LENGTH) && groupValue != 300)
+                    if (personGroup == 203 && senderType == 16 && (groupValue != 100 && groupValue != 200) && groupValue != 300)
                         DUA_ADD_ERROR(record, 410);
-                    if (senderType == DUA_DBSO_LENGTH && personGroup == 203 && startDate >= 20050101 && groupKey != 100)
+                    if (senderType == 13 && personGroup == 203 && startDate >= 20050101 && groupKey != 100)
                         DUA_ADD_ERROR(record, 412);
                     if ((personGroup == 207 || personGroup == 208) && (groupKey != 100 && groupKey != 200))
                         DUA_ADD_ERROR(record, 411);
@@ -1086,10 +1086,10 @@ namespace de.ralvavik.svcheck
                                 // These four digits are read at offsets 5..8 of the field, from
                                 // the padded copy when the block is short and from data at
                                 // pos+5..pos+8 otherwise.
-                                int keyDigit1 = (buffer != null ? (sbyte)buffer[5] : (sbyte)data[pos + 5]) - DUA_DBKS_S_MIN_LENGTH;
-                                int keyDigit2 = (buffer != null ? (sbyte)buffer[6] : (sbyte)data[pos + 6]) - DUA_DBKS_S_MIN_LENGTH;
-                                int keyDigit3 = (buffer != null ? (sbyte)buffer[7] : (sbyte)data[pos + 7]) - DUA_DBKS_S_MIN_LENGTH;
-                                int keyDigit4 = (buffer != null ? (sbyte)buffer[8] : (sbyte)data[pos + 8]) - DUA_DBKS_S_MIN_LENGTH;
+                                int keyDigit1 = (buffer != null ? (sbyte)buffer[5] : (sbyte)data[pos + 5]) - 48;
+                                int keyDigit2 = (buffer != null ? (sbyte)buffer[6] : (sbyte)data[pos + 6]) - 48;
+                                int keyDigit3 = (buffer != null ? (sbyte)buffer[7] : (sbyte)data[pos + 7]) - 48;
+                                int keyDigit4 = (buffer != null ? (sbyte)buffer[8] : (sbyte)data[pos + 8]) - 48;
                                 if ((keyDigit1 < 1 || keyDigit1 > 4) && keyDigit1 != 9)
                                     DUA_ADD_ERROR(record, 427);
                                 else if ((keyDigit2 < 1 || keyDigit2 > 6) && keyDigit2 != 9)
@@ -1229,7 +1229,7 @@ namespace de.ralvavik.svcheck
                                 DUA_ADD_ERROR(record, 415);
                                 break;
                         }
-                        if (senderType == DUA_DBSO_LENGTH || senderType == 16)
+                        if (senderType == 13 || senderType == 16)
                         {
                             if (Misc.CompareBytes(buffer != null ? buffer : data, buffer != null ? 0 : pos, Misc.m_bytearray99147, 0, 5) != 0)
                                 DUA_ADD_ERROR(record, 414);
@@ -1254,7 +1254,7 @@ namespace de.ralvavik.svcheck
                 buffer = null;
             // Only the first and third tests read the padded copy. The middle test always reads
             // data[pos], even when the copy exists because fewer than one byte remains.
-            if ((buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != 32 && (sbyte)data[pos] != DUA_DBUV_MIN_LENGTH_V2A && (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != DUA_DBBM_MIN_LENGTH)
+            if ((buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != 32 && (sbyte)data[pos] != 87 && (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != 79)
             {
                 DUA_ADD_ERROR(record, 428);
             }
@@ -1291,15 +1291,15 @@ namespace de.ralvavik.svcheck
             companyPrefix = companyNumber / 100000;
             if (flag == 1)
             {
-                if ((buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) == DUA_DBUV_MIN_LENGTH_V2A)
+                if ((buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) == 87)
                 {
                     if (companyPrefix >= 1 && companyPrefix <= 99 || companyPrefix == 987)
                         DUA_ADD_ERROR(record, 429);
                 }
-                else if ((buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) == DUA_DBBM_MIN_LENGTH && companyPrefix != 987 && (companyPrefix < 1 || companyPrefix > 99))
+                else if ((buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) == 79 && companyPrefix != 987 && (companyPrefix < 1 || companyPrefix > 99))
                     DUA_ADD_ERROR(record, 431);
             }
-            if ((buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) == DUA_DBBM_MIN_LENGTH)
+            if ((buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) == 79)
             {
                 if (personGroup == 203)
                 {
@@ -1332,18 +1332,18 @@ namespace de.ralvavik.svcheck
                     // 371.
                     if (processing.m_iVerarbDate < 20170101)
                     {
-                        if (Misc.pfd_svchk_bezgr80(amount, payDays, endDate / 10000, (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) == DUA_DBBM_MIN_LENGTH, currency == 69) != 0)
+                        if (Misc.pfd_svchk_bezgr80(amount, payDays, endDate / 10000, (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) == 79, currency == 69) != 0)
                             DUA_ADD_ERROR(record, 369);
                     }
                     else
                     {
-                        if (Misc.pfd_svchk_bezgr100(amount, payDays, endDate / 10000, (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) == DUA_DBBM_MIN_LENGTH, currency == 69) != 0)
+                        if (Misc.pfd_svchk_bezgr100(amount, payDays, endDate / 10000, (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) == 79, currency == 69) != 0)
                             DUA_ADD_ERROR(record, 370);
-                        if (processing.m_iVerarbDate >= 20170701 && startDate < 20170101 && Misc.pfd_svchk_bezgr80(amount, payDays, endDate / 10000, (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) == DUA_DBBM_MIN_LENGTH, currency == 69) != 0)
+                        if (processing.m_iVerarbDate >= 20170701 && startDate < 20170101 && Misc.pfd_svchk_bezgr80(amount, payDays, endDate / 10000, (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) == 79, currency == 69) != 0)
                             DUA_ADD_ERROR(record, 371);
                     }
                 }
-                else if (reason != 55 && Misc.pfd_svchk_rvbbg(amount, payDays, endDate / 10000, (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) == DUA_DBBM_MIN_LENGTH, currency == 69, personGroup, companyNumber, processing.m_iVerarbDate) != 0)
+                else if (reason != 55 && Misc.pfd_svchk_rvbbg(amount, payDays, endDate / 10000, (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) == 79, currency == 69, personGroup, companyNumber, processing.m_iVerarbDate) != 0)
                 {
                     switch (personGroup)
                     {
@@ -1378,11 +1378,11 @@ namespace de.ralvavik.svcheck
                 buffer = Misc.CopySegment(data, pos, len, 1);
             else
                 buffer = null;
-            // The flag byte must be 74 or 78. Sender types 10 and DUA_DBFE_MIN_LENGTH, and reason
+            // The flag byte must be 74 or 78. Sender types 10 and 11, and reason
             // 92, require 78.
             if ((buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != 74 && (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != 78)
                 DUA_ADD_ERROR(record, 436);
-            else if ((senderType == 10 || senderType == DUA_DBFE_MIN_LENGTH) && (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != 78)
+            else if ((senderType == 10 || senderType == 11) && (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != 78)
                 DUA_ADD_ERROR(record, 437);
             else if (reason == 92 && (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != 78)
                 DUA_ADD_ERROR(record, 438);
@@ -1396,13 +1396,13 @@ namespace de.ralvavik.svcheck
                     buffer = Misc.CopySegment(data, pos, len, 1);
                 else
                     buffer = null;
-                if ((buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != DUA_DBKS_S_MIN_LENGTH && ((buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) < DUA_DBKV_MIN_LENGTH || (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) > 57))
+                if ((buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != 48 && ((buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) < 50 || (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) > 57))
                 {
                     DUA_ADD_ERROR(record, 439);
                 }
                 else
                 {
-                    if (personGroup != 207 && personGroup != 208 && (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != DUA_DBKS_S_MIN_LENGTH)
+                    if (personGroup != 207 && personGroup != 208 && (buffer != null ? (sbyte)buffer[0] : (sbyte)data[pos]) != 48)
                         DUA_ADD_ERROR(record, 440);
                 }
                 ++pos;
@@ -1469,7 +1469,7 @@ namespace de.ralvavik.svcheck
                 return 1;
             if (personGroup == 107 || personGroup == 111 || personGroup == 204)
                 return 2;
-            if (personGroup == DUA_DBTN_LENGTH || personGroup == 116 || personGroup == 203 || personGroup >= 207 && personGroup <= 210 || personGroup >= 301 && personGroup <= 306)
+            if (personGroup == 108 || personGroup == 116 || personGroup == 203 || personGroup >= 207 && personGroup <= 210 || personGroup >= 301 && personGroup <= 306)
                 return 3;
             return 0;
         }

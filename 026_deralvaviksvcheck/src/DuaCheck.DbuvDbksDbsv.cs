@@ -125,14 +125,14 @@ namespace de.ralvavik.svcheck
 					switch ((sbyte)data[offset])
 					{
 					case 65:
-						if ((sbyte)data[offset + 1] != DuaCheck.DUA_DBKS_S_MIN_LENGTH || ((sbyte)data[offset + 2] < 55 || (sbyte)data[offset + 2] > 57))
+						if ((sbyte)data[offset + 1] != 48 || ((sbyte)data[offset + 2] < 55 || (sbyte)data[offset + 2] > 57))
 						{
 							code[0] = 88;
 							DUA_ADD_ERROR(record, 603);
 						}
 						break;
 					case 66:
-						if ((sbyte)data[offset + 1] != DuaCheck.DUA_DBKS_S_MIN_LENGTH || (sbyte)data[offset + 2] < 49)
+						if ((sbyte)data[offset + 1] != 48 || (sbyte)data[offset + 2] < 49)
 						{
 							code[0] = 88;
 							DUA_ADD_ERROR(record, 603);
@@ -162,7 +162,7 @@ namespace de.ralvavik.svcheck
 					case 67:
 						if (version < 3)
 						{
-							if ((sbyte)data[offset + 1] != DuaCheck.DUA_DBKS_S_MIN_LENGTH || ((sbyte)data[offset + 2] != 49 && (sbyte)data[offset + 2] != 54))
+							if ((sbyte)data[offset + 1] != 48 || ((sbyte)data[offset + 2] != 49 && (sbyte)data[offset + 2] != 54))
 							{
 								code[0] = 88;
 								DUA_ADD_ERROR(record, 603);
@@ -179,7 +179,7 @@ namespace de.ralvavik.svcheck
 								DUA_ADD_ERROR(record, 605);
 							}
 						}
-						else if ((sbyte)data[offset + 1] != DuaCheck.DUA_DBKS_S_MIN_LENGTH || (sbyte)data[offset + 2] != 49)
+						else if ((sbyte)data[offset + 1] != 48 || (sbyte)data[offset + 2] != 49)
 						{
 							code[0] = 88;
 							DUA_ADD_ERROR(record, 603);
@@ -201,7 +201,7 @@ namespace de.ralvavik.svcheck
 				}
 				// The code check is done first so that later tests can rely on the markers in
 				// code[0].
-				if (cancellation == 0 && processingDate.m_iVerarbDate >= 20121201 && (sbyte)code[0] == DuaCheck.DUA_DSQU_MIN_LENGTH && Misc.CompareBytes(code, 0, Misc.m_bytearrayA07, 0, 3) == 0 && Misc.pfd_svchk_is_anl19_TeilC(companyNumber, processingDate.m_iVerarbDate) == 0)
+				if (cancellation == 0 && processingDate.m_iVerarbDate >= 20121201 && (sbyte)code[0] == 65 && Misc.CompareBytes(code, 0, Misc.m_bytearrayA07, 0, 3) == 0 && Misc.pfd_svchk_is_anl19_TeilC(companyNumber, processingDate.m_iVerarbDate) == 0)
 				{
 					DUA_ADD_ERROR(record, 649);
 				}
@@ -242,7 +242,7 @@ namespace de.ralvavik.svcheck
 							{
 								if (processingDate.m_iVerarbDate < 20130601)
 								{
-									DUA_ADD_ERROR(record, DuaCheck.DUA_DBBM_LENGTH);
+									DUA_ADD_ERROR(record, 611);
 								}
 								else
 								{
@@ -273,7 +273,7 @@ namespace de.ralvavik.svcheck
 						{
 							if (processingDate.m_iVerarbDate < 20130601)
 							{
-								DUA_ADD_ERROR(record, DuaCheck.DUA_DBBM_LENGTH);
+								DUA_ADD_ERROR(record, 611);
 							}
 							else
 							{
@@ -367,7 +367,7 @@ namespace de.ralvavik.svcheck
 						{
 							if (version < 3)
 							{
-								if ((sbyte)code[2] != 49 && (sbyte)code[2] != DuaCheck.DUA_DBKV_MIN_LENGTH)
+								if ((sbyte)code[2] != 49 && (sbyte)code[2] != 50)
 								{
 									if ((sbyte)code[2] != 51)
 									{
@@ -392,7 +392,7 @@ namespace de.ralvavik.svcheck
 				}
 				else
 				{
-					if ((sbyte)code[0] == DuaCheck.DUA_DSQU_MIN_LENGTH && cancellation == 0)
+					if ((sbyte)code[0] == 65 && cancellation == 0)
 					{
 						DUA_ADD_ERROR(record, 631);
 					}
@@ -496,7 +496,7 @@ namespace de.ralvavik.svcheck
 				{
 					if (processingDate.m_iVerarbDate < 20121201 && cancellation == 0)
 					{
-						if ((sbyte)code[0] == DuaCheck.DUA_DSQU_MIN_LENGTH)
+						if ((sbyte)code[0] == 65)
 						{
 							DUA_ADD_ERROR(record, 638);
 						}
@@ -553,7 +553,7 @@ namespace de.ralvavik.svcheck
 					{
 						if (processingDate.m_iVerarbDate < 20131201)
 						{
-							if (processingDate.m_iVerarbDate >= 20121201 && cancellation == 0 && (sbyte)code[0] != DuaCheck.DUA_DSQU_MIN_LENGTH && (sbyte)code[0] != 66)
+							if (processingDate.m_iVerarbDate >= 20121201 && cancellation == 0 && (sbyte)code[0] != 65 && (sbyte)code[0] != 66)
 							{
 								DUA_ADD_ERROR(record, 639);
 							}
@@ -567,7 +567,7 @@ namespace de.ralvavik.svcheck
 									DUA_ADD_ERROR(record, 639);
 								}
 							}
-							else if ((sbyte)code[0] != DuaCheck.DUA_DSQU_MIN_LENGTH && (sbyte)code[0] != 66)
+							else if ((sbyte)code[0] != 65 && (sbyte)code[0] != 66)
 							{
 								DUA_ADD_ERROR(record, 639);
 							}
@@ -614,7 +614,7 @@ namespace de.ralvavik.svcheck
 					else if (processingDate.m_iVerarbDate >= 20130601)
 					{
 						int hours = Misc.pfd_svchk_get_int(data, offset, 4);
-						if (cancellation == 0 && hours > 0 && ((sbyte)code[0] == DuaCheck.DUA_DSQU_MIN_LENGTH || (sbyte)code[0] == 66) && (Misc.CompareBytes(code, 0, Misc.m_bytearrayB04, 0, 3) != 0 && Misc.CompareBytes(code, 0, Misc.m_bytearrayB06, 0, 3) != 0))
+						if (cancellation == 0 && hours > 0 && ((sbyte)code[0] == 65 || (sbyte)code[0] == 66) && (Misc.CompareBytes(code, 0, Misc.m_bytearrayB04, 0, 3) != 0 && Misc.CompareBytes(code, 0, Misc.m_bytearrayB06, 0, 3) != 0))
 						{
 							DUA_ADD_ERROR(record, 643);
 						}
@@ -748,7 +748,7 @@ namespace de.ralvavik.svcheck
                                     DUA_ADD_ERROR(record, 657);
                                 }
                             }
-                            else if (personGroup != 140 && personGroup != 141 && personGroup != 143 && personGroup != 144 && personGroup != 149 && personGroup != DuaCheck.DUA_DBKV_LENGTH_V254)
+                            else if (personGroup != 140 && personGroup != 141 && personGroup != 143 && personGroup != 144 && personGroup != 149 && personGroup != 150)
                             {
                                 DUA_ADD_ERROR(record, 657);
                             }

@@ -158,7 +158,7 @@ namespace de.ralvavik.svcheck
             {
                 DUA_ADD_ERROR(errors, 61);
             }
-            else if (processing.m_iVerarbDate >= 20180101 && (sbyte)data[pos] == DUA_DSQU_MIN_LENGTH)
+            else if (processing.m_iVerarbDate >= 20180101 && (sbyte)data[pos] == 65)
             {
                 if (Misc.pfd_svchk_special_betrnr(senderNumber, 0) != 0)
                 {
@@ -189,7 +189,7 @@ namespace de.ralvavik.svcheck
                     DUA_ADD_ERROR(errors, 62);
                 }
             }
-            else if (procedure == DUA_DBFE_MIN_LENGTH)
+            else if (procedure == 11)
             {
                 if (senderNumber != 38065304)
                 {
@@ -203,7 +203,7 @@ namespace de.ralvavik.svcheck
                     DUA_ADD_ERROR(errors, 62);
                 }
             }
-            else if (procedure == DUA_DBSO_LENGTH)
+            else if (procedure == 13)
             {
                 if (senderNumber != 28180427)
                 {
@@ -229,7 +229,7 @@ namespace de.ralvavik.svcheck
             {
                 DUA_ADD_ERROR(errors, 64);
             }
-            else if (processing.m_iVerarbDate >= 20180101 && (sbyte)data[pos] == DUA_DSQU_MIN_LENGTH)
+            else if (processing.m_iVerarbDate >= 20180101 && (sbyte)data[pos] == 65)
             {
                 if (Misc.pfd_svchk_special_betrnr(receiverNumber, 0) != 0)
                 {
@@ -261,14 +261,14 @@ namespace de.ralvavik.svcheck
                     DUA_ADD_ERROR(errors, 65);
                 }
             }
-            else if (procedure == DUA_DBEZ_MIN_LENGTH)
+            else if (procedure == 39)
             {
                 if (receiverNumber != 76641777)
                 {
                     DUA_ADD_ERROR(errors, 65);
                 }
             }
-            else if (procedure == 10 || procedure == DUA_DBFE_MIN_LENGTH || procedure == 15)
+            else if (procedure == 10 || procedure == 11 || procedure == 15)
             {
                 if (receiverNumber != 66667777)
                 {
@@ -409,7 +409,7 @@ namespace de.ralvavik.svcheck
             }
 
             int sourceKind;
-            // The source kind is one digit from 0 to 4. Subtracting DUA_DBKS_S_MIN_LENGTH turns
+            // The source kind is one digit from 0 to 4. Subtracting 48 ('0') turns
             // the character into that number. A non-numeric byte leaves sourceKind at 0, so no
             // error blocks are expected later.
             if (!Misc.pfd_svchk_is_num(data, pos, 1))
@@ -419,14 +419,14 @@ namespace de.ralvavik.svcheck
             }
             else
             {
-                sourceKind = (sbyte)data[pos] - DUA_DBKS_S_MIN_LENGTH;
+                sourceKind = (sbyte)data[pos] - 48;
                 if (sourceKind < 0 || sourceKind > 4)
                 {
                     DUA_ADD_ERROR(errors, 75);
                 }
                 // The listed procedures and procedure 55 only accept source kind 0; they report
                 // different error codes.
-                if (procedure == 3 || procedure == 7 || procedure == 8 || procedure == 9 || procedure == 10 || procedure == DUA_DBFE_MIN_LENGTH || procedure == 12 || procedure == DUA_DBSO_LENGTH || procedure == 16 || procedure == 24)
+                if (procedure == 3 || procedure == 7 || procedure == 8 || procedure == 9 || procedure == 10 || procedure == 11 || procedure == 12 || procedure == 13 || procedure == 16 || procedure == 24)
                 {
                     if (sourceKind != 0)
                     {
@@ -474,7 +474,7 @@ namespace de.ralvavik.svcheck
             }
             else
             {
-                errorBlockCount = (sbyte)data[pos] - DUA_DBKS_S_MIN_LENGTH;
+                errorBlockCount = (sbyte)data[pos] - 48;
                 if (sourceKind == 0)
                 {
                     if (errorBlockCount != 0)
@@ -542,7 +542,7 @@ namespace de.ralvavik.svcheck
             // procedures 3, 4, 5 or 55.
             if (Misc.pfd_svchk_is_empty(data, pos, 12))
             {
-                if (reason == 0 || reason == 1 || reason == 10 || reason == DUA_DBFE_MIN_LENGTH || reason == 12 || reason == DUA_DBSO_LENGTH || reason == 58)
+                if (reason == 0 || reason == 1 || reason == 10 || reason == 11 || reason == 12 || reason == 13 || reason == 58)
                 {
                     if (procedure == 3 || procedure == 4 || procedure == 5 || procedure == 16 || procedure == 55)
                     {
@@ -599,7 +599,7 @@ namespace de.ralvavik.svcheck
                 }
                 // These area numbers mark an interim number, which has its own check routine.
                 // Procedures 3, 15 and 16 must not use interim numbers at all.
-                if (areaNumber == 0 || areaNumber == 41 || areaNumber == 77 || areaNumber == 83 || areaNumber == 84 || areaNumber == DUA_DBTN_MIN_LENGTH || areaNumber == 86 || areaNumber == DUA_DBUV_MIN_LENGTH_V2A || areaNumber == 88 || areaNumber == 91 || areaNumber == 92 || areaNumber == 94)
+                if (areaNumber == 0 || areaNumber == 41 || areaNumber == 77 || areaNumber == 83 || areaNumber == 84 || areaNumber == 85 || areaNumber == 86 || areaNumber == 87 || areaNumber == 88 || areaNumber == 91 || areaNumber == 92 || areaNumber == 94)
                 {
                     interimNumber = 1;
                     if (procedure == 3 || procedure == 15 || procedure == 16)
@@ -655,11 +655,11 @@ namespace de.ralvavik.svcheck
                             {
                                 DUA_ADD_ERROR(errors, 91);
                             }
-                            else if (procedure == DUA_DBSO_LENGTH && areaNumber != 77)
+                            else if (procedure == 13 && areaNumber != 77)
                             {
                                 DUA_ADD_ERROR(errors, 92);
                             }
-                            else if (procedure == 7 && (areaNumber < 83 || areaNumber > DUA_DBUV_MIN_LENGTH_V2A))
+                            else if (procedure == 7 && (areaNumber < 83 || areaNumber > 87))
                             {
                                 DUA_ADD_ERROR(errors, 93);
                             }
@@ -671,7 +671,7 @@ namespace de.ralvavik.svcheck
                             {
                                 DUA_ADD_ERROR(errors, 95);
                             }
-                            else if (procedure == DUA_DBFE_MIN_LENGTH && areaNumber != 92)
+                            else if (procedure == 11 && areaNumber != 92)
                             {
                                 DUA_ADD_ERROR(errors, 96);
                             }
@@ -723,13 +723,13 @@ namespace de.ralvavik.svcheck
                 }
             }
             // Birth dates taken from the number may have an unknown day or month. The month and
-            // day are both DUA_DBKS_S_MIN_LENGTH characters, the same digit base used above. If
+            // day are both '0' (48) characters, the same digit base used above. If
             // both month bytes are that character, the date becomes 1 July, for example 19800000
             // becomes 19800701. If only the day is zero, the 15th is used, for example 19800300
             // becomes 19800315.
             if (insuranceNumberInfo.m_iGebDat > 0)
             {
-                if ((sbyte)data[pos + 4] == DUA_DBKS_S_MIN_LENGTH && (sbyte)data[pos + 5] == DUA_DBKS_S_MIN_LENGTH)
+                if ((sbyte)data[pos + 4] == 48 && (sbyte)data[pos + 5] == 48)
                 {
                     insuranceNumberInfo.m_iGebDat = insuranceNumberInfo.m_iGebDat / 10000 * 10000 + 701;
                 }
@@ -744,7 +744,7 @@ namespace de.ralvavik.svcheck
             // fixed set and the second byte is allowed for that first byte.
             sbyte statusFirst = (sbyte)data[pos];
             sbyte statusSecond = (sbyte)data[pos + 1];
-            bool statusSecondLetter = statusSecond == DUA_DSQU_MIN_LENGTH || statusSecond == 66 || statusSecond == 67 || statusSecond == 71;
+            bool statusSecondLetter = statusSecond == 65 || statusSecond == 66 || statusSecond == 67 || statusSecond == 71;
             if (statusFirst == 32)
             {
                 if (statusSecond != 32)
@@ -752,14 +752,14 @@ namespace de.ralvavik.svcheck
                     DUA_ADD_ERROR(errors, 98);
                 }
             }
-            else if (statusFirst == DUA_DBKS_S_MIN_LENGTH || statusFirst == 66 || statusFirst == 80)
+            else if (statusFirst == 48 || statusFirst == 66 || statusFirst == 80)
             {
                 if (!statusSecondLetter)
                 {
                     DUA_ADD_ERROR(errors, 98);
                 }
             }
-            else if (statusFirst == DUA_DSQU_MIN_LENGTH)
+            else if (statusFirst == 65)
             {
                 if (statusSecond != 66 && statusSecond != 67 && statusSecond != 71)
                 {
@@ -768,7 +768,7 @@ namespace de.ralvavik.svcheck
             }
             else if (statusFirst == 73)
             {
-                if (statusSecond != PFD_SVCHK_DUA_DBFE_LENGTH)
+                if (statusSecond != 76)
                 {
                     DUA_ADD_ERROR(errors, 98);
                 }
@@ -777,14 +777,14 @@ namespace de.ralvavik.svcheck
             {
                 DUA_ADD_ERROR(errors, 98);
             }
-            // Procedures 3 and 5 accept a blank status or one starting with DUA_DBKS_S_MIN_LENGTH
+            // Procedures 3 and 5 accept a blank status or one starting with 48 ('0')
             // and followed by a letter from the set. Procedures 6 to 12 require that form.
             // Procedure 19 requires first byte 66 with a letter from the set.
             switch (procedure)
             {
                 case 3:
                 case 5:
-                    if ((statusFirst != 32 || statusSecond != 32) && (statusFirst != DUA_DBKS_S_MIN_LENGTH || !statusSecondLetter))
+                    if ((statusFirst != 32 || statusSecond != 32) && (statusFirst != 48 || !statusSecondLetter))
                     {
                         DUA_ADD_ERROR(errors, 99);
                     }
@@ -796,7 +796,7 @@ namespace de.ralvavik.svcheck
                 case 10:
                 case 11:
                 case 12:
-                    if (statusFirst != DUA_DBKS_S_MIN_LENGTH || !statusSecondLetter)
+                    if (statusFirst != 48 || !statusSecondLetter)
                     {
                         DUA_ADD_ERROR(errors, 100);
                     }
@@ -842,7 +842,7 @@ namespace de.ralvavik.svcheck
                 }
                 else if (procedure == 3 || procedure == 5 || procedure == 55)
                 {
-                    if (statusKey[0] == DUA_DBKS_S_MIN_LENGTH && (statusKey[1] == 67 || statusKey[1] == 71) && Misc.CompareBytes(data, pos, Misc.m_bytearray980, 0, 3) != 0 && Misc.CompareBytes(data, pos, Misc.m_bytearray098, 0, 3) != 0)
+                    if (statusKey[0] == 48 && (statusKey[1] == 67 || statusKey[1] == 71) && Misc.CompareBytes(data, pos, Misc.m_bytearray980, 0, 3) != 0 && Misc.CompareBytes(data, pos, Misc.m_bytearray098, 0, 3) != 0)
                     {
                         DUA_ADD_ERROR(errors, 105);
                     }
@@ -854,7 +854,7 @@ namespace de.ralvavik.svcheck
                         DUA_ADD_ERROR(errors, 107);
                     }
                 }
-                else if (procedure == DUA_DBFE_MIN_LENGTH)
+                else if (procedure == 11)
                 {
                     if (employerNumber != 38065304)
                     {
@@ -868,7 +868,7 @@ namespace de.ralvavik.svcheck
                         DUA_ADD_ERROR(errors, 109);
                     }
                 }
-                else if (procedure == DUA_DBSO_LENGTH || procedure == 16)
+                else if (procedure == 13 || procedure == 16)
                 {
                     if (employerNumber != 1085914 && employerNumber != 28180427)
                     {
@@ -890,8 +890,8 @@ namespace de.ralvavik.svcheck
                 // keys in both directions. Error 105 covers the status without the prefix, and
                 // error 106 covers the prefix with the wrong status.
                 if ((Misc.CompareBytes(data, pos, Misc.m_bytearray980, 0, 3) == 0 || Misc.CompareBytes(data, pos, Misc.m_bytearray098, 0, 3) == 0)
-                    && statusKey[0] == DUA_DBKS_S_MIN_LENGTH
-                    && (statusKey[1] == DUA_DSQU_MIN_LENGTH || statusKey[1] == 66))
+                    && statusKey[0] == 48
+                    && (statusKey[1] == 65 || statusKey[1] == 66))
                 {
                     DUA_ADD_ERROR(errors, 106);
                 }
@@ -914,7 +914,7 @@ namespace de.ralvavik.svcheck
             byte[] referenceText = Misc.CopySegment(data, pos, 20, 20);
             int invalid;
             // For procedure 8 a filled reference must be 8 digits, one upper-case letter
-            // (character codes DUA_DSQU_MIN_LENGTH to 90) and 3 digits. The remaining 8 bytes are
+            // (character codes 65 to 90) and 3 digits. The remaining 8 bytes are
             // not checked.
             if (referenceEmpty == 0 && procedure == 8)
             {
@@ -923,7 +923,7 @@ namespace de.ralvavik.svcheck
                 {
                     invalid = 1;
                 }
-                if ((sbyte)data[pos + 8] < DUA_DSQU_MIN_LENGTH || (sbyte)data[pos + 8] > 90)
+                if ((sbyte)data[pos + 8] < 65 || (sbyte)data[pos + 8] > 90)
                 {
                     invalid = 1;
                 }
@@ -985,7 +985,7 @@ namespace de.ralvavik.svcheck
                 {
                     DUA_ADD_ERROR(errors, 118);
                 }
-                else if ((procedure == 12 || procedure == DUA_DBSO_LENGTH) && secondaryNumber != employerNumber)
+                else if ((procedure == 12 || procedure == 13) && secondaryNumber != employerNumber)
                 {
                     DUA_ADD_ERROR(errors, 119);
                 }
@@ -1119,7 +1119,7 @@ namespace de.ralvavik.svcheck
                         }
                     }
                 }
-                // Groups 140 to 144 and 149, and from 20170701 also DUA_DBKV_LENGTH_V254, are tied
+                // Groups 140 to 144 and 149, and from 20170701 also 150, are tied
                 // to employer ranges 99 and 990 to 992.
                 bool rangeIs99 = employerRange == 99 || employerRange == 990 || employerRange == 991 || employerRange == 992;
                 if (processing.m_iVerarbDate < 20170701)
@@ -1129,7 +1129,7 @@ namespace de.ralvavik.svcheck
                         DUA_ADD_ERROR(errors, 129);
                     }
                 }
-                else if ((personGroup >= 140 && personGroup <= 144 || personGroup == 149 || personGroup == DUA_DBKV_LENGTH_V254) && !rangeIs99)
+                else if ((personGroup >= 140 && personGroup <= 144 || personGroup == 149 || personGroup == 150) && !rangeIs99)
                 {
                     DUA_ADD_ERROR(errors, 129);
                 }
@@ -1174,7 +1174,7 @@ namespace de.ralvavik.svcheck
                         if (Misc.pfd_svchk_is_num(referenceText, 0, 8))
                         {
                             sbyte letter = (sbyte)referenceText[8];
-                            if (letter >= DUA_DSQU_MIN_LENGTH && letter <= 90 || letter >= DUA_DBKV_MIN_LENGTH_V254 && letter <= 122)
+                            if (letter >= 65 && letter <= 90 || letter >= 97 && letter <= 122)
                             {
                                 if (!Misc.pfd_svchk_is_num(referenceText, 9, 5) || !Misc.pfd_svchk_is_empty(referenceText, 14, 6))
                                 {
@@ -1189,7 +1189,7 @@ namespace de.ralvavik.svcheck
                         else if (Misc.pfd_svchk_is_num(referenceText, 0, 6))
                         {
                             sbyte letter = (sbyte)referenceText[6];
-                            if (letter >= DUA_DSQU_MIN_LENGTH && letter <= 90 || letter >= DUA_DBKV_MIN_LENGTH_V254 && letter <= 122)
+                            if (letter >= 65 && letter <= 90 || letter >= 97 && letter <= 122)
                             {
                                 if (!Misc.pfd_svchk_is_num(referenceText, 7, 5) || !Misc.pfd_svchk_is_empty(referenceText, 12, 8))
                                 {
@@ -1326,7 +1326,7 @@ namespace de.ralvavik.svcheck
                 // field, because the earlier check used the look-ahead value.
                 if (Misc.pfd_svchk_is_empty(insuranceNumber, 0, 12))
                 {
-                    if (reason == 10 || reason == DUA_DBFE_MIN_LENGTH || reason == 12 || reason == DUA_DBSO_LENGTH || reason == 58)
+                    if (reason == 10 || reason == 11 || reason == 12 || reason == 13 || reason == 58)
                     {
                         if (procedure == 3 || procedure == 4 || procedure == 5 || procedure == 16 || procedure == 55)
                         {
@@ -1380,9 +1380,9 @@ namespace de.ralvavik.svcheck
                 {
                     DUA_ADD_ERROR(errors, 144);
                 }
-                // The reasons allowed for procedures 10 and DUA_DBFE_MIN_LENGTH widen with the
+                // The reasons allowed for procedures 10 and 11 widen with the
                 // processing date and the version.
-                if (procedure == 10 || procedure == DUA_DBFE_MIN_LENGTH)
+                if (procedure == 10 || procedure == 11)
                 {
                     if (processing.m_iVerarbDate < 20111201)
                     {
@@ -1398,7 +1398,7 @@ namespace de.ralvavik.svcheck
                             DUA_ADD_ERROR(errors, 146);
                         }
                     }
-                    else if (reason != 10 && reason != 30 && reason != 49 && reason != DUA_DBKV_MIN_LENGTH && reason != 57 && reason != 99)
+                    else if (reason != 10 && reason != 30 && reason != 49 && reason != 50 && reason != 57 && reason != 99)
                     {
                         DUA_ADD_ERROR(errors, 146);
                     }
@@ -1418,12 +1418,12 @@ namespace de.ralvavik.svcheck
                             break;
                     }
                 }
-                if (procedure == 12 && reason != 30 && reason != DUA_DBKV_MIN_LENGTH && reason != 57 && reason != 60 && reason != 61 && reason != 99)
+                if (procedure == 12 && reason != 30 && reason != 50 && reason != 57 && reason != 60 && reason != 61 && reason != 99)
                 {
                     DUA_ADD_ERROR(errors, 148);
                 }
-                // These reasons require a blank status key, or first byte DUA_DBKS_S_MIN_LENGTH
-                // with second byte DUA_DSQU_MIN_LENGTH or 67.
+                // These reasons require a blank status key, or first byte 48 ('0')
+                // with second byte 65 ('A') or 67.
                 if (reason == 60 || reason == 61 || reason == 63 || reason == 80 || reason == 90 || reason == 99)
                 {
                     if (statusKey[0] != 32 || statusKey[1] != 32)
@@ -1436,7 +1436,7 @@ namespace de.ralvavik.svcheck
                     }
                     if (invalid == 1)
                     {
-                        if (statusKey[0] != DUA_DBKS_S_MIN_LENGTH || statusKey[1] != DUA_DSQU_MIN_LENGTH && statusKey[1] != 67)
+                        if (statusKey[0] != 48 || statusKey[1] != 65 && statusKey[1] != 67)
                         {
                             invalid = 1;
                         }
@@ -1477,7 +1477,7 @@ namespace de.ralvavik.svcheck
                 {
                     DUA_ADD_ERROR(errors, 153);
                 }
-                if (reason == 10 || reason == DUA_DBFE_MIN_LENGTH || reason == 12 || reason == DUA_DBSO_LENGTH || reason == 20 || reason == 40 || reason == 58 || reason == 99)
+                if (reason == 10 || reason == 11 || reason == 12 || reason == 13 || reason == 20 || reason == 40 || reason == 58 || reason == 99)
                 {
                     if (reason == 58 && processing.m_iVerarbDate >= 20170101 && Misc.pfd_svchk_is_empty(insuranceNumber, 0, 12))
                     {
@@ -1511,7 +1511,7 @@ namespace de.ralvavik.svcheck
                 // is removed from the set and reasons 91 and 92 are added.
                 if (personGroup == 190)
                 {
-                    if (reason >= 10 && reason <= DUA_DBSO_LENGTH)
+                    if (reason >= 10 && reason <= 13)
                     {
                         invalid = 0;
                     }
@@ -1573,9 +1573,9 @@ namespace de.ralvavik.svcheck
                     }
                 }
                 // A dummy member in a special procedure, from 20170701 on, allows only reasons 10
-                // to DUA_DBSO_LENGTH and 40.
+                // to 13 and 40.
                 if (specialProcedure == 1 && processing.m_iVerarbDate >= 20170701 && dummyIndicator == 1
-                    && (reason < 10 || reason > DUA_DBSO_LENGTH) && reason != 40)
+                    && (reason < 10 || reason > 13) && reason != 40)
                 {
                     DUA_ADD_ERROR(errors, 286);
                 }
@@ -1637,7 +1637,7 @@ namespace de.ralvavik.svcheck
                     // from 20141201. Later, pfd_svchk_is_anl8_TeilB decides instead.
                     if (processing.m_iVerarbDate < 20180701)
                     {
-                        if (stateKey == 132 || stateKey == DUA_DBAN_LENGTH || stateKey == 138 || stateKey == 195 || stateKey == 199
+                        if (stateKey == 132 || stateKey == 133 || stateKey == 138 || stateKey == 195 || stateKey == 199
                             || stateKey == 276 || stateKey == 295 || stateKey == 299 || stateKey == 395 || stateKey == 399
                             || stateKey == 465 || stateKey == 495 || stateKey == 499 || stateKey == 527 || stateKey == 533
                             || stateKey == 595 || stateKey == 599)
@@ -1670,7 +1670,7 @@ namespace de.ralvavik.svcheck
                         DUA_ADD_ERROR(errors, 161);
                     }
                 }
-                if ((procedure == 10 || procedure == DUA_DBFE_MIN_LENGTH) && stateKey != 0)
+                if ((procedure == 10 || procedure == 11) && stateKey != 0)
                 {
                     DUA_ADD_ERROR(errors, 162);
                 }
@@ -1821,7 +1821,7 @@ namespace de.ralvavik.svcheck
                         DUA_ADD_ERROR(errors, 172);
                         break;
                 }
-                if (procedure == 10 || procedure == DUA_DBFE_MIN_LENGTH)
+                if (procedure == 10 || procedure == 11)
                 {
                     DUA_ADD_ERROR(errors, 173);
                 }
@@ -1853,7 +1853,7 @@ namespace de.ralvavik.svcheck
             }
             if ((sbyte)data[pos] == 74)
             {
-                if ((personGroup == DUA_DBTN_LENGTH || personGroup == 143 || personGroup == 203 || personGroup == 204 || personGroup == 205
+                if ((personGroup == 108 || personGroup == 143 || personGroup == 203 || personGroup == 204 || personGroup == 205
                     || personGroup == 207 || personGroup == 208 || personGroup == 209 || personGroup == 210
                     || personGroup == 301 || personGroup == 304 || personGroup == 305 || personGroup == 306)
                     && version < 3)
@@ -1998,12 +1998,12 @@ namespace de.ralvavik.svcheck
             }
             pos++;
 
-            // The mark is a blank or a digit 1 to 8 (49 to 56). The byte DUA_DSQU_MIN_LENGTH is
+            // The mark is a blank or a digit 1 to 8 (49 to 56). The byte 65 ('A') is
             // also accepted from 20130601 on.
             sbyte markKind = (sbyte)data[pos];
             if (markKind != 32 && (markKind < 49 || markKind > 56))
             {
-                if (markKind == DUA_DSQU_MIN_LENGTH)
+                if (markKind == 65)
                 {
                     if (processing.m_iVerarbDate < 20130601)
                     {
@@ -2027,9 +2027,9 @@ namespace de.ralvavik.svcheck
                     }
                     break;
             }
-            // Digits 1 to 7 and DUA_DSQU_MIN_LENGTH are reserved for procedures 8, 18, 19 and 39.
+            // Digits 1 to 7 and 65 ('A') are reserved for procedures 8, 18, 19 and 39.
             // Digit 8 is reserved for procedures 9, 18, 19 and 38.
-            if ((markKind >= 49 && markKind <= 55 || markKind == DUA_DSQU_MIN_LENGTH)
+            if ((markKind >= 49 && markKind <= 55 || markKind == 65)
                 && procedure != 8 && procedure != 39 && procedure != 19 && procedure != 18)
             {
                 DUA_ADD_ERROR(errors, 194);
@@ -2042,9 +2042,9 @@ namespace de.ralvavik.svcheck
 
             int digitKey;
             sbyte digitChar = (sbyte)data[pos];
-            // Accepted characters are blank, 1, DUA_DBKV_MIN_LENGTH, 4, 5, 6 and 9. The error code
+            // Accepted characters are blank, 1, 2, 4, 5, 6 and 9. The error code
             // for others depends on the version and the processing date.
-            if (digitChar != 49 && digitChar != DUA_DBKV_MIN_LENGTH && digitChar != 52 && digitChar != 53 && digitChar != 54 && digitChar != 57 && digitChar != 32)
+            if (digitChar != 49 && digitChar != 50 && digitChar != 52 && digitChar != 53 && digitChar != 54 && digitChar != 57 && digitChar != 32)
             {
                 digitKey = -1;
                 if (version >= 3)
@@ -2070,7 +2070,7 @@ namespace de.ralvavik.svcheck
                     case 49:
                     case 50:
                     case 57:
-                        digitKey = digitChar - DUA_DBKS_S_MIN_LENGTH;
+                        digitKey = digitChar - 48;
                         break;
                     case 52:
                         if (processing.m_iVerarbDate < 20130601)
@@ -2080,7 +2080,7 @@ namespace de.ralvavik.svcheck
                         }
                         else
                         {
-                            digitKey = digitChar - DUA_DBKS_S_MIN_LENGTH;
+                            digitKey = digitChar - 48;
                             if (procedure != 7 && procedure != 6 && procedure != 5 && procedure != 38)
                             {
                                 if (processing.m_iVerarbDate < 20131201)
@@ -2104,7 +2104,7 @@ namespace de.ralvavik.svcheck
                         }
                         else
                         {
-                            digitKey = digitChar - DUA_DBKS_S_MIN_LENGTH;
+                            digitKey = digitChar - 48;
                         }
                         break;
                     case 54:
@@ -2115,7 +2115,7 @@ namespace de.ralvavik.svcheck
                         }
                         else
                         {
-                            digitKey = digitChar - DUA_DBKS_S_MIN_LENGTH;
+                            digitKey = digitChar - 48;
                         }
                         break;
                     default:
@@ -2209,7 +2209,7 @@ namespace de.ralvavik.svcheck
             }
             int markerChar = padded != null ? (sbyte)padded[0] : (sbyte)data[pos];
             int markerValue;
-            if (markerChar != 49 && markerChar != DUA_DBKV_MIN_LENGTH && markerChar != 32)
+            if (markerChar != 49 && markerChar != 50 && markerChar != 32)
             {
                 markerValue = -1;
                 DUA_ADD_ERROR(errors, 207);
@@ -2220,7 +2220,7 @@ namespace de.ralvavik.svcheck
                 {
                     markerValue = 1;
                 }
-                else if (markerChar == DUA_DBKV_MIN_LENGTH)
+                else if (markerChar == 50)
                 {
                     markerValue = 2;
                 }
@@ -2231,11 +2231,11 @@ namespace de.ralvavik.svcheck
                 // Before 20111201 in version 2, markers 1 and 2 are valid only with reasons 10 and
                 // 40. From 20111201 on, the same rule is checked after the sub-block cancellation
                 // flag is known.
-                if (version == 2 && processing.m_iVerarbDate < 20111201 && (markerChar == 49 || markerChar == DUA_DBKV_MIN_LENGTH) && reason != 10 && reason != 40)
+                if (version == 2 && processing.m_iVerarbDate < 20111201 && (markerChar == 49 || markerChar == 50) && reason != 10 && reason != 40)
                 {
                     DUA_ADD_ERROR(errors, 208);
                 }
-                if (processing.m_iVerarbDate < 20121201 && (procedure == 10 || procedure == DUA_DBFE_MIN_LENGTH || procedure == 12) && markerChar != 32)
+                if (processing.m_iVerarbDate < 20121201 && (procedure == 10 || procedure == 11 || procedure == 12) && markerChar != 32)
                 {
                     DUA_ADD_ERROR(errors, 210);
                 }
@@ -2431,7 +2431,7 @@ namespace de.ralvavik.svcheck
                             }
                             else
                             {
-                                if ((sbyte)data[pos] == DUA_DSQU_MIN_LENGTH)
+                                if ((sbyte)data[pos] == 65)
                                 {
                                     if (Misc.pfd_svchk_special_betrnr(payerNumber, 0) != 0)
                                     {
@@ -3014,7 +3014,7 @@ namespace de.ralvavik.svcheck
                             if (personGroup == 109 || personGroup == 110 || personGroup == 190)
                             {
                             }
-                            else if (personGroup >= 140 && personGroup <= 144 || personGroup == 149 || personGroup == DUA_DBKV_LENGTH_V254)
+                            else if (personGroup >= 140 && personGroup <= 144 || personGroup == 149 || personGroup == 150)
                             {
                                 if (specialProcedure == 0)
                                 {
@@ -3022,7 +3022,7 @@ namespace de.ralvavik.svcheck
                                     {
                                         DUA_ADD_ERROR(errors, 180);
                                     }
-                                    else if (!(processing.m_iVerarbDate < 20170701 && personGroup == DUA_DBKV_LENGTH_V254) && cancellation == 0)
+                                    else if (!(processing.m_iVerarbDate < 20170701 && personGroup == 150) && cancellation == 0)
                                     {
                                         DUA_ADD_ERROR(errors, 180);
                                     }
@@ -3056,7 +3056,7 @@ namespace de.ralvavik.svcheck
                                     }
                                 }
                             }
-                            else if ((personGroup < 140 || personGroup > 144) && personGroup != 149 && personGroup != DUA_DBKV_LENGTH_V254 && cancellation == 0)
+                            else if ((personGroup < 140 || personGroup > 144) && personGroup != 149 && personGroup != 150 && cancellation == 0)
                             {
                                 DUA_ADD_ERROR(errors, 183);
                             }
@@ -3072,13 +3072,13 @@ namespace de.ralvavik.svcheck
                         {
                             DUA_ADD_ERROR(errors, 208);
                         }
-                        if (processing.m_iVerarbDate >= 20121201 && markerValue != -1 && personGroup != 0 && (personGroup < 100 || personGroup >= DUA_DSVV_LENGTH) && markerValue != 0)
+                        if (processing.m_iVerarbDate >= 20121201 && markerValue != -1 && personGroup != 0 && (personGroup < 100 || personGroup >= 200) && markerValue != 0)
                         {
                             DUA_ADD_ERROR(errors, 209);
                         }
                     }
                     if (processing.m_iVerarbDate >= 20141201 && cancellation == 0 && (employerRange == 985 || employerRange == 987)
-                        && (reason == 10 || reason == DUA_DBFE_MIN_LENGTH || reason == 12 || reason == DUA_DBSO_LENGTH || reason == 40)
+                        && (reason == 10 || reason == 11 || reason == 12 || reason == 13 || reason == 40)
                         && personGroup != 103 && personGroup != 107 && personGroup != 111 && personGroup != 204)
                     {
                         DUA_ADD_ERROR(errors, 130);
@@ -3127,7 +3127,7 @@ namespace de.ralvavik.svcheck
                 // From 20190101 on, the period start must not lie before the birth date from DBGB
                 // for the listed non-cancellation reasons.
                 if (processing.m_iVerarbDate >= 20190101 && cancellation == 0 && hasDbme == 1
-                    && (reason >= 10 && reason <= DUA_DBSO_LENGTH || reason == 40)
+                    && (reason >= 10 && reason <= 13 || reason == 40)
                     && periodStart < birthDate)
                 {
                     DUA_ADD_ERROR(errors, 327);

@@ -49,9 +49,9 @@ namespace de.ralvavik.svcheck
 			else
 			{
 				// From processing date 20180101 on, a sender whose first byte equals
-				// DUA_DSQU_MIN_LENGTH is checked by the special number rule; all others use the
+				// 65 ('A') is checked by the special number rule; all others use the
 				// general rule.
-				if ((processing.m_iVerarbDate >= 20180101) && ((sbyte)(data[offset])) == DUA_DSQU_MIN_LENGTH)
+				if ((processing.m_iVerarbDate >= 20180101) && ((sbyte)(data[offset])) == 65)
 				{
 					if (Misc.pfd_svchk_special_betrnr(senderNumber, senderNumber) != 0)
 					{
@@ -79,7 +79,7 @@ namespace de.ralvavik.svcheck
 			}
 			else
 			{
-				if ((processing.m_iVerarbDate >= 20180101) && ((sbyte)(data[offset])) == DUA_DSQU_MIN_LENGTH)
+				if ((processing.m_iVerarbDate >= 20180101) && ((sbyte)(data[offset])) == 65)
 				{
 					if (Misc.pfd_svchk_special_betrnr(receiverNumber, 0) != 0)
 					{
@@ -166,7 +166,7 @@ namespace de.ralvavik.svcheck
 			{
 				// When the flag is invalid it is set to -1. This still counts as "set" for the
 				// segment-count check, but it is not > 0, so no error segments are read later.
-				errorIndicator = ((sbyte)(data[offset])) - DUA_DBKS_S_MIN_LENGTH;
+				errorIndicator = ((sbyte)(data[offset])) - 48;
 				if ((errorIndicator != 0) && (errorIndicator != 1))
 				{
 					errorIndicator = -1;
@@ -224,7 +224,7 @@ namespace de.ralvavik.svcheck
 			{
 				if ((procedure == 15) || (procedure == 73))
 				{
-					if (((sbyte)(data[offset])) != DUA_DBKS_S_MIN_LENGTH)
+					if (((sbyte)(data[offset])) != 48)
 					{
 						DUA_ADD_ERROR(errors, 1371);
 					}
