@@ -117,7 +117,7 @@ namespace de.ralvavik.svcheck
 			// the following fields keep their fixed positions.
 			if (processingDate.m_iVerarbDate < 20150101)
 			{
-				switch (Misc.pfd_svchk_ttsc_anl5(data, offset, monthStart, monthEnd, 30, ALG_DBKU_LENGTH_V3))
+				switch (Misc.pfd_svchk_ttsc_anl5(data, offset, monthStart, monthEnd, 30, 101))
 				{
 					case 0:
 					case 1:
@@ -521,7 +521,7 @@ namespace de.ralvavik.svcheck
 				}
 				else if (absenceEnd == 0)
 				{
-					if (absenceType != ALG_DBFE_MIN_LENGTH)
+					if (absenceType != 11)
 					{
 						ALG_ADD_ERROR(errorRecord, 467);
 					}

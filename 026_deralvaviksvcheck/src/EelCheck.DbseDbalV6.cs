@@ -403,14 +403,14 @@ namespace de.ralvavik.svcheck
 			int periodEnd;
 			if (!global::de.ralvavik.svcheck.Misc.pfd_svchk_is_num(data, pos, 8))
 			{
-				EEL_ADD_ERROR(errors, EelCheck.EEL_DSKO_MIN_LENGTH);
+				EEL_ADD_ERROR(errors, 412);
 			}
 			else
 			{
 				periodEnd = global::de.ralvavik.svcheck.Misc.pfd_svchk_get_date2(data, pos, 1);
 				if (periodEnd == -1)
 				{
-					EEL_ADD_ERROR(errors, EelCheck.EEL_DSKO_MIN_LENGTH);
+					EEL_ADD_ERROR(errors, 412);
 				}
 				else if (version == 6)
 				{
@@ -432,7 +432,7 @@ namespace de.ralvavik.svcheck
 						}
 						else if (periodEnd < periodStart)
 						{
-							EEL_ADD_ERROR(errors, EelCheck.EEL_DSKO_LENGTH);
+							EEL_ADD_ERROR(errors, 415);
 						}
 					}
 					else if (periodStart > 0)
@@ -443,7 +443,7 @@ namespace de.ralvavik.svcheck
 						}
 						else if (periodStart > periodEnd)
 						{
-							EEL_ADD_ERROR(errors, EelCheck.EEL_DSKO_MIN_LENGTH_V8);
+							EEL_ADD_ERROR(errors, 411);
 						}
 					}
 				}
@@ -453,7 +453,7 @@ namespace de.ralvavik.svcheck
 				}
 				else if (periodStart > periodEnd)
 				{
-					EEL_ADD_ERROR(errors, EelCheck.EEL_DSKO_MIN_LENGTH_V8);
+					EEL_ADD_ERROR(errors, 411);
 				}
 			}
 			pos += 8;

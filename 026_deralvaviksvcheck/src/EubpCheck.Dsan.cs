@@ -55,7 +55,7 @@ namespace de.ralvavik.svcheck
 			num3 -= 4;
 			if (Misc.CompareBytes(dsnr, num, Misc.m_bytearrayEUBP_, 0, 5) != 0)
 			{
-				EubpCheck.EUBP_ADD_ERROR(pfd_svchk, EUBP_DSEK_MIN_LENGTH);
+				EubpCheck.EUBP_ADD_ERROR(pfd_svchk, 100);
 			}
 			num += 5;
 			num3 -= 5;
@@ -85,7 +85,7 @@ namespace de.ralvavik.svcheck
 				// offset 5; the test is skipped when ocln_in is null.
 				if ((dsnr_length == 61 || dsnr_length == 62) && ocln_in != null && Misc.CompareBytes(ocln_in, 5, dsnr, num, 15) != 0)
 				{
-					EubpCheck.EUBP_ADD_ERROR(pfd_svchk, EUBP_DSBN_MIN_LENGTH);
+					EubpCheck.EUBP_ADD_ERROR(pfd_svchk, 102);
 				}
 			}
 			num += 8;
@@ -136,7 +136,7 @@ namespace de.ralvavik.svcheck
 			// A non-numeric version field is fatal, since the widths of later fields depend on it.
 			if (!Misc.pfd_svchk_is_num(dsnr, num, 2))
 			{
-				return Misc.pfd_svchk_add_error(pfd_svchk, EUBP_VOSZ_MIN_LENGTH);
+				return Misc.pfd_svchk_add_error(pfd_svchk, 105);
 			}
 			int num5 = Misc.pfd_svchk_get_int(dsnr, num, 2);
 			// Version 3 is accepted only up to 20160630 and version 4 only from 20160101, so both
@@ -231,7 +231,7 @@ namespace de.ralvavik.svcheck
 			num3--;
 			if (Misc.pfd_svchk_is_empty(dsnr, num, 20))
 			{
-				EubpCheck.EUBP_ADD_ERROR(pfd_svchk, EUBP_DSAN_MIN_LENGTH);
+				EubpCheck.EUBP_ADD_ERROR(pfd_svchk, 117);
 			}
 			num += 20;
 			num3 -= 20;
@@ -242,7 +242,7 @@ namespace de.ralvavik.svcheck
 			num3 -= 20;
 			if (Misc.pfd_svchk_is_empty(dsnr, num, 12) && num8 == 0)
 			{
-				EubpCheck.EUBP_ADD_ERROR(pfd_svchk, EUBP_DSAN_MIN_LENGTH_V2);
+				EubpCheck.EUBP_ADD_ERROR(pfd_svchk, 118);
 				EubpCheck.EUBP_ADD_ERROR(pfd_svchk, 119);
 			}
 			num += 12;
@@ -297,7 +297,7 @@ namespace de.ralvavik.svcheck
 				// branch, so the two counters stay in step.
 				if (!Misc.pfd_svchk_is_num(dsnr, num, 20))
 				{
-					EubpCheck.EUBP_ADD_ERROR(pfd_svchk, EUBP_DSLA_MIN_LENGTH);
+					EubpCheck.EUBP_ADD_ERROR(pfd_svchk, 124);
 					num += 20;
 				}
 				else
@@ -359,8 +359,8 @@ namespace de.ralvavik.svcheck
 				num3 -= 30;
 				num += 30;
 				num3 -= 30;
-				// This byte must be EUBP_DBZV_LENGTH or 87 ('W').
-				if ((sbyte)dsnr[num] != EUBP_DBZV_LENGTH && (sbyte)dsnr[num] != 87)
+				// This byte must be 77 ('M') or 87 ('W').
+				if ((sbyte)dsnr[num] != 77 && (sbyte)dsnr[num] != 87)
 				{
 					EubpCheck.EUBP_ADD_ERROR(pfd_svchk, 134);
 				}
@@ -532,7 +532,7 @@ namespace de.ralvavik.svcheck
 				num3--;
 				if (!Misc.pfd_svchk_is_num(dsnr, num, 1))
 				{
-					EubpCheck.EUBP_ADD_ERROR(pfd_svchk, EUBP_VOSZ_LENGTH);
+					EubpCheck.EUBP_ADD_ERROR(pfd_svchk, 153);
 				}
 				num++;
 				num3--;
@@ -544,13 +544,13 @@ namespace de.ralvavik.svcheck
 				num3--;
 				if ((sbyte)dsnr[num] != 74 && (sbyte)dsnr[num] != 78)
 				{
-					EubpCheck.EUBP_ADD_ERROR(pfd_svchk, EUBP_DBVT_MIN_LENGTH);
+					EubpCheck.EUBP_ADD_ERROR(pfd_svchk, 155);
 				}
 				num++;
 				num3--;
 				if ((sbyte)dsnr[num] != 74 && (sbyte)dsnr[num] != 78)
 				{
-					EubpCheck.EUBP_ADD_ERROR(pfd_svchk, EUBP_DBVT_MIN_LENGTH_V2);
+					EubpCheck.EUBP_ADD_ERROR(pfd_svchk, 156);
 				}
 				num++;
 				num3--;
@@ -562,7 +562,7 @@ namespace de.ralvavik.svcheck
 				num3--;
 				if ((sbyte)dsnr[num] != 32 && (sbyte)dsnr[num] != 49 && (sbyte)dsnr[num] != 50)
 				{
-					EubpCheck.EUBP_ADD_ERROR(pfd_svchk, EUBP_DBVT_LENGTH);
+					EubpCheck.EUBP_ADD_ERROR(pfd_svchk, 158);
 				}
 				num++;
 				num3--;
@@ -685,7 +685,7 @@ namespace de.ralvavik.svcheck
 				num3--;
 				if ((sbyte)dsnr[num] != 74 && (sbyte)dsnr[num] != 78 && (sbyte)dsnr[num] != 32)
 				{
-					EubpCheck.EUBP_ADD_ERROR(pfd_svchk, EUBP_DSKB_BLOCK_LENGTH_V2);
+					EubpCheck.EUBP_ADD_ERROR(pfd_svchk, 173);
 				}
 				num++;
 				num3--;
@@ -795,7 +795,7 @@ namespace de.ralvavik.svcheck
 				else
 				{
 					num14 = 0;
-					EubpCheck.EUBP_ADD_ERROR(pfd_svchk, EUBP_DSUM_MIN_LENGTH);
+					EubpCheck.EUBP_ADD_ERROR(pfd_svchk, 191);
 				}
 				num++;
 				num3--;
@@ -1002,14 +1002,14 @@ namespace de.ralvavik.svcheck
 			{
 				return Misc.pfd_svchk_add_error(pfd_svchk, 99);
 			}
-			// One spare byte may be a blank or EUBP_DSSM_MIN_LENGTH. Longer tails must be all
+			// One spare byte may be a blank or 69 ('E'). Longer tails must be all
 			// blanks and are allowed only when flag bit 2 is set. No tail at all is allowed only
 			// when flag bit 1 is set.
 			if (num2 > 0)
 			{
 				if (num2 == 1)
 				{
-					if ((sbyte)dsnr[num] != 32 && (sbyte)dsnr[num] != EUBP_DSSM_MIN_LENGTH)
+					if ((sbyte)dsnr[num] != 32 && (sbyte)dsnr[num] != 69)
 					{
 						EubpCheck.EUBP_ADD_ERROR(pfd_svchk, 201);
 					}

@@ -478,14 +478,14 @@ namespace de.ralvavik.svcheck
 			{
 				return Misc.pfd_svchk_add_error(record, 1602);
 			}
-			// Only one byte may remain, and it must be a space or equal EUBP_DSSM_MIN_LENGTH. A
+			// Only one byte may remain, and it must be a space or equal 69 ('E'). A
 			// longer remainder is accepted only with flag bit 2 set, and then it must be all
 			// spaces. With nothing left, flag bit 1 must be set.
 			if (data_rec_length > 0)
 			{
 				if (data_rec_length == 1)
 				{
-					if ((data[offset] != 32) && (data[offset] != EUBP_DSSM_MIN_LENGTH))
+					if ((data[offset] != 32) && (data[offset] != 69))
 					{
 						EUBP_ADD_ERROR(record, 1651);
 					}

@@ -1201,8 +1201,7 @@ namespace de.ralvavik.svcheck
 			else if (reasonCode != 0)
 			{
 				// Accepted reason codes are 0, 11..18, 50..52 and 99.
-				// RVBEA_DXEB_MIN_BLOCK_LENGTH_1 is used here only as the number 11.
-				if (reasonCode < RVBEA_DXEB_MIN_BLOCK_LENGTH_1 || reasonCode > 18)
+				if (reasonCode < 11 || reasonCode > 18)
 				{
 					if (reasonCode < 50 || reasonCode > 52)
 					{

@@ -96,15 +96,14 @@ namespace de.ralvavik.svcheck {
             }
             pos = (pos + 4);
             // The procedure codes are 75, 76 and 77. Later checks and the other record validators
-            // compare against these same numbers. Code 76 is written as PFD_SVCHK_TORRITOR_DBFE_LENGTH
-            // only because that constant also happens to be 76.
+            // compare against these same numbers.
             global::System.Int32 procedure;
             if ((Misc.CompareBytes(data, pos, Misc.UnuvsTable, 0, 5) == 0)) {
                 procedure = 75;
             }
             else {
                 if ((Misc.CompareBytes(data, pos, Misc.UvtunTable, 0, 5) == 0)) {
-                    procedure = PFD_SVCHK_TORRITOR_DBFE_LENGTH;
+                    procedure = 76;
                 }
                 else {
                     if ((Misc.CompareBytes(data, pos, Misc.UnuvlTable, 0, 5) == 0)) {
@@ -161,7 +160,7 @@ namespace de.ralvavik.svcheck {
                         TORRITOR_ADD_ERROR(record, 2);
                     }
                     else {
-                        if (((procedure == PFD_SVCHK_TORRITOR_DBFE_LENGTH) 
+                        if (((procedure == 76) 
                                     && ((operatorNumber != 99300001) 
                                     && ((operatorNumber != 99300222) 
                                     && (operatorNumber != 95783331))))) {
@@ -191,7 +190,7 @@ namespace de.ralvavik.svcheck {
                         TORRITOR_ADD_ERROR(record, 4);
                     }
                     else {
-                        if (((procedure == PFD_SVCHK_TORRITOR_DBFE_LENGTH) 
+                        if (((procedure == 76) 
                                     && !(Misc.pfd_svchk_is_evpt_bbnr(operatorNumber)))) {
                             TORRITOR_ADD_ERROR(record, 4);
                         }
@@ -199,7 +198,7 @@ namespace de.ralvavik.svcheck {
                 }
                 else {
                     if (((operatorNumber != 95783331) 
-                                && (procedure != PFD_SVCHK_TORRITOR_DBFE_LENGTH))) {
+                                && (procedure != 76))) {
                         TORRITOR_ADD_ERROR(record, 5);
                     }
                     if (((verarb.m_iVerarbDate >= 20180101) 
@@ -457,7 +456,7 @@ namespace de.ralvavik.svcheck {
                         TORRITOR_ADD_ERROR(record, 18);
                     }
                     else {
-                        if (((procedure == PFD_SVCHK_TORRITOR_DBFE_LENGTH) 
+                        if (((procedure == 76) 
                                     && !(Misc.pfd_svchk_is_evpt_bbnr(operatorNumber)))) {
                             TORRITOR_ADD_ERROR(record, 18);
                         }
@@ -605,10 +604,9 @@ namespace de.ralvavik.svcheck {
             pos = (pos + 34);
             pos = (pos + 33);
             pos = (pos + 9);
-            // The byte must be 'M' or the character with code 87 ('W'). The constant name
-            // PFD_SVCHK_TORRITOR_DSLN_FEKZ_POS here only supplies that value.
+            // The byte must be 'M' or 'W'.
             if ((((global::System.SByte)(data[pos])) != 'M') 
-                        && (((global::System.SByte)(data[pos])) != PFD_SVCHK_TORRITOR_DSLN_FEKZ_POS)) {
+                        && (((global::System.SByte)(data[pos])) != 'W')) {
                 TORRITOR_ADD_ERROR(record, 41);
             }
             pos = (pos + 1);
