@@ -190,7 +190,7 @@ internal partial class Module1
                             // begin is overwritten.
                             end = (delegate*<void>*)((nint)reallocated.ToPointer() - (nint)begin + (nint)end);
                             begin = (delegate*<void>*)reallocated.ToPointer();
-                            *__pexit_list_size += 4;
+                            *__pexit_list_size += 2;
                         }
                     }
                     *end = func;
