@@ -49,6 +49,7 @@ public class SpecTests
     [Theory]
     [InlineData("<edt:unbekannt/>", "unbekannt")]
     [InlineData("<edt:topic id=\"tb2\"/>", "kein Name")]
+    [InlineData("<edt:statisticVariable name=\"X\" id=\"m9\" type=\"string\" length=\"3\" mask=\"999\"/>", "Maske '999'")]
     public void FaultySpecGivesTheParsersError(string element, string message)
     {
         string spec = System.IO.File.ReadAllText("data/Plausi_Beispiel.xml").Replace("<edt:specifications>", "<edt:specifications>" + element);

@@ -371,11 +371,11 @@ namespace de.melsavan.pleditor.generator.parser
 					}
 					catch (global::System.Exception e)
 					{
-						// Exceptions that map to java.lang.Exception end here with a printed stack
-						// trace. The variable then keeps no mask values. Anything else is rethrown
-						// unchanged.
+						// Other exceptions that map to java.lang.Exception end here with a printed stack
+						// trace. The variable then keeps no mask values. The parse error for a
+						// rejected mask, and anything else, is rethrown unchanged.
 						global::java.lang.Exception exception = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(e, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-						if (exception == null)
+						if (exception == null || exception is global::de.melsavan.pleditor.generator.parser.ILParseException)
 						{
 							throw;
 						}
