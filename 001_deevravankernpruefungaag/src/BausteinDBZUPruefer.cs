@@ -86,6 +86,11 @@ namespace de.evravan.kernpruefung.aag
         private void pruefeEZEITVOMUndSetzeErstattungszeitraumUndSchutzfristVon()
         {
             @string = Utility.getSubstring(getSatz(), 5, 13);
+            // Reads the protection period start (positions 23-30) before the early returns below,
+            // so pruefeSFRISTVOM checks the field even when this start date is faulty.
+            // pruefeSFRISTVOM reads this field instead of the record, so it must run after this
+            // method.
+            schutzfristVon = Utility.getSubstring(getSatz(), 22, 30);
             // Kept for the EZEIT-BIS checks and set to null on a format error, so those
             // comparisons are skipped rather than run against bad data.
             erstattungszeitraumVon = @string;
@@ -112,10 +117,6 @@ namespace de.evravan.kernpruefung.aag
                 getRueckgabe().addRueckgabeMeldung("DBZU024 EZEIT-VOM darf nicht kleiner als BESCH-SEIT(DSER 191-198) sein");
             }
 
-            // Reads the protection period start (positions 23-30) only once this start date has
-            // passed the numeric and date checks. pruefeSFRISTVOM reads this field instead of the
-            // record, so it must run after this method.
-            schutzfristVon = Utility.getSubstring(getSatz(), 22, 30);
             // At this point the protection start is not yet validated, so this compares raw text.
             // If that field is not all digits, the string order decides the result.
             if (String.instancehelper_compareTo(@string, schutzfristVon) < 0)
@@ -142,6 +143,9 @@ namespace de.evravan.kernpruefung.aag
         private void pruefeEZEITBISUndSetzeSchutzfristBis()
         {
             @string = Utility.getSubstring(getSatz(), 13, 21);
+            // Reads the protection period end (positions 31-38) before the early returns below;
+            // pruefeSFRISTBIS relies on this field being set here.
+            schutzfristBis = Utility.getSubstring(getSatz(), 30, 38);
             if (!Utility.bestehtNurAusDigits(@string))
             {
                 getRueckgabe().addRueckgabeMeldung("DBZU030 ENDE DES ERSTATTUNGSZEITRAUMS muss numerisch sein");
@@ -160,10 +164,6 @@ namespace de.evravan.kernpruefung.aag
                 getRueckgabe().addRueckgabeMeldung("DBZU034 EZEIT-BIS darf nicht kleiner als EZEIT-VOM (6-13) sein");
             }
 
-            // Reads the protection period end (positions 31-38). pruefeSFRISTBIS relies on this
-            // field being set here, and that happens only when this end date passed its numeric
-            // and date checks.
-            schutzfristBis = Utility.getSubstring(getSatz(), 30, 38);
             if (String.instancehelper_compareTo(@string, schutzfristBis) > 0)
             {
                 getRueckgabe().addRueckgabeMeldung("DBZU036 EZEIT-BIS darf nicht größer als SFRIST-BIS (31-38) sein");

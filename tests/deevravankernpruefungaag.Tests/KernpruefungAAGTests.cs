@@ -57,6 +57,18 @@ namespace deevravankernpruefungaag.Tests
             Assert.Equal(2, rueckgabe.getReturnCode());
         }
 
+        // A refund start or end that is not numeric still leaves the protection period read and
+        // checked (DBZU starts at 455 + 202 + 180 in the DSER with all blocks).
+        [Theory]
+        [InlineData(5, "DBZU020 BEGINN DES ERSTATTUNGSZEITRAUMS muss numerisch sein")]
+        [InlineData(13, "DBZU030 ENDE DES ERSTATTUNGSZEITRAUMS muss numerisch sein")]
+        public void DbzuErstattungszeitraumNichtNumerischPrueftSchutzfrist(int pos, string meldung)
+        {
+            Rueckgabe rueckgabe = Pruefe(Setze(Dser(alleBausteine: true), 837 + pos, "2024AB01"), "KVAAG");
+            Assert.Equal(new[] { meldung }, rueckgabe.getRueckgabeMeldungen());
+            Assert.Equal(2, rueckgabe.getReturnCode());
+        }
+
         [Fact]
         public void UnbekannteSatzkennungBrichtAb()
         {
