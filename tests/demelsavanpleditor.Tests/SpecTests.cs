@@ -57,4 +57,12 @@ public class SpecTests
         Assert.IsAssignableFrom<org.xml.sax.SAXException>(e);
         Assert.Contains(message, e.Message);
     }
+
+    [Fact]
+    public void ReferencePeriodTimeIsCollected()
+    {
+        string spec = System.IO.File.ReadAllText("data/Plausi_Beispiel.xml").Replace("<ssp:context>", "<ssp:context><ssp:survey><ssp:referencePeriod><ssp:dateTime><ssp:year>2023</ssp:year>"
+            + "<ssp:time><ssp:hours>8</ssp:hours><ssp:minutes>5</ssp:minutes><ssp:seconds>30</ssp:seconds></ssp:time></ssp:dateTime></ssp:referencePeriod></ssp:survey>");
+        Assert.Equal("20238:5:30", Parse(new java.io.StringReader(spec)).getBerichtszeitraum());
+    }
 }

@@ -164,9 +164,8 @@ namespace de.melsavan.pleditor.generator.parser
 		{
 			if (timeParser == b)
 			{
-				// Each field ends with a colon, including the last one; for 8, 5 and 30 this adds
-				// "8:5:30:".
-				buf.append("" + timeParser.getHours() + ":" + timeParser.getMinutes() + ":" + timeParser.getSeconds() + ":");
+				// The fields are joined by colons; for 8, 5 and 30 this adds "8:5:30".
+				buf.append("" + timeParser.getHours() + ":" + timeParser.getMinutes() + ":" + timeParser.getSeconds());
 			}
 		}
 		
