@@ -216,7 +216,7 @@ namespace de.ralvavik.svcheck
 				case 67:
 					// Unlike the surname, a first name shorter than 2 characters is flagged for
 					// these variants on every date, with the date-dependent 166/165 pair.
-					if (Misc.pfd_svchk_string_length(data, offset, 30) < 2)
+					if (Misc.pfd_svchk_string_length(temp != null ? temp : data, temp != null ? 0 : offset, 30) < 2)
 					{
 						if (dateInfo.m_iVerarbDate < 20150101)
 						{

@@ -84,10 +84,9 @@ namespace de.ralvavik.svcheck {
             } else {
                 padded = null;
             }
-            // The flag passed in is true when the 30 first-name bytes are identical to the 30
-            // family-name bytes just before them. This comparison always reads data directly, not
-            // the padded copy.
-            switch (Misc.pfd_svchk_vona(padded != null ? padded : data, padded != null ? 0 : offset, 30, (Misc.CompareBytes(data, offset - 30, data, offset, 30) != 0 ? 0 : 1) != 0, check.m_iCharset, processing.m_iVerarbDate, 5)) {
+            // The flag passed in is true when the 30 first-name bytes (padded or in place) are
+            // identical to the 30 family-name bytes just before them.
+            switch (Misc.pfd_svchk_vona(padded != null ? padded : data, padded != null ? 0 : offset, 30, (Misc.CompareBytes(data, offset - 30, padded != null ? padded : data, padded != null ? 0 : offset, 30) != 0 ? 0 : 1) != 0, check.m_iCharset, processing.m_iVerarbDate, 5)) {
             case -1:
                 EEL_ADD_ERROR(check, 315); break;
             case -2:
@@ -118,7 +117,7 @@ namespace de.ralvavik.svcheck {
             // Unlike the family-name rule above, the minimum first-name length for these groups
             // applies regardless of processing date.
             if (secondGroup == 6 || secondGroup == 24 || secondGroup == 31 || secondGroup == 46) {
-                if (Misc.pfd_svchk_string_length(data, offset, 30) < 2) {
+                if (Misc.pfd_svchk_string_length(padded != null ? padded : data, padded != null ? 0 : offset, 30) < 2) {
                     EEL_ADD_ERROR(check, 316);
                 }
             }

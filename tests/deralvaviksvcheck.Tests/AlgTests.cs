@@ -48,5 +48,18 @@ namespace deralvaviksvcheck.Tests
 				: tag == "DSEU" ? AlgCheck.RunDseuCheck(1, 0, data, v.m_iVFMM, v.m_bytearrayVoszData, Date) : AlgCheck.pfd_svchk_alg_dsne(1, 0, data, v.m_iVFMM, v.m_bytearrayVoszData, Date);
 			Assert.Equal(codes, Codes(r.m_strarrayDbfe));
 		}
+
+		/// <summary>
+		/// A DSAB cut short after the first 5 bytes of the first name, as flag 1 allows: the name
+		/// reads as padded with blanks, and the check stops at the missing DBAN.
+		/// </summary>
+		[Fact]
+		public void Short_certificate_allowed_by_the_flag()
+		{
+			Misc.Return_pfd_svchk_vosz v = AlgCheck.RunVoszCheck(1, 0, R("VOSZ", "AGTBA", "12345671", B(7), "76665732", B(7), "20240310", "000001", B(50), "01"), Date);
+			string dsab = Records["DSAB"];
+			Misc.Return_pfd_svchk_ds_ncsz r = AlgCheck.pfd_svchk_alg_dsab(1, 1, R(dsab.Substring(0, dsab.IndexOf("DBNA") + 4 + 30 + 5)), v.m_iVFMM, v.m_bytearrayVoszData, Date);
+			Assert.Equal("DSAB933", Codes(r.m_strarrayDbfe));
+		}
 	}
 }

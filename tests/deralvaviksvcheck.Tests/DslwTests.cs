@@ -88,6 +88,21 @@ namespace deralvaviksvcheck.Tests
 		}
 
 		/// <summary>
+		/// A certificate cut short after the first 5 bytes of the first name, as flag 1 allows:
+		/// the name reads as padded with blanks where it is compared with a family name of the
+		/// same letters and where vfmm 6 needs 2 letters; the check stops at the missing DBAN.
+		/// </summary>
+		[Theory]
+		[InlineData(1, "Erika")]
+		[InlineData(6, "Mustermann")]
+		public void Short_name_allowed_by_the_flag(int vfmm, string familyName)
+		{
+			string date = Dates["09"], dslw = S(Dslw("09")).Replace(F("Mustermann", 30), F(familyName, 30));
+			Misc.Return_pfd_svchk_vosz v = EelCheck.pfd_svchk_eel_vosz(1, 0, R("VOSZ", "AGEEL", "12345671", B(7), "12345676", B(7), date.Substring(0, 8), "000001", B(50), "01"), date);
+			Assert.Equal("DSLW222", Codes(EelCheck.pfd_svchk_eel_dslw(1, 1, R(dslw.Substring(0, dslw.IndexOf("DBNA") + 4 + 30 + 5)), vfmm, v.m_bytearrayVoszData, date).m_strarrayDbfe));
+		}
+
+		/// <summary>
 		/// A certificate of versions 7 to 9 with its name and address blocks, the given blocks
 		/// and, before July 2018, the contact person DBAP.
 		/// </summary>
