@@ -27,9 +27,9 @@ namespace de.ralvavik.svcheck
             sizeInfo.m_iDataLength = 190;
             if (remaining < 190)
             {
-                // When flag bit 1 is set, a short record is tolerated down to 63 bytes. Without
-                // that flag, any record shorter than 190 bytes is rejected before a single field
-                // is read.
+                // When flag bit 1 is set, a short record is tolerated down to 63 bytes and is read
+                // as padded with blanks to 190. Without that flag, any record shorter than 190
+                // bytes is rejected before a single field is read.
                 if ((errors.m_iFlags & 1) != 0)
                 {
                     if (remaining < 63)
@@ -41,6 +41,7 @@ namespace de.ralvavik.svcheck
                 {
                     return Misc.pfd_svchk_add_error(errors, 794);
                 }
+                data = Misc.CopySegment(data, 0, remaining, 190);
             }
         }
         if (Misc.CompareBytes(data, pos, Misc.m_bytearrayDSAE, 0, 4) != 0)

@@ -26,5 +26,15 @@ namespace deralvaviksvcheck.Tests
 			Misc.Return_pfd_svchk_ds_ncsz r = tag == "DSAE" ? DuaCheck.pfd_svchk_dua_dsae(1, 0, Put(Dsae, pos, text), 7, null, Date) : DuaCheck.pfd_svchk_dua_dskk(1, 0, Put(Dskk, pos, text), 4, null, Date);
 			Assert.Equal(codes, Codes(r.m_strarrayDbfe));
 		}
+
+		/// <summary>
+		/// A DSAE of 100 bytes, as flag 1 allows: the missing rest of the base reads as blanks,
+		/// so the AZ and EZ flags are reported missing and the length wrong.
+		/// </summary>
+		[Fact]
+		public void Short_request_allowed_by_the_flag()
+		{
+			Assert.Equal("DSAE400,DSAE410,DSAE412,DSAE910", Codes(DuaCheck.pfd_svchk_dua_dsae(1, 1, Dsae[..100], 7, null, Date).m_strarrayDbfe));
+		}
 	}
 }
