@@ -237,25 +237,25 @@ namespace de.ralvavik.svcheck {
                 offset += EUBP_DBFE_MIN_LENGTH;
                 copy_size = (copy_size - EUBP_DBFE_MIN_LENGTH);
                 if (((copy_size) < 1)) {
-                    // Unlike the other padded steps, this result is not kept: the sign at 412 and
-                    // the amount at 413 are always read straight from data.
-                    Misc.CopySegment(null, 0, 0, 1);
+                    o = Misc.CopySegment(null, 0, 0, 1);
                 }
-                if ((data[offset] != 32) && (data[offset] != 43) && (data[offset] != 45)) {
+                else
+                    o = null;
+                if ((((o != null) ? o[0] : data[offset]) != 32) && (((o != null) ? o[0] : data[offset]) != 43) && (((o != null) ? o[0] : data[offset]) != 45)) {
                     EUBP_ADD_ERROR(record, 412);
                 }
                 offset++;
                 copy_size = (copy_size - 1);
                 if ((copy_size < EUBP_DBFE_MIN_LENGTH)) {
-                    Misc.CopySegment(data, offset, copy_size, EUBP_DBFE_MIN_LENGTH);
+                    o = Misc.CopySegment(data, offset, copy_size, EUBP_DBFE_MIN_LENGTH);
                 }
-                if (!Misc.pfd_svchk_is_num(data, offset, EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(data, offset, EUBP_DBFE_MIN_LENGTH)) {
+                else
+                    o = null;
+                if (!Misc.pfd_svchk_is_num(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH) && !Misc.pfd_svchk_is_empty(((o != null) ? o : data), ((o != null) ? 0 : offset), EUBP_DBFE_MIN_LENGTH)) {
                     EUBP_ADD_ERROR(record, 413);
                 }
                 offset += EUBP_DBFE_MIN_LENGTH;
                 copy_size = (copy_size - EUBP_DBFE_MIN_LENGTH);
-                // Back to the padded pattern: o is set again so the sign at 414 and the amount at
-                // 415 can fall into the padded tail.
                 if (((copy_size) < 1)) {
                     o = Misc.CopySegment(null, 0, 0, 1);
                 }
