@@ -110,11 +110,7 @@ namespace de.melsavan.pleditor.generator.parser
 		
 		public const System.String STATUS = "status";
 		
-		/// <summary>
-		/// The string value differs from what the name suggests. Matching compares against this
-		/// string exactly, not the name.
-		/// </summary>
-		public const System.String USAGE = "stausagetus";
+		public const System.String USAGE = "usage";
 		
 		public const System.String CURRENT_STATE = "currentState";
 		

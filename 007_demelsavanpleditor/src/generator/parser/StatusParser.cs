@@ -102,9 +102,7 @@ namespace de.melsavan.pleditor.generator.parser
 		private bool handleTag(string uri, string localName, string qName)
 		{
 			superParser().charData().ToString().Trim();
-			// The spelling "stausagetus" must match the element name exactly, apart from case, to
-			// be recognised.
-			return "stausagetus".Equals(localName, StringComparison.OrdinalIgnoreCase)
+			return "usage".Equals(localName, StringComparison.OrdinalIgnoreCase)
 				|| "currentState".Equals(localName, StringComparison.OrdinalIgnoreCase)
 				|| "persistence".Equals(localName, StringComparison.OrdinalIgnoreCase);
 		}
