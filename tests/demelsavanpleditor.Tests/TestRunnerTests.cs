@@ -73,4 +73,22 @@ public class TestRunnerTests
         new ProgramInterpreter().execute(Helper.metaStructureFor(code), context);
         Assert.Equal(b, context.getVariableValue("b").asDouble());
     }
+
+    [Theory]
+    [InlineData("")]
+    [InlineData("A.")]
+    public void RemovingTheSecondOfTwelveSubRecordsShiftsTheLaterOnesDown(string path)
+    {
+        var values = new java.util.HashMap();
+        for (int i = 0; i < 12; i++) values.put(path + "B#" + i + ".X", "v" + i);
+        values.put(path + "B#anzahl", "12");
+        var structure = new FeldDeskriptorImpl(null, null, null);
+        structure.setFeldNameTB("A");
+        var record = new FeldDeskriptorImpl(path == "" ? null : structure, null, new[] { 1 });
+        record.setFeldNameTB("B");
+        new SimpleDataset(values).removeSatz(record);
+        Assert.Equal(12, values.size());
+        Assert.Equal("11", values.get(path + "B#anzahl"));
+        for (int i = 0; i < 11; i++) Assert.Equal("v" + (i == 0 ? 0 : i + 1), values.get(path + "B#" + i + ".X"));
+    }
 }

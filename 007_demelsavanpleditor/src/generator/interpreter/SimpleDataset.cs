@@ -408,9 +408,9 @@ namespace de.melsavan.pleditor.generator.interpreter
                 throw new IndexOutOfRangeException();
             }
             // This is a prefix match, so the record's own fields and anything nested below it are
-            // all dropped.
+            // all dropped; a digit after the prefix belongs to another index ("A.B#10" for "A.B#1").
             foreach (string _key_ in objects)
-                if (_key_.StartsWith(feldName))
+                if (_key_.StartsWith(feldName) && (_key_.Length == feldName.Length || !char.IsDigit(_key_[feldName.Length])))
                     values.remove(_key_);
 
             keys = values.keySet();
@@ -426,23 +426,23 @@ namespace de.melsavan.pleditor.generator.interpreter
                 var obj = System.Convert.ToString(objects[j2]);
                 if (obj.StartsWith(feldName + getIndicesPrefix()) && !obj.StartsWith(feldName + getNumberOfSuffix()))
                 {
-                    int k = obj.IndexOf(indicesSuffix);
+                    int k = obj.IndexOf(indicesSuffix, feldName.Length);
                     if (k == -1 || indicesSuffix.Length == 0)
                     {
-                        k = obj.IndexOf(getIndicesPrefix());
+                        k = obj.IndexOf(getIndicesPrefix(), feldName.Length);
                     }
                     // When no suffix position is found past the name, the index ends at the next
-                    // ".", i.e. at the field name of the nested entry.
+                    // ".", i.e. at the field name of the nested entry, and that "." is kept.
                     if (k == feldName.Length)
                     {
-                        k = obj.IndexOf(".");
+                        k = obj.IndexOf(".", feldName.Length);
                     }
                     string s1 = obj.Substring(feldName.Length + 1, (k) - (feldName.Length + 1));
                     int i1 = int.Parse(s1);
                     if (i1 > l2)
                     {
                         i1--;
-                        string s2 = feldName + getIndicesPrefix() + i1 + getIndicesSuffix() + obj.Substring(k + 1, (obj.Length) - (k + 1));
+                        string s2 = feldName + getIndicesPrefix() + i1 + getIndicesSuffix() + obj.Substring(k + indicesSuffix.Length);
                         object obj1 = values.get(obj);
                         arraylist.Add(obj);
                         // Renamed entries are collected first and written only after the old keys
