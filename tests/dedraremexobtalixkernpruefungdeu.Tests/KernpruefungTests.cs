@@ -164,6 +164,11 @@ namespace dedraremexobtalixkernpruefungdeu.Tests
 			return new Satz(220).Setze(0, "DBKS").Setze(4, kennzeichen);
 		}
 
+		private static Satz Dbka(string ort)
+		{
+			return new Satz(208).Setze(0, "DBKA").Setze(4, "Muster GmbH").Setze(94, "10115").Setze(104, ort).Setze(138, "Hauptstrasse").Setze(171, "1");
+		}
+
 		// Rules that depend on the sender, the employer or the person group: the error block is
 		// reported (true) or not (false).
 		public static TheoryData<string, string, string, bool> Regeln => new TheoryData<string, string, string, bool>
@@ -194,6 +199,9 @@ namespace dedraremexobtalixkernpruefungdeu.Tests
 			// pay above the annual contribution ceiling of the year (the tables hold annual figures)
 			{ Dsme().Setze(165, "50").ToString() + Dbme().Setze(6, "20250101").Setze(14, "20251231").Setze(25, "030000") + Dbna(), "AGDEU", "DBFEDBME096", false },
 			{ Dsme().Setze(165, "50").ToString() + Dbme().Setze(6, "20250101").Setze(14, "20251231").Setze(25, "099000") + Dbna(), "AGDEU", "DBFEDBME096", true },
+			// town of the contact address: letters, blanks and the listed characters, no digits
+			{ Dsbd().Setze(534, "J").ToString() + Dbka("Bad Homburg"), "AGDEU", "DBFEDBKA130", false },
+			{ Dsbd().Setze(534, "J").ToString() + Dbka("Homburg 1"), "AGDEU", "DBFEDBKA130", true },
 		};
 
 		[Theory]

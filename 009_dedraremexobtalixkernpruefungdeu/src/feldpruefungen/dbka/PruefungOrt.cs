@@ -18,10 +18,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbka
 	public class PruefungOrt : AbstractFeldPruefung
 	{
 		/// <summary>
-		/// Unlike the street set, this list leaves out space and the other umlaut the street set
-		/// has, so the town set is narrower.
+		/// The same characters as the street set, space and all umlauts included; multiple spaces
+		/// are reported by the 1801 check.
 		/// </summary>
-		private static List ERLAUBTE_ZEICHEN = Arrays.asList(new Character[] {Sonderzeichen.PUNKT, Sonderzeichen.DOPPELTE_ANFUEHRUNGSZEICHEN, Sonderzeichen.BINDESTRICH, Sonderzeichen.ESCAPE, Sonderzeichen.UMLAUT_AE, Sonderzeichen.UMLAUT_UE, Sonderzeichen.UMLAUT_SZ});
+		private static List ERLAUBTE_ZEICHEN = Arrays.asList(new Character[] {Sonderzeichen.PUNKT, Sonderzeichen.DOPPELTE_ANFUEHRUNGSZEICHEN, Sonderzeichen.BINDESTRICH, Sonderzeichen.ESCAPE, Sonderzeichen.UMLAUT_AE, Sonderzeichen.UMLAUT_OE, Sonderzeichen.UMLAUT_UE, Sonderzeichen.UMLAUT_SZ, Sonderzeichen.LEERZEICHEN});
 
 		/// <summary>
 		/// A town may end in a letter or one of these two characters; digits and spaces at the end

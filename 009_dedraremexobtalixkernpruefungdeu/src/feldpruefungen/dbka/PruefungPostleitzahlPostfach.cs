@@ -28,7 +28,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbka
 		public override void initialisierePruefungen()
 		{
 			object feldinhalt = getFeld().getTrimmedValue();
-			if (StringUtils.isNotBlank((CharSequence)feldinhalt))
+			if (StringUtils.isNotBlank(CharSequence.Cast(feldinhalt)))
 			{
 				// Length and range share error 1405, so the error alone does not tell which rule
 				// failed.

@@ -46,7 +46,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbka
 			object feldinhalt = getFeld().getTrimmedValue();
 			// Blank or whitespace-only streets skip every check, so the street is optional here,
 			// unlike town and name.
-			if (StringUtils.isNotBlank((CharSequence)feldinhalt))
+			if (StringUtils.isNotBlank(CharSequence.Cast(feldinhalt)))
 			{
 				PruefungMehrfachGleichesSonderOderLeerzeichen pruefungMehrfachGleichesSonderOderLeerzeichen = new PruefungMehrfachGleichesSonderOderLeerzeichen(getFeld());
 				addPruefung(pruefungMehrfachGleichesSonderOderLeerzeichen, new Fehler(FehlerNummerDBKA.FEHLER_NO_1500));
