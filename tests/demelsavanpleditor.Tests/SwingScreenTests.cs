@@ -162,6 +162,16 @@ namespace demelsavanpleditor.Tests
             Assert.Equal("WENN DANN", editor.getText());
         }
 
+        [Fact]
+        public void Toolbar_OfAnEditorThatCannotExpand_HoldsTheBlockMarkAction()
+        {
+            var config = new PLCodeEditorConfig();
+            config.setExpandable(false);
+            var titleBar = (java.awt.Container)new PLCodeEditor(config).getComponent(0);
+            var toolBar = (javax.swing.JToolBar)titleBar.getComponent(1);
+            Assert.Equal(new[] { "Formatieren", "Suchen", "Block markieren" }, System.Array.ConvertAll(toolBar.getComponents(), c => ((javax.swing.JButton)c).getText()));
+        }
+
         private static System.Collections.Generic.IEnumerable<DiffUITreeNode> Nodes(DiffUITreeNode node)
         {
             yield return node;

@@ -533,21 +533,21 @@ namespace de.melsavan.pleditor.ui.editor
 		private void initActions()
 		{
 			// Actions are created only through initToolBar, so with the toolbar disabled all of
-			// them stay null. markAction, expandAction and minimize are created only when the
-			// editor is expandable.
+			// them stay null. expandAction and minimize are created only when the editor is
+			// expandable.
 			settingsAction = new EditorSettingsAction(this, "Farbprofil", new ImageIcon(getEditorClass().getResource("theme_category.gif")));
 			settingsAction.putValue("ShortDescription", "Farbprofil");
 			prettyPrinterAction = new PrettyPrinterAction(this, "Formatieren", new ImageIcon(getEditorClass().getResource("format.gif")));
 			prettyPrinterAction.putValue("ShortDescription", "Formatieren");
 			searchAction = new SearchAction(this, "Suchen", new ImageIcon(getEditorClass().getResource("search.gif")));
 			searchAction.putValue("ShortDescription", "Suchen");
+			markAction = new MarkBlockAction(this, "Block markieren", new ImageIcon(getEditorClass().getResource("segment.gif")));
+			markAction.putValue("ShortDescription", "Block markieren");
 			if (expandable)
 			{
 				minimize = new JToggleButton(new ImageIcon(getEditorClass().getResource("writeout_co.gif")), true);
 				expandAction = new FullScreenAction(this, "Fenstervergrößern", new ImageIcon(getEditorClass().getResource("writeout_co.gif")));
 				expandAction.putValue("ShortDescription", "Fenster vergrößern");
-				markAction = new MarkBlockAction(this, "Block markieren", new ImageIcon(getEditorClass().getResource("segment.gif")));
-				markAction.putValue("ShortDescription", "Block markieren");
 			}
 		}
 
