@@ -202,6 +202,8 @@ namespace dedraremexobtalixkernpruefungdeu.Tests
 			// town of the contact address: letters, blanks and the listed characters, no digits
 			{ Dsbd().Setze(534, "J").ToString() + Dbka("Bad Homburg"), "AGDEU", "DBFEDBKA130", false },
 			{ Dsbd().Setze(534, "J").ToString() + Dbka("Homburg 1"), "AGDEU", "DBFEDBKA130", true },
+			// contribution group of three characters in a period before April 2007: reported, not aborted
+			{ Dsme().ToString() + Dbme().Setze(6, "20060101").Setze(14, "20061231").Setze(31, "111 ") + Dbna(), "AGDEU", "DBFEDBME110", true },
 		};
 
 		[Theory]

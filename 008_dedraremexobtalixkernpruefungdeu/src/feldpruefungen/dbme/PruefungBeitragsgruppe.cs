@@ -636,7 +636,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 			// An uncancelled period starting before 2007-04-01 whose RV digit is not 0 is checked
 			// further. If the first three characters of the BBNR-VU are 980 or 098, the BBNR-KK
 			// must be in MELD_129_BBNRKK.
-			if (isPruefbar(FehlerNummerDBME.DBME129, feldDBMEKennzSto, feldDBMEZrbg, feldDSMEBbnrvu, feldDSMEBbnrkk) && KEINESTORNIERUNG.Equals(kennzSto) && dezrbg && ezrbg.before(DAT_129) && !MELD_129_RV.Contains(bygrRv))
+			if (isPruefbar(FehlerNummerDBME.DBME129, feldDBMEKennzSto, feldDBMEZrbg, feldDSMEBbnrvu, feldDSMEBbnrkk) && KEINESTORNIERUNG.Equals(kennzSto) && dezrbg && ezrbg.before(DAT_129) && !MELD_129_RV.Equals(bygrRv))
 			{
 				string bbnr = feldDSMEBbnrvu.getValue().Substring(0, 3);
 				if (MELD_129_BBNRVU.contains(bbnr))
