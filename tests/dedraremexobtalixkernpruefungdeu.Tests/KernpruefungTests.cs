@@ -146,6 +146,8 @@ namespace dedraremexobtalixkernpruefungdeu.Tests
 			{ Dsme().ToString() + Dbme().Setze(31, "1A11") + Dbna(), "AGDEU", "DBFEDBME110" },
 			// rehabilitation person group with a receiver number of only two characters
 			{ Dsme().Setze(162, "107").Setze(77, "12             ").ToString() + Dbme() + Dbna(), "AGDEU", "DBFEDSME245" },
+			// stock error block with a count of 0 is only its fixed 20 characters: the count is reported
+			{ Dsme().Setze(359, "J").ToString() + Dbme() + Dbna() + "DBBF0" + new string(' ', 15), "AGDEU", "DBFEDBBF010" },
 		};
 
 		[Theory]

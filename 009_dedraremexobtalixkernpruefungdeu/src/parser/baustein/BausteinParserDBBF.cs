@@ -108,10 +108,10 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
                              })]
         public override Baustein parse(string datensatz)
         {
-            // Rejects null and records shorter than 76 characters (4 + 72) before any substring is
-            // taken.
+            // Rejects null and records shorter than the fixed part of 20 characters before any
+            // substring is taken; a count of 0 leaves exactly this part.
             if (datensatz == null ||
-                datensatz.Length < LAENGE_KENNUNG + LAENGE_BESTANDSFEHLER)
+                datensatz.Length < LAENGE_FESTER_TEIL)
             {
                 string meldung =
                     "Fehler beim Einlesen des Datensatzes, Baustein DBBF. Datensatz nicht vollstaendig.";
