@@ -142,6 +142,8 @@ namespace demelsavanpleditor.Tests
                 Assert.Equal(1, results.size());
                 Assert.IsType<DiffResultPlausiDiffers>(results.get(0));
                 Assert.Equal(2, config.getErrorLevel((DiffResult)results.get(0)));
+                // its type is no element kind's, e.g. not that of an added PL material
+                Assert.NotEqual(DiffElement.PL_MATERIAL.getDtAdded(), ((DiffResult)results.get(0)).getDiffType());
             }
             finally
             {

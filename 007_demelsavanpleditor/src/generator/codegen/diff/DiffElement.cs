@@ -83,7 +83,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 
 		public const int DT_MERKMAL_STRUCTURE_CHANGED = 30;
 
-		public const int DT_PLAUSI_DIFFERS = 27;
+		public const int DT_PLAUSI_DIFFERS = 23;
 
 		public const int DT_PRUEFUNG_ADDED = 14;
 		public const int DT_PRUEFUNG_CHANGED = 15;

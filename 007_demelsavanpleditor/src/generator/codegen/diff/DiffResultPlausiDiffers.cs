@@ -17,7 +17,7 @@ namespace de.melsavan.pleditor.generator.codegen.diff
 			159, 183, 237, 54, 231, 76, 99, 171, 99, 139
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal DiffResultPlausiDiffers(global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung aMetaCustomPlausibilisierung1, global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung aMetaCustomPlausibilisierung2) : base(aMetaCustomPlausibilisierung1, aMetaCustomPlausibilisierung2, 27, 0)
+		internal DiffResultPlausiDiffers(global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung aMetaCustomPlausibilisierung1, global::de.melsavan.pleditor.generator.meta.MetaCustomPlausibilisierung aMetaCustomPlausibilisierung2) : base(aMetaCustomPlausibilisierung1, aMetaCustomPlausibilisierung2, DiffElement.DT_PLAUSI_DIFFERS, 0)
 		{  
 			description = null;
 			// Both sets are required; a null for either is rejected.
