@@ -30,6 +30,13 @@ namespace dedraremexobtalixkernpruefungdeu.Tests
 			}
 		}
 
+		[Fact]
+		public void DbuvParserLiestKennung()
+		{
+			Baustein baustein = new BausteinParserDBUV().parse(new Satz(20).Setze(0, "DBUV0").ToString());
+			Assert.Equal("DBUV", baustein.getFeld(FeldNameDBUV.KENNUNG).getValue());
+		}
+
 		[Theory]
 		[InlineData("65170839J003", 3)]
 		[InlineData("12030378M001", 1)]

@@ -79,6 +79,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			// The count is converted before any field is added, so a non-numeric count throws
 			// before any field is parsed.
 			int anzahlWiederholung = getAnzahlWiederholung(global::java.lang.String.instancehelper_substring(datensatz, offset, offset + 1));
+			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBUV.KENNUNG, 0, 4, datensatz));
 			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBUV.ANZAHL_UV, offset, offset + 1, datensatz));
 			offset++;
 			arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBUV.RESERVE, offset, offset + 15, datensatz));
@@ -87,8 +88,8 @@ namespace de.draremex.obtalix.kernpruefung.deuev.parser.baustein
 			// uses ordinals UV_GRUND_1+7k to UV_GRUND_1+7k+6, so FeldNameDBUV must declare the seven names after
 			// UV_GRUND_1 in this order, once for each possible repetition.
 			int feldIndex = global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBUV.UV_GRUND_1.ordinal();
-			// With a count of 0 the loop is skipped, and only the count and reserve fields are
-			// added.
+			// With a count of 0 the loop is skipped, and only the identifier, count and reserve
+			// fields are added.
 			for (int i = 0; i < anzahlWiederholung; i++)
 			{
 				arrayList.add(parseFeld(global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBUV.values()[feldIndex], offset, offset + 3, datensatz));
