@@ -30,7 +30,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.model.feld
 		/// <summary>
 		/// The date short codes carry a "-KV" suffix, unlike the plain codes of the other fields.
 		/// </summary>
-		public static readonly FeldNameDBKV ZEITRAUM_BEGINN = new FeldNameDBKV("ZEITRAUM_BEGINN", 4, "ZEITRAUM-BEGINN", "ZRGB-KV");
+		public static readonly FeldNameDBKV ZEITRAUM_BEGINN = new FeldNameDBKV("ZEITRAUM_BEGINN", 4, "ZEITRAUM-BEGINN", "ZRBG-KV");
 		public static readonly FeldNameDBKV ZEITRAUM_ENDE = new FeldNameDBKV("ZEITRAUM_ENDE", 5, "ZEITRAUM-ENDE", "ZREN-KV");
 		public static readonly FeldNameDBKV RESERVE2 = new FeldNameDBKV("RESERVE2", 6, "RESERVE2", "RESERVE2");
 		public static readonly FeldNameDBKV EINMALIGES_ENTGELT = new FeldNameDBKV("EINMALIGES_ENTGELT", 7, "EINMALIGES-ENTGELT", "EZEG");
