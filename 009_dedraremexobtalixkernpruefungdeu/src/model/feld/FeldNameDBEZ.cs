@@ -187,7 +187,7 @@ public sealed class FeldNameDBEZ : j.lang.Enum, FeldName
             // Lookups by code must use getKurzName and cannot compute the code from the name.
             global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBEZ.abgabegrund = new global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBEZ(("ABGABEGRUND"), 3, "ABGABEGRUND", "GDMQ");
         
-            global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBEZ.zeitraumBeginn = new global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBEZ(("ZEITRAUM_BEGINN"), 4, "ZEITRAUM-BEGINN", "ZRGB");
+            global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBEZ.zeitraumBeginn = new global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBEZ(("ZEITRAUM_BEGINN"), 4, "ZEITRAUM-BEGINN", "ZRBG");
         
             global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBEZ.zeitraumEnde = new global::de.draremex.obtalix.kernpruefung.deuev.model.feld.FeldNameDBEZ(("ZEITRAUM_ENDE"), 5, "ZEITRAUM-ENDE", "ZREN");
         
