@@ -206,6 +206,9 @@ namespace dedraremexobtalixkernpruefungdeu.Tests
 			{ Dsbd().Setze(534, "J").ToString() + Dbka("Homburg 1"), "AGDEU", "DBFEDBKA130", true },
 			// contribution group of three characters in a period before April 2007: reported, not aborted
 			{ Dsme().ToString() + Dbme().Setze(6, "20060101").Setze(14, "20061231").Setze(31, "111 ") + Dbna(), "AGDEU", "DBFEDBME110", true },
+			// person group 301 from February to December 2006 allows only 0010, 0100 or 0110
+			{ Dsme().Setze(162, "301").Setze(77, "32349289").ToString() + Dbme().Setze(6, "20060301").Setze(14, "20061031") + Dbna(), "BWTRV", "DBFEDBME117", true },
+			{ Dsme().Setze(162, "301").Setze(77, "32349289").ToString() + Dbme().Setze(6, "20060301").Setze(14, "20061031").Setze(31, "0110") + Dbna(), "BWTRV", "DBFEDBME117", false },
 		};
 
 		[Theory]

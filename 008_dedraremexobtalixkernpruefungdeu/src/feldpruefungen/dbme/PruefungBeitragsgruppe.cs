@@ -90,7 +90,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 
 		private static List BYGR_117_ENDE_2004_BIS_FEB_2006 = Arrays.asList(new string[] { BYGR_139 });
 
-		private static Date DAT_117_ENDE_JAN_2006 = new GregorianCalendar(2004, 12 - 1, 31).getTime();
+		private static Date DAT_117_ENDE_JAN_2006 = new GregorianCalendar(2006, 1 - 1, 31).getTime();
 
 		private static Date DAT_117_2007 = new GregorianCalendar(2007, 1 - 1, 1).getTime();
 
@@ -596,7 +596,7 @@ namespace de.draremex.obtalix.kernpruefung.deuev.feldpruefungen.dbme
 						PruefungInList pruefung = new PruefungInList(BYGR_117_ENDE_2004_BIS_FEB_2006, getFeld());
 						addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.DBME117));
 					}
-					else if (ezrbg.before(DAT_117_ENDE_JAN_2006) && ezren.before(DAT_117_2007))
+					else if (ezrbg.after(DAT_117_ENDE_JAN_2006) && ezren.before(DAT_117_2007))
 					{
 						PruefungInList pruefung = new PruefungInList(BYGR_117_ENDE_JAN_2006_BIS_2007, getFeld());
 						addPruefungBausteinUebergreifend(pruefung, new Fehler(FehlerNummerDBME.DBME117));
