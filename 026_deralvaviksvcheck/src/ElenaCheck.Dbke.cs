@@ -870,9 +870,8 @@ namespace de.ralvavik.svcheck
 			if (((char) (padding != null ? padding[0] : data[offset])) != 74) {
 				if (((char) (padding != null ? padding[0] : data[offset])) != 78) {
 					// Before the processing date 20100701 any value other than 'J' or 'N' fails
-					// here; from 20100702 on a blank also passes. On exactly 20100701 neither
-					// branch adds the error, so any byte is accepted.
-					if (verarbDate.m_iVerarbDate < 20100701 || (verarbDate.m_iVerarbDate > 20100701 && ((char) (padding != null ? padding[0] : data[offset])) != 32)) {
+					// here; from 20100701 on a blank also passes.
+					if (verarbDate.m_iVerarbDate < 20100701 || (verarbDate.m_iVerarbDate >= 20100701 && ((char) (padding != null ? padding[0] : data[offset])) != 32)) {
 						ELENA_ADD_ERROR(record, 558);
                     }
 				}
