@@ -25,8 +25,8 @@ namespace de.melsavan.pleditor.generator.compare2.pdf
 
 		/// <summary>
 		/// Renders the report twice with one PdfContext. The first run writes to a throwaway
-		/// stream; the second writes to os. A DocumentException from either run is printed and not
-		/// rethrown, so the caller gets no error, and os may be left partly written.
+		/// stream; the second writes to os. A DocumentException from either run is printed and
+		/// rethrown to the caller, as os may be left partly written.
 		/// </summary>
 		public virtual void generate(OutputStream os, CompareResult cr, string[] labels, PdfConfig pdfConfig)
 		{
@@ -46,6 +46,7 @@ namespace de.melsavan.pleditor.generator.compare2.pdf
 			catch (DocumentException e)
 			{
 				e.printStackTrace();
+				throw;
 			}
 		}
 
